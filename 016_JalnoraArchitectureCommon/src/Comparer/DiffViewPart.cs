@@ -1,0 +1,11 @@
+namespace Jalnora.Architecture.Common.Comparer
+{
+    /// <summary>
+    /// Left is 0, the value of an unset field.
+    /// </summary>
+    public enum DiffViewPart
+    {
+        Left,
+        Right
+    }
+}

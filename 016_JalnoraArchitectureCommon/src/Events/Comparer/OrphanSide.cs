@@ -1,0 +1,11 @@
+namespace Jalnora.Architecture.Common.Events.Comparer
+{
+    /// <summary>
+    /// Left is 0, the value of an unset field.
+    /// </summary>
+    public enum OrphanSide
+    {
+        Left,
+        Right
+    }
+}

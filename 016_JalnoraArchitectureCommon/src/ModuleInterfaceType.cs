@@ -1,0 +1,14 @@
+namespace Jalnora.Architecture.Common
+{
+
+    /// <summary>
+    /// Values are set explicitly; None is 0, the value of an unset field.
+    /// </summary>
+    public enum ModuleInterfaceType
+    {
+        None = 0,
+        Service = 1,
+        Data = 2,
+        UserInterface = 3
+    }
+}

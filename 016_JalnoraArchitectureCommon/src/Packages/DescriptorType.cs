@@ -1,0 +1,15 @@
+using System;
+
+namespace Jalnora.Architecture.Common.Packages
+{
+	/// <summary>
+	/// Kind of descriptor registered for an entity type; Unknown when none matches.
+	/// </summary>
+	public enum DescriptorType
+	{
+		Object,
+		Part,
+		Entity,
+		Unknown
+	}
+}

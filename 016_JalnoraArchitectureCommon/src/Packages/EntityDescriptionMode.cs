@@ -1,0 +1,12 @@
+namespace Jalnora.Architecture.Common.Packages
+{
+	/// <summary>
+	/// Which end of an entity reference to describe.
+	/// </summary>
+	public enum EntityDescriptionMode
+	{
+		From,
+		To,
+		Both
+	}
+}

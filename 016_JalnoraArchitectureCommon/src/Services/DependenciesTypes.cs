@@ -1,0 +1,21 @@
+using Jalnora.Architecture.Common.Objects;
+
+namespace Jalnora.Architecture.Common.Services
+{
+	public enum DependenciesTypes
+	{
+		None = 0,
+		/// <summary>
+		/// References implicit not managed by the system.
+		/// </summary>
+		Minimal = 1,
+		/// <summary>
+		/// References implicit not managed by the system and semantically enforced.
+		/// </summary>
+		Hard = 2,
+		/// <summary>
+		/// All references including implicit ones.
+		/// </summary>
+		All = 3,
+	}
+}

@@ -1,0 +1,11 @@
+namespace Jalnora.Architecture.Common.Services
+{
+	/// <summary>
+	/// Direction of a dependency lookup.
+	/// </summary>
+	public enum DependencyType
+	{
+		ReferencedBy = 0,
+		ReferencesTo = 1,
+	}
+}

@@ -1,0 +1,15 @@
+namespace Jalnora.Architecture.Common.Services
+{
+	/// <summary>
+	/// Values are single bits but the enum is not marked Flags.
+	/// </summary>
+	public enum EntityStatus
+	{
+		Unknown = 0,
+		Successful = 0x0001,
+		Error = 0x0002,
+		Warning = 0x0004,
+		Unchanged = 0x0008,
+	}
+
+}

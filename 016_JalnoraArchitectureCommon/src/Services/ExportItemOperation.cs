@@ -1,0 +1,15 @@
+using System;
+
+namespace Jalnora.Architecture.Common.Services
+{
+	/// <summary>
+	/// Regular is 0, so it means neither Commit nor Update is set.
+	/// </summary>
+	[Flags]
+	public enum ExportItemOperation
+	{
+		Regular = 0x00,
+		Commit = 0x01,
+		Update = 0x02
+	}
+}

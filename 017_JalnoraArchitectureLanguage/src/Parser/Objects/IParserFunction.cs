@@ -1,0 +1,15 @@
+using Jalnora.Architecture.Language.Parser.Data;
+
+namespace Jalnora.Architecture.Language.Parser.Objects
+{
+	/// <summary>
+	/// A named call whose parameters sit between separate open and close parenthesis nodes.
+	/// </summary>
+	public interface IParserFunction : IParserObjectBase
+	{
+		IParserObjectBase Name { get; set; }
+		IParserObjectBase OpenParenthesis { get; set; }
+		IParserObjectBaseCollection Parameters { get; set; }
+		IParserObjectBase CloseParenthesis { get; set; }
+	}
+}

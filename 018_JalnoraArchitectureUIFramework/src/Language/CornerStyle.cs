@@ -1,0 +1,11 @@
+namespace Jalnora.Architecture.UI.Framework.Language
+{
+    public enum CornerStyle
+    {
+        /// <summary>
+        /// The values are fixed for saved styles. Zero, the default, is SinglePixelRounded.
+        /// </summary>
+        SinglePixelRounded = 0,
+        Square = 1,
+    }
+}

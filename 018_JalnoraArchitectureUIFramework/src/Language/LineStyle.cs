@@ -1,0 +1,16 @@
+namespace Jalnora.Architecture.UI.Framework.Language
+{
+    public enum LineStyle
+    {
+        /// <summary>
+        /// The members are in alphabetical order, so Default is 2, not zero.
+        /// </summary>
+        Dash = 0,
+        DashDot = 1,
+        Default = 2,
+        Dot = 3,
+        None = 4,
+        Solid = 5,
+        Wave = 6,
+    }
+}

@@ -1,0 +1,26 @@
+using System;
+
+namespace Jalnora.Architecture.UI.Framework.Services
+{
+    public delegate IFindReplaceResult FindReplaceAction(IFindReplaceOptions options, FindReplaceActionType actionType);
+
+    /// <summary>
+    /// These are flags, so actions combine bitwise; for example, Find | MarkAll is 0x009.
+    /// </summary>
+    [Flags]
+    public enum FindReplaceActionType
+    {
+        Find = 0x001,
+        Replace = 0x002,
+        ReplaceAll = 0x004,
+        MarkAll = 0x008
+    }
+
+    [Flags]
+    public enum FindReplaceSearchType
+    {
+        Normal = 0x001,
+        RegularExpression = 0x002,
+        Wildcard = 0x004,
+    }
+}

@@ -1,0 +1,10 @@
+namespace Jalnora.Common.Diagnostics
+{
+    public enum MessageLevel
+    {
+        Off,
+        Error,
+        Warning,
+        Information
+    }
+}

@@ -1,0 +1,7 @@
+namespace Jalnora.Common.Events
+{
+    public interface ICancelEventArgs
+    {
+        bool Cancel { get; set; }
+    }
+}

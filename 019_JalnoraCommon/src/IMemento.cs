@@ -1,0 +1,7 @@
+namespace Jalnora.Common
+{
+    public interface IMemento
+    {
+        void Restore();
+    }
+}

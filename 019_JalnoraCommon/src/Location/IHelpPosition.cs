@@ -1,0 +1,7 @@
+namespace Jalnora.Common.Location
+{
+   public interface IHelpPosition: IPosition
+    {
+        string HelpKeyword { get; }
+    }
+}

@@ -1,0 +1,14 @@
+namespace Jalnora.Common.Framework.Commands
+{
+    /// <summary>
+    /// Status reported by composite commands.
+    /// </summary>
+    public enum CommandRunStatus
+    {
+        NotExecuted,
+        Executing,
+        Succeeded,
+        Failed,
+        Canceled
+    }
+}

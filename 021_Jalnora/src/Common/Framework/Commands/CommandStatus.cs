@@ -1,0 +1,139 @@
+using System;
+using System.Drawing;
+
+namespace Jalnora.Common.Framework.Commands
+{
+	[Flags]
+	public enum CommandState
+	{
+		Enabled = 1,
+		Disabled = 2,
+		Invisible = 4
+    }
+
+    /// <summary>
+    /// Holds the display state that a query reports for a command. Equality ignores Value and
+    /// Image.
+    /// </summary>
+    public class CommandStatus : ICloneable
+    {
+		private CommandState m_State;
+        private string m_Text;
+        private bool m_Checked;
+        private object m_Value;
+		private Image m_Image;
+
+		public CommandStatus(CommandState state)
+		{
+			m_State = state;
+		}
+
+		public CommandState State
+		{
+			get
+			{
+				return m_State;
+			}
+
+			set
+			{
+				m_State = value;
+			}
+		}
+
+        public string Text
+        {
+            get
+            {
+                return m_Text;
+            }
+            set
+            {
+                m_Text = value;
+            }
+        }
+
+        public object Value
+        {
+            get
+            {
+                return m_Value;
+            }
+            set
+            {
+                m_Value = value;
+            }
+        }
+
+        public bool Checked
+        {
+            get
+            {
+                return m_Checked;
+            }
+            set
+            {
+                m_Checked = value;
+            }
+        }
+
+        public Image Image
+        {
+            get
+            {
+                return m_Image;
+            }
+            set
+            {
+                m_Image = value;
+            }
+        }
+
+        public override bool Equals(object obj)
+        {
+            CommandStatus other = obj as CommandStatus;
+
+            if (other == null)
+                return false;
+
+            return ((other.State == this.State) && (other.Text == this.Text) && (other.Checked == this.Checked));
+        }
+
+        public override int GetHashCode()
+        {
+            return this.State.GetHashCode() ^
+                ((this.Text != null) ? this.Text.GetHashCode() : 0) ^
+                this.Checked.GetHashCode();
+        }
+
+        public void Enable()
+        {
+            this.Enable(true);
+        }
+
+        /// <summary>
+        /// Showing a command also enables it, and hiding it replaces any Disabled state.
+        /// </summary>
+        public void Visible(bool visible)
+        {
+            this.State = (visible) ? CommandState.Enabled : CommandState.Invisible;
+        }
+
+        public void Enable(bool enabled)
+        {
+            this.State = (enabled) ? CommandState.Enabled : CommandState.Disabled;
+        }
+
+        #region ICloneable Members
+
+        /// <summary>
+        /// Shallow copy: the clone shares the same Image and Value instances.
+        /// </summary>
+        public object Clone()
+        {
+            return new CommandStatus(m_State) { m_Checked = m_Checked, m_Image = m_Image, m_Text = m_Text, m_Value = m_Value };
+        }
+
+        #endregion
+    }
+}

@@ -1,0 +1,10 @@
+namespace Jalnora.Common.Helpers.Hierarchy
+{
+	public interface IHierarchyItemFactory
+	{
+		/// <summary>
+		/// Creates an item of the given kind string.
+		/// </summary>
+		IHierarchyItem Create(string kind);
+	}
+}

@@ -1,0 +1,11 @@
+namespace Jalnora.Debugx.Common.Breakpoints
+{
+    /// <summary>
+    /// Break stops execution; Trace records the hit.
+    /// </summary>
+    public enum BreakpointType
+    {
+        Break,
+        Trace
+    }
+}

@@ -1,0 +1,222 @@
+using System;
+using System.Collections.Generic;
+using System.Runtime.InteropServices;
+
+using Jalnora.Common;
+using Jalnora.Common.Error;
+using Jalnora.Common.Helpers;
+
+using Jalnora.Architecture.Common.Descriptors;
+
+using Jalnora.Architecture.Common.Objects;
+
+using Jalnora.Common.Collections;
+using Jalnora.Common.Exceptions;
+using Jalnora.Common.Helpers.Types;
+using Jalnora.Common.Helpers.IComparable;
+using Jalnora.Common.Diagnostics;
+using Jalnora.Common.Properties;
+using System.Collections;
+using Jalnora.Architecture.Language.Parser;
+using Jalnora.Architecture.Common.Services;
+using CaldaTro.Common.Helpers;
+using CaldaTro.Common.Services;
+using CaldaTro.Common.Objects.Services;
+using Jalnora.Architecture.Language.Constants;
+using Jalnora.Common.Collections.Properties;
+using CaldaTro.Common.Parts.Objects;
+using Jalnora.Udm.Framework;
+using CaldaTro.Common.Parts;
+using Jalnora.Architecture.Common;
+namespace CaldaTro.Common.Objects
+{
+	#region CaldaTro.Common.Objects.WorkPanel
+	/// <summary>
+	/// This type declares ModuleAssociation.ClientServer, and it sets no CompatibilityPrefix or
+	/// ModuleInterfaceType. The main form part is WinFormPart.
+	/// </summary>
+	[KBObjectDescriptor("B054AC6E-F020-4186-8795-F5CAAE4EAB54"
+		, "WorkPanel", "WorkPanel", "CaldaTro.Common.Resources.Images, WorkPanel"
+		, ModuleAssociation = ModuleAssociation.ClientServer
+		, Flags = ObjectTypeFlags.None
+	)]
+	[ObjectPropertyDefinition("WKP", DefinitionLoader = "CaldaTro.Resolvers.WKPDefinitionLoader, CaldaTro.Resolvers")]
+	[Guid("198E8EA4-1D49-4c9c-8A9A-417024BAA9D1")]
+	[KBObjectComposition(
+		true
+		, typeof(WinFormPart)
+		, typeof(RulesPart)
+		, typeof(EventsPart)
+		, typeof(ConditionsPart)
+		, typeof(VariablesPart)
+		, typeof(HelpPart)
+		, typeof(DocumentationPart)
+	)]
+	public class WorkPanel : KBObject, ICallableObject
+	{
+		/// <summary>
+		/// This is set by Initialize in the constructor. Every ICallableObject and
+		/// IPublicMethodsInfo member forwards to it, so none of them may run before construction
+		/// finishes.
+		/// </summary>
+		private ObjectInterfaceHelper m_InterfaceHelper;
+		public WorkPanel(KBModel model) 
+			: base(model, typeof(WorkPanel).GUID)
+		{
+			Initialize();
+		}
+		#region Static Methods
+		public static WorkPanel Create(KBModel model)
+		{
+			return KBObject.Create<WorkPanel>(model);
+		}
+
+		public static WorkPanel Get(KBModel model, int id)
+		{
+			return model.GetObjects<WorkPanel>().Get(id);
+		}
+
+		public static WorkPanel Get(KBModel model, QualifiedName name)
+		{
+			return model.GetObjects<WorkPanel>().Get(name);
+		}
+
+		/// <summary>
+		/// This returns null when the name does not resolve from the given module; it does not
+		/// throw.
+		/// </summary>
+		public static WorkPanel ResolveName(Module fromModule, string name)
+		{
+			ResolveResult result;
+			if (fromModule.Model.GetObjects<WorkPanel>().ResolveName(fromModule, name, out result))
+				return (WorkPanel)result.Match;
+
+			return null;
+		}
+
+		public static WorkPanel Get(KBModel model, Guid guid)
+		{
+			return model.GetObjects<WorkPanel>().Get(guid);
+		}
+
+		public static IEnumerable<WorkPanel> GetAll(KBModel model)
+		{
+			return model.GetObjects<WorkPanel>();
+		}
+		#endregion
+		#region Parts
+		/// <summary>
+		/// Because of the 'as' cast, each part accessor returns null when the part is absent or of
+		/// another type.
+		/// </summary>
+		public WinFormPart WinForm 
+		{ 
+			get 
+			{
+				IPartContainer pc = this;
+				return pc.Parts[PartType.WinForm] as WinFormPart;
+			} 
+		}
+		public RulesPart Rules 
+		{ 
+			get 
+			{
+				IPartContainer pc = this;
+				return pc.Parts[PartType.Rules] as RulesPart;
+			} 
+		}
+		public EventsPart Events 
+		{ 
+			get 
+			{
+				IPartContainer pc = this;
+				return pc.Parts[PartType.Events] as EventsPart;
+			} 
+		}
+		public ConditionsPart Conditions 
+		{ 
+			get 
+			{
+				IPartContainer pc = this;
+				return pc.Parts[PartType.Conditions] as ConditionsPart;
+			} 
+		}
+		public VariablesPart Variables 
+		{ 
+			get 
+			{
+				IPartContainer pc = this;
+				return pc.Parts[PartType.Variables] as VariablesPart;
+			} 
+		}
+		public HelpPart Help 
+		{ 
+			get 
+			{
+				IPartContainer pc = this;
+				return pc.Parts[PartType.Help] as HelpPart;
+			} 
+		}
+		public DocumentationPart Documentation 
+		{
+			get 
+			{
+				IPartContainer pc = this;
+				return pc.Parts[PartType.Documentation] as DocumentationPart;
+			}
+		} 
+		#endregion
+		#region Initialize
+		private void Initialize()
+		{
+			// Signatures come from the Rules part and public methods from the Events part. Both
+			// are also given the Variables part as a dependency. The helpers are built only when
+			// ObjectInterfaceHelper invokes these delegates.
+			m_InterfaceHelper = new ObjectInterfaceHelper(this,
+						delegate() { return new ParmSignaturesHelper(this, PartType.Rules, new Guid[] { PartType.Variables }); },
+						delegate() { return new PublicMethodsHelper(this, PartType.Events, new Guid[] { PartType.Variables }); }
+						);
+		}
+		#endregion
+		#region Overrides
+		/// <summary>
+		/// The limit is read from the model property on every access, so a change to the model
+		/// value is seen at once.
+		/// </summary>
+		public override int SignificantNameLength
+		{
+			get { return Model.GetPropertyValue<int>("OBJNAME_LEN"); }
+		}
+		#endregion
+
+		#region ICallableObject Members
+
+		public IEnumerable<Signature> GetSignatures()
+		{
+			return m_InterfaceHelper.GetSignatures();
+		}
+
+		/// <summary>
+		/// This is an explicit implementation, so it is reachable only through the interface.
+		/// </summary>
+		IEnumerable<EntityKey> ICallableInfo.GetSignatureDependencies()
+		{
+			return m_InterfaceHelper.GetSignatureDependencies();
+		}
+
+		#endregion
+		#region IPublicMethodsInfo Members
+
+		public IEnumerable<Signature> GetPublicMethods()
+		{
+			return m_InterfaceHelper.GetPublicMethods();
+		}
+
+		IEnumerable<EntityKey> IPublicMethodsInfo.GetPublicMethodDependencies()
+		{
+			return m_InterfaceHelper.GetPublicMethodDependencies();
+		}
+		#endregion
+	} 
+	#endregion
+}

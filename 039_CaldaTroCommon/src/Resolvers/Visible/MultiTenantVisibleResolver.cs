@@ -1,0 +1,30 @@
+using Jalnora.Common.Properties;
+using Jalnora.Common.Helpers.IO;
+
+namespace CaldaTro.Common.Resolvers.Visible
+{
+	public class MultiTenantVisibleResolver : IVisibleResolver
+	{
+		#region IVisibleResolver Members
+
+		/// <summary>
+		/// Visible only when the MultiTenant hidden feature flag is on, regardless of the property
+		/// bag.
+		/// </summary>
+		public bool IsVisible(IPropertyBag properties)
+		{
+			return HiddenFeatureFlag.MultiTenant;
+		}
+
+		#endregion
+
+		#region IResolver Members
+
+		public string[] GetDependencies()
+		{
+			return null;
+		}
+
+		#endregion
+	}
+}

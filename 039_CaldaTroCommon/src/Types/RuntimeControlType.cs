@@ -1,0 +1,54 @@
+namespace CaldaTro.Common.Types
+{
+	/// <summary>
+	/// Numeric values are reused: CTRL_ACTIVEX equals CTRL_COLUMNOLD (5) and CTRL_RECT equals
+	/// CTRL_ISATT (13), so a switch cannot have a case for both, and ToString gives only one of the
+	/// names.
+	/// </summary>
+	public enum RuntimeControlType
+	{
+		CTRL_COMBO = 0,
+		CTRL_RADIO = 1,
+		CTRL_EDIT = 2,
+		CTRL_CHECK = 3,
+		CTRL_DYNCOMBO = 4,
+		CTRL_COLUMNOLD = 5,
+		CTRL_LISTBX = 6,
+		CTRL_DYNLISTBX = 7,
+		CTRL_COLUMN = 8,
+		CTRL_ISATT = 13,
+		CTRL_ACTIVEX = 5,
+		CTRL_RECT = 13,
+		CTRL_DBLRECT = 14,
+		CTRL_LINE = 15,
+		CTRL_ATTOVAR = 16,
+		CTRL_TEXT = 17,
+		CTRL_FRAME = 18,
+		CTRL_GRID = 19,
+		CTRL_IMAGE = 20,
+		CTRL_BUTTON = 21,
+		CTRL_PRINTBLOCK = 22,
+		CTRL_TAB = 23,
+		CTRL_TAB_PAGE = 24,
+		CTRL_ERRVIEWER = 25,
+		CTRL_WEBCOMP = 26,
+		CTRL_OBJTYPE = 27,
+		CTRL_EMBPAGE = 28,
+		CTRL_TABLE = 29,
+		CTRL_DATAAREA = 30,
+		CTRL_CONTHOLD = 31,
+		CTRL_USER_CONTROL = 33,
+		CTRL_GROUP = 34,
+		CTRL_TABLE_ROW = 35,
+		CTRL_TABLE_CELL = 36,
+		CTRL_DIV = 37,
+		CTRL_SEARCH = 38,
+		CTRL_APPBAR = 39,
+		CTRL_LAYOUT = 40,
+		/// <summary>
+		/// CTRL_qty is one past the last control (40), and CTRL_UNKNOWN shares that value, 41.
+		/// </summary>
+		CTRL_qty = 41,
+		CTRL_UNKNOWN = CTRL_qty
+	}
+}

@@ -1,0 +1,99 @@
+namespace CaldaTro.Debugx.ObjectModel
+{
+	/// <summary>
+	/// Kinds of data a debugged program can hold. No explicit values are given, so each member's
+	/// number is its position from zero; inserting or reordering members shifts every later value,
+	/// which breaks anything that stored or exchanged the numbers. Unknown is zero, so it is also
+	/// the default of an unset field.
+	/// </summary>
+	public enum GXDataTypes
+	{
+		Unknown
+		,Bitmap
+		,Blob
+		,Boolean
+		,Character
+		,Date
+		,DateTime
+		,Guid
+		,LongVarChar
+		,Numeric
+		,VarChar
+		,Sdt
+		,ContentInfo
+		,ContHold
+		,DBConnection
+		,Dictionary
+		,Directory
+		,DirectoryCollection
+		,ExcelDocument
+		,ExcelCells
+		,Expression
+		,File
+		,FileCollection
+		,GxJasonable
+		,GxSilentTrnSdt
+		,HttpClient
+		,HttpRequest
+		,HttpRqst
+		,HttpResponse
+		,LdapClient
+		,Location
+		,LocationCollection
+		,MailMessage
+		,MailRecipient
+		,MapiSession
+		,MsgList
+		,OutlookSession
+		,Pop3Session
+		,Properties
+		,Property
+		,Queue
+		,QueueMessage
+		,RcpColl
+		,RegExMatch
+		,SearchResult
+		,SearchResultItem
+		,SmtpSession
+		,StrColl
+		,StringBuilder
+		,WApiActionPerformedEvent
+		,WApiActivity
+		,WApiApplicationData
+		,WApiAssignmentChangeEvent
+		,WApiAttribute
+		,WApiCalendar
+		,WApiCollection
+		,WApiDataChangeEvent
+		,WApiDocumentDefinition
+		,WApiDocumentInstance
+		,WApiDocumentRepository
+		,WApiError
+		,WApiEvent
+		,WApiEventRepository
+		,WApiFilter
+		,WApiObject
+		,WApiOrganizationalModel
+		,WApiPriotityChangeEvent
+		,WApiProcessDefinition
+		,WApiProcessInstance
+		,WApiRestriction
+		,WApiRestrictionDefinition
+		,WApiRole
+		,WApiServer
+		,WApiStateChangeEvent
+		,WApiUser
+		,WApiWebApplication
+		,WApiWorkItem
+		,WebObj
+		,WebSession
+		,WebWrapper
+		,WebGrid
+		,WebRow
+		,WebColumn
+		,Window
+		,WordDocument
+		,XmlReader
+		,XmlWriter
+	}
+}

@@ -1,0 +1,19 @@
+using Jalnora.Common.Properties;
+
+namespace CaldaTro.Resolvers
+{
+	/// <summary>
+	/// Free-form property with no value list; declares no dependencies.
+	/// </summary>
+	internal sealed class AttributeClassThemeStylemax_widthResolver : AttributeClassThemeStyleResourceResolverBase
+	{
+		#region IResolver Members
+
+		public string[] GetDependencies()
+		{
+			return null;
+		}
+
+		#endregion
+	}
+}

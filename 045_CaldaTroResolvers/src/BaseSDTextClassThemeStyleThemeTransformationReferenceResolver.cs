@@ -1,0 +1,51 @@
+using System.Resources;
+using Jalnora.Common.Properties;
+using Jalnora.Architecture.Common.Objects;
+using Jalnora.Architecture.Common.Helpers;
+using Jalnora.Architecture.Common.Properties;
+using Jalnora.Architecture.Common.Services;
+using Jalnora.Architecture.Common.Descriptors;
+using Jalnora.Common.Helpers.Structure;
+using Jalnora.Common.Framework.Commands;
+using CaldaTro.Common;
+using CaldaTro.Common.Types;
+using CaldaTro.Common.Objects;
+using Jalnora.Common.Framework.Multitargeting;
+using Jalnora.Architecture.Common.Resolvers;
+using CaldaTro.Common.Resolvers;
+using Jalnora.Common.Diagnostics;
+using SDClasses=CaldaTro.Common.ThemeStyles.SelectorDefinitions.Classes;
+using RestrictionType=CaldaTro.Common.Parts.BusinessComponents.StyleRestrictionType;
+using GxTypes = CaldaTro.Common.Types;
+using ResolversInternal = Resolvers.Internal;
+using Jalnora.Common.Properties;
+namespace CaldaTro.Resolvers
+{
+	using SDClasses = CaldaTro.Common.ThemeStyles.SelectorDefinitions.Classes;
+	using RestrictionType = CaldaTro.Common.Parts.BusinessComponents.StyleRestrictionType;
+	using GxTypes = CaldaTro.Common.Types;
+	using ResolversInternal = Resolvers.Internal;
+	using Jalnora.Common.Properties;
+	/// <summary>
+	/// Instance "BaseSDTextClassThemeStyleThemeTransformationReferenceResolver" of Resolver "DefaultResolver".
+	/// </summary>
+	internal sealed class BaseSDTextClassThemeStyleThemeTransformationReferenceResolver : BaseSDTextClassThemeStyleResourceResolverBase, IDefaultResolver
+	{
+		/// <summary>
+		/// The default is the literal text "(none)", matching the loader's DefaultValue for this
+		/// reference type.
+		/// </summary>
+		public bool GetDefaultValue(IPropertyBag propertyBag, out object value)
+		{
+			value = @"(none)";
+			return true;
+		}
+		/// <summary>
+		/// Returning null means the property declares no dependencies.
+		/// </summary>
+		public string [] GetDependencies()
+		{
+			return null;
+		}
+	}
+}

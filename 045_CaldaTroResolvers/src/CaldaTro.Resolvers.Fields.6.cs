@@ -1,0 +1,13 @@
+namespace CaldaTro.Resolvers
+{
+	internal sealed class HyperlinkClassThemeStyleborder_bottom_right_radiusResolver : HyperlinkClassThemeStyleResourceResolverBase
+	{
+		/// <summary>
+		/// Returns null rather than an empty array; callers must test for null.
+		/// </summary>
+		public string[] GetDependencies()
+		{
+			return null;
+		}
+	}
+}

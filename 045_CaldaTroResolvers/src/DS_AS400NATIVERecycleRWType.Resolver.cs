@@ -1,0 +1,73 @@
+using System.Collections.Generic;
+using Jalnora.Common.Properties;
+
+namespace CaldaTro.Resolvers
+{
+	/// <summary>
+	/// Recycle policy, by default "1" (by creation time); "2" recycles by idle time.
+	/// </summary>
+	internal sealed class DS_AS400NATIVERecycleRWTypeResolver: DS_AS400NATIVEResourceResolverBase, IDefaultResolver, IVisibleResolver, IValuesResolver
+	{
+		private static ValuesItem[] m_values =
+			new ValuesItem[]
+		  {
+					new ValuesItem("1", "By creation time"),
+					new ValuesItem("2", "By idle time")
+		  };
+		private static string[] m_dependencies =
+		  new string[] { "ACCESS_TECHNO", "PoolRWEnabled", "RecycleRW" };
+
+		#region IDefaultResolver Members
+		public bool GetDefaultValue(IPropertyBag propertyBag, out object value)
+		{
+			value = "1";
+			return true;
+		}
+        
+		#endregion
+       
+
+		#region IVisibleResolver Members
+
+		public bool IsVisible(IPropertyBag propertyBag)
+		{
+			if (TypedCompare(propertyBag, "ACCESS_TECHNO", "JDBC") != 0)
+				return false;
+			if (TypedCompare(propertyBag, "PoolRWEnabled", false) == 0)
+				return false;
+			if (TypedCompare(propertyBag, "RecycleRW", false) == 0)
+				return false;
+
+			return true; 
+		}
+		#endregion
+
+		#region IValuesResolver Members
+
+		public IEnumerable<ValuesItem> GetValues(IPropertyBag propertyBag)
+		{
+			return m_values;
+		}
+
+		public object GetValueFromName(string name)
+		{
+			return GetValue(m_values, name);
+		}
+
+		public string GetNameFromValue(object value)
+		{
+			return GetName(m_values, value);
+		}
+
+		public bool GetNonExclusiveValuesSupported()
+		{
+			return false;
+		}
+		#endregion
+
+		public string[] GetDependencies()
+		{
+			return m_dependencies;
+		}
+	}
+}

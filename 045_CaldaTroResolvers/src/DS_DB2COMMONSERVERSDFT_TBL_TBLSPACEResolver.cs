@@ -1,0 +1,26 @@
+using Jalnora.Common.Properties;
+using CaldaTro.Common.Resolvers;
+
+
+namespace CaldaTro.Resolvers
+{
+	internal sealed class DS_DB2COMMONSERVERSDFT_TBL_TBLSPACEResolver : DS_DB2COMMONSERVERSResourceResolverBase, IVisibleResolver
+	{
+		/// <summary>
+		/// Shown unless MAIN_DS compares equal to false. MAIN_DS is the only dependency listed.
+		/// </summary>
+		public bool IsVisible(IPropertyBag propertyBag)
+		{
+			if (TypedCompare(propertyBag, "MAIN_DS", false) == 0)
+				return false;
+			return true;
+		}
+		
+		private static readonly string[] m_dependencies = new string[] {"MAIN_DS"};
+		
+		public string[] GetDependencies()
+		{
+			return m_dependencies;
+		}
+	}
+}

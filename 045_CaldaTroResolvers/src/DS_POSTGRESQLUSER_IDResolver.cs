@@ -1,0 +1,63 @@
+using CaldaTro.Common;
+using CaldaTro.Common.Resolvers;
+using Jalnora.Common.Properties;
+
+namespace CaldaTro.Resolvers
+{
+	internal sealed class DS_POSTGRESQLUSER_IDResolver : DS_POSTGRESQLResourceResolverBase, IValidResolver, IVisibleResolver
+	{
+		static private string[] m_dependencies = 
+		{ 
+			"ACCESS_TECHNO", 
+			"CONNECT_METHOD"
+		};
+		/// <summary>
+		/// Hidden for AS/400 Native, for EMBEDDED_SQL with the OPSYS connect method, and whenever
+		/// the context marks the connection as trusted.
+		/// </summary>
+		public bool IsVisible(IPropertyBag propertyBag)
+		{
+			if (TypedCompare(propertyBag, "ACCESS_TECHNO", "AS/400 Native") == 0)
+			{
+				return false;
+			}
+			if (TypedCompare(propertyBag, "ACCESS_TECHNO", "EMBEDDED_SQL") == 0 && TypedCompare(propertyBag, "CONNECT_METHOD", "OPSYS") == 0)
+			{
+				return false;
+			}
+			if (TypedCompareFromContext(propertyBag, "TRUSTED_CONNECTION", "Yes") == 0)
+			{
+				return false;
+			}
+			return true;
+		}
+
+		/// <summary>
+		/// Blank or null is always rejected under JDBC and Ruby. Under ADONET it is rejected only
+		/// when the connection is not trusted.
+		/// </summary>
+		public bool IsValid(IPropertyBag propertyBag, object value)
+		{
+			if (TypedCompare(propertyBag, value, "") == 0)
+			{
+				if (TypedCompare(propertyBag, "ACCESS_TECHNO", "JDBC") == 0 || (TypedCompareFromContext(propertyBag, "TRUSTED_CONNECTION", "Yes") != 0 && TypedCompare(propertyBag, "ACCESS_TECHNO", "ADONET") == 0) || TypedCompare(propertyBag, "ACCESS_TECHNO", "Ruby") == 0)
+				{
+					return false;
+				}
+			}
+			if (Compare(propertyBag, value, null) == 0)
+			{
+				if (TypedCompare(propertyBag, "ACCESS_TECHNO", "JDBC") == 0 || (TypedCompareFromContext(propertyBag, "TRUSTED_CONNECTION", "Yes") != 0 && TypedCompare(propertyBag, "ACCESS_TECHNO", "ADONET") == 0) || TypedCompare(propertyBag, "ACCESS_TECHNO", "Ruby") == 0)
+				{
+					return false;
+				}
+			}
+			return true;
+		}
+		
+		public string[] GetDependencies()
+		{
+			return m_dependencies;
+		}
+	}
+}

@@ -1,0 +1,42 @@
+using CaldaTro.Common;
+using CaldaTro.Common.Resolvers;
+using Jalnora.Common.Properties;
+
+namespace CaldaTro.Resolvers
+{
+	/// <summary>
+	/// Defaults to true, so the pool size and pool startup fields start out hidden. Shown only
+	/// under JDBC with PoolRWEnabled on.
+	/// </summary>
+	internal sealed class DS_POSTGRESQLUnlimitedRWPoolResolver : DS_POSTGRESQLResourceResolverBase, IDefaultResolver, IVisibleResolver
+	{
+		static private string[] m_dependencies = 
+		{ 
+			"ACCESS_TECHNO", 
+			"PoolRWEnabled"
+		};
+		public bool GetDefaultValue(IPropertyBag propertyBag, out object value)
+		{
+			value = true;
+			return true;
+		}
+
+		public bool IsVisible(IPropertyBag propertyBag)
+		{
+			if (TypedCompare(propertyBag, "ACCESS_TECHNO", "JDBC") != 0)
+			{
+				return false;
+			}
+			if (TypedCompare(propertyBag, "PoolRWEnabled", false) == 0)
+			{
+				return false;
+			}
+			return true;
+		}
+
+		public string[] GetDependencies()
+		{
+			return m_dependencies;
+		}
+	}
+}

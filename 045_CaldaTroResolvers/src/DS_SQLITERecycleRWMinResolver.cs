@@ -1,0 +1,42 @@
+using Jalnora.Common.Properties;
+
+namespace CaldaTro.Resolvers
+{
+	internal sealed class DS_SQLITERecycleRWMinResolver : DS_SQLITEResourceResolverBase, IDefaultResolver, IValidResolver, IVisibleResolver
+	{
+		public bool GetDefaultValue(IPropertyBag propertyBag, out object value)
+		{
+			// Thirty is the default recycle period.
+			value = 30;
+			return true;
+		}
+		public bool IsVisible(IPropertyBag propertyBag)
+		{
+			if (TypedCompare(propertyBag, "ACCESS_TECHNO", "JDBC") != 0)
+			  return false;
+			if (TypedCompare(propertyBag, "PoolRWEnabled", false) == 0)
+			  return false;
+			return TypedCompare(propertyBag, "RecycleRW", false) == 0 && false;
+		}
+		public bool IsValid(Jalnora.Common.Properties.IPropertyBag propertyBag, object value)
+		{
+			// Zero is rejected only when UnlimitedRWPool is off. That is why UnlimitedRWPool
+			// appears in the dependencies although visibility never reads it.
+			if (TypedCompare(propertyBag, value, 0) == 0 && TypedCompare(propertyBag, "UnlimitedRWPool", false) == 0)
+			  return false;
+			return true;
+		}
+
+		public string[] GetDependencies()
+		{
+			return m_dependencies;
+		}
+
+		private static string[] m_dependencies = new string[] {
+			"ACCESS_TECHNO",
+			"PoolRWEnabled",
+			"RecycleRW",
+			"UnlimitedRWPool",
+		};
+	}
+}

@@ -1,0 +1,21 @@
+using System.Resources;
+using Jalnora.Common.Properties;
+
+namespace CaldaTro.Resolvers
+{
+	internal class DVI_SQLSERVERResourceResolverBase : CaldaTro.Common.Resolvers.ResolverBase, IResourceManagerResolver
+	{
+		private static ResourceManager m_ResourceManager;
+
+		public ResourceManager GetResourceManager()
+		{
+			// Built on the first call, then shared by all SQL Server resolvers through the static
+			// field.
+			if (m_ResourceManager == null)
+			{
+				m_ResourceManager = new ResourceManager("CaldaTro.Resolvers.Resources", GetType().Assembly);
+			}
+			return m_ResourceManager;
+		}
+	}
+}

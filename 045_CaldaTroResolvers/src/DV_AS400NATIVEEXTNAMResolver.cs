@@ -1,0 +1,77 @@
+using System.Collections.Generic;
+using System.Resources;
+
+using Jalnora.Common.Properties;
+using CaldaTro.Common.Resolvers;
+using CaldaTro.Common;
+namespace CaldaTro.Resolvers
+{
+	/// <summary>
+	/// Property values resolver for the EXTNAM property
+	/// </summary>
+	internal sealed class DV_AS400NATIVEEXTNAMResolver : DV_AS400NATIVEResourceResolverBase, IDefaultResolver, IValuesResolver
+	{
+		/// <summary>
+		/// Values
+		/// </summary>
+		private static ValuesItem[] m_values = new ValuesItem[]
+		{
+			new ValuesItem("YES", "Yes"),
+			new ValuesItem("NO", "No")
+		};
+
+		/// <summary>
+		/// IDefaultResolver.GetDefaultValue
+		/// </summary>
+		public bool GetDefaultValue(IPropertyBag propertyBag, out object value)
+		{
+			// The default is YES, the first entry in m_values, as for the other targets' EXTNAM
+			// resolvers.
+			value = "YES";
+			return true;
+		}
+
+		/// <summary>
+		/// IValuesResolver.GetValues
+		/// </summary>
+		public IEnumerable<ValuesItem> GetValues(IPropertyBag propertyBag)
+		{
+			return m_values;
+		}
+
+		/// <summary>
+		/// IValuesResolver.GetValueFromName
+		/// </summary>
+		public object GetValueFromName(string name)
+		{
+			// Lookup goes through the base helper over the same two entries that GetValues
+			// exposes.
+			return base.GetValue(m_values, name);
+		}
+
+		/// <summary>
+		/// IValuesResolver.GetNameFromValue
+		/// </summary>
+		public string GetNameFromValue(object value)
+		{
+			return base.GetName(m_values, value);
+		}
+
+		/// <summary>
+		/// IValuesResolver.GetNonExclusiveValuesSupported
+		/// </summary>
+		public bool GetNonExclusiveValuesSupported()
+		{
+			// Exclusive choice: the value is either YES or NO, never both at once.
+			return false;
+		}
+
+		/// <summary>
+		/// Return all property names on which this resolver depends
+		/// </summary>
+		public string[] GetDependencies()
+		{
+			return null;
+		}
+	}
+}

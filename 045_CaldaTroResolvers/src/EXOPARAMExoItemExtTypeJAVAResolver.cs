@@ -1,0 +1,32 @@
+using CaldaTro.Common.Resolvers;
+using Jalnora.Common.Properties;
+
+namespace CaldaTro.Resolvers
+{
+    /// <summary>
+    /// Applies when either ExoTypeRef or the context's ExoType is CSharp or Web2.
+    /// </summary>
+    internal sealed class EXOPARAMExoItemExtTypeJAVAResolver : EXOPARAMResourceResolverBase, IApplyResolver
+    {
+        static string[] m_dependencies = { "ExoTypeRef" };
+
+        #region IApplyResolver Members
+
+        public bool IsApplicable(IPropertyBag propertyBag)
+        {
+            // A match on either side is enough; there is no further check on the context.
+            if (!(TypedCompare(propertyBag, "ExoTypeRef", Connector.CSharp) == 0 || TypedCompareFromContext(propertyBag, "ExoType", Connector.CSharp) == 0 || TypedCompare(propertyBag, "ExoTypeRef", Connector.Web2) == 0 || TypedCompareFromContext(propertyBag, "ExoType", Connector.Web2) == 0))
+            {
+                return false;
+            }
+            return true;
+        }
+
+        #endregion
+
+        public string[] GetDependencies()
+        {
+            return m_dependencies;
+        }
+    }
+}

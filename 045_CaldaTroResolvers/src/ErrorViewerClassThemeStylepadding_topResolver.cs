@@ -1,0 +1,12 @@
+using Jalnora.Common.Properties;
+
+namespace CaldaTro.Resolvers
+{
+	/// <summary>
+	/// Free-form value with no choice list, default or dependencies.
+	/// </summary>
+	internal sealed class ErrorViewerClassThemeStylepadding_topResolver : ErrorViewerClassThemeStyleResourceResolverBase
+   	{
+		public string[] GetDependencies()  { return null; }
+   	}
+}

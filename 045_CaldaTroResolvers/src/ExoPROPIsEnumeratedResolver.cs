@@ -1,0 +1,35 @@
+using Jalnora.Common.Helpers;
+using Jalnora.Common.Helpers.Text;
+using Jalnora.Common.Properties;
+using Jalnora.Common.UI;
+using CaldaTro.Common.Objects;
+using Jalnora.Common.Helpers.Patterns;
+using CaldaTro.Common.CustomTypes;
+using Jalnora.Common.Framework.Context;
+using CaldaTro.Common.Parts.ExternalObject.FunctionsAndProcedures;
+using CaldaTro.Common.Parts.ExternalObject.Standard;
+using CaldaTro.Common.Parts.ExternalObject;
+using CaldaTro.Common.Parts;
+
+namespace CaldaTro.Resolvers
+{
+	/// <summary>
+	/// Keeps the enumerated flag hidden in every case. It does not depend on any other property.
+	/// </summary>
+	internal sealed class EXOPROPIsEnumeratedResolver : EXOPROPResourceResolverBase, IVisibleResolver
+	{
+		public bool IsVisible(IPropertyBag propertyBag)
+		{
+			// Always hidden, whatever the bag holds.
+			return false;
+		}
+
+		/// <summary>
+		/// Null means no other property changes the visibility, so it is never re-evaluated.
+		/// </summary>
+		public string[] GetDependencies()
+		{
+			return null;
+		}
+	}
+}

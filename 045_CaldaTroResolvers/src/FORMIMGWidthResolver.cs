@@ -1,0 +1,53 @@
+using Jalnora.Common.Properties;
+using CaldaTro.Common.Resolvers;
+
+namespace CaldaTro.Resolvers
+{
+	/// <summary>
+	/// Image width: default 30, read-only while AutoResize is true so the size follows the image.
+	/// </summary>
+	internal sealed class FORMIMGWidthResolver : FORMIMGResourceResolverBase, IDefaultResolver, IReadOnlyResolver
+	{
+        /// <summary>
+        /// Width is recomputed when any of these change, since auto sizing depends on font, border
+        /// and bound attribute.
+        /// </summary>
+        private static string[] m_dependencies = new string[]
+        {
+            "AutoResize", "Font", "BorderStyle", "BorderWidth", "AttID" };
+		#region IDefaultResolver Members
+
+		/// <summary>
+		/// Must stay in step with the Width definition's DefaultValue of 30.
+		/// </summary>
+		public bool GetDefaultValue(IPropertyBag propertyBag, out object value)
+		{
+			value = (int)30;
+			return true;
+		}
+
+		#endregion
+		#region IReadOnlyResolver Members
+
+		public bool IsReadOnly(IPropertyBag propertyBag)
+		{
+			if (0 == this.TypedCompare(propertyBag, "AutoResize", true))
+			{
+				// If the image its autoresized, the width will be readonly and setted to a default value(the image size)
+				return true;
+			}
+
+			return false;
+		}
+
+		#endregion
+		#region IResolver Members
+
+		public string[] GetDependencies()
+		{
+			return m_dependencies;
+		}
+
+		#endregion
+	}
+}

@@ -1,0 +1,36 @@
+using Jalnora.Common.Properties;
+using CaldaTro.Common.Resolvers;
+
+
+
+namespace CaldaTro.Resolvers
+{
+    /// <summary>
+    /// Name on a line control applies only when the context UserMode is 1.
+    /// </summary>
+    internal sealed class FORMLINENameResolver : FORMLINEResourceResolverBase, IApplyResolver
+    {
+        #region IApplyResolver Members
+
+        public bool IsApplicable(IPropertyBag propertyBag)
+        {
+             if (0 == this.TypedCompareFromContext(propertyBag, "UserMode", 1))
+            {
+                return true;
+            }
+
+            return false;
+        }
+
+        #endregion
+
+        #region IResolver Members
+
+        public string[] GetDependencies()
+        {
+            return null;
+        }
+
+        #endregion
+    }
+}

@@ -1,0 +1,58 @@
+using System.Drawing;
+using Jalnora.Common.Diagnostics;
+using Jalnora.Common.Util;
+using Jalnora.Common.Properties;
+using Jalnora.Common.Collections;
+using CaldaTro.Common;
+using CaldaTro.Common.Objects;
+using CaldaTro.Resolvers;
+
+namespace CaldaTro.Resolvers
+{
+    /// <summary>
+    /// Lines foreground colour. It uses the same apply rule as the lines background colour.
+    /// </summary>
+    internal sealed class FORMSFLLinesColorResolver : FORMSFLResourceResolverBase, IDefaultResolver, IApplyResolver
+    {
+        /// <summary>
+        /// IsApplicable reads FormType, so it is listed here.
+        /// </summary>
+        private static string[] m_dependencies = new string[] { "FormType" };
+
+        #region IDefaultResolver Members
+
+        public bool GetDefaultValue(IPropertyBag propertyBag, out object value)
+        {
+            // A named system colour parsed from the invariant string.
+            value = new ColorConverter().ConvertFromInvariantString("WindowText");
+            return true;
+        }
+
+        #endregion
+
+        #region IApplyResolver Members
+
+        /// <summary>
+        /// Applies only in Print mode when FormType is not Text.
+        /// </summary>
+        public bool IsApplicable(IPropertyBag propertyBag)
+        {
+            if (TypedCompareFromContext<int>(propertyBag, "UserMode", (int)eUserModeType.Print) == 0 && 
+                TypedCompare<string>(propertyBag, "FormType", "Text") != 0)
+                return true;
+
+            return false;
+        }
+
+        #endregion
+
+        #region IResolver Members
+
+        public string[] GetDependencies()
+        {
+            return m_dependencies;
+        }
+
+        #endregion
+    }
+}

@@ -1,0 +1,25 @@
+using Jalnora.Common.Properties;
+
+namespace CaldaTro.Resolvers
+{
+	/// <summary>
+	/// Tag applies only when the context user mode is Naming.
+	/// </summary>
+	internal sealed class FORMSFLTagResolver : FORMSFLResourceResolverBase, IApplyResolver
+	{
+		#region IApplyResolver Members
+		/// <summary>
+		/// Every other user mode leaves Tag not applicable.
+		/// </summary>
+		public bool IsApplicable(IPropertyBag propertyBag)
+		{
+			// Tag only applyable in the Naming designer
+			return 0 == TypedCompareFromContext(propertyBag, "UserMode", UserMode.Naming);
+		}
+		#endregion
+
+		#region IResolver Members
+		public string[] GetDependencies() { return null; }
+		#endregion
+	}
+}

@@ -1,0 +1,39 @@
+using Jalnora.Common.Properties;
+using CaldaTro.Common.Resolvers;
+
+namespace CaldaTro.Resolvers
+{
+	/// <summary>
+	/// Proporciona la definición de la propiedad DataLeft del formulario.
+	/// </summary>
+	/// <remarks>
+	/// La propiedad determina el márgen izquierdo del formulario en caso de que el mismo sea un formulario multiple
+	/// </remarks>
+	internal sealed class FORMWNDDataLeftResolver : FORMWNDResourceResolverBase, IVisibleResolver
+	{
+		#region IVisibleResolver Members
+
+		/// <summary>
+		/// Always hidden, whatever the context. The value can still be held in the property bag.
+		/// </summary>
+		public bool IsVisible(IPropertyBag propertyBag)
+		{
+			//Nunca se muestra
+			return false;
+		}
+
+		#endregion
+
+		#region IResolver Members
+
+		/// <summary>
+		/// Null means no dependencies, because visibility never changes.
+		/// </summary>
+		public string[] GetDependencies()
+		{
+			return null;
+		}
+
+		#endregion
+	}
+}

@@ -1,0 +1,57 @@
+using System.Collections.Generic;
+using Jalnora.Architecture.Common.Objects;
+using Jalnora.Common.Properties;
+using CaldaTro.Common.Parts;
+using CaldaTro.Common.Parts.SDT;
+using CaldaTro.Common.Parts.WinForms;
+using CaldaTro.Common.Resources;
+using CaldaTro.Common.Objects;
+using CaldaTro.Common;
+
+namespace CaldaTro.Resolvers
+{
+	/// <summary>
+	/// Single-choice list of float keywords, identical for every property bag.
+	/// </summary>
+	internal sealed class FreeStyleGridClassThemeStylefloatResolver : FreeStyleGridClassThemeStyleResourceResolverBase, IValuesResolver
+	{
+		#region IResolvers
+
+		/// <summary>
+		/// Names and values are the same strings; the leading empty pair lets the float stay unset.
+		/// </summary>
+		private static ValuesItem[] m_values = new ValuesItem[]
+		{
+			new ValuesItem("", ""),
+			new ValuesItem("none", "none"),
+			new ValuesItem("left", "left"),
+			new ValuesItem("right", "right")
+		};
+
+		public IEnumerable<ValuesItem> GetValues(IPropertyBag propertyBag)
+		{
+			return m_values;
+		}
+
+		public object GetValueFromName( string name )
+		{
+			return GetValue(m_values, name);
+		}
+
+		public string GetNameFromValue( object value )
+		{
+			return GetName(m_values, value);
+		}
+
+		public bool GetNonExclusiveValuesSupported()
+		{
+			return false;
+		}
+
+		public string[] GetDependencies()
+		{
+			return null;
+		}
+		#endregion
+	}
+}

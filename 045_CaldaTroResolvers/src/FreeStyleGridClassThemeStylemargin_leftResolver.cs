@@ -1,0 +1,25 @@
+using Jalnora.Architecture.Common.Objects;
+using Jalnora.Common.Properties;
+using CaldaTro.Common.Parts;
+using CaldaTro.Common.Parts.SDT;
+using CaldaTro.Common.Parts.WinForms;
+using CaldaTro.Common.Resources;
+using CaldaTro.Common.Objects;
+using CaldaTro.Common;
+
+namespace CaldaTro.Resolvers
+{
+	/// <summary>
+	/// Supplies only the dependency answer; null means the left margin has no linked sub-settings.
+	/// </summary>
+	internal sealed class FreeStyleGridClassThemeStylemargin_leftResolver : FreeStyleGridClassThemeStyleResourceResolverBase
+	{
+		#region IResolver
+
+		public string[] GetDependencies()
+		{
+			return null;
+		}
+		#endregion
+	}
+}

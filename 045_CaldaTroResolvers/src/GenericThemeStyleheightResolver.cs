@@ -1,0 +1,18 @@
+using Jalnora.Common.Properties;
+
+namespace CaldaTro.Resolvers
+{
+   internal sealed class GenericThemeStyleheightResolver : GenericThemeStyleResourceResolverBase
+   {
+      #region IResolver Members
+
+      /// <summary>
+      /// Returns null, so this property lists no dependent properties.
+      /// </summary>
+      public string[] GetDependencies()
+      {
+         return null;
+      }
+      #endregion
+   }
+}

@@ -1,0 +1,18 @@
+using Jalnora.Common.Properties;
+using Jalnora.Architecture.Common;
+
+namespace CaldaTro.Resolvers
+{
+   internal sealed class GenericThemeStylepadding_rightResolver : GenericThemeStyleResourceResolverBase
+   {
+      #region IResolver Members
+      /// <summary>
+      /// Returns null: one side covers no other properties.
+      /// </summary>
+      public string[] GetDependencies()
+      {
+         return null;
+      }
+      #endregion
+   }
+}

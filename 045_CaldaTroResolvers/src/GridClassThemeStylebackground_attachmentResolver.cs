@@ -1,0 +1,47 @@
+using System;
+using System.Collections;
+using Jalnora.Common.Exceptions;
+using Jalnora.Common.Framework.Commands;
+using Jalnora.Common.Properties;
+using CaldaTro.Common.Resolvers;
+using CaldaTro.Common.Objects;
+using CaldaTro.Common.Parts.Responsive;
+
+namespace CaldaTro.Resolvers
+{
+	internal sealed class GridClassThemeStylebackground_attachmentResolver : GridClassThemeStyleResourceResolverBase, IValuesResolver
+	{
+		/// <summary>
+		/// The leading empty entry leaves the property unset; each name equals its value, so both
+		/// lookups map a string to itself.
+		/// </summary>
+		private static ValuesItem[] m_values = new ValuesItem[] {
+			new ValuesItem ("", ""),
+			new ValuesItem ("scroll", "scroll"),
+			new ValuesItem ("fixed", "fixed")
+		};
+		public System.Collections.Generic.IEnumerable<ValuesItem> GetValues (IPropertyBag propertyBag)
+		{
+			return m_values;
+		}
+		public Object GetValueFromName (string name)
+		{
+			return base.GetValue (m_values, name);
+		}
+		public string GetNameFromValue (Object value)
+		{
+			return base.GetName (m_values, value);
+		}
+		/// <summary>
+		/// Only one value may be chosen at a time.
+		/// </summary>
+		public bool GetNonExclusiveValuesSupported ()
+		{
+			return false;
+		}
+		public string[] GetDependencies ()
+		{
+			return null;
+		}
+	}
+}

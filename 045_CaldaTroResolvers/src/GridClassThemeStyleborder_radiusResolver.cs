@@ -1,0 +1,13 @@
+namespace CaldaTro.Resolvers
+{
+	internal sealed class GridClassThemeStyleborder_radiusResolver : GridClassThemeStyleResourceResolverBase
+	{
+		/// <summary>
+		/// Returns null rather than an empty array when there are no dependencies.
+		/// </summary>
+		public string[] GetDependencies()
+		{
+			return null;
+		}
+	}
+}

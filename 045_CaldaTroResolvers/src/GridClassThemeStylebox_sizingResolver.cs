@@ -1,0 +1,48 @@
+using System;
+using System.Collections;
+using Jalnora.Common.Exceptions;
+using Jalnora.Common.Framework.Commands;
+using Jalnora.Common.Properties;
+using CaldaTro.Common.Resolvers;
+using CaldaTro.Common.Objects;
+using CaldaTro.Common.Parts.Responsive;
+
+namespace CaldaTro.Resolvers
+{
+	internal sealed class GridClassThemeStylebox_sizingResolver : GridClassThemeStyleResourceResolverBase, IValuesResolver
+	{
+		/// <summary>
+		/// The empty first entry leaves the property unset; every name equals its value, so name
+		/// and value lookups return the same string.
+		/// </summary>
+		private static ValuesItem[] m_values = new ValuesItem[] {
+			new ValuesItem ("", ""),
+			new ValuesItem ("inherit", "inherit"),
+			new ValuesItem ("border-box", "border-box"),
+			new ValuesItem ("content-box", "content-box")
+		};
+		public System.Collections.Generic.IEnumerable<ValuesItem> GetValues (IPropertyBag propertyBag)
+		{
+			return m_values;
+		}
+		public Object GetValueFromName (string name)
+		{
+			return base.GetValue (m_values, name);
+		}
+		public string GetNameFromValue (Object value)
+		{
+			return base.GetName (m_values, value);
+		}
+		/// <summary>
+		/// Exclusive: exactly one entry can be selected.
+		/// </summary>
+		public bool GetNonExclusiveValuesSupported ()
+		{
+			return false;
+		}
+		public string[] GetDependencies ()
+		{
+			return null;
+		}
+	}
+}

@@ -1,0 +1,45 @@
+using System;
+using System.Collections;
+using Jalnora.Common.Exceptions;
+using Jalnora.Common.Framework.Commands;
+using Jalnora.Common.Properties;
+using CaldaTro.Common.Resolvers;
+using CaldaTro.Common.Objects;
+using CaldaTro.Common.Parts.Responsive;
+
+namespace CaldaTro.Resolvers
+{
+	internal sealed class GridClassThemeStyleboxshadow_insetResolver : GridClassThemeStyleResourceResolverBase, IValuesResolver
+	{
+		/// <summary>
+		/// Only two choices: the empty entry for no inset, or "inset"; names equal values.
+		/// </summary>
+		private static ValuesItem[] m_values = new ValuesItem[] {
+			new ValuesItem ("", ""),
+			new ValuesItem ("inset", "inset")
+		};
+		public System.Collections.Generic.IEnumerable<ValuesItem> GetValues (IPropertyBag propertyBag)
+		{
+			return m_values;
+		}
+		public Object GetValueFromName (string name)
+		{
+			return base.GetValue (m_values, name);
+		}
+		public string GetNameFromValue (Object value)
+		{
+			return base.GetName (m_values, value);
+		}
+		/// <summary>
+		/// Exclusive: a single entry is selected.
+		/// </summary>
+		public bool GetNonExclusiveValuesSupported ()
+		{
+			return false;
+		}
+		public string[] GetDependencies ()
+		{
+			return null;
+		}
+	}
+}

@@ -1,0 +1,13 @@
+namespace CaldaTro.Resolvers
+{
+	internal sealed class GridClassThemeStylemin_widthResolver : GridClassThemeStyleResourceResolverBase
+	{
+		/// <summary>
+		/// Returns null for no dependencies; callers must check for null.
+		/// </summary>
+		public string[] GetDependencies()
+		{
+			return null;
+		}
+	}
+}

@@ -1,0 +1,13 @@
+namespace CaldaTro.Resolvers
+{
+	internal sealed class GridClassThemeStyletext_shadowResolver : GridClassThemeStyleResourceResolverBase
+	{
+		/// <summary>
+		/// Returns null for no dependencies; callers must check for null.
+		/// </summary>
+		public string[] GetDependencies()
+		{
+			return null;
+		}
+	}
+}

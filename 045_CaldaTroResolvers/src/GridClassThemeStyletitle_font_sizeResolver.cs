@@ -1,0 +1,13 @@
+namespace CaldaTro.Resolvers
+{
+	internal sealed class GridClassThemeStyletitle_font_sizeResolver : GridClassThemeStyleResourceResolverBase
+	{
+		/// <summary>
+		/// Null, not an empty array, means this property depends on nothing.
+		/// </summary>
+		public string[] GetDependencies()
+		{
+			return null;
+		}
+	}
+}

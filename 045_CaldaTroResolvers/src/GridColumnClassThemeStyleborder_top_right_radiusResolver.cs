@@ -1,0 +1,19 @@
+using Jalnora.Common.Properties;
+
+namespace CaldaTro.Resolvers
+{
+    /// <summary>
+    /// Top right radius has no fixed list and depends on no other setting.
+    /// </summary>
+    internal sealed class GridColumnClassThemeStyleborder_top_right_radiusResolver : GridColumnClassThemeStyleResourceResolverBase
+    {
+        #region IResolver Members
+
+        public string[] GetDependencies()
+        {
+            return null;
+        }
+
+        #endregion
+    }
+}

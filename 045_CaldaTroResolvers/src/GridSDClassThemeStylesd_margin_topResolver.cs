@@ -1,0 +1,15 @@
+using Jalnora.Common.Properties;
+
+namespace CaldaTro.Resolvers
+{
+	/// <summary>
+	/// Has no default and no dependencies.
+	/// </summary>
+	internal sealed class GridSDClassThemeStylesd_margin_topResolver : GridSDClassThemeStyleResourceResolverBase
+	{
+        public string[] GetDependencies()
+        {
+            return null;
+        }
+    }
+}

@@ -1,0 +1,31 @@
+using Jalnora.Common.Properties;
+using CaldaTro.Common.Resolvers;
+
+namespace CaldaTro.Resolvers
+{
+	internal sealed class GroupSDClassThemeStyleThemeStyleCanRenameResolver : GroupSDClassThemeStyleResourceResolverBase, IDefaultResolver
+	{
+		#region IDefaultResolver members
+
+		/// <summary>
+		/// Renaming is allowed by default; the true result reports that a default was supplied.
+		/// </summary>
+		public bool GetDefaultValue(IPropertyBag propertyBag, out object value)
+		{
+			value = true;
+			return true;
+		}
+
+		#endregion
+
+		#region IResolver members
+
+		public string[] GetDependencies()
+		{
+			// Devolver null cuando no tenga dependencias
+			return null;
+		}
+
+		#endregion
+	}
+}

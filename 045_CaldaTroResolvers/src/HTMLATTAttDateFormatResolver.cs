@@ -1,0 +1,20 @@
+using CaldaTro.Common.Objects;
+using CaldaTro.Common.Resolvers;
+using Jalnora.Common.Properties;
+
+namespace CaldaTro.Resolvers
+{
+	internal sealed class HTMLATTAttDateFormatResolver : HTMLATTResourceResolverBase,
+		IVisibleResolver
+	{
+		public bool IsVisible(IPropertyBag propertyBag)
+		{
+			return false;
+		}
+
+		public string[] GetDependencies()
+		{
+			return null;
+		}				
+	}
+}

@@ -1,0 +1,71 @@
+using CaldaTro.Common;
+using CaldaTro.Common.Objects;
+using Jalnora.Common.Properties;
+
+namespace CaldaTro.Resolvers
+{
+    /// <summary>
+    /// Rules for the value field of items that come from a data provider.
+    /// </summary>
+    internal sealed class HTMLATTDPItemValuesFieldSpecifierResolver : HTMLATTResourceResolverBase, IValidResolver, IVisibleResolver, IApplyResolver
+    {
+        private static string[] m_dependencies = new string[] { "DataSourceFrom", "IsUserControlWithDynamicValues", "ControlType" };
+		#region IVisibleResolver Members
+
+		public bool IsVisible(IPropertyBag propertyBag)
+		{
+			if (TypedCompareFromContext(propertyBag, "UserMode", 1) != 0
+				|| CompareFromContext(propertyBag, "FormType", "Text") == 0)
+			{
+				return false;
+			}
+			return true;
+		}
+
+		#endregion
+
+		#region IValidResolver Members
+
+		public bool IsValid(IPropertyBag propertyBag, object value)
+		{
+			// A null value and an empty string are both invalid.
+			if (Compare(propertyBag, value, null) == 0)
+				return false;
+
+			if (TypedCompare(propertyBag, value, string.Empty) == 0)
+				return false;
+
+			return true;
+		}
+
+		#endregion
+
+		#region IApplyResolver Members
+
+		public bool IsApplicable(IPropertyBag propertyBag)
+		{
+			// Applies only when DataSourceFrom is DataProvider, the control has dynamic values or
+			// ControlType 4 or 7, and UserMode is 1.
+			if (TypedCompare(propertyBag, "DataSourceFrom", "DataProvider") == 0)
+			{
+				if ((TypedCompare(propertyBag, "IsUserControlWithDynamicValues", true) == 0)
+					|| (TypedCompare(propertyBag, "ControlType", 4) == 0)
+					|| (TypedCompare(propertyBag, "ControlType", 7) == 0))
+				{
+					if (TypedCompareFromContext(propertyBag, "UserMode", 1) == 0 )
+					{
+						return true;
+					}
+				}
+			}
+			return false;
+		}
+
+		#endregion
+
+        public string[] GetDependencies()
+        {
+            return m_dependencies;
+        }
+   }
+}

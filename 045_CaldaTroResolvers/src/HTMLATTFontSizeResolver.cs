@@ -1,0 +1,58 @@
+using Jalnora.Architecture.Common.Objects;
+using Jalnora.Common.Helpers;
+using Jalnora.Common.Properties;
+using Jalnora.Common.Diagnostics;
+using CaldaTro.Common;
+
+namespace CaldaTro.Resolvers
+{
+	/// <summary>
+	/// Font size is offered on Edit, Combo, Radio, CheckBox, DynamicCombo, Listbox and
+	/// DynamicListbox controls, and applies only in Beginner mode.
+	/// </summary>
+	internal sealed class HTMLATTFontSizeResolver : HTMLATTResourceResolverBase, IVisibleResolver, IApplyResolver
+	{
+		public bool IsVisible(IPropertyBag propertyBag)
+		{
+			// Any other control type, Image included, hides the setting.
+			if (
+				(this.TypedCompare(propertyBag, "ControlType", (short)ControlType.Edit) != 0)
+				&& (this.TypedCompare(propertyBag, "ControlType", (short)ControlType.Combo) != 0)
+				&& (this.TypedCompare(propertyBag, "ControlType", (short)ControlType.Radio) != 0)
+				&& (this.TypedCompare(propertyBag, "ControlType", (short)ControlType.CheckBox) != 0)
+				&& (this.TypedCompare(propertyBag, "ControlType", (short)ControlType.DynamicCombo) != 0)
+				&& (this.TypedCompare(propertyBag, "ControlType", (short)ControlType.Listbox) != 0)
+				&& (this.TypedCompare(propertyBag, "ControlType", (short)ControlType.DynamicListbox) != 0)
+				)
+			{
+				return false;
+			}
+
+			// Image and blob attributes hide it even on a listed control type.
+			if ((this.TypedCompare(propertyBag, "AttType", (short)AttType.IMAGE) == 0) || (this.TypedCompare(propertyBag, "AttType", (short)AttType.BLOB) == 0))
+			{
+				return false;
+			}
+
+			return true;
+		}
+
+		public bool IsApplicable(IPropertyBag propertyBag)
+		{
+			if (this.TypedCompareFromContext(propertyBag, "UserMode", (int)UserMode.Beginner) == 0)
+			{
+				return true;
+			}
+
+			return false;
+		}
+
+		public string[] GetDependencies()
+		{
+			return m_dependencies;
+		}
+
+		private static string[] m_dependencies = new string[] { "ControlType", "AttType" };
+
+	}
+}

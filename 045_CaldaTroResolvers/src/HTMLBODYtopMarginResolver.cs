@@ -1,0 +1,56 @@
+using CaldaTro.Common.Resolvers;
+using Jalnora.Common.Properties;
+
+namespace CaldaTro.Resolvers
+{
+	/// <summary>
+	/// This property have this dependences:
+	/// 
+	/// 1) default value:= 0
+	/// 
+	/// 2) applicable property => UserMode == 1;
+	/// 
+	/// </summary>
+	internal sealed class HTMLBODYtopMarginResolver : HTMLBODYResourceResolverBase,
+		IDefaultResolver, IApplyResolver
+	{
+		#region IDefaultResolver Members
+
+		/// <summary>
+		/// Returns the string "0", not an integer. This matches the System.String type and the
+		/// definition default.
+		/// </summary>
+		public bool GetDefaultValue(IPropertyBag propertyBag, out object value)
+		{
+			value = "0";
+			return true;
+		}
+
+		#endregion
+
+		#region IApplyResolver Members
+
+		/// <summary>
+		/// The margin applies only in Web mode. In other modes the "0" default still exists but
+		/// does not apply.
+		/// </summary>
+		public bool IsApplicable(IPropertyBag propertyBag)
+		{
+			if (TypedCompareFromContext(propertyBag, "UserMode", UserModes.Web) == 0)
+			{
+				return true;
+			}
+			return false;
+		}
+		#endregion
+
+		#region IResolver Members
+
+		public string[] GetDependencies()
+		{
+			return null;
+		}
+
+		#endregion
+	}
+}

@@ -1,0 +1,25 @@
+using Jalnora.Common.Properties;
+using CaldaTro.Common;
+
+namespace CaldaTro.Resolvers
+{
+	/// <summary>
+	/// Resolver for the current-page id; it applies only in user mode 0.
+	/// </summary>
+	internal sealed class HTMLSFLIdCurrentPageResolver : HTMLSFLResourceResolverBase, IApplyResolver
+    {
+		public bool IsApplicable(IPropertyBag propertyBag)
+		{
+            if (TypedCompareFromContext(propertyBag, "UserMode", 0) == 0)
+                return true;
+            return false;
+        }
+        /// <summary>
+        /// Returns null, so no other property change makes this one resolve again.
+        /// </summary>
+        public string[] GetDependencies()
+        {
+            return null;
+        }
+	}
+}

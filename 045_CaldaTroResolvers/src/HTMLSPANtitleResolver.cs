@@ -1,0 +1,7 @@
+namespace CaldaTro.Resolvers
+{
+  internal sealed class HTMLSPANtitleResolver : HTMLSPANResourceResolverBase
+  {
+    public string[] GetDependencies() { return null; }
+  }
+}

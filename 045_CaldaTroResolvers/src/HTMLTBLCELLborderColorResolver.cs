@@ -1,0 +1,25 @@
+namespace CaldaTro.Resolvers
+{
+	using Jalnora.Common.Properties;
+	
+	/// <summary>
+	/// Same applicability rule as bgColor: GXabstract mode or a non-abstract layout control.
+	/// </summary>
+	internal sealed class HTMLTBLCELLborderColorResolver : HTMLTBLCELLResourceResolverBase, IApplyResolver
+	{
+		public bool IsApplicable(IPropertyBag propertyBag)
+		{
+			return TypedCompareFromContext(propertyBag, UserModeProperty, UserModeEnum.GXabstract) == 0 ||
+				TypedCompare(propertyBag, IsAbstractLayoutControlProperty, false) == 0;
+		}
+		
+		/// <summary>
+		/// Declared so a change to IsAbstractLayoutControl re-checks applicability.
+		/// </summary>
+		static string[] m_dependencies = new string[] { IsAbstractLayoutControlProperty };
+		public string[] GetDependencies()
+		{
+			return m_dependencies;
+		}
+	}
+}

@@ -1,0 +1,20 @@
+namespace CaldaTro.Resolvers
+{
+	using Jalnora.Common.Properties;
+	
+	internal sealed class HTMLTBLCOLbgColorResolver : HTMLTBLCOLResourceResolverBase, IApplyResolver
+	{
+		public bool IsApplicable(IPropertyBag propertyBag)
+		{
+			// Applies in GXabstract mode or when the column is not an abstract layout control.
+			return TypedCompareFromContext(propertyBag, UserModeProperty, UserModeEnum.GXabstract) == 0 ||
+				TypedCompare(propertyBag, IsAbstractLayoutControlProperty, false) == 0;
+		}
+		
+		static string[] m_dependencies = new string[] { IsAbstractLayoutControlProperty };
+		public string[] GetDependencies()
+		{
+			return m_dependencies;
+		}
+	}
+}

@@ -1,0 +1,33 @@
+using Jalnora.Common.Properties;
+
+namespace CaldaTro.Resolvers
+{
+	/// <summary>
+	/// Attribute name length applies to design models only and defaults to 30.
+	/// </summary>
+	internal sealed class MODELATTNAME_LENResolver : MODELResourceResolverBase, IDefaultResolver, IApplyResolver
+	{
+		public bool GetDefaultValue(IPropertyBag propertyBag, out object value)
+		{
+			value = 30;
+			return true;
+		}
+
+		public bool IsApplicable(IPropertyBag propertyBag)
+		{
+			if (Compare(propertyBag, "ModelType", "Design") == 0)
+			{
+				return true;
+			}
+			return false;
+		}
+
+		public string[] GetDependencies()
+		{
+			return m_dependencies;
+		}
+
+		private static string[] m_dependencies = new string[] {
+			"ModelType"};
+	}
+}

@@ -1,0 +1,34 @@
+using Jalnora.Common.Properties;
+
+namespace CaldaTro.Resolvers
+{
+	/// <summary>
+	/// Object name length applies to design models only and defaults to 128, larger than the
+	/// attribute and table limits.
+	/// </summary>
+	internal sealed class MODELOBJNAME_LENResolver : MODELResourceResolverBase, IDefaultResolver, IApplyResolver
+	{
+		public bool GetDefaultValue(IPropertyBag propertyBag, out object value)
+		{
+			value = 128;
+			return true;
+		}
+
+		public bool IsApplicable(IPropertyBag propertyBag)
+		{
+			if (Compare(propertyBag, "ModelType", "Design") == 0)
+			{
+				return true;
+			}
+			return false;
+		}
+
+		public string[] GetDependencies()
+		{
+			return m_dependencies;
+		}
+
+		private static string[] m_dependencies = new string[] {
+			"ModelType"};
+	}
+}

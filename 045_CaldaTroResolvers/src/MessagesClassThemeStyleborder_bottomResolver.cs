@@ -1,0 +1,21 @@
+using Jalnora.Common.Properties;
+
+namespace CaldaTro.Resolvers
+{
+	[DefaultResolverImplementation]
+    internal sealed class MessagesClassThemeStyleborder_bottomResolver : 
+		MessagesClassThemeStyleResourceResolverBase
+	{
+		#region IResolver Members
+
+		/// <summary>
+		/// Returns null, so this setting lists no dependent settings.
+		/// </summary>
+		public string[] GetDependencies()
+		{
+			return null;
+		}
+
+		#endregion
+	}
+}

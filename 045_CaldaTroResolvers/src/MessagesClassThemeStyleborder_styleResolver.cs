@@ -1,0 +1,81 @@
+using System.Collections.Generic;
+using Jalnora.Common.Properties;
+using System.Collections;
+
+namespace CaldaTro.Resolvers
+{
+	[DefaultResolverImplementation]
+    internal sealed class MessagesClassThemeStyleborder_styleResolver : 
+		MessagesClassThemeStyleResourceResolverBase,
+		IValuesResolver
+	{
+		/// <summary>
+		/// Each name equals its value, so name and value lookups map a string to itself. The empty
+		/// entry is allowed as well, giving ten choices in all.
+		/// </summary>
+		private static ValuesItem[] m_values = new ValuesItem[]
+		{
+			new ValuesItem("", ""),
+			new ValuesItem("none", "none"),
+			new ValuesItem("dotted", "dotted"),
+			new ValuesItem("dashed", "dashed"),
+			new ValuesItem("solid", "solid"),
+			new ValuesItem("double", "double"),
+			new ValuesItem("groove", "groove"),
+			new ValuesItem("ridge", "ridge"),
+			new ValuesItem("inset", "inset"),
+			new ValuesItem("outset", "outset")
+		};
+
+		#region IValuesResolver Members
+
+		/// <summary>
+		/// The same static array is returned whatever the property bag holds.
+		/// </summary>
+		public IEnumerable<ValuesItem> GetValues(IPropertyBag propertyBag)
+		{
+			return m_values;
+		}
+
+		#endregion
+
+		#region IValueResolver Members
+
+		public object GetValueFromName(string name)
+		{
+			return this.GetValue(m_values, name); 
+		}
+
+		#endregion
+
+		#region IValueResolver Members
+
+		public string GetNameFromValue(object value)
+		{
+			return this.GetName(m_values, value);
+		}
+
+		#endregion
+
+		#region IValuesResolver Members
+
+		/// <summary>
+		/// Non-exclusive values are reported as unsupported for this setting.
+		/// </summary>
+		public bool GetNonExclusiveValuesSupported()
+		{
+			return false;
+		}
+
+		#endregion
+
+		#region IResolver Members
+
+		public string[] GetDependencies()
+		{
+			return null;
+		}
+
+		#endregion
+	}
+}

@@ -1,0 +1,73 @@
+using System.Collections.Generic;
+using Jalnora.Common.Properties;
+using System.Collections;
+
+namespace CaldaTro.Resolvers
+{
+	[DefaultResolverImplementation]
+    internal sealed class MessagesClassThemeStyleboxshadow_insetResolver : 
+		MessagesClassThemeStyleResourceResolverBase,
+		IValuesResolver
+	{
+		/// <summary>
+		/// Two choices, empty or inset; each name equals its value, so lookups map a string to
+		/// itself.
+		/// </summary>
+		private static ValuesItem[] m_values = new ValuesItem[]
+		{
+			new ValuesItem("", ""),
+			new ValuesItem("inset", "inset")
+		};
+
+		#region IValuesResolver Members
+
+		/// <summary>
+		/// The same static array is returned for every property bag.
+		/// </summary>
+		public IEnumerable<ValuesItem> GetValues(IPropertyBag propertyBag)
+		{
+			return m_values;
+		}
+
+		#endregion
+
+		#region IValueResolver Members
+
+		public object GetValueFromName(string name)
+		{
+			return this.GetValue(m_values, name); 
+		}
+
+		#endregion
+
+		#region IValueResolver Members
+
+		public string GetNameFromValue(object value)
+		{
+			return this.GetName(m_values, value);
+		}
+
+		#endregion
+
+		#region IValuesResolver Members
+
+		/// <summary>
+		/// Non-exclusive values are reported as unsupported.
+		/// </summary>
+		public bool GetNonExclusiveValuesSupported()
+		{
+			return false;
+		}
+
+		#endregion
+
+		#region IResolver Members
+
+		public string[] GetDependencies()
+		{
+			return null;
+		}
+
+		#endregion
+	}
+}

@@ -1,0 +1,35 @@
+using Jalnora.Common.Properties;
+using Jalnora.Architecture.Common.Objects;
+
+namespace CaldaTro.Resolvers
+{
+	/// <summary>
+	/// Propiedad "Copyright" en modo de solo lectura, oculta en los casos en que no es privado.
+	/// </summary>
+	internal sealed class PRCObjCopyrightResolver : PRCResourceResolverBase, IReadOnlyResolver, IVisibleResolver
+	{
+        private static string[] m_dependencies =
+		{
+			"PrivateObject"
+		};
+
+        public bool IsReadOnly(IPropertyBag propertyBag)
+		{
+			return true;
+		}
+
+        public bool IsVisible(IPropertyBag propertyBag)
+        {
+            // Hidden only when PrivateObject compares equal to "false" and shown otherwise.
+            // IsReadOnly keeps it uneditable either way.
+            if(Compare(propertyBag, "PrivateObject", "false") == 0)
+                return false;
+            return true;
+        }
+
+		public string[] GetDependencies()
+		{
+			return m_dependencies;
+		}
+	}
+}

@@ -1,0 +1,37 @@
+using System;
+using Jalnora.Common.Properties;
+using Jalnora.Common.Capabilities;
+using Jalnora.Common.Framework.Project;
+using CaldaTro.Common.Objects;
+using CaldaTro.Common.Resolvers;
+
+namespace CaldaTro.Resolvers
+{
+	/// <summary>
+	/// Supplies an empty string as the default for the query's Name.
+	/// </summary>
+	[CLSCompliant(false)]
+	internal sealed class QueryObjectPropertiesObjectNameResolver : QueryObjectPropertiesObjectResourceResolverBase , IDefaultResolver 
+	{                
+
+        #region IDefaultResolver Members
+
+		public bool GetDefaultValue(IPropertyBag propertyBag, out object value)
+		{
+            value = "";
+            return true;	
+		}			
+
+		#endregion
+
+
+
+		#region IResolver Members
+
+		public string[] GetDependencies()
+		{
+			return null;
+		}
+		#endregion
+	} 
+}

@@ -1,0 +1,39 @@
+using Jalnora.Common.Properties;
+
+namespace CaldaTro.Resolvers
+{
+	internal sealed class RPTAppLocationResolver : RPTResourceResolverBase, IReadOnlyResolver, IVisibleResolver
+	{
+		private static string[] m_dependencies = new string[] { "IsMain", "CALL_PROTOCOL" };
+
+		/// <summary>
+		/// Locked while IsMain is false.
+		/// </summary>
+		public bool IsReadOnly(IPropertyBag propertyBag)
+		{
+			if (TypedCompare(propertyBag, "IsMain", false) == 0)
+				return true;
+
+			return false;
+		}
+
+		/// <summary>
+		/// Hidden while IsMain is false, and also hidden for the EJB call protocol.
+		/// </summary>
+		public bool IsVisible(IPropertyBag propertyBag)
+		{
+			if (TypedCompare(propertyBag, "IsMain", false) == 0)
+				return false;
+
+			if (TypedCompare(propertyBag, "IsMain", false) == 0)
+				return false;
+
+			if (TypedCompare(propertyBag, "CALL_PROTOCOL", "EJB") == 0)
+				return false;
+
+			return true;
+		}
+
+		public string[] GetDependencies() { return m_dependencies; }
+	}
+}

@@ -1,0 +1,20 @@
+using Jalnora.Common.Properties;
+
+namespace CaldaTro.Resolvers
+{
+	internal sealed class RPTDKL_COMMAND_TIMEOUTResolver : RPTResourceResolverBase, IDefaultResolver, IVisibleResolver
+	{
+		/// <summary>
+		/// Hidden integer setting; the default 30 is boxed as an int.
+		/// </summary>
+		public bool GetDefaultValue(IPropertyBag propertyBag, out object value)
+		{
+			value = (int)30;
+			return true;
+		}
+
+		public bool IsVisible(IPropertyBag propertyBag) { return false; }
+
+		public string[] GetDependencies() { return null; }
+	}
+}

@@ -1,0 +1,20 @@
+using Jalnora.Common.Properties;
+
+namespace CaldaTro.Resolvers
+{
+	internal sealed class RPTDKL_DEPENDENCIES_PROPSResolver : RPTResourceResolverBase, IDefaultResolver, IVisibleResolver
+	{
+		/// <summary>
+		/// Hidden setting with an empty-string default instead of null.
+		/// </summary>
+		public bool GetDefaultValue(IPropertyBag propertyBag, out object value)
+		{
+			value = "";
+			return true;
+		}
+
+		public bool IsVisible(IPropertyBag propertyBag) { return false; }
+
+		public string[] GetDependencies() { return null; }
+	}
+}

@@ -1,0 +1,36 @@
+using System.Drawing.Design;
+using Jalnora.Architecture.Common.Objects;
+using Jalnora.Architecture.Common.Properties;
+using CaldaTro.Common.Parts;
+using CaldaTro.Common.Resolvers;
+using CaldaTro.Common.Objects;
+using CaldaTro.Common.Parts.SDT;
+using CaldaTro.Common;
+using CaldaTro.Common.Types;
+using CaldaTro.Common.Objects.Commons;
+using CaldaTro.Common.Objects.Properties;
+using CaldaTro.Common.Objects.DynamicTypes;
+using Jalnora.Common.Properties;
+
+namespace CaldaTro.Resolvers
+{
+	/// <summary>
+	/// ExternalNamespace resolver.
+	/// </summary>
+	internal sealed class SDTExternalNamespaceResolver : SDTResourceResolverBase
+	{
+		/// <summary>
+		/// Same dependency as the exposed name, so both update together.
+		/// </summary>
+		private static string[] m_dependencies = new string[] {"ATTCUSTOMTYPE" };
+
+		/// <summary>
+		/// The IResolver method used to get the dependency list.
+		/// </summary>
+		/// <value>A string[] array with the dependencies.</value>
+		public string[] GetDependencies()
+		{
+			return m_dependencies;
+		}
+	}
+}

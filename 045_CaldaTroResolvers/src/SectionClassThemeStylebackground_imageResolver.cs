@@ -1,0 +1,15 @@
+using Jalnora.Common.Properties;
+
+namespace CaldaTro.Resolvers
+{
+	internal sealed class SectionClassThemeStylebackground_imageResolver : SectionClassThemeStyleResourceResolverBase
+	{
+		/// <summary>
+		/// No other setting refreshes when this one changes.
+		/// </summary>
+		public string[] GetDependencies()
+		{
+			return null;
+		}
+	}
+}

@@ -1,0 +1,82 @@
+using System.Collections.Generic;
+using Jalnora.Common.Properties;
+using CaldaTro.Common;
+
+namespace CaldaTro.Resolvers
+{
+	/// <summary>
+	/// Fixed list of cursor keywords, one selectable at a time. Names and values are identical
+	/// strings, so lookups either way return the same text.
+	/// </summary>
+	internal sealed class SectionClassThemeStylecursorResolver : SectionClassThemeStyleResourceResolverBase, IValuesResolver, IResolver
+	{
+		public IEnumerable<ValuesItem> GetValues(IPropertyBag propertyBag)
+		{
+			// The property bag is not consulted; every call returns this one shared static array,
+			// so changing its contents would alter the choices everywhere.
+			return SectionClassThemeStylecursorResolver.m_values;
+		}
+
+		public object GetValueFromName(string name)
+		{
+			return base.GetValue(SectionClassThemeStylecursorResolver.m_values, name);
+		}
+
+		public string GetNameFromValue(object value)
+		{
+			return base.GetName(SectionClassThemeStylecursorResolver.m_values, value);
+		}
+
+		public bool GetNonExclusiveValuesSupported()
+		{
+			return false;
+		}
+
+		public string[] GetDependencies()
+		{
+			return null;
+		}
+
+		/// <summary>
+		/// Index zero is the empty "unset" entry. New keywords go after it, and each should keep
+		/// its name and value equal so both conversions stay symmetric.
+		/// </summary>
+		private static ValuesItem[] m_values = new ValuesItem[]
+		{
+			new ValuesItem("", ""),
+			new ValuesItem("auto", "auto"),
+			new ValuesItem("default", "default"),
+			new ValuesItem("none", "none"),
+			new ValuesItem("context-menu", "context-menu"),
+			new ValuesItem("help", "help"),
+			new ValuesItem("pointer", "pointer"),
+			new ValuesItem("progress", "progress"),
+			new ValuesItem("wait", "wait"),
+			new ValuesItem("cell", "cell"),
+			new ValuesItem("crosshair", "crosshair"),
+			new ValuesItem("text", "text"),
+			new ValuesItem("vertical-text", "vertical-text"),
+			new ValuesItem("alias", "alias"),
+			new ValuesItem("copy", "copy"),
+			new ValuesItem("move", "move"),
+			new ValuesItem("no-drop", "no-drop"),
+			new ValuesItem("not-allowed", "not-allowed"),
+			new ValuesItem("e-resize", "e-resize"),
+			new ValuesItem("n-resize", "n-resize"),
+			new ValuesItem("ne-resize", "ne-resize"),
+			new ValuesItem("nw-resize", "nw-resize"),
+			new ValuesItem("s-resize", "s-resize"),
+			new ValuesItem("se-resize", "se-resize"),
+			new ValuesItem("sw-resize", "sw-resize"),
+			new ValuesItem("w-resize", "w-resize"),
+			new ValuesItem("ew-resize", "ew-resize"),
+			new ValuesItem("ns-resize", "ns-resize"),
+			new ValuesItem("nesw-resize", "nesw-resize"),
+			new ValuesItem("nwse-resize", "nwse-resize"),
+			new ValuesItem("col-resize", "col-resize"),
+			new ValuesItem("row-resize", "row-resize"),
+			new ValuesItem("all-scroll", "all-scroll"),
+			new ValuesItem("hand", "hand")
+		};
+	}
+}

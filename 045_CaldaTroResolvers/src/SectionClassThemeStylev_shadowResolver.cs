@@ -1,0 +1,17 @@
+using Jalnora.Common.Properties;
+using CaldaTro.Common;
+
+namespace CaldaTro.Resolvers
+{
+	/// <summary>
+	/// Free-form property with no value list.
+	/// </summary>
+	internal sealed class SectionClassThemeStylev_shadowResolver : SectionClassThemeStyleResourceResolverBase
+	{
+		public string[] GetDependencies()
+		{
+			// Null, not an empty array; callers must guard against it.
+			return null;
+		}
+	}
+}

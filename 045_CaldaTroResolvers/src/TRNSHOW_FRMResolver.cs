@@ -1,0 +1,66 @@
+using System;
+using System.Collections.Generic;
+using Jalnora.Common.Properties;
+
+namespace CaldaTro.Resolvers
+{
+	internal sealed class TRNSHOW_FRMResolver : TRNResourceResolverBase, IDefaultResolver, IValuesResolver, IResolver
+	{
+		/// <summary>
+		/// "UMPV" defers to the Environment property value, while "BEFORE" and "AFTER" tie the
+		/// setting to the Start event.
+		/// </summary>
+		private static ValuesItem[] m_values = new ValuesItem[] {
+													   new ValuesItem("UMPV","Use Environment property value"), 
+													   new ValuesItem("BEFORE","Before Start Event"), 
+													   new ValuesItem("AFTER","After Start Event" ), 
+													   };
+
+		#region IDefaultResolver Members
+
+		public bool GetDefaultValue(IPropertyBag propertyBag, out object value)
+		{
+			// Defers to the Environment value until a timing is picked. It must stay a code
+			// present in m_values.
+			value = "UMPV";
+			return true;
+		}
+
+		#endregion
+
+		#region IValuesResolver Members
+
+		public IEnumerable<ValuesItem> GetValues(IPropertyBag propertyBag)
+		{
+			return m_values;
+		}
+
+		public object GetValueFromName(String name)
+		{
+			return base.GetValue(m_values,name);
+		}
+
+		public String GetNameFromValue(object value)
+		{
+			return base.GetName(m_values,value);
+		}
+		#endregion
+
+		#region INonExclusiveValuesResolver Members
+
+		public bool GetNonExclusiveValuesSupported()
+		{
+			return false;
+		}
+		#endregion
+
+		#region IDependenciesResolver Members
+
+		public string[] GetDependencies()
+		{
+			return null;
+		}
+
+		#endregion
+	}
+}

@@ -1,0 +1,29 @@
+using System.Resources;
+
+using Jalnora.Common.Properties;
+using Jalnora.Common.Classes;
+using Jalnora.Common.Diagnostics;
+using Jalnora.Architecture.Common.Objects;
+
+using CaldaTro.Common.Resolvers;
+using Jalnora.Architecture.Common.Resolvers;
+
+namespace CaldaTro.Resolvers
+{
+	/// <summary>
+	/// Hidden workflow metadata with an empty-string default.
+	/// </summary>
+	internal sealed class TRNWORKFLOW_METADATAResolver : TRNResourceResolverBase, IDefaultResolver, IVisibleResolver
+	{
+		public bool GetDefaultValue(IPropertyBag propertyBag, out object value)
+		{
+			value = "";
+			return true;
+		}
+
+		public bool IsVisible(IPropertyBag propertyBag) { return false; }
+
+		public string[] GetDependencies() { return null; }
+
+	}
+}

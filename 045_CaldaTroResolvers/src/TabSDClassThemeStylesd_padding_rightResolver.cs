@@ -1,0 +1,22 @@
+using CaldaTro.Common;
+using Jalnora.Common.Properties;
+
+
+
+namespace CaldaTro.Resolvers
+{
+    /// <summary>
+    /// Right padding side, validated as a length by the factory.
+    /// </summary>
+    internal sealed class TabSDClassThemeStylesd_padding_rightResolver : TabSDClassThemeStyleResourceResolverBase
+    {
+		#region IResolver Members
+		
+		public string[] GetDependencies()
+		{
+			return null;
+		}
+				
+		#endregion
+	}
+}

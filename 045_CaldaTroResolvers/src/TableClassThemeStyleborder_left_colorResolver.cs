@@ -1,0 +1,22 @@
+using CaldaTro.Common;
+using CaldaTro.Common.Properties;
+using CaldaTro.Common.Entities;
+using CaldaTro.Common.Parts;
+using CaldaTro.Common.Resources;
+using Jalnora.Common.Properties;
+using Jalnora.Architecture.Common.Objects;
+using Jalnora.Common.Helpers.Webcontext;
+
+namespace CaldaTro.Resolvers
+{
+    internal sealed class TableClassThemeStyleborder_left_colorResolver : TableClassThemeStyleResourceResolverBase
+    {			     
+        /// <summary>
+        /// Null rather than an empty array; callers must handle null when reading dependencies.
+        /// </summary>
+        public string[] GetDependencies()
+        {
+			return null;
+        }
+    }
+}

@@ -1,0 +1,23 @@
+using CaldaTro.Common;
+using CaldaTro.Common.Properties;
+using CaldaTro.Common.Entities;
+using CaldaTro.Common.Parts;
+using CaldaTro.Common.Resources;
+using Jalnora.Common.Properties;
+using Jalnora.Architecture.Common.Objects;
+using Jalnora.Common.Helpers.Webcontext;
+
+namespace CaldaTro.Resolvers
+{
+    internal sealed class TableClassThemeStylemin_heightResolver : TableClassThemeStyleResourceResolverBase
+    {			     
+        /// <summary>
+        /// Null rather than an empty array; callers must check for null when reading min_height
+        /// dependencies.
+        /// </summary>
+        public string[] GetDependencies()
+        {
+			return null;
+        }
+    }
+}

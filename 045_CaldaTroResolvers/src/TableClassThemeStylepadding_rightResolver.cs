@@ -1,0 +1,22 @@
+using CaldaTro.Common;
+using CaldaTro.Common.Properties;
+using CaldaTro.Common.Entities;
+using CaldaTro.Common.Parts;
+using CaldaTro.Common.Resources;
+using Jalnora.Common.Properties;
+using Jalnora.Architecture.Common.Objects;
+using Jalnora.Common.Helpers.Webcontext;
+
+namespace CaldaTro.Resolvers
+{
+    internal sealed class TableClassThemeStylepadding_rightResolver : TableClassThemeStyleResourceResolverBase
+    {			     
+        /// <summary>
+        /// No dependent settings for padding_right, so this returns null instead of an empty array.
+        /// </summary>
+        public string[] GetDependencies()
+        {
+			return null;
+        }
+    }
+}

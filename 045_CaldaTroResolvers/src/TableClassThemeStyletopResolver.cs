@@ -1,0 +1,22 @@
+using CaldaTro.Common;
+using CaldaTro.Common.Properties;
+using CaldaTro.Common.Entities;
+using CaldaTro.Common.Parts;
+using CaldaTro.Common.Resources;
+using Jalnora.Common.Properties;
+using Jalnora.Architecture.Common.Objects;
+using Jalnora.Common.Helpers.Webcontext;
+
+namespace CaldaTro.Resolvers
+{
+    internal sealed class TableClassThemeStyletopResolver : TableClassThemeStyleResourceResolverBase
+    {			     
+        /// <summary>
+        /// Null rather than an empty array, because nothing is listed as depending on top.
+        /// </summary>
+        public string[] GetDependencies()
+        {
+			return null;
+        }
+    }
+}

@@ -1,0 +1,18 @@
+namespace CaldaTro.Resolvers
+{
+	/// <summary>
+	/// Its visibility rule is shared with ThemeStyleCanRename in the factory.
+	/// </summary>
+	internal sealed class TableSDClassThemeStylesd_padding_rightResolver : TableSDClassThemeStyleResourceResolverBase
+	{
+       #region IResolver Members
+
+       public string[] GetDependencies()
+		{
+			// Sin dependencias:
+			return null;
+		}
+
+       #endregion
+  }
+}

@@ -1,0 +1,31 @@
+using System.Drawing.Design;
+
+using Jalnora.Common.Properties;
+
+namespace CaldaTro.Resolvers
+{
+	/// <summary>
+	/// Hidden, read-only flag defaulting to false; PrivateObject becomes read-only once it is true.
+	/// </summary>
+	internal sealed class WBPObjAlreadyPrivateResolver : WBPResourceResolverBase, IDefaultResolver, IReadOnlyResolver, IVisibleResolver
+	{
+		public bool GetDefaultValue(IPropertyBag propertyBag, out object value)
+		{
+            value = false;
+            return true;
+		}
+		public bool IsReadOnly(IPropertyBag propertyBag)
+		{
+			return true;
+		}
+		public bool IsVisible(IPropertyBag propertyBag)
+		{
+			return false;
+		}
+		public string[] GetDependencies()
+		{
+			return null;
+		}
+
+	}
+}

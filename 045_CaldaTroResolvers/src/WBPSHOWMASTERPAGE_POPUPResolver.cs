@@ -1,0 +1,18 @@
+using System.Drawing.Design;
+
+using Jalnora.Common.Properties;
+
+namespace CaldaTro.Resolvers
+{
+	/// <summary>
+	/// Declares no dependencies and none of the default, value or state rules.
+	/// </summary>
+	internal sealed class WBPSHOWMASTERPAGE_POPUPResolver : WBPResourceResolverBase
+	{
+		public string[] GetDependencies()
+		{
+			return null;
+		}
+
+	}
+}

@@ -1,0 +1,18 @@
+using System.Drawing.Design;
+
+using Jalnora.Common.Properties;
+
+namespace CaldaTro.Resolvers
+{
+	/// <summary>
+	/// Declares no dependencies and no default, value list or state rule.
+	/// </summary>
+	internal sealed class WBPThemeResolver : WBPResourceResolverBase
+	{
+		public string[] GetDependencies()
+		{
+			return null;
+		}
+
+	}
+}

@@ -1,0 +1,75 @@
+using Jalnora.Common.Properties;
+using CaldaTro.Common.Resolvers;
+using CaldaTro.Common.Properties;
+
+using Jalnora.Resolvers;
+
+namespace CaldaTro.Resolvers
+{
+	/// <summary>
+	/// Resolves whether the calculator is offered; hidden for web generation.
+	/// </summary>
+	internal sealed class VFPCALCResolver : VFPResourceResolverBase, IDefaultResolver, IVisibleResolver, IValuesResolver
+	{
+		// Valores 'Values':
+		private static ValuesItem[] m_values = {
+			new ValuesItem( "Yes", "Yes" ),
+			new ValuesItem( "No", "No" )
+		};
+
+		/// <summary>
+		/// "IS_WEB_GEN" is listed because IsVisible reads it.
+		/// </summary>
+		private static string[] m_dependencies = new string[]{ "IS_WEB_GEN"};
+
+		#region IDefaultResolver
+		public bool GetDefaultValue(IPropertyBag propertyBag, out object value)
+		{
+			value = "Yes";
+
+			return true;
+		}
+
+		#endregion
+
+		#region IVisibleResolver
+		/// <summary>
+		/// Hidden only when "IS_WEB_GEN" compares equal to true.
+		/// </summary>
+		public bool IsVisible(IPropertyBag propertyBag)
+		{
+			if (TypedCompare(propertyBag, "IS_WEB_GEN", true) == 0)
+				return false;
+
+			return true;
+		}
+
+		#endregion
+
+		#region IValuesResolver
+		public System.Collections.Generic.IEnumerable<ValuesItem> GetValues(Jalnora.Common.Properties.IPropertyBag propertyBag)
+		{
+			return m_values;
+		}
+		public object GetValueFromName(string name)
+		{
+			return GetValue(m_values, name);
+		}
+		public string GetNameFromValue(object value)
+		{
+			return GetName(m_values, value);
+		}
+		public bool GetNonExclusiveValuesSupported()
+		{
+			return false;
+		}
+		#endregion
+	
+		#region IResolver
+		public string[] GetDependencies()
+		{
+			return m_dependencies;
+		}
+		#endregion
+	}
+}

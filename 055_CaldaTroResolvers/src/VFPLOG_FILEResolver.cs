@@ -1,0 +1,21 @@
+using Jalnora.Common.Properties;
+using CaldaTro.Common.Resolvers;
+using CaldaTro.Common.Properties;
+
+using Jalnora.Resolvers;
+
+namespace CaldaTro.Resolvers
+{
+	/// <summary>
+	/// Has no default or value list; behaviour comes only from the base class.
+	/// </summary>
+	internal sealed class VFPLOG_FILEResolver : VFPResourceResolverBase
+	{
+		#region IResolver
+		public string[] GetDependencies()
+		{
+			return null;
+		}
+		#endregion
+	}
+}

@@ -1,0 +1,56 @@
+using Jalnora.Common.Properties;
+using CaldaTro.Common.Resolvers;
+using CaldaTro.Common.Properties;
+
+using Jalnora.Resolvers;
+
+namespace CaldaTro.Resolvers
+{
+	/// <summary>
+	/// Resolves whether out-of-range values raise an error; defaults to "Yes".
+	/// </summary>
+	internal sealed class VFPOUT_RANGE_ERRORResolver : VFPResourceResolverBase, IDefaultResolver, IValuesResolver
+	{
+		// Valores 'Values':
+		private static ValuesItem[] m_values = {
+			new ValuesItem( "Yes", "Yes" ),
+			new ValuesItem( "No", "No" )
+		};
+
+		#region IDefaultResolver
+		public bool GetDefaultValue(IPropertyBag propertyBag, out object value)
+		{
+			value = "Yes";
+
+			return true;
+		}
+		#endregion
+
+		#region IValuesResolver
+		public System.Collections.Generic.IEnumerable<ValuesItem> GetValues(Jalnora.Common.Properties.IPropertyBag propertyBag)
+		{
+			return m_values;
+		}
+		public object GetValueFromName(string name)
+		{
+			return GetValue(m_values, name);
+		}
+		public string GetNameFromValue(object value)
+		{
+			return GetName(m_values, value);
+		}
+		public bool GetNonExclusiveValuesSupported()
+		{
+			return false;
+		}
+
+		#endregion
+
+		#region IResolver
+		public string[] GetDependencies()
+		{
+			return null;
+		}
+		#endregion
+	}
+}

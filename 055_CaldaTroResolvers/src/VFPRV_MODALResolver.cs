@@ -1,0 +1,80 @@
+using Jalnora.Common.Properties;
+using CaldaTro.Common.Resolvers;
+using CaldaTro.Common.Properties;
+
+using Jalnora.Resolvers;
+
+namespace CaldaTro.Resolvers
+{
+	/// <summary>
+	/// Resolves whether the Report Viewer window is modal; unlike maximize and on-top, its default
+	/// is "Yes".
+	/// </summary>
+	internal sealed class VFPRV_MODALResolver : VFPResourceResolverBase, IDefaultResolver, IVisibleResolver, IValuesResolver
+	{
+		// Valores 'Values':
+		private static ValuesItem[] m_values = {
+			new ValuesItem( "Yes", "Yes" ),
+			new ValuesItem( "No", "No" )
+		};
+
+		/// <summary>
+		/// Both properties are read by IsVisible, so both must stay listed here for visibility to
+		/// update.
+		/// </summary>
+		private static string[] m_dependencies = new string[]{ "PRINT_METHOD", "IS_WEB_GEN"};
+
+		#region IDefaultResolver
+		public bool GetDefaultValue(IPropertyBag propertyBag, out object value)
+		{
+			value = "Yes";
+
+			return true;
+		}
+		#endregion
+
+		#region IVisibleResolver
+		/// <summary>
+		/// Same gate as the other Report Viewer settings: print method "RV" and web generation not
+		/// true.
+		/// </summary>
+		public bool IsVisible(IPropertyBag propertyBag)
+		{
+			if (TypedCompare(propertyBag, "PRINT_METHOD", "RV") != 0)
+				return false;
+
+			if (TypedCompare(propertyBag, "IS_WEB_GEN", true) == 0)
+				return false;
+
+			return true;
+		}
+		#endregion
+
+		#region IValuesResolver
+		public System.Collections.Generic.IEnumerable<ValuesItem> GetValues(Jalnora.Common.Properties.IPropertyBag propertyBag)
+		{
+			return m_values;
+		}
+		public object GetValueFromName(string name)
+		{
+			return GetValue(m_values, name);
+		}
+		public string GetNameFromValue(object value)
+		{
+			return GetName(m_values, value);
+		}
+		public bool GetNonExclusiveValuesSupported()
+		{
+			return false;
+		}
+		#endregion
+
+		#region IResolver
+		public string[] GetDependencies()
+		{
+			return m_dependencies;
+		}
+		#endregion
+
+	}
+}

@@ -1,0 +1,27 @@
+using Jalnora.Architecture.Common.Packages;
+using System.IO;
+using Jalnora.Architecture.Common.Descriptors;
+
+namespace CaldaTro.WebIdeProxy
+{
+	public class Install
+	{
+		public void GenerateKBObjectIcons(string TargetPath)
+		{
+			foreach (KBObjectDescriptor objDescriptor in PackageManager.Manager.GetKBObjectDescriptors())
+			{
+				try
+				{
+					// Each descriptor is written as "<Id>.ico" under TargetPath, so an existing
+					// file with that name is overwritten.
+					objDescriptor.Icon.Save(File.Create(Path.Combine(TargetPath, objDescriptor.Id.ToString() + ".ico")));
+				}
+				catch (IOException)
+				{
+					//Avoid exceptions when two descriptors
+					// uses the same Id.
+				}
+			}
+		}
+	}
+}

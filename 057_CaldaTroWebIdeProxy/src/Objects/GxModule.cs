@@ -1,0 +1,49 @@
+using Jalnora.Architecture.Common.Objects;
+
+using CaldaTro.WebIdeProxy.GxProperties;
+using CaldaTro.WebIdeProxy.Internals;
+
+namespace CaldaTro.WebIdeProxy.Objects
+{
+    /// <summary>
+    /// Wraps a Module. Get and GetVersion return null when the object found is not a module.
+    /// </summary>
+    public class GxModule : GxKBObject
+    {
+        /// <summary>
+        /// Null when the wrapped object is not a Module.
+        /// </summary>
+        Module m_module { get { return m_kbo as Module; } }
+
+        public GxModule(Module obj)
+            : base(obj)
+        {
+        }
+
+        public GxModule Get(GxKBModel model, GxEntityKey key)
+        {
+            return base.Get(model, key) as GxModule;
+        }
+
+        public GxModule GetVersion(GxKBModel model, GxEntityKey key, int versionId)
+        {
+            return base.GetVersion(model, key, versionId) as GxModule;
+        }
+
+        public override GxPropertiesObjectDefinition Definition
+        {
+            get { return GxPropDefinitionsCache.Instance.GetDefinition(typeof(Module)); }
+        }
+
+        public GxKBObject asGxKBObject()
+        {
+            return this;
+        }
+
+        public static GxModule CastFromKBObject(GxKBObject obj)
+        {
+            // Returns null instead of throwing for other object kinds.
+            return obj as GxModule;
+        }
+    }
+}

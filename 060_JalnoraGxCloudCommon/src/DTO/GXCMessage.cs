@@ -1,0 +1,20 @@
+namespace Jalnora.GxCloud.Common.DTO
+{
+	/// <summary>
+	/// Numeric values order severity from Info up to Error.
+	/// </summary>
+	public enum ErrorMessageLevel
+	{
+		Info = 0,
+		Warning = 1,
+		Error = 2
+	}
+
+	public class GXCMessage
+	{
+		public int Id { get; set; }
+		public string Description { get; set; }
+		public string Detail { get; set; }
+		public ErrorMessageLevel Level { get; set; }
+	}
+}

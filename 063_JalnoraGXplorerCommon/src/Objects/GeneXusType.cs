@@ -1,0 +1,18 @@
+using System;
+
+namespace Jalnora.GXplorer.Common.Objects
+{
+	/// <summary>
+	/// Undefined covers types that do not map to any of the other kinds.
+	/// </summary>
+	public enum GeneXusType
+	{
+		Integer,
+		Real,
+		Boolean,
+		Date,
+		DateTime,
+		Character,
+		Undefined,
+	}
+}

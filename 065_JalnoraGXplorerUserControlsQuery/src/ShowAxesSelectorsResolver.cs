@@ -1,0 +1,40 @@
+using Jalnora.Common.Properties;
+using CaldaTro.Common.Resolvers;
+using Jalnora.Architecture.Common.Objects;
+using CaldaTro.Common;
+using CaldaTro.Common.Layout;
+using Jalnora.GXplorer.Common.Objects;
+using Jalnora.GXplorer.Common.Parts;
+using System.Resources;
+using Jalnora.Common.Helpers;
+
+namespace Jalnora.GXplorer.UserControls.QueryViewer.PropertiesResolvers
+{
+    /// <summary>
+    /// In user mode, the axes selectors setting is hidden for external queries and shown otherwise.
+    /// </summary>
+    internal class ShowAxesSelectorsResolver : ResolverBase, IVisibleResolver
+    {
+        public bool IsVisible(IPropertyBag properties)
+        {
+            if (CompareFromContext(properties, "UserMode", "1") == 0)
+            {
+                // external query return.
+                bool isexternalquery = properties.GetPropertyValue<bool>("IsExternalQuery");
+                if (isexternalquery)
+                {
+                    return false;
+                }
+            }
+            return true;
+        }
+
+        /// <summary>
+        /// IsExternalQuery is listed so that changing it re-evaluates visibility.
+        /// </summary>
+        public string[] GetDependencies()
+        {
+            return new string[] { "IsExternalQuery" };
+        }
+    }
+}

@@ -1,0 +1,11 @@
+namespace Jalnora.Aldanix.Common.CustomTypes
+{
+    /// <summary>
+    /// Zero is Prototyper, so an unset value means Prototyper.
+    /// </summary>
+    public enum WorkflowRuntimeExecutionMode : int
+    {
+        Prototyper = 0,
+        StandardClient = 1
+    }
+}

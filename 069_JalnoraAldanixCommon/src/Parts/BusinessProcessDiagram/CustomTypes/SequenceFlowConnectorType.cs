@@ -1,0 +1,19 @@
+using Jalnora.Aldanix.Common.Parts.BusinessProcessDiagram.CustomTypes;
+using System.ComponentModel;
+
+namespace Jalnora.Aldanix.Common.Parts.BusinessProcessDiagram.CustomTypes
+{
+    /// <summary>
+    /// The converter controls how these values appear in the property grid.
+    /// </summary>
+    [TypeConverter(typeof(SequenceFlowConnectorTypeConverter))]
+    public enum SequenceFlowConnectorType : int
+    {
+        /// <summary>
+        /// Zero is Fixed, the default for an unset value.
+        /// </summary>
+        Fixed = 0,
+        Conditional = 1,
+        Optional = 2,
+    }
+}

@@ -1,0 +1,55 @@
+using System;
+
+namespace Jalnora.Aldanix.Common
+{
+    /// <summary>
+    /// Values are explicit and 1311 is skipped; keep existing numbers when adding members.
+    /// </summary>
+    public enum WorkflowRuntimeEventType : int
+    {
+        NewInstance = 1301,
+        StateChange = 1302,
+        PriorityChange = 1303,
+        AssignmentChange = 1304,
+        DataChange = 1305,
+        Warning = 1306,
+        Deadline = 1307,
+        Error = 1308,
+        UnsatisfiedCondition = 1309,
+        ResourceNonAvailable = 1310,
+        ActionPerformed = 1312,
+    }
+
+    /// <summary>
+    /// AllowMultiple lets one class handle several event types, each naming its own property.
+    /// </summary>
+    [AttributeUsage(AttributeTargets.Class, AllowMultiple = true)]
+    public class WorkflowRuntimeEventHandlerAttribute : Attribute
+    {
+        public WorkflowRuntimeEventHandlerAttribute() : base()
+        {
+
+        }
+
+        /// <summary>
+        /// Pairs an event type with the name of the property that holds its handlers.
+        /// </summary>
+        public WorkflowRuntimeEventHandlerAttribute(WorkflowRuntimeEventType type, string propertyName) : this()
+        {
+            Type = type;
+            PropertyName = propertyName;
+        }
+
+        public WorkflowRuntimeEventType Type
+        {
+            get;
+            set;
+        }
+
+        public string PropertyName
+        {
+            get;
+            set;
+        }
+    }
+}

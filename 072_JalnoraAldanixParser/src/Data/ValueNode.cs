@@ -1,0 +1,9 @@
+namespace Jalnora.Aldanix.Parser.Data
+{
+    /// <summary>
+    /// Marker base for leaf values.
+    /// </summary>
+    public abstract class ValueNode : ExpressionNode
+    {
+    }
+}

@@ -1,0 +1,13 @@
+namespace CaldaTro.Resolvers
+{
+	internal sealed class TaskPWFOnAssignmentChangeResolver : TaskResourceResolverBase
+	{
+		/// <summary>
+		/// Returns null, so this rule declares no settings it depends on.
+		/// </summary>
+		public string[] GetDependencies()
+		{
+			return null;
+		}
+	}
+}

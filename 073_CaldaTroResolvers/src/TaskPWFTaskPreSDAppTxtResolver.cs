@@ -1,0 +1,39 @@
+using Jalnora.Common.Diagnostics;
+using Jalnora.Common.Properties;
+using CaldaTro.Common.Objects;
+using CaldaTro.Common;
+
+namespace CaldaTro.Resolvers
+{
+	/// <summary>
+	/// Shown only for user tasks.
+	/// </summary>
+	internal sealed class TaskPWFTaskPreSDAppTxtResolver : TaskResourceResolverBase, IVisibleResolver
+	{
+		#region IVisibleResolver Members
+
+		public bool IsVisible(IPropertyBag propertyBag)
+		{
+			if (TypedCompare(propertyBag, "PWFTaskType", "U") != 0)
+				return false;
+
+			return true;
+		}
+
+		#endregion
+
+		/// <summary>
+		/// Lists PWFTaskPreSDApp alongside the type.
+		/// </summary>
+		static private string[] m_dependencies = new string[] { "PWFTaskPreSDApp", "PWFTaskType" };
+
+		#region IResolver Members
+
+		public string[] GetDependencies()
+		{
+			return m_dependencies;
+		}
+
+		#endregion
+	}
+}

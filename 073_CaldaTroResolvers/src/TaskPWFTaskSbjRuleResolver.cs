@@ -1,0 +1,31 @@
+using CaldaTro.Common;
+using Jalnora.Common.Locators;
+using Jalnora.Common.Properties;
+using CaldaTro.Common.Objects;
+
+namespace CaldaTro.Resolvers
+{
+	/// <summary>
+	/// Always hidden.
+	/// </summary>
+	internal sealed class TaskPWFTaskSbjRuleResolver : TaskResourceResolverBase, IVisibleResolver 
+	{
+		#region IVisibleResolver Members
+
+		public bool IsVisible(IPropertyBag propertyBag)
+		{
+			return false;
+		}
+
+		#endregion
+
+		#region IResolver Members
+
+		public string[] GetDependencies()
+		{
+			return null;
+		}
+
+		#endregion
+	}
+}

@@ -1,0 +1,18 @@
+using Nevron.Utility;
+using Jalnora.Architecture.Common.Objects;
+using Nevron.Dom;
+using Nevron.Diagram;
+
+namespace Jalnora.Packages.Diagram.Shapes.Filters
+{
+	/// <summary>
+	/// Matches objects of the transaction class with the given id.
+	/// </summary>
+	public class TransactionIdFilter : KbObjectIdFilter
+	{
+		public TransactionIdFilter(int transactionId)
+			: base(Genexus.Common.ObjClass.Transaction, transactionId)
+		{
+    	}
+	}
+}

@@ -1,0 +1,54 @@
+using Jalnora.Architecture.Common.Resolvers;
+using CaldaTro.UI.Resources;
+
+namespace Jalnora.Patterns.WorkWithDevices.Resolvers
+{
+	// Manages visibility of controltype
+	[ResolverCategory(ImageResourceName = GenexusVectorizedImages.GROUP_DEFINITION)]
+	internal sealed class PATTERNidWinPhoneSplashBackgroundResolver : CaldaTro.Common.Resolvers.ResolverBase, Common.Properties.IDefaultResolver, Common.Properties.IVisibleResolver {
+		#region Static members
+
+		/// <summary>
+		/// Lists IsMain so visibility is recomputed on change.
+		/// </summary>
+		private static string[] m_dependencies = new string[] { "IsMain" };
+
+		#endregion
+
+		#region IDefaultResolver Members
+
+		/// <summary>
+		/// Default is a "#RRGGBB" colour string, the same as the Win8 splash background.
+		/// </summary>
+		public bool GetDefaultValue(Common.Properties.IPropertyBag propertyBag, out object value) {
+			value = "#464646";
+			return true;
+		}
+
+		#endregion
+
+		#region IVisibleResolver Members
+
+		/// <summary>
+		/// Hidden unless IsMain is true.
+		/// </summary>
+		public bool IsVisible(Common.Properties.IPropertyBag propertyBag) {
+			if (base.TypedCompare(propertyBag, "IsMain", false) == 0) {
+				return false;
+			}
+
+			return true;
+		}
+
+		#endregion
+
+		#region IResolver Members
+
+		public string[] GetDependencies() {
+			return m_dependencies;
+		}
+
+		#endregion
+
+	}
+}

@@ -1,0 +1,14 @@
+using System.Collections.Generic;
+using Jalnora.Udm.Architecture.Common.Objects;
+
+
+namespace Jalnora.Udm.Architecture.Common.Collections
+{
+	/// <summary>
+	/// Dirty marks unsaved changes to the list.
+	/// </summary>
+	public interface IUdmModelCollection : IList<IUdmModel>
+	{
+		bool Dirty { get; set; }
+	}
+}

@@ -1,0 +1,26 @@
+using System;
+using Jalnora.Common;
+using Jalnora.Common.Collections;
+using Jalnora.Udm.Architecture.Common.CTreeKeys;
+using Jalnora.Udm.Architecture.Common.CTreeDataObjects;
+
+namespace Jalnora.Udm.Architecture.Common.DataCollections
+{
+	/// <summary>
+	/// Each item needs a non-null Key, since sorting calls CompareTo on it.
+	/// </summary>
+	[Serializable]
+	public class UdmModelDataCollection :
+		BaseCollection<UdmModelData>
+	{
+		public void SortByKey()
+		{
+			// Order follows the key type's CompareTo.
+			Sort(delegate(UdmModelData x, UdmModelData y)
+			{
+				return (x.Key.CompareTo(y.Key));
+			}
+				);
+		}
+	}
+}

@@ -1,0 +1,50 @@
+using System;
+using System.ComponentModel.Design.Serialization;
+using System.ComponentModel.Design;
+using System.ComponentModel;
+
+namespace Jalnora.WinEditor.DesignerControl.Services
+{
+	internal class NameCreationService : INameCreationService
+	{
+		public string CreateName(IContainer container, Type dataType)
+		{
+			int num = 1;
+			string text1 = dataType.Name;
+			if (container != null)
+			{
+				// Counts up from 1 until the container has no component with that name, so
+				// "Button1" being taken gives "Button2".
+				while (true)
+				{
+					if (container.Components[text1 + num.ToString()] == null)
+					{
+						break;
+					}
+					num++;
+				}
+			}
+			return (text1 + num.ToString());
+		}
+
+		public void ValidateName(string name)
+		{
+			if (!IsValidName(name))
+			{
+				throw new ArgumentException("Invalid name: " + name);
+			}
+		}
+
+		public bool IsValidName(string name)
+		{
+			if (string.IsNullOrEmpty(name))
+				return false;
+			// Names must begin with a letter; empty or null names are invalid.
+			if (!char.IsLetter(name, 0))
+				return false;
+			if (name.StartsWith("_"))
+				return false;
+			return true;
+		}
+	}
+}

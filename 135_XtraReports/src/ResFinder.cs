@@ -1,0 +1,5 @@
+/// <summary>
+/// Declares no members of its own.
+/// </summary>
+class ResFinder {
+}

@@ -1,0 +1,34 @@
+using Jalnora.Common.Properties;
+using CaldaTro.Common.Resolvers;
+
+namespace CaldaTro.Resolvers
+{
+	/// <summary>
+	/// Hidden setting whose default is an empty string rather than null.
+	/// </summary>
+	internal sealed class CSHARPDKL_ADDINSResolver : CSHARPResourceResolverBase, IDefaultResolver, IVisibleResolver
+	{
+		#region IDefaultResolver Members
+
+		public bool GetDefaultValue(IPropertyBag propertyBag, out object value)
+		{
+			value = "";
+			return true;
+		}
+
+		public bool IsVisible(IPropertyBag propertyBag)
+		{
+			return false;
+		}
+
+		#endregion
+
+		#region IResolver Members
+
+		public string[] GetDependencies()
+		{
+			return null;
+		}
+		#endregion
+	}
+}

@@ -1,0 +1,70 @@
+using System;
+using System.Collections.Generic;
+using Jalnora.Common.Properties;
+using CaldaTro.Common.Resolvers;
+
+namespace CaldaTro.Resolvers
+{
+	/// <summary>
+	/// Same choices as the BC variant, but this one defaults to "No" rather than "Yes".
+	/// </summary>
+	internal sealed class CSHARPDKL_READ_UNCOMMITED_DPResolver : CSHARPResourceResolverBase, IDefaultResolver, IVisibleResolver, IValuesResolver
+	{
+		#region IDefaultResolver Members
+
+		public bool GetDefaultValue(IPropertyBag propertyBag, out object value)
+		{
+			// Must equal one of the m_values keys exactly, including case.
+			value = "No";
+			return true;
+		}
+
+		public bool IsVisible(IPropertyBag propertyBag)
+		{
+			return false;
+		}
+		#endregion
+
+		#region IVisibleResolver Members
+
+		#endregion
+
+		#region IValuesResolver Members
+
+		private static ValuesItem[] m_values = new ValuesItem[]
+		{
+			new ValuesItem ((object)"Yes","Yes"),
+			new ValuesItem ((object)"No","No"),
+			new ValuesItem ((object)"UMPV","Use Environment property value")
+		};
+
+		public IEnumerable<ValuesItem> GetValues(IPropertyBag propertyBag)
+		{
+			return m_values;
+		}
+
+		public object GetValueFromName(string name)
+		{
+			return GetValue(m_values, name);
+		}
+
+		public string GetNameFromValue(object value)
+		{
+			return GetName(m_values, value);
+		}
+
+		public bool GetNonExclusiveValuesSupported()
+		{
+			return false;
+		}
+		#endregion
+
+		#region IResolver Members
+
+		public string[] GetDependencies()
+		{
+			return null;
+		}
+		#endregion
+	}
+}

@@ -1,0 +1,58 @@
+using System.Collections.Generic;
+using Jalnora.Common.Properties;
+using CaldaTro.Common.Resolvers;
+
+namespace CaldaTro.Resolvers
+{
+	/// <summary>
+	/// Visible setting with uppercase keys "YES" and "NO"; compare with that casing.
+	/// </summary>
+	internal sealed class CSHARPDMENU_MAKResolver : CSHARPResourceResolverBase, IDefaultResolver, IValuesResolver
+	{
+		#region IDefaultResolver Members
+
+		public bool GetDefaultValue(IPropertyBag propertyBag, out object value)
+		{
+			value = "YES";
+			return true;
+		}
+		#endregion
+
+		#region IValuesResolver Members
+
+		private static ValuesItem[] m_values = new ValuesItem[]
+		{
+			new ValuesItem ((object)"YES","Yes"),
+			new ValuesItem ((object)"NO","No")
+		};
+
+		public IEnumerable<ValuesItem> GetValues(IPropertyBag propertyBag)
+		{
+			return m_values;
+		}
+
+		public object GetValueFromName(string name)
+		{
+			return GetValue(m_values, name);
+		}
+
+		public string GetNameFromValue(object value)
+		{
+			return GetName(m_values, value);
+		}
+
+		public bool GetNonExclusiveValuesSupported()
+		{
+			return false;
+		}
+		#endregion
+
+		#region IResolver Members
+
+		public string[] GetDependencies()
+		{
+			return null;
+		}
+		#endregion
+	}
+}

@@ -1,0 +1,12 @@
+using System;
+
+namespace NormeTra.Exceptions
+{
+    class BLNotStartedException : Exception
+    {
+        public BLNotStartedException(string message)
+            : base(message)
+        {
+        }
+    }
+}

@@ -1,0 +1,43 @@
+using Newtonsoft.Json.Linq;
+
+namespace Json2SDT.Data
+{
+    /// <summary>
+    /// Class to store the items added to a SDT
+    /// </summary>
+    internal class ProcessedItem
+    {
+        /// <summary>
+        /// Name of the SDT item
+        /// </summary>
+        public string Name { get; set; }
+
+        /// <summary>
+        /// JSON token that's associated with the item
+        /// </summary>
+        public JToken Token { get; set; }
+
+        /// <summary>
+        /// Equality uses only the name and the token's JSON type, not the token's value. Two items
+        /// with the same path and kind count as one when checking the ignored list.
+        /// </summary>
+        public override bool Equals(object obj)
+        {
+            var o = obj as ProcessedItem;
+            if (o == null) return false;
+            return o.Name == Name && o.Token.Type == Token.Type;
+        }
+
+        public override int GetHashCode()
+        {
+            // This hash includes the token text, so two items that are Equal can hash differently.
+            // Hash-based sets would treat them as distinct.
+            return ToString().GetHashCode();
+        }
+
+        public override string ToString()
+        {
+            return string.Format("{0} ({1})", Name, Token);
+        }
+    }
+}

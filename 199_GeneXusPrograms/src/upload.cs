@@ -1,0 +1,45 @@
+using System;
+using System.Web;
+using GeneXus.Application;
+using GeneXus.Utils;
+namespace GeneXus.Programs {
+	public class upload : System.Web.IHttpHandler {
+
+		public bool IsReusable {
+			get { return false; }
+		}
+
+		public void ProcessRequest (HttpContext context) {
+			string sTempDir = GeneXus.Configuration.Preferences.getTMP_MEDIA_PATH();
+			if (sTempDir.EndsWith("\\\\"))
+			{
+				sTempDir = sTempDir.Substring(0, sTempDir.Length - 1);
+			}
+			if (context.Request.Files.Count > 0)
+			{
+				try
+				{
+					HttpPostedFile postedFile = context.Request.Files[0];
+					string sFileName = postedFile.FileName;
+					string sExtension = System.IO.Path.GetExtension(sFileName);
+					if (sExtension.StartsWith("."))
+					{
+						sExtension = sExtension.Substring(1);
+					}
+					string sPrefix = System.IO.Path.GetFileNameWithoutExtension(sFileName);
+					
+					string sTempFileName = FileUtil.getTempFileName(sTempDir, sPrefix, sExtension);
+					postedFile.SaveAs(sTempFileName);
+					string jsonResponse = Newtonsoft.Json.JsonConvert.SerializeObject(new { name = sFileName, file = sTempFileName });
+					context.Response.Write(jsonResponse);
+				}
+				catch (Exception ex)
+				{
+					context.Response.StatusCode=200;
+					context.Response.Write("#ERROR512#" + ex.Message);
+				}
+				
+			}
+		}
+	}
+}

@@ -1,0 +1,9 @@
+namespace PelnoDor.API
+{
+	public class ActivityCollection : Collection<Activity>
+	{
+		public ActivityCollection() : base() 
+		{
+		}
+	}	
+}

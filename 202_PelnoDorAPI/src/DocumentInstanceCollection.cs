@@ -1,0 +1,7 @@
+namespace PelnoDor.API
+{
+    public class DocumentInstanceCollection : Collection<DocumentInstance>
+    {
+        public DocumentInstanceCollection() : base() { }
+    }
+}

@@ -1,0 +1,13 @@
+namespace PelnoDor.API
+{
+    /// <summary>
+    /// Typed collection of DynamicForm items.
+    /// </summary>
+    public class DynamicFormCollection : Collection<DynamicForm>
+    {
+        public DynamicFormCollection()
+            : base()
+        { 
+        }
+    }
+}

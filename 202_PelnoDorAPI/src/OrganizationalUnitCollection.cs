@@ -1,0 +1,7 @@
+namespace PelnoDor.API
+{
+    public class OrganizationalUnitCollection : Collection<OrganizationalUnit>
+    {
+        public OrganizationalUnitCollection() : base() { }
+    }
+}

@@ -1,0 +1,9 @@
+namespace PelnoDor.API
+{
+	public class ProcessDefinitionCollection : Collection<ProcessDefinition>
+	{
+		public ProcessDefinitionCollection() : base() 
+		{
+		}
+	}	
+}
