@@ -5,6 +5,7 @@ using System.Xml.Serialization;
 
 using ICSharpCode.SharpZipLib.Zip;
 using ICSharpCode.SharpZipLib.Core;
+using ZipFile = ICSharpCode.SharpZipLib.Zip.ZipFile;
 
 namespace BuildServer.Data
 {

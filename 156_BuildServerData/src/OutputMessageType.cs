@@ -27,6 +27,9 @@ namespace BuildServer.Data
         /// <summary>
         /// An unformatted raw output. The output redirected to generator and is expected to change before the build task is ended.
         /// </summary>
-        RawOutput
+        RawOutput,
+
+        /// <summary>The whole output of a process, sent at once when the process ends</summary>
+        All
 	}
 }
