@@ -9,7 +9,7 @@ namespace Jalnora.Common.Collections
     /// is held by reference, so changes made to it through other references show through here.
     /// Every mutating member throws NotSupportedException.
     /// </summary>
-    public class BaseCollectionReadOnly<TData> : IBaseCollection<TData>
+    public class BaseCollectionReadOnly<TData> : IBaseCollection<TData>, ICollection
     {
         private const string k_CollectionIsReadOnly = "Collection is read-only";
 
