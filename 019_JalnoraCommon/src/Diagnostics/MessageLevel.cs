@@ -5,6 +5,7 @@ namespace Jalnora.Common.Diagnostics
         Off,
         Error,
         Warning,
-        Information
+        Information,
+        Info = Information
     }
 }

@@ -18,6 +18,18 @@ namespace Jalnora.Common.Helpers.SharedMemory
         /// <summary>
         /// Create a memory space uniquely or when already created attach.
         /// </summary>
-        AttachOrCreate
+        AttachOrCreate,
+        /// <summary>
+        /// Same as AttachOrCreate.
+        /// </summary>
+        CreateOrOpen = AttachOrCreate,
+        /// <summary>
+        /// Same as AttachOrCreate: a new space is created, an existing one is attached.
+        /// </summary>
+        CreateIfNew = AttachOrCreate,
+        /// <summary>
+        /// Same as Attach: an existing space is attached and never created again.
+        /// </summary>
+        DontRecreate = Attach
     }
 }
