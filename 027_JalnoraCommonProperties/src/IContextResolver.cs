@@ -1,0 +1,18 @@
+namespace Jalnora.Common.Properties
+{
+    /// <summary>
+    /// Gives the design-time and run-time contexts that the resolvers of a definition read.
+    /// </summary>
+    public interface IContextResolver : IResolver
+    {
+        IContext Context { get; }
+        IContext RuntimeContext { get; }
+    }
+
+    /// <summary>
+    /// A context: a property bag of settings shared by the objects being edited.
+    /// </summary>
+    public interface IContext : IPropertyBag
+    {
+    }
+}

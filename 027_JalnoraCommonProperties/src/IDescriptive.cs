@@ -1,0 +1,8 @@
+namespace Jalnora.Common.Properties
+{
+    public interface IDescriptive
+    {
+        string Type { get; }
+        string Description { get; }
+    }
+}

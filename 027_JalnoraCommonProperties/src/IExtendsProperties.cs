@@ -1,0 +1,13 @@
+using System.ComponentModel;
+
+namespace Jalnora.Common.Properties
+{
+    /// <summary>
+    /// An object whose properties are kept by a PropertiesObject.
+    /// </summary>
+    public interface IExtendsProperties
+    {
+        PropertiesObject GetPropertiesObject();
+        ICustomTypeDescriptor GetPropertiesExtender();
+    }
+}

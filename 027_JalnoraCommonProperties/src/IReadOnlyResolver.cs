@@ -1,0 +1,7 @@
+namespace Jalnora.Common.Properties
+{
+    public interface IReadOnlyResolver : IResolver
+    {
+        bool IsReadOnly(IPropertyBag properties);
+    }
+}

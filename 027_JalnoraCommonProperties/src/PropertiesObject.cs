@@ -1,0 +1,308 @@
+using System;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Globalization;
+
+namespace Jalnora.Common.Properties
+{
+    /// <summary>
+    /// Base of the objects whose properties are defined by a definition collection and kept by a
+    /// PropertyManager. Subclasses add to the definition and hear of changes through the
+    /// protected hooks.
+    /// </summary>
+    public class PropertiesObject : IPropertyBag, ICustomTypeDescriptor, IExtendsProperties
+    {
+        private PropertyManager m_Manager;
+
+        public event PropertyValueChangedHandler PropertyValueChanged;
+
+        public PropertiesObject()
+            : this(null, null)
+        {
+        }
+
+        public PropertiesObject(PropDefinitionCollection propDefinitionCollection)
+            : this(null, propDefinitionCollection)
+        {
+        }
+
+        public PropertiesObject(object owner, PropDefinitionCollection propDefinitionCollection)
+        {
+            m_Manager = new PropertyManager(owner ?? this, propDefinitionCollection);
+            m_Manager.PropertyValueChanged += Manager_PropertyValueChanged;
+        }
+
+        /// <summary>
+        /// Definitions for the objects of the given type, extended by ExtendObjectPropertyDefinition.
+        /// </summary>
+        public PropertiesObject(Type extendedType)
+            : this(null, null)
+        {
+            PropertiesDefinition definition = new PropertiesDefinition(extendedType.FullName);
+            ExtendObjectPropertyDefinition(definition);
+            SetDefinition(definition);
+        }
+
+        /// <summary>
+        /// The bag of obj: obj itself when it is one, else a PropertiesObject around it.
+        /// </summary>
+        public static PropertiesObject GetFrom(object obj)
+        {
+            PropertiesObject properties = obj as PropertiesObject;
+            if (properties != null)
+                return properties;
+            IExtendsProperties extends = obj as IExtendsProperties;
+            if (extends != null)
+                return extends.GetPropertiesObject();
+            return new PropertiesObject(obj, null);
+        }
+
+        public PropertyManager Manager
+        {
+            get { return m_Manager; }
+        }
+
+        public PropDefinitionCollection Definitions
+        {
+            get { return m_Manager.Definitions; }
+        }
+
+        protected void SetDefinition(PropDefinitionCollection definition)
+        {
+            m_Manager.Definitions = definition;
+        }
+
+        /// <summary>
+        /// Reads the definitions of objClass from defFile, lets the subclass extend them, and uses
+        /// them.
+        /// </summary>
+        protected void LoadDefinition(string defFile, string objClass)
+        {
+            PropertiesDefinition definition = new PropertiesDefinition(defFile, objClass);
+            ExtendObjectPropertyDefinition(definition);
+            SetDefinition(definition);
+        }
+
+        #region Hooks
+
+        protected virtual void ExtendObjectPropertyDefinition(PropertiesDefinition propDefinition)
+        {
+        }
+
+        protected virtual void OnPropertyValueChanged(PropertyValueChangedArgs args)
+        {
+            if (PropertyValueChanged != null)
+                PropertyValueChanged(this, args);
+        }
+
+        protected virtual void OnBeforePropertyAccess()
+        {
+        }
+
+        protected virtual void OnBeforePropertyChange()
+        {
+        }
+
+        protected virtual void OnAfterPropertyChange()
+        {
+        }
+
+        protected virtual void OnMissingPropertyDefinition(PropDefinitionEventArgs args)
+        {
+        }
+
+        protected virtual string GetPropertyName(PropDefinition def)
+        {
+            return def.Name;
+        }
+
+        public virtual IEnumerable<ICustomTypeDescriptor> GetPropertiesExtenders()
+        {
+            yield return this;
+        }
+
+        #endregion
+
+        private void Manager_PropertyValueChanged(object sender, PropertyValueChangedArgs e)
+        {
+            OnPropertyValueChanged(e);
+        }
+
+        private PropDefinition CheckDefinition(string propName)
+        {
+            PropDefinition definition = m_Manager.GetPropertyDefinition(propName);
+            if (definition == null)
+                OnMissingPropertyDefinition(new PropDefinitionEventArgs(propName));
+            return definition;
+        }
+
+        #region IPropertyBag
+
+        public object GetPropertyValue(string propName)
+        {
+            OnBeforePropertyAccess();
+            CheckDefinition(propName);
+            return m_Manager.GetPropertyValue(propName);
+        }
+
+        public T GetPropertyValue<T>(string propName)
+        {
+            OnBeforePropertyAccess();
+            CheckDefinition(propName);
+            return m_Manager.GetPropertyValue<T>(propName);
+        }
+
+        public void SetPropertyValue(string propName, object value)
+        {
+            CheckDefinition(propName);
+            OnBeforePropertyChange();
+            m_Manager.SetPropertyValue(propName, value, true);
+            OnAfterPropertyChange();
+        }
+
+        /// <summary>
+        /// Stores the value without telling handlers or listeners.
+        /// </summary>
+        public void SilentSetPropertyValue(string propName, object value)
+        {
+            m_Manager.SetPropertyValue(propName, value, false);
+        }
+
+        public bool IsPropertyDefault(string propName)
+        {
+            return m_Manager.IsPropertyDefault(propName);
+        }
+
+        public void ResetProperty(string propName)
+        {
+            OnBeforePropertyChange();
+            m_Manager.ResetProperty(propName, true);
+            OnAfterPropertyChange();
+        }
+
+        public void SilentResetProperty(string propName)
+        {
+            m_Manager.ResetProperty(propName, false);
+        }
+
+        public virtual void Reset()
+        {
+            m_Manager.Reset();
+        }
+
+        #endregion
+
+        public bool ContainsKey(string propName)
+        {
+            return m_Manager.ContainsKey(propName);
+        }
+
+        public PropDefinition GetPropertyDefinition(string propName)
+        {
+            return m_Manager.GetPropertyDefinition(propName);
+        }
+
+        public PropertyManager.PropertySpecDescriptor GetPropertyDescriptor(string propName)
+        {
+            return m_Manager.GetPropertyDescriptor(propName);
+        }
+
+        public IEnumerable<PropertyManager.PropertySpecDescriptor> GetPropertiesDescriptors()
+        {
+            return m_Manager.GetPropertiesDescriptors();
+        }
+
+        /// <summary>
+        /// The value as its converter writes it in the invariant culture.
+        /// </summary>
+        public string GetPropertyValueString(string propName)
+        {
+            object value = GetPropertyValue(propName);
+            if (value == null)
+                return null;
+            PropDefinition definition = GetPropertyDefinition(propName);
+            TypeConverter converter = definition != null ? definition.PropertyConverter : TypeDescriptor.GetConverter(value);
+            return converter != null && converter.CanConvertTo(typeof(string))
+                ? converter.ConvertToString(new TypeDescriptorContext(null, this), CultureInfo.InvariantCulture, value)
+                : value.ToString();
+        }
+
+        #region IExtendsProperties
+
+        public PropertiesObject GetPropertiesObject()
+        {
+            return this;
+        }
+
+        public ICustomTypeDescriptor GetPropertiesExtender()
+        {
+            return this;
+        }
+
+        #endregion
+
+        #region ICustomTypeDescriptor
+
+        public AttributeCollection GetAttributes()
+        {
+            return TypeDescriptor.GetAttributes(this, true);
+        }
+
+        public string GetClassName()
+        {
+            return m_Manager.GetClassName();
+        }
+
+        public string GetComponentName()
+        {
+            return TypeDescriptor.GetComponentName(this, true);
+        }
+
+        public TypeConverter GetConverter()
+        {
+            return TypeDescriptor.GetConverter(this, true);
+        }
+
+        public EventDescriptor GetDefaultEvent()
+        {
+            return null;
+        }
+
+        public PropertyDescriptor GetDefaultProperty()
+        {
+            return null;
+        }
+
+        public object GetEditor(Type editorBaseType)
+        {
+            return TypeDescriptor.GetEditor(this, editorBaseType, true);
+        }
+
+        public EventDescriptorCollection GetEvents()
+        {
+            return EventDescriptorCollection.Empty;
+        }
+
+        public EventDescriptorCollection GetEvents(Attribute[] attributes)
+        {
+            return EventDescriptorCollection.Empty;
+        }
+
+        public PropertyDescriptorCollection GetProperties()
+        {
+            return m_Manager.GetProperties();
+        }
+
+        public PropertyDescriptorCollection GetProperties(Attribute[] attributes)
+        {
+            return m_Manager.GetProperties(attributes);
+        }
+
+        public object GetPropertyOwner(PropertyDescriptor pd)
+        {
+            return m_Manager;
+        }
+
+        #endregion
+    }
+}

@@ -1,0 +1,28 @@
+using System;
+
+namespace Jalnora.Common.Properties
+{
+    /// <summary>
+    /// Which property of which object changed, from what to what.
+    /// </summary>
+    public class PropertyValueChangedArgs : EventArgs
+    {
+        public PropertyValueChangedArgs(object owner, string name, object value, object oldValue)
+        {
+            Owner = owner;
+            Name = name;
+            Value = value;
+            OldValue = oldValue;
+        }
+
+        public object Owner { get; private set; }
+        public string Name { get; private set; }
+        public object Value { get; private set; }
+        public object OldValue { get; private set; }
+
+        public object NewValue
+        {
+            get { return Value; }
+        }
+    }
+}
