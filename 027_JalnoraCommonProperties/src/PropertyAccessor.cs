@@ -1,7 +1,7 @@
 using System.ComponentModel;
 using System.Globalization;
 
-namespace Jalnora.Common.Helpers
+namespace Jalnora.Common.Properties
 {
     /// <summary>
     /// Reads and writes a named property of any object through its type descriptor, so custom

@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.IO;
 using System.Reflection;
 
-namespace Jalnora.Common.Helpers
+namespace Jalnora.Common.Properties
 {
     /// <summary>
     /// Finds types by name: assembly-qualified names through Type.GetType, plain names in the
