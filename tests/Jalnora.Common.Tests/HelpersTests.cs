@@ -1,0 +1,49 @@
+using System;
+using System.IO;
+using System.Xml;
+using System.Xml.XPath;
+using Jalnora.Common.Helpers.IO;
+using Jalnora.Common.Helpers.Xsl;
+using Xunit;
+
+namespace Jalnora.Common.Tests
+{
+    public class HelpersTests
+    {
+        private static string P(params string[] parts)
+        {
+            return string.Join(Path.DirectorySeparatorChar.ToString(), parts);
+        }
+
+        [Fact]
+        public void RelativePathClimbsToTheCommonFolder()
+        {
+            Assert.Equal(P("..", "c", "d.txt"), PathHelper.RelativePathTo(P("", "a", "b"), P("", "a", "c", "d.txt")));
+        }
+
+        [Fact]
+        public void RelativePathRejectsPathsWithNothingInCommon()
+        {
+            Assert.Throws<ArgumentException>(() => PathHelper.RelativePathTo(P("x", "a"), P("y", "b")));
+        }
+
+        [Fact]
+        public void XslTransformsANavigatorAndMissingFileKeepsTheValue()
+        {
+            string xsl = Path.Combine(Path.GetTempPath(), "core1-test-" + Guid.NewGuid().ToString("N") + ".xsl");
+            File.WriteAllText(xsl,
+                "<xsl:stylesheet version='1.0' xmlns:xsl='http://www.w3.org/1999/XSL/Transform'>" +
+                "<xsl:output method='text'/><xsl:template match='/'>Hello <xsl:value-of select='/n'/></xsl:template></xsl:stylesheet>");
+            try
+            {
+                XPathNavigator nav = new XPathDocument(new StringReader("<n>World</n>")).CreateNavigator();
+                Assert.Equal("Hello World", XslUtils.ApplyXsl(xsl, nav));
+                Assert.Equal("World", XslUtils.ApplyXsl(xsl + ".missing", nav));
+            }
+            finally
+            {
+                File.Delete(xsl);
+            }
+        }
+    }
+}
