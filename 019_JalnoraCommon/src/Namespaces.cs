@@ -2,6 +2,7 @@
 // They are declared here so that those directives resolve.
 namespace Jalnora.Common.Associated { }
 namespace Jalnora.Common.Association { }
+namespace Jalnora.Common.Attributes { }
 namespace Jalnora.Common.Audit { }
 namespace Jalnora.Common.Caching { }
 namespace Jalnora.Common.Capabilities { }
@@ -9,7 +10,9 @@ namespace Jalnora.Common.Collections.Generic { }
 namespace Jalnora.Common.Collections.ObjectModel { }
 namespace Jalnora.Common.Collections.Tables { }
 namespace Jalnora.Common.Collections.Trees { }
+namespace Jalnora.Common.Conditions { }
 namespace Jalnora.Common.Controls.Dialogs { }
+namespace Jalnora.Common.Controls.Editors.Columns { }
 namespace Jalnora.Common.Controls.Editors.CustomTree { }
 namespace Jalnora.Common.Controls.Editors.Find { }
 namespace Jalnora.Common.Controls.Editors.Repositories { }
@@ -18,10 +21,12 @@ namespace Jalnora.Common.Controls.Templating { }
 namespace Jalnora.Common.Converters { }
 namespace Jalnora.Common.Cryptography { }
 namespace Jalnora.Common.Database.SQL { }
+namespace Jalnora.Common.Definitions { }
 namespace Jalnora.Common.Diagnostics.Instrumentation { }
 namespace Jalnora.Common.Diagnostics.MetaValidations { }
 namespace Jalnora.Common.Diagnostics.PerformanceLogging { }
 namespace Jalnora.Common.Drawing { }
+namespace Jalnora.Common.Edt.Attributes { }
 namespace Jalnora.Common.Encodings { }
 namespace Jalnora.Common.Errors { }
 namespace Jalnora.Common.Eventing { }
@@ -33,6 +38,7 @@ namespace Jalnora.Common.Field { }
 namespace Jalnora.Common.Filters { }
 namespace Jalnora.Common.Forms { }
 namespace Jalnora.Common.Forms.Dialogs { }
+namespace Jalnora.Common.Framework.Attributes { }
 namespace Jalnora.Common.Framework.Auxiliary { }
 namespace Jalnora.Common.Framework.BatchProcesses { }
 namespace Jalnora.Common.Framework.BuiltInDefinition { }
@@ -43,7 +49,9 @@ namespace Jalnora.Common.Framework.Definition { }
 namespace Jalnora.Common.Framework.Dependencies { }
 namespace Jalnora.Common.Framework.Diagnostics { }
 namespace Jalnora.Common.Framework.Diff { }
+namespace Jalnora.Common.Framework.Domains { }
 namespace Jalnora.Common.Framework.Entities { }
+namespace Jalnora.Common.Framework.Events { }
 namespace Jalnora.Common.Framework.FastDataTransfer { }
 namespace Jalnora.Common.Framework.Formulas { }
 namespace Jalnora.Common.Framework.Gestures { }
@@ -63,6 +71,7 @@ namespace Jalnora.Common.Framework.Namespaces { }
 namespace Jalnora.Common.Framework.Option { }
 namespace Jalnora.Common.Framework.Organization { }
 namespace Jalnora.Common.Framework.Organizations { }
+namespace Jalnora.Common.Framework.Output { }
 namespace Jalnora.Common.Framework.Populators { }
 namespace Jalnora.Common.Framework.Project { }
 namespace Jalnora.Common.Framework.PropertyTypes { }
@@ -89,6 +98,7 @@ namespace Jalnora.Common.Generics { }
 namespace Jalnora.Common.Helpers.Animations { }
 namespace Jalnora.Common.Helpers.Arguments { }
 namespace Jalnora.Common.Helpers.AttachKBObject { }
+namespace Jalnora.Common.Helpers.Attributes { }
 namespace Jalnora.Common.Helpers.Check { }
 namespace Jalnora.Common.Helpers.CodeDeploy { }
 namespace Jalnora.Common.Helpers.Collections { }
@@ -158,6 +168,7 @@ namespace Jalnora.Common.Language.Annotations { }
 namespace Jalnora.Common.Language.CSharp { }
 namespace Jalnora.Common.Language.Collections { }
 namespace Jalnora.Common.Language.Datatypes.External { }
+namespace Jalnora.Common.Language.Definitions { }
 namespace Jalnora.Common.Language.Extensions { }
 namespace Jalnora.Common.Language.Gen { }
 namespace Jalnora.Common.Language.Parser.Objects.LeftExpressions { }
@@ -178,6 +189,8 @@ namespace Jalnora.Common.Objects { }
 namespace Jalnora.Common.Packages { }
 namespace Jalnora.Common.Portable.IO { }
 namespace Jalnora.Common.ProgressStates { }
+namespace Jalnora.Common.Properties.Attributes { }
+namespace Jalnora.Common.Properties.Categories { }
 namespace Jalnora.Common.Properties.CustomTypes { }
 namespace Jalnora.Common.Properties.Design { }
 namespace Jalnora.Common.Properties.Dynamic { }

@@ -72,15 +72,29 @@ namespace Jalnora.Common.Properties
             return (next < 0 ? rest : rest.Substring(0, next)).Trim();
         }
 
+        /// <summary>
+        /// Looks in the named assembly first; names of assemblies that this build merges into
+        /// others (such as Jalnora.Common.Properties) find the type in whichever loaded assembly
+        /// holds it.
+        /// </summary>
         private static Type FindLoaded(string typeName)
         {
             string name = SimpleName(typeName);
             string assembly = AssemblyPart(typeName);
-            foreach (Assembly loaded in AppDomain.CurrentDomain.GetAssemblies())
+            Assembly[] loaded = AppDomain.CurrentDomain.GetAssemblies();
+            foreach (Assembly candidate in loaded)
             {
-                if (assembly != null && !string.Equals(loaded.GetName().Name, assembly, StringComparison.OrdinalIgnoreCase))
+                if (assembly != null && !string.Equals(candidate.GetName().Name, assembly, StringComparison.OrdinalIgnoreCase))
                     continue;
-                Type type = loaded.GetType(name, false);
+                Type type = candidate.GetType(name, false);
+                if (type != null)
+                    return type;
+            }
+            if (assembly == null)
+                return null;
+            foreach (Assembly candidate in loaded)
+            {
+                Type type = candidate.GetType(name, false);
                 if (type != null)
                     return type;
             }
