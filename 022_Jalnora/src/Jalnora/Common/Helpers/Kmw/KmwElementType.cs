@@ -10,6 +10,25 @@ namespace Jalnora.Common.Helpers.Kmw
         Attribute,
         Element,
         CData,
-        Text
+        Text,
+        Default,
+        Simple,
+        SimpleAttribute,
+        AttributeOnly,
+        Property,
+        String,
+        Data,
+        Content,
+        Inner,
+        Value,
+        Transient,
+        Definition,
+        DateTime,
+        Id,
+        Reference,
+        HTML,
+        XmlAttribute,
+        XmlElement,
+        XmlCData
     }
 }

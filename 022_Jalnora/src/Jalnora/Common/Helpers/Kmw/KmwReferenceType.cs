@@ -8,6 +8,7 @@ namespace Jalnora.Common.Helpers.Kmw
     {
         Name,
         Reference,
-        Full
+        Full,
+        Qualified
     }
 }

@@ -1,0 +1,73 @@
+using System;
+
+namespace Jalnora.Common.Helpers.Kmw
+{
+    /// <summary>
+    /// Marks a class or property to be written in the export markup, and how: the element name,
+    /// the markup form, whether the object's own root element and its properties are written,
+    /// and a serializer of its own when the default writing does not fit.
+    /// </summary>
+    [AttributeUsage(AttributeTargets.Class | AttributeTargets.Struct | AttributeTargets.Property | AttributeTargets.Field, AllowMultiple = false, Inherited = true)]
+    public class KmwElementAttribute : Attribute
+    {
+        private Type m_CustomSerializerType;
+        private KmwElementSerializer m_Serializer;
+
+        public KmwElementAttribute()
+        {
+            Type = KmwElementType.Default;
+            UseElementRoot = true;
+            SerializeProperties = true;
+        }
+
+        public KmwElementAttribute(string name)
+            : this()
+        {
+            Name = name;
+        }
+
+        public string Name { get; set; }
+        public KmwElementType Type { get; set; }
+        public bool UseElementRoot { get; set; }
+        public bool SerializeProperties { get; set; }
+        public KmwReferenceType ReferenceType { get; set; }
+
+        /// <summary>
+        /// Names of properties, separated by commas, that are not written.
+        /// </summary>
+        public string IgnoreElementList { get; set; }
+
+        public Type CustomSerializerType
+        {
+            get { return m_CustomSerializerType; }
+            set
+            {
+                m_CustomSerializerType = value;
+                m_Serializer = null;
+            }
+        }
+
+        /// <summary>
+        /// An instance of CustomSerializerType, made on first use; null when there is none.
+        /// </summary>
+        public KmwElementSerializer Serializer
+        {
+            get
+            {
+                if (m_Serializer == null && m_CustomSerializerType != null)
+                    m_Serializer = (KmwElementSerializer)Activator.CreateInstance(m_CustomSerializerType, true);
+                return m_Serializer;
+            }
+        }
+
+        public bool IsIgnored(string property)
+        {
+            if (string.IsNullOrEmpty(IgnoreElementList) || property == null)
+                return false;
+            foreach (string name in IgnoreElementList.Split(','))
+                if (string.Equals(name.Trim(), property, StringComparison.OrdinalIgnoreCase))
+                    return true;
+            return false;
+        }
+    }
+}

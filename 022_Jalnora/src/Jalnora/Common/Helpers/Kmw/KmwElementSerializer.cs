@@ -1,0 +1,13 @@
+using System;
+
+namespace Jalnora.Common.Helpers.Kmw
+{
+    /// <summary>
+    /// Writes one value in its own way. Returns false when it wrote nothing and the default
+    /// writing should be used.
+    /// </summary>
+    public abstract class KmwElementSerializer
+    {
+        public abstract bool Serialize(object container, string property, Type type, object value, IKmwWriter writer, KmwElementAttribute options, SerializationContext context);
+    }
+}
