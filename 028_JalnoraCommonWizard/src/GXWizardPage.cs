@@ -8,7 +8,6 @@ using Crownwood.Magic.Common;
 using Jalnora.Common.Controls;
 using Jalnora.Common.Descriptors;
 using Jalnora.Common.Controls.Descriptors;
-using Crownwood.Magic.Docking;
 using Crownwood.Magic.Forms;
 
 namespace Jalnora.Common.Wizard

@@ -1,0 +1,47 @@
+// Stand-in for Crownwood.Magic.Controls.TabControl and TabPage: a WinForms tab control whose
+// pages carry a Title.
+using System.Windows.Forms;
+
+namespace Crownwood.Magic.Controls
+{
+    public class TabControl : System.Windows.Forms.TabControl
+    {
+        public enum VisualAppearance
+        {
+            MultiDocument,
+            MultiForm,
+            MultiBox
+        }
+
+        private VisualAppearance m_Appearance = VisualAppearance.MultiDocument;
+
+        public new VisualAppearance Appearance
+        {
+            get { return m_Appearance; }
+            set
+            {
+                m_Appearance = value;
+                base.Appearance = value == VisualAppearance.MultiBox ? TabAppearance.Buttons : TabAppearance.Normal;
+            }
+        }
+
+        /// <summary>
+        /// Shows no tab headers, so pages are changed only through SelectedIndex.
+        /// </summary>
+        public void HideTabs()
+        {
+            base.Appearance = TabAppearance.FlatButtons;
+            ItemSize = new System.Drawing.Size(0, 1);
+            SizeMode = TabSizeMode.Fixed;
+        }
+    }
+
+    public class TabPage : System.Windows.Forms.TabPage
+    {
+        public string Title
+        {
+            get { return Text; }
+            set { Text = value; }
+        }
+    }
+}
