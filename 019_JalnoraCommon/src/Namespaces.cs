@@ -234,3 +234,8 @@ namespace Jalnora.Common.XML { }
 namespace Jalnora.Common.Xml { }
 namespace Jalnora.Common.XmlSerialization { }
 namespace Jalnora.Common.i18n { }
+namespace Jalnora.Common.Util { }
+namespace Jalnora.Common.Util.EventBroker { }
+namespace Jalnora.Common.Util.Pair { }
+namespace Jalnora.Common.Util.UID { }
+namespace Jalnora.Common.Utils { }
