@@ -41,7 +41,8 @@ namespace Infragistics.Win.UltraWinDock
 
 	public class PaneSettings
 	{
-		public AppearanceBase Appearance { get; set; }
+		AppearanceBase m_Appearance = new Appearance();
+		public AppearanceBase Appearance { get { return m_Appearance; } set { m_Appearance = value; } }
 	}
 
 	/// <summary>A pane: a control pane or a group of panes.</summary>

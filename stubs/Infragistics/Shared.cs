@@ -67,6 +67,17 @@ namespace Infragistics.Win
 		readonly FontData m_FontData = new FontData();
 		public FontData FontData { get { return m_FontData; } }
 		public bool Disposed { get; private set; }
+
+		/// <summary>Puts every setting back to its default.</summary>
+		public void Reset()
+		{
+			Image = null;
+			Tag = null;
+			BackColor = BackColor2 = BorderColor = BorderColor3DBase = ForeColor = Color.Empty;
+			m_FontData.Bold = m_FontData.Italic = m_FontData.Underline = m_FontData.Strikeout = DefaultableBoolean.Default;
+			m_FontData.SizeInPoints = 0;
+			m_FontData.Name = null;
+		}
 		public void Dispose() { Disposed = true; }
 	}
 

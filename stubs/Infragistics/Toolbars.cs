@@ -446,10 +446,21 @@ namespace Infragistics.Win.UltraWinToolbars
 			Changed();
 		}
 
-		public void Remove(ToolBase tool)
+		public virtual void Remove(ToolBase tool)
 		{
 			if (m_Tools.Remove(tool))
 				Changed();
+		}
+
+		internal void RemoveKey(string key)
+		{
+			m_Tools.RemoveAll(t => t.Key == key);
+			foreach (ToolBase tool in m_Tools)
+			{
+				PopupMenuTool popup = tool as PopupMenuTool;
+				if (popup != null && popup.Tools != this)
+					popup.Tools.RemoveKey(key);
+			}
 		}
 
 		public void RemoveAt(int index)
@@ -543,6 +554,22 @@ namespace Infragistics.Win.UltraWinToolbars
 		{
 			foreach (ToolBase tool in tools)
 				Add(tool);
+		}
+
+		/// <summary>Removes the root tool with the tool's key and every instance of it.</summary>
+		public override void Remove(ToolBase tool)
+		{
+			m_Manager.BeginUpdate();
+			try
+			{
+				RemoveKey(tool.Key);
+				foreach (UltraToolbar toolbar in m_Manager.Toolbars)
+					toolbar.Tools.RemoveKey(tool.Key);
+			}
+			finally
+			{
+				m_Manager.EndUpdate();
+			}
 		}
 	}
 
