@@ -1612,7 +1612,43 @@ namespace Jalnora.FrameworkDE
 	static void Main()
 	{
 		MdiMainWindow form = new MdiMainWindow();
+		Start(form);
 		Application.Run(form);
+	}
+
+	/// <summary>
+	/// Sets the window going: it becomes the environment, the packages in the packages folder are
+	/// loaded and initialized with the shared services, the menus are built from their
+	/// definitions, and the saved workspace is restored.
+	/// </summary>
+	internal static CommandManager Start(MdiMainWindow form)
+	{
+		Jalnora.Layers.Framework.GxServiceManager services = Jalnora.Layers.Framework.GxServiceManager.Services;
+		Jalnora.Architecture.Common.Services.Services.Provider = services;
+		Environment = form;
+
+		Jalnora.Layers.Framework.GeneralPackageManager packages = Jalnora.Layers.Framework.GeneralPackageManager.Manager;
+		Jalnora.Architecture.Common.Packages.PackagesCatalog catalog = new Jalnora.Architecture.Common.Packages.PackagesCatalog();
+		packages.LoadPackages(true, ref catalog);
+		packages.InitializePackages(services);
+
+		PackageCommandTargetManager targets = new PackageCommandTargetManager(packages);
+		CommandManager commandManager = new CommandManager();
+		commandManager.TargetManager = targets;
+		form.Menu.DynamicMenuUpdaters = targets;
+
+		MenuBuilder menus = new MenuBuilder(form.Menu, commandManager);
+		foreach (Jalnora.Architecture.Common.Packages.IGxPackage package in packages.Packages)
+		{
+			Jalnora.Packages.Definition.Package declarations = package.GetPackageDeclarations();
+			if (declarations != null)
+				menus.AddMenus(declarations.Menus, declarations.Commands, declarations.Groups,
+					new Jalnora.Architecture.UI.Framework.Helper.DefaultMenuResolver(package.Id, null, null));
+		}
+		menus.BuildMenus();
+
+		form.RestoreWorkspace();
+		return commandManager;
 	}
 #endregion
 
