@@ -1,0 +1,12 @@
+using System;
+
+namespace Jalnora.Architecture.Language.Parser.Data
+{
+	/// <summary>
+	/// Parsed Assignment node; the parser fills it and the Assignment factory wraps it.
+	/// </summary>
+	[Serializable()]
+	public class Assignment : ObjectBase
+	{
+	}
+}

@@ -1,0 +1,12 @@
+using System;
+
+namespace Jalnora.Architecture.Language.Parser.Data
+{
+	/// <summary>
+	/// Parsed ElementGroup node; the parser fills it and the ElementGroup factory wraps it.
+	/// </summary>
+	[Serializable()]
+	public class ElementGroup : ElementSimple
+	{
+	}
+}

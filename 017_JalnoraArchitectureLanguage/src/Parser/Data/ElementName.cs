@@ -1,0 +1,12 @@
+using System;
+
+namespace Jalnora.Architecture.Language.Parser.Data
+{
+	/// <summary>
+	/// Parsed ElementName node; the parser fills it and the ElementName factory wraps it.
+	/// </summary>
+	[Serializable()]
+	public class ElementName : ObjectBase
+	{
+	}
+}

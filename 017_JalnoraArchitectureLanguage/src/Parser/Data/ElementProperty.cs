@@ -1,0 +1,12 @@
+using System;
+
+namespace Jalnora.Architecture.Language.Parser.Data
+{
+	/// <summary>
+	/// Parsed ElementProperty node; the parser fills it and the ElementProperty factory wraps it.
+	/// </summary>
+	[Serializable()]
+	public class ElementProperty : ObjectBase
+	{
+	}
+}

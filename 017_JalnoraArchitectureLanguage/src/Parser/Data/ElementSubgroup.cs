@@ -1,0 +1,12 @@
+using System;
+
+namespace Jalnora.Architecture.Language.Parser.Data
+{
+	/// <summary>
+	/// Parsed ElementSubgroup node; the parser fills it and the ElementSubgroup factory wraps it.
+	/// </summary>
+	[Serializable()]
+	public class ElementSubgroup : CommandBlock
+	{
+	}
+}

@@ -1,0 +1,12 @@
+using System;
+
+namespace Jalnora.Architecture.Language.Parser.Data
+{
+	/// <summary>
+	/// Parsed Number node; the parser fills it and the Number factory wraps it.
+	/// </summary>
+	[Serializable()]
+	public class Number : Constant
+	{
+	}
+}

@@ -1,0 +1,12 @@
+using System;
+
+namespace Jalnora.Architecture.Language.Parser.Data
+{
+	/// <summary>
+	/// Parsed Parenthesis node; the parser fills it and the Parenthesis factory wraps it.
+	/// </summary>
+	[Serializable()]
+	public class Parenthesis : ObjectBase
+	{
+	}
+}
