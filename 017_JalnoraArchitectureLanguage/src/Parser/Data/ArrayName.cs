@@ -8,5 +8,8 @@ namespace Jalnora.Architecture.Language.Parser.Data
 	[Serializable()]
 	public class ArrayName : VariableName
 	{
+		public ObjectBase OpenParenthesis { get; set; }
+		public ObjectBaseCollection Parameters { get; set; }
+		public ObjectBase CloseParenthesis { get; set; }
 	}
 }

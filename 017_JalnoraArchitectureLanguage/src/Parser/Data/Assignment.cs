@@ -8,5 +8,8 @@ namespace Jalnora.Architecture.Language.Parser.Data
 	[Serializable()]
 	public class Assignment : ObjectBase
 	{
+		public ObjectBase Target { get; set; }
+		public ObjectBase OperatorSymbol { get; set; }
+		public ObjectBase Expression { get; set; }
 	}
 }

@@ -8,5 +8,7 @@ namespace Jalnora.Architecture.Language.Parser.Data
 	[Serializable()]
 	public class CommandBlock : CommandLine
 	{
+		public ObjectBaseCollection Body { get; set; }
+		public ObjectBase End { get; set; }
 	}
 }

@@ -8,5 +8,9 @@ namespace Jalnora.Architecture.Language.Parser.Data
 	[Serializable()]
 	public class CommandEvent : CommandBlock
 	{
+		public ObjectBase EventName { get; set; }
+		public ObjectBase OpenParametersParenthesis { get; set; }
+		public ObjectBase CloseParametersParenthesis { get; set; }
+		public ObjectBase Key { get; set; }
 	}
 }

@@ -8,5 +8,6 @@ namespace Jalnora.Architecture.Language.Parser.Data
 	[Serializable()]
 	public class CommandLine : Commands
 	{
+		public ObjectBaseCollection Parameters { get; set; }
 	}
 }

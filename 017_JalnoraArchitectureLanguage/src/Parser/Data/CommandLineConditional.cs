@@ -8,5 +8,6 @@ namespace Jalnora.Architecture.Language.Parser.Data
 	[Serializable()]
 	public class CommandLineConditional : CommandLine
 	{
+		public ObjectBaseCollection Conditions { get; set; }
 	}
 }

@@ -8,5 +8,6 @@ namespace Jalnora.Architecture.Language.Parser.Data
 	[Serializable()]
 	public class Commands : ObjectBase
 	{
+		public ObjectBase Name { get; set; }
 	}
 }

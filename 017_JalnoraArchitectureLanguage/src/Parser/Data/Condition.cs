@@ -8,5 +8,7 @@ namespace Jalnora.Architecture.Language.Parser.Data
 	[Serializable()]
 	public class Condition : ObjectBase
 	{
+		public ObjectBase Expression { get; set; }
+		public ObjectBase Punctuation { get; set; }
 	}
 }

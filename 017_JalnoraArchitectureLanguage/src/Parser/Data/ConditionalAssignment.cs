@@ -8,5 +8,6 @@ namespace Jalnora.Architecture.Language.Parser.Data
 	[Serializable()]
 	public class ConditionalAssignment : Assignment
 	{
+		public ObjectBaseCollection Condition { get; set; }
 	}
 }

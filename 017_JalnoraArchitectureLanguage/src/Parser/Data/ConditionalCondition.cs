@@ -8,5 +8,6 @@ namespace Jalnora.Architecture.Language.Parser.Data
 	[Serializable()]
 	public class ConditionalCondition : Condition
 	{
+		public ObjectBase Condition { get; set; }
 	}
 }

@@ -8,5 +8,9 @@ namespace Jalnora.Architecture.Language.Parser.Data
 	[Serializable()]
 	public class DirectiveBlock : ObjectBase
 	{
+		public ObjectBaseCollection Directives { get; set; }
+		public ObjectBase OpenBlock { get; set; }
+		public ObjectBaseCollection Content { get; set; }
+		public ObjectBase CloseBlock { get; set; }
 	}
 }

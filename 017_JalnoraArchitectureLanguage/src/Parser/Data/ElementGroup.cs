@@ -8,5 +8,8 @@ namespace Jalnora.Architecture.Language.Parser.Data
 	[Serializable()]
 	public class ElementGroup : ElementSimple
 	{
+		public ObjectBase OpenGroup { get; set; }
+		public ObjectBaseCollection Body { get; set; }
+		public ObjectBase CloseGroup { get; set; }
 	}
 }

@@ -8,5 +8,6 @@ namespace Jalnora.Architecture.Language.Parser.Data
 	[Serializable()]
 	public class ElementGroupInsert : ObjectBase
 	{
+		public ObjectBase GroupCall { get; set; }
 	}
 }

@@ -8,5 +8,7 @@ namespace Jalnora.Architecture.Language.Parser.Data
 	[Serializable()]
 	public class ElementName : ObjectBase
 	{
+		public ObjectBase DynamicSymbol { get; set; }
+		public ObjectBase Name { get; set; }
 	}
 }

@@ -8,5 +8,8 @@ namespace Jalnora.Architecture.Language.Parser.Data
 	[Serializable()]
 	public class ElementProperty : ObjectBase
 	{
+		public ObjectBase Name { get; set; }
+		public ObjectBase OperatorSymbol { get; set; }
+		public ObjectBase Value { get; set; }
 	}
 }

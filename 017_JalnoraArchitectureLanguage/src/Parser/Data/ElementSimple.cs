@@ -8,5 +8,9 @@ namespace Jalnora.Architecture.Language.Parser.Data
 	[Serializable()]
 	public class ElementSimple : ObjectBase
 	{
+		public ObjectBase Name { get; set; }
+		public ObjectBase AssignOperator { get; set; }
+		public ObjectBaseCollection Value { get; set; }
+		public ObjectBaseCollection Conditions { get; set; }
 	}
 }

@@ -8,5 +8,8 @@ namespace Jalnora.Architecture.Language.Parser.Data
 	[Serializable()]
 	public class ElementSubgroup : CommandBlock
 	{
+		public ObjectBase Start { get; set; }
+		public ObjectBase OpenParenthesis { get; set; }
+		public ObjectBase CloseParenthesis { get; set; }
 	}
 }

@@ -8,5 +8,7 @@ namespace Jalnora.Architecture.Language.Parser.Data
 	[Serializable()]
 	public class Formula : ObjectBase
 	{
+		public ObjectBase Expression { get; set; }
+		public ObjectBase Condition { get; set; }
 	}
 }

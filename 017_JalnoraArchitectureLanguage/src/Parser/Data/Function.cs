@@ -8,5 +8,9 @@ namespace Jalnora.Architecture.Language.Parser.Data
 	[Serializable()]
 	public class Function : ObjectBase
 	{
+		public ObjectBase Name { get; set; }
+		public ObjectBase OpenParenthesis { get; set; }
+		public ObjectBaseCollection Parameters { get; set; }
+		public ObjectBase CloseParenthesis { get; set; }
 	}
 }

@@ -8,5 +8,7 @@ namespace Jalnora.Architecture.Language.Parser.Data
 	[Serializable()]
 	public class ListItem : ObjectBase
 	{
+		public ObjectBase Punctuation { get; set; }
+		public ObjectBase Content { get; set; }
 	}
 }

@@ -8,5 +8,6 @@ namespace Jalnora.Architecture.Language.Parser.Data
 	[Serializable()]
 	public class ListObject : ObjectBase
 	{
+		public ObjectBaseCollection Items { get; set; }
 	}
 }

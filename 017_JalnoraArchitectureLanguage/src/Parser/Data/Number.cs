@@ -8,5 +8,6 @@ namespace Jalnora.Architecture.Language.Parser.Data
 	[Serializable()]
 	public class Number : Constant
 	{
+		public ObjectBase Sign { get; set; }
 	}
 }

@@ -8,5 +8,8 @@ namespace Jalnora.Architecture.Language.Parser.Data
 	[Serializable()]
 	public class ObjectPEM : ObjectBase
 	{
+		public ObjectBase Target { get; set; }
+		public ObjectBase Punctuation { get; set; }
+		public ObjectBase PEMExpression { get; set; }
 	}
 }

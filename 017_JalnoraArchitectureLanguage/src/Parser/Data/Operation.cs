@@ -8,5 +8,8 @@ namespace Jalnora.Architecture.Language.Parser.Data
 	[Serializable()]
 	public class Operation : ObjectBase
 	{
+		public ObjectBase FirstOper { get; set; }
+		public ObjectBase SymOper { get; set; }
+		public ObjectBase SecondOper { get; set; }
 	}
 }

@@ -8,5 +8,8 @@ namespace Jalnora.Architecture.Language.Parser.Data
 	[Serializable()]
 	public class Parenthesis : ObjectBase
 	{
+		public ObjectBase OpenParenthesis { get; set; }
+		public ObjectBaseCollection Content { get; set; }
+		public ObjectBase CloseParenthesis { get; set; }
 	}
 }

@@ -8,5 +8,7 @@ namespace Jalnora.Architecture.Language.Parser.Data
 	[Serializable()]
 	public class PunctuatedSentence : ObjectBase
 	{
+		public ObjectBase Sentence { get; set; }
+		public ObjectBase Punctuation { get; set; }
 	}
 }

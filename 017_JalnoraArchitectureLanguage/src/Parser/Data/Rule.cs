@@ -8,5 +8,6 @@ namespace Jalnora.Architecture.Language.Parser.Data
 	[Serializable()]
 	public class Rule : Function
 	{
+		public ObjectBaseCollection Conditions { get; set; }
 	}
 }

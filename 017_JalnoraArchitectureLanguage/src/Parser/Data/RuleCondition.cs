@@ -8,5 +8,8 @@ namespace Jalnora.Architecture.Language.Parser.Data
 	[Serializable()]
 	public class RuleCondition : ObjectBase
 	{
+		public ObjectBase Command { get; set; }
+		public ObjectBase Expression { get; set; }
+		public ExpressionType ExpressionType { get; set; }
 	}
 }

@@ -8,5 +8,6 @@ namespace Jalnora.Architecture.Language.Parser.Data
 	[Serializable()]
 	public class Word : ObjectBase
 	{
+		public string Text { get; set; }
 	}
 }

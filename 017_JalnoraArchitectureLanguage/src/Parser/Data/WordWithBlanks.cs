@@ -8,5 +8,6 @@ namespace Jalnora.Architecture.Language.Parser.Data
 	[Serializable()]
 	public class WordWithBlanks : Word
 	{
+		public ObjectBase Blanks { get; set; }
 	}
 }

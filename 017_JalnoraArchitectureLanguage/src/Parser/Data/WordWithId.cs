@@ -8,5 +8,6 @@ namespace Jalnora.Architecture.Language.Parser.Data
 	[Serializable()]
 	public class WordWithId : WordWithBlanks
 	{
+		public int Id { get; set; }
 	}
 }

@@ -1,0 +1,18 @@
+using Jalnora.Architecture.Language.Parser.Data;
+using Jalnora.Architecture.Language.Parser.Objects;
+
+namespace Jalnora.Architecture.Language.Parser.Factories
+{
+	/// <summary>
+	/// Creates event definition parser objects: a bare data record, an object from a record (null for a record of
+	/// another type), or a new object optionally under a parent.
+	/// </summary>
+	public interface IParserEventDefinitionFactory
+	{
+		NxParserData.EventDefinition CreateEventDefinitionData();
+		NxParserObjects.IParserEventDefinition CreateEventDefinitionByData(NxParserData.ObjectBase ob);
+		NxParserObjects.IParserEventDefinition CreateEventDefinition();
+		NxParserObjects.IParserEventDefinition CreateEventDefinition(NxParserData.EventDefinition eventdefinition);
+		NxParserObjects.IParserEventDefinition CreateEventDefinition(NxParserData.EventDefinition eventdefinition, NxParserObjects.IParserObjectBase goParent);
+	}
+}
