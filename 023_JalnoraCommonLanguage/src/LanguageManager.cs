@@ -109,10 +109,10 @@ namespace Jalnora.Common.Language
         public ITypedObjectInfo GetAttributePEMs(object att)
         {
             // A null or any non-Attribute argument fails the is test and yields null.
-            if (!(att is Genexus.Common.Objects.Attribute))
+            if (!(att is CaldaTro.Common.Objects.Attribute))
                 return null;
             
-            return PEMResolver.GetAttributePEMs(att as Genexus.Common.Objects.Attribute);
+            return PEMResolver.GetAttributePEMs(att as CaldaTro.Common.Objects.Attribute);
         }
         
         #endregion

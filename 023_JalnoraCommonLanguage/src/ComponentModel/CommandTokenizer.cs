@@ -109,7 +109,7 @@ namespace Jalnora.Common.Language.ComponentModel
 			{
 				IGxControl control = GxControlResolver.GetFirstControl(Info, text);
 
-				if (control != null && control.Type == Genexus.Common.Types.RuntimeControlType.Button && control is ISpecifiableControl)
+				if (control != null && control.Type == CaldaTro.Common.Types.RuntimeControlType.Button && control is ISpecifiableControl)
 				{
 					((ISpecifiableControl)control).GenerateSpecificationLines(rowPos);
 				}

@@ -21,10 +21,10 @@ namespace Jalnora.Common.Language.ComponentModel
 	/// </summary>
 	public class RulesTokenizer : CommandTokenizer
 	{
-		private Genexus.Common.Interop.IReftypeStructureWrapper m_BRLst;
+		private CaldaTro.Common.Interop.IReftypeStructureWrapper m_BRLst;
 		private bool m_NewRule = true;
 
-		public RulesTokenizer(ParserInfo info, Genexus.Common.Interop.IReftypeStructureWrapper brlst) : base(info, brlst, true)
+		public RulesTokenizer(ParserInfo info, CaldaTro.Common.Interop.IReftypeStructureWrapper brlst) : base(info, brlst, true)
 		{
 			m_BRLst = brlst;
 		}
@@ -39,7 +39,7 @@ namespace Jalnora.Common.Language.ComponentModel
 		{
 			if (IsNewRule)
 			{
-				Genexus.Common.Interop.IReftypeStructureWrapper cond;
+				CaldaTro.Common.Interop.IReftypeStructureWrapper cond;
 				// Opening a rule moves m_BRLst onto the second argument, so the next rule nests
 				// inside it.
 				if (!m_BRLst.PutFunction(".", 2)

@@ -9,11 +9,11 @@ namespace Jalnora.Architecture.Language.Parser.Factories
 	/// </summary>
 	public interface IParserElementNameFactory
 	{
-		NxParserData.ElementName CreateElementNameData();
-		NxParserObjects.IParserElementName CreateElementNameByData(NxParserData.ObjectBase ob);
-		NxParserObjects.IParserElementName CreateElementName();
-		NxParserObjects.IParserElementName CreateElementName(NxParserData.ElementName elementname);
-		NxParserObjects.IParserElementName CreateElementName(NxParserData.ElementName elementname, NxParserObjects.IParserObjectBase goParent);
-		NxParserObjects.IParserElementName CreateElementName(NxParserData.ObjectBase dynamicsymbol, NxParserData.ObjectBase name);
+		ElementName CreateElementNameData();
+		IParserElementName CreateElementNameByData(ObjectBase ob);
+		IParserElementName CreateElementName();
+		IParserElementName CreateElementName(ElementName elementname);
+		IParserElementName CreateElementName(ElementName elementname, IParserObjectBase goParent);
+		IParserElementName CreateElementName(ObjectBase dynamicsymbol, ObjectBase name);
 	}
 }

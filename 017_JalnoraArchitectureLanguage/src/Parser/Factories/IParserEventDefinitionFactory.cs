@@ -9,10 +9,10 @@ namespace Jalnora.Architecture.Language.Parser.Factories
 	/// </summary>
 	public interface IParserEventDefinitionFactory
 	{
-		NxParserData.EventDefinition CreateEventDefinitionData();
-		NxParserObjects.IParserEventDefinition CreateEventDefinitionByData(NxParserData.ObjectBase ob);
-		NxParserObjects.IParserEventDefinition CreateEventDefinition();
-		NxParserObjects.IParserEventDefinition CreateEventDefinition(NxParserData.EventDefinition eventdefinition);
-		NxParserObjects.IParserEventDefinition CreateEventDefinition(NxParserData.EventDefinition eventdefinition, NxParserObjects.IParserObjectBase goParent);
+		EventDefinition CreateEventDefinitionData();
+		IParserEventDefinition CreateEventDefinitionByData(ObjectBase ob);
+		IParserEventDefinition CreateEventDefinition();
+		IParserEventDefinition CreateEventDefinition(EventDefinition eventdefinition);
+		IParserEventDefinition CreateEventDefinition(EventDefinition eventdefinition, IParserObjectBase goParent);
 	}
 }

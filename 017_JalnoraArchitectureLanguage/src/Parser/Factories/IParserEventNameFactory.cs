@@ -9,10 +9,10 @@ namespace Jalnora.Architecture.Language.Parser.Factories
 	/// </summary>
 	public interface IParserEventNameFactory
 	{
-		NxParserData.EventName CreateEventNameData();
-		NxParserObjects.IParserEventName CreateEventNameByData(NxParserData.ObjectBase ob);
-		NxParserObjects.IParserEventName CreateEventName();
-		NxParserObjects.IParserEventName CreateEventName(NxParserData.EventName eventname);
-		NxParserObjects.IParserEventName CreateEventName(NxParserData.EventName eventname, NxParserObjects.IParserObjectBase goParent);
+		EventName CreateEventNameData();
+		IParserEventName CreateEventNameByData(ObjectBase ob);
+		IParserEventName CreateEventName();
+		IParserEventName CreateEventName(EventName eventname);
+		IParserEventName CreateEventName(EventName eventname, IParserObjectBase goParent);
 	}
 }

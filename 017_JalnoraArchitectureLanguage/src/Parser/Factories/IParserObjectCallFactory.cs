@@ -9,10 +9,10 @@ namespace Jalnora.Architecture.Language.Parser.Factories
 	/// </summary>
 	public interface IParserObjectCallFactory
 	{
-		NxParserData.ObjectCall CreateObjectCallData();
-		NxParserObjects.IParserObjectCall CreateObjectCallByData(NxParserData.ObjectBase ob);
-		NxParserObjects.IParserObjectCall CreateObjectCall();
-		NxParserObjects.IParserObjectCall CreateObjectCall(NxParserData.ObjectCall objectcall);
-		NxParserObjects.IParserObjectCall CreateObjectCall(NxParserData.ObjectCall objectcall, NxParserObjects.IParserObjectBase goParent);
+		ObjectCall CreateObjectCallData();
+		IParserObjectCall CreateObjectCallByData(ObjectBase ob);
+		IParserObjectCall CreateObjectCall();
+		IParserObjectCall CreateObjectCall(ObjectCall objectcall);
+		IParserObjectCall CreateObjectCall(ObjectCall objectcall, IParserObjectBase goParent);
 	}
 }

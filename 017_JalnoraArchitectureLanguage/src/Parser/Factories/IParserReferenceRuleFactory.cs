@@ -9,10 +9,10 @@ namespace Jalnora.Architecture.Language.Parser.Factories
 	/// </summary>
 	public interface IParserReferenceRuleFactory
 	{
-		NxParserData.ReferenceRule CreateReferenceRuleData();
-		NxParserObjects.IParserReferenceRule CreateReferenceRuleByData(NxParserData.ObjectBase ob);
-		NxParserObjects.IParserReferenceRule CreateReferenceRule();
-		NxParserObjects.IParserReferenceRule CreateReferenceRule(NxParserData.ReferenceRule referencerule);
-		NxParserObjects.IParserReferenceRule CreateReferenceRule(NxParserData.ReferenceRule referencerule, NxParserObjects.IParserObjectBase goParent);
+		ReferenceRule CreateReferenceRuleData();
+		IParserReferenceRule CreateReferenceRuleByData(ObjectBase ob);
+		IParserReferenceRule CreateReferenceRule();
+		IParserReferenceRule CreateReferenceRule(ReferenceRule referencerule);
+		IParserReferenceRule CreateReferenceRule(ReferenceRule referencerule, IParserObjectBase goParent);
 	}
 }

@@ -107,7 +107,7 @@ namespace Jalnora.Common.Language.Parser.Objects
 			{
 				// The message is always written first. A true result from the helper leaves valid
 				// unchanged.
-				valid = OutputHelper.WriteConversionErrorOrWarning(validationdata, Row, CharPosition, Genexus.Common.Resources.Messages.FormatVariableInvalidName(Text)) && valid;
+				valid = OutputHelper.WriteConversionErrorOrWarning(validationdata, Row, CharPosition, CaldaTro.Common.Resources.Messages.FormatVariableInvalidName(Text)) && valid;
 			}
 
 			Tag = null;

@@ -171,14 +171,14 @@ namespace Jalnora.Common.Language.Parser.Objects
 					valid = false;
 				}
 
-                if (resolveResult is Genexus.Common.Objects.DataSelector)
+                if (resolveResult is CaldaTro.Common.Objects.DataSelector)
                 {
                     if (mthInfo == null)
                     {
                         // The fallback lookup uses fresh validation data with only the model and
                         // parser type copied, so flags and context of the current validation do
                         // not affect it.
-                        Genexus.Language.Parser.ValidationData newValidationData = new Genexus.Language.Parser.ValidationData(System.Guid.Empty);
+                        CaldaTro.Language.Parser.ValidationData newValidationData = new CaldaTro.Language.Parser.ValidationData(System.Guid.Empty);
                         newValidationData.Info = new ParserInfo(validationdata.Info.Model, validationdata.Info.Type);
                         mthInfo = GetProgramDefinition(newValidationData);
                     }
@@ -189,7 +189,7 @@ namespace Jalnora.Common.Language.Parser.Objects
                         || (!(this.Parent is IParserLogicOperation) || this.Parent.Token != BLToken.EXISTSTATEMENT)
                             && (!(this.Parent.Parent is IParserCommandLine) || (this.Parent.Parent.Token != BLToken.FOR && this.Parent.Parent.Token != BLToken.SEEK)))
                     {
-                        validationdata.WriteError(this.Row, this.CharPosition, Messages.FormatSRC0221_ExpressionIsDataselector((resolveResult as Genexus.Common.Objects.DataSelector).Name));
+                        validationdata.WriteError(this.Row, this.CharPosition, Messages.FormatSRC0221_ExpressionIsDataselector((resolveResult as CaldaTro.Common.Objects.DataSelector).Name));
 
                         valid = false;
                     }
@@ -252,7 +252,7 @@ namespace Jalnora.Common.Language.Parser.Objects
 					// a partial one is kept but the search goes on for a better one.
 					if (mthInfo.OverloadCount > 1)
 					{
-						IParserData fnData = new Genexus.Language.Parser.ValidationData(validationdata);
+						IParserData fnData = new CaldaTro.Language.Parser.ValidationData(validationdata);
 						fnData.Flags |= ParserDataFlags.NoDataProvidersLocalisation;
                         if (isProgram)
                         {

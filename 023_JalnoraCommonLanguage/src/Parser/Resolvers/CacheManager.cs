@@ -82,11 +82,11 @@ namespace Jalnora.Common.Language.Parser.Resolvers
 		{
 			PropertiesObject po = PropertiesObject.GetFrom(typedObj);
 
-			Genexus.Common.CustomTypes.AttCustomType cType = po.GetPropertyValue<Genexus.Common.CustomTypes.AttCustomType>(Genexus.Common.AttributeProperties.ATTCUSTOMTYPE);
+			CaldaTro.Common.CustomTypes.AttCustomType cType = po.GetPropertyValue<CaldaTro.Common.CustomTypes.AttCustomType>(CaldaTro.Common.AttributeProperties.ATTCUSTOMTYPE);
 			StructureTypeReference t = StructureTypeReference.Deserialize(cType);
 			// Only attributes and variables whose custom type is an SDT get SDT info; all others
 			// return null.
-			if (t.Type != Genexus.Common.ObjClass.SDT)
+			if (t.Type != CaldaTro.Common.ObjClass.SDT)
 				return null;
 
 			CompositeClassDefinitions compo = new CompositeClassDefinitions();
@@ -127,14 +127,14 @@ namespace Jalnora.Common.Language.Parser.Resolvers
 
 			// Inside a transaction, a structured type keyed to that same transaction is replaced
 			// by its business component info.
-			if (obj is Genexus.Common.Objects.Transaction && 
+			if (obj is CaldaTro.Common.Objects.Transaction && 
 				result is StructuredTypeInfo && ((StructuredTypeInfo)result).Key.Key == obj.Key)
-					result = StructureInfoProvider.GetBCInfo((Genexus.Common.Objects.Transaction)obj, ((StructuredTypeInfo)result).Name);
+					result = StructureInfoProvider.GetBCInfo((CaldaTro.Common.Objects.Transaction)obj, ((StructuredTypeInfo)result).Name);
 
 			return result;
 		}
 
-		public ITypedObjectInfo GetAttributePEMs(Genexus.Common.Objects.Attribute att)
+		public ITypedObjectInfo GetAttributePEMs(CaldaTro.Common.Objects.Attribute att)
 		{
 			CompositeClassDefinitions compo = null;
 
@@ -193,7 +193,7 @@ namespace Jalnora.Common.Language.Parser.Resolvers
 				{
 					DatatypesManager dm = DatatypesManager.GetManager(model);
 					result.Add(new TypedClassDefinition(dm, typedObj, dm.GetClassByTypeId(248)));
-					if (po != null && IsBasedOnEnumerated(po.GetPropertyValue<KBModel>(Genexus.Common.ObjectProperties.Model), po))
+					if (po != null && IsBasedOnEnumerated(po.GetPropertyValue<KBModel>(CaldaTro.Common.ObjectProperties.Model), po))
 						result.Add(DatatypesManager.GetManager(model).GetClass(new Guid("91546526-A0E4-4d47-A801-3E06473D450A")));
 				}
 
@@ -209,7 +209,7 @@ namespace Jalnora.Common.Language.Parser.Resolvers
 
 			if (propsObj != null)
 			{
-				Genexus.Common.CustomTypes.EnumValues enumValues = propsObj.GetPropertyValue<Genexus.Common.CustomTypes.EnumValues>(Genexus.Common.AttributeProperties.IDEnumDefinedValues);
+				CaldaTro.Common.CustomTypes.EnumValues enumValues = propsObj.GetPropertyValue<CaldaTro.Common.CustomTypes.EnumValues>(CaldaTro.Common.AttributeProperties.IDEnumDefinedValues);
 				// An enumeration needs at least one defined value; null or empty value lists count
 				// as not enumerated.
 				isBasedOnEnum = enumValues != null && enumValues.Values != null && enumValues.Values.Count > 0;

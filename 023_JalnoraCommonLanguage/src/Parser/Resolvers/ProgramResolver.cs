@@ -140,10 +140,10 @@ namespace Jalnora.Common.Language.Parser.Resolvers
 			// Without an object the model comes from the parser info; panels, dashboards, external
 			// objects and SDTs return early with their own definitions.
 			KBModel model = obj == null ? valdata.Info.Model : obj.Model;
-			if (obj != null && (obj.Type == Genexus.Common.ObjClass.SDPanel || obj.Type == Genexus.Common.ObjClass.Dashboard))
+			if (obj != null && (obj.Type == CaldaTro.Common.ObjClass.SDPanel || obj.Type == CaldaTro.Common.ObjClass.Dashboard))
 				return new SDObjectClassDefinition(DatatypesManager.GetManager(valdata.Info.Model), obj, valdata);
 
-			if (obj != null && (obj.Type == Genexus.Common.ObjClass.ExternalObject || obj.Type == Genexus.Common.ObjClass.SDT))
+			if (obj != null && (obj.Type == CaldaTro.Common.ObjClass.ExternalObject || obj.Type == CaldaTro.Common.ObjClass.SDT))
 				return new ModulableObjectClassDefinition(DatatypesManager.GetManager(valdata.Info.Model), obj, valdata);
 
 			ITypedObjectInfo result = null;

@@ -39,7 +39,7 @@ namespace Jalnora.Common.Language.Parser.Validators
 			// dimensions, which adds an error and fails.
 			result = expectedType == ExpressionType.ArrayExpression || ((expectedType & ExpressionType.ArrayName) != 0) || ((expectedType & ExpressionType.BooleanExpression) != 0);
 
-			Genexus.Common.Variable variable = VariablesHelper.GetDefinitionByName(valdata.Info, array.Text);
+			CaldaTro.Common.Variable variable = VariablesHelper.GetDefinitionByName(valdata.Info, array.Text);
 
 			if (variable == null)
 			{
