@@ -51,20 +51,20 @@ public class ChartTests
 	{
 		string dir = Path.Combine(Path.GetTempPath(), "gxchart-readme");
 		Directory.CreateDirectory(dir);
-		// README example
-		foreach (string type in new[] { "BAR", "PIE" })
-		{
-			GxChart.Chart chart = new GxChart.Chart("example");
+		// README example (with the files written to dir)
+		foreach (var type in new[] { "BAR", "PIE" }) {
+			var chart = new GxChart.Chart("example");
 			chart.addCategory("Q1"); chart.addCategory("Q2"); chart.addCategory("Q3");
-			GxChart.GXChartSerie sales = new GxChart.GXChartSerie();
-			sales.setName("Sales"); sales.addValue(10); sales.addValue(25); sales.addValue(17);
-			chart.addSerie(sales);
-			chart.setType(type); chart.setTittle("Sales"); chart.setWidth(500); chart.setHeight(320);
+			var sales = new GxChart.GXChartSerie(); sales.setName("Sales");
+			sales.addValue(10); sales.addValue(25); sales.addValue(17); chart.addSerie(sales);
+			var costs = new GxChart.GXChartSerie(); costs.setName("Costs");
+			costs.addValue(8); costs.addValue(12); costs.addValue(20); chart.addSerie(costs);
+			chart.setType(type); chart.setTittle("Sales and costs"); chart.setWidth(500); chart.setHeight(320);
 			chart.getGraph();
-			chart.getImage().Save(Path.Combine(dir, type + ".png"), System.Drawing.Imaging.ImageFormat.Png);
+			chart.getImage().Save(Path.Combine(dir, type.ToLower() + ".png"), System.Drawing.Imaging.ImageFormat.Png);
 		}
 		// end of README example
-		foreach (string type in new[] { "BAR", "PIE" })
+		foreach (string type in new[] { "bar", "pie" })
 			using (Bitmap b = new Bitmap(Path.Combine(dir, type + ".png")))
 				Assert.Equal(new Size(500, 320), b.Size);
 	}

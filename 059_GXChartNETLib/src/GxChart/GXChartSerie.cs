@@ -1,6 +1,5 @@
 namespace GxChart
 {
-	using System;
 	using System.Collections;
 
 	/// <summary>
