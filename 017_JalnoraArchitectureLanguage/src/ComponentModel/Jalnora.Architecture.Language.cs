@@ -259,6 +259,8 @@ namespace Jalnora.Architecture.Language.Parser
         RightExpression = 0x0020,
         TipInfo = 0x0040,
         IgnoreFirstParameter = 0x0080,
+        OnlyStandards = 0x0100,
+        IgnoreMissingObject = 0x0200,
     }
 
     [Flags]
@@ -283,7 +285,9 @@ namespace Jalnora.Architecture.Language.Parser
     {
         DoNotCreate,
         CreateAsMissing,
-        CreateAsMissingExternal
+        CreateAsMissingExternal,
+        GetAndCreate,
+        GetAndCreateAndForceCreate
     }
 
     /// <summary>
@@ -330,7 +334,6 @@ namespace Jalnora.Architecture.Language.Parser
         Default,
         BaseTable,
         Variables,
-        Expressions,
         AttributeList,
         AttributesList,
         ParseAttributesList,
