@@ -1,0 +1,517 @@
+// Stand-in for the ActiproSoftware.SyntaxEditor control: a RichTextBox that edits a Document, shows its
+// lines' back colours and its span indicators' colours, and a margin with line numbers and indicator glyphs.
+// Only the members the IDE shell (part 034) calls.
+using System;
+using System.Collections.Generic;
+using System.Drawing;
+using System.Drawing.Text;
+using System.Windows.Forms;
+
+namespace ActiproSoftware.SyntaxEditor
+{
+	public enum ScrollBarType { None, Horizontal, Vertical, Both }
+	public enum SyntaxEditorSplitType { None, DualHorizontal, DualVertical, FourWay }
+
+	public struct EditPosition
+	{
+		public EditPosition(int line, int character) : this() { Line = line; Character = character; }
+		public int Line { get; private set; }
+		public int Character { get; private set; }
+	}
+
+	public class EditorViewEventArgs : EventArgs
+	{
+		public EditorViewEventArgs(EditorView view) { View = view; }
+		public EditorView View { get; private set; }
+	}
+	public delegate void EditorViewEventHandler(object sender, EditorViewEventArgs e);
+
+	public class SelectionEventArgs : EventArgs
+	{
+		public SelectionEventArgs(Selection selection) { Selection = selection; }
+		public Selection Selection { get; private set; }
+	}
+	public delegate void SelectionEventHandler(object sender, SelectionEventArgs e);
+
+	/// <summary>The selected text of a view, in document offsets.</summary>
+	public class Selection
+	{
+		readonly SyntaxEditor m_Editor;
+		internal Selection(SyntaxEditor editor) { m_Editor = editor; }
+
+		public int StartOffset
+		{
+			get { return m_Editor.ToDocument(m_Editor.Box.SelectionStart); }
+			set
+			{
+				int end = EndOffset;
+				m_Editor.Box.Select(m_Editor.ToBox(value), Math.Max(0, m_Editor.ToBox(end) - m_Editor.ToBox(value)));
+			}
+		}
+
+		public int EndOffset
+		{
+			get { return m_Editor.ToDocument(m_Editor.Box.SelectionStart + m_Editor.Box.SelectionLength); }
+			set
+			{
+				int start = m_Editor.Box.SelectionStart;
+				m_Editor.Box.Select(start, Math.Max(0, m_Editor.ToBox(value) - start));
+			}
+		}
+
+		public int Length { get { return EndOffset - StartOffset; } }
+		public TextRange TextRange { get { return new TextRange(StartOffset, EndOffset); } }
+
+		public EditPosition StartEditPosition
+		{
+			get { DocumentPosition p = m_Editor.Document.OffsetToPosition(StartOffset); return new EditPosition(p.Line, p.Character); }
+		}
+
+		public EditPosition EndEditPosition
+		{
+			get { DocumentPosition p = m_Editor.Document.OffsetToPosition(EndOffset); return new EditPosition(p.Line, p.Character); }
+		}
+	}
+
+	public class Caret
+	{
+		readonly SyntaxEditor m_Editor;
+		internal Caret(SyntaxEditor editor) { m_Editor = editor; }
+
+		public int Offset
+		{
+			get { return m_Editor.ToDocument(m_Editor.Box.SelectionStart + m_Editor.Box.SelectionLength); }
+			set { m_Editor.Box.Select(m_Editor.ToBox(value), 0); }
+		}
+
+		public DocumentPosition DocumentPosition
+		{
+			get { return m_Editor.Document.OffsetToPosition(Offset); }
+		}
+	}
+
+	/// <summary>The view of the document in the editor.</summary>
+	public class EditorView
+	{
+		readonly SyntaxEditor m_Editor;
+		readonly Selection m_Selection;
+
+		internal EditorView(SyntaxEditor editor)
+		{
+			m_Editor = editor;
+			m_Selection = new Selection(editor);
+		}
+
+		public Selection Selection { get { return m_Selection; } }
+		public Rectangle Bounds { get { return m_Editor.Box.Bounds; } }
+
+		int VisibleLines
+		{
+			get { return Math.Max(1, m_Editor.Box.ClientSize.Height / Math.Max(1, m_Editor.Box.Font.Height)); }
+		}
+
+		public int FirstVisibleDisplayLineIndex
+		{
+			get { return m_Editor.Box.GetLineFromCharIndex(m_Editor.Box.GetCharIndexFromPosition(new Point(1, 1))); }
+			set
+			{
+				RichTextBox box = m_Editor.Box;
+				int line = Math.Max(0, Math.Min(value, box.Lines.Length - 1));
+				int keepStart = box.SelectionStart, keepLength = box.SelectionLength;
+				// Scrolling to the end first makes the caret's line the top one.
+				box.Select(box.TextLength, 0);
+				box.ScrollToCaret();
+				box.Select(Math.Max(0, box.GetFirstCharIndexFromLine(line)), 0);
+				box.ScrollToCaret();
+				box.Select(keepStart, keepLength);
+			}
+		}
+
+		public void ScrollPageUp()
+		{
+			FirstVisibleDisplayLineIndex = Math.Max(0, FirstVisibleDisplayLineIndex - VisibleLines);
+		}
+
+		public void ScrollToCaret()
+		{
+			m_Editor.Box.ScrollToCaret();
+		}
+	}
+
+	/// <summary>Shows a highlighting style on a sample text.</summary>
+	public class TextStylePreview : Control
+	{
+		HighlightingStyle m_Style;
+
+		public TextStylePreview()
+		{
+			SetStyle(ControlStyles.ResizeRedraw | ControlStyles.OptimizedDoubleBuffer | ControlStyles.UserPaint | ControlStyles.AllPaintingInWmPaint, true);
+		}
+
+		public HighlightingStyle HighlightingStyle
+		{
+			get { return m_Style; }
+			set { m_Style = value; Invalidate(); }
+		}
+
+		protected override void OnTextChanged(EventArgs e)
+		{
+			base.OnTextChanged(e);
+			Invalidate();
+		}
+
+		protected override void OnPaint(PaintEventArgs e)
+		{
+			base.OnPaint(e);
+			Color back = m_Style != null && m_Style.BackColor != Color.Empty ? m_Style.BackColor : SystemColors.Window;
+			Color fore = m_Style != null && m_Style.ForeColor != Color.Empty ? m_Style.ForeColor : SystemColors.WindowText;
+			FontStyle style = FontStyle.Regular;
+			if (m_Style != null && m_Style.Bold == ActiproSoftware.ComponentModel.DefaultableBoolean.True)
+				style |= FontStyle.Bold;
+			if (m_Style != null && m_Style.Italic == ActiproSoftware.ComponentModel.DefaultableBoolean.True)
+				style |= FontStyle.Italic;
+			using (Brush brush = new SolidBrush(back))
+				e.Graphics.FillRectangle(brush, ClientRectangle);
+			using (Font font = new Font(Font, style))
+				TextRenderer.DrawText(e.Graphics, Text, font, ClientRectangle, fore, TextFormatFlags.HorizontalCenter | TextFormatFlags.VerticalCenter);
+			if (m_Style != null && m_Style.BorderColor != Color.Empty && m_Style.BorderStyle != HighlightingStyleLineStyle.None)
+				using (Pen pen = new Pen(m_Style.BorderColor))
+					e.Graphics.DrawRectangle(pen, 0, 0, Width - 1, Height - 1);
+		}
+	}
+
+	/// <summary>A drop-down list of the installed font families.</summary>
+	public class FontDropDownList : ComboBox
+	{
+		public FontDropDownList()
+		{
+			DropDownStyle = ComboBoxStyle.DropDownList;
+			using (InstalledFontCollection fonts = new InstalledFontCollection())
+				foreach (FontFamily family in fonts.Families)
+					Items.Add(family.Name);
+		}
+	}
+
+	/// <summary>
+	/// The code editor: edits its Document, shows the lines' back colours and the colours of the span
+	/// indicators, and a margin with line numbers and indicator glyphs.
+	/// </summary>
+	public class SyntaxEditor : UserControl
+	{
+		readonly RichTextBox m_Box = new RichTextBox();
+		readonly Panel m_Margin = new Panel();
+		readonly EditorView m_View;
+		readonly Caret m_Caret;
+		Document m_Document;
+		bool m_Syncing;
+		int m_PaintSuspended;
+		bool m_LineNumbersVisible;
+		bool m_IndicatorsVisible = true;
+		int m_LineNumberWidth = 40;
+		ScrollBarType m_ScrollBars = ScrollBarType.Both;
+		bool m_ContextMenu = true;
+
+		public SyntaxEditor()
+		{
+			m_View = new EditorView(this);
+			m_Caret = new Caret(this);
+			m_Box.Dock = DockStyle.Fill;
+			m_Box.AcceptsTab = true;
+			m_Box.WordWrap = false;
+			m_Box.DetectUrls = false;
+			m_Box.BorderStyle = System.Windows.Forms.BorderStyle.None;
+			m_Box.TextChanged += Box_TextChanged;
+			m_Box.SelectionChanged += (s, e) => OnSelectionChanged(new SelectionEventArgs(m_View.Selection));
+			m_Box.VScroll += (s, e) => { m_Margin.Invalidate(); OnViewVerticalScroll(new EditorViewEventArgs(m_View)); };
+			m_Margin.Dock = DockStyle.Left;
+			m_Margin.Paint += Margin_Paint;
+			Controls.Add(m_Box);
+			Controls.Add(m_Margin);
+			DefaultContextMenuEnabled = true;
+			Document = new Document();
+			UpdateMargin();
+		}
+
+		internal RichTextBox Box { get { return m_Box; } }
+
+		public event EditorViewEventHandler ViewVerticalScroll;
+		public event SelectionEventHandler SelectionChanged;
+		public event EventHandler DocumentModifiedChanged;
+
+		public Document Document
+		{
+			get { return m_Document; }
+			set
+			{
+				if (m_Document != null)
+				{
+					m_Document.TextChanged -= Document_TextChanged;
+					m_Document.ModifiedChanged -= Document_ModifiedChanged;
+					m_Document.StylesChanged -= Document_StylesChanged;
+				}
+				m_Document = value ?? new Document();
+				m_Document.TextChanged += Document_TextChanged;
+				m_Document.StylesChanged += Document_StylesChanged;
+				m_Document.ModifiedChanged += Document_ModifiedChanged;
+				Document_TextChanged(m_Document, EventArgs.Empty);
+			}
+		}
+
+		public EditorView SelectedView { get { return m_View; } }
+		public Caret Caret { get { return m_Caret; } }
+
+		public bool LineNumberMarginVisible
+		{
+			get { return m_LineNumbersVisible; }
+			set { m_LineNumbersVisible = value; UpdateMargin(); }
+		}
+
+		public int LineNumberMarginWidth
+		{
+			get { return m_LineNumberWidth; }
+			set { m_LineNumberWidth = value; UpdateMargin(); }
+		}
+
+		public bool IndicatorMarginVisible
+		{
+			get { return m_IndicatorsVisible; }
+			set { m_IndicatorsVisible = value; UpdateMargin(); }
+		}
+
+		/// <summary>When true, the editor offers Cut, Copy, Paste and Select All on right click.</summary>
+		public bool DefaultContextMenuEnabled
+		{
+			get { return m_ContextMenu; }
+			set
+			{
+				m_ContextMenu = value;
+				if (!value)
+				{
+					m_Box.ContextMenuStrip = null;
+					return;
+				}
+				ContextMenuStrip menu = new ContextMenuStrip();
+				menu.Items.Add("Cut", null, (s, e) => m_Box.Cut());
+				menu.Items.Add("Copy", null, (s, e) => m_Box.Copy());
+				menu.Items.Add("Paste", null, (s, e) => m_Box.Paste());
+				menu.Items.Add("Select All", null, (s, e) => m_Box.SelectAll());
+				m_Box.ContextMenuStrip = menu;
+			}
+		}
+
+		public ScrollBarType ScrollBarType
+		{
+			get { return m_ScrollBars; }
+			set
+			{
+				m_ScrollBars = value;
+				switch (value)
+				{
+					case ScrollBarType.None: m_Box.ScrollBars = RichTextBoxScrollBars.None; break;
+					case ScrollBarType.Horizontal: m_Box.ScrollBars = RichTextBoxScrollBars.Horizontal; break;
+					case ScrollBarType.Vertical: m_Box.ScrollBars = RichTextBoxScrollBars.Vertical; break;
+					default: m_Box.ScrollBars = RichTextBoxScrollBars.Both; break;
+				}
+			}
+		}
+
+		public SyntaxEditorSplitType SplitType { get; set; }
+		public bool WhitespaceSpacesVisible { get; set; }
+		public bool WhitespaceTabsVisible { get; set; }
+		public bool ScrollPastDocumentEnd { get; set; }
+
+		public override Font Font
+		{
+			get { return base.Font; }
+			set { base.Font = value; m_Box.Font = value; m_Margin.Invalidate(); }
+		}
+
+		public void SuspendPainting()
+		{
+			m_PaintSuspended++;
+		}
+
+		public void ResumePainting()
+		{
+			if (m_PaintSuspended > 0 && --m_PaintSuspended == 0)
+			{
+				ShowStyles();
+				m_Margin.Invalidate();
+			}
+		}
+
+		protected virtual void OnDocumentModifiedChanged(EventArgs e)
+		{
+			if (DocumentModifiedChanged != null)
+				DocumentModifiedChanged(this, e);
+		}
+
+		protected virtual void OnViewVerticalScroll(EditorViewEventArgs e)
+		{
+			if (ViewVerticalScroll != null)
+				ViewVerticalScroll(this, e);
+		}
+
+		protected virtual void OnSelectionChanged(SelectionEventArgs e)
+		{
+			if (SelectionChanged != null)
+				SelectionChanged(this, e);
+		}
+
+		bool m_StylesPending;
+
+		/// <summary>Shows changed colours once the current batch of changes is done.</summary>
+		void Document_StylesChanged(object sender, EventArgs e)
+		{
+			if (!IsHandleCreated)
+				return;
+			if (m_StylesPending)
+				return;
+			m_StylesPending = true;
+			BeginInvoke(new MethodInvoker(() => { m_StylesPending = false; ShowStyles(); m_Margin.Invalidate(); }));
+		}
+
+		protected override void OnHandleCreated(EventArgs e)
+		{
+			base.OnHandleCreated(e);
+			ShowStyles();
+		}
+
+		void Document_ModifiedChanged(object sender, EventArgs e)
+		{
+			OnDocumentModifiedChanged(e);
+		}
+
+		void Document_TextChanged(object sender, EventArgs e)
+		{
+			if (m_Syncing)
+				return;
+			m_Syncing = true;
+			try
+			{
+				m_Box.Text = m_Document.Text.Replace("\r\n", "\n");
+			}
+			finally
+			{
+				m_Syncing = false;
+			}
+			ShowStyles();
+			m_Margin.Invalidate();
+		}
+
+		void Box_TextChanged(object sender, EventArgs e)
+		{
+			if (m_Syncing)
+				return;
+			m_Syncing = true;
+			try
+			{
+				m_Document.SetText(m_Box.Text, true);
+			}
+			finally
+			{
+				m_Syncing = false;
+			}
+			m_Margin.Invalidate();
+		}
+
+		/// <summary>The offset in the box of a document offset: the box holds no carriage returns.</summary>
+		internal int ToBox(int documentOffset)
+		{
+			string text = m_Document.Text;
+			int offset = Math.Max(0, Math.Min(documentOffset, text.Length));
+			int returns = 0;
+			for (int i = 0; i < offset; i++)
+				if (text[i] == '\r' && i + 1 < text.Length && text[i + 1] == '\n')
+					returns++;
+			return offset - returns;
+		}
+
+		internal int ToDocument(int boxOffset)
+		{
+			string text = m_Document.Text;
+			int box = 0, i = 0;
+			for (; i < text.Length && box < boxOffset; i++)
+			{
+				if (text[i] == '\r' && i + 1 < text.Length && text[i + 1] == '\n')
+					continue;
+				box++;
+			}
+			return i;
+		}
+
+		/// <summary>Colours the text: each line's back colour, then the indicators, lowest layer first.</summary>
+		internal void ShowStyles()
+		{
+			if (m_PaintSuspended > 0 || m_Document == null)
+				return;
+			int keepStart = m_Box.SelectionStart, keepLength = m_Box.SelectionLength;
+			m_Syncing = true;
+			try
+			{
+				m_Box.SelectAll();
+				m_Box.SelectionBackColor = m_Box.BackColor;
+				m_Box.SelectionColor = m_Box.ForeColor;
+				foreach (DocumentLine line in m_Document.Lines)
+				{
+					if (line.BackColor.IsEmpty)
+						continue;
+					m_Box.Select(ToBox(line.StartOffset), Math.Max(1, line.Length));
+					m_Box.SelectionBackColor = line.BackColor;
+				}
+				foreach (SpanIndicatorLayer layer in m_Document.SpanIndicatorLayers)
+				{
+					foreach (SpanIndicatorPlacement span in layer)
+					{
+						HighlightingStyleResolver resolver = span.Indicator.Resolve();
+						m_Box.Select(ToBox(span.Offset), Math.Max(1, ToBox(span.Offset + span.Length) - ToBox(span.Offset)));
+						if (!resolver.BackColor.IsEmpty)
+							m_Box.SelectionBackColor = resolver.BackColor;
+						if (!resolver.ForeColor.IsEmpty)
+							m_Box.SelectionColor = resolver.ForeColor;
+					}
+				}
+				m_Box.Select(keepStart, keepLength);
+			}
+			finally
+			{
+				m_Syncing = false;
+			}
+		}
+
+		void UpdateMargin()
+		{
+			int width = (m_LineNumbersVisible ? m_LineNumberWidth : 0) + (m_IndicatorsVisible ? 16 : 0);
+			m_Margin.Width = width;
+			m_Margin.Visible = width > 0;
+			m_Margin.Invalidate();
+		}
+
+		/// <summary>Draws the glyphs of the indicators and the line numbers of the lines in view.</summary>
+		void Margin_Paint(object sender, PaintEventArgs e)
+		{
+			if (m_Document == null)
+				return;
+			int lineHeight = Math.Max(1, m_Box.Font.Height);
+			int glyphWidth = m_IndicatorsVisible ? 16 : 0;
+			foreach (DocumentLine line in m_Document.Lines)
+			{
+				int y = m_Box.GetPositionFromCharIndex(ToBox(line.StartOffset)).Y;
+				if (y < -lineHeight || y > m_Margin.Height)
+					continue;
+				if (m_IndicatorsVisible)
+				{
+					foreach (SpanIndicatorLayer layer in m_Document.SpanIndicatorLayers)
+						foreach (SpanIndicatorPlacement span in layer)
+							if (span.Indicator.HasGlyph && span.Offset >= line.StartOffset && span.Offset <= line.EndOffset)
+								span.Indicator.DrawGlyph(e, new Rectangle(0, y, glyphWidth, lineHeight));
+				}
+				if (m_LineNumbersVisible)
+				{
+					string number = line.CustomLineNumber ?? (line.Index + 1).ToString();
+					TextRenderer.DrawText(e.Graphics, number, m_Box.Font, new Rectangle(glyphWidth, y, m_LineNumberWidth - 4, lineHeight), SystemColors.GrayText, TextFormatFlags.Right);
+				}
+			}
+		}
+	}
+}
