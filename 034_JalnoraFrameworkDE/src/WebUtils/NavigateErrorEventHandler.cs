@@ -1,0 +1,4 @@
+namespace Jalnora.FrameworkDE.WebUtils
+{
+	public delegate void NavigateErrorEventHandler(object sender, NavigateErrorEventArgs e);
+}

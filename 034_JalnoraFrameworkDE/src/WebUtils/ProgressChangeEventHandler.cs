@@ -1,0 +1,4 @@
+namespace Jalnora.FrameworkDE.WebUtils
+{
+	public delegate void ProgressChangeEventHandler(object sender, ProgressChangeEventArgs e);
+}
