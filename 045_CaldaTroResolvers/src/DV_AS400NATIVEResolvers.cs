@@ -133,6 +133,7 @@ namespace CaldaTro.Resolvers
 				properties.Add(propDefinition);
 			}
 		}
+#if REPEATED_CLASS // DV_AS400NATIVEResourceResolverBase is built from the single files DV_AS400NATIVE*.cs
 	/// <summary>
 /// Resolver de la propiedad referida a cadenas en Resources
 /// </summary>
@@ -156,6 +157,8 @@ namespace CaldaTro.Resolvers
 		return m_ResourceManager; 
 		}
 	}
+#endif
+#if REPEATED_CLASS // DV_AS400NATIVEHelpKeywordResolver is built from the single files DV_AS400NATIVE*.cs
 	/// <summary>
 /// Resolver de la propiedad "HelpKeyword"
 /// </summary>
@@ -184,6 +187,8 @@ namespace CaldaTro.Resolvers
 			return new string[]{}; 
 		}
 	} 
+#endif
+#if REPEATED_CLASS // DV_AS400NATIVENAMEResolver is built from the single files DV_AS400NATIVE*.cs
 	/// <summary>
 /// Resolver de la propiedad "NAME"
 /// </summary>
@@ -194,6 +199,8 @@ namespace CaldaTro.Resolvers
 			return new string[]{}; 
 		}
 	} 
+#endif
+#if REPEATED_CLASS // DV_AS400NATIVELOCResolver is built from the single files DV_AS400NATIVE*.cs
 	/// <summary>
 /// Resolver de la propiedad "LOC"
 /// </summary>
@@ -204,6 +211,8 @@ namespace CaldaTro.Resolvers
 			return new string[]{}; 
 		}
 	} 
+#endif
+#if REPEATED_CLASS // DV_AS400NATIVERECFMTResolver is built from the single files DV_AS400NATIVE*.cs
 	/// <summary>
 /// Resolver de la propiedad "RECFMT"
 /// </summary>
@@ -214,6 +223,8 @@ namespace CaldaTro.Resolvers
 			return new string[]{}; 
 		}
 	} 
+#endif
+#if REPEATED_CLASS // DV_AS400NATIVEEXTNAMResolver is built from the single files DV_AS400NATIVE*.cs
 	/// <summary>
 /// Resolver de la propiedad "EXTNAM"
 /// </summary>
@@ -251,4 +262,5 @@ namespace CaldaTro.Resolvers
 			return new string[]{};
 		}
 	}
+#endif
  }

@@ -18,6 +18,7 @@ using PF = Jalnora.Architecture.Common.Properties.PropertiesFactory;
 namespace CaldaTro.Resolvers
 {
 	#region FORMTEXT base resolver
+#if REPEATED_CLASS // FORMTEXTResourceResolverBase is built from FORMTBLDefinitionLoader.cs
 	abstract class FORMTEXTResourceResolverBase : ResolverBase
 	{
 		/// <summary>
@@ -31,9 +32,11 @@ namespace CaldaTro.Resolvers
 			get { return FormTypeFactory.GetFormType(Strings.BasicRendering, Strings.BasicDescription, Images.BasicRendering, ClassIDConstants.TEXT, SubType.TextBlock); }
 		}
 	}
+#endif
 	#endregion
 
 	#region HelpKeyword property resolver
+#if REPEATED_CLASS // FORMTEXTHelpKeywordResolver is built from FORMTBLDefinitionLoader.cs
 		class FORMTEXTHelpKeywordResolver : HelpKeywordResolver
 		{
 			public override string TechDocObjName		
@@ -46,13 +49,17 @@ namespace CaldaTro.Resolvers
 				}
 			}
 		}
+#endif
 	#endregion
 
 	#region FormType property resolver
+#if REPEATED_CLASS // FORMTEXTFormTypeResolver is built from FORMTBLDefinitionLoader.cs
 		class FORMTEXTFormTypeResolver : FormTypeResolver {}
+#endif
 	#endregion
 
 	#region Name property resolver
+#if REPEATED_CLASS // FORMTEXTNameResolver is built from FORMTBLDefinitionLoader.cs
 		class FORMTEXTNameResolver : NameResolver
 		{
 			public override string Get(IPropertyBag propertyBag)
@@ -92,35 +99,47 @@ namespace CaldaTro.Resolvers
 				return this.GetSpecific(PF.GetProperty(propertyBag, ObjClass.Name + ".Text"), ObjClass.Name);
 			}
 		}
+#endif
 	#endregion
 
 	#region Tag property resolver
+#if REPEATED_CLASS // FORMTEXTTagResolver is built from FORMTBLDefinitionLoader.cs
 		class FORMTEXTTagResolver : StringResolver<IWebForm>
 		{
 		}
+#endif
 	#endregion
 
 	#region Text property resolver
+#if REPEATED_CLASS // FORMTEXTTextResolver is built from FORMTBLDefinitionLoader.cs
 		class FORMTEXTTextResolver : StringResolver<IWebForm>
 		{
 		}
+#endif
 	#endregion
 
 	#region CaptionExpression property resolver
+#if REPEATED_CLASS // FORMTEXTCaptionExpressionResolver is built from FORMTBLDefinitionLoader.cs
 		class FORMTEXTCaptionExpressionResolver : StringResolver<IWebForm>
 		{
 		}
+#endif
 	#endregion
 
 	#region FromDefault property resolver
+#if REPEATED_CLASS // FORMTEXTFromDefaultResolver is built from FORMTBLDefinitionLoader.cs
 		class FORMTEXTFromDefaultResolver : FromDefaultResolver {}
+#endif
 	#endregion
 
 	#region FromStyle property resolver
+#if REPEATED_CLASS // FORMTEXTFromStyleResolver is built from FORMTBLDefinitionLoader.cs
 		class FORMTEXTFromStyleResolver : FromStyleResolver {}
+#endif
 	#endregion
 
 	#region Enabled property resolver
+#if REPEATED_CLASS // FORMTEXTEnabledResolver is built from FORMTBLDefinitionLoader.cs
 		class FORMTEXTEnabledResolver : IntResolver<IWebForm>
 		{
 			/// <summary>
@@ -147,78 +166,107 @@ namespace CaldaTro.Resolvers
 				return (TypedCompareFromContext<IntResolver<IWebForm>>(propertyBag, "UserMode", (int)TableSecurityMode.Normal) != 0);
 			}
 		}
+#endif
 	#endregion
 
 	#region visible property resolver
+#if REPEATED_CLASS // FORMTEXTvisibleResolver is built from FORMTBLDefinitionLoader.cs
 		class FORMTEXTvisibleResolver : IntResolver<IWebForm>
 		{
 		}
+#endif
 	#endregion
 
 	#region Wrap property resolver
+#if REPEATED_CLASS // FORMTEXTWrapResolver is built from FORMTBLDefinitionLoader.cs
 		class FORMTEXTWrapResolver : BoolResolver
 		{
 		}
+#endif
 	#endregion
 	
 	#region Backstyle property resolver
+#if REPEATED_CLASS // FORMTEXTBackstyleResolver is built from FORMTBLDefinitionLoader.cs
 		class FORMTEXTBackstyleResolver : BackstyleResolver {}
+#endif
 	#endregion
 
 	#region HorizontalAlignment property resolver
+#if REPEATED_CLASS // FORMTEXTHorizontalAlignmentResolver is built from FORMTBLDefinitionLoader.cs
 		class FORMTEXTHorizontalAlignmentResolver : HorizontalAlignmentResolver
 		{
 		}
+#endif
 	#endregion
 
 	#region BackColor property resolver
+#if REPEATED_CLASS // FORMTEXTBackColorResolver is built from FORMTBLDefinitionLoader.cs
 		class FORMTEXTBackColorResolver : BackColorResolver<IWebForm> 
 		{}
+#endif
 	#endregion
 
 	#region BackColorText property resolver
+#if REPEATED_CLASS // FORMTEXTBackColorTextResolver is built from FORMTBLDefinitionLoader.cs
 		class FORMTEXTBackColorTextResolver : BackColorTextResolver<IWebForm> 
 		{}
+#endif
 	#endregion
 
 	#region ForeColor property resolver
+#if REPEATED_CLASS // FORMTEXTForeColorResolver is built from FORMTBLDefinitionLoader.cs
 		class FORMTEXTForeColorResolver : ForeColorResolver<IWebForm> 
 		{}
+#endif
 	#endregion
 
 	#region ForeColorText property resolver
+#if REPEATED_CLASS // FORMTEXTForeColorTextResolver is built from FORMTBLDefinitionLoader.cs
 		class FORMTEXTForeColorTextResolver : ForeColorTextResolver<IWebForm> 
 		{}
+#endif
 	#endregion
 
 	#region BorderStyle property resolver
+#if REPEATED_CLASS // FORMTEXTBorderStyleResolver is built from FORMTBLDefinitionLoader.cs
 		class FORMTEXTBorderStyleResolver : BorderStyleResolver 
 		{}
+#endif
 	#endregion
 
 	#region BorderWidth property resolver
+#if REPEATED_CLASS // FORMTEXTBorderWidthResolver is built from FORMTBLDefinitionLoader.cs
 		class FORMTEXTBorderWidthResolver : BorderWidthResolver 
 		{}
+#endif
 	#endregion
 
 	#region Font property resolver
+#if REPEATED_CLASS // FORMTEXTFontResolver is built from FORMTBLDefinitionLoader.cs
 		class FORMTEXTFontResolver : ResolverBase
 		{}
+#endif
 	#endregion
 
 	#region FontSize property resolver
+#if REPEATED_CLASS // FORMTEXTFontSizeResolver is built from FORMTBLDefinitionLoader.cs
 		class FORMTEXTFontSizeResolver : FontSizeResolver
 		{}
+#endif
 	#endregion
 
 	#region FontName property resolver
+#if REPEATED_CLASS // FORMTEXTFontNameResolver is built from FORMTBLDefinitionLoader.cs
 		class FORMTEXTFontNameResolver : FontNameResolver
 		{}
+#endif
 	#endregion
 
 	#region FontBold property resolver
+#if REPEATED_CLASS // FORMTEXTFontBoldResolver is built from FORMTBLDefinitionLoader.cs
 		class FORMTEXTFontBoldResolver : FontBoldResolver
 		{}
+#endif
 	#endregion
 	
 	#region FontItalic property resolver

@@ -1,6 +1,7 @@
 using System.Collections.Generic;
 namespace CaldaTro.Resolvers
 {
+#if REPEATED_CLASS // GroupSeparatorSDClassThemeStylePropertyResolverFactory is built from GroupSeparatorSDClassThemeStyleResolverFactories.cs and the single files
     /// <summary>
     /// Builds the resolver tables for the group separator theme style. Each table is keyed by
     /// property name, so a key here must match the name given to the matching PropDefinition in the
@@ -70,6 +71,7 @@ namespace CaldaTro.Resolvers
             m_ContextResolver = new CaldaTro.Common.Resolvers.ContextResolverBase();
         }
     }
+#endif
     /// <summary>
     /// Adds the group separator style's property definitions to the collection. The order of Add
     /// calls is the order the definitions enter the collection. The two Base properties come first,
@@ -417,6 +419,7 @@ namespace CaldaTro.Resolvers
         static Jalnora.Common.Properties.IParentResolver m_parentResolver = new CaldaTro.Common.Resolvers.ThemeStyleParentResolver();
     } 
     #region Auxiliary Classes
+#if REPEATED_CLASS // GroupSeparatorSDClassThemeStyleResourceResolverBase is built from GroupSeparatorSDClassThemeStyleResolverFactories.cs and the single files
     /// <summary>
     /// Every resolver for this style shares one lazily created ResourceManager that reads the
     /// "CaldaTro.Resolvers.Resources" resources from this assembly. The field is internal
@@ -435,8 +438,10 @@ namespace CaldaTro.Resolvers
             return m_ResourceManager;
         }
     }
+#endif
     #endregion
     #region Basic Resolvers
+#if REPEATED_CLASS // GroupSeparatorSDClassThemeStyleThemeStyleNameResolver is built from GroupSeparatorSDClassThemeStyleResolverFactories.cs and the single files
     internal sealed class GroupSeparatorSDClassThemeStyleThemeStyleNameResolver : GroupSeparatorSDClassThemeStyleResourceResolverBase, Jalnora.Common.Properties.IValidResolver
     {
         /// <summary>
@@ -460,6 +465,8 @@ namespace CaldaTro.Resolvers
             return m_dependencies;
         }
     }
+#endif
+#if REPEATED_CLASS // GroupSeparatorSDClassThemeStyleThemeStyleDescriptionResolver is built from GroupSeparatorSDClassThemeStyleResolverFactories.cs and the single files
     internal sealed class GroupSeparatorSDClassThemeStyleThemeStyleDescriptionResolver : GroupSeparatorSDClassThemeStyleResourceResolverBase
     {
         /// <summary>
@@ -472,6 +479,8 @@ namespace CaldaTro.Resolvers
             return m_dependencies;
         }
     }
+#endif
+#if REPEATED_CLASS // GroupSeparatorSDClassThemeStyleThemeStyleCanRenameResolver is built from GroupSeparatorSDClassThemeStyleResolverFactories.cs and the single files
     /// <summary>
     /// This class is never registered in this file's factory; the CanRename default comes from the
     /// loader's DefaultValue.
@@ -488,6 +497,8 @@ namespace CaldaTro.Resolvers
             return null;
         }
     }
+#endif
+#if REPEATED_CLASS // GroupSeparatorSDClassThemeStyleResponsiveRuleIdResolver is built from GroupSeparatorSDClassThemeStyleResolverFactories.cs and the single files
     internal sealed class GroupSeparatorSDClassThemeStyleResponsiveRuleIdResolver : GroupSeparatorSDClassThemeStyleResourceResolverBase, Jalnora.Common.Properties.IDefaultResolver
     {
         public bool GetDefaultValue(Jalnora.Common.Properties.IPropertyBag propertyBag, out object value)
@@ -500,6 +511,8 @@ namespace CaldaTro.Resolvers
             return null;
         }
     }
+#endif
+#if REPEATED_CLASS // GroupSeparatorSDClassThemeStylebackground_colorResolver is built from GroupSeparatorSDClassThemeStyleResolverFactories.cs and the single files
     internal sealed class GroupSeparatorSDClassThemeStylebackground_colorResolver : GroupSeparatorSDClassThemeStyleResourceResolverBase, Jalnora.Common.Properties.IDefaultResolver
     {
         public bool GetDefaultValue(Jalnora.Common.Properties.IPropertyBag propertyBag, out object value)
@@ -514,6 +527,8 @@ namespace CaldaTro.Resolvers
             return null;
         }
     }
+#endif
+#if REPEATED_CLASS // GroupSeparatorSDClassThemeStylebackground_imageResolver is built from GroupSeparatorSDClassThemeStyleResolverFactories.cs and the single files
     internal sealed class GroupSeparatorSDClassThemeStylebackground_imageResolver : GroupSeparatorSDClassThemeStyleResourceResolverBase
     {
         public string[] GetDependencies()
@@ -521,6 +536,8 @@ namespace CaldaTro.Resolvers
             return null;
         }
     }
+#endif
+#if REPEATED_CLASS // GroupSeparatorSDClassThemeStylesd_border_colorResolver is built from GroupSeparatorSDClassThemeStyleResolverFactories.cs and the single files
     internal sealed class GroupSeparatorSDClassThemeStylesd_border_colorResolver : GroupSeparatorSDClassThemeStyleResourceResolverBase
     {
         public string[] GetDependencies()
@@ -528,6 +545,8 @@ namespace CaldaTro.Resolvers
             return null;
         }
     }
+#endif
+#if REPEATED_CLASS // GroupSeparatorSDClassThemeStylesd_padding_bottomResolver is built from GroupSeparatorSDClassThemeStyleResolverFactories.cs and the single files
     internal sealed class GroupSeparatorSDClassThemeStylesd_padding_bottomResolver : GroupSeparatorSDClassThemeStyleResourceResolverBase, Jalnora.Common.Properties.IDefaultResolver
     {
         public bool GetDefaultValue(Jalnora.Common.Properties.IPropertyBag propertyBag, out object value)
@@ -540,6 +559,8 @@ namespace CaldaTro.Resolvers
             return null;
         }
     }
+#endif
+#if REPEATED_CLASS // GroupSeparatorSDClassThemeStylesd_padding_leftResolver is built from GroupSeparatorSDClassThemeStyleResolverFactories.cs and the single files
     internal sealed class GroupSeparatorSDClassThemeStylesd_padding_leftResolver : GroupSeparatorSDClassThemeStyleResourceResolverBase, Jalnora.Common.Properties.IDefaultResolver
     {
         public bool GetDefaultValue(Jalnora.Common.Properties.IPropertyBag propertyBag, out object value)
@@ -552,6 +573,8 @@ namespace CaldaTro.Resolvers
             return null;
         }
     }
+#endif
+#if REPEATED_CLASS // GroupSeparatorSDClassThemeStylesd_padding_rightResolver is built from GroupSeparatorSDClassThemeStyleResolverFactories.cs and the single files
     internal sealed class GroupSeparatorSDClassThemeStylesd_padding_rightResolver : GroupSeparatorSDClassThemeStyleResourceResolverBase, Jalnora.Common.Properties.IDefaultResolver
     {
         public bool GetDefaultValue(Jalnora.Common.Properties.IPropertyBag propertyBag, out object value)
@@ -564,6 +587,8 @@ namespace CaldaTro.Resolvers
             return null;
         }
     }
+#endif
+#if REPEATED_CLASS // GroupSeparatorSDClassThemeStylesd_padding_topResolver is built from GroupSeparatorSDClassThemeStyleResolverFactories.cs and the single files
     internal sealed class GroupSeparatorSDClassThemeStylesd_padding_topResolver : GroupSeparatorSDClassThemeStyleResourceResolverBase, Jalnora.Common.Properties.IDefaultResolver
     {
         public bool GetDefaultValue(Jalnora.Common.Properties.IPropertyBag propertyBag, out object value)
@@ -576,5 +601,6 @@ namespace CaldaTro.Resolvers
             return null;
         }
     }
+#endif
     #endregion
 }

@@ -356,6 +356,7 @@ namespace CaldaTro.Resolvers
 		public string[] GetDependencies() { return m_dependencies;  }
 	}
 
+#if REPEATED_CLASS // RPT_LABELPropertyResolverFactory is built from RPT_LABELPropertyResolverFactory.2.cs and RPT_LABELDefinitionLoader.cs
     /// <summary>
     /// Registers no resolvers and no context resolver, so the label resolver classes above are not
     /// attached to properties by this factory.
@@ -363,6 +364,8 @@ namespace CaldaTro.Resolvers
     public sealed class RPT_LABELPropertyResolverFactory : ResolverFactoryBase
 	{
     }
+#endif
+#if REPEATED_CLASS // RPT_LABELDefinitionLoader is built from RPT_LABELPropertyResolverFactory.2.cs and RPT_LABELDefinitionLoader.cs
     public sealed class RPT_LABELDefinitionLoader : IDefinitionLoader
     {
 		public void Accept(PropDefinitionCollection properties) {
@@ -560,4 +563,5 @@ namespace CaldaTro.Resolvers
         private static IResolverFactory m_factory = new RPT_LABELPropertyResolverFactory();
 		private static IParentResolver m_parentResolver = null;
 	}
+#endif
 }

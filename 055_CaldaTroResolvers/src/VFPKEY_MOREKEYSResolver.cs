@@ -6,7 +6,7 @@ using CaldaTro.Common;
 using CaldaTro.Common.Resolvers;
 using CaldaTro.Common.Properties;
 
-using Jalnora.Resolvers;
+using CaldaTro.Resolvers;
 
 namespace CaldaTro.Resolvers
 {

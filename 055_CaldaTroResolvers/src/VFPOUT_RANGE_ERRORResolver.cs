@@ -2,7 +2,7 @@ using Jalnora.Common.Properties;
 using CaldaTro.Common.Resolvers;
 using CaldaTro.Common.Properties;
 
-using Jalnora.Resolvers;
+using CaldaTro.Resolvers;
 
 namespace CaldaTro.Resolvers
 {

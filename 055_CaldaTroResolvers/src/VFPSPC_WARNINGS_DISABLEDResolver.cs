@@ -1,7 +1,7 @@
 using Jalnora.Common.Properties;
 using CaldaTro.Common.Resolvers;
 
-using Jalnora.Resolvers;
+using CaldaTro.Resolvers;
 
 namespace CaldaTro.Resolvers
 {
