@@ -1,0 +1,25 @@
+using CaldaTro.Common.Resolvers;
+using CaldaTro.Common.Resolvers.Handlers;
+
+namespace CaldaTro.Resolvers
+{
+	/// <summary>
+	/// The CSHARPWIN settings have no resolvers of their own: each answers from its definition in
+	/// CSHARPWINDefinitionLoader. The factory adds only the shared default, validation and after-set
+	/// rules that the other generators' factories give the same settings, and the context resolver.
+	/// </summary>
+	public sealed class CSHARPWINPropertyResolverFactory : ResolverFactoryBase
+	{
+		public CSHARPWINPropertyResolverFactory()
+		{
+			m_AfterSetHandlersResolver.Add("CS_REORG", new DeployToCloudSettingAfterSetHandler());
+			m_CustomDefaultResolver.Add("AutomaticPrompts", new AutomaticPromptsDefaultResolver());
+			m_CustomDefaultResolver.Add("STD_FUNC", new StandardFunctionsForEnvironmentDefaultResolver());
+			m_CustomDefaultResolver.Add("SPC_WARNINGS_DISABLED", new DisabledWarningsDefaultResolver());
+			m_CustomDefaultResolver.Add("Compiler", new DotNetCompilerDefaultResolver());
+			m_CustomValidResolver.Add("Compiler", new FileExistValidResolver());
+
+			m_ContextResolver = new ContextResolverBase();
+		}
+	}
+}

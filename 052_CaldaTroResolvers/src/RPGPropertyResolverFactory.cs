@@ -1,0 +1,21 @@
+using CaldaTro.Common.Resolvers;
+
+namespace CaldaTro.Resolvers
+{
+	/// <summary>
+	/// The RPG settings have no resolvers of their own: each answers from its definition in
+	/// RPGDefinitionLoader. The factory adds only the shared default, validation and after-set rules
+	/// that the other generators' factories give the same settings, and the context resolver.
+	/// </summary>
+	public sealed class RPGPropertyResolverFactory : ResolverFactoryBase
+	{
+		public RPGPropertyResolverFactory()
+		{
+			m_CustomDefaultResolver.Add("AutomaticPrompts", new AutomaticPromptsDefaultResolver());
+			m_CustomDefaultResolver.Add("STD_FUNC", new StandardFunctionsForEnvironmentDefaultResolver());
+			m_CustomDefaultResolver.Add("SPC_WARNINGS_DISABLED", new DisabledWarningsDefaultResolver());
+
+			m_ContextResolver = new ContextResolverBase();
+		}
+	}
+}
