@@ -1,0 +1,103 @@
+using System.Collections.Generic;
+using Jalnora.Common.Properties;
+using Xunit;
+
+namespace CaldaTro.Resolvers.Tests
+{
+	public class ResolverSetTests
+	{
+		// The names the program loads the definitions by: 016/039's attributes for the objects,
+		// 039's EnvironmentDefinitionFactory for the generators.
+		static PropertiesDefinition Generator(string name)
+		{
+			return PropertiesDefinition.GetDefinition(name, string.Format("CaldaTro.Resolvers.{0}DefinitionLoader,CaldaTro.Resolvers.{0}", name));
+		}
+
+		[Fact]
+		public void WebPanelDefinitionLoadsFromCaldaTroResolvers()
+		{
+			PropertiesDefinition def = PropertiesDefinition.GetDefinition("WBP", "CaldaTro.Resolvers.WBPDefinitionLoader, CaldaTro.Resolvers");
+
+			Assert.NotNull(def["STD_FUNC_OBJECT"]);
+			Assert.NotNull(def["Theme"]);
+		}
+
+		[Fact]
+		public void GeneratorDefinitionsLoadFromTheirOwnAssemblies()
+		{
+			Assert.NotNull(Generator("JAVA")["PACKAGE"]);
+			Assert.NotNull(Generator("CSHARP")["Compiler"]);
+		}
+
+		[Fact]
+		public void FactoryAnswersDefaultAndVisibility()
+		{
+			CompositeResolver resolvers = Generator("JAVA")["APP_SERVER_LOG_2CONSOLE"].Resolvers;
+
+			object value;
+			Assert.True(resolvers.GetDefaultValue(new Bag(), out value));
+			Assert.Equal("0", value);
+
+			Bag remote = new Bag { ["REMOTE_CALLS"] = "ALWAYS", ["GEN_APP_SERVER_LOG"] = "1" };
+			Assert.True(resolvers.IsVisible(remote));
+			Bag local = new Bag { ["REMOTE_CALLS"] = "NEVER", ["GEN_APP_SERVER_LOG"] = "1" };
+			Assert.False(resolvers.IsVisible(local));
+		}
+
+		[Fact]
+		public void PropertyWithoutResolverFallsToTheDefinitionDefault()
+		{
+			PropDefinition confirm = Generator("CSHARPWIN")["CONFIRM"];
+
+			object value;
+			Assert.False(confirm.Resolvers.GetDefaultValue(new Bag(), out value));
+			Assert.Equal("Yes", confirm.DefaultValue);
+		}
+
+		/// <summary>
+		/// An object of the test's own: a plain bag of named values.
+		/// </summary>
+		sealed class Bag : IPropertyBag
+		{
+			readonly Dictionary<string, object> m_values = new Dictionary<string, object>();
+
+			public object this[string name]
+			{
+				get { return ((IPropertyBag)this).GetPropertyValue(name); }
+				set { m_values[name] = value; }
+			}
+
+			object IPropertyBag.GetPropertyValue(string propName)
+			{
+				object value;
+				return m_values.TryGetValue(propName, out value) ? value : null;
+			}
+
+			T IPropertyBag.GetPropertyValue<T>(string propName)
+			{
+				object value = this[propName];
+				return value is T ? (T)value : default(T);
+			}
+
+			void IPropertyBag.SetPropertyValue(string propName, object value)
+			{
+				m_values[propName] = value;
+			}
+
+			bool IPropertyBag.IsPropertyDefault(string propName)
+			{
+				return !m_values.ContainsKey(propName);
+			}
+
+			void IPropertyBag.ResetProperty(string propName)
+			{
+				m_values.Remove(propName);
+			}
+
+			void IPropertyBag.Reset()
+			{
+				m_values.Clear();
+			}
+		}
+	}
+}
