@@ -6,7 +6,7 @@ using CaldaTro.Common;
 using CaldaTro.Common.Resolvers;
 using CaldaTro.Common.Objects;
 using CaldaTro.Common.Forms;
-using CaldaTro.Resolvers.Resources;
+using static CaldaTro.Resolvers.Resources;
 using Jalnora.Architecture.Common.Resolvers;
 using System.Resources;
 using System.Reflection;

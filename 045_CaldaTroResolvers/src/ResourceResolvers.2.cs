@@ -6,7 +6,7 @@ using Jalnora.Architecture.Common.Types;
 using Jalnora.Architecture.Common.Properties;
 using Jalnora.Architecture.BL.Framework.ExoObjects;
 using CaldaTro.Messages;
-using CaldaTro.Resolvers.Resources;
+using static CaldaTro.Resolvers.Resources;
 using Jalnora.Common.Properties;
 
 namespace CaldaTro.Resolvers
