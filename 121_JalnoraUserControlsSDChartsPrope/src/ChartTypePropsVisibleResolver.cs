@@ -47,13 +47,13 @@ namespace Jalnora.UserControls.SDCharts.PropertiesResolvers
     class GenericChartFieldVisibleResolver : IVisibleResolver, IValidResolver
     {
         private ChartTypePropsVisibleResolver my_chartresolver;
-        private Genexus.Common.Resolvers.GenericFieldResolver my_fieldresolver;
+        private CaldaTro.Common.Resolvers.GenericFieldResolver my_fieldresolver;
         private string attributePropertyName = null;
 
         public GenericChartFieldVisibleResolver(string attributePropertyName, bool canBeEmpty, bool isPieChart)
         {
             my_chartresolver = new ChartTypePropsVisibleResolver(isPieChart);
-            my_fieldresolver = new Genexus.Common.Resolvers.GenericFieldResolver(attributePropertyName, canBeEmpty);
+            my_fieldresolver = new CaldaTro.Common.Resolvers.GenericFieldResolver(attributePropertyName, canBeEmpty);
             this.attributePropertyName = attributePropertyName;
         }
 

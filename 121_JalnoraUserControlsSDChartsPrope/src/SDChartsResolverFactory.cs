@@ -65,12 +65,12 @@ namespace Jalnora.UserControls.SDCharts.PropertiesResolvers
             {
                 case "CategoryAttribute":
                 case "ValueAttribute":
-                    return new Genexus.Common.Resolvers.GenericAttributeOfGridResolver(false);
+                    return new CaldaTro.Common.Resolvers.GenericAttributeOfGridResolver(false);
                 case "CommentsAttribute":
-                    return new Genexus.Common.Resolvers.GenericAttributeOfGridResolver(true);
+                    return new CaldaTro.Common.Resolvers.GenericAttributeOfGridResolver(true);
                 case "TimeAttribute":
                 case "SeriesAttributeCollection":
-                    return new Genexus.Common.Resolvers.GenericAttributeOfGridResolver(true);
+                    return new CaldaTro.Common.Resolvers.GenericAttributeOfGridResolver(true);
             }
 
             return null;
@@ -87,12 +87,12 @@ namespace Jalnora.UserControls.SDCharts.PropertiesResolvers
             {
                 case "CategoryAttribute":
                 case "ValueAttribute":
-                    return new Genexus.Common.Resolvers.GenericAttributeOfGridResolver(false);
+                    return new CaldaTro.Common.Resolvers.GenericAttributeOfGridResolver(false);
                 case "CommentsAttribute":
-                    return new Genexus.Common.Resolvers.GenericAttributeOfGridResolver(true);
+                    return new CaldaTro.Common.Resolvers.GenericAttributeOfGridResolver(true);
                 case "TimeAttribute":
                 case "SeriesAttributeCollection":
-                    return new Genexus.Common.Resolvers.GenericAttributeOfGridResolver(true);
+                    return new CaldaTro.Common.Resolvers.GenericAttributeOfGridResolver(true);
             }
 
             return null;
@@ -115,12 +115,12 @@ namespace Jalnora.UserControls.SDCharts.PropertiesResolvers
             {
                 case "CategoryAttribute":
                 case "ValueAttribute":
-                    return new Genexus.Common.Resolvers.GenericAttributeOfGridResolver(true);
+                    return new CaldaTro.Common.Resolvers.GenericAttributeOfGridResolver(true);
                 case "CommentsAttribute":
-                    return new Genexus.Common.Resolvers.GenericAttributeOfGridResolver(true);
+                    return new CaldaTro.Common.Resolvers.GenericAttributeOfGridResolver(true);
                 case "TimeAttribute":
                 case "SeriesAttributeCollection":
-                    return new Genexus.Common.Resolvers.GenericAttributeOfGridResolver(true);
+                    return new CaldaTro.Common.Resolvers.GenericAttributeOfGridResolver(true);
                 case "CategoryField":
                     return new GenericChartFieldVisibleResolver("SD Charts_CategoryAttribute", false, true);
                 case "ValueField":
