@@ -259,6 +259,8 @@ namespace Jalnora.Architecture.Language.Parser
         RightExpression = 0x0020,
         TipInfo = 0x0040,
         IgnoreFirstParameter = 0x0080,
+        OnlyStandards = 0x0100,
+        IgnoreMissingObject = 0x0200,
     }
 
     [Flags]
@@ -283,7 +285,9 @@ namespace Jalnora.Architecture.Language.Parser
     {
         DoNotCreate,
         CreateAsMissing,
-        CreateAsMissingExternal
+        CreateAsMissingExternal,
+        GetAndCreate,
+        GetAndCreateAndForceCreate
     }
 
     /// <summary>
@@ -310,7 +314,50 @@ namespace Jalnora.Architecture.Language.Parser
         EventsSD,
         RulesSD,
         ConditionsSD,
-        BaseTrnSentence
+        BaseTrnSentence,
+        // Appended after the grammar types above, which keep their numbers.
+        Rule,
+        ConditionalRule,
+        Condition,
+        Source,
+        Event,
+        Expression,
+        Procedure,
+        Trigger,
+        Validation,
+        Formula,
+        Match,
+        Response,
+        Password,
+        Layout,
+        Report,
+        Default,
+        BaseTable,
+        Variables,
+        AttributeList,
+        AttributesList,
+        ParseAttributesList,
+        ObjectParametersList,
+        SDTItemType,
+        Fact,
+        DataProvider,
+        Edits,
+        Invalid,
+        Any,
+        Html,
+        Call,
+        SQLCommand,
+        GxML,
+        WebForm,
+        ValueRange,
+        StructureType,
+        SourceParser,
+        CommandLineParser,
+        EventsParser,
+        SDTCreateParser,
+        ConditionsParser,
+        TransactionEventsParser,
+        ObjectNameAndBaseTableParser
     }
 }
 
