@@ -2,10 +2,6 @@ using System;
 
 namespace Jalnora.Architecture.Common.Services
 {
-	public delegate void MessageHandler(string data);
-	public delegate void MessageExHandler(int code, string data);
-	public delegate void ProgressRangeHandler(int range);
-	public delegate void ObjectDataHandler(string name, string type, string description);
 
 	/// <summary>
 	/// Relays IProgressListener calls to events. A call with no subscriber is dropped.
