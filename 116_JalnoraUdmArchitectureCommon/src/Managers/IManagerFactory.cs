@@ -1,4 +1,3 @@
-using Jalnora.Common.MetaModel;
 namespace Jalnora.Udm.Architecture.Common.Managers
 {
 	/// <summary>
