@@ -1,5 +1,4 @@
 using System;
-using Jalnora.Udm.BL;
 
 namespace Jalnora.Udm.Framework
 {
