@@ -1271,7 +1271,7 @@ namespace Jalnora.Architecture.Common.Objects
 		/// Order matters. Object caches are reset and the parts are notified first, then dropped so
 		/// the next access reloads them from the loader. Subscribers are notified only after that.
 		/// </summary>
-		protected override void Reload()
+		protected internal override void Reload()
 		{
 			base.Reload();
 
@@ -1360,7 +1360,7 @@ namespace Jalnora.Architecture.Common.Objects
 			SaveEntity(entity, new SavePreferences());
 		}
 
-		protected override void SaveEntity(Entity entity, SavePreferences preferences)
+		protected internal override void SaveEntity(Entity entity, SavePreferences preferences)
 		{
 			// The cached object is invalidated before the base save, so no later read from the
 			// cache returns the pre-save state.

@@ -19,12 +19,12 @@ namespace Jalnora.Architecture.Common.Objects
 			Model.InternalSaveEntity(entity, preferences);
 		}
 
-		protected override void DeleteEntity(Entity entity)
+		protected internal override void DeleteEntity(Entity entity)
 		{
 			KB.UdmKB.ModelNone.InternalDeleteEntity(entity);
 		}
 
-		protected override bool SupportHistory()
+		protected internal override bool SupportHistory()
 		{
 			return false;
 		}

@@ -15,7 +15,7 @@ namespace Jalnora.Architecture.Common.Objects
 		/// Weak reference, so the surrogate does not keep a model alive; Model returns null once it
 		/// is collected.
 		/// </summary>
-		private readonly WeakReference<KBModel> m_Model;
+		private readonly Jalnora.Common.WeakReference<KBModel> m_Model;
 		private readonly EntityKey m_Key;
 		private readonly Guid m_Guid;
 		private int m_VersionId;
@@ -39,7 +39,7 @@ namespace Jalnora.Architecture.Common.Objects
 
 		public KBObjectSurrogate(KBObject kbObject, ReferenceType refType)
 		{
-			m_Model = new WeakReference<KBModel>(kbObject.Model);
+			m_Model = new Jalnora.Common.WeakReference<KBModel>(kbObject.Model);
 			m_Key = kbObject.Key;
 			m_Guid = kbObject.Guid;
 			m_Namespace = kbObject.TypeDescriptor.Namespace;

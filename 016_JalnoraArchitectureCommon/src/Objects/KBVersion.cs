@@ -22,13 +22,13 @@ namespace Jalnora.Architecture.Common.Objects
 	[Guid("00000000-0000-0000-0000-000000000010")]
 	public class KBVersion: Entity, IKBVersion , IDescriptive
 	{
-		readonly WeakReference<KnowledgeBase> m_KB;
+		readonly Jalnora.Common.WeakReference<KnowledgeBase> m_KB;
 		KBModel m_ModelVersion;
 		KBVersion m_Parent;
 
 		protected KBVersion(KnowledgeBase kb): base (kb.UdmKB, EntityType.BuiltInType.KnowledgeBaseVersion)
 		{
-			m_KB = new WeakReference<KnowledgeBase>(kb);
+			m_KB = new Jalnora.Common.WeakReference<KnowledgeBase>(kb);
 		}
 
 		public virtual KBModel ModelVersion

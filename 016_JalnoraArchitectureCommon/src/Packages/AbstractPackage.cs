@@ -16,7 +16,6 @@ using Jalnora.Common.Exceptions;
 using Jalnora.Common.Helpers.Generics;
 using Jalnora.Common.Properties;
 using Jalnora.Packages.Definition;
-using Jalnora.Packages.Definition.Builder;
 using Jalnora.Udm.Framework.References;
 using Microsoft.Practices.CompositeUI.EventBroker;
 
