@@ -11,13 +11,6 @@ using Jalnora.Udm.Framework.Multiuser;
 namespace Jalnora.Udm.Framework.Multiuser
 {
 	/// <summary>
-	/// Delegate used to send messages.
-	/// </summary>
-	/// <param name="link">Link if any, else null.</param>
-	/// <param name="message">Message to send.</param>
-	public delegate void LockMessageEventHandler(string link, string message);
-
-	/// <summary>
 	/// Model state string enumeration.
 	/// </summary>
 	/// <remarks>
