@@ -1,0 +1,31 @@
+using System;
+
+using Jalnora.Udm.Framework;
+
+namespace Jalnora.Architecture.Common.Objects
+{
+	/// <summary>
+	/// Base of the parts an entity (a KB object, a model) is made of: an entity of the part's
+	/// type that is stored as a component of its parent.
+	/// </summary>
+	/// <typeparam name="TParent">The type of the owner.</typeparam>
+	public abstract class KBPart<TParent> : Entity where TParent : Entity
+	{
+		private readonly TParent m_KBParent;
+
+		protected KBPart(Model model, Guid partType, TParent parent)
+			: base(model, partType)
+		{
+			m_KBParent = parent;
+			Compound = parent;
+		}
+
+		/// <summary>
+		/// The entity the part belongs to.
+		/// </summary>
+		public TParent KBParent
+		{
+			get { return m_KBParent; }
+		}
+	}
+}
