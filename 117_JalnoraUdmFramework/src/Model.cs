@@ -14,9 +14,9 @@ using Jalnora.Udm.Architecture.Common;
 using Jalnora.Udm.Architecture.Common.Keys;
 using Jalnora.Udm.Architecture.Common.Objects;
 using Jalnora.Udm.Architecture.Common.DataObjects;
-using Jalnora.Udm.Architecture.Common.Factories.Factories;
-using Jalnora.Udm.Architecture.Common.Loaders.Loaders;
-using Jalnora.Udm.Architecture.Common.Managers.Managers;
+using static Jalnora.Udm.Architecture.Common.Factories.Factories;
+using static Jalnora.Udm.Architecture.Common.Loaders.Loaders;
+using static Jalnora.Udm.Architecture.Common.Managers.Managers;
 using Jalnora.Udm.Framework.Multiuser;
 
 namespace Jalnora.Udm.Framework

@@ -1,4 +1,5 @@
 using System;
+using Jalnora.Udm.BL;
 
 namespace Jalnora.Udm.Framework
 {

@@ -1,3 +1,4 @@
+using Jalnora.Common.MetaModel;
 namespace Jalnora.Udm.Architecture.Common.Managers
 {
 	/// <summary>

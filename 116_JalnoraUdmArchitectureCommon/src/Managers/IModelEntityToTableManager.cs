@@ -1,6 +1,7 @@
 using Jalnora.Common;
 using Jalnora.Common.Diagnostics;
 using Jalnora.Common.Diagnostics.MetaValidations;
+using Jalnora.Common.MetaModel;
 using Jalnora.Udm.Architecture.Common.Keys;
 using Jalnora.Udm.Architecture.Common.Objects;
 using System.Collections.Generic;

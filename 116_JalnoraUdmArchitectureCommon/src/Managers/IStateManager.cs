@@ -2,6 +2,7 @@ using System;
 using Jalnora.Common;
 using Jalnora.Common.Diagnostics;
 using Jalnora.Common.Diagnostics.MetaValidations;
+using Jalnora.Common.MetaModel;
 using Jalnora.Udm.Architecture.Common.DataObjects;
 using Jalnora.Udm.Architecture.Common.Objects;
 using System.Collections.Generic;

@@ -1,4 +1,5 @@
 using Jalnora.Common;
+using Jalnora.Common.MetaModel;
 using Jalnora.Udm.Architecture.Common.DataObjects;
 using Jalnora.Udm.Architecture.Common.Keys;
 namespace Jalnora.Udm.Architecture.Common.Objects

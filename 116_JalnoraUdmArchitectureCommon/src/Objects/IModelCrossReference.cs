@@ -1,5 +1,6 @@
 using System;
 using Jalnora.Common;
+using Jalnora.Common.MetaModel;
 using Jalnora.Udm.Architecture.Common.DataObjects;
 using Jalnora.Udm.Architecture.Common.Keys;
 namespace Jalnora.Udm.Architecture.Common.Objects

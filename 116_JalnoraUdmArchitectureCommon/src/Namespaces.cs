@@ -1,0 +1,5 @@
+// Namespaces that the code names in using directives but that hold none of the types it uses.
+// They are declared here so that those directives resolve.
+namespace Jalnora.Common.MetaModel { }
+namespace Jalnora.Udm.Architecture.Common.Helpers.Repository { }
+namespace Jalnora.Udm.Architecture.Common.PersistenceCommon { }
