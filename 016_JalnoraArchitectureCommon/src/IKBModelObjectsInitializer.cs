@@ -8,7 +8,6 @@ using Jalnora.Architecture.Common.Collections;
 using Jalnora.Architecture.Common.Services;
 using Jalnora.Architecture.Common.Helpers;
 using Jalnora.Architecture.Common.Expressions.CrossReferences;
-using Jalnora.Architecture.Common.Helpers.Objects;
 using Jalnora.Architecture.Common.Events;
 using Jalnora.Architecture.Common.Diagnostics;
 using Jalnora.Architecture.Common.Helpers.Generate;

@@ -84,7 +84,6 @@ namespace Jalnora.Architecture.Common.Layout { }
 namespace Jalnora.Architecture.Common.Locations { }
 namespace Jalnora.Architecture.Common.Log { }
 namespace Jalnora.Architecture.Common.Mappers { }
-namespace Jalnora.Architecture.Common.Menu { }
 namespace Jalnora.Architecture.Common.Metadata { }
 namespace Jalnora.Architecture.Common.Objects.Collections { }
 namespace Jalnora.Architecture.Common.Objects.Conditions { }
@@ -103,7 +102,6 @@ namespace Jalnora.Architecture.Common.Objects.UserControls { }
 namespace Jalnora.Architecture.Common.Objects.VersionControl { }
 namespace Jalnora.Architecture.Common.Objects.WebForms { }
 namespace Jalnora.Architecture.Common.Options { }
-namespace Jalnora.Architecture.Common.Package { }
 namespace Jalnora.Architecture.Common.Packages.Xml { }
 namespace Jalnora.Architecture.Common.Packaging { }
 namespace Jalnora.Architecture.Common.Parts { }
@@ -151,3 +149,4 @@ namespace Jalnora.Architecture.Common.Wiki { }
 namespace Jalnora.Architecture.Common.Wizards { }
 namespace Jalnora.Architecture.Common.Workarounds { }
 namespace Jalnora.Architecture.Common.Xml { }
+namespace Jalnora.Architecture.Common.Exceptions { }

@@ -14,7 +14,7 @@ namespace Jalnora.Architecture.Common.Objects
 		{
 		}
 
-		protected override void SaveEntity(Entity entity, SavePreferences preferences)
+		protected internal override void SaveEntity(Entity entity, SavePreferences preferences)
 		{
 			Model.InternalSaveEntity(entity, preferences);
 		}

@@ -27,7 +27,6 @@ using Jalnora.Common.Serialization;
 using Jalnora.Common.Wizards;
 using Jalnora.Architecture.Common.Descriptors;
 using Jalnora.Architecture.Common.Framework.CodeGeneratorData;
-using Jalnora.Architecture.Common.Model.Extension;
 using Jalnora.Architecture.Common.Options;
 using Jalnora.Architecture.Common.Packages;
 using Jalnora.Architecture.Common.CodeGeneration;

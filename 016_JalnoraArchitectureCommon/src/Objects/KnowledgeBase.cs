@@ -218,7 +218,7 @@ namespace Jalnora.Architecture.Common.Objects
 					}
 					catch (Exception ex)
 					{
-						Exceptions.LogException(ex);
+						ExceptionManager.LogException(ex);
 					}
 				}
 
@@ -1286,7 +1286,7 @@ namespace Jalnora.Architecture.Common.Objects
             {
                 // A failed creation is logged and the KB is closed before the exception
                 // propagates, so no half-open KB is returned.
-                Exceptions.LogException(ex);
+                ExceptionManager.LogException(ex);
                 kb.Close();
 				throw;
             }
@@ -1365,7 +1365,7 @@ namespace Jalnora.Architecture.Common.Objects
             {
                 if (!(ex is CancelOpenException))
                 {
-                    Exceptions.LogException(ex);
+                    ExceptionManager.LogException(ex);
                 }
 
                 try
@@ -1375,7 +1375,7 @@ namespace Jalnora.Architecture.Common.Objects
                 }
                 catch (Exception ex2)
                 {
-                    Exceptions.LogException(ex2);
+                    ExceptionManager.LogException(ex2);
                 }
 
                 // A user cancel makes Open return null. Every other failure is rethrown after the
@@ -2217,7 +2217,7 @@ namespace Jalnora.Architecture.Common.Objects
 				}
 				catch (Exception ex)
 				{
-					Exceptions.LogException(ex);
+					ExceptionManager.LogException(ex);
 				}
 			}
 

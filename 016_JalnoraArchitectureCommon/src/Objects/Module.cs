@@ -336,7 +336,7 @@ namespace Jalnora.Architecture.Common.Objects
 			throw new InvalidOperationException();
 		}
 
-		public override Jalnora.Udm.Framework.QualifiedName QualifiedName
+		public override QualifiedName QualifiedName
 		{
 			get { return new QualifiedName(string.Empty); }
 		}

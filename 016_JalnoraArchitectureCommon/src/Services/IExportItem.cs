@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using Jalnora.Architecture.Common.Objects;
 using Jalnora.Udm.Framework;
+using Jalnora.Common;
 using Jalnora.Common.Diagnostics;
 using Jalnora.Architecture.Common.Services.KMW;
 

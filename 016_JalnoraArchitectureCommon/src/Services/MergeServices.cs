@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using Jalnora.Architecture.Common.Events.Merge;
+using Jalnora.Architecture.Common.Events;
 using Jalnora.Architecture.Common.Objects;
 using Jalnora.Common.Diagnostics;
 using Jalnora.Common.Properties;

@@ -20,6 +20,7 @@ namespace Jalnora.Udm.Layers.Common.Collections
 		#region Internal members
 		bool IEntityPropertyCollection.Dirty
 		{
+			get { return this.Dirty; }
 			set { this.Dirty = value; }
 		}
 		#endregion

@@ -18,6 +18,7 @@ namespace Jalnora.Udm.Layers.Common.Collections
 		#region Internal members
 		bool IEntityTypeCollection.Dirty
 		{
+			get { return this.Dirty; }
 			set { this.Dirty = value; }
 		}
 		#endregion

@@ -19,6 +19,7 @@ namespace Jalnora.Udm.Layers.Common.Collections
 		#region Internal members
 		bool IUdmEntityCollection.Dirty
 		{
+			get { return this.Dirty; }
 			set { this.Dirty = value; }
 		}
 		#endregion
