@@ -7,7 +7,7 @@ namespace CaldaTro.Common
 	/// This is a container only, with no state. It holds nested classes with key constants and
 	/// choice lists for the editor's two kinds of page element.
 	/// </summary>
-	public class Properties
+	public partial class Properties
 	{
 		/// <summary>
 		/// This class holds the keys and choice lists for one kind of element. The keys are C#

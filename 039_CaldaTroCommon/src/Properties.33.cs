@@ -7,7 +7,7 @@ namespace CaldaTro.Common
 	/// The strings are what gets stored and looked up; the member names can be renamed without
 	/// touching stored data.
 	/// </summary>
-	public class Properties
+	public partial class Properties
 	{
 		/// <summary>
 		/// These are keys for an object as a whole. The texts follow no single convention (mixed

@@ -760,6 +760,7 @@ namespace CaldaTro.Common
                 Yes = 1
             }
         }
+#if EMBEDDEDPAGE_KEYS_COPY // the built copy of EmbeddedPageClassThemeStyle is the fuller one in Properties.17.cs
         public partial class EmbeddedPageClassThemeStyle
         {
             /// <summary>
@@ -1092,5 +1093,6 @@ namespace CaldaTro.Common
                 public const string UpperRoman = "upper-roman";
             }
         }
+#endif
     }
 }
