@@ -13,36 +13,36 @@ namespace CaldaTro.Common
     /// </summary>
     public class AttributeRelation
     {
-        private readonly KBObjectWeakReference<Elderen.Common.Objects.Attribute> m_Base;
-        private readonly KBObjectWeakReference<Elderen.Common.Objects.Attribute> m_Related;
+        private readonly KBObjectWeakReference<CaldaTro.Common.Objects.Attribute> m_Base;
+        private readonly KBObjectWeakReference<CaldaTro.Common.Objects.Attribute> m_Related;
 
         /// <summary>
         /// Integer ids are turned into Attribute keys, and the references are bound to the given
         /// model.
         /// </summary>
         public AttributeRelation(KBModel model, int attBase, int attRelated)
-            : this(model, EntityKey.CreateKey<Elderen.Common.Objects.Attribute>(attBase), EntityKey.CreateKey<Elderen.Common.Objects.Attribute>(attRelated))
+            : this(model, EntityKey.CreateKey<CaldaTro.Common.Objects.Attribute>(attBase), EntityKey.CreateKey<CaldaTro.Common.Objects.Attribute>(attRelated))
         {
         }
 
         public AttributeRelation(KBModel model, EntityKey attBase, EntityKey attRelated)
         {
-            m_Base = new KBObjectWeakReference<Elderen.Common.Objects.Attribute>(model, attBase.Id);
-            m_Related = new KBObjectWeakReference<Elderen.Common.Objects.Attribute>(model, attRelated.Id);
+            m_Base = new KBObjectWeakReference<CaldaTro.Common.Objects.Attribute>(model, attBase.Id);
+            m_Related = new KBObjectWeakReference<CaldaTro.Common.Objects.Attribute>(model, attRelated.Id);
         }
 
-        public AttributeRelation(Elderen.Common.Objects.Attribute attBase, Elderen.Common.Objects.Attribute attRelated)
+        public AttributeRelation(CaldaTro.Common.Objects.Attribute attBase, CaldaTro.Common.Objects.Attribute attRelated)
         {
-            m_Base = new KBObjectWeakReference<Elderen.Common.Objects.Attribute>(attBase);
-            m_Related = new KBObjectWeakReference<Elderen.Common.Objects.Attribute>(attRelated);
+            m_Base = new KBObjectWeakReference<CaldaTro.Common.Objects.Attribute>(attBase);
+            m_Related = new KBObjectWeakReference<CaldaTro.Common.Objects.Attribute>(attRelated);
         }
 
-        public Elderen.Common.Objects.Attribute Base
+        public CaldaTro.Common.Objects.Attribute Base
         {
             get { return GetAttribute(m_Base); }
         }
 
-        public Elderen.Common.Objects.Attribute Related
+        public CaldaTro.Common.Objects.Attribute Related
         {
             get { return GetAttribute(m_Related); }
         }
@@ -50,9 +50,9 @@ namespace CaldaTro.Common
         /// <summary>
         /// Throws instead of returning null, so callers never receive a missing attribute.
         /// </summary>
-        private Elderen.Common.Objects.Attribute GetAttribute(KBObjectWeakReference<Elderen.Common.Objects.Attribute> w_att)
+        private CaldaTro.Common.Objects.Attribute GetAttribute(KBObjectWeakReference<CaldaTro.Common.Objects.Attribute> w_att)
         {
-            Elderen.Common.Objects.Attribute att = w_att.Instance;
+            CaldaTro.Common.Objects.Attribute att = w_att.Instance;
             if (att == null)
             {
                 throw new GxException(string.Format("Attribute '{0}' does not exist in model '{1}'.", w_att.Key.Id, w_att.Model.Id));
@@ -60,12 +60,12 @@ namespace CaldaTro.Common
             return att;
         }
 
-        internal static Elderen.Common.Objects.Attribute GetBase(AttributeRelation relation)
+        internal static CaldaTro.Common.Objects.Attribute GetBase(AttributeRelation relation)
         {
             return relation.Base;
         }
 
-        internal static Elderen.Common.Objects.Attribute GetRelated(AttributeRelation relation)
+        internal static CaldaTro.Common.Objects.Attribute GetRelated(AttributeRelation relation)
         {
 	        return relation.Related;
         }

@@ -15,30 +15,30 @@ namespace CaldaTro.Common
     /// </summary>
     public class TableRelation
     {
-        private readonly KBObjectWeakReference<Elderen.Common.Objects.Table> m_BaseTable;
-        private readonly KBObjectWeakReference<Elderen.Common.Objects.Table> m_RelatedTable;
+        private readonly KBObjectWeakReference<CaldaTro.Common.Objects.Table> m_BaseTable;
+        private readonly KBObjectWeakReference<CaldaTro.Common.Objects.Table> m_RelatedTable;
         private readonly RelationType m_RelationType;
         private readonly IBaseCollection<AttributeRelation> m_Attributes;
 
-        public TableRelation(Elderen.Common.Objects.Table baseTable, EntityKey relatedTable, RelationType relationType)
+        public TableRelation(CaldaTro.Common.Objects.Table baseTable, EntityKey relatedTable, RelationType relationType)
         {
-            m_BaseTable = new KBObjectWeakReference<Elderen.Common.Objects.Table>(baseTable);
+            m_BaseTable = new KBObjectWeakReference<CaldaTro.Common.Objects.Table>(baseTable);
             // The related table is resolved in the base table's model by id.
-            m_RelatedTable = new KBObjectWeakReference<Elderen.Common.Objects.Table>(baseTable.Model, relatedTable.Id);
+            m_RelatedTable = new KBObjectWeakReference<CaldaTro.Common.Objects.Table>(baseTable.Model, relatedTable.Id);
             m_RelationType = relationType;
             m_Attributes = new BaseCollection<AttributeRelation>();
         }
 
-        public Elderen.Common.Objects.Table BaseTable
+        public CaldaTro.Common.Objects.Table BaseTable
         {
             get { return m_BaseTable.Instance; }
         }
 
-        public Elderen.Common.Objects.Table RelatedTable
+        public CaldaTro.Common.Objects.Table RelatedTable
         {
             get
             {
-                Elderen.Common.Objects.Table result = m_RelatedTable.Instance;
+                CaldaTro.Common.Objects.Table result = m_RelatedTable.Instance;
                 if (result == null)
                 {
                     throw new GxException(string.Format("Missing information for table id '{0}' in model '{1}'", m_RelatedTable.Key.Id, m_RelatedTable.Model.Id));
@@ -60,12 +60,12 @@ namespace CaldaTro.Common
         /// <summary>
         /// Each access builds a new list, and any unresolved attribute throws.
         /// </summary>
-        public IList<Elderen.Common.Objects.Attribute> BaseAttributes
+        public IList<CaldaTro.Common.Objects.Attribute> BaseAttributes
         {
             get { return Attributes.Select(AttributeRelation.GetBase).ToList(); }
         }
 
-        public IList<Elderen.Common.Objects.Attribute> RelatedAttributes
+        public IList<CaldaTro.Common.Objects.Attribute> RelatedAttributes
         {
             get { return Attributes.Select(AttributeRelation.GetRelated).ToList(); }
         }

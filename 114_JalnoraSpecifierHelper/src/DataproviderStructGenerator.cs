@@ -33,7 +33,7 @@ namespace Jalnora.Specifier.Helper
       string IntCode = PrologFact.Call("inferred_sdt_i(IntCode)").Parameters[0];
       kbObject = null;
 
-      Genexus.Common.CustomTypes.DataProviderOutputReference DataProviderOutputReference = (DataProviderObject as Common.Properties.PropertiesObject).GetPropertyValue<DataProviderOutputReference>("OutputSDT");
+      CaldaTro.Common.CustomTypes.DataProviderOutputReference DataProviderOutputReference = (DataProviderObject as Common.Properties.PropertiesObject).GetPropertyValue<DataProviderOutputReference>("OutputSDT");
 
       if (DataProviderOutputReference == null || DataProviderOutputReference == Jalnora.Architecture.Common.Objects.KBObjectReference.None)
       {
@@ -45,7 +45,7 @@ namespace Jalnora.Specifier.Helper
           // If no object has the inferred name, or it is a dynamic SDT, that name is used
           // (kbObject may stay null and a new SDT is created below). IsValid=false skips the
           // "_Structure" naming loop.
-          if (struct_sdt == null || ((struct_sdt is Genexus.Common.Objects.SDT) && (bool)(struct_sdt as Genexus.Common.Objects.SDT).GetPropertyValue("idDYNAMIC_SDT")))
+          if (struct_sdt == null || ((struct_sdt is CaldaTro.Common.Objects.SDT) && (bool)(struct_sdt as CaldaTro.Common.Objects.SDT).GetPropertyValue("idDYNAMIC_SDT")))
           {
             kbObject = struct_sdt as CaldaTro.Common.Objects.SDT;
             IsValid = false;
@@ -88,7 +88,7 @@ namespace Jalnora.Specifier.Helper
       {
         // An output bound to a transaction is not rebuilt here; the caller gets false with
         // kbObject still null.
-        if (DataProviderOutputReference.Type == Genexus.Common.ObjClass.Transaction)
+        if (DataProviderOutputReference.Type == CaldaTro.Common.ObjClass.Transaction)
           return false;
         kbObject = DataProviderOutputReference.GetKBObject(Model) as CaldaTro.Common.Objects.SDT;
         SDTName = kbObject.Name;

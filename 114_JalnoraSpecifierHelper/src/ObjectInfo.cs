@@ -71,7 +71,7 @@ namespace Jalnora.Specifier.Helper
                 description = "";
 				return 0;
 			}
-			name = Genexus.Common.Helpers.KBObjectHelper.SignificantQualifiedName(obj);
+			name = CaldaTro.Common.Helpers.KBObjectHelper.SignificantQualifiedName(obj);
 			foldername = obj.Parent == null ? String.Empty : obj.Parent.Name;
             description = obj.Description;
 			return 1;
@@ -101,14 +101,14 @@ namespace Jalnora.Specifier.Helper
 			Architecture.Common.Objects.Module module = obj.Module;
 			// The Prolog key's Key fills the term and its Value is returned; for a module with key
 			// 7 the term is o(7, 'Name').
-			name = string.Format("o({0}, {1})", Interop.GetPrologObjectKey(module.Key).Key, PrologFormat.ToString(Genexus.Common.Helpers.KBObjectHelper.QualifiedNameForProlog(module)));
+			name = string.Format("o({0}, {1})", Interop.GetPrologObjectKey(module.Key).Key, PrologFormat.ToString(CaldaTro.Common.Helpers.KBObjectHelper.QualifiedNameForProlog(module)));
 			return Interop.GetPrologObjectKey(module.Key).Value;
 		}
 
 		public static Int32 i_default_module(Int32 modelId, out string name)
 		{
 			Architecture.Common.Objects.Module obj = Interop.GetModel(modelId).RootModule;
-			name = string.Format("o({0}, {1})", Interop.GetPrologObjectKey(obj.Key).Key, PrologFormat.ToString(Genexus.Common.Helpers.KBObjectHelper.QualifiedNameForProlog(obj)));
+			name = string.Format("o({0}, {1})", Interop.GetPrologObjectKey(obj.Key).Key, PrologFormat.ToString(CaldaTro.Common.Helpers.KBObjectHelper.QualifiedNameForProlog(obj)));
 			return Interop.GetPrologObjectKey(obj.Key).Value;
 		}
 
@@ -168,7 +168,7 @@ namespace Jalnora.Specifier.Helper
 		{
 			Architecture.Common.Objects.KBObject obj = Interop.GetObject(modelId, objClass, objId);
 			// Only prompts that are not user prompts count as automatic.
-			if ((Genexus.Common.Helpers.KBObjectHelper.IsPrompt(obj) == false) || Genexus.Common.Helpers.KBObjectHelper.IsUserPrompt(obj))
+			if ((CaldaTro.Common.Helpers.KBObjectHelper.IsPrompt(obj) == false) || CaldaTro.Common.Helpers.KBObjectHelper.IsUserPrompt(obj))
 				return 0;
 			return 1;
 		}
@@ -276,8 +276,8 @@ namespace Jalnora.Specifier.Helper
 				//AND they can't be found by object name prefix (prompt)
 				//we are stuck with this hack: "PromptObject_XY" name pattern.
 				if (obj != null && !obj.IsComponent &&
-					(Genexus.Common.Helpers.KBObjectHelper.IsHeaderOnly(obj) == false ||
-					 Genexus.Common.Helpers.KBObjectHelper.PROMPT_NAME_REGEX.Match(obj.Name).Success == false))
+					(CaldaTro.Common.Helpers.KBObjectHelper.IsHeaderOnly(obj) == false ||
+					 CaldaTro.Common.Helpers.KBObjectHelper.PROMPT_NAME_REGEX.Match(obj.Name).Success == false))
 					break;
 
 				// Advancing by one from the previous key relies on GetNextKey returning the next
@@ -310,11 +310,11 @@ namespace Jalnora.Specifier.Helper
 
 			if (obj != null)
 			{
-				int tablClass = Genexus.Common.ObjClass.ToShortObjClass(Genexus.Common.ObjClass.Table);
+				int tablClass = CaldaTro.Common.ObjClass.ToShortObjClass(CaldaTro.Common.ObjClass.Table);
 				int refClass, refId;
 				foreach (Udm.Framework.References.EntityReference reference in obj.GetReferences(Udm.Framework.References.ReferenceType.Dependecy))
 				{
-					if (Genexus.Common.ObjClass.TryToShortObjClass(reference.To.Type, out refClass) == true)
+					if (CaldaTro.Common.ObjClass.TryToShortObjClass(reference.To.Type, out refClass) == true)
 					{
 						// Short classes of 500 and above are skipped.
 						if (refClass < 500) //XPZ objects should be ignored (not to change XPZ version numbering when parsing/unparsing)
@@ -324,7 +324,7 @@ namespace Jalnora.Specifier.Helper
 							{
 								// Table references are reported with the mapped table id rather
 								// than the reference's own id.
-								refId = Genexus.Common.Services.CalroRaServices.Tables.GetMappedTableId(obj.Model, refId);
+								refId = CaldaTro.Common.Services.CalroRaServices.Tables.GetMappedTableId(obj.Model, refId);
 							}
 
 							Specifier.Helper.Processing.PrologFact.Call(string.Format("{0}({1},{2},{3},{4},{5},{6})", predToCall, modelId, objClass, objId, refClass, refId, reference.LinkTypeInfo.ToProlog()));							
@@ -342,34 +342,34 @@ namespace Jalnora.Specifier.Helper
 
 			if (obj != null)
 			{
-				int tablClass = Genexus.Common.ObjClass.ToShortObjClass(Genexus.Common.ObjClass.Table);
+				int tablClass = CaldaTro.Common.ObjClass.ToShortObjClass(CaldaTro.Common.ObjClass.Table);
 				int refClass, refId;
 
 				foreach (Udm.Framework.References.EntityReference reference in obj.GetReferences(Udm.Framework.References.ReferenceType.Dependecy))
 				{
 					// Callable references and the listed panel, dashboard and table types are
 					// reported; other references are dropped. The two branches emit the same fact.
-					if (Genexus.Common.ObjClass.IsCallableType(reference.To.Type, 2))
+					if (CaldaTro.Common.ObjClass.IsCallableType(reference.To.Type, 2))
                     {								
-						Genexus.Common.ObjClass.TryToShortObjClass(reference.To.Type, out refClass);
+						CaldaTro.Common.ObjClass.TryToShortObjClass(reference.To.Type, out refClass);
 						refId = reference.To.Id;
 						if (refClass == tablClass)
 						{
-							refId = Genexus.Common.Services.CalroRaServices.Tables.GetMappedTableId(obj.Model, refId);
+							refId = CaldaTro.Common.Services.CalroRaServices.Tables.GetMappedTableId(obj.Model, refId);
 						}
 
 						Specifier.Helper.Processing.PrologFact.Call(string.Format("{0}({1},{2},{3},{4},{5},{6})", predToCall, modelId, objClass, objId, refClass, refId, reference.LinkTypeInfo.ToProlog()));							
 					}
-					else if (reference.To.Type == Genexus.Common.ObjClass.Table
-						||   reference.To.Type == Genexus.Common.ObjClass.SDPanel
-						||   reference.To.Type == Genexus.Common.ObjClass.WorkWithDevices
-						||   reference.To.Type == Genexus.Common.ObjClass.Dashboard)
+					else if (reference.To.Type == CaldaTro.Common.ObjClass.Table
+						||   reference.To.Type == CaldaTro.Common.ObjClass.SDPanel
+						||   reference.To.Type == CaldaTro.Common.ObjClass.WorkWithDevices
+						||   reference.To.Type == CaldaTro.Common.ObjClass.Dashboard)
 					{
-						Genexus.Common.ObjClass.TryToShortObjClass(reference.To.Type, out refClass);
+						CaldaTro.Common.ObjClass.TryToShortObjClass(reference.To.Type, out refClass);
 						refId = reference.To.Id;
 						if (refClass == tablClass)
 						{
-							refId = Genexus.Common.Services.CalroRaServices.Tables.GetMappedTableId(obj.Model, refId);
+							refId = CaldaTro.Common.Services.CalroRaServices.Tables.GetMappedTableId(obj.Model, refId);
 						}
 
 						Specifier.Helper.Processing.PrologFact.Call(string.Format("{0}({1},{2},{3},{4},{5},{6})", predToCall, modelId, objClass, objId, refClass, refId, reference.LinkTypeInfo.ToProlog()));							
@@ -386,18 +386,18 @@ namespace Jalnora.Specifier.Helper
 
 			if (obj != null)
 			{
-				int tablClass = Genexus.Common.ObjClass.ToShortObjClass(Genexus.Common.ObjClass.Table);
+				int tablClass = CaldaTro.Common.ObjClass.ToShortObjClass(CaldaTro.Common.ObjClass.Table);
 				int refClass, refId;
 				foreach (Udm.Framework.References.EntityReference reference in obj.GetReferencesTo(Udm.Framework.References.ReferenceType.Dependecy))
 				{
 					// Uses the referencing object, From, for incoming references; references whose
 					// type has no short class are skipped.
 					refId = reference.From.Id;
-					if (Genexus.Common.ObjClass.TryToShortObjClass(reference.From.Type, out refClass) == true)
+					if (CaldaTro.Common.ObjClass.TryToShortObjClass(reference.From.Type, out refClass) == true)
 					{
 						if (refClass == tablClass)
 						{
-							refId = Genexus.Common.Services.CalroRaServices.Tables.GetMappedTableId(obj.Model, refId);
+							refId = CaldaTro.Common.Services.CalroRaServices.Tables.GetMappedTableId(obj.Model, refId);
 						}
 
 						Specifier.Helper.Processing.PrologFact.Call(string.Format("{0}({1},{2},{3},{4},{5},{6})", predToCall, modelId, objClass, objId, refClass, refId, reference.LinkTypeInfo.ToProlog()));							
@@ -435,7 +435,7 @@ namespace Jalnora.Specifier.Helper
 			try
 			{
 				Architecture.Common.Objects.KBObject obj = Interop.GetObject(modelId, objClass, objId);
-				result = Genexus.Common.Helpers.KBObjectHelper.GetObjectParm(obj, envMask);
+				result = CaldaTro.Common.Helpers.KBObjectHelper.GetObjectParm(obj, envMask);
                 // Objects of class 36 always report an empty parameter list under their name,
                 // replacing whatever the helper returned.
                 if (objClass == 36)
@@ -464,7 +464,7 @@ namespace Jalnora.Specifier.Helper
 			try
 			{
 				Architecture.Common.Objects.KBObject obj = Interop.GetObject(modelId, objClass, objId);
-				result = Genexus.Common.Helpers.KBObjectHelper.GetPublicMethodParm(obj, subName, envMask);
+				result = CaldaTro.Common.Helpers.KBObjectHelper.GetPublicMethodParm(obj, subName, envMask);
 			}
 			catch (Exception ex)
 			{
@@ -500,9 +500,9 @@ namespace Jalnora.Specifier.Helper
 				Architecture.Common.Objects.KBObject obj = Interop.GetObject(modelId, objClass, objId);
 				// Only work-with-devices and panel objects are handled; a null object throws and
 				// is logged, and 0 is returned.
-				if (obj.Type != Genexus.Common.ObjClass.WorkWithDevices && obj.Type != Genexus.Common.ObjClass.SDPanel)
+				if (obj.Type != CaldaTro.Common.ObjClass.WorkWithDevices && obj.Type != CaldaTro.Common.ObjClass.SDPanel)
 					return 0;
-				result = Genexus.Common.Helpers.KBObjectHelper.GetSmartDeviceObjectParm(obj, path);
+				result = CaldaTro.Common.Helpers.KBObjectHelper.GetSmartDeviceObjectParm(obj, path);
 			}
 			catch (Exception ex)
 			{
@@ -536,15 +536,15 @@ namespace Jalnora.Specifier.Helper
 		{
 			result = string.Empty;
 			Architecture.Common.Objects.KBModel model = Interop.GetModel(modelId);
-			Genexus.Common.Objects.Transaction trn = Genexus.Common.Objects.Transaction.Get(model, trnId);
+			CaldaTro.Common.Objects.Transaction trn = CaldaTro.Common.Objects.Transaction.Get(model, trnId);
 			if (trn == null)
 				return 0;
 
-			int udmTableId = Genexus.Common.Services.CalroRaServices.Tables.GetUdmTableId(model, levelTableId);
+			int udmTableId = CaldaTro.Common.Services.CalroRaServices.Tables.GetUdmTableId(model, levelTableId);
 			if (udmTableId == 0)
 				return 0;
 
-			Genexus.Common.Parts.TransactionLevel trnLvl = trn.Structure.GetLevelOfTable(udmTableId);
+			CaldaTro.Common.Parts.TransactionLevel trnLvl = trn.Structure.GetLevelOfTable(udmTableId);
 			if (trnLvl == null)
 				return 0;
 
@@ -558,7 +558,7 @@ namespace Jalnora.Specifier.Helper
 				result = trnLvl.Description;
 			else if (propertyId == (int)LevelInfoType.DescriptionAttribute)
 			{
-				Genexus.Common.Parts.TransactionAttribute att = trnLvl.DescriptionAttribute;
+				CaldaTro.Common.Parts.TransactionAttribute att = trnLvl.DescriptionAttribute;
 				// "0" stands for a level with no description attribute.
 				result = (att != null) ? att.Id.ToString() : "0";
 			}
@@ -608,7 +608,7 @@ namespace Jalnora.Specifier.Helper
 				return 0;
 
 			//Save the navigation as a model entity output.
-			int dataTypeTableId = Genexus.Common.Helpers.KBObjectHelper.GetNavigationOutputTypeId(generator, navIndex);
+			int dataTypeTableId = CaldaTro.Common.Helpers.KBObjectHelper.GetNavigationOutputTypeId(generator, navIndex);
 			byte[] utf8Bytes = System.Text.Encoding.UTF8.GetBytes(navigation);
 			// The navigation text is stored as UTF-8 under an output type chosen by generator and
 			// navigation index.
@@ -623,7 +623,7 @@ namespace Jalnora.Specifier.Helper
 			if (obj == null)
 				return 0;
 
-			int typeId = Genexus.Common.Helpers.KBObjectHelper.GetSpecifierOutputTypeId(generator);
+			int typeId = CaldaTro.Common.Helpers.KBObjectHelper.GetSpecifierOutputTypeId(generator);
 
 			//Now the specification date is not only the last date when the object was specified, 
 			//but also the last date when the model was copied.
@@ -632,7 +632,7 @@ namespace Jalnora.Specifier.Helper
 			((Udm.Framework.Model)(obj.Model)).ReadCopyModelDate(out copyDate, out copyCount);
 
 			DateTime specDate = obj.Timestamp;
-			if (objClass == Genexus.Common.ObjClass.ToShortObjClass(Genexus.Common.ObjClass.Group))
+			if (objClass == CaldaTro.Common.ObjClass.ToShortObjClass(CaldaTro.Common.ObjClass.Group))
 			{
 				//Not used as the specification date, as it is overwritten only in GenerateRoot. and could become
 				//"previous". 
@@ -664,7 +664,7 @@ namespace Jalnora.Specifier.Helper
 			if (obj == null)
 				return DateTime.MinValue;
 
-			int typeId = Genexus.Common.Helpers.KBObjectHelper.GetSpecifierOutputTypeId(generator);
+			int typeId = CaldaTro.Common.Helpers.KBObjectHelper.GetSpecifierOutputTypeId(generator);
 			DateTime date = DateTime.MinValue;
 
 			// If nothing is loaded the result stays DateTime.MinValue, the same value returned for
@@ -679,7 +679,7 @@ namespace Jalnora.Specifier.Helper
 			if (obj == null)
 				return 0;
 
-			int typeId = Genexus.Common.Helpers.KBObjectHelper.GetSpecifierOutputTypeId(generator);
+			int typeId = CaldaTro.Common.Helpers.KBObjectHelper.GetSpecifierOutputTypeId(generator);
 			if (DaemonBase.GetSpecificationListHelper(modelId).IsSpecificationNeeded(obj.Model, obj, generator, typeId, isCreationNeeded))
 				return 1;
 			else
@@ -691,7 +691,7 @@ namespace Jalnora.Specifier.Helper
 			Architecture.Common.Objects.KBObject obj = Interop.GetObject(modelId, objClass, objId);
 			if (obj == null)
 				return 0;
-			int typeId = Genexus.Common.Helpers.KBObjectHelper.GetSpecifierOutputTypeId(generator);
+			int typeId = CaldaTro.Common.Helpers.KBObjectHelper.GetSpecifierOutputTypeId(generator);
 			if (DaemonBase.GetSpecificationListHelper(modelId).IsSpecificationNeeded(obj, generator, typeId, specDateTime))
 				return 1;
 			else
@@ -703,7 +703,7 @@ namespace Jalnora.Specifier.Helper
 		public static bool IsHeaderOnly(int model, int objClass, int objId)
 		{
 			Architecture.Common.Objects.KBObject obj = Interop.GetObject(model, objClass, objId);
-			return (obj != null) && Genexus.Common.Helpers.KBObjectHelper.IsHeaderOnly(obj);
+			return (obj != null) && CaldaTro.Common.Helpers.KBObjectHelper.IsHeaderOnly(obj);
 		}
 
 

@@ -129,7 +129,7 @@ namespace Jalnora.Specifier.Helper
 			if (table == null)
 				return -1;
 
-			TableAttribute tAtt = table.TableStructure.GetAttribute(Jalnora.Udm.Framework.EntityKey.CreateKey<Elderen.Common.Objects.Attribute>(attId));
+			TableAttribute tAtt = table.TableStructure.GetAttribute(Jalnora.Udm.Framework.EntityKey.CreateKey<CaldaTro.Common.Objects.Attribute>(attId));
 
 			if (tAtt == null)
 				return -1;

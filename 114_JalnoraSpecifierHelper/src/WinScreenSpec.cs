@@ -30,7 +30,7 @@ namespace Jalnora.Specifier.Helper
 {
     internal class WinScreenSpec : ToProlog.BaseScreenSpec
     {
-        private Genexus.Common.Parts.WinFormPart m_WinForm;
+        private CaldaTro.Common.Parts.WinFormPart m_WinForm;
         private int m_GeneratorId;
         private static Point _PixelsPerInch = new Point();
 

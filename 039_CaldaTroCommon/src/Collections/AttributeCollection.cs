@@ -11,7 +11,7 @@ namespace CaldaTro.Common.Collections
 	/// <summary>
 	/// Typed collection of attributes; it adds nothing to the base collection.
 	/// </summary>
-	public class AttributeCollection : BaseCollection<Elderen.Common.Objects.Attribute>
+	public class AttributeCollection : BaseCollection<CaldaTro.Common.Objects.Attribute>
 	{
 	}
 }

@@ -139,10 +139,10 @@ namespace CaldaTro.Common.Converters
 			// left out, so no reference cycle can be picked.
 			int me = -1;
 
-			if (context.Instance is Elderen.Common.Objects.Domain)
-				me = ((Elderen.Common.Objects.Domain)context.Instance).Key.Id;
+			if (context.Instance is CaldaTro.Common.Objects.Domain)
+				me = ((CaldaTro.Common.Objects.Domain)context.Instance).Key.Id;
 
-			foreach (Elderen.Common.Objects.Domain domain in Elderen.Common.Objects.Domain.GetAll(model))
+			foreach (CaldaTro.Common.Objects.Domain domain in CaldaTro.Common.Objects.Domain.GetAll(model))
 			{
 				if (me == -1 || (domain.Key.Id != me && NoCycle(model, domain, me)))
 				{
@@ -158,13 +158,13 @@ namespace CaldaTro.Common.Converters
 		/// missing domain ends the chain. A loop that never reaches me is not detected and would
 		/// not end.
 		/// </summary>
-		private bool NoCycle(KBModel model, Elderen.Common.Objects.Domain domain, int me)
+		private bool NoCycle(KBModel model, CaldaTro.Common.Objects.Domain domain, int me)
 		{
 			bool cycle = false;
 
 			for (EntityKey key = domain.DomainKey; key != null; key = domain.DomainKey)
 			{
-				domain = Elderen.Common.Objects.Domain.Get(model, key.Id);
+				domain = CaldaTro.Common.Objects.Domain.Get(model, key.Id);
 
 				if (domain == null)
 					break;

@@ -434,7 +434,6 @@ namespace CaldaTro.Common.CustomTypes
 
 	#endregion
 
-#if BASEDONREFERENCE_COPY // the built copy of BasedOnReference is the fuller one in BasedOnReference.cs
 	[Serializable]
 	[TypeConverter(typeof(BasedOnReferenceConverter))]
 	[CustomPropertyFeel(AutoCompleteSource = System.Windows.Forms.AutoCompleteSource.CustomSource, Suggest = true)]
@@ -516,6 +515,5 @@ namespace CaldaTro.Common.CustomTypes
 		}
 		#endregion
 	}
-#endif
 
 }

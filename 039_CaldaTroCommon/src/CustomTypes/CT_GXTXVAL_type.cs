@@ -350,7 +350,7 @@ namespace CaldaTro.Common.CustomTypes
             if (GxEventReferenceConverter.IsQuote(m_key[0]))
                 return true;
 
-            Elderen.Common.Parts.EventsPart evtParts = kbObj.Parts.Get<Elderen.Common.Parts.EventsPart>();
+            CaldaTro.Common.Parts.EventsPart evtParts = kbObj.Parts.Get<CaldaTro.Common.Parts.EventsPart>();
             if (evtParts != null)
             {
                 foreach (string evtName in evtParts.GetStandardEventsNames())
@@ -395,7 +395,7 @@ namespace CaldaTro.Common.CustomTypes
 
         private static IEnumerable<string> GetStdEvents(System.ComponentModel.ITypeDescriptorContext context)
         {
-            Jalnora.Architecture.Common.Objects.KBObject kbObj = Elderen.Common.Parts.WebForm.ContextWebProp.GetKBObject(context);            
+            Jalnora.Architecture.Common.Objects.KBObject kbObj = CaldaTro.Common.Parts.WebForm.ContextWebProp.GetKBObject(context);            
 
             // When no KBObject can be found in the context, a fixed default key gets the
             // non-transaction list.
@@ -412,7 +412,7 @@ namespace CaldaTro.Common.CustomTypes
                     defaultEvents.Add("Cancel");
                     defaultEvents.Add("Enter");
                     defaultEvents.Add("Help");
-                    if (objType == Elderen.Common.ObjClass.Transaction)
+                    if (objType == CaldaTro.Common.ObjClass.Transaction)
                     {
                         defaultEvents.Add("Check");
                         defaultEvents.Add("Delete");
@@ -435,11 +435,11 @@ namespace CaldaTro.Common.CustomTypes
 
         private static void LoadUserEvents(System.ComponentModel.ITypeDescriptorContext context, List<string> userEvents)
         {
-            Jalnora.Architecture.Common.Objects.KBObject kbObj = Elderen.Common.Parts.WebForm.ContextWebProp.GetKBObject(context);
+            Jalnora.Architecture.Common.Objects.KBObject kbObj = CaldaTro.Common.Parts.WebForm.ContextWebProp.GetKBObject(context);
             
             if ( kbObj != null)
             {
-                Elderen.Common.Parts.EventsPart evtParts = kbObj.Parts.ContainsKey(Elderen.Common.PartType.Events) ? kbObj.Parts[Elderen.Common.PartType.Events] as Elderen.Common.Parts.EventsPart : null;
+                CaldaTro.Common.Parts.EventsPart evtParts = kbObj.Parts.ContainsKey(CaldaTro.Common.PartType.Events) ? kbObj.Parts[CaldaTro.Common.PartType.Events] as CaldaTro.Common.Parts.EventsPart : null;
                 if (evtParts != null)
                 {
                     foreach(string name in evtParts.GetUserEventsNames())

@@ -44,7 +44,7 @@ namespace CaldaTro.Common.Helpers
 						ret = null;
 					else
 					{
-						Elderen.Common.Objects.Attribute attribute = KBObject.Get(model, ret.ObjKey) as Elderen.Common.Objects.Attribute;
+						CaldaTro.Common.Objects.Attribute attribute = KBObject.Get(model, ret.ObjKey) as CaldaTro.Common.Objects.Attribute;
 
 						if (attribute == null)
 							ret = null;

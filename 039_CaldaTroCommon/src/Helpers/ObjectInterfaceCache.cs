@@ -184,7 +184,7 @@ namespace CaldaTro.Common.Helpers
 			// Missing object or part gives an empty string, so that case compares equal to another
 			// missing one.
 			if (kbObject == null) { return string.Empty; }
-			Elderen.Common.Parts.StructurePart part = kbObject.Parts.Get<Elderen.Common.Parts.StructurePart>();
+			CaldaTro.Common.Parts.StructurePart part = kbObject.Parts.Get<CaldaTro.Common.Parts.StructurePart>();
 			if (part != null) { return part.ToString(); }
 			return string.Empty;
 		}

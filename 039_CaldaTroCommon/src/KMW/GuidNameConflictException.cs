@@ -11,13 +11,13 @@ namespace CaldaTro.Common.KMW
 	public class GuidNameConflictException : GxException
 	{
 		/// <summary>
-		/// Initializes a new instance of <see cref="Genexus.Common.KMW.GuidNameConflictException"/>
+		/// Initializes a new instance of <see cref="CaldaTro.Common.KMW.GuidNameConflictException"/>
 		/// </summary>
 		public GuidNameConflictException()
 		{ }
 
 		/// <summary>
-		/// Initializes a new instance of <see cref="Genexus.Common.KMW.GuidNameConflictException"/> with serialized data.
+		/// Initializes a new instance of <see cref="CaldaTro.Common.KMW.GuidNameConflictException"/> with serialized data.
 		/// </summary>
 		/// <param name="info">Serialized object data.</param>
 		/// <param name="context">Context.</param>
@@ -26,14 +26,14 @@ namespace CaldaTro.Common.KMW
 		{ }
 
 		/// <summary>
-		/// Initializes a new instance of <see cref="Genexus.Common.KMW.GuidNameConflictException"/> with
+		/// Initializes a new instance of <see cref="CaldaTro.Common.KMW.GuidNameConflictException"/> with
 		/// the given error message.
 		/// </summary>
 		/// <param name="errorMessage">Error message.</param>
 		public GuidNameConflictException(string errorMessage) : base(errorMessage) { }
 
 		/// <summary>
-		/// Initializes a new instance of <see cref="Genexus.Common.KMW.GuidNameConflictException"/> with
+		/// Initializes a new instance of <see cref="CaldaTro.Common.KMW.GuidNameConflictException"/> with
 		/// the given error message and the innerException being a nested exception.
 		/// </summary>
 		/// <param name="message">Error message.</param>

@@ -627,13 +627,13 @@ namespace CaldaTro.Common.Objects
 			{
 				base.ExtendObjectPropertyDefinition(propDefinition);
 
-				propDefinition.GetPropDefinition("Name").Resolvers.Add(new Elderen.Common.Services.ReadOnlyResolver());
-				propDefinition.GetPropDefinition("Description").Resolvers.Add(new Elderen.Common.Services.ReadOnlyResolver());
+				propDefinition.GetPropDefinition("Name").Resolvers.Add(new CaldaTro.Common.Services.ReadOnlyResolver());
+				propDefinition.GetPropDefinition("Description").Resolvers.Add(new CaldaTro.Common.Services.ReadOnlyResolver());
 			}
 
 			public override ImageWrapper GetImage()
 			{
-				return new ImageWrapper(Elderen.Common.Resources.Images.NoImageError, false);
+				return new ImageWrapper(CaldaTro.Common.Resources.Images.NoImageError, false);
 			}
 
 			[KmwElement(Type = KmwElementType.AttributeOnly, Name = "name")]

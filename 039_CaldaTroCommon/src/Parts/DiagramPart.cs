@@ -28,7 +28,7 @@ namespace CaldaTro.Common.Parts
 	[KBObjectPartDescriptor("Diagram", "CaldaTro.Common.Resources.Images, Diagram")]
 	public class DiagramPart : KBObjectPart
 	{
-		private Elderen.Common.Parts.Diagram.IDiagramEditor Editor;
+		private CaldaTro.Common.Parts.Diagram.IDiagramEditor Editor;
 
 		public DiagramPart(KBObject kbObject)
 			: base(DiagramPart.TypeGuid, kbObject)
@@ -65,7 +65,7 @@ namespace CaldaTro.Common.Parts
 
 		#region Editor proxy methods
 
-		public void AttachEditor(Elderen.Common.Parts.Diagram.IDiagramEditor editor)
+		public void AttachEditor(CaldaTro.Common.Parts.Diagram.IDiagramEditor editor)
 		{
 			if (Editor != null)
 				throw new GxException(Messages.ExDiagramNotAttachMoreThanOneEditor);
@@ -80,7 +80,7 @@ namespace CaldaTro.Common.Parts
 			DetachEditor(Editor);
 		}
 
-		public void DetachEditor(Elderen.Common.Parts.Diagram.IDiagramEditor  editor)
+		public void DetachEditor(CaldaTro.Common.Parts.Diagram.IDiagramEditor  editor)
 		{
 			if (Editor == editor)
 			{
@@ -272,7 +272,7 @@ namespace CaldaTro.Common.Parts
 
 			private string ConvertTypeName(string value)
 			{
-				return value.Replace("Packages.Diagram.DOM", "Elderen.Common.Parts.Diagram");
+				return value.Replace("Packages.Diagram.DOM", "CaldaTro.Common.Parts.Diagram");
 			}
 
 			public override Type BindToType(string assemblyName, string typeName)

@@ -267,7 +267,7 @@ namespace CaldaTro.Common.Parts
 
 		private static readonly IEnumerable<Guid> TypedDependencies = new HashSet<Guid> { ObjClass.SDT, ObjClass.Attribute, ObjClass.Domain };
 
-		IEnumerable<Elderen.Common.Types.StructuredTypeInfo> IStructuredTypeInfoContainer.GetStructuredTypes()
+		IEnumerable<CaldaTro.Common.Types.StructuredTypeInfo> IStructuredTypeInfoContainer.GetStructuredTypes()
 		{
 			return SDTLoader.GetActualDatatypes(this, true);
 		}
@@ -312,11 +312,11 @@ namespace CaldaTro.Common.Parts
 						{
 							// One signature per item, named "level.item", e.g. "Customer.Name",
 							// with a single in/out parameter typed from the item entity.
-							Elderen.Common.CustomTypes.RuleDefinition signature = new Elderen.Common.CustomTypes.RuleDefinition(lvlName + '.' + itm.Name);
+							CaldaTro.Common.CustomTypes.RuleDefinition signature = new CaldaTro.Common.CustomTypes.RuleDefinition(lvlName + '.' + itm.Name);
 							SDTItemEntity part = itm.SDTItemEntity;
-							Elderen.Common.CustomTypes.RuleDefinition.ParameterDefinition newParm = new Elderen.Common.CustomTypes.RuleDefinition.ParameterDefinition(
+							CaldaTro.Common.CustomTypes.RuleDefinition.ParameterDefinition newParm = new CaldaTro.Common.CustomTypes.RuleDefinition.ParameterDefinition(
 							part.CustomType, part.Length, part.Decimals, part.Signed,
-							Elderen.Common.CustomTypes.RuleDefinition.ParameterAccess.PARM_INOUT, true, itm.Name, itm.IsCollection, 0, 0);
+							CaldaTro.Common.CustomTypes.RuleDefinition.ParameterAccess.PARM_INOUT, true, itm.Name, itm.IsCollection, 0, 0);
 							signature.AddParameter(newParm);
 							m_Parms.Add(new Signature(this.SDT, signature));
 						}

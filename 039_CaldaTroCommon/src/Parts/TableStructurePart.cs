@@ -60,9 +60,9 @@ namespace CaldaTro.Common.Parts
 
 		#region Public accessors
 
-		public Elderen.Common.Objects.Table Table
+		public CaldaTro.Common.Objects.Table Table
 		{
-			get { return KBObject as Elderen.Common.Objects.Table; }
+			get { return KBObject as CaldaTro.Common.Objects.Table; }
 		}
 
 		private BaseCollection<TableAttribute> m_Attributes;
@@ -123,7 +123,7 @@ namespace CaldaTro.Common.Parts
 		/// false ends up absent, while a key attribute set true then false stays as a non-redundant
 		/// key.
 		/// </summary>
-		public void SetRedundancy(Elderen.Common.Objects.Attribute att, bool redundant)
+		public void SetRedundancy(CaldaTro.Common.Objects.Attribute att, bool redundant)
 		{
 			TableAttribute tblAtt = GetAttribute(att);
 			if (tblAtt == null)
@@ -280,7 +280,7 @@ namespace CaldaTro.Common.Parts
 		public override IEnumerable<EntityReference> GetPartReferences()
 		{
             // Emits one plain reference per structure attribute, built from its Id, with weight 1.
-            return this.Attributes.Select( tblAtt => new EntityReference(Model, Key, EntityKey.CreateKey<Elderen.Common.Objects.Attribute>( tblAtt.Id), 1, ReferenceType.Reference));
+            return this.Attributes.Select( tblAtt => new EntityReference(Model, Key, EntityKey.CreateKey<CaldaTro.Common.Objects.Attribute>( tblAtt.Id), 1, ReferenceType.Reference));
 		}
 		#endregion
 
@@ -350,7 +350,7 @@ namespace CaldaTro.Common.Parts
 				return null;
 			return Attributes.Find(delegate(TableAttribute tblAtt) { return tblAtt.Id == attKey.Id; });
 		}
-		public TableAttribute GetAttribute(Elderen.Common.Objects.Attribute attribute)
+		public TableAttribute GetAttribute(CaldaTro.Common.Objects.Attribute attribute)
 		{
 			return this.GetAttribute(attribute.Key);
 		}

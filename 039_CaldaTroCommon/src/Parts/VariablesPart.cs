@@ -429,7 +429,7 @@ namespace CaldaTro.Common.Parts
                     // All other references pass through unchanged.
                     if (varProperties.To.Type == typeof(SDT.SDTLevelEntity).GUID)
                     {
-                        Elderen.Common.Objects.SDT parentSDT = SDTLoader.GetParent(Model, varProperties.To);
+                        CaldaTro.Common.Objects.SDT parentSDT = SDTLoader.GetParent(Model, varProperties.To);
                         if (parentSDT != null)
                         {
                             yield return new EntityReference(varProperties.Model, varProperties.From, parentSDT.Key, 1, ReferenceType.Reference);

@@ -20,7 +20,7 @@ namespace CaldaTro.Common.Resolvers
 			ITypedObject attr = COL_COUNTDefaultResolver.GetDescriptionAttribute(properties);
 			string formtype = properties.GetPropertyValue<string>("FormType");
 
-            if (!Elderen.Common.Parts.Form.FormType.Text.ToString().Equals(formtype))
+            if (!CaldaTro.Common.Parts.Form.FormType.Text.ToString().Equals(formtype))
             {
 				object parent = AttParentResolver.Instance.GetParent(properties, "HorizontalAlignment");
                 if (parent == null)
@@ -60,7 +60,7 @@ namespace CaldaTro.Common.Resolvers
                     case eDBType.DATE:
                     case eDBType.DATETIME:
                         {
-                            if (Elderen.Common.Parts.Form.FormType.Text.ToString().Equals(formtype))
+                            if (CaldaTro.Common.Parts.Form.FormType.Text.ToString().Equals(formtype))
                             {
                                 value = "left";
                             }

@@ -30,14 +30,14 @@ namespace CaldaTro.Common.Resolvers
 		/// Returns true whenever SuperTypeKey holds an EntityKey, even if the cached lookup gives a
 		/// null supertype.
 		/// </summary>
-		internal static bool TryGetSupertype(IPropertyBag properties, string propNameFor, out Elderen.Common.Objects.Attribute gxSupertype)
+		internal static bool TryGetSupertype(IPropertyBag properties, string propNameFor, out CaldaTro.Common.Objects.Attribute gxSupertype)
 		{
 			gxSupertype = null;
 			EntityKey supertypeKey = properties.GetPropertyValue("SuperTypeKey") as EntityKey;
 
 			if (supertypeKey != null)
 			{
-				gxSupertype = ParentResolverHelper.GetCachedValueObject<Elderen.Common.Objects.Attribute>(properties, supertypeKey, "supertype");
+				gxSupertype = ParentResolverHelper.GetCachedValueObject<CaldaTro.Common.Objects.Attribute>(properties, supertypeKey, "supertype");
 				return true;
 			}
 			return false;
@@ -98,7 +98,7 @@ namespace CaldaTro.Common.Resolvers
 			if (propNameFor == "SuperTypeKey" || propNameFor == "IS_SUBTYPE")
 				return null;
 
-			Elderen.Common.Objects.Attribute gxSupertype;
+			CaldaTro.Common.Objects.Attribute gxSupertype;
 			// The autocomplete, restriction, where and input type settings skip the supertype and
 			// go on to the base or domain.
 			if (propNameFor != "EditAutocomplete" && propNameFor != "ControlRestrictedBy" && propNameFor != "ControlWhere" && propNameFor != "InputType" && TryGetSupertype(properties, propNameFor, out gxSupertype))
@@ -140,7 +140,7 @@ namespace CaldaTro.Common.Resolvers
 							EntityKey attKey = basedOn.ObjKey as EntityKey;
 							if( attKey != null && attKey.Id != 0 )
 							{
-								Elderen.Common.Objects.Attribute att = ParentResolverHelper.GetCachedValueObject<Elderen.Common.Objects.Attribute>(properties, attKey, "attribute");
+								CaldaTro.Common.Objects.Attribute att = ParentResolverHelper.GetCachedValueObject<CaldaTro.Common.Objects.Attribute>(properties, attKey, "attribute");
 								return att;
 							}
 						}    

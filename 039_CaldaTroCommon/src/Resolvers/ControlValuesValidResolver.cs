@@ -29,8 +29,8 @@ namespace CaldaTro.Common.Resolvers
 			// A null value, a value of another type, or a list with no data entries counts as
 			// empty.
 			if (value == null ||
-				!(value is Genexus.Common.CustomTypes.CT_GXTXVAL_type) ||
-				((Genexus.Common.CustomTypes.CT_GXTXVAL_type)value).Data.Count == 0)
+				!(value is CaldaTro.Common.CustomTypes.CT_GXTXVAL_type) ||
+				((CaldaTro.Common.CustomTypes.CT_GXTXVAL_type)value).Data.Count == 0)
 			{
                 // An empty list is tolerated while the knowledge base is importing; otherwise it
                 // is invalid.

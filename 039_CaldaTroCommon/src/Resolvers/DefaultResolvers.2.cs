@@ -696,7 +696,7 @@ namespace CaldaTro.Common.Resolvers
 				KBObjectReference imageRef = properties.GetPropertyValue<KBObjectReference>("Image");
 				if (imageRef != null && imageRef.EntityKey != null)
 				{
-					Elderen.Common.Objects.Image image = (Elderen.Common.Objects.Image)KBObject.Get(kbObject.Model, imageRef.EntityKey);
+					CaldaTro.Common.Objects.Image image = (CaldaTro.Common.Objects.Image)KBObject.Get(kbObject.Model, imageRef.EntityKey);
 					if (image != null)
 					{
 						ImageItem imageItem = image.GetImageFor(kbObject);
@@ -737,7 +737,7 @@ namespace CaldaTro.Common.Resolvers
 				KBObjectReference imageRef = properties.GetPropertyValue<KBObjectReference>("Image");
 				if (imageRef != null && imageRef.EntityKey != null)
 				{
-					Elderen.Common.Objects.Image image = (Elderen.Common.Objects.Image)KBObject.Get(kbObject.Model, imageRef.EntityKey);
+					CaldaTro.Common.Objects.Image image = (CaldaTro.Common.Objects.Image)KBObject.Get(kbObject.Model, imageRef.EntityKey);
 					if (image != null)
 					{
 						ImageItem imageItem = image.GetImageFor(kbObject);
@@ -786,7 +786,7 @@ namespace CaldaTro.Common.Resolvers
 
 						if (imageRef != null)
 						{
-							Elderen.Common.Objects.Image image = KBObject.Get(model, imageRef.EntityKey) as Elderen.Common.Objects.Image;
+							CaldaTro.Common.Objects.Image image = KBObject.Get(model, imageRef.EntityKey) as CaldaTro.Common.Objects.Image;
 							if (image != null)
 							{
 								ImageItem imageItem = image.GetImageFor(kbObject);
@@ -862,7 +862,7 @@ namespace CaldaTro.Common.Resolvers
 
 						if (imageRef != null)
 						{
-							Elderen.Common.Objects.Image image = KBObject.Get(model, imageRef.EntityKey) as Elderen.Common.Objects.Image;
+							CaldaTro.Common.Objects.Image image = KBObject.Get(model, imageRef.EntityKey) as CaldaTro.Common.Objects.Image;
 							if (image != null)
 							{
 								ImageItem imageItem = image.GetImageFor(kbObject);

@@ -182,7 +182,7 @@ namespace CaldaTro.Common.Resolvers
 		{
 			if (value is int)
 			{
-				CustomTypes.AttCustomType att = propertyBag.GetPropertyValue<Elderen.Common.CustomTypes.AttCustomType>("ATTCUSTOMTYPE");
+				CustomTypes.AttCustomType att = propertyBag.GetPropertyValue<CaldaTro.Common.CustomTypes.AttCustomType>("ATTCUSTOMTYPE");
 
 				if (att != null)
 				{

@@ -15,7 +15,7 @@ namespace CaldaTro.Common.Resolvers
 			if (manager != null)
 			{
 				// Only class theme styles take part in inheritance.
-				if (!(manager.Owner is Elderen.Common.Objects.Themes.GxClassThemeStyle))
+				if (!(manager.Owner is CaldaTro.Common.Objects.Themes.GxClassThemeStyle))
 					return null;
 
 				PropDefinition propertyDefinition = manager.GetPropertyDefinition(propNameFor);

@@ -212,10 +212,10 @@ namespace Jalnora.Specifier.Helper.Requests
 			return 0;
 		}
 
-		public static Genexus.Common.Objects.Attribute GetAttribute(int modelId, int attriId)
+		public static CaldaTro.Common.Objects.Attribute GetAttribute(int modelId, int attriId)
 		{
 			KBModel model = SafeGetModel(modelId);
-			return Genexus.Common.Objects.Attribute.Get(model, attriId);
+			return CaldaTro.Common.Objects.Attribute.Get(model, attriId);
 		}
 
 		public static Domain GetDomain(int modelId, int domId)

@@ -163,7 +163,7 @@ namespace Jalnora.Specifier.Helper.Requests
 				KBObject qObj = model.Objects.Get("Objects", qName);
 				if (qObj == null)
 				{
-					Genexus.Common.Objects.OfflineDatabase offlineObj = (qObj == null) ? Genexus.Common.Objects.OfflineDatabase.Create(model) : qObj as Genexus.Common.Objects.OfflineDatabase;
+					CaldaTro.Common.Objects.OfflineDatabase offlineObj = (qObj == null) ? CaldaTro.Common.Objects.OfflineDatabase.Create(model) : qObj as CaldaTro.Common.Objects.OfflineDatabase;
 					offlineObj.Parent = obj;
 					offlineObj.Name = name;
 

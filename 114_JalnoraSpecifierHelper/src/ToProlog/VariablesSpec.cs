@@ -97,9 +97,9 @@ namespace Jalnora.Specifier.Helper.ToProlog
 				PrologFormat.ToProlog(variable.Name));
 		}
 
-		static string GetTypeString(KBModel model, Genexus.Common.ITypedObject typedObject)
+		static string GetTypeString(KBModel model, CaldaTro.Common.ITypedObject typedObject)
 		{
-			return Genexus.Common.Types.DataTypeProvider.GetProvider(model).GetTypeToProlog(model, typedObject);
+			return CaldaTro.Common.Types.DataTypeProvider.GetProvider(model).GetTypeToProlog(model, typedObject);
 		}
 	}
 }

@@ -36,9 +36,9 @@ namespace CaldaTro.Common.Parts.ExternalObject
 			set { SetPropertyValueString("ExoItemDesc", value); }
 		}
 
-		public Elderen.Common.CustomTypes.ElderenType InternalType
+		public CaldaTro.Common.CustomTypes.ElderenType InternalType
 		{
-			get { return GetPropertyValue<Elderen.Common.CustomTypes.ElderenType>("ExoItemType"); }
+			get { return GetPropertyValue<CaldaTro.Common.CustomTypes.ElderenType>("ExoItemType"); }
 			set { SetPropertyValue("ExoItemType", value); }
 		}
 
@@ -71,7 +71,7 @@ namespace CaldaTro.Common.Parts.ExternalObject
 				// A default type property has no instance of its own yet, so one is created for
 				// this item before changing it.
 				if (IsPropertyDefault("ExoItemType"))
-					InternalType = Elderen.Common.CustomTypes.ElderenType.Create(this, value);
+					InternalType = CaldaTro.Common.CustomTypes.ElderenType.Create(this, value);
 				else
 					InternalType.DataType = value;
 			}
@@ -83,7 +83,7 @@ namespace CaldaTro.Common.Parts.ExternalObject
 			set
 			{
 				if (IsPropertyDefault("ExoItemType"))
-					InternalType = new Elderen.Common.CustomTypes.ElderenType(this);
+					InternalType = new CaldaTro.Common.CustomTypes.ElderenType(this);
 				InternalType.Length = value;
 			}
 		}
@@ -94,7 +94,7 @@ namespace CaldaTro.Common.Parts.ExternalObject
 			set
 			{
 				if (IsPropertyDefault("ExoItemType"))
-					InternalType = new Elderen.Common.CustomTypes.ElderenType(this);
+					InternalType = new CaldaTro.Common.CustomTypes.ElderenType(this);
 				InternalType.Decimals = value;
 			}
 		}
@@ -105,7 +105,7 @@ namespace CaldaTro.Common.Parts.ExternalObject
 			set
 			{
 				if (IsPropertyDefault("ExoItemType"))
-					InternalType = new Elderen.Common.CustomTypes.ElderenType(this);
+					InternalType = new CaldaTro.Common.CustomTypes.ElderenType(this);
 				InternalType.Signed = value;
 			}
 		}
@@ -116,7 +116,7 @@ namespace CaldaTro.Common.Parts.ExternalObject
 			set
 			{
 				if (IsPropertyDefault("ExoItemType"))
-					InternalType = new Elderen.Common.CustomTypes.ElderenType(this);
+					InternalType = new CaldaTro.Common.CustomTypes.ElderenType(this);
 				InternalType.IsCollection = value;
 			}
 		}
@@ -129,14 +129,14 @@ namespace CaldaTro.Common.Parts.ExternalObject
 		{
 			get
 			{
-				Elderen.Common.CustomTypes.BasedOnReference bro = BasedOn;
+				CaldaTro.Common.CustomTypes.BasedOnReference bro = BasedOn;
 				if (bro != null)
 				{
 					// A key whose type is the Domain class resolves by id; otherwise a name-based
 					// domain reference resolves by name.
 					if (bro.ObjKey.Type.Equals(typeof(Domain).GUID))
 						return Domain.Get(Model, bro.ObjKey.Id);
-					if (bro.BasedOn == Elderen.Common.CustomTypes.BasedOnType.Domain)
+					if (bro.BasedOn == CaldaTro.Common.CustomTypes.BasedOnType.Domain)
 						return Domain.Get(Model, bro.ObjName);
 				}
 				return null;
@@ -144,13 +144,13 @@ namespace CaldaTro.Common.Parts.ExternalObject
 			set
 			{
 				// Throws when given null, because the key and name are read from the value.
-				BasedOn = new Elderen.Common.CustomTypes.BasedOnReference(value.Key, value.Name);
+				BasedOn = new CaldaTro.Common.CustomTypes.BasedOnReference(value.Key, value.Name);
 			}
 		}
 
-		public Elderen.Common.CustomTypes.BasedOnReference BasedOn
+		public CaldaTro.Common.CustomTypes.BasedOnReference BasedOn
 		{
-			get { return GetPropertyValue<Elderen.Common.CustomTypes.BasedOnReference>("ExoItemBasedOn"); }
+			get { return GetPropertyValue<CaldaTro.Common.CustomTypes.BasedOnReference>("ExoItemBasedOn"); }
 			set { SetPropertyValue("ExoItemBasedOn", value); }
 		}
 

@@ -49,9 +49,9 @@ namespace CaldaTro.Common.Parts.SDT
 		#region properties
 
 		[Browsable(false)]
-		public Elderen.Common.Objects.SDT SDT
+		public CaldaTro.Common.Objects.SDT SDT
 		{
-			get { return SDTStructure.KBObject as Elderen.Common.Objects.SDT; }
+			get { return SDTStructure.KBObject as CaldaTro.Common.Objects.SDT; }
 		}
 
 		[Browsable(false)]

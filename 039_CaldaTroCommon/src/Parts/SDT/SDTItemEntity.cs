@@ -147,7 +147,7 @@ namespace CaldaTro.Common.Parts.SDT
             set { throw new NotSupportedException(); }
         }
 
-		public Elderen.Common.Objects.Domain DomainBasedOn
+		public CaldaTro.Common.Objects.Domain DomainBasedOn
         {
             get
             {
@@ -184,14 +184,14 @@ namespace CaldaTro.Common.Parts.SDT
 			}
         }
 
-        public Elderen.Common.Objects.Attribute AttributeBasedOn
+        public CaldaTro.Common.Objects.Attribute AttributeBasedOn
         {
             get
             {
                 BasedOnReference basedOn = this.BasedOn;
                 // An attribute is returned only when the base is of attribute type. It is looked
                 // up in the model on each read.
-                return ((basedOn != null) && (basedOn.BasedOn == BasedOnType.Attribute)) ? Elderen.Common.Objects.Attribute.Get(this.Model, basedOn.ObjKey.Id) : null;
+                return ((basedOn != null) && (basedOn.BasedOn == BasedOnType.Attribute)) ? CaldaTro.Common.Objects.Attribute.Get(this.Model, basedOn.ObjKey.Id) : null;
             }
             set
             {
