@@ -1,0 +1,109 @@
+// Stand-in for the generated programs' runtime: the base classes of procedures, business
+// components and HTTP handlers. Written from what the generated code calls.
+using System;
+using System.Collections.Generic;
+using System.Globalization;
+using System.Threading;
+using GeneXus.Application;
+using GeneXus.Utils;
+
+namespace GeneXus.Procedure
+{
+	public abstract class GXProcedure
+	{
+		protected IGxContext context;
+		protected bool IsMain;
+		protected bool DisconnectAtCleanup;
+
+		public IGxContext Context => context;
+
+		public virtual void initialize() { }
+		public virtual void cleanup() { }
+
+		/// <summary>A main program closes its data stores when it ends.</summary>
+		protected void exitApplication()
+		{
+			if (IsMain && context != null) context.CloseConnections();
+		}
+
+		/// <summary>Wraps a callback so that it runs with the caller's culture on a pool thread.</summary>
+		public static WaitCallback PropagateCulture(WaitCallback callback)
+		{
+			CultureInfo culture = Thread.CurrentThread.CurrentCulture;
+			CultureInfo uiCulture = Thread.CurrentThread.CurrentUICulture;
+			return state =>
+			{
+				Thread.CurrentThread.CurrentCulture = culture;
+				Thread.CurrentThread.CurrentUICulture = uiCulture;
+				callback(state);
+			};
+		}
+
+		protected msglist GX_msglist
+		{
+			get { return context.GX_msglist; }
+			set { context.GX_msglist = value; }
+		}
+	}
+}
+
+namespace GeneXus.Http
+{
+	public interface IGxSession
+	{
+		void Set(string key, string value);
+		string Get(string key);
+		void Remove(string key);
+		void Destroy();
+	}
+
+	/// <summary>A program's session values, kept in memory.</summary>
+	public class GxSession : IGxSession
+	{
+		readonly Dictionary<string, string> values = new Dictionary<string, string>(StringComparer.OrdinalIgnoreCase);
+		public void Set(string key, string value) { lock (values) values[key] = value; }
+		public string Get(string key) { lock (values) { string v; return values.TryGetValue(key, out v) ? v : ""; } }
+		public void Remove(string key) { lock (values) values.Remove(key); }
+		public void Destroy() { lock (values) values.Clear(); }
+	}
+
+	/// <summary>Base of business components and web objects.</summary>
+	public abstract class GXHttpHandler : System.Web.IHttpHandler
+	{
+		protected IGxContext context;
+		protected bool IsMain;
+
+		public IGxContext Context => context;
+
+		public virtual void initialize() { }
+		public virtual void cleanup() { }
+		public virtual void webExecute() { }
+		protected virtual void createObjects() { }
+		protected void flushBuffer() { }
+
+		protected msglist GX_msglist
+		{
+			get { return context.GX_msglist; }
+			set { context.GX_msglist = value; }
+		}
+
+		/// <summary>The index-th value of a key array given to LoadKey.</summary>
+		protected object getParm(object[] parms, int index)
+		{
+			return parms[index];
+		}
+
+		public bool IsReusable => false;
+
+		public void ProcessRequest(System.Web.HttpContext httpContext)
+		{
+			if (context == null) context = new GxContext();
+			webExecute();
+			cleanup();
+		}
+	}
+
+	public abstract class GXWebProcedure : GXHttpHandler
+	{
+	}
+}

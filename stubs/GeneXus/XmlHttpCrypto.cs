@@ -1,0 +1,250 @@
+// Stand-in for the generated programs' runtime: XML reading and writing, the HTTP client and
+// the text encryption. Written from what the generated code calls.
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Net;
+using System.Security.Cryptography;
+using System.Text;
+using System.Xml;
+
+namespace GeneXus.XML
+{
+	/// <summary>Writes XML into a string (or into the body of an HTTP request).</summary>
+	public class GXXMLWriter
+	{
+		StringBuilder buffer = new StringBuilder();
+		XmlWriter writer;
+		GeneXus.Http.Client.GxHttpClient request;
+
+		public GXXMLWriter() { Open(); }
+		public GXXMLWriter(string basePath) { Open(); }
+
+		void Open()
+		{
+			buffer = new StringBuilder();
+			writer = XmlWriter.Create(buffer, new XmlWriterSettings { OmitXmlDeclaration = true, ConformanceLevel = ConformanceLevel.Fragment });
+		}
+
+		public void OpenRequest(GeneXus.Http.Client.GxHttpClient client) { request = client; Open(); }
+
+		public void WriteStartElement(string name) { writer.WriteStartElement(name); }
+		public void WriteEndElement() { writer.WriteEndElement(); }
+		public void WriteElement(string name, string value) { writer.WriteElementString(name, value ?? ""); }
+		public void WriteAttribute(string name, string value) { writer.WriteAttributeString(name, value ?? ""); }
+		public void WriteRawText(string text) { writer.WriteRaw(text ?? ""); }
+
+		public string ResultingString { get { writer.Flush(); return buffer.ToString(); } }
+
+		public void Close()
+		{
+			writer.Flush();
+			if (request != null) request.AddString(buffer.ToString());
+			writer.Dispose();
+		}
+	}
+
+	/// <summary>
+	/// Reads XML node by node. NodeType: 1 start element, 2 end element, 4 text. Read returns
+	/// 1 while there is a node, 0 at the end.
+	/// </summary>
+	public class GXXMLReader
+	{
+		XmlReader reader;
+
+		public GXXMLReader() { }
+		public GXXMLReader(string basePath) { }
+
+		public void OpenFromString(string xml) { reader = XmlReader.Create(new StringReader(xml ?? ""), new XmlReaderSettings { IgnoreWhitespace = true }); }
+		public void OpenResponse(GeneXus.Http.Client.GxHttpClient client) { OpenFromString(client.ToString()); }
+
+		public bool EOF => reader == null || reader.EOF;
+		public string Name => reader?.Name ?? "";
+		public string LocalName => reader?.LocalName ?? "";
+		public string NamespaceURI => reader?.NamespaceURI ?? "";
+		public int AttributeCount => reader?.AttributeCount ?? 0;
+		public short IsSimple => (short)(reader != null && reader.IsEmptyElement ? 1 : 0);
+
+		public short NodeType
+		{
+			get
+			{
+				if (reader == null) return 0;
+				switch (reader.NodeType)
+				{
+					case XmlNodeType.Element: return 1;
+					case XmlNodeType.EndElement: return 2;
+					case XmlNodeType.Text: case XmlNodeType.CDATA: return 4;
+					default: return 0;
+				}
+			}
+		}
+
+		string value = "";
+		public string Value => value;
+
+		/// <summary>Moves to the next element; its text content (for a simple element) is in Value.</summary>
+		public short Read()
+		{
+			if (reader == null) return 0;
+			value = "";
+			if (!reader.Read()) return 0;
+			while (reader.NodeType != XmlNodeType.Element && reader.NodeType != XmlNodeType.EndElement)
+				if (!reader.Read()) return 0;
+			if (reader.NodeType == XmlNodeType.Element && !reader.IsEmptyElement)
+			{
+				// Peek at simple content: <a>text</a> gives Value "text".
+				string name = reader.Name;
+				if (reader.Read())
+				{
+					if (reader.NodeType == XmlNodeType.Text || reader.NodeType == XmlNodeType.CDATA) { value = reader.Value; reader.Read(); }
+				}
+				return 1;
+			}
+			return 1;
+		}
+
+		public short ExistsAttribute(string name) { return (short)(reader != null && reader.GetAttribute(name) != null ? 1 : 0); }
+		public string ReadRawXML() { return reader == null ? "" : reader.ReadOuterXml(); }
+		public void Close() { reader?.Dispose(); reader = null; }
+	}
+}
+
+namespace GeneXus.Http.Client
+{
+	/// <summary>A small HTTP client: host, port, base URL, headers, body; Execute sends it.</summary>
+	public class GxHttpClient
+	{
+		readonly Dictionary<string, string> headers = new Dictionary<string, string>();
+		readonly StringBuilder body = new StringBuilder();
+		string response = "";
+
+		public GxHttpClient() { }
+		public GxHttpClient(GeneXus.Application.IGxContext context) { }
+
+		public string Host { get; set; } = "";
+		public int Port { get; set; }
+		public short Secure { get; set; }
+		public string BaseURL { get; set; } = "";
+		public short Timeout { get; set; } = 30;
+		public short ErrCode { get; private set; }
+		public string ErrDescription { get; private set; } = "";
+		public short StatusCode { get; private set; }
+
+		public void AddHeader(string name, string value) { headers[name] = value; }
+		public void AddString(string text) { body.Append(text); }
+
+		public void Execute(string method, string name)
+		{
+			ErrCode = 0; ErrDescription = ""; response = "";
+			string url = (Secure == 1 ? "https://" : "http://") + Host + (Port > 0 ? ":" + Port : "") + "/" + (BaseURL ?? "").Trim('/') + "/" + (name ?? "").TrimStart('/');
+			try
+			{
+				var req = (HttpWebRequest)WebRequest.Create(url);
+				req.Method = method;
+				req.Timeout = Timeout * 1000;
+				foreach (var h in headers)
+					if (h.Key.Equals("Content-Type", StringComparison.OrdinalIgnoreCase)) req.ContentType = h.Value; else req.Headers[h.Key] = h.Value;
+				if (body.Length > 0 && method != "GET")
+				{
+					byte[] data = Encoding.UTF8.GetBytes(body.ToString());
+					using (var s = req.GetRequestStream()) s.Write(data, 0, data.Length);
+				}
+				using (var resp = (HttpWebResponse)req.GetResponse())
+				using (var r = new StreamReader(resp.GetResponseStream()))
+				{
+					StatusCode = (short)resp.StatusCode;
+					response = r.ReadToEnd();
+				}
+			}
+			catch (Exception e) when (e is WebException || e is UriFormatException || e is IOException)
+			{
+				ErrCode = 1;
+				ErrDescription = e.Message;
+			}
+			body.Clear();
+		}
+
+		public override string ToString() { return response; }
+	}
+}
+
+namespace GeneXus.Encryption
+{
+	/// <summary>
+	/// Text encryption with the key the caller passes (32 hex digits, or any text, which is
+	/// hashed to a key): AES, result in base64. The same text and key always give the same result.
+	/// </summary>
+	public static class Crypto
+	{
+		static byte[] KeyBytes(string key)
+		{
+			key = (key ?? "").Trim();
+			if (key.Length == 32)
+			{
+				try
+				{
+					var b = new byte[16];
+					for (int i = 0; i < 16; i++) b[i] = Convert.ToByte(key.Substring(i * 2, 2), 16);
+					return b;
+				}
+				catch (FormatException) { }
+			}
+			using (var sha = SHA256.Create())
+			{
+				byte[] h = sha.ComputeHash(Encoding.UTF8.GetBytes(key));
+				Array.Resize(ref h, 16);
+				return h;
+			}
+		}
+
+		static Aes Make(string key)
+		{
+			var aes = Aes.Create();
+			aes.Key = KeyBytes(key);
+			aes.IV = new byte[16];
+			aes.Mode = CipherMode.CBC;
+			aes.Padding = PaddingMode.PKCS7;
+			return aes;
+		}
+
+		public static string Encrypt64(string value, string key)
+		{
+			using (var aes = Make(key))
+			using (var enc = aes.CreateEncryptor())
+			{
+				byte[] data = Encoding.UTF8.GetBytes(value ?? "");
+				return Convert.ToBase64String(enc.TransformFinalBlock(data, 0, data.Length));
+			}
+		}
+
+		/// <summary>The text back; "" when the value was not encrypted with this key.</summary>
+		public static string Decrypt64(string value, string key)
+		{
+			if (string.IsNullOrEmpty(value)) return "";
+			try
+			{
+				using (var aes = Make(key))
+				using (var dec = aes.CreateDecryptor())
+				{
+					byte[] data = Convert.FromBase64String(value.Trim());
+					return Encoding.UTF8.GetString(dec.TransformFinalBlock(data, 0, data.Length));
+				}
+			}
+			catch (Exception e) when (e is FormatException || e is CryptographicException)
+			{
+				return "";
+			}
+		}
+
+		/// <summary>A new random key of 32 hex digits.</summary>
+		public static string GetEncryptionKey()
+		{
+			var b = new byte[16];
+			using (var rng = RandomNumberGenerator.Create()) rng.GetBytes(b);
+			var sb = new StringBuilder();
+			foreach (byte x in b) sb.Append(x.ToString("X2"));
+			return sb.ToString();
+		}
+	}
+}
