@@ -1,3 +1,4 @@
+using GeneXus.Utils;
 namespace GAM.API {
     [System.Serializable()]
     [System.ServiceModel.XmlSerializerFormat()]

@@ -35,7 +35,7 @@ namespace GeneXus.Application
 		IGxContext UtlClone();
 		IGxSession GetSession();
 		string GetPhysicalPath();
-		string FileToByteArray(string fileName);
+		byte[] FileToByteArray(string fileName);
 		string FileFromByteArray(byte[] bytes);
 		string FileFromBase64(string base64);
 	}
@@ -81,7 +81,7 @@ namespace GeneXus.Application
 			GxDataStore ds;
 			if (!dataStores.TryGetValue(name, out ds))
 			{
-				ds = new GxDataStore(name, Config.GetConnectionString(name));
+				ds = new GxDataStore(name, GeneXus.Configuration.Config.GetConnectionString(name));
 				dataStores[name] = ds;
 			}
 			return ds;
@@ -120,11 +120,11 @@ namespace GeneXus.Application
 
 		public string GetPhysicalPath() { return AppDomain.CurrentDomain.BaseDirectory; }
 
-		/// <summary>Reads a file given by path and returns its bytes as base64 ("" when there is none).</summary>
-		public string FileToByteArray(string fileName)
+		/// <summary>The bytes of the file given by path (none when there is no file).</summary>
+		public byte[] FileToByteArray(string fileName)
 		{
-			if (string.IsNullOrEmpty(fileName) || !File.Exists(fileName)) return "";
-			return Convert.ToBase64String(File.ReadAllBytes(fileName));
+			if (string.IsNullOrEmpty(fileName) || !File.Exists(fileName)) return new byte[0];
+			return File.ReadAllBytes(fileName);
 		}
 
 		/// <summary>Writes the bytes to a new temporary file and returns its path.</summary>

@@ -107,3 +107,26 @@ namespace GeneXus.Http
 	{
 	}
 }
+
+namespace GeneXus.Http.Server
+{
+	/// <summary>The request a program runs for: its URL parts (none when it runs outside a web server).</summary>
+	public class GxHttpRequest
+	{
+		readonly System.Web.HttpRequest request;
+
+		public GxHttpRequest(GeneXus.Application.IGxContext context)
+		{
+			request = System.Web.HttpContext.Current?.Request;
+		}
+
+		public string ServerHost => request?.Url.Host ?? "";
+		public int ServerPort => request?.Url.Port ?? 0;
+		public short Secure => (short)(request != null && request.IsSecureConnection ? 1 : 0);
+		public string BaseURL => request?.ApplicationPath ?? "";
+		public string ScriptName => request?.Path ?? "";
+		public string Method => request?.HttpMethod ?? "";
+		public string QueryString => request?.QueryString.ToString() ?? "";
+		public string GetHeader(string name) { return request?.Headers[name] ?? ""; }
+	}
+}

@@ -103,6 +103,15 @@ namespace GeneXus.Utils
 
 		public override Type ItemType => itemType ?? typeof(object);
 
+		/// <summary>Writes the items inside an element of the given name.</summary>
+		public void writexml(GeneXus.XML.GXXMLWriter oWriter, string sName, string sNameSpace)
+		{
+			oWriter.WriteStartElement(sName);
+			foreach (object o in this)
+				if (o is GxUserType u) u.writexml(oWriter, "", sNameSpace);
+			oWriter.WriteEndElement();
+		}
+
 		public override object NewItem()
 		{
 			if (itemType == null) return null;
@@ -149,7 +158,7 @@ namespace GeneXus.Utils
 		protected GxGenericCollectionItem(T psdt) { sdt = psdt; }
 
 		public T sdt_value => sdt;
-		public T Sdt => sdt;
+		public GxUserType Sdt { get { return sdt; } set { sdt = (T)value; } }
 	}
 
 	/// <summary>The REST form of a collection of SDTs: one wrapper per item.</summary>
@@ -407,4 +416,21 @@ namespace GeneXus.Utils
 			AddObjectProperty("Description", gxTpr_Description, false);
 		}
 	}
+}
+
+namespace GeneXus.Utils
+{
+	/// <summary>The lines of a business component's grid (a level of the transaction).</summary>
+	[Serializable]
+	public class GxSilentTrnGridCollection : GxObjectCollection
+	{
+		public GxSilentTrnGridCollection() { }
+
+		public GxSilentTrnGridCollection(GeneXus.Application.IGxContext context, string xmlName, string xmlNamespace, string typeName, string typeNamespace)
+			: base(context, xmlName, xmlNamespace, typeName, typeNamespace) { }
+	}
+
+	/// <summary>Marks a property that holds an uploaded file's path.</summary>
+	[AttributeUsage(AttributeTargets.Property | AttributeTargets.Field)]
+	public class GxUploadAttribute : Attribute { }
 }

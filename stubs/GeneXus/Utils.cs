@@ -160,14 +160,20 @@ namespace GeneXus.Utils
 		}
 	}
 
-	public static class GxDatetimeString
+	/// <summary>A date-time as XML text: "yyyy-MM-ddTHH:mm:ss", NullValue for the empty date.</summary>
+	public class GxDatetimeString
 	{
 		public const string NullValue = "0000-00-00T00:00:00";
+		public readonly string value;
+		public GxDatetimeString(DateTime d) { value = d == DateTime.MinValue ? NullValue : d.ToString("yyyy-MM-dd'T'HH:mm:ss", CultureInfo.InvariantCulture); }
 	}
 
-	public static class GxDateString
+	/// <summary>A date as XML text: "yyyy-MM-dd", NullValue for the empty date.</summary>
+	public class GxDateString
 	{
 		public const string NullValue = "0000-00-00";
+		public readonly string value;
+		public GxDateString(DateTime d) { value = d == DateTime.MinValue ? NullValue : d.ToString("yyyy-MM-dd", CultureInfo.InvariantCulture); }
 	}
 
 	public static class GXUtil

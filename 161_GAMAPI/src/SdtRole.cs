@@ -1,0 +1,80 @@
+using System;
+using System.Xml.Serialization;
+using GeneXus.Application;
+using GeneXus.Metadata;
+using GeneXus.Utils;
+namespace GAM.API
+{
+	/// <summary>
+	/// The Role structure:
+	/// the fields its callers use, their JSON form.
+	/// </summary>
+	[XmlRoot(ElementName="Role")]
+	[XmlType(TypeName="Role", Namespace="GAM")]
+	[Serializable]
+	public class SdtRole : GxUserType
+	{
+		public SdtRole( )
+		{
+		}
+
+		public SdtRole( IGxContext context )
+		{
+			this.context = context;
+			constructorCallingAssembly = System.Reflection.Assembly.GetCallingAssembly();
+			initialize();
+		}
+
+		public override void ToJSON( bool includeState )
+		{
+			AddObjectProperty("RepId", gxTpr_Repid, false);
+			AddObjectProperty("RoleId", gxTpr_Roleid, false);
+			AddObjectProperty("RoleGUID", gxTpr_Roleguid, false);
+			AddObjectProperty("RoleExtId", gxTpr_Roleextid, false);
+			AddObjectProperty("RoleDsc", gxTpr_Roledsc, false);
+			AddObjectProperty("RoleSecPolId", gxTpr_Rolesecpolid, false);
+			AddObjectProperty("RoleCreDate", gxTpr_Rolecredate, false);
+			AddObjectProperty("RoleCreUser", gxTpr_Rolecreuser, false);
+			AddObjectProperty("RoleUpdDate", gxTpr_Roleupddate, false);
+			AddObjectProperty("RoleUpdUser", gxTpr_Roleupduser, false);
+			AddObjectProperty("RoleDscLocalized", gxTpr_Roledsclocalized, false);
+		}
+
+		[XmlElement(ElementName="RepId")]
+		public int gxTpr_Repid { get; set; }
+
+		[XmlElement(ElementName="RoleId")]
+		public long gxTpr_Roleid { get; set; }
+
+		[XmlElement(ElementName="RoleGUID")]
+		public string gxTpr_Roleguid { get; set; } = "";
+
+		[XmlElement(ElementName="RoleExtId")]
+		public string gxTpr_Roleextid { get; set; } = "";
+
+		[XmlElement(ElementName="RoleDsc")]
+		public string gxTpr_Roledsc { get; set; } = "";
+
+		[XmlElement(ElementName="RoleSecPolId")]
+		public int gxTpr_Rolesecpolid { get; set; }
+
+		[XmlElement(ElementName="RoleCreDate")]
+		public DateTime gxTpr_Rolecredate { get; set; }
+
+		[XmlElement(ElementName="RoleCreUser")]
+		public string gxTpr_Rolecreuser { get; set; } = "";
+
+		[XmlElement(ElementName="RoleUpdDate")]
+		public DateTime gxTpr_Roleupddate { get; set; }
+
+		[XmlElement(ElementName="RoleUpdUser")]
+		public string gxTpr_Roleupduser { get; set; } = "";
+
+		[XmlElement(ElementName="RoleDscLocalized")]
+		public string gxTpr_Roledsclocalized { get; set; } = "";
+
+		public void initialize( )
+		{
+		}
+	}
+}
