@@ -11,7 +11,6 @@ using DevExpress.Utils.Drawing;
 using DevExpress.XtraTreeList;
 using Jalnora.Architecture.UI.Framework.Services.Comparer;
 using DevExpress.XtraTreeList.Columns;
-using Jalnora.Architecture.UI.Framework.Services.UIServices;
 using DevExpress.Utils;
 using DevExpress.XtraTreeList.Nodes;
 
