@@ -456,6 +456,9 @@ namespace Infragistics.Win.UltraWinDock
 				HostControl.Controls.Add(host);
 				// The areas dock inside the toolbars and status bar, and the MDI client fills what is left.
 				host.BringToFront();
+				foreach (Control c in new ArrayList(HostControl.Controls))
+					if (c is Infragistics.Win.UltraWinTabbedMdi.MdiTabGroupControl)
+						c.BringToFront();
 				foreach (Control c in HostControl.Controls)
 					if (c is MdiClient)
 						c.BringToFront();

@@ -203,6 +203,9 @@ namespace Infragistics.Win.UltraWinTabbedMdi
 				m_Strip.TabPages.Clear();
 				foreach (Form child in children)
 				{
+					// Each child fills the MDI area; the tabs switch between them.
+					if (child.WindowState != FormWindowState.Maximized)
+						child.WindowState = FormWindowState.Maximized;
 					TabPage page = new TabPage(child.Text);
 					page.Tag = TabOf(child);
 					m_Strip.TabPages.Add(page);
