@@ -763,16 +763,16 @@ namespace Infragistics.Win.UltraWinToolbars
 		{
 			if (!m_DockAreas.Contains(area))
 				m_DockAreas.Add(area);
-			area.Rebuild();
+			area.RequestRebuild();
 		}
 
-		/// <summary>Shows the toolbars again in their dock areas.</summary>
+		/// <summary>Shows the toolbars again in their dock areas, once the current batch of changes is done.</summary>
 		internal void Refresh()
 		{
 			if (m_UpdateCount > 0)
 				return;
 			foreach (UltraToolbarsDockArea area in m_DockAreas)
-				area.Rebuild();
+				area.RequestRebuild();
 		}
 
 		/// <summary>Shows a menu tool of the manager as a context menu at a screen point.</summary>
@@ -924,7 +924,7 @@ namespace Infragistics.Win.UltraWinToolbars
 					case DockedPosition.Left: Dock = DockStyle.Left; break;
 					case DockedPosition.Right: Dock = DockStyle.Right; break;
 				}
-				Rebuild();
+				RequestRebuild();
 			}
 		}
 
@@ -939,8 +939,26 @@ namespace Infragistics.Win.UltraWinToolbars
 			}
 		}
 
+		bool m_RebuildPending;
+
+		/// <summary>Rebuilds the strips when the area is on screen; many changes in a row rebuild once.</summary>
+		internal void RequestRebuild()
+		{
+			if (!IsHandleCreated || m_RebuildPending)
+				return;
+			m_RebuildPending = true;
+			BeginInvoke(new MethodInvoker(Rebuild));
+		}
+
+		protected override void OnHandleCreated(EventArgs e)
+		{
+			base.OnHandleCreated(e);
+			Rebuild();
+		}
+
 		internal void Rebuild()
 		{
+			m_RebuildPending = false;
 			if (m_Manager == null)
 				return;
 			SuspendLayout();
