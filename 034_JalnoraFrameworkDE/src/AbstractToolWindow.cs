@@ -5,7 +5,6 @@ using Jalnora.Architecture.UI.Framework.Services;
 using System.ComponentModel;
 using Jalnora.Common.Framework.Selection;
 using Jalnora.Common.Framework.Commands;
-using Jalnora.Common.Framework.Services;
 using System.Collections;
 using Jalnora.Architecture.Common.Events;
 using Jalnora.Architecture.Common.Objects;

@@ -1,5 +1,4 @@
 using Infragistics.Win.UltraWinToolbars;
-using Jalnora.Context;
 using Jalnora.Common.Framework.Commands;
 using Jalnora.Architecture.UI.Framework.Controls;
 using Jalnora.Architecture.UI.Framework.Options;

@@ -8,8 +8,6 @@ using Infragistics.Win.UltraWinToolbars;
 using Jalnora.Packages.Definition;
 using Jalnora.FrameworkDE.Commands;
 using Jalnora.Common.Framework.Commands;
-using Jalnora.Common.Framework.Menu;
-using Jalnora.Architecture.Common.Menu;
 using Jalnora.Architecture.UI.Framework.Services;
 using Jalnora.Architecture.UI.Framework.Controls;
 using Jalnora.Common.Properties;

@@ -1,7 +1,5 @@
 using Infragistics.Win.UltraWinToolbars;
-using Jalnora.Context.Toolbar;
 using Jalnora.Common.Framework.Commands;
-using Jalnora.Context;
 using System.Drawing;
 using Jalnora.Architecture.UI.Framework.Controls;
 using Jalnora.Architecture.UI.Framework.Options;

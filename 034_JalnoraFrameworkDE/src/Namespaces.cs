@@ -2,13 +2,8 @@
 // them only as empty declarations in the core assembly, which do not reach this assembly). They are
 // declared here so that those directives resolve.
 namespace Jalnora.Architecture.Common.Attributes { }
-namespace Jalnora.Architecture.Common.Menu { }
 namespace Jalnora.Architecture.UI.Framework.Items { }
 namespace Jalnora.Architecture.UI.Framework.Options { }
 namespace Jalnora.Architecture.UI.Framework.Services.Comparer { }
 namespace Jalnora.Common.Extensions { }
-namespace Jalnora.Common.Framework.Menu { }
-namespace Jalnora.Common.Framework.Services { }
-namespace Jalnora.Context { }
-namespace Jalnora.Context.Toolbar { }
 namespace Jalnora.FrameworkDE.Editors { }
