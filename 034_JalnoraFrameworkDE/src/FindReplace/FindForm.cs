@@ -1,7 +1,6 @@
 using System;
 using System.Drawing;
 using System.Windows.Forms;
-using ActiproSoftware.WinUICore;
 using Jalnora.Architecture.UI.Framework.Services;
 using Jalnora.FrameworkDE.Resources;
 
