@@ -451,6 +451,7 @@ namespace Infragistics.Win.UltraWinDock
 				TabControl tabs = new TabControl();
 				tabs.Dock = DockStyle.Fill;
 				tabs.Alignment = TabAlignment.Bottom;
+				tabs.ContextMenuStrip = CreatePaneMenu(tabs);
 				host.Controls.Add(tabs);
 				area.Host = host;
 				HostControl.Controls.Add(host);
@@ -484,6 +485,24 @@ namespace Infragistics.Win.UltraWinDock
 				window.Parent.Text = pane.Text;
 			}
 			tabControl.ResumeLayout(true);
+		}
+
+		/// <summary>The menu of a pane's tab: Hide closes the pane, as its close button does.</summary>
+		ContextMenuStrip CreatePaneMenu(TabControl tabs)
+		{
+			ContextMenuStrip menu = new ContextMenuStrip();
+			string text = Resources.Customizer.GetCustomizedString("ContextMenuHide") ?? "Hide";
+			menu.Items.Add(text, null, (s, e) =>
+			{
+				TabPage page = tabs.SelectedTab;
+				DockableWindow window = page == null || page.Controls.Count == 0 ? null : page.Controls[0] as DockableWindow;
+				if (window == null)
+					return;
+				OnAfterPaneButtonClick(new PaneButtonEventArgs(window.Pane, PaneButton.Close));
+				if (!window.Pane.Closed)
+					window.Pane.Close();
+			});
+			return menu;
 		}
 
 		DockableWindow WindowOf(DockableControlPane pane)
