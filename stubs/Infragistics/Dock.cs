@@ -487,7 +487,7 @@ namespace Infragistics.Win.UltraWinDock
 			tabControl.ResumeLayout(true);
 		}
 
-		/// <summary>The menu of a pane's tab: Hide closes the pane, as its close button does.</summary>
+		/// <summary>The menu of a pane's tab: Hide closes the pane and then reports it, as its close button does.</summary>
 		ContextMenuStrip CreatePaneMenu(TabControl tabs)
 		{
 			ContextMenuStrip menu = new ContextMenuStrip();
@@ -498,9 +498,8 @@ namespace Infragistics.Win.UltraWinDock
 				DockableWindow window = page == null || page.Controls.Count == 0 ? null : page.Controls[0] as DockableWindow;
 				if (window == null)
 					return;
+				window.Pane.Close();
 				OnAfterPaneButtonClick(new PaneButtonEventArgs(window.Pane, PaneButton.Close));
-				if (!window.Pane.Closed)
-					window.Pane.Close();
 			});
 			return menu;
 		}
@@ -549,9 +548,8 @@ namespace Infragistics.Win.UltraWinDock
 				return;
 			form.Controls.Clear();
 			pane.Window = null;
+			pane.Close();
 			OnAfterPaneButtonClick(new PaneButtonEventArgs(pane, PaneButton.Close));
-			if (!pane.Closed)
-				pane.Close();
 		}
 
 		internal void RemoveWindow(DockableControlPane pane)
