@@ -7,9 +7,10 @@ namespace Jalnora.Common.Properties
 {
     /// <summary>
     /// Makes attributes from their text in the property definitions:
-    /// "Namespace.TypeName(Name=Value, Name=Value), Assembly, ...", where each Name=Value sets a
-    /// property of the attribute (a name may come again, setting it again). Each text is made
-    /// once; an unknown type gives null.
+    /// "Namespace.TypeName(Name=Value, Name=Value), Assembly, ...". An attribute with a
+    /// constructor taking CustomAttributeArgument gets the arguments there (a name may come more
+    /// than once); any other gets each Name=Value set as a property. Each text is made once; an
+    /// unknown type gives null.
     /// </summary>
     public static class CustomAttributeFactory
     {
@@ -48,6 +49,22 @@ namespace Jalnora.Common.Properties
             Type type = TypeLoader.GetType(typeName.Trim());
             if (type == null || !typeof(Attribute).IsAssignableFrom(type))
                 return null;
+
+            CustomAttributeArgument args = new CustomAttributeArgument();
+            if (!string.IsNullOrEmpty(arguments))
+            {
+                foreach (string argument in arguments.Split(','))
+                {
+                    int equals = argument.IndexOf('=');
+                    if (equals >= 0)
+                        args.Add(argument.Substring(0, equals).Trim(), argument.Substring(equals + 1).Trim());
+                }
+            }
+
+            // Attributes that read their own arguments take them in the constructor; the others
+            // get them set as properties.
+            if (type.GetConstructor(new[] { typeof(CustomAttributeArgument) }) != null)
+                return (Attribute)Activator.CreateInstance(type, args);
 
             Attribute attribute = (Attribute)Activator.CreateInstance(type);
             if (!string.IsNullOrEmpty(arguments))

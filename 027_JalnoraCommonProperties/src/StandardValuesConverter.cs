@@ -56,8 +56,8 @@ namespace Jalnora.Common.Properties
             {
                 Type type = descriptor != null ? descriptor.PropertyType : typeof(string);
                 if (type == null || type == typeof(string) || type == typeof(object))
-                    return stored.Value;
-                return TypeDescriptor.GetConverter(type).ConvertFromInvariantString(stored.Value);
+                    return stored.Data;
+                return TypeDescriptor.GetConverter(type).ConvertFromInvariantString(stored.Data);
             }
 
             string name = value as string;

@@ -4,23 +4,32 @@ namespace Jalnora.Common.Properties
     /// A property value as it is stored, in text. Converters that accept it read values from their
     /// stored form rather than from text typed by the user.
     /// </summary>
-    public class StringStorage
+    public class StringStorage : IStringInitialize
     {
-        private readonly string m_Value;
+        private string m_Data;
 
-        public StringStorage(string value)
+        public StringStorage()
         {
-            m_Value = value;
         }
 
-        public string Value
+        public StringStorage(string data)
         {
-            get { return m_Value; }
+            m_Data = data;
+        }
+
+        public string Data
+        {
+            get { return m_Data; }
+        }
+
+        public void Initialize(string data)
+        {
+            m_Data = data;
         }
 
         public override string ToString()
         {
-            return m_Value;
+            return m_Data;
         }
     }
 }
