@@ -5,13 +5,16 @@ namespace Jalnora.Common.Helpers.Kmw
     /// <summary>
     /// Marks a class or property to be written in the export markup, and how: the element name,
     /// the markup form, whether the object's own root element and its properties are written,
-    /// and a serializer of its own when the default writing does not fit.
+    /// a serializer of its own when the default writing does not fit, and a filter of the
+    /// properties written.
     /// </summary>
     [AttributeUsage(AttributeTargets.Class | AttributeTargets.Struct | AttributeTargets.Property | AttributeTargets.Field, AllowMultiple = false, Inherited = true)]
     public class KmwElementAttribute : Attribute
     {
         private Type m_CustomSerializerType;
         private KmwElementSerializer m_Serializer;
+        private Type m_CustomPropertyFilterType;
+        private KmwPropertyFilter m_PropertyFilter;
 
         public KmwElementAttribute()
         {
@@ -57,6 +60,32 @@ namespace Jalnora.Common.Helpers.Kmw
                 if (m_Serializer == null && m_CustomSerializerType != null)
                     m_Serializer = (KmwElementSerializer)Activator.CreateInstance(m_CustomSerializerType, true);
                 return m_Serializer;
+            }
+        }
+
+        public Type CustomPropertyFilterType
+        {
+            get { return m_CustomPropertyFilterType; }
+            set
+            {
+                m_CustomPropertyFilterType = value;
+                m_PropertyFilter = null;
+            }
+        }
+
+        /// <summary>
+        /// The CustomPropertyFilterType filter of the object's properties, else one that lets
+        /// every property through.
+        /// </summary>
+        public KmwPropertyFilter PropertyFilter
+        {
+            get
+            {
+                if (m_PropertyFilter == null)
+                    m_PropertyFilter = m_CustomPropertyFilterType != null
+                        ? (KmwPropertyFilter)Activator.CreateInstance(m_CustomPropertyFilterType, true)
+                        : KmwPropertyFilter.All;
+                return m_PropertyFilter;
             }
         }
 
