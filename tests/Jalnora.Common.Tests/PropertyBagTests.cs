@@ -5,6 +5,7 @@ namespace Jalnora.Common.Tests
 {
     public class PropertyBagTests
     {
+
         /// <summary>Gives "Dark" as the default of a property while Theme is "Night".</summary>
         private class NightDefault : IDefaultResolver
         {
