@@ -202,6 +202,15 @@ namespace Jalnora.Common.Properties
             return m_Manager.GetPropertyDefinition(propName);
         }
 
+        /// <summary>
+        /// The property of that name, or null when the object has none.
+        /// </summary>
+        public Property GetProperty(string propName)
+        {
+            PropDefinition definition = GetPropertyDefinition(propName);
+            return definition == null ? null : new Property(this, definition);
+        }
+
         public PropertyManager.PropertySpecDescriptor GetPropertyDescriptor(string propName)
         {
             return m_Manager.GetPropertyDescriptor(propName);

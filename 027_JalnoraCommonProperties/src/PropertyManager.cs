@@ -22,6 +22,7 @@ namespace Jalnora.Common.Properties
         private readonly Dictionary<string, object> m_Values = new Dictionary<string, object>();
         private readonly Dictionary<string, ResolversCache.CacheValue> m_ResolversCache = new Dictionary<string, ResolversCache.CacheValue>();
         private readonly Dictionary<string, PropertySpecDescriptor.Data> m_DescriptorData = new Dictionary<string, PropertySpecDescriptor.Data>();
+        private readonly HashSet<string> m_Hidden = new HashSet<string>();
 
         public event PropertyValueChangedHandler PropertyValueChanged;
 
@@ -190,6 +191,35 @@ namespace Jalnora.Common.Properties
             }
         }
 
+        /// <summary>
+        /// Whether the property is shown: its visibility rules allow it and SetVisible did not hide
+        /// it.
+        /// </summary>
+        public bool IsVisible(string propName)
+        {
+            lock (m_Hidden)
+            {
+                if (m_Hidden.Contains(propName))
+                    return false;
+            }
+            PropDefinition definition = GetPropertyDefinition(propName);
+            return definition != null && definition.VisibleResolver.IsVisible(this);
+        }
+
+        /// <summary>
+        /// Hides the property on this object (false), or lets its rules decide again (true).
+        /// </summary>
+        public void SetVisible(string propName, bool visible)
+        {
+            lock (m_Hidden)
+            {
+                if (visible)
+                    m_Hidden.Remove(propName);
+                else
+                    m_Hidden.Add(propName);
+            }
+        }
+
         #region Descriptors
 
         public PropertySpecDescriptor GetPropertyDescriptor(string propName)
@@ -268,7 +298,7 @@ namespace Jalnora.Common.Properties
         {
             List<PropertyDescriptor> visible = new List<PropertyDescriptor>();
             foreach (PropertySpecDescriptor descriptor in GetPropertiesDescriptors())
-                if (descriptor.Definition.VisibleResolver.IsVisible(this))
+                if (IsVisible(descriptor.Name))
                     visible.Add(descriptor);
             return new PropertyDescriptorCollection(visible.ToArray());
         }
