@@ -2,6 +2,10 @@ using System;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Globalization;
+using System.IO;
+using System.Xml;
+using System.Xml.XPath;
+using Jalnora.Common.Diagnostics;
 
 namespace Jalnora.Common.Properties
 {
@@ -235,6 +239,118 @@ namespace Jalnora.Common.Properties
                 ? converter.ConvertToString(new TypeDescriptorContext(null, this), CultureInfo.InvariantCulture, value)
                 : value.ToString();
         }
+
+
+        #region XML
+
+        public void SerializeToXml<TStorage>(XmlWriter writer) where TStorage : IStringInitialize
+        {
+            SerializeToXml<TStorage>(writer, new SerializerVisitor(null));
+        }
+
+        /// <summary>
+        /// Writes &lt;Properties&gt; with the properties the visitor chooses, values in the text
+        /// form of TStorage.
+        /// </summary>
+        public void SerializeToXml<TStorage>(XmlWriter writer, SerializerVisitor visitor) where TStorage : IStringInitialize
+        {
+            visitor.Writer = writer;
+            visitor.StorageType = typeof(TStorage);
+            writer.WriteStartElement(StringProperty.PROPERTIES_TAG);
+            foreach (PropDefinition definition in m_Manager.Definitions)
+            {
+                PropertyManager.PropertySpecDescriptor descriptor = m_Manager.GetPropertyDescriptor(definition.Name);
+                visitor.Visit(new TypeDescriptorContext(descriptor, this), descriptor, m_Manager, definition.PropertyType);
+            }
+            writer.WriteEndElement();
+        }
+
+        public void DeserializeFromXml<TStorage>(string xml) where TStorage : IStringInitialize, new()
+        {
+            DeserializeFromXml<TStorage>(xml, (OutputMessages)null);
+        }
+
+        public void DeserializeFromXml<TStorage>(string xml, OutputMessages output) where TStorage : IStringInitialize, new()
+        {
+            if (string.IsNullOrEmpty(xml))
+                return;
+            DeserializeFromXml<TStorage>(new XPathDocument(new StringReader(xml)).CreateNavigator(), output);
+        }
+
+        public void DeserializeFromXml<TStorage>(XPathNavigator navigator) where TStorage : IStringInitialize, new()
+        {
+            DeserializeFromXml<TStorage>(navigator, null);
+        }
+
+        /// <summary>
+        /// Reads the Property elements under the navigator (or the one it is on).
+        /// </summary>
+        public void DeserializeFromXml<TStorage>(XPathNavigator navigator, OutputMessages output) where TStorage : IStringInitialize, new()
+        {
+            List<StringProperty> properties = new List<StringProperty>();
+            foreach (XPathNavigator property in navigator.Select("descendant-or-self::" + StringProperty.PROPERTY_TAG))
+            {
+                XPathNavigator name = property.SelectSingleNode("Name");
+                XPathNavigator value = property.SelectSingleNode("Value");
+                if (name != null)
+                    properties.Add(new StringProperty(name.Value, value != null ? value.Value : null));
+            }
+            DeserializeFromXml<TStorage>(properties, output);
+        }
+
+        /// <summary>
+        /// Sets each property from its text in the form of TStorage, without telling listeners. A
+        /// name the object does not define, or a text its converter refuses, is reported as a
+        /// warning and skipped.
+        /// </summary>
+        public void DeserializeFromXml<TStorage>(IEnumerable<StringProperty> properties, OutputMessages output) where TStorage : IStringInitialize, new()
+        {
+            foreach (StringProperty property in properties)
+            {
+                PropDefinition definition = GetPropertyDefinition(property.Name);
+                if (definition == null)
+                {
+                    OnMissingPropertyDefinition(new PropDefinitionEventArgs(property.Name));
+                    if (output != null)
+                        output.Add(new OutputError("Unknown property '" + property.Name + "'", MessageLevel.Warning));
+                    continue;
+                }
+                try
+                {
+                    SilentSetPropertyValue(property.Name, FromText<TStorage>(definition, property.Value));
+                }
+                catch (Exception e)
+                {
+                    if (e is FormatException || e is NotSupportedException || e is ArgumentException || e is InvalidCastException)
+                    {
+                        if (output != null)
+                            output.Add(new OutputError("Invalid value for property '" + property.Name + "': " + e.Message, MessageLevel.Warning));
+                    }
+                    else
+                    {
+                        throw;
+                    }
+                }
+            }
+        }
+
+        private object FromText<TStorage>(PropDefinition definition, string text) where TStorage : IStringInitialize, new()
+        {
+            Type type = definition.PropertyType;
+            if (type == null || type == typeof(string) || type == typeof(object))
+                return text;
+            TypeConverter converter = definition.PropertyConverter;
+            TypeDescriptorContext context = new TypeDescriptorContext(m_Manager.GetPropertyDescriptor(definition.Name), this);
+            if (converter.CanConvertFrom(context, typeof(TStorage)))
+            {
+                TStorage stored = new TStorage();
+                stored.Initialize(text);
+                return converter.ConvertFrom(context, CultureInfo.InvariantCulture, stored);
+            }
+            return converter.ConvertFromInvariantString(context, text);
+        }
+
+        #endregion
 
         #region IExtendsProperties
 

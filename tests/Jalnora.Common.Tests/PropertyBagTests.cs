@@ -1,3 +1,6 @@
+using System.Text;
+using System.Xml;
+using Jalnora.Common.Diagnostics;
 using Jalnora.Common.Properties;
 using Xunit;
 
@@ -60,6 +63,24 @@ namespace Jalnora.Common.Tests
             Assert.True(obj.IsPropertyDefault("Color"));
             Assert.Equal("Light", obj.GetPropertyValue("Color"));
             Assert.Equal("Blue", last.OldValue);
+        }
+    
+        [Fact]
+        public void SetValuesSurviveXmlAndUnknownNamesAreWarned()
+        {
+            PropertiesObject source = NewObject();
+            source.SetPropertyValue("Color", "Blue");
+            StringBuilder xml = new StringBuilder();
+            using (XmlWriter writer = XmlWriter.Create(xml))
+                source.SerializeToXml<StringStorage>(writer);
+
+            PropertiesObject copy = NewObject();
+            OutputMessages output = new OutputMessages();
+            copy.DeserializeFromXml<StringStorage>(xml.ToString().Replace("</Properties>", "<Property><Name>Size</Name><Value>3</Value></Property></Properties>"), output);
+
+            Assert.Equal("Blue", copy.GetPropertyValue("Color"));
+            Assert.True(copy.IsPropertyDefault("Theme"));
+            Assert.True(output.HasWarnings);
         }
     }
 }

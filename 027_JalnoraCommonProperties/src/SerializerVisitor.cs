@@ -1,0 +1,53 @@
+using System;
+using System.ComponentModel;
+using System.Globalization;
+using System.Xml;
+
+namespace Jalnora.Common.Properties
+{
+    /// <summary>
+    /// Writes the properties of a bag as &lt;Property&gt;&lt;Name/&gt;&lt;Value/&gt;&lt;/Property&gt;
+    /// elements, each value in the text form of the storage kind being written (its converter's
+    /// conversion to that kind, else its invariant text). Without a filter, properties at their
+    /// default are left out.
+    /// </summary>
+    public class SerializerVisitor
+    {
+        private readonly ISerializerFilter m_Filter;
+
+        public SerializerVisitor(ISerializerFilter filter)
+        {
+            m_Filter = filter;
+        }
+
+        internal XmlWriter Writer { get; set; }
+        internal Type StorageType { get; set; }
+
+        public virtual void Visit(TypeDescriptorContext context, PropertyDescriptor pd, IPropertyBag bag, Type typeProperty)
+        {
+            if (m_Filter != null ? !m_Filter.ShouldSerialize(pd, bag) : !pd.ShouldSerializeValue(bag))
+                return;
+
+            object value = pd.GetValue(bag);
+            string text = ToText(context, pd.Converter, value);
+            Writer.WriteStartElement(StringProperty.PROPERTY_TAG);
+            Writer.WriteElementString("Name", pd.Name);
+            Writer.WriteElementString("Value", text ?? string.Empty);
+            Writer.WriteEndElement();
+        }
+
+        private string ToText(TypeDescriptorContext context, TypeConverter converter, object value)
+        {
+            if (value == null)
+                return null;
+            if (converter != null && StorageType != null && converter.CanConvertTo(context, StorageType))
+            {
+                object stored = converter.ConvertTo(context, CultureInfo.InvariantCulture, value, StorageType);
+                return stored == null ? null : stored.ToString();
+            }
+            if (converter != null && converter.CanConvertTo(context, typeof(string)))
+                return converter.ConvertToInvariantString(context, value);
+            return Convert.ToString(value, CultureInfo.InvariantCulture);
+        }
+    }
+}
