@@ -3,11 +3,10 @@ using System.ComponentModel;
 namespace Jalnora.Common.Properties
 {
     /// <summary>
-    /// An object whose properties are kept by a PropertiesObject.
+    /// An object that shows its properties through another type descriptor.
     /// </summary>
     public interface IExtendsProperties
     {
-        PropertiesObject GetPropertiesObject();
         ICustomTypeDescriptor GetPropertiesExtender();
     }
 }

@@ -14,11 +14,31 @@ namespace Jalnora.Common.Properties
     /// PropertyManager. Subclasses add to the definition and hear of changes through the
     /// protected hooks.
     /// </summary>
-    public class PropertiesObject : IPropertyBag, ICustomTypeDescriptor, IExtendsProperties
+    public class PropertiesObject : IPropertyBag, ICustomTypeDescriptor, IExtendsProperties, IExtendsPropertiesObject, IExtendsPropertiesMultiple, INotifyPropertyValueChanged
     {
         private PropertyManager m_Manager;
 
         public event PropertyValueChangedHandler PropertyValueChanged;
+
+        /// <summary>
+        /// Raised before each property read from XML is set; a handler may cancel it.
+        /// </summary>
+        public event EventHandler<PropertyEventArgs> BeforeDeserializeProperty;
+
+        /// <summary>
+        /// Names a property and the value about to be given to it.
+        /// </summary>
+        public class PropertyEventArgs : CancelEventArgs
+        {
+            public PropertyEventArgs(string name, object value)
+            {
+                Name = name;
+                Value = value;
+            }
+
+            public string Name { get; private set; }
+            public object Value { get; set; }
+        }
 
         public PropertiesObject()
             : this(null, null)
@@ -55,10 +75,18 @@ namespace Jalnora.Common.Properties
             PropertiesObject properties = obj as PropertiesObject;
             if (properties != null)
                 return properties;
-            IExtendsProperties extends = obj as IExtendsProperties;
+            IExtendsPropertiesObject extends = obj as IExtendsPropertiesObject;
             if (extends != null)
                 return extends.GetPropertiesObject();
             return new PropertiesObject(obj, null);
+        }
+
+        /// <summary>
+        /// A read-only view of this object's properties.
+        /// </summary>
+        public ReadOnlyProperties Properties
+        {
+            get { return new ReadOnlyProperties(this); }
         }
 
         public PropertyManager Manager
@@ -317,7 +345,16 @@ namespace Jalnora.Common.Properties
                 }
                 try
                 {
-                    SilentSetPropertyValue(property.Name, FromText<TStorage>(definition, property.Value));
+                    object value = FromText<TStorage>(definition, property.Value);
+                    if (BeforeDeserializeProperty != null)
+                    {
+                        PropertyEventArgs args = new PropertyEventArgs(property.Name, value);
+                        BeforeDeserializeProperty(this, args);
+                        if (args.Cancel)
+                            continue;
+                        value = args.Value;
+                    }
+                    SilentSetPropertyValue(property.Name, value);
                 }
                 catch (Exception e)
                 {
@@ -336,18 +373,67 @@ namespace Jalnora.Common.Properties
 
         private object FromText<TStorage>(PropDefinition definition, string text) where TStorage : IStringInitialize, new()
         {
-            Type type = definition.PropertyType;
-            if (type == null || type == typeof(string) || type == typeof(object))
-                return text;
-            TypeConverter converter = definition.PropertyConverter;
             TypeDescriptorContext context = new TypeDescriptorContext(m_Manager.GetPropertyDescriptor(definition.Name), this);
+            return ConvertPropertyValueFromString<TStorage>(definition.PropertyType, definition.PropertyConverter, context, definition.Name, text);
+        }
+
+        /// <summary>
+        /// The value in the text form of the storage kind: its converter's conversion to that
+        /// kind, else its invariant text.
+        /// </summary>
+        public static string ConvertPropertyValueToString(Type propertyType, Type storageType, TypeConverter converter, TypeDescriptorContext context, object value)
+        {
+            if (value == null)
+                return null;
+            if (converter != null && storageType != null && converter.CanConvertTo(context, storageType))
+            {
+                object stored = converter.ConvertTo(context, CultureInfo.InvariantCulture, value, storageType);
+                return stored == null ? null : stored.ToString();
+            }
+            if (converter != null && converter.CanConvertTo(context, typeof(string)))
+                return converter.ConvertToInvariantString(context, value);
+            return Convert.ToString(value, CultureInfo.InvariantCulture);
+        }
+
+        /// <summary>
+        /// The value read from its text in the form of TStorage: strings as they are, otherwise
+        /// through the converter (from TStorage when it takes it, else from invariant text).
+        /// </summary>
+        public static object ConvertPropertyValueFromString<TStorage>(Type type, TypeConverter converter, TypeDescriptorContext context, string propName, string value) where TStorage : IStringInitialize, new()
+        {
+            if (type == null || type == typeof(string) || type == typeof(object))
+                return value;
+            if (converter == null)
+                converter = TypeDescriptor.GetConverter(type);
             if (converter.CanConvertFrom(context, typeof(TStorage)))
             {
                 TStorage stored = new TStorage();
-                stored.Initialize(text);
+                stored.Initialize(value);
                 return converter.ConvertFrom(context, CultureInfo.InvariantCulture, stored);
             }
-            return converter.ConvertFromInvariantString(context, text);
+            return converter.ConvertFromInvariantString(context, value);
+        }
+
+        public string ConvertPropertyValueToString<TStorage>(string propName, object value) where TStorage : IStringInitialize
+        {
+            PropDefinition definition = GetPropertyDefinition(propName);
+            Type type = definition != null ? definition.PropertyType : (value != null ? value.GetType() : typeof(object));
+            TypeConverter converter = definition != null ? definition.PropertyConverter : TypeDescriptor.GetConverter(type);
+            return ConvertPropertyValueToString(type, typeof(TStorage), converter, new TypeDescriptorContext(m_Manager.GetPropertyDescriptor(propName), this), value);
+        }
+
+        public object ConvertPropertyValueFromString<TStorage>(string propName, string value) where TStorage : IStringInitialize, new()
+        {
+            PropDefinition definition = GetPropertyDefinition(propName);
+            if (definition == null)
+                return value;
+            return FromText<TStorage>(definition, value);
+        }
+
+        public T ConvertPropertyValueFromString<TStorage, T>(string propName, string value) where TStorage : IStringInitialize, new()
+        {
+            object converted = ConvertPropertyValueFromString<TStorage>(propName, value);
+            return converted is T ? (T)converted : default(T);
         }
 
         #endregion

@@ -5,7 +5,7 @@ namespace Jalnora.Common.Properties
     /// <summary>
     /// Light weight wrapper for readonly objects. Returned from PropertiesObject.Properties
     /// </summary>
-    public class ReadOnlyProperties : ICustomTypeDescriptor, IExtendsProperties, IDescriptive
+    public class ReadOnlyProperties : ICustomTypeDescriptor, IExtendsProperties, IExtendsPropertiesObject, IDescriptive
     {
         /// <summary>
         /// Wrapped object; every member casts it to the interface it needs, so a wrapped object

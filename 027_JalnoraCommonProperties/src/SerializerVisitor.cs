@@ -38,16 +38,7 @@ namespace Jalnora.Common.Properties
 
         private string ToText(TypeDescriptorContext context, TypeConverter converter, object value)
         {
-            if (value == null)
-                return null;
-            if (converter != null && StorageType != null && converter.CanConvertTo(context, StorageType))
-            {
-                object stored = converter.ConvertTo(context, CultureInfo.InvariantCulture, value, StorageType);
-                return stored == null ? null : stored.ToString();
-            }
-            if (converter != null && converter.CanConvertTo(context, typeof(string)))
-                return converter.ConvertToInvariantString(context, value);
-            return Convert.ToString(value, CultureInfo.InvariantCulture);
+            return PropertiesObject.ConvertPropertyValueToString(null, StorageType, converter, context, value);
         }
     }
 }
