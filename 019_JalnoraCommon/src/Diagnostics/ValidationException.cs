@@ -1,0 +1,32 @@
+using System;
+using System.Runtime.Serialization;
+
+namespace Jalnora.Common.Diagnostics
+{
+    /// <summary>
+    /// A check failed; Output holds the messages that tell why.
+    /// </summary>
+    [Serializable]
+    public class ValidationException : GxException, IExceptionWithOutput
+    {
+        [NonSerialized]
+        private readonly IOutputMessages m_Output;
+
+        public ValidationException(string message, IOutputMessages output)
+            : base(message)
+        {
+            m_Output = output ?? new OutputMessages();
+        }
+
+        protected ValidationException(SerializationInfo info, StreamingContext context)
+            : base(info, context)
+        {
+            m_Output = new OutputMessages();
+        }
+
+        public IOutputMessages Output
+        {
+            get { return m_Output; }
+        }
+    }
+}
