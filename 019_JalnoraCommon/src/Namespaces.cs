@@ -12,7 +12,6 @@ namespace Jalnora.Common.Collections.ObjectModel { }
 namespace Jalnora.Common.Collections.Properties { }
 namespace Jalnora.Common.Collections.Tables { }
 namespace Jalnora.Common.Collections.Trees { }
-namespace Jalnora.Common.Constants { }
 namespace Jalnora.Common.Controls.Dialogs { }
 namespace Jalnora.Common.Controls.Editors.CustomTree { }
 namespace Jalnora.Common.Controls.Editors.Find { }
