@@ -23,10 +23,10 @@ namespace GXplorer.Services
 	[XmlRoot(ElementName="gxpl_Recordset")]
 	[XmlType(TypeName="gxpl_Recordset" , Namespace="GXplorerServices" )]
 	[Serializable]
-	[XmlInclude( Type = typeof(Sdtgxpl_Row))]	
-	[XmlInclude( Type = typeof(Sdtgxpl_Index))]	
-	[XmlInclude( Type = typeof(Sdtgxpl_Lineset))]	
-	[XmlInclude( Type = typeof(Sdtgxpl_SpecialFieldsInfo))]	
+	[XmlInclude(typeof(Sdtgxpl_Row))]	
+	[XmlInclude(typeof(Sdtgxpl_Index))]	
+	[XmlInclude(typeof(Sdtgxpl_Lineset))]	
+	[XmlInclude(typeof(Sdtgxpl_SpecialFieldsInfo))]	
 	[System.ServiceModel.XmlSerializerFormat]
 	public class Sdtgxpl_Recordset : GeneXus.Utils.GxUserType
 	{

@@ -11,6 +11,7 @@ using System.Web.Services.Protocols;
 using System.Web.Services;
 using GeneXus.XML;
 using System.Web.SessionState;
+using System.ServiceModel;
 namespace GXplorer.Services
 {
    /// <summary>

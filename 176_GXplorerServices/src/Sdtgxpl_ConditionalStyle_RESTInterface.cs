@@ -1,0 +1,17 @@
+using System.Runtime.Serialization;
+using GeneXus.Utils;
+namespace GXplorer.Services
+{
+	/// <summary>REST data-contract wrapper for gxpl_ConditionalStyle.</summary>
+	[DataContractAttribute(Name="gxpl_ConditionalStyle", Namespace="GXplorerServices")]
+	public class Sdtgxpl_ConditionalStyle_RESTInterface : GxGenericCollectionItem<Sdtgxpl_ConditionalStyle>, System.Web.SessionState.IRequiresSessionState
+	{
+		public Sdtgxpl_ConditionalStyle_RESTInterface( ) : base()
+		{
+		}
+
+		public Sdtgxpl_ConditionalStyle_RESTInterface( Sdtgxpl_ConditionalStyle psdt ) : base(psdt)
+		{
+		}
+	}
+}
