@@ -13,5 +13,11 @@ namespace GXplorer.Services
 		public Sdtgxpl_Axis_RESTInterface( Sdtgxpl_Axis psdt ) : base(psdt)
 		{
 		}
+
+		public Sdtgxpl_Axis sdt
+		{
+			get { return (Sdtgxpl_Axis)Sdt; }
+			set { Sdt = value; }
+		}
 	}
 }

@@ -13,5 +13,11 @@ namespace GXplorer.Services
 		public Sdtgxpl_ChartFormat_RESTInterface( Sdtgxpl_ChartFormat psdt ) : base(psdt)
 		{
 		}
+
+		public Sdtgxpl_ChartFormat sdt
+		{
+			get { return (Sdtgxpl_ChartFormat)Sdt; }
+			set { Sdt = value; }
+		}
 	}
 }

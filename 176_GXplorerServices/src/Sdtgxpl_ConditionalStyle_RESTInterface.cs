@@ -13,5 +13,11 @@ namespace GXplorer.Services
 		public Sdtgxpl_ConditionalStyle_RESTInterface( Sdtgxpl_ConditionalStyle psdt ) : base(psdt)
 		{
 		}
+
+		public Sdtgxpl_ConditionalStyle sdt
+		{
+			get { return (Sdtgxpl_ConditionalStyle)Sdt; }
+			set { Sdt = value; }
+		}
 	}
 }

@@ -13,5 +13,11 @@ namespace GXplorer.Services
 		public Sdtgxpl_Field_Filter_RESTInterface( Sdtgxpl_Field_Filter psdt ) : base(psdt)
 		{
 		}
+
+		public Sdtgxpl_Field_Filter sdt
+		{
+			get { return (Sdtgxpl_Field_Filter)Sdt; }
+			set { Sdt = value; }
+		}
 	}
 }

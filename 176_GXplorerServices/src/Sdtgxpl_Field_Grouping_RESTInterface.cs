@@ -13,5 +13,11 @@ namespace GXplorer.Services
 		public Sdtgxpl_Field_Grouping_RESTInterface( Sdtgxpl_Field_Grouping psdt ) : base(psdt)
 		{
 		}
+
+		public Sdtgxpl_Field_Grouping sdt
+		{
+			get { return (Sdtgxpl_Field_Grouping)Sdt; }
+			set { Sdt = value; }
+		}
 	}
 }

@@ -13,5 +13,11 @@ namespace GXplorer.Services
 		public Sdtgxpl_Field_Order_RESTInterface( Sdtgxpl_Field_Order psdt ) : base(psdt)
 		{
 		}
+
+		public Sdtgxpl_Field_Order sdt
+		{
+			get { return (Sdtgxpl_Field_Order)Sdt; }
+			set { Sdt = value; }
+		}
 	}
 }

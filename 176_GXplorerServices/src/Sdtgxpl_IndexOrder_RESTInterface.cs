@@ -13,5 +13,11 @@ namespace GXplorer.Services
 		public Sdtgxpl_IndexOrder_RESTInterface( Sdtgxpl_IndexOrder psdt ) : base(psdt)
 		{
 		}
+
+		public Sdtgxpl_IndexOrder sdt
+		{
+			get { return (Sdtgxpl_IndexOrder)Sdt; }
+			set { Sdt = value; }
+		}
 	}
 }

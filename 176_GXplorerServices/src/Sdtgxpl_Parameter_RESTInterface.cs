@@ -13,5 +13,11 @@ namespace GXplorer.Services
 		public Sdtgxpl_Parameter_RESTInterface( Sdtgxpl_Parameter psdt ) : base(psdt)
 		{
 		}
+
+		public Sdtgxpl_Parameter sdt
+		{
+			get { return (Sdtgxpl_Parameter)Sdt; }
+			set { Sdt = value; }
+		}
 	}
 }

@@ -13,5 +13,11 @@ namespace GXplorer.Services
 		public Sdtgxpl_QueryInfo_RESTInterface( Sdtgxpl_QueryInfo psdt ) : base(psdt)
 		{
 		}
+
+		public Sdtgxpl_QueryInfo sdt
+		{
+			get { return (Sdtgxpl_QueryInfo)Sdt; }
+			set { Sdt = value; }
+		}
 	}
 }

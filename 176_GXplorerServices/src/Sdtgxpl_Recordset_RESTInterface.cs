@@ -13,5 +13,11 @@ namespace GXplorer.Services
 		public Sdtgxpl_Recordset_RESTInterface( Sdtgxpl_Recordset psdt ) : base(psdt)
 		{
 		}
+
+		public Sdtgxpl_Recordset sdt
+		{
+			get { return (Sdtgxpl_Recordset)Sdt; }
+			set { Sdt = value; }
+		}
 	}
 }

@@ -13,5 +13,11 @@ namespace GXplorer.Services
 		public Sdtgxpl_ValueStyle_RESTInterface( Sdtgxpl_ValueStyle psdt ) : base(psdt)
 		{
 		}
+
+		public Sdtgxpl_ValueStyle sdt
+		{
+			get { return (Sdtgxpl_ValueStyle)Sdt; }
+			set { Sdt = value; }
+		}
 	}
 }

@@ -13,7 +13,7 @@ using GeneXus.Utils;
 
 namespace GeneXus.Application
 {
-	public interface IGxContext
+	public partial interface IGxContext
 	{
 		msglist GX_msglist { get; set; }
 		int Gx_err { get; set; }
@@ -44,7 +44,7 @@ namespace GeneXus.Application
 	/// The context a program runs in. Data stores are opened from the settings
 	/// (Connection-NAME, see Config) when a program first asks for them.
 	/// </summary>
-	public class GxContext : IGxContext
+	public partial class GxContext : IGxContext
 	{
 		readonly Dictionary<string, GxDataStore> dataStores;
 		msglist messages = new msglist();
@@ -114,7 +114,7 @@ namespace GeneXus.Application
 
 		public IGxSession GetSession()
 		{
-			if (session == null) session = new GxSession();
+			if (session == null) { IGxSession web = WebSession(); if (web != null) return web; session = new GxSession(); }
 			return session;
 		}
 

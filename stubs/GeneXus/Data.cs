@@ -39,7 +39,7 @@ namespace GeneXus.Data
 	/// One named data store: a MariaDB connection opened on first use, with autocommit off so
 	/// that CommitDataStores/RollbackDataStores end the unit of work.
 	/// </summary>
-	public class GxDataStore : IGxDataStore
+	public partial class GxDataStore : IGxDataStore
 	{
 		readonly string name;
 		readonly string connectionString;
@@ -248,7 +248,7 @@ namespace GeneXus.Data.NTier
 		string Name { get; }
 	}
 
-	public interface IFieldGetter
+	public partial interface IFieldGetter
 	{
 		short getShort(int i);
 		int getInt(int i);
@@ -460,7 +460,7 @@ namespace GeneXus.Data.NTier
 	}
 
 	/// <summary>Reads one buffered row by 1-based column.</summary>
-	public class FieldGetter : IFieldGetter
+	public partial class FieldGetter : IFieldGetter
 	{
 		readonly Object[] row;
 		int last;
@@ -593,7 +593,7 @@ namespace GeneXus.Data.NTier.ADO
 	/// A cursor's run state. Status: 0 a row is there (or the statement ran), 101 no more rows,
 	/// 1 duplicate key, 103 the row is locked.
 	/// </summary>
-	public abstract class Cursor : ICursor
+	public abstract partial class Cursor : ICursor
 	{
 		protected Cursor(CursorDef def) { Def = def; Status = 101; }
 

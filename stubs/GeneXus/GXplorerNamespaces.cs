@@ -3,7 +3,7 @@
 namespace GeneXus.Cache { internal static class GXplorerNamespaceMarker { } }
 namespace GeneXus.Core.genexus.common { internal static class GXplorerNamespaceMarker { } }
 namespace GeneXus.Cryptography { internal static class GXplorerNamespaceMarker { } }
-namespace GeneXus.Data.ADO { internal static class GXplorerNamespaceMarker { } }
+
 namespace GeneXus.Db { internal static class GXplorerNamespaceMarker { } }
 namespace GeneXus.Http.GXNetCompatibility { internal static class GXplorerNamespaceMarker { } }
 namespace GeneXus.Http.Server { internal static class GXplorerNamespaceMarker { } }

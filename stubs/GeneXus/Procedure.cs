@@ -68,7 +68,7 @@ namespace GeneXus.Http
 	}
 
 	/// <summary>Base of business components and web objects.</summary>
-	public abstract class GXHttpHandler : System.Web.IHttpHandler
+	public abstract partial class GXHttpHandler : System.Web.IHttpHandler
 	{
 		protected IGxContext context;
 		protected bool IsMain;

@@ -23,7 +23,7 @@ namespace GeneXus.Utils
 		public Type ItemType { get; set; }
 	}
 
-	public interface IGxCollection : IList
+	public partial interface IGxCollection : IList
 	{
 		object Item(int index);
 		void Add(object item, int index);
@@ -35,7 +35,7 @@ namespace GeneXus.Utils
 
 	/// <summary>A list with 1-based Item access; Add(x, 0) appends, Add(x, n) inserts before n.</summary>
 	[Serializable]
-	public class GxSimpleCollection : ArrayList, IGxCollection
+	public partial class GxSimpleCollection : ArrayList, IGxCollection
 	{
 		public GxSimpleCollection() { }
 
@@ -149,7 +149,7 @@ namespace GeneXus.Utils
 		protected GxGenericCollectionItem(T psdt) { sdt = psdt; }
 
 		public T sdt_value => sdt;
-		public T Sdt => sdt;
+		public GxUserType Sdt { get { return sdt; } set { sdt = (T)value; } }
 	}
 
 	/// <summary>The REST form of a collection of SDTs: one wrapper per item.</summary>

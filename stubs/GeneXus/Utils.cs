@@ -9,7 +9,7 @@ using GeneXus.Application;
 
 namespace GeneXus.Utils
 {
-	public static class StringUtil
+	public static partial class StringUtil
 	{
 		public static int StrCmp(string a, string b)
 		{
@@ -100,7 +100,7 @@ namespace GeneXus.Utils
 		}
 	}
 
-	public static class NumberUtil
+	public static partial class NumberUtil
 	{
 		/// <summary>The number at the start of s, with the given decimal point; 0 when there is none.</summary>
 		public static decimal Val(string s, string decimalPoint)
@@ -125,7 +125,7 @@ namespace GeneXus.Utils
 		public static decimal Val(string s) { return Val(s, "."); }
 	}
 
-	public static class DateTimeUtil
+	public static partial class DateTimeUtil
 	{
 		public static DateTime Now(IGxContext context) { return Truncate(DateTime.Now); }
 		public static DateTime ServerNow(IGxContext context, string dataStore) { return Truncate(DateTime.Now); }
@@ -160,7 +160,7 @@ namespace GeneXus.Utils
 		}
 	}
 
-	public static class GxDatetimeString
+	public partial class GxDatetimeString
 	{
 		public const string NullValue = "0000-00-00T00:00:00";
 	}
@@ -227,7 +227,7 @@ namespace GeneXus.Configuration
 	/// "\config:" argument), else of the program's own .config file. Connection-NAME holds the
 	/// connection string of the data store NAME.
 	/// </summary>
-	public static class Config
+	public static partial class Config
 	{
 		static string fileName;
 		static Dictionary<string, string> fileSettings;

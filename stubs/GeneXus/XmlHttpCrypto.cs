@@ -11,7 +11,7 @@ using System.Xml;
 namespace GeneXus.XML
 {
 	/// <summary>Writes XML into a string (or into the body of an HTTP request).</summary>
-	public class GXXMLWriter
+	public partial class GXXMLWriter
 	{
 		StringBuilder buffer = new StringBuilder();
 		XmlWriter writer;
@@ -48,7 +48,7 @@ namespace GeneXus.XML
 	/// Reads XML node by node. NodeType: 1 start element, 2 end element, 4 text. Read returns
 	/// 1 while there is a node, 0 at the end.
 	/// </summary>
-	public class GXXMLReader
+	public partial class GXXMLReader
 	{
 		XmlReader reader;
 
@@ -175,7 +175,7 @@ namespace GeneXus.Encryption
 	/// Text encryption with the key the caller passes (32 hex digits, or any text, which is
 	/// hashed to a key): AES, result in base64. The same text and key always give the same result.
 	/// </summary>
-	public static class Crypto
+	public static partial class Crypto
 	{
 		static byte[] KeyBytes(string key)
 		{
