@@ -16,6 +16,8 @@ namespace GeneXus.Utils
 {
 	public partial interface IGxCollection
 	{
+		/// <summary>The 1-based position of the value; 0 when it is not there.</summary>
+		new int IndexOf(object value);
 		string GetString(int index);
 		decimal GetNumeric(int index);
 		void RemoveItem(int index);
@@ -28,6 +30,9 @@ namespace GeneXus.Utils
 
 	public partial class GxSimpleCollection
 	{
+		/// <summary>The 1-based position of the value; 0 when it is not there.</summary>
+		public new int IndexOf(object value) { return base.IndexOf(value) + 1; }
+
 		/// <summary>The index-th (1-based) item as text; "" past the end.</summary>
 		public string GetString(int index)
 		{
@@ -341,6 +346,22 @@ namespace GeneXus.Http.Server
 		{
 			HttpContext web = HttpContext.Current;
 			if (web != null) web.Response.Write(s);
+		}
+
+		/// <summary>Sends the file's content.</summary>
+		public void AddFile(string fileName)
+		{
+			HttpContext web = HttpContext.Current;
+			if (web != null && File.Exists(fileName)) web.Response.WriteFile(fileName);
+		}
+
+		/// <summary>Sets a header; Content-Type sets the content type (and its charset).</summary>
+		public void AddHeader(string name, string value)
+		{
+			HttpContext web = HttpContext.Current;
+			if (web == null) return;
+			if (string.Equals(name, "Content-Type", StringComparison.OrdinalIgnoreCase)) web.Response.ContentType = value;
+			else web.Response.AppendHeader(name, value);
 		}
 	}
 }
