@@ -82,11 +82,16 @@ namespace GeneXus.Utils
 
 	public static partial class StringUtil
 	{
-		/// <summary>Pads s on the left with the first character of fill up to length.</summary>
+		/// <summary>
+		/// Pads s on the left with the first character of fill up to length. Leading blanks count
+		/// as padding, so a number from Str comes out filled: Str(42, 8, 0) padded with "0" to 10
+		/// gives "0000000042".
+		/// </summary>
 		public static string PadL(string s, int length, string fill)
 		{
 			s = s ?? "";
 			char c = string.IsNullOrEmpty(fill) ? ' ' : fill[0];
+			if (c != ' ') s = s.TrimStart(' ');
 			return s.Length >= length ? s : s.PadLeft(length, c);
 		}
 
