@@ -6,13 +6,13 @@ using GeneXus.Utils;
 namespace GAM.API
 {
 	/// <summary>
-	/// The Role structure:
-	/// the fields its callers use, their JSON form.
+	/// The Role structure, bound to its business component role_bc:
+	/// the fields its callers use, their JSON form and the key the component loads by.
 	/// </summary>
 	[XmlRoot(ElementName="Role")]
 	[XmlType(TypeName="Role", Namespace="GAM")]
 	[Serializable]
-	public class SdtRole : GxUserType
+	public class SdtRole : GxSilentTrnSdt
 	{
 		public SdtRole( )
 		{
@@ -23,6 +23,16 @@ namespace GAM.API
 			this.context = context;
 			constructorCallingAssembly = System.Reflection.Assembly.GetCallingAssembly();
 			initialize();
+		}
+
+		public void Load( int AVRepId, long AVRoleId )
+		{
+			getTransaction().LoadKey(new Object[] {(int)AVRepId, (long)AVRoleId});
+		}
+
+		public override Object[][] GetBCKey( )
+		{
+			return new Object[][] {new Object[] {"RepId", typeof(int)}, new Object[] {"RoleId", typeof(long)}};
 		}
 
 		public override void ToJSON( bool includeState )
@@ -38,6 +48,11 @@ namespace GAM.API
 			AddObjectProperty("RoleUpdDate", gxTpr_Roleupddate, false);
 			AddObjectProperty("RoleUpdUser", gxTpr_Roleupduser, false);
 			AddObjectProperty("RoleDscLocalized", gxTpr_Roledsclocalized, false);
+			// The business component state (mode, old values, null flags) goes only with includeState.
+			if ( includeState )
+			{
+				AddObjectProperty("Mode", gxTpr_Mode, false);
+			}
 		}
 
 		[XmlElement(ElementName="RepId")]
@@ -73,8 +88,16 @@ namespace GAM.API
 		[XmlElement(ElementName="RoleDscLocalized")]
 		public string gxTpr_Roledsclocalized { get; set; } = "";
 
+		[XmlElement(ElementName="Mode")]
+		public string gxTpr_Mode { get; set; } = "";
+
 		public void initialize( )
 		{
+			IGxSilentTrn obj = (IGxSilentTrn)ClassLoader.FindInstance( "role", "GAM.API.role_bc", new Object[] {context}, constructorCallingAssembly);
+			obj.initialize();
+			obj.SetSDT(this, 1);
+			setTransaction(obj);
+			obj.SetMode("INS");
 		}
 	}
 }

@@ -6,13 +6,13 @@ using GeneXus.Utils;
 namespace GAM.API
 {
 	/// <summary>
-	/// The RoleAppPrm structure:
-	/// the fields its callers use, their JSON form.
+	/// The RoleAppPrm structure, bound to its business component roleappprm_bc:
+	/// the fields its callers use, their JSON form and the key the component loads by.
 	/// </summary>
 	[XmlRoot(ElementName="RoleAppPrm")]
 	[XmlType(TypeName="RoleAppPrm", Namespace="GAM")]
 	[Serializable]
-	public class SdtRoleAppPrm : GxUserType
+	public class SdtRoleAppPrm : GxSilentTrnSdt
 	{
 		public SdtRoleAppPrm( )
 		{
@@ -23,6 +23,16 @@ namespace GAM.API
 			this.context = context;
 			constructorCallingAssembly = System.Reflection.Assembly.GetCallingAssembly();
 			initialize();
+		}
+
+		public void Load( int AVRepId, long AVRoleId, long AVAppId, long AVAppTypePrmId )
+		{
+			getTransaction().LoadKey(new Object[] {(int)AVRepId, (long)AVRoleId, (long)AVAppId, (long)AVAppTypePrmId});
+		}
+
+		public override Object[][] GetBCKey( )
+		{
+			return new Object[][] {new Object[] {"RepId", typeof(int)}, new Object[] {"RoleId", typeof(long)}, new Object[] {"AppId", typeof(long)}, new Object[] {"AppTypePrmId", typeof(long)}};
 		}
 
 		public override void ToJSON( bool includeState )
@@ -40,6 +50,11 @@ namespace GAM.API
 			AddObjectProperty("RoleAppPrmCreUser", gxTpr_Roleappprmcreuser, false);
 			AddObjectProperty("RoleAppPrmUpdDate", gxTpr_Roleappprmupddate, false);
 			AddObjectProperty("RoleAppPrmUpdUser", gxTpr_Roleappprmupduser, false);
+			// The business component state (mode, old values, null flags) goes only with includeState.
+			if ( includeState )
+			{
+				AddObjectProperty("Mode", gxTpr_Mode, false);
+			}
 		}
 
 		[XmlElement(ElementName="RepId")]
@@ -94,8 +109,16 @@ namespace GAM.API
 		[XmlElement(ElementName="RoleAppPrmUpdUser")]
 		public string gxTpr_Roleappprmupduser { get; set; } = "";
 
+		[XmlElement(ElementName="Mode")]
+		public string gxTpr_Mode { get; set; } = "";
+
 		public void initialize( )
 		{
+			IGxSilentTrn obj = (IGxSilentTrn)ClassLoader.FindInstance( "roleappprm", "GAM.API.roleappprm_bc", new Object[] {context}, constructorCallingAssembly);
+			obj.initialize();
+			obj.SetSDT(this, 1);
+			setTransaction(obj);
+			obj.SetMode("INS");
 		}
 	}
 }

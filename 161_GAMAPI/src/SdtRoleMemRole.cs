@@ -6,13 +6,13 @@ using GeneXus.Utils;
 namespace GAM.API
 {
 	/// <summary>
-	/// The RoleMemRole structure:
-	/// the fields its callers use, their JSON form.
+	/// The RoleMemRole structure, bound to its business component rolememrole_bc:
+	/// the fields its callers use, their JSON form and the key the component loads by.
 	/// </summary>
 	[XmlRoot(ElementName="RoleMemRole")]
 	[XmlType(TypeName="RoleMemRole", Namespace="GAM")]
 	[Serializable]
-	public class SdtRoleMemRole : GxUserType
+	public class SdtRoleMemRole : GxSilentTrnSdt
 	{
 		public SdtRoleMemRole( )
 		{
@@ -25,6 +25,16 @@ namespace GAM.API
 			initialize();
 		}
 
+		public void Load( int AVRepId, int AVRoleMemRoleParRoleId, int AVRoleMemRoleChlRoleId )
+		{
+			getTransaction().LoadKey(new Object[] {(int)AVRepId, (int)AVRoleMemRoleParRoleId, (int)AVRoleMemRoleChlRoleId});
+		}
+
+		public override Object[][] GetBCKey( )
+		{
+			return new Object[][] {new Object[] {"RepId", typeof(int)}, new Object[] {"RoleMemRoleParRoleId", typeof(int)}, new Object[] {"RoleMemRoleChlRoleId", typeof(int)}};
+		}
+
 		public override void ToJSON( bool includeState )
 		{
 			AddObjectProperty("RepId", gxTpr_Repid, false);
@@ -34,6 +44,11 @@ namespace GAM.API
 			AddObjectProperty("RoleMemRoleCreUser", gxTpr_Rolememrolecreuser, false);
 			AddObjectProperty("RoleMemRoleUpdDate", gxTpr_Rolememroleupddate, false);
 			AddObjectProperty("RoleMemRoleUpdUser", gxTpr_Rolememroleupduser, false);
+			// The business component state (mode, old values, null flags) goes only with includeState.
+			if ( includeState )
+			{
+				AddObjectProperty("Mode", gxTpr_Mode, false);
+			}
 		}
 
 		[XmlElement(ElementName="RepId")]
@@ -57,8 +72,16 @@ namespace GAM.API
 		[XmlElement(ElementName="RoleMemRoleUpdUser")]
 		public string gxTpr_Rolememroleupduser { get; set; } = "";
 
+		[XmlElement(ElementName="Mode")]
+		public string gxTpr_Mode { get; set; } = "";
+
 		public void initialize( )
 		{
+			IGxSilentTrn obj = (IGxSilentTrn)ClassLoader.FindInstance( "rolememrole", "GAM.API.rolememrole_bc", new Object[] {context}, constructorCallingAssembly);
+			obj.initialize();
+			obj.SetSDT(this, 1);
+			setTransaction(obj);
+			obj.SetMode("INS");
 		}
 	}
 }

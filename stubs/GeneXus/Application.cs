@@ -307,7 +307,7 @@ namespace GeneXus.Application
 			return 0;
 		}
 
-		public int dfrclose()
+		public short dfrclose()
 		{
 			if (reader == null) return -1;
 			reader.Dispose();

@@ -92,7 +92,8 @@ namespace GeneXus.Data
 
 	/// <summary>
 	/// Turns the SQL text of a cursor into what MariaDB takes: the SQL Server dialect's
-	/// ![x] and [x] quoting, TOP n, WITH (lock hints) and ",FOR UPDATE OF ..." are rewritten, and
+	/// ![x] and [x] quoting, TOP n, WITH (lock hints), OPTION (hints), SCOPE_IDENTITY() and
+	/// ",FOR UPDATE OF ..." are rewritten, and
 	/// every placeholder (?, @Name, :Name) becomes @pN, numbered in the order of the cursor's
 	/// parameter list. The given text of the generated files is not touched.
 	/// </summary>
@@ -157,6 +158,22 @@ namespace GeneXus.Data
 					order.Add(idx);
 					sb.Append("@p").Append(order.Count);
 					i = j;
+					continue;
+				}
+				if (MatchWord(sql, i, "OPTION"))
+				{
+					int j = i + 6;
+					while (j < sql.Length && char.IsWhiteSpace(sql[j])) j++;
+					if (j < sql.Length && sql[j] == '(')
+					{
+						i = sql.IndexOf(')', j) + 1; // a query hint such as OPTION (FAST 1)
+						continue;
+					}
+				}
+				if (MatchWord(sql, i, "SCOPE_IDENTITY"))
+				{
+					sb.Append("LAST_INSERT_ID");
+					i += "SCOPE_IDENTITY".Length;
 					continue;
 				}
 				if (MatchWord(sql, i, "TOP") && top < 0 && EndsWithWord(sb, "SELECT"))

@@ -125,6 +125,7 @@ namespace GeneXus.Http.Server
 		public short Secure => (short)(request != null && request.IsSecureConnection ? 1 : 0);
 		public string BaseURL => request?.ApplicationPath ?? "";
 		public string ScriptName => request?.Path ?? "";
+		public string ScriptPath => request == null ? "" : System.IO.Path.GetDirectoryName(request.Path.Replace('/', System.IO.Path.DirectorySeparatorChar))?.Replace(System.IO.Path.DirectorySeparatorChar, '/') + "/";
 		public string Method => request?.HttpMethod ?? "";
 		public string QueryString => request?.QueryString.ToString() ?? "";
 		public string GetHeader(string name) { return request?.Headers[name] ?? ""; }

@@ -4,6 +4,7 @@ using System;
 using System.Collections;
 using System.Collections.Generic;
 using System.Globalization;
+using System.Linq;
 using System.Reflection;
 using System.Runtime.Serialization;
 using System.Xml.Serialization;
@@ -27,6 +28,7 @@ namespace GeneXus.Utils
 	{
 		object Item(int index);
 		void Add(object item, int index);
+		void FromXml(string xml, string name);
 		void ClearCollection();
 		void RemoveElement(int index);
 		Type ItemType { get; }
@@ -58,6 +60,20 @@ namespace GeneXus.Utils
 		}
 
 		public void Sort() { base.Sort(); }
+
+		/// <summary>Reads the items from the XML of the collection: one child element per item.</summary>
+		public void FromXml(string xml, string name)
+		{
+			ClearCollection();
+			if (string.IsNullOrWhiteSpace(xml)) return;
+			System.Xml.Linq.XElement root = System.Xml.Linq.XElement.Parse(xml);
+			foreach (System.Xml.Linq.XElement e in root.Elements())
+			{
+				object item = NewItem();
+				if (item is GxUserType u) { u.FromJObject(GxUserType.ToJObject(e)); base.Add(u); }
+				else base.Add(e.Value);
+			}
+		}
 
 		public string ToJSonString() { return ToJArray().ToString(Formatting.None); }
 
@@ -158,6 +174,8 @@ namespace GeneXus.Utils
 		protected GxGenericCollectionItem(T psdt) { sdt = psdt; }
 
 		public T sdt_value => sdt;
+
+		protected string getHash() { return sdt.getHash(); }
 		public GxUserType Sdt { get { return sdt; } set { sdt = (T)value; } }
 	}
 
@@ -228,6 +246,30 @@ namespace GeneXus.Utils
 		}
 
 		public string ToJSonString() { return ToJObject().ToString(Formatting.None); }
+
+		/// <summary>The MD5 of the JSON form, as hex: tells whether the content changed.</summary>
+		protected internal string getHash()
+		{
+			using (var md5 = System.Security.Cryptography.MD5.Create())
+			{
+				byte[] h = md5.ComputeHash(System.Text.Encoding.UTF8.GetBytes(ToJSonString()));
+				var sb = new System.Text.StringBuilder();
+				foreach (byte b in h) sb.Append(b.ToString("x2"));
+				return sb.ToString();
+			}
+		}
+
+		/// <summary>An XML element as a JSON object: child elements by name, repeated ones as arrays.</summary>
+		internal static JObject ToJObject(System.Xml.Linq.XElement e)
+		{
+			var o = new JObject();
+			foreach (System.Xml.Linq.XElement c in e.Elements())
+			{
+				JToken v = c.HasElements ? (JToken)(c.Elements().Count() > 1 && c.Elements().All(x => x.Name == c.Elements().First().Name) ? (JToken)new JArray(c.Elements().Select(ToJObject)) : ToJObject(c)) : new JValue(c.Value);
+				o[c.Name.LocalName] = v;
+			}
+			return o;
+		}
 		public string ToJSonString(bool includeState) { return ToJSonString(); }
 
 		/// <summary>Sets the properties the JSON text names; a text that isn't a JSON object changes nothing.</summary>

@@ -100,6 +100,16 @@ namespace GeneXus.Utils
 		}
 	}
 
+	public static class BooleanUtil
+	{
+		/// <summary>"true" or a non-zero number is true.</summary>
+		public static bool Val(string s)
+		{
+			s = (s ?? "").Trim();
+			return string.Equals(s, "true", StringComparison.OrdinalIgnoreCase) || NumberUtil.Val(s, ".") != 0;
+		}
+	}
+
 	public static class NumberUtil
 	{
 		/// <summary>The number at the start of s, with the given decimal point; 0 when there is none.</summary>

@@ -52,10 +52,19 @@ namespace GeneXus.XML
 	{
 		XmlReader reader;
 
-		public GXXMLReader() { }
-		public GXXMLReader(string basePath) { }
+		readonly string basePath = "";
 
-		public void OpenFromString(string xml) { reader = XmlReader.Create(new StringReader(xml ?? ""), new XmlReaderSettings { IgnoreWhitespace = true }); }
+		public GXXMLReader() { }
+		public GXXMLReader(string basePath) { this.basePath = basePath ?? ""; }
+
+		/// <summary>Opens an XML file (a relative name is taken from the base path); at end of file when it can't be read.</summary>
+		public void Open(string fileName)
+		{
+			string path = Path.IsPathRooted(fileName) ? fileName : Path.Combine(basePath, fileName);
+			OpenFromString(File.Exists(path) ? File.ReadAllText(path) : "");
+		}
+
+		public void OpenFromString(string xml) { reader = string.IsNullOrWhiteSpace(xml) ? null : XmlReader.Create(new StringReader(xml), new XmlReaderSettings { IgnoreWhitespace = true }); }
 		public void OpenResponse(GeneXus.Http.Client.GxHttpClient client) { OpenFromString(client.ToString()); }
 
 		public bool EOF => reader == null || reader.EOF;
