@@ -228,14 +228,6 @@ namespace GeneXus.XML
 
 	public partial class GXXMLReader
 	{
-		/// <summary>Reads the file fileName.</summary>
-		public short Open(string fileName)
-		{
-			if (!File.Exists(fileName)) { reader = null; return 1; }
-			OpenFromString(File.ReadAllText(fileName));
-			return 0;
-		}
-
 		/// <summary>Moves to the next node of the given type (1 start element, 2 end element) and name; 0 when there is none.</summary>
 		public short ReadType(int nodeType, string name)
 		{
@@ -329,11 +321,8 @@ namespace GeneXus.Application
 
 namespace GeneXus.Http.Server
 {
-	/// <summary>The request of a web procedure.</summary>
-	public class GxHttpRequest
+	public partial class GxHttpRequest
 	{
-		public GxHttpRequest(GeneXus.Application.IGxContext context) { }
-
 		/// <summary>The form (or query string) value name; "" when there is none.</summary>
 		public string GetValue(string name)
 		{
@@ -445,20 +434,6 @@ namespace GeneXus.Data
 		}
 
 		internal override void Drop() { Close(); }
-	}
-}
-
-namespace GeneXus.Utils
-{
-	public partial class GxDatetimeString
-	{
-		public readonly string value;
-
-		/// <summary>The date-time as text in the form yyyy-MM-ddTHH:mm:ss.</summary>
-		public GxDatetimeString(DateTime d)
-		{
-			value = d.ToString("yyyy-MM-dd'T'HH:mm:ss", CultureInfo.InvariantCulture);
-		}
 	}
 }
 
