@@ -39,7 +39,7 @@ namespace GeneXus.Data
 	/// One named data store: a MariaDB connection opened on first use, with autocommit off so
 	/// that CommitDataStores/RollbackDataStores end the unit of work.
 	/// </summary>
-	public class GxDataStore : IGxDataStore
+	public partial class GxDataStore : IGxDataStore
 	{
 		readonly string name;
 		readonly string connectionString;
@@ -92,7 +92,8 @@ namespace GeneXus.Data
 
 	/// <summary>
 	/// Turns the SQL text of a cursor into what MariaDB takes: the SQL Server dialect's
-	/// ![x] and [x] quoting, TOP n, WITH (lock hints) and ",FOR UPDATE OF ..." are rewritten, and
+	/// ![x] and [x] quoting, TOP n, WITH (lock hints), OPTION (hints), SCOPE_IDENTITY() and
+	/// ",FOR UPDATE OF ..." are rewritten, and
 	/// every placeholder (?, @Name, :Name) becomes @pN, numbered in the order of the cursor's
 	/// parameter list. The given text of the generated files is not touched.
 	/// </summary>
@@ -157,6 +158,22 @@ namespace GeneXus.Data
 					order.Add(idx);
 					sb.Append("@p").Append(order.Count);
 					i = j;
+					continue;
+				}
+				if (MatchWord(sql, i, "OPTION"))
+				{
+					int j = i + 6;
+					while (j < sql.Length && char.IsWhiteSpace(sql[j])) j++;
+					if (j < sql.Length && sql[j] == '(')
+					{
+						i = sql.IndexOf(')', j) + 1; // a query hint such as OPTION (FAST 1)
+						continue;
+					}
+				}
+				if (MatchWord(sql, i, "SCOPE_IDENTITY"))
+				{
+					sb.Append("LAST_INSERT_ID");
+					i += "SCOPE_IDENTITY".Length;
 					continue;
 				}
 				if (MatchWord(sql, i, "TOP") && top < 0 && EndsWithWord(sb, "SELECT"))
@@ -248,7 +265,7 @@ namespace GeneXus.Data.NTier
 		string Name { get; }
 	}
 
-	public interface IFieldGetter
+	public partial interface IFieldGetter
 	{
 		short getShort(int i);
 		int getInt(int i);
@@ -460,7 +477,7 @@ namespace GeneXus.Data.NTier
 	}
 
 	/// <summary>Reads one buffered row by 1-based column.</summary>
-	public class FieldGetter : IFieldGetter
+	public partial class FieldGetter : IFieldGetter
 	{
 		readonly Object[] row;
 		int last;
@@ -593,7 +610,7 @@ namespace GeneXus.Data.NTier.ADO
 	/// A cursor's run state. Status: 0 a row is there (or the statement ran), 101 no more rows,
 	/// 1 duplicate key, 103 the row is locked.
 	/// </summary>
-	public abstract class Cursor : ICursor
+	public abstract partial class Cursor : ICursor
 	{
 		protected Cursor(CursorDef def) { Def = def; Status = 101; }
 

@@ -68,7 +68,7 @@ namespace GeneXus.Http
 	}
 
 	/// <summary>Base of business components and web objects.</summary>
-	public abstract class GXHttpHandler : System.Web.IHttpHandler
+	public abstract partial class GXHttpHandler : System.Web.IHttpHandler
 	{
 		protected IGxContext context;
 		protected bool IsMain;
@@ -111,7 +111,7 @@ namespace GeneXus.Http
 namespace GeneXus.Http.Server
 {
 	/// <summary>The request a program runs for: its URL parts (none when it runs outside a web server).</summary>
-	public class GxHttpRequest
+	public partial class GxHttpRequest
 	{
 		readonly System.Web.HttpRequest request;
 
@@ -125,6 +125,7 @@ namespace GeneXus.Http.Server
 		public short Secure => (short)(request != null && request.IsSecureConnection ? 1 : 0);
 		public string BaseURL => request?.ApplicationPath ?? "";
 		public string ScriptName => request?.Path ?? "";
+		public string ScriptPath => request == null ? "" : System.IO.Path.GetDirectoryName(request.Path.Replace('/', System.IO.Path.DirectorySeparatorChar))?.Replace(System.IO.Path.DirectorySeparatorChar, '/') + "/";
 		public string Method => request?.HttpMethod ?? "";
 		public string QueryString => request?.QueryString.ToString() ?? "";
 		public string GetHeader(string name) { return request?.Headers[name] ?? ""; }
