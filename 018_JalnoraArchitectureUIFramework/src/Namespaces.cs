@@ -54,7 +54,6 @@ namespace Jalnora.Architecture.UI.Framework.Refactory.Basic { }
 namespace Jalnora.Architecture.UI.Framework.References { }
 namespace Jalnora.Architecture.UI.Framework.Repositories { }
 namespace Jalnora.Architecture.UI.Framework.Selection { }
-namespace Jalnora.Architecture.UI.Framework.Services.Comparer { }
 namespace Jalnora.Architecture.UI.Framework.Services.Controls { }
 namespace Jalnora.Architecture.UI.Framework.Services.Legacy { }
 namespace Jalnora.Architecture.UI.Framework.Services.UResources { }

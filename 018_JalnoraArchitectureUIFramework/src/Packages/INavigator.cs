@@ -10,7 +10,7 @@ namespace Jalnora.Architecture.UI.Framework.Packages
 	/// <summary>
 	/// Names the kind of tree change passed to OnTreeNodeChanged.
 	/// </summary>
-	public enum TreeNodeAction { Insert, Update, Delete, Reload }
+	public enum TreeNodeAction { Insert, Update, Delete, Reload, Properties }
 
 	//This interface allow navigators to hook itself in the SystemFocus
 	//Navigators(ObjectExplorer, Refactor Browser, Course info) must support the ISelectionContainer

@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using Jalnora.Architecture.Common.Objects;
 using Jalnora.Architecture.UI.Framework.Services;
 using Jalnora.Architecture.UI.Framework.Commands;
+using Jalnora.Architecture.UI.Framework.Controls;
 using Jalnora.Architecture.UI.Framework.Resources;
 using Jalnora.Common.Collections;
 using Jalnora.Common.Framework.Commands;

@@ -1,0 +1,201 @@
+using System;
+using System.Collections;
+using System.Windows.Forms;
+
+using Jalnora.Architecture.Common.Objects;
+using Jalnora.Architecture.UI.Framework.Objects;
+using Jalnora.Common.Framework.Commands;
+using Jalnora.Common.Framework.Selection;
+
+namespace Jalnora.Architecture.UI.Framework.Editors
+{
+	/// <summary>
+	/// Base of the editors that show a document (an object or one of its parts) in the editor
+	/// canvas. The viewed data is loaded through LoadDocument; by default the editor selects the
+	/// document's object and handles no commands.
+	/// </summary>
+	public class BaseEditor : UserControl, IGxView, ICommandTarget
+	{
+		private IViewed m_Viewed;
+		private IGxDocumentPart m_DocumentPart;
+		private IGxDocument m_Document;
+		private bool m_ReadOnly;
+
+		public event DataChangedEventHandler DocumentDataChanged;
+		public event EventHandler SelectionChanged;
+
+		#region Document
+
+		public IViewed Viewed
+		{
+			get { return m_Viewed; }
+			set
+			{
+				m_Viewed = value;
+				m_DocumentPart = value as IGxDocumentPart;
+				m_Document = m_DocumentPart != null ? m_DocumentPart.GetDocument() : value as IGxDocument;
+				LoadDocument(value != null ? value.GetData() : null);
+				OnViewedChanged();
+			}
+		}
+
+		/// <summary>
+		/// The document the editor shows; null before a viewed object is set.
+		/// </summary>
+		public IGxDocument Document
+		{
+			get { return m_Document; }
+			protected set { m_Document = value; }
+		}
+
+		/// <summary>
+		/// The part of the document the editor shows; null for an editor of the whole object.
+		/// </summary>
+		public IGxDocumentPart DocumentPart
+		{
+			get { return m_DocumentPart; }
+			set { m_DocumentPart = value; }
+		}
+
+		public KBObject Object
+		{
+			get { return m_Document != null ? m_Document.Object : null; }
+		}
+
+		public virtual bool ReadOnly
+		{
+			get { return m_ReadOnly; }
+			set { m_ReadOnly = value; }
+		}
+
+		/// <summary>
+		/// Loads the viewed data into the editor's controls.
+		/// </summary>
+		protected virtual void LoadDocument(object data)
+		{
+		}
+
+		public virtual void OnViewedChanged()
+		{
+		}
+
+		/// <summary>
+		/// Tells the document that the editor changed its data.
+		/// </summary>
+		public void DocumentChanged(object data)
+		{
+			if (m_Document != null)
+				m_Document.Dirty = true;
+
+			if (DocumentDataChanged != null)
+				DocumentDataChanged(this, data);
+		}
+
+		#endregion
+
+		#region IGxView Members
+
+		public virtual void UpdateView()
+		{
+		}
+
+		public virtual void UpdateData()
+		{
+		}
+
+		public virtual void Activate()
+		{
+			SetFocus();
+		}
+
+		public virtual void BeforeSaveDocument()
+		{
+			UpdateData();
+		}
+
+		public virtual void Initialize(OpenInformation info)
+		{
+			Initialize();
+		}
+
+		public virtual void Initialize()
+		{
+		}
+
+		public virtual void Release()
+		{
+			m_Viewed = null;
+			m_DocumentPart = null;
+			m_Document = null;
+		}
+
+		#endregion
+
+		public virtual bool SetFocus()
+		{
+			return Focus();
+		}
+
+		/// <summary>
+		/// The name shown for the given name; editors of translated content override it.
+		/// </summary>
+		public virtual string GetTranslatedName(string name)
+		{
+			return name;
+		}
+
+		#region ICommandTarget Members
+
+		public virtual bool Exec(CommandKey cmdKey, CommandData commandData)
+		{
+			return false;
+		}
+
+		public virtual bool QueryState(CommandKey cmdKey, CommandData commandData, ref CommandStatus status)
+		{
+			return false;
+		}
+
+		#endregion
+
+		#region ISelectionContainer Members
+
+		public virtual int Count
+		{
+			get { return Object != null ? 1 : 0; }
+		}
+
+		public virtual object SelectedObject
+		{
+			get { return Object; }
+		}
+
+		public virtual ICollection SelectedObjects
+		{
+			get { return Object != null ? new object[] { Object } : new object[0]; }
+		}
+
+		public virtual ICollection ObjectsToSave
+		{
+			get { return SelectedObjects; }
+		}
+
+		public virtual bool KeepSelection
+		{
+			get { return false; }
+		}
+
+		public virtual object Context
+		{
+			get { return Document; }
+		}
+
+		protected void TriggerSelectionChanged()
+		{
+			if (SelectionChanged != null)
+				SelectionChanged(this, EventArgs.Empty);
+		}
+
+		#endregion
+	}
+}

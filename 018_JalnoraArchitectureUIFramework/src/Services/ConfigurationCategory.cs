@@ -1,0 +1,40 @@
+using System.Windows.Forms;
+
+namespace Jalnora.Architecture.UI.Framework.Services
+{
+	/// <summary>
+	/// A page of the options dialog: a name, the text shown for it and the settings object it
+	/// edits. The default editor is a property grid over the settings.
+	/// </summary>
+	public class ConfigurationCategory
+	{
+		public ConfigurationCategory(string name, string displayName, object data)
+		{
+			Name = name;
+			DisplayName = displayName;
+			Data = data;
+		}
+
+		public string Name { get; private set; }
+
+		public string DisplayName { get; private set; }
+
+		public object Data { get; private set; }
+
+		/// <summary>
+		/// Loads the settings into the editor and writes them back; set by editors that are not
+		/// bound to the settings object directly.
+		/// </summary>
+		public ICategoryLoader Loader { get; set; }
+
+		public virtual Control CreateEditor()
+		{
+			return new PropertyGrid { SelectedObject = Data, Dock = DockStyle.Fill };
+		}
+
+		public override string ToString()
+		{
+			return DisplayName ?? Name;
+		}
+	}
+}

@@ -1,0 +1,6 @@
+using Jalnora.Architecture.Common.Objects;
+
+namespace Jalnora.Architecture.UI.Framework.Services
+{
+	public delegate void KBEventHandler(KnowledgeBase kb);
+}
