@@ -1,6 +1,5 @@
 using System;
 using Jalnora.Architecture.UI.Framework.Objects;
-using Jalnora.Architecture.Common.Package;
 using Jalnora.Architecture.Common.Objects;
 using Jalnora.Common.ObjectModel;
 using Jalnora.Common.Package;
