@@ -1,0 +1,82 @@
+using System;
+using Jalnora.Architecture.Common.Events;
+using Microsoft.Practices.CompositeUI.EventBroker;
+using Xunit;
+
+namespace Jalnora.Architecture.Tests
+{
+	public class EventBrokerTests
+	{
+		public class Publisher
+		{
+			[EventPublication("event://Tests/Ping")]
+			public event EventHandler<EventArgs> Ping;
+
+			public void Raise()
+			{
+				Ping?.Invoke(this, EventArgs.Empty);
+			}
+		}
+
+		public class Subscriber
+		{
+			public int Calls;
+			public bool Fail;
+
+			[EventSubscription("event://Tests/Ping")]
+			public void OnPing(object sender, EventArgs e)
+			{
+				Calls++;
+				if (Fail)
+					throw new InvalidOperationException("subscriber failed");
+			}
+		}
+
+		[Fact]
+		public void APublishedEventReachesTheSubscribersUntilTheyLeave()
+		{
+			Publisher publisher = new Publisher();
+			Subscriber subscriber = new Subscriber();
+			EventsService.Events.Participate(publisher);
+			EventsService.Events.Participate(subscriber);
+			try
+			{
+				publisher.Raise();
+				Assert.Equal(1, subscriber.Calls);
+
+				EventsService.Events.Revoke(subscriber);
+				publisher.Raise();
+				Assert.Equal(1, subscriber.Calls);
+			}
+			finally
+			{
+				EventsService.Events.Revoke(subscriber);
+				EventsService.Events.Revoke(publisher);
+			}
+		}
+
+		[Fact]
+		public void AFailingSubscriberDoesNotKeepTheOthersFromTheEvent()
+		{
+			Publisher publisher = new Publisher();
+			Subscriber failing = new Subscriber { Fail = true };
+			Subscriber other = new Subscriber();
+			EventsService.Events.Participate(publisher);
+			EventsService.Events.Participate(failing);
+			EventsService.Events.Participate(other);
+			try
+			{
+				Exception ex = Assert.ThrowsAny<Exception>(() => publisher.Raise());
+				Assert.Equal("EventTopicException", ex.GetType().Name);
+				Assert.Equal(1, failing.Calls);
+				Assert.Equal(1, other.Calls);
+			}
+			finally
+			{
+				EventsService.Events.Revoke(other);
+				EventsService.Events.Revoke(failing);
+				EventsService.Events.Revoke(publisher);
+			}
+		}
+	}
+}
