@@ -9,6 +9,13 @@ namespace Jalnora.Architecture.Common
         None = 0,
         Service = 1,
         Data = 2,
-        UserInterface = 3
+        UserInterface = 3,
+        Type = 4,
+        Public = 5,
+        PublicRules = 6,
+        External = 7,
+        Export = 8,
+        Callable = 9,
+        Call = 10
     }
 }

@@ -7,6 +7,10 @@ namespace Jalnora.Architecture.Common
     public enum ObjectCacheType
     {
         NoCache,
-        SingleInstance
+        SingleInstance,
+        Persistent,
+        Full,
+        Disk,
+        Always
     }
 }
