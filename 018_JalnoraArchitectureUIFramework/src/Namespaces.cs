@@ -78,3 +78,4 @@ namespace Jalnora.Architecture.UI.Framework.WinForms { }
 namespace Jalnora.Architecture.UI.Management { }
 namespace Jalnora.Architecture.UIX { }
 namespace Jalnora.Architecture.UIX.Services.Auto { }
+namespace Jalnora.Architecture.UI.Framework.UIModel.ICPExtension { }
