@@ -1,7 +1,7 @@
 using System;
 using System.Drawing;
 using Jalnora.Architecture.UI.Framework.Controls;
-using static Jalnora.Architecture.UI.Framework.Services.UIServices;
+using Jalnora.Architecture.UI.Framework.Services;
 using Jalnora.Architecture.Common.Descriptors;
 using Jalnora.Common.Framework.Commands;
 using Jalnora.Architecture.Common.Objects;
