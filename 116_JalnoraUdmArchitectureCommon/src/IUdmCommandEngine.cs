@@ -33,7 +33,10 @@ namespace Jalnora.Udm.Architecture.Common
 	{
 		None = 0,
 		UpdateHistory = 1,
-		NotifyWeakDeletes = 2
+		NotifyWeakDeletes = 2,
+		UpdateUpdatesTable = 4,
+		UpdateVersion = 8,
+		StripRequirements = 16
 	}
 
 	/// <summary>

@@ -124,6 +124,11 @@ namespace Jalnora.Udm.Framework
 			Category = 4,
 			Unknown = 8,
 			Any = Data | Property | Category | Unknown,
+			Specification = 16,
+			Name = 32,
+			// Names the code also uses for the kinds above.
+			Properties = Property,
+			Categories = Category,
 		}
 
 		public event EventHandler<EntityEventArgs> AfterModified;

@@ -10,6 +10,11 @@ namespace Jalnora.Udm.Framework
     {
         Default = 0,
         IgnoreLocalChanges = 0x1,
-        Verbose = 0x2
+        Verbose = 0x2,
+        Committed = 0x4,
+        Specialized = 0x8,
+        Entity = 0x10,
+        // Name the code also uses for the option above.
+        ExcludeLocalChanges = IgnoreLocalChanges
     }
 }

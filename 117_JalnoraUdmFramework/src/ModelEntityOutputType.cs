@@ -58,6 +58,14 @@ namespace Jalnora.Udm.Framework
         /// <summary>
         /// 0x5F9 is 1529, apart from the other ranges.
         /// </summary>
-        ErrorStatus = 0x5F9
+        ErrorStatus = 0x5F9,
+
+        ObjectsUpdate = 0x229,
+        LastModelCommit = 0x22A,
+        LastServerCommitChecksum = 0x22B,
+        // Names the code also uses for the outputs above.
+        CopyModelUpdate = CopyModel,
+        LastModelUpdate = ModelLastUpdate,
+        CheckoutDate = ModelCheckoutDate
 	}
 }

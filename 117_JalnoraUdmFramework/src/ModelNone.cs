@@ -59,7 +59,7 @@ namespace Jalnora.Udm.Framework
 			if (entity is Model)
 			{
 				// A deleted model is only recorded in history, not removed.
-				UpdateEntityHistory(entity as Model, HistoryOperation.DELETE);
+				UpdateEntityHistory(entity as Model, HistoryOperation.Delete);
 			}
 			else
 			{

@@ -1034,7 +1034,7 @@ namespace Jalnora.Udm.Framework
 			if (history != null)
 			{
 				// A Deleted history row hides the entity unless evenIfDeleted is set.
-				if (!evenIfDeleted && history.Operation == HistoryOperation.Deleted)
+				if (!evenIfDeleted && history.Operation == HistoryOperation.Delete)
 					return null;
 
 				return LoadEntity(model, udmKey, history);

@@ -72,6 +72,10 @@ namespace Jalnora.Architecture.Common.Objects
 			Normal,
 			SetParent,
 			SetCategories,
+			// Names the managers use for the kinds above.
+			FullSave = Normal,
+			FolderSave = SetParent,
+			CategorySave = SetCategories,
 		}
 
 		private bool m_EnablePropertyAccess = true;

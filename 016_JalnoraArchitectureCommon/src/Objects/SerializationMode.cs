@@ -19,5 +19,7 @@ namespace Jalnora.Architecture.Common.Objects
 		FullContentWithoutDependencies = FullContent | SkipDependencies,
 		OriginalFormat = 64,
 		ReferencesAsGuids = 128,
+		ExcludeRelations = 256,
+		None = Default
 	}
 }

@@ -10,6 +10,11 @@ namespace Jalnora.Architecture.Common.Packages
 		Object,
 		Part,
 		Entity,
-		Unknown
+		Unknown,
+		Missing,
+		// Names the package manager uses for the kinds above.
+		KBObject = Object,
+		KBObjectPart = Part,
+		KBEntity = Entity
 	}
 }
