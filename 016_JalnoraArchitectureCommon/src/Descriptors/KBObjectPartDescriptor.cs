@@ -45,6 +45,14 @@ namespace Jalnora.Architecture.Common.Descriptors
 
 		public DefaultPropertyBehavior IsDefaultBehavior { get; set; }
 
+		/// <summary>
+		/// Whether the part type is a virtual part: one computed from the object and never stored.
+		/// </summary>
+		public bool IsVirtualPart
+		{
+			get { return Type != null && typeof(VirtualKBObjectPart).IsAssignableFrom(Type); }
+		}
+
 		public IObjectPartTypeProvider Provider
 		{
 			get { return Package.GetObjectPartTypeProvider(); }

@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 
 using Jalnora.Udm.Framework;
 
@@ -26,6 +27,15 @@ namespace Jalnora.Architecture.Common.Objects
 		public TParent KBParent
 		{
 			get { return m_KBParent; }
+		}
+
+		/// <summary>
+		/// The references the part's data makes to other entities, without their source (the
+		/// owner sets it). Parts that refer to others override it.
+		/// </summary>
+		public virtual IEnumerable<Jalnora.Udm.Framework.References.EntityReference> GetPartReferences()
+		{
+			yield break;
 		}
 	}
 }
