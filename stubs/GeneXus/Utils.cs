@@ -9,7 +9,7 @@ using GeneXus.Application;
 
 namespace GeneXus.Utils
 {
-	public static class StringUtil
+	public static partial class StringUtil
 	{
 		public static int StrCmp(string a, string b)
 		{
@@ -100,7 +100,17 @@ namespace GeneXus.Utils
 		}
 	}
 
-	public static class NumberUtil
+	public static class BooleanUtil
+	{
+		/// <summary>"true" or a non-zero number is true.</summary>
+		public static bool Val(string s)
+		{
+			s = (s ?? "").Trim();
+			return string.Equals(s, "true", StringComparison.OrdinalIgnoreCase) || NumberUtil.Val(s, ".") != 0;
+		}
+	}
+
+	public static partial class NumberUtil
 	{
 		/// <summary>The number at the start of s, with the given decimal point; 0 when there is none.</summary>
 		public static decimal Val(string s, string decimalPoint)
@@ -125,7 +135,7 @@ namespace GeneXus.Utils
 		public static decimal Val(string s) { return Val(s, "."); }
 	}
 
-	public static class DateTimeUtil
+	public static partial class DateTimeUtil
 	{
 		public static DateTime Now(IGxContext context) { return Truncate(DateTime.Now); }
 		public static DateTime ServerNow(IGxContext context, string dataStore) { return Truncate(DateTime.Now); }
@@ -233,7 +243,7 @@ namespace GeneXus.Configuration
 	/// "\config:" argument), else of the program's own .config file. Connection-NAME holds the
 	/// connection string of the data store NAME.
 	/// </summary>
-	public static class Config
+	public static partial class Config
 	{
 		static string fileName;
 		static Dictionary<string, string> fileSettings;

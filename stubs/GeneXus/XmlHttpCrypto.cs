@@ -11,7 +11,7 @@ using System.Xml;
 namespace GeneXus.XML
 {
 	/// <summary>Writes XML into a string (or into the body of an HTTP request).</summary>
-	public class GXXMLWriter
+	public partial class GXXMLWriter
 	{
 		StringBuilder buffer = new StringBuilder();
 		XmlWriter writer;
@@ -48,14 +48,23 @@ namespace GeneXus.XML
 	/// Reads XML node by node. NodeType: 1 start element, 2 end element, 4 text. Read returns
 	/// 1 while there is a node, 0 at the end.
 	/// </summary>
-	public class GXXMLReader
+	public partial class GXXMLReader
 	{
 		XmlReader reader;
 
-		public GXXMLReader() { }
-		public GXXMLReader(string basePath) { }
+		readonly string basePath = "";
 
-		public void OpenFromString(string xml) { reader = XmlReader.Create(new StringReader(xml ?? ""), new XmlReaderSettings { IgnoreWhitespace = true }); }
+		public GXXMLReader() { }
+		public GXXMLReader(string basePath) { this.basePath = basePath ?? ""; }
+
+		/// <summary>Opens an XML file (a relative name is taken from the base path); at end of file when it can't be read.</summary>
+		public void Open(string fileName)
+		{
+			string path = Path.IsPathRooted(fileName) ? fileName : Path.Combine(basePath, fileName);
+			OpenFromString(File.Exists(path) ? File.ReadAllText(path) : "");
+		}
+
+		public void OpenFromString(string xml) { reader = string.IsNullOrWhiteSpace(xml) ? null : XmlReader.Create(new StringReader(xml), new XmlReaderSettings { IgnoreWhitespace = true }); }
 		public void OpenResponse(GeneXus.Http.Client.GxHttpClient client) { OpenFromString(client.ToString()); }
 
 		public bool EOF => reader == null || reader.EOF;
@@ -175,7 +184,7 @@ namespace GeneXus.Encryption
 	/// Text encryption with the key the caller passes (32 hex digits, or any text, which is
 	/// hashed to a key): AES, result in base64. The same text and key always give the same result.
 	/// </summary>
-	public static class Crypto
+	public static partial class Crypto
 	{
 		static byte[] KeyBytes(string key)
 		{

@@ -451,11 +451,15 @@ namespace Infragistics.Win.UltraWinDock
 				TabControl tabs = new TabControl();
 				tabs.Dock = DockStyle.Fill;
 				tabs.Alignment = TabAlignment.Bottom;
+				tabs.ContextMenuStrip = CreatePaneMenu(tabs);
 				host.Controls.Add(tabs);
 				area.Host = host;
 				HostControl.Controls.Add(host);
 				// The areas dock inside the toolbars and status bar, and the MDI client fills what is left.
 				host.BringToFront();
+				foreach (Control c in new ArrayList(HostControl.Controls))
+					if (c is Infragistics.Win.UltraWinTabbedMdi.MdiTabGroupControl)
+						c.BringToFront();
 				foreach (Control c in HostControl.Controls)
 					if (c is MdiClient)
 						c.BringToFront();
@@ -481,6 +485,23 @@ namespace Infragistics.Win.UltraWinDock
 				window.Parent.Text = pane.Text;
 			}
 			tabControl.ResumeLayout(true);
+		}
+
+		/// <summary>The menu of a pane's tab: Hide closes the pane and then reports it, as its close button does.</summary>
+		ContextMenuStrip CreatePaneMenu(TabControl tabs)
+		{
+			ContextMenuStrip menu = new ContextMenuStrip();
+			string text = Resources.Customizer.GetCustomizedString("ContextMenuHide") ?? "Hide";
+			menu.Items.Add(text, null, (s, e) =>
+			{
+				TabPage page = tabs.SelectedTab;
+				DockableWindow window = page == null || page.Controls.Count == 0 ? null : page.Controls[0] as DockableWindow;
+				if (window == null)
+					return;
+				window.Pane.Close();
+				OnAfterPaneButtonClick(new PaneButtonEventArgs(window.Pane, PaneButton.Close));
+			});
+			return menu;
 		}
 
 		DockableWindow WindowOf(DockableControlPane pane)
@@ -527,9 +548,8 @@ namespace Infragistics.Win.UltraWinDock
 				return;
 			form.Controls.Clear();
 			pane.Window = null;
+			pane.Close();
 			OnAfterPaneButtonClick(new PaneButtonEventArgs(pane, PaneButton.Close));
-			if (!pane.Closed)
-				pane.Close();
 		}
 
 		internal void RemoveWindow(DockableControlPane pane)

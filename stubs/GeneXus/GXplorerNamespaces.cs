@@ -1,0 +1,46 @@
+// Stand-in for the generated programs' runtime: namespaces that the query viewer's services (parts 006-008,
+// 139, 176) open with a using directive but call nothing from. Each holds one empty marker so the directive resolves.
+namespace GeneXus.Cache { internal static class GXplorerNamespaceMarker { } }
+namespace GeneXus.Core.genexus.common { internal static class GXplorerNamespaceMarker { } }
+namespace GeneXus.Cryptography { internal static class GXplorerNamespaceMarker { } }
+
+namespace GeneXus.Db { internal static class GXplorerNamespaceMarker { } }
+namespace GeneXus.Http.GXNetCompatibility { internal static class GXplorerNamespaceMarker { } }
+namespace GeneXus.Http.Server { internal static class GXplorerNamespaceMarker { } }
+namespace GeneXus.Jalnora { internal static class GXplorerNamespaceMarker { } }
+namespace GeneXus.Jalnora.Connectors { internal static class GXplorerNamespaceMarker { } }
+namespace GeneXus.Mail { internal static class GXplorerNamespaceMarker { } }
+namespace GeneXus.Management { internal static class GXplorerNamespaceMarker { } }
+namespace GeneXus.Messaging { internal static class GXplorerNamespaceMarker { } }
+namespace GeneXus.Mime { internal static class GXplorerNamespaceMarker { } }
+namespace GeneXus.Notifications { internal static class GXplorerNamespaceMarker { } }
+namespace GeneXus.Printer { internal static class GXplorerNamespaceMarker { } }
+namespace GeneXus.Programs { internal static class GXplorerNamespaceMarker { } }
+namespace GeneXus.Properties { internal static class GXplorerNamespaceMarker { } }
+namespace GeneXus.Reorg { internal static class GXplorerNamespaceMarker { } }
+namespace GeneXus.Reorganization { internal static class GXplorerNamespaceMarker { } }
+namespace GeneXus.Reports { internal static class GXplorerNamespaceMarker { } }
+namespace GeneXus.Resources { internal static class GXplorerNamespaceMarker { } }
+namespace GeneXus.Search { internal static class GXplorerNamespaceMarker { } }
+namespace GeneXus.Security { internal static class GXplorerNamespaceMarker { } }
+namespace GeneXus.Service { internal static class GXplorerNamespaceMarker { } }
+namespace GeneXus.Services { internal static class GXplorerNamespaceMarker { } }
+namespace GeneXus.Storage { internal static class GXplorerNamespaceMarker { } }
+namespace GeneXus.Store { internal static class GXplorerNamespaceMarker { } }
+namespace GeneXus.Web { internal static class GXplorerNamespaceMarker { } }
+namespace GeneXus.Web.Security { internal static class GXplorerNamespaceMarker { } }
+namespace GeneXus.WebControls { internal static class GXplorerNamespaceMarker { } }
+namespace GeneXus.WebRemote { internal static class GXplorerNamespaceMarker { } }
+namespace GeneXus.Workunit { internal static class GXplorerNamespaceMarker { } }
+namespace GeneXus.Workunit.Synchronization { internal static class GXplorerNamespaceMarker { } }
+namespace GeneXus.XML.Schema { internal static class GXplorerNamespaceMarker { } }
+namespace GeneXus.Utils.XMLSerialize { internal static class GXplorerNamespaceMarker { } }
+namespace GeneXus.Xml { internal static class GXplorerNamespaceMarker { } }
+namespace GeneXus.Printer.Metadata { internal static class GXplorerNamespaceMarker { } }
+namespace GeneXus.XMLSerialize { internal static class GXplorerNamespaceMarker { } }
+namespace GxCL { internal static class GXplorerNamespaceMarker { } }
+namespace GxCL.ExportToExcel { internal static class GXplorerNamespaceMarker { } }
+namespace VeltaZa.Helpers { internal static class GXplorerNamespaceMarker { } }
+namespace VeltaZa.Web { internal static class GXplorerNamespaceMarker { } }
+namespace Gams.Providers { internal static class GXplorerNamespaceMarker { } }
+namespace GAM.API { internal static class GXplorerNamespaceMarker { } }
