@@ -54,7 +54,6 @@ namespace Jalnora.Architecture.UI.Framework.Refactory.Basic { }
 namespace Jalnora.Architecture.UI.Framework.References { }
 namespace Jalnora.Architecture.UI.Framework.Repositories { }
 namespace Jalnora.Architecture.UI.Framework.Selection { }
-namespace Jalnora.Architecture.UI.Framework.Services.Comparer { }
 namespace Jalnora.Architecture.UI.Framework.Services.Controls { }
 namespace Jalnora.Architecture.UI.Framework.Services.Legacy { }
 namespace Jalnora.Architecture.UI.Framework.Services.UResources { }
@@ -79,3 +78,4 @@ namespace Jalnora.Architecture.UI.Framework.WinForms { }
 namespace Jalnora.Architecture.UI.Management { }
 namespace Jalnora.Architecture.UIX { }
 namespace Jalnora.Architecture.UIX.Services.Auto { }
+namespace Jalnora.Architecture.UI.Framework.UIModel.ICPExtension { }
