@@ -1,0 +1,15 @@
+namespace CaldaTro.Common
+{
+	/// <summary>
+	/// How two tables (or transaction levels) relate.
+	/// </summary>
+	public enum RelationType
+	{
+		Subordination,
+		Superordination,
+		SubAndSuper,
+		Identifying,
+		NonIdentifying,
+		View,
+	}
+}
