@@ -234,6 +234,8 @@ namespace Jalnora.Architecture.Language
 		FOREACH = 225,
 		ENDFOR = 226,
 		COMMAND_LIST = 227,
+		SEEK = 228,
+		EXISTSTATEMENT = 229,
 		TI_INVALID = -2,
 		IDENTIFIER = -3,
 		WHITESPACE = -4,

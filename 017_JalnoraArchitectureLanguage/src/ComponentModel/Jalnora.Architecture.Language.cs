@@ -115,13 +115,13 @@ namespace Jalnora.Architecture.Language.Parser
         void TraceError(string message);
         void WriteError(string message);
         void WriteError(string message, Exception ex);
-        void WriteError(int rowNumber, int charNumber, string message, Exception ex);
+        void WriteError(int rowNumber, int charNumber, string message, Exception ex = null);
         void WriteWarning(int rowNumber, int charNumber, string message);
         /// <summary>
         /// TraceLevel comes from System.Diagnostics, so the level is one of Off, Error, Warning,
         /// Info or Verbose.
         /// </summary>
-        void WriteMessage(TraceLevel tlevel, int rowNumber, int charNumber, string message, Exception ex);
+        void WriteMessage(TraceLevel tlevel, int rowNumber, int charNumber, string message, Exception ex = null);
 
         KBObject GetAttributeByName(string name);
         KBObject GetDomainByName(string name);
@@ -236,7 +236,7 @@ namespace Jalnora.Architecture.Language.Parser
         bool NormalizeText { get; }
         bool SupportsRedundancy { get; }
 
-        bool SetToken(int nToken, int nRow, int nCol, string sText, int nId);
+        bool SetToken(int nToken, int nRow, int nCol, string sText = null, int nId = 0);
     }
 
     /// <summary>
@@ -245,7 +245,7 @@ namespace Jalnora.Architecture.Language.Parser
     /// match the other.
     /// </summary>
     [Flags]
-    public enum ParserDataFlags
+    public enum ParserDataFlags : long
     {
         /// <summary>
         /// None is zero, so HasFlag(None) is true for every value. Test for "no flags set" with
@@ -261,6 +261,34 @@ namespace Jalnora.Architecture.Language.Parser
         IgnoreFirstParameter = 0x0080,
         OnlyStandards = 0x0100,
         IgnoreMissingObject = 0x0200,
+        Async = 0x400L,
+        Sync = 0x800L,
+        ByPassValidation = 0x1000L,
+        CompleteUnknownObjects = 0x2000L,
+        DoNotCheckParametersType = 0x4000L,
+        FirstOperandInComparison = 0x8000L,
+        FromExpressionAssignment = 0x10000L,
+        FromTargetAssignment = 0x20000L,
+        HasOperatorAtLeft = 0x40000L,
+        IgnoreFunctionParameterValidation = 0x80000L,
+        IgnoreLeftHandOperator = 0x100000L,
+        IgnoreMandatoryParms = 0x200000L,
+        IgnoreUnknownUserObject = 0x400000L,
+        IgnoreVariables = 0x800000L,
+        IsConditional = 0x1000000L,
+        IsExpression = 0x2000000L,
+        IsValidExpression = 0x4000000L,
+        NoDataProvidersLocalisation = 0x8000000L,
+        NoParamValidation = 0x10000000L,
+        ResolveReferences = 0x20000000L,
+        SubmitValidation = 0x40000000L,
+        ValidateExpression = 0x80000000L,
+        ValidateObjectType = 0x100000000L,
+        IgnoreDomains = 0x200000000L,
+        ExportableVariable = 0x400000000L,
+        DefinitionNotRequired = 0x800000000L,
+        ExitOnMissingObject = 0x1000000000L,
+        ExportedSourceObject = 0x2000000000L,
     }
 
     [Flags]
@@ -275,7 +303,20 @@ namespace Jalnora.Architecture.Language.Parser
         /// All is the sum of the four single bits, 0x1 + 0x2 + 0x4 + 0x8 = 0xF. A new environment
         /// bit stays outside All unless this value is widened to include it.
         /// </summary>
-        All = 0x000F
+        All = 0x000F,
+        // Build, prompt, source and table narrow the environment of generated code.
+        Build = 0x0010,
+        Prompt = 0x0020,
+        Source = 0x0040,
+        Table = 0x0080,
+        // Other names the callers give the same environments.
+        Any = All,
+        Windows = Win,
+        WinForm = Win,
+        TextBlock = Text,
+        Server = BC,
+        BusinessComponent = BC,
+        BussinesComponent = BC
     }
 
     /// <summary>
@@ -287,7 +328,10 @@ namespace Jalnora.Architecture.Language.Parser
         CreateAsMissing,
         CreateAsMissingExternal,
         GetAndCreate,
-        GetAndCreateAndForceCreate
+        GetAndCreateAndForceCreate,
+        Generate,
+        WorkWithOnly,
+        TransactionRule
     }
 
     /// <summary>
@@ -357,7 +401,35 @@ namespace Jalnora.Architecture.Language.Parser
         SDTCreateParser,
         ConditionsParser,
         TransactionEventsParser,
-        ObjectNameAndBaseTableParser
+        ObjectNameAndBaseTableParser,
+        Attribute,
+        ExtDataType,
+        Literal,
+        LiteralBC,
+        LiteralWeb,
+        LiteralText,
+        LiteralWin,
+        LiteralBussinessComponent,
+        NewDot,
+        NewType,
+        Variable,
+        UserControlStandard,
+        UserControlInterface,
+        SourceEvent,
+        SubroutineDataSelection,
+        SubroutineData,
+        WWFix,
+        Procedure_Part,
+        Proc,
+        Function,
+        FormulaTextValue,
+        TextValueFormula,
+        FormulaStructure,
+        WebObjectSource,
+        WebObjectHTML,
+        ExternalObjectDefintion,
+        ExternalObjectPython,
+        WebObjectWorkWith
     }
 }
 

@@ -1,4 +1,4 @@
-using Jalnora.Common.Language.Parser.Data;
+using Jalnora.Architecture.Language.Parser.Objects;
 using Jalnora.Common.Language.Parser.Objects;
 using Jalnora.Architecture.Language.Parser;
 using Jalnora.Architecture.Language.Parser.Data;

@@ -20,6 +20,7 @@ using CaldaTro.Common.Parts;
 using Jalnora.Architecture.Datatypes;
 using CaldaTro.Common.Controls;
 using Attribute = CaldaTro.Common.Objects.Attribute;
+using ParserFlags = Jalnora.Architecture.Language.Parser.ParserDataFlags;
 
 namespace Jalnora.Common.Language.Parser.Objects
 {
@@ -515,7 +516,7 @@ namespace Jalnora.Common.Language.Parser.Objects
 			// reports the name as ambiguous.
 			if (undefSupport && (objExpectedType == ExpressionType.RootName || objExpectedType == ExpressionType.Module))
 			{
-				ResolveMissingObject(validationdata, objExpectedType, ref missingObj, out missingType);
+				ResolveMissingObject(validationdata, objExpectedType, ref missingObj, out ExpressionType missingType);
 				return missingType;
 			}
 			

@@ -21,6 +21,16 @@ namespace Jalnora.Common.Language.Parser.Objects
 		private IParserObjectBaseCollection		m_Conditions;
 
 		/// <summary>
+		/// What the name of an element may be: the bits BLElementName keeps, a variable or a dynamic
+		/// name given as a string.
+		/// </summary>
+		protected const ExpressionType ValidPropertyName = ExpressionType.FreeStyle | ExpressionType.Variable | ExpressionType.Character;
+		/// <summary>
+		/// What the name of a group may be: the bits BLElementName keeps.
+		/// </summary>
+		protected const ExpressionType ValidGroupName = ExpressionType.FreeStyle;
+
+		/// <summary>
 		/// No text form is produced for this node; callers always get null.
 		/// </summary>
 		public override string SerializeToText(IParserData validationdata)

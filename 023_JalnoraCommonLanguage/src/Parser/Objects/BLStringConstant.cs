@@ -10,7 +10,7 @@
   using Jalnora.Architecture.Language.Parser.Factories;
   using Jalnora.Architecture.Language.Parser.Objects;
   using Jalnora.Architecture.Language.Parser.Outputs;
-  using Jalnora.Architecture.Language.Parser.Resolvers;
+  using Jalnora.Common.Language.Parser.Resolvers;
   using Jalnora.Architecture.Language.Parser.Utilities;
   using Jalnora.Architecture.Language.Properties;
   using Jalnora.Architecture.Language.TypeInfo;
