@@ -654,9 +654,9 @@ namespace Jalnora.Common.Language.Datatypes
 					if (((IParserCondition)lastPart).Expression != null)
 						lastPart = ((IParserCondition)lastPart).Expression;
 				}
-				// Code 256 together with IParserAttributeName is what marks a program name here.
-				// Any other final part leaves programName null.
-				if (lastPart != null && lastPart.Code == 256 && lastPart is IParserAttributeName)
+				// A root-name code together with IParserAttributeName is what marks a program name
+				// here. Any other final part leaves programName null.
+				if (lastPart != null && lastPart.Code == ExpressionType.RootName && lastPart is IParserAttributeName)
 				{
 					programName = ((IParserAttributeName)lastPart).Text;
 				}

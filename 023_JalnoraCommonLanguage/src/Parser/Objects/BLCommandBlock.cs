@@ -2,6 +2,7 @@ using System;
 using System.Text;
 using CaldaTro.Common.Types;
 using Jalnora.Architecture.Language;
+using Jalnora.Architecture.Language.Parser;
 using Jalnora.Architecture.Language.Parser.Data;
 using Jalnora.Architecture.Language.Parser.Factories;
 using Jalnora.Architecture.Language.Parser.Objects;

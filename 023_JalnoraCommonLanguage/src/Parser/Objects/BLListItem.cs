@@ -1,4 +1,5 @@
 using System.Text;
+using Jalnora.Architecture.Language;
 using Jalnora.Architecture.Language.Parser;
 using Jalnora.Architecture.Language.Parser.Factories;
 using Jalnora.Architecture.Language.Parser.Objects;

@@ -1,3 +1,4 @@
+using Jalnora.Architecture.Datatypes;
 using Jalnora.Architecture.Language;
 using Jalnora.Architecture.Language.Helpers;
 using Jalnora.Architecture.Language.Parser;

@@ -8,6 +8,7 @@ using CaldaTro.Common.Objects;
 using Jalnora.Architecture.Common.Properties;
 using Jalnora.Common.Language.Datatypes;
 using Jalnora.Architecture.Language.Parser;
+using Jalnora.Architecture.Language.Parser.Objects;
 using Jalnora.Architecture.Datatypes;
 using Jalnora.Common.Language.Parser.Helpers;
 using Jalnora.Architecture.Common.Objects;
