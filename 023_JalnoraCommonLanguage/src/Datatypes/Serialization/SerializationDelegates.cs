@@ -1,6 +1,7 @@
 namespace Jalnora.Common.Language.Datatypes.Serialization
 {
 	using Jalnora.Architecture.Language;
+	using Jalnora.Architecture.Datatypes;
 
 	/// <summary>
 	/// Callbacks raised after each kind of type or rule description is deserialized, receiving the
