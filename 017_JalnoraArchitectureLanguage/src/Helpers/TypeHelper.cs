@@ -10,7 +10,7 @@ namespace Jalnora.Architecture.Language.Helpers
 	/// </summary>
 	public static class TypeHelper
 	{
-		public static bool HasModifier(IEnumerable<IModifierDefinition> modifiers, string name)
+		public static bool HasModifier(this IEnumerable<IModifierDefinition> modifiers, string name)
 		{
 			return Find(modifiers, name) != null;
 		}
@@ -18,7 +18,7 @@ namespace Jalnora.Architecture.Language.Helpers
 		/// <summary>
 		/// Every value of every modifier of that name, in order; none when there is no such modifier.
 		/// </summary>
-		public static IEnumerable<string> GetModifierValues(IEnumerable<IModifierDefinition> modifiers, string name)
+		public static IEnumerable<string> GetModifierValues(this IEnumerable<IModifierDefinition> modifiers, string name)
 		{
 			if (modifiers == null)
 				yield break;
@@ -35,7 +35,7 @@ namespace Jalnora.Architecture.Language.Helpers
 		/// <summary>
 		/// The first value of the modifier, or null when it is missing or has no value.
 		/// </summary>
-		public static string GetModifierFirstValue(IEnumerable<IModifierDefinition> modifiers, string name)
+		public static string GetModifierFirstValue(this IEnumerable<IModifierDefinition> modifiers, string name)
 		{
 			foreach (string value in GetModifierValues(modifiers, name))
 				return value;
