@@ -4,4 +4,5 @@ namespace Jalnora.Common.Language.Helpers { }
 namespace Jalnora.Common.Language.Parser.Data { }
 namespace Jalnora.Common.Language.Parser.v2 { }
 namespace Jalnora.Common.Language.Serialization { }
-namespace Jalnora.Common.Language.Services { }
+namespace Jalnora.Common.Language.Helpers.Dates { }
+namespace Jalnora.Common.Language.Parser.v2.Helpers.Scopes { }

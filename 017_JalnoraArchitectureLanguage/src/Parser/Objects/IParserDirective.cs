@@ -7,6 +7,6 @@ namespace Jalnora.Architecture.Language.Parser.Objects
 	/// </summary>
 	public interface IParserDirective : IParserStringConstant, IParserConstant, IParserWordWithBlanks, IParserWord, IParserObjectBase
 	{
-		ParserEnvironments Environment { get; set; }
+		ParserEnvironments Environment { get; }
 	}
 }

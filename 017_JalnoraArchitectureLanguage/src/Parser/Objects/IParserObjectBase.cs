@@ -33,7 +33,7 @@ namespace Jalnora.Architecture.Language.Parser.Objects
 		/// Checks the node against type info; the current and max level arguments bound how deep
 		/// the check may go.
 		/// </summary>
-		bool ValidateType (IParserTypeInfo typeinfo, int currentlevel, int maxlevel);
+		bool ValidateType (IParserTypeInfo typeinfo, int currentlevel = 1, int maxlevel = -1);
 		IParserObjectBase GetTipInfoObject();
 	}
 }

@@ -55,6 +55,11 @@ namespace Jalnora.Common.Language.Datatypes.Serialization
 			set { m_Parameters = value; }
 		}
 
+		/// <summary>
+		/// The name of the type the method returns; null for none.
+		/// </summary>
+		public string Return { get; set; }
+
 		public MemberStatus Status
 		{
 			get { return m_Status; }

@@ -244,6 +244,10 @@ namespace Jalnora.Common.Language.Parser.Objects
 		private IParserObjectBaseCollection m_Parameters;
 		private IParserObjectBase m_CloseParenthesis;
 		private static ExpressionType VALID_TYPE = ExpressionType.Array;
+		/// <summary>
+		/// What an array index may be: a numeric expression.
+		/// </summary>
+		private static ExpressionType VALID_EXPRESSION_TYPE_FOR_DIMENSIONS = ExpressionType.Numeric;
 		public override string SerializeToText(IParserData validationdata)
 		{
 			StringBuilder stringbuilder = new StringBuilder(base.SerializeToText(validationdata));

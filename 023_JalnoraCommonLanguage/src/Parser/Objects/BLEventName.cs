@@ -1,4 +1,5 @@
 using Jalnora.Architecture.Common.Objects;
+using Jalnora.Architecture.Datatypes;
 using Jalnora.Architecture.Common.Services;
 using CaldaTro.Common.Types;
 using Jalnora.Common.Language.Resources;
