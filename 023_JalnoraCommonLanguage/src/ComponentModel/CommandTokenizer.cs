@@ -25,6 +25,7 @@ using CaldaTro.Common.Parts.SDT;
 using Jalnora.Common.Language.Parser.v2.Helpers.Scopes;
 using Jalnora.Common.Helpers.Dates;
 using Jalnora.Common.Helpers.Cache;
+using DateHelper = Jalnora.Common.Language.Parser.Helpers.DateHelper;
 
 namespace Jalnora.Common.Language.ComponentModel
 {

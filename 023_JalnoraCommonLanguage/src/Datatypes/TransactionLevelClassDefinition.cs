@@ -39,6 +39,11 @@ namespace Jalnora.Common.Language.Datatypes
 			get { return String.Empty; }
 		}
 
+		public override string FullName
+		{
+			get { return Name; }
+		}
+
 		public override bool IsPublic
 		{
 			get { return false; }

@@ -19,6 +19,7 @@ using CaldaTro.Common.Controls;
 using Jalnora.Common.Language.Resources;
 using Jalnora.Architecture.Datatypes;
 using Jalnora.Common.Properties;
+using OutputHelper = Jalnora.Common.Language.Parser.Helpers.OutputHelper;
 
 namespace Jalnora.Common.Language.Parser.Objects
 {
