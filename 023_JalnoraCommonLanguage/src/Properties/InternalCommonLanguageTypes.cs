@@ -7,9 +7,9 @@ namespace Jalnora.Common.Language.Properties
 	/// </summary>
 	internal static class InternalCommonLanguageTypes
 	{
-		/// <summary>A structured data type.</summary>
-		public const long Structure = (long)ExpressionType.SDT;
+		/// <summary>A structure built inside the source (an output group named after a structured type).</summary>
+		public const long Structure = (long)ExpressionType.InternalObject;
 		/// <summary>A variable holding a structure, into which a group of elements is inserted.</summary>
-		public const long ElementGroup = (long)(ExpressionType.Variable | ExpressionType.SDT);
+		public const long ElementGroup = (long)(ExpressionType.Variable | ExpressionType.InternalObject);
 	}
 }

@@ -29,7 +29,7 @@ namespace Jalnora.Common.Language.Parser.Resolvers
     /// </summary>
     internal static class PEMResolver
     {
-        public static ITypedObjectInfo GetDefinition(KBModel model, IParserWord target, IParserData valdata, Dictionary<ExpressionType, Object> refObjects)
+        public static ITypedObjectInfo GetDefinition(KBModel model, IParserWord target, IParserData valdata, Dictionary<ExpressionType, Object> refObjects = null)
         {
             return GetDefinition(model, (target as IParserObjectBase).Code, target, valdata, refObjects);
         }

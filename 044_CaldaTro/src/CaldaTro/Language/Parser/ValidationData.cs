@@ -356,6 +356,15 @@ namespace CaldaTro.Language.Parser
 			return types != 0;
 		}
 
+		/// <summary>
+		/// A group named after a structured data type that the current module reaches: the group
+		/// builds an item of that structure.
+		/// </summary>
+		private bool IsInternalOutputGroup(IParserAttributeName name)
+		{
+			return GetObject(Info.CurrentModule, ObjClass.SDT, name.Text).IsMatch;
+		}
+
 		public KBObject GetImageByName(string name)
 		{
 			return CaldaTro.Common.Objects.Image.Get(Info.Model, name);

@@ -1,0 +1,4 @@
+// Namespaces that the language code names in using directives but that hold none of the types it uses.
+// They are declared here so that those directives resolve.
+namespace CaldaTro.Language.IntellisensePoints { }
+namespace CaldaTro.Language.Types.Runtime { }
