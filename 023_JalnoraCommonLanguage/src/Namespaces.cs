@@ -6,3 +6,4 @@ namespace Jalnora.Common.Language.Parser.v2 { }
 namespace Jalnora.Common.Language.Serialization { }
 namespace Jalnora.Common.Language.Helpers.Dates { }
 namespace Jalnora.Common.Language.Parser.v2.Helpers.Scopes { }
+namespace Jalnora.Common.Language.Definitions { }
