@@ -161,7 +161,7 @@ namespace GAM.API
          // changes it, so the loop ends only if the calls inside move it up to Count. An empty
          // collection skips the loop.
          nGXsfl_76_idx = 0;
-         while ( nGXsfl_76_idx < ((GXBCCollection<SdtRepository_RepositoryNumerators>)(Object)bcRepository.gxTpr_Num).Count )
+         while ( nGXsfl_76_idx < bcRepository.gxTpr_Num.Count )
          {
             ReadRow0J76( ) ;
             // A row with a blank mode gets its mode from whether its key already exists: insert if
@@ -266,7 +266,7 @@ namespace GAM.API
                }
                // Every row that reached the checks is written back at its current index, including
                // rows that failed.
-               VarsToRow76( ((GXBCCollection<SdtRepository_RepositoryNumerators>)(Object)bcRepository.gxTpr_Num).Item(nGXsfl_76_idx)) ;
+               VarsToRow76( ((SdtRepository_RepositoryNumerators)bcRepository.gxTpr_Num.Item(nGXsfl_76_idx))) ;
             }
          }
       }
@@ -279,7 +279,7 @@ namespace GAM.API
          nGXsfl_32_idx = 0;
          // As with the numerators, the index is reset to 0 and not advanced in this body. An empty
          // property list skips the loop.
-         while ( nGXsfl_32_idx < ((GXBCCollection<SdtRepository_RepositoryProperties>)(Object)bcRepository.gxTpr_Prop).Count )
+         while ( nGXsfl_32_idx < bcRepository.gxTpr_Prop.Count )
          {
             ReadRow0J32( ) ;
             // A blank mode becomes insert when the key is not found and update when it is.
@@ -381,7 +381,7 @@ namespace GAM.API
                }
                // Writes the checked values back into the property collection at the current index,
                // whether or not the checks passed.
-               VarsToRow32( ((GXBCCollection<SdtRepository_RepositoryProperties>)(Object)bcRepository.gxTpr_Prop).Item(nGXsfl_32_idx)) ;
+               VarsToRow32( ((SdtRepository_RepositoryProperties)bcRepository.gxTpr_Prop.Item(nGXsfl_32_idx))) ;
             }
          }
       }

@@ -3,7 +3,6 @@ using System.Drawing.Printing;
 using System.Web.UI;
 using System.Xml.Serialization;
 
-using GAM.API.Common;
 using GeneXus.Application;
 using GeneXus.Cache;
 using GeneXus.Data;

@@ -465,7 +465,7 @@ namespace GAM.API
                         bcRepository.gxTpr_Prop.RemoveElement(nGXsfl_32_idx);
                         // Stepping the index back makes up for the removal, so the element that
                         // moved into this position is not skipped.
-                        nGXsfl_32_idx = (int)(nGXsfl_32_idx-1);
+                        nGXsfl_32_idx = (short)(nGXsfl_32_idx-1);
                      }
                      else
                      {
@@ -553,7 +553,7 @@ namespace GAM.API
                         bcRepository.gxTpr_Num.RemoveElement(nGXsfl_76_idx);
                         // The index is moved back after the removal so the element that shifted
                         // into this slot is processed next.
-                        nGXsfl_76_idx = (int)(nGXsfl_76_idx-1);
+                        nGXsfl_76_idx = (short)(nGXsfl_76_idx-1);
                      }
                      else
                      {

@@ -95,7 +95,9 @@ namespace GeneXus.Data
 	/// ![x] and [x] quoting, TOP n, WITH (lock hints), OPTION (hints), SCOPE_IDENTITY() and
 	/// ",FOR UPDATE OF ..." are rewritten, and
 	/// every placeholder (?, @Name, :Name) becomes @pN, numbered in the order of the cursor's
-	/// parameter list. The given text of the generated files is not touched.
+	/// parameter list. Identifiers go in lower case (the GAM schema's table names are lower case,
+	/// so they match whatever the server's lower_case_table_names); string literals are kept.
+	/// The given text of the generated files is not touched.
 	/// </summary>
 	public static class SqlDialect
 	{
@@ -122,7 +124,7 @@ namespace GeneXus.Data
 				{
 					int j = sql.IndexOf('`', i + 1);
 					if (j < 0) j = sql.Length - 1;
-					sb.Append(sql, i, j + 1 - i);
+					sb.Append(sql.Substring(i, j + 1 - i).ToLowerInvariant());
 					i = j + 1;
 					continue;
 				}
@@ -132,7 +134,7 @@ namespace GeneXus.Data
 					int j = sql.IndexOf(']', start);
 					if (j > 0)
 					{
-						sb.Append('`').Append(sql, start, j - start).Append('`');
+						sb.Append('`').Append(sql.Substring(start, j - start).ToLowerInvariant()).Append('`');
 						i = j + 1;
 						continue;
 					}
@@ -221,7 +223,7 @@ namespace GeneXus.Data
 						}
 					}
 				}
-				sb.Append(c);
+				sb.Append(char.ToLowerInvariant(c));
 				i++;
 			}
 			string result = sb.ToString().TrimEnd();
