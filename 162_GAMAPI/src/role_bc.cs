@@ -8,7 +8,7 @@ namespace GAM.API
 {
 	/// <summary>
 	/// The business component of a role ([Role]): loads a row by key into its SDT and saves the SDT
-	/// back by its mode (INS, UPD, DLT). An insert fills the creation date and user, a blank GUID and a zero id (from the "Role" numerator).
+	/// back by its mode (INS, UPD, DLT). An insert fills the creation date and user, a blank GUID and a new id (from the "Role" numerator).
 	/// </summary>
 	public class role_bc : GXHttpHandler, IGxSilentTrn
 	{
@@ -157,12 +157,10 @@ namespace GAM.API
 
 		void Insert( )
 		{
-			if ( bcRole.gxTpr_Roleid == 0 )
-			{
-				long id;
-				new gamreturnidentificator(context ).execute( bcRole.gxTpr_Repid, "Role", out id) ;
-				bcRole.gxTpr_Roleid = (long)id;
-			}
+			// A new id is taken for this repository, replacing any id the caller supplied.
+			long id;
+			new gamreturnidentificator(context ).execute( bcRole.gxTpr_Repid, "Role", out id) ;
+			bcRole.gxTpr_Roleid = (long)id;
 			if ( String.IsNullOrEmpty(StringUtil.RTrim( bcRole.gxTpr_Roleguid)) )
 			{
 				string guid;

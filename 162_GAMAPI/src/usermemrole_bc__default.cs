@@ -40,16 +40,16 @@ namespace GAM.API
 				def = new CursorDef[] {
 					new CursorDef("BC00082", "SELECT [UserMemRoleUpdUser], [UserMemRoleUpdDate], [UserMemRoleCreDate], [UserMemRoleCreUser], [UserId], [RepId], [UserMemRoleRoleId] FROM [UserMemRole] WITH (UPDLOCK) WHERE [UserId] = ? and [RepId] = ? and [UserMemRoleRoleId] = ?", true, GxErrorMask.GX_NOMASK, false, this, 1, 0, true)
 					,new CursorDef("BC00083", "SELECT [UserMemRoleUpdUser], [UserMemRoleUpdDate], [UserMemRoleCreDate], [UserMemRoleCreUser], [UserId], [RepId], [UserMemRoleRoleId] FROM [UserMemRole] WITH (NOLOCK) WHERE [UserId] = ? and [RepId] = ? and [UserMemRoleRoleId] = ?", true, GxErrorMask.GX_NOMASK, false, this, 1, 0, true)
-					,new CursorDef("BC00084", "SELECT [UserId] FROM [USERMEMROLE] WITH (NOLOCK) WHERE [UserId] = ? and [RepId] = ?", true, GxErrorMask.GX_NOMASK, false, this, 1, 0, true)
+					,new CursorDef("BC00084", "SELECT [UserId] FROM [USERREPOSITORY] WITH (NOLOCK) WHERE [UserId] = ? and [RepId] = ?", true, GxErrorMask.GX_NOMASK, false, this, 1, 0, true)
 					,new CursorDef("BC00085", "SELECT [RepId] FROM [ROLE] WITH (NOLOCK) WHERE [RepId] = ? and [RoleId] = ?", true, GxErrorMask.GX_NOMASK, false, this, 1, 0, true)
 					,new CursorDef("BC00086", "SELECT [UserMemRoleUpdUser], [UserMemRoleUpdDate], [UserMemRoleCreDate], [UserMemRoleCreUser], [UserId], [RepId], [UserMemRoleRoleId] FROM [UserMemRole] WITH (NOLOCK) WHERE [UserId] = ? and [RepId] = ? and [UserMemRoleRoleId] = ? ORDER BY [UserId], [RepId], [UserMemRoleRoleId]", true, GxErrorMask.GX_NOMASK, false, this, 1, 0, true)
 					,new CursorDef("BC00087", "SELECT [UserId], [RepId], [UserMemRoleRoleId] FROM [USERMEMROLE] WITH (NOLOCK) WHERE [UserId] = ? and [RepId] = ? and [UserMemRoleRoleId] = ?", true, GxErrorMask.GX_NOMASK, false, this, 1, 0, true)
-					,new CursorDef("BCusermemrole_bc__default6", "INSERT INTO [UserMemRole]([UserMemRoleUpdUser], [UserMemRoleUpdDate], [UserMemRoleCreDate], [UserMemRoleCreUser], [UserId], [RepId], [UserMemRoleRoleId]) VALUES(?, ?, ?, ?, ?, ?, ?)", GxErrorMask.GX_NOMASK)
-					,new CursorDef("BCusermemrole_bc__default7", "UPDATE [UserMemRole] SET [UserMemRoleUpdUser]=?, [UserMemRoleUpdDate]=?, [UserMemRoleCreDate]=?, [UserMemRoleCreUser]=?  WHERE [UserId] = ? AND [RepId] = ? AND [UserMemRoleRoleId] = ?", GxErrorMask.GX_NOMASK)
-					,new CursorDef("BCusermemrole_bc__default8", "DELETE FROM [USERMEMROLE]  WHERE [UserId] = ? AND [RepId] = ? AND [UserMemRoleRoleId] = ?", GxErrorMask.GX_NOMASK)
+					,new CursorDef("BC00088", "INSERT INTO [UserMemRole]([UserMemRoleUpdUser], [UserMemRoleUpdDate], [UserMemRoleCreDate], [UserMemRoleCreUser], [UserId], [RepId], [UserMemRoleRoleId]) VALUES(?, ?, ?, ?, ?, ?, ?)", GxErrorMask.GX_NOMASK)
+					,new CursorDef("BC00089", "UPDATE [UserMemRole] SET [UserMemRoleUpdUser]=?, [UserMemRoleUpdDate]=?, [UserMemRoleCreDate]=?, [UserMemRoleCreUser]=?  WHERE [UserId] = ? AND [RepId] = ? AND [UserMemRoleRoleId] = ?", GxErrorMask.GX_NOMASK)
+					,new CursorDef("BC000810", "DELETE FROM [USERMEMROLE]  WHERE [UserId] = ? AND [RepId] = ? AND [UserMemRoleRoleId] = ?", GxErrorMask.GX_NOMASK)
 					,new CursorDef("BC000811", "SELECT TOP 1 [UserId], [RepId] FROM [USERMEMROLE] WITH (NOLOCK) WHERE [UserId] = ? and [RepId] = ? and [UserMemRoleRoleId] = ?", true, GxErrorMask.GX_NOMASK, false, this, 1, 0, true)
 					,new CursorDef("BC000812", "SELECT [UserMemRoleUpdUser], [UserMemRoleUpdDate], [UserMemRoleCreDate], [UserMemRoleCreUser], [UserId], [RepId], [UserMemRoleRoleId] FROM [UserMemRole] WITH (NOLOCK) WHERE [UserId] = ? and [RepId] = ? and [UserMemRoleRoleId] = ? ORDER BY [UserId], [RepId], [UserMemRoleRoleId]", true, GxErrorMask.GX_NOMASK, false, this, 1, 0, true)
-					,new CursorDef("BC000813", "SELECT [UserId] FROM [USERMEMROLE] WITH (NOLOCK) WHERE [UserId] = ? and [RepId] = ?", true, GxErrorMask.GX_NOMASK, false, this, 1, 0, true)
+					,new CursorDef("BC000813", "SELECT [UserId] FROM [USERREPOSITORY] WITH (NOLOCK) WHERE [UserId] = ? and [RepId] = ?", true, GxErrorMask.GX_NOMASK, false, this, 1, 0, true)
 					,new CursorDef("BC000814", "SELECT [RepId] FROM [ROLE] WITH (NOLOCK) WHERE [RepId] = ? and [RoleId] = ?", true, GxErrorMask.GX_NOMASK, false, this, 1, 0, true)
 				};
 			}

@@ -255,6 +255,8 @@ namespace GeneXus.Application
 		public int dfropen(string fileName, int recordLength, string fieldSeparator, string delimiter, string encoding)
 		{
 			dfrclose();
+			// Programs written for Windows join paths with backslashes.
+			if (Path.DirectorySeparatorChar == '/') fileName = (fileName ?? "").Replace('\\', '/');
 			try
 			{
 				Encoding enc = string.IsNullOrEmpty(encoding) ? new UTF8Encoding(false) : Encoding.GetEncoding(encoding);

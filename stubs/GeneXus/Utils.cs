@@ -25,9 +25,7 @@ namespace GeneXus.Utils
 		public static string Lower(string s) { return (s ?? "").ToLowerInvariant(); }
 		public static string Upper(string s) { return (s ?? "").ToUpperInvariant(); }
 		public static string NewLine() { return Environment.NewLine; }
-		public static string Concat(string a, string b) { return (a ?? "") + (b ?? ""); }
-		public static string Concat(string a, string b, string separator) { return (a ?? "") + (separator ?? "") + (b ?? ""); }
-		public static string Concat(string a, string b, string c, string d, string e) { return (a ?? "") + (b ?? "") + (c ?? "") + (d ?? "") + (e ?? ""); }
+		public static string Concat(params string[] parts) { return string.Concat(parts); }
 
 		/// <summary>Part of s from the 1-based position, length characters (to the end when length is -1).</summary>
 		public static string Substring(string s, int start, int length)
