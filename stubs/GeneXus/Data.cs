@@ -84,7 +84,8 @@ namespace GeneXus.Data
 		public void Close()
 		{
 			if (connection == null) return;
-			try { Rollback(); } catch (MySqlException) { }
+			// The connection goes back to the pool as it came: nothing pending, autocommit on.
+			try { Rollback(); Run("SET autocommit=1"); } catch (MySqlException) { }
 			connection.Close();
 			connection = null;
 		}
@@ -223,7 +224,8 @@ namespace GeneXus.Data
 						}
 					}
 				}
-				sb.Append(char.ToLowerInvariant(c));
+				if (!(char.IsWhiteSpace(c) && sb.Length > 0 && char.IsWhiteSpace(sb[sb.Length - 1])))
+					sb.Append(char.ToLowerInvariant(c));
 				i++;
 			}
 			string result = sb.ToString().TrimEnd();
