@@ -476,3 +476,13 @@ namespace GeneXus.Utils
 	[AttributeUsage(AttributeTargets.Property | AttributeTargets.Field)]
 	public class GxUploadAttribute : Attribute { }
 }
+
+namespace GeneXus.Utils
+{
+	/// <summary>A collection whose item type its caller doesn't fix (items of any kind).</summary>
+	[Serializable]
+	public class GxUnknownObjectCollection : GxSimpleCollection
+	{
+		public GxUnknownObjectCollection() { }
+	}
+}

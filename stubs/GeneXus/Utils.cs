@@ -331,3 +331,34 @@ namespace GeneXus.Metadata
 		}
 	}
 }
+
+namespace GeneXus.Utils
+{
+	/// <summary>Regular expression matching: Matches gives the matches of a pattern in a text.</summary>
+	public static class GxRegex
+	{
+		public static GxUnknownObjectCollection Matches(string text, string pattern)
+		{
+			var result = new GxUnknownObjectCollection();
+			foreach (System.Text.RegularExpressions.Match m in System.Text.RegularExpressions.Regex.Matches(text ?? "", pattern ?? ""))
+				result.Add(new GxRegexMatch(m), 0);
+			return result;
+		}
+	}
+
+	/// <summary>One match: its text and its groups (Groups.Item(1) is the first group).</summary>
+	public class GxRegexMatch
+	{
+		public GxRegexMatch() { Value = ""; Groups = new GxSimpleCollection(); }
+
+		internal GxRegexMatch(System.Text.RegularExpressions.Match m)
+		{
+			Value = m.Value;
+			Groups = new GxSimpleCollection();
+			for (int i = 1; i < m.Groups.Count; i++) Groups.Add(m.Groups[i].Value, 0);
+		}
+
+		public string Value { get; }
+		public GxSimpleCollection Groups { get; }
+	}
+}

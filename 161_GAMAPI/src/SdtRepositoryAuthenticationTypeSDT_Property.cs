@@ -6,19 +6,19 @@ using GeneXus.Utils;
 namespace GAM.API
 {
 	/// <summary>
-	/// The Connection_Property structure:
+	/// The RepositoryAuthenticationTypeSDT_Property structure:
 	/// the fields its callers use, their JSON form.
 	/// </summary>
-	[XmlRoot(ElementName="Connection_Property")]
-	[XmlType(TypeName="Connection_Property", Namespace="GAM")]
+	[XmlRoot(ElementName="RepositoryAuthenticationTypeSDT_Property")]
+	[XmlType(TypeName="RepositoryAuthenticationTypeSDT_Property", Namespace="GAM")]
 	[Serializable]
-	public class SdtConnection_Property : GxUserType
+	public class SdtRepositoryAuthenticationTypeSDT_Property : GxUserType
 	{
-		public SdtConnection_Property( )
+		public SdtRepositoryAuthenticationTypeSDT_Property( )
 		{
 		}
 
-		public SdtConnection_Property( IGxContext context )
+		public SdtRepositoryAuthenticationTypeSDT_Property( IGxContext context )
 		{
 			this.context = context;
 			constructorCallingAssembly = System.Reflection.Assembly.GetCallingAssembly();
