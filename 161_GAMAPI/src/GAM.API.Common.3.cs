@@ -38,7 +38,7 @@ namespace GAM.API
 	using GeneXus.XML;
 	using GeneXus.Encryption;
 	using GeneXus.WebControls;
-	using Model;
+	using System.ServiceModel;
 	#endregion
 	#region "GAM.API.SdtCacheRepository.Authentication", "GAM.API.SdtCacheRepository"
 	/// <summary>

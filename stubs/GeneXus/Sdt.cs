@@ -29,6 +29,8 @@ namespace GeneXus.Utils
 		object Item(int index);
 		void Add(object item, int index);
 		void FromXml(string xml, string name);
+		short readxmlcollection(GeneXus.XML.GXXMLReader oReader, string sName, string itemName);
+		void writexmlcollection(GeneXus.XML.GXXMLWriter oWriter, string sName, string sNameSpace, string itemName, string itemNameSpace);
 		void ClearCollection();
 		void RemoveElement(int index);
 		Type ItemType { get; }
@@ -60,6 +62,45 @@ namespace GeneXus.Utils
 		}
 
 		public void Sort() { base.Sort(); }
+
+		/// <summary>
+		/// Reads the items of the collection element the reader is on, up to its end element;
+		/// 1 when read, the (negative) result of the item that failed otherwise.
+		/// </summary>
+		public short readxmlcollection(GeneXus.XML.GXXMLReader oReader, string sName, string itemName)
+		{
+			ClearCollection();
+			short result = oReader.Read();
+			while (result > 0 && !(oReader.NodeType == 2 && StringUtil.StrCmp(oReader.Name, sName) == 0))
+			{
+				if (oReader.NodeType == 1 && StringUtil.StrCmp(oReader.LocalName, itemName) == 0)
+				{
+					object item = NewItem();
+					if (item is GxUserType u)
+					{
+						short r = u.readxml(oReader, itemName);
+						if (r <= 0) return r;
+						base.Add(u);
+					}
+					else base.Add(oReader.Value);
+				}
+				result = oReader.Read();
+			}
+			return 1;
+		}
+
+		/// <summary>Writes the collection as an element holding one element per item.</summary>
+		public void writexmlcollection(GeneXus.XML.GXXMLWriter oWriter, string sName, string sNameSpace, string itemName, string itemNameSpace)
+		{
+			oWriter.WriteStartElement(sName);
+			if (!string.IsNullOrEmpty(sNameSpace)) oWriter.WriteAttribute("xmlns", sNameSpace);
+			foreach (object o in this)
+			{
+				if (o is GxUserType u) u.writexml(oWriter, itemName, itemNameSpace);
+				else oWriter.WriteElement(itemName, Convert.ToString(o, CultureInfo.InvariantCulture));
+			}
+			oWriter.WriteEndElement();
+		}
 
 		/// <summary>Reads the items from the XML of the collection: one child element per item.</summary>
 		public void FromXml(string xml, string name)
@@ -168,7 +209,8 @@ namespace GeneXus.Utils
 	/// <summary>The REST form of an SDT: wraps the SDT it shows.</summary>
 	public abstract class GxGenericCollectionItem<T> where T : GxUserType
 	{
-		protected T sdt;
+		// REST forms of a structure read the wrapped SDT of the REST forms of its parts.
+		public T sdt;
 
 		protected GxGenericCollectionItem() { sdt = (T)Activator.CreateInstance(typeof(T)); }
 		protected GxGenericCollectionItem(T psdt) { sdt = psdt; }
