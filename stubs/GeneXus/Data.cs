@@ -84,7 +84,8 @@ namespace GeneXus.Data
 		public void Close()
 		{
 			if (connection == null) return;
-			try { Rollback(); } catch (MySqlException) { }
+			// The connection goes back to the pool as it came: nothing pending, autocommit on.
+			try { Rollback(); Run("SET autocommit=1"); } catch (MySqlException) { }
 			connection.Close();
 			connection = null;
 		}
@@ -95,7 +96,9 @@ namespace GeneXus.Data
 	/// ![x] and [x] quoting, TOP n, WITH (lock hints), OPTION (hints), SCOPE_IDENTITY() and
 	/// ",FOR UPDATE OF ..." are rewritten, and
 	/// every placeholder (?, @Name, :Name) becomes @pN, numbered in the order of the cursor's
-	/// parameter list. The given text of the generated files is not touched.
+	/// parameter list. Identifiers go in lower case (the GAM schema's table names are lower case,
+	/// so they match whatever the server's lower_case_table_names); string literals are kept.
+	/// The given text of the generated files is not touched.
 	/// </summary>
 	public static class SqlDialect
 	{
@@ -122,7 +125,7 @@ namespace GeneXus.Data
 				{
 					int j = sql.IndexOf('`', i + 1);
 					if (j < 0) j = sql.Length - 1;
-					sb.Append(sql, i, j + 1 - i);
+					sb.Append(sql.Substring(i, j + 1 - i).ToLowerInvariant());
 					i = j + 1;
 					continue;
 				}
@@ -132,7 +135,7 @@ namespace GeneXus.Data
 					int j = sql.IndexOf(']', start);
 					if (j > 0)
 					{
-						sb.Append('`').Append(sql, start, j - start).Append('`');
+						sb.Append('`').Append(sql.Substring(start, j - start).ToLowerInvariant()).Append('`');
 						i = j + 1;
 						continue;
 					}
@@ -221,7 +224,8 @@ namespace GeneXus.Data
 						}
 					}
 				}
-				sb.Append(c);
+				if (!(char.IsWhiteSpace(c) && sb.Length > 0 && char.IsWhiteSpace(sb[sb.Length - 1])))
+					sb.Append(char.ToLowerInvariant(c));
 				i++;
 			}
 			string result = sb.ToString().TrimEnd();
