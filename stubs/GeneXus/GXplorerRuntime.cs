@@ -24,8 +24,6 @@ namespace GeneXus.Utils
 		string ToJSonString();
 		string ToJSonString(bool includeState);
 		void FromJSonString(string json);
-		short readxmlcollection(GeneXus.XML.GXXMLReader oReader, string sName, string itemName);
-		void writexmlcollection(GeneXus.XML.GXXMLWriter oWriter, string sName, string sNameSpace, string itemName, string itemNameSpace);
 	}
 
 	public partial class GxSimpleCollection
@@ -51,33 +49,6 @@ namespace GeneXus.Utils
 		public void RemoveItem(int index) { RemoveElement(index); }
 
 		public string ToJSonString(bool includeState) { return ToJSonString(); }
-
-		/// <summary>Reads the items (elements named itemName) up to the end of the element sName; 1 when read.</summary>
-		public short readxmlcollection(GeneXus.XML.GXXMLReader oReader, string sName, string itemName)
-		{
-			ClearCollection();
-			short ok = 1;
-			if (oReader.IsSimple == 1) return ok;
-			while (oReader.Read() > 0 && !(oReader.NodeType == 2 && oReader.LocalName == sName))
-			{
-				if (oReader.NodeType != 1 || oReader.LocalName != itemName) continue;
-				object item = NewItem();
-				if (item is GxUserType u) { ok = u.readxml(oReader, itemName); Add(u); }
-				else Add(GxUserType.FromToken(new Newtonsoft.Json.Linq.JValue(oReader.Value), ItemType == typeof(object) ? typeof(string) : ItemType));
-			}
-			return ok;
-		}
-
-		public void writexmlcollection(GeneXus.XML.GXXMLWriter oWriter, string sName, string sNameSpace, string itemName, string itemNameSpace)
-		{
-			oWriter.WriteStartElement(sName);
-			foreach (object o in this)
-			{
-				if (o is GxUserType u) u.writexml(oWriter, itemName, itemNameSpace);
-				else oWriter.WriteElement(itemName, Convert.ToString(o, CultureInfo.InvariantCulture));
-			}
-			oWriter.WriteEndElement();
-		}
 	}
 
 	public static partial class StringUtil
