@@ -4,6 +4,7 @@ using System;
 using System.Collections;
 using System.Collections.Generic;
 using System.Globalization;
+using System.Linq;
 using System.Reflection;
 using System.Runtime.Serialization;
 using System.Xml.Serialization;
@@ -23,10 +24,13 @@ namespace GeneXus.Utils
 		public Type ItemType { get; set; }
 	}
 
-	public interface IGxCollection : IList
+	public partial interface IGxCollection : IList
 	{
 		object Item(int index);
 		void Add(object item, int index);
+		void FromXml(string xml, string name);
+		short readxmlcollection(GeneXus.XML.GXXMLReader oReader, string sName, string itemName);
+		void writexmlcollection(GeneXus.XML.GXXMLWriter oWriter, string sName, string sNameSpace, string itemName, string itemNameSpace);
 		void ClearCollection();
 		void RemoveElement(int index);
 		Type ItemType { get; }
@@ -35,7 +39,7 @@ namespace GeneXus.Utils
 
 	/// <summary>A list with 1-based Item access; Add(x, 0) appends, Add(x, n) inserts before n.</summary>
 	[Serializable]
-	public class GxSimpleCollection : ArrayList, IGxCollection
+	public partial class GxSimpleCollection : ArrayList, IGxCollection
 	{
 		public GxSimpleCollection() { }
 
@@ -58,6 +62,59 @@ namespace GeneXus.Utils
 		}
 
 		public void Sort() { base.Sort(); }
+
+		/// <summary>
+		/// Reads the items of the collection element the reader is on, up to its end element;
+		/// 1 when read, the (negative) result of the item that failed otherwise.
+		/// </summary>
+		public short readxmlcollection(GeneXus.XML.GXXMLReader oReader, string sName, string itemName)
+		{
+			ClearCollection();
+			short result = oReader.Read();
+			while (result > 0 && !(oReader.NodeType == 2 && StringUtil.StrCmp(oReader.Name, sName) == 0))
+			{
+				if (oReader.NodeType == 1 && StringUtil.StrCmp(oReader.LocalName, itemName) == 0)
+				{
+					object item = NewItem();
+					if (item is GxUserType u)
+					{
+						short r = u.readxml(oReader, itemName);
+						if (r <= 0) return r;
+						base.Add(u);
+					}
+					else base.Add(oReader.Value);
+				}
+				result = oReader.Read();
+			}
+			return 1;
+		}
+
+		/// <summary>Writes the collection as an element holding one element per item.</summary>
+		public void writexmlcollection(GeneXus.XML.GXXMLWriter oWriter, string sName, string sNameSpace, string itemName, string itemNameSpace)
+		{
+			oWriter.WriteStartElement(sName);
+			if (!string.IsNullOrEmpty(sNameSpace)) oWriter.WriteAttribute("xmlns", sNameSpace);
+			foreach (object o in this)
+			{
+				if (o is GxUserType u) u.writexml(oWriter, itemName, itemNameSpace);
+				else oWriter.WriteElement(itemName, Convert.ToString(o, CultureInfo.InvariantCulture));
+			}
+			oWriter.WriteEndElement();
+		}
+
+		/// <summary>Reads the items from the XML of the collection: one child element per item.</summary>
+		public void FromXml(string xml, string name)
+		{
+			ClearCollection();
+			if (string.IsNullOrWhiteSpace(xml)) return;
+			System.Xml.Linq.XElement root = System.Xml.Linq.XElement.Parse(xml);
+			foreach (System.Xml.Linq.XElement e in root.Elements())
+			{
+				object item = NewItem();
+				if (item is GxUserType u) { u.FromJObject(GxUserType.ToJObject(e)); base.Add(u); }
+				else base.Add(e.Value);
+			}
+		}
 
 		public string ToJSonString() { return ToJArray().ToString(Formatting.None); }
 
@@ -152,12 +209,15 @@ namespace GeneXus.Utils
 	/// <summary>The REST form of an SDT: wraps the SDT it shows.</summary>
 	public abstract class GxGenericCollectionItem<T> where T : GxUserType
 	{
-		protected T sdt;
+		// REST forms of a structure read the wrapped SDT of the REST forms of its parts.
+		public T sdt;
 
 		protected GxGenericCollectionItem() { sdt = (T)Activator.CreateInstance(typeof(T)); }
 		protected GxGenericCollectionItem(T psdt) { sdt = psdt; }
 
 		public T sdt_value => sdt;
+
+		protected string getHash() { return sdt.getHash(); }
 		public GxUserType Sdt { get { return sdt; } set { sdt = (T)value; } }
 	}
 
@@ -228,6 +288,30 @@ namespace GeneXus.Utils
 		}
 
 		public string ToJSonString() { return ToJObject().ToString(Formatting.None); }
+
+		/// <summary>The MD5 of the JSON form, as hex: tells whether the content changed.</summary>
+		protected internal string getHash()
+		{
+			using (var md5 = System.Security.Cryptography.MD5.Create())
+			{
+				byte[] h = md5.ComputeHash(System.Text.Encoding.UTF8.GetBytes(ToJSonString()));
+				var sb = new System.Text.StringBuilder();
+				foreach (byte b in h) sb.Append(b.ToString("x2"));
+				return sb.ToString();
+			}
+		}
+
+		/// <summary>An XML element as a JSON object: child elements by name, repeated ones as arrays.</summary>
+		internal static JObject ToJObject(System.Xml.Linq.XElement e)
+		{
+			var o = new JObject();
+			foreach (System.Xml.Linq.XElement c in e.Elements())
+			{
+				JToken v = c.HasElements ? (JToken)(c.Elements().Count() > 1 && c.Elements().All(x => x.Name == c.Elements().First().Name) ? (JToken)new JArray(c.Elements().Select(ToJObject)) : ToJObject(c)) : new JValue(c.Value);
+				o[c.Name.LocalName] = v;
+			}
+			return o;
+		}
 		public string ToJSonString(bool includeState) { return ToJSonString(); }
 
 		/// <summary>Sets the properties the JSON text names; a text that isn't a JSON object changes nothing.</summary>
@@ -433,4 +517,14 @@ namespace GeneXus.Utils
 	/// <summary>Marks a property that holds an uploaded file's path.</summary>
 	[AttributeUsage(AttributeTargets.Property | AttributeTargets.Field)]
 	public class GxUploadAttribute : Attribute { }
+}
+
+namespace GeneXus.Utils
+{
+	/// <summary>A collection whose item type its caller doesn't fix (items of any kind).</summary>
+	[Serializable]
+	public class GxUnknownObjectCollection : GxSimpleCollection
+	{
+		public GxUnknownObjectCollection() { }
+	}
 }

@@ -9,7 +9,7 @@ using GeneXus.Application;
 
 namespace GeneXus.Utils
 {
-	public static class StringUtil
+	public static partial class StringUtil
 	{
 		public static int StrCmp(string a, string b)
 		{
@@ -25,9 +25,7 @@ namespace GeneXus.Utils
 		public static string Lower(string s) { return (s ?? "").ToLowerInvariant(); }
 		public static string Upper(string s) { return (s ?? "").ToUpperInvariant(); }
 		public static string NewLine() { return Environment.NewLine; }
-		public static string Concat(string a, string b) { return (a ?? "") + (b ?? ""); }
-		public static string Concat(string a, string b, string separator) { return (a ?? "") + (separator ?? "") + (b ?? ""); }
-		public static string Concat(string a, string b, string c, string d, string e) { return (a ?? "") + (b ?? "") + (c ?? "") + (d ?? "") + (e ?? ""); }
+		public static string Concat(params string[] parts) { return string.Concat(parts); }
 
 		/// <summary>Part of s from the 1-based position, length characters (to the end when length is -1).</summary>
 		public static string Substring(string s, int start, int length)
@@ -100,7 +98,17 @@ namespace GeneXus.Utils
 		}
 	}
 
-	public static class NumberUtil
+	public static class BooleanUtil
+	{
+		/// <summary>"true" or a non-zero number is true.</summary>
+		public static bool Val(string s)
+		{
+			s = (s ?? "").Trim();
+			return string.Equals(s, "true", StringComparison.OrdinalIgnoreCase) || NumberUtil.Val(s, ".") != 0;
+		}
+	}
+
+	public static partial class NumberUtil
 	{
 		/// <summary>The number at the start of s, with the given decimal point; 0 when there is none.</summary>
 		public static decimal Val(string s, string decimalPoint)
@@ -125,7 +133,7 @@ namespace GeneXus.Utils
 		public static decimal Val(string s) { return Val(s, "."); }
 	}
 
-	public static class DateTimeUtil
+	public static partial class DateTimeUtil
 	{
 		public static DateTime Now(IGxContext context) { return Truncate(DateTime.Now); }
 		public static DateTime ServerNow(IGxContext context, string dataStore) { return Truncate(DateTime.Now); }
@@ -233,7 +241,7 @@ namespace GeneXus.Configuration
 	/// "\config:" argument), else of the program's own .config file. Connection-NAME holds the
 	/// connection string of the data store NAME.
 	/// </summary>
-	public static class Config
+	public static partial class Config
 	{
 		static string fileName;
 		static Dictionary<string, string> fileSettings;
@@ -321,5 +329,36 @@ namespace GeneXus.Metadata
 					return m.Invoke(o, args);
 			throw new MissingMethodException(className, methodName);
 		}
+	}
+}
+
+namespace GeneXus.Utils
+{
+	/// <summary>Regular expression matching: Matches gives the matches of a pattern in a text.</summary>
+	public static class GxRegex
+	{
+		public static GxUnknownObjectCollection Matches(string text, string pattern)
+		{
+			var result = new GxUnknownObjectCollection();
+			foreach (System.Text.RegularExpressions.Match m in System.Text.RegularExpressions.Regex.Matches(text ?? "", pattern ?? ""))
+				result.Add(new GxRegexMatch(m), 0);
+			return result;
+		}
+	}
+
+	/// <summary>One match: its text and its groups (Groups.Item(1) is the first group).</summary>
+	public class GxRegexMatch
+	{
+		public GxRegexMatch() { Value = ""; Groups = new GxSimpleCollection(); }
+
+		internal GxRegexMatch(System.Text.RegularExpressions.Match m)
+		{
+			Value = m.Value;
+			Groups = new GxSimpleCollection();
+			for (int i = 1; i < m.Groups.Count; i++) Groups.Add(m.Groups[i].Value, 0);
+		}
+
+		public string Value { get; }
+		public GxSimpleCollection Groups { get; }
 	}
 }

@@ -6,19 +6,19 @@ using GeneXus.Utils;
 namespace GAM.API
 {
 	/// <summary>
-	/// The Connection_Property structure:
+	/// The PropertySDT structure:
 	/// the fields its callers use, their JSON form.
 	/// </summary>
-	[XmlRoot(ElementName="Connection_Property")]
-	[XmlType(TypeName="Connection_Property", Namespace="GAM")]
+	[XmlRoot(ElementName="PropertySDT")]
+	[XmlType(TypeName="PropertySDT", Namespace="GAM")]
 	[Serializable]
-	public class SdtConnection_Property : GxUserType
+	public class SdtPropertySDT : GxUserType
 	{
-		public SdtConnection_Property( )
+		public SdtPropertySDT( )
 		{
 		}
 
-		public SdtConnection_Property( IGxContext context )
+		public SdtPropertySDT( IGxContext context )
 		{
 			this.context = context;
 			constructorCallingAssembly = System.Reflection.Assembly.GetCallingAssembly();
@@ -28,11 +28,15 @@ namespace GAM.API
 		public override void ToJSON( bool includeState )
 		{
 			AddObjectProperty("Id", gxTpr_Id, false);
+			AddObjectProperty("Token", gxTpr_Token, false);
 			AddObjectProperty("Value", gxTpr_Value, false);
 		}
 
 		[XmlElement(ElementName="Id")]
 		public string gxTpr_Id { get; set; } = "";
+
+		[XmlElement(ElementName="Token")]
+		public string gxTpr_Token { get; set; } = "";
 
 		[XmlElement(ElementName="Value")]
 		public string gxTpr_Value { get; set; } = "";
