@@ -272,5 +272,7 @@ namespace Jalnora.Common.Helpers.Text { }
 namespace Jalnora.Common.Attributes { }
 namespace Jalnora.Common.Conditions { }
 namespace Jalnora.Common.Controls.Editors.Columns { }
+namespace Jalnora.Common.Controls.Editors.Utils { }
+namespace Jalnora.Common.Controls.Resources.Editors { }
 namespace Jalnora.Common.Definitions { }
 namespace Jalnora.Common.Language.Definitions { }

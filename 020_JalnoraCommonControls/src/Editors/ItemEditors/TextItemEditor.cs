@@ -4,6 +4,7 @@ using DevExpress.XtraTreeList;
 using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraTreeList.Nodes;
 using DevExpress.XtraEditors.Repository;
+using DevExpress.XtraEditors;
 using Jalnora.Common.Properties;
 using Jalnora.Common.Controls.Editors.CustomTree;
 
