@@ -108,11 +108,11 @@ namespace Microsoft.SqlServer.MessageBox
         public ExceptionMessageBoxDialogResult CustomDialogResult { get; private set; }
 
         /// <summary>
-        /// The text shown: the given text, else the message of the exception.
+        /// The message shown, as an exception: one holding the given text, else the exception given.
         /// </summary>
-        public string Message
+        public Exception Message
         {
-            get { return Text ?? (InnerException != null ? InnerException.Message : null); }
+            get { return Text != null ? new ApplicationException(Text, InnerException) : InnerException; }
         }
 
         /// <summary>
@@ -219,7 +219,7 @@ namespace Microsoft.SqlServer.MessageBox
                 form.Controls.Add(picture);
             }
 
-            Label text = new Label { Name = "text", Text = Message ?? string.Empty, Location = new Point(56, 12), Size = new Size(370, 70) };
+            Label text = new Label { Name = "text", Text = Message != null ? Message.Message : string.Empty, Location = new Point(56, 12), Size = new Size(370, 70) };
             if ((Options & ExceptionMessageBoxOptions.RightAlign) != 0)
                 text.TextAlign = ContentAlignment.TopRight;
             form.Controls.Add(text);

@@ -185,7 +185,7 @@ namespace Jalnora.Common.Controls.Descriptors
 					editor.Top = top * Configuration.EditorHeight + Configuration.TopMargin;
 					editor.Left = left;
 
-					editor.ValueChanged += new PropertyValueChangedEventHandler(editor_ValueChanged);
+					editor.ValueChanged += new Jalnora.Common.Controls.Properties.PropertyValueChangedEventHandler(editor_ValueChanged);
 
 					m_OwnerControl.Controls.Add(editor);
 

@@ -6,6 +6,7 @@ namespace Jalnora.Common.Framework.Commands
 	[Flags]
 	public enum CommandState
 	{
+		Undefined = 0,
 		Enabled = 1,
 		Disabled = 2,
 		Invisible = 4
