@@ -149,6 +149,11 @@ namespace DevExpress.XtraTreeList
 
         public void BeginUnboundLoad() { m_LockCount++; }
 
+        /// <summary>Stops redrawing until the matching EndUpdate.</summary>
+        public void BeginUpdate() { m_LockCount++; }
+
+        public void EndUpdate() { EndUnboundLoad(); }
+
         public void EndUnboundLoad()
         {
             if (m_LockCount > 0)
