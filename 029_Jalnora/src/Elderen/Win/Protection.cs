@@ -180,7 +180,7 @@ namespace Elderen.Win
 					algorithm = new SHA384Managed();
 				}
 
-				dllHash = Convert.ToBase64String(algorithm.ComputeHash(fs));
+				dllHash = System.Convert.ToBase64String(algorithm.ComputeHash(fs));
 			}
 
 			// Compares the Base64 SHA-384 of the file bytes, so replacing or changing the library

@@ -78,7 +78,7 @@ namespace Jalnora.Common.Helpers.Xml
 
 			// Convert.ToInt32 throws FormatException on non-numeric text; it does not return
 			// false.
-			val=Convert.ToInt32(val_node.Value);
+			val=System.Convert.ToInt32(val_node.Value);
 			return true;
 		}
 
@@ -111,8 +111,8 @@ namespace Jalnora.Common.Helpers.Xml
 				string[] vals=szVal.Split(new char[] {','});
 				if(vals.Length==2)
 				{
-					size.Width=Convert.ToInt32(vals[0]);
-					size.Height=Convert.ToInt32(vals[1]);
+					size.Width=System.Convert.ToInt32(vals[0]);
+					size.Height=System.Convert.ToInt32(vals[1]);
 					return true;
 				}
 			}
@@ -127,7 +127,7 @@ namespace Jalnora.Common.Helpers.Xml
 			{
 				// Only "True" or "False" (any case) parse; other text throws. The ref value is
 				// left untouched when the attribute is missing.
-				b=Convert.ToBoolean(val);
+				b=System.Convert.ToBoolean(val);
 				return true;
 			}
 			return false;
