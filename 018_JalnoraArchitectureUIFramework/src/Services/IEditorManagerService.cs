@@ -2,7 +2,6 @@ using System;
 using Jalnora.Architecture.UI.Framework.Objects;
 using Jalnora.Architecture.Common.Objects;
 using Jalnora.Common.ObjectModel;
-using Jalnora.Common.Package;
 
 namespace Jalnora.Architecture.UI.Framework.Services
 {
