@@ -397,6 +397,37 @@ namespace Jalnora.Udm.Framework
 			get { return m_Modifications; }
 		}
 
+		private HashSet<string> m_PropertiesInError;
+
+		/// <summary>
+		/// Marks or clears a property as holding an invalid value (as the name after a failed
+		/// validation).
+		/// </summary>
+		protected void SetPropertyError(string propName, bool inError)
+		{
+			if (inError)
+				(m_PropertiesInError ?? (m_PropertiesInError = new HashSet<string>(StringComparer.OrdinalIgnoreCase))).Add(propName);
+			else if (m_PropertiesInError != null)
+				m_PropertiesInError.Remove(propName);
+		}
+
+		/// <summary>
+		/// True while the last validation of the property failed.
+		/// </summary>
+		public bool IsPropertyInError(string propName)
+		{
+			return m_PropertiesInError != null && m_PropertiesInError.Contains(propName);
+		}
+
+		/// <summary>
+		/// Puts back the mode and modifications an <see cref="EntityMemento"/> saved.
+		/// </summary>
+		internal void RestoreState(Mode mode, Modification modifications)
+		{
+			m_Mode = mode;
+			m_Modifications = modifications;
+		}
+
 		protected void SetModeModified(Modification modification, object data)
 		{
 			// While locked, as during deserialization, changes do not mark the entity modified.
@@ -1434,7 +1465,7 @@ namespace Jalnora.Udm.Framework
 		/// </summary>
 		public void SaveExternalReferences(IEnumerable<EntityReferenceTo> references)
 		{
-			SaveExternalReferences(references, Enumerable.Empty<ReferenceType>());
+			SaveExternalReferences(references, System.Linq.Enumerable.Empty<ReferenceType>());
 		}
 
 		/// <summary>

@@ -17,7 +17,7 @@ namespace Jalnora.Udm.Framework
 		public static readonly EntityKey Empty = new EntityKey(Guid.Empty, 0);
 
 		private readonly Guid m_Type;
-		private readonly int m_Id;
+		private int m_Id;
 
 		public EntityKey(Guid type, int id)
 		{
@@ -30,9 +30,13 @@ namespace Jalnora.Udm.Framework
 			get { return m_Type; }
 		}
 
+		/// <summary>
+		/// The id within the type. A new entity's key gets its id when the entity is first saved.
+		/// </summary>
 		public int Id
 		{
 			get { return m_Id; }
+			internal set { m_Id = value; }
 		}
 
 		public static EntityKey CreateKey<T>(int id)
@@ -52,7 +56,12 @@ namespace Jalnora.Udm.Framework
 
 		public static EntityKey FromUdmKey(Model model, UdmEntityKey udmKey)
 		{
-			return new EntityKey(model.KB.GetTypeGlobalId(udmKey.TypeKey.Id), udmKey.Id);
+			return FromUdmKey(model.KB, udmKey);
+		}
+
+		public static EntityKey FromUdmKey(UdmKnowledgeBase kb, UdmEntityKey udmKey)
+		{
+			return new EntityKey(kb.GetTypeGlobalId(udmKey.TypeKey.Id), udmKey.Id);
 		}
 
 		public static bool TryParse(string value, out EntityKey key)

@@ -646,6 +646,29 @@ namespace Jalnora.Udm.Framework
 		/// Writes one new history row per call; save and delete paths both call this as their last
 		/// step so history follows the stored state.
 		/// </summary>
+		/// <summary>
+		/// The history operation that records a save of an entity in the given mode: deleted
+		/// entities a Delete, modified or unchanged ones an Update, new ones an Insert.
+		/// </summary>
+		internal static HistoryOperation ToHistoryOperation(Mode mode)
+		{
+			switch (mode)
+			{
+				case Mode.Deleted:
+					return HistoryOperation.Delete;
+				case Mode.Modified:
+				case Mode.Unchanged:
+					return HistoryOperation.Update;
+				default:
+					return HistoryOperation.Insert;
+			}
+		}
+
+		private void UpdateEntityHistory(Entity entity, Mode mode)
+		{
+			UpdateEntityHistory(entity, ToHistoryOperation(mode));
+		}
+
 		private void UpdateEntityHistory(Entity entity, HistoryOperation operation)
 		{
 			IModelEntityHistory modelEntityHistory = ModelEntityHistoryFactory.CreateModelEntityHistory(UdmModel, entity.UdmEntity);
@@ -999,7 +1022,7 @@ namespace Jalnora.Udm.Framework
 				}
 				else if (current.Operation != Mode.Insert)
 				{
-					current.Operation = item.Operation;
+					current.Operation = (Mode)item.Operation;
 				}
 				else if (item.Operation == HistoryOperation.Delete)
 				{

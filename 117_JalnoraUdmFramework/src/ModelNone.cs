@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using Jalnora.Common;
 using Jalnora.Udm.Architecture.Common;
 using Jalnora.Udm.Architecture.Common.Factories;
 using Jalnora.Udm.Architecture.Common.Keys;
@@ -31,7 +32,7 @@ namespace Jalnora.Udm.Framework
 		{
 			if (entity is Model)
 			{
-				UpdateEntityHistory(entity as Model, entity.Mode);
+				UpdateEntityHistory(entity as Model, ToHistoryOperation(entity.Mode));
 			}
 		}
 

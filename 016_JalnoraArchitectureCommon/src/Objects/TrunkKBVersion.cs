@@ -1,0 +1,19 @@
+namespace Jalnora.Architecture.Common.Objects
+{
+	/// <summary>
+	/// The trunk of a knowledge base: the version whose model is the design model.
+	/// </summary>
+	internal class TrunkKBVersion : KBVersion
+	{
+		public TrunkKBVersion(KnowledgeBase kb)
+			: base(kb)
+		{
+			ModelVersion = kb.DesignModel;
+		}
+
+		public override bool IsTrunk
+		{
+			get { return true; }
+		}
+	}
+}
