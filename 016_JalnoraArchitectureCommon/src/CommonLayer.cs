@@ -10,6 +10,7 @@ using Jalnora.Common.Collections;
 using Jalnora.Common.Helpers;
 using Jalnora.Common.Helpers.Enums;
 using Jalnora.Common.Helpers.Strings;
+using Module = Jalnora.Architecture.Common.Objects.Module;
 
 namespace Jalnora.Architecture.Common
 {

@@ -67,5 +67,9 @@ public enum ObjectTypeFlags : long
     CategorySimpleObject = 0x80000000,
     Category = 0x100000000,
     CanCreate = 0x200000000,
+    /// <summary>
+    /// The type (as a folder kind) holds a model of its own.
+    /// </summary>
+    HasModel = 0x400000000,
 }
 }

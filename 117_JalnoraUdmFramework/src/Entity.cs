@@ -428,6 +428,11 @@ namespace Jalnora.Udm.Framework
 			m_Modifications = modifications;
 		}
 
+		protected void SetModeModified(Modification modification)
+		{
+			SetModeModified(modification, null);
+		}
+
 		protected void SetModeModified(Modification modification, object data)
 		{
 			// While locked, as during deserialization, changes do not mark the entity modified.

@@ -22,5 +22,14 @@ namespace Jalnora.Udm.Framework
 		public Entity Entity { get; private set; }
 
 		public SavePreferences Preferences { get; private set; }
+
+		/// <summary>
+		/// The preferences of the save, which handlers may change (as the comments); a
+		/// modification gets defaults.
+		/// </summary>
+		public SavePreferences Flags
+		{
+			get { return Preferences ?? (Preferences = new SavePreferences()); }
+		}
 	}
 }

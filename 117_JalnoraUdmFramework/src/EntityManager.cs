@@ -38,6 +38,16 @@ namespace Jalnora.Udm.Framework
 			entity.SaveHeader(preferences);
 		}
 
+		/// <summary>
+		/// Saves an entity whose folder or categories changed: a save with the given
+		/// preferences (the callers ask for a new version without cross references); the
+		/// caller then stores the parent or category references itself.
+		/// </summary>
+		public static void UpdateParent(Entity entity, SavePreferences preferences)
+		{
+			entity.Save(preferences);
+		}
+
 		public static void SaveCrossReferences(Entity entity)
 		{
 			entity.SaveCrossReferences();

@@ -279,7 +279,7 @@ namespace Jalnora.Architecture.Common.Defaults
 
 			private void KBObject_ObjectAction(object sender, KBActionEventArgs e)
 			{
-				if (e.Type == ActionType.Add && !m_Dependencies.Contains(e.Source as KBObjectPart))
+				if (e.Type == KBObjectActionType.ReadPart && !m_Dependencies.Contains(e.Source as KBObjectPart))
 				{
 					m_Dependencies.Add(e.Source as KBObjectPart);
 				}

@@ -107,6 +107,14 @@ namespace Jalnora.Architecture.Common.Descriptors
 			return PackageManager.Manager.GetKBObjectDescriptor(type);
 		}
 
+		/// <summary>
+		/// The descriptor of the type whose class name is given.
+		/// </summary>
+		public static KBObjectDescriptor Get(string objectClassName)
+		{
+			return PackageManager.Manager.GetKBObjectDescriptor(objectClassName);
+		}
+
 		public static KBObjectDescriptor Get<TKBObject>() where TKBObject : KBObject
 		{
 			return Get(typeof(TKBObject).GUID);

@@ -39,6 +39,36 @@ namespace Jalnora.Architecture.Common.Objects
 		}
 
 		/// <summary>
+		/// True for the environment of the knowledge base's own design model (the trunk).
+		/// </summary>
+		public bool IsTrunk
+		{
+			get
+			{
+				KBModel trunk = KB != null ? KB.DesignModel : null;
+				return trunk == null || trunk.Id == m_DesignModel.Id;
+			}
+		}
+
+		/// <summary>
+		/// The name of the version the design model belongs to; the knowledge base name for the
+		/// trunk.
+		/// </summary>
+		public string Name
+		{
+			get
+			{
+				if (!IsTrunk)
+				{
+					KBVersion version = m_DesignModel.KBVersion;
+					if (version != null)
+						return version.Name;
+				}
+				return KB != null ? KB.Name : m_DesignModel.Name;
+			}
+		}
+
+		/// <summary>
 		/// The models whose design model is this environment's design model.
 		/// </summary>
 		public IEnumerable<KBModel> Models

@@ -1023,6 +1023,38 @@ namespace Jalnora.Architecture.Common.Objects
 			}
 		}
 
+		/// <summary>
+		/// The key of the module that holds the object; null when it has none.
+		/// </summary>
+		public EntityKey ModuleKey
+		{
+			get
+			{
+				Module module = Module;
+				return (object)module == null ? null : module.Key;
+			}
+		}
+
+		/// <summary>
+		/// The keys of the modules from the root module down to the one that holds the object.
+		/// </summary>
+		public IList<EntityKey> ModulePath
+		{
+			get
+			{
+				var path = new List<EntityKey>();
+				KBObject current = Module;
+				while ((object)current != null && current.Type == KBObjectClasses.Module && !path.Contains(current.Key))
+				{
+					path.Insert(0, current.Key);
+					if (current is Module module && module.IsRoot)
+						break;
+					current = current.Parent;
+				}
+				return path;
+			}
+		}
+
 		protected override bool ValidateNameString(string name)
 		{
 			bool valid = base.ValidateNameString(name);

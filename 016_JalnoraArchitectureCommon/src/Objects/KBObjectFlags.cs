@@ -14,6 +14,11 @@ namespace Jalnora.Architecture.Common.Objects
 		{
 		}
 
+		/// <summary>
+		/// The type flag of descriptors whose objects hold a model of their own.
+		/// </summary>
+		public const ObjectTypeFlags HasModel = ObjectTypeFlags.HasModel;
+
 		public IPropertyBag Properties
 		{
 			get { return this; }

@@ -17,6 +17,14 @@ namespace Jalnora.Architecture.Common.Objects
     [Serializable]
     public class KBObjectReference : IHasEntityReferences, ISerializable
     {
+        /// <summary>
+        /// The link types of the references a reference property declares.
+        /// </summary>
+        private enum RelationType
+        {
+            To = LinkType.UsedObject
+        }
+
         static KBObjectReference m_None;
         EntityKey m_EntityKey;
         KBObjectNameKey m_MissingObject;

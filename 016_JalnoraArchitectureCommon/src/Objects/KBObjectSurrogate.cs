@@ -10,7 +10,12 @@ namespace Jalnora.Architecture.Common.Objects
 {
 	public class KBObjectSurrogate : IKBObject, IPropertyBag
 	{
-		public enum ReferenceType { Strong, Weak, Auto }
+		/// <summary>
+		/// How the surrogate holds its object. SourceTypeVersion holds it weakly, like Weak, and
+		/// loads the object again (the current version, else the one it was made from) once it is
+		/// collected.
+		/// </summary>
+		public enum ReferenceType { Strong, Weak, Auto, SourceTypeVersion }
 		/// <summary>
 		/// Weak reference, so the surrogate does not keep a model alive; Model returns null once it
 		/// is collected.

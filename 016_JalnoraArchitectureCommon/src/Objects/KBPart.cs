@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 
+using Jalnora.Common.Diagnostics;
 using Jalnora.Udm.Framework;
 
 namespace Jalnora.Architecture.Common.Objects
@@ -36,6 +37,23 @@ namespace Jalnora.Architecture.Common.Objects
 		public virtual IEnumerable<Jalnora.Udm.Framework.References.EntityReference> GetPartReferences()
 		{
 			yield break;
+		}
+
+		/// <summary>
+		/// Checks the part's data and reports problems to <paramref name="output"/>; parts with
+		/// rules override it. True when the data is valid.
+		/// </summary>
+		public virtual bool ValidateData(OutputMessages output)
+		{
+			return true;
+		}
+
+		/// <summary>
+		/// Validates the part (its data).
+		/// </summary>
+		public virtual bool Validate(OutputMessages output)
+		{
+			return ValidateData(output);
 		}
 	}
 }

@@ -148,7 +148,7 @@ namespace Jalnora.Architecture.Common.Objects
 			return Messages.KBProperties;
 		}
 
-		internal void SetProperties(PropertiesProperty[] propertiesProperty)
+		internal void SetProperties(params PropertiesProperty[] propertiesProperty)
 		{
 			// A property that fails to set is logged and skipped, and the others are still
 			// applied.

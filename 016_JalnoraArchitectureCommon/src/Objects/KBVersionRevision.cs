@@ -102,7 +102,7 @@ namespace Jalnora.Architecture.Common.Objects
 
 		public string GetObjectName(EntityHistory h)
 		{
-			KBObject o = base.Model.Objects.GetVersion(h.Key, h.Version);
+			KBObject o = Model.Objects.GetVersion(h.Key, h.Version);
 			if (o != null)
 				return o.Name;
 			return string.Empty;

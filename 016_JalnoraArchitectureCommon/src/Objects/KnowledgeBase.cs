@@ -35,6 +35,7 @@ using Jalnora.Architecture.Common.Templates.Definition;
 using Microsoft.Practices.CompositeUI.EventBroker;
 
 using Exceptions = Jalnora.Common.Exceptions.ExceptionManager;
+using Environment = System.Environment;
 
 namespace Jalnora.Architecture.Common.Objects
 {

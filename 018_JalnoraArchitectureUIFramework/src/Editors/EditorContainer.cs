@@ -26,7 +26,7 @@ namespace Jalnora.Architecture.UI.Framework.Editors
 			if (delegatorChild != null)
 				delegatorChild.EditorSelectionChanged += new EventHandler(ed2_EditorSelectionChanged);
 
-			Common.Framework.Selection.ISelectionContainer selectionContainer = editor as Common.Framework.Selection.ISelectionContainer;
+			Jalnora.Common.Framework.Selection.ISelectionContainer selectionContainer = editor as Jalnora.Common.Framework.Selection.ISelectionContainer;
 			if (selectionContainer != null)
 				selectionContainer.SelectionChanged += new EventHandler(sc_SelectionChanged);
 		}
@@ -40,7 +40,7 @@ namespace Jalnora.Architecture.UI.Framework.Editors
 			if (delegatorChild != null)
 				delegatorChild.EditorSelectionChanged -= new EventHandler(ed2_EditorSelectionChanged);
 
-			Common.Framework.Selection.ISelectionContainer selectionContainer = editor as Common.Framework.Selection.ISelectionContainer;
+			Jalnora.Common.Framework.Selection.ISelectionContainer selectionContainer = editor as Jalnora.Common.Framework.Selection.ISelectionContainer;
 			if (selectionContainer != null)
 				selectionContainer.SelectionChanged -= new EventHandler(sc_SelectionChanged);
 		}

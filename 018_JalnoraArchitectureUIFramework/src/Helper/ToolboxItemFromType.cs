@@ -10,6 +10,8 @@ using Jalnora.Architecture.UI.Framework.Resources;
 
 namespace Jalnora.Architecture.UI.Framework.Helper
 {
+	using ToolboxItem = System.Drawing.Design.ToolboxItem;
+
 	/// <summary>
 	/// Toolbox entry that drags a ToolboxItem built for the given type.
 	/// </summary>

@@ -683,7 +683,7 @@ namespace Jalnora.Layers.BL.Loaders
         {
             if (!ObjectModuleHelper.UsesModule(objKey.Type))
                 return true;
-            EntityReference parent = this.Model.GetReferencesFrom(objKey, ReferenceType.Contains).FirstOrDefault();
+            EntityReference parent = this.Model.GetReferencesFrom(objKey, CrossKinds.EntityParent).FirstOrDefault();
             if (objKey.Type == KBObjectClasses.Module && module == null && null == parent)
                 return true;
 

@@ -55,6 +55,14 @@ namespace Jalnora.Udm.Framework.References
             this.linkTypeInfo = linkTypeInfo;
         }
 
+		/// <summary>
+		/// A reference of the given type to the target of <paramref name="to"/>, whose source
+		/// (<see cref="From"/>) is set later.
+		/// </summary>
+		public EntityReference(ReferenceType referenceType, EntityReferenceTo to): this(null, null, to.To, to.LinkType, to.LinkTypeInfo, referenceType)
+		{
+		}
+
 		public EntityReference(Model model, EntityKey from, EntityReferenceTo to): this(model, from, to.To, to.LinkType, to.ReferenceType)
 		{
 		}

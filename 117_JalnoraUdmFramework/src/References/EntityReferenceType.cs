@@ -23,8 +23,49 @@ namespace Jalnora.Udm.Framework.References
 		/// None is -1, so IsExternal is false for it, and Hardest treats it like WeakExternal
 		/// unless the other is Hard.
 		/// </summary>
-		None = -1
+		None = -1,
+		/// <summary>
+		/// A setting that declares no reference at all (never stored).
+		/// </summary>
+		Void = -2,
+		/// <summary>
+		/// A reference a part computes but that is not stored with the model.
+		/// </summary>
+		Implicit = -3,
+
+		// Names the callers use for the kinds above.
+		/// <summary>A reference that is not kept.</summary>
+		TypeNone = None,
+		/// <summary>A reference between two peers (as to a category): weak.</summary>
+		TypeBinary = Weak,
+		/// <summary>A reference from a child to its parent: hard.</summary>
+		TypeChild = Hard,
+		/// <summary>The default of a reference property: the owner keeps the target, hard.</summary>
+		Owner = Hard,
+		/// <summary>A reference property whose target is kept in every case: hard.</summary>
+		All = Hard
     }
+
+	/// <summary>
+	/// The reference types parts give to references they compute.
+	/// </summary>
+	public static class EntityReferenceType
+	{
+		public const ReferenceType Implicit = ReferenceType.Implicit;
+		public const ReferenceType Hard = ReferenceType.Hard;
+		public const ReferenceType Weak = ReferenceType.Weak;
+	}
+
+	/// <summary>
+	/// The link types of the references an object declares by itself.
+	/// </summary>
+	public static class CrossKinds
+	{
+		/// <summary>From an object to one of its categories.</summary>
+		public const int EntityCategory = LinkType.Category;
+		/// <summary>From an object to the module or folder that holds it.</summary>
+		public const int EntityParent = LinkType.Parent;
+	}
 
 	/// <summary>
 	/// Flags, so sources combine: Internal is 0x3 and All is 0x7.

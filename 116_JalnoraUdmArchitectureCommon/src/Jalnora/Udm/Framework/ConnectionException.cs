@@ -40,7 +40,9 @@ namespace Jalnora.Udm.Framework
             AuthenticationFailed,
             NoPermisionsOnDB,
             NoCreateDatabasePermisions,
-            FileSystemPermisionsDenied
+            FileSystemPermisionsDenied,
+            // The spelling the callers also use.
+            NoPermissionsOnDB = NoPermisionsOnDB
         }
     }
 }
