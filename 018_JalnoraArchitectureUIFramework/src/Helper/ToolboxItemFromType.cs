@@ -10,8 +10,6 @@ using Jalnora.Architecture.UI.Framework.Resources;
 
 namespace Jalnora.Architecture.UI.Framework.Helper
 {
-	using ToolboxItem = System.Drawing.Design.ToolboxItem;
-
 	/// <summary>
 	/// Toolbox entry that drags a ToolboxItem built for the given type.
 	/// </summary>
@@ -56,22 +54,22 @@ namespace Jalnora.Architecture.UI.Framework.Helper
 			{
 				// A new ToolboxItem is built on every drag; it may be null, and a null type
 				// throws.
-				ToolboxItem toolboxItem = GetToolboxItem(type);
+				System.Drawing.Design.ToolboxItem toolboxItem = GetToolboxItem(type);
 
 				DataObject dataObject = new DataObject();
-				dataObject.SetData(typeof(ToolboxItem), toolboxItem);
+				dataObject.SetData(typeof(System.Drawing.Design.ToolboxItem), toolboxItem);
 
 				return dataObject;
 			}
 		}
 		#endregion
 
-		internal static ToolboxItem GetToolboxItem(Type toolType)
+		internal static System.Drawing.Design.ToolboxItem GetToolboxItem(Type toolType)
 		{
 			if (toolType == null)
 				throw new ArgumentNullException("toolType");
 
-			ToolboxItem ti = null;
+			System.Drawing.Design.ToolboxItem ti = null;
 			// Only public, concrete IComponent types get an item from their ToolboxItemAttribute.
 			if ((toolType.IsPublic || toolType.IsNestedPublic)
 				&& typeof(IComponent).IsAssignableFrom(toolType)
@@ -88,7 +86,7 @@ namespace Jalnora.Architecture.UI.Framework.Helper
 						ConstructorInfo ctor = itemType.GetConstructor(new Type[] { typeof(Type) });
 						if (ctor != null)
 						{
-							ti = (ToolboxItem)ctor.Invoke(new object[] { toolType });
+							ti = (System.Drawing.Design.ToolboxItem)ctor.Invoke(new object[] { toolType });
 						}
 						else
 						{
@@ -96,7 +94,7 @@ namespace Jalnora.Architecture.UI.Framework.Helper
 							ctor = itemType.GetConstructor(new Type[0]);
 							if (ctor != null)
 							{
-								ti = (ToolboxItem)ctor.Invoke(new object[0]);
+								ti = (System.Drawing.Design.ToolboxItem)ctor.Invoke(new object[0]);
 								ti.Initialize(toolType);
 							}
 						}
@@ -108,16 +106,16 @@ namespace Jalnora.Architecture.UI.Framework.Helper
 				else
 				{
 					// The default attribute gives a plain ToolboxItem.
-					ti = new ToolboxItem(toolType);
+					ti = new System.Drawing.Design.ToolboxItem(toolType);
 				}
 			}
 			//see if it might be a toolbox item itself...
-			else if (typeof(ToolboxItem).IsAssignableFrom(toolType))
+			else if (typeof(System.Drawing.Design.ToolboxItem).IsAssignableFrom(toolType))
 			{
 				try
 				{
 					// Nonpublic constructors are allowed; creation failures give a null result.
-					ti = (ToolboxItem)Activator.CreateInstance(toolType, true);
+					ti = (System.Drawing.Design.ToolboxItem)Activator.CreateInstance(toolType, true);
 				}
 				catch
 				{ //ok, we're guessing after all...
