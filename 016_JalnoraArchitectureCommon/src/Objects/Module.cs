@@ -162,7 +162,7 @@ namespace Jalnora.Architecture.Common.Objects
 		{
 			// Submodules are the modules holding an "Is" reference to this one; each is fetched
 			// again by id.
-			get { return GetReferencesTo(ReferenceType.Is) .Where(r => r.From.Type == KBObjectClasses.Module).Select(r => Module.Get(Model, r.From.Id)); }
+			get { return GetReferencesTo(Jalnora.Udm.Framework.References.CrossKinds.EntityParent).Where(r => r.From.Type == KBObjectClasses.Module).Select(r => Module.Get(Model, r.From.Id)); }
 		}
 
 		public IEnumerable<KBObject> GetMembers(params Guid[] types)
