@@ -1,6 +1,8 @@
 using System;
+using System.Collections.Generic;
 using System.Diagnostics;
 using Jalnora.Architecture.Language.Parser;
+using Jalnora.Common.Diagnostics;
 
 namespace Jalnora.Common.Language.ParserV2
 {
@@ -19,6 +21,25 @@ namespace Jalnora.Common.Language.ParserV2
 			Dispose(false);
 		}
 	
+		/// <summary>
+		/// Reads the whole buffer of the parser manager and leaves the nodes read in its
+		/// ParsedStructure and the syntax errors in its Messages. Returns true when the source
+		/// has errors, false when it parsed.
+		/// </summary>
+		public bool Parse()
+		{
+			List<string> lines = new List<string>();
+			string line;
+			while ((line = m_Parser.GetNextLine()) != null)
+				lines.Add(line);
+
+			OutputMessages messages = new OutputMessages();
+			m_Parser.Messages = messages;
+			SourceParser parser = new SourceParser(lines, m_Parser.GetParserType(), messages, m_Parser.RestoreUnsupportedCharacters);
+			m_Parser.ParsedStructure = parser.Parse();
+			return messages.HasErrors || m_Parser.ParsedStructure == null;
+		}
+
 		private void Clear()
 		{
 			m_Parser		= null;

@@ -1,0 +1,829 @@
+using System;
+using System.Collections.Generic;
+using Jalnora.Architecture.Language;
+using Jalnora.Architecture.Language.Parser;
+using Jalnora.Architecture.Language.Parser.Data;
+using Jalnora.Common.Diagnostics;
+using Jalnora.Common.Location;
+using Jalnora.Common.Language.Resources;
+
+namespace Jalnora.Common.Language.ParserV2
+{
+	/// <summary>
+	/// Reads a source into the parser's data nodes, by the kind of buffer:
+	/// <list type="bullet">
+	/// <item>rules: <c>name(arguments) [if condition] [on events];</c></item>
+	/// <item>events and procedure source: <c>Event name ... EndEvent</c>, <c>Sub 'name' ... EndSub</c>
+	/// and the commands inside them (assignments, calls, if/else/endif, do while/enddo,
+	/// for &amp;i = a to b [step c]/endfor, for each/endfor, do 'sub', and one-word commands), one
+	/// command a line;</item>
+	/// <item>conditions and expressions: one expression a line or between semicolons.</item>
+	/// </list>
+	/// Each syntax error is written to the messages with its position; the parse goes on at the
+	/// next line so that later errors are found too.
+	/// </summary>
+	internal class SourceParser
+	{
+		const int NoToken = -1;
+
+		readonly IList<SourceToken> m_Tokens;
+		readonly ParserType m_Type;
+		readonly OutputMessages m_Messages;
+		readonly Func<int, string, string> m_Restore;
+		int m_Position;
+
+		/// <summary>
+		/// Thrown to leave a command that cannot be read; the error is already written.
+		/// </summary>
+		class SyntaxError : Exception { }
+
+		public SourceParser(IEnumerable<string> lines, ParserType type, OutputMessages messages, Func<int, string, string> restore)
+		{
+			m_Tokens = new SourceLexer(lines).Tokens;
+			m_Type = type;
+			m_Messages = messages;
+			m_Restore = restore;
+		}
+
+		SourceToken Current { get { return m_Tokens[m_Position]; } }
+
+		SourceToken Next { get { return m_Tokens[Math.Min(m_Position + 1, m_Tokens.Count - 1)]; } }
+
+		/// <summary>
+		/// The nodes of the source; null when the buffer type has no grammar here.
+		/// </summary>
+		public ObjectBaseCollection Parse()
+		{
+			switch (m_Type)
+			{
+				case ParserType.Rule:
+				case ParserType.Rules:
+				case ParserType.RulesSD:
+				case ParserType.ConditionalRule:
+					return ParseList(ParseRule);
+				case ParserType.Events:
+				case ParserType.EventsSD:
+				case ParserType.EventsParser:
+				case ParserType.TransactionEventsParser:
+					return ParseSource(false);
+				case ParserType.Source:
+				case ParserType.SourceParser:
+				case ParserType.Event:
+				case ParserType.Procedure:
+				case ParserType.Commands:
+				case ParserType.CommandLineParser:
+					return ParseSource(true);
+				case ParserType.Condition:
+				case ParserType.Conditions:
+				case ParserType.ConditionsSD:
+				case ParserType.ConditionSentence:
+				case ParserType.ConditionsParser:
+				case ParserType.Expression:
+				case ParserType.Expressions:
+				case ParserType.ExpressionFormula:
+				case ParserType.ArithmethicExpression:
+				case ParserType.Formula:
+					return ParseList(ParseExpressionSentence);
+				default:
+					m_Messages.Add(new OutputError(Messages.FormatSRC0004_UnknownBufferType(m_Type)));
+					return null;
+			}
+		}
+
+		#region Sources
+
+		ObjectBaseCollection ParseList(Func<ObjectBase> item)
+		{
+			ObjectBaseCollection result = new ObjectBaseCollection();
+			while (SkipLineEnds())
+			{
+				try
+				{
+					result.Add(item());
+				}
+				catch (SyntaxError)
+				{
+					Recover();
+				}
+			}
+			return result;
+		}
+
+		ObjectBaseCollection ParseSource(bool codeOutsideEvents)
+		{
+			ObjectBaseCollection result = new ObjectBaseCollection();
+			while (SkipLineEnds())
+			{
+				try
+				{
+					if (Current.Is("event"))
+						result.Add(ParseEvent());
+					else if (Current.Is("sub"))
+						result.Add(ParseSubroutine());
+					else if (codeOutsideEvents)
+						result.Add(ParseCommand());
+					else
+						Fail(Current, Messages.SRC0086_CodeMustBeInsideEventOrSub);
+				}
+				catch (SyntaxError)
+				{
+					Recover();
+				}
+			}
+			return result;
+		}
+
+		ObjectBase ParseEvent()
+		{
+			CommandEvent ev = new CommandEvent();
+			SourceToken start = Take();
+			ev.Name = Reserved<ReservedWord>(start, TokensIds.DTEVT);
+			SetPosition(ev, start, TokensIds.DTEVT);
+			if (Current.Kind == SourceTokenKind.String)
+				ev.EventName = StringConstant(Take());
+			else if (Current.Kind == SourceTokenKind.Name)
+				ev.EventName = DottedName(Take());
+			else
+				Fail(Current, Messages.SRC0065_MissedEventName);
+			if (Current.IsSymbol("("))
+			{
+				ev.OpenParametersParenthesis = Punctuation(Take());
+				ev.Parameters = ParseArguments();
+				ev.CloseParametersParenthesis = Punctuation(Expect(")"));
+			}
+			EndOfCommand();
+			ev.Body = ParseBody(Messages.SRC0080_MissedEnd, "endevent");
+			ev.End = Reserved<ReservedWord>(Take(), TokensIds.DTEEV);
+			EndOfCommand();
+			return ev;
+		}
+
+		ObjectBase ParseSubroutine()
+		{
+			Subroutine sub = new Subroutine();
+			SourceToken start = Take();
+			sub.Name = Reserved<WordCommand>(start, NoTokenId);
+			SetPosition(sub, start, NoTokenId);
+			if (Current.Kind != SourceTokenKind.String && Current.Kind != SourceTokenKind.Name)
+				Fail(Current, Messages.SRC0066_MissedSubroutineName);
+			sub.Parameters = new ObjectBaseCollection { Current.Kind == SourceTokenKind.String ? StringConstant(Take()) : Word<WordWithBlanks>(Take()) };
+			EndOfCommand();
+			sub.Body = ParseBody(Messages.SRC0062_MissedEndsub, "endsub");
+			sub.End = Reserved<WordCommand>(Take(), NoTokenId);
+			EndOfCommand();
+			return sub;
+		}
+
+		/// <summary>
+		/// Commands up to one of the closing words (left unread); a missing close is reported with
+		/// missedMessage where the source ends.
+		/// </summary>
+		ObjectBaseCollection ParseBody(string missedMessage, params string[] closers)
+		{
+			ObjectBaseCollection body = new ObjectBaseCollection();
+			while (SkipLineEnds())
+			{
+				foreach (string closer in closers)
+					if (Current.Is(closer))
+						return body;
+				if (Current.Is("event") || Current.Is("sub") || Current.Is("endevent") || Current.Is("endsub"))
+					break;
+				try
+				{
+					body.Add(ParseCommand());
+				}
+				catch (SyntaxError)
+				{
+					Recover();
+				}
+			}
+			Fail(Current, missedMessage);
+			return body;
+		}
+
+		#endregion
+
+		#region Commands
+
+		ObjectBase ParseCommand()
+		{
+			SourceToken start = Current;
+			if (start.Is("if"))
+				return ParseBlock(TokensIds.IF, Messages.SRC0057_MissedEndif, TokensIds.DTEIF, "endif", true);
+			if (start.Is("do") && Next.Is("while"))
+				return ParseDoWhile();
+			if (start.Is("for"))
+				return Next.Is("each") ? ParseForEach() : ParseFor();
+			if (start.Is("else"))
+				return ParseWordCommand(TokensIds.DTELS);
+			if (start.Is("exit"))
+			{
+				CommandExit exit = new CommandExit();
+				FillWord(exit, Take(), (int)TokensIds.EXITCMD);
+				EndOfCommand();
+				return exit;
+			}
+			if (start.Is("do") && Next.Kind == SourceTokenKind.String)
+			{
+				CommandLine call = new CommandLine();
+				call.Name = Reserved<WordCommand>(Take(), TokensIds.DTDO);
+				SetPosition(call, start, TokensIds.DTDO);
+				call.Parameters = new ObjectBaseCollection { StringConstant(Take()) };
+				EndOfCommand();
+				return call;
+			}
+			if (start.Is("return"))
+				return ParseWordCommand(TokensIds.DTRET);
+			if ((start.Is("commit") || start.Is("rollback") || start.Is("refresh")) && Next.Kind != SourceTokenKind.Symbol)
+				return ParseWordCommand(NoTokenId);
+
+			ObjectBase expression;
+			m_AssignmentTarget = true;
+			try
+			{
+				expression = ParseExpression();
+			}
+			finally
+			{
+				m_AssignmentTarget = false;
+			}
+			if (Current.IsSymbol("="))
+			{
+				Assignment assignment = new Assignment();
+				assignment.Target = expression;
+				assignment.OperatorSymbol = Symbol(Take());
+				SetPosition(assignment, start, NoTokenId);
+				if (AtEndOfCommand())
+					Fail(Current, Messages.SRC0072_ExpectingExpressionForAssign);
+				assignment.Expression = ParseExpression();
+				EndOfCommand();
+				return assignment;
+			}
+			if (expression is Function || expression is ObjectPEM || expression is AttributeName)
+			{
+				EndOfCommand();
+				return AsCommand(expression);
+			}
+			throw Fail(start, Messages.FormatSRC0054_UnexpectedExpression(start.Text));
+		}
+
+		/// <summary>
+		/// A call standing alone: a function call becomes a function command, anything else (a
+		/// method call, a word command) stays as read.
+		/// </summary>
+		static ObjectBase AsCommand(ObjectBase expression)
+		{
+			Function function = expression as Function;
+			if (function == null || function is Method)
+				return expression;
+			FunctionCommand command = new FunctionCommand();
+			command.Name = function.Name;
+			command.OpenParenthesis = function.OpenParenthesis;
+			command.Parameters = function.Parameters;
+			command.CloseParenthesis = function.CloseParenthesis;
+			command.Row = function.Row;
+			command.CharPosition = function.CharPosition;
+			command.Token = function.Token;
+			return command;
+		}
+
+		ObjectBase ParseWordCommand(TokensIds token)
+		{
+			CommandLine command = new CommandLine();
+			SourceToken start = Take();
+			command.Name = Reserved<WordCommand>(start, token);
+			SetPosition(command, start, token);
+			EndOfCommand();
+			return command;
+		}
+
+		ObjectBase ParseBlock(TokensIds token, string missedMessage, TokensIds endToken, string closer, bool needsCondition)
+		{
+			CommandBlock block = new CommandBlock();
+			SourceToken start = Take();
+			block.Name = Reserved<WordCommand>(start, token);
+			SetPosition(block, start, token);
+			if (needsCondition && AtEndOfCommand())
+				Fail(Current, Messages.SRC0098_ExpectingIfCondition);
+			block.Parameters = new ObjectBaseCollection { ParseExpression() };
+			EndOfCommand();
+			block.Body = ParseBody(missedMessage, closer);
+			block.End = Reserved<WordCommand>(Take(), endToken);
+			EndOfCommand();
+			return block;
+		}
+
+		ObjectBase ParseDoWhile()
+		{
+			CommandBlock block = new CommandBlock();
+			SourceToken start = Take();
+			block.Name = Reserved<WordCommand>(start, TokensIds.DTDO);
+			SetPosition(block, start, TokensIds.DTDO);
+			block.Parameters = new ObjectBaseCollection { Reserved<WordCommand>(Take(), TokensIds.DTWHE), ParseExpression() };
+			EndOfCommand();
+			block.Body = ParseBody(Messages.SRC0058_MissedEnddo, "enddo");
+			block.End = Reserved<WordCommand>(Take(), TokensIds.DTEDO);
+			EndOfCommand();
+			return block;
+		}
+
+		ObjectBase ParseFor()
+		{
+			CommandFor block = new CommandFor();
+			SourceToken start = Take();
+			block.Name = Reserved<WordCommand>(start, TokensIds.FOR);
+			SetPosition(block, start, TokensIds.FOR);
+			if (Current.Kind != SourceTokenKind.Variable)
+				Fail(Current, Messages.SRC0070_ExpectingVariableAfterFor);
+			ObjectBaseCollection parameters = new ObjectBaseCollection();
+			parameters.Add(Variable(Take()));
+			if (Current.IsSymbol("="))
+			{
+				parameters.Add(Symbol(Take()));
+				parameters.Add(ParseExpression());
+				if (!Current.Is("to"))
+					Fail(Current, Messages.SRC0074_ExpectingToClauseInFor);
+				parameters.Add(Reserved<WordCommand>(Take(), NoTokenId));
+				parameters.Add(ParseExpression());
+				if (Current.Is("step"))
+				{
+					parameters.Add(Reserved<WordCommand>(Take(), NoTokenId));
+					parameters.Add(ParseExpression());
+				}
+			}
+			else if (Current.Is("in"))
+			{
+				parameters.Add(Reserved<WordCommand>(Take(), NoTokenId));
+				parameters.Add(ParseExpression());
+			}
+			else
+			{
+				Fail(Current, Messages.SRC0074_ExpectingToClauseInFor);
+			}
+			block.Parameters = parameters;
+			EndOfCommand();
+			block.Body = ParseBody(Messages.SRC0059_MissedEndfor, "endfor");
+			block.End = Reserved<WordCommand>(Take(), TokensIds.ENDFOR);
+			EndOfCommand();
+			return block;
+		}
+
+		ObjectBase ParseForEach()
+		{
+			CommandBlock block = new CommandBlock();
+			SourceToken start = Take();
+			block.Name = Reserved<WordCommand>(start, TokensIds.FOR_EACH);
+			SetPosition(block, start, TokensIds.FOR_EACH);
+			ObjectBaseCollection parameters = new ObjectBaseCollection { Reserved<WordCommand>(Take(), NoTokenId) };
+			while (!AtEndOfCommand())
+				parameters.Add(ParseExpression());
+			block.Parameters = parameters;
+			EndOfCommand();
+			block.Body = ParseBody(Messages.SRC0059_MissedEndfor, "endfor");
+			block.End = Reserved<WordCommand>(Take(), TokensIds.ENDFOR);
+			EndOfCommand();
+			return block;
+		}
+
+		#endregion
+
+		#region Rules and sentences
+
+		ObjectBase ParseRule()
+		{
+			SourceToken start = Current;
+			if (start.Kind != SourceTokenKind.Name)
+				throw Fail(start, Messages.FormatSRC0054_UnexpectedExpression(start.Text));
+			Rule rule = new Rule();
+			RuleName name = new RuleName();
+			FillWord(name, Take(), NoToken);
+			rule.Name = name;
+			SetPosition(rule, start, NoTokenId);
+			rule.OpenParenthesis = Punctuation(Expect("("));
+			rule.Parameters = ParseArguments();
+			rule.CloseParenthesis = Punctuation(Expect(")"));
+			rule.Conditions = new ObjectBaseCollection();
+			while (Current.Is("if") || Current.Is("on") || Current.Is("level"))
+			{
+				RuleCondition condition = new RuleCondition();
+				SourceToken word = Take();
+				condition.Command = Reserved<ReservedWord>(word, NoTokenId);
+				SetPosition(condition, word, NoTokenId);
+				condition.Expression = word.Is("if") ? ParseExpression() : ParseNameList();
+				condition.ExpressionType = word.Is("if") ? ExpressionType.LogicalExpression : ExpressionType.Event;
+				rule.Conditions.Add(condition);
+			}
+			return Sentence(rule, Messages.SRC0056_MissedEndRule);
+		}
+
+		ObjectBase ParseExpressionSentence()
+		{
+			SourceToken start = Current;
+			Condition condition = new Condition();
+			condition.Expression = ParseExpression();
+			SetPosition(condition, start, NoTokenId);
+			if (Current.IsSymbol(";"))
+				condition.Punctuation = Punctuation(Take());
+			EndOfCommand();
+			return condition;
+		}
+
+		/// <summary>
+		/// A sentence closed by its semicolon.
+		/// </summary>
+		ObjectBase Sentence(ObjectBase sentence, string missedEnd)
+		{
+			if (!Current.IsSymbol(";"))
+				throw Fail(Current, missedEnd);
+			PunctuatedSentence result = new PunctuatedSentence();
+			result.Sentence = sentence;
+			result.Punctuation = Punctuation(Take());
+			result.Row = sentence.Row;
+			result.CharPosition = sentence.CharPosition;
+			return result;
+		}
+
+		ObjectBase ParseNameList()
+		{
+			ListObject list = new ListObject();
+			SetPosition(list, Current, NoTokenId);
+			list.Items = new ObjectBaseCollection();
+			do
+			{
+				ListItem item = new ListItem();
+				if (list.Items.Count > 0)
+					item.Punctuation = Punctuation(Take());
+				SetPosition(item, Current, NoTokenId);
+				if (Current.Kind != SourceTokenKind.Name)
+					throw Fail(Current, Messages.FormatSRC0054_UnexpectedExpression(Current.Text));
+				item.Content = Word<AttributeName>(Take());
+				list.Items.Add(item);
+			}
+			while (Current.IsSymbol(","));
+			return list;
+		}
+
+		#endregion
+
+		#region Expressions
+
+		/// <summary>
+		/// or, and, not, comparisons, + and -, * and /, unary sign, then the primaries.
+		/// </summary>
+		ObjectBase ParseExpression()
+		{
+			return ParseOr();
+		}
+
+		ObjectBase ParseOr()
+		{
+			ObjectBase left = ParseAnd();
+			while (Current.Is("or"))
+				left = Operation(new LogicOperation(), left, Take(), ParseAnd());
+			return left;
+		}
+
+		ObjectBase ParseAnd()
+		{
+			ObjectBase left = ParseNot();
+			while (Current.Is("and"))
+				left = Operation(new LogicOperation(), left, Take(), ParseNot());
+			return left;
+		}
+
+		ObjectBase ParseNot()
+		{
+			if (Current.Is("not"))
+			{
+				SourceToken not = Take();
+				return Operation(new LogicOperation(), null, not, ParseNot());
+			}
+			return ParseComparison();
+		}
+
+		ObjectBase ParseComparison()
+		{
+			ObjectBase left = ParseAdditive();
+			while (Current.IsSymbol("<") || Current.IsSymbol(">") || Current.IsSymbol("<=") || Current.IsSymbol(">=") || Current.IsSymbol("<>") || Current.IsSymbol("!=") || Current.Is("like")
+				|| Current.IsSymbol("=") && !m_AssignmentTarget)
+				left = Operation(new Operation(), left, Take(), ParseAdditive());
+			return left;
+		}
+
+		/// <summary>
+		/// Set while the left side of a command is read, where "=" assigns instead of comparing.
+		/// </summary>
+		bool m_AssignmentTarget;
+
+		ObjectBase ParseAdditive()
+		{
+			ObjectBase left = ParseMultiplicative();
+			while (Current.IsSymbol("+") || Current.IsSymbol("-"))
+				left = Operation(new ArithmeticOperation(), left, Take(), ParseMultiplicative());
+			return left;
+		}
+
+		ObjectBase ParseMultiplicative()
+		{
+			ObjectBase left = ParseUnary();
+			while (Current.IsSymbol("*") || Current.IsSymbol("/"))
+				left = Operation(new ArithmeticOperation(), left, Take(), ParseUnary());
+			return left;
+		}
+
+		ObjectBase ParseUnary()
+		{
+			if ((Current.IsSymbol("-") || Current.IsSymbol("+")) && Next.Kind == SourceTokenKind.Number)
+			{
+				SourceToken sign = Take();
+				Number number = (Number)ParsePrimary();
+				number.Sign = Symbol(sign);
+				number.Row = sign.Row;
+				number.CharPosition = sign.Char;
+				return number;
+			}
+			if (Current.IsSymbol("-"))
+				return Operation(new ArithmeticOperation(), null, Take(), ParseUnary());
+			return ParseMember(ParsePrimary());
+		}
+
+		/// <summary>
+		/// Members after a dot: target.Property or target.Method(arguments).
+		/// </summary>
+		ObjectBase ParseMember(ObjectBase target)
+		{
+			while (Current.IsSymbol("."))
+			{
+				ObjectPEM pem = new ObjectPEM();
+				pem.Target = target;
+				pem.Row = target.Row;
+				pem.CharPosition = target.CharPosition;
+				pem.Punctuation = Punctuation(Take());
+				if (Current.Kind != SourceTokenKind.Name)
+					throw Fail(Current, Messages.SRC0069_ExpectingPEMAfterDot);
+				SourceToken name = Take();
+				if (Current.IsSymbol("("))
+					pem.PEMExpression = Call(new Method(), name);
+				else
+					pem.PEMExpression = Word<Property>(name);
+				target = pem;
+			}
+			return target;
+		}
+
+		ObjectBase ParsePrimary()
+		{
+			SourceToken token = Current;
+			switch (token.Kind)
+			{
+				case SourceTokenKind.Number:
+					Number number = new Number();
+					FillWord(number, Take(), (int)TokensIds.NUMERIC);
+					return number;
+				case SourceTokenKind.String:
+					return StringConstant(Take());
+				case SourceTokenKind.Date:
+					DateConstant date = new DateConstant();
+					FillWord(date, Take(), NoToken);
+					return date;
+				case SourceTokenKind.Variable:
+					return Variable(Take());
+				case SourceTokenKind.Name:
+					if (token.Is("and") || token.Is("or") || token.Is("not"))
+						break;
+					Take();
+					if (Current.IsSymbol("("))
+						return Call(new Function(), token);
+					return Word<AttributeName>(token);
+				case SourceTokenKind.Symbol:
+					if (token.IsSymbol("("))
+					{
+						Parenthesis parenthesis = new Parenthesis();
+						SetPosition(parenthesis, token, NoTokenId);
+						parenthesis.OpenParenthesis = Punctuation(Take());
+						parenthesis.Content = new ObjectBaseCollection { ParseExpression() };
+						parenthesis.CloseParenthesis = Punctuation(Expect(")"));
+						return parenthesis;
+					}
+					break;
+				case SourceTokenKind.Invalid:
+					throw Fail(token, Messages.FormatSRC0053_InvalidCharacter(token.Text));
+			}
+			throw Fail(token, token.Kind == SourceTokenKind.EndOfLine || token.Kind == SourceTokenKind.EndOfSource
+				? Messages.SRC0051_UnexpectedExpression
+				: Messages.FormatSRC0054_UnexpectedExpression(token.Text));
+		}
+
+		Function Call(Function function, SourceToken name)
+		{
+			FunctionName functionName = new FunctionName();
+			FillWord(functionName, name, NoToken);
+			function.Name = functionName;
+			SetPosition(function, name, NoTokenId);
+			function.OpenParenthesis = Punctuation(Expect("("));
+			function.Parameters = ParseArguments();
+			function.CloseParenthesis = Punctuation(Expect(")"));
+			return function;
+		}
+
+		/// <summary>
+		/// Arguments up to the closing parenthesis (left unread): the first as it is, each next
+		/// one as a list item holding its comma. An argument may carry an in:, out: or inout:
+		/// prefix.
+		/// </summary>
+		ObjectBaseCollection ParseArguments()
+		{
+			ObjectBaseCollection arguments = new ObjectBaseCollection();
+			if (Current.IsSymbol(")"))
+				return arguments;
+			bool target = m_AssignmentTarget;
+			m_AssignmentTarget = false;
+			try
+			{
+				arguments.Add(ParseArgument());
+				while (Current.IsSymbol(","))
+				{
+					ListItem item = new ListItem();
+					SetPosition(item, Current, NoTokenId);
+					item.Punctuation = Punctuation(Take());
+					item.Content = ParseArgument();
+					arguments.Add(item);
+				}
+			}
+			finally
+			{
+				m_AssignmentTarget = target;
+			}
+			return arguments;
+		}
+
+		ObjectBase ParseArgument()
+		{
+			if (Current.Kind == SourceTokenKind.Name && Next.IsSymbol(":") && (Current.Is("in") || Current.Is("out") || Current.Is("inout")))
+			{
+				Prefix prefix = new Prefix();
+				SourceToken word = Take();
+				prefix.Name = Reserved<WordCommand>(word, TokensIds.PREFIX);
+				SetPosition(prefix, word, TokensIds.PREFIX);
+				prefix.Parameters = new ObjectBaseCollection { Punctuation(Take()), ParseExpression() };
+				return prefix;
+			}
+			return ParseExpression();
+		}
+
+		#endregion
+
+		#region Nodes
+
+		static readonly TokensIds NoTokenId = (TokensIds)NoToken;
+
+		static T Operation<T>(T operation, ObjectBase first, SourceToken symbol, ObjectBase second) where T : Operation
+		{
+			operation.FirstOper = first;
+			operation.SymOper = Symbol(symbol);
+			operation.SecondOper = second;
+			ObjectBase leftmost = first ?? operation.SymOper;
+			operation.Row = leftmost.Row;
+			operation.CharPosition = leftmost.CharPosition;
+			return operation;
+		}
+
+		static void SetPosition(ObjectBase node, SourceToken token, TokensIds id)
+		{
+			node.Row = token.Row;
+			node.CharPosition = token.Char;
+			node.Token = (int)id;
+		}
+
+		void FillWord(Word word, SourceToken token, int id)
+		{
+			word.Text = m_Restore != null ? m_Restore(token.Offset, token.Text) : token.Text;
+			word.Row = token.Row;
+			word.CharPosition = token.Char;
+			word.Token = id;
+		}
+
+		T Word<T>(SourceToken token) where T : Word, new()
+		{
+			T word = new T();
+			FillWord(word, token, NoToken);
+			return word;
+		}
+
+		T Reserved<T>(SourceToken token, TokensIds id) where T : Word, new()
+		{
+			T word = new T();
+			FillWord(word, token, (int)id);
+			return word;
+		}
+
+		ObjectBase DottedName(SourceToken first)
+		{
+			EventName name = new EventName();
+			FillWord(name, first, NoToken);
+			// A control's event (Button1.Click) is one name.
+			while (Current.IsSymbol(".") && Next.Kind == SourceTokenKind.Name)
+			{
+				Take();
+				name.Text += "." + Take().Text;
+			}
+			return name;
+		}
+
+		ObjectBase StringConstant(SourceToken token)
+		{
+			StringConstant constant = new StringConstant();
+			FillWord(constant, token, (int)TokensIds.TEXT);
+			return constant;
+		}
+
+		ObjectBase Variable(SourceToken token)
+		{
+			VariableName variable = new VariableName();
+			FillWord(variable, token, (int)TokensIds.Variable);
+			return variable;
+		}
+
+		ObjectBase Punctuation(SourceToken token)
+		{
+			Punctuation punctuation = new Punctuation();
+			FillWord(punctuation, token, NoToken);
+			return punctuation;
+		}
+
+		static ObjectBase Symbol(SourceToken token)
+		{
+			Symbol symbol = new Symbol();
+			symbol.Text = token.Text;
+			symbol.Row = token.Row;
+			symbol.CharPosition = token.Char;
+			return symbol;
+		}
+
+		#endregion
+
+		#region Reading
+
+		SourceToken Take()
+		{
+			SourceToken token = Current;
+			if (token.Kind != SourceTokenKind.EndOfSource)
+				m_Position++;
+			return token;
+		}
+
+		SourceToken Expect(string symbol)
+		{
+			if (!Current.IsSymbol(symbol))
+				throw Fail(Current, Current.Kind == SourceTokenKind.EndOfLine || Current.Kind == SourceTokenKind.EndOfSource
+					? Messages.SRC0051_UnexpectedExpression
+					: Messages.FormatSRC0054_UnexpectedExpression(Current.Text));
+			return Take();
+		}
+
+		bool AtEndOfCommand()
+		{
+			return Current.Kind == SourceTokenKind.EndOfLine || Current.Kind == SourceTokenKind.EndOfSource || Current.IsSymbol(";");
+		}
+
+		/// <summary>
+		/// A command ends with its line; a semicolon may close it too.
+		/// </summary>
+		void EndOfCommand()
+		{
+			if (Current.IsSymbol(";"))
+				Take();
+			if (!AtEndOfCommand())
+				throw Fail(Current, Messages.FormatSRC0054_UnexpectedExpression(Current.Text));
+		}
+
+		/// <summary>
+		/// Skips line ends; false at the end of the source.
+		/// </summary>
+		bool SkipLineEnds()
+		{
+			while (Current.Kind == SourceTokenKind.EndOfLine)
+				Take();
+			return Current.Kind != SourceTokenKind.EndOfSource;
+		}
+
+		/// <summary>
+		/// Goes on after an error at the start of the next line.
+		/// </summary>
+		void Recover()
+		{
+			while (Current.Kind != SourceTokenKind.EndOfLine && Current.Kind != SourceTokenKind.EndOfSource)
+				Take();
+		}
+
+		SyntaxError Fail(SourceToken at, string message)
+		{
+			OutputError error = new OutputError(message);
+			error.Position = new TextPosition(at.Row, at.Char);
+			m_Messages.Add(error);
+			throw new SyntaxError();
+		}
+
+		#endregion
+	}
+}
