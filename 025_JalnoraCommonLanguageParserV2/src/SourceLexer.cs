@@ -68,7 +68,7 @@ namespace Jalnora.Common.Language.ParserV2
 	/// </summary>
 	internal class SourceLexer
 	{
-		static readonly string[] s_Symbols = { "<>", "<=", ">=", "!=", "(", ")", ",", ";", ".", "=", "<", ">", "+", "-", "*", "/", "[", "]", ":", "!" };
+		static readonly string[] s_Symbols = { "<>", "<=", ">=", "!=", "+=", "-=", "*=", "/=", "(", ")", ",", ";", ".", "=", "<", ">", "+", "-", "*", "/", "[", "]", ":", "!" };
 
 		readonly List<SourceToken> m_Tokens = new List<SourceToken>();
 

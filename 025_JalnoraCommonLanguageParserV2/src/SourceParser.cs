@@ -14,7 +14,7 @@ namespace Jalnora.Common.Language.ParserV2
 	/// <list type="bullet">
 	/// <item>rules: <c>name(arguments) [if condition] [on events];</c></item>
 	/// <item>events and procedure source: <c>Event name ... EndEvent</c>, <c>Sub 'name' ... EndSub</c>
-	/// and the commands inside them (assignments, calls, if/else/endif, do while/enddo,
+	/// and the commands inside them (assignments, also +=, -=, *= and /=, calls, if/else/endif, do while/enddo,
 	/// for &amp;i = a to b [step c]/endfor, for each/endfor, do 'sub', and one-word commands), one
 	/// command a line;</item>
 	/// <item>conditions and expressions: one expression a line or between semicolons.</item>
@@ -247,7 +247,7 @@ namespace Jalnora.Common.Language.ParserV2
 			{
 				m_AssignmentTarget = false;
 			}
-			if (Current.IsSymbol("="))
+			if (Current.IsSymbol("=") || Current.IsSymbol("+=") || Current.IsSymbol("-=") || Current.IsSymbol("*=") || Current.IsSymbol("/="))
 			{
 				Assignment assignment = new Assignment();
 				assignment.Target = expression;
