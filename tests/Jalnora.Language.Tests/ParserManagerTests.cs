@@ -36,6 +36,27 @@ namespace Jalnora.Language.Tests
 
 			Assert.False(parser.ParseSource(info, parser.GetStringBuffer("msg('Saved' if &Count > ;")));
 			Assert.True(parser.Output.HasErrors);
+			Assert.Contains(parser.Output, m => m.Text.Contains("SRC0054") && m.Text.Contains("if"));
+		}
+
+		[Fact]
+		public void EventsSourceKeepsCodeInsideEvents()
+		{
+			ParserManager parser = new ParserManager();
+			ParserInfo info = new ParserInfo(ParserType.Events);
+
+			Assert.False(parser.ParseSource(info, parser.GetStringBuffer("&Count = 1\r\nEvent Start\r\nEndEvent\r\n")));
+			Assert.Contains(parser.Output, m => m.Text.Contains("SRC0086"));
+		}
+
+		[Fact]
+		public void UnclosedBlockIsReported()
+		{
+			ParserManager parser = new ParserManager();
+			ParserInfo info = new ParserInfo(ParserType.Source);
+
+			Assert.False(parser.ParseSource(info, parser.GetStringBuffer("if &Count > 0\r\n\t&Count = 0\r\n")));
+			Assert.Contains(parser.Output, m => m.Text.Contains("SRC0057"));
 		}
 	}
 }
