@@ -70,6 +70,9 @@ namespace Jalnora.Common.Language.ParserV2
 				case ParserType.SourceParser:
 				case ParserType.Event:
 				case ParserType.Procedure:
+				case ParserType.Edits:
+				case ParserType.Trigger:
+				case ParserType.Validation:
 				case ParserType.Commands:
 				case ParserType.CommandLineParser:
 					return ParseSource(true);
