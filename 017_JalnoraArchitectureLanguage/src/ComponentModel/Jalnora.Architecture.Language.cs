@@ -309,8 +309,16 @@ namespace Jalnora.Architecture.Language.Parser
         Prompt = 0x0020,
         Source = 0x0040,
         Table = 0x0080,
+        // Where code of a subroutine may run, and the signatures of callable objects.
+        Event = 0x0100,
+        Form = 0x0200,
+        ExternalObject = 0x0400,
+        Callable = 0x0800,
+        Procedure = 0x1000,
         // Other names the callers give the same environments.
         Any = All,
+        AllEnvs = All,
+        Win32 = Win,
         Windows = Win,
         WinForm = Win,
         TextBlock = Text,
@@ -429,7 +437,10 @@ namespace Jalnora.Architecture.Language.Parser
         WebObjectHTML,
         ExternalObjectDefintion,
         ExternalObjectPython,
-        WebObjectWorkWith
+        WebObjectWorkWith,
+        // The upper-case names some callers use.
+        RULE = Rule,
+        CONDITION = Condition
     }
 }
 
