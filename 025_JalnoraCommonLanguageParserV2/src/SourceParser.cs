@@ -15,8 +15,9 @@ namespace Jalnora.Common.Language.ParserV2
 	/// <item>rules: <c>name(arguments) [if condition] [on events];</c></item>
 	/// <item>events and procedure source: <c>Event name ... EndEvent</c>, <c>Sub 'name' ... EndSub</c>
 	/// and the commands inside them (assignments, also +=, -=, *= and /=, calls, if/else/endif, do while/enddo,
-	/// for &amp;i = a to b [step c]/endfor, for each/endfor, do 'sub', and one-word commands), one
-	/// command a line;</item>
+	/// do case/case/otherwise/endcase, for &amp;i = a to b [step c]/endfor, for each/endfor with
+	/// when duplicate/when none, new/endnew, do 'sub', and one-word commands), one command a
+	/// line;</item>
 	/// <item>conditions and expressions: one expression a line or between semicolons.</item>
 	/// </list>
 	/// Each syntax error is written to the messages with its position; the parse goes on at the
@@ -208,6 +209,16 @@ namespace Jalnora.Common.Language.ParserV2
 
 		#region Commands
 
+		/// <summary>
+		/// Words that close a block; standing where no block of theirs is open they are an error.
+		/// </summary>
+		static readonly string[] s_Closers = { "endif", "enddo", "endcase", "endfor", "endnew", "endevent", "endsub" };
+
+		/// <summary>
+		/// Clauses of a for each that may stand on the lines after it.
+		/// </summary>
+		static readonly string[] s_ForEachClauses = { "where", "order", "defined", "unique", "using", "skip", "count", "blocking" };
+
 		ObjectBase ParseCommand()
 		{
 			SourceToken start = Current;
@@ -217,8 +228,26 @@ namespace Jalnora.Common.Language.ParserV2
 				return ParseDoWhile();
 			if (start.Is("for"))
 				return Next.Is("each") ? ParseForEach() : ParseFor();
+			if (start.Is("do") && Next.Is("case"))
+				return ParseDoCase();
+			if (start.Is("new") && Next.Kind == SourceTokenKind.EndOfLine)
+				return ParseBlock(TokensIds.DTNEW, Messages.SRC0064_MissedEndnew, TokensIds.DTENW, "endnew", false);
 			if (start.Is("else"))
 				return ParseWordCommand(TokensIds.DTELS);
+			if (start.Is("otherwise"))
+				return ParseWordCommand(TokensIds.DTOTH);
+			if (start.Is("case"))
+				return ParseCase();
+			if (start.Is("when") && (Next.Is("duplicate") || Next.Is("none")))
+			{
+				CommandLine when = new CommandLine();
+				TokensIds id = Next.Is("none") ? TokensIds.DTWNO : TokensIds.DTWDU;
+				when.Name = Reserved<WordCommand>(Take(), id);
+				SetPosition(when, start, id);
+				when.Parameters = new ObjectBaseCollection { Reserved<WordCommand>(Take(), NoTokenId) };
+				EndOfCommand();
+				return when;
+			}
 			if (start.Is("exit"))
 			{
 				CommandExit exit = new CommandExit();
@@ -235,6 +264,9 @@ namespace Jalnora.Common.Language.ParserV2
 				EndOfCommand();
 				return call;
 			}
+			foreach (string closer in s_Closers)
+				if (start.Is(closer))
+					throw Fail(start, Messages.FormatSRC0052_UnexpectedCommand(start.Text));
 			if (start.Is("return"))
 				return ParseWordCommand(TokensIds.DTRET);
 			if ((start.Is("commit") || start.Is("rollback") || start.Is("refresh")) && Next.Kind != SourceTokenKind.Symbol)
@@ -308,12 +340,45 @@ namespace Jalnora.Common.Language.ParserV2
 			SetPosition(block, start, token);
 			if (needsCondition && AtEndOfCommand())
 				Fail(Current, Messages.SRC0098_ExpectingIfCondition);
-			block.Parameters = new ObjectBaseCollection { ParseExpression() };
+			block.Parameters = AtEndOfCommand() ? new ObjectBaseCollection() : new ObjectBaseCollection { ParseExpression() };
 			EndOfCommand();
 			block.Body = ParseBody(missedMessage, closer);
 			block.End = Reserved<WordCommand>(Take(), endToken);
 			EndOfCommand();
 			return block;
+		}
+
+		/// <summary>
+		/// do case, then case lines each with the commands that follow it, an optional otherwise,
+		/// and endcase. The first command must be a case.
+		/// </summary>
+		ObjectBase ParseDoCase()
+		{
+			CommandBlock block = new CommandBlock();
+			SourceToken start = Take();
+			block.Name = Reserved<WordCommand>(start, TokensIds.DTDO);
+			SetPosition(block, start, TokensIds.DTDO);
+			block.Parameters = new ObjectBaseCollection { Reserved<WordCommand>(Take(), TokensIds.DTCAS) };
+			EndOfCommand();
+			if (SkipLineEnds() && !Current.Is("case") && !Current.Is("endcase"))
+				Report(Current, Messages.SRC0061_MissedCase);
+			block.Body = ParseBody(Messages.SRC0060_MissedEndcase, "endcase");
+			block.End = Reserved<WordCommand>(Take(), TokensIds.DTECA);
+			EndOfCommand();
+			return block;
+		}
+
+		ObjectBase ParseCase()
+		{
+			CommandLine line = new CommandLine();
+			SourceToken start = Take();
+			line.Name = Reserved<WordCommand>(start, TokensIds.DTCAS);
+			SetPosition(line, start, TokensIds.DTCAS);
+			if (AtEndOfCommand())
+				Fail(Current, Messages.SRC0051_UnexpectedExpression);
+			line.Parameters = new ObjectBaseCollection { ParseExpression() };
+			EndOfCommand();
+			return line;
 		}
 
 		ObjectBase ParseDoWhile()
@@ -380,12 +445,26 @@ namespace Jalnora.Common.Language.ParserV2
 			ObjectBaseCollection parameters = new ObjectBaseCollection { Reserved<WordCommand>(Take(), NoTokenId) };
 			while (!AtEndOfCommand())
 				parameters.Add(ParseExpression());
-			block.Parameters = parameters;
 			EndOfCommand();
+			while (SkipLineEnds() && IsForEachClause(Current))
+			{
+				while (!AtEndOfCommand())
+					parameters.Add(IsForEachClause(Current) || Current.Is("by") ? Reserved<WordCommand>(Take(), NoTokenId) : ParseExpression());
+				EndOfCommand();
+			}
+			block.Parameters = parameters;
 			block.Body = ParseBody(Messages.SRC0059_MissedEndfor, "endfor");
 			block.End = Reserved<WordCommand>(Take(), TokensIds.ENDFOR);
 			EndOfCommand();
 			return block;
+		}
+
+		static bool IsForEachClause(SourceToken token)
+		{
+			foreach (string clause in s_ForEachClauses)
+				if (token.Is(clause))
+					return true;
+			return false;
 		}
 
 		#endregion
@@ -819,12 +898,20 @@ namespace Jalnora.Common.Language.ParserV2
 				Take();
 		}
 
+		/// <summary>
+		/// Writes the error and leaves the command being read.
+		/// </summary>
 		SyntaxError Fail(SourceToken at, string message)
+		{
+			Report(at, message);
+			throw new SyntaxError();
+		}
+
+		void Report(SourceToken at, string message)
 		{
 			OutputError error = new OutputError(message);
 			error.Position = new TextPosition(at.Row, at.Char);
 			m_Messages.Add(error);
-			throw new SyntaxError();
 		}
 
 		#endregion
