@@ -13,7 +13,6 @@ namespace Jalnora.Common.Language.ParserV2
 		Variable,
 		String,
 		Number,
-		Date,
 		Symbol,
 		EndOfLine,
 		EndOfSource,
@@ -64,11 +63,11 @@ namespace Jalnora.Common.Language.ParserV2
 	/// Splits the lines of a buffer into words. Comments (// to the end of the line, /* ... */)
 	/// and blanks are dropped; every line end is kept, since a command ends with its line.
 	/// Names may hold dots between their parts only as separate symbols; strings are quoted with
-	/// ' or " and keep their quotes; dates are written between braces.
+	/// ' or " and keep their quotes.
 	/// </summary>
 	internal class SourceLexer
 	{
-		static readonly string[] s_Symbols = { "<>", "<=", ">=", "!=", "+=", "-=", "*=", "/=", "(", ")", ",", ";", ".", "=", "<", ">", "+", "-", "*", "/", "[", "]", ":", "!" };
+		static readonly string[] s_Symbols = { "<>", "<=", ">=", "!=", "+=", "-=", "*=", "/=", "(", ")", ",", ";", ".", "=", "<", ">", "+", "-", "*", "/", "[", "]", "{", "}", ":", "!" };
 
 		readonly List<SourceToken> m_Tokens = new List<SourceToken>();
 
@@ -139,12 +138,6 @@ namespace Jalnora.Common.Language.ParserV2
 						{
 							Add(SourceTokenKind.Invalid, line, start, i, row, offset);
 						}
-					}
-					else if (c == '{')
-					{
-						int end = line.IndexOf('}', i);
-						i = end < 0 ? line.Length : end + 1;
-						Add(end < 0 ? SourceTokenKind.Invalid : SourceTokenKind.Date, line, start, i, row, offset);
 					}
 					else
 					{

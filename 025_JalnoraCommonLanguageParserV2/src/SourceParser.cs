@@ -12,7 +12,8 @@ namespace Jalnora.Common.Language.ParserV2
 	/// <summary>
 	/// Reads a source into the parser's data nodes, by the kind of buffer:
 	/// <list type="bullet">
-	/// <item>rules: <c>name(arguments) [if condition] [on events];</c></item>
+	/// <item>rules: <c>name(arguments) [if condition] [on events];</c>, alone or under directives
+	/// (<c>[web] { ... }</c>);</item>
 	/// <item>events and procedure source: <c>Event name ... EndEvent</c>, <c>Sub 'name' ... EndSub</c>
 	/// and the commands inside them (assignments, also +=, -=, *= and /=, calls, if/else/endif, do while/enddo,
 	/// do case/case/otherwise/endcase, for &amp;i = a to b [step c]/endfor, for each/endfor with
@@ -61,7 +62,7 @@ namespace Jalnora.Common.Language.ParserV2
 				case ParserType.Rules:
 				case ParserType.RulesSD:
 				case ParserType.ConditionalRule:
-					return ParseList(ParseRule);
+					return ParseList(ParseRuleOrBlock);
 				case ParserType.Events:
 				case ParserType.EventsSD:
 				case ParserType.EventsParser:
@@ -471,6 +472,44 @@ namespace Jalnora.Common.Language.ParserV2
 
 		#region Rules and sentences
 
+		/// <summary>
+		/// A rule, or rules under directives: <c>[web] rule;</c> or <c>[web] [win] { rules }</c>.
+		/// </summary>
+		ObjectBase ParseRuleOrBlock()
+		{
+			if (!Current.IsSymbol("["))
+				return ParseRule();
+			DirectiveBlock block = new DirectiveBlock();
+			SetPosition(block, Current, NoTokenId);
+			block.Directives = new ObjectBaseCollection();
+			while (Current.IsSymbol("["))
+			{
+				SourceToken open = Take();
+				if (Current.Kind != SourceTokenKind.Name || !Next.IsSymbol("]"))
+					throw Fail(Current, Messages.FormatSRC0054_UnexpectedExpression(Current.Text));
+				SourceToken name = Take();
+				Take();
+				Directive directive = new Directive();
+				FillWord(directive, open, NoToken);
+				directive.Text = "[" + name.Text + "]";
+				block.Directives.Add(directive);
+				SkipLineEnds();
+			}
+			block.Content = new ObjectBaseCollection();
+			if (Current.IsSymbol("{"))
+			{
+				block.OpenBlock = Punctuation(Take());
+				while (SkipLineEnds() && !Current.IsSymbol("}"))
+					block.Content.Add(ParseRule());
+				block.CloseBlock = Punctuation(Expect("}"));
+			}
+			else
+			{
+				block.Content.Add(ParseRule());
+			}
+			return block;
+		}
+
 		ObjectBase ParseRule()
 		{
 			SourceToken start = Current;
@@ -664,10 +703,6 @@ namespace Jalnora.Common.Language.ParserV2
 					return number;
 				case SourceTokenKind.String:
 					return StringConstant(Take());
-				case SourceTokenKind.Date:
-					DateConstant date = new DateConstant();
-					FillWord(date, Take(), NoToken);
-					return date;
 				case SourceTokenKind.Variable:
 					return Variable(Take());
 				case SourceTokenKind.Name:
