@@ -19,6 +19,8 @@ namespace Jalnora.Common.Language.ParserV2
 	/// do case/case/otherwise/endcase, for &amp;i = a to b [step c]/endfor, for each/endfor with
 	/// when duplicate/when none, new/endnew, do 'sub', and one-word commands), one command a
 	/// line;</item>
+	/// <item>data provider sources: elements <c>Name = expression [if condition]</c> and groups
+	/// <c>Name [where/order lines] { elements }</c>;</item>
 	/// <item>conditions and expressions: one expression a line or between semicolons.</item>
 	/// </list>
 	/// Each syntax error is written to the messages with its position; the parse goes on at the
@@ -78,6 +80,9 @@ namespace Jalnora.Common.Language.ParserV2
 				case ParserType.Commands:
 				case ParserType.CommandLineParser:
 					return ParseSource(true);
+				case ParserType.DataProvider:
+				case ParserType.DataProviderSource:
+					return ParseList(ParseElement);
 				case ParserType.Condition:
 				case ParserType.Conditions:
 				case ParserType.ConditionsSD:
@@ -466,6 +471,83 @@ namespace Jalnora.Common.Language.ParserV2
 				if (token.Is(clause))
 					return true;
 			return false;
+		}
+
+		#endregion
+
+		#region Data provider sources
+
+		/// <summary>
+		/// An element of a data provider source: <c>Name = expression [if condition]</c>, or a group
+		/// <c>Name [clause lines: where, order ...] { elements }</c>.
+		/// </summary>
+		ObjectBase ParseElement()
+		{
+			SourceToken start = Current;
+			if (start.Kind != SourceTokenKind.Name)
+				throw Fail(start, Messages.FormatSRC0054_UnexpectedExpression(start.Text));
+			ElementName name = new ElementName();
+			SetPosition(name, start, NoTokenId);
+			name.Name = Word<AttributeName>(Take());
+
+			if (Current.IsSymbol("="))
+			{
+				ElementSimple simple = new ElementSimple();
+				simple.Name = name;
+				SetPosition(simple, start, NoTokenId);
+				simple.AssignOperator = Symbol(Take());
+				if (AtEndOfCommand())
+					Fail(Current, Messages.SRC0072_ExpectingExpressionForAssign);
+				simple.Value = new ObjectBaseCollection { ParseExpression() };
+				simple.Conditions = ParseElementConditions();
+				EndOfCommand();
+				return simple;
+			}
+
+			ElementGroup group = new ElementGroup();
+			group.Name = name;
+			SetPosition(group, start, NoTokenId);
+			group.Conditions = ParseElementConditions();
+			if (!Current.IsSymbol("{"))
+			{
+				EndOfCommand();
+				while (SkipLineEnds() && IsForEachClause(Current))
+				{
+					while (!AtEndOfCommand())
+						group.Conditions.Add(IsForEachClause(Current) || Current.Is("by") ? Reserved<WordCommand>(Take(), NoTokenId) : ParseExpression());
+					EndOfCommand();
+				}
+			}
+			group.OpenGroup = Punctuation(Expect("{"));
+			group.Body = new ObjectBaseCollection();
+			while (SkipLineEnds() && !Current.IsSymbol("}"))
+			{
+				try
+				{
+					group.Body.Add(ParseElement());
+				}
+				catch (SyntaxError)
+				{
+					Recover();
+				}
+			}
+			group.CloseGroup = Punctuation(Expect("}"));
+			EndOfCommand();
+			return group;
+		}
+
+		/// <summary>
+		/// Conditions written on the element's own line: <c>if condition</c> or <c>where condition</c>.
+		/// </summary>
+		ObjectBaseCollection ParseElementConditions()
+		{
+			ObjectBaseCollection conditions = new ObjectBaseCollection();
+			while (Current.Is("if") || Current.Is("where"))
+			{
+				conditions.Add(Reserved<WordCommand>(Take(), NoTokenId));
+				conditions.Add(ParseExpression());
+			}
+			return conditions;
 		}
 
 		#endregion
