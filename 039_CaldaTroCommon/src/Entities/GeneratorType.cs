@@ -1,0 +1,43 @@
+namespace CaldaTro.Common.Entities
+{
+	/// <summary>
+	/// Generators by the id an environment stores (GxEnvironment.Generator). The known groups follow
+	/// GeneratorHelper: text generators 4-6, web generators 8 and 12-15 and 22, smart devices 26
+	/// with Android 27 and iOS 28; names without a stored id of their own come after 100.
+	/// </summary>
+	public enum GeneratorType
+	{
+		Invalid = 0,
+		RPG = 4,
+		Cobol = 5,
+		VisualFoxPro = 6,
+		NetEnv = 8,
+		JavaWin = 11,
+		JavaWeb = 12,
+		JavaScript = 13,
+		NetCore = 14,
+		CSharpWeb = 15,
+		CSharpWin = 16,
+		RubyWeb = 22,
+		SmartDevices = 26,
+		Android = 27,
+		ObjectiveC = 28,
+		CsScript = 29,
+		CBL = Cobol,
+		Java = JavaWeb,
+		Ruby = RubyWeb,
+		CSharp = CSharpWeb,
+		SmartDevice = SmartDevices,
+		SD = SmartDevices,
+		DotNet = 101,
+		DotNetFramework = 102,
+		Native = 103,
+		VisualFoxProForm = 104,
+		VbNetWin = 105,
+		JavaModel = 106,
+		CSharpModel = 107,
+		JAVA_HTTP_5000 = 108,
+		JAVA_NULL_5000 = 109,
+		NetF20 = 110,
+	}
+}

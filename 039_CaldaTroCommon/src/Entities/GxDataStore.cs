@@ -1,0 +1,128 @@
+using System;
+using System.Drawing;
+using Jalnora.Architecture.Common.Objects;
+using Jalnora.Common.Properties;
+using CaldaTro.Common.ModelParts;
+using CaldaTro.Common.Objects;
+
+namespace CaldaTro.Common.Entities
+{
+	/// <summary>
+	/// A model's data store: a data store category with its DBMS and that DBMS's properties. As with
+	/// environments, changing the DBMS starts a new, default property set.
+	/// </summary>
+	public class GxDataStore : IExtendsProperties
+	{
+		/// <summary>
+		/// Why a data store is added: for the model itself or for an object that names it.
+		/// </summary>
+		public enum DataStoreCategoryUseKind
+		{
+			Model,
+			Object,
+		}
+
+		readonly KBModel m_Model;
+		int m_Dbms;
+		DataStoreCategory m_Category;
+		PropertiesObject m_Properties;
+
+		public GxDataStore(KBModel model)
+		{
+			m_Model = model;
+		}
+
+		public event EventHandler DataStoreChanged;
+
+		public KBModel Model
+		{
+			get { return m_Model; }
+		}
+
+		public int Dbms
+		{
+			get { return m_Dbms; }
+			set
+			{
+				if (m_Dbms == value)
+					return;
+				m_Dbms = value;
+				m_Properties = null;
+				OnChanged();
+			}
+		}
+
+		public DataStoreCategory DataStoreCategory
+		{
+			get { return m_Category; }
+			set
+			{
+				m_Category = value;
+				OnChanged();
+			}
+		}
+
+		public Guid DataStoreCategoryGuid
+		{
+			get { return m_Category != null ? m_Category.Guid : Guid.Empty; }
+		}
+
+		public string Description
+		{
+			get
+			{
+				DataStoreDefinition definition = ModelDefinitionsManager.GetDataStoreDefinition(m_Dbms);
+				return definition != null ? definition.FriendlyName : m_Dbms.ToString();
+			}
+		}
+
+		public Icon Icon
+		{
+			get { return GetIcon(m_Dbms); }
+		}
+
+		public static Icon GetIcon(int dbms)
+		{
+			return Resources.Images.DataStores;
+		}
+
+		/// <summary>
+		/// The DBMS's properties, defined by its definition loader; null for a DBMS that the model
+		/// definitions do not know.
+		/// </summary>
+		public PropertiesObject Properties
+		{
+			get
+			{
+				if (m_Properties == null)
+				{
+					string obj, friendlyName;
+					PropDefinitionCollection definition = DataStoreDefinitionFactory.GetDataStoreDefinition(m_Dbms, out obj, out friendlyName);
+					if (definition != null)
+					{
+						m_Properties = new PropertiesObject(this, definition);
+						m_Properties.PropertyValueChanged += (sender, e) => OnChanged();
+					}
+				}
+				return m_Properties;
+			}
+		}
+
+		void OnChanged()
+		{
+			EventHandler handler = DataStoreChanged;
+			if (handler != null)
+				handler(this, EventArgs.Empty);
+		}
+
+		public PropertiesObject GetPropertiesObject()
+		{
+			return Properties;
+		}
+
+		public System.ComponentModel.ICustomTypeDescriptor GetPropertiesExtender()
+		{
+			return Properties;
+		}
+	}
+}
