@@ -14,17 +14,17 @@ namespace Jalnora.Architecture.Common.Objects
 		{
 		}
 
-		protected override void SaveEntity(Entity entity, SavePreferences preferences)
+		protected internal override void SaveEntity(Entity entity, SavePreferences preferences)
 		{
 			Model.InternalSaveEntity(entity, preferences);
 		}
 
-		protected override void DeleteEntity(Entity entity)
+		protected internal override void DeleteEntity(Entity entity)
 		{
 			KB.UdmKB.ModelNone.InternalDeleteEntity(entity);
 		}
 
-		protected override bool SupportHistory()
+		protected internal override bool SupportHistory()
 		{
 			return false;
 		}

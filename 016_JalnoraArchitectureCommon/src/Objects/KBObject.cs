@@ -13,7 +13,6 @@ using Jalnora.Architecture.Common.Packages;
 using Jalnora.Architecture.Common.Properties;
 using Jalnora.Architecture.Common.Resolvers;
 using Jalnora.Architecture.Common.Services;
-using Jalnora.Architecture.Common.Services.KnowledgeBase;
 using Jalnora.Architecture.Common.Xml;
 using Jalnora.Common;
 using Jalnora.Common.Diagnostics;
@@ -26,7 +25,6 @@ using Jalnora.Common.Xml;
 using Jalnora.Udm.Framework;
 using Jalnora.Udm.Framework.Attributes;
 using Jalnora.Udm.Framework.Events;
-using Jalnora.Udm.Framework.Factories;
 using Jalnora.Udm.Framework.Helpers;
 using Jalnora.Udm.Framework.ModelBuilder;
 using Jalnora.Udm.Framework.References;
@@ -74,6 +72,10 @@ namespace Jalnora.Architecture.Common.Objects
 			Normal,
 			SetParent,
 			SetCategories,
+			// Names the managers use for the kinds above.
+			FullSave = Normal,
+			FolderSave = SetParent,
+			CategorySave = SetCategories,
 		}
 
 		private bool m_EnablePropertyAccess = true;

@@ -25,6 +25,7 @@ using CaldaTro.Common.Parts.SDT;
 using Jalnora.Common.Language.Parser.v2.Helpers.Scopes;
 using Jalnora.Common.Helpers.Dates;
 using Jalnora.Common.Helpers.Cache;
+using DateHelper = Jalnora.Common.Language.Parser.Helpers.DateHelper;
 
 namespace Jalnora.Common.Language.ComponentModel
 {
@@ -109,7 +110,7 @@ namespace Jalnora.Common.Language.ComponentModel
 			{
 				IGxControl control = GxControlResolver.GetFirstControl(Info, text);
 
-				if (control != null && control.Type == Genexus.Common.Types.RuntimeControlType.Button && control is ISpecifiableControl)
+				if (control != null && control.Type == CaldaTro.Common.Types.RuntimeControlType.Button && control is ISpecifiableControl)
 				{
 					((ISpecifiableControl)control).GenerateSpecificationLines(rowPos);
 				}

@@ -19,6 +19,7 @@ using CaldaTro.Common.Controls;
 using Jalnora.Common.Language.Resources;
 using Jalnora.Architecture.Datatypes;
 using Jalnora.Common.Properties;
+using OutputHelper = Jalnora.Common.Language.Parser.Helpers.OutputHelper;
 
 namespace Jalnora.Common.Language.Parser.Objects
 {
@@ -107,7 +108,7 @@ namespace Jalnora.Common.Language.Parser.Objects
 			{
 				// The message is always written first. A true result from the helper leaves valid
 				// unchanged.
-				valid = OutputHelper.WriteConversionErrorOrWarning(validationdata, Row, CharPosition, Genexus.Common.Resources.Messages.FormatVariableInvalidName(Text)) && valid;
+				valid = OutputHelper.WriteConversionErrorOrWarning(validationdata, Row, CharPosition, CaldaTro.Common.Resources.Messages.FormatVariableInvalidName(Text)) && valid;
 			}
 
 			Tag = null;
@@ -244,6 +245,10 @@ namespace Jalnora.Common.Language.Parser.Objects
 		private IParserObjectBaseCollection m_Parameters;
 		private IParserObjectBase m_CloseParenthesis;
 		private static ExpressionType VALID_TYPE = ExpressionType.Array;
+		/// <summary>
+		/// What an array index may be: a numeric expression.
+		/// </summary>
+		private static ExpressionType VALID_EXPRESSION_TYPE_FOR_DIMENSIONS = ExpressionType.Numeric;
 		public override string SerializeToText(IParserData validationdata)
 		{
 			StringBuilder stringbuilder = new StringBuilder(base.SerializeToText(validationdata));
