@@ -10,7 +10,7 @@ using CaldaTro.Common.CustomTypes;
 using System.Drawing;
 using System.ComponentModel;
 using System;
-using Jalnora.Common.Properties.PropertyManager;
+using static Jalnora.Common.Properties.PropertyManager;
 
 namespace CaldaTro.Common
 {

@@ -5,7 +5,7 @@ using Jalnora.Common.Helpers;
 using Jalnora.Common.Properties;
 using CaldaTro.Common.CustomTypes;
 using CaldaTro.Common.Parts.Form.DOM;
-using CaldaTro.Common.Properties;
+using static CaldaTro.Common.Properties;
 using CaldaTro.Common.Types;
 using Jalnora.Specifier.Helper.ToProlog;
 

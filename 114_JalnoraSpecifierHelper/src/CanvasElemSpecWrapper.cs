@@ -5,7 +5,7 @@ using Jalnora.Architecture.Common.Objects;
 using Jalnora.Common.Helpers;
 using CaldaTro.Common.Parts.Form;
 using CaldaTro.Common.Parts.Form.DOM;
-using CaldaTro.Common.Properties;
+using static CaldaTro.Common.Properties;
 using CaldaTro.Common.Types;
 
 namespace Jalnora.Specifier.Helper

@@ -4,7 +4,7 @@ using System.Drawing;
 using System.Text;
 
 using CaldaTro.Common.Parts.Form.DOM;
-using CaldaTro.Common.Properties;
+using static CaldaTro.Common.Properties;
 
 namespace Jalnora.Specifier.Helper
 {

@@ -22,7 +22,7 @@ using CaldaTro.Common.Parts.Procedure;
 using CaldaTro.Common.Parts.Rule;
 using CaldaTro.Common.Parts.Transaction;
 using CaldaTro.Common.Parts.Variables;
-using CaldaTro.Common.Properties;
+using static CaldaTro.Common.Properties;
 using CaldaTro.Common.VariablesResources;
 using Jalnora.Specifier;
 using Jalnora.Specifier.Helper.ToProlog;

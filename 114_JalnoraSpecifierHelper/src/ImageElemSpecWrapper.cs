@@ -1,5 +1,5 @@
 using Jalnora.Architecture.Common.Objects;
-using CaldaTro.Common.Properties;
+using static CaldaTro.Common.Properties;
 using CaldaTro.Common.Types;
 using Jalnora.Specifier.Helper.ToProlog;
 using CaldaTro.Common.Objects;

@@ -7,7 +7,7 @@ using CaldaTro.Common;
 using CaldaTro.Common.Helpers;
 using CaldaTro.Common.Objects;
 using CaldaTro.Common.Parts;
-using CaldaTro.Common.Properties;
+using static CaldaTro.Common.Properties;
 using Jalnora.Specifier.Helper.Requests;
 
 namespace Jalnora.Specifier.Helper

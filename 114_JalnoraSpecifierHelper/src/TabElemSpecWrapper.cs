@@ -2,7 +2,7 @@ using System.Text;
 
 using CaldaTro.Common.Parts.Form;
 using CaldaTro.Common.Parts.Form.DOM;
-using CaldaTro.Common.Properties;
+using static CaldaTro.Common.Properties;
 
 namespace Jalnora.Specifier.Helper
 {

@@ -5,7 +5,7 @@ using System.ComponentModel;
 
 using Jalnora.Architecture.BL.Framework.Services;
 using Jalnora.Common.Properties;
-using Jalnora.Common.Properties.PropertyManager;
+using static Jalnora.Common.Properties.PropertyManager;
 using CaldaTro.Common.CustomTypes;
 using CaldaTro.Common.Services;
 

@@ -3,7 +3,7 @@ using System.ComponentModel;
 using System.Globalization;
 
 using Jalnora.Common.Properties;
-using Jalnora.Common.Properties.PropertyManager;
+using static Jalnora.Common.Properties.PropertyManager;
 using CaldaTro.Common.Objects;
 using CaldaTro.Common.CustomTypes;
 using Jalnora.Architecture.Language.Parser;

@@ -8,7 +8,7 @@ using Jalnora.Architecture.Common.Helpers;
 using Jalnora.Architecture.Datatypes;
 using Jalnora.Common.Exceptions;
 using Jalnora.Common.Properties;
-using Jalnora.Common.Properties.PropertyManager;
+using static Jalnora.Common.Properties.PropertyManager;
 using CaldaTro.Common.Types;
 
 namespace CaldaTro.Common.CustomTypes

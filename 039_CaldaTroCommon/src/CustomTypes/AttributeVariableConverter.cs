@@ -11,7 +11,7 @@ using Jalnora.Common.Helpers;
 using CaldaTro.Common.Collections;
 using System.Globalization;
 using Jalnora.Udm.Framework;
-using Jalnora.Common.Properties.PropertyManager;
+using static Jalnora.Common.Properties.PropertyManager;
 using Jalnora.Architecture.BL.Framework.Services;
 using CaldaTro.Common.Objects.Procedure.RuleLanguages;
 using CaldaTro.Common.Helpers.Structure;

@@ -9,7 +9,7 @@ using System.ComponentModel;
 using Jalnora.Common.Properties;
 using CaldaTro.Common.Properties.Types;
 using CaldaTro.Common.Collections;
-using Jalnora.Common.Properties.PropertyManager;
+using static Jalnora.Common.Properties.PropertyManager;
 using CaldaTro.Common.Helpers;
 using CaldaTro.Common.Resources;
 using CaldaTro.Common.Editors.UserControls;

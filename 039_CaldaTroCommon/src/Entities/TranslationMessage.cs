@@ -5,7 +5,7 @@ using System.Linq;
 using Jalnora.Architecture.Common.Objects;
 using Jalnora.Common.Properties;
 using CaldaTro.Common.Interop;
-using CaldaTro.Common.Parts.Translation;
+using static CaldaTro.Common.Parts.Translation;
 using Jalnora.Udm.Common;
 using Jalnora.Udm.Framework;
 using System.Runtime.InteropServices;

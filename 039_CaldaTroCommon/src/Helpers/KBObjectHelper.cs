@@ -10,13 +10,13 @@ using Jalnora.Udm.Framework.References;
 using Jalnora.Common.Util;
 using Jalnora.Common.Diagnostics;
 using Jalnora.Common.Properties;
-using Jalnora.Common.Properties.PropertyManager;
+using static Jalnora.Common.Properties.PropertyManager;
 using Jalnora.Common.Helpers;
 using Jalnora.Architecture.Common.Collections;
 using Jalnora.Architecture.Common.Objects;
 using Jalnora.Architecture.Language.Parser;
 
-using CaldaTro.Common.Properties;
+using static CaldaTro.Common.Properties;
 using CaldaTro.Common.Objects;
 using CaldaTro.Common.Entities;
 using CaldaTro.Common.Parts;

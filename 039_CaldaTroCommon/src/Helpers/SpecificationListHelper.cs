@@ -12,7 +12,7 @@ using CaldaTro.Common.CustomTypes;
 using CaldaTro.Common.Entities;
 using CaldaTro.Common.ModelParts;
 using CaldaTro.Common.Objects;
-using CaldaTro.Common.Objects.Procedure;
+using static CaldaTro.Common.Objects.Procedure;
 using Jalnora.Udm.Framework;
 
 #endregion

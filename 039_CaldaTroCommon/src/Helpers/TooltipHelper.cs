@@ -3,7 +3,7 @@ using Jalnora.Architecture.Common.Objects;
 using Jalnora.Common.Properties;
 using CaldaTro.Common.CustomTypes;
 using CaldaTro.Common.Objects;
-using CaldaTro.Common.Properties;
+using static CaldaTro.Common.Properties;
 using CaldaTro.Common.Types;
 
 namespace CaldaTro.Common.Helpers

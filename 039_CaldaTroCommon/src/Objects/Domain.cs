@@ -20,7 +20,7 @@ using Jalnora.Architecture.Common.Events;
 using CaldaTro.Common.Services;
 using CaldaTro.Common.Props;
 using CaldaTro.Common.Types.Core;
-using CaldaTro.Common.Properties;
+using static CaldaTro.Common.Properties;
 using Jalnora.Architecture.Common.Descriptors;
 
 namespace CaldaTro.Common.Objects

@@ -13,7 +13,7 @@ using CaldaTro.Common.Objects;
 using CaldaTro.Common.Parser;
 using CaldaTro.Common.Services;
 using CaldaTro.Common.Tag;
-using Jalnora.Udm.Framework.Entity;
+using static Jalnora.Udm.Framework.Entity;
 using Jalnora.Udm.Framework.References;
 using System.Collections.Generic;
 using CaldaTro.Common.Parts;

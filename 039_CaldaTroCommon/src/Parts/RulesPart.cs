@@ -14,7 +14,7 @@ using CaldaTro.Common.Services;
 using CaldaTro.Common.Tag;
 using CaldaTro.Common.Parser;
 using Jalnora.Udm.Framework;
-using Jalnora.Udm.Framework.Entity;
+using static Jalnora.Udm.Framework.Entity;
 using Jalnora.Udm.Framework.References;
 using System.Collections.Generic;
 using CaldaTro.Common.Parts;

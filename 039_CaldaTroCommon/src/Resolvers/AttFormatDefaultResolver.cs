@@ -1,7 +1,7 @@
 using Jalnora.Architecture.Common.Objects;
 using Jalnora.Common.Properties;
 using CaldaTro.Common.Objects;
-using CaldaTro.Common.Properties;
+using static CaldaTro.Common.Properties;
 
 namespace CaldaTro.Common.Resolvers
 {

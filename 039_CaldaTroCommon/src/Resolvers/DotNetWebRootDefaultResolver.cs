@@ -4,7 +4,7 @@ using Jalnora.Architecture.Common.Objects;
 using Jalnora.Architecture.Common.Entities;
 using CaldaTro.Common.Entities;
 using CaldaTro.Common.Helpers;
-using CaldaTro.Common.Properties;
+using static CaldaTro.Common.Properties;
 using Jalnora.Common.Helpers.Url;
 using CaldaTro.Common.Objects;
 using Jalnora.Architecture.Common.Helpers;

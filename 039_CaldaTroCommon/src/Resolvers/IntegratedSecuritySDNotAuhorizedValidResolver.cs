@@ -1,4 +1,4 @@
-using CaldaTro.Common.Properties;
+using static CaldaTro.Common.Properties;
 
 namespace CaldaTro.Common.Resolvers
 {

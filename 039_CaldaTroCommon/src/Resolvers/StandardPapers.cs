@@ -1,6 +1,6 @@
 using System.Collections.Generic;
 using System.Drawing;
-using CaldaTro.Common.Properties;
+using static CaldaTro.Common.Properties;
 
 namespace CaldaTro.Common.Resolvers
 {

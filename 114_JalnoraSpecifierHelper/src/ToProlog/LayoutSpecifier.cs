@@ -1,6 +1,6 @@
 using Jalnora.Architecture.Common.Objects;
 using CaldaTro.Common.Parts;
-using CaldaTro.Common.Properties;
+using static CaldaTro.Common.Properties;
 using CaldaTro.Common.Parts.Layout;
 using Jalnora.Common.Helpers;
 

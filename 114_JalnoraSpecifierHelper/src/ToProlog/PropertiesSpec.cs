@@ -8,7 +8,7 @@ using System.Globalization;
 using Jalnora.Common.Diagnostics;
 using Jalnora.Common.Helpers;
 using Jalnora.Common.Properties;
-using Jalnora.Common.Properties.PropertyManager;
+using static Jalnora.Common.Properties.PropertyManager;
 
 using CaldaTro.Common;
 using CaldaTro.Common.Parts;

@@ -3,7 +3,7 @@ using System.IO;
 using Jalnora.Common.Properties;
 using Jalnora.Common.Reflection;
 using CaldaTro.Common.Exceptions;
-using CaldaTro.Common.Properties;
+using static CaldaTro.Common.Properties;
 using Jalnora.Architecture.Common.Descriptors;
 using Jalnora.Common.Helpers;
 using CaldaTro.Common;

@@ -17,7 +17,7 @@ using Jalnora.Architecture.Datatypes;
 using Jalnora.Common.Location;
 using Jalnora.Architecture.Language;
 using Jalnora.Architecture.Language.Helpers;
-using Jalnora.Common.Properties.PropertyManager;
+using static Jalnora.Common.Properties.PropertyManager;
 
 namespace CaldaTro.Common.Parser.PEMDefinitions
 {

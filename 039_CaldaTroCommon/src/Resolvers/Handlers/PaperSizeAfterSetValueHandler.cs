@@ -1,6 +1,6 @@
 using Jalnora.Common.Properties;
 using CaldaTro.Common.Parts;
-using CaldaTro.Common.Properties;
+using static CaldaTro.Common.Properties;
 
 namespace CaldaTro.Common.Resolvers.Handlers
 {

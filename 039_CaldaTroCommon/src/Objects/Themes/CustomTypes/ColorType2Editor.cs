@@ -5,7 +5,7 @@ using Jalnora.Common.Util;
 using CaldaTro.Common.Controls;
 using System.Windows.Forms.Design;
 using System.Drawing;
-using CaldaTro.Common.Properties;
+using static CaldaTro.Common.Properties;
 
 namespace CaldaTro.Common.Objects.Themes.CustomTypes
 {

@@ -10,7 +10,7 @@ using Jalnora.Common.Framework;
 using Jalnora.Common.Diagnostics;
 using CaldaTro.Common;
 using Jalnora.Common.Resources;
-using CaldaTro.Common.Properties;
+using static CaldaTro.Common.Properties;
 using Jalnora.Common.Helpers;
 using Jalnora.Udm.Framework;
 

@@ -6,7 +6,7 @@ using System.Xml.XPath;
 using Jalnora.Common.Helpers.Structure;
 using Jalnora.Architecture.Common.Objects;
 using Jalnora.Common.Properties;
-using Jalnora.Common.Properties.PropertyManager;
+using static Jalnora.Common.Properties.PropertyManager;
 
 using Jalnora.Common;
 using Jalnora.Common.Helpers.Kmw;

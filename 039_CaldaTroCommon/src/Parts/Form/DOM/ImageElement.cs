@@ -2,7 +2,7 @@ using System;
 
 using Jalnora.Common.Helpers;
 using Jalnora.Architecture.Common.Objects;
-using Jalnora.Common.Properties.PropertyManager;
+using static Jalnora.Common.Properties.PropertyManager;
 
 using Jalnora.Common.Properties;
 using System.Drawing;
