@@ -14,7 +14,7 @@ using CaldaTro.Common.Objects;
 using CaldaTro.Common.Parts;
 using CaldaTro.Common.Types;
 using CaldaTro.Common.Parts.SDT;
-using CaldaTro.Common.CustomTypes.RuleDefinition;
+using static CaldaTro.Common.CustomTypes.RuleDefinition;
 
 namespace CaldaTro.Common.Helpers
 {

@@ -1,6 +1,6 @@
 using Jalnora.Architecture.Common.Objects;
 using CaldaTro.Common.CustomTypes;
-using CaldaTro.Common.CustomTypes.RuleDefinition;
+using static CaldaTro.Common.CustomTypes.RuleDefinition;
 
 namespace CaldaTro.Common.Objects
 {

@@ -5,7 +5,7 @@ using Jalnora.Architecture.Common.Objects;
 using Jalnora.Common.Diagnostics;
 using Jalnora.Common.Location;
 using CaldaTro.Common.CustomTypes;
-using CaldaTro.Common.CustomTypes.RuleDefinition;
+using static CaldaTro.Common.CustomTypes.RuleDefinition;
 using CaldaTro.Common.Parts;
 using CaldaTro.Common.Resources;
 using Jalnora.Udm.Framework;
