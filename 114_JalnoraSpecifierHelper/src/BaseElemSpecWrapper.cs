@@ -9,7 +9,6 @@ using CaldaTro.Common;
 using CaldaTro.Common.CustomTypes;
 using CaldaTro.Common.Parts.Form;
 using CaldaTro.Common.Parts.Form.DOM;
-using static CaldaTro.Common.Properties;
 using CaldaTro.Common.Resolvers;
 using CaldaTro.Common.Types;
 using Jalnora.Specifier.Helper.ToProlog;

@@ -7,7 +7,6 @@ using CaldaTro.Common.CustomTypes;
 using CaldaTro.Common.Objects;
 using CaldaTro.Common.Parts.Form;
 using CaldaTro.Common.Parts.Form.DOM;
-using static CaldaTro.Common.Properties;
 using CaldaTro.Common.Types;
 
 namespace Jalnora.Specifier.Helper

@@ -5,7 +5,6 @@ using Jalnora.Architecture.Common.Objects;
 using Jalnora.Common.Helpers;
 using CaldaTro.Common.Parts.Form;
 using CaldaTro.Common.Parts.Form.DOM;
-using static CaldaTro.Common.Properties;
 using CaldaTro.Common.Types;
 
 namespace Jalnora.Specifier.Helper

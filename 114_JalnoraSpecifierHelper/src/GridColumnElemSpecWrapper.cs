@@ -4,7 +4,6 @@ using System.Text;
 using Jalnora.Architecture.Common.Objects;
 using CaldaTro.Common.Parts.Form;
 using CaldaTro.Common.Parts.Form.DOM;
-using static CaldaTro.Common.Properties;
 using CaldaTro.Common.Types;
 using Jalnora.Specifier.Helper.ToProlog;
 

@@ -4,7 +4,6 @@ using System.Drawing;
 using System.Text;
 
 using CaldaTro.Common.Parts.Form.DOM;
-using static CaldaTro.Common.Properties;
 
 namespace Jalnora.Specifier.Helper
 {

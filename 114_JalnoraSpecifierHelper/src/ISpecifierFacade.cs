@@ -22,7 +22,6 @@ using CaldaTro.Common.Parts.Procedure;
 using CaldaTro.Common.Parts.Rule;
 using CaldaTro.Common.Parts.Transaction;
 using CaldaTro.Common.Parts.Variables;
-using static CaldaTro.Common.Properties;
 using CaldaTro.Common.VariablesResources;
 using Jalnora.Specifier;
 using Jalnora.Specifier.Helper.ToProlog;

@@ -1,5 +1,4 @@
 using Jalnora.Architecture.Common.Objects;
-using static CaldaTro.Common.Properties;
 using CaldaTro.Common.Types;
 using Jalnora.Specifier.Helper.ToProlog;
 using CaldaTro.Common.Objects;

@@ -8,7 +8,6 @@ using Jalnora.Common.Helpers;
 using CaldaTro.Common.Objects;
 using CaldaTro.Common.Parts.Form;
 using CaldaTro.Common.Parts.Form.DOM;
-using static CaldaTro.Common.Properties;
 using CaldaTro.Common.Types;
 using Jalnora.Specifier.Helper.ToProlog;
 

@@ -5,7 +5,6 @@ using System.Text;
 using Jalnora.Architecture.Common.Objects;
 using CaldaTro.Common.Parts.Form;
 using CaldaTro.Common.Parts.Form.DOM;
-using static CaldaTro.Common.Properties;
 
 namespace Jalnora.Specifier.Helper
 {

@@ -21,7 +21,6 @@ using CaldaTro.Common.CustomTypes;
 using CaldaTro.Common.Objects;
 using CaldaTro.Common.Objects.TransactionSDT;
 using CaldaTro.Common.Parts.WebForm;
-using static CaldaTro.Common.Properties;
 using CaldaTro.Common.Types;
 using Jalnora.Architecture.Common.Descriptors;
 using CaldaTro.Common.Parts;

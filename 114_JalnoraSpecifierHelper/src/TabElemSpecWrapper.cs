@@ -2,7 +2,6 @@ using System.Text;
 
 using CaldaTro.Common.Parts.Form;
 using CaldaTro.Common.Parts.Form.DOM;
-using static CaldaTro.Common.Properties;
 
 namespace Jalnora.Specifier.Helper
 {

@@ -16,7 +16,6 @@ using CaldaTro.Common.Parts;
 using CaldaTro.Common.Parts.Form.DOM;
 using CaldaTro.Common.CustomTypes;
 using CaldaTro.Common.Helpers;
-using static CaldaTro.Common.Properties;
 using Jalnora.Architecture.Common.Descriptors;
 using Jalnora.Common.Threading;
 using ControlImageGallery = CaldaTro.Common.Objects.ControlImageGallery;

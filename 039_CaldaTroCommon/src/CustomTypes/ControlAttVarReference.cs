@@ -8,7 +8,6 @@ using CaldaTro.Common.Objects;
 using CaldaTro.Common.Collections;
 using Jalnora.Common.Properties;
 using static Jalnora.Common.Properties.PropertyManager;
-using static CaldaTro.Common.Properties;
 using CaldaTro.Common.Helpers.Structure;
 using Jalnora.Common.Framework.Entity;
 using CaldaTro.Common.Properties.Types;

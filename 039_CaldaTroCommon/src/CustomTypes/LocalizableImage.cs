@@ -13,7 +13,6 @@ using Jalnora.Architecture.Common.Objects;
 using Jalnora.Architecture.Common.Properties;
 using CaldaTro.Common.KMW; // for LocalizableIimages.Create
 using CaldaTro.Common.Objects;
-using static CaldaTro.Common.Properties;
 using CaldaTro.Common; // for ConverterUtil
 using CaldaTro.Common.Parts.WebForm;
 using CaldaTro.Common.Parts.Cs;

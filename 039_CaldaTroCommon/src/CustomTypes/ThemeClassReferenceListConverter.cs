@@ -10,7 +10,6 @@ using Jalnora.Common.Collections;
 using Jalnora.Common.Properties;
 using CaldaTro.Common.Objects;
 using CaldaTro.Common.Objects.Themes;
-using static CaldaTro.Common.Properties;
 using CaldaTro.Common.Entities;
 using System.Text.RegularExpressions;
 using CaldaTro.Common.Properties.CustomTypes;

@@ -16,7 +16,6 @@ using Jalnora.Architecture.Common.Collections;
 using Jalnora.Architecture.Common.Objects;
 using Jalnora.Architecture.Language.Parser;
 
-using static CaldaTro.Common.Properties;
 using CaldaTro.Common.Objects;
 using CaldaTro.Common.Entities;
 using CaldaTro.Common.Parts;

@@ -9,7 +9,6 @@ using CaldaTro.Common.Objects;
 using CaldaTro.Common.Objects.Sdt;
 using CaldaTro.Common.Parts;
 using CaldaTro.Common.Parts.SDT;
-using static CaldaTro.Common.Properties;
 using CaldaTro.Common.Types;
 using Jalnora.Udm.Framework;
 

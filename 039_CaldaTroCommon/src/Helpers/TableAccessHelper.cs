@@ -4,7 +4,6 @@ using System.IO;
 using System.Linq;
 using System.Text;
 using Jalnora.Architecture.Common.Objects;
-using static CaldaTro.Common.Properties;
 using Jalnora.Udm.Framework;
 using System.Xml;
 

@@ -3,7 +3,6 @@ using Jalnora.Architecture.Common.Objects;
 using Jalnora.Common.Properties;
 using CaldaTro.Common.CustomTypes;
 using CaldaTro.Common.Objects;
-using static CaldaTro.Common.Properties;
 using CaldaTro.Common.Types;
 
 namespace CaldaTro.Common.Helpers

@@ -15,7 +15,6 @@ using Jalnora.Common.Diagnostics;
 using Jalnora.Common.Framework;
 using Jalnora.Common.Framework.Commands;
 using CaldaTro.Common.Parts;
-using static CaldaTro.Common.Properties;
 using Jalnora.Common.Resources;
 using Jalnora.Common.Exceptions;
 using Jalnora.Common.Helpers.Strings;

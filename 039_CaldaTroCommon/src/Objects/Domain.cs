@@ -20,7 +20,6 @@ using Jalnora.Architecture.Common.Events;
 using CaldaTro.Common.Services;
 using CaldaTro.Common.Props;
 using CaldaTro.Common.Types.Core;
-using static CaldaTro.Common.Properties;
 using Jalnora.Architecture.Common.Descriptors;
 
 namespace CaldaTro.Common.Objects

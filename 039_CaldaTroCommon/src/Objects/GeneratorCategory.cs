@@ -18,7 +18,6 @@ using CaldaTro.Common.Entities;
 using CaldaTro.Common.Parts;
 using CaldaTro.Common.IO;
 using Jalnora.Common.Resources;
-using static CaldaTro.Common.Properties;
 using CaldaTro.Common.Types;
 
 namespace CaldaTro.Common.Objects

@@ -11,7 +11,6 @@ using Jalnora.Common.Helpers;
 using CaldaTro.Common.Helpers.WorkWith.Common;
 using CaldaTro.Common.Helpers;
 using CaldaTro.Common.Helpers.DataDescriptors;
-using static CaldaTro.Common.Properties;
 using Jalnora.Architecture.Common;
 using Jalnora.Architecture.Common.Packages;
 using CaldaTro.Common.Helpers.IceFaces.Flows;

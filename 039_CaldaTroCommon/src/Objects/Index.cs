@@ -50,7 +50,6 @@ using CaldaTro.Common.Helpers.DataDescriptors;
 using CaldaTro.Common.Expressions;
 using CaldaTro.Common.Members;
 using CaldaTro.Common.Helpers.MSBuild;
-using static CaldaTro.Common.Properties;
 using CaldaTro.Common.Compatibility;
 using CaldaTro.Common.Collections;
 using CaldaTro.Common.Resources;

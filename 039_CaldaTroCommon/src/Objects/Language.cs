@@ -23,7 +23,6 @@ using System.Xml.Schema;
 using CaldaTro.Common.Helpers.DataDescriptors;
 using CaldaTro.Common.Objects;
 using Jalnora.Udm.Framework;
-using static CaldaTro.Common.Properties;
 using Jalnora.Common.Helpers.Error;
 using CaldaTro.Common.Compatibility;
 using CaldaTro.Common.Entities;

@@ -12,7 +12,6 @@ using CaldaTro.Common.CustomTypes;
 using Jalnora.Architecture.Common.Events;
 using CaldaTro.Common.Types;
 using CaldaTro.Common.Objects.Part;
-using static CaldaTro.Common.Properties;
 using CaldaTro.Common.Props;
 using CaldaTro.Common.Services;
 using CaldaTro.Common.Resolvers;

@@ -9,7 +9,6 @@ using System.Windows.Forms;
 using CaldaTro.Common.Objects;
 using CaldaTro.Common.Objects.Sdt;
 using CaldaTro.Common.Parts.SDT;
-using static CaldaTro.Common.Properties;
 using CaldaTro.Common.CustomTypes;
 using CaldaTro.Common.Helpers;
 using CaldaTro.Common.Services;

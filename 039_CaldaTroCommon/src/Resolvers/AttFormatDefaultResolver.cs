@@ -1,7 +1,6 @@
 using Jalnora.Architecture.Common.Objects;
 using Jalnora.Common.Properties;
 using CaldaTro.Common.Objects;
-using static CaldaTro.Common.Properties;
 
 namespace CaldaTro.Common.Resolvers
 {

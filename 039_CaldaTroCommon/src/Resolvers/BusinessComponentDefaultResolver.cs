@@ -7,7 +7,6 @@ namespace CaldaTro.Common.Resolvers
 	using CaldaTro.Common.Attributes;
 	using CaldaTro.Common.Extensibility.KBConnectivity;
 	using CaldaTro.Common.Helpers;
-    using static CaldaTro.Common.Properties;
 
 	public class BusinessComponentDefaultResolver : IDefaultResolver 
 	{

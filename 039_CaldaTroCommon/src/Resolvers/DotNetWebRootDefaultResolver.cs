@@ -4,7 +4,6 @@ using Jalnora.Architecture.Common.Objects;
 using Jalnora.Architecture.Common.Entities;
 using CaldaTro.Common.Entities;
 using CaldaTro.Common.Helpers;
-using static CaldaTro.Common.Properties;
 using Jalnora.Common.Helpers.Url;
 using CaldaTro.Common.Objects;
 using Jalnora.Architecture.Common.Helpers;

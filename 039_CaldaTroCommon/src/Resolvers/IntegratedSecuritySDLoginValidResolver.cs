@@ -1,4 +1,3 @@
-using static CaldaTro.Common.Properties;
 
 namespace CaldaTro.Common.Resolvers
 {

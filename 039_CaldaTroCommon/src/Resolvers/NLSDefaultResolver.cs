@@ -1,6 +1,5 @@
 using Jalnora.Architecture.Common.Objects;
 using Jalnora.Common.Properties;
-using static CaldaTro.Common.Properties;
 
 namespace CaldaTro.Common.Resolvers
 {

@@ -18,7 +18,6 @@ using Jalnora.Udm.Framework;
 using CaldaTro.Common.Resources;
 using CaldaTro.Common.Helpers;
 using CaldaTro.Common.Commands;
-using static CaldaTro.Common.Properties;
 using CaldaTro.Common.Services;
 using CaldaTro.Common.Entities;
 using System;

@@ -32,7 +32,6 @@ using Jalnora.Architecture.Common.Types.Samples;
 using Jalnora.Architecture.Common.Properties;
 using Jalnora.Architecture.Common.Diagnostics;
 using Jalnora.Architecture.Common.Descriptors;
-using static CaldaTro.Common.Properties;
 using Jalnora.Architecture.Common.Collections;
 using Jalnora.Common.Exceptions;
 

@@ -8,7 +8,6 @@ using Jalnora.Architecture.Common.Objects;
 using Jalnora.Architecture.Datatypes;
 using CaldaTro.Common.Types;
 using Jalnora.Udm.Framework;
-using static CaldaTro.Common.Properties;
 using Jalnora.Architecture.Common.Descriptors;
 using CaldaTro.Common.Parts;
 using Jalnora.Architecture.Common.Events;

@@ -3,7 +3,6 @@ using System.IO;
 using Jalnora.Common.Properties;
 using Jalnora.Common.Reflection;
 using CaldaTro.Common.Exceptions;
-using static CaldaTro.Common.Properties;
 using Jalnora.Architecture.Common.Descriptors;
 using Jalnora.Common.Helpers;
 using CaldaTro.Common;

@@ -13,7 +13,6 @@ using Jalnora.Architecture.UI.Framework.Selection;
 using CaldaTro.Common.Helpers;
 using CaldaTro.Common.Parts.Events;
 using CaldaTro.Common.Selection;
-using static CaldaTro.Common.Properties;
 using CaldaTro.Common.Objects;
 using CaldaTro.Common.Parts.Form.DOM;
 using Jalnora.Architecture.Common.Services;

@@ -11,7 +11,6 @@ using CaldaTro.Common.Controls;
 using CaldaTro.Common.CustomTypes;
 using CaldaTro.Common.Helpers;
 using CaldaTro.Common.Objects;
-using static CaldaTro.Common.Properties;
 using CaldaTro.Common.Resources;
 using CaldaTro.Common.UI;
 

@@ -1,5 +1,4 @@
 using Jalnora.Common.Properties;
-using static CaldaTro.Common.Properties;
 
 namespace CaldaTro.Common.Resolvers.Valid
 {

@@ -5,7 +5,6 @@ using System.Drawing.Design;
 using System.Drawing.Drawing2D;
 using Jalnora.Common.Helpers.Environment;
 using CaldaTro.Common.Objects;
-using static CaldaTro.Common.Properties;
 using Jalnora.Architecture.UI.Framework.Services;
 using CaldaTro.Common.Wiki;
 

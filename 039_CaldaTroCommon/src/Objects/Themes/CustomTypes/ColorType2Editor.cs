@@ -5,7 +5,6 @@ using Jalnora.Common.Util;
 using CaldaTro.Common.Controls;
 using System.Windows.Forms.Design;
 using System.Drawing;
-using static CaldaTro.Common.Properties;
 
 namespace CaldaTro.Common.Objects.Themes.CustomTypes
 {

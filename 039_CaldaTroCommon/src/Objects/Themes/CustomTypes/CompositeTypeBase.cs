@@ -10,7 +10,6 @@ using Jalnora.Common.Framework;
 using Jalnora.Common.Diagnostics;
 using CaldaTro.Common;
 using Jalnora.Common.Resources;
-using static CaldaTro.Common.Properties;
 using Jalnora.Common.Helpers;
 using Jalnora.Udm.Framework;
 

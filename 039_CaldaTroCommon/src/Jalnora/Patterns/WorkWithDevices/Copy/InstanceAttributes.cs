@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using Jalnora.Common.Properties;
 using Jalnora.Architecture.Common.Properties;
 using CaldaTro.Common.Types;
-using static CaldaTro.Common.Properties;
 namespace Jalnora.Patterns.WorkWithDevices.Copy
 {
 	/// <summary>
