@@ -1,6 +1,5 @@
 using Jalnora.Architecture.Common.Objects;
 using Jalnora.Common.Properties;
-using CaldaTro.Common.Properties;
 
 namespace CaldaTro.Common.Resolvers
 {

@@ -1,5 +1,4 @@
 using Jalnora.Common.Properties;
-using CaldaTro.Common.Properties;
 
 namespace CaldaTro.Common.Resolvers.Valid
 {
