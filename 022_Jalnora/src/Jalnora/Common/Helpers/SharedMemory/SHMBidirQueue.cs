@@ -65,7 +65,7 @@ namespace Jalnora.Common.Helpers.SharedMemory
                 if (m_RecvQueue.TryDequeue(wait, out message))
                     return message;
                 if (!OtherSideAlive())
-                    throw new SharedMemoryException("The other side of the queue has ended.");
+                    throw new ProcessExitedException("The other side of the queue has ended.");
                 if (millisecondsTimeout != Timeout.Infinite && watch.ElapsedMilliseconds >= millisecondsTimeout)
                     return null;
             }

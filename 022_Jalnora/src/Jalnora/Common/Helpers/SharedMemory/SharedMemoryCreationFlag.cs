@@ -30,6 +30,14 @@ namespace Jalnora.Common.Helpers.SharedMemory
         /// <summary>
         /// Same as Attach: an existing space is attached and never created again.
         /// </summary>
-        DontRecreate = Attach
+        DontRecreate = Attach,
+        /// <summary>
+        /// Same as Create: what ActualCreationFlag reports when this segment made the space.
+        /// </summary>
+        CreateNew = Create,
+        /// <summary>
+        /// Same as AttachOrCreate.
+        /// </summary>
+        OpenOrCreate = AttachOrCreate
     }
 }
