@@ -10,6 +10,7 @@ using GeneXus.Service;
 using GeneXus.Services;
 using GeneXus.Resources;
 using GeneXus.Application;
+using GeneXus.Data;
 using GeneXus.Http;
 using GeneXus.Utils;
 using GeneXus.XML;

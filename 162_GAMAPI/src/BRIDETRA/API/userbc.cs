@@ -10,7 +10,7 @@ using GeneXus.Search;
 using System.Threading;
 using BRIDETRA.API.Common;
 using BRIDETRA.API.Common.Messages;
-namespace BRIDETRA.API
+namespace GAM.API
 {
 	public class userbc : GXProcedure
 	{
