@@ -79,7 +79,7 @@ namespace GAM.API
 		private SdtUserSDT gxTv_User ;
 
 		[XmlElement(ElementName="RememberUser")]
-		public short gxTpr_Rememberuser { get; set; }
+		public string gxTpr_Rememberuser { get; set; } = "";
 
 		[XmlElement(ElementName="ExternalToken")]
 		public string gxTpr_Externaltoken { get; set; } = "";

@@ -27,20 +27,22 @@ namespace GAM.API
 
 		public override void ToJSON( bool includeState )
 		{
-			AddObjectProperty("Name", gxTpr_Name, false);
+			AddObjectProperty("RepositoryId", gxTpr_Repositoryid, false);
+			AddObjectProperty("Repository", gxTpr_Repository, false);
 			AddObjectProperty("UserName", gxTpr_Username, false);
 			AddObjectProperty("UserPassword", gxTpr_Userpassword, false);
 			AddObjectProperty("Key", gxTpr_Key, false);
-			AddObjectProperty("Language", gxTpr_Language, false);
-			AddObjectProperty("Expire", gxTpr_Expire, false);
-			AddObjectProperty("SpecifyServer", gxTpr_Specifyserver, false);
-			AddObjectProperty("Date", gxTpr_Date, false);
 			AddObjectProperty("Server", gxTpr_Server, false);
-			AddObjectProperty("Challenge", gxTpr_Challenge, false);
+			AddObjectProperty("Challange", gxTpr_Challange, false);
+			AddObjectProperty("Date", gxTpr_Date, false);
+			AddObjectProperty("Expire", gxTpr_Expire, false);
 		}
 
-		[XmlElement(ElementName="Name")]
-		public string gxTpr_Name { get; set; } = "";
+		[XmlElement(ElementName="RepositoryId")]
+		public int gxTpr_Repositoryid { get; set; }
+
+		[XmlElement(ElementName="Repository")]
+		public string gxTpr_Repository { get; set; } = "";
 
 		[XmlElement(ElementName="UserName")]
 		public string gxTpr_Username { get; set; } = "";
@@ -51,23 +53,17 @@ namespace GAM.API
 		[XmlElement(ElementName="Key")]
 		public string gxTpr_Key { get; set; } = "";
 
-		[XmlElement(ElementName="Language")]
-		public string gxTpr_Language { get; set; } = "";
+		[XmlElement(ElementName="Server")]
+		public string gxTpr_Server { get; set; } = "";
 
-		[XmlElement(ElementName="Expire")]
-		public int gxTpr_Expire { get; set; }
-
-		[XmlElement(ElementName="SpecifyServer")]
-		public bool gxTpr_Specifyserver { get; set; }
+		[XmlElement(ElementName="Challange")]
+		public string gxTpr_Challange { get; set; } = "";
 
 		[XmlElement(ElementName="Date")]
 		public DateTime gxTpr_Date { get; set; }
 
-		[XmlElement(ElementName="Server")]
-		public string gxTpr_Server { get; set; } = "";
-
-		[XmlElement(ElementName="Challenge")]
-		public string gxTpr_Challenge { get; set; } = "";
+		[XmlElement(ElementName="Expire")]
+		public short gxTpr_Expire { get; set; }
 
 		public void initialize( )
 		{

@@ -30,6 +30,12 @@ namespace GAM.API
 			AddObjectProperty("Id", gxTpr_Id, false);
 			AddObjectProperty("GUID", gxTpr_Guid, false);
 			AddObjectProperty("Name", gxTpr_Name, false);
+			AddObjectProperty("Description", gxTpr_Description, false);
+			AddObjectProperty("SessionTimeout", gxTpr_Sessiontimeout, false);
+			AddObjectProperty("PeriodChangePassword", gxTpr_Periodchangepassword, false);
+			AddObjectProperty("MinimumLengthPassword", gxTpr_Minimumlengthpassword, false);
+			AddObjectProperty("AmountCharacterNumericalPassword", gxTpr_Amountcharacternumericalpassword, false);
+			AddObjectProperty("AmountHistoricalPasswords", gxTpr_Amounthistoricalpasswords, false);
 			AddObjectProperty("DateCreated", gxTpr_Datecreated, false);
 			AddObjectProperty("UserCreated", gxTpr_Usercreated, false);
 			AddObjectProperty("DateUpdated", gxTpr_Dateupdated, false);
@@ -46,6 +52,24 @@ namespace GAM.API
 
 		[XmlElement(ElementName="Name")]
 		public string gxTpr_Name { get; set; } = "";
+
+		[XmlElement(ElementName="Description")]
+		public string gxTpr_Description { get; set; } = "";
+
+		[XmlElement(ElementName="SessionTimeout")]
+		public short gxTpr_Sessiontimeout { get; set; }
+
+		[XmlElement(ElementName="PeriodChangePassword")]
+		public short gxTpr_Periodchangepassword { get; set; }
+
+		[XmlElement(ElementName="MinimumLengthPassword")]
+		public short gxTpr_Minimumlengthpassword { get; set; }
+
+		[XmlElement(ElementName="AmountCharacterNumericalPassword")]
+		public short gxTpr_Amountcharacternumericalpassword { get; set; }
+
+		[XmlElement(ElementName="AmountHistoricalPasswords")]
+		public short gxTpr_Amounthistoricalpasswords { get; set; }
 
 		[XmlElement(ElementName="DateCreated")]
 		public DateTime gxTpr_Datecreated { get; set; }

@@ -12,6 +12,12 @@ using MySql.Data.MySqlClient;
 
 namespace GeneXus.Data
 {
+	/// <summary>How long a cursor's rows may be served from the cache: OFF reads the database each time.</summary>
+	public static class GxCacheFrequency
+	{
+		public const int OFF = 0;
+	}
+
 	public enum GXType { Int16, Int32, Int64, Number, Boolean, Byte, Char, NChar, VarChar, NVarChar, LongVarChar, Date, DateTime, UniqueIdentifier, VarBinary }
 
 	[Flags]
@@ -541,6 +547,8 @@ namespace GeneXus.Data.NTier
 	/// <summary>A parameter of a cursor: name, type, length and decimals.</summary>
 	public class ParDef
 	{
+		public ParDef(string name, GXType type, int length) : this(name, type, length, 0) { }
+
 		public ParDef(string name, GXType type, int length, int decimals)
 		{
 			Name = name; Type = type; Length = length; Decimals = decimals;

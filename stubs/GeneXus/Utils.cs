@@ -349,16 +349,16 @@ namespace GeneXus.Utils
 	/// <summary>One match: its text and its groups (Groups.Item(1) is the first group).</summary>
 	public class GxRegexMatch
 	{
-		public GxRegexMatch() { Value = ""; Groups = new GxSimpleCollection(); }
+		public GxRegexMatch() { Value = ""; Groups = new GXBaseCollection<string>(); }
 
 		internal GxRegexMatch(System.Text.RegularExpressions.Match m)
 		{
 			Value = m.Value;
-			Groups = new GxSimpleCollection();
-			for (int i = 1; i < m.Groups.Count; i++) Groups.Add(m.Groups[i].Value, 0);
+			Groups = new GXBaseCollection<string>();
+			for (int i = 1; i < m.Groups.Count; i++) Groups.Add(m.Groups[i].Value);
 		}
 
 		public string Value { get; }
-		public GxSimpleCollection Groups { get; }
+		public GXBaseCollection<string> Groups { get; }
 	}
 }
