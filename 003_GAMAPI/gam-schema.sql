@@ -166,7 +166,8 @@ CREATE TABLE IF NOT EXISTS `approle` (
   `repid` INT NULL,
   `approleappid` BIGINT NULL,
   `approleroleid` BIGINT NULL,
-  `approletokentypeguid` VARCHAR(254) NULL
+  `approletokentypeguid` VARCHAR(254) NULL,
+  `approleid` BIGINT NULL
 ) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
 
 CREATE TABLE IF NOT EXISTS `apptype` (
@@ -600,3 +601,6 @@ CREATE TABLE IF NOT EXISTS `userrepository` (
   `userrepcredate` DATETIME NULL,
   PRIMARY KEY (`userid`, `repid`)
 ) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
+-- Some cursors name the repository table Rep.
+CREATE OR REPLACE VIEW `rep` AS SELECT * FROM `repository`;

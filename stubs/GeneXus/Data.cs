@@ -328,11 +328,26 @@ namespace GeneXus.Data.NTier
 		public virtual ICursor[] getCursors() { return new ICursor[0]; }
 		public virtual void getResults(int cursor, IFieldGetter rslt, Object[] buf) { }
 
+		/// <summary>
+		/// Binds the values in order; a parameter that its definition marks Nullable takes two
+		/// values, the null flag and the value.
+		/// </summary>
 		public virtual void setParameters(int cursor, IFieldSetter stmt, Object[] parms)
 		{
 			if (parms == null) return;
-			for (int i = 0; i < parms.Length; i++)
-				((FieldSetter)stmt).SetValue(i + 1, parms[i]);
+			var setter = (FieldSetter)stmt;
+			Object[] defs = setter.Definitions;
+			int p = 0;
+			for (int i = 1; p < parms.Length; i++)
+			{
+				var def = defs != null && i - 1 < defs.Length ? defs[i - 1] as ParDef : null;
+				if (def != null && def.Nullable && p + 1 < parms.Length && parms[p] is bool isNull)
+				{
+					setter.SetValue(i, isNull ? null : parms[p + 1]);
+					p += 2;
+				}
+				else setter.SetValue(i, parms[p++]);
+			}
 		}
 
 		public virtual Object[] getDynamicStatement(int cursor, IGxContext context, Object[] dynConstraints)
@@ -425,7 +440,7 @@ namespace GeneXus.Data.NTier
 				foreach (var p in paramDefs) names.Add(ParDef.NameOf(p));
 			List<int> order;
 			string mysql = SqlDialect.ToMySql(sql, names, out order);
-			var setter = new FieldSetter();
+			var setter = new FieldSetter { Definitions = paramDefs };
 			if (parms != null && parms.Length > 0) helper.setParameters(cursor, setter, parms);
 			using (var cmd = new MySqlCommand(mysql, store.Connection))
 			{
@@ -454,6 +469,9 @@ namespace GeneXus.Data.NTier
 	public class FieldSetter : IFieldSetter
 	{
 		readonly Dictionary<int, object> values = new Dictionary<int, object>();
+
+		/// <summary>The parameter definitions of the cursor being bound.</summary>
+		public Object[] Definitions { get; set; }
 
 		public object Get(int i) { object v; return values.TryGetValue(i, out v) ? v : DBNull.Value; }
 

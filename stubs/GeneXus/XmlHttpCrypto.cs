@@ -6,7 +6,9 @@ using System.IO;
 using System.Net;
 using System.Security.Cryptography;
 using System.Text;
+using System.Linq;
 using System.Xml;
+using System.Xml.Linq;
 
 namespace GeneXus.XML
 {
@@ -45,14 +47,21 @@ namespace GeneXus.XML
 	}
 
 	/// <summary>
-	/// Reads XML node by node. NodeType: 1 start element, 2 end element, 4 text. Read returns
-	/// 1 while there is a node, 0 at the end.
+	/// Reads XML element by element. NodeType: 1 start element, 2 end element. Read returns 1
+	/// while there is a node, 0 at the end. Value is the text of a simple element.
 	/// </summary>
 	public class GXXMLReader
 	{
-		XmlReader reader;
+		class Node
+		{
+			public short Type;
+			public XElement Element;
+			public int End;
+		}
 
 		readonly string basePath = "";
+		List<Node> nodes = new List<Node>();
+		int position = -1;
 
 		public GXXMLReader() { }
 		public GXXMLReader(string basePath) { this.basePath = basePath ?? ""; }
@@ -64,58 +73,59 @@ namespace GeneXus.XML
 			OpenFromString(File.Exists(path) ? File.ReadAllText(path) : "");
 		}
 
-		public void OpenFromString(string xml) { reader = string.IsNullOrWhiteSpace(xml) ? null : XmlReader.Create(new StringReader(xml), new XmlReaderSettings { IgnoreWhitespace = true }); }
-		public void OpenResponse(GeneXus.Http.Client.GxHttpClient client) { OpenFromString(client.ToString()); }
-
-		public bool EOF => reader == null || reader.EOF;
-		public string Name => reader?.Name ?? "";
-		public string LocalName => reader?.LocalName ?? "";
-		public string NamespaceURI => reader?.NamespaceURI ?? "";
-		public int AttributeCount => reader?.AttributeCount ?? 0;
-		public short IsSimple => (short)(reader != null && reader.IsEmptyElement ? 1 : 0);
-
-		public short NodeType
+		public void OpenFromString(string xml)
 		{
-			get
-			{
-				if (reader == null) return 0;
-				switch (reader.NodeType)
-				{
-					case XmlNodeType.Element: return 1;
-					case XmlNodeType.EndElement: return 2;
-					case XmlNodeType.Text: case XmlNodeType.CDATA: return 4;
-					default: return 0;
-				}
-			}
+			nodes = new List<Node>();
+			position = -1;
+			if (string.IsNullOrWhiteSpace(xml)) return;
+			try { Walk(XElement.Parse(xml)); }
+			catch (XmlException) { nodes.Clear(); }
 		}
 
-		string value = "";
-		public string Value => value;
+		void Walk(XElement e)
+		{
+			var start = new Node { Type = 1, Element = e };
+			nodes.Add(start);
+			foreach (XElement c in e.Elements()) Walk(c);
+			start.End = nodes.Count;
+			nodes.Add(new Node { Type = 2, Element = e });
+		}
 
-		/// <summary>Moves to the next element; its text content (for a simple element) is in Value.</summary>
+		public void OpenResponse(GeneXus.Http.Client.GxHttpClient client) { OpenFromString(client.ToString()); }
+
+		Node Current => position >= 0 && position < nodes.Count ? nodes[position] : null;
+
+		public bool EOF => position >= nodes.Count - 1;
+		public string Name => Current?.Element.Name.LocalName ?? "";
+		public string LocalName => Current?.Element.Name.LocalName ?? "";
+		public string NamespaceURI => Current?.Element.Name.NamespaceName ?? "";
+		public int AttributeCount => Current?.Element.Attributes().Count() ?? 0;
+		public short NodeType => Current?.Type ?? 0;
+		public short IsSimple => (short)(Current != null && Current.Type == 1 && !Current.Element.HasElements ? 1 : 0);
+		public string Value => Current != null && !Current.Element.HasElements ? Current.Element.Value : "";
+
 		public short Read()
 		{
-			if (reader == null) return 0;
-			value = "";
-			if (!reader.Read()) return 0;
-			while (reader.NodeType != XmlNodeType.Element && reader.NodeType != XmlNodeType.EndElement)
-				if (!reader.Read()) return 0;
-			if (reader.NodeType == XmlNodeType.Element && !reader.IsEmptyElement)
-			{
-				// Peek at simple content: <a>text</a> gives Value "text".
-				string name = reader.Name;
-				if (reader.Read())
-				{
-					if (reader.NodeType == XmlNodeType.Text || reader.NodeType == XmlNodeType.CDATA) { value = reader.Value; reader.Read(); }
-				}
-				return 1;
-			}
+			if (position >= nodes.Count - 1) { position = nodes.Count; return 0; }
+			position++;
+			// A simple element is read as one node: its end is skipped.
+			if (position > 0 && nodes[position].Type == 2 && !nodes[position].Element.HasElements && nodes[position - 1].Type == 1 && nodes[position - 1].Element == nodes[position].Element)
+				return Read();
 			return 1;
 		}
 
-		public short ExistsAttribute(string name) { return (short)(reader != null && reader.GetAttribute(name) != null ? 1 : 0); }
-		public string ReadRawXML() { return reader == null ? "" : reader.ReadOuterXml(); }
-		public void Close() { reader?.Dispose(); reader = null; }
+		public short ExistsAttribute(string name) { return (short)(Current != null && Current.Element.Attribute(name) != null ? 1 : 0); }
+
+		/// <summary>The XML of the current element, whole; the reader moves to its end.</summary>
+		public string ReadRawXML()
+		{
+			Node n = Current;
+			if (n == null || n.Type != 1) return "";
+			position = n.End;
+			return n.Element.ToString(SaveOptions.DisableFormatting);
+		}
+
+		public void Close() { nodes = new List<Node>(); position = -1; }
 	}
 }
 

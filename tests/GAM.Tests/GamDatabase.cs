@@ -31,9 +31,9 @@ namespace GAM.Tests
 				{
 					c.Open();
 					var drop = new System.Text.StringBuilder("SET FOREIGN_KEY_CHECKS=0;");
-					using (var q = new MySqlCommand("SELECT table_name FROM information_schema.tables WHERE table_schema = 'gam_test'", c))
+					using (var q = new MySqlCommand("SELECT table_name, table_type FROM information_schema.tables WHERE table_schema = 'gam_test'", c))
 					using (var r = q.ExecuteReader())
-						while (r.Read()) drop.Append("DROP TABLE `").Append(r.GetString(0)).Append("`;");
+						while (r.Read()) drop.Append(r.GetString(1) == "VIEW" ? "DROP VIEW `" : "DROP TABLE `").Append(r.GetString(0)).Append("`;");
 					Run(c, drop.ToString());
 					Run(c, File.ReadAllText(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "gam-schema.sql")));
 					Run(c, "INSERT INTO repository (repid, repguid, repver, repupg, repnamespace) VALUES (1, 'local-rep', '" + LocalRepVer + "', '" + LocalRepUpg + "', 'local');" +
@@ -47,6 +47,15 @@ namespace GAM.Tests
 		public static void Run(MySqlConnection c, string sql)
 		{
 			using (var cmd = new MySqlCommand(sql, c)) cmd.ExecuteNonQuery();
+		}
+
+		public static void Execute(string sql)
+		{
+			using (var c = new MySqlConnection(CheckConnection))
+			{
+				c.Open();
+				Run(c, sql);
+			}
 		}
 
 		public static object Scalar(string sql)

@@ -1,0 +1,61 @@
+using System;
+using System.IO;
+using GeneXus.Application;
+using GeneXus.Encryption;
+using GeneXus.Utils;
+using Xunit;
+
+namespace GAM.Tests
+{
+	/// <summary>
+	/// Login and permissions on what brivotor imported: the programs reach the repository through
+	/// the connection file (connection.gam beside the program) and the repository's login row.
+	/// </summary>
+	[Collection("GAM database")]
+	public class LoginTests
+	{
+		const string ConnectionKey = "A1B2C3D4E5F60718293A4B5C6D7E8F90";
+
+		static void ImportAndConnect()
+		{
+			GamDatabase.Reset();
+			string dir = Path.Combine(Path.GetTempPath(), "gam-package-" + Guid.NewGuid().ToString("N"));
+			Directory.CreateDirectory(dir);
+			foreach (string f in Directory.GetFiles(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "package")))
+				File.Copy(f, Path.Combine(dir, Path.GetFileName(f)));
+			TextWriter saved = GxContext.StatusOutput;
+			GxContext.StatusOutput = TextWriter.Null;
+			try { Assert.Equal(0, GAM.API.brivotor.Main(new[] { dir, "Imported" })); }
+			finally { GxContext.StatusOutput = saved; }
+
+			string repKey;
+			new GAM.API.gamreturnrepositorykey(new GxContext()).execute("", GamDatabase.LocalRepVer, "", GamDatabase.LocalRepUpg, out repKey);
+			GamDatabase.Execute("UPDATE repository SET repdefsecpolid = 1, repdefauttypename = 'Local', repuserremmetype = 'None', repanouserid = 100 WHERE repid = 1;" +
+				// The repository's anonymous user, with a role.
+				"INSERT INTO user (userid, username, usernamespace, userauttypename, userisact) VALUES (100, 'anonymous', 'local', 'Local', 1);" +
+				"INSERT INTO approle (repid, approleid) VALUES (1, 2);" +
+				"INSERT INTO usermemrole (userid, repid, usermemroleroleid) VALUES (100, 1, 2);" +
+				"INSERT INTO securitypolicy (repid, secpolid, secpolguid, secpoldsc) VALUES (1, 1, 'policy-1', 'Default');" +
+				"INSERT INTO repauttype (repid, repauttypename, repauttypeid, repauttypeisena, repauttypefun) VALUES (1, 'Local', 'GAMLocal', 1, 'AuthenticationAndRoles');" +
+				"INSERT INTO replogin (repid, loguser, logpwd, logkey, logsrvspecify, logchaexpire) VALUES (1, 'admin', '" + Crypto.Encrypt64("adminpw", repKey) + "', '" + ConnectionKey + "', 0, 0);");
+			File.WriteAllText(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "connection.gam"),
+				"<ConnectionCollection><Connection><Name>local</Name><Repository>local-rep</Repository><UserName>admin</UserName>" +
+				"<UserPassword>" + Crypto.Encrypt64("adminpw", ConnectionKey) + "</UserPassword><Key>" + ConnectionKey + "</Key><Type>LAN</Type></Connection></ConnectionCollection>");
+		}
+
+		static GAM.API.SdtErrorSDT Login(string password)
+		{
+			GAM.API.SdtErrorSDT error;
+			new GAM.API.login(new GxContext()).execute("Local", "ana", password, "", new GxSimpleCollection(), out error);
+			return error;
+		}
+
+		[Fact]
+		public void TheImportedUserLogsInWithHisPassword()
+		{
+			ImportAndConnect();
+			GAM.API.SdtErrorSDT error = Login("Secret#1");
+			Assert.True(error.gxTpr_Code == 0, error.gxTpr_Code + ": " + error.gxTpr_Message);
+		}
+	}
+}
