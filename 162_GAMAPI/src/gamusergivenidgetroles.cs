@@ -339,7 +339,7 @@ namespace GAM.API
             // The inner join drops memberships whose role is missing from the same repository.
             // Rows come back ordered by role id within the user.
             def= new CursorDef[] {
-                new CursorDef("P00172", "SELECT [RepId], [UserId], [UserMemRoleRoleId], [RoleGUID], [RoleExtId], [RoleDsc], [RoleSecPolId], [UserMemRoleCreDate], [UserMemRoleCreUser], [UserMemRoleUpdDate], [UserMemRoleUpdUser] FROM ([UserMemRole] T1 WITH (NOLOCK) INNER JOIN [Role] T2 WITH (NOLOCK) ON T2.[RepId] = T1.[RepId] AND T2.[RoleId] = T1.[UserMemRoleRoleId]) WHERE (T1.[RepId] = @AV9CacheRepository__Id) AND (T1.[UserId] = @AV15UserId) ORDER BY T1.[RepId], T1.[UserId], T1.[UserMemRoleRoleId] ",true, GxErrorMask.GX_NOMASK | GxErrorMask.GX_MASKLOOPLOCK, false, this,prmP00172,100, GxCacheFrequency.OFF ,true,false )
+                new CursorDef("P00172", "SELECT T1.[RepId], T1.[UserId], [UserMemRoleRoleId], [RoleGUID], [RoleExtId], [RoleDsc], [RoleSecPolId], [UserMemRoleCreDate], [UserMemRoleCreUser], [UserMemRoleUpdDate], [UserMemRoleUpdUser] FROM ([UserMemRole] T1 WITH (NOLOCK) INNER JOIN [Role] T2 WITH (NOLOCK) ON T2.[RepId] = T1.[RepId] AND T2.[RoleId] = T1.[UserMemRoleRoleId]) WHERE (T1.[RepId] = @AV9CacheRepository__Id) AND (T1.[UserId] = @AV15UserId) ORDER BY T1.[RepId], T1.[UserId], T1.[UserMemRoleRoleId] ",true, GxErrorMask.GX_NOMASK | GxErrorMask.GX_MASKLOOPLOCK, false, this,prmP00172,100, GxCacheFrequency.OFF ,true,false )
              };
          }
       }

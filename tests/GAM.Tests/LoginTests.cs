@@ -46,8 +46,20 @@ namespace GAM.Tests
 		static GAM.API.SdtErrorSDT Login(string password)
 		{
 			GAM.API.SdtErrorSDT error;
-			new GAM.API.login(new GxContext()).execute("Local", "ana", password, "", new GxSimpleCollection(), out error);
+			var context = new GxContext();
+			new GAM.API.login(context).execute("Local", "ana", password, "", new GxSimpleCollection(), out error);
+			context.CloseConnections();
 			return error;
+		}
+
+		static bool HasPermission(string permission, out GAM.API.SdtErrorSDT error)
+		{
+			bool access;
+			string appGuid = (string)GamDatabase.Scalar("SELECT appguid FROM application WHERE appname = 'Imported'");
+			var context = new GxContext();
+			new GAM.API.userhaspermission(context).execute("local\\Local\\ana", appGuid, "1", permission, out access, out error);
+			context.CloseConnections();
+			return access;
 		}
 
 		[Fact]
@@ -56,6 +68,23 @@ namespace GAM.Tests
 			ImportAndConnect();
 			GAM.API.SdtErrorSDT error = Login("Secret#1");
 			Assert.True(error.gxTpr_Code == 0, error.gxTpr_Code + ": " + error.gxTpr_Message);
+		}
+	
+
+		[Fact]
+		public void AWrongPasswordIsRefused()
+		{
+			ImportAndConnect();
+			Assert.Equal(11, Login("secret#1").gxTpr_Code);
+		}
+
+		[Fact]
+		public void TheImportedRolePermissionIsGranted()
+		{
+			ImportAndConnect();
+			GAM.API.SdtErrorSDT error;
+			Assert.True(HasPermission("Document.Edit", out error), error.gxTpr_Code + ": " + error.gxTpr_Message);
+			Assert.False(HasPermission("Document.Delete", out error));
 		}
 	}
 }
