@@ -207,7 +207,7 @@ namespace GeneXus.XML
 			return 0;
 		}
 
-		public string GetAttributeByName(string name) { return reader?.GetAttribute(name) ?? ""; }
+		public string GetAttributeByName(string name) { return Current?.Element.Attribute(name)?.Value ?? ""; }
 	}
 }
 
