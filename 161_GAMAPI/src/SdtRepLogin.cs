@@ -37,6 +37,7 @@ namespace GAM.API
 
 		public override void ToJSON( bool includeState )
 		{
+			AddObjectProperty("AddressList", gxTpr_Addresslist, false);
 			AddObjectProperty("LogUpdUser", gxTpr_Logupduser, false);
 			AddObjectProperty("LogUpdDate", gxTpr_Logupddate, false);
 			AddObjectProperty("RepGUID", gxTpr_Repguid, false);
@@ -80,6 +81,22 @@ namespace GAM.API
 				AddObjectProperty("Logupduser_N", gxTpr_Logupduser_N, false);
 			}
 		}
+
+		[XmlElement(ElementName="AddressList")]
+		public GXBaseCollection<SdtRepLogin_Address> gxTpr_Addresslist
+		{
+			get {
+				if ( gxTv_Addresslist == null )
+				{
+					gxTv_Addresslist = new GXBaseCollection<SdtRepLogin_Address>( context, "RepLogin_Address", "GAM");
+				}
+				return gxTv_Addresslist ;
+			}
+			set {
+				gxTv_Addresslist = value;
+			}
+		}
+		private GXBaseCollection<SdtRepLogin_Address> gxTv_Addresslist ;
 
 		[XmlElement(ElementName="Mode")]
 		public string gxTpr_Mode { get; set; } = "";

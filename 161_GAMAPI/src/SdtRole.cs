@@ -91,6 +91,11 @@ namespace GAM.API
 		[XmlElement(ElementName="Mode")]
 		public string gxTpr_Mode { get; set; } = "";
 
+		public void gxTv_SdtRole_Rolesecpolid_SetNull( )
+		{
+			gxTpr_Rolesecpolid = 0;
+		}
+
 		public void initialize( )
 		{
 			IGxSilentTrn obj = (IGxSilentTrn)ClassLoader.FindInstance( "role", "GAM.API.role_bc", new Object[] {context}, constructorCallingAssembly);

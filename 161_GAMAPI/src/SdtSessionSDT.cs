@@ -52,12 +52,12 @@ namespace GAM.API
 		public string gxTpr_Token { get; set; } = "";
 
 		[XmlElement(ElementName="User")]
-		public SdtUserSDT_RESTInterface gxTpr_User
+		public SdtUserSDT gxTpr_User
 		{
 			get {
 				if ( gxTv_User == null )
 				{
-					gxTv_User = new SdtUserSDT_RESTInterface( context);
+					gxTv_User = new SdtUserSDT( context);
 				}
 				return gxTv_User ;
 			}
@@ -65,7 +65,7 @@ namespace GAM.API
 				gxTv_User = value;
 			}
 		}
-		private SdtUserSDT_RESTInterface gxTv_User ;
+		private SdtUserSDT gxTv_User ;
 
 		[XmlElement(ElementName="Date")]
 		public DateTime gxTpr_Date { get; set; }
@@ -98,12 +98,12 @@ namespace GAM.API
 		public string gxTpr_Lasturl { get; set; } = "";
 
 		[XmlElement(ElementName="SecurityPolicy")]
-		public SdtSecurityPolicySDT_RESTInterface gxTpr_Securitypolicy
+		public SdtSecurityPolicySDT gxTpr_Securitypolicy
 		{
 			get {
 				if ( gxTv_Securitypolicy == null )
 				{
-					gxTv_Securitypolicy = new SdtSecurityPolicySDT_RESTInterface( context);
+					gxTv_Securitypolicy = new SdtSecurityPolicySDT( context);
 				}
 				return gxTv_Securitypolicy ;
 			}
@@ -111,7 +111,7 @@ namespace GAM.API
 				gxTv_Securitypolicy = value;
 			}
 		}
-		private SdtSecurityPolicySDT_RESTInterface gxTv_Securitypolicy ;
+		private SdtSecurityPolicySDT gxTv_Securitypolicy ;
 
 		[XmlElement(ElementName="LoginAttempts")]
 		public Nullable<int> gxTpr_Loginattempts { get; set; }

@@ -135,6 +135,17 @@ namespace GAM.API
 		[XmlElement(ElementName="Userrepupduser_N")]
 		public short gxTpr_Userrepupduser_N { get; set; }
 
+		public void gxTv_SdtUserRepository_Userroleid_SetNull( )
+		{
+			gxTpr_Userroleid = 0;
+			gxTpr_Userroleid_N = 1;
+		}
+		public void gxTv_SdtUserRepository_Usersecpolid_SetNull( )
+		{
+			gxTpr_Usersecpolid = 0;
+			gxTpr_Usersecpolid_N = 1;
+		}
+
 		public void initialize( )
 		{
 			IGxSilentTrn obj = (IGxSilentTrn)ClassLoader.FindInstance( "userrepository", "GAM.API.userrepository_bc", new Object[] {context}, constructorCallingAssembly);

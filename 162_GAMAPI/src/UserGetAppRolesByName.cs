@@ -4,6 +4,7 @@ using GeneXus.Application;
 using System;
 using GeneXus.Data;
 using GeneXus.Data.NTier;
+using GeneXus.Procedure;
 using GeneXus.WebControls;
 using GeneXus.Http.Client;
 using GeneXus.Localization;

@@ -9,6 +9,7 @@ using GeneXus.Cryptography;
 using GeneXus.Encryption;
 using GeneXus.Data;
 using GeneXus.Data.NTier;
+using GeneXus.Data.NTier.ADO;
 using GeneXus.Procedure;
 using GeneXus.XML;
 using GeneXus.Http;

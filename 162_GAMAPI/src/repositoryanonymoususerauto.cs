@@ -294,6 +294,8 @@ namespace GAM.API {
 		private SdtUserRepository AV8UserRepositoryBC ;
 	}
 
+	// repositoryanonymoususer__default stands in repositoryanonymoususer__default.cs as well; that copy, the fuller, is built.
+#if GAM_API_SECOND_COPY
 	public class repositoryanonymoususer__default : DataStoreHelperBase, IDataStoreHelper
 	{
 		public ICursor[] getCursors( )
@@ -432,5 +434,6 @@ namespace GAM.API {
 		}
 
 	}
+#endif
 
 }

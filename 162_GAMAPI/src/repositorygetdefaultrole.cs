@@ -7,6 +7,7 @@ using GeneXus.Resources;
 using GeneXus.Cryptography;
 using GeneXus.Data;
 using GeneXus.Data.NTier;
+using GeneXus.Data.NTier.ADO;
 using GeneXus.Procedure;
 using GeneXus.XML;
 using System.Xml.Serialization;

@@ -276,6 +276,8 @@ namespace GAM.API {
       private SdtErrorSDT AV8Error ;
    }
 
+	// userchangepassword__default stands in gamapi.cs as well; that copy, the fuller, is built.
+#if GAM_API_SECOND_COPY
    public class userchangepassword__default : DataStoreHelperBase, IDataStoreHelper
    {
       public ICursor[] getCursors( )
@@ -362,5 +364,6 @@ namespace GAM.API {
       }
 
    }
+#endif
 
 }

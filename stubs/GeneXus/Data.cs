@@ -289,6 +289,7 @@ namespace GeneXus.Data.NTier
 		DateTime getGXDate(int i);
 		string getBLOBFile(int i, string extension, string name);
 		bool wasNull(int i);
+		bool wasNull();
 	}
 
 	public interface IFieldSetter
@@ -520,6 +521,9 @@ namespace GeneXus.Data.NTier
 		}
 
 		public bool wasNull(int i) { return row[i - 1] == null || row[i - 1] is DBNull; }
+
+		/// <summary>Whether the column read last was NULL.</summary>
+		public bool wasNull() { return last > 0 && wasNull(last); }
 		public short getShort(int i) { object v = V(i); return v == null ? (short)0 : Convert.ToInt16(v, CultureInfo.InvariantCulture); }
 		public int getInt(int i) { object v = V(i); return v == null ? 0 : Convert.ToInt32(v, CultureInfo.InvariantCulture); }
 		public long getLong(int i) { object v = V(i); return v == null ? 0 : Convert.ToInt64(v, CultureInfo.InvariantCulture); }
@@ -566,6 +570,11 @@ namespace GeneXus.Data.NTier
 	public class ParDef
 	{
 		public ParDef(string name, GXType type, int length) : this(name, type, length, 0) { }
+
+		public ParDef(string name, SqlDbType type, int length, int decimals)
+		{
+			Name = name; Length = length; Decimals = decimals;
+		}
 
 		public ParDef(string name, GXType type, int length, int decimals)
 		{

@@ -29,6 +29,7 @@ namespace GeneXus.Utils
 		object Item(int index);
 		void Add(object item, int index);
 		void FromXml(string xml, string name);
+		string ToXml(bool includeHeader, bool includeState, string name, string sNameSpace);
 		short readxmlcollection(GeneXus.XML.GXXMLReader oReader, string sName, string itemName);
 		void writexmlcollection(GeneXus.XML.GXXMLWriter oWriter, string sName, string sNameSpace, string itemName, string itemNameSpace);
 		void ClearCollection();
@@ -89,6 +90,22 @@ namespace GeneXus.Utils
 			return 1;
 		}
 
+		/// <summary>Writes the items inside an element of the given name.</summary>
+		public void writexml(GeneXus.XML.GXXMLWriter oWriter, string sName, string sNameSpace)
+		{
+			writexmlcollection(oWriter, sName, sNameSpace, "", sNameSpace);
+		}
+
+		/// <summary>Reads the items of the element the reader is on: one child element per item.</summary>
+		public short readxml(GeneXus.XML.GXXMLReader oReader, string sName)
+		{
+			ClearCollection();
+			string xml = oReader.ReadRawXML();
+			if (string.IsNullOrWhiteSpace(xml)) return 1;
+			FromXml(xml, sName);
+			return 1;
+		}
+
 		/// <summary>Writes the collection as an element holding one element per item.</summary>
 		public void writexmlcollection(GeneXus.XML.GXXMLWriter oWriter, string sName, string sNameSpace, string itemName, string itemNameSpace)
 		{
@@ -117,6 +134,15 @@ namespace GeneXus.Utils
 		}
 
 		public string ToJSonString() { return ToJArray().ToString(Formatting.None); }
+
+		/// <summary>The collection as XML: an element of the given name holding one element per item.</summary>
+		public string ToXml(bool includeHeader, bool includeState, string name, string sNameSpace)
+		{
+			var writer = new GeneXus.XML.GXXMLWriter();
+			writexmlcollection(writer, name, sNameSpace, "", sNameSpace);
+			string xml = writer.ResultingString;
+			return includeHeader ? "<?xml version=\"1.0\" encoding=\"utf-8\"?>" + xml : xml;
+		}
 
 		public void FromJSonString(string json)
 		{
@@ -160,14 +186,6 @@ namespace GeneXus.Utils
 
 		public override Type ItemType => itemType ?? typeof(object);
 
-		/// <summary>Writes the items inside an element of the given name.</summary>
-		public void writexml(GeneXus.XML.GXXMLWriter oWriter, string sName, string sNameSpace)
-		{
-			oWriter.WriteStartElement(sName);
-			foreach (object o in this)
-				if (o is GxUserType u) u.writexml(oWriter, "", sNameSpace);
-			oWriter.WriteEndElement();
-		}
 
 		public override object NewItem()
 		{
@@ -258,11 +276,55 @@ namespace GeneXus.Utils
 		[XmlIgnore] public IGxContext Context { get { return context; } set { context = value; } }
 
 		public virtual string JsonMap(string value) { return null; }
-		public virtual string ToXml(bool includeHeader, bool includeState, string name, string sNameSpace) { return ""; }
-		public virtual void FromXml(string s, string name) { }
-		public virtual short readxml(GeneXus.XML.GXXMLReader oReader, string sName) { return 1; }
+
+		/// <summary>The XML form: the element holds one child per property, by its XML element name.</summary>
+		public virtual string ToXml(bool includeHeader, bool includeState, string name, string sNameSpace)
+		{
+			var writer = new GeneXus.XML.GXXMLWriter();
+			writexml(writer, name, sNameSpace, includeState);
+			string xml = writer.ResultingString;
+			return includeHeader ? "<?xml version=\"1.0\" encoding=\"utf-8\"?>" + xml : xml;
+		}
+
+		public virtual void FromXml(string s, string name)
+		{
+			if (string.IsNullOrWhiteSpace(s)) return;
+			FromJObject(ToJObject(System.Xml.Linq.XElement.Parse(s)));
+		}
+
+		/// <summary>Reads the element the reader is on, whole.</summary>
+		public virtual short readxml(GeneXus.XML.GXXMLReader oReader, string sName)
+		{
+			FromXml(oReader.ReadRawXML(), sName);
+			return 1;
+		}
+
 		public virtual void writexml(GeneXus.XML.GXXMLWriter oWriter, string sName, string sNameSpace) { writexml(oWriter, sName, sNameSpace, true); }
-		public virtual void writexml(GeneXus.XML.GXXMLWriter oWriter, string sName, string sNameSpace, bool sIncludeState) { }
+
+		public virtual void writexml(GeneXus.XML.GXXMLWriter oWriter, string sName, string sNameSpace, bool sIncludeState)
+		{
+			if (string.IsNullOrEmpty(sName))
+			{
+				var root = (XmlRootAttribute)Attribute.GetCustomAttribute(GetType(), typeof(XmlRootAttribute));
+				sName = root != null && !string.IsNullOrEmpty(root.ElementName) ? root.ElementName : GetType().Name.Substring(3);
+			}
+			oWriter.WriteStartElement(sName);
+			if (!string.IsNullOrEmpty(sNameSpace)) oWriter.WriteAttribute("xmlns", sNameSpace);
+			foreach (PropertyInfo p in GetType().GetProperties(BindingFlags.Public | BindingFlags.Instance))
+			{
+				if (!p.Name.StartsWith("gxTpr_", StringComparison.Ordinal) || p.GetIndexParameters().Length > 0 || !p.CanRead) continue;
+				string element = JsonName(p);
+				if (!sIncludeState && (element.EndsWith("_Z") || element.EndsWith("_N") || element == "Mode" || element == "Initialized")) continue;
+				object v = p.GetValue(this, null);
+				if (v is GxUserType u) u.writexml(oWriter, element, sNameSpace, sIncludeState);
+				else if (v is GxSimpleCollection c) c.writexmlcollection(oWriter, element, sNameSpace, "", sNameSpace);
+				else if (v is DateTime d) oWriter.WriteElement(element, new GxDatetimeString(d).value);
+				else if (v is bool b) oWriter.WriteElement(element, b ? "true" : "false");
+				else if (v != null) oWriter.WriteElement(element, Convert.ToString(v, CultureInfo.InvariantCulture));
+			}
+			oWriter.WriteEndElement();
+		}
+
 		public virtual void ToJSON() { ToJSON(true); }
 		public virtual void ToJSON(bool includeState) { }
 		public virtual GXProperties GetMetadata() { return new GXProperties(); }

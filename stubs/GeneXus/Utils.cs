@@ -98,6 +98,17 @@ namespace GeneXus.Utils
 		}
 	}
 
+	public static class PathUtil
+	{
+		/// <summary>A file path as seen from the program's folder (unchanged when it lies elsewhere).</summary>
+		public static string RelativePath(string path)
+		{
+			if (string.IsNullOrEmpty(path)) return "";
+			string root = AppDomain.CurrentDomain.BaseDirectory;
+			return path.StartsWith(root, StringComparison.OrdinalIgnoreCase) ? path.Substring(root.Length) : path;
+		}
+	}
+
 	public static class BooleanUtil
 	{
 		/// <summary>"true" or a non-zero number is true.</summary>
