@@ -187,12 +187,12 @@ namespace GAM.API
 		public string gxTpr_Userupdated { get; set; } = "";
 
 		[XmlElement(ElementName="Property")]
-		public SdtRepositorySDT_Property_RESTInterface gxTpr_Property
+		public SdtRepositorySDT_Property gxTpr_Property
 		{
 			get {
 				if ( gxTv_Property == null )
 				{
-					gxTv_Property = new SdtRepositorySDT_Property_RESTInterface( context);
+					gxTv_Property = new SdtRepositorySDT_Property( context);
 				}
 				return gxTv_Property ;
 			}
@@ -200,7 +200,7 @@ namespace GAM.API
 				gxTv_Property = value;
 			}
 		}
-		private SdtRepositorySDT_Property_RESTInterface gxTv_Property ;
+		private SdtRepositorySDT_Property gxTv_Property ;
 
 		public void initialize( )
 		{

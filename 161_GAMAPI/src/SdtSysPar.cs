@@ -6,13 +6,13 @@ using GeneXus.Utils;
 namespace GAM.API
 {
 	/// <summary>
-	/// The SysPar structure:
-	/// the fields its callers use, their JSON form.
+	/// The SysPar structure, bound to its business component syspar_bc:
+	/// the fields its callers use, their JSON form and the key the component loads by.
 	/// </summary>
 	[XmlRoot(ElementName="SysPar")]
 	[XmlType(TypeName="SysPar", Namespace="GAM")]
 	[Serializable]
-	public class SdtSysPar : GxUserType
+	public class SdtSysPar : GxSilentTrnSdt
 	{
 		public SdtSysPar( )
 		{
@@ -25,6 +25,16 @@ namespace GAM.API
 			initialize();
 		}
 
+		public void Load( string AVSysParId )
+		{
+			getTransaction().LoadKey(new Object[] {(string)AVSysParId});
+		}
+
+		public override Object[][] GetBCKey( )
+		{
+			return new Object[][] {new Object[] {"SysParId", typeof(string)}};
+		}
+
 		public override void ToJSON( bool includeState )
 		{
 			AddObjectProperty("SysParId", gxTpr_Sysparid, false);
@@ -33,9 +43,6 @@ namespace GAM.API
 			if ( includeState )
 			{
 				AddObjectProperty("Mode", gxTpr_Mode, false);
-				AddObjectProperty("Initialized", gxTpr_Initialized, false);
-				AddObjectProperty("SysParId_Z", gxTpr_Sysparid_Z, false);
-				AddObjectProperty("SysParVal_Z", gxTpr_Sysparval_Z, false);
 			}
 		}
 
@@ -48,17 +55,13 @@ namespace GAM.API
 		[XmlElement(ElementName="Mode")]
 		public string gxTpr_Mode { get; set; } = "";
 
-		[XmlElement(ElementName="Initialized")]
-		public short gxTpr_Initialized { get; set; }
-
-		[XmlElement(ElementName="SysParId_Z")]
-		public string gxTpr_Sysparid_Z { get; set; } = "";
-
-		[XmlElement(ElementName="SysParVal_Z")]
-		public string gxTpr_Sysparval_Z { get; set; } = "";
-
 		public void initialize( )
 		{
+			IGxSilentTrn obj = (IGxSilentTrn)ClassLoader.FindInstance( "syspar", "GAM.API.syspar_bc", new Object[] {context}, constructorCallingAssembly);
+			obj.initialize();
+			obj.SetSDT(this, 1);
+			setTransaction(obj);
+			obj.SetMode("INS");
 		}
 	}
 }

@@ -8,6 +8,7 @@ using System.IO;
 using System.Text;
 using GeneXus.Configuration;
 using GeneXus.Data;
+using GeneXus.Data.ADO;
 using GeneXus.Http;
 using GeneXus.Utils;
 

@@ -27,7 +27,7 @@ namespace GeneXus.Data
 	{
 		string Name { get; }
 		SmartCacheProvider SmartCacheProvider { get; }
-		GxDataStore Db { get; }
+		GeneXus.Data.ADO.GxDataStore Db { get; }
 		void Commit();
 		void Rollback();
 		void Close();
@@ -39,62 +39,6 @@ namespace GeneXus.Data
 		readonly Dictionary<string, DateTime> updated = new Dictionary<string, DateTime>(StringComparer.OrdinalIgnoreCase);
 		public void SetUpdated(string table) { updated[table] = DateTime.Now; }
 		public DateTime LastUpdated(string table) { DateTime d; return updated.TryGetValue(table, out d) ? d : DateTime.MinValue; }
-	}
-
-	/// <summary>
-	/// One named data store: a MariaDB connection opened on first use, with autocommit off so
-	/// that CommitDataStores/RollbackDataStores end the unit of work.
-	/// </summary>
-	public class GxDataStore : IGxDataStore
-	{
-		readonly string name;
-		readonly string connectionString;
-		MySqlConnection connection;
-		readonly SmartCacheProvider cache = new SmartCacheProvider();
-
-		public GxDataStore(string name, string connectionString)
-		{
-			this.name = name;
-			this.connectionString = connectionString;
-		}
-
-		public string Name => name;
-		public SmartCacheProvider SmartCacheProvider => cache;
-		public GxDataStore Db => this;
-		public string ConnectionString => connectionString;
-
-		public MySqlConnection Connection
-		{
-			get
-			{
-				if (connection == null || connection.State != ConnectionState.Open)
-				{
-					if (string.IsNullOrEmpty(connectionString))
-						throw new InvalidOperationException("No connection is configured for data store '" + name + "' (setting Connection-" + name + ").");
-					connection = new MySqlConnection(connectionString);
-					connection.Open();
-					Run("SET autocommit=0");
-				}
-				return connection;
-			}
-		}
-
-		void Run(string sql)
-		{
-			using (var cmd = new MySqlCommand(sql, connection)) cmd.ExecuteNonQuery();
-		}
-
-		public void Commit() { if (connection != null && connection.State == ConnectionState.Open) Run("COMMIT"); }
-		public void Rollback() { if (connection != null && connection.State == ConnectionState.Open) Run("ROLLBACK"); }
-
-		public void Close()
-		{
-			if (connection == null) return;
-			// The connection goes back to the pool as it came: nothing pending, autocommit on.
-			try { Rollback(); Run("SET autocommit=1"); } catch (MySqlException) { }
-			connection.Close();
-			connection = null;
-		}
 	}
 
 	/// <summary>
@@ -254,6 +198,79 @@ namespace GeneXus.Data
 			string s = sb.ToString().TrimEnd();
 			return s.EndsWith(word, StringComparison.OrdinalIgnoreCase) && (s.Length == word.Length || !char.IsLetterOrDigit(s[s.Length - word.Length - 1]));
 		}
+	}
+}
+
+namespace GeneXus.Data.ADO
+{
+	/// <summary>
+	/// One named data store: a MariaDB connection opened on first use, with autocommit off so
+	/// that CommitDataStores/RollbackDataStores end the unit of work.
+	/// </summary>
+	public class GxDataStore : IGxDataStore
+	{
+		readonly string name;
+		readonly string connectionString;
+		MySqlConnection connection;
+		readonly SmartCacheProvider cache = new SmartCacheProvider();
+
+		public GxDataStore() : this("", null) { }
+
+		public GxDataStore(string name, string connectionString)
+		{
+			this.name = name;
+			this.connectionString = connectionString;
+		}
+
+		public string Name => name;
+		public SmartCacheProvider SmartCacheProvider => cache;
+		public GxDataStore Db => this;
+		public string ConnectionString => connectionString;
+
+		/// <summary>The connection's settings as the programs see them.</summary>
+		public GxConnection Connection { get; } = new GxConnection();
+
+		public MySqlConnection DbConnection
+		{
+			get
+			{
+				if (connection == null || connection.State != ConnectionState.Open)
+				{
+					if (string.IsNullOrEmpty(connectionString))
+						throw new InvalidOperationException("No connection is configured for data store '" + name + "' (setting Connection-" + name + ").");
+					connection = new MySqlConnection(connectionString);
+					connection.Open();
+					Run("SET autocommit=0");
+				}
+				return connection;
+			}
+		}
+
+		void Run(string sql)
+		{
+			using (var cmd = new MySqlCommand(sql, connection)) cmd.ExecuteNonQuery();
+		}
+
+		public void Commit() { if (connection != null && connection.State == ConnectionState.Open) Run("COMMIT"); }
+		public void Rollback() { if (connection != null && connection.State == ConnectionState.Open) Run("ROLLBACK"); }
+
+		public void Close()
+		{
+			if (connection == null) return;
+			// The connection goes back to the pool as it came: nothing pending, autocommit on.
+			try { Rollback(); Run("SET autocommit=1"); } catch (MySqlException) { }
+			connection.Close();
+			connection = null;
+		}
+	}
+
+	/// <summary>
+	/// Settings of a data store's connection. ShowPrompt says whether a failed connection asks
+	/// the user for login data; programs here run unattended, so none is ever asked for.
+	/// </summary>
+	public class GxConnection
+	{
+		public int ShowPrompt { get; set; }
 	}
 }
 
@@ -443,7 +460,7 @@ namespace GeneXus.Data.NTier
 			string mysql = SqlDialect.ToMySql(sql, names, out order);
 			var setter = new FieldSetter { Definitions = paramDefs };
 			if (parms != null && parms.Length > 0) helper.setParameters(cursor, setter, parms);
-			using (var cmd = new MySqlCommand(mysql, store.Connection))
+			using (var cmd = new MySqlCommand(mysql, store.DbConnection))
 			{
 				for (int k = 0; k < order.Count; k++)
 					cmd.Parameters.AddWithValue("@p" + (k + 1), setter.Get(order[k] + 1));

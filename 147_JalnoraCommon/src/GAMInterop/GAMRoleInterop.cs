@@ -114,7 +114,7 @@ namespace Jalnora.Common.GAMInterop
 		{
 			GAMInterop.PreConfig();
 
-			IGxCollection gxColRole = new GAM.API.GxObjectCollection();
+			IGxCollection gxColRole = new GxObjectCollection();
 			bool ret = false;
 
 			roleshaspermissionbyname proc = new roleshaspermissionbyname();
