@@ -13,6 +13,7 @@ namespace GAM.Tests
 		[InlineData("SELECT TOP 1 [RepId] FROM [Repository] WITH (NOLOCK) WHERE [RepAnoUserId] = @UserId ", "select `repid` from `repository` where `repanouserid` = @p1 LIMIT 1")]
 		[InlineData("SELECT [SysParVal] FROM [SysPar] WITH (UPDLOCK) WHERE [SysParId] = 'LastRepId' OPTION (FAST 1)", "select `sysparval` from `syspar` where `sysparid` = 'LastRepId' FOR UPDATE")]
 		[InlineData("INSERT INTO [User]([UserName]) VALUES(@UserName); SELECT SCOPE_IDENTITY()", "insert into `user`(`username`) values(@p1); select LAST_INSERT_ID()")]
+		[InlineData("SELECT `RepId`, `RepVer` FROM `Repository` WHERE `RepId` = ? ORDER BY `RepId`  FOR UPDATE ", "select `repid`, `repver` from `repository` where `repid` = @p1 order by `repid` FOR UPDATE")]
 		public void SqlServerMarkersAreTurnedForMariaDb(string given, string expected)
 		{
 			List<int> order;
