@@ -86,5 +86,28 @@ namespace GAM.Tests
 			Assert.True(HasPermission("Document.Edit", out error), error.gxTpr_Code + ": " + error.gxTpr_Message);
 			Assert.False(HasPermission("Document.Delete", out error));
 		}
+	
+
+		[Fact]
+		public void ARoleAddedThroughTheRoleApiIsRead()
+		{
+			ImportAndConnect();
+			var context = new GxContext();
+			var role = new GAM.API.SdtRoleSDT(context);
+			role.gxTpr_Name = "Auditors";
+			role.gxTpr_Description = "Auditors";
+			GAM.API.SdtErrorSDT error;
+			new GAM.API.roleapi(context).execute("Insert", ref role, out error);
+			context.CloseConnections();
+			Assert.True(error.gxTpr_Code == 0, error.gxTpr_Code + ": " + error.gxTpr_Message);
+
+			var read = new GAM.API.SdtRoleSDT(context);
+			read.gxTpr_Id = Convert.ToInt64(GamDatabase.Scalar("SELECT roleid FROM role WHERE roledsc = 'Auditors'"));
+			new GAM.API.roleapi(context).execute("Display", ref read, out error);
+			context.CloseConnections();
+			Assert.True(error.gxTpr_Code == 0, error.gxTpr_Code + ": " + error.gxTpr_Message);
+			Assert.Equal("Auditors", read.gxTpr_Description.Trim());
+			Assert.NotEqual("", read.gxTpr_Guid.Trim());
+		}
 	}
 }
