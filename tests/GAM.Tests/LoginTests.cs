@@ -45,9 +45,14 @@ namespace GAM.Tests
 
 		static GAM.API.SdtErrorSDT Login(string password)
 		{
+			return Login("ana", password);
+		}
+
+		static GAM.API.SdtErrorSDT Login(string user, string password)
+		{
 			GAM.API.SdtErrorSDT error;
 			var context = new GxContext();
-			new GAM.API.login(context).execute("Local", "ana", password, "", new GxSimpleCollection(), out error);
+			new GAM.API.login(context).execute("Local", user, password, "", new GxSimpleCollection(), out error);
 			context.CloseConnections();
 			return error;
 		}
@@ -108,6 +113,27 @@ namespace GAM.Tests
 			Assert.True(error.gxTpr_Code == 0, error.gxTpr_Code + ": " + error.gxTpr_Message);
 			Assert.Equal("Auditors", read.gxTpr_Description.Trim());
 			Assert.NotEqual("", read.gxTpr_Guid.Trim());
+		}
+	
+
+		[Fact]
+		public void AUserAddedThroughTheUserApiLogsIn()
+		{
+			ImportAndConnect();
+			var context = new GxContext();
+			var user = new GAM.API.SdtUserSDT(context);
+			user.gxTpr_Name = "bob";
+			user.gxTpr_Authenticationtypename = "Local";
+			user.gxTpr_Password = "Bob#2024";
+			user.gxTpr_Email = "bob@example.org";
+			user.gxTpr_Isactive = true;
+			GAM.API.SdtErrorSDT error;
+			new GAM.API.userapi(context).execute("Insert", ref user, out error);
+			context.CloseConnections();
+			Assert.True(error.gxTpr_Code == 0, error.gxTpr_Code + ": " + error.gxTpr_Message);
+
+			error = Login("bob", "Bob#2024");
+			Assert.True(error.gxTpr_Code == 0, error.gxTpr_Code + ": " + error.gxTpr_Message);
 		}
 	}
 }
