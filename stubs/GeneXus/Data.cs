@@ -27,7 +27,7 @@ namespace GeneXus.Data
 	{
 		string Name { get; }
 		SmartCacheProvider SmartCacheProvider { get; }
-		GxDataStore Db { get; }
+		GeneXus.Data.ADO.GxDataStore Db { get; }
 		void Commit();
 		void Rollback();
 		void Close();
@@ -39,62 +39,6 @@ namespace GeneXus.Data
 		readonly Dictionary<string, DateTime> updated = new Dictionary<string, DateTime>(StringComparer.OrdinalIgnoreCase);
 		public void SetUpdated(string table) { updated[table] = DateTime.Now; }
 		public DateTime LastUpdated(string table) { DateTime d; return updated.TryGetValue(table, out d) ? d : DateTime.MinValue; }
-	}
-
-	/// <summary>
-	/// One named data store: a MariaDB connection opened on first use, with autocommit off so
-	/// that CommitDataStores/RollbackDataStores end the unit of work.
-	/// </summary>
-	public partial class GxDataStore : IGxDataStore
-	{
-		readonly string name;
-		readonly string connectionString;
-		MySqlConnection connection;
-		readonly SmartCacheProvider cache = new SmartCacheProvider();
-
-		public GxDataStore(string name, string connectionString)
-		{
-			this.name = name;
-			this.connectionString = connectionString;
-		}
-
-		public string Name => name;
-		public SmartCacheProvider SmartCacheProvider => cache;
-		public GxDataStore Db => this;
-		public string ConnectionString => connectionString;
-
-		public MySqlConnection Connection
-		{
-			get
-			{
-				if (connection == null || connection.State != ConnectionState.Open)
-				{
-					if (string.IsNullOrEmpty(connectionString))
-						throw new InvalidOperationException("No connection is configured for data store '" + name + "' (setting Connection-" + name + ").");
-					connection = new MySqlConnection(connectionString);
-					connection.Open();
-					Run("SET autocommit=0");
-				}
-				return connection;
-			}
-		}
-
-		void Run(string sql)
-		{
-			using (var cmd = new MySqlCommand(sql, connection)) cmd.ExecuteNonQuery();
-		}
-
-		public void Commit() { if (connection != null && connection.State == ConnectionState.Open) Run("COMMIT"); }
-		public void Rollback() { if (connection != null && connection.State == ConnectionState.Open) Run("ROLLBACK"); }
-
-		public void Close()
-		{
-			if (connection == null) return;
-			// The connection goes back to the pool as it came: nothing pending, autocommit on.
-			try { Rollback(); Run("SET autocommit=1"); } catch (MySqlException) { }
-			connection.Close();
-			connection = null;
-		}
 	}
 
 	/// <summary>
@@ -257,6 +201,80 @@ namespace GeneXus.Data
 	}
 }
 
+namespace GeneXus.Data.ADO
+{
+	/// <summary>
+	/// One named data store: a MariaDB connection opened on first use, with autocommit off so
+	/// that CommitDataStores/RollbackDataStores end the unit of work.
+	/// </summary>
+	public partial class GxDataStore : IGxDataStore
+	{
+		readonly string name;
+		string connectionString;
+		MySqlConnection connection;
+		readonly SmartCacheProvider cache = new SmartCacheProvider();
+
+		public GxDataStore() : this("", null) { }
+
+		public GxDataStore(string name, string connectionString)
+		{
+			this.name = name;
+			this.connectionString = connectionString;
+			Connection.Store = this;
+		}
+
+		public string Name => name;
+		public SmartCacheProvider SmartCacheProvider => cache;
+		public GxDataStore Db => this;
+		public string ConnectionString => connectionString;
+
+		/// <summary>The connection's settings as the programs see them.</summary>
+		public GxConnection Connection { get; } = new GxConnection();
+
+		public MySqlConnection DbConnection
+		{
+			get
+			{
+				if (connection == null || connection.State != ConnectionState.Open)
+				{
+					if (string.IsNullOrEmpty(connectionString))
+						throw new InvalidOperationException("No connection is configured for data store '" + name + "' (setting Connection-" + name + ").");
+					connection = new MySqlConnection(connectionString);
+					connection.Open();
+					Run("SET autocommit=0");
+				}
+				return connection;
+			}
+		}
+
+		void Run(string sql)
+		{
+			using (var cmd = new MySqlCommand(sql, connection)) cmd.ExecuteNonQuery();
+		}
+
+		public void Commit() { if (connection != null && connection.State == ConnectionState.Open) Run("COMMIT"); }
+		public void Rollback() { if (connection != null && connection.State == ConnectionState.Open) Run("ROLLBACK"); }
+
+		public void Close()
+		{
+			if (connection == null) return;
+			// The connection goes back to the pool as it came: nothing pending, autocommit on.
+			try { Rollback(); Run("SET autocommit=1"); } catch (MySqlException) { }
+			connection.Close();
+			connection = null;
+		}
+	}
+
+	/// <summary>
+	/// Settings of a data store's connection. ShowPrompt says whether a failed connection asks
+	/// the user for login data; programs here run unattended, so none is ever asked for.
+	/// </summary>
+	public partial class GxConnection
+	{
+		public int ShowPrompt { get; set; }
+	}
+}
+
 namespace GeneXus.Data.NTier
 {
 	using GeneXus.Data.NTier.ADO;
@@ -289,6 +307,7 @@ namespace GeneXus.Data.NTier
 		DateTime getGXDate(int i);
 		string getBLOBFile(int i, string extension, string name);
 		bool wasNull(int i);
+		bool wasNull();
 	}
 
 	public interface IFieldSetter
@@ -442,7 +461,7 @@ namespace GeneXus.Data.NTier
 			string mysql = SqlDialect.ToMySql(sql, names, out order);
 			var setter = new FieldSetter { Definitions = paramDefs };
 			if (parms != null && parms.Length > 0) helper.setParameters(cursor, setter, parms);
-			using (var cmd = new MySqlCommand(mysql, store.Connection))
+			using (var cmd = new MySqlCommand(mysql, store.DbConnection))
 			{
 				for (int k = 0; k < order.Count; k++)
 					cmd.Parameters.AddWithValue("@p" + (k + 1), setter.Get(order[k] + 1));
@@ -520,6 +539,9 @@ namespace GeneXus.Data.NTier
 		}
 
 		public bool wasNull(int i) { return row[i - 1] == null || row[i - 1] is DBNull; }
+
+		/// <summary>Whether the column read last was NULL.</summary>
+		public bool wasNull() { return last > 0 && wasNull(last); }
 		public short getShort(int i) { object v = V(i); return v == null ? (short)0 : Convert.ToInt16(v, CultureInfo.InvariantCulture); }
 		public int getInt(int i) { object v = V(i); return v == null ? 0 : Convert.ToInt32(v, CultureInfo.InvariantCulture); }
 		public long getLong(int i) { object v = V(i); return v == null ? 0 : Convert.ToInt64(v, CultureInfo.InvariantCulture); }
@@ -566,6 +588,11 @@ namespace GeneXus.Data.NTier
 	public class ParDef
 	{
 		public ParDef(string name, GXType type, int length) : this(name, type, length, 0) { }
+
+		public ParDef(string name, SqlDbType type, int length, int decimals)
+		{
+			Name = name; Length = length; Decimals = decimals;
+		}
 
 		public ParDef(string name, GXType type, int length, int decimals)
 		{
