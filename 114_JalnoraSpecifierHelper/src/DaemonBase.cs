@@ -168,7 +168,7 @@ namespace Jalnora.Specifier.Helper
 		/// <summary>
 		/// The object cache kept open while the daemon works on one model.
 		/// </summary>
-		public static ScopedModelObjectCache m_cache;
+		public static IKBObjectCache m_cache;
 		static int m_CacheModel = -1;
 		static DateTime m_CacheTimestamp = DateTime.MinValue;
 		static IDictionary<int, SpecificationListHelper> s_SpecificationListHelpers = new Dictionary<int, SpecificationListHelper>();
@@ -196,7 +196,7 @@ namespace Jalnora.Specifier.Helper
 		{
 			if (m_cache != null)
 			{
-				m_cache.Dispose();
+				((IDisposable)m_cache).Dispose();
 				m_cache = null;
 			}
 			m_CacheModel = -1;
