@@ -21,7 +21,6 @@ using Jalnora.Common.Helpers.Types;
 using CaldaTro.Common.Parts;
 using CaldaTro.Common.CustomTypes;
 using CaldaTro.Common.AST;
-using Jalnora.Caching;
 using Jalnora.Architecture.Language.Services;
 using CaldaTro.Common.Entities;
 using CaldaTro.Common.Helpers.Expression;
