@@ -6,7 +6,11 @@ namespace Jalnora.EldeRen.Inspectors.Common
 	public enum GxStructureComponentType
     {
 		Field,
-		Level
+		Level,
+		/// <summary>
+		/// A field read as a structure item.
+		/// </summary>
+		Item = Field
 	}
 
 }

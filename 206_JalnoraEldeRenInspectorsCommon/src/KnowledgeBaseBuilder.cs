@@ -163,7 +163,7 @@ namespace Jalnora.EldeRen.Inspectors.Common
             {
                 return false;
             }
-            if ((cls as IGxXmlType).IsCollectionItem == false)
+            if ((cls as IGxXmlType).IsCollectionItem == bool3.FALSE)
             {
                 return true;
             }
