@@ -32,6 +32,11 @@ namespace Jalnora.Specifier.Helper.Processing
         private bool m_Notified = false;
         #region Constructor
 
+        /// <summary>
+        /// Processes the call files (*.cll), where the calls the specifier inferred are written.
+        /// </summary>
+        public ReferenceProcessor(KBModel model, IProgressListener progressListener) : this(model, progressListener, k_FileMaskCLL) { }
+
         public ReferenceProcessor(KBModel model, IProgressListener progressListener, string fileMask) : this(model, progressListener, fileMask, true) { }
 
         public ReferenceProcessor(KBModel model, IProgressListener progressListener, string fileMask, bool notifyProcessing)
