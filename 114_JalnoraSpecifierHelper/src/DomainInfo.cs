@@ -107,12 +107,12 @@ namespace Jalnora.Specifier.Helper
                 Domain dom = Requests.Interop.GetDomain(modelId, domId);
 				if (dom != null)
 				{				
-					EnumValues enumValues = dom.GetPropertyValue<CaldaTro.Common.CustomTypes.EnumValues>("IDEnumDefinedValues");                    
-					if (enumValues != null)
+					EnumValues definedValues = dom.GetPropertyValue<CaldaTro.Common.CustomTypes.EnumValues>("IDEnumDefinedValues");                    
+					if (definedValues != null)
 					{
                         int pos = 0;
                         string image;
-                        foreach (EnumValue value in enumValues.Values)
+                        foreach (EnumValue value in definedValues.Values)
 						{
                             image = Requests.ImageInfo.ImageToSpec(kbModel, value.Image);
                             if (string.IsNullOrEmpty(image))

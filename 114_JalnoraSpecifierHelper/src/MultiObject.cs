@@ -6,6 +6,7 @@ using CaldaTro.Common;
 using CaldaTro.Common.Commands;
 using CaldaTro.Common.Helpers;
 using Jalnora.Udm.Framework;
+using Jalnora.Specifier.Helper.Requests;
 
 namespace Jalnora.Specifier.Helper
 {

@@ -23,6 +23,7 @@ using CaldaTro.Common.Services;
 using CaldaTro.Common.Types;
 using Jalnora.Specifier.Helper.Requests;
 using Jalnora.Specifier.Helper.ToProlog;
+using Jalnora.Udm.Framework;
 
 namespace Jalnora.Specifier.Helper.Helpers
 {
