@@ -14,6 +14,7 @@ using Jalnora.Architecture.Common.Services;
 using Jalnora.Specifier.Helper.Processing;
 using Jalnora.Common.Helpers;
 using Jalnora.Specifier.Helper.Resources;
+using PrologFact = Jalnora.Specifier.Helper.Processing.PrologFact;
 
 namespace Jalnora.Specifier.Helper
 {
