@@ -131,6 +131,10 @@ namespace CaldaTro.Debugx.Specifier
     {
         Debug,
         Coverage,
-        Performance
+        Performance,
+        /// <summary>
+        /// Debug, as the debug specifier names the plain (not profiling) mode.
+        /// </summary>
+        Regular = Debug
     }
 }
