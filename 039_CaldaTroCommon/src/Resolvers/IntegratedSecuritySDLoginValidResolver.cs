@@ -1,4 +1,3 @@
-using CaldaTro.Common.Properties;
 
 namespace CaldaTro.Common.Resolvers
 {
