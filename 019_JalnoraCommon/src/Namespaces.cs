@@ -300,3 +300,5 @@ namespace Jalnora.Common.Helpers.OperatingSystem { }
 namespace Jalnora.Common.Framework.Splitter { }
 namespace Jalnora.Common.ComponentModel.InfoTip { }
 namespace Jalnora.Common.Helpers.DataGridView { }
+namespace Jalnora.Common.Framework.Context { }
+namespace Jalnora.Common.Serialization { }
