@@ -169,6 +169,10 @@ namespace DevExpress.XtraTreeList
             List<TreeListNode> visible = new List<TreeListNode>();
             AddVisibleNodes(m_Nodes, visible);
             m_VisibleNodes = visible;
+            // Sizes and the scroll bar wait for a live window (nor are they needed while the
+            // process shuts down and finalizers clear the tree).
+            if (IsDisposed || Disposing || !IsHandleCreated || Environment.HasShutdownStarted)
+                return;
 
             int rows = VisibleRowCount;
             bool needScroll = visible.Count > rows;
@@ -196,6 +200,12 @@ namespace DevExpress.XtraTreeList
                 if (node.Expanded)
                     AddVisibleNodes(node.Nodes, visible);
             }
+        }
+
+        protected override void OnHandleCreated(EventArgs e)
+        {
+            base.OnHandleCreated(e);
+            LayoutChanged();
         }
 
         protected override void OnResize(EventArgs e)
