@@ -1,4 +1,4 @@
-namespace Jalnora.Architecture.Common
+namespace Jalnora.Architecture.Common.Descriptors
 {
 using System;
 using Jalnora.Architecture.Common.Objects;

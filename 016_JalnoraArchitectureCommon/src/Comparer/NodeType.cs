@@ -8,6 +8,22 @@ namespace Jalnora.Architecture.Common.Comparer
         Equal,
         Added,
         Deleted,
-        Modified
+        Modified,
+
+        // Names the comparers also use for the kinds above. A node found only on the left side
+        // is Deleted, one found only on the right side Added.
+        Same = Equal,
+        Identical = Equal,
+        Unchanged = Equal,
+        Different = Modified,
+        Changed = Modified,
+        Left = Deleted,
+        LeftOnly = Deleted,
+        LeftOrphan = Deleted,
+        Removed = Deleted,
+        Right = Added,
+        RightOnly = Added,
+        RightOrphan = Added,
+        Inserted = Added
     }
 }

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using Jalnora.Architecture.Common.Descriptors;
 using Jalnora.Common.Properties;
 
 namespace Jalnora.Architecture.Common.Objects

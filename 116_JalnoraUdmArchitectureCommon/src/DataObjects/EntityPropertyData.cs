@@ -21,6 +21,7 @@ namespace Jalnora.Udm.Architecture.Common.DataObjects
 			// through a separate key object; PropertyValue and Mode are copied as they are.
 			m_Key = new EntityPropertyKey(entityProperty.Key);
 			m_PropertyValue = entityProperty.PropertyValue;
+			PropertyValueShort = entityProperty.PropertyValueShort;
 			m_Mode = entityProperty.Mode;
 		}
 		/// <summary>
@@ -174,5 +175,10 @@ namespace Jalnora.Udm.Architecture.Common.DataObjects
 				Key.UdmEntityKey.TypeKey.Id = value;
 			}
 		}
+	
+		/// <summary>
+		/// The value again when it is short (the store keeps short values in an indexed column).
+		/// </summary>
+		public string PropertyValueShort { get; set; }
 	}
 }

@@ -46,6 +46,7 @@ namespace Jalnora.Udm.Architecture.Common.DataObjects
 			// Only the reference to the byte array is copied, so the original and the copy share
 			// the same buffer and a change through either shows in both.
 			m_Data = entityVersion.Data;
+			UdmEntity = entityVersion.UdmEntity;
 			m_Mode = entityVersion.Mode;
 		}
 		/// <summary>
@@ -269,5 +270,10 @@ namespace Jalnora.Udm.Architecture.Common.DataObjects
 		{
 			return new EntityVersionKey(new UdmEntityKey(new EntityTypeKey(kb, entityTypeId), entityId), versionId);
 		}
+	
+		/// <summary>
+		/// The entity's header, when it was read together with the version.
+		/// </summary>
+		public UdmEntityData UdmEntity { get; set; }
 	}
 }

@@ -108,5 +108,13 @@ namespace Jalnora.Udm.Architecture.Common.DataObjects
 			set { m_AdditionalInfo = value; }
 		}
 		#endregion
+	
+		/// <summary>
+		/// The key of the state with the given name.
+		/// </summary>
+		public static StateKey CreateKey(string kb, string name)
+		{
+			return new StateKey(kb, name);
+		}
 	}
 }

@@ -65,6 +65,14 @@ namespace Jalnora.Architecture.UI.Framework.Services.Comparer
 			return m_GetVersions != null ? m_GetVersions(m_Object) : Enumerable.Repeat(m_Object, 1);
 		}
 
+		/// <summary>
+		/// The versions of the object the comparer offers for this side.
+		/// </summary>
+		public IEnumerable<KBObject> GetObjectVersions()
+		{
+			return GetVersions();
+		}
+
 		public override string ToString()
 		{
 			return DisplayText;

@@ -16,6 +16,14 @@ namespace Jalnora.Architecture.UI.Framework.Services.Comparer
 
 		public string Caption { get; private set; }
 
+		/// <summary>
+		/// The text shown in the column header (the caption).
+		/// </summary>
+		public string Description
+		{
+			get { return Caption; }
+		}
+
 		public int Width { get; private set; }
 	}
 }

@@ -83,7 +83,7 @@ namespace Jalnora.Architecture.UI.Framework.Services.Comparer
 		/// </summary>
 		protected void SetExtendedInfo(StructNode node, PropertiesObject properties, Predicate<PropertyDescriptor> exclude)
 		{
-			List<string> info = new List<string>();
+			var info = new List<KeyValuePair<string, string>>();
 			if (properties != null)
 			{
 				foreach (PropertyDescriptor descriptor in TypeDescriptor.GetProperties(properties))
@@ -92,10 +92,10 @@ namespace Jalnora.Architecture.UI.Framework.Services.Comparer
 						continue;
 
 					object value = descriptor.GetValue(properties);
-					info.Add(descriptor.Name + " = " + (value != null ? descriptor.Converter.ConvertToString(value) : string.Empty));
+					info.Add(new KeyValuePair<string, string>(descriptor.Name, value != null ? descriptor.Converter.ConvertToString(value) : string.Empty));
 				}
 			}
-			node.ExtendedInfo = info;
+			node.ExtendedInfo = new Jalnora.Architecture.Common.Comparer.KeyPairInfo(info);
 		}
 	}
 }
