@@ -39,6 +39,14 @@ namespace Jalnora.Architecture.Common.Objects
 		}
 
 		/// <summary>
+		/// True when the environment's design model cannot be changed (a frozen version).
+		/// </summary>
+		public bool IsReadOnly
+		{
+			get { return m_DesignModel.IsReadOnly; }
+		}
+
+		/// <summary>
 		/// True for the environment of the knowledge base's own design model (the trunk).
 		/// </summary>
 		public bool IsTrunk

@@ -62,6 +62,14 @@ namespace Jalnora.Architecture.UI.Framework.Editors
 			get { return m_Document != null ? m_Document.Object : null; }
 		}
 
+		/// <summary>
+		/// The part the editor shows; null for an editor of the whole object.
+		/// </summary>
+		public KBObjectPart Part
+		{
+			get { return m_DocumentPart != null ? m_DocumentPart.Part : null; }
+		}
+
 		public virtual bool ReadOnly
 		{
 			get { return m_ReadOnly; }

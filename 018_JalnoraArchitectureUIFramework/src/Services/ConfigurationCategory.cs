@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using System.Windows.Forms;
 
 namespace Jalnora.Architecture.UI.Framework.Services
@@ -8,6 +9,15 @@ namespace Jalnora.Architecture.UI.Framework.Services
 	/// </summary>
 	public class ConfigurationCategory
 	{
+		/// <summary>
+		/// A category without options of its own (a group of categories, or one whose editor
+		/// is built by a subclass).
+		/// </summary>
+		public ConfigurationCategory(string name, string displayName)
+			: this(name, displayName, null)
+		{
+		}
+
 		public ConfigurationCategory(string name, string displayName, object data)
 		{
 			Name = name;
@@ -26,6 +36,16 @@ namespace Jalnora.Architecture.UI.Framework.Services
 		/// bound to the settings object directly.
 		/// </summary>
 		public ICategoryLoader Loader { get; set; }
+
+		/// <summary>
+		/// The categories shown under this one.
+		/// </summary>
+		public IList<ConfigurationCategory> Categories
+		{
+			get { return m_Categories; }
+		}
+
+		private readonly List<ConfigurationCategory> m_Categories = new List<ConfigurationCategory>();
 
 		public virtual Control CreateEditor()
 		{

@@ -34,6 +34,11 @@ namespace Jalnora.Architecture.UI.Framework.Services
 
 		public IPosition Position { get; private set; }
 
+		/// <summary>
+		/// Opens the document without allowing changes.
+		/// </summary>
+		public bool ReadOnly { get; set; }
+
 		public static OpenDocumentOptions CurrentVersion
 		{
 			get { return new OpenDocumentOptions(false, Guid.Empty, null); }

@@ -28,5 +28,13 @@ namespace Jalnora.Architecture.Common.Services.KMW
 		public int MinorVersion { get; set; }
 
 		public int Build { get; set; }
+
+		/// <summary>
+		/// True for files of a version below 3.3 (Cardal or earlier), which need conversion.
+		/// </summary>
+		public bool IsCardalOrPrevious()
+		{
+			return MajorVersion < 3 || (MajorVersion == 3 && MinorVersion < 3);
+		}
 	}
 }
