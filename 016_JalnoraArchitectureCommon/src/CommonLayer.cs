@@ -70,8 +70,10 @@ namespace Jalnora.Architecture.Common
 		public enum DependencyType
 		{
 			Object = 0,
-			Part = 1
-		}
+			Part = 1,
+		// Names the callers also use (values of their own).
+		OneWay = 1000,
+	}
 		#endregion
 
 		#region IDependencyAnalyzer Members

@@ -16,6 +16,8 @@ namespace Jalnora.Architecture.Common
         External = 7,
         Export = 8,
         Callable = 9,
-        Call = 10
-    }
+        Call = 10,
+		// Names the callers also use (values of their own).
+		Metadata = 1000,
+	}
 }

@@ -58,7 +58,18 @@ namespace Jalnora.Udm.Architecture.Common
 		/// <summary>
 		/// Any is -1, so all bits are set and every status matches.
 		/// </summary>
-		Any = -1
+		Any = -1,
+		// Names the callers also use (values of their own).
+		AddedOrChanged = 1 << 3,
+		ChangedOrSame = 1 << 4,
+		LeftOrphan = 1 << 5,
+		Modified = 1 << 6,
+		New = 1 << 7,
+		Removed = 1 << 8,
+		RenamedInNewer = 1 << 9,
+		RightOrphan = 1 << 10,
+		Same = 1 << 11,
+		_ALL = 1 << 12,
 	}
 
 	public interface IUdmCommandEngine

@@ -129,7 +129,19 @@ namespace Jalnora.Udm.Framework
 			// Names the code also uses for the kinds above.
 			Properties = Property,
 			Categories = Category,
-		}
+		// Names the callers also use (values of their own).
+		Added = 1 << 6,
+		Deserialization = 1 << 7,
+		DirectOp = 1 << 8,
+		MainPartModified = 1 << 9,
+		ModeModified = 1 << 10,
+		Modified = 1 << 11,
+		Related = 1 << 12,
+		Resource = 1 << 13,
+		SubTypeChanged = 1 << 14,
+		Update = 1 << 15,
+		Updated = 1 << 16,
+	}
 
 		public event EventHandler<EntityEventArgs> AfterModified;
 		public event EventHandler<EntityEventArgs> AfterSave;

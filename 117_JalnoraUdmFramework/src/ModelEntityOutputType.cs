@@ -66,6 +66,9 @@ namespace Jalnora.Udm.Framework
         // Names the code also uses for the outputs above.
         CopyModelUpdate = CopyModel,
         LastModelUpdate = ModelLastUpdate,
-        CheckoutDate = ModelCheckoutDate
+        CheckoutDate = ModelCheckoutDate,
+		// Names the callers also use (values of their own).
+		LastRemoteDateAndVersion = 1000,
+		VersionDate = 1001,
 	}
 }

@@ -6,6 +6,8 @@ namespace Jalnora.Architecture.Common.Comparer
     public enum DiffViewPart
     {
         Left,
-        Right
-    }
+        Right,
+		// Names the callers also use (values of their own).
+		FirstPart = 1000,
+	}
 }

@@ -24,6 +24,19 @@ namespace Jalnora.Architecture.Common.Comparer
         Right = Added,
         RightOnly = Added,
         RightOrphan = Added,
-        Inserted = Added
+        Inserted = Added,
+        Insert = Added,
+        New = Added,
+        ELM_INS = Added,
+        Delete = Deleted,
+        ELM_DEL = Deleted,
+        Orphan = Deleted,
+        Change = Modified,
+        ATT_MOD = Modified,
+        None = Equal,
+        Default = Equal,
+        EQUAL = Equal,
+        EqualsPattern = Equal,
+        Unmodified = Equal
     }
 }

@@ -76,7 +76,9 @@ namespace Jalnora.Architecture.Common.Objects
 			FullSave = Normal,
 			FolderSave = SetParent,
 			CategorySave = SetCategories,
-		}
+		// Names the callers also use (values of their own).
+		Save = 1000,
+	}
 
 		private bool m_EnablePropertyAccess = true;
 

@@ -15,7 +15,13 @@ namespace Jalnora.Architecture.Common.Objects
 		/// loads the object again (the current version, else the one it was made from) once it is
 		/// collected.
 		/// </summary>
-		public enum ReferenceType { Strong, Weak, Auto, SourceTypeVersion }
+		public enum ReferenceType { Strong, Weak, Auto, SourceTypeVersion,
+		// Names the callers also use (values of their own).
+		ContainedBy = 1000,
+		Explicit = 1001,
+		Source = 1002,
+		Table = 1003,
+	}
 		/// <summary>
 		/// Weak reference, so the surrogate does not keep a model alive; Model returns null once it
 		/// is collected.

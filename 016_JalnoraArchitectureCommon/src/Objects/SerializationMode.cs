@@ -20,6 +20,25 @@ namespace Jalnora.Architecture.Common.Objects
 		OriginalFormat = 64,
 		ReferencesAsGuids = 128,
 		ExcludeRelations = 256,
-		None = Default
+		None = Default,
+		// Names the callers also use (values of their own).
+		Complete = 1 << 9,
+		ConsiderReorgOptions = 1 << 10,
+		DecodeJava = 1 << 11,
+		Definition = 1 << 12,
+		Documentation = 1 << 13,
+		EvenIsDefaultNotReduced = 1 << 14,
+		File = 1 << 15,
+		IncludeNonExportable = 1 << 16,
+		KnowledgeBase = 1 << 17,
+		OmitReferencesDescription = 1 << 18,
+		PartDependencies = 1 << 19,
+		PartProperties = 1 << 20,
+		Parts = 1 << 21,
+		Reduced = 1 << 22,
+		Reorg = 1 << 23,
+		ReorgAsNew = 1 << 24,
+		SkipIdentityMappings = 1 << 25,
+		XmlExport = 1 << 26,
 	}
 }

@@ -7,6 +7,8 @@ namespace Jalnora.Architecture.Common.Packages
 	{
 		From,
 		To,
-		Both
+		Both,
+		// Names the callers also use (values of their own).
+		With = 1000,
 	}
 }

@@ -38,8 +38,10 @@ namespace Jalnora.Architecture.Common.Services
 			/// <summary>
 			/// Locked
 			/// </summary>
-			Locked = 2 
-		}
+			Locked = 2,
+		// Names the callers also use (values of their own).
+		Lock = 1000,
+	}
 		/// <summary>
 		/// Constructor.
 		/// </summary>

@@ -24,7 +24,11 @@ namespace Jalnora.Architecture.Common.Services
 	/// </summary>
 	public class CloudConnectionData
 	{
-		public enum DBTypes { Principal, GAM, };
+		public enum DBTypes { Principal, GAM,
+		// Names the callers also use (values of their own).
+		CustomDB = 1000,
+		OfficialDB = 1001,
+	};
 
 		public CloudConnectionData()
 			: this(DBTypes.Principal)

@@ -17,5 +17,10 @@ namespace Jalnora.Architecture.Common.Services
 		/// All references including implicit ones.
 		/// </summary>
 		All = 3,
+		// Names the callers also use (values of their own).
+		Both = 1000,
+		Dependencies = 1001,
+		Dependent = 1002,
+		RecursiveHard = 1003,
 	}
 }

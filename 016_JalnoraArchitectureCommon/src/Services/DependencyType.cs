@@ -7,5 +7,8 @@ namespace Jalnora.Architecture.Common.Services
 	{
 		ReferencedBy = 0,
 		ReferencesTo = 1,
+		// Names the callers also use (values of their own).
+		None = 1000,
+		References = 1001,
 	}
 }

@@ -10,6 +10,10 @@ namespace Jalnora.Architecture.Common.Services
 		Error = 0x0002,
 		Warning = 0x0004,
 		Unchanged = 0x0008,
+		// Names the callers also use (values of their own).
+		SearchingReferences = 1000,
+		Skipped = 1001,
+		Updated = 1002,
 	}
 
 }

@@ -10,6 +10,10 @@ namespace Jalnora.Architecture.Common.Services
 	{
 		Regular = 0x00,
 		Commit = 0x01,
-		Update = 0x02
+		Update = 0x02,
+		// Names the callers also use (values of their own).
+		Modify = 1 << 2,
+		New = 1 << 3,
+		Override = 1 << 4,
 	}
 }

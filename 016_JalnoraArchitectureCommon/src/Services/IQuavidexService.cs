@@ -276,7 +276,11 @@ namespace Jalnora.Architecture.Common.Services
 		/// <summary>
 		/// The start was executed
 		/// </summary>
-		Running
+		Running,
+		// Names the callers also use (values of their own).
+		Indexing = 1000,
+		UserPaused = 1001,
+		Working = 1002,
 	}
 	
 	/// <summary>
@@ -341,7 +345,9 @@ namespace Jalnora.Architecture.Common.Services
 		Paused = 1,
 		Success = 2,
 		Failed = 3,
-		Warning = 4
+		Warning = 4,
+		// Names the callers also use (values of their own).
+		Ok = 1000,
 	}
 
 	public delegate void KBConversionInteractiveHandler(IKBConversionInteractiveArgs request);
@@ -505,7 +511,10 @@ namespace Jalnora.Architecture.Common.Services
 	{
 		None = 0,
 		YesMustOverwrite = 1,
-		YesWithAutoMerge = 2
+		YesWithAutoMerge = 2,
+		// Names the callers also use (values of their own).
+		Conflict = 1000,
+		MergeResult = 1001,
 	}
 }
 
@@ -549,7 +558,19 @@ namespace Jalnora.Architecture.Common.Services
 		Unknown = 0x0,
 		Successful = 0x1,
 		Error = 0x2,
-		Warning = 0x4
+		Warning = 0x4,
+		// Names the callers also use (values of their own).
+		Exporting = 1000,
+		GenerationWarning = 1001,
+		Imported = 1002,
+		Inserted = 1003,
+		Invalid = 1004,
+		IsOK = 1005,
+		Missing = 1006,
+		New = 1007,
+		OK = 1008,
+		Updated = 1009,
+		Valid = 1010,
 	}
 
 	/// <summary>
@@ -564,7 +585,10 @@ namespace Jalnora.Architecture.Common.Services
 		/// <summary>
 		/// Rocha and upper versions
 		/// </summary>
-		RochaCTree = 1
+		RochaCTree = 1,
+		// Names the callers also use (values of their own).
+		GeneXusV9 = 1000,
+		Unknown = 1001,
 	}
 
 	/// <summary>
@@ -580,5 +604,8 @@ namespace Jalnora.Architecture.Common.Services
 		/// Lock collaboration model
 		/// </summary>
         LockModel,
+		// Names the callers also use (values of their own).
+		NoTeamDev = 1000,
+		TeamDev = 1001,
 	}
 }

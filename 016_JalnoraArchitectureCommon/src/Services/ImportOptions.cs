@@ -16,49 +16,85 @@ namespace Jalnora.Architecture.Common.Services
 		public enum ImagesOptions
 		{
 			Overwrite,
-			IncrementalIntegration
-		}
+			IncrementalIntegration,
+		// Names the callers also use (values of their own).
+		Override = 1000,
+	}
 
 		public enum TableStructureOptions
 		{
 			None,
-			ImportDefaultContent
-		}
+			ImportDefaultContent,
+		// Names the callers also use (values of their own).
+		Replace = 1000,
+		SkipEmptyIndices = 1001,
+	}
 
 		public enum TableIndexOptions
 		{
 			Overwrite,
 			IncrementalIntegration,
 			ImportDefaultContent,
-			OverwriteEvenDefaultContent
-		}
+			OverwriteEvenDefaultContent,
+		// Names the callers also use (values of their own).
+		AddMissing = 1000,
+		Copy = 1001,
+		DeleteMissing = 1002,
+		ImportNone = 1003,
+		ReplaceAll = 1004,
+	}
 
 		public enum ThemeOptions
 		{
 			Overwrite,
-			IncrementalIntegration
-		}
+			IncrementalIntegration,
+		// Names the callers also use (values of their own).
+		MergeAsMuchAsPossible = 1000,
+		OnlyStyles = 1001,
+	}
 
 		public enum ThemeClassConflict
 		{
 			UseExisting,
-			UseFromExport
-		}
+			UseFromExport,
+		// Names the callers also use (values of their own).
+		KeepExistingClass = 1000,
+	}
 
 		public enum LanguageTranslationOptions
 		{
 			Update,
 			Keep,
-			ReplaceAll
-		}
+			ReplaceAll,
+		// Names the callers also use (values of their own).
+		All = 1000,
+		ApplyGxBptAndKeepModifiedTranslations = 1001,
+		DontImport = 1002,
+		ExcludeProperties = 1003,
+		Import = 1004,
+		KeepExisting = 1005,
+		None = 1006,
+		OverrideExisting = 1007,
+		OverwriteAll = 1008,
+	}
 
 		public enum ObjectIdentityType
 		{
 			IdentityOnly,
 			IdentityOnlyAndAllowSameName,
 			IdentityThenName,
-			OverwriteIdentityByName
-		}
+			OverwriteIdentityByName,
+		// Names the callers also use (values of their own).
+		ByGuid = 1000,
+		ByName = 1001,
+		ByNameAndGuid = 1002,
+		Generated = 1003,
+		Guid = 1004,
+		KBName = 1005,
+		KnowledgeBase = 1006,
+		OnlyIdentity = 1007,
+		ResolveByTypeName = 1008,
+	}
 
 		/// <summary>
 		/// Shows ClassConflicts only when themes are integrated incrementally. The dependency list

@@ -38,8 +38,14 @@ namespace Jalnora.Architecture.Common.Services
 			BeforeUpdates = 1,
 			AfterUpdates = 2,
 			AfterDeletes = 3,
-			End = 4
-		}
+			End = 4,
+		// Names the callers also use (values of their own).
+		EndImport = 1000,
+		ImportActionsExecuted = 1001,
+		ImportImportTables = 1002,
+		ImportObjects = 1003,
+		ImportObjectsEnded = 1004,
+	}
 
 		public IKnowledgeManagerImport Import
 		{
@@ -169,8 +175,11 @@ namespace Jalnora.Architecture.Common.Services
 		{
 			Ok,
 			Warning,
-			Error
-		}
+			Error,
+		// Names the callers also use (values of their own).
+		Changed = 1000,
+		Unchanged = 1001,
+	}
 
 		/// <summary>
 		/// Description, Id and DataUri are public fields left at their defaults; callers fill them

@@ -30,14 +30,19 @@ namespace Jalnora.Architecture.Common.Services
 			/// <summary>
 			/// Update permission basic type
 			/// </summary>
-			Update
-		};
+			Update,
+		// Names the callers also use (values of their own).
+		All = 1000,
+		Create = 1001,
+	};
 
 		public enum CategoryType
 		{
 			Default,
-			Service
-		};
+			Service,
+		// Names the callers also use (values of their own).
+		Interface = 1000,
+	};
 
 		public ObjectPermissionDefinition (String prmName, String prmDescription, String pgmName)
 			: this(prmName, prmDescription, BasicType.Execute, pgmName)

@@ -16,5 +16,11 @@ namespace Jalnora.Architecture.UI.Framework.Editors
 
         AllNoTalk = Browser|Editor|History|BackLinks,
         All       = Browser|Editor|Talk|History|BackLinks,
-    }
+		// Names the callers also use (values of their own).
+		BackLinksView = 1 << 5,
+		BrowserView = 1 << 6,
+		EditorView = 1 << 7,
+		HistoryView = 1 << 8,
+		TalkView = 1 << 9,
+	}
 }

@@ -39,7 +39,9 @@ namespace Jalnora.Architecture.UI.Framework.Language
 			ThemeClass         = 8388608,
 			Module             = 16777216,
 			TransactionLevel   = 33554432,
-		}
+		// Names the callers also use (values of their own).
+		HostFunction = 1 << 26,
+	}
 
 		/// <summary>
 		/// Returns a new array on every call, so callers may modify the result without affecting

@@ -7,5 +7,7 @@ namespace Jalnora.Architecture.UI.Framework.Language
         /// </summary>
         SinglePixelRounded = 0,
         Square = 1,
-    }
+		// Names the callers also use (values of their own).
+		Round = 1000,
+	}
 }

@@ -9,7 +9,10 @@ namespace Jalnora.Architecture.UI.Framework.Language
         /// </summary>
         Explicit,
         Regex,
-    }
+		// Names the callers also use (values of their own).
+		Expression = 1000,
+		Keyword = 1001,
+	}
 
     public interface ILexicalPattern
     {

@@ -12,5 +12,11 @@ namespace Jalnora.Architecture.UI.Framework.Language
         None = 4,
         Solid = 5,
         Wave = 6,
-    }
+		// Names the callers also use (values of their own).
+		Dashed = 1000,
+		Dotted = 1001,
+		Double = 1002,
+		Single = 1003,
+		Wavy = 1004,
+	}
 }

@@ -13,8 +13,11 @@ namespace Jalnora.Architecture.UI.Framework.Services
         Find = 0x001,
         Replace = 0x002,
         ReplaceAll = 0x004,
-        MarkAll = 0x008
-    }
+        MarkAll = 0x008,
+		// Names the callers also use (values of their own).
+		FindAll = 1 << 4,
+		FindReplace = 1 << 5,
+	}
 
     [Flags]
     public enum FindReplaceSearchType
@@ -22,5 +25,9 @@ namespace Jalnora.Architecture.UI.Framework.Services
         Normal = 0x001,
         RegularExpression = 0x002,
         Wildcard = 0x004,
-    }
+		// Names the callers also use (values of their own).
+		Extended = 1 << 3,
+		Regular = 1 << 4,
+		Wildcards = 1 << 5,
+	}
 }

@@ -43,7 +43,31 @@ namespace Jalnora.Udm.Framework.References
 		/// <summary>The default of a reference property: the owner keeps the target, hard.</summary>
 		Owner = Hard,
 		/// <summary>A reference property whose target is kept in every case: hard.</summary>
-		All = Hard
+		All = Hard,
+		// More names the callers use: the ones that keep their target are hard, the others weak.
+		Strong = Hard,
+		Default = Hard,
+		Dependency = Hard,
+		Direct = Hard,
+		EmbeddedPart = Hard,
+		Intentional = Hard,
+		Internal = Hard,
+		StrictComposition = Hard,
+		Reference = Hard,
+		Normal = Hard,
+		Use = Hard,
+		Set = Hard,
+		WithParameters = Hard,
+		KNOWLEDGE = Hard,
+		PropDescriptor = Hard,
+		Resolution = Hard,
+		LockReference = Hard,
+		LockUser = Hard,
+		Inferred = Weak,
+		Hyperlink = Weak,
+		Other = Weak,
+		Outdated = Weak,
+		UsedBy = Weak
     }
 
 	/// <summary>

@@ -6,6 +6,9 @@ namespace Jalnora.Architecture.Common.Events.Comparer
     public enum OrphanSide
     {
         Left,
-        Right
-    }
+        Right,
+		// Names the callers also use (values of their own).
+		New = 1000,
+		Old = 1001,
+	}
 }

@@ -14,6 +14,9 @@ public enum KBCheckOptions
     /// Default is 0, no flag set; FixIssues is bit 0x01.
     /// </summary>
     Default = 0x00,
-    FixIssues = 0x01
-}
+    FixIssues = 0x01,
+		// Names the callers also use (values of their own).
+		Fix = FixIssues,
+		None = 0,
+	}
 }

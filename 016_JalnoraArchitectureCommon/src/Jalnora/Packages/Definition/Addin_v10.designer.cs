@@ -18,7 +18,11 @@ namespace Jalnora.Packages.Definition {
         
         /// <remarks/>
         context,
-    }
+		// Names the callers also use (values of their own).
+		ContextMenu = 1000,
+		Mainmenu = 1001,
+		Toolbar = 1002,
+	}
     
     /// <remarks/>
     [System.CodeDom.Compiler.GeneratedCodeAttribute("xsd", "4.0.30319.33440")]
@@ -28,7 +32,9 @@ namespace Jalnora.Packages.Definition {
         
         /// <remarks/>
         selection,
-    }
+		// Names the callers also use (values of their own).
+		QuickNavigation = 1000,
+	}
     
     /// <remarks/>
     [System.CodeDom.Compiler.GeneratedCodeAttribute("xsd", "4.0.30319.33440")]
@@ -38,7 +44,9 @@ namespace Jalnora.Packages.Definition {
         
         /// <remarks/>
         selection,
-    }
+		// Names the callers also use (values of their own).
+		Navigator = 1000,
+	}
     
     /// <remarks/>
     [System.CodeDom.Compiler.GeneratedCodeAttribute("xsd", "4.0.30319.33440")]
@@ -54,7 +62,9 @@ namespace Jalnora.Packages.Definition {
         
         /// <remarks/>
         imageAndText,
-    }
+		// Names the callers also use (values of their own).
+		RadioButton = 1000,
+	}
     
     /// <remarks/>
     [System.CodeDom.Compiler.GeneratedCodeAttribute("xsd", "4.0.30319.33440")]
@@ -67,7 +77,9 @@ namespace Jalnora.Packages.Definition {
         
         /// <remarks/>
         list,
-    }
+		// Names the callers also use (values of their own).
+		Icon = 1000,
+	}
     
     /// <remarks/>
     [System.CodeDom.Compiler.GeneratedCodeAttribute("xsd", "4.0.30319.33440")]
@@ -92,7 +104,14 @@ namespace Jalnora.Packages.Definition {
         
         /// <remarks/>
         edit,
-    }
+		// Names the callers also use (values of their own).
+		Button = 1000,
+		Color = 1001,
+		Combolist = 1002,
+		Font = 1003,
+		List = 1004,
+		State = 1005,
+	}
     
     /// <remarks/>
     [System.CodeDom.Compiler.GeneratedCodeAttribute("xsd", "4.0.30319.33440")]

@@ -42,7 +42,13 @@ namespace Jalnora.Udm.Framework
             NoCreateDatabasePermisions,
             FileSystemPermisionsDenied,
             // The spelling the callers also use.
-            NoPermissionsOnDB = NoPermisionsOnDB
-        }
+            NoPermissionsOnDB = NoPermisionsOnDB,
+		// Names the callers also use (values of their own).
+		BadLogin = 1000,
+		DatabaseAccess = 1001,
+		NoAttachPermissions = 1002,
+		NoUserDatabase = 1003,
+		TCPNoServer = 1004,
+	}
     }
 }

@@ -12,6 +12,8 @@ namespace Microsoft.Practices.CompositeUI.EventBroker
         /// <summary>
         /// The event will be fire in another thread
         /// </summary>
-        Background
-    }
+        Background,
+		// Names the callers also use (values of their own).
+		UserInterface = 1000,
+	}
 }
