@@ -6,7 +6,7 @@ namespace Jalnora.Architecture.UI.Framework.Controls
 	public enum ToolBoxAction
 	{
 		None, //Note that this is equivalent to return null, we won't do anything
-		Drag  //We want to drag the item from the toolbox,
+		Drag, //We want to drag the item from the toolbox,
 		// Names the callers also use (values of their own).
 		CREATE_OBJECT = 1000,
 		Insert = 1001,
