@@ -2264,6 +2264,14 @@ namespace Jalnora.Architecture.UI.Framework.Commands
 			get { return m_GenexusUI; }
 		}
 
+		/// <summary>
+		/// The same keys under the name the build and run commands of the IDE use.
+		/// </summary>
+		public static GenexusUICommandKeys ElderenUI
+		{
+			get { return m_GenexusUI; }
+		}
+
 		#endregion 
 
 		#region WebEditorCommandKeys
