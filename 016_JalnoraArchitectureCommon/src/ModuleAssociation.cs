@@ -30,5 +30,9 @@ public enum ModuleAssociation
     Module = 0x4000,
     Enterprise = 0x8000,
     Base = 0x10000,
+    /// <summary>
+    /// Objects of the type belong to no module.
+    /// </summary>
+    NotAssociated = 0x20000,
 }
 }

@@ -71,5 +71,9 @@ public enum ObjectTypeFlags : long
     /// The type (as a folder kind) holds a model of its own.
     /// </summary>
     HasModel = 0x400000000,
+    NeedsParent = 0x800000000,
+    ShowInTree = 0x1000000000,
+    AllowFavorite = 0x2000000000,
+    GenerateStructure = 0x4000000000,
 }
 }

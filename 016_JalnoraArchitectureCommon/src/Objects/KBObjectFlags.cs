@@ -20,6 +20,11 @@ namespace Jalnora.Architecture.Common.Objects
 		/// </summary>
 		public const ObjectTypeFlags HasModel = ObjectTypeFlags.HasModel;
 
+		/// <summary>
+		/// The type flag of descriptors whose objects must have a parent.
+		/// </summary>
+		public const ObjectTypeFlags NeedsParent = ObjectTypeFlags.NeedsParent;
+
 		public IPropertyBag Properties
 		{
 			get { return this; }

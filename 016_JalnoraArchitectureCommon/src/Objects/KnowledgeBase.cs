@@ -821,6 +821,14 @@ namespace Jalnora.Architecture.Common.Objects
             get { return m_ModelNone ?? (m_ModelNone = new KBModelNone(this)); }
         }
 
+        /// <summary>
+        /// The connection to the knowledge base's store (transactions and their mementos).
+        /// </summary>
+        public IUdmConnection Connection
+        {
+            get { return UdmKB.Connection; }
+        }
+
         internal UdmKnowledgeBase UdmKB
         {
             get

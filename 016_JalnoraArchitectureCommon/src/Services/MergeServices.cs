@@ -99,6 +99,18 @@ namespace Jalnora.Architecture.Common.Services
 		}
 
 		public AvoidObjectComparison AvoidComparison { get; set; }
+
+		/// <summary>
+		/// The comparisons a merge can skip, by what the skip keeps: KeepLeft skips the
+		/// comparison of base and left, KeepRight that of base and right, MergeEqual that of
+		/// left and right.
+		/// </summary>
+		public static class AvoidBehavior
+		{
+			public const AvoidObjectComparison KeepLeft = AvoidObjectComparison.BaseLeft;
+			public const AvoidObjectComparison KeepRight = AvoidObjectComparison.BaseRight;
+			public const AvoidObjectComparison MergeEqual = AvoidObjectComparison.LeftRight;
+		}
 		public IMergeObserver Observer { get; set; }
 		public TraceLevel OutputLevel { get; set; }
 	}

@@ -23,6 +23,11 @@ namespace Jalnora.Udm.Framework.References
         public const int Category = 3;
 
         public const int UsedEntity = 4;
+
+        /// <summary>
+        /// An object calls another.
+        /// </summary>
+        public const int Call = 5;
     }
     /// <summary>
     /// A reference from one <see cref="EntityKey"/> to another (which is usually external).
