@@ -2,6 +2,10 @@ using System;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Globalization;
+using System.IO;
+using System.Xml;
+using System.Xml.XPath;
+using Jalnora.Common.Diagnostics;
 
 namespace Jalnora.Common.Properties
 {
@@ -10,11 +14,31 @@ namespace Jalnora.Common.Properties
     /// PropertyManager. Subclasses add to the definition and hear of changes through the
     /// protected hooks.
     /// </summary>
-    public class PropertiesObject : IPropertyBag, ICustomTypeDescriptor, IExtendsProperties
+    public class PropertiesObject : IPropertyBag, ICustomTypeDescriptor, IExtendsProperties, IExtendsPropertiesObject, IExtendsPropertiesMultiple, INotifyPropertyValueChanged
     {
         private PropertyManager m_Manager;
 
         public event PropertyValueChangedHandler PropertyValueChanged;
+
+        /// <summary>
+        /// Raised before each property read from XML is set; a handler may cancel it.
+        /// </summary>
+        public event EventHandler<PropertyEventArgs> BeforeDeserializeProperty;
+
+        /// <summary>
+        /// Names a property and the value about to be given to it.
+        /// </summary>
+        public class PropertyEventArgs : CancelEventArgs
+        {
+            public PropertyEventArgs(string name, object value)
+            {
+                Name = name;
+                Value = value;
+            }
+
+            public string Name { get; private set; }
+            public object Value { get; set; }
+        }
 
         public PropertiesObject()
             : this(null, null)
@@ -51,10 +75,18 @@ namespace Jalnora.Common.Properties
             PropertiesObject properties = obj as PropertiesObject;
             if (properties != null)
                 return properties;
-            IExtendsProperties extends = obj as IExtendsProperties;
+            IExtendsPropertiesObject extends = obj as IExtendsPropertiesObject;
             if (extends != null)
                 return extends.GetPropertiesObject();
             return new PropertiesObject(obj, null);
+        }
+
+        /// <summary>
+        /// A read-only view of this object's properties.
+        /// </summary>
+        public ReadOnlyProperties Properties
+        {
+            get { return new ReadOnlyProperties(this); }
         }
 
         public PropertyManager Manager
@@ -202,6 +234,15 @@ namespace Jalnora.Common.Properties
             return m_Manager.GetPropertyDefinition(propName);
         }
 
+        /// <summary>
+        /// The property of that name, or null when the object has none.
+        /// </summary>
+        public Property GetProperty(string propName)
+        {
+            PropDefinition definition = GetPropertyDefinition(propName);
+            return definition == null ? null : new Property(this, definition);
+        }
+
         public PropertyManager.PropertySpecDescriptor GetPropertyDescriptor(string propName)
         {
             return m_Manager.GetPropertyDescriptor(propName);
@@ -226,6 +267,176 @@ namespace Jalnora.Common.Properties
                 ? converter.ConvertToString(new TypeDescriptorContext(null, this), CultureInfo.InvariantCulture, value)
                 : value.ToString();
         }
+
+
+        #region XML
+
+        public void SerializeToXml<TStorage>(XmlWriter writer) where TStorage : IStringInitialize
+        {
+            SerializeToXml<TStorage>(writer, new SerializerVisitor(null));
+        }
+
+        /// <summary>
+        /// Writes &lt;Properties&gt; with the properties the visitor chooses, values in the text
+        /// form of TStorage.
+        /// </summary>
+        public void SerializeToXml<TStorage>(XmlWriter writer, SerializerVisitor visitor) where TStorage : IStringInitialize
+        {
+            visitor.Writer = writer;
+            visitor.StorageType = typeof(TStorage);
+            writer.WriteStartElement(StringProperty.PROPERTIES_TAG);
+            foreach (PropDefinition definition in m_Manager.Definitions)
+            {
+                PropertyManager.PropertySpecDescriptor descriptor = m_Manager.GetPropertyDescriptor(definition.Name);
+                visitor.Visit(new TypeDescriptorContext(descriptor, this), descriptor, m_Manager, definition.PropertyType);
+            }
+            writer.WriteEndElement();
+        }
+
+        public void DeserializeFromXml<TStorage>(string xml) where TStorage : IStringInitialize, new()
+        {
+            DeserializeFromXml<TStorage>(xml, (OutputMessages)null);
+        }
+
+        public void DeserializeFromXml<TStorage>(string xml, OutputMessages output) where TStorage : IStringInitialize, new()
+        {
+            if (string.IsNullOrEmpty(xml))
+                return;
+            DeserializeFromXml<TStorage>(new XPathDocument(new StringReader(xml)).CreateNavigator(), output);
+        }
+
+        public void DeserializeFromXml<TStorage>(XPathNavigator navigator) where TStorage : IStringInitialize, new()
+        {
+            DeserializeFromXml<TStorage>(navigator, null);
+        }
+
+        /// <summary>
+        /// Reads the Property elements under the navigator (or the one it is on).
+        /// </summary>
+        public void DeserializeFromXml<TStorage>(XPathNavigator navigator, OutputMessages output) where TStorage : IStringInitialize, new()
+        {
+            List<StringProperty> properties = new List<StringProperty>();
+            foreach (XPathNavigator property in navigator.Select("descendant-or-self::" + StringProperty.PROPERTY_TAG))
+            {
+                XPathNavigator name = property.SelectSingleNode("Name");
+                XPathNavigator value = property.SelectSingleNode("Value");
+                if (name != null)
+                    properties.Add(new StringProperty(name.Value, value != null ? value.Value : null));
+            }
+            DeserializeFromXml<TStorage>(properties, output);
+        }
+
+        /// <summary>
+        /// Sets each property from its text in the form of TStorage, without telling listeners. A
+        /// name the object does not define, or a text its converter refuses, is reported as a
+        /// warning and skipped.
+        /// </summary>
+        public void DeserializeFromXml<TStorage>(IEnumerable<StringProperty> properties, OutputMessages output) where TStorage : IStringInitialize, new()
+        {
+            foreach (StringProperty property in properties)
+            {
+                PropDefinition definition = GetPropertyDefinition(property.Name);
+                if (definition == null)
+                {
+                    OnMissingPropertyDefinition(new PropDefinitionEventArgs(property.Name));
+                    if (output != null)
+                        output.Add(new OutputError("Unknown property '" + property.Name + "'", MessageLevel.Warning));
+                    continue;
+                }
+                try
+                {
+                    object value = FromText<TStorage>(definition, property.Value);
+                    if (BeforeDeserializeProperty != null)
+                    {
+                        PropertyEventArgs args = new PropertyEventArgs(property.Name, value);
+                        BeforeDeserializeProperty(this, args);
+                        if (args.Cancel)
+                            continue;
+                        value = args.Value;
+                    }
+                    SilentSetPropertyValue(property.Name, value);
+                }
+                catch (Exception e)
+                {
+                    if (e is FormatException || e is NotSupportedException || e is ArgumentException || e is InvalidCastException)
+                    {
+                        if (output != null)
+                            output.Add(new OutputError("Invalid value for property '" + property.Name + "': " + e.Message, MessageLevel.Warning));
+                    }
+                    else
+                    {
+                        throw;
+                    }
+                }
+            }
+        }
+
+        private object FromText<TStorage>(PropDefinition definition, string text) where TStorage : IStringInitialize, new()
+        {
+            TypeDescriptorContext context = new TypeDescriptorContext(m_Manager.GetPropertyDescriptor(definition.Name), this);
+            return ConvertPropertyValueFromString<TStorage>(definition.PropertyType, definition.PropertyConverter, context, definition.Name, text);
+        }
+
+        /// <summary>
+        /// The value in the text form of the storage kind: its converter's conversion to that
+        /// kind, else its invariant text.
+        /// </summary>
+        public static string ConvertPropertyValueToString(Type propertyType, Type storageType, TypeConverter converter, TypeDescriptorContext context, object value)
+        {
+            if (value == null)
+                return null;
+            if (converter != null && storageType != null && converter.CanConvertTo(context, storageType))
+            {
+                object stored = converter.ConvertTo(context, CultureInfo.InvariantCulture, value, storageType);
+                return stored == null ? null : stored.ToString();
+            }
+            if (converter != null && converter.CanConvertTo(context, typeof(string)))
+                return converter.ConvertToInvariantString(context, value);
+            return Convert.ToString(value, CultureInfo.InvariantCulture);
+        }
+
+        /// <summary>
+        /// The value read from its text in the form of TStorage: strings as they are, otherwise
+        /// through the converter (from TStorage when it takes it, else from invariant text).
+        /// </summary>
+        public static object ConvertPropertyValueFromString<TStorage>(Type type, TypeConverter converter, TypeDescriptorContext context, string propName, string value) where TStorage : IStringInitialize, new()
+        {
+            if (type == null || type == typeof(string) || type == typeof(object))
+                return value;
+            if (converter == null)
+                converter = TypeDescriptor.GetConverter(type);
+            if (converter.CanConvertFrom(context, typeof(TStorage)))
+            {
+                TStorage stored = new TStorage();
+                stored.Initialize(value);
+                return converter.ConvertFrom(context, CultureInfo.InvariantCulture, stored);
+            }
+            return converter.ConvertFromInvariantString(context, value);
+        }
+
+        public string ConvertPropertyValueToString<TStorage>(string propName, object value) where TStorage : IStringInitialize
+        {
+            PropDefinition definition = GetPropertyDefinition(propName);
+            Type type = definition != null ? definition.PropertyType : (value != null ? value.GetType() : typeof(object));
+            TypeConverter converter = definition != null ? definition.PropertyConverter : TypeDescriptor.GetConverter(type);
+            return ConvertPropertyValueToString(type, typeof(TStorage), converter, new TypeDescriptorContext(m_Manager.GetPropertyDescriptor(propName), this), value);
+        }
+
+        public object ConvertPropertyValueFromString<TStorage>(string propName, string value) where TStorage : IStringInitialize, new()
+        {
+            PropDefinition definition = GetPropertyDefinition(propName);
+            if (definition == null)
+                return value;
+            return FromText<TStorage>(definition, value);
+        }
+
+        public T ConvertPropertyValueFromString<TStorage, T>(string propName, string value) where TStorage : IStringInitialize, new()
+        {
+            object converted = ConvertPropertyValueFromString<TStorage>(propName, value);
+            return converted is T ? (T)converted : default(T);
+        }
+
+        #endregion
 
         #region IExtendsProperties
 

@@ -12,6 +12,12 @@ using MySql.Data.MySqlClient;
 
 namespace GeneXus.Data
 {
+	/// <summary>How long a cursor's rows may be served from the cache: OFF reads the database each time.</summary>
+	public static class GxCacheFrequency
+	{
+		public const int OFF = 0;
+	}
+
 	public enum GXType { Int16, Int32, Int64, Number, Boolean, Byte, Char, NChar, VarChar, NVarChar, LongVarChar, Date, DateTime, UniqueIdentifier, VarBinary }
 
 	[Flags]
@@ -84,7 +90,8 @@ namespace GeneXus.Data
 		public void Close()
 		{
 			if (connection == null) return;
-			try { Rollback(); } catch (MySqlException) { }
+			// The connection goes back to the pool as it came: nothing pending, autocommit on.
+			try { Rollback(); Run("SET autocommit=1"); } catch (MySqlException) { }
 			connection.Close();
 			connection = null;
 		}
@@ -95,7 +102,9 @@ namespace GeneXus.Data
 	/// ![x] and [x] quoting, TOP n, WITH (lock hints), OPTION (hints), SCOPE_IDENTITY() and
 	/// ",FOR UPDATE OF ..." are rewritten, and
 	/// every placeholder (?, @Name, :Name) becomes @pN, numbered in the order of the cursor's
-	/// parameter list. The given text of the generated files is not touched.
+	/// parameter list. Identifiers go in lower case (the GAM schema's table names are lower case,
+	/// so they match whatever the server's lower_case_table_names); string literals are kept.
+	/// The given text of the generated files is not touched.
 	/// </summary>
 	public static class SqlDialect
 	{
@@ -122,7 +131,7 @@ namespace GeneXus.Data
 				{
 					int j = sql.IndexOf('`', i + 1);
 					if (j < 0) j = sql.Length - 1;
-					sb.Append(sql, i, j + 1 - i);
+					sb.Append(sql.Substring(i, j + 1 - i).ToLowerInvariant());
 					i = j + 1;
 					continue;
 				}
@@ -132,7 +141,7 @@ namespace GeneXus.Data
 					int j = sql.IndexOf(']', start);
 					if (j > 0)
 					{
-						sb.Append('`').Append(sql, start, j - start).Append('`');
+						sb.Append('`').Append(sql.Substring(start, j - start).ToLowerInvariant()).Append('`');
 						i = j + 1;
 						continue;
 					}
@@ -221,7 +230,8 @@ namespace GeneXus.Data
 						}
 					}
 				}
-				sb.Append(c);
+				if (!(char.IsWhiteSpace(c) && sb.Length > 0 && char.IsWhiteSpace(sb[sb.Length - 1])))
+					sb.Append(char.ToLowerInvariant(c));
 				i++;
 			}
 			string result = sb.ToString().TrimEnd();
@@ -318,11 +328,26 @@ namespace GeneXus.Data.NTier
 		public virtual ICursor[] getCursors() { return new ICursor[0]; }
 		public virtual void getResults(int cursor, IFieldGetter rslt, Object[] buf) { }
 
+		/// <summary>
+		/// Binds the values in order; a parameter that its definition marks Nullable takes two
+		/// values, the null flag and the value.
+		/// </summary>
 		public virtual void setParameters(int cursor, IFieldSetter stmt, Object[] parms)
 		{
 			if (parms == null) return;
-			for (int i = 0; i < parms.Length; i++)
-				((FieldSetter)stmt).SetValue(i + 1, parms[i]);
+			var setter = (FieldSetter)stmt;
+			Object[] defs = setter.Definitions;
+			int p = 0;
+			for (int i = 1; p < parms.Length; i++)
+			{
+				var def = defs != null && i - 1 < defs.Length ? defs[i - 1] as ParDef : null;
+				if (def != null && def.Nullable && p + 1 < parms.Length && parms[p] is bool isNull)
+				{
+					setter.SetValue(i, isNull ? null : parms[p + 1]);
+					p += 2;
+				}
+				else setter.SetValue(i, parms[p++]);
+			}
 		}
 
 		public virtual Object[] getDynamicStatement(int cursor, IGxContext context, Object[] dynConstraints)
@@ -415,7 +440,7 @@ namespace GeneXus.Data.NTier
 				foreach (var p in paramDefs) names.Add(ParDef.NameOf(p));
 			List<int> order;
 			string mysql = SqlDialect.ToMySql(sql, names, out order);
-			var setter = new FieldSetter();
+			var setter = new FieldSetter { Definitions = paramDefs };
 			if (parms != null && parms.Length > 0) helper.setParameters(cursor, setter, parms);
 			using (var cmd = new MySqlCommand(mysql, store.Connection))
 			{
@@ -444,6 +469,9 @@ namespace GeneXus.Data.NTier
 	public class FieldSetter : IFieldSetter
 	{
 		readonly Dictionary<int, object> values = new Dictionary<int, object>();
+
+		/// <summary>The parameter definitions of the cursor being bound.</summary>
+		public Object[] Definitions { get; set; }
 
 		public object Get(int i) { object v; return values.TryGetValue(i, out v) ? v : DBNull.Value; }
 
@@ -537,6 +565,8 @@ namespace GeneXus.Data.NTier
 	/// <summary>A parameter of a cursor: name, type, length and decimals.</summary>
 	public class ParDef
 	{
+		public ParDef(string name, GXType type, int length) : this(name, type, length, 0) { }
+
 		public ParDef(string name, GXType type, int length, int decimals)
 		{
 			Name = name; Type = type; Length = length; Decimals = decimals;

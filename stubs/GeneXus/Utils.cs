@@ -25,9 +25,7 @@ namespace GeneXus.Utils
 		public static string Lower(string s) { return (s ?? "").ToLowerInvariant(); }
 		public static string Upper(string s) { return (s ?? "").ToUpperInvariant(); }
 		public static string NewLine() { return Environment.NewLine; }
-		public static string Concat(string a, string b) { return (a ?? "") + (b ?? ""); }
-		public static string Concat(string a, string b, string separator) { return (a ?? "") + (separator ?? "") + (b ?? ""); }
-		public static string Concat(string a, string b, string c, string d, string e) { return (a ?? "") + (b ?? "") + (c ?? "") + (d ?? "") + (e ?? ""); }
+		public static string Concat(params string[] parts) { return string.Concat(parts); }
 
 		/// <summary>Part of s from the 1-based position, length characters (to the end when length is -1).</summary>
 		public static string Substring(string s, int start, int length)
@@ -331,5 +329,36 @@ namespace GeneXus.Metadata
 					return m.Invoke(o, args);
 			throw new MissingMethodException(className, methodName);
 		}
+	}
+}
+
+namespace GeneXus.Utils
+{
+	/// <summary>Regular expression matching: Matches gives the matches of a pattern in a text.</summary>
+	public static class GxRegex
+	{
+		public static GxUnknownObjectCollection Matches(string text, string pattern)
+		{
+			var result = new GxUnknownObjectCollection();
+			foreach (System.Text.RegularExpressions.Match m in System.Text.RegularExpressions.Regex.Matches(text ?? "", pattern ?? ""))
+				result.Add(new GxRegexMatch(m), 0);
+			return result;
+		}
+	}
+
+	/// <summary>One match: its text and its groups (Groups.Item(1) is the first group).</summary>
+	public class GxRegexMatch
+	{
+		public GxRegexMatch() { Value = ""; Groups = new GXBaseCollection<string>(); }
+
+		internal GxRegexMatch(System.Text.RegularExpressions.Match m)
+		{
+			Value = m.Value;
+			Groups = new GXBaseCollection<string>();
+			for (int i = 1; i < m.Groups.Count; i++) Groups.Add(m.Groups[i].Value);
+		}
+
+		public string Value { get; }
+		public GXBaseCollection<string> Groups { get; }
 	}
 }
