@@ -68,7 +68,7 @@ namespace Jalnora.Architecture.Common.Cache
                 // Falls back to the entry stored under the empty namespace. Only a typed query is
                 // answered from it; an untyped query gets an empty sequence rather than null.
                 if (@namespace != String.Empty && m_TypeNameCache.TryGetValue(GetKey(model, "", name), out container))
-                    return type.HasValue ? container.Get(type.Value) : Enumerable.Empty<EntityKey>();
+                    return type.HasValue ? container.Get(type.Value) : System.Linq.Enumerable.Empty<EntityKey>();
             }
             // Null means the name was never cached, so the caller has to run the real query. An
             // empty sequence means it is known that nothing matches.
@@ -725,7 +725,7 @@ namespace Jalnora.Architecture.Common.Cache
                     // sequence when the container is complete, and null (unknown) when it is
                     // partial.
                     result = m_CachedKeys.TryGetValue(type, out keys) || IsComplete ?
-                        keys == null ? Enumerable.Empty<EntityKey>() : keys.AsReadOnly() : null;
+                        keys == null ? System.Linq.Enumerable.Empty<EntityKey>() : keys.AsReadOnly() : null;
                 }
                 return result;
             }
