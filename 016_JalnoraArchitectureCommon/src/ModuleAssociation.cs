@@ -1,4 +1,4 @@
-namespace Jalnora.Architecture.Common.Descriptors
+namespace Jalnora.Architecture.Common
 {
 using System;
 using Jalnora.Architecture.Common.Objects;
