@@ -150,3 +150,4 @@ namespace Jalnora.Architecture.Common.Wizards { }
 namespace Jalnora.Architecture.Common.Workarounds { }
 namespace Jalnora.Architecture.Common.Xml { }
 namespace Jalnora.Architecture.Common.Exceptions { }
+namespace Microsoft.Practices.CompositeUI.EventBroker.Services { }

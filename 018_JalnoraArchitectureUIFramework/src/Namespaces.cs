@@ -54,6 +54,7 @@ namespace Jalnora.Architecture.UI.Framework.Refactory.Basic { }
 namespace Jalnora.Architecture.UI.Framework.References { }
 namespace Jalnora.Architecture.UI.Framework.Repositories { }
 namespace Jalnora.Architecture.UI.Framework.Selection { }
+namespace Jalnora.Architecture.UI.Framework.Dialogs { }
 namespace Jalnora.Architecture.UI.Framework.Services.Controls { }
 namespace Jalnora.Architecture.UI.Framework.Services.Legacy { }
 namespace Jalnora.Architecture.UI.Framework.Services.UResources { }
