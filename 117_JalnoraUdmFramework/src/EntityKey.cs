@@ -25,6 +25,15 @@ namespace Jalnora.Udm.Framework
 			m_Id = id;
 		}
 
+		/// <summary>
+		/// A copy of the key (a new instance, so a later change of the copy's id leaves the
+		/// source alone).
+		/// </summary>
+		public EntityKey(EntityKey key)
+			: this(key != null ? key.Type : Guid.Empty, key != null ? key.Id : 0)
+		{
+		}
+
 		public Guid Type
 		{
 			get { return m_Type; }

@@ -32,6 +32,16 @@ namespace Jalnora.Architecture.Common.Descriptors
 			SupportDefault = true;
 		}
 
+		/// <param name="resourceType">A type of the assembly that holds the icon resources.</param>
+		public KBObjectDescriptor(string category, string name, string prefix, string iconResource, ObjectTypeFlags flags, Type resourceType)
+			: base(name, iconResource, resourceType)
+		{
+			m_Category = string.IsNullOrEmpty(category) ? Guid.Empty : new Guid(category);
+			m_Prefix = prefix;
+			Flags = flags;
+			SupportDefault = true;
+		}
+
 		public KBObjectDescriptor(string category, string name, string prefix, ObjectTypeFlags flags)
 			: this(category, name, prefix, string.Empty, flags)
 		{

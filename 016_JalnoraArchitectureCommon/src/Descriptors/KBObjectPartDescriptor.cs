@@ -35,6 +35,14 @@ namespace Jalnora.Architecture.Common.Descriptors
 			SupportDefault = true;
 		}
 
+		/// <param name="resourceType">A type of the assembly that holds the icon resources.</param>
+		public KBObjectPartDescriptor(string name, string iconResource, Type resourceType)
+			: base(name, iconResource, resourceType)
+		{
+			Visible = true;
+			SupportDefault = true;
+		}
+
 		public bool Visible { get; set; }
 
 		public bool SupportDefault { get; set; }

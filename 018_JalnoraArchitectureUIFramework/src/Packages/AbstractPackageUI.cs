@@ -82,6 +82,23 @@ namespace Jalnora.Architecture.UI.Framework.Packages
 			return null;
 		}
 
+		/// <summary>
+		/// The nodes the package adds under a node of the model tree (as the root); none by
+		/// default.
+		/// </summary>
+		public virtual IEnumerable<IModelTreeNode> GetModelTreeNodes(IModelTreeNode nodeTree)
+		{
+			yield break;
+		}
+
+		/// <summary>
+		/// The nodes the package adds to the preferences tree; none by default.
+		/// </summary>
+		public virtual IEnumerable<IModelTreeNode> GetPreferencesNodes()
+		{
+			yield break;
+		}
+
 		public virtual IDynamicMenuUpdater GetDynamicMenuUpdater()
 		{
 			return this;
