@@ -71,9 +71,11 @@ namespace Jalnora.Architecture.Common
 		{
 			Object = 0,
 			Part = 1,
-		// Names the callers also use (values of their own).
-		OneWay = 1000,
-	}
+			/// <summary>
+			/// A dependency that holds one way only (the dependent object may be missing).
+			/// </summary>
+			OneWay = 2
+		}
 		#endregion
 
 		#region IDependencyAnalyzer Members
