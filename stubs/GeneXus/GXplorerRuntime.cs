@@ -356,11 +356,9 @@ namespace GeneXus.Data.NTier.ADO
 namespace GeneXus.Data.ADO
 {
 	/// <summary>The connection of a data store as a program sets it at run time: user, password and connection data.</summary>
-	public class GxConnection
+	public partial class GxConnection
 	{
-		readonly GxDataStore store;
-
-		internal GxConnection(GxDataStore store) { this.store = store; }
+		internal GxDataStore Store;
 
 		public string UserId { get; set; } = "";
 		public string UserPassword { get; set; } = "";
@@ -368,7 +366,7 @@ namespace GeneXus.Data.ADO
 		/// <summary>The connection data: the ADO connection string without user and password (Server=...;Database=...).</summary>
 		public string Data { get; set; } = "";
 
-		public void Disconnect() { store.Drop(); }
+		public void Disconnect() { Store.Close(); }
 
 		/// <summary>Opens the data store's connection with what was set.</summary>
 		public void FullConnect()
@@ -376,35 +374,18 @@ namespace GeneXus.Data.ADO
 			var b = new MySqlConnectionStringBuilder(Data ?? "");
 			if (!string.IsNullOrEmpty(UserId)) b.UserID = UserId;
 			if (!string.IsNullOrEmpty(UserPassword)) b.Password = UserPassword;
-			store.Open(b.ConnectionString);
+			Store.Open(b.ConnectionString);
 		}
 	}
 
-	/// <summary>A data store whose connection a program can set.</summary>
-	public abstract class GxDataStore
+	public partial class GxDataStore
 	{
-		GxConnection connection;
-
-		public GxConnection Connection => connection ?? (connection = new GxConnection(this));
-
-		internal abstract void Open(string connectionString);
-		internal abstract void Drop();
-	}
-}
-
-namespace GeneXus.Data
-{
-	public partial class GxDataStore : GeneXus.Data.ADO.GxDataStore
-	{
-		internal override void Open(string connectionString)
+		internal void Open(string connectionString)
 		{
 			Close();
-			connection = new MySqlConnection(connectionString);
-			connection.Open();
-			Run("SET autocommit=0");
+			this.connectionString = connectionString;
+			var opened = DbConnection;
 		}
-
-		internal override void Drop() { Close(); }
 	}
 }
 
