@@ -33,6 +33,12 @@ namespace Jalnora.Architecture.Common.Descriptors
 		}
 
 		/// <param name="resourceType">A type of the assembly that holds the icon resources.</param>
+		public KBObjectDescriptor(string category, string name, string prefix, string iconResource, Type resourceType)
+			: this(category, name, prefix, iconResource, ObjectTypeFlags.Default, resourceType)
+		{
+		}
+
+		/// <param name="resourceType">A type of the assembly that holds the icon resources.</param>
 		public KBObjectDescriptor(string category, string name, string prefix, string iconResource, ObjectTypeFlags flags, Type resourceType)
 			: base(name, iconResource, resourceType)
 		{

@@ -11,7 +11,7 @@ namespace Jalnora.Architecture.Common.Objects
 	/// type that is stored as a component of its parent.
 	/// </summary>
 	/// <typeparam name="TParent">The type of the owner.</typeparam>
-	public abstract class KBPart<TParent> : Entity where TParent : Entity
+	public abstract class KBPart<TParent> : Entity, Services.ISerializableToTextWriter where TParent : Entity
 	{
 		private readonly TParent m_KBParent;
 
@@ -37,6 +37,18 @@ namespace Jalnora.Architecture.Common.Objects
 		public virtual IEnumerable<Jalnora.Udm.Framework.References.EntityReference> GetPartReferences()
 		{
 			yield break;
+		}
+
+		// Object and model parts implement the serialization themselves (they list the
+		// interface again); a part of another kind has no text form.
+		void Services.ISerializableToTextWriter.Serialize(System.IO.TextWriter writer)
+		{
+			throw new NotSupportedException();
+		}
+
+		void Services.ISerializableToTextWriter.Serialize(System.IO.TextWriter writer, SerializationMode mode)
+		{
+			throw new NotSupportedException();
 		}
 
 		/// <summary>

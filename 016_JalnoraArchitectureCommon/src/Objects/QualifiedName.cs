@@ -243,6 +243,15 @@ namespace Jalnora.Architecture.Common.Objects
 			return FullName.ToLowerInvariant().GetHashCode();
 		}
 
+		/// <summary>
+		/// A full name ("Module.Object", or a plain name for the root module) read as a
+		/// qualified name.
+		/// </summary>
+		public static implicit operator QualifiedName(string fullName)
+		{
+			return fullName == null ? null : new QualifiedName(fullName);
+		}
+
 		public static bool operator ==(QualifiedName left, QualifiedName right)
 		{
 			if ((object)left == null && (object)right == null)

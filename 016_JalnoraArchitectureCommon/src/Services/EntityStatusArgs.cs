@@ -25,6 +25,40 @@ namespace Jalnora.Architecture.Common.Services
 			this.Key = entity.Key;
 		}
 
+		/// <summary>
+		/// The status of an object as the import and export report it.
+		/// </summary>
+		public EntityStatusArgs(KnowledgeBase kb, KBObjectStatus status, string entityName, Guid entityType, IOutputMessages output)
+			: this(kb, ToEntityStatus(status), entityName, entityType, output)
+		{
+		}
+
+		private static EntityStatus ToEntityStatus(KBObjectStatus status)
+		{
+			switch (status)
+			{
+				case KBObjectStatus.Successful:
+				case KBObjectStatus.OK:
+				case KBObjectStatus.IsOK:
+				case KBObjectStatus.Valid:
+				case KBObjectStatus.Imported:
+				case KBObjectStatus.Inserted:
+				case KBObjectStatus.New:
+					return EntityStatus.Successful;
+				case KBObjectStatus.Updated:
+					return EntityStatus.Updated;
+				case KBObjectStatus.Error:
+				case KBObjectStatus.Invalid:
+				case KBObjectStatus.Missing:
+					return EntityStatus.Error;
+				case KBObjectStatus.Warning:
+				case KBObjectStatus.GenerationWarning:
+					return EntityStatus.Warning;
+				default:
+					return EntityStatus.Unknown;
+			}
+		}
+
 		public EntityStatusArgs(KnowledgeBase kb, EntityStatus status, string entityName, Guid entityType, IOutputMessages output)
 			: base(kb)
 		{

@@ -55,6 +55,13 @@ namespace Jalnora.Udm.Framework.References
 			this.referenceType = referenceType;
 		}
 
+        /// <summary>
+        /// A hard reference with provider information.
+        /// </summary>
+        public EntityReference(Model model, EntityKey from, EntityKey to, int linkType, string linkTypeInfo):this(model, from, to, linkType, linkTypeInfo, ReferenceType.Hard)
+        {
+        }
+
         public EntityReference(Model model, EntityKey from, EntityKey to, int linkType, string linkTypeInfo, ReferenceType referenceType):this(model, from, to, linkType, referenceType)
         {
             this.linkTypeInfo = linkTypeInfo;
