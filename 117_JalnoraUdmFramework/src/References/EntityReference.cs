@@ -46,6 +46,14 @@ namespace Jalnora.Udm.Framework.References
         string linkTypeInfo;
 		ReferenceType referenceType;
 
+		/// <summary>
+		/// A hard reference of the given link type.
+		/// </summary>
+		public EntityReference(Model model, EntityKey from, EntityKey to, int linkType)
+			: this(model, from, to, linkType, ReferenceType.Hard)
+		{
+		}
+
 		public EntityReference(Model model, EntityKey from, EntityKey to, int linkType, ReferenceType referenceType)
 		{
 			this.model = model;
