@@ -5,21 +5,6 @@ using Jalnora.Architecture.UI.Framework.Objects;
 namespace Jalnora.Architecture.UI.Framework.Services
 {
 	/// <summary>
-	/// What the attribute and variable selection dialog offers.
-	/// </summary>
-	[Flags]
-	public enum TypedObjectKind
-	{
-		None = 0,
-		Attribute = 1,
-		Variable = 2,
-		Both = Attribute | Variable,
-		AttributeOrVariable = Both,
-		AllAttVar = Both,
-		All = Both
-	}
-
-	/// <summary>
 	/// The request to the attribute and variable selection dialog: the object (and document)
 	/// whose variables are offered, what kinds to offer, whether several can be picked, and the
 	/// texts of the dialog.

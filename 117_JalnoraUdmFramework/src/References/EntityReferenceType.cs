@@ -71,27 +71,6 @@ namespace Jalnora.Udm.Framework.References
     }
 
 	/// <summary>
-	/// The reference types parts give to references they compute.
-	/// </summary>
-	public static class EntityReferenceType
-	{
-		public const ReferenceType Implicit = ReferenceType.Implicit;
-		public const ReferenceType Hard = ReferenceType.Hard;
-		public const ReferenceType Weak = ReferenceType.Weak;
-	}
-
-	/// <summary>
-	/// The link types of the references an object declares by itself.
-	/// </summary>
-	public static class CrossKinds
-	{
-		/// <summary>From an object to one of its categories.</summary>
-		public const int EntityCategory = LinkType.Category;
-		/// <summary>From an object to the module or folder that holds it.</summary>
-		public const int EntityParent = LinkType.Parent;
-	}
-
-	/// <summary>
 	/// Flags, so sources combine: Internal is 0x3 and All is 0x7.
 	/// </summary>
 	[Flags]
@@ -108,5 +87,15 @@ namespace Jalnora.Udm.Framework.References
 		/// </summary>
 		External = 0x4,
 		All = ReferenceSource.Internal|External,
+	}
+
+	/// <summary>
+	/// The reference types parts give to references they compute.
+	/// </summary>
+	public static class EntityReferenceType
+	{
+		public const ReferenceType Implicit = ReferenceType.Implicit;
+		public const ReferenceType Hard = ReferenceType.Hard;
+		public const ReferenceType Weak = ReferenceType.Weak;
 	}
 }
