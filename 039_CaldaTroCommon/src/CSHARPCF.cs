@@ -3,7 +3,6 @@ using Jalnora.Common;
 using Jalnora.Common.Properties;
 using Jalnora.Common.Helpers;
 using Jalnora.Common.Helpers.Types;
-using Jalnora.Common.Helpers.Environment;
 using Jalnora.Common.Helpers.Structure;
 using Jalnora.Common.Framework;
 using Jalnora.Architecture.Common.Descriptors;

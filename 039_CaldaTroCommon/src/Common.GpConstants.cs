@@ -3,7 +3,6 @@ using CaldaTro.Common.Objects;
 using CaldaTro.Common.Parts.SDT;
 using Jalnora.Architecture.Language.Symbols;
 using CaldaTro.Common.Parts;
-using CaldaTro.Common.Parts.SubTypeGroups;
 using CaldaTro.Common.Entities;
 using Jalnora.Common.Collections;
 using Jalnora.Architecture.Language.Parser.Programs;

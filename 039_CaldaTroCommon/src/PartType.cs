@@ -3,8 +3,6 @@ using System.Collections.Generic;
 using Jalnora.Architecture.Common.Objects;
 using Jalnora.Common.Helpers.Mapping;
 using CaldaTro.Common.Parts;
-using CaldaTro.Common.Parts.Messages;
-using CaldaTro.Common.Parts.Pseudotype;
 
 namespace CaldaTro.Common
 {

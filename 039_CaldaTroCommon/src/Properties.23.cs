@@ -10,7 +10,6 @@ namespace CaldaTro.Common
 	using Jalnora.Architecture.Common;
 	using Jalnora.Architecture.Common.Services;
 	using Jalnora.Architecture.Common.Objects;
-	using Jalnora.Architecture.Common.Directory;
 	using Jalnora.Common.Controls;
 	using System.ComponentModel;
 

@@ -10,7 +10,6 @@ namespace CaldaTro.Common
 	using Jalnora.Common.Helpers.IO;
 	using Jalnora.Common.Helpers.Structure;
 	using Jalnora.Common.Framework;
-	using Jalnora.Common.Environment;
 	using CaldaTro.Common;
 	using Jalnora.Architecture.Common.Objects;
 	using Jalnora.Architecture.Language.Parser;

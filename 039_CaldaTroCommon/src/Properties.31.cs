@@ -2,7 +2,6 @@ using System.Drawing.Design;
 
 using Jalnora.Common;
 using Jalnora.Common.Framework;
-using Jalnora.Common.Framework.Options;
 using Jalnora.Common.Framework.Organization;
 using Jalnora.Common.Framework.Diagnostics;
 using Jalnora.Common.Framework.Commands;

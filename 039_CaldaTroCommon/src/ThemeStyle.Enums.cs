@@ -10,7 +10,6 @@ using Jalnora.Common;
 using Jalnora.Udm.Framework;
 using Jalnora.Architecture.Common.Properties.Rules;
 using Jalnora.Common.Properties;
-using CaldaTro.Common.CustomProperties;
 using Jalnora.Architecture.Common;
 using Jalnora.Architecture.Common.Definitions;
 using Jalnora.Architecture.Common.Helpers;

@@ -1,7 +1,5 @@
 using System;
-using CaldaTro.Debugx.ObjectModel;
 using System.Collections.Generic;
-using CaldaTro.Debugx.ObjectModel.Rules;
 namespace CaldaTro.Debugx.Specifier
 {
     public class GXDebugSpecifier

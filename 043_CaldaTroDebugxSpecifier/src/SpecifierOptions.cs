@@ -1,5 +1,4 @@
 using System;
-using Jalnora.Debugx.Common;
 
 namespace CaldaTro.Debugx.Specifier
 {

@@ -13,7 +13,6 @@ namespace Jalnora.Specifier.Helper
   using Jalnora.Common.Helpers.Build;
   using Jalnora.Common.Helpers.Structure;
   using CaldaTro.Common.Parts;
-  using Jalnora.Packages.Patterns;
   using Jalnora.Specifier.Helper.Processing;
   using Jalnora.Udm.Framework;
   using System;

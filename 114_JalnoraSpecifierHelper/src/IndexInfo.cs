@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using Jalnora.Common.Collections;
 using CaldaTro.Common;
-using CaldaTro.Common.Lookups;
 using CaldaTro.Common.Objects;
 using CaldaTro.Common.Parts;
 

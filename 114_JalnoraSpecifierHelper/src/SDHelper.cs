@@ -24,13 +24,7 @@ using Jalnora.Common.Util;
 using CaldaTro.Common;
 using CaldaTro.Common.Objects;
 using CaldaTro.Common.Parts;
-using CaldaTro.Common.Parts.WinForms;
-using CaldaTro.Common.Objects.WinForms;
-using Jalnora.Packages.Patterns;
-using Jalnora.Packages.Patterns.Objects;
 using CaldaTro.Common.Types;
-using CaldaTro.Common.Expressions;
-using CaldaTro.Common.Expressions.Types;
 
 namespace Jalnora.Specifier.Helper
 {

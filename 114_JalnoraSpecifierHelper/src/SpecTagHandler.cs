@@ -19,7 +19,6 @@ using Jalnora.Common.Properties;
 using Jalnora.Architecture.Language.Parser;
 using CaldaTro.Common.CustomTypes;
 using CaldaTro.Common.Objects;
-using CaldaTro.Common.Objects.TransactionSDT;
 using CaldaTro.Common.Parts.WebForm;
 using CaldaTro.Common.Types;
 using Jalnora.Architecture.Common.Descriptors;

@@ -2,7 +2,6 @@ using System.Collections.Generic;
 using Jalnora.Common.Helpers;
 using CaldaTro.Common;
 using CaldaTro.Common.Parts.WebForm;
-using CaldaTro.Common.Services.Properties;
 using CaldaTro.Common.Services;
 using Jalnora.Architecture.Common.Objects;
 using System.Text;

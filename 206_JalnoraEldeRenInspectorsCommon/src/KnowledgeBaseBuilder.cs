@@ -4,13 +4,11 @@ using System.Xml;
 
 using Jalnora.Architecture.Common.Objects;
 using CaldaTro.Common.Objects;
-using CaldaTro.Common.Enums;
 using CaldaTro.Common.Parts.SDT;
 using CaldaTro.Common;
 using Jalnora.Udm.Framework;
 using CaldaTro.Common.CustomTypes;
 using CaldaTro.Common.Parts.ExternalObject;
-using CaldaTro.Common.Enums.MessageBox;
 
 namespace Jalnora.EldeRen.Inspectors.Common
 {

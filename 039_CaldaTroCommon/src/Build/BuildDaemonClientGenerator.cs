@@ -5,7 +5,6 @@ using Jalnora.Common.Helpers.Build;
 using Jalnora.Common.Helpers.Strings;
 using Jalnora.Common.Protection;
 using CaldaTro.Common.Helpers;
-using CaldaTro.Common.Objects.Documentation;
 using CaldaTro.Common.Services;
 using System;
 using System.Collections.Generic;

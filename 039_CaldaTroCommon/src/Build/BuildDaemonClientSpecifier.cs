@@ -11,7 +11,6 @@ using CaldaTro.Common.Objects;
 using System.IO;
 using Jalnora.Architecture.BL.Framework.Services;
 using Jalnora.Common.Helpers.Errors;
-using CaldaTro.Common.Objects.Attributes;
 using Jalnora.Udm.Framework;
 using CaldaTro.Common.Helpers;
 using CaldaTro.Common.Commands;
@@ -21,7 +20,6 @@ using Jalnora.Architecture.Common.Events;
 using System.Diagnostics;
 using Jalnora.Architecture.Common.Collections;
 using Jalnora.Architecture.Common.Threading;
-using CaldaTro.Common.Parts.Perf;
 using Jalnora.Architecture.Common.Packages;
 
 namespace CaldaTro.Common.Build

@@ -9,7 +9,6 @@ using Jalnora.Architecture.Language.Parser;
 using CaldaTro.Common.Services;
 using Jalnora.Common.Properties;
 using CaldaTro.Common.Parts.Variables;
-using CaldaTro.Common.Parts.CROSS;
 using CaldaTro.Common.Parts.SDT;
 using CaldaTro.Common.Parts.WebForm;
 using Jalnora.Common.Exceptions;

@@ -9,7 +9,6 @@ using System.Windows.Forms;
 using Jalnora.Architecture.Common.Helpers;
 using Jalnora.Common.Structure.References;
 using Jalnora.Architecture.Common.Services;
-using CaldaTro.Common.CustomTypes.UI;
 
 namespace CaldaTro.Common.Converters
 {

@@ -2,7 +2,6 @@ using System.Xml.Serialization;
 using Jalnora.Common.Framework.Commands;
 using Jalnora.Architecture.UI.Framework;
 using CaldaTro.Common.CustomTypes;
-using Jalnora.Common.Serialization;
 
 namespace CaldaTro.Common.CustomTypes
 {

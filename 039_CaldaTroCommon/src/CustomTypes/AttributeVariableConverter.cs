@@ -14,7 +14,6 @@ using Jalnora.Udm.Framework;
 using static Jalnora.Common.Properties.PropertyManager;
 using Jalnora.Architecture.BL.Framework.Services;
 using CaldaTro.Common.Objects.Procedure.RuleLanguages;
-using CaldaTro.Common.Helpers.Structure;
 using Jalnora.Common.Diagnostics;
 using CaldaTro.Common.Parts;
 using CaldaTro.Common.Properties.Types;

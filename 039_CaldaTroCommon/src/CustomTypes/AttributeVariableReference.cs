@@ -12,8 +12,6 @@ using CaldaTro.Common.Collections;
 using static Jalnora.Common.Properties.PropertyManager;
 using CaldaTro.Common.Helpers;
 using CaldaTro.Common.Resources;
-using CaldaTro.Common.Editors.UserControls;
-using CaldaTro.Common.Forms;
 using Jalnora.Common.Diagnostics;
 using Jalnora.Common.Properties.CustomTypes;
 using Jalnora.Udm.Framework.References;

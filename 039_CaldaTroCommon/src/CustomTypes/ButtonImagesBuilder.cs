@@ -12,7 +12,6 @@ namespace CaldaTro.Common.CustomTypes
 	using Jalnora.Common.Helpers.IO;
 	using Jalnora.Common.Helpers.Structure;
 	using Jalnora.Common.Properties;
-	using CaldaTro.Common.Parts.Controls;
 
 	/// <summary>
 	/// Shown as a button in the property grid; the value carries no data.

@@ -15,7 +15,6 @@ using CaldaTro.Common.KMW; // for LocalizableIimages.Create
 using CaldaTro.Common.Objects;
 using CaldaTro.Common; // for ConverterUtil
 using CaldaTro.Common.Parts.WebForm;
-using CaldaTro.Common.Parts.Cs;
 using CaldaTro.Common.Services;
 using Jalnora.Udm.Framework;
 using Jalnora.Architecture.BL.Framework.Services;

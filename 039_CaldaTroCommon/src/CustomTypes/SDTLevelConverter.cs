@@ -12,7 +12,6 @@ using Jalnora.Common.Helpers.Structure;
 using CaldaTro.Common.Helpers;
 using CaldaTro.Common.Parts.WebForm;
 using CaldaTro.Common.Objects;
-using CaldaTro.Common.Objects.Properties;
 using CaldaTro.Common.Services;
 using Jalnora.Common.Properties;
 using Jalnora.Architecture.Language.Parser;

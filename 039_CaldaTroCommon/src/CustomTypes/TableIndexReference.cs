@@ -16,11 +16,9 @@ namespace CaldaTro.Common.CustomTypes
 
 	using CaldaTro.Common.Helpers;
 	using CaldaTro.Common.Objects;
-	using CaldaTro.Common.Listeners;
 	using CaldaTro.Common.Parts.WebForm;
 
 	using CaldaTro.Common.Parts;
-	using CaldaTro.Common.Parts.GeneratorProvider;
 
 	[TypeConverter(typeof(TableIndexConverter))]
 	public class TableIndexReference: IHasEntityReferences

@@ -4,7 +4,6 @@ using Jalnora.Udm.Framework;
 using CaldaTro.Common.Objects;
 using System.ComponentModel;
 using Jalnora.Udm.Framework.Design;
-using CaldaTro.Common.Objects.Properties;
 using Jalnora.Common.Properties;
 using Jalnora.Architecture.Common.Helpers;
 using Jalnora.Common.Collections;

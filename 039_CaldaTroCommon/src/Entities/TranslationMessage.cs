@@ -6,7 +6,6 @@ using Jalnora.Architecture.Common.Objects;
 using Jalnora.Common.Properties;
 using CaldaTro.Common.Interop;
 using static CaldaTro.Common.Parts.Translation;
-using Jalnora.Udm.Common;
 using Jalnora.Udm.Framework;
 using System.Runtime.InteropServices;
 using Jalnora.Architecture.Common.Services;

@@ -2,7 +2,6 @@ using System;
 using System.Diagnostics;
 using System.Security;
 using System.Windows.Forms;
-using Jalnora.Common.Helpers.Application;
 using Jalnora.Common.Security;
 using Jalnora.Common.Tracing;
 using Jalnora.Common.Helpers;

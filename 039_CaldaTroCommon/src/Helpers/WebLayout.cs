@@ -12,7 +12,6 @@ using Jalnora.Common.Properties;
 using Jalnora.Common.Helpers;
 using System.Reflection;
 using System.Security;
-using Jalnora.Common.Framework.IO.File;
 using CaldaTro.Common.CustomTypes;
 using CaldaTro.Common.Services;
 

@@ -10,9 +10,7 @@ using Jalnora.Architecture.Common.Services;
 using Jalnora.Common.Helpers.Structure;
 using CaldaTro.Common.Objects;
 using Jalnora.Common.Properties;
-using CaldaTro.Common.Objects.TransactionRelations;
 using CaldaTro.Common.Entities;
-using CaldaTro.Common.Framework;
 
 namespace CaldaTro.Common.KMW
 {

@@ -24,7 +24,6 @@ using CaldaTro.Common.Helpers;
 using Jalnora.Common.Helpers.IO;
 using System.Xml.Serialization;
 using Jalnora.Architecture.Language.Semantic;
-using CaldaTro.Common.Entities.Concepts;
 using Jalnora.Architecture.Common.Descriptors.Semantic;
 
 namespace CaldaTro.Common.Objects

@@ -15,11 +15,8 @@ using CaldaTro.Common.Types;
 using CaldaTro.Common.CustomTypes;
 using CaldaTro.Common.Resolvers;
 using CaldaTro.Common.Converters;
-using CaldaTro.Common.Expressions;
 using Jalnora.Architecture.Common.Events;
 using CaldaTro.Common.Services;
-using CaldaTro.Common.Props;
-using CaldaTro.Common.Types.Core;
 using Jalnora.Architecture.Common.Descriptors;
 
 namespace CaldaTro.Common.Objects

@@ -16,7 +16,6 @@ using Jalnora.Architecture.Common.Types;
 using Jalnora.Architecture.Common.Helpers;
 using CaldaTro.Common.Entities;
 using CaldaTro.Common.Parts;
-using CaldaTro.Common.IO;
 using Jalnora.Common.Resources;
 using CaldaTro.Common.Types;
 

@@ -14,7 +14,6 @@ using Jalnora.Architecture.Common.Objects;
 using Jalnora.Common.Helpers.IO;
 using Jalnora.Common.Properties;
 using CaldaTro.Common.CustomTypes;
-using CaldaTro.Common.Exceptions;
 using CaldaTro.Common.Parts;
 using Jalnora.Udm.Framework;
 

@@ -8,7 +8,6 @@ using Jalnora.Architecture.Common.Descriptors;
 using CaldaTro.Common.Parts;
 using CaldaTro.Common.Objects;
 using Jalnora.Common.Properties;
-using CaldaTro.Common.Parts.SDB;
 using CaldaTro.Common.Helpers;
 
 namespace CaldaTro.Common.Objects

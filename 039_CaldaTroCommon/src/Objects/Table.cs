@@ -11,12 +11,9 @@ using CaldaTro.Common.Parts;
 using CaldaTro.Common.CustomTypes;
 using Jalnora.Architecture.Common.Events;
 using CaldaTro.Common.Types;
-using CaldaTro.Common.Objects.Part;
-using CaldaTro.Common.Props;
 using CaldaTro.Common.Services;
 using CaldaTro.Common.Resolvers;
 using Jalnora.Architecture.Common.Services;
-using CaldaTro.Common.Descriptors;
 using Jalnora.Architecture.Common.Objects.Enums;
 using Jalnora.Architecture.Common.Descriptors;
 

@@ -19,7 +19,6 @@ using CaldaTro.Common.CustomTypes;
 using CaldaTro.Common.Helpers;
 using CaldaTro.Common.Objects.Themes;
 using CaldaTro.Common.Objects.Themes.Helpers;
-using CaldaTro.Common.Objects.Themes.Helpers.CssParser;
 using CaldaTro.Common.Parts;
 using CaldaTro.Common.Wiki;
 using Jalnora.Udm.Framework;

@@ -15,7 +15,6 @@ using Jalnora.Udm.Framework.References;
 using System.Collections;
 using Jalnora.Common.Helpers.Generics;
 using CaldaTro.Common.Wiki;
-using CaldaTro.Common.Diagnostics;
 using System.Xml.Serialization;
 using CaldaTro.Common.ToWikiPackage;
 using System.Xml.Schema;

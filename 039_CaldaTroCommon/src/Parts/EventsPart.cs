@@ -18,7 +18,6 @@ using Jalnora.Architecture.Language.ComponentModel;
 using Jalnora.Architecture.Language.Parser;
 using CaldaTro.Common.Types;
 using CaldaTro.Common.Objects;
-using CaldaTro.Common.Core;
 using CaldaTro.Common.Parser;
 using CaldaTro.Common.Services;
 

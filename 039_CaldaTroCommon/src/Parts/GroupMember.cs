@@ -15,7 +15,6 @@ using Jalnora.Udm.Framework;
 using Jalnora.Architecture.Common.Collections;
 using CaldaTro.Common.Parts.SDT;
 using CaldaTro.Common.Collections;
-using CaldaTro.Common.Abstractions;
 using Jalnora.Architecture.UI.Framework.References;
 using Attribute = CaldaTro.Common.Objects.Attribute;
 

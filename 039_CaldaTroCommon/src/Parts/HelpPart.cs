@@ -33,12 +33,9 @@ using CaldaTro.Common.Objects;
 using CaldaTro.Common.Parts;
 using CaldaTro.Common.Resources;
 using CaldaTro.Common.Wiki;
-using CaldaTro.Common.Objects.Properties;
 using CaldaTro.Common.CustomTypes;
 using CaldaTro.Common.Types;
-using CaldaTro.Common.Forms;
 using Comzept.Genesis.NetRix.ComInterop.Interop;
-using CaldaTro.Common.Abstractions;
 
 namespace CaldaTro.Common.Parts
 {

@@ -12,7 +12,6 @@ using CaldaTro.Common.Helpers;
 using CaldaTro.Common.Objects;
 using CaldaTro.Common.Parser;
 using CaldaTro.Common.Services;
-using CaldaTro.Common.Tag;
 using static Jalnora.Udm.Framework.Entity;
 using Jalnora.Udm.Framework.References;
 using System.Collections.Generic;

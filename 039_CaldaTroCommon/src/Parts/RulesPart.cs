@@ -11,7 +11,6 @@ using Jalnora.Common.Properties;
 using CaldaTro.Common.Helpers;
 using CaldaTro.Common.Objects;
 using CaldaTro.Common.Services;
-using CaldaTro.Common.Tag;
 using CaldaTro.Common.Parser;
 using Jalnora.Udm.Framework;
 using static Jalnora.Udm.Framework.Entity;

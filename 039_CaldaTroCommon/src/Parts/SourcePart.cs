@@ -9,7 +9,6 @@ using Jalnora.Common.Collections;
 using Jalnora.Common.Exceptions;
 using Jalnora.Common.Helpers.Types;
 using Jalnora.Common.Helpers.Io;
-using Jalnora.Common.Helpers.IComparable;
 using Jalnora.Common.Helpers.Collections;
 using Jalnora.Common.Helpers.Kmw;
 using Jalnora.Common.Properties;
@@ -25,9 +24,7 @@ using CaldaTro.Common.Services;
 using CaldaTro.Common;
 using Jalnora.Architecture.Common.Properties;
 using Jalnora.Architecture.Language.Errors;
-using CaldaTro.Common.Services.Errors;
 using Jalnora.Architecture.Language.Parser;
-using CaldaTro.Common.Diagnostics;
 using Jalnora.Architecture.Common.Objects;
 using Jalnora.Architecture.Common;
 namespace CaldaTro.Common.Parts

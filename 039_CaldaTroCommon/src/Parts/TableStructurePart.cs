@@ -17,7 +17,6 @@ using Jalnora.Common.Helpers.Xml;
 using Jalnora.Common.Properties;
 using CaldaTro.Common.Objects;
 using CaldaTro.Common.Resources;
-using CaldaTro.Common.Xml;
 using Jalnora.Udm.Framework;
 using Jalnora.Udm.Framework.References;
 using CaldaTro.Common.Services;

@@ -2,7 +2,6 @@ namespace CaldaTro.Common.Parts
 {
 	using Jalnora.Architecture.Common.Descriptors;
 	using Jalnora.Architecture.Common.Objects;
-	using Jalnora.Architecture.Language.Parsing.Data;
 	using Jalnora.Common.Diagnostics;
 	using Jalnora.Common.Helpers;
 	using Jalnora.Common.Helpers.Kmw;

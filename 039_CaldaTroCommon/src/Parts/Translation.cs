@@ -15,9 +15,7 @@ using Jalnora.Udm.Framework;
 using Jalnora.Architecture.Common.Collections;
 using CaldaTro.Common.Parts.SDT;
 using CaldaTro.Common.Collections;
-using CaldaTro.Common.Exceptions;
 using CaldaTro.Common.Entities;
-using Jalnora.Common.Strings;
 using Jalnora.Common.Properties;
 
 namespace CaldaTro.Common.Parts

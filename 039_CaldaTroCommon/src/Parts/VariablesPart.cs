@@ -24,7 +24,6 @@ using CaldaTro.Common.Parts.SDT;
 using CaldaTro.Common.Parts.Variables;
 using CaldaTro.Common.Resources;
 using CaldaTro.Common.Services;
-using CaldaTro.Common.Xml;
 using Jalnora.Udm.Framework;
 using Jalnora.Udm.Framework.References;
 

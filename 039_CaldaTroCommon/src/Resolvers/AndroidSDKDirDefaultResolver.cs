@@ -1,5 +1,4 @@
 using System;
-using Jalnora.Common.Helpers.Exceptions;
 using Jalnora.Common.Helpers.RegistryUtilities;
 using Jalnora.Common.Properties;
 using CaldaTro.Common;

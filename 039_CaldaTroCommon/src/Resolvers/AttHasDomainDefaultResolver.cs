@@ -7,8 +7,6 @@ using CaldaTro.Common.Parts;
 using CaldaTro.Common.Objects;
 using CaldaTro.Common.CustomTypes;
 using Jalnora.Architecture.Language.Parsing;
-using CaldaTro.Common.Expressions.Variable;
-using CaldaTro.Common.Errors;
 using Jalnora.Udm.Framework;
 
 namespace CaldaTro.Common.Resolvers

@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 using Jalnora.Common.Properties;
 using CaldaTro.Common.Objects;
-using CaldaTro.Common.Expressions;
 
 namespace CaldaTro.Common.Resolvers
 {

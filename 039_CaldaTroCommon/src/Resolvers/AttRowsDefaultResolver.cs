@@ -1,6 +1,5 @@
 using CaldaTro.Common.Resolvers;
 using Jalnora.Common.Properties;
-using CaldaTro.Common.Attributes;
 
 namespace CaldaTro.Common.Resolvers
 {

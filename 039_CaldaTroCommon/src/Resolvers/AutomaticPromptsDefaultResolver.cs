@@ -1,7 +1,6 @@
 using CaldaTro.Common.Objects;
 using Jalnora.Common.Properties;
 using Jalnora.Architecture.Common.Objects;
-using CaldaTro.Common.Attributes;
 
 namespace CaldaTro.Common.Resolvers
 {

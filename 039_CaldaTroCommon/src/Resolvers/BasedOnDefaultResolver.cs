@@ -4,7 +4,6 @@ using Jalnora.Architecture.Common.Services;
 using Jalnora.Architecture.Common;
 using CaldaTro.Common.Objects;
 using CaldaTro.Common.Services;
-using CaldaTro.Common.Attributes;
 using CaldaTro.Common.Helpers;
 
 

@@ -1,4 +1,3 @@
-using Jalnora.Common.Helpers.Exceptions;
 using Jalnora.Common.Helpers.RegistryUtilities;
 using Jalnora.Common.Properties;
 using CaldaTro.Common.Resources;

@@ -6,7 +6,6 @@ namespace CaldaTro.Common.Resolvers
 	using Jalnora.Architecture.Common.Objects;
 	using CaldaTro.Common.Objects;
 	using CaldaTro.Common.Objects.Themes;
-	using CaldaTro.Common.Attributes;
 	using CaldaTro.Common.Helpers;
 
 	public class BtnBorderStyleDefaultResolver : IDefaultResolver

@@ -1,6 +1,5 @@
 using System;
 using System.Text;
-using Jalnora.Common.Helpers.String;
 using Jalnora.Common.Properties;
 
 namespace CaldaTro.Common.Resolvers

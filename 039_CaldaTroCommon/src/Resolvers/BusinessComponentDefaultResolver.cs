@@ -4,8 +4,6 @@ namespace CaldaTro.Common.Resolvers
 	using Jalnora.Common.Properties;
 	using Jalnora.Architecture.Common.Objects;
 	using CaldaTro.Common.Objects;
-	using CaldaTro.Common.Attributes;
-	using CaldaTro.Common.Extensibility.KBConnectivity;
 	using CaldaTro.Common.Helpers;
 
 	public class BusinessComponentDefaultResolver : IDefaultResolver 

@@ -1,6 +1,5 @@
 using Jalnora.Common.Properties;
 using Jalnora.Architecture.Common.Objects;
-using CaldaTro.Common.Attributes;
 using CaldaTro.Common.CustomTypes;
 
 using Jalnora.Architecture.Common.Helpers;

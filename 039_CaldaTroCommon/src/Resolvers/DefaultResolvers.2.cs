@@ -7,7 +7,6 @@ using CaldaTro.Common.CustomTypes;
 using CaldaTro.Common.Entities;
 using CaldaTro.Common.Objects;
 using CaldaTro.Common.Parts;
-using CaldaTro.Common.Parts.SDPanel;
 using CaldaTro.Common.Parts.WebForm;
 using Jalnora.Architecture.Common.Objects;
 using Jalnora.Architecture.Common;

@@ -9,13 +9,9 @@ using Jalnora.Common.Diagnostics.PerformanceLogging;
 using Jalnora.Common.Helpers;
 using Jalnora.Common.Helpers.Drawing;
 using Jalnora.Common.Properties;
-using CaldaTro.Common.Attributes;
 using CaldaTro.Common.CustomTypes;
-using CaldaTro.Common.Dialogs.Transaction;
 using CaldaTro.Common.Helpers;
-using CaldaTro.Common.Helpers.Theme;
 using CaldaTro.Common.Objects;
-using CaldaTro.Common.Objects.Transactions;
 using CaldaTro.Common.Resources;
 using Attribute = CaldaTro.Common.Objects.Attribute;
 using Jalnora.Common.Framework.Commands;
@@ -168,13 +164,9 @@ namespace CaldaTro.Common.Resolvers.Default
 	using Jalnora.Common.Helpers;
 	using Jalnora.Common.Helpers.Drawing;
 	using Jalnora.Common.Properties;
-	using CaldaTro.Common.Attributes;
 	using CaldaTro.Common.CustomTypes;
-	using CaldaTro.Common.Dialogs.Transaction;
 	using CaldaTro.Common.Helpers;
-	using CaldaTro.Common.Helpers.Theme;
 	using CaldaTro.Common.Objects;
-	using CaldaTro.Common.Objects.Transactions;
 	using CaldaTro.Common.Resources;
 
 	using Attribute = CaldaTro.Common.Objects.Attribute;

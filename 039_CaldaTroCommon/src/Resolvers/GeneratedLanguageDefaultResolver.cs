@@ -1,7 +1,6 @@
 using Jalnora.Common.Diagnostics;
 using Jalnora.Common.Properties;
 using CaldaTro.Common.CustomTypes;
-using CaldaTro.Common.Enums;
 
 namespace CaldaTro.Common.Resolvers
 {

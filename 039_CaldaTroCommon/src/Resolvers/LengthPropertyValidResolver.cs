@@ -1,5 +1,4 @@
 using System;
-using Jalnora.Common.Entities.Properties.Factories;
 using Jalnora.Common.Properties;
 using CaldaTro.Common.Parts.SDT;
 using CaldaTro.Common.Objects;

@@ -1,5 +1,4 @@
 using Jalnora.Common.Properties;
-using Jalnora.Common.Controls.Basic.Options;
 namespace CaldaTro.Common.Resolvers
 {
     /// <summary>

@@ -1,7 +1,6 @@
 using System;
 using Jalnora.Common.Properties;
 using Jalnora.Architecture.Common.Objects;
-using CaldaTro.Common.Objects.Properties;
 using Jalnora.Udm.Framework;
 using CaldaTro.Common.CustomTypes;
 using CaldaTro.Common.Parts.Variables;
@@ -13,12 +12,9 @@ using CaldaTro.Common.Helpers;
 using CaldaTro.Common.Entities;
 using Jalnora.Common.Helpers;
 using Jalnora.Common.Helpers.Structure;
-using CaldaTro.Common.Parts.Controls;
 using Jalnora.Common.Framework.Properties;
-using Jalnora.Architecture.Common.Objects.Properties;
 using CaldaTro.Common.Services;
 using CaldaTro.Common.Types;
-using CaldaTro.Common.Clients;
 using CaldaTro.Common.Objects;
 
 namespace CaldaTro.Common.Resolvers

@@ -4,7 +4,6 @@ using Jalnora.Common.Collections;
 using Jalnora.Architecture.Common.Objects;
 using CaldaTro.Common.Parts;
 using CaldaTro.Common.CustomTypes;
-using CaldaTro.Common.Parts.ComplexData;
 using CaldaTro.Common.Parts.Structure;
 using CaldaTro.Common.Objects;
 using Jalnora.Udm.Framework;

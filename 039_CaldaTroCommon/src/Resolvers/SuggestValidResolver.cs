@@ -5,14 +5,12 @@ using Jalnora.Architecture.Common.Objects;
 using Jalnora.Architecture.Common.Collections;
 using CaldaTro.Common.Parts;
 using CaldaTro.Common.Parts.SDT;
-using CaldaTro.Common.Parts.File;
 using Jalnora.Architecture.Common.Interfaces;
 using Jalnora.Common.Diagnostics;
 using CaldaTro.Common.Objects;
 using Jalnora.Architecture.Language.Services.Resolver;
 using Jalnora.Architecture.Common.Enums;
 using CaldaTro.Common.Types;
-using CaldaTro.Common.Types.Dimensions;
 
 
 namespace CaldaTro.Common.Resolvers

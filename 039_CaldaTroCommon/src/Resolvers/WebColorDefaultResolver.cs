@@ -2,7 +2,6 @@ using System.ComponentModel;
 using System.Drawing;
 using Jalnora.Architecture.Common.Objects;
 using Jalnora.Common.Properties;
-using CaldaTro.Common.Parts.UserControl;
 using Jalnora.Architecture.Common.Descriptors;
 using Jalnora.Architecture.BL.Framework;
 

@@ -27,7 +27,6 @@ using CaldaTro.Common.Resources;
 using CaldaTro.Common.Parts;
 using System.Collections;
 using Jalnora.Common.Descriptors;
-using CaldaTro.Common.Descriptors;
 using Jalnora.Architecture.Common.Types.Samples;
 using Jalnora.Architecture.Common.Properties;
 using Jalnora.Architecture.Common.Diagnostics;

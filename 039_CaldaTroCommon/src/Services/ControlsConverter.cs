@@ -6,7 +6,6 @@ using CaldaTro.Common.CustomTypes;
 using CaldaTro.Common.Resolvers;
 using CaldaTro.Common.Helpers;
 using Jalnora.Common.Helpers;
-using CaldaTro.Common.Parts.Controls;
 using CaldaTro.Common.Objects;
 
 namespace CaldaTro.Common.Services

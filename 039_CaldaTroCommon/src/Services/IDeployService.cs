@@ -20,7 +20,6 @@ using CaldaTro.Common.Objects;
 using CaldaTro.Common.Parts;
 using Jalnora.Udm.Framework;
 using Jalnora.Common.Util;
-using CaldaTro.Common.Commands.Deploy;
 
 namespace CaldaTro.Common.Services
 {

@@ -1,7 +1,6 @@
 using System;
 using Jalnora.Architecture.Common.Objects;
 using Jalnora.Architecture.Common.Services;
-using Jalnora.LibraryDeployer;
 
 namespace CaldaTro.Common.Services
 {

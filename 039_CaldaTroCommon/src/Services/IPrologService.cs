@@ -17,9 +17,7 @@ using Jalnora.Architecture.Common.Services.Naming;
 using Jalnora.Architecture.Language.Providers;
 using Jalnora.Architecture.Common.Deployment;
 using Jalnora.Architecture.Common.CallGraph;
-using CaldaTro.Common.Strategies;
 using Jalnora.Architecture.Common.CodeSigning;
-using CaldaTro.Common.Interop.Impl;
 using Jalnora.Architecture.Common.Descriptors;
 
 namespace CaldaTro.Common.Services

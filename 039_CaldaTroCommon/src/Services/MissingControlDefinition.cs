@@ -14,18 +14,11 @@ using System.Xml.Xsl;
 using Jalnora.Common.Helpers.Structure;
 using System.Xml;
 using CaldaTro.Common.Objects;
-using CaldaTro.Common.CustomTypes.Descriptions;
-using CaldaTro.Common.Parts.WebPanel;
 using CaldaTro.Common.Parts.Variables;
 using Jalnora.Architecture.Common.Diagnostics;
 using Jalnora.Common.Diagnostics;
-using CaldaTro.Common.Conditions;
 using CaldaTro.Common.Helpers;
-using CaldaTro.Common.Extenders;
 using System.Xml.Serialization;
-using CaldaTro.Common.Objects.Properties;
-using CaldaTro.Common.Exceptions;
-using CaldaTro.Common.Call;
 
 namespace CaldaTro.Common.Services
 {

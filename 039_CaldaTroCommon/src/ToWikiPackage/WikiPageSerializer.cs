@@ -6,7 +6,6 @@ using System.IO;
 using System.Text;
 using Jalnora.Common;
 using System.Xml.Schema;
-using Jalnora.Common.Serialization;
 using CaldaTro.Common.Wiki; 
 
 

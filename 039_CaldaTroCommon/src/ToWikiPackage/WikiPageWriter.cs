@@ -1,7 +1,6 @@
 using System.Xml.Serialization;
 using Jalnora.Common;
 using System.Xml.Schema;
-using Jalnora.Common.Serialization;
 using CaldaTro.Common.Wiki; 
 
 

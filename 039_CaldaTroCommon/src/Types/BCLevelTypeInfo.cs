@@ -8,14 +8,10 @@ using Jalnora.Architecture.Datatypes;
 using Jalnora.Common.Diagnostics;
 using Jalnora.Common.Framework.BuiltInDefinition;
 using Jalnora.Common.Helpers.Structure;
-using CaldaTro.Common.Attributes;
 using CaldaTro.Common.Helpers;
 using CaldaTro.Common.Objects;
-using CaldaTro.Common.Objects.Attributes;
-using CaldaTro.Common.Objects.TableDesign;
 using CaldaTro.Common.Parts;
 using CaldaTro.Common.Parts.SDT;
-using CaldaTro.Common.Structures;
 using Jalnora.Udm.Framework;
 
 namespace CaldaTro.Common.Types

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using Jalnora.Architecture.Common.Objects;
 using Jalnora.Architecture.Language;
 using CaldaTro.Common.Objects;
-using CaldaTro.Common.Objects.Properties;
 using CaldaTro.Common.Objects.Sdt;
 
 namespace CaldaTro.Common.Types

@@ -8,7 +8,6 @@ using Jalnora.Common.Properties;
 using Jalnora.Common;
 using Jalnora.Udm.Framework;
 using Jalnora.Wiki.Common;
-using CaldaTro.Common.CrossPlatform;
 
 
 namespace CaldaTro.Common.Wiki

@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using System.Linq;
-using CaldaTro.Common.Classes;
 using CaldaTro.Common.Objects;
 using Jalnora.Specifier.Helper.Requests;
 using Jalnora.Udm.Framework;

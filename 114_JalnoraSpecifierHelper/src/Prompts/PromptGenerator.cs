@@ -23,7 +23,6 @@ using CaldaTro.Common.CustomTypes;
 using CaldaTro.Common.Helpers;
 using CaldaTro.Common.Objects;
 using CaldaTro.Common.Services;
-using Jalnora.Packages.Patterns.Objects;
 using Jalnora.Specifier.Helper.Resources;
 using Jalnora.Udm.Framework;
 

@@ -11,8 +11,6 @@ using Jalnora.Udm.Framework;
 using CaldaTro.Common.Parts;
 using CaldaTro.Common.Objects;
 using Jalnora.Architecture.Common.Objects;
-using Jalnora.Packages.Patterns.Objects;
-using CaldaTro.Common.Services.Recomposition;
 using Jalnora.Common.Exceptions;
 
 

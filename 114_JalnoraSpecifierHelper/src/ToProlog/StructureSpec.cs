@@ -14,11 +14,9 @@ using Jalnora.Architecture.Common.Events;
 using CaldaTro.Common.Properties.Values;
 using CaldaTro.Common.Helpers;
 using Jalnora.Common.Properties;
-using CaldaTro.Common.Objects.Blobs;
 using CaldaTro.Common;
 using Jalnora.Udm.Framework.References;
 using Jalnora.Architecture.BL.Framework;
-using CaldaTro.Common.Patterns;
 
 namespace Jalnora.Specifier.Helper.ToProlog
 {

@@ -2,7 +2,6 @@ using System.Collections.Generic;
 using System.IO;
 using Jalnora.Common.Properties;
 using Jalnora.Common.Reflection;
-using CaldaTro.Common.Exceptions;
 using Jalnora.Architecture.Common.Descriptors;
 using Jalnora.Common.Helpers;
 using CaldaTro.Common;
@@ -14,7 +13,6 @@ using System.ComponentModel;
 using System.Diagnostics;
 using CaldaTro.Common.Properties.Values;
 using Jalnora.Architecture.Common.Objects;
-using CaldaTro.Common.Exceptions;
 using CaldaTro.Common.Parts;
 using Jalnora.Udm.Framework;
 

@@ -19,12 +19,10 @@ using Jalnora.Architecture.Common.Descriptors;
 using Jalnora.Common.Framework.Services;
 using Jalnora.Architecture.Common.Entities;
 using CaldaTro.Common.Parts;
-using CaldaTro.Common.Types.SpecificTypes;
 using Jalnora.Architecture.Common.Modules;
 using CaldaTro.Common.Helpers;
 using CaldaTro.Common.Parts.SDT;
 using Jalnora.Common.Framework.Commands;
-using CaldaTro.Common.Reorg;
 using Jalnora.Architecture.Common.Packages;
 using Jalnora.Architecture.Common.Objects.Containers;
 

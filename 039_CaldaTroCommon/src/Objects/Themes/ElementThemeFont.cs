@@ -1,6 +1,5 @@
 using System;
 using Jalnora.Udm.Framework;
-using CaldaTro.Common.Objects.Themes.Controls;
 using Jalnora.Common.Helpers.Kmw;
 using Jalnora.Common.Properties;
 using CaldaTro.Common.Objects.Themes.CustomTypes;

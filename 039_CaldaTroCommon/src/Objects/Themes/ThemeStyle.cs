@@ -18,7 +18,6 @@ namespace CaldaTro.Common.Objects.Themes
 	using Jalnora.Common.Helpers.Kmw;
 	using Jalnora.Common.Helpers.Guids;
 	using CaldaTro.Common.Objects.Themes.Serialization;
-	using CaldaTro.Common.Objects.Themes.Helpers.CssParser;
 	using Jalnora.Architecture.Common.Helpers;
 	using Jalnora.Architecture.Common.Objects;
 	using Jalnora.Common.Collections;

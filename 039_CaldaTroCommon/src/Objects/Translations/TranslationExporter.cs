@@ -4,7 +4,6 @@ using Jalnora.Architecture.Common.Entities;
 using Jalnora.Architecture.Common.Objects;
 using Jalnora.Architecture.Common.Services;
 using Jalnora.Architecture.UI.Framework.Commands.Wizard;
-using CaldaTro.Common.Migration.XpzReorg;
 
 namespace CaldaTro.Common.Objects.Translations
 {

@@ -6,7 +6,6 @@ using Jalnora.Common.Properties;
 using Jalnora.Architecture.Common.Services;
 using Jalnora.Udm.Framework;
 using Jalnora.Architecture.Common.Descriptors;
-using CaldaTro.Common.Objects.Reorg;
 using CaldaTro.Common.Types;
 using Jalnora.Common.Diagnostics;
 using Jalnora.Common.Helpers.Kmw;

@@ -9,7 +9,6 @@ using Jalnora.Common;
 using Jalnora.Common.Helpers.Kmw;
 using Jalnora.Common.Util;
 using CaldaTro.Common.Objects;
-using CaldaTro.Common.Parts.Diagram.Controls;
 using Jalnora.Common.IPC;
 using Jalnora.Common.Properties;
 using System.Xml;

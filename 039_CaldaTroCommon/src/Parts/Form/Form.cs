@@ -11,8 +11,6 @@ using Jalnora.Architecture.UI.Framework.Parts;
 using Jalnora.Architecture.UI.Framework.Services;
 using Jalnora.Architecture.UI.Framework.Selection;
 using CaldaTro.Common.Helpers;
-using CaldaTro.Common.Parts.Events;
-using CaldaTro.Common.Selection;
 using CaldaTro.Common.Objects;
 using CaldaTro.Common.Parts.Form.DOM;
 using Jalnora.Architecture.Common.Services;

@@ -18,7 +18,6 @@ using CaldaTro.Common.Objects;
 using CaldaTro.Common.Resources;
 using CaldaTro.Common.Types;
 using Jalnora.Udm.Framework;
-using CaldaTro.Common.Layouts.ThemeClasses;
 
 namespace CaldaTro.Common.Parts.SDT
 {

@@ -4,7 +4,6 @@ using System.Linq;
 using Jalnora.Architecture.Common.Graphs;
 using System.Collections;
 using Jalnora.Architecture.Common.Objects;
-using CaldaTro.Common.Objects.Trn;
 using CaldaTro.Common.Parts.Structure;
 using Jalnora.Architecture.Common.CrossReference;
 

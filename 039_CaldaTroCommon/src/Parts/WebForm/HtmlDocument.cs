@@ -9,7 +9,6 @@ using Jalnora.Common.Helpers;
 using Jalnora.Common.Helpers.Xml;
 using Jalnora.Common.Helpers.Structure;
 using Jalnora.Common.Helpers.Types;
-using Jalnora.Common.Helpers.Object;
 using Jalnora.Common.Helpers.Enums;
 
 using Jalnora.Architecture.Common;

@@ -12,7 +12,6 @@ using CaldaTro.Common.CustomTypes;
 using CaldaTro.Common.Helpers;
 using CaldaTro.Common.Objects;
 using CaldaTro.Common.Resources;
-using CaldaTro.Common.UI;
 
 namespace CaldaTro.Common.Parts.WebForm
 {

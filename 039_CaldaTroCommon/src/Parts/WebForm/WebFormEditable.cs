@@ -17,7 +17,6 @@ using CaldaTro.Common.Parts.WebForm;
 using Jalnora.Common.Helpers;
 using System.Xml;
 using Jalnora.Common.Diagnostics;
-using CaldaTro.Common.Parts.WebForm.Converters;
 using CaldaTro.Common.Resources;
 using Jalnora.Common.Location;
 using Jalnora.Common.Helpers.Strings;

@@ -13,7 +13,6 @@ using Jalnora.Architecture.Common.Events;
 using Jalnora.Architecture.Common.Services;
 using Jalnora.Architecture.Common.Categories;
 using Jalnora.Common.Helpers;
-using Jalnora.Architecture.Common.Helpers.Objects;
 using Jalnora.Architecture.Common.Helpers;
 using Interop = Comzept.Genesis.NetRix.ComInterop.Interop;
 using Jalnora.Architecture.Language.Parser;

@@ -1,5 +1,4 @@
 using Jalnora.Architecture.Common.Objects;
-using CaldaTro.Common.Framework;
 using Jalnora.Common.Properties;
 namespace CaldaTro.Common.Resolvers.Default
 {

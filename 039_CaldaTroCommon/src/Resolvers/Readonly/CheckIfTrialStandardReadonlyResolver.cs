@@ -5,7 +5,6 @@ using Jalnora.Common.Helpers.IO;
 using Jalnora.Common.Helpers.Strings;
 using Jalnora.Common.Properties;
 using Jalnora.Common.Properties.Framework.Evaluation;
-using CaldaTro.Common.Framework;
 using System.Security.Cryptography;
 
 namespace CaldaTro.Common.Resolvers.Readonly

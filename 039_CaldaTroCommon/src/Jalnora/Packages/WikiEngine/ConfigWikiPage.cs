@@ -3,7 +3,6 @@ using Jalnora.Common.Properties;
 using System.ComponentModel;
 using System.Drawing.Design;
 using System.Drawing.Drawing2D;
-using Jalnora.Common.Helpers.Environment;
 using CaldaTro.Common.Objects;
 using Jalnora.Architecture.UI.Framework.Services;
 using CaldaTro.Common.Wiki;

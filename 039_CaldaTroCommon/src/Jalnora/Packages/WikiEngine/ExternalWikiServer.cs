@@ -1,6 +1,5 @@
 using System;
 using CaldaTro.Common.Wiki;
-using Jalnora.Wiki.Services;
 using System.ComponentModel;
 using Jalnora.Architecture.Common.Objects;
 using Jalnora.Architecture.Common.Helpers;

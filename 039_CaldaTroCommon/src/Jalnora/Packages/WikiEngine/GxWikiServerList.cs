@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.ComponentModel;
 using Jalnora.Common.Helpers.Generics;
-using Jalnora.Wiki.Services;
 
 namespace Jalnora.Packages.WikiEngine
 {

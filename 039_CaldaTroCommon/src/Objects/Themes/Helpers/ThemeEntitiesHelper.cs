@@ -5,7 +5,6 @@ using Jalnora.Architecture.Common.Objects;
 using CaldaTro.Common.Helpers;
 using Jalnora.Udm.Framework;
 using CaldaTro.Common.Parts;
-using Jalnora.Kb.ThemeElements;
 using CaldaTro.Common.CustomTypes;
 using Jalnora.Udm.Framework.References;
 using CaldaTro.Common.Resources;
@@ -15,13 +14,11 @@ using CaldaTro.Common.Entities;
 using Jalnora.Common.Helpers;
 using Jalnora.Common.Helpers.Guids;
 using Jalnora.Architecture.Common.Services;
-using CaldaTro.Common.Objects.Themes.Helpers.AttData;
 using Jalnora.Common.Exceptions;
 using Jalnora.Architecture.BL.Framework.Services;
 using CaldaTro.Common.Objects.Themes.Engine;
 using Jalnora.Common.Diagnostics;
 using CaldaTro.Common.Services;
-using CaldaTro.Common.Services.UserControls.ThemeExtensions;
 
 namespace CaldaTro.Common.Objects.Themes.Helpers
 {

@@ -9,7 +9,6 @@ using Jalnora.Common.Helpers.Kmw;
 using CaldaTro.Common.Objects;
 using Jalnora.Common.Framework.Objects;
 using Jalnora.Common.Framework.Types;
-using Jalnora.Common.Framework.Style;
 using CaldaTro.Common.Types;
 
 #endregion

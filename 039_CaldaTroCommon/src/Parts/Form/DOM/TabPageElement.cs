@@ -3,7 +3,6 @@ using Jalnora.Common.Helpers.Kmw;
 using Jalnora.Architecture.Common.Objects;
 using CaldaTro.Common.Types;
 using CaldaTro.Common.Helpers;
-using Jalnora.LibraryDeployer;
 
 namespace CaldaTro.Common.Parts.Form.DOM
 {

@@ -10,7 +10,6 @@ using CaldaTro.Common;
 using CaldaTro.Common.Entities;
 using CaldaTro.Common.Objects;
 using Jalnora.Udm.Framework;
-using Jalnora.Packages.Patterns.Objects;
 using CaldaTro.Common.ModelParts;
 using CaldaTro.Common.Services;
 using CaldaTro.Common.Parts;

@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using Jalnora.Packages.Patterns.Objects;
 using System.Xml;
 using Jalnora.Architecture.Common.Objects;
 using CaldaTro.Common;
@@ -10,18 +9,15 @@ using Jalnora.Architecture.Common;
 using Jalnora.Patterns.SmartDevices.Common.Resources;
 using Jalnora.Common.Localization;
 using Jalnora.Architecture.Common.Descriptors;
-using Jalnora.Packages.Patterns.Custom;
 using CaldaTro.Common.CustomTypes;
 using Jalnora.Common;
 using Jalnora.Common.Helpers;
 using Jalnora.Udm.Framework;
-using Jalnora.Common.Helpers.Object;
 using CaldaTro.Common.Resources;
 using System.ComponentModel;
 using CaldaTro.Common.Parts;
 using Jalnora.Patterns.SmartDevices.Common;
 using CaldaTro.Common.Helpers;
-using CaldaTro.Common.Helpers.DataTypes;
 using Jalnora.Udm.Framework.References;
 
 

@@ -2,8 +2,6 @@ using Jalnora.Architecture.Common.Helpers;
 using Jalnora.Architecture.Common.Objects;
 using Jalnora.Common.Helpers.Structure;
 using Jalnora.Common.Properties;
-using Jalnora.Packages.Patterns.Custom;
-using Jalnora.Packages.Patterns.Objects;
 using Jalnora.Udm.Framework;
 using System;
 using System.Collections.Generic;

@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using Jalnora.Packages.Patterns.Objects;
 using CaldaTro.Common;
 using Jalnora.Common.Properties;
 using Jalnora.Architecture.Common.Collections;
@@ -16,19 +15,13 @@ using Jalnora.Common.Collections;
 using Jalnora.Architecture.Common.Services;
 using Jalnora.Architecture.Common.Helpers;
 using Jalnora.Common.Diagnostics;
-using Jalnora.Common.Helpers.Object;
 using Jalnora.Common.Helpers.Types;
 using CaldaTro.Common.Parts;
 using CaldaTro.Common.CustomTypes;
 using CaldaTro.Common.AST;
-using Jalnora.Caching;
 using Jalnora.Architecture.Language.Services;
 using CaldaTro.Common.Entities;
-using CaldaTro.Common.Helpers.Expression;
-using CaldaTro.Common.AST.Expressions;
-using CaldaTro.Common.AST.Nodes;
 using CaldaTro.Common.Helpers;
-using CaldaTro.Common.Helpers.DataTypes;
 
 namespace Jalnora.Patterns.SmartDevices.Common
 {

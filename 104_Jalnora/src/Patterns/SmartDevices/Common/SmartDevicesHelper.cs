@@ -2,7 +2,6 @@ using Jalnora.Architecture.Common.Objects;
 using Jalnora.Common.Helpers;
 using CaldaTro.Common.Objects;
 using CaldaTro.Common.Parts;
-using Jalnora.Packages.Patterns.Objects;
 using Jalnora.Udm.Framework;
 
 namespace Jalnora.Patterns.SmartDevices.Common
