@@ -1,7 +1,6 @@
 using Jalnora.Architecture.Common.Properties;
 using Jalnora.Common.Properties;
 using CaldaTro.Common.Resources;
-using ColorPickerControl;
 using System;
 using System.ComponentModel;
 using System.Drawing;

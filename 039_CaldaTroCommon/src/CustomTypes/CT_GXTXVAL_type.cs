@@ -579,7 +579,7 @@ namespace CaldaTro.Common.CustomTypes
                 s_IgnoreNew = true;
                 using (NewEventDialog dlg = new NewEventDialog())
                 {
-                    if (dlg.ShowDialog(Architecture.UI.Framework.Services.UIServices.Environment.MainWindow) == System.Windows.Forms.DialogResult.OK)
+                    if (dlg.ShowDialog(Jalnora.Architecture.UI.Framework.Services.UIServices.Environment.MainWindow) == System.Windows.Forms.DialogResult.OK)
                     {
                         value = dlg.EventName;
                     }

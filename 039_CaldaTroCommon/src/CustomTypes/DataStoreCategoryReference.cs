@@ -49,7 +49,7 @@ namespace CaldaTro.Common.CustomTypes
 		protected override IEnumerable<GxDataStore> GetStandardDefinitions(ITypeDescriptorContext context)
 		{
 			KBModel model = PropertyContextHelper.GetModel(context);
-			if (model.Type == Udm.Framework.ModelType.UserDefinedModel)
+			if (model.Type == Jalnora.Udm.Framework.ModelType.UserDefinedModel)
 				model = model.Environment.TargetModel;
 			return model.GetAs<GxModel>().DataStores;
 		}
@@ -94,7 +94,7 @@ namespace CaldaTro.Common.CustomTypes
                                 strValue = category.Name;
                             else
                             {
-                                if (model.Type == Udm.Framework.ModelType.UserDefinedModel)
+                                if (model.Type == Jalnora.Udm.Framework.ModelType.UserDefinedModel)
                                     model = model.Environment.TargetModel;
                                 definition = model.GetAs<GxModel>().DataStore;
                             }
@@ -112,7 +112,7 @@ namespace CaldaTro.Common.CustomTypes
                     if (definition == null)
                     {
                         KBModel model = PropertyContextHelper.GetModel(context);
-                        if (model.Type == Udm.Framework.ModelType.UserDefinedModel)
+                        if (model.Type == Jalnora.Udm.Framework.ModelType.UserDefinedModel)
                             model = model.Environment.TargetModel;
 
                         DataStoresPart dataStores = model.Parts[typeof(DataStoresPart).GUID] as DataStoresPart;

@@ -18,7 +18,7 @@ namespace CaldaTro.Common.CustomTypes
 
 			// The casts make the comparison use the KBObject equality operator, so a non-Domain
 			// instance is accepted without checks.
-			if ((Architecture.Common.Objects.KBObject)domain == (Architecture.Common.Objects.KBObject)null)
+			if ((Jalnora.Architecture.Common.Objects.KBObject)domain == (Jalnora.Architecture.Common.Objects.KBObject)null)
 				return true;
 
 			EnumValues enumValues = domain.GetPropertyValue<EnumValues>("IDEnumDefinedValues");

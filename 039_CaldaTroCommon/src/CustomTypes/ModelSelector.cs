@@ -128,9 +128,9 @@ namespace CaldaTro.Common.CustomTypes
 
 		#region IHasEntityReferences Members
 
-		public IEnumerable<Udm.Framework.References.EntityReferenceTo> GetReferences(ITypeDescriptorContext context)
+		public IEnumerable<Jalnora.Udm.Framework.References.EntityReferenceTo> GetReferences(ITypeDescriptorContext context)
 		{
-			yield return new Udm.Framework.References.EntityReferenceTo(m_Definition.EnvironmentCategory.Key, 1, Udm.Framework.References.ReferenceType.Other);
+			yield return new Jalnora.Udm.Framework.References.EntityReferenceTo(m_Definition.EnvironmentCategory.Key, 1, Jalnora.Udm.Framework.References.ReferenceType.Other);
 		}
 
 		#endregion
@@ -144,7 +144,7 @@ namespace CaldaTro.Common.CustomTypes
 		protected override IEnumerable<GxEnvironment> GetStandardDefinitions(ITypeDescriptorContext context)
 		{
 			KBModel model = PropertyContextHelper.GetModel(context);
-			if (model.Type == Udm.Framework.ModelType.UserDefinedModel)
+			if (model.Type == Jalnora.Udm.Framework.ModelType.UserDefinedModel)
 				model = model.Environment.TargetModel;
 			return model.GetAs<GxModel>().Environments;
 		}

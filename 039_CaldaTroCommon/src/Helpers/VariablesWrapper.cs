@@ -413,7 +413,7 @@ namespace CaldaTro.Common.Helpers
 		/// <returns>
 		/// Declaration or null if already defined
 		/// </returns>
-		public string AutoDefined(Architecture.Common.Objects.KBModel model, string name)
+		public string AutoDefined(Jalnora.Architecture.Common.Objects.KBModel model, string name)
 		{
 			// Unlike every other overload, this one returns null for an already declared name.
 			// Callers that concatenate the result must handle null.

@@ -77,7 +77,7 @@ namespace CaldaTro.Common.KMW
                 {
                     // v) Info:
                     info = new PropertiesObject();
-                    Architecture.Common.Defaults.EntityDefault.AddPropertyDefinition(info);
+                    Jalnora.Architecture.Common.Defaults.EntityDefault.AddPropertyDefinition(info);
                     xPathNav.MoveToFirstChild();
                     do
                     {

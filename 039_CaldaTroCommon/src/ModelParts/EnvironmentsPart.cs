@@ -496,7 +496,7 @@ namespace CaldaTro.Common.ModelParts
 				m_Environments.Clear();
 
 				AddDefaultEnvironments();
-				foreach (Architecture.Common.Templates.Definition.Environment te in template.Environments)
+				foreach (Jalnora.Architecture.Common.Templates.Definition.Environment te in template.Environments)
 				{
 					// Template environments whose category is unknown create a new user category.
 					GxEnvironment env = this.GetEnvironment(te.CategoryName) ?? this.AddEnvironment(te.CategoryName, 0);
@@ -512,7 +512,7 @@ namespace CaldaTro.Common.ModelParts
 				Enumerable.Concat(
 				GeneratorCategory.GetAll(Model.GetDesignModel()).Where(cat => Model.Type == ModelType.User).Select(cat => new EntityReference(Model, Key, cat.Key, (int)LinkAttribute.PreCompileLink, "")), 
 				Environments.SelectMany(env => 
-				Architecture.Common.Helpers.PropertyReferences.GetReferences(Model, Model.Key, env.Properties),
+				Jalnora.Architecture.Common.Helpers.PropertyReferences.GetReferences(Model, Model.Key, env.Properties),
 				(env, r) => new EntityReference(r.Model, r.From, r.To, r.LinkType, r.LinkTypeInfo))));
 		}
 

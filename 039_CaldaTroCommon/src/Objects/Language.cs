@@ -93,7 +93,7 @@ namespace CaldaTro.Common.Objects
 			string tmpname = name.ToLower();
 			if (tmpname == "eng" || tmpname == "spa" || tmpname == "por" || tmpname == "ita" ||
 				tmpname == "chs" || tmpname == "cht"|| tmpname == "jap")
-				throw new Udm.Framework.Exceptions.EntityInvalidNameException(string.Format(Messages.ReservedLanguageName, name));
+				throw new Jalnora.Udm.Framework.Exceptions.EntityInvalidNameException(string.Format(Messages.ReservedLanguageName, name));
 
 			return base.ValidateUniqueName(name, nmspc, significantLength, out conflictingEntity);
 		}

@@ -16,7 +16,7 @@ namespace CaldaTro.Common.Objects
     [Guid("2258230E-D565-4b79-8103-CAFF9F453A1F")]
     [KBObjectDescriptor("00000000-0000-0000-0000-000000000000", "ThemeTransformation", "ThemeTransformation", "CaldaTro.Common.Resources.Images, Theme"
         , Namespace = "ThemeTransformations", NamespaceDescription = "Theme transformations", Flags = ObjectTypeFlags.Category | ObjectTypeFlags.Reorganizable | ObjectTypeFlags.NoStandAlone
-        , SupportDefault = false, ModuleAssociation = ModuleAssociation.Enterprise, CacheType=Architecture.Common.ObjectCacheType.Persistent
+        , SupportDefault = false, ModuleAssociation = ModuleAssociation.Enterprise, CacheType=Jalnora.Architecture.Common.ObjectCacheType.Persistent
         )]
     [KBObjectComposition(false)]
     public class ThemeTransformation : ThemeElementKBObject 

@@ -52,7 +52,7 @@ namespace CaldaTro.Common.Parts
 			}
 			return valid;
 		}
-		protected override void InternalSetModeModified(Udm.Framework.Entity.Modification modification, object data)
+		protected override void InternalSetModeModified(Jalnora.Udm.Framework.Entity.Modification modification, object data)
 		{
 			base.InternalSetModeModified(modification, data);
 			// The engine is dropped on modification so that SerializeData does not serialize a

@@ -147,7 +147,7 @@ namespace CaldaTro.Common.Parts
 							m_Current = Items[key];
 						if (m_Current == null)
 						{
-							m_Current = new HelpItem(this, new Architecture.Common.Objects.KBObjectReference(ideLanguage.ObjKey));
+							m_Current = new HelpItem(this, new Jalnora.Architecture.Common.Objects.KBObjectReference(ideLanguage.ObjKey));
 							Items.Add(key, m_Current);
 						}
 					}

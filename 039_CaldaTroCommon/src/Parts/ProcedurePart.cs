@@ -73,12 +73,12 @@ namespace CaldaTro.Common.Parts
             m_PublicMethods = null;
         }
 
-        public override IEnumerable<Udm.Framework.References.EntityReference> GetPartReferences()
+        public override IEnumerable<Jalnora.Udm.Framework.References.EntityReference> GetPartReferences()
         {
             // Empty source has nothing to parse, so an empty list is returned without creating an
             // engine.
             if (string.IsNullOrEmpty(Source)){
-                return new List<Udm.Framework.References.EntityReference>();
+                return new List<Jalnora.Udm.Framework.References.EntityReference>();
             }
 
             if (Engine == null)

@@ -136,7 +136,7 @@ namespace CaldaTro.Common.Parts
             return isValid;
         }
 
-        public override IEnumerable<Udm.Framework.References.EntityReference> GetPartReferences()
+        public override IEnumerable<Jalnora.Udm.Framework.References.EntityReference> GetPartReferences()
         {
             // Empty source has no references, so no engine is created.
             if (string.IsNullOrEmpty(Source))
@@ -154,7 +154,7 @@ namespace CaldaTro.Common.Parts
 
         #region IIndexable Members
 
-        public Architecture.Common.Services.IndexableContent Content
+        public Jalnora.Architecture.Common.Services.IndexableContent Content
         {
             get { return new IndexableContent(Source, ContentType.SourceCode); }
         }

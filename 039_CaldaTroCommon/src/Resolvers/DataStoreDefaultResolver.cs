@@ -2,7 +2,6 @@ using System;
 using Jalnora.Common.Properties;
 using Jalnora.Udm.Framework;
 using Jalnora.Common.Diagnostics;
-using EldeRen.Utils;
 using Jalnora.Architecture.Common.Services;
 using Jalnora.Architecture.Common.Objects;
 using CaldaTro.Common.Objects;

@@ -14,7 +14,7 @@ namespace CaldaTro.Common.Resolvers
 		{
 			KBModel model = ResolverHelper.GetModel(properties);
 
-			if (model != null && model.Type != Udm.Framework.ModelType.Design)
+			if (model != null && model.Type != Jalnora.Udm.Framework.ModelType.Design)
 			{
 				KBModel designModel = model.GetDesignModel();
 
@@ -43,7 +43,7 @@ namespace CaldaTro.Common.Resolvers
 		{
 			KBModel model = ResolverHelper.GetModel(properties);
 
-			if (model != null && model.Type != Udm.Framework.ModelType.Design)
+			if (model != null && model.Type != Jalnora.Udm.Framework.ModelType.Design)
 			{
 				KBModel designModel = model.GetDesignModel();
 
@@ -70,7 +70,7 @@ namespace CaldaTro.Common.Resolvers
 		{
 			KBModel model = ResolverHelper.GetModel(properties);
 
-			if (model != null && model.Type != Udm.Framework.ModelType.Design)
+			if (model != null && model.Type != Jalnora.Udm.Framework.ModelType.Design)
 			{
 				KBModel designModel = model.GetDesignModel();
 
@@ -97,7 +97,7 @@ namespace CaldaTro.Common.Resolvers
 		{
 			KBModel model = ResolverHelper.GetModel(properties);
 
-			if (model != null && model.Type != Udm.Framework.ModelType.Design)
+			if (model != null && model.Type != Jalnora.Udm.Framework.ModelType.Design)
 			{
 				KBModel designModel = model.GetDesignModel();
 
@@ -124,7 +124,7 @@ namespace CaldaTro.Common.Resolvers
 		{
 			KBModel model = ResolverHelper.GetModel(properties);
 
-			if (model != null && model.Type != Udm.Framework.ModelType.Design)
+			if (model != null && model.Type != Jalnora.Udm.Framework.ModelType.Design)
 			{
 				KBModel designModel = model.GetDesignModel();
 

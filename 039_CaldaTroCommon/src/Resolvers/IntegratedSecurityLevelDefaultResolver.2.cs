@@ -29,7 +29,7 @@ namespace CaldaTro.Common.Resolvers
 
 			KBModel mainModel = properties.GetPropertyValue<KBModel>("Model");
 
-			if (mainModel == null || mainModel.Type != Udm.Framework.ModelType.Main)
+			if (mainModel == null || mainModel.Type != Jalnora.Udm.Framework.ModelType.Main)
 			{
 				return false;
 			}

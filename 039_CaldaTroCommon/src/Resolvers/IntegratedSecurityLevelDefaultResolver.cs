@@ -16,7 +16,7 @@ namespace CaldaTro.Common.Resolvers
 		{
 			KBModel model = ResolverHelper.GetModel(properties);
 
-			if (model != null && model.Type != Udm.Framework.ModelType.Design)
+			if (model != null && model.Type != Jalnora.Udm.Framework.ModelType.Design)
 			{
 				KBModel designModel = model.GetDesignModel();
 

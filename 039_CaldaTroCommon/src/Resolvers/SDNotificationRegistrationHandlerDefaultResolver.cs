@@ -21,7 +21,7 @@ namespace CaldaTro.Common.Resolvers
 				KBModel model = ConverterHelper.GetModelFromObject(((PropertyManager)properties).Owner);
 				model = model.GetDesignModel();
 
-				Udm.Framework.EntityKey registerNotifHandlerProcedureKey = model.Objects.GetKey(ObjClass.Procedure, new QualifiedName("NotificationsRegistrationHandler"));
+				Jalnora.Udm.Framework.EntityKey registerNotifHandlerProcedureKey = model.Objects.GetKey(ObjClass.Procedure, new QualifiedName("NotificationsRegistrationHandler"));
 
 				if (registerNotifHandlerProcedureKey != null)
 				{

@@ -27,7 +27,7 @@ namespace CaldaTro.Common.Resolvers
 				{
 					// On the design model nothing is returned unless integrated security is
 					// available and the key is not null.
-					if (model.Type == Udm.Framework.ModelType.Design)
+					if (model.Type == Jalnora.Udm.Framework.ModelType.Design)
 					{
 						if (BLServices.IsIntegratedSecurityAvailable)
 						{
@@ -43,7 +43,7 @@ namespace CaldaTro.Common.Resolvers
 					else
 					{
 						KBModel designModel = model.GetDesignModel();
-						if (designModel != null && designModel.Type == Udm.Framework.ModelType.Design)
+						if (designModel != null && designModel.Type == Jalnora.Udm.Framework.ModelType.Design)
 						{
 							value = ((PropertiesObject)designModel).GetPropertyValue<SecurityLoginSDObjectReference>(this.PropertyName);
 							return true;

@@ -3,7 +3,6 @@ using Jalnora.Common.Properties;
 using Jalnora.Common.Helpers.RegistryUtilities;
 using System.IO;
 using Jalnora.Common.Diagnostics;
-using EldeRen.Utils;
 using Jalnora.Architecture.Common.Objects;
 using CaldaTro.Common.Entities;
 

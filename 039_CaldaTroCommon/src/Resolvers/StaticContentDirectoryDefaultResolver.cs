@@ -3,7 +3,6 @@ using Jalnora.Common.Properties;
 using Jalnora.Common.Helpers.RegistryUtilities;
 using System.IO;
 using CaldaTro.Common.Entities;
-using EldeRen.Utils;
 using Jalnora.Architecture.Common.Objects;
 
 namespace CaldaTro.Common.Resolvers

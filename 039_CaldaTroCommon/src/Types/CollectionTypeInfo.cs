@@ -45,7 +45,7 @@ namespace CaldaTro.Common.Types
 		/// True as soon as the first matching member is yielded, so the enumeration is never walked
 		/// to the end.
 		/// </summary>
-		public bool HasInfo(Jalnora.Architecture.Datatypes.PEMType type, Architecture.Datatypes.PEMModifier modifier)
+		public bool HasInfo(Jalnora.Architecture.Datatypes.PEMType type, Jalnora.Architecture.Datatypes.PEMModifier modifier)
 		{
 			foreach (IMemberInfo member in GetPEMsByType(type, modifier))
 			{
@@ -62,16 +62,16 @@ namespace CaldaTro.Common.Types
 			}
 		}
 
-		public IEnumerable<IMemberInfo> GetPEMsByType(Jalnora.Architecture.Datatypes.PEMType type, Architecture.Datatypes.PEMModifier modifier)
+		public IEnumerable<IMemberInfo> GetPEMsByType(Jalnora.Architecture.Datatypes.PEMType type, Jalnora.Architecture.Datatypes.PEMModifier modifier)
 		{
-			return GetPEMsByType(type, modifier, Architecture.Datatypes.PEMFlags.Public);
+			return GetPEMsByType(type, modifier, Jalnora.Architecture.Datatypes.PEMFlags.Public);
 		}
 
 		public IEnumerable<IMemberInfo> GetPEMsByType(Jalnora.Architecture.Datatypes.PEMType type, Jalnora.Architecture.Datatypes.PEMModifier modifier, Jalnora.Architecture.Datatypes.PEMFlags flags)
 		{
 			// Looked up by item name on every call; when the provider has no collection type for
 			// it, no members are yielded.
-			ITypedObjectInfo collectiontype = Architecture.Language.Datatypes.DataTypeProvider.GetProvider(m_Model).GetCollectionTypeInfo(ItemType.Name);
+			ITypedObjectInfo collectiontype = Jalnora.Architecture.Language.Datatypes.DataTypeProvider.GetProvider(m_Model).GetCollectionTypeInfo(ItemType.Name);
 			if (collectiontype != null)
 			{
 				foreach (IMemberInfo member in GetMember(collectiontype.GetPEMsByType(type, modifier, flags)))

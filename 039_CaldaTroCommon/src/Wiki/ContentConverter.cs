@@ -455,7 +455,7 @@ namespace CaldaTro.Common.Wiki
         {
             type = type.ToLower();
 
-            foreach (Architecture.Common.Descriptors.KBObjectDescriptor item in KBObjectTypeMapper.Descriptors)
+            foreach (Jalnora.Architecture.Common.Descriptors.KBObjectDescriptor item in KBObjectTypeMapper.Descriptors)
             {
                 if (item.Prefix.ToLower() == type)
                     return item.Id.ToString();

@@ -16,7 +16,7 @@ namespace CaldaTro.Common.Resolvers.Default
             value = KBObjectReference.None;
             // Assumes the bag is a PropertyManager whose owner resolves to a model. Otherwise the
             // cast or the model lookup throws.
-            KBModel kbModel = Architecture.Common.Converters.ConverterHelper.GetModelFromObject(((PropertyManager)properties).Owner);
+            KBModel kbModel = Jalnora.Architecture.Common.Converters.ConverterHelper.GetModelFromObject(((PropertyManager)properties).Owner);
             EntityKey key = kbModel.Objects.GetKey(ObjClass.Procedure, new QualifiedName("GxOfflineEventReplicator"));
             if (key != null)
             {
