@@ -7,7 +7,6 @@ using CaldaTro.Common.Parts;
 using CaldaTro.Common.Parts.WebForm;
 using System.ComponentModel;
 using Jalnora.Common.Properties;
-using CaldaTro.Common.Properties.Types;
 using CaldaTro.Common.Collections;
 using static Jalnora.Common.Properties.PropertyManager;
 using CaldaTro.Common.Helpers;

@@ -9,7 +9,6 @@ using CaldaTro.Common.Collections;
 using Jalnora.Common.Properties;
 using static Jalnora.Common.Properties.PropertyManager;
 using Jalnora.Common.Framework.Entity;
-using CaldaTro.Common.Properties.Types;
 using Jalnora.Common.Diagnostics;
 using CaldaTro.Common.Parts;
 using Jalnora.Common.Framework.Services;

@@ -12,7 +12,6 @@ using CaldaTro.Common.Objects;
 using CaldaTro.Common.Objects.Themes;
 using CaldaTro.Common.Entities;
 using System.Text.RegularExpressions;
-using CaldaTro.Common.Properties.CustomTypes;
 using Jalnora.Architecture.BL.Framework.Services;
 using CaldaTro.Common.Services;
 using Jalnora.Udm.Framework;

@@ -11,7 +11,6 @@ using Jalnora.Udm.Framework;
 using Jalnora.Architecture.Common.Descriptors;
 using CaldaTro.Common.Parts;
 using Jalnora.Architecture.Common.Events;
-using CaldaTro.Common.Properties.Values;
 using CaldaTro.Common.Helpers;
 using Jalnora.Common.Properties;
 using CaldaTro.Common;

@@ -11,7 +11,6 @@ using System;
 using System.Collections;
 using System.ComponentModel;
 using System.Diagnostics;
-using CaldaTro.Common.Properties.Values;
 using Jalnora.Architecture.Common.Objects;
 using CaldaTro.Common.Parts;
 using Jalnora.Udm.Framework;
