@@ -1,0 +1,53 @@
+using System.Collections.Generic;
+using System.Runtime.InteropServices;
+using Jalnora.Architecture.Common.Descriptors;
+using Jalnora.Architecture.Common.Objects;
+using CaldaTro.Common.Parts.ExternalObject;
+
+namespace CaldaTro.Common.Parts
+{
+	/// <summary>
+	/// The structure of an external object: its properties, methods and events, stored as the XML
+	/// that EXOStructureConverter writes.
+	/// </summary>
+	[KBObjectPartDescriptor("Structure", "CaldaTro.Common.Resources.Images, EXOStructurePart")]
+	[Guid("44299381-efe2-5e70-8748-51e7decae09e")]
+	public class EXOStructurePart : KBObjectPart
+	{
+		readonly List<ExternalObjectProperty> m_Properties = new List<ExternalObjectProperty>();
+		readonly List<ExternalObjectMethod> m_Methods = new List<ExternalObjectMethod>();
+		readonly List<ExternalObjectEvent> m_Events = new List<ExternalObjectEvent>();
+
+		public EXOStructurePart(KBObject kbObject)
+			: base(typeof(EXOStructurePart).GUID, kbObject)
+		{
+		}
+
+		public List<ExternalObjectProperty> ExternalProperties
+		{
+			get { return m_Properties; }
+		}
+
+		public List<ExternalObjectMethod> ExternalMethods
+		{
+			get { return m_Methods; }
+		}
+
+		public List<ExternalObjectEvent> ExternalEvents
+		{
+			get { return m_Events; }
+		}
+
+		protected override byte[] SerializeData()
+		{
+			byte[] data;
+			EXOStructureConverter.ToByteArray(this, out data);
+			return data;
+		}
+
+		protected override void DeserializeData(byte[] data)
+		{
+			EXOStructureConverter.FromByteArray(this, data);
+		}
+	}
+}

@@ -1,0 +1,40 @@
+using System.Collections.Generic;
+using System.Runtime.InteropServices;
+using Jalnora.Architecture.Common.Descriptors;
+using Jalnora.Architecture.Common.Objects;
+
+namespace CaldaTro.Common.Parts
+{
+	/// <summary>
+	/// The structure of a subtype group: its member subtypes, stored as the XML that
+	/// GroupStructureConverter writes.
+	/// </summary>
+	[KBObjectPartDescriptor("Structure", "CaldaTro.Common.Resources.Images, GroupStructurePart")]
+	[Guid("bff9d2ff-93a1-566a-8f4a-6bb9bb8f5bdc")]
+	public class GroupStructurePart : KBObjectPart
+	{
+		readonly List<GroupMember> m_Members = new List<GroupMember>();
+
+		public GroupStructurePart(KBObject kbObject)
+			: base(typeof(GroupStructurePart).GUID, kbObject)
+		{
+		}
+
+		public List<GroupMember> Members
+		{
+			get { return m_Members; }
+		}
+
+		protected override byte[] SerializeData()
+		{
+			byte[] data;
+			GroupStructureConverter.ToByteArray(this, out data);
+			return data;
+		}
+
+		protected override void DeserializeData(byte[] data)
+		{
+			GroupStructureConverter.FromByteArray(this, data);
+		}
+	}
+}
