@@ -1,0 +1,11 @@
+namespace CaldaTro.Common.Commands
+{
+	/// <summary>
+	/// A command, or a composition of commands, that may stop and wait to be continued; the
+	/// handler is null when nothing waits.
+	/// </summary>
+	public interface IGxCommandWithContinue
+	{
+		IContinueHandler ContinueHandle { get; }
+	}
+}
