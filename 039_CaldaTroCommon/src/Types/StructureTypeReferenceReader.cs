@@ -1,5 +1,6 @@
 using System;
 using System.Xml.Serialization;
+using CaldaTro.Common.ToWikiPackage;
 
 namespace CaldaTro.Common.Types {
     /// <summary>
