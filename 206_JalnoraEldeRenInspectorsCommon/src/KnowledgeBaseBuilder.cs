@@ -375,7 +375,7 @@ namespace Jalnora.EldeRen.Inspectors.Common
 
                 if(gxNames == null)
                 {
-                    item.InternalType = GenexusType.CreateFromObject(item, objName.Name, CaldaTro.Common.eDBType.GX_SDT);
+                    item.InternalType = ElderenType.CreateFromObject(item, objName.Name, CaldaTro.Common.eDBType.GX_SDT);
                     return;
                 }
                 else
@@ -395,7 +395,7 @@ namespace Jalnora.EldeRen.Inspectors.Common
                         }
                         else
                         {
-                            item.InternalType = GenexusType.CreateFromObject(item, gxNames[objName].GxName, gxNames[objName].Type);
+                            item.InternalType = ElderenType.CreateFromObject(item, gxNames[objName].GxName, gxNames[objName].Type);
                             return;
                         }
                     }

@@ -40,7 +40,7 @@ namespace Jalnora.Specifier.Helper.ToProlog
             {
                 eDBType dataType = kbObj is SDT ? eDBType.GX_SDT : eDBType.GX_BUSCOMP;
                 
-                StructureSpec.AssertType(kbObj.Model, defined, GenexusType.CreateFromObject(null, kbObj, dataType));
+                StructureSpec.AssertType(kbObj.Model, defined, ElderenType.CreateFromObject(null, kbObj, dataType));
             }
         }
 
@@ -48,7 +48,7 @@ namespace Jalnora.Specifier.Helper.ToProlog
         /// Asserts struct_dt_i facts for the structure behind gxType, then its levels and items;
         /// nothing is asserted when the type resolves to no object.
         /// </summary>
-        internal static void AssertSDT(KBModel model, ICollection<EntityKey> defined, GenexusType gxType)
+        internal static void AssertSDT(KBModel model, ICollection<EntityKey> defined, ElderenType gxType)
         {
             KBObject structureKbObj;
             StructureInfoProvider.GetKeyToProlog(model, gxType, out structureKbObj);
@@ -213,7 +213,7 @@ namespace Jalnora.Specifier.Helper.ToProlog
                 StructureSpec.AssertTypeProperty(model, 
                     assertFormat, 
                     defined,
-                    itemObj, GenexusType.Create(itemProperties, customType));
+                    itemObj, ElderenType.Create(itemProperties, customType));
             }
 
             if (itemProperties != null)
@@ -251,7 +251,7 @@ namespace Jalnora.Specifier.Helper.ToProlog
                 Global.Prolog.Assert(String.Format(assertFormat, "collection", PrologFormat.ToProlog(item is TransactionLevel || (itemProperties != null && itemProperties.GetPropertyValue<bool>("AttCollection")) ? "True" : "False")));
 
                 Global.Prolog.Assert(string.Format(assertFormat, "isadd", PrologFormat.ToProlog("True")));
-                StructureSpec.AssertTypeProperty(assertFormat, StructureSpec.AssertType(model, defined, GenexusType.Create(null, eDBType.VARCHAR)), eDBType.VARCHAR, 2048, 0, false);
+                StructureSpec.AssertTypeProperty(assertFormat, StructureSpec.AssertType(model, defined, ElderenType.Create(null, eDBType.VARCHAR)), eDBType.VARCHAR, 2048, 0, false);
                 idx++;
             }
         }
@@ -260,7 +260,7 @@ namespace Jalnora.Specifier.Helper.ToProlog
         /// Only external objects are walked: the types of their members and method parameters are
         /// asserted so that SDTs they use get specified too.
         /// </summary>
-        internal static void AssertWebService(KBModel model, ICollection<EntityKey> defined, GenexusType gxType)
+        internal static void AssertWebService(KBModel model, ICollection<EntityKey> defined, ElderenType gxType)
         {
             if (gxType.DataType == eDBType.GX_EXTERNAL_OBJECT)
             {
@@ -296,15 +296,15 @@ namespace Jalnora.Specifier.Helper.ToProlog
             if (itemObj != null)
             {
                 PropertiesObject itemProperties = PropertiesObject.GetFrom(itemObj);
-                GenexusType gxType = null;
+                ElderenType gxType = null;
                 if (itemObj is Domain)
                 {
                     AttCustomType customType1 = itemProperties.GetPropertyValue<AttCustomType>("ATTCUSTOMTYPE");
-                    gxType = GenexusType.Create(itemProperties, customType1);
+                    gxType = ElderenType.Create(itemProperties, customType1);
                 }
                 else if (itemObj.Type == eDBType.GX_SDT)
                 {
-                    gxType = GenexusType.Create(itemProperties, itemObj.Type, customType.TypeId);
+                    gxType = ElderenType.Create(itemProperties, itemObj.Type, customType.TypeId);
                 }
 
                 if (gxType != null && gxType.DataType == eDBType.GX_SDT)

@@ -89,7 +89,7 @@ namespace Jalnora.Specifier.Helper.ToProlog
 				foreach (Variable variable in part.Variables)
 				{
 					AttCustomType attCustomType = variable.GetPropertyValue<AttCustomType>("ATTCUSTOMTYPE");
-					AssertType(variable.Model, defined, GenexusType.Create(variable, attCustomType));
+					AssertType(variable.Model, defined, ElderenType.Create(variable, attCustomType));
 				}
 			}
 
@@ -122,7 +122,7 @@ namespace Jalnora.Specifier.Helper.ToProlog
 			{
 				if (structureKey.Type == ObjClass.ExternalObject)
 				{
-					AssertType(model, defined, GenexusType.CreateFromObject(null, structureKey, eDBType.UDT));
+					AssertType(model, defined, ElderenType.CreateFromObject(null, structureKey, eDBType.UDT));
 				}
 				else
 				{
@@ -137,7 +137,7 @@ namespace Jalnora.Specifier.Helper.ToProlog
 		/// the current generator and must not be shared across generators through the
 		/// structure-keyed cache.
 		/// </summary>
-		private static string GetTypeMemoryKey(GenexusType type, out bool useTypeCache2)
+		private static string GetTypeMemoryKey(ElderenType type, out bool useTypeCache2)
 		{
 			useTypeCache2 = true;
 
@@ -157,7 +157,7 @@ namespace Jalnora.Specifier.Helper.ToProlog
 
 		/// <returns>Will return either an int that represents a primitive type
 		///	or an object that represents the structured type key</returns>
-		public static object AssertType(KBModel model, ICollection<EntityKey> defined, GenexusType type)
+		public static object AssertType(KBModel model, ICollection<EntityKey> defined, ElderenType type)
 		{
 			if (StructureHelper.IsStructuredType(type.DataType, type.Content))
 			{
@@ -233,7 +233,7 @@ namespace Jalnora.Specifier.Helper.ToProlog
 		/// Asserts the property in the prolog process.
 		/// If 'typedObj' is null or not a typed object, the type will be assigned as [].
 		/// </summary>
-		public static void AssertTypeProperty(KBModel model, string prologLine, ICollection<EntityKey> defined, ITypedObject typedObj, GenexusType type)
+		public static void AssertTypeProperty(KBModel model, string prologLine, ICollection<EntityKey> defined, ITypedObject typedObj, ElderenType type)
 		{
 			if (typedObj == null || type == null)
 			{

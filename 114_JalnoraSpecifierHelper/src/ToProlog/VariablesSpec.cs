@@ -27,7 +27,7 @@ namespace Jalnora.Specifier.Helper.ToProlog
 				// output only once, because they go through the defined list.
 				AssertVariable(variable);
 				AttCustomType attCustomType = variable.GetPropertyValue<AttCustomType>("ATTCUSTOMTYPE");
-				StructureSpec.AssertType(variable.Model, defined, GenexusType.Create(variable, attCustomType));
+				StructureSpec.AssertType(variable.Model, defined, ElderenType.Create(variable, attCustomType));
 			}
 		}
 

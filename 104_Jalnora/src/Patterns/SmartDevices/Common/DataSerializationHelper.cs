@@ -48,7 +48,7 @@ namespace Jalnora.Patterns.SmartDevices.Common
                     return;
 
                 ITypeDescriptorContext ctx = new TypeDescriptorContext(null, model);
-                CaldaTro.Common.CustomTypes.GenexusTypeConverter converter = new CaldaTro.Common.CustomTypes.GenexusTypeConverter();
+                CaldaTro.Common.CustomTypes.ElderenTypeConverter converter = new CaldaTro.Common.CustomTypes.ElderenTypeConverter();
                 string typeName = converter.ConvertToInvariantString(ctx, column.TypeDefinition);
                 attvar.SetAttribute("TypeName", typeName.ToLower());
             }
@@ -123,7 +123,7 @@ namespace Jalnora.Patterns.SmartDevices.Common
                 {
                     // Structured variables carry only a type definition; length, decimals and
                     // based-on are left at their defaults.
-                    column.TypeDefinition = GenexusType.Create(var, var.GetPropertyValue<AttCustomType>("ATTCUSTOMTYPE"));
+                    column.TypeDefinition = ElderenType.Create(var, var.GetPropertyValue<AttCustomType>("ATTCUSTOMTYPE"));
                 }
                 else
                 {
@@ -167,7 +167,7 @@ namespace Jalnora.Patterns.SmartDevices.Common
             public int Length;
             public int Decimals;
             public SQLiteType InternalType;
-            public CaldaTro.Common.CustomTypes.GenexusType TypeDefinition;
+            public CaldaTro.Common.CustomTypes.ElderenType TypeDefinition;
 
             public KBObject TypeBasedOn;
             public bool IsAttribute;
