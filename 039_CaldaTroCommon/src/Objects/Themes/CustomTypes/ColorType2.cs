@@ -25,7 +25,7 @@ namespace CaldaTro.Common.Objects.Themes.CustomTypes
 			Alpha = color.A;
 		}
 
-		public ColorType2(int paletteId, int alpha)
+		public ColorType2(int paletteId, byte alpha)
 		{
 			Type = ColorType2Enum.Palette;
 			PaletteId = paletteId;
@@ -35,12 +35,12 @@ namespace CaldaTro.Common.Objects.Themes.CustomTypes
 		/// <summary>
 		/// A known color name (Named) or a name that is no known color (Unknown).
 		/// </summary>
-		public ColorType2(string name, int alpha)
+		public ColorType2(string name, byte alpha)
 			: this(name, ValidName(name), alpha)
 		{
 		}
 
-		public ColorType2(string name, bool knownName, int alpha)
+		public ColorType2(string name, bool knownName, byte alpha)
 		{
 			Type = knownName ? ColorType2Enum.Named : ColorType2Enum.Unknown;
 			Name = name;
@@ -50,7 +50,7 @@ namespace CaldaTro.Common.Objects.Themes.CustomTypes
 		/// <summary>
 		/// The same color with another alpha.
 		/// </summary>
-		public ColorType2(ColorType2 other, int alpha)
+		public ColorType2(ColorType2 other, byte alpha)
 		{
 			Type = other.Type;
 			PaletteId = other.PaletteId;
@@ -63,9 +63,9 @@ namespace CaldaTro.Common.Objects.Themes.CustomTypes
 		public int PaletteId { get; private set; }
 		public string Name { get; private set; }
 		public Color Color { get; private set; }
-		public int Alpha { get; private set; }
+		public byte Alpha { get; private set; }
 
-		public byte A { get { return (byte)Alpha; } }
+		public byte A { get { return Alpha; } }
 		public byte R { get { return Color.R; } }
 		public byte G { get { return Color.G; } }
 		public byte B { get { return Color.B; } }
