@@ -1,62 +1,61 @@
-using System;
 using System.Collections.Generic;
 
 namespace Jalnora.Generators
 {
-	/// <summary>
-	/// Runs generator instances and, around each instance, the generators registered to run before
-	/// and after it on each main object. Cancelling stops every instance at its next step.
-	/// </summary>
-	public class GeneratorEngine
-	{
-		readonly Dictionary<string, List<Func<object, IDictionary<string, object>, bool>>> m_Before = new Dictionary<string, List<Func<object, IDictionary<string, object>, bool>>>(StringComparer.OrdinalIgnoreCase);
-		readonly Dictionary<string, List<Func<object, IDictionary<string, object>, bool>>> m_After = new Dictionary<string, List<Func<object, IDictionary<string, object>, bool>>>(StringComparer.OrdinalIgnoreCase);
+    /// <summary>
+    /// Runs for one main object of the named generator; false marks the run as failed.
+    /// </summary>
+    public delegate bool InstanceGenerator(string genName, object main, IDictionary<string, object> context);
 
-		public bool Cancelling { get; set; }
+    /// <summary>
+    /// What the generator instances of one run share: the cancel flag and the generators that run
+    /// before and after each main object.
+    /// </summary>
+    public class GeneratorEngine
+    {
+        readonly List<InstanceGenerator> m_BeforeInstanceGenerators = new List<InstanceGenerator>();
+        readonly List<InstanceGenerator> m_AfterInstanceGenerators = new List<InstanceGenerator>();
 
-		/// <summary>
-		/// Generators run before the named instance, by instance name.
-		/// </summary>
-		public IDictionary<string, List<Func<object, IDictionary<string, object>, bool>>> BeforeInstanceGenerators
-		{
-			get { return m_Before; }
-		}
+        public bool Cancelling { get; private set; }
 
-		/// <summary>
-		/// Generators run after the named instance, by instance name.
-		/// </summary>
-		public IDictionary<string, List<Func<object, IDictionary<string, object>, bool>>> AfterInstanceGenerators
-		{
-			get { return m_After; }
-		}
+        public void Cancel()
+        {
+            Cancelling = true;
+        }
 
-		public bool RunBeforeInstanceGenerators(string instanceName, object item, IDictionary<string, object> context)
-		{
-			return Run(m_Before, instanceName, item, context);
-		}
+        public IList<InstanceGenerator> BeforeInstanceGenerators
+        {
+            get { return m_BeforeInstanceGenerators; }
+        }
 
-		public bool RunAfterInstanceGenerators(string instanceName, object item, IDictionary<string, object> context)
-		{
-			return Run(m_After, instanceName, item, context);
-		}
+        public IList<InstanceGenerator> AfterInstanceGenerators
+        {
+            get { return m_AfterInstanceGenerators; }
+        }
 
-		/// <summary>
-		/// Every registered generator runs, even after one fails, unless the engine is cancelling;
-		/// the result is true only when all succeeded.
-		/// </summary>
-		bool Run(Dictionary<string, List<Func<object, IDictionary<string, object>, bool>>> generators, string instanceName, object item, IDictionary<string, object> context)
-		{
-			List<Func<object, IDictionary<string, object>, bool>> list;
-			if (!generators.TryGetValue(instanceName, out list))
-				return true;
-			bool result = true;
-			foreach (Func<object, IDictionary<string, object>, bool> generator in list)
-			{
-				if (Cancelling)
-					return false;
-				result &= generator(item, context);
-			}
-			return result;
-		}
-	}
+        public bool RunBeforeInstanceGenerators(string genName, object main, IDictionary<string, object> context)
+        {
+            return Run(m_BeforeInstanceGenerators, genName, main, context);
+        }
+
+        public bool RunAfterInstanceGenerators(string genName, object main, IDictionary<string, object> context)
+        {
+            return Run(m_AfterInstanceGenerators, genName, main, context);
+        }
+
+        /// <summary>
+        /// Every generator runs, even after one fails, until the run is cancelled.
+        /// </summary>
+        bool Run(IEnumerable<InstanceGenerator> generators, string genName, object main, IDictionary<string, object> context)
+        {
+            bool result = true;
+            foreach (InstanceGenerator generator in generators)
+            {
+                if (Cancelling)
+                    return false;
+                result &= generator(genName, main, context);
+            }
+            return result;
+        }
+    }
 }

@@ -1,10 +1,10 @@
 namespace Jalnora.Generators
 {
-	/// <summary>
-	/// A generator driven by templates, known by its implementation's name.
-	/// </summary>
-	public interface ITemplateGenerator
-	{
-		string Name { get; }
-	}
+    /// <summary>
+    /// A generator run from templates, known by its implementation name.
+    /// </summary>
+    public interface ITemplateGenerator
+    {
+        string Name { get; }
+    }
 }

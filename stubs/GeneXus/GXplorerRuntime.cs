@@ -24,8 +24,6 @@ namespace GeneXus.Utils
 		string ToJSonString();
 		string ToJSonString(bool includeState);
 		void FromJSonString(string json);
-		short readxmlcollection(GeneXus.XML.GXXMLReader oReader, string sName, string itemName);
-		void writexmlcollection(GeneXus.XML.GXXMLWriter oWriter, string sName, string sNameSpace, string itemName, string itemNameSpace);
 	}
 
 	public partial class GxSimpleCollection
@@ -51,33 +49,6 @@ namespace GeneXus.Utils
 		public void RemoveItem(int index) { RemoveElement(index); }
 
 		public string ToJSonString(bool includeState) { return ToJSonString(); }
-
-		/// <summary>Reads the items (elements named itemName) up to the end of the element sName; 1 when read.</summary>
-		public short readxmlcollection(GeneXus.XML.GXXMLReader oReader, string sName, string itemName)
-		{
-			ClearCollection();
-			short ok = 1;
-			if (oReader.IsSimple == 1) return ok;
-			while (oReader.Read() > 0 && !(oReader.NodeType == 2 && oReader.LocalName == sName))
-			{
-				if (oReader.NodeType != 1 || oReader.LocalName != itemName) continue;
-				object item = NewItem();
-				if (item is GxUserType u) { ok = u.readxml(oReader, itemName); Add(u); }
-				else Add(GxUserType.FromToken(new Newtonsoft.Json.Linq.JValue(oReader.Value), ItemType == typeof(object) ? typeof(string) : ItemType));
-			}
-			return ok;
-		}
-
-		public void writexmlcollection(GeneXus.XML.GXXMLWriter oWriter, string sName, string sNameSpace, string itemName, string itemNameSpace)
-		{
-			oWriter.WriteStartElement(sName);
-			foreach (object o in this)
-			{
-				if (o is GxUserType u) u.writexml(oWriter, itemName, itemNameSpace);
-				else oWriter.WriteElement(itemName, Convert.ToString(o, CultureInfo.InvariantCulture));
-			}
-			oWriter.WriteEndElement();
-		}
 	}
 
 	public static partial class StringUtil
@@ -236,7 +207,7 @@ namespace GeneXus.XML
 			return 0;
 		}
 
-		public string GetAttributeByName(string name) { return reader?.GetAttribute(name) ?? ""; }
+		public string GetAttributeByName(string name) { return Current?.Element.Attribute(name)?.Value ?? ""; }
 	}
 }
 
@@ -385,11 +356,9 @@ namespace GeneXus.Data.NTier.ADO
 namespace GeneXus.Data.ADO
 {
 	/// <summary>The connection of a data store as a program sets it at run time: user, password and connection data.</summary>
-	public class GxConnection
+	public partial class GxConnection
 	{
-		readonly GxDataStore store;
-
-		internal GxConnection(GxDataStore store) { this.store = store; }
+		internal GxDataStore Store;
 
 		public string UserId { get; set; } = "";
 		public string UserPassword { get; set; } = "";
@@ -397,7 +366,7 @@ namespace GeneXus.Data.ADO
 		/// <summary>The connection data: the ADO connection string without user and password (Server=...;Database=...).</summary>
 		public string Data { get; set; } = "";
 
-		public void Disconnect() { store.Drop(); }
+		public void Disconnect() { Store.Close(); }
 
 		/// <summary>Opens the data store's connection with what was set.</summary>
 		public void FullConnect()
@@ -405,35 +374,18 @@ namespace GeneXus.Data.ADO
 			var b = new MySqlConnectionStringBuilder(Data ?? "");
 			if (!string.IsNullOrEmpty(UserId)) b.UserID = UserId;
 			if (!string.IsNullOrEmpty(UserPassword)) b.Password = UserPassword;
-			store.Open(b.ConnectionString);
+			Store.Open(b.ConnectionString);
 		}
 	}
 
-	/// <summary>A data store whose connection a program can set.</summary>
-	public abstract class GxDataStore
+	public partial class GxDataStore
 	{
-		GxConnection connection;
-
-		public GxConnection Connection => connection ?? (connection = new GxConnection(this));
-
-		internal abstract void Open(string connectionString);
-		internal abstract void Drop();
-	}
-}
-
-namespace GeneXus.Data
-{
-	public partial class GxDataStore : GeneXus.Data.ADO.GxDataStore
-	{
-		internal override void Open(string connectionString)
+		internal void Open(string connectionString)
 		{
 			Close();
-			connection = new MySqlConnection(connectionString);
-			connection.Open();
-			Run("SET autocommit=0");
+			this.connectionString = connectionString;
+			var opened = DbConnection;
 		}
-
-		internal override void Drop() { Close(); }
 	}
 }
 
