@@ -1,0 +1,16 @@
+namespace CaldaTro.Common.Parts.SDT
+{
+	/// <summary>
+	/// A level or an item of a structured data type's structure.
+	/// </summary>
+	public interface ISDTStructureItem
+	{
+		string Name { get; set; }
+		string Description { get; }
+		CaldaTro.Common.Objects.SDT SDT { get; }
+		SDTStructurePart SDTStructure { get; }
+		SDTEntity ItemEntity { get; }
+		bool IsCollection { get; }
+		string CollectionItemName { get; }
+	}
+}
