@@ -2,18 +2,27 @@ using System;
 
 namespace CaldaTro.Common.Parts.WebForm
 {
+	/// <summary>
+	/// A plain HTML tag (not a control) kept by its name, e.g. DIV or BR.
+	/// </summary>
 	[Serializable]
-	public class HtmlTag: HtmlElement
+	public class HtmlTag : HtmlElement
 	{
-		private readonly string m_name;
+		readonly string m_Name;
+
 		public HtmlTag(string name)
 		{
-            m_name = name;
-        }
-		public string Name {get{return m_name;}}
-		/// <summary>
-		/// The tag name is reused unchanged as the XML element name.
-		/// </summary>
-		public override string XmlName { get { return m_name;} }
+			m_Name = name;
+		}
+
+		public string Name
+		{
+			get { return m_Name; }
+		}
+
+		public override string XmlName
+		{
+			get { return m_Name; }
+		}
 	}
 }
