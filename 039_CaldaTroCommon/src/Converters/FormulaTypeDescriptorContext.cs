@@ -4,6 +4,7 @@ using Jalnora.Architecture.Common.Objects;
 using Jalnora.Common.Helpers;
 using CaldaTro.Common.Objects;
 using CaldaTro.Common.Collections;
+using AttributeCollection = CaldaTro.Common.Collections.AttributeCollection;
 
 namespace CaldaTro.Common.Converters
 {

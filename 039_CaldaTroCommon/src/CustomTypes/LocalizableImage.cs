@@ -427,7 +427,7 @@ namespace CaldaTro.Common.CustomTypes
 		#endregion
 	}
 
-	public class SDTItemTypeSettingsAttribute : Attribute
+	public class SDTItemTypeSettingsAttribute : System.Attribute
 	{
 		private string m_VarProperty;
 

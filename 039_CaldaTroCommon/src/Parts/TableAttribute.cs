@@ -7,6 +7,7 @@ using Jalnora.Common.Properties;
 using CaldaTro.Common.Objects;
 using CaldaTro.Common.Resources;
 using Jalnora.Udm.Framework;
+using Attribute = CaldaTro.Common.Objects.Attribute;
 
 namespace CaldaTro.Common.Parts
 {
