@@ -18,6 +18,7 @@ using CaldaTro.Common.Converters;
 using Jalnora.Architecture.Common.Events;
 using CaldaTro.Common.Services;
 using Jalnora.Architecture.Common.Descriptors;
+using Jalnora.Architecture.Common;
 
 namespace CaldaTro.Common.Objects
 {

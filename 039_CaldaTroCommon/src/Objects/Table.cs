@@ -16,6 +16,7 @@ using CaldaTro.Common.Resolvers;
 using Jalnora.Architecture.Common.Services;
 using Jalnora.Architecture.Common.Objects.Enums;
 using Jalnora.Architecture.Common.Descriptors;
+using Jalnora.Architecture.Common;
 
 namespace CaldaTro.Common.Objects
 {
