@@ -1,5 +1,6 @@
 using System;
 using System.Drawing;
+using System.Xml;
 using Jalnora.Architecture.Common.Objects;
 using Jalnora.Common.Properties;
 using CaldaTro.Common.ModelParts;
@@ -113,6 +114,29 @@ namespace CaldaTro.Common.Entities
 			EventHandler handler = DataStoreChanged;
 			if (handler != null)
 				handler(this, EventArgs.Empty);
+		}
+
+		/// <summary>
+		/// Writes &lt;DataStore Category="id" Dbms="n"&gt; holding the properties' XML.
+		/// </summary>
+		internal void Serialize(XmlWriter writer)
+		{
+			writer.WriteStartElement("DataStore");
+			writer.WriteAttributeString("Category", m_Category.Id.ToString());
+			writer.WriteAttributeString("Dbms", m_Dbms.ToString());
+			if (Properties != null)
+				writer.WriteRaw(Properties.SerializeToXml());
+			writer.WriteEndElement();
+		}
+
+		internal void Deserialize(XmlNode node, DataStoreCategory category)
+		{
+			m_Category = category;
+			XmlAttribute dbms = node.Attributes["Dbms"];
+			m_Dbms = dbms != null ? int.Parse(dbms.Value) : 0;
+			m_Properties = null;
+			if (node.HasChildNodes && Properties != null)
+				Properties.DeserializeFromXml(node.InnerXml);
 		}
 
 		public PropertiesObject GetPropertiesObject()
