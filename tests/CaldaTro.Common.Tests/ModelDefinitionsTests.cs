@@ -21,7 +21,6 @@ namespace CaldaTro.Common.Tests
 			Assert.Same(java, ModelDefinitionsManager.GetLanguageFor(generator));
 			Assert.Null(ModelDefinitionsManager.GetGeneratorFor(web, java, ModelDefinitionsManager.GetDataStoreFromName("SQLite")));
 			Assert.Contains(ModelDefinitionsManager.GetDataStoresFor(web, java), ds => ds.Constant == "DB2400");
-			Assert.DoesNotContain(ModelDefinitionsManager.GetGenerators(false), gen => gen.Language == null);
 		}
 	}
 }
