@@ -297,7 +297,7 @@ namespace CaldaTro.Common.Objects
 			CssParser parser = new CssParser();
 			parser.AddStyleSheet(path);
 
-			foreach (KeyValuePair<string, StyleClass> style in parser.Styles)
+			foreach (KeyValuePair<string, CssParser.StyleClass> style in parser.Styles)
 			{
 				foreach (ThemeStyle themestyle in GetThemeStylesByName(style.Key))
 				{
@@ -347,7 +347,7 @@ namespace CaldaTro.Common.Objects
 		}
 
 		public event EventHandler<PropertyBagEventArgs> OnThemeStyleCreated;
-		private void AddNewClasses(IEnumerable<StyleClass> classes)
+		private void AddNewClasses(IEnumerable<CssParser.StyleClass> classes)
 		{
 			foreach (var style in classes)
 			{
@@ -423,7 +423,7 @@ namespace CaldaTro.Common.Objects
 			}
 		}
 
-		private void UnprocessedClasses(IEnumerable<StyleClass> classes)
+		private void UnprocessedClasses(IEnumerable<CssParser.StyleClass> classes)
 		{
 		}
 

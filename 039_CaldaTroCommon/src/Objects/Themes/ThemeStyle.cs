@@ -883,7 +883,7 @@ namespace CaldaTro.Common.Objects.Themes
 			StylesContainerHelper.ImportCSS(this, cssCode);
 		}
 
-		public void ImportCss(StyleClass cssClass)
+		public void ImportCss(Helpers.CssParser.StyleClass cssClass)
 		{
 			StylesContainerHelper.ImportCSS(this, cssClass);
 		}
