@@ -479,7 +479,7 @@ namespace CaldaTro.Common.Parts
 			StylesContainerHelper.ImportCSS(this.Styles[0], cssCode);
 		}
 
-		public void ImportCss(Helpers.CssParser.StyleClass cssClass)
+		public void ImportCss(CssParser.StyleClass cssClass)
 		{
 			StylesContainerHelper.ImportCSS(this.Styles[0], cssClass);
 		}
