@@ -6,6 +6,7 @@ using System.Runtime.InteropServices;
 
 using Jalnora.Architecture.Common.Collections;
 using Jalnora.Architecture.Common.Descriptors;
+using Jalnora.Architecture.Common;
 using Jalnora.Architecture.Common.Events;
 using Jalnora.Architecture.Common.Objects;
 using Jalnora.Architecture.Common.Services;
@@ -19,7 +20,6 @@ using CaldaTro.Common.CustomTypes;
 using CaldaTro.Common.Helpers;
 using CaldaTro.Common.Objects.Themes;
 using CaldaTro.Common.Objects.Themes.Helpers;
-using CaldaTro.Common.Objects.Themes.Helpers.CssParser;
 using CaldaTro.Common.Parts;
 using CaldaTro.Common.Wiki;
 using Jalnora.Udm.Framework;
@@ -297,7 +297,7 @@ namespace CaldaTro.Common.Objects
 			CssParser parser = new CssParser();
 			parser.AddStyleSheet(path);
 
-			foreach (KeyValuePair<string, StyleClass> style in parser.Styles)
+			foreach (KeyValuePair<string, CssParser.StyleClass> style in parser.Styles)
 			{
 				foreach (ThemeStyle themestyle in GetThemeStylesByName(style.Key))
 				{
@@ -347,7 +347,7 @@ namespace CaldaTro.Common.Objects
 		}
 
 		public event EventHandler<PropertyBagEventArgs> OnThemeStyleCreated;
-		private void AddNewClasses(IEnumerable<StyleClass> classes)
+		private void AddNewClasses(IEnumerable<CssParser.StyleClass> classes)
 		{
 			foreach (var style in classes)
 			{
@@ -423,7 +423,7 @@ namespace CaldaTro.Common.Objects
 			}
 		}
 
-		private void UnprocessedClasses(IEnumerable<StyleClass> classes)
+		private void UnprocessedClasses(IEnumerable<CssParser.StyleClass> classes)
 		{
 		}
 

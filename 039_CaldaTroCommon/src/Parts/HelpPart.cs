@@ -33,12 +33,9 @@ using CaldaTro.Common.Objects;
 using CaldaTro.Common.Parts;
 using CaldaTro.Common.Resources;
 using CaldaTro.Common.Wiki;
-using CaldaTro.Common.Objects.Properties;
 using CaldaTro.Common.CustomTypes;
 using CaldaTro.Common.Types;
-using CaldaTro.Common.Forms;
 using Comzept.Genesis.NetRix.ComInterop.Interop;
-using CaldaTro.Common.Abstractions;
 
 namespace CaldaTro.Common.Parts
 {
@@ -150,7 +147,7 @@ namespace CaldaTro.Common.Parts
 							m_Current = Items[key];
 						if (m_Current == null)
 						{
-							m_Current = new HelpItem(this, new Architecture.Common.Objects.KBObjectReference(ideLanguage.ObjKey));
+							m_Current = new HelpItem(this, new Jalnora.Architecture.Common.Objects.KBObjectReference(ideLanguage.ObjKey));
 							Items.Add(key, m_Current);
 						}
 					}

@@ -18,7 +18,6 @@ namespace CaldaTro.Common.Objects.Themes
 	using Jalnora.Common.Helpers.Kmw;
 	using Jalnora.Common.Helpers.Guids;
 	using CaldaTro.Common.Objects.Themes.Serialization;
-	using CaldaTro.Common.Objects.Themes.Helpers.CssParser;
 	using Jalnora.Architecture.Common.Helpers;
 	using Jalnora.Architecture.Common.Objects;
 	using Jalnora.Common.Collections;
@@ -272,7 +271,7 @@ namespace CaldaTro.Common.Objects.Themes
 #pragma warning disable 0252, 0253
 				// An entity back in INSERT mode is treated as gone and the link is dropped on
 				// read.
-				if (this.m_Entity != null && ((Udm.Framework.Entity)this.m_Entity).Mode == Jalnora.Common.Mode.INSERT)
+				if (this.m_Entity != null && ((Jalnora.Udm.Framework.Entity)this.m_Entity).Mode == Jalnora.Common.Mode.INSERT)
 				{
 					// be sure that the entity was not deleted...
 					m_Entity = null;
@@ -884,7 +883,7 @@ namespace CaldaTro.Common.Objects.Themes
 			StylesContainerHelper.ImportCSS(this, cssCode);
 		}
 
-		public void ImportCss(StyleClass cssClass)
+		public void ImportCss(Helpers.CssParser.StyleClass cssClass)
 		{
 			StylesContainerHelper.ImportCSS(this, cssClass);
 		}

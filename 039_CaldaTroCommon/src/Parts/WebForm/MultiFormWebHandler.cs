@@ -12,7 +12,6 @@ using CaldaTro.Common.CustomTypes;
 using CaldaTro.Common.Helpers;
 using CaldaTro.Common.Objects;
 using CaldaTro.Common.Resources;
-using CaldaTro.Common.UI;
 
 namespace CaldaTro.Common.Parts.WebForm
 {
@@ -43,7 +42,7 @@ namespace CaldaTro.Common.Parts.WebForm
 			get { return "html"; }
 		}
 
-		public Image Image
+		public System.Drawing.Image Image
 		{
 			get { return Images.WebFormPart.ToBitmap(); }
 		}

@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using Jalnora.Packages.Patterns.Objects;
 using System.Xml;
 using Jalnora.Architecture.Common.Objects;
 using CaldaTro.Common;
@@ -10,18 +9,15 @@ using Jalnora.Architecture.Common;
 using Jalnora.Patterns.SmartDevices.Common.Resources;
 using Jalnora.Common.Localization;
 using Jalnora.Architecture.Common.Descriptors;
-using Jalnora.Packages.Patterns.Custom;
 using CaldaTro.Common.CustomTypes;
 using Jalnora.Common;
 using Jalnora.Common.Helpers;
 using Jalnora.Udm.Framework;
-using Jalnora.Common.Helpers.Object;
 using CaldaTro.Common.Resources;
 using System.ComponentModel;
 using CaldaTro.Common.Parts;
 using Jalnora.Patterns.SmartDevices.Common;
 using CaldaTro.Common.Helpers;
-using CaldaTro.Common.Helpers.DataTypes;
 using Jalnora.Udm.Framework.References;
 
 
@@ -52,7 +48,7 @@ namespace Jalnora.Patterns.SmartDevices.Common
                     return;
 
                 ITypeDescriptorContext ctx = new TypeDescriptorContext(null, model);
-                CaldaTro.Common.CustomTypes.GenexusTypeConverter converter = new CaldaTro.Common.CustomTypes.GenexusTypeConverter();
+                CaldaTro.Common.CustomTypes.ElderenTypeConverter converter = new CaldaTro.Common.CustomTypes.ElderenTypeConverter();
                 string typeName = converter.ConvertToInvariantString(ctx, column.TypeDefinition);
                 attvar.SetAttribute("TypeName", typeName.ToLower());
             }
@@ -127,7 +123,7 @@ namespace Jalnora.Patterns.SmartDevices.Common
                 {
                     // Structured variables carry only a type definition; length, decimals and
                     // based-on are left at their defaults.
-                    column.TypeDefinition = GenexusType.Create(var, var.GetPropertyValue<AttCustomType>("ATTCUSTOMTYPE"));
+                    column.TypeDefinition = ElderenType.Create(var, var.GetPropertyValue<AttCustomType>("ATTCUSTOMTYPE"));
                 }
                 else
                 {
@@ -171,7 +167,7 @@ namespace Jalnora.Patterns.SmartDevices.Common
             public int Length;
             public int Decimals;
             public SQLiteType InternalType;
-            public CaldaTro.Common.CustomTypes.GenexusType TypeDefinition;
+            public CaldaTro.Common.CustomTypes.ElderenType TypeDefinition;
 
             public KBObject TypeBasedOn;
             public bool IsAttribute;
