@@ -10,6 +10,101 @@ namespace Jalnora.Security.API.MySQL
 {
 	public partial class SdtRepository : GxSilentTrnSdt, IRequiresSessionState
 	{
+		[SoapElement(ElementName="RepId" )]
+		[XmlElement(ElementName="RepId")]
+		public int gxTpr_Repid
+		{
+			get { 
+				return gxTv_SdtRepository_Repid ;
+			}
+			set { 
+				// Another key is another record: the mode drops back to insert, the old values go
+				// and the lines follow into insert mode.
+				if ( gxTv_SdtRepository_Repid != value )
+				{
+					gxTv_SdtRepository_Mode = "INS";
+					this.gxTv_SdtRepository_Repid_Z_SetNull();
+					this.gxTv_SdtRepository_Repguid_Z_SetNull();
+					this.gxTv_SdtRepository_Repver_Z_SetNull();
+					this.gxTv_SdtRepository_Repupg_Z_SetNull();
+					this.gxTv_SdtRepository_Repnamespace_Z_SetNull();
+					this.gxTv_SdtRepository_Repname_Z_SetNull();
+					this.gxTv_SdtRepository_Repdsc_Z_SetNull();
+					this.gxTv_SdtRepository_Repdefauttypename_Z_SetNull();
+					this.gxTv_SdtRepository_Repuseridentification_Z_SetNull();
+					this.gxTv_SdtRepository_Repallowoauthaccess_Z_SetNull();
+					this.gxTv_SdtRepository_Repgenaud_Z_SetNull();
+					this.gxTv_SdtRepository_Repgensessta_Z_SetNull();
+					this.gxTv_SdtRepository_Repuseremailunique_Z_SetNull();
+					this.gxTv_SdtRepository_Repkeepsesonlyoriip_Z_SetNull();
+					this.gxTv_SdtRepository_Repuseracttype_Z_SetNull();
+					this.gxTv_SdtRepository_Repuseracttimeout_Z_SetNull();
+					this.gxTv_SdtRepository_Repuserremmetype_Z_SetNull();
+					this.gxTv_SdtRepository_Repuserremmetimeout_Z_SetNull();
+					this.gxTv_SdtRepository_Repuserrecpwdkeytimeout_Z_SetNull();
+					this.gxTv_SdtRepository_Repuserchrminlog_Z_SetNull();
+					this.gxTv_SdtRepository_Repuserattloglockuser_Z_SetNull();
+					this.gxTv_SdtRepository_Repuserattloglocksession_Z_SetNull();
+					this.gxTv_SdtRepository_Repusersessioncachetimeout_Z_SetNull();
+					this.gxTv_SdtRepository_Repuseremailsecadm_Z_SetNull();
+					this.gxTv_SdtRepository_Repusertimetounblock_Z_SetNull();
+					this.gxTv_SdtRepository_Repcanreguser_Z_SetNull();
+					this.gxTv_SdtRepository_Repgiveanoses_Z_SetNull();
+					this.gxTv_SdtRepository_Repanouserguid_Z_SetNull();
+					this.gxTv_SdtRepository_Repanousersdroleid_Z_SetNull();
+					this.gxTv_SdtRepository_Repdefroleid_Z_SetNull();
+					this.gxTv_SdtRepository_Repdefsecpolid_Z_SetNull();
+					this.gxTv_SdtRepository_Repuserreqpwd_Z_SetNull();
+					this.gxTv_SdtRepository_Repuserreqemail_Z_SetNull();
+					this.gxTv_SdtRepository_Repuserreqfirstname_Z_SetNull();
+					this.gxTv_SdtRepository_Repuserreqlastname_Z_SetNull();
+					this.gxTv_SdtRepository_Repuserreqbir_Z_SetNull();
+					this.gxTv_SdtRepository_Repuserreqgen_Z_SetNull();
+					this.gxTv_SdtRepository_Repuserreqphone_Z_SetNull();
+					this.gxTv_SdtRepository_Repuserreqaddress_Z_SetNull();
+					this.gxTv_SdtRepository_Repuserreqcity_Z_SetNull();
+					this.gxTv_SdtRepository_Repuserreqstate_Z_SetNull();
+					this.gxTv_SdtRepository_Repuserreqcountry_Z_SetNull();
+					this.gxTv_SdtRepository_Repuserreqpostcode_Z_SetNull();
+					this.gxTv_SdtRepository_Repuserreqlng_Z_SetNull();
+					this.gxTv_SdtRepository_Repuserreqtimezone_Z_SetNull();
+					this.gxTv_SdtRepository_Repuserreqphoto_Z_SetNull();
+					this.gxTv_SdtRepository_Repcredate_Z_SetNull();
+					this.gxTv_SdtRepository_Repcreuser_Z_SetNull();
+					this.gxTv_SdtRepository_Repupddate_Z_SetNull();
+					this.gxTv_SdtRepository_Repupduser_Z_SetNull();
+					if ( gxTv_SdtRepository_Lng != null )
+					{
+						for ( short i = 1 ; i <= gxTv_SdtRepository_Lng.Count ; i++ )
+						{
+							SdtRepository_Language line = (SdtRepository_Language)gxTv_SdtRepository_Lng.Item(i);
+							line.gxTpr_Mode = "INS";
+							line.gxTpr_Modified = 1;
+						}
+					}
+					if ( gxTv_SdtRepository_Prop != null )
+					{
+						for ( short i = 1 ; i <= gxTv_SdtRepository_Prop.Count ; i++ )
+						{
+							SdtRepository_Property line = (SdtRepository_Property)gxTv_SdtRepository_Prop.Item(i);
+							line.gxTpr_Mode = "INS";
+							line.gxTpr_Modified = 1;
+						}
+					}
+					if ( gxTv_SdtRepository_Num != null )
+					{
+						for ( short i = 1 ; i <= gxTv_SdtRepository_Num.Count ; i++ )
+						{
+							SdtRepository_Numerator line = (SdtRepository_Numerator)gxTv_SdtRepository_Num.Item(i);
+							line.gxTpr_Mode = "INS";
+							line.gxTpr_Modified = 1;
+						}
+					}
+				}
+				gxTv_SdtRepository_Repid = value;
+			}
+		}
+
 		[SoapElement(ElementName="RepGUID" )]
 		[XmlElement(ElementName="RepGUID")]
 		public string gxTpr_Repguid
