@@ -7,6 +7,7 @@ using System.Xml.Serialization;
 using System.Web.SessionState;
 using System.ServiceModel;
 using GeneXus.Utils;
+using GeneXus.Application;
 using GeneXus.Resources;
 using GeneXus.XML;
 namespace Jalnora.Security.API.MySQL

@@ -8,6 +8,7 @@ using System.Runtime.Serialization.Json;
 using GeneXus.XML;
 using GeneXus.Xml;
 using GeneXus.Utils;
+using GeneXus.Application;
 using GeneXus.Web.Security;
 using GeneXus.Data;
 using GeneXus.Serialization;

@@ -196,7 +196,7 @@ namespace GeneXus.Utils
 	}
 
 	[Serializable]
-	public class GXBaseCollection<T> : GxSimpleCollection, IEnumerable<T> where T : class
+	public partial class GXBaseCollection<T> : GxSimpleCollection, IEnumerable<T> where T : class
 	{
 		[NonSerialized] protected IGxContext context;
 

@@ -180,7 +180,7 @@ namespace GeneXus.Utils
 	}
 
 	/// <summary>A date-time as XML text: "yyyy-MM-ddTHH:mm:ss", NullValue for the empty date.</summary>
-	public class GxDatetimeString
+	public partial class GxDatetimeString
 	{
 		public const string NullValue = "0000-00-00T00:00:00";
 		public readonly string value;
@@ -188,14 +188,14 @@ namespace GeneXus.Utils
 	}
 
 	/// <summary>A date as XML text: "yyyy-MM-dd", NullValue for the empty date.</summary>
-	public class GxDateString
+	public partial class GxDateString
 	{
 		public const string NullValue = "0000-00-00";
 		public readonly string value;
 		public GxDateString(DateTime d) { value = d == DateTime.MinValue ? NullValue : d.ToString("yyyy-MM-dd", CultureInfo.InvariantCulture); }
 	}
 
-	public static class GXUtil
+	public static partial class GXUtil
 	{
 		/// <summary>Writes the error to the trace output under the program's name.</summary>
 		public static void SaveToEventLog(string source, Exception e)
