@@ -37,3 +37,4 @@ namespace Jalnora.Security.Cryptography { }
 namespace Jalnora.Security.DynamicCall { }
 namespace Jalnora.Security.OAuthUtil { }
 namespace Jalnora.Security.WCFData.WCFServices { }
+namespace System.Xml.Serialization.GeneratedAssembly { }
