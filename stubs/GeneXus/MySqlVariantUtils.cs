@@ -3,6 +3,7 @@
 using System;
 using System.Collections.Generic;
 using GeneXus.Data;
+using GeneXus.Data.ADO;
 using MySql.Data.MySqlClient;
 
 namespace GeneXus.Utils
@@ -80,7 +81,7 @@ namespace GeneXus.Data
 		{
 			try
 			{
-				using (var cmd = new MySqlCommand(stmt, db.Connection)) return cmd.ExecuteNonQuery();
+				using (var cmd = new MySqlCommand(stmt, db.DbConnection)) return cmd.ExecuteNonQuery();
 			}
 			catch (MySqlException e) when (Masked(e))
 			{
