@@ -99,3 +99,12 @@ namespace GeneXus.Data
 		public void Drop() { }
 	}
 }
+
+namespace GeneXus.Utils
+{
+	/// <summary>An SDT that wraps an outside object (a cache, a hash): the wrapped instance.</summary>
+	public interface IGxExternalObject
+	{
+		object ExternalInstance { get; set; }
+	}
+}
