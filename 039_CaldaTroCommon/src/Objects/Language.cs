@@ -13,29 +13,19 @@ using Jalnora.Architecture.Common.Collections;
 using CaldaTro.Common.Helpers;
 using Jalnora.Architecture.Common.Entities;
 using Jalnora.Common.Collections;
-using CaldaTro.Common.Helpers.TableUtilities;
-using CaldaTro.Common.Helpers.Messages;
 using CaldaTro.Common.Collections;
 using Jalnora.Architecture.Common;
-using CaldaTro.Common.Helpers.WorkWith.Common;
 using Jalnora.Architecture.Common.Descriptors.SDT;
 using System.Xml.Schema;
-using CaldaTro.Common.Helpers.DataDescriptors;
 using CaldaTro.Common.Objects;
 using Jalnora.Udm.Framework;
 using Jalnora.Common.Helpers.Error;
-using CaldaTro.Common.Compatibility;
 using CaldaTro.Common.Entities;
-using CaldaTro.Common.Helpers.GXServices;
 using Jalnora.Common.Util;
-using CaldaTro.Common.Helpers.CSDT;
 using Jalnora.Architecture.Common.Descriptors.Preferences;
-using CaldaTro.Common.Compatibility.Generator;
-using CaldaTro.Common.Members;
 using Jalnora.Common.Helpers.Serializer;
 using static CaldaTro.Common.Objects.FormulaSerializer;
 using Jalnora.Architecture.Common.Packages;
-using CaldaTro.Common.Helpers.MasterPages;
 using Jalnora.Common.Properties;
 using Jalnora.Architecture.Common.Metadata;
 using CaldaTro.Common.Resources;
@@ -103,7 +93,7 @@ namespace CaldaTro.Common.Objects
 			string tmpname = name.ToLower();
 			if (tmpname == "eng" || tmpname == "spa" || tmpname == "por" || tmpname == "ita" ||
 				tmpname == "chs" || tmpname == "cht"|| tmpname == "jap")
-				throw new Udm.Framework.Exceptions.EntityInvalidNameException(string.Format(Messages.ReservedLanguageName, name));
+				throw new Jalnora.Udm.Framework.Exceptions.EntityInvalidNameException(string.Format(Messages.ReservedLanguageName, name));
 
 			return base.ValidateUniqueName(name, nmspc, significantLength, out conflictingEntity);
 		}

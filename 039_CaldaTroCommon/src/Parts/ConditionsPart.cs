@@ -10,7 +10,6 @@ using Jalnora.Common.Collections;
 using Jalnora.Common.Exceptions;
 using Jalnora.Common.Helpers.Types;
 using Jalnora.Common.Helpers.Io;
-using Jalnora.Common.Helpers.IComparable;
 using Jalnora.Common.Helpers.Collections;
 using Jalnora.Common.Properties;
 using Jalnora.Common.Diagnostics;
@@ -26,9 +25,7 @@ using CaldaTro.Common.Services;
 using CaldaTro.Common;
 using Jalnora.Architecture.Common.Properties;
 using Jalnora.Architecture.Language.Errors;
-using CaldaTro.Common.Services.Errors;
 using Jalnora.Architecture.Language.Parser;
-using CaldaTro.Common.Diagnostics;
 using Jalnora.Architecture.Common.Descriptors;
 using CaldaTro.Common.Objects;
 using Jalnora.Architecture.Common.Objects;
@@ -55,7 +52,7 @@ namespace CaldaTro.Common.Parts
 			}
 			return valid;
 		}
-		protected override void InternalSetModeModified(Udm.Framework.Entity.Modification modification, object data)
+		protected override void InternalSetModeModified(Jalnora.Udm.Framework.Entity.Modification modification, object data)
 		{
 			base.InternalSetModeModified(modification, data);
 			// The engine is dropped on modification so that SerializeData does not serialize a

@@ -2,7 +2,6 @@ namespace CaldaTro.Common.Parts
 {
 	using Jalnora.Architecture.Common.Descriptors;
 	using Jalnora.Architecture.Common.Objects;
-	using Jalnora.Architecture.Language.Parsing.Data;
 	using Jalnora.Common.Diagnostics;
 	using Jalnora.Common.Helpers;
 	using Jalnora.Common.Helpers.Kmw;
@@ -480,7 +479,7 @@ namespace CaldaTro.Common.Parts
 			StylesContainerHelper.ImportCSS(this.Styles[0], cssCode);
 		}
 
-		public void ImportCss(Helpers.CssParser.StyleClass cssClass)
+		public void ImportCss(CssParser.StyleClass cssClass)
 		{
 			StylesContainerHelper.ImportCSS(this.Styles[0], cssClass);
 		}
