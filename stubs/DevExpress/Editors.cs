@@ -5,6 +5,7 @@ using System;
 using System.Drawing;
 using System.Globalization;
 using System.Windows.Forms;
+using DevExpress.Utils;
 using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraEditors.Repository;
 
@@ -163,20 +164,34 @@ namespace DevExpress.XtraEditors
             base.OnGotFocus(e);
             m_MaskBox.Focus();
         }
+
+        protected override void OnHandleCreated(EventArgs e)
+        {
+            base.OnHandleCreated(e);
+            ApplyAppearance();
+        }
+
+        /// <summary>Takes the font and text alignment of the repository item's appearance.</summary>
+        protected void ApplyAppearance()
+        {
+            AppearanceObject appearance = Properties.Appearance;
+            if (appearance.Options.UseFont)
+                m_MaskBox.Font = appearance.Font;
+            if (appearance.Options.UseTextOptions)
+                m_MaskBox.TextAlign = appearance.TextOptions.HAlignment == HorzAlignment.Far ? HorizontalAlignment.Right
+                    : appearance.TextOptions.HAlignment == HorzAlignment.Center ? HorizontalAlignment.Center : HorizontalAlignment.Left;
+        }
     }
 
     public class ButtonEdit : TextEdit
     {
         private readonly FlowLayoutPanel m_ButtonPanel;
+        private readonly FlowLayoutPanel m_LeftButtonPanel;
 
         public ButtonEdit()
         {
-            m_ButtonPanel = new FlowLayoutPanel();
-            m_ButtonPanel.Dock = DockStyle.Right;
-            m_ButtonPanel.AutoSize = true;
-            m_ButtonPanel.WrapContents = false;
-            m_ButtonPanel.Margin = Padding.Empty;
-            Controls.Add(m_ButtonPanel);
+            m_ButtonPanel = NewButtonPanel(DockStyle.Right);
+            m_LeftButtonPanel = NewButtonPanel(DockStyle.Left);
             MaskBox.KeyDown += MaskBox_KeyDown;
             UpdateButtons();
         }
@@ -184,6 +199,17 @@ namespace DevExpress.XtraEditors
         protected override RepositoryItem CreateRepositoryItem()
         {
             return new RepositoryItemButtonEdit();
+        }
+
+        private FlowLayoutPanel NewButtonPanel(DockStyle dock)
+        {
+            FlowLayoutPanel panel = new FlowLayoutPanel();
+            panel.Dock = dock;
+            panel.AutoSize = true;
+            panel.WrapContents = false;
+            panel.Margin = Padding.Empty;
+            Controls.Add(panel);
+            return panel;
         }
 
         public new RepositoryItemButtonEdit Properties { get { return (RepositoryItemButtonEdit)base.Properties; } }
@@ -201,22 +227,25 @@ namespace DevExpress.XtraEditors
         /// <summary>Shows one small button for each visible button of the repository item.</summary>
         protected void UpdateButtons()
         {
-            if (m_ButtonPanel == null || !(base.Properties is RepositoryItemButtonEdit))
+            if (m_LeftButtonPanel == null || !(base.Properties is RepositoryItemButtonEdit))
                 return;
             m_ButtonPanel.Controls.Clear();
+            m_LeftButtonPanel.Controls.Clear();
             foreach (EditorButton button in Properties.Buttons)
             {
                 if (!button.Visible)
                     continue;
                 EditorButton target = button;
                 Button control = new Button();
-                control.Text = button.Caption;
-                control.Width = 20;
+                control.Text = button.Image != null ? string.Empty : button.Text;
+                control.Image = button.Image;
+                control.Width = button.Width > 0 ? button.Width : 20;
+                control.Enabled = button.Enabled;
                 control.Margin = Padding.Empty;
                 control.FlatStyle = FlatStyle.Flat;
                 control.TabStop = false;
                 control.Click += delegate { PerformClick(target); };
-                m_ButtonPanel.Controls.Add(control);
+                (button.IsLeft ? m_LeftButtonPanel : m_ButtonPanel).Controls.Add(control);
             }
         }
 
@@ -247,6 +276,35 @@ namespace DevExpress.XtraEditors
 
     public class ComboBoxEdit : ButtonEdit
     {
+        private ContextMenuStrip m_Popup;
+        private int m_LastIndex = -1;
+
+        public ComboBoxEdit()
+        {
+            EditValueChanged += delegate
+            {
+                int index = SelectedIndex;
+                if (index != m_LastIndex)
+                {
+                    m_LastIndex = index;
+                    if (SelectedIndexChanged != null)
+                        SelectedIndexChanged(this, EventArgs.Empty);
+                }
+            };
+            MaskBox.MouseDown += delegate(object sender, MouseEventArgs e)
+            {
+                if (e.Button == MouseButtons.Left && e.Clicks == 1 && Properties.ShowDropDown == ShowDropDown.SingleClick
+                    && Properties.TextEditStyle != TextEditStyles.Standard)
+                    ShowPopup();
+            };
+            MaskBox.DoubleClick += delegate
+            {
+                if (Properties.CycleOnDblClick && Properties.Items.Count > 0)
+                    SelectedIndex = (SelectedIndex + 1) % Properties.Items.Count;
+            };
+            MaskBox.MouseWheel += delegate(object sender, MouseEventArgs e) { OnWheel(e); };
+        }
+
         protected override RepositoryItem CreateRepositoryItem()
         {
             return new RepositoryItemComboBox();
@@ -256,14 +314,36 @@ namespace DevExpress.XtraEditors
 
         public override string EditorTypeName { get { return "ComboBoxEdit"; } }
 
+        public event EventHandler SelectedIndexChanged;
+
+        /// <summary>Place of the value among the items; -1 when it is none of them.</summary>
+        public int SelectedIndex
+        {
+            get { return Properties.Items.IndexOf(EditValue); }
+            set { EditValue = (value >= 0 && value < Properties.Items.Count) ? Properties.Items[value] : null; }
+        }
+
+        public bool IsPopupOpen { get { return m_Popup != null && m_Popup.Visible; } }
+
+        protected override void OnHandleCreated(EventArgs e)
+        {
+            base.OnHandleCreated(e);
+            UpdateButtons();
+            if (!Properties.AllowFocused)
+            {
+                TabStop = false;
+                MaskBox.TabStop = false;
+            }
+        }
+
         protected override void OnClickButton(EditorButton button)
         {
             base.OnClickButton(button);
-            if (button.Kind == ButtonPredefines.Combo)
+            if (button.Index == Properties.ActionButtonIndex)
                 ShowPopup();
         }
 
-        /// <summary>Lists the items under the edit; the one picked becomes the value.</summary>
+        /// <summary>Lists the items under the edit (at most DropDownRows, scrolling the rest); the one picked becomes the value.</summary>
         public void ShowPopup()
         {
             ContextMenuStrip popup = new ContextMenuStrip();
@@ -278,8 +358,21 @@ namespace DevExpress.XtraEditors
                     MaskBox.SelectAll();
                 };
             }
-            if (popup.Items.Count > 0)
-                popup.Show(this, new Point(0, Height));
+            if (popup.Items.Count == 0)
+                return;
+            if (Properties.DropDownRows > 0 && popup.Items.Count > Properties.DropDownRows)
+                popup.MaximumSize = new Size(0, Properties.DropDownRows * (popup.Items[0].Height + 1) + 4);
+            m_Popup = popup;
+            popup.Show(this, new Point(0, Height));
+        }
+
+        private void OnWheel(MouseEventArgs e)
+        {
+            if (Properties.RaiseMouseWheel(this, e) || IsPopupOpen || Properties.Items.Count == 0)
+                return;
+            int index = SelectedIndex + (e.Delta > 0 ? -1 : 1);
+            if (index >= 0 && index < Properties.Items.Count)
+                SelectedIndex = index;
         }
 
         protected override void OnEditorKeyDown(KeyEventArgs e)
@@ -293,6 +386,13 @@ namespace DevExpress.XtraEditors
             base.OnEditorKeyDown(e);
         }
     }
+
+    /// <summary>A push button.</summary>
+    public class SimpleButton : Button { }
+
+    public class VScrollBar : System.Windows.Forms.VScrollBar { }
+
+    public class HScrollBar : System.Windows.Forms.HScrollBar { }
 
     public class SpinEdit : ButtonEdit
     {

@@ -3,6 +3,7 @@
 using System;
 using System.Collections;
 using System.Collections.Generic;
+using System.Drawing;
 using DevExpress.Utils;
 using DevExpress.XtraEditors.Repository;
 
@@ -10,7 +11,9 @@ namespace DevExpress.XtraEditors.Controls
 {
     public enum BorderStyles { Default, NoBorder, Simple, Flat, HotFlat, UltraFlat, Style3D, Office2003 }
 
-    public enum ButtonPredefines { Ellipsis, Combo, SpinUp, SpinDown, Glyph, OK, Close }
+    public enum ButtonPredefines { Ellipsis, Combo, SpinUp, SpinDown, Glyph, OK, Close, Left, Right, Up, Down }
+
+    public enum ShowDropDown { Never, SingleClick, DoubleClick }
 
     public class EditorButton
     {
@@ -20,24 +23,52 @@ namespace DevExpress.XtraEditors.Controls
         {
             Kind = kind;
             Visible = true;
+            Enabled = true;
+            Width = -1;
+        }
+
+        public EditorButton(ButtonPredefines kind, string caption, int width, bool enabled, bool visible, bool isLeft, HorzAlignment imageAlignment, Image image)
+            : this(kind)
+        {
+            Caption = caption;
+            Width = width;
+            Enabled = enabled;
+            Visible = visible;
+            IsLeft = isLeft;
+            Image = image;
         }
 
         public ButtonPredefines Kind { get; set; }
         public bool Visible { get; set; }
+        public bool Enabled { get; set; }
+        public bool IsLeft { get; set; }
+        /// <summary>Width in pixels; -1 for the standard width.</summary>
+        public int Width { get; set; }
+        public string Caption { get; set; }
+        public Image Image { get; set; }
         public KeyShortcut Shortcut { get; set; }
         internal EditorButtonCollection Owner { get; set; }
 
-        /// <summary>The text the button shows.</summary>
-        internal string Caption
+        /// <summary>Place of the button among the editor's buttons.</summary>
+        public int Index { get { return Owner != null ? Owner.IndexOf(this) : -1; } }
+
+        /// <summary>The text the button shows: its caption, else the sign of its kind.</summary>
+        internal string Text
         {
             get
             {
+                if (!string.IsNullOrEmpty(Caption))
+                    return Caption;
                 switch (Kind)
                 {
                     case ButtonPredefines.Combo: return "\u25BE";
                     case ButtonPredefines.SpinUp: return "\u25B4";
                     case ButtonPredefines.SpinDown: return "\u25BE";
                     case ButtonPredefines.OK: return "OK";
+                    case ButtonPredefines.Left: return "<";
+                    case ButtonPredefines.Right: return ">";
+                    case ButtonPredefines.Up: return "\u25B4";
+                    case ButtonPredefines.Down: return "\u25BE";
                     case ButtonPredefines.Close: return "x";
                     default: return "...";
                 }
@@ -65,6 +96,7 @@ namespace DevExpress.XtraEditors.Controls
         }
 
         public void Clear() { m_Buttons.Clear(); }
+        public int IndexOf(EditorButton button) { return m_Buttons.IndexOf(button); }
 
         public IEnumerator<EditorButton> GetEnumerator() { return m_Buttons.GetEnumerator(); }
         IEnumerator IEnumerable.GetEnumerator() { return m_Buttons.GetEnumerator(); }

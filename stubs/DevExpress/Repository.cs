@@ -21,6 +21,7 @@ namespace DevExpress.XtraEditors.Repository
     {
         private int m_UpdateCount;
         private readonly FormatInfo m_DisplayFormat = new FormatInfo();
+        private readonly AppearanceObject m_Appearance = new AppearanceObject();
 
         public RepositoryItem()
         {
@@ -34,6 +35,8 @@ namespace DevExpress.XtraEditors.Repository
         public BorderStyles BorderStyle { get; set; }
         public string NullText { get; set; }
         public FormatInfo DisplayFormat { get { return m_DisplayFormat; } }
+        /// <summary>Font and text alignment of the edit.</summary>
+        public AppearanceObject Appearance { get { return m_Appearance; } }
 
         public virtual string EditorTypeName { get { return "TextEdit"; } }
 
@@ -113,10 +116,13 @@ namespace DevExpress.XtraEditors.Repository
         public TextEditStyles TextEditStyle { get; set; }
         public override string EditorTypeName { get { return "ButtonEdit"; } }
 
+        public event ButtonPressedEventHandler ButtonPressed;
         public event ButtonPressedEventHandler ButtonClick;
 
         internal void RaiseButtonClick(object sender, EditorButton button)
         {
+            if (ButtonPressed != null)
+                ButtonPressed(sender, new ButtonPressedEventArgs(button));
             if (ButtonClick != null)
                 ButtonClick(sender, new ButtonPressedEventArgs(button));
         }
@@ -125,6 +131,37 @@ namespace DevExpress.XtraEditors.Repository
     public class RepositoryItemComboBox : RepositoryItemButtonEdit
     {
         private ComboBoxItemCollection m_Items;
+
+        public RepositoryItemComboBox()
+        {
+            AllowFocused = true;
+            CycleOnDblClick = true;
+            DropDownRows = 7;
+            ShowDropDown = ShowDropDown.SingleClick;
+        }
+
+        /// <summary>Index of the button that opens the list.</summary>
+        public int ActionButtonIndex { get; set; }
+        /// <summary>When false the edit takes no focus.</summary>
+        public bool AllowFocused { get; set; }
+        public KeyShortcut CloseUpKey { get; set; }
+        /// <summary>A double click on the text moves to the next item.</summary>
+        public bool CycleOnDblClick { get; set; }
+        /// <summary>Most items the list shows at once.</summary>
+        public int DropDownRows { get; set; }
+        /// <summary>Whether a click on the text opens the list.</summary>
+        public ShowDropDown ShowDropDown { get; set; }
+
+        /// <summary>The wheel over the edit; marking the DXMouseEventArgs handled keeps the item.</summary>
+        public event System.Windows.Forms.MouseEventHandler MouseWheel;
+
+        internal bool RaiseMouseWheel(object sender, System.Windows.Forms.MouseEventArgs e)
+        {
+            DXMouseEventArgs args = DXMouseEventArgs.GetMouseArgs(e);
+            if (MouseWheel != null)
+                MouseWheel(sender, args);
+            return args.Handled;
+        }
 
         protected override void CreateDefaultButton(EditorButtonCollection buttons)
         {

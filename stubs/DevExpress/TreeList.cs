@@ -39,7 +39,7 @@ namespace DevExpress.XtraTreeList
         private readonly RepositoryItemCollection m_RepositoryItems = new RepositoryItemCollection();
         private readonly RepositoryItemTextEdit m_DefaultEdit = new RepositoryItemTextEdit();
         private readonly TreeListViewInfo m_ViewInfo;
-        private readonly VScrollBar m_VScroll;
+        private readonly System.Windows.Forms.VScrollBar m_VScroll;
         private List<TreeListNode> m_VisibleNodes = new List<TreeListNode>();
         private TreeListNode m_FocusedNode;
         private TreeListColumn m_FocusedColumn;
@@ -62,7 +62,7 @@ namespace DevExpress.XtraTreeList
             m_Selection = new TreeListMultiSelection(this);
             m_OptionsBehavior = new TreeListOptionsBehavior(this);
             m_ViewInfo = new TreeListViewInfo(this);
-            m_VScroll = new VScrollBar();
+            m_VScroll = new System.Windows.Forms.VScrollBar();
             m_VScroll.Dock = DockStyle.Right;
             m_VScroll.Visible = false;
             m_VScroll.ValueChanged += delegate { TopVisibleNodeIndex = m_VScroll.Value; };

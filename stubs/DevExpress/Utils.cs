@@ -13,6 +13,14 @@ namespace DevExpress.Utils
         public bool UseBackColor { get; set; }
         public bool UseForeColor { get; set; }
         public bool UseFont { get; set; }
+        public bool UseTextOptions { get; set; }
+    }
+
+    public enum HorzAlignment { Default, Near, Center, Far }
+
+    public class TextOptions
+    {
+        public HorzAlignment HAlignment { get; set; }
     }
 
     public class AppearanceObject
@@ -21,8 +29,10 @@ namespace DevExpress.Utils
         private Color m_ForeColor = Color.Empty;
         private Font m_Font;
         private readonly AppearanceOptions m_Options = new AppearanceOptions();
+        private readonly TextOptions m_TextOptions = new TextOptions();
 
         public AppearanceOptions Options { get { return m_Options; } }
+        public TextOptions TextOptions { get { return m_TextOptions; } }
         public Color BackColor { get { return m_BackColor; } set { m_BackColor = value; m_Options.UseBackColor = true; } }
         public Color ForeColor { get { return m_ForeColor; } set { m_ForeColor = value; m_Options.UseForeColor = true; } }
         public Font Font
@@ -75,11 +85,30 @@ namespace DevExpress.Utils
             m_Key = (Keys)shortcut;
         }
 
+        public KeyShortcut(Keys key)
+        {
+            m_Key = key;
+        }
+
         public Keys Key { get { return m_Key; } }
 
         public bool IsMatch(Keys keyData)
         {
             return m_Key != Keys.None && keyData == m_Key;
+        }
+    }
+
+    /// <summary>Mouse event arguments a listener can mark handled, which stops the control's own reaction.</summary>
+    public class DXMouseEventArgs : MouseEventArgs
+    {
+        public DXMouseEventArgs(MouseButtons button, int clicks, int x, int y, int delta)
+            : base(button, clicks, x, y, delta) { }
+
+        public bool Handled { get; set; }
+
+        public static DXMouseEventArgs GetMouseArgs(MouseEventArgs e)
+        {
+            return e as DXMouseEventArgs ?? new DXMouseEventArgs(e.Button, e.Clicks, e.X, e.Y, e.Delta);
         }
     }
 
