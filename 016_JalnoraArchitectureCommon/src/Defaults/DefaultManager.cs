@@ -1,7 +1,8 @@
 using System;
 using System.Collections.Generic;
 using System.Text;
-using Jalnora.Common.Helpers.Templates.Generator;
+using Jalnora.Common.Helpers.Templates;
+using static Jalnora.Common.Helpers.Templates.Generator;
 using Jalnora.Common.Diagnostics;
 using Jalnora.Architecture.Common.Packages.Xml;
 using System.IO;

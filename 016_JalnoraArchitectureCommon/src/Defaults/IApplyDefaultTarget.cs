@@ -8,7 +8,7 @@ using Jalnora.Common.Helpers;
 using Jalnora.Common.Helpers.IO;
 using Jalnora.Common.Helpers.Patterns;
 using Jalnora.Common.Helpers.Templates;
-using Jalnora.Common.Helpers.Templates.Generator;
+using static Jalnora.Common.Helpers.Templates.Generator;
 using Jalnora.Common.Helpers.Text;
 using Jalnora.Common.Properties;
 

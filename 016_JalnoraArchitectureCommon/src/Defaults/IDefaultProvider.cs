@@ -1,6 +1,7 @@
 namespace Jalnora.Architecture.Common.Defaults
 {
-using Jalnora.Common.Helpers.Templates.Generator;
+using Jalnora.Common.Helpers.Templates;
+using static Jalnora.Common.Helpers.Templates.Generator;
 
 public interface IDefaultProvider
 {

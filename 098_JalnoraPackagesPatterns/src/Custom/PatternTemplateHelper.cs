@@ -1,4 +1,5 @@
-using Jalnora.Common.Helpers.Templates.Generator;
+using Jalnora.Common.Helpers.Templates;
+using static Jalnora.Common.Helpers.Templates.Generator;
 using Jalnora.Packages.Patterns.Objects;
 namespace Jalnora.Packages.Patterns.Custom
 {
