@@ -165,7 +165,7 @@ namespace Jalnora.Security.API.MySQL
 					// one branch can match per node only when the names differ. Adding a field
 					// means adding its read call too, or the loop stalls on it.
 					readOk = 0;
-					if ( StringUtil.StrCmp2(oReader.LocalName, "Mode") == 0 )
+					if ( StringUtil.StrCmp2(oReader.LocalName, "Mode") )
 					{
 						gxTv_SdtAPISessionParSDT_Mode = oReader.Value;
 						if ( GXSoapError > 0 )
@@ -174,7 +174,7 @@ namespace Jalnora.Security.API.MySQL
 						}
 						GXSoapError = oReader.Read();
 					}
-					if ( StringUtil.StrCmp2(oReader.LocalName, "Type") == 0 )
+					if ( StringUtil.StrCmp2(oReader.LocalName, "Type") )
 					{
 						// Text is parsed with "." as the decimal separator and cast to short, so
 						// "3.0" yields 3.
@@ -185,7 +185,7 @@ namespace Jalnora.Security.API.MySQL
 						}
 						GXSoapError = oReader.Read();
 					}
-					if ( StringUtil.StrCmp2(oReader.LocalName, "OauthToken") == 0 )
+					if ( StringUtil.StrCmp2(oReader.LocalName, "OauthToken") )
 					{
 						gxTv_SdtAPISessionParSDT_Oauthtoken = oReader.Value;
 						if ( GXSoapError > 0 )
@@ -194,7 +194,7 @@ namespace Jalnora.Security.API.MySQL
 						}
 						GXSoapError = oReader.Read();
 					}
-					if ( StringUtil.StrCmp2(oReader.LocalName, "ApplicationId") == 0 )
+					if ( StringUtil.StrCmp2(oReader.LocalName, "ApplicationId") )
 					{
 						gxTv_SdtAPISessionParSDT_Applicationid = (long)(NumberUtil.Val( oReader.Value, "."));
 						if ( GXSoapError > 0 )
@@ -203,7 +203,7 @@ namespace Jalnora.Security.API.MySQL
 						}
 						GXSoapError = oReader.Read();
 					}
-					if ( StringUtil.StrCmp2(oReader.LocalName, "User") == 0 )
+					if ( StringUtil.StrCmp2(oReader.LocalName, "User") )
 					{
 						// User is created before reading so the nested reader has a target. When
 						// the element is simple and has no attributes, the nested read is skipped
@@ -222,7 +222,7 @@ namespace Jalnora.Security.API.MySQL
 						}
 						GXSoapError = oReader.Read();
 					}
-					if ( StringUtil.StrCmp2(oReader.LocalName, "RememberUser") == 0 )
+					if ( StringUtil.StrCmp2(oReader.LocalName, "RememberUser") )
 					{
 						gxTv_SdtAPISessionParSDT_Rememberuser = (short)(NumberUtil.Val( oReader.Value, "."));
 						if ( GXSoapError > 0 )
@@ -231,7 +231,7 @@ namespace Jalnora.Security.API.MySQL
 						}
 						GXSoapError = oReader.Read();
 					}
-					if ( StringUtil.StrCmp2(oReader.LocalName, "ExternalToken") == 0 )
+					if ( StringUtil.StrCmp2(oReader.LocalName, "ExternalToken") )
 					{
 						gxTv_SdtAPISessionParSDT_Externaltoken = oReader.Value;
 						if ( GXSoapError > 0 )
@@ -240,7 +240,7 @@ namespace Jalnora.Security.API.MySQL
 						}
 						GXSoapError = oReader.Read();
 					}
-					if ( StringUtil.StrCmp2(oReader.LocalName, "AccessToken") == 0 )
+					if ( StringUtil.StrCmp2(oReader.LocalName, "AccessToken") )
 					{
 						gxTv_SdtAPISessionParSDT_Accesstoken = oReader.Value;
 						if ( GXSoapError > 0 )
@@ -249,7 +249,7 @@ namespace Jalnora.Security.API.MySQL
 						}
 						GXSoapError = oReader.Read();
 					}
-					if ( StringUtil.StrCmp2(oReader.LocalName, "RefreshToken") == 0 )
+					if ( StringUtil.StrCmp2(oReader.LocalName, "RefreshToken") )
 					{
 						gxTv_SdtAPISessionParSDT_Refreshtoken = oReader.Value;
 						if ( GXSoapError > 0 )
@@ -258,7 +258,7 @@ namespace Jalnora.Security.API.MySQL
 						}
 						GXSoapError = oReader.Read();
 					}
-					if ( StringUtil.StrCmp2(oReader.LocalName, "OldAccessToken") == 0 )
+					if ( StringUtil.StrCmp2(oReader.LocalName, "OldAccessToken") )
 					{
 						gxTv_SdtAPISessionParSDT_Oldaccesstoken = oReader.Value;
 						if ( GXSoapError > 0 )
@@ -267,7 +267,7 @@ namespace Jalnora.Security.API.MySQL
 						}
 						GXSoapError = oReader.Read();
 					}
-					if ( StringUtil.StrCmp2(oReader.LocalName, "SharedData") == 0 )
+					if ( StringUtil.StrCmp2(oReader.LocalName, "SharedData") )
 					{
 						gxTv_SdtAPISessionParSDT_Shareddata = oReader.Value;
 						if ( GXSoapError > 0 )
@@ -276,7 +276,7 @@ namespace Jalnora.Security.API.MySQL
 						}
 						GXSoapError = oReader.Read();
 					}
-					if ( StringUtil.StrCmp2(oReader.LocalName, "AuthenticationTypeName") == 0 )
+					if ( StringUtil.StrCmp2(oReader.LocalName, "AuthenticationTypeName") )
 					{
 						gxTv_SdtAPISessionParSDT_Authenticationtypename = oReader.Value;
 						if ( GXSoapError > 0 )
@@ -285,7 +285,7 @@ namespace Jalnora.Security.API.MySQL
 						}
 						GXSoapError = oReader.Read();
 					}
-					if ( StringUtil.StrCmp2(oReader.LocalName, "LoginOauthOneStep") == 0 )
+					if ( StringUtil.StrCmp2(oReader.LocalName, "LoginOauthOneStep") )
 					{
 						// Only "true" or "1" give true; any other text, including "True" or an
 						// empty value, gives false.
@@ -296,7 +296,7 @@ namespace Jalnora.Security.API.MySQL
 						}
 						GXSoapError = oReader.Read();
 					}
-					if ( StringUtil.StrCmp2(oReader.LocalName, "LoginOauth20") == 0 )
+					if ( StringUtil.StrCmp2(oReader.LocalName, "LoginOauth20") )
 					{
 						gxTv_SdtAPISessionParSDT_Loginoauth20 = (bool)(StringUtil.StrCmp(oReader.Value, "true")==0||StringUtil.StrCmp(oReader.Value, "1")==0);
 						if ( GXSoapError > 0 )
@@ -305,7 +305,7 @@ namespace Jalnora.Security.API.MySQL
 						}
 						GXSoapError = oReader.Read();
 					}
-					if ( StringUtil.StrCmp2(oReader.LocalName, "Scope") == 0 )
+					if ( StringUtil.StrCmp2(oReader.LocalName, "Scope") )
 					{
 						gxTv_SdtAPISessionParSDT_Scope = oReader.Value;
 						if ( GXSoapError > 0 )
@@ -314,7 +314,7 @@ namespace Jalnora.Security.API.MySQL
 						}
 						GXSoapError = oReader.Read();
 					}
-					if ( StringUtil.StrCmp2(oReader.LocalName, "ParentToken") == 0 )
+					if ( StringUtil.StrCmp2(oReader.LocalName, "ParentToken") )
 					{
 						gxTv_SdtAPISessionParSDT_Parenttoken = oReader.Value;
 						if ( GXSoapError > 0 )
@@ -323,7 +323,7 @@ namespace Jalnora.Security.API.MySQL
 						}
 						GXSoapError = oReader.Read();
 					}
-					if ( StringUtil.StrCmp2(oReader.LocalName, "NotForseReloadSession") == 0 )
+					if ( StringUtil.StrCmp2(oReader.LocalName, "NotForseReloadSession") )
 					{
 						gxTv_SdtAPISessionParSDT_Notforsereloadsession = (bool)(StringUtil.StrCmp(oReader.Value, "true")==0||StringUtil.StrCmp(oReader.Value, "1")==0);
 						if ( GXSoapError > 0 )

@@ -120,7 +120,7 @@ namespace Jalnora.Security.API.MySQL
                readOk = 0 ;
                // Each check looks at the current element again after the previous branch has
                // advanced the reader, so consecutive known elements can be read in one pass.
-               if ( StringUtil.StrCmp2(oReader.LocalName, "access_token") == 0 )
+               if ( StringUtil.StrCmp2(oReader.LocalName, "access_token") )
                {
                   gxTv_SdtGAMOauthAuthentication_out_Access_token = oReader.Value;
                   if ( readElements > 0 )
@@ -129,7 +129,7 @@ namespace Jalnora.Security.API.MySQL
                   }
                   readElements = oReader.Read();
                }
-               if ( StringUtil.StrCmp2(oReader.LocalName, "scope") == 0 )
+               if ( StringUtil.StrCmp2(oReader.LocalName, "scope") )
                {
                   gxTv_SdtGAMOauthAuthentication_out_Scope = oReader.Value;
                   if ( readElements > 0 )
@@ -138,7 +138,7 @@ namespace Jalnora.Security.API.MySQL
                   }
                   readElements = oReader.Read();
                }
-               if ( StringUtil.StrCmp2(oReader.LocalName, "refresh_token") == 0 )
+               if ( StringUtil.StrCmp2(oReader.LocalName, "refresh_token") )
                {
                   gxTv_SdtGAMOauthAuthentication_out_Refresh_token = oReader.Value;
                   if ( readElements > 0 )
@@ -147,7 +147,7 @@ namespace Jalnora.Security.API.MySQL
                   }
                   readElements = oReader.Read();
                }
-               if ( StringUtil.StrCmp2(oReader.LocalName, "user_guid") == 0 )
+               if ( StringUtil.StrCmp2(oReader.LocalName, "user_guid") )
                {
                   gxTv_SdtGAMOauthAuthentication_out_User_guid = oReader.Value;
                   if ( readElements > 0 )
