@@ -38,3 +38,4 @@ namespace Jalnora.Security.DynamicCall { }
 namespace Jalnora.Security.OAuthUtil { }
 namespace Jalnora.Security.WCFData.WCFServices { }
 namespace System.Xml.Serialization.GeneratedAssembly { }
+namespace VeltaZa.Domain { }

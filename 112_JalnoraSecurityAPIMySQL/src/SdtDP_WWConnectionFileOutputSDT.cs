@@ -636,7 +636,7 @@ namespace Jalnora.Security.API.MySQL
       [SoapElement(ElementName="Connections")]
       [XmlArray(ElementName="Connections")]
       [XmlArrayItemAttribute(Type=typeof( SdtDP_WWConnectionFileOutputSDT_RepConnectionsItem_Connection ), ElementName="Connection" , IsNullable=false )]
-      [XmlArrayItemAttribute(Type= typeof( SdtDP_WWConnectionFileOutputSDT_RepConnectionsItem_Connections_SdtDP_WWConnectionFileOutputSDT_RepConnectionsItem_Connection_80compatibility ), ElementName="DP_WWConnectionFileOutputSDT.RepConnectionsItem.Connection" , IsNullable=false )]
+      [XmlArrayItemAttribute(Type= typeof( gxTv_SdtDP_WWConnectionFileOutputSDT_RepConnectionsItem_Connections_SdtDP_WWConnectionFileOutputSDT_RepConnectionsItem_Connection_80compatibility ), ElementName="DP_WWConnectionFileOutputSDT.RepConnectionsItem.Connection" , IsNullable=false )]
       public GxObjectCollection gxTpr_Connections_GxObjectCollection
       {
          get {

@@ -13,8 +13,8 @@ namespace Jalnora.Security.API.MySQL
 {
 	[XmlType(TypeName =  @"SecurityPolicy" , Namespace = @"jalnora.security" )]
    [XmlRoot(ElementName="SecurityPolicy")]
-   [XmlInclude( Type = typeof(SdtSecurityPolicy_Language))]
-   [XmlInclude( Type = typeof(SdtSecurityPolicy_Property))]
+   [XmlInclude( typeof(SdtSecurityPolicy_Language))]
+   [XmlInclude( typeof(SdtSecurityPolicy_Property))]
 	[Serializable]
 	[XmlSerializerFormat]
 	public class SdtSecurityPolicy : GxSilentTrnSdt, System.Web.SessionState.IRequiresSessionState
