@@ -60,9 +60,9 @@ namespace GeneXus.Utils
 namespace GeneXus.Data
 {
 	/// <summary>
-	/// A statement that a program runs as it stands on a data store's connection (the table locks and
-	/// DDL of the GAM migrations). Errors are raised unless the error mask names them: a lock wait
-	/// (GX_MASKLOOPLOCK) or a duplicate key (GX_MASKDUPKEY).
+	/// A statement that a program runs on a data store's connection (the table locks and DDL of the
+	/// GAM migrations), in MariaDB's form as the cursors' text goes (SqlDialect). Errors are raised
+	/// unless the error mask names them: a lock wait (GX_MASKLOOPLOCK) or a duplicate key (GX_MASKDUPKEY).
 	/// </summary>
 	public class GxCommand
 	{
@@ -81,7 +81,8 @@ namespace GeneXus.Data
 		{
 			try
 			{
-				using (var cmd = new MySqlCommand(stmt, db.DbConnection)) return cmd.ExecuteNonQuery();
+				List<int> order;
+				using (var cmd = new MySqlCommand(SqlDialect.ToMySql(stmt, new string[0], out order), db.DbConnection)) return cmd.ExecuteNonQuery();
 			}
 			catch (MySqlException e) when (Masked(e))
 			{

@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using GeneXus.Application;
 using GeneXus.Configuration;
 using Jalnora.Security.API.MySQL;
 using MySql.Data.MySqlClient;
@@ -8,7 +9,7 @@ using Xunit;
 namespace GAM.MySQL.Tests
 {
 	/// <summary>
-	/// The MySQL variant's data migration 4.0.1 to 4.0.2 on MariaDB (database gam_mysql_test, loaded
+	/// The MySQL variant's data migrations on MariaDB. 4.0.1 to 4.0.2 on MariaDB (database gam_mysql_test, loaded
 	/// from the GAM schema): it sets the GAMVersion system parameter, updating the row or adding it.
 	/// </summary>
 	public class MigrationTests
@@ -22,7 +23,15 @@ namespace GAM.MySQL.Tests
 				"<add key=\"Connection-Default\" value=\"" + ConnectionString + "\" />" +
 				"<add key=\"Connection-GAM\" value=\"" + ConnectionString + "\" /></appSettings></configuration>");
 			Config.ConfigFileName = config;
-			Run("DROP TABLE IF EXISTS `syspar`;" + File.ReadAllText(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "gam-schema.sql")) + sql);
+			var drop = new System.Text.StringBuilder("SET FOREIGN_KEY_CHECKS=0;");
+			using (var c = new MySqlConnection(ConnectionString + ";Pooling=false"))
+			{
+				c.Open();
+				using (var q = new MySqlCommand("SELECT table_name, table_type FROM information_schema.tables WHERE table_schema = 'gam_mysql_test'", c))
+				using (var r = q.ExecuteReader())
+					while (r.Read()) drop.Append(r.GetString(1) == "VIEW" ? "DROP VIEW `" : "DROP TABLE `").Append(r.GetString(0)).Append("`;");
+			}
+			Run(drop + File.ReadAllText(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "gam-schema.sql")) + sql);
 		}
 
 		static object Run(string sql)
@@ -41,6 +50,30 @@ namespace GAM.MySQL.Tests
 			new gammigra401to402().execute();
 			Assert.Equal("4.0.2", Run("SELECT sysparval FROM syspar WHERE sysparid = 'GAMVersion'"));
 			Assert.Equal("x", Run("SELECT sysparval FROM syspar WHERE sysparid = 'Other'"));
+		}
+
+		[Fact]
+		public void Migration304To305PutsUserGuidsForLogins()
+		{
+			// The 3.0.4 tables of the MySQL variant hold the creating and updating user as a login
+			// (namespace\\type\\name); the columns the GAM schema lacks are those of this variant.
+			Reset("ALTER TABLE role ADD rolename VARCHAR(254) NULL; ALTER TABLE securitypolicy ADD secpolname VARCHAR(254) NULL;" +
+				"ALTER TABLE repositoryconnection ADD repconcreuser VARCHAR(500) NULL, ADD repconupduser VARCHAR(500) NULL;" +
+				"ALTER TABLE authenticationtype ADD auttypecreuser VARCHAR(500) NULL, ADD auttypeupduser VARCHAR(500) NULL;" +
+				"INSERT INTO user (userid, username, usernamespace, userauttypename, userguid, userisdlt) VALUES " +
+				"(1, 'admin', 'local', 'local', 'admin-guid', 0), (2, 'bob', 'local', 'local', 'bob-guid', 0);" +
+				"INSERT INTO role (repid, roleid, rolename, rolecreuser, roleupduser) VALUES (1, 7, 'Editors', 'local\\\\local\\\\bob', 'other\\\\x\\\\nobody');" +
+				"INSERT INTO syspar (sysparid, sysparval) VALUES ('GAMVersion', '3.0.4');");
+			var create = new SdtRepositoryCreateSDT(new GxContext());
+			create.gxTpr_Namespace = "local";
+			create.gxTpr_Administratorusername = "admin";
+			new gammigra304to305().execute(ref create);
+			// The variant keeps GUIDs in CHAR(40) columns, which MariaDB reads back unpadded; the GAM
+			// schema's columns are VARCHAR, so the padding is trimmed here.
+			Assert.Equal("bob-guid", Run("SELECT RTRIM(rolecreuser) FROM role WHERE roleid = 7"));
+			Assert.Equal("admin-guid", Run("SELECT RTRIM(roleupduser) FROM role WHERE roleid = 7"));
+			Assert.Equal("bob-guid", Run("SELECT RTRIM(usercreuser) FROM user WHERE userid = 2"));
+			Assert.Equal("3.0.5", Run("SELECT sysparval FROM syspar WHERE sysparid = 'GAMVersion'"));
 		}
 
 		[Fact]
