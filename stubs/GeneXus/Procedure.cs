@@ -9,7 +9,7 @@ using GeneXus.Utils;
 
 namespace GeneXus.Procedure
 {
-	public abstract class GXProcedure
+	public abstract partial class GXProcedure
 	{
 		protected IGxContext context;
 		protected bool IsMain;
