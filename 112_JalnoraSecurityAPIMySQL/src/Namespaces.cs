@@ -1,5 +1,6 @@
 // Namespaces that generated files of this part open with a using directive but take nothing
-// from: declaring them lets those directives resolve.
+// from: declaring them lets those directives resolve. (The files that do take classes from the
+// Cryptography, DynamicCall and OAuth libraries, which are not in the tree, stay out of the build.)
 namespace Jalnora.Security.API.AccessProvider { }
 namespace Jalnora.Security.API.Auth { }
 namespace Jalnora.Security.API.Cache.Common { }
