@@ -1,0 +1,81 @@
+using System;
+using System.Xml.Serialization;
+using GeneXus.Application;
+using GeneXus.Utils;
+namespace Jalnora.Security.API.MySQL
+{
+	/// <summary>The record that SdtAuthenticationTypeSDT_RESTInterface exposes, with the members it reads and writes.</summary>
+	[XmlRoot(ElementName="AuthenticationTypeSDT")]
+	[XmlType(TypeName="AuthenticationTypeSDT", Namespace="jalnora.security")]
+	[Serializable]
+	public class SdtAuthenticationTypeSDT : GxUserType
+	{
+		public SdtAuthenticationTypeSDT( )
+		{
+		}
+
+		public SdtAuthenticationTypeSDT( IGxContext context )
+		{
+			this.context = context;
+			constructorCallingAssembly = System.Reflection.Assembly.GetCallingAssembly();
+		}
+
+		public override void ToJSON( bool includeState )
+		{
+			AddObjectProperty("Name", gxTpr_Name, false);
+			AddObjectProperty("TypeId", gxTpr_Typeid, false);
+			AddObjectProperty("FunctionId", gxTpr_Functionid, false);
+			AddObjectProperty("IsEnable", gxTpr_Isenable, false);
+			AddObjectProperty("Description", gxTpr_Description, false);
+			AddObjectProperty("DateCreated", gxTpr_Datecreated, false);
+			AddObjectProperty("UserCreated", gxTpr_Usercreated, false);
+			AddObjectProperty("DateUpdated", gxTpr_Dateupdated, false);
+			AddObjectProperty("UserUpdated", gxTpr_Userupdated, false);
+			AddObjectProperty("Descriptions", gxTpr_Descriptions, false);
+			AddObjectProperty("Properties", gxTpr_Properties, false);
+		}
+
+		[XmlElement(ElementName="Name")]
+		public string gxTpr_Name { get; set; } = "";
+
+		[XmlElement(ElementName="TypeId")]
+		public string gxTpr_Typeid { get; set; } = "";
+
+		[XmlElement(ElementName="FunctionId")]
+		public string gxTpr_Functionid { get; set; } = "";
+
+		[XmlElement(ElementName="IsEnable")]
+		public bool gxTpr_Isenable { get; set; }
+
+		[XmlElement(ElementName="Description")]
+		public string gxTpr_Description { get; set; } = "";
+
+		[XmlElement(ElementName="DateCreated")]
+		public DateTime gxTpr_Datecreated { get; set; } = DateTime.MinValue;
+
+		[XmlElement(ElementName="UserCreated")]
+		public string gxTpr_Usercreated { get; set; } = "";
+
+		[XmlElement(ElementName="DateUpdated")]
+		public DateTime gxTpr_Dateupdated { get; set; } = DateTime.MinValue;
+
+		[XmlElement(ElementName="UserUpdated")]
+		public string gxTpr_Userupdated { get; set; } = "";
+
+		[XmlIgnore]
+		public GXBaseCollection<SdtDescriptionSDT> gxTpr_Descriptions
+		{
+			get { return gxTv_Descriptions ?? (gxTv_Descriptions = new GXBaseCollection<SdtDescriptionSDT>( context, "DescriptionSDT", "jalnora.security")); }
+			set { gxTv_Descriptions = value; }
+		}
+		private GXBaseCollection<SdtDescriptionSDT> gxTv_Descriptions ;
+
+		[XmlIgnore]
+		public GXBaseCollection<SdtPropertySDT> gxTpr_Properties
+		{
+			get { return gxTv_Properties ?? (gxTv_Properties = new GXBaseCollection<SdtPropertySDT>( context, "PropertySDT", "jalnora.security")); }
+			set { gxTv_Properties = value; }
+		}
+		private GXBaseCollection<SdtPropertySDT> gxTv_Properties ;
+	}
+}
