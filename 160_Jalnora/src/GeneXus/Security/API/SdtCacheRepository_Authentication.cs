@@ -22,9 +22,18 @@ namespace GeneXus.Security.API
 
 		public override void ToJSON( bool includeState )
 		{
+			AddObjectProperty("Saml", gxTpr_Saml, false);
 			AddObjectProperty("Name", gxTpr_Name, false);
 			AddObjectProperty("Type", gxTpr_Type, false);
 		}
+
+		[XmlElement(ElementName="Saml")]
+		public SdtCacheRepository_Authentication_Saml gxTpr_Saml
+		{
+			get { return gxTv_Saml ?? (gxTv_Saml = new SdtCacheRepository_Authentication_Saml( context)); }
+			set { gxTv_Saml = value; }
+		}
+		private SdtCacheRepository_Authentication_Saml gxTv_Saml ;
 
 		[XmlElement(ElementName="Name")]
 		public string gxTpr_Name { get; set; } = "";
