@@ -1,6 +1,6 @@
 // Namespaces that generated files of this part open with a using directive but take nothing
 // from: declaring them lets those directives resolve. (The files that do take classes from the
-// Cryptography, DynamicCall and OAuth libraries, which are not in the tree, stay out of the build.)
+// DynamicCall and OAuth libraries, which are not in the tree, stay out of the build.)
 namespace Jalnora.Security.API.AccessProvider { }
 namespace Jalnora.Security.API.Auth { }
 namespace Jalnora.Security.API.Cache.Common { }
@@ -12,6 +12,7 @@ namespace Jalnora.Security.API.Common.Utils { }
 namespace Jalnora.Security.API.Cookie { }
 namespace Jalnora.Security.API.Cryptography { }
 namespace Jalnora.Security.API.DynamicCall { }
+namespace Jalnora.Security.API.DynamicCall.GAM280 { }
 namespace Jalnora.Security.API.ExtensionMethods { }
 namespace Jalnora.Security.API.InstanceId { }
 namespace Jalnora.Security.API.Log { }

@@ -1,0 +1,15 @@
+using System.EnterpriseServices;
+
+namespace Jalnora.Security.API.MySQL
+{
+	/// <summary>
+	/// Calls go through message queuing, so methods must return void.
+	/// </summary>
+	[InterfaceQueuing]
+	public interface IdrarevexQC
+	{
+		void execute ();
+
+	}
+
+}
