@@ -31,6 +31,19 @@ namespace Jalnora.Security.API.Tests
 		}
 
 		[Fact]
+		public void MalformedEmailGivesError62AndAValidOneIsNormalized()
+		{
+			string bad = "someone@";
+			var errors = new gamvalidemailsyntax(new GxContext()).executeUdp(ref bad);
+			Assert.Single(errors);
+			Assert.Equal(62, errors.Item(1).gxTpr_Code);
+
+			string good = " Someone@Example.ORG ";
+			Assert.Empty(new gamvalidemailsyntax(new GxContext()).executeUdp(ref good));
+			Assert.Equal("someone@example.org", good);
+		}
+
+		[Fact]
 		public void HashIsTheSha512OfTheTextInBase64()
 		{
 			string hash = new Jalnora.Security.API.Db2Udb.gamhash(new GxContext()).executeUdp("secret");
