@@ -44,6 +44,17 @@ namespace Jalnora.Security.API.Tests
 		}
 
 		[Fact]
+		public void ConnectionFileIsWrittenToTheGivenDirectory()
+		{
+			string dir = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "gam-connection-" + Guid.NewGuid().ToString("N"));
+			System.IO.Directory.CreateDirectory(dir);
+			new gamsaveconnectiongamtodir(new GxContext()).execute(dir, "<Connections><Connection/></Connections>", out var errors);
+			Assert.Empty(errors);
+			Assert.Equal("<Connections><Connection/></Connections>", System.IO.File.ReadAllText(System.IO.Path.Combine(dir, "connection.gam")));
+			System.IO.Directory.Delete(dir, true);
+		}
+
+		[Fact]
 		public void HashIsTheSha512OfTheTextInBase64()
 		{
 			string hash = new Jalnora.Security.API.Db2Udb.gamhash(new GxContext()).executeUdp("secret");
