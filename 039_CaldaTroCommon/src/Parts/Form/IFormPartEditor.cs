@@ -1,0 +1,15 @@
+using CaldaTro.Common.Parts.Form.DOM;
+
+namespace CaldaTro.Common.Parts.Form
+{
+	/// <summary>
+	/// The editor of a Windows or text form part: it shows a form document, gives back the one
+	/// being edited, and tells which form class is selected.
+	/// </summary>
+	public interface IFormPartEditor
+	{
+		FormDocument FormDocument { get; }
+		FormClass SelectedFormClass { get; }
+		void LoadFromDocument(FormDocument document);
+	}
+}
