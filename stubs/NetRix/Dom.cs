@@ -45,6 +45,11 @@ namespace Comzept.Genesis.NetRix.ComInterop.Interop
 	{
 	}
 
+	public interface IPersistStreamInit
+	{
+		void InitNew();
+	}
+
 	public interface IHTMLDocument2
 	{
 		IHTMLElement CreateElement(string tagName);

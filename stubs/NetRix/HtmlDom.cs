@@ -8,6 +8,17 @@ using System.Text.RegularExpressions;
 
 namespace Comzept.Genesis.NetRix.ComInterop.Interop
 {
+	/// <summary>
+	/// A new, empty HTML document; InitNew empties it again.
+	/// </summary>
+	public class HTMLDocument : HtmlDomDocument, IPersistStreamInit
+	{
+		public void InitNew()
+		{
+			GetBody().SetInnerHTML(string.Empty);
+		}
+	}
+
 	public class HtmlDomDocument : IHTMLDocument2
 	{
 		readonly HtmlDomNode m_Body;

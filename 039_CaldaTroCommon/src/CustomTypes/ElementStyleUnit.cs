@@ -1,0 +1,15 @@
+namespace CaldaTro.Common.CustomTypes
+{
+	/// <summary>
+	/// The unit of an element style's size: the platform's own default, a percentage, points,
+	/// pixels or device-independent pixels.
+	/// </summary>
+	public enum ElementStyleUnit
+	{
+		PlatformDefault,
+		Percent,
+		Points,
+		Pixels,
+		Dip,
+	}
+}
