@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using Jalnora.Architecture.Common.Descriptors;
 using Jalnora.Common.Properties;
 
 namespace Jalnora.Architecture.Common.Objects
@@ -18,6 +19,11 @@ namespace Jalnora.Architecture.Common.Objects
 		/// The type flag of descriptors whose objects hold a model of their own.
 		/// </summary>
 		public const ObjectTypeFlags HasModel = ObjectTypeFlags.HasModel;
+
+		/// <summary>
+		/// The type flag of descriptors whose objects must have a parent.
+		/// </summary>
+		public const ObjectTypeFlags NeedsParent = ObjectTypeFlags.NeedsParent;
 
 		public IPropertyBag Properties
 		{

@@ -23,6 +23,11 @@ namespace Jalnora.Udm.Framework.References
         public const int Category = 3;
 
         public const int UsedEntity = 4;
+
+        /// <summary>
+        /// An object calls another.
+        /// </summary>
+        public const int Call = 5;
     }
     /// <summary>
     /// A reference from one <see cref="EntityKey"/> to another (which is usually external).
@@ -41,6 +46,14 @@ namespace Jalnora.Udm.Framework.References
         string linkTypeInfo;
 		ReferenceType referenceType;
 
+		/// <summary>
+		/// A hard reference of the given link type.
+		/// </summary>
+		public EntityReference(Model model, EntityKey from, EntityKey to, int linkType)
+			: this(model, from, to, linkType, ReferenceType.Hard)
+		{
+		}
+
 		public EntityReference(Model model, EntityKey from, EntityKey to, int linkType, ReferenceType referenceType)
 		{
 			this.model = model;
@@ -49,6 +62,13 @@ namespace Jalnora.Udm.Framework.References
 			this.linkType = linkType;
 			this.referenceType = referenceType;
 		}
+
+        /// <summary>
+        /// A hard reference with provider information.
+        /// </summary>
+        public EntityReference(Model model, EntityKey from, EntityKey to, int linkType, string linkTypeInfo):this(model, from, to, linkType, linkTypeInfo, ReferenceType.Hard)
+        {
+        }
 
         public EntityReference(Model model, EntityKey from, EntityKey to, int linkType, string linkTypeInfo, ReferenceType referenceType):this(model, from, to, linkType, referenceType)
         {

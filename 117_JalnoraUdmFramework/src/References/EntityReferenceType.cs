@@ -43,29 +43,32 @@ namespace Jalnora.Udm.Framework.References
 		/// <summary>The default of a reference property: the owner keeps the target, hard.</summary>
 		Owner = Hard,
 		/// <summary>A reference property whose target is kept in every case: hard.</summary>
-		All = Hard
+		All = Hard,
+		// More names the callers use: the ones that keep their target are hard, the others weak.
+		Strong = Hard,
+		Default = Hard,
+		Dependency = Hard,
+		Direct = Hard,
+		EmbeddedPart = Hard,
+		Intentional = Hard,
+		Internal = Hard,
+		StrictComposition = Hard,
+		Reference = Hard,
+		Normal = Hard,
+		Use = Hard,
+		Set = Hard,
+		WithParameters = Hard,
+		KNOWLEDGE = Hard,
+		PropDescriptor = Hard,
+		Resolution = Hard,
+		LockReference = Hard,
+		LockUser = Hard,
+		Inferred = Weak,
+		Hyperlink = Weak,
+		Other = Weak,
+		Outdated = Weak,
+		UsedBy = Weak
     }
-
-	/// <summary>
-	/// The reference types parts give to references they compute.
-	/// </summary>
-	public static class EntityReferenceType
-	{
-		public const ReferenceType Implicit = ReferenceType.Implicit;
-		public const ReferenceType Hard = ReferenceType.Hard;
-		public const ReferenceType Weak = ReferenceType.Weak;
-	}
-
-	/// <summary>
-	/// The link types of the references an object declares by itself.
-	/// </summary>
-	public static class CrossKinds
-	{
-		/// <summary>From an object to one of its categories.</summary>
-		public const int EntityCategory = LinkType.Category;
-		/// <summary>From an object to the module or folder that holds it.</summary>
-		public const int EntityParent = LinkType.Parent;
-	}
 
 	/// <summary>
 	/// Flags, so sources combine: Internal is 0x3 and All is 0x7.
@@ -84,5 +87,15 @@ namespace Jalnora.Udm.Framework.References
 		/// </summary>
 		External = 0x4,
 		All = ReferenceSource.Internal|External,
+	}
+
+	/// <summary>
+	/// The reference types parts give to references they compute.
+	/// </summary>
+	public static class EntityReferenceType
+	{
+		public const ReferenceType Implicit = ReferenceType.Implicit;
+		public const ReferenceType Hard = ReferenceType.Hard;
+		public const ReferenceType Weak = ReferenceType.Weak;
 	}
 }

@@ -1,15 +1,34 @@
+using System.Windows.Forms;
+
 namespace Jalnora.Architecture.UI.Framework.Services.Comparer
 {
 	/// <summary>
-	/// A view of a part in the comparer (source text, design ...); the frame keeps the scroll
-	/// position of the two sides in step through these values.
+	/// One view of a comparer page (as text or structure) of the parts of both sides.
 	/// </summary>
 	public interface IComparerView
 	{
-		int FirstVisibleX { get; set; }
+		/// <summary>
+		/// The name of the view, shown on its tab.
+		/// </summary>
+		string Name { get; }
 
-		int FirstVisibleDisplayLineIndex { get; set; }
+		/// <summary>
+		/// The control that shows the view.
+		/// </summary>
+		Control Control { get; }
 
-		int HorizontalScrollBarMaximum { get; }
+		/// <summary>
+		/// Compares the parts of both sides and tells how they relate.
+		/// </summary>
+		PartMode CompareParts();
+
+		void SwapSides();
+
+		void OnColorChanged();
+
+		/// <summary>
+		/// Lets go of the parts and the control.
+		/// </summary>
+		void Release();
 	}
 }
