@@ -11,6 +11,7 @@ using Jalnora.Common.Helpers;
 using CaldaTro.Common.Collections;
 using System.Globalization;
 using Jalnora.Udm.Framework;
+using Jalnora.Udm.Framework.References;
 using static Jalnora.Common.Properties.PropertyManager;
 using Jalnora.Architecture.BL.Framework.Services;
 using Jalnora.Common.Diagnostics;

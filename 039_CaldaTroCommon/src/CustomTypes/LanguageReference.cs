@@ -136,7 +136,7 @@ namespace CaldaTro.Common.CustomTypes
         /// chain reaches source, including when possibleParent is source itself. If A's parent is B
         /// and B's parent is C, then for source C the candidate A is rejected.
         /// </summary>
-        public bool ValidateInheritance(KBModel model, Language source, Language possibleParent)
+        public bool ValidateInheritance(KBModel model, Objects.Language source, Objects.Language possibleParent)
         {
             if (possibleParent == null)
                 return true;

@@ -52,7 +52,7 @@ namespace CaldaTro.Common.Parts
 			InvalidateSignaturesCache();
 		}
 
-		public SDT SDT
+		public Objects.SDT SDT
 		{
 			get { return KBObject as SDT; }
 		}

@@ -238,6 +238,11 @@ namespace CaldaTro.Common.Services
 	{
 		private Dictionary<string, string> m_values = new Dictionary<string, string>();
 
+		public string[] GetDependencies()
+		{
+			return new string[0];
+		}
+
 		public void AddValue(string key, string val)
 		{
 			m_values[key] = val;
@@ -346,7 +351,7 @@ namespace CaldaTro.Common.Services
 			return null;
 		}
 	}
-	public class InspectorAttribute : Attribute
+	public class InspectorAttribute : System.Attribute
 	{
 		private readonly Type m_InspectorClass;
 

@@ -8,6 +8,7 @@ namespace CaldaTro.Common.Types
 	using System;
 	using System.Collections.Generic;
 	using System.Linq;
+	using Attribute = CaldaTro.Common.Objects.Attribute;
 
 	/// <summary>
 	/// Wraps a method definition so that its parameter list is the primary key of the transaction

@@ -232,12 +232,11 @@ namespace CaldaTro.Common.Types
 
 		/// <summary>
 		/// Explicit implementation so the named-object view reports the same Collection&lt;...&gt;
-		/// name; assignments are ignored.
+		/// name.
 		/// </summary>
 		string INamedObject.Name
 		{
 			get { return this.Name; }
-			set { }
 		}
 
 

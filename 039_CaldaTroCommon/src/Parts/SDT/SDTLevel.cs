@@ -59,7 +59,7 @@ namespace CaldaTro.Common.Parts.SDT
 		}
 
 		[Browsable(false)]
-		public SDT SDT
+		public Objects.SDT SDT
 		{
 			get { return SDTStructure.KBObject as SDT; }
 		}

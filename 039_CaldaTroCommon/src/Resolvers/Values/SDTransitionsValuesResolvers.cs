@@ -10,6 +10,11 @@ namespace CaldaTro.Common.Resolvers.Values
 	{
 		#region IValuesResolver Members
 
+		public string[] GetDependencies()
+		{
+			return new string[0];
+		}
+
 		public IEnumerable<ValuesItem> GetValues(IPropertyBag properties)
 		{
 			yield break;
@@ -42,6 +47,11 @@ namespace CaldaTro.Common.Resolvers.Values
 	public class SDUserTransitionsValuesResolver : IValuesResolver
 	{
 		#region IValuesResolver Members
+
+		public string[] GetDependencies()
+		{
+			return new string[0];
+		}
 
 		public IEnumerable<ValuesItem> GetValues(IPropertyBag properties)
 		{

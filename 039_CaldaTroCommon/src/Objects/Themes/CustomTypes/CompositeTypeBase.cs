@@ -64,7 +64,7 @@ namespace CaldaTro.Common.Objects.Themes.CustomTypes
 			return TypeDescriptor.GetEditor(this, editorBaseType, true);
 		}
 
-		public EventDescriptorCollection GetEvents(Attribute[] attributes)
+		public EventDescriptorCollection GetEvents(System.Attribute[] attributes)
 		{
 			return TypeDescriptor.GetEvents(this, attributes, true);
 		}
@@ -74,7 +74,7 @@ namespace CaldaTro.Common.Objects.Themes.CustomTypes
 			return TypeDescriptor.GetEvents(this, true);
 		}
 
-		public PropertyDescriptorCollection GetProperties(Attribute[] attributes)
+		public PropertyDescriptorCollection GetProperties(System.Attribute[] attributes)
 		{
 			// The attribute filter is ignored, so every listed property is always shown.
 			return GetProperties();

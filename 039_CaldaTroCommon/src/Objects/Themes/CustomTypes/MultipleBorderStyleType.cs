@@ -47,7 +47,7 @@ namespace CaldaTro.Common.Objects.Themes.CustomTypes
 			return true;
 		}
 
-		public override PropertyDescriptorCollection GetProperties(ITypeDescriptorContext context, object value, Attribute[] attributes)
+		public override PropertyDescriptorCollection GetProperties(ITypeDescriptorContext context, object value, System.Attribute[] attributes)
 		{
 			// Child rows are the value's own properties, with no attribute filter.
 			return TypeDescriptor.GetProperties(value, false);

@@ -58,7 +58,7 @@ namespace CaldaTro.Common.Objects.Themes.CustomTypes
 			return true;
 		}
 
-		public override PropertyDescriptorCollection GetProperties(ITypeDescriptorContext context, object value, Attribute[] attributes)
+		public override PropertyDescriptorCollection GetProperties(ITypeDescriptorContext context, object value, System.Attribute[] attributes)
 		{
 			return TypeDescriptor.GetProperties(value, false);
 		}
