@@ -2,6 +2,7 @@ using System;
 
 using Jalnora.Architecture.Common.Objects;
 using CaldaTro.Common.Objects;
+using CaldaTro.Common.Entities;
 using Jalnora.Architecture.Common.Services;
 using CaldaTro.Common.Services;
 using CaldaTro.Common.Resources;
@@ -35,7 +36,7 @@ namespace CaldaTro.Common.Commands
             {
                 // PreReorg runs before anything else. The finally block always pairs it with
                 // PostReorg.
-                CaldaTro.Common.Objects.Environment environment = m_ModelSet.WorkingModel.GetAs<GxModel>().Environment;
+                GxEnvironment environment = m_ModelSet.WorkingModel.GetAs<GxModel>().Environment;
                 PreReorg(environment);
 
                 // The analysis can be cancelled only between this call and ResetCancelation.

@@ -26,7 +26,7 @@ namespace CaldaTro.Common.Parts.SDT
 	[ObjectBaseType(ObjectBaseTypeValue.Basic)]
 	[ObjectBaseType(ObjectBaseTypeValue.Domain)]
 	[ObjectBaseType(ObjectBaseTypeValue.Structured)]
-	public class SDTLevel : StructureItem<SDTLevelEntity>, ISDTStructureItem
+	public class SDTLevel : StructureItem<SDTLevelEntity>, ISDTStructureItem, IExtendsProperties
 	{
 		private readonly SDTStructurePart m_Structure;
 
