@@ -1,9 +1,12 @@
+using Jalnora.Architecture.Common.Objects;
+
 namespace CaldaTro.Common
 {
 	/// <summary>
-	/// Something that has a data type: an attribute, a domain, a variable, a structure item.
+	/// Something that has a data type: an attribute, a domain, a variable, a structure item. Its
+	/// model is where the names in its formulas and types are looked up.
 	/// </summary>
-	public interface ITypedObject
+	public interface ITypedObject : IModelable
 	{
 		int Id { get; }
 		eDBType Type { get; set; }

@@ -3,6 +3,6 @@ namespace CaldaTro.Common.Objects
 	/// <summary>
 	/// Raised by FormulaReader for each token and token id read back from a formula's XML.
 	/// </summary>
-	public delegate void TokenDeserializedHandler(Jalnora.Architecture.Language.Token token);
+	public delegate void TokenDeserializedHandler(Token token);
 	public delegate void TokensIdsDeserializedHandler(Jalnora.Architecture.Language.TokensIds tokensIds);
 }

@@ -8,9 +8,9 @@ namespace CaldaTro.Common.Objects
 	/// </summary>
 	internal class FormulaReader: FormulaSerializer.BaseReader
 	{
-		protected override Jalnora.Architecture.Language.Token Read3_Token(bool isNullable, bool checkType)
+		protected override Token Read3_Token(bool isNullable, bool checkType)
 		{
-			Jalnora.Architecture.Language.Token res = base.Read3_Token (isNullable, checkType);
+			Token res = base.Read3_Token (isNullable, checkType);
 			if (TokenDeserialized!=null)
 				TokenDeserialized(res);
 			return res;
