@@ -39,7 +39,7 @@ namespace DevExpress.XtraTreeList
         private readonly RepositoryItemCollection m_RepositoryItems = new RepositoryItemCollection();
         private readonly RepositoryItemTextEdit m_DefaultEdit = new RepositoryItemTextEdit();
         private readonly TreeListViewInfo m_ViewInfo;
-        private readonly VScrollBar m_VScroll;
+        private readonly System.Windows.Forms.VScrollBar m_VScroll;
         private List<TreeListNode> m_VisibleNodes = new List<TreeListNode>();
         private TreeListNode m_FocusedNode;
         private TreeListColumn m_FocusedColumn;
@@ -62,7 +62,7 @@ namespace DevExpress.XtraTreeList
             m_Selection = new TreeListMultiSelection(this);
             m_OptionsBehavior = new TreeListOptionsBehavior(this);
             m_ViewInfo = new TreeListViewInfo(this);
-            m_VScroll = new VScrollBar();
+            m_VScroll = new System.Windows.Forms.VScrollBar();
             m_VScroll.Dock = DockStyle.Right;
             m_VScroll.Visible = false;
             m_VScroll.ValueChanged += delegate { TopVisibleNodeIndex = m_VScroll.Value; };
@@ -169,6 +169,10 @@ namespace DevExpress.XtraTreeList
             List<TreeListNode> visible = new List<TreeListNode>();
             AddVisibleNodes(m_Nodes, visible);
             m_VisibleNodes = visible;
+            // Sizes and the scroll bar wait for a live window (nor are they needed while the
+            // process shuts down and finalizers clear the tree).
+            if (IsDisposed || Disposing || !IsHandleCreated || Environment.HasShutdownStarted)
+                return;
 
             int rows = VisibleRowCount;
             bool needScroll = visible.Count > rows;
@@ -196,6 +200,12 @@ namespace DevExpress.XtraTreeList
                 if (node.Expanded)
                     AddVisibleNodes(node.Nodes, visible);
             }
+        }
+
+        protected override void OnHandleCreated(EventArgs e)
+        {
+            base.OnHandleCreated(e);
+            LayoutChanged();
         }
 
         protected override void OnResize(EventArgs e)
