@@ -7,6 +7,7 @@ using System.Drawing;
 using System.Drawing.Drawing2D;
 using System.Resources;
 using System.Windows.Forms;
+using static CaldaTro.Common.Controls.ColorPickerControl;
 
 
 namespace CaldaTro.Common.Controls

@@ -15,6 +15,7 @@ using Jalnora.Common.Exceptions;
 using CaldaTro.Common.Parts.Providers;
 using System.Globalization;
 using CaldaTro.Common.Resources;
+using Jalnora.Specifier.Helper.ToProlog;
 
 namespace CaldaTro.Common.Converters
 {

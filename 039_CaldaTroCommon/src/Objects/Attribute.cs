@@ -85,8 +85,8 @@ namespace CaldaTro.Common.Objects
 		#region Attribute PROPERTIES
 		public AttributeClass Class
 		{
-			get { return GetPropertyValue<AttributeClass>("Class"); }
-			set { SetPropertyValue("Class", value); }
+			get { return (AttributeClass)GetPropertyValue<int>("Class"); }
+			set { SetPropertyValue("Class", (int)value); }
 		}
 
 		internal AttCustomType CustomType

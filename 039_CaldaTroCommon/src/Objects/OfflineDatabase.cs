@@ -9,6 +9,7 @@ using Jalnora.Common.Collections;
 using Jalnora.Common.Helpers;
 using CaldaTro.Common.Helpers;
 using CaldaTro.Common.Parts;
+using Jalnora.Common.Properties;
 
 namespace CaldaTro.Common.Objects
 {

@@ -14,6 +14,7 @@ using CaldaTro.Common.Helpers;
 using CaldaTro.Common.Types;
 using Jalnora.Architecture.Common;
 using Jalnora.Udm.Framework;
+using Jalnora.Common.Properties;
 
 namespace CaldaTro.Common.Objects
 {
