@@ -2,7 +2,6 @@ using System.Collections.Generic;
 using System.Xml;
 
 using Jalnora.Architecture.Common.Objects;
-using Jalnora.Architecture.UI.Framework.Packages;
 
 namespace CaldaTro.Common.Parts.WebForm
 {
