@@ -21,7 +21,7 @@ using CaldaTro.Common.Entities;
 
 namespace CaldaTro.Common.Objects
 {
-	[KBObjectDescriptorAttribute("00000000-0000-0000-0000-000000000000", "Image", "Image",
+	[KBObjectDescriptor("00000000-0000-0000-0000-000000000000", "Image", "Image",
 		"CaldaTro.Common.Resources.Images, Image",
 		Namespace="Images",
 		Flags = ObjectTypeFlags.None,

@@ -22,7 +22,7 @@ using System.Globalization;
 
 namespace CaldaTro.Common.Parts
 {
-    [KBObjectPartDescriptorAttribute("TableIndexes",
+    [KBObjectPartDescriptor("TableIndexes",
         "CaldaTro.Common.Resources.Images, TableIndexesPart",
         Description = "Indexes", SupportDefault = false)]
     [Guid("A5C0E770-560D-0001-0001-7FE71C260DE3")]
