@@ -85,7 +85,7 @@ namespace Jalnora.Specifier.Helper
         {
             #region Variables de Instancias (Privadas)
 
-            private readonly WebForm.INavigator m_Navigator;
+            private readonly INavigator m_Navigator;
             private int m_ControlId;
 
             #endregion
@@ -250,7 +250,7 @@ namespace Jalnora.Specifier.Helper
     {
         #region Variables de Instancia (Privadas)
 
-        private WebForm.IWebTag m_Tag;
+        private IWebTag m_Tag;
         private int m_Id;
         private int m_LineNro;
         private XmlElement m_XmlElem;
@@ -261,14 +261,14 @@ namespace Jalnora.Specifier.Helper
 
         public abstract void AssertBeforeLines(ref int lineNro, int id, int parentGridId, int controlParentId);
 
-        public void Initialize(WebForm.IWebTag tag, int id)
+        public void Initialize(IWebTag tag, int id)
         {
             this.m_Tag = tag;
             this.m_XmlElem = tag.Node as XmlElement;
             this.m_Id = id;
         }
 
-        protected WebForm.IWebTag Tag
+        protected IWebTag Tag
         {
             get { return this.m_Tag; }
         }
@@ -379,7 +379,7 @@ namespace Jalnora.Specifier.Helper
             return name;
         }
 
-        protected static string ConvertValueToProlog(WebForm.IWebTag tag, string name, string str)
+        protected static string ConvertValueToProlog(IWebTag tag, string name, string str)
         {
             // Exceptions for supported control property types
             if (name.ToLower().Contains("color"))

@@ -18,8 +18,6 @@ using CaldaTro.Common.CustomTypes;
 using CaldaTro.Common.Helpers;
 using Jalnora.Architecture.Common.Descriptors;
 using Jalnora.Common.Threading;
-using ControlImageGallery = CaldaTro.Common.Objects.ControlImageGallery;
-using ImageInfo = CaldaTro.Common.Objects.ImageInfo;
 
 using System.Runtime.InteropServices;
 using Jalnora.Common.Properties;
