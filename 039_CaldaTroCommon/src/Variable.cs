@@ -34,7 +34,7 @@ namespace CaldaTro.Common
 	[ObjectBaseType(ObjectBaseTypeValue.StructuredLevel)]
 	[ObjectBaseType(ObjectBaseTypeValue.ExternalObject)]
 	[KmwElement]
-	public class Variable : PropertiesObject, IAttributeTypedObject, IDomainTypedObject
+	public class Variable : PropertiesObject, IAttributeTypedObject, IDomainTypedObject, IDescriptive
 	{
 		VariablesPart m_Part;
 

@@ -33,7 +33,7 @@ namespace CaldaTro.Common.Parts
 	[KBObjectPartDescriptor("Documentation", "CaldaTro.Common.Resources.Images, DocumentationPart")]
 	[Guid("BABF62C5-0111-49e9-A1C3-CC004D90900A")]
 	[ObjectPropertyDefinition("DOCPART", "DocumentationPartDefinition.xml")]
-	public class DocumentationPart : KBObjectPart, IIndexable, IDocumentation
+	public class DocumentationPart : KBObjectPart, IIndexable, IDocumentation, IDescriptive
 	{
 		/// <summary>
 		/// These instances are static and shared by every DocumentationPart.

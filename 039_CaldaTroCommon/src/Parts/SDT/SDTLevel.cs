@@ -26,7 +26,7 @@ namespace CaldaTro.Common.Parts.SDT
 	[ObjectBaseType(ObjectBaseTypeValue.Basic)]
 	[ObjectBaseType(ObjectBaseTypeValue.Domain)]
 	[ObjectBaseType(ObjectBaseTypeValue.Structured)]
-	public class SDTLevel : StructureItem<SDTLevelEntity>, ISDTStructureItem, IExtendsProperties
+	public class SDTLevel : StructureItem<SDTLevelEntity>, ISDTStructureItem, IExtendsProperties, IDescriptive
 	{
 		private readonly SDTStructurePart m_Structure;
 
@@ -83,7 +83,7 @@ namespace CaldaTro.Common.Parts.SDT
 
 		public int Id { get { return m_Content.Id; } }
 
-		[KmwElement(KmwElementType.Attribute)]
+		[KmwElement(Type = KmwElementType.Attribute)]
 		public override string Name
 		{
 			get { return m_Content.Name; }
