@@ -4,13 +4,11 @@ using System.Xml;
 
 using Jalnora.Architecture.Common.Objects;
 using CaldaTro.Common.Objects;
-using CaldaTro.Common.Enums;
 using CaldaTro.Common.Parts.SDT;
 using CaldaTro.Common;
 using Jalnora.Udm.Framework;
 using CaldaTro.Common.CustomTypes;
 using CaldaTro.Common.Parts.ExternalObject;
-using CaldaTro.Common.Enums.MessageBox;
 
 namespace Jalnora.EldeRen.Inspectors.Common
 {
@@ -377,7 +375,7 @@ namespace Jalnora.EldeRen.Inspectors.Common
 
                 if(gxNames == null)
                 {
-                    item.InternalType = GenexusType.CreateFromObject(item, objName.Name, CaldaTro.Common.eDBType.GX_SDT);
+                    item.InternalType = ElderenType.CreateFromObject(item, objName.Name, CaldaTro.Common.eDBType.GX_SDT);
                     return;
                 }
                 else
@@ -397,7 +395,7 @@ namespace Jalnora.EldeRen.Inspectors.Common
                         }
                         else
                         {
-                            item.InternalType = GenexusType.CreateFromObject(item, gxNames[objName].GxName, gxNames[objName].Type);
+                            item.InternalType = ElderenType.CreateFromObject(item, gxNames[objName].GxName, gxNames[objName].Type);
                             return;
                         }
                     }

@@ -2,7 +2,6 @@ using System.Collections.Generic;
 using System.IO;
 using Jalnora.Common.Properties;
 using Jalnora.Common.Reflection;
-using CaldaTro.Common.Exceptions;
 using Jalnora.Architecture.Common.Descriptors;
 using Jalnora.Common.Helpers;
 using CaldaTro.Common;
@@ -12,9 +11,7 @@ using System;
 using System.Collections;
 using System.ComponentModel;
 using System.Diagnostics;
-using CaldaTro.Common.Properties.Values;
 using Jalnora.Architecture.Common.Objects;
-using CaldaTro.Common.Exceptions;
 using CaldaTro.Common.Parts;
 using Jalnora.Udm.Framework;
 
@@ -30,7 +27,7 @@ namespace Jalnora.Specifier.Helper.ToProlog
 				// output only once, because they go through the defined list.
 				AssertVariable(variable);
 				AttCustomType attCustomType = variable.GetPropertyValue<AttCustomType>("ATTCUSTOMTYPE");
-				StructureSpec.AssertType(variable.Model, defined, GenexusType.Create(variable, attCustomType));
+				StructureSpec.AssertType(variable.Model, defined, ElderenType.Create(variable, attCustomType));
 			}
 		}
 
