@@ -42,7 +42,7 @@ namespace CaldaTro.Common.Parts.WebForm
 			get { return "html"; }
 		}
 
-		public Image Image
+		public System.Drawing.Image Image
 		{
 			get { return Images.WebFormPart.ToBitmap(); }
 		}
