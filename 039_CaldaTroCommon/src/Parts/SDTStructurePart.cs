@@ -52,9 +52,9 @@ namespace CaldaTro.Common.Parts
 			InvalidateSignaturesCache();
 		}
 
-		public SDT SDT
+		public CaldaTro.Common.Objects.SDT SDT
 		{
-			get { return KBObject as SDT; }
+			get { return KBObject as CaldaTro.Common.Objects.SDT; }
 		}
 
 		[KmwElement(Name = "Level")]

@@ -59,9 +59,9 @@ namespace CaldaTro.Common.Parts.SDT
 		}
 
 		[Browsable(false)]
-		public SDT SDT
+		public CaldaTro.Common.Objects.SDT SDT
 		{
-			get { return SDTStructure.KBObject as SDT; }
+			get { return SDTStructure.KBObject as CaldaTro.Common.Objects.SDT; }
 		}
 
 		[Browsable(false)]
