@@ -30,7 +30,7 @@ namespace CaldaTro.Common.Parts.Form
 			}
 		}
 		
-		public CaldaTro.Common.Types.FormType FormType
+		public CaldaTro.Common.Parts.Form.FormType FormType
 		{
 			get
 			{
@@ -106,12 +106,12 @@ namespace CaldaTro.Common.Parts.Form
 		
 		private Jalnora.Common.Diagnostics.MessageLevel m_InfoLevel;
 		
-		public FormCheckNameVisitor(CaldaTro.Common.Parts.Form.WinFormPart document) : 
+		public FormCheckNameVisitor(CaldaTro.Common.Parts.WinFormPart document) : 
 				this(document, Jalnora.Common.Diagnostics.MessageLevel.Trace)
 		{
 		}
 		
-		public FormCheckNameVisitor(CaldaTro.Common.Parts.Form.WinFormPart document, Jalnora.Common.Diagnostics.MessageLevel msgLevel)
+		public FormCheckNameVisitor(CaldaTro.Common.Parts.WinFormPart document, Jalnora.Common.Diagnostics.MessageLevel msgLevel)
 		{
 			this.Document = document.MyDocument;
 			m_InfoLevel = msgLevel;
@@ -532,7 +532,7 @@ namespace CaldaTro.Common.Parts.Form
 	/// </summary>
 	public class ReferencesVisitor : IElementVisitor
 	{
-		public ReferencesVisitor(CaldaTro.Common.Parts.Form.WinFormPart document)
+		public ReferencesVisitor(CaldaTro.Common.Parts.WinFormPart document)
 		{
 			this.m_Document = document.MyDocument;
 		}

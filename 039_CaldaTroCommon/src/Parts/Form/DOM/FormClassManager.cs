@@ -18,7 +18,7 @@ namespace CaldaTro.Common.Parts.Form.DOM
 {
     public class FormClassManager
     {
-        public static CaldaTro.Common.Entities.FormClassEntity GetEntity(Jalnora.Architecture.Common.Objects.KBModel model, int formClassId)
+        public static FormClassEntity GetEntity(Jalnora.Architecture.Common.Objects.KBModel model, int formClassId)
         {
             Entity e = model.Objects.GetEntity(typeof(FormClassEntity).GUID, formClassId);
             if (e != null)
@@ -33,7 +33,7 @@ namespace CaldaTro.Common.Parts.Form.DOM
         /// <summary>
         /// Returns only the first entity with that name, or null when there is none.
         /// </summary>
-        static CaldaTro.Common.Entities.FormClassEntity GetEntityByName(Jalnora.Architecture.Common.Objects.KBModel model, string formClassName)
+        static FormClassEntity GetEntityByName(Jalnora.Architecture.Common.Objects.KBModel model, string formClassName)
         {
             foreach (Entity e in model.Objects.GetEntities(typeof(FormClassEntity).GUID, formClassName))
             {
@@ -44,7 +44,7 @@ namespace CaldaTro.Common.Parts.Form.DOM
             return null;
         }
 
-        static CaldaTro.Common.Entities.FormClassEntity GetEntityByGuid(Jalnora.Architecture.Common.Objects.KBModel model, Guid formClassGuid)
+        static FormClassEntity GetEntityByGuid(Jalnora.Architecture.Common.Objects.KBModel model, Guid formClassGuid)
         {
             Entity e = model.Objects.GetEntity(formClassGuid);
             if (e != null)
@@ -56,7 +56,7 @@ namespace CaldaTro.Common.Parts.Form.DOM
             return null;
         }
 
-        static CaldaTro.Common.Entities.FormClassEntity CreateEntity(Jalnora.Architecture.Common.Objects.KBModel model, FormType formType, string formClassName, Guid formClassGuid)
+        static FormClassEntity CreateEntity(Jalnora.Architecture.Common.Objects.KBModel model, FormType formType, string formClassName, Guid formClassGuid)
         {
             FormClassEntity formClass = new FormClassEntity(model);
             formClass.FormType = formType;
