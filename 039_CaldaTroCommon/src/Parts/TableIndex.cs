@@ -1,54 +1,44 @@
 using Jalnora.Common.Diagnostics;
-using Jalnora.Common.Helpers.Kmw;
 using CaldaTro.Common.Objects;
+using CaldaTro.Common.Resources;
 
 namespace CaldaTro.Common.Parts
 {
 	/// <summary>
-	/// One index of a table's indexes part. The index tells the part when it changes, so the part
-	/// is saved again; bUsed marks the indexes an import kept, so RemoveUnusedIndexes drops the
-	/// others.
+	/// An index listed in a table's indexes part. bUsed marks the indexes found while importing,
+	/// so RemoveUnusedIndexes drops the user indexes that were not.
 	/// </summary>
-	[KmwElement(Name = "TableIndex")]
 	public class TableIndex
 	{
-		private readonly TableIndexesPart m_TableIndexesPart;
-		private readonly Index m_Index;
-		internal bool bUsed;
+		public bool bUsed;
 
-		public TableIndex(TableIndexesPart tableIndexesPart, Index index, bool used)
+		public TableIndex(TableIndexesPart part, Index index, bool used)
 		{
-			m_TableIndexesPart = tableIndexesPart;
-			m_Index = index;
+			TableIndexesPart = part;
+			Index = index;
 			bUsed = used;
-
-			if (m_Index != null && m_TableIndexesPart != null)
-			{
-				if (m_TableIndexesPart.Table != null)
-					m_Index.Table = m_TableIndexesPart.Table;
-				m_Index.NotifyDirty(m_TableIndexesPart);
-			}
 		}
 
-		public TableIndexesPart TableIndexesPart
-		{
-			get { return m_TableIndexesPart; }
-		}
+		public TableIndexesPart TableIndexesPart { get; private set; }
+
+		public Index Index { get; private set; }
 
 		public Table Table
 		{
-			get { return m_TableIndexesPart.Table; }
+			get { return TableIndexesPart.Table; }
 		}
 
-		[KmwElement(Name = "Index")]
-		public Index Index
-		{
-			get { return m_Index; }
-		}
-
+		/// <summary>
+		/// An index without members is reported as empty.
+		/// </summary>
 		public bool Validate(OutputMessages output)
 		{
-			return m_Index.Validate(output);
+			if (Index.IndexStructure == null || Index.IndexStructure.Members.Count == 0)
+			{
+				output.Add(new OutputError(Messages.FormatIndexIsEmpty(Index.Name), new TableIndexesPart.TableIndexPosition(this)));
+				return false;
+			}
+			return true;
 		}
 	}
 }

@@ -1,21 +1,19 @@
 using System.Xml;
 using Jalnora.Common.Properties;
-using CaldaTro.Common.CustomTypes;
-using CaldaTro.Common.Types;
 
 namespace CaldaTro.Common.Parts.ExternalObject
 {
 	/// <summary>
-	/// A property, method, event or parameter of an external object: a typed item whose
-	/// properties are written to and read from the structure's XML.
+	/// A property, method, event or parameter of an external object: its names and types, and its
+	/// properties written to and read from XML.
 	/// </summary>
-	public interface IExternalObjectItem : IDomainTypedObject
+	public interface IExternalObjectItem
 	{
 		string Name { get; }
 		string ExternalType { get; }
-		ElderenType InternalType { get; }
-
-		void SerializeToXml<TProperty>(XmlWriter writer) where TProperty : IStringInitialize;
+		CaldaTro.Common.CustomTypes.ElderenType InternalType { get; }
+		bool IsCollection { get; }
+		void SerializeToXml<TProperty>(XmlWriter writer) where TProperty : IStringInitialize, new();
 		void DeserializeFromXml<TProperty>(string xml) where TProperty : IStringInitialize, new();
 	}
 }

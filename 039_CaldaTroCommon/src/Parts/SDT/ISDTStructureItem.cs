@@ -1,14 +1,16 @@
-using Jalnora.Common.Helpers.Structure;
-
 namespace CaldaTro.Common.Parts.SDT
 {
 	/// <summary>
-	/// A member or a level of an SDT structure: the stored entity behind it and the SDT that
-	/// holds it.
+	/// A level or an item of a structured data type's structure.
 	/// </summary>
-	public interface ISDTStructureItem : IStructureItem
+	public interface ISDTStructureItem
 	{
-		SDTEntity ItemEntity { get; }
+		string Name { get; set; }
+		string Description { get; }
 		CaldaTro.Common.Objects.SDT SDT { get; }
+		SDTStructurePart SDTStructure { get; }
+		SDTEntity ItemEntity { get; }
+		bool IsCollection { get; }
+		string CollectionItemName { get; }
 	}
 }

@@ -1,7 +1,7 @@
 namespace CaldaTro.Common.Parts.WebForm
 {
 	/// <summary>
-	/// A node of the saved HTML of a web form: an element or a text.
+	/// A node of the serializable copy of a web form's HTML: an element or a text.
 	/// </summary>
 	public interface IHtmlNode
 	{

@@ -1,7 +1,7 @@
 namespace CaldaTro.Common.Parts.WebForm
 {
 	/// <summary>
-	/// A text node of the saved HTML.
+	/// A text of the serializable copy of a web form's HTML.
 	/// </summary>
 	public interface IHtmlText : IHtmlNode
 	{
