@@ -9,6 +9,7 @@ using CaldaTro.Common.Objects;
 using Jalnora.Common.Diagnostics;
 using CaldaTro.Common.Resources;
 using Jalnora.Architecture.Language.Parser;
+using Jalnora.Udm.Framework;
 
 namespace CaldaTro.Common.Parts
 {
