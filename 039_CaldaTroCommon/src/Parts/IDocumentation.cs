@@ -6,8 +6,7 @@ using CaldaTro.Common.Wiki;
 namespace CaldaTro.Common.Parts
 {
 	/// <summary>
-	/// A wiki documentation part as the wiki editors see it: its page, the page's editable
-	/// content and the references the page makes.
+	/// An object's documentation: the wiki page kept in one of its parts.
 	/// </summary>
 	public interface IDocumentation
 	{
@@ -18,7 +17,6 @@ namespace CaldaTro.Common.Parts
 		KBObjectPart Part { get; }
 		WikiPage Page { get; set; }
 		string EditableContent { get; }
-
 		IEnumerable<EntityReference> GetReferences();
 	}
 }

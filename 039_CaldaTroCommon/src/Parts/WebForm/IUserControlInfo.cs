@@ -4,8 +4,7 @@ using CaldaTro.Common.Services;
 namespace CaldaTro.Common.Parts.WebForm
 {
 	/// <summary>
-	/// What a user control's designer helper is given: the control's definition and its
-	/// property values.
+	/// A user control placed in a form: its definition and the properties it was given.
 	/// </summary>
 	public interface IUserControlInfo
 	{

@@ -3,7 +3,7 @@ using Jalnora.Common.Properties;
 namespace CaldaTro.Common.Parts.WebForm
 {
 	/// <summary>
-	/// A column of a web grid: its properties and its position (from 1) in the grid.
+	/// A column of a grid in a web form, at its position among the grid's columns.
 	/// </summary>
 	public interface IWebColumnControl
 	{

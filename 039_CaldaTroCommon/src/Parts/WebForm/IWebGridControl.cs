@@ -4,14 +4,14 @@ using Jalnora.Common.Properties;
 namespace CaldaTro.Common.Parts.WebForm
 {
 	/// <summary>
-	/// A web grid as WebGridRender draws it: the grid's properties and its columns.
+	/// A grid in a web form as its render sees it: its properties, its columns and the HTML of a
+	/// user control shown in one of them.
 	/// </summary>
 	public interface IWebGridControl
 	{
 		PropertiesObject Properties { get; }
 		int ColumnCount { get; }
 		IEnumerable<IWebColumnControl> Columns { get; }
-
 		string GetHtmlUserControl(string userControl, int column);
 	}
 }
