@@ -1,13 +1,12 @@
 namespace CaldaTro.Common.Parts.WinForm
 {
 	/// <summary>
-	/// Walks the tags of a win form: down to the first child, on to the next sibling and back up
-	/// to the parent. A move that fails leaves the position where it was.
+	/// Walks the tags of a Windows form's XML depth first: the first child, the next sibling, back
+	/// to the parent.
 	/// </summary>
 	public interface IWinNavigator
 	{
 		IWinTag Current { get; }
-
 		bool MoveToFirst();
 		bool MoveToNext();
 		bool MoveToParent();
