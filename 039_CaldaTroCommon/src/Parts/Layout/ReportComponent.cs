@@ -2,6 +2,8 @@ using System;
 using System.Collections.Generic;
 using System.Drawing;
 using System.Runtime.Serialization;
+using System.Xml;
+using System.Xml.XPath;
 using Jalnora.Architecture.Common.Objects;
 using Jalnora.Architecture.Datatypes;
 using Jalnora.Common.Diagnostics;
@@ -205,6 +207,44 @@ namespace CaldaTro.Common.Parts.Layout
 		{
 			get { return GetPropertyValue<KBObject>("EldeRenObject"); }
 			set { SetPropertyValue("EldeRenObject", value); }
+		}
+
+		#endregion
+
+		#region XML
+
+		/// <summary>
+		/// Writes the component as an element named after its control type, holding its
+		/// properties; a band adds its controls.
+		/// </summary>
+		public void WriteToXml<TStorage>(XmlWriter writer, LayoutStreamingContext context) where TStorage : IStringInitialize
+		{
+			writer.WriteStartElement(Type.ToString());
+			SerializeToXml<TStorage>(writer);
+			WriteChildrenToXml<TStorage>(writer, context);
+			writer.WriteEndElement();
+		}
+
+		protected virtual void WriteChildrenToXml<TStorage>(XmlWriter writer, LayoutStreamingContext context) where TStorage : IStringInitialize
+		{
+		}
+
+		/// <summary>
+		/// Reads back what WriteToXml wrote, with the navigator on the component's element. The
+		/// component belongs to the context's object.
+		/// </summary>
+		public void ReadFromXml<TStorage>(XPathNavigator navigator, LayoutStreamingContext context) where TStorage : IStringInitialize, new()
+		{
+			if (context != null)
+				KBObject = context.Object;
+			XPathNavigator properties = navigator.SelectSingleNode(StringProperty.PROPERTIES_TAG);
+			if (properties != null)
+				DeserializeFromXml<TStorage>(properties.OuterXml);
+			ReadChildrenFromXml<TStorage>(navigator, context);
+		}
+
+		protected virtual void ReadChildrenFromXml<TStorage>(XPathNavigator navigator, LayoutStreamingContext context) where TStorage : IStringInitialize, new()
+		{
 		}
 
 		#endregion
