@@ -70,7 +70,11 @@ namespace Jalnora.Architecture.Common
 		public enum DependencyType
 		{
 			Object = 0,
-			Part = 1
+			Part = 1,
+			/// <summary>
+			/// A dependency that holds one way only (the dependent object may be missing).
+			/// </summary>
+			OneWay = 2
 		}
 		#endregion
 

@@ -1,66 +1,52 @@
 using System;
-using System.IO;
 using System.Runtime.InteropServices;
 using System.Text;
 using System.Xml;
 using Jalnora.Architecture.Common.Descriptors;
 using Jalnora.Architecture.Common.Objects;
 using Jalnora.Common.Collections;
-using Jalnora.Common.Helpers.Kmw;
-using Jalnora.Udm.Framework;
 
 namespace CaldaTro.Common.Parts
 {
 	/// <summary>
-	/// The translations of a language: one entry per message, with its type, its message id and
-	/// its translated text. Stored as an Entries element holding one Entry per translation.
+	/// The translations of a language: each message with its type and translated text. Stored as
+	/// &lt;Translations&gt;&lt;Entry Id=".." Type="User|Internal"&gt;&lt;Message/&gt;&lt;Translation/&gt;&lt;/Entry&gt;...
 	/// </summary>
 	[KBObjectPartDescriptor("Structure", "CaldaTro.Common.Resources.Images, LNGStructurePart")]
-	[Guid("a8c61609-f33a-4529-87f0-9b19790e92f9")]
+	[Guid("9c4e2b7a-3d1f-4a5c-8e6b-0f2d4c6a8e13")]
 	public class LNGStructurePart : KBObjectPart
 	{
-		private readonly BaseCollection<Translation> m_Translations = new BaseCollection<Translation>();
+		readonly BaseCollection<Translation> m_Translations = new BaseCollection<Translation>();
 
 		public LNGStructurePart(KBObject kbObject)
 			: base(typeof(LNGStructurePart).GUID, kbObject)
 		{
-			m_Translations.DataChanged += new EventHandler(Translations_DataChanged);
+			m_Translations.DataChanged += delegate { Dirty = true; };
 		}
 
-		[KmwCollection]
 		public BaseCollection<Translation> Translations
 		{
 			get { return m_Translations; }
 		}
 
-		/// <summary>
-		/// Adding or removing a translation marks the part as modified, so it is saved again.
-		/// </summary>
-		private void Translations_DataChanged(object sender, EventArgs args)
-		{
-			SetModeModified(Entity.Modification.Resource, null);
-		}
-
 		protected override byte[] SerializeData()
 		{
-			using (StringWriter sw = new StringWriter())
+			StringBuilder sb = new StringBuilder();
+			using (XmlWriter writer = XmlWriter.Create(sb, new XmlWriterSettings { OmitXmlDeclaration = true }))
 			{
-				using (XmlTextWriter xtw = new XmlTextWriter(sw))
+				writer.WriteStartElement("Translations");
+				foreach (Translation translation in m_Translations)
 				{
-					xtw.WriteStartElement("Entries");
-					foreach (Translation translation in m_Translations)
-					{
-						xtw.WriteStartElement("Entry");
-						xtw.WriteAttributeString("Id", translation.MessageId.ToString());
-						xtw.WriteElementString("Message", translation.Message ?? string.Empty);
-						xtw.WriteElementString("Type", translation.MsgType.ToString());
-						xtw.WriteElementString("Translation", translation.TranslatedMsg ?? string.Empty);
-						xtw.WriteEndElement();
-					}
-					xtw.WriteEndElement();
+					writer.WriteStartElement("Entry");
+					writer.WriteAttributeString("Id", translation.MessageId.ToString());
+					writer.WriteAttributeString("Type", translation.MsgType.ToString());
+					writer.WriteElementString("Message", translation.Message ?? string.Empty);
+					writer.WriteElementString("Translation", translation.TranslatedMsg ?? string.Empty);
+					writer.WriteEndElement();
 				}
-				return Encoding.UTF8.GetBytes(sw.ToString());
+				writer.WriteEndElement();
 			}
+			return Encoding.UTF8.GetBytes(sb.ToString());
 		}
 
 		protected override void DeserializeData(byte[] data)
@@ -68,24 +54,18 @@ namespace CaldaTro.Common.Parts
 			m_Translations.Clear();
 			if (data == null || data.Length == 0)
 				return;
-
-			XmlDocument document = new XmlDocument();
-			document.LoadXml(Encoding.UTF8.GetString(data));
-			foreach (XmlNode node in document.SelectNodes("/Entries/Entry"))
+			XmlDocument doc = new XmlDocument();
+			doc.LoadXml(Encoding.UTF8.GetString(data));
+			foreach (XmlElement e in doc.SelectNodes("Translations/Entry"))
 			{
-				XmlAttribute id = node.Attributes["Id"];
-				m_Translations.Add(new Translation(this,
-					id == null ? string.Empty : id.Value,
-					GetText(node, "Message"),
-					GetText(node, "Translation"),
-					GetText(node, "Type")));
+				XmlNode message = e.SelectSingleNode("Message");
+				XmlNode translated = e.SelectSingleNode("Translation");
+				m_Translations.Add(new Translation(this, e.GetAttribute("Id"),
+					message != null ? message.InnerText : string.Empty,
+					translated != null ? translated.InnerText : string.Empty,
+					e.GetAttribute("Type")));
 			}
-		}
-
-		private static string GetText(XmlNode node, string name)
-		{
-			XmlNode child = node.SelectSingleNode(name);
-			return child == null ? string.Empty : child.InnerText;
+			Dirty = false;
 		}
 	}
 }

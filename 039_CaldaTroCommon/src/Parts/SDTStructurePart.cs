@@ -52,9 +52,9 @@ namespace CaldaTro.Common.Parts
 			InvalidateSignaturesCache();
 		}
 
-		public CaldaTro.Common.Objects.SDT SDT
+		public Objects.SDT SDT
 		{
-			get { return KBObject as CaldaTro.Common.Objects.SDT; }
+			get { return KBObject as SDT; }
 		}
 
 		[KmwElement(Name = "Level")]

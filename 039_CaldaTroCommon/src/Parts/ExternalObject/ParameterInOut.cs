@@ -1,13 +1,12 @@
 namespace CaldaTro.Common.Parts.ExternalObject
 {
 	/// <summary>
-	/// How an external object's parameter is passed: the ExoParamAccessType values "in", "inout"
-	/// and "out".
+	/// How an external object's method parameter is passed.
 	/// </summary>
 	public enum ParameterInOut
 	{
 		In,
+		Out,
 		InOut,
-		Out
 	}
 }

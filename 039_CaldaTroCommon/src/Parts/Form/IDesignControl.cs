@@ -3,21 +3,18 @@ using Jalnora.Common.Properties;
 namespace CaldaTro.Common.Parts.Form
 {
 	/// <summary>
-	/// A control on the win form designer's surface: its name and properties, the design control
-	/// that holds it, and the steps the designer calls as it adds and loads controls.
+	/// A control on a form's design surface: its name, properties (also as their serialized
+	/// text) and parent control, and the steps of being added to and loaded in the form.
 	/// </summary>
 	public interface IDesignControl
 	{
-		string Name { get; set; }
-		string PropertiesSerialization { get; set; }
+		string Name { get; }
 		PropertiesObject Properties { get; }
 		IDesignControl ParentControl { get; }
-
-		void OnControlAdded();
+		string PropertiesSerialization { get; }
 		bool OnControlAdding();
+		void OnControlAdded();
 		void OnControlLoaded();
-		bool InitializeControlIfNeeded();
-
-		void AddChild(IDesignControl control);
+		void DoDefaultAction();
 	}
 }

@@ -59,9 +59,9 @@ namespace CaldaTro.Common.Parts.SDT
 		}
 
 		[Browsable(false)]
-		public CaldaTro.Common.Objects.SDT SDT
+		public Objects.SDT SDT
 		{
-			get { return SDTStructure.KBObject as CaldaTro.Common.Objects.SDT; }
+			get { return SDTStructure.KBObject as SDT; }
 		}
 
 		[Browsable(false)]

@@ -1,12 +1,11 @@
 namespace CaldaTro.Common.Parts.Form.DOM
 {
-    /// <summary>
-    /// How the coordinates of an ElementPosition are read: from the form's origin or from the
-    /// element's container.
-    /// </summary>
-    public enum PositionType
-    {
-        Absolute,
-        Relative
-    }
+	/// <summary>
+	/// How a form element's X and Y are measured: from the form's origin or from its container.
+	/// </summary>
+	public enum PositionType
+	{
+		Absolute,
+		Relative,
+	}
 }
