@@ -59,7 +59,7 @@ namespace CaldaTro.Common.Parts
 			// parse that no longer matches the source.
 			Engine = null;
 		}
-		protected override void AfterSaveKBObject()
+		protected internal override void AfterSaveKBObject()
 		{
 			base.AfterSaveKBObject();
 			// The engine is also dropped after a save, so the next validation or reference query

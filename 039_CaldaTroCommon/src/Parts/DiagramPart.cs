@@ -197,7 +197,7 @@ namespace CaldaTro.Common.Parts
 			return retVal;
 		}
 
-		protected override void BeforeSaveKBObject()
+		protected internal override void BeforeSaveKBObject()
 		{
 			if (Editor != null)
 			{

@@ -137,7 +137,7 @@ namespace CaldaTro.Common.Parts
 			return allValid;
 		}
 
-		protected override void AfterSaveKBObject()
+		protected internal override void AfterSaveKBObject()
 		{
 			base.AfterSaveKBObject();
 			// The engine and the public-method signatures are cached from the last parse and are

@@ -66,7 +66,7 @@ namespace CaldaTro.Common.Parts
             m_PublicMethods = null;
         }
 
-        protected override void AfterSaveKBObject()
+        protected internal override void AfterSaveKBObject()
         {
             base.AfterSaveKBObject();
             Engine = null;

@@ -60,7 +60,7 @@ namespace CaldaTro.Common.Parts
             Engine = null;
         }
 
-        protected override void AfterSaveKBObject()
+        protected internal override void AfterSaveKBObject()
         {
             base.AfterSaveKBObject();
             Engine = null;

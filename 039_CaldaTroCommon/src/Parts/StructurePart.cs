@@ -215,7 +215,7 @@ namespace CaldaTro.Common.Parts
 			Root.AfterSaveTableData();
 		}
 
-		protected override void AfterSaveKBObject()
+		protected internal override void AfterSaveKBObject()
 		{
 			AfterNormalization();
 		}

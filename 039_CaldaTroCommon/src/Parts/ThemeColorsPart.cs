@@ -64,7 +64,7 @@ namespace CaldaTro.Common.Parts
         /// then replaced by the real id, and every style property that still points at the
         /// temporary id is remapped to it.
         /// </summary>
-        protected override void BeforeSaveKBObject()
+        protected internal override void BeforeSaveKBObject()
         {
             base.BeforeSaveKBObject();
             // Create and save the theme colors of the new palette colors.

@@ -485,7 +485,7 @@ namespace CaldaTro.Common.Parts
             return isValid;
         }
 
-        protected override void BeforeSaveKBObject()
+        protected internal override void BeforeSaveKBObject()
         {
             base.BeforeSaveKBObject();
             foreach (Variable var in Variables)

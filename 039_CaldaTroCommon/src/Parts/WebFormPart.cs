@@ -394,7 +394,7 @@ namespace CaldaTro.Common.Parts
 
 		#region Before Save
 
-		protected override void BeforeSaveKBObject()
+		protected internal override void BeforeSaveKBObject()
 		{
 			base.BeforeSaveKBObject();
 			foreach (IWebTag webTag in WebFormHelper.EnumerateWebTag(this))
@@ -440,7 +440,7 @@ namespace CaldaTro.Common.Parts
 			base.OnPropertyValueChanged(e);
 		}
 
-		protected override void OnAfterPartRead()
+		protected internal override void OnAfterPartRead()
 		{
 			base.OnAfterPartRead();
 			if (m_FixPending)
