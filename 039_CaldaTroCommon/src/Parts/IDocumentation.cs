@@ -1,14 +1,16 @@
 using System.Collections.Generic;
 using Jalnora.Architecture.Common.Objects;
+using Jalnora.Common.Properties;
 using Jalnora.Udm.Framework.References;
 using CaldaTro.Common.Wiki;
 
 namespace CaldaTro.Common.Parts
 {
 	/// <summary>
-	/// An object's documentation: the wiki page kept in one of its parts.
+	/// An object's documentation: the wiki page kept in one of its parts. It describes itself as
+	/// its object does.
 	/// </summary>
-	public interface IDocumentation
+	public interface IDocumentation : IDescriptive
 	{
 		string Name { get; }
 		Jalnora.Common.Mode Mode { get; }
