@@ -6,10 +6,8 @@ namespace CaldaTro.Common.Parts.WebForm
 	/// <summary>
 	/// A user control in a web form as its render sees it.
 	/// </summary>
-	public interface IWebUserControl
+	public interface IWebUserControl : IUserControlInfo
 	{
-		ControlDefinition Definition { get; }
-		PropertiesObject Properties { get; }
 		string GetClickedElementId();
 	}
 }
