@@ -54,7 +54,7 @@ namespace CaldaTro.Common.Parts
 
 		public Objects.SDT SDT
 		{
-			get { return KBObject as SDT; }
+			get { return KBObject as Objects.SDT; }
 		}
 
 		[KmwElement(Name = "Level")]

@@ -61,7 +61,7 @@ namespace CaldaTro.Common.Parts.SDT
 		[Browsable(false)]
 		public Objects.SDT SDT
 		{
-			get { return SDTStructure.KBObject as SDT; }
+			get { return SDTStructure.KBObject as Objects.SDT; }
 		}
 
 		[Browsable(false)]
