@@ -4,8 +4,8 @@ using Jalnora.Common.Helpers.Structure;
 namespace CaldaTro.Common.Parts
 {
 	/// <summary>
-	/// A part whose structure items (levels, attributes) can be found by their guid, as the
-	/// tokens of the source refer to them.
+	/// A structure part whose items (levels, attributes) can be found by their guid, as the
+	/// language tokens that refer to them store it.
 	/// </summary>
 	public interface IStructureItemProvider
 	{

@@ -1,16 +1,14 @@
 using Jalnora.Architecture.Common.Location;
 using CaldaTro.Common.Parts.Form.DOM;
-using CaldaTro.Common.Resources;
 
 namespace CaldaTro.Common.Parts.Form
 {
 	/// <summary>
-	/// A place in a win form part identified by its form class, for messages that point at one
-	/// of the part's forms.
+	/// A place in one form (one form class) of a Win form part, for messages about that form.
 	/// </summary>
 	public class WinFormPosition : KBObjectPosition
 	{
-		private readonly FormClass m_FormClass;
+		readonly FormClass m_FormClass;
 
 		public WinFormPosition(WinFormPart part, FormClass formClass)
 			: base(part)
@@ -25,7 +23,7 @@ namespace CaldaTro.Common.Parts.Form
 
 		public override string ToString()
 		{
-			return Messages.FormatWinFormPosition(m_FormClass == null ? string.Empty : m_FormClass.Name);
+			return CaldaTro.Common.Resources.Messages.FormatWinFormPosition(m_FormClass != null ? m_FormClass.Name : string.Empty);
 		}
 	}
 }

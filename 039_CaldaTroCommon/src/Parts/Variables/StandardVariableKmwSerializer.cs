@@ -4,8 +4,9 @@ using Jalnora.Common.Helpers.Kmw;
 namespace CaldaTro.Common.Parts.Variables
 {
 	/// <summary>
-	/// Writes a standard variable as a Variable element holding only its name: on import a
-	/// standard variable is only made to exist, so nothing else of it is read back.
+	/// A standard variable (Today, Pgmname ...) is defined by the system, so only its name is
+	/// exported: &lt;Variable Name=".." IsStandard="true"/&gt;. The variables part creates it again
+	/// from its definition on import.
 	/// </summary>
 	internal class StandardVariableKmwSerializer : KmwElementSerializer
 	{
@@ -14,9 +15,9 @@ namespace CaldaTro.Common.Parts.Variables
 			Variable variable = value as Variable;
 			if (variable == null)
 				return false;
-
-			writer.WriteStartElement("Variable");
-			writer.WriteValue(KmwElementType.XmlAttribute, "Name", variable.Name);
+			writer.WriteStartElement(string.IsNullOrEmpty(property) ? "Variable" : property);
+			writer.WriteValue(KmwElementType.Attribute, "Name", variable.Name);
+			writer.WriteValue(KmwElementType.Attribute, "IsStandard", "true");
 			writer.WriteEndElement();
 			return true;
 		}

@@ -1,50 +1,43 @@
 using System.Collections.Generic;
-using Jalnora.Common;
+using System.Linq;
 
 namespace CaldaTro.Common.Parts.Form.DOM
 {
-    /// <summary>
-    /// The form definitions of a win form part, keyed by form class id. While SupressFormRead is
-    /// locked the definitions are only looked at: no default form is calculated.
-    /// </summary>
-    internal class FormDefinitionDictionary : Dictionary<int, FormDefinition>
-    {
-        private readonly StackedFlag m_SupressFormRead = new StackedFlag();
+	/// <summary>
+	/// The forms of a Win form part by form class id.
+	/// </summary>
+	public class FormDefinitionDictionary : Dictionary<int, FormDefinition>
+	{
+		readonly Jalnora.Common.StackedFlag m_SupressFormRead = new Jalnora.Common.StackedFlag();
 
-        public StackedFlag SupressFormRead
-        {
-            get { return m_SupressFormRead; }
-        }
+		/// <summary>
+		/// Locked while the part's forms are being replaced, so they are not read in between.
+		/// </summary>
+		internal Jalnora.Common.StackedFlag SupressFormRead
+		{
+			get { return m_SupressFormRead; }
+		}
 
-        /// <summary>
-        /// Recalculates every form that is still the generated default, as a part does for
-        /// itself in CheckDefault.
-        /// </summary>
-        public void CheckDefault()
-        {
-            if (m_SupressFormRead.Locked)
-                return;
+		/// <summary>
+		/// Calculates every form that is still the default one and whose default has not been
+		/// calculated yet; forms the user changed are left alone.
+		/// </summary>
+		public void CheckDefault()
+		{
+			foreach (FormDefinition definition in Values.Where(d => d != null && d.IsDefault).ToList())
+				definition.ApplyDefault(true);
+		}
 
-            foreach (FormDefinition definition in new List<FormDefinition>(Values))
-            {
-                if (definition != null && definition.IsDefault)
-                {
-                    if (definition.ApplyDefault(false))
-                        definition.OnInvalidate();
-                }
-            }
-        }
-
-        /// <summary>
-        /// Once the part is saved, every form is back in View mode.
-        /// </summary>
-        public void AfterSavePart()
-        {
-            foreach (FormDefinition definition in Values)
-            {
-                if (definition != null)
-                    definition.AfterSavePart();
-            }
-        }
-    }
+		/// <summary>
+		/// Marks every form as saved.
+		/// </summary>
+		internal void AfterSavePart()
+		{
+			foreach (FormDefinition definition in Values)
+			{
+				if (definition != null)
+					definition.AfterSavePart();
+			}
+		}
+	}
 }
