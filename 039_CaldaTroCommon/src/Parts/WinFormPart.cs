@@ -247,7 +247,7 @@ namespace CaldaTro.Common.Parts
             // Stays null for parts that are not transactions. Null means attributes are not
             // checked against a structure.
             IDictionary<int, object> attributesTs = null;
-            Transaction trn = KBObject as Transaction;
+            CaldaTro.Common.Objects.Transaction trn = KBObject as CaldaTro.Common.Objects.Transaction;
             if (trn != null)
             {
                 attributesTs = new Dictionary<int, object>();
@@ -317,7 +317,7 @@ namespace CaldaTro.Common.Parts
         {
             if (m_FormNav != null)
             {
-                WinForm.Deserialize(this, m_FormNav, importMessages);
+                KMW.WinForm.Deserialize(this, m_FormNav, importMessages);
                 // Cleared so that a repeated end call does nothing.
                 m_FormNav = null;
             }

@@ -12,7 +12,7 @@ namespace CaldaTro.Common.Parts.Layout
 	public interface IReportComponent : IGxControl
 	{
 		new IEnumerable<StringProperty> Properties { get; }
-		bool Visible { get; }
+		bool Visible { get; set; }
 		KBObject KBObject { get; }
 	}
 }

@@ -341,9 +341,9 @@ namespace CaldaTro.Common.Parts.WebForm
 			}
 		}
 
-		private static void RestoreTagChildren(StringBuilder html, IHtmlElement tag)
+		private static void RestoreTagChildren(StringBuilder html, IHtmlElement parent)
 		{
-			foreach (object obj in tag.Children)
+			foreach (object obj in parent.Children)
 			{
 				if (obj is HtmlGxControl)
 				{

@@ -133,7 +133,7 @@ namespace CaldaTro.Common.Parts.WebForm
 		protected static string GetPropValue(PropertiesObject properties, string propName)
 		{
 			var typeDescriptorContext = new TypeDescriptorContext(null, properties);
-			PropertyDescriptor propertyDescriptor = properties.GetProperties(new Attribute[]
+			PropertyDescriptor propertyDescriptor = properties.GetProperties(new System.Attribute[]
 			{
 				DirtyLoadAttribute.Yes
 			})[propName];

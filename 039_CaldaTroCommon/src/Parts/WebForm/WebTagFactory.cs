@@ -462,7 +462,7 @@ namespace CaldaTro.Common.Parts.WebForm
 					if (m_Props == null)
 					{
 						Jalnora.Common.Properties.PropertiesDefinition propDef = new Jalnora.Common.Properties.PropertiesDefinition("HTMLCONTAINER");
-						propDef.AddDefinition("containerId", typeof(string), "", new Attribute[] { ReadOnlyAttribute.Yes });
+						propDef.AddDefinition("containerId", typeof(string), "", new System.Attribute[] { ReadOnlyAttribute.Yes });
 						m_Props = new PropertiesObject(this, propDef);
 						if (m_KbObj != null)
 						{
