@@ -1,0 +1,13 @@
+namespace CaldaTro.Common.Parts.Providers
+{
+	/// <summary>
+	/// Something (a panel, a control's properties, a code document) that keeps its variables in
+	/// a variables part other than its object's own. Either part may be null, and the object's
+	/// own variables part is used then.
+	/// </summary>
+	public interface IVariablesPartProvider
+	{
+		VariablesPart GetPart();
+		VariablesPart GetPartToSelect();
+	}
+}
