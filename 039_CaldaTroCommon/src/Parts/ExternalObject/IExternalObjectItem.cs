@@ -7,12 +7,11 @@ namespace CaldaTro.Common.Parts.ExternalObject
 	/// A property, method, event or parameter of an external object: its names and types, and its
 	/// properties written to and read from XML.
 	/// </summary>
-	public interface IExternalObjectItem
+	public interface IExternalObjectItem : CaldaTro.Common.ITypedObject
 	{
 		string Name { get; }
 		string ExternalType { get; }
 		CaldaTro.Common.CustomTypes.ElderenType InternalType { get; }
-		bool IsCollection { get; }
 		void SerializeToXml<TProperty>(XmlWriter writer) where TProperty : IStringInitialize, new();
 		void DeserializeFromXml<TProperty>(string xml) where TProperty : IStringInitialize, new();
 	}

@@ -17,6 +17,12 @@ namespace CaldaTro.Common.Parts.Layout
 		/// </summary>
 		public static readonly Size TextGridSize = new Size(8, 17);
 
+		/// <summary>
+		/// The font of a layout that takes none from its model: the report controls' default
+		/// font.
+		/// </summary>
+		public static readonly Font GraphicModeFont = new Font("Microsoft Sans Serif", 8);
+
 		private readonly LayoutPart m_LayoutPart;
 		private readonly List<ReportBand> m_Bands = new List<ReportBand>();
 
