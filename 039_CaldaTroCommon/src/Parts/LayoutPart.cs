@@ -7,10 +7,12 @@ using System.Xml.XPath;
 using Jalnora.Architecture.Common.Descriptors;
 using Jalnora.Architecture.Common.Objects;
 using Jalnora.Architecture.Common.Services;
+using Jalnora.Common.Diagnostics;
 using Jalnora.Common.Properties;
 using Jalnora.Udm.Framework;
 using CaldaTro.Common.Parts.Layout;
 using CaldaTro.Common.Parts.Layout.Convertion;
+using CaldaTro.Common.Resources;
 
 namespace CaldaTro.Common.Parts
 {
@@ -28,6 +30,7 @@ namespace CaldaTro.Common.Parts
 
 		private ReportLayout m_Layout;
 		private XPathNavigator m_ImportNavigator;
+		private ILayoutPartEditor m_Editor;
 
 		public LayoutPart(KBObject kbObject)
 			: base(typeof(LayoutPart).GUID, kbObject)
@@ -44,6 +47,44 @@ namespace CaldaTro.Common.Parts
 			}
 		}
 
+		#region Editor proxy methods
+
+		/// <summary>
+		/// Only one editor may be attached at a time; a second attach throws. The editor is
+		/// loaded with the part's layout at once and starts clean.
+		/// </summary>
+		public void AttachEditor(ILayoutPartEditor editor)
+		{
+			if (m_Editor != null)
+				throw new GxException(Messages.ExLayoutNotAttachMoreThanOneEditor);
+			m_Editor = editor;
+			m_Editor.LoadFromReportLayout(Layout);
+			m_Editor.IsDirty = false;
+		}
+
+		/// <summary>
+		/// Only the attached editor is detached. A layout it changed becomes the part's, and the
+		/// part is marked modified.
+		/// </summary>
+		public void DetachEditor(ILayoutPartEditor editor)
+		{
+			if (m_Editor != editor)
+				return;
+			UpdateFromEditor();
+			m_Editor = null;
+		}
+
+		private void UpdateFromEditor()
+		{
+			if (m_Editor != null && m_Editor.IsDirty && m_Editor.ReportLayout != null)
+			{
+				m_Layout = m_Editor.ReportLayout;
+				SetModeModified(Entity.Modification.Modified, null);
+			}
+		}
+
+		#endregion
+
 		private ReportLayout CreateDefaultLayout()
 		{
 			ReportLayout layout = new ReportLayout(this);
@@ -53,6 +94,10 @@ namespace CaldaTro.Common.Parts
 
 		protected override byte[] SerializeData()
 		{
+			// The attached editor's layout is the one saved.
+			if (m_Editor != null && m_Editor.ReportLayout != null)
+				m_Layout = m_Editor.ReportLayout;
+
 			using (LayoutStreamingContext context = new LayoutStreamingContext(KBObject))
 			using (StringWriter sw = new StringWriter())
 			{
