@@ -1,13 +1,12 @@
 namespace CaldaTro.Common.Parts.WebForm
 {
 	/// <summary>
-	/// Walks the tags of a web form: down to the first child, on to the next sibling and back up
-	/// to the parent. A move that fails leaves the position where it was.
+	/// Walks the tags of a web form depth first: the first child, the next sibling, back to the
+	/// parent. Current is the tag the walk is on.
 	/// </summary>
 	public interface INavigator
 	{
 		IWebTag Current { get; }
-
 		bool MoveToFirst();
 		bool MoveToNext();
 		bool MoveToParent();
