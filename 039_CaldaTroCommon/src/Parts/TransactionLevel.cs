@@ -170,9 +170,12 @@ namespace CaldaTro.Common.Parts
 			get { return GetItems<TransactionAttribute>(); }
 		}
 
-		public IEnumerable<TransactionLevel> Levels
+		/// <summary>
+		/// The direct sublevels, as a list: callers count them and look them up.
+		/// </summary>
+		public IList<TransactionLevel> Levels
 		{
-			get { return GetItems<TransactionLevel>(); }
+			get { return GetItems<TransactionLevel>().ToList(); }
 		}
 
 		public IList<TransactionAttribute> PrimaryKey
