@@ -1,68 +1,68 @@
 using System;
 using System.Collections.Generic;
 using System.Drawing;
-using System.Linq;
 using System.Runtime.Serialization;
+using System.Xml;
+using System.Xml.XPath;
 using Jalnora.Architecture.Common.Objects;
 using Jalnora.Architecture.Datatypes;
+using Jalnora.Common.Diagnostics;
 using Jalnora.Common.Properties;
 using CaldaTro.Common.Controls;
+using CaldaTro.Common.Objects.Translations;
 using CaldaTro.Common.Types;
 
 namespace CaldaTro.Common.Parts.Layout
 {
 	/// <summary>
-	/// A control of a report layout (a band or an element in a band). Its values are the RPT_*
-	/// properties of its definition; positions and sizes are pixels, or text cells when the
-	/// layout is in text mode. The object that owns the layout is kept in the "EldeRenObject"
-	/// property, so resolvers find the model through it.
+	/// A control of a report layout: a band or an element inside a band. Its geometry, text and
+	/// style are RPT_ properties; a component read from the old binary layout format takes its
+	/// properties back from the serialized name/value pairs.
 	/// </summary>
 	[Serializable]
-	public abstract class ReportComponent : PropertiesObject, IReportComponent, ISerializable
+	[ObjectPropertyDefinition("RPT_CTRL", DefinitionLoader = "CaldaTro.Resolvers.RPT_CTRLDefinitionLoader, CaldaTro.Resolvers")]
+	public abstract class ReportComponent : PropertiesObject, IReportComponent
 	{
-		Padding m_Padding = new Padding(0, 0, 0, 0, 96);
-
-		protected ReportComponent()
+		public ReportComponent()
 		{
 		}
 
 		/// <summary>
-		/// A copy of another control: its properties and its owner.
+		/// Copies the stored properties of another component.
 		/// </summary>
-		protected ReportComponent(IReportComponent other)
+		public ReportComponent(IReportComponent other)
 			: this()
 		{
-			if (other == null)
-				return;
-			KBObject = other.KBObject;
-			DeserializeFromXml<KMString>(other.Properties, null);
+			if (other != null)
+			{
+				KBObject = other.KBObject;
+				DeserializeFromXml<KMString>(other.Properties, new OutputMessages());
+			}
 		}
 
 		/// <summary>
-		/// Read back from a binary layout: the owner comes from the LayoutStreamingContext and the
-		/// values from the "Properties" entry, which holds them as text.
+		/// Reads a component of the old binary layout: the streaming context carries the object
+		/// and every string entry is a stored property.
 		/// </summary>
-		protected ReportComponent(SerializationInfo information, StreamingContext context)
+		public ReportComponent(SerializationInfo information, StreamingContext context)
 			: this()
 		{
 			LayoutStreamingContext layoutContext = context.Context as LayoutStreamingContext;
 			if (layoutContext != null)
 				KBObject = layoutContext.Object;
-			StringProperty[] properties = null;
-			try
-			{
-				properties = (StringProperty[])information.GetValue("Properties", typeof(StringProperty[]));
-			}
-			catch (SerializationException)
-			{
-			}
-			if (properties != null)
-				DeserializeFromXml<KMString>(properties, null);
+			DeserializeFromXml<KMString>(GetStringProperties(information), new OutputMessages());
 		}
 
-		public virtual void GetObjectData(SerializationInfo info, StreamingContext context)
+		private static IEnumerable<StringProperty> GetStringProperties(SerializationInfo information)
 		{
-			info.AddValue("Properties", ((IReportComponent)this).Properties.ToArray(), typeof(StringProperty[]));
+			List<StringProperty> properties = new List<StringProperty>();
+			foreach (SerializationEntry entry in information)
+			{
+				string value = entry.Value as string;
+				if (value != null)
+					properties.Add(new StringProperty(entry.Name, value));
+			}
+			return properties;
 		}
 
 		public abstract RuntimeControlType Type { get; }
@@ -73,12 +73,6 @@ namespace CaldaTro.Common.Parts.Layout
 		{
 			get { return GetPropertyValue<string>("RPT_INTERNAL_NAME"); }
 			set { SetPropertyValue("RPT_INTERNAL_NAME", value); }
-		}
-
-		public virtual string Name
-		{
-			get { return InternalName; }
-			set { InternalName = value; }
 		}
 
 		public bool Visible
@@ -119,8 +113,14 @@ namespace CaldaTro.Common.Parts.Layout
 
 		public bool IsTextMode
 		{
-			get { return ContainsKey("RPT_TEXT_MODE") && GetPropertyValue<bool>("RPT_TEXT_MODE"); }
+			get { return GetPropertyValue<bool>("RPT_TEXT_MODE"); }
 			set { SetPropertyValue("RPT_TEXT_MODE", value); }
+		}
+
+		public virtual string Name
+		{
+			get { return InternalName; }
+			set { InternalName = value; }
 		}
 
 		public string Text
@@ -130,23 +130,17 @@ namespace CaldaTro.Common.Parts.Layout
 		}
 
 		/// <summary>
-		/// The text in the KB's current language: its translation when the language has one.
+		/// The text in the knowledge base's language; the text itself when there is no object.
 		/// </summary>
 		public string TranslatedText
 		{
 			get
 			{
 				string text = Text;
-				if (string.IsNullOrEmpty(text) || KBObject == null)
+				if (KBObject == null || string.IsNullOrEmpty(text))
 					return text;
-				string translated = CaldaTro.Common.Objects.Translations.TranslationCache.GetTranslationFor(KBObject.Model.KB, text);
-				return string.IsNullOrEmpty(translated) ? text : translated;
+				return TranslationCache.GetTranslationFor(KBObject.KB, text);
 			}
-		}
-
-		public bool HasTranslatedText
-		{
-			get { return !string.Equals(Text, TranslatedText, StringComparison.Ordinal); }
 		}
 
 		public bool WordWrap
@@ -191,15 +185,11 @@ namespace CaldaTro.Common.Parts.Layout
 			set { SetPropertyValue("RPT_FORECOLOR", value); }
 		}
 
-		/// <summary>
-		/// Not a stored property: it lives only as long as the control.
-		/// </summary>
-		public Padding Padding
-		{
-			get { return m_Padding; }
-			set { m_Padding = value; }
-		}
+		public Padding Padding { get; set; } = new Padding(0, 0, 0, 0, 96);
 
+		/// <summary>
+		/// An undefined alignment reads as TopLeft.
+		/// </summary>
 		public Alignment Alignment
 		{
 			get
@@ -210,18 +200,59 @@ namespace CaldaTro.Common.Parts.Layout
 			set { SetPropertyValue("RPT_ALIGNMENT", value); }
 		}
 
+		/// <summary>
+		/// Kept as a property, so the resolvers of the RPT_ properties find the object.
+		/// </summary>
 		public virtual KBObject KBObject
 		{
-			get { return GetPropertyValue("EldeRenObject") as KBObject; }
-			set { SilentSetPropertyValue("EldeRenObject", value); }
+			get { return GetPropertyValue<KBObject>("EldeRenObject"); }
+			set { SetPropertyValue("EldeRenObject", value); }
 		}
 
 		#endregion
 
-		#region IReportComponent
+		#region XML
 
 		/// <summary>
-		/// The values set on the control, as the text they are stored as.
+		/// Writes the component as an element named after its control type, holding its
+		/// properties; a band adds its controls.
+		/// </summary>
+		public void WriteToXml<TStorage>(XmlWriter writer, LayoutStreamingContext context) where TStorage : IStringInitialize
+		{
+			writer.WriteStartElement(Type.ToString());
+			SerializeToXml<TStorage>(writer);
+			WriteChildrenToXml<TStorage>(writer, context);
+			writer.WriteEndElement();
+		}
+
+		protected virtual void WriteChildrenToXml<TStorage>(XmlWriter writer, LayoutStreamingContext context) where TStorage : IStringInitialize
+		{
+		}
+
+		/// <summary>
+		/// Reads back what WriteToXml wrote, with the navigator on the component's element. The
+		/// component belongs to the context's object.
+		/// </summary>
+		public void ReadFromXml<TStorage>(XPathNavigator navigator, LayoutStreamingContext context) where TStorage : IStringInitialize, new()
+		{
+			if (context != null)
+				KBObject = context.Object;
+			XPathNavigator properties = navigator.SelectSingleNode(StringProperty.PROPERTIES_TAG);
+			if (properties != null)
+				DeserializeFromXml<TStorage>(properties.OuterXml);
+			ReadChildrenFromXml<TStorage>(navigator, context);
+		}
+
+		protected virtual void ReadChildrenFromXml<TStorage>(XPathNavigator navigator, LayoutStreamingContext context) where TStorage : IStringInitialize, new()
+		{
+		}
+
+		#endregion
+
+		#region IReportComponent Members
+
+		/// <summary>
+		/// The properties set on this component, as the text they are stored as.
 		/// </summary>
 		IEnumerable<StringProperty> IReportComponent.Properties
 		{
@@ -229,12 +260,8 @@ namespace CaldaTro.Common.Parts.Layout
 			{
 				foreach (PropertyManager.PropertySpecDescriptor descriptor in GetPropertiesDescriptors())
 				{
-					if (IsPropertyDefault(descriptor.Name))
-						continue;
-					object value = GetPropertyValue(descriptor.Name);
-					if (value is KBObject)
-						continue;
-					yield return new StringProperty(descriptor.Name, ConvertPropertyValueToString<KMString>(descriptor.Name, value));
+					if (!IsPropertyDefault(descriptor.Name))
+						yield return new StringProperty(descriptor.Name, GetPropertyValueString(descriptor.Name));
 				}
 			}
 		}
@@ -244,11 +271,18 @@ namespace CaldaTro.Common.Parts.Layout
 			get { return 0; }
 		}
 
-		public new PropertiesObject Properties
+		#endregion
+
+		#region IGxControl Members
+
+		public PropertiesObject Properties
 		{
 			get { return this; }
 		}
 
+		/// <summary>
+		/// Report controls are not nested as form controls are.
+		/// </summary>
 		public IGxControl IGxControlParent
 		{
 			get { return null; }
@@ -256,8 +290,11 @@ namespace CaldaTro.Common.Parts.Layout
 
 		#endregion
 
-		#region ITypedObjectInfo: a report control has no members of its own
+		#region ITypedObjectInfo Members
 
+		/// <summary>
+		/// A report control offers no properties, methods or events to the procedure's code.
+		/// </summary>
 		public bool IsBasicType
 		{
 			get { return false; }
@@ -265,7 +302,7 @@ namespace CaldaTro.Common.Parts.Layout
 
 		public bool IsPublic
 		{
-			get { return true; }
+			get { return false; }
 		}
 
 		public string TypeId
@@ -285,22 +322,22 @@ namespace CaldaTro.Common.Parts.Layout
 
 		public IEnumerable<IMemberInfo> GetPEMs()
 		{
-			return Enumerable.Empty<IMemberInfo>();
+			yield break;
 		}
 
 		public IEnumerable<IMemberInfo> GetPEMsByType(PEMType type, PEMModifier modifier)
 		{
-			return Enumerable.Empty<IMemberInfo>();
+			yield break;
 		}
 
 		public IEnumerable<IMemberInfo> GetPEMsByType(PEMType type, PEMModifier modifier, PEMFlags flags)
 		{
-			return Enumerable.Empty<IMemberInfo>();
+			yield break;
 		}
 
 		public string Namespace
 		{
-			get { return null; }
+			get { return string.Empty; }
 		}
 
 		public string FullName
