@@ -13,6 +13,13 @@ namespace Jalnora.Common
 		Inserted,
 		Modified,
 		Deleted,
-		Unknown
+		Unknown,
+		// The names the entity layers use: an entity history operation (Insert 1, Update 2, Delete 3)
+		// casts to the same values.
+		New = Inserted, Insert = Inserted, Create = Inserted,
+		Update = Modified, Changed = Modified, Dirty = Modified, Edit = Modified,
+		Delete = Deleted,
+		Clean = Unchanged, Original = Unchanged, View = Unchanged, None = Unchanged, Default = Unchanged, Undefined = Unchanged,
+		Local, FullyLoaded, Commit
     }    
 }
