@@ -20,6 +20,6 @@ namespace Jalnora.Common
 		Update = Modified, Changed = Modified, Dirty = Modified, Edit = Modified,
 		Delete = Deleted,
 		Clean = Unchanged, Original = Unchanged, View = Unchanged, None = Unchanged, Default = Unchanged, Undefined = Unchanged,
-		Local, FullyLoaded, Commit
+		Local = Unknown + 1, FullyLoaded, Commit
     }    
 }
