@@ -4,5 +4,6 @@ namespace Jalnora.Common.Properties
     {
         string Type { get; }
         string Description { get; }
+        bool IsReadOnly { get; }
     }
 }
