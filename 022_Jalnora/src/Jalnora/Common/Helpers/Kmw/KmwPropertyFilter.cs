@@ -7,7 +7,10 @@ namespace Jalnora.Common.Helpers.Kmw
     {
         internal static readonly KmwPropertyFilter All = new AllProperties();
 
-        public abstract bool ShouldSerialize(object container, string property, object value, SerializationContext context);
+        public virtual bool ShouldSerialize(object container, string property, object value, SerializationContext context)
+        {
+            return true;
+        }
 
         private sealed class AllProperties : KmwPropertyFilter
         {

@@ -7,9 +7,40 @@ namespace Jalnora.Common.Helpers.Kmw
     /// What one export or import run shares among the serializers: named values (such as the
     /// serialization mode) and the object being written.
     /// </summary>
-    public class SerializationContext
+    public class SerializationContext : IEnumerable<KeyValuePair<string, object>>
     {
         private readonly Dictionary<string, object> m_Values = new Dictionary<string, object>();
+
+        /// <summary>
+        /// A new context with no values, for a run that sets none.
+        /// </summary>
+        public static SerializationContext Default
+        {
+            get { return new SerializationContext(); }
+        }
+
+        /// <summary>
+        /// The value under the key; null when there is none.
+        /// </summary>
+        public object this[string key]
+        {
+            get
+            {
+                object value;
+                return m_Values.TryGetValue(key, out value) ? value : null;
+            }
+            set { m_Values[key] = value; }
+        }
+
+        public IEnumerator<KeyValuePair<string, object>> GetEnumerator()
+        {
+            return m_Values.GetEnumerator();
+        }
+
+        System.Collections.IEnumerator System.Collections.IEnumerable.GetEnumerator()
+        {
+            return GetEnumerator();
+        }
 
         public string ObjectName { get; set; }
         public Guid ObjectType { get; set; }
