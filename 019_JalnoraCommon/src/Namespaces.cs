@@ -302,3 +302,6 @@ namespace Jalnora.Common.ComponentModel.InfoTip { }
 namespace Jalnora.Common.Helpers.DataGridView { }
 namespace Jalnora.Common.Framework.Context { }
 namespace Jalnora.Common.Serialization { }
+namespace Jalnora.Common.Strings { }
+namespace Jalnora.Common.Context { }
+namespace Jalnora.Common.Framework.Environment { }
