@@ -302,6 +302,11 @@ namespace Jalnora.Common.Properties
 
 		//los nombres de flags empiezan con "Flag", pero a las clases hay que pasarles el nombre sin "Flag"
 		//Para evitar equivocaciones, eliminamos el prefijo que cuando definimos los flags
+		public void AddFlag(string flag)
+		{
+			AddFlag(flag, string.Empty);
+		}
+
 		public void AddFlag(string flag, string value)
 		{
 			// The "Vallevan" flag is silently ignored and never stored.

@@ -106,6 +106,11 @@ namespace Jalnora.Common.Properties
 
 		#region Methods
 
+		public void AddDefinition(string name, System.Type type, object defaultValue)
+		{
+			AddDefinition(name, type, defaultValue, null, null);
+		}
+
 		public void AddDefinition(string name, System.Type type, object defaultValue, System.Attribute[] attributes)
 		{
 			AddDefinition(name, type, defaultValue, attributes, null);

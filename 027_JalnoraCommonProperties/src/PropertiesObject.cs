@@ -99,6 +99,61 @@ namespace Jalnora.Common.Properties
             get { return m_Manager.Definitions; }
         }
 
+        public IEnumerable<PropDefinition> PropertyDefinitions
+        {
+            get { return m_Manager.Definitions; }
+        }
+
+        public object this[string propName]
+        {
+            get { return GetPropertyValue(propName); }
+            set { SetPropertyValue(propName, value); }
+        }
+
+        /// <summary>
+        /// The bag itself, reached without this object's hooks (used for context values such as
+        /// the model).
+        /// </summary>
+        protected IPropertyBag InternalBag
+        {
+            get { return m_Manager; }
+        }
+
+        /// <summary>
+        /// Adds definitions to this object's own: the definitions it had are copied first, so a
+        /// collection that other objects share is left as it is.
+        /// </summary>
+        protected void AddDefinitions(IEnumerable<PropDefinition> definitions)
+        {
+            PropDefinitionCollection merged = new PropDefinitionCollection();
+            merged.AddRange(m_Manager.Definitions);
+            merged.AddRange(definitions);
+            SetDefinition(merged);
+        }
+
+        /// <summary>
+        /// Descriptors of the properties changed since the object was loaded or last cleaned.
+        /// </summary>
+        public ICollection<PropertyManager.PropertySpecDescriptor> DirtyProperties
+        {
+            get
+            {
+                List<PropertyManager.PropertySpecDescriptor> dirty = new List<PropertyManager.PropertySpecDescriptor>();
+                foreach (string name in m_Manager.DirtyPropertyNames)
+                {
+                    PropertyManager.PropertySpecDescriptor descriptor = m_Manager.GetPropertyDescriptor(name);
+                    if (descriptor != null)
+                        dirty.Add(descriptor);
+                }
+                return dirty;
+            }
+        }
+
+        public void ClearDirtyProperties()
+        {
+            m_Manager.ClearDirtyProperties();
+        }
+
         protected void SetDefinition(PropDefinitionCollection definition)
         {
             m_Manager.Definitions = definition;
@@ -270,6 +325,65 @@ namespace Jalnora.Common.Properties
 
 
         #region XML
+
+        /// <summary>
+        /// The &lt;Properties&gt; element of the properties to store, values in their stored
+        /// text form.
+        /// </summary>
+        public string SerializeToXml()
+        {
+            StringWriter text = new StringWriter(CultureInfo.InvariantCulture);
+            using (XmlWriter writer = XmlWriter.Create(text, new XmlWriterSettings { OmitXmlDeclaration = true, ConformanceLevel = ConformanceLevel.Fragment }))
+                SerializeToXml<StringStorage>(writer);
+            return text.ToString();
+        }
+
+        public void DeserializeFromXml(string xml)
+        {
+            DeserializeFromXml<StringStorage>(xml);
+        }
+
+        /// <summary>
+        /// The properties that are stored (at their default they are not), in their stored text form.
+        /// </summary>
+        public IEnumerable<StringProperty> SerializedProperties()
+        {
+            return SerializedProperties(null);
+        }
+
+        /// <summary>
+        /// The properties the filter chooses (without one, those not at their default), each
+        /// value in its stored text form.
+        /// </summary>
+        public IEnumerable<StringProperty> SerializedProperties(ISerializerFilter filter)
+        {
+            foreach (PropDefinition definition in m_Manager.Definitions)
+            {
+                PropertyManager.PropertySpecDescriptor descriptor = m_Manager.GetPropertyDescriptor(definition.Name);
+                if (filter != null ? !filter.ShouldSerialize(descriptor, m_Manager) : !descriptor.ShouldSerializeValue(m_Manager))
+                    continue;
+                TypeDescriptorContext context = new TypeDescriptorContext(descriptor, this);
+                yield return new StringProperty(definition.Name, ConvertPropertyValueToString(null, typeof(StringStorage), descriptor.Converter, context, descriptor.GetValue(m_Manager)));
+            }
+        }
+
+        public bool SetPropertyValueString(string propName, string value)
+        {
+            return SetPropertyValueString<StringStorage>(propName, value);
+        }
+
+        /// <summary>
+        /// Sets the property from its text in the form of TStorage; false when the object has no
+        /// such property.
+        /// </summary>
+        public bool SetPropertyValueString<TStorage>(string propName, string value) where TStorage : IStringInitialize, new()
+        {
+            PropDefinition definition = GetPropertyDefinition(propName);
+            if (definition == null)
+                return false;
+            SetPropertyValue(propName, FromText<TStorage>(definition, value));
+            return true;
+        }
 
         public void SerializeToXml<TStorage>(XmlWriter writer) where TStorage : IStringInitialize
         {

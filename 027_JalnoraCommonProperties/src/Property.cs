@@ -34,6 +34,11 @@ namespace Jalnora.Common.Properties
             set { m_Owner.SetPropertyValue(Name, value); }
         }
 
+        public bool IsDefault
+        {
+            get { return m_Owner.IsPropertyDefault(Name); }
+        }
+
         public TypeConverter Converter
         {
             get { return m_Definition.PropertyConverter; }

@@ -23,6 +23,8 @@ namespace Jalnora.Common.Properties
         private readonly Dictionary<string, ResolversCache.CacheValue> m_ResolversCache = new Dictionary<string, ResolversCache.CacheValue>();
         private readonly Dictionary<string, PropertySpecDescriptor.Data> m_DescriptorData = new Dictionary<string, PropertySpecDescriptor.Data>();
         private readonly HashSet<string> m_Hidden = new HashSet<string>();
+        // The value each property had before its first change since the last ClearDirtyProperties.
+        private readonly Dictionary<string, object> m_PreviousValues = new Dictionary<string, object>(StringComparer.InvariantCultureIgnoreCase);
 
         public event PropertyValueChangedHandler PropertyValueChanged;
 
@@ -50,6 +52,36 @@ namespace Jalnora.Common.Properties
         public object Owner
         {
             get { return m_Owner; }
+        }
+
+        /// <summary>
+        /// The properties object whose values this manager keeps; null when the owner is another
+        /// kind of object.
+        /// </summary>
+        public PropertiesObject PropertiesObject
+        {
+            get { return m_Owner as PropertiesObject; }
+        }
+
+        /// <summary>
+        /// The names of the properties changed (with notification) since the last ClearDirtyProperties.
+        /// </summary>
+        public ICollection<string> DirtyPropertyNames
+        {
+            get { lock (m_PreviousValues) return new List<string>(m_PreviousValues.Keys); }
+        }
+
+        public void ClearDirtyProperties()
+        {
+            lock (m_PreviousValues)
+                m_PreviousValues.Clear();
+        }
+
+        private void RecordPrevious(string propName, object oldValue)
+        {
+            lock (m_PreviousValues)
+                if (!m_PreviousValues.ContainsKey(propName))
+                    m_PreviousValues[propName] = oldValue;
         }
 
         public PropDefinitionCollection Definitions
@@ -126,6 +158,7 @@ namespace Jalnora.Common.Properties
             ClearCaches();
             if (notify)
             {
+                RecordPrevious(propName, oldValue);
                 PropertyValueChangedArgs args = new PropertyValueChangedArgs(m_Owner, propName, value, oldValue);
                 PropDefinition definition = GetPropertyDefinition(propName);
                 if (definition != null)
@@ -156,6 +189,7 @@ namespace Jalnora.Common.Properties
             ClearCaches();
             if (notify)
             {
+                RecordPrevious(propName, oldValue);
                 PropertyValueChangedArgs args = new PropertyValueChangedArgs(m_Owner, propName, GetPropertyValue(propName), oldValue);
                 PropDefinition definition = GetPropertyDefinition(propName);
                 if (definition != null)
@@ -373,6 +407,37 @@ namespace Jalnora.Common.Properties
             public bool HasFlag(string flag, out string value)
             {
                 return m_Definition.HasFlag(flag, out value);
+            }
+
+            /// <summary>
+            /// Whether the property has the flag with that value (compared ignoring case).
+            /// </summary>
+            public bool HasFlagValue(string flag, string value)
+            {
+                string flagValue;
+                return m_Definition.HasFlag(flag, out flagValue) && string.Equals(flagValue, value, StringComparison.OrdinalIgnoreCase);
+            }
+
+            /// <summary>
+            /// The value before the first change since the object was loaded or last cleaned;
+            /// null when it has not changed.
+            /// </summary>
+            public object PreviousValue
+            {
+                get
+                {
+                    object value;
+                    lock (m_Manager.m_PreviousValues)
+                        return m_Manager.m_PreviousValues.TryGetValue(Name, out value) ? value : null;
+                }
+            }
+
+            /// <summary>
+            /// The name shown to the user in messages.
+            /// </summary>
+            public string FormattedDisplayName
+            {
+                get { return DisplayName; }
             }
 
             public IEnumerable<KeyValuePair<string, string>> Flags
