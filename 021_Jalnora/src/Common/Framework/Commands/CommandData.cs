@@ -22,7 +22,7 @@ namespace Jalnora.Common.Framework.Commands
 		{
 		}
 
-		public CommandData(object[] parameters)
+		public CommandData(params object[] parameters)
 		{
             m_Parameters = parameters ?? new object[0];
             m_Context = null;

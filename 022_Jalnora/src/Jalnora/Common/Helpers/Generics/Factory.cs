@@ -20,7 +20,7 @@ namespace Jalnora.Common.Helpers.Generics
             m_Elements.Add(key, new FactoryElement<TDerivedElement>(constructor));
         }
 
-        public TBaseElement Create(TKey key, object[] parms)
+        public TBaseElement Create(TKey key, params object[] parms)
         {
             if (m_Elements.ContainsKey(key))
             {

@@ -12,6 +12,6 @@ namespace Jalnora.Common.Helpers.Generics
 		/// <summary>
 		/// Creates the element registered under key, passing parms to its creator.
 		/// </summary>
-		TBaseElement Create(TKey key, object []parms);			
+		TBaseElement Create(TKey key, params object []parms);			
 	}
 }
