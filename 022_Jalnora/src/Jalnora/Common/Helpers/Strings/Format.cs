@@ -6,6 +6,38 @@ namespace Jalnora.Common.Helpers.Strings
     public static class Format
     {
         /// <summary>
+        /// The words of a name, for showing it to a person: a space before each capital that
+        /// follows a lower-case letter or digit and before a capital that starts a word after an
+        /// acronym, underscores as spaces. "CustomerName" gives "Customer Name", "KBObject_Type"
+        /// gives "KB Object Type".
+        /// </summary>
+        public static string GetDescription(string name)
+        {
+            if (string.IsNullOrEmpty(name))
+                return name;
+            System.Text.StringBuilder text = new System.Text.StringBuilder(name.Length + 8);
+            for (int i = 0; i < name.Length; i++)
+            {
+                char c = name[i];
+                if (c == '_')
+                {
+                    if (text.Length > 0 && text[text.Length - 1] != ' ')
+                        text.Append(' ');
+                    continue;
+                }
+                if (char.IsUpper(c) && i > 0 && text.Length > 0 && text[text.Length - 1] != ' ')
+                {
+                    char previous = name[i - 1];
+                    bool nextIsLower = i + 1 < name.Length && char.IsLower(name[i + 1]);
+                    if (char.IsLower(previous) || char.IsDigit(previous) || (char.IsUpper(previous) && nextIsLower))
+                        text.Append(' ');
+                }
+                text.Append(c);
+            }
+            return text.ToString().Trim();
+        }
+
+        /// <summary>
         /// Splits a typed value into its text and the definition typed inline after it, separated
         /// by a colon: "Name: Character(20)" gives "Name" and "Character(20)". A value with no
         /// colon is all text, with an empty definition.
