@@ -8,7 +8,9 @@ namespace Jalnora.Common.Helpers.Dates
             MDY,
             MDY2,
             DMY,
-            DMY2
+            DMY2,
+            // Year-month-day is the ANSI order.
+            YMD = Ansi
         }
 
         /// <summary>
