@@ -22,6 +22,7 @@ using CaldaTro.Common.Helpers;
 using Jalnora.Common.Collections;
 using Jalnora.Architecture.Common.Descriptors;
 using System.Linq;
+using Enumerable = System.Linq.Enumerable;
 using Jalnora.Architecture.Common.Templates.Definition;
 using Jalnora.Udm.Framework;
 

@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using Enumerable = System.Linq.Enumerable;
 using Jalnora.Common;
 using Jalnora.Common.Attributes;
 using Jalnora.Common.Collections;

@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using Enumerable = System.Linq.Enumerable;
 using System.Text;
 using Jalnora.Architecture.Common.Events;
 using Jalnora.Architecture.Common.Events.Merge;

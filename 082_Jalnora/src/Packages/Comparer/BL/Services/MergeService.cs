@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.IO;
 using System.Linq;
+using Enumerable = System.Linq.Enumerable;
 using System.Reflection;
 using System.Text;
 using System.Xml;
