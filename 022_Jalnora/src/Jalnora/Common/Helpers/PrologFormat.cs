@@ -7,7 +7,7 @@ namespace Jalnora.Common.Helpers
 	/// <summary>
 	/// Formats values as Prolog list, quoted-atom and dollar-delimited text.
 	/// </summary>
-	public class PrologFormat
+	public static class PrologFormat
 	{
 		public const string ItemListSeparator = ", ";
 
@@ -34,7 +34,7 @@ namespace Jalnora.Common.Helpers
 		/// Wraps the text in '$' and doubles each embedded '$', so "a$b" becomes "$a$$b$". Null or
 		/// empty gives "$$".
 		/// </summary>
-		static public string ToProlog(string s)
+		static public string ToProlog(this string s)
 		{
 			StringBuilder miBuffer = new StringBuilder("$");
 			if (s != null && s.Length > 0)

@@ -8,9 +8,9 @@ namespace Jalnora.Common.Helpers.Dates
     /// Formats dates for display in the current thread culture; the ToLocal* entry points convert
     /// to local time before formatting.
     /// </summary>
-    public class DateHelper
+    public static class DateHelper
     {
-        public static string ToLocalString(DateTime dateTime)
+        public static string ToLocalString(this DateTime dateTime)
         {
             DateTime local = dateTime.ToLocalTime();
             return ToString(local);

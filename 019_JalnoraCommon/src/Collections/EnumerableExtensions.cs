@@ -4,8 +4,24 @@ using System.Collections.Generic;
 
 namespace Jalnora.Common.Collections
 {
-    public static class LazyEnumerableExtensions
+    public static class EnumerableExtensions
     {
+        /// <summary>
+        /// The first item, or the default of T when there is none.
+        /// </summary>
+        public static T FirstOf<T>(this IEnumerable<T> items)
+        {
+            foreach (T item in items)
+                return item;
+            return default(T);
+        }
+
+        public static bool IsEmpty<T>(this IEnumerable<T> items)
+        {
+            using (IEnumerator<T> enumerator = items.GetEnumerator())
+                return !enumerator.MoveNext();
+        }
+
         /// <summary>
         /// A sequence that runs the source once, when first enumerated, and then gives the items
         /// it kept.
