@@ -10,7 +10,21 @@ namespace Jalnora.Common
         private int m_Level;
         private readonly int m_MaxLevel;
 
+        /// <summary>
+        /// Stacked: each Lock needs its Unlock. Single: the flag is locked once however often
+        /// Lock is called, and one Unlock releases it.
+        /// </summary>
+        public enum Behavior
+        {
+            Stacked,
+            Single
+        }
+
         public StackedFlag() : this(-1)
+        {
+        }
+
+        public StackedFlag(Behavior behavior) : this(behavior == Behavior.Single ? 1 : -1)
         {
         }
 
@@ -26,7 +40,8 @@ namespace Jalnora.Common
 
         public void Lock()
         {
-            this.m_Level++;
+            if (this.m_MaxLevel < 0 || this.m_Level < this.m_MaxLevel)
+                this.m_Level++;
             if (this.m_BasedOn != null)
             {
                 this.m_BasedOn.Lock();
@@ -48,7 +63,8 @@ namespace Jalnora.Common
             {
                 this.m_BasedOn.Unlock();
             }
-            this.m_Level--;
+            if (this.m_MaxLevel < 0 || this.m_Level > 0)
+                this.m_Level--;
         }
 
         /// <summary>
