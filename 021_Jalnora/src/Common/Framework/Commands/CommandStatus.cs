@@ -9,7 +9,15 @@ namespace Jalnora.Common.Framework.Commands
 		Undefined = 0,
 		Enabled = 1,
 		Disabled = 2,
-		Invisible = 4
+		Invisible = 4,
+		// Shown, whether or not it is enabled.
+		Visible = 8,
+		// Its toggle is on.
+		Active = 16,
+		// Disabled whatever other targets answer.
+		ForceDisabled = Disabled | 32,
+		// The state a command starts from before its targets are asked.
+		DefaultState = Undefined
     }
 
     /// <summary>
