@@ -7,7 +7,7 @@ namespace Jalnora.Common.Collections
     /// An append-only list kept as a chain of fixed-size blocks, so growing it never copies the
     /// items already added and no single large array is needed.
     /// </summary>
-    public class LinkedArrayList<T> : IEnumerable<T>
+    public class LinkedArrayList<T> : ICollection<T>
     {
         private readonly int m_BlockSize;
         private readonly List<T[]> m_Blocks = new List<T[]>();
@@ -59,6 +59,45 @@ namespace Jalnora.Common.Collections
         {
             m_Blocks.Clear();
             m_Count = 0;
+        }
+
+        public bool IsReadOnly
+        {
+            get { return false; }
+        }
+
+        public bool Contains(T item)
+        {
+            EqualityComparer<T> comparer = EqualityComparer<T>.Default;
+            foreach (T current in this)
+                if (comparer.Equals(current, item))
+                    return true;
+            return false;
+        }
+
+        public void CopyTo(T[] array, int arrayIndex)
+        {
+            foreach (T item in this)
+                array[arrayIndex++] = item;
+        }
+
+        /// <summary>
+        /// Removes the first equal item, moving the later ones back by one.
+        /// </summary>
+        public bool Remove(T item)
+        {
+            EqualityComparer<T> comparer = EqualityComparer<T>.Default;
+            for (int i = 0; i < m_Count; i++)
+            {
+                if (!comparer.Equals(this[i], item))
+                    continue;
+                for (int j = i + 1; j < m_Count; j++)
+                    this[j - 1] = this[j];
+                m_Count--;
+                this[m_Count] = default(T);
+                return true;
+            }
+            return false;
         }
 
         public IEnumerator<T> GetEnumerator()
