@@ -11,6 +11,17 @@ namespace Jalnora.Common.Helpers.Threading
     {
         private readonly Semaphore m_Semaphore;
         private bool m_Held;
+        private readonly bool m_CloseOnDispose = true;
+
+        /// <summary>
+        /// With closeOnDispose false, disposing only gives the lock back and the instance stays
+        /// usable (for a lock kept open and taken again and again).
+        /// </summary>
+        public IdentitylessMutex(bool initiallyOwned, string name, bool closeOnDispose)
+            : this(initiallyOwned, name)
+        {
+            m_CloseOnDispose = closeOnDispose;
+        }
 
         public IdentitylessMutex(bool initiallyOwned, string name)
         {
@@ -65,9 +76,16 @@ namespace Jalnora.Common.Helpers.Threading
             Dispose();
         }
 
+        /// <summary>
+        /// Gives the lock back when this instance holds it, then closes it unless it was made to
+        /// stay open.
+        /// </summary>
         public void Dispose()
         {
-            m_Semaphore.Close();
+            if (m_Held)
+                ReleaseMutex();
+            if (m_CloseOnDispose)
+                m_Semaphore.Close();
         }
     }
 }
