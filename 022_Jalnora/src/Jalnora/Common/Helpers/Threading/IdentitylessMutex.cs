@@ -14,8 +14,8 @@ namespace Jalnora.Common.Helpers.Threading
         private readonly bool m_CloseOnDispose = true;
 
         /// <summary>
-        /// With closeOnDispose false, disposing only gives the lock back and the instance stays
-        /// usable (for a lock kept open and taken again and again).
+        /// With closeOnDispose false, disposing gives the lock back (when held) instead of closing
+        /// it, and the instance stays usable (for a lock kept open and taken again and again).
         /// </summary>
         public IdentitylessMutex(bool initiallyOwned, string name, bool closeOnDispose)
             : this(initiallyOwned, name)
@@ -76,16 +76,12 @@ namespace Jalnora.Common.Helpers.Threading
             Dispose();
         }
 
-        /// <summary>
-        /// Gives the lock back when this instance holds it, then closes it unless it was made to
-        /// stay open.
-        /// </summary>
         public void Dispose()
         {
-            if (m_Held)
-                ReleaseMutex();
             if (m_CloseOnDispose)
                 m_Semaphore.Close();
+            else if (m_Held)
+                ReleaseMutex();
         }
     }
 }
