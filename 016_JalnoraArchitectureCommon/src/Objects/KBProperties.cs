@@ -21,7 +21,6 @@ using Jalnora.Common.Helpers.Kmw;
 using Jalnora.Common.Helpers.Reflection;
 using Jalnora.Common.Helpers.Strings;
 using Jalnora.Common.Helpers.Types;
-using Jalnora.Common.Messages;
 using Jalnora.Common.Properties;
 using Jalnora.Common.Serialization;
 using Jalnora.Common.Wizards;
