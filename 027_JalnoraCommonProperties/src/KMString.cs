@@ -6,6 +6,11 @@ namespace Jalnora.Common.Properties
     /// </summary>
     public class KMString : IStringInitialize
     {
+        /// <summary>
+        /// The stored form of no value: its text is null.
+        /// </summary>
+        public static readonly KMString Null = new KMString(null);
+
         private string m_Data;
 
         public KMString()

@@ -6,6 +6,11 @@ namespace Jalnora.Common.Properties
     /// </summary>
     public class StringStorage : IStringInitialize
     {
+        /// <summary>
+        /// The stored form of no value: its text is null.
+        /// </summary>
+        public static readonly StringStorage Null = new StringStorage(null);
+
         private string m_Data;
 
         public StringStorage()

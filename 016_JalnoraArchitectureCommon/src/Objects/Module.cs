@@ -91,7 +91,7 @@ namespace Jalnora.Architecture.Common.Objects
 			}
 			// A virtual model never persists the root; otherwise a root not in the default mode is
 			// saved even when the model is read-only.
-			if (!model.IsVirtual && root.Mode != Mode.Default)
+			if (!model.IsVirtual && root.Mode != Jalnora.Common.Mode.Default)
 			{
 				// The caller's read-only setting is restored in the finally block, so a failed
 				// save cannot leave saving enabled.

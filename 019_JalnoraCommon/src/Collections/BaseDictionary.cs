@@ -398,6 +398,16 @@ namespace Jalnora.Common.Collections
 
         #region IEnumerable Members
 
+        /// <summary>
+        /// The first value, or the default of TValue when there is none.
+        /// </summary>
+        public TValue FirstOf()
+        {
+            foreach (KeyValuePair<TKey, TValue> pair in this)
+                return pair.Value;
+            return default(TValue);
+        }
+
         public IEnumerator<KeyValuePair<TKey, TValue>> GetEnumerator()
         {
             // As an iterator, nothing runs until the first MoveNext. ItemRead fires for each pair

@@ -6,6 +6,14 @@ namespace Jalnora.Common.Helpers.Strings
     public static class Format
     {
         /// <summary>
+        /// string.Format in the invariant culture, for texts of messages and traces.
+        /// </summary>
+        public static string StringFormat(string format, params object[] args)
+        {
+            return string.Format(System.Globalization.CultureInfo.InvariantCulture, format, args);
+        }
+
+        /// <summary>
         /// The words of a name, for showing it to a person: a space before each capital that
         /// follows a lower-case letter or digit and before a capital that starts a word after an
         /// acronym, underscores as spaces. "CustomerName" gives "Customer Name", "KBObject_Type"
