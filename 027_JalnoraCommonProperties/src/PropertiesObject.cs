@@ -104,6 +104,16 @@ namespace Jalnora.Common.Properties
             get { return m_Manager.Definitions; }
         }
 
+        public PropDefinitionCollection PropDefinitionCollection
+        {
+            get { return m_Manager.Definitions; }
+        }
+
+        public IEnumerable<PropDefinition> GetPropertiesDefinition()
+        {
+            return m_Manager.Definitions;
+        }
+
         public object this[string propName]
         {
             get { return GetPropertyValue(propName); }

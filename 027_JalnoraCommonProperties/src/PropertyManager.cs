@@ -167,6 +167,48 @@ namespace Jalnora.Common.Properties
             }
         }
 
+        public void SilentSetPropertyValue(string propName, object value)
+        {
+            SetPropertyValue(propName, value, false);
+        }
+
+        public void SilentResetProperty(string propName)
+        {
+            ResetProperty(propName, false);
+        }
+
+        public bool ContainsDefinition(string propName)
+        {
+            return m_Definitions.Contains(propName);
+        }
+
+        /// <summary>
+        /// Resets all the properties first and only then tells the handlers and listeners, so no
+        /// resolver reads one of them while another still holds its old value.
+        /// </summary>
+        public void BulkResetProperties(params string[] propNames)
+        {
+            object[] oldValues = new object[propNames.Length];
+            bool[] removed = new bool[propNames.Length];
+            for (int i = 0; i < propNames.Length; i++)
+                oldValues[i] = GetPropertyValue(propNames[i]);
+            lock (m_Values)
+                for (int i = 0; i < propNames.Length; i++)
+                    removed[i] = m_Values.Remove(propNames[i]);
+            ClearCaches();
+            for (int i = 0; i < propNames.Length; i++)
+            {
+                if (!removed[i])
+                    continue;
+                RecordPrevious(propNames[i], oldValues[i]);
+                PropertyValueChangedArgs args = new PropertyValueChangedArgs(m_Owner, propNames[i], GetPropertyValue(propNames[i]), oldValues[i]);
+                PropDefinition definition = GetPropertyDefinition(propNames[i]);
+                if (definition != null)
+                    definition.AfterSetValueHandler.OnAfterResetValueHandler(this, args);
+                OnPropertyValueChanged(args);
+            }
+        }
+
         public bool IsPropertyDefault(string propName)
         {
             lock (m_Values)

@@ -16,6 +16,14 @@ namespace Jalnora.Common.Properties
         }
 
         public object Owner { get; private set; }
+
+        /// <summary>
+        /// The object whose property changed (the owner of the properties).
+        /// </summary>
+        public object Sender
+        {
+            get { return Owner; }
+        }
         public string Name { get; private set; }
         public object Value { get; private set; }
         public object OldValue { get; private set; }

@@ -27,6 +27,16 @@ namespace Jalnora.Common.Properties
             get { return true; }
         }
 
+        public object GetPropertyValue(string propName)
+        {
+            return ((IPropertyBag)m_Object).GetPropertyValue(propName);
+        }
+
+        public T GetPropertyValue<T>(string propName)
+        {
+            return ((IPropertyBag)m_Object).GetPropertyValue<T>(propName);
+        }
+
 
 
         /// <summary>

@@ -55,7 +55,7 @@ namespace Jalnora.Common.Helpers.Devices
                         Device dev = new Device(id, name, this);
                         // Keeps only devices whose smartphone test matches the requested type and
                         // whose name does not start with "Windows CE".
-                        if ((type == DEVICE_TYPE.PHONE_2005 && dev.IsSmartPhone) || (type == DEVICE_TYPE.PPC_2005 && !dev.IsSmartPhone))
+                        if (type == DEVICE_TYPE.NetCF || (type == DEVICE_TYPE.PHONE_2005 && dev.IsSmartPhone) || (type == DEVICE_TYPE.PPC_2005 && !dev.IsSmartPhone))
                         {
                             if (!name.StartsWith("Windows CE"))
                             {
@@ -130,7 +130,7 @@ namespace Jalnora.Common.Helpers.Devices
                     string id = moduleConManClass.GetDeviceId(currentdevice);
                     string name = moduleConManClass.GetDeviceName(currentdevice);
                     ret = new Device(id, name, this);
-                    if ((type == DEVICE_TYPE.PHONE_2005 && ret.IsSmartPhone) || (type == DEVICE_TYPE.PPC_2005 && !ret.IsSmartPhone))
+                    if (type == DEVICE_TYPE.NetCF || (type == DEVICE_TYPE.PHONE_2005 && ret.IsSmartPhone) || (type == DEVICE_TYPE.PPC_2005 && !ret.IsSmartPhone))
                     {
                         if (!name.StartsWith("Windows CE"))
                         {

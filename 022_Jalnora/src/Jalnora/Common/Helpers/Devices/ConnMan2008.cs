@@ -92,7 +92,7 @@ namespace Jalnora.Common.Helpers.Devices
                                     // Keeps only devices whose IsSmartPhone matches the requested
                                     // type, so any other type adds no emulators. Names starting
                                     // with "Windows CE" are skipped as well.
-                                    if (type == DEVICE_TYPE.PHONE_2005 && device.IsSmartPhone || type == DEVICE_TYPE.PPC_2005 && !device.IsSmartPhone)
+                                    if (type == DEVICE_TYPE.NetCF || type == DEVICE_TYPE.PHONE_2005 && device.IsSmartPhone || type == DEVICE_TYPE.PPC_2005 && !device.IsSmartPhone)
                                     {
                                         if (!name.StartsWith("Windows CE"))
                                         {

@@ -15,7 +15,9 @@ namespace Jalnora.Common.Helpers.Devices
 			/// </summary>
 			PHONE_2005	= 1,
 			PPC_2005	= 2,
-			PPC_2003	= 3
+			PPC_2003	= 3,
+			// Every device that runs the compact framework, phones and pocket PCs alike.
+			NetCF	= 4
 	}
 	
 	/// <summary>

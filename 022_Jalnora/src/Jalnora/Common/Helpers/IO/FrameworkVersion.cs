@@ -12,6 +12,7 @@ namespace Jalnora.Common.Helpers.IO
 		V20 = 1, 
 		V30 = 2,
         V35 = 3,
-		Current = 4
+		Current = 4,
+		v4 = 5
 	}
 }

@@ -312,6 +312,8 @@ namespace Jalnora.Common.Helpers.IO
                     return Path.Combine(GetWindowsPath(), @"Microsoft.NET\Framework\v3.0");
                 case FrameworkVersion.V35:
                     return Path.Combine(GetWindowsPath(), @"Microsoft.NET\Framework\v3.5");
+                case FrameworkVersion.v4:
+                    return Path.Combine(GetWindowsPath(), @"Microsoft.NET\Framework\v4.0.30319");
                 default:
                     // Any other version, including Current, uses the folder of the loaded core
                     // library.

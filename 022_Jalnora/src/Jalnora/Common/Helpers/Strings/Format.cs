@@ -6,6 +6,26 @@ namespace Jalnora.Common.Helpers.Strings
     public static class Format
     {
         /// <summary>
+        /// The name made an identifier: each character other than a letter, digit or underscore
+        /// becomes the replacement, and one goes before a leading digit. "my app-2" gives
+        /// "my_app_2".
+        /// </summary>
+        public static string MakeIdentifier(this string name, string replacement = "_")
+        {
+            System.Text.StringBuilder identifier = new System.Text.StringBuilder();
+            foreach (char c in name ?? string.Empty)
+            {
+                if (char.IsLetterOrDigit(c) || c == '_')
+                    identifier.Append(c);
+                else
+                    identifier.Append(replacement);
+            }
+            if (identifier.Length > 0 && char.IsDigit(identifier[0]))
+                identifier.Insert(0, replacement);
+            return identifier.ToString();
+        }
+
+        /// <summary>
         /// string.Format in the invariant culture, for texts of messages and traces.
         /// </summary>
         public static string StringFormat(string format, params object[] args)
