@@ -11,6 +11,17 @@ namespace Jalnora.Common.Helpers.Threading
     {
         private readonly Semaphore m_Semaphore;
         private bool m_Held;
+        private readonly bool m_CloseOnDispose = true;
+
+        /// <summary>
+        /// With closeOnDispose false, disposing gives the lock back (when held) instead of closing
+        /// it, and the instance stays usable (for a lock kept open and taken again and again).
+        /// </summary>
+        public IdentitylessMutex(bool initiallyOwned, string name, bool closeOnDispose)
+            : this(initiallyOwned, name)
+        {
+            m_CloseOnDispose = closeOnDispose;
+        }
 
         public IdentitylessMutex(bool initiallyOwned, string name)
         {
@@ -67,7 +78,10 @@ namespace Jalnora.Common.Helpers.Threading
 
         public void Dispose()
         {
-            m_Semaphore.Close();
+            if (m_CloseOnDispose)
+                m_Semaphore.Close();
+            else if (m_Held)
+                ReleaseMutex();
         }
     }
 }
