@@ -1,4 +1,3 @@
-using Jalnora.Architecture.Language.Services.Colorizing.TextWriting;
 using Jalnora.Architecture.Language.ITips;
 
 using System.Windows.Forms;

@@ -4,8 +4,6 @@ using Jalnora.Architecture.Common.Objects;
 
 using Jalnora.Architecture.Language;
 using Jalnora.Architecture.Language.ComponentModel;
-using CaldaTro.Common.Objects.Reports;
-using CaldaTro.Common.Parts.StdProtos;
 using Jalnora.Common.Helpers.Structures;
 using Jalnora.Architecture.Common;
 using Jalnora.Common.Diagnostics;

@@ -11,7 +11,6 @@ using Jalnora.Common.Properties;
 using CaldaTro.Common.Controls;
 using CaldaTro.Common.CustomTypes;
 using CaldaTro.Common.Parts.SDT;
-using CaldaTro.Common.Txt;
 using CaldaTro.Common.Types;
 
 namespace Jalnora.Common.Language.Datatypes

@@ -22,7 +22,6 @@
   using CaldaTro.Common;
   using CaldaTro.Common.Packages;
   using CaldaTro.Common.Types;
-  using CaldaTro.Common.WorkWithGX;
 
   namespace Jalnora.Common.Language.Parser.Objects
   {

@@ -24,7 +24,6 @@
   using CaldaTro.Common;
   using CaldaTro.Common.Packages;
   using CaldaTro.Common.Types;
-  using CaldaTro.Common.WorkWithGX;
   using Jalnora.Common.Helpers.Dates;
 
   namespace Jalnora.Common.Language.Parser.Objects

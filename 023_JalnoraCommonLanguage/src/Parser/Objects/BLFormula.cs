@@ -6,7 +6,6 @@ using Jalnora.Architecture.Language.Parser.Data;
 using Jalnora.Architecture.Language.TypeInfo;
 using Jalnora.Architecture.Language.Parser.Objects;
 using Jalnora.Architecture.Language.Parser.Factories;
-using Jalnora.Architecture.Common.Objects.Properties;
 namespace Jalnora.Common.Language.Parser.Objects
 {
     internal class BLFormula : BLObjectBase, IParserFormula 

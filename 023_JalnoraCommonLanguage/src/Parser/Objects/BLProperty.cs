@@ -8,7 +8,6 @@ using Jalnora.Architecture.Language.TypeInfo;
 using Jalnora.Architecture.Language.Parser;
 using Jalnora.Architecture.Common.Objects;
 using CaldaTro.Common.Objects;
-using CaldaTro.Common.Objects.Db;
 using Jalnora.Architecture.Common.Services;
 using Jalnora.Architecture.Datatypes;
 using Jalnora.Architecture.Language.Types;

@@ -25,7 +25,6 @@ using Jalnora.Common.Language.TypeInfo;
 using CaldaTro.Common;
 using CaldaTro.Common.Packages;
 using CaldaTro.Common.Types;
-using CaldaTro.Common.WorkWithGX;
 
 #endregion
 

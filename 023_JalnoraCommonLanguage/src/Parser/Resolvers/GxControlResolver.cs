@@ -10,14 +10,10 @@ using Jalnora.Architecture.Common.Helpers;
 using Jalnora.Architecture.Common.Objects;
 using CaldaTro.Common.Objects;
 using Jalnora.Common.Language.Datatypes;
-using CaldaTro.Common.Messages;
 using Jalnora.Common.Language.Resources;
-using CaldaTro.Common.Intelligence;
 using CaldaTro.Common.Parts.Providers;
 using Jalnora.Common.Language.Annotations;
 using Jalnora.Architecture.Language;
-using CaldaTro.Common.Intelligence.Language.Library;
-using CaldaTro.Common.Parts.Code;
 
 namespace Jalnora.Common.Language.Parser.Resolvers
 {
