@@ -17,8 +17,12 @@ namespace CaldaTro.Common.Types
 		BusinessComponent	= 0x00000020,
 		ExternalObject		= 0x00000080,
 		NoneType			= 0x00000100,
+		Datatype			= 0x00000200,
+		SDT					= Structured,
+		Data				= Structured|BusinessComponent,
+		AttributesCategory	= Basic|Extended|Domain,
 		/// <summary>
-		/// All ORs every defined bit together, which gives 0x1BF.
+		/// All ORs every type-kind bit together (not the Datatype tag), which gives 0x1BF.
 		/// </summary>
 		All					= Basic|Extended|Domain|Structured|StructuredLevel|BusinessComponent|ExternalObject|NoneType
 	}	
