@@ -108,10 +108,10 @@ namespace Jalnora.Common.Properties
 
 		public void AddDefinition(string name, System.Type type, object defaultValue)
 		{
-			AddDefinition(name, type, defaultValue, null, null);
+			AddDefinition(name, type, defaultValue, (System.Attribute[])null, null);
 		}
 
-		public void AddDefinition(string name, System.Type type, object defaultValue, System.Attribute[] attributes)
+		public void AddDefinition(string name, System.Type type, object defaultValue, params System.Attribute[] attributes)
 		{
 			AddDefinition(name, type, defaultValue, attributes, null);
 		}

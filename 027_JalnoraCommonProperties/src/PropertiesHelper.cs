@@ -19,6 +19,11 @@ namespace Jalnora.Common.Properties
             return context != null && context.PropertyDescriptor != null ? context.PropertyDescriptor.Attributes[typeof(T)] as T : null;
         }
 
+        public static T GetDescriptorSettings<T>(PropertyDescriptor descriptor) where T : Attribute
+        {
+            return descriptor != null ? descriptor.Attributes[typeof(T)] as T : null;
+        }
+
         public static T GetDescriptorSettings<T>(IPropertyBag bag, string propName) where T : Attribute
         {
             PropertyDescriptor descriptor = bag == null ? null : PropertyManager.GetFrom(bag).GetPropertyDescriptor(propName);

@@ -11,7 +11,7 @@ namespace Jalnora.Common.Properties
     public class TypeDescriptorContext : ITypeDescriptorContext, IOutputNotification
     {
         private readonly OutputMessages m_Output = new OutputMessages();
-        private readonly PropertyDescriptor m_PropertyDescriptor;
+        private PropertyDescriptor m_PropertyDescriptor;
         private readonly object m_Instance;
 
         public TypeDescriptorContext(PropertyDescriptor propertyDescriptor, object instance)
@@ -33,6 +33,7 @@ namespace Jalnora.Common.Properties
         public PropertyDescriptor PropertyDescriptor
         {
             get { return m_PropertyDescriptor; }
+            set { m_PropertyDescriptor = value; }
         }
 
         public void OnComponentChanged()
