@@ -52,9 +52,9 @@ namespace CaldaTro.Common.Parts
 			InvalidateSignaturesCache();
 		}
 
-		public SDT SDT
+		public Objects.SDT SDT
 		{
-			get { return KBObject as SDT; }
+			get { return KBObject as Objects.SDT; }
 		}
 
 		[KmwElement(Name = "Level")]
