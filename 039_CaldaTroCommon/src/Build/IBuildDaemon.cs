@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using Jalnora.Common.Helpers.Build;
 
 namespace CaldaTro.Common.Build
 {
