@@ -404,17 +404,30 @@ namespace Jalnora.Common.Properties
         /// Writes &lt;Properties&gt; with the properties the visitor chooses, values in the text
         /// form of TStorage.
         /// </summary>
-        public void SerializeToXml<TStorage>(XmlWriter writer, SerializerVisitor visitor) where TStorage : IStringInitialize
+        public void SerializeToXml<TStorage>(XmlWriter writer, IPropertiesVisitor visitor) where TStorage : IStringInitialize
         {
-            visitor.Writer = writer;
-            visitor.StorageType = typeof(TStorage);
+            SerializerVisitor serializer = visitor as SerializerVisitor;
+            if (serializer != null)
+            {
+                serializer.Writer = writer;
+                serializer.StorageType = typeof(TStorage);
+            }
             writer.WriteStartElement(StringProperty.PROPERTIES_TAG);
+            Accept(visitor, typeof(TStorage));
+            writer.WriteEndElement();
+        }
+
+        /// <summary>
+        /// Lets the visitor visit each property, in definition order, for values in the given
+        /// stored form.
+        /// </summary>
+        public void Accept(IPropertiesVisitor visitor, Type storageType)
+        {
             foreach (PropDefinition definition in m_Manager.Definitions)
             {
                 PropertyManager.PropertySpecDescriptor descriptor = m_Manager.GetPropertyDescriptor(definition.Name);
-                visitor.Visit(new TypeDescriptorContext(descriptor, this), descriptor, m_Manager, definition.PropertyType);
+                visitor.Visit(new TypeDescriptorContext(descriptor, this), descriptor, m_Manager, storageType);
             }
-            writer.WriteEndElement();
         }
 
         public void DeserializeFromXml<TStorage>(string xml) where TStorage : IStringInitialize, new()
@@ -505,7 +518,7 @@ namespace Jalnora.Common.Properties
         /// The value in the text form of the storage kind: its converter's conversion to that
         /// kind, else its invariant text.
         /// </summary>
-        public static string ConvertPropertyValueToString(Type propertyType, Type storageType, TypeConverter converter, TypeDescriptorContext context, object value)
+        public static string ConvertPropertyValueToString(Type propertyType, Type storageType, TypeConverter converter, ITypeDescriptorContext context, object value)
         {
             if (value == null)
                 return null;

@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.ComponentModel;
 using System.Globalization;
 using System.Xml;
@@ -11,7 +12,7 @@ namespace Jalnora.Common.Properties
     /// conversion to that kind, else its invariant text). Without a filter, properties at their
     /// default are left out.
     /// </summary>
-    public class SerializerVisitor
+    public class SerializerVisitor : IPropertiesVisitor
     {
         private readonly ISerializerFilter m_Filter;
 
@@ -23,22 +24,25 @@ namespace Jalnora.Common.Properties
         internal XmlWriter Writer { get; set; }
         internal Type StorageType { get; set; }
 
+        /// <summary>
+        /// This visitor writes the properties; it keeps none.
+        /// </summary>
+        public IEnumerable<StringProperty> Properties
+        {
+            get { return new StringProperty[0]; }
+        }
+
         public virtual void Visit(TypeDescriptorContext context, PropertyDescriptor pd, IPropertyBag bag, Type typeProperty)
         {
             if (m_Filter != null ? !m_Filter.ShouldSerialize(pd, bag) : !pd.ShouldSerializeValue(bag))
                 return;
 
             object value = pd.GetValue(bag);
-            string text = ToText(context, pd.Converter, value);
+            string text = PropertiesObject.ConvertPropertyValueToString(null, typeProperty ?? StorageType, pd.Converter, context, value);
             Writer.WriteStartElement(StringProperty.PROPERTY_TAG);
             Writer.WriteElementString("Name", pd.Name);
             Writer.WriteElementString("Value", text ?? string.Empty);
             Writer.WriteEndElement();
-        }
-
-        private string ToText(TypeDescriptorContext context, TypeConverter converter, object value)
-        {
-            return PropertiesObject.ConvertPropertyValueToString(null, StorageType, converter, context, value);
         }
     }
 }
