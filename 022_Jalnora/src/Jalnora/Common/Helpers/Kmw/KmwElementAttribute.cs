@@ -51,7 +51,8 @@ namespace Jalnora.Common.Helpers.Kmw
         }
 
         /// <summary>
-        /// An instance of CustomSerializerType, made on first use; null when there is none.
+        /// An instance of CustomSerializerType, made on first use; the usual writing when there is
+        /// none.
         /// </summary>
         public KmwElementSerializer Serializer
         {
@@ -59,7 +60,7 @@ namespace Jalnora.Common.Helpers.Kmw
             {
                 if (m_Serializer == null && m_CustomSerializerType != null)
                     m_Serializer = (KmwElementSerializer)Activator.CreateInstance(m_CustomSerializerType, true);
-                return m_Serializer;
+                return m_Serializer ?? KmwDefaultSerializer.Default;
             }
         }
 
