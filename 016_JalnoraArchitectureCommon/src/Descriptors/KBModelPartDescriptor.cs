@@ -18,7 +18,7 @@ namespace Jalnora.Architecture.Common.Descriptors
 	/// </summary>
 	public class KBModelPartDescriptor : BaseDescriptor
 	{
-		public KBModelPartDescriptor(string name, string iconResource) : base(name, iconResource) { }
+		public KBModelPartDescriptor(string icon, string category) : base(category, icon) { }
 		/// <summary>
 		/// Not cached: every read asks the package again, so CreateInstance makes two separate
 		/// lookups.

@@ -12,9 +12,9 @@ namespace Jalnora.Architecture.Common.Descriptors
 	{
 		private readonly Type[] m_Parts;
 
-		public KBObjectCompositionAttribute(bool composite, params Type[] parts)
+		public KBObjectCompositionAttribute(bool singleton, params Type[] types)
 		{
-			m_Parts = parts ?? Type.EmptyTypes;
+			m_Parts = types ?? Type.EmptyTypes;
 		}
 
 		public IEnumerable<Type> Parts

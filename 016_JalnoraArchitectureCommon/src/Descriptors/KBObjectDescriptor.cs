@@ -102,7 +102,7 @@ namespace Jalnora.Architecture.Common.Descriptors
 			get { return Package.GetObjectTypeProvider(); }
 		}
 
-		public KBObject CreateInstance(KBModel model)
+		public virtual KBObject CreateInstance(KBModel model)
 		{
 			if (Provider != null)
 				return Provider.Create(model, Id);

@@ -10,7 +10,9 @@ namespace Jalnora.Architecture.Language.ComponentModel
     {
         System,
         User,
-        Control
+        Control,
+        // A quoted name: an event the object's own code raises and handles.
+        ProcessEvent
     }
 }
 

@@ -43,7 +43,7 @@ namespace CaldaTro.Common.ModelParts
 			Model.PropertyValueChanged += ModelPropertyChanged;
 		}
 
-		protected override void BeforeResetModel()
+		protected internal override void BeforeResetModel()
 		{
 			base.BeforeResetModel();
 			// Unsubscribing pairs with the constructor so a reset model stops forwarding property

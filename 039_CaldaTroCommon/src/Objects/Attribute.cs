@@ -388,7 +388,7 @@ namespace CaldaTro.Common.Objects
 		/// Warns attribute's properties that has no applicability for the sub type.
 		/// </summary>
 		/// <param name="args"></param>
-		protected override void OnBeforeSaveKBObject(KBObjectEventArgs args)
+		protected internal override void OnBeforeSaveKBObject(KBObjectEventArgs args)
 		{
 			base.OnBeforeSaveKBObject(args);
 			

@@ -71,7 +71,7 @@ namespace CaldaTro.Common.Objects
             this.SilentSetPropertyValue("OBJ_TYPE", "id_OTYPE_DOM");
         }
 
-        protected override void OnBeforeSaveKBObject(KBObjectEventArgs args)
+        protected internal override void OnBeforeSaveKBObject(KBObjectEventArgs args)
         {
             base.OnBeforeSaveKBObject(args);
             ThemeClassReferenceList.EnsureThemeClassReferencesConsistency(this);
