@@ -9,6 +9,7 @@ using CaldaTro.Common.Objects;
 
 namespace CaldaTro.Common
 {
+	using Language = CaldaTro.Common.Objects.Language;
 	/// <summary>
 	/// Converter which allows strings and ImageItems to be used interchangeably.
 	/// </summary>

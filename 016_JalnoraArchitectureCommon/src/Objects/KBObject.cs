@@ -42,7 +42,7 @@ namespace Jalnora.Architecture.Common.Objects
 	/// Base class of all objects of the knowledge (KB).
 	/// </summary>
 	[KmwElement(Name = "Object", CustomPropertyFilterType = typeof(KmwObjectSerializer))]
-	public class KBObject : Entity, IDescriptive, IApplyDefaultTarget, IKBObject, IPropertyBag, ISerializableToTextWriter
+	public class KBObject : Entity, IDescriptive, IApplyDefaultTarget, IKBObject, IPropertyBag, ISerializableToTextWriter, IPartContainer
 	{
 		#region Fields
 

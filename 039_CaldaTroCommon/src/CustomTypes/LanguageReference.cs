@@ -19,6 +19,7 @@ using Jalnora.Udm.Framework.References;
 
 namespace CaldaTro.Common.CustomTypes
 {
+    using Language = CaldaTro.Common.Objects.Language;
     /// <summary>
     /// Holds a language's key, used for storage, and its name, used for display. Either may be
     /// unset when built with the empty constructor.

@@ -22,6 +22,8 @@ using Jalnora.Common.Properties;
 
 namespace CaldaTro.Common.CustomTypes
 {
+	using Language = CaldaTro.Common.Objects.Language;
+	using Theme = CaldaTro.Common.Objects.Theme;
 	/// <summary>
 	/// A reference to an Image object. The shared None instance stands for "no image".
 	/// </summary>
