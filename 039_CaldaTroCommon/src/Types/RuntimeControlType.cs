@@ -49,6 +49,13 @@ namespace CaldaTro.Common.Types
 		/// CTRL_qty is one past the last control (40), and CTRL_UNKNOWN shares that value, 41.
 		/// </summary>
 		CTRL_qty = 41,
-		CTRL_UNKNOWN = CTRL_qty
+		CTRL_UNKNOWN = CTRL_qty,
+		// Other names the callers give the same controls.
+		CTRL_USERCONTROL = CTRL_USER_CONTROL,
+		Button = CTRL_BUTTON,
+		// Kinds of typed values the language resolves that are no controls, after CTRL_UNKNOWN.
+		CallableObject = CTRL_qty + 1,
+		RuntimeVar,
+		TransactionLevelType
 	}
 }

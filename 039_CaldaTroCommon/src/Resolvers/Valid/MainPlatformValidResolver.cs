@@ -17,9 +17,9 @@ namespace CaldaTro.Common.Resolvers.Valid
 				return true;
 			}
 
-			if (value.Equals(Model.MainPlatform.MainPlatform_ENUM.ANDROID))
+			if (value.Equals(Properties.SMARTDEVICE.MainPlatform_Values.Android))
 			{
-				return propertyBag.GetPropertyValue<bool>(Model.MainPlatform.MainPlatform_ENUM.ANDROID);
+				return propertyBag.GetPropertyValue<bool>(Properties.SMARTDEVICE.MainPlatform_Values.Android);
 			}
 
 			// BLACKBERRY is matched by a literal name with no enum constant, and its flag is read
@@ -29,18 +29,18 @@ namespace CaldaTro.Common.Resolvers.Valid
 				return propertyBag.GetPropertyValue<bool>("BLACKBERRY");
 			}
 
-			if (value.Equals(Model.MainPlatform.MainPlatform_ENUM.IOS))
+			if (value.Equals(Properties.SMARTDEVICE.MainPlatform_Values.Ios))
 			{
-				return propertyBag.GetPropertyValue<bool>(Model.MainPlatform.MainPlatform_ENUM.IOS);
+				return propertyBag.GetPropertyValue<bool>(Properties.SMARTDEVICE.MainPlatform_Values.Ios);
 			}
 
-			if(value.Equals(Model.MainPlatform.MainPlatform_ENUM.WIN8))
+			if(value.Equals(Properties.SMARTDEVICE.MainPlatform_Values.Windows8))
 			{
-				return propertyBag.GetPropertyValue<bool>(Model.MainPlatform.MainPlatform_ENUM.WIN8);
+				return propertyBag.GetPropertyValue<bool>(Properties.SMARTDEVICE.MainPlatform_Values.Windows8);
 			}
 
 			// Any value that matches no listed platform is invalid.
-			return value.Equals(Model.MainPlatform.MainPlatform_ENUM.WinPhone) && propertyBag.GetPropertyValue<bool>(Model.MainPlatform.MainPlatform_ENUM.WinPhone);
+			return value.Equals(Properties.SMARTDEVICE.MainPlatform_Values.WindowsPhone) && propertyBag.GetPropertyValue<bool>(Properties.SMARTDEVICE.MainPlatform_Values.WindowsPhone);
 		}
 		#endregion
 
@@ -52,11 +52,11 @@ namespace CaldaTro.Common.Resolvers.Valid
 		{
 			return new[]
 				{
-					Model.MainPlatform.MainPlatform_ENUM.ANDROID,
+					Properties.SMARTDEVICE.MainPlatform_Values.Android,
 					"BLACKBERRY", 
-					Model.MainPlatform.MainPlatform_ENUM.IOS, 
-					Model.MainPlatform.MainPlatform_ENUM.WIN8,
-					Model.MainPlatform.MainPlatform_ENUM.WinPhone
+					Properties.SMARTDEVICE.MainPlatform_Values.Ios, 
+					Properties.SMARTDEVICE.MainPlatform_Values.Windows8,
+					Properties.SMARTDEVICE.MainPlatform_Values.WindowsPhone
 				};
 		}
 	}
