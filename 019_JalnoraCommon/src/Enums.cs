@@ -18,7 +18,7 @@ namespace Jalnora.Common
 		// casts to the same values.
 		New = Inserted, Insert = Inserted, Create = Inserted,
 		Update = Modified, Changed = Modified, Dirty = Modified, Edit = Modified,
-		Delete = Deleted,
+		Delete = Deleted, Removed = Deleted,
 		Clean = Unchanged, Original = Unchanged, View = Unchanged, None = Unchanged, Default = Unchanged, Undefined = Unchanged,
 		Local = Unknown + 1, FullyLoaded, Commit
     }    

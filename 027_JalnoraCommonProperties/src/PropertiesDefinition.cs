@@ -132,6 +132,11 @@ namespace Jalnora.Common.Properties
 			Add(definition);
 		}
 
+		public void AddDefinition(string name, System.Type type, object defaultValue, System.Attribute[] attributes, params KeyValuePair<string, string>[] flags)
+		{
+			AddDefinition(name, type, defaultValue, attributes, (IEnumerable<KeyValuePair<string, string>>)flags);
+		}
+
 		public void AddDefinition(PropertiesDefinition definition)
 		{
 			foreach (PropDefinition def in definition)

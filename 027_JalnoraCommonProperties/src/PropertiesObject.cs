@@ -551,6 +551,14 @@ namespace Jalnora.Common.Properties
             return converter.ConvertFromInvariantString(context, value);
         }
 
+        /// <summary>
+        /// The value a text gives the property, read as stored text.
+        /// </summary>
+        public object GetPropertyValueFromString(string propName, string value)
+        {
+            return ConvertPropertyValueFromString<StringStorage>(propName, value);
+        }
+
         public string ConvertPropertyValueToString<TStorage>(string propName, object value) where TStorage : IStringInitialize
         {
             PropDefinition definition = GetPropertyDefinition(propName);

@@ -7,6 +7,15 @@ namespace Jalnora.Common.Properties
     /// </summary>
     public class PropertyValueChangedArgs : EventArgs
     {
+        /// <summary>
+        /// With a sender, the object that made the change when it is not the owner.
+        /// </summary>
+        public PropertyValueChangedArgs(object owner, string name, object value, object oldValue, object sender)
+            : this(owner, name, value, oldValue)
+        {
+            m_Sender = sender;
+        }
+
         public PropertyValueChangedArgs(object owner, string name, object value, object oldValue)
         {
             Owner = owner;
@@ -17,12 +26,14 @@ namespace Jalnora.Common.Properties
 
         public object Owner { get; private set; }
 
+        private readonly object m_Sender;
+
         /// <summary>
-        /// The object whose property changed (the owner of the properties).
+        /// The object that made the change: the one given, else the owner of the properties.
         /// </summary>
         public object Sender
         {
-            get { return Owner; }
+            get { return m_Sender ?? Owner; }
         }
         public string Name { get; private set; }
         public object Value { get; private set; }

@@ -70,6 +70,17 @@ namespace Jalnora.Common.Helpers.Xml
             return defaultValue;
         }
 
+        /// <summary>
+        /// As SelectSingleNode, with the node found given as a T (null when it is not one).
+        /// </summary>
+        public static bool SelectSingleNode<T>(XPathNavigator nav, string xpath, out T node) where T : XPathNavigator
+        {
+            XPathNavigator found;
+            bool selected = SelectSingleNode(nav, xpath, out found);
+            node = found as T;
+            return selected;
+        }
+
         public static bool SelectSingleNode(XPathNavigator nav, string xpath, out XPathNavigator node)
         {
             node = null;
