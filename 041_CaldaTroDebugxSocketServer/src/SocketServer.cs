@@ -8,6 +8,7 @@ using System.Net;
 using System.Text;
 using System.Threading;
 using Jalnora.Common.Helpers;
+using Convert = System.Convert;
 using System.Reflection;
 using Jalnora.Common.Helpers.Generics;
 

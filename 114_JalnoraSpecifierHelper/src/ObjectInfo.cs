@@ -5,6 +5,7 @@ using System.Text;
 using System.Globalization;
 using Microsoft.Practices.CompositeUI.EventBroker;
 using Jalnora.Common.Helpers;
+using Convert = System.Convert;
 using Jalnora.Specifier.Helper.Requests;
 
 namespace Jalnora.Specifier.Helper

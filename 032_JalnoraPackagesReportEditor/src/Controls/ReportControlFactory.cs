@@ -17,6 +17,7 @@ using System.Collections;
 using System.Drawing;
 using DevExpress.XtraPrinting;
 using Jalnora.Common.Helpers;
+using Convert = System.Convert;
 using CaldaTro.Common.Controls;
 using Jalnora.Architecture.Datatypes;
 

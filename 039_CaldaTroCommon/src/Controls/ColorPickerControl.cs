@@ -6,6 +6,7 @@ using System.Drawing.Imaging;
 using System.Globalization;
 using System.Windows.Forms;
 using Jalnora.Common.Helpers;
+using Convert = System.Convert;
 
 namespace CaldaTro.Common.Controls
 {

@@ -5,6 +5,7 @@ using System.Text;
 using Jalnora.Common.Collections;
 using Jalnora.Common.Exceptions;
 using Jalnora.Common.Helpers;
+using Convert = System.Convert;
 using Jalnora.Common.Helpers.Encryption;
 using Jalnora.Common.Helpers.IO;
 using Jalnora.Common.Helpers.OS;

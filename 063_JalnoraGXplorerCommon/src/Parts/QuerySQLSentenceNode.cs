@@ -6,6 +6,7 @@ using Jalnora.Common.Helpers.Xml;
 using Jalnora.Common.Helpers.Xml.Idm;
 using System.Xml.XPath;
 using Jalnora.Common.Helpers;
+using Convert = System.Convert;
 using Jalnora.Common.Helpers.Structure;
 using Jalnora.Common.Helpers.Kmw;
 using Jalnora.Common.Helpers.Encodings;

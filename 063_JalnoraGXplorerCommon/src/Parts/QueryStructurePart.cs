@@ -14,6 +14,7 @@ namespace Jalnora.GXplorer.Common.Parts
 	using Jalnora.Common;
     using Jalnora.Common.Properties;
 	using Jalnora.Common.Helpers;
+	using Convert = System.Convert;
 	using Jalnora.Common.Helpers.Kmw;
 	using Jalnora.Common.Helpers.Xml;
 
