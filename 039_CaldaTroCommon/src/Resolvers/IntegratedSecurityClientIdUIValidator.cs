@@ -2,7 +2,7 @@ using Jalnora.Architecture.Common.Objects;
 using Jalnora.Common.Properties;
 using CaldaTro.Common.Resolvers.Handlers;
 using Jalnora.Common.Helpers;
-using Convert = System.Convert;
+using Convert = Jalnora.Common.Helpers.Convert;
 
 namespace CaldaTro.Common.Resolvers
 {
