@@ -294,6 +294,11 @@ namespace Jalnora.Common.Properties
             return m_Manager.ContainsKey(propName);
         }
 
+        public bool ContainsPropertyDefinition(string propName)
+        {
+            return m_Manager.ContainsDefinition(propName);
+        }
+
         public PropDefinition GetPropertyDefinition(string propName)
         {
             return m_Manager.GetPropertyDefinition(propName);
