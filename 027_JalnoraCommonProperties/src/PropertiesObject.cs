@@ -358,6 +358,11 @@ namespace Jalnora.Common.Properties
             DeserializeFromXml<StringStorage>(xml);
         }
 
+        public void DeserializeFromXml(IEnumerable<StringProperty> properties)
+        {
+            DeserializeFromXml<StringStorage>(properties, null);
+        }
+
         /// <summary>
         /// The properties that are stored (at their default they are not), in their stored text form.
         /// </summary>
