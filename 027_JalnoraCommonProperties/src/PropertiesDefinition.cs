@@ -106,7 +106,12 @@ namespace Jalnora.Common.Properties
 
 		#region Methods
 
-		public void AddDefinition(string name, System.Type type, object defaultValue, System.Attribute[] attributes)
+		public void AddDefinition(string name, System.Type type, object defaultValue)
+		{
+			AddDefinition(name, type, defaultValue, (System.Attribute[])null, null);
+		}
+
+		public void AddDefinition(string name, System.Type type, object defaultValue, params System.Attribute[] attributes)
 		{
 			AddDefinition(name, type, defaultValue, attributes, null);
 		}
@@ -125,6 +130,11 @@ namespace Jalnora.Common.Properties
 					definition.AddFlag(flag.Key, flag.Value);
 
 			Add(definition);
+		}
+
+		public void AddDefinition(string name, System.Type type, object defaultValue, System.Attribute[] attributes, params KeyValuePair<string, string>[] flags)
+		{
+			AddDefinition(name, type, defaultValue, attributes, (IEnumerable<KeyValuePair<string, string>>)flags);
 		}
 
 		public void AddDefinition(PropertiesDefinition definition)

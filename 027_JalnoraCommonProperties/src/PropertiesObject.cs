@@ -99,6 +99,71 @@ namespace Jalnora.Common.Properties
             get { return m_Manager.Definitions; }
         }
 
+        public IEnumerable<PropDefinition> PropertyDefinitions
+        {
+            get { return m_Manager.Definitions; }
+        }
+
+        public PropDefinitionCollection PropDefinitionCollection
+        {
+            get { return m_Manager.Definitions; }
+        }
+
+        public IEnumerable<PropDefinition> GetPropertiesDefinition()
+        {
+            return m_Manager.Definitions;
+        }
+
+        public object this[string propName]
+        {
+            get { return GetPropertyValue(propName); }
+            set { SetPropertyValue(propName, value); }
+        }
+
+        /// <summary>
+        /// The bag itself, reached without this object's hooks (used for context values such as
+        /// the model).
+        /// </summary>
+        protected IPropertyBag InternalBag
+        {
+            get { return m_Manager; }
+        }
+
+        /// <summary>
+        /// Adds definitions to this object's own: the definitions it had are copied first, so a
+        /// collection that other objects share is left as it is.
+        /// </summary>
+        protected void AddDefinitions(IEnumerable<PropDefinition> definitions)
+        {
+            PropDefinitionCollection merged = new PropDefinitionCollection();
+            merged.AddRange(m_Manager.Definitions);
+            merged.AddRange(definitions);
+            SetDefinition(merged);
+        }
+
+        /// <summary>
+        /// Descriptors of the properties changed since the object was loaded or last cleaned.
+        /// </summary>
+        public ICollection<PropertyManager.PropertySpecDescriptor> DirtyProperties
+        {
+            get
+            {
+                List<PropertyManager.PropertySpecDescriptor> dirty = new List<PropertyManager.PropertySpecDescriptor>();
+                foreach (string name in m_Manager.DirtyPropertyNames)
+                {
+                    PropertyManager.PropertySpecDescriptor descriptor = m_Manager.GetPropertyDescriptor(name);
+                    if (descriptor != null)
+                        dirty.Add(descriptor);
+                }
+                return dirty;
+            }
+        }
+
+        public void ClearDirtyProperties()
+        {
+            m_Manager.ClearDirtyProperties();
+        }
+
         protected void SetDefinition(PropDefinitionCollection definition)
         {
             m_Manager.Definitions = definition;
@@ -229,6 +294,11 @@ namespace Jalnora.Common.Properties
             return m_Manager.ContainsKey(propName);
         }
 
+        public bool ContainsPropertyDefinition(string propName)
+        {
+            return m_Manager.ContainsDefinition(propName);
+        }
+
         public PropDefinition GetPropertyDefinition(string propName)
         {
             return m_Manager.GetPropertyDefinition(propName);
@@ -271,6 +341,70 @@ namespace Jalnora.Common.Properties
 
         #region XML
 
+        /// <summary>
+        /// The &lt;Properties&gt; element of the properties to store, values in their stored
+        /// text form.
+        /// </summary>
+        public string SerializeToXml()
+        {
+            StringWriter text = new StringWriter(CultureInfo.InvariantCulture);
+            using (XmlWriter writer = XmlWriter.Create(text, new XmlWriterSettings { OmitXmlDeclaration = true, ConformanceLevel = ConformanceLevel.Fragment }))
+                SerializeToXml<StringStorage>(writer);
+            return text.ToString();
+        }
+
+        public void DeserializeFromXml(string xml)
+        {
+            DeserializeFromXml<StringStorage>(xml);
+        }
+
+        public void DeserializeFromXml(IEnumerable<StringProperty> properties)
+        {
+            DeserializeFromXml<StringStorage>(properties, null);
+        }
+
+        /// <summary>
+        /// The properties that are stored (at their default they are not), in their stored text form.
+        /// </summary>
+        public IEnumerable<StringProperty> SerializedProperties()
+        {
+            return SerializedProperties(null);
+        }
+
+        /// <summary>
+        /// The properties the filter chooses (without one, those not at their default), each
+        /// value in its stored text form.
+        /// </summary>
+        public IEnumerable<StringProperty> SerializedProperties(ISerializerFilter filter)
+        {
+            foreach (PropDefinition definition in m_Manager.Definitions)
+            {
+                PropertyManager.PropertySpecDescriptor descriptor = m_Manager.GetPropertyDescriptor(definition.Name);
+                if (filter != null ? !filter.ShouldSerialize(descriptor, m_Manager) : !descriptor.ShouldSerializeValue(m_Manager))
+                    continue;
+                TypeDescriptorContext context = new TypeDescriptorContext(descriptor, this);
+                yield return new StringProperty(definition.Name, ConvertPropertyValueToString(null, typeof(StringStorage), descriptor.Converter, context, descriptor.GetValue(m_Manager)));
+            }
+        }
+
+        public bool SetPropertyValueString(string propName, string value)
+        {
+            return SetPropertyValueString<StringStorage>(propName, value);
+        }
+
+        /// <summary>
+        /// Sets the property from its text in the form of TStorage; false when the object has no
+        /// such property.
+        /// </summary>
+        public bool SetPropertyValueString<TStorage>(string propName, string value) where TStorage : IStringInitialize, new()
+        {
+            PropDefinition definition = GetPropertyDefinition(propName);
+            if (definition == null)
+                return false;
+            SetPropertyValue(propName, FromText<TStorage>(definition, value));
+            return true;
+        }
+
         public void SerializeToXml<TStorage>(XmlWriter writer) where TStorage : IStringInitialize
         {
             SerializeToXml<TStorage>(writer, new SerializerVisitor(null));
@@ -280,17 +414,30 @@ namespace Jalnora.Common.Properties
         /// Writes &lt;Properties&gt; with the properties the visitor chooses, values in the text
         /// form of TStorage.
         /// </summary>
-        public void SerializeToXml<TStorage>(XmlWriter writer, SerializerVisitor visitor) where TStorage : IStringInitialize
+        public void SerializeToXml<TStorage>(XmlWriter writer, IPropertiesVisitor visitor) where TStorage : IStringInitialize
         {
-            visitor.Writer = writer;
-            visitor.StorageType = typeof(TStorage);
+            SerializerVisitor serializer = visitor as SerializerVisitor;
+            if (serializer != null)
+            {
+                serializer.Writer = writer;
+                serializer.StorageType = typeof(TStorage);
+            }
             writer.WriteStartElement(StringProperty.PROPERTIES_TAG);
+            Accept(visitor, typeof(TStorage));
+            writer.WriteEndElement();
+        }
+
+        /// <summary>
+        /// Lets the visitor visit each property, in definition order, for values in the given
+        /// stored form.
+        /// </summary>
+        public void Accept(IPropertiesVisitor visitor, Type storageType)
+        {
             foreach (PropDefinition definition in m_Manager.Definitions)
             {
                 PropertyManager.PropertySpecDescriptor descriptor = m_Manager.GetPropertyDescriptor(definition.Name);
-                visitor.Visit(new TypeDescriptorContext(descriptor, this), descriptor, m_Manager, definition.PropertyType);
+                visitor.Visit(new TypeDescriptorContext(descriptor, this), descriptor, m_Manager, storageType);
             }
-            writer.WriteEndElement();
         }
 
         public void DeserializeFromXml<TStorage>(string xml) where TStorage : IStringInitialize, new()
@@ -381,7 +528,7 @@ namespace Jalnora.Common.Properties
         /// The value in the text form of the storage kind: its converter's conversion to that
         /// kind, else its invariant text.
         /// </summary>
-        public static string ConvertPropertyValueToString(Type propertyType, Type storageType, TypeConverter converter, TypeDescriptorContext context, object value)
+        public static string ConvertPropertyValueToString(Type propertyType, Type storageType, TypeConverter converter, ITypeDescriptorContext context, object value)
         {
             if (value == null)
                 return null;
@@ -412,6 +559,14 @@ namespace Jalnora.Common.Properties
                 return converter.ConvertFrom(context, CultureInfo.InvariantCulture, stored);
             }
             return converter.ConvertFromInvariantString(context, value);
+        }
+
+        /// <summary>
+        /// The value a text gives the property, read as stored text.
+        /// </summary>
+        public object GetPropertyValueFromString(string propName, string value)
+        {
+            return ConvertPropertyValueFromString<StringStorage>(propName, value);
         }
 
         public string ConvertPropertyValueToString<TStorage>(string propName, object value) where TStorage : IStringInitialize

@@ -19,6 +19,7 @@ using Jalnora.Udm.Framework.References;
 
 namespace CaldaTro.Common.CustomTypes
 {
+    using Language = CaldaTro.Common.Objects.Language;
     /// <summary>
     /// Holds a language's key, used for storage, and its name, used for display. Either may be
     /// unset when built with the empty constructor.
@@ -136,7 +137,7 @@ namespace CaldaTro.Common.CustomTypes
         /// chain reaches source, including when possibleParent is source itself. If A's parent is B
         /// and B's parent is C, then for source C the candidate A is rejected.
         /// </summary>
-        public bool ValidateInheritance(KBModel model, Language source, Language possibleParent)
+        public bool ValidateInheritance(KBModel model, Objects.Language source, Objects.Language possibleParent)
         {
             if (possibleParent == null)
                 return true;

@@ -22,6 +22,7 @@ using CaldaTro.Common.Helpers;
 using Jalnora.Common.Collections;
 using Jalnora.Architecture.Common.Descriptors;
 using System.Linq;
+using Enumerable = System.Linq.Enumerable;
 using Jalnora.Architecture.Common.Templates.Definition;
 using Jalnora.Udm.Framework;
 
@@ -42,7 +43,7 @@ namespace CaldaTro.Common.ModelParts
 			Model.PropertyValueChanged += ModelPropertyChanged;
 		}
 
-		protected override void BeforeResetModel()
+		protected internal override void BeforeResetModel()
 		{
 			base.BeforeResetModel();
 			// Unsubscribing pairs with the constructor so a reset model stops forwarding property

@@ -85,8 +85,8 @@ namespace CaldaTro.Common.Objects
 		#region Attribute PROPERTIES
 		public AttributeClass Class
 		{
-			get { return GetPropertyValue<AttributeClass>("Class"); }
-			set { SetPropertyValue("Class", value); }
+			get { return (AttributeClass)GetPropertyValue<int>("Class"); }
+			set { SetPropertyValue("Class", (int)value); }
 		}
 
 		internal AttCustomType CustomType
@@ -388,7 +388,7 @@ namespace CaldaTro.Common.Objects
 		/// Warns attribute's properties that has no applicability for the sub type.
 		/// </summary>
 		/// <param name="args"></param>
-		protected override void OnBeforeSaveKBObject(KBObjectEventArgs args)
+		protected internal override void OnBeforeSaveKBObject(KBObjectEventArgs args)
 		{
 			base.OnBeforeSaveKBObject(args);
 			

@@ -26,7 +26,7 @@ namespace CaldaTro.Common.Parts.SDT
 	[ObjectBaseType(ObjectBaseTypeValue.Basic)]
 	[ObjectBaseType(ObjectBaseTypeValue.Domain)]
 	[ObjectBaseType(ObjectBaseTypeValue.Structured)]
-	public class SDTLevel : StructureItem<SDTLevelEntity>, ISDTStructureItem
+	public class SDTLevel : StructureItem<SDTLevelEntity>, ISDTStructureItem, IExtendsProperties, IDescriptive
 	{
 		private readonly SDTStructurePart m_Structure;
 
@@ -59,9 +59,9 @@ namespace CaldaTro.Common.Parts.SDT
 		}
 
 		[Browsable(false)]
-		public SDT SDT
+		public Objects.SDT SDT
 		{
-			get { return SDTStructure.KBObject as SDT; }
+			get { return SDTStructure.KBObject as Objects.SDT; }
 		}
 
 		[Browsable(false)]
@@ -83,7 +83,7 @@ namespace CaldaTro.Common.Parts.SDT
 
 		public int Id { get { return m_Content.Id; } }
 
-		[KmwElement(KmwElementType.Attribute)]
+		[KmwElement(Type = KmwElementType.Attribute)]
 		public override string Name
 		{
 			get { return m_Content.Name; }
