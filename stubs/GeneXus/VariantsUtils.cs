@@ -1,4 +1,4 @@
-// Stand-in for the GeneXus .NET runtime: the utility members that the Oracle and DB2 variants of the
+// Stand-in for the GeneXus .NET runtime: the utility members that the DBMS-neutral, Oracle and DB2 parts of the
 // security API (160) call and the rest of the stand-in lacks.
 namespace GeneXus.Utils
 {
