@@ -16,12 +16,14 @@ namespace GeneXus.Data
 	public static class GxCacheFrequency
 	{
 		public const int OFF = 0;
+		public const int TIME_TO_TIME = 1;
+		public const int HARDLY_EVER = 2;
 	}
 
 	public enum GXType { Int16, Int32, Int64, Number, Boolean, Byte, Char, NChar, VarChar, NVarChar, LongVarChar, Date, DateTime, UniqueIdentifier, VarBinary }
 
 	[Flags]
-	public enum GxErrorMask { GX_NOMASK = 0, GX_MASKLOOPLOCK = 1, GX_MASKDUPKEY = 2 }
+	public enum GxErrorMask { GX_NOMASK = 0, GX_MASKLOOPLOCK = 1, GX_MASKDUPKEY = 2, GX_MASKNOTFOUND = 4, GX_MASKFOREIGNKEY = 8, GX_MASKKEEPLOCK = 16, GX_ROLLBACKSAVEPOINT = 32 }
 
 	public interface IGxDataStore
 	{
