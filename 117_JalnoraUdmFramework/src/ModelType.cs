@@ -52,6 +52,7 @@ namespace Jalnora.Udm.Framework
 		Template = 1030,
 		User = 1031,
 		UserDefined = 1032,
+		UserDefinedModel = UserDefined,
 		UserModel = 1033,
 		Version = 1034,
 		VersionModel = 1035,

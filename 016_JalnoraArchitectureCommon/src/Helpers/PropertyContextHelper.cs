@@ -17,7 +17,7 @@ namespace Jalnora.Architecture.Common.Helpers
 		/// <summary>
 		/// A null context gives null, but a context whose Instance is null throws.
 		/// </summary>
-		static public KBModel GetModel(ITypeDescriptorContext context)
+		static public KBModel GetModel(this ITypeDescriptorContext context)
 		{
 			return (context == null) ? null : PropertyContextHelper.InternalGetModelFrom(context.Instance);
 		}

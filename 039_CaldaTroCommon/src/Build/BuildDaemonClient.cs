@@ -10,6 +10,7 @@ namespace CaldaTro.Common.Build
 	using Jalnora.Common.Helpers.Build;
 	using Jalnora.Common.Helpers.IO;
 	using Jalnora.Common.Helpers.SharedMemory;
+	using SharedMemory = Jalnora.Common.Helpers.SharedMemory;
 	using CaldaTro.Common.Entities;
 	using CaldaTro.Common.Resources;
 

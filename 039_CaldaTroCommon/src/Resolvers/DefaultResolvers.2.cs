@@ -19,6 +19,7 @@ using CaldaTro.Common.Helpers;
 using Jalnora.Architecture.BL.Framework.Helpers;
 using System.Drawing;
 using Jalnora.Architecture.Common.Collections;
+using Translations = CaldaTro.Common.Objects.Translations;
 
 namespace CaldaTro.Common.Resolvers
 {
