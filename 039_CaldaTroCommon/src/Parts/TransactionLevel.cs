@@ -191,6 +191,17 @@ namespace CaldaTro.Common.Parts
 			get { return Parent == null ? PrimaryKey : Parent.FullLevelKey.Concat(PrimaryKey); }
 		}
 
+		/// <summary>
+		/// This level or the nested level whose primary key string (as StructureInfoProvider makes
+		/// it) equals levelKey; null when there is none.
+		/// </summary>
+		public TransactionLevel GetLevelByKey(string levelKey)
+		{
+			if (string.Compare(CaldaTro.Common.Types.StructureInfoProvider.GetLevelPrimaryKey(this), levelKey) == 0)
+				return this;
+			return Levels.Select(level => level.GetLevelByKey(levelKey)).FirstOrDefault(level => level != null);
+		}
+
 		public TransactionAttribute GetAttribute(int id)
 		{
 			return GetAllItems<TransactionAttribute>().FirstOrDefault(att => att.Attribute != null && att.Attribute.Id == id);

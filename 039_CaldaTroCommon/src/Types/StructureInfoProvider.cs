@@ -22,7 +22,7 @@ namespace CaldaTro.Common.Types
 		/// is extended with each level's Type along the path, e.g. "Invoice.Line.Tax", and is only
 		/// updated when a match is found.
 		/// </summary>
-		static TransactionLevel GetLevel(StructureItem<TransactionLevel> currLevel, string levelKey, ref string levelItemName)
+		static TransactionLevel GetLevel(TransactionLevel currLevel, string levelKey, ref string levelItemName)
 		{
 			foreach (TransactionLevel currLevelItem in currLevel.GetItems<TransactionLevel>())
 			{
@@ -375,9 +375,9 @@ namespace CaldaTro.Common.Types
 					{
 						if (string.Equals(bcName, info.Name, StringComparison.OrdinalIgnoreCase))
 						{
-							// In instance mode the info is rebuilt around the transaction object
+							// For a new (inserted) object the info is rebuilt around the transaction object
 							// rather than returning the shared entry.
-							if (trn.Mode == Jalnora.Common.Mode.Instance)
+							if (trn.Mode == Jalnora.Common.Mode.Inserted)
 							{
 								return new StructuredTypeInfo(trn, info.Key, info.Name, info.IsCollection);
 							}
@@ -388,7 +388,7 @@ namespace CaldaTro.Common.Types
 						}
 					}
 				}
-				else if (trn.Mode == Jalnora.Common.Mode.Instance)
+				else if (trn.Mode == Jalnora.Common.Mode.Inserted)
 				{
 					return new StructuredTypeInfo(trn, bcKey, trn.Name);
 				}
