@@ -223,7 +223,7 @@ namespace CaldaTro.Common.CustomTypes
 					Attribute att = null;
 					if (structurePart != null)
 					{
-						att = (Attribute)structurePart.GetAttribute(sValue);
+						att = structurePart.GetAttribute(sValue)?.Attribute;
 					}
 					if (att == null)
 					{
@@ -508,7 +508,7 @@ namespace CaldaTro.Common.CustomTypes
 		{
 			if (m_objKey != null && m_objKey.Id > 0)
 			{
-				yield return new EntityReferenceTo(m_objKey, CaldaTro.Common.Objects.Attribute.TypeId, ReferenceType.PropDescriptor);
+				yield return new EntityReferenceTo(m_objKey, 1, ReferenceType.PropDescriptor);
 			}
 		}
 		#endregion

@@ -203,7 +203,7 @@ namespace CaldaTro.Common.CustomTypes
 		{
 			foreach (TransactionAttribute trnAtt in structurePart.Root.GetAllItems<TransactionAttribute>())
 			{
-				Attribute temporary = (Attribute)trnAtt;
+				Attribute temporary = trnAtt.Attribute;
 				Object temporaryRef = temporary[TEMPORAL_ID];
 				if (temporaryRef != null && (int)temporaryRef == attVarId)
 					return temporary;
@@ -261,7 +261,7 @@ namespace CaldaTro.Common.CustomTypes
 		{
 			if (m_Attribute != null)
 			{
-				yield return new EntityReferenceTo(m_Attribute.Key, Attribute.TypeId, ReferenceType.PropDescriptor);
+				yield return new EntityReferenceTo(m_Attribute.Key, 1, ReferenceType.PropDescriptor);
 			}
 		}
 		#endregion

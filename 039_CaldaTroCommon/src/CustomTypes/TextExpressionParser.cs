@@ -431,7 +431,7 @@ namespace CaldaTro.Common.CustomTypes
 			CC.Attribute att = null;
 			if (parent is Transaction)
 			{
-				att = (CC.Attribute)( (Transaction)parent).Structure.GetAttribute(name);
+				att = ((Transaction)parent).Structure.GetAttribute(name)?.Attribute;
 			}
 
 			if (att == null)

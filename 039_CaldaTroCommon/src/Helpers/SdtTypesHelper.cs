@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using Jalnora.Architecture.Common.Objects;
 using Jalnora.Common.Properties;
+using CaldaTro.Common.Objects;
 using CaldaTro.Common.Parts;
 using CaldaTro.Common.Parts.SDT;
 using CaldaTro.Common.Types;

@@ -1,3 +1,4 @@
+using Jalnora.Architecture.Common.Objects;
 using Jalnora.Common.Properties;
 using CaldaTro.Common.Objects;
 
