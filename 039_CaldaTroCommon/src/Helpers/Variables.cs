@@ -211,7 +211,7 @@ namespace CaldaTro.Common.Helpers
 			// include that flag.
 			variable.IsAutoDefined = true;
 			Dictionary<string, object> dictionary = new Dictionary<string, object>();
-			foreach (Jalnora.Common.Properties.StringProperty current in variable.SerializedProperties<Jalnora.Common.Properties.KMString>())
+			foreach (Jalnora.Common.Properties.StringProperty current in variable.SerializedProperties())
 			{
 				dictionary[current.Name] = current.Value;
 			}

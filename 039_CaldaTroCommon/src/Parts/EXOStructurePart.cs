@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using System.Linq;
 using System.Runtime.InteropServices;
 using Jalnora.Architecture.Common.Descriptors;
 using Jalnora.Architecture.Common.Objects;
@@ -36,6 +37,14 @@ namespace CaldaTro.Common.Parts
 		public List<ExternalObjectEvent> ExternalEvents
 		{
 			get { return m_Events; }
+		}
+
+		/// <summary>
+		/// The properties, then the methods, then the events.
+		/// </summary>
+		public IEnumerable<ExternalObjectItem> Items
+		{
+			get { return m_Properties.Cast<ExternalObjectItem>().Concat(m_Methods).Concat(m_Events); }
 		}
 
 		protected override byte[] SerializeData()

@@ -64,7 +64,7 @@ namespace CaldaTro.Common.Resolvers
 				if (attributeObj != null)
 					return attributeObj.Name;
 				else
-					return (manager.Bag.GetPropertyValue<string>("Name") ?? manager.Bag.GetPropertyValue<string>("IntName"));
+					return (manager.GetPropertyValue<string>("Name") ?? manager.GetPropertyValue<string>("IntName"));
 			}
 			return properties.GetPropertyValue<string>("Name") ?? properties.GetPropertyValue<string>("IntName");
 		}

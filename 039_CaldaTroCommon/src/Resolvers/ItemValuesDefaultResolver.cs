@@ -50,7 +50,7 @@ namespace CaldaTro.Common.Resolvers
             {
                 KBModel model = ResolverHelper.GetModel(properties);
                 // Only the first reference is examined; the loop always returns on its first pass.
-                foreach (Jalnora.Udm.Framework.References.EntityReferenceTo reference in att2.GetReferences())
+                foreach (Jalnora.Udm.Framework.References.EntityReferenceTo reference in att2.GetReferences(null))
                 {
                     Attribute att3 = Jalnora.Architecture.Common.Objects.KBObject.Get(model, reference) as CaldaTro.Common.Objects.Attribute;
                     if (att3 != null)
