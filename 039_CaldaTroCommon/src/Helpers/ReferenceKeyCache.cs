@@ -42,6 +42,18 @@ namespace CaldaTro.Common.Helpers
 			return tos ?? Enumerable.Empty<EntityKey>();
 		}
 
+		/// <summary>The keys the given object references.</summary>
+		public IEnumerable<EntityKey> GetReferencesFrom(EntityKey key)
+		{
+			return GetReferences(key, m_RefCacheFrom, m_Model.GetReferencesFrom, r => r.To);
+		}
+
+		/// <summary>The keys of the objects that reference the given one.</summary>
+		public IEnumerable<EntityKey> GetReferencesTo(EntityKey key)
+		{
+			return GetReferences(key, m_RefCacheTo, m_Model.GetReferencesTo, r => r.From);
+		}
+
 
 		public void PreLoadReferences()
 		{
