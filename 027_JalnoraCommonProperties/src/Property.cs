@@ -28,6 +28,14 @@ namespace Jalnora.Common.Properties
             get { return m_Definition; }
         }
 
+        /// <summary>
+        /// A context of this property on its owner, as converters and editors take it.
+        /// </summary>
+        public ITypeDescriptorContext Context
+        {
+            get { return new TypeDescriptorContext(m_Owner.GetPropertyDescriptor(Name), m_Owner); }
+        }
+
         public object Value
         {
             get { return m_Owner.GetPropertyValue(Name); }

@@ -79,7 +79,7 @@ namespace CaldaTro.Common.Resolvers
 				// ColCount and the title length, plus one separator column unless this is the
 				// grid's last child. Example: ColCount 8 with title "Customer" (8 chars) gives 9
 				// when another column follows, 8 when it is last.
-				if (Form.FormType.Text.ToString().
+				if (Parts.Form.FormType.Text.ToString().
 					Equals(type))
 				{
 					if (title.Length > linesCount)

@@ -73,7 +73,7 @@ namespace CaldaTro.Common.Resolvers
 					webRoot = "http://localhost:8080/" + kbname + "/servlet/";
 				}
 			}
-			else if (gxModel.Environment.Generator == (int)CaldaTro.Common.Types.Generator.ELDEREN40)
+			else if (gxModel.Environment.Generator == (int)CaldaTro.Common.Entities.GeneratorType.RubyWeb)
 			{
 				if (gxModel.Environment.Properties["idWebServer"].ToString() == "idWebServer_WEBRICK")
 				{

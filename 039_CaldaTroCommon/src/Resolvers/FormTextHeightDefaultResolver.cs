@@ -16,7 +16,7 @@ namespace CaldaTro.Common.Resolvers
 		public bool GetDefaultValue(IPropertyBag properties, out object value)
 		{
 			string formType = properties.GetPropertyValue<string>("FormType");
-			if (Form.FormType.Text.ToString().Equals(formType))
+			if (Parts.Form.FormType.Text.ToString().Equals(formType))
 			{
 				value = 1;
 				return true; // Textbox is always 1 line only

@@ -32,7 +32,7 @@ namespace CaldaTro.Common.Resolvers
 			if (text != null)
 			{
 				string formType = properties.GetPropertyValue<string>("FormType");
-				if (Form.FormType.Text.ToString().Equals(formType))
+				if (Parts.Form.FormType.Text.ToString().Equals(formType))
 				{
 					value = text.Length;
 					return true;
