@@ -21,6 +21,14 @@ namespace Jalnora.Architecture.Common.Objects
             return objects.GetVersion(key, timestamp, false);
         }
 
+        /// <summary>
+        /// The object with the key, or null when there is none or it is not a T.
+        /// </summary>
+        public static T Get<T>(this IKBModelObjects objects, EntityKey key) where T : KBObject
+        {
+            return objects.Get(key) as T;
+        }
+
         public static Entity GetEntity(this IKBModelObjects objects, EntityKey key)
         {
             return objects.GetEntity(key.Type, key.Id);

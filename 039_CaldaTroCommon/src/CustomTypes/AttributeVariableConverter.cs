@@ -508,7 +508,7 @@ namespace CaldaTro.Common.CustomTypes
 		{
 			if (m_objKey != null && m_objKey.Id > 0)
 			{
-				yield return new EntityReferenceTo(m_objKey, CaldaTro.Common.Objects.Attribute.TypeId, ReferenceType.PropDescriptor);
+				yield return new EntityReferenceTo(m_objKey, 1, ReferenceType.PropDescriptor);
 			}
 		}
 		#endregion

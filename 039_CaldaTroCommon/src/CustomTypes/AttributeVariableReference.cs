@@ -261,7 +261,7 @@ namespace CaldaTro.Common.CustomTypes
 		{
 			if (m_Attribute != null)
 			{
-				yield return new EntityReferenceTo(m_Attribute.Key, Attribute.TypeId, ReferenceType.PropDescriptor);
+				yield return new EntityReferenceTo(m_Attribute.Key, 1, ReferenceType.PropDescriptor);
 			}
 		}
 		#endregion

@@ -82,9 +82,14 @@ namespace CaldaTro.Common.CustomTypes
 		readonly List<ParameterDefinition> m_Parameters = new List<ParameterDefinition>();
 
 		public RuleDefinition(string name)
+			: this(name, ParserEnvironments.All)
+		{
+		}
+
+		public RuleDefinition(string name, ParserEnvironments environment)
 		{
 			Name = name;
-			Environment = ParserEnvironments.All;
+			Environment = environment;
 		}
 
 		public string Name { get; private set; }

@@ -286,7 +286,7 @@ namespace CaldaTro.Common.Parts
 
 				assemblyName = ConvertAssemblyInfo(assemblyName);
 				string fullName = Assembly.CreateQualifiedName(assemblyName, typeName);
-				return Type.GetType(fullName);
+				return System.Type.GetType(fullName);
 			}
 
 		}

@@ -295,7 +295,7 @@ namespace CaldaTro.Common.Parts
 						return false;					
 					
 					TypeDescriptorContext tdc = new TypeDescriptorContext(null, part);
-					TypeConverter customTypeConverter = TypeDescriptor.GetConverter(typeof(ThemeClassReferenceList));
+					TypeConverter customTypeConverter = System.ComponentModel.TypeDescriptor.GetConverter(typeof(ThemeClassReferenceList));
 					
 					writer.WriteStartElement("PredefinedTypes");
 					foreach(string key in part.PredefinedStyles.Keys)
