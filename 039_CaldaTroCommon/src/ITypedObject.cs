@@ -9,6 +9,7 @@ namespace CaldaTro.Common
 	public interface ITypedObject : IModelable
 	{
 		int Id { get; }
+		string Name { get; }
 		eDBType Type { get; set; }
 		int Length { get; set; }
 		int Decimals { get; set; }

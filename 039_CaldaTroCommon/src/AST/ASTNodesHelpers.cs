@@ -46,8 +46,8 @@ namespace CaldaTro.Common.AST
 		/// </summary>
 		internal static bool CompatibleTypes(AttCustomType t1, AttCustomType t2)
 		{
-			eDBType type1 = t1.DataType;
-			eDBType type2 = t2.DataType;
+			eDBType type1 = (eDBType)t1.DataType;
+			eDBType type2 = (eDBType)t2.DataType;
 			type1 = type1 == eDBType.VARCHAR || type1 == eDBType.LONGVARCHAR ? eDBType.CHARACTER : type1;
 			type2 = type2 == eDBType.VARCHAR || type2 == eDBType.LONGVARCHAR ? eDBType.CHARACTER : type2;
 			return type1 == type2;
