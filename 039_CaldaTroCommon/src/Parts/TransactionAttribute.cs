@@ -32,6 +32,14 @@ namespace CaldaTro.Common.Parts
 		}
 
 		/// <summary>
+		/// A transaction attribute casts to the attribute it holds (null to null).
+		/// </summary>
+		public static explicit operator CaldaTro.Common.Objects.Attribute(TransactionAttribute trnAttribute)
+		{
+			return trnAttribute != null ? trnAttribute.Attribute : null;
+		}
+
+		/// <summary>
 		/// The attribute's name; the attribute itself is renamed elsewhere, so setting is ignored.
 		/// </summary>
 		public override string Name
