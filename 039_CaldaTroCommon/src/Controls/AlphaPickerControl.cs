@@ -208,20 +208,20 @@ namespace CaldaTro.Common.Controls
             int x;
             // Only whole numbers from 0 to 100 are applied. Any other text leaves the slider
             // unchanged.
-            if (ColorPickerControl.ColorPickerControl.TryParseInt(tb.Text, 0, 100, out x))
-                SetAlphaPositionFromValue(ColorPickerControl.ColorPickerControl.FromAlphaPercentage((byte)x));
+            if (ColorPickerControl.TryParseInt(tb.Text, 0, 100, out x))
+                SetAlphaPositionFromValue(ColorPickerControl.FromAlphaPercentage((byte)x));
         }
 
         private void SetAlphaPositionFromValue(int x)
         {
-            this._alphaPointX = ColorPickerControl.ColorPickerControl.GetArrowPositionFromValue(x, 0, 255, controlAlpha.Width - 2 * ALPHA_MARGIN);
+            this._alphaPointX = ColorPickerControl.GetArrowPositionFromValue(x, 0, 255, controlAlpha.Width - 2 * ALPHA_MARGIN);
             this.AlphaValueChanged(x);
         }
 
         private void SetAlphaFromMousePosition(int x, int y)
         {
-            _alphaPointX = ColorPickerControl.ColorPickerControl.RemoveMapMargin(x, ALPHA_MARGIN, controlAlpha.Width - 2 * ALPHA_MARGIN);
-            int valueX = ColorPickerControl.ColorPickerControl.GetValueFromMousePosition(_alphaPointX, 0, 255, controlAlpha.Width - 2 * ALPHA_MARGIN);
+            _alphaPointX = ColorPickerControl.RemoveMapMargin(x, ALPHA_MARGIN, controlAlpha.Width - 2 * ALPHA_MARGIN);
+            int valueX = ColorPickerControl.GetValueFromMousePosition(_alphaPointX, 0, 255, controlAlpha.Width - 2 * ALPHA_MARGIN);
             // Taking focus from the text box lets AlphaValueChanged rewrite the percentage.
             controlAlpha.Focus();
             this.AlphaValueChanged(valueX);
@@ -236,7 +236,7 @@ namespace CaldaTro.Common.Controls
             if (!textBoxAlpha.Focused)
             {
                 textBoxAlpha.TextChanged -= new EventHandler(textBoxAlpha_TextChanged);
-                textBoxAlpha.Text = ColorPickerControl.ColorPickerControl.ToAlphaPercentage(this.Alpha).ToString();
+                textBoxAlpha.Text = ColorPickerControl.ToAlphaPercentage(this.Alpha).ToString();
                 textBoxAlpha.TextChanged += new EventHandler(textBoxAlpha_TextChanged);
             }
             controlPreview.Invalidate();

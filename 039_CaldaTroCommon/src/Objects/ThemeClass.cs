@@ -42,7 +42,7 @@ namespace CaldaTro.Common.Objects
 			base.ExtendObjectPropertyDefinition(propDefinition);
 			PropDefinition interfaceType = new PropDefinition(PROP_EXTERNAL_THEME_CLASS, typeof(bool));
 			interfaceType.DisplayName = "External class";
-			interfaceType.Attributes = new Attribute[] { BrowsableAttribute.No };
+			interfaceType.Attributes = new System.Attribute[] { BrowsableAttribute.No };
 			interfaceType.DefaultValue = false;
 			propDefinition.Add(interfaceType);
 		}

@@ -31,7 +31,7 @@ namespace CaldaTro.Common.Objects
 			base.ExtendObjectPropertyDefinition(propDefinition);
 			PropDefinition internalTypeProp = new PropDefinition(PROP_INTERNAL_TYPE, typeof(string));
 			internalTypeProp.DisplayName = "Internal type";
-			internalTypeProp.Attributes = new Attribute[] { BrowsableAttribute.No };
+			internalTypeProp.Attributes = new System.Attribute[] { BrowsableAttribute.No };
 			// New objects default to the "GxClass" internal type; the property is hidden from
 			// property grids.
 			internalTypeProp.DefaultValue = "GxClass";

@@ -72,7 +72,7 @@ namespace CaldaTro.Common.Resolvers
 		/// </summary>
 		public bool GetDefaultValue(IPropertyBag properties, out object value)
 		{
-			AttParentResolver aux = new AttParentResolver();
+			AttParentResolver aux = AttParentResolver.Instance;
 			object parent = aux.GetParent(properties, "AUTONUMBER");
 			if (parent != null)
 			{
@@ -99,7 +99,7 @@ namespace CaldaTro.Common.Resolvers
 		/// </summary>
 		public bool GetDefaultValue(IPropertyBag properties, out object value)
 		{
-			AttParentResolver aux = new AttParentResolver();
+			AttParentResolver aux = AttParentResolver.Instance;
 			object parent = aux.GetParent(properties, "AutoResize");
 			if (parent == null)
 			{
@@ -141,7 +141,7 @@ namespace CaldaTro.Common.Resolvers
 
 		public bool GetDefaultValue(IPropertyBag properties, out object value)
 		{
-			AttParentResolver aux = new AttParentResolver();
+			AttParentResolver aux = AttParentResolver.Instance;
 			object parent = aux.GetParent(properties, "AttCollection");
 			if (parent != null)
 			{
@@ -189,7 +189,7 @@ namespace CaldaTro.Common.Resolvers
 				if (det != null)
 					return det.TypedObject;
 			}
-			ITypedObject parentTypedObj = properties as ITypedObject ?? new AttParentResolver().GetParent(properties, "ColCount") as ITypedObject ??
+			ITypedObject parentTypedObj = properties as ITypedObject ?? AttParentResolver.Instance.GetParent(properties, "ColCount") as ITypedObject ??
 				new ControlParentResolver().GetParent(properties, "ColCount") as ITypedObject;
 			if (parentTypedObj != null)
 			{
