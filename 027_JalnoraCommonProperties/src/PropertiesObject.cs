@@ -318,6 +318,17 @@ namespace Jalnora.Common.Properties
             return m_Manager.GetPropertyDescriptor(propName);
         }
 
+        /// <summary>
+        /// The descriptor of the property shown under that name, or null.
+        /// </summary>
+        public PropertyDescriptor GetPropertyDescriptorByDisplayName(string displayName)
+        {
+            foreach (PropertyDescriptor descriptor in GetProperties())
+                if (descriptor.DisplayName == displayName)
+                    return descriptor;
+            return null;
+        }
+
         public IEnumerable<PropertyManager.PropertySpecDescriptor> GetPropertiesDescriptors()
         {
             return m_Manager.GetPropertiesDescriptors();

@@ -619,12 +619,10 @@ namespace CaldaTro.Common.Types
         {
             if (obj != null)
             {
-                CompositeClassDefinitions def = new CompositeClassDefinitions
-                {
-                    new ObjectClassDefinition(model, obj),
-                    GetObjectInfo(model, obj.GetPropertyValue<AttCustomType>("ATTCUSTOMTYPE"),
-                        obj.GetPropertyValue<bool>("AttCollection"))
-                };
+                CompositeClassDefinitions def = new CompositeClassDefinitions();
+                def.Add(new ObjectClassDefinition(model, obj));
+                def.Add(GetObjectInfo(model, obj.GetPropertyValue<AttCustomType>("ATTCUSTOMTYPE"),
+                        obj.GetPropertyValue<bool>("AttCollection")));
                 return def;
             }
 
