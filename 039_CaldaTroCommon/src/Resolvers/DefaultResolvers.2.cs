@@ -21,6 +21,7 @@ using System.Drawing;
 using Jalnora.Architecture.Common.Collections;
 using Translations = CaldaTro.Common.Objects.Translations;
 
+using Form = CaldaTro.Common.Parts.Form;
 namespace CaldaTro.Common.Resolvers
 {
 	public class ColumnWidthDefaultResolver : IDefaultResolver

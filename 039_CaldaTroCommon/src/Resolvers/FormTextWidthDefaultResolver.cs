@@ -3,6 +3,7 @@ using System.Drawing;
 using Jalnora.Common.Helpers.Strings;
 using Jalnora.Common.Properties;
 using CaldaTro.Common.Parts;
+using Form = CaldaTro.Common.Parts.Form;
 namespace CaldaTro.Common.Resolvers
 {
 	public class FormTextWidthDefaultResolver : IDefaultResolver

@@ -11,6 +11,7 @@ using Jalnora.Architecture.Common.Objects;
 using CaldaTro.Common.Objects;
 using Jalnora.Common.Language.Datatypes;
 using Jalnora.Common.Language.Resources;
+using CaldaTro.Common.Parts;
 using CaldaTro.Common.Parts.Providers;
 using Jalnora.Common.Language.Annotations;
 using Jalnora.Architecture.Language;
