@@ -193,9 +193,9 @@ namespace CaldaTro.Common
                     if (objectType.Equals(Guid.Empty))
                         continue;
 
-                    KBObject obj = model.GetDesignModel().Objects.Get<KBObject>(reference.EntityKey);
-                    if (obj != null)
-                        value = obj.Guid.ToString();
+                    KBObject refObj = model.GetDesignModel().Objects.Get<KBObject>(reference.EntityKey);
+                    if (refObj != null)
+                        value = refObj.Guid.ToString();
                 }
                 else
                 {

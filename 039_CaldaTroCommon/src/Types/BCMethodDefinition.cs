@@ -204,7 +204,7 @@ namespace CaldaTro.Common.Types
 		{
 			// The type is resolved on each read from the attribute's model, so changes to the
 			// attribute are reflected without rebuilding the wrapper.
-			get { return DataTypeProvider.GetProvider(this.Definition.Model).GetObjectInfo(this.Definition.Model, this.Definition); }
+			get { return DataTypeProvider.GetProvider(this.Definition.Model).GetObjectInfo(this.Definition.Model, (ITypedObject)this.Definition); }
 		}
 
 		public bool IsCollection

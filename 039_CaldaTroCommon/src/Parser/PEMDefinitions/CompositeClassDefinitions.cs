@@ -15,7 +15,7 @@ namespace CaldaTro.Common.Parser.PEMDefinitions
 	/// Merges several type definitions into one view; members come out in the order the classes
 	/// were added, and a member whose key was already seen in an earlier class is dropped.
 	/// </summary>
-	public class CompositeClassDefinitions : PEMClassDefinition, IGxControl, IModuleProvider, ITypedObjectInfo2
+	public class CompositeClassDefinitions : PEMClassDefinition, IGxControl, IModuleProvider, ITypedObjectInfo2, System.Collections.IEnumerable
 	{
 		List<ITypedObjectInfo> m_Classes;
 
@@ -51,6 +51,12 @@ namespace CaldaTro.Common.Parser.PEMDefinitions
 		public IEnumerable<ITypedObjectInfo> Classes
 		{
 			get { return InternalClasses.AsReadOnly(); }
+		}
+
+		// Enumerable of its classes, so a composite can be written as a collection initializer of Add calls.
+		System.Collections.IEnumerator System.Collections.IEnumerable.GetEnumerator()
+		{
+			return InternalClasses.GetEnumerator();
 		}
 		public override string Name
 		{
