@@ -725,7 +725,7 @@ namespace CaldaTro.Common.Helpers
 		/// True only for specifiable objects whose generation is turned off and which are not
 		/// business components.
 		/// </summary>
-		internal static bool HasGenerateExclusion(KBModel model, EntityKey objKey, StoredValuesCache storedCache)
+		internal static bool HasGenerateExclusion(KBModel model, EntityKey objKey, StoredValuesCache storedCache = null)
 		{
 			return IsSpecifiable(objKey.Type) && !GenerateObject(model, objKey, storedCache) && !IsBusinessComponent(model, objKey, storedCache);
 		}

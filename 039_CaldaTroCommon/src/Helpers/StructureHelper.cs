@@ -47,7 +47,7 @@ namespace CaldaTro.Common.Helpers
 		/// A user-defined type whose content is a numeric string is not treated as structured, even
 		/// though GX_USRDEFTYP is in the list below.
 		/// </summary>
-		public static bool IsStructuredType(eDBType type, object content)
+		public static bool IsStructuredType(eDBType type, object content = null)
 		{
 			string text = content as string;
 			int num;
