@@ -1,5 +1,5 @@
+using System;
 using System.Collections.Generic;
-using System.Linq;
 using Jalnora.Architecture.Common.Objects;
 using Jalnora.Architecture.Datatypes;
 using CaldaTro.Common.Objects;
@@ -7,23 +7,29 @@ using CaldaTro.Common.Objects;
 namespace CaldaTro.Common.Types
 {
 	/// <summary>
-	/// The types the external objects of a model define.
+	/// The external objects of a model as datatypes.
 	/// </summary>
 	internal static class ExternalObjectInfoProvider
 	{
 		public static IEnumerable<ITypedObjectInfo> GetDatatypes(KBModel model)
 		{
-			DataTypeProvider provider = DataTypeProvider.GetProvider(model);
-			return ExternalObject.GetAll(model).Select(exo => provider.GetObjectInfo(model, exo));
+			foreach (ExternalObject obj in ExternalObject.GetAll(model))
+				yield return DataTypeProvider.GetProvider(model).GetObjectInfo(model, obj);
 		}
 
 		/// <summary>
-		/// The external object of that (qualified) name, or null.
+		/// The external object with the name, plain or module-qualified, without regard to case;
+		/// null when there is none.
 		/// </summary>
 		public static ITypedObjectInfo GetDatatype(KBModel model, string name)
 		{
-			ExternalObject exo = string.IsNullOrEmpty(name) ? null : ExternalObject.Get(model, new QualifiedName(name));
-			return exo == null ? null : DataTypeProvider.GetProvider(model).GetObjectInfo(model, exo);
+			foreach (ExternalObject obj in ExternalObject.GetAll(model))
+			{
+				if (string.Equals(obj.Name, name, StringComparison.OrdinalIgnoreCase) ||
+					string.Equals(obj.QualifiedName.ToString(), name, StringComparison.OrdinalIgnoreCase))
+					return DataTypeProvider.GetProvider(model).GetObjectInfo(model, obj);
+			}
+			return null;
 		}
 	}
 }

@@ -1,35 +1,31 @@
-using System;
 using System.Collections.Generic;
 using Jalnora.Architecture.Common.Objects;
 using Jalnora.Architecture.Datatypes;
+using CaldaTro.Common.Objects.Sdt;
 using CaldaTro.Common.Parts.SDT;
-using Jalnora.Udm.Framework;
 
 namespace CaldaTro.Common.Types
 {
 	/// <summary>
-	/// The type a level of an SDT defines.
+	/// The type of a collection level of an SDT, named by the level path (a collection level by
+	/// its item name), e.g. "Customer.Phones.Phone". Its item types are cached in SDTItemTypes,
+	/// shared by all level infos and cleared with the language caches.
 	/// </summary>
 	public class SDTLevelTypeInfo : StructuredTypeInfo
 	{
-		/// <summary>
-		/// Item types of the levels already asked for, per model and level; the language cache
-		/// clears it with its own.
-		/// </summary>
-		public static readonly Dictionary<Tuple<KBModel, EntityKey>, ITypedObjectInfo> SDTItemTypes = new Dictionary<Tuple<KBModel, EntityKey>, ITypedObjectInfo>();
+		public static readonly Dictionary<string, ITypedObjectInfo> SDTItemTypes = new Dictionary<string, ITypedObjectInfo>();
 
 		readonly SDTLevel m_Level;
 
-		public SDTLevelTypeInfo(SDTLevel level)
-			: this(level.SDT.Module, new StructureTypeReference(level.ItemEntity.Type, level.ItemEntity.Id), level.Name, level)
-		{
-		}
-
 		public SDTLevelTypeInfo(Module module, StructureTypeReference key, string name, SDTLevel level)
-			: base(module, key, name, level.IsCollection)
+			: base(module, key, name, true)
 		{
 			m_Level = level;
-			m_Item = level;
+		}
+
+		public SDTLevelTypeInfo(SDTLevel level)
+			: this(level.SDT.Module, new StructureTypeReference(level.ItemEntity.Type, level.ItemEntity.Id), GetName(level), level)
+		{
 		}
 
 		public SDTLevel Level
@@ -37,11 +33,18 @@ namespace CaldaTro.Common.Types
 			get { return m_Level; }
 		}
 
+		static string GetName(SDTLevel level)
+		{
+			string name = null;
+			SDTLoader.GetLevelName(level, ref name);
+			return name;
+		}
+
 		public override ITypedObjectInfo ItemType
 		{
 			get
 			{
-				Tuple<KBModel, EntityKey> cacheKey = Tuple.Create(Model, Key.Key);
+				string cacheKey = Model.Id + ":" + TypeId;
 				ITypedObjectInfo itemType;
 				lock (SDTItemTypes)
 				{
