@@ -3,6 +3,7 @@ using System.Linq;
 using System.Runtime.InteropServices;
 using Jalnora.Architecture.Common.Descriptors;
 using Jalnora.Architecture.Common.Objects;
+using Jalnora.Common.Helpers.Structure;
 using CaldaTro.Common.Parts.ExternalObject;
 
 namespace CaldaTro.Common.Parts
@@ -45,6 +46,34 @@ namespace CaldaTro.Common.Parts
 		public IEnumerable<ExternalObjectItem> Items
 		{
 			get { return m_Properties.Cast<ExternalObjectItem>().Concat(m_Methods).Concat(m_Events); }
+		}
+
+		/// <summary>
+		/// A root item holding the external properties, as the structured type of the object sees
+		/// them.
+		/// </summary>
+		public IStructureItem ExternalPropertiesRoot
+		{
+			get { return new PropertiesRoot(this); }
+		}
+
+		class PropertiesRoot : StructureItem<EXOStructurePart>
+		{
+			public PropertiesRoot(EXOStructurePart part)
+				: base(part)
+			{
+			}
+
+			public override string Name
+			{
+				get { return m_Content.KBObject.Name; }
+				set { }
+			}
+
+			public override IList<IStructureItem> Items
+			{
+				get { return m_Content.ExternalProperties.Cast<IStructureItem>().ToList(); }
+			}
 		}
 
 		protected override byte[] SerializeData()
