@@ -3,7 +3,7 @@ using Jalnora.Common.Properties;
 namespace CaldaTro.Common.Objects.Themes.CustomTypes
 {
 	/// <summary>
-	/// The border widths of a theme style, in CSS order: top, right, bottom, left.
+	/// The four borders of a theme style (border_top ... border_left), in CSS order: top, right, bottom, left.
 	/// </summary>
 	public class MultipleBorderType : StringDimensionCompositeTypeBase
 	{
