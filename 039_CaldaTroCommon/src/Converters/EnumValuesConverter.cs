@@ -9,6 +9,7 @@ using Jalnora.Common.Exceptions;
 using Jalnora.Common.Collections;
 using Jalnora.Architecture.Common.Helpers;
 using Jalnora.Architecture.Common.Objects;
+using Jalnora.Udm.Framework;
 
 namespace CaldaTro.Common.Converters
 {

@@ -5,6 +5,7 @@ using Jalnora.Common.Properties;
 using CaldaTro.Common.Parts;
 using CaldaTro.Common.Parts.SDT;
 using CaldaTro.Common.Types;
+using CaldaTro.Common.Objects;
 using Jalnora.Udm.Framework;
 
 namespace CaldaTro.Common.Helpers

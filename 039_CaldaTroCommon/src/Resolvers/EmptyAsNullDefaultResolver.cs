@@ -1,6 +1,7 @@
 using Jalnora.Common.Properties;
 using CaldaTro.Common.Objects;
 using Jalnora.Udm.Framework;
+using Jalnora.Architecture.Common.Objects;
 
 namespace CaldaTro.Common.Resolvers
 {

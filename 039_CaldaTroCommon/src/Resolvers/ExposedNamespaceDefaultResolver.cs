@@ -1,5 +1,6 @@
 using Jalnora.Common.Properties;
 using CaldaTro.Common.Objects;
+using Jalnora.Architecture.Common.Objects;
 
 namespace CaldaTro.Common.Resolvers
 {
