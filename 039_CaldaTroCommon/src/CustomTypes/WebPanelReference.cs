@@ -1,62 +1,62 @@
-using System;
-using System.Collections;
-using System.ComponentModel;
-using System.Globalization;
-using Jalnora.Architecture.Common.Objects;
-using CaldaTro.Common.Objects;
-using Jalnora.Udm.Framework;
-
 namespace CaldaTro.Common.CustomTypes
 {
-	/// <summary>
-	/// Reference to a web panel (a master page); NoneRef stands for no web panel.
-	/// </summary>
-	[Serializable]
-	[TypeConverter(typeof(WebPanelConverter))]
-	[KBObjectReferenceSettings(typeof(WebPanel))]
-	public class WebPanelReference : KBObjectReference
-	{
-		public WebPanelReference(EntityKey key)
-			: base(key)
-		{
-		}
+    using System;
+    using System.Collections;
+    using System.ComponentModel;
+    using Jalnora.Architecture.Common.Objects;
+    using CaldaTro.Common.Objects;
+    using Jalnora.Udm.Framework;
 
-		public WebPanelReference(KBObject kbObject)
-			: base(kbObject)
-		{
-		}
+    /// <summary>
+    /// Reference to a web panel (a model's master page is one).
+    /// </summary>
+    [Serializable]
+    [TypeConverter(typeof(WebPanelConverter))]
+    public class WebPanelReference : KBObjectReference
+    {
+        public WebPanelReference(EntityKey key)
+            : base(key)
+        {
+        }
 
-		/// <summary>
-		/// The web panel's key; null for the none reference.
-		/// </summary>
-		public EntityKey ObjKey
-		{
-			get { return IsNone(this) ? null : EntityKey; }
-		}
-	}
+        public WebPanelReference(KBObject kbObject)
+            : base(kbObject)
+        {
+        }
 
-	public class WebPanelConverter : KBObjectReferenceConverter
-	{
-		public static readonly WebPanelReference NoneRef = new WebPanelReference(EntityKey.Empty);
+        /// <summary>The web panel's key; null when the reference names a missing object.</summary>
+        public EntityKey ObjKey
+        {
+            get { return EntityKey; }
+        }
+    }
 
-		/// <summary>
-		/// The none reference first, then the web panels of the model.
-		/// </summary>
-		public override StandardValuesCollection GetStandardValues(ITypeDescriptorContext context)
-		{
-			ArrayList values = new ArrayList();
-			values.Add(NoneRef);
-			foreach (KBObjectReference reference in base.GetStandardValues(context))
-				values.Add(new WebPanelReference(reference.EntityKey));
-			return new StandardValuesCollection(values);
-		}
+    /// <summary>
+    /// Lists the web panels of the design model; text converts to a WebPanelReference, and
+    /// NoneRef stands for no web panel.
+    /// </summary>
+    public class WebPanelConverter : KBObjectReferenceConverter
+    {
+        public static readonly WebPanelReference NoneRef = new WebPanelReference(EntityKey.Empty);
 
-		public override object ConvertFrom(ITypeDescriptorContext context, CultureInfo culture, object value)
-		{
-			KBObjectReference reference = base.ConvertFrom(context, culture, value) as KBObjectReference;
-			if (reference == null)
-				return null;
-			return KBObjectReference.IsNone(reference) ? NoneRef : new WebPanelReference(reference.EntityKey);
-		}
-	}
+        protected override object ConvertFromValidValue(object value, ITypeDescriptorContext context)
+        {
+            KBObjectReference reference = base.ConvertFromValidValue(value, context) as KBObjectReference;
+            if (reference == null || reference is WebPanelReference || reference.EntityKey == null)
+                return reference;
+            return new WebPanelReference(reference.EntityKey);
+        }
+
+        public override TypeConverter.StandardValuesCollection GetStandardValues(ITypeDescriptorContext context)
+        {
+            ArrayList values = new ArrayList();
+            KBModel model = KBObjectReferenceHelper.GetModel(context);
+            if (model != null)
+            {
+                foreach (WebPanel obj in WebPanel.GetAll(model.GetDesignModel()))
+                    values.Add(new WebPanelReference(obj));
+            }
+            return new TypeConverter.StandardValuesCollection(values);
+        }
+    }
 }

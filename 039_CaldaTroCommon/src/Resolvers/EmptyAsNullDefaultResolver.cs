@@ -2,6 +2,7 @@ using Jalnora.Architecture.Common.Objects;
 using Jalnora.Common.Properties;
 using CaldaTro.Common.Objects;
 using Jalnora.Udm.Framework;
+using Jalnora.Architecture.Common.Objects;
 
 namespace CaldaTro.Common.Resolvers
 {

@@ -1,6 +1,7 @@
 using Jalnora.Architecture.Common.Objects;
 using Jalnora.Common.Properties;
 using CaldaTro.Common.Objects;
+using Jalnora.Architecture.Common.Objects;
 
 namespace CaldaTro.Common.Resolvers
 {
