@@ -1,4 +1,3 @@
-using Jalnora.Architecture.Common.Objects;
 using Jalnora.Common.Properties;
 using CaldaTro.Common.Objects;
 using Jalnora.Architecture.Common.Objects;
