@@ -74,6 +74,17 @@ namespace CaldaTro.Common.ModelParts
 			}
 		}
 
+		/// <summary>
+		/// After the model's DataSource changes, the default data store takes its DBMS.
+		/// </summary>
+		public void DataSourceChanged()
+		{
+			CaldaTro.Common.CustomTypes.DbmsCustomType dataSource = Model.GetPropertyValue("DataSource") as CaldaTro.Common.CustomTypes.DbmsCustomType;
+			GxDataStore dataStore = GetDataStore(DefaultCategoryName);
+			if (dataSource != null && dataSource.Definition != null && dataStore != null)
+				dataStore.Dbms = dataSource.Definition.Identifier;
+		}
+
 		public GxDataStore AddDataStore(string categoryName, int dbms)
 		{
 			return AddDataStore(categoryName, dbms, 0, true);

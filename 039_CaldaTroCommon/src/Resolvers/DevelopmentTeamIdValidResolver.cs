@@ -32,7 +32,7 @@ namespace CaldaTro.Common.Resolvers
 							}
 							// Only the first iOS environment is checked, and only its EXEC_TYPE of
 							// exactly "ConnMac" rejects an empty id.
-							GxEnvironment iOSEnvironment = model.GetAs<GxModel>().Environments.FirstOrDefault((GxEnvironment e) => e.Generator == eGeneratorType.iOS);
+							GxEnvironment iOSEnvironment = model.GetAs<GxModel>().Environments.FirstOrDefault((GxEnvironment e) => e.Generator == (int)CaldaTro.Common.Entities.GeneratorType.ObjectiveC);
 							if (iOSEnvironment != null && iOSEnvironment.Properties.GetPropertyValue<string>("EXEC_TYPE") == "ConnMac")
 							{
                                 return false;
