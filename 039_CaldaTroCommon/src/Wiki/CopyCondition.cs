@@ -7,6 +7,7 @@ namespace CaldaTro.Common.Wiki
 	public enum CopyCondition
 	{
 		No			= 0,
+		Never		= No,
 
 		Always		= 1,
 
