@@ -440,6 +440,14 @@ namespace Jalnora.Udm.Framework
 			m_Modifications = modifications;
 		}
 
+		/// <summary>
+		/// Marks the entity's data modified.
+		/// </summary>
+		protected void SetModeModified()
+		{
+			SetModeModified(Modification.Data);
+		}
+
 		protected void SetModeModified(Modification modification)
 		{
 			SetModeModified(modification, null);

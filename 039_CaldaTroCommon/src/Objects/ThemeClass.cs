@@ -103,6 +103,19 @@ namespace CaldaTro.Common.Objects
 			ExecuteInternalOperation(() => Save(preferences));
 		}
 
+		internal void InternalSave()
+		{
+			InternalSave(new KBObjectSavePreferences());
+		}
+
+		/// <summary>
+		/// Deletes the class as an internal operation, so predefined classes can be removed too.
+		/// </summary>
+		internal void InternalDelete()
+		{
+			ExecuteInternalOperation(Delete);
+		}
+
 		private void ExecuteInternalOperation(Action action)
 		{
 			// The finally block resets the flag even when the save throws, so a failed internal

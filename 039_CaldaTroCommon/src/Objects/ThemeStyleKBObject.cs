@@ -45,9 +45,9 @@ namespace CaldaTro.Common.Objects
 				KBModel model = Model;
 				if (model != null)
 				{
-					// Children are the objects that hold a FatherSon reference pointing to this
+					// Children are the objects that hold a parent reference pointing to this
 					// one, so the From end of each link is the child.
-					var relatonships = GetReferencesTo(ReferenceLinkType.FatherSon);
+					var relatonships = GetReferencesTo(Jalnora.Udm.Framework.References.CrossKinds.EntityParent);
 					foreach (var relationship in relatonships)
 					{
 						// References whose source is not a theme style, or no longer resolves, are

@@ -117,7 +117,7 @@ namespace CaldaTro.Common.Parts
 			if (Page != null)
 			{
 				foreach (EntityKey ek in Page.GetReferences())
-					yield return new EntityReference(KBObject.Model, ((Entity)this).Key, ek, ReferenceTypes.Description);
+					yield return new EntityReference(KBObject.Model, ((Entity)this).Key, ek, Jalnora.Udm.Framework.References.LinkType.UsedObject);
 			}
 		}
 		protected override byte[] SerializeData()

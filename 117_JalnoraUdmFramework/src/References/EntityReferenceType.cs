@@ -49,6 +49,7 @@ namespace Jalnora.Udm.Framework.References
 		Default = Hard,
 		Dependency = Hard,
 		Direct = Hard,
+		Explicit = Hard,
 		EmbeddedPart = Hard,
 		Intentional = Hard,
 		Internal = Hard,
