@@ -43,7 +43,7 @@ namespace CaldaTro.Common.Build
 		/// Base wait for the close acknowledgement, in milliseconds. SoftExit halves it on each
 		/// retry: 12000, 6000, 3000, 1500, 750, 375.
 		/// </summary>
-		private const long EXIT_TIMEOUT = 12000;
+		private const int EXIT_TIMEOUT = 12000;
 		/// <summary>
 		/// After this many unanswered waits SoftExit stops waiting and kills the process. With the
 		/// halving wait, that is at most about 23.6 seconds in all.

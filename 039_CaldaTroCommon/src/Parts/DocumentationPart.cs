@@ -269,7 +269,7 @@ namespace CaldaTro.Common.Parts
 			public BeforeSaveHelper(DocumentationPart docPart)
 			{
 				m_DocPart = new WeakReference(docPart);
-				docPart.KBObject.BeforeSave += BeforeSave;
+				((Entity)docPart.KBObject).BeforeSave += BeforeSave;
 			}
 			public void PartUnloaded(Entity publisher)
 			{
