@@ -113,5 +113,14 @@ namespace CaldaTro.Common.CustomTypes
 		{
 			m_Parameters.Add(new ParameterDefinition(obj, access, isVar));
 		}
+
+		/// <summary>
+		/// A variable parameter, typed by the variable's own data type.
+		/// </summary>
+		public void AddParameter(Variable variable, ParameterAccess access, bool isVar)
+		{
+			m_Parameters.Add(new ParameterDefinition(variable.GetPropertyValue<AttCustomType>("ATTCUSTOMTYPE"), variable.Length, variable.Decimals,
+				variable.Signed, access, isVar, variable.Name, variable.IsCollection, 0, 0));
+		}
 	}
 }
