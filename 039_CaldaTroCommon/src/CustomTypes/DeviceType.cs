@@ -1,10 +1,10 @@
-using System;
-using System.ComponentModel;
-
 namespace CaldaTro.Common.CustomTypes
 {
+	using System;
+	using System.ComponentModel;
+
 	/// <summary>
-	/// A target device, known by its name (as DeviceManager lists it).
+	/// The device a compact framework program runs on, by its device name.
 	/// </summary>
 	[Serializable]
 	[TypeConverter(typeof(DeviceTypeTypeConverter))]
