@@ -82,9 +82,14 @@ namespace CaldaTro.Common.CustomTypes
 		readonly List<ParameterDefinition> m_Parameters = new List<ParameterDefinition>();
 
 		public RuleDefinition(string name)
+			: this(name, ParserEnvironments.All)
+		{
+		}
+
+		public RuleDefinition(string name, ParserEnvironments environment)
 		{
 			Name = name;
-			Environment = ParserEnvironments.All;
+			Environment = environment;
 		}
 
 		public string Name { get; private set; }
@@ -107,6 +112,15 @@ namespace CaldaTro.Common.CustomTypes
 		public void AddParameter(KBObject obj, ParameterAccess access, bool isVar)
 		{
 			m_Parameters.Add(new ParameterDefinition(obj, access, isVar));
+		}
+
+		/// <summary>
+		/// A variable parameter, typed by the variable's own data type.
+		/// </summary>
+		public void AddParameter(Variable variable, ParameterAccess access, bool isVar)
+		{
+			m_Parameters.Add(new ParameterDefinition(variable.GetPropertyValue<AttCustomType>("ATTCUSTOMTYPE"), variable.Length, variable.Decimals,
+				variable.Signed, access, isVar, variable.Name, variable.IsCollection, 0, 0));
 		}
 	}
 }

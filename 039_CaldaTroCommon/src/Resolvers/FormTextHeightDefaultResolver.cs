@@ -3,6 +3,7 @@ using System.Drawing;
 using Jalnora.Common.Helpers.Strings;
 using Jalnora.Common.Properties;
 using CaldaTro.Common.Parts;
+using Form = CaldaTro.Common.Parts.Form;
 namespace CaldaTro.Common.Resolvers
 {
 	public class FormTextHeightDefaultResolver : IDefaultResolver
@@ -16,7 +17,7 @@ namespace CaldaTro.Common.Resolvers
 		public bool GetDefaultValue(IPropertyBag properties, out object value)
 		{
 			string formType = properties.GetPropertyValue<string>("FormType");
-			if (Form.FormType.Text.ToString().Equals(formType))
+			if (Parts.Form.FormType.Text.ToString().Equals(formType))
 			{
 				value = 1;
 				return true; // Textbox is always 1 line only

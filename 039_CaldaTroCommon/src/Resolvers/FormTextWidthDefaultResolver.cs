@@ -3,6 +3,7 @@ using System.Drawing;
 using Jalnora.Common.Helpers.Strings;
 using Jalnora.Common.Properties;
 using CaldaTro.Common.Parts;
+using Form = CaldaTro.Common.Parts.Form;
 namespace CaldaTro.Common.Resolvers
 {
 	public class FormTextWidthDefaultResolver : IDefaultResolver
@@ -32,7 +33,7 @@ namespace CaldaTro.Common.Resolvers
 			if (text != null)
 			{
 				string formType = properties.GetPropertyValue<string>("FormType");
-				if (Form.FormType.Text.ToString().Equals(formType))
+				if (Parts.Form.FormType.Text.ToString().Equals(formType))
 				{
 					value = text.Length;
 					return true;
