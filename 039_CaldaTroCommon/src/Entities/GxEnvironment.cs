@@ -177,6 +177,11 @@ namespace CaldaTro.Common.Entities
 		/// <summary>
 		/// Generators whose programs are all compiled, main or not (the .NET and Java ones).
 		/// </summary>
+		public bool ShouldCompileNoMains()
+		{
+			return ShouldCompileNoMainsGenerator(GeneratorType);
+		}
+
 		public static bool ShouldCompileNoMainsGenerator(GeneratorType generatorType)
 		{
 			switch (generatorType)
