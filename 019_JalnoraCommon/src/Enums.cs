@@ -20,6 +20,10 @@ namespace Jalnora.Common
 		Update = Modified, Changed = Modified, Dirty = Modified, Edit = Modified,
 		Delete = Deleted, Removed = Deleted,
 		Clean = Unchanged, Original = Unchanged, View = Unchanged, None = Unchanged, Default = Unchanged, Undefined = Unchanged,
-		Local = Unknown + 1, FullyLoaded, Commit
+		Local = Unknown + 1, FullyLoaded, Commit,
+		// The object and part layers' names: an imported item is a new one, a saved (Void) or current
+		// one is unchanged; Manual and DistributeDBTool are states of their own.
+		Import = Inserted, Imported = Inserted, INSERT = Inserted, Void = Unchanged, Current = Unchanged,
+		Standard = Unchanged, Notset = Unchanged, Manual, DistributeDBTool
     }    
 }

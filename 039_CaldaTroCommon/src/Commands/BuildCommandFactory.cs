@@ -332,7 +332,7 @@ namespace CaldaTro.Common.Commands
         private static bool ShouldCompileNoMains(KBModel model)
         {
             GxModel elderenModel = model.GetAs<GxModel>();
-            return elderenModel.Environment.ShouldCompileNoMains();
+            return GxEnvironment.ShouldCompileNoMainsGenerator(elderenModel.Environment.GeneratorType);
         }
 
 		#region Operations
@@ -423,7 +423,7 @@ namespace CaldaTro.Common.Commands
                                 bool isMain = mainObject.GetStoredPropertyValue<bool>("IsMain");    
 				                if (isMain)
 				                {
-                                    object generateObject = mainObject.Properties["GenerateObject"]; // GxActionBase.GenerateObjectPropertyDef
+                                    object generateObject = mainObject.Properties.GetPropertyValue("GenerateObject"); // GxActionBase.GenerateObjectPropertyDef
                                     if (generateObject is bool && ((bool)generateObject))
 				                    {
 				                        EnvironmentCategoryReference appGenerator = mainObject.GetPropertyValue<EnvironmentCategoryReference>("AppGenerator"); // GxActionBase.AppGeneratorPropertyDef
@@ -694,7 +694,7 @@ namespace CaldaTro.Common.Commands
                                 // Success needs both a true return and a Done status; a composite
                                 // that continues on error can return true while its status is not
                                 // Done.
-                                success = m_Command.Do() && m_Command.Status == CommandRunStatus.Done;
+                                success = m_Command.Do() && m_Command.Status == CommandRunStatus.Succeeded;
                             }
                         }
                         catch (Exception e)
@@ -728,7 +728,7 @@ namespace CaldaTro.Common.Commands
                         // FinalizeOutput is given the status and the args' Succeeded flag, not the
                         // return value of Do, so a true return with a non-Done status counts as
                         // failure here too.
-                        FinalizeOutput(m_Command.Status == CommandRunStatus.Done && m_BaseArgs.Succeeded);
+                        FinalizeOutput(m_Command.Status == CommandRunStatus.Succeeded && m_BaseArgs.Succeeded);
                     }
                 }
                 // Do returns false after a cancel, because success is only set when Cancel was not

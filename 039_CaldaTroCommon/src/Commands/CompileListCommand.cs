@@ -120,7 +120,7 @@ namespace CaldaTro.Common.Commands
 			{
 				return false;
 			}
-			else if (env.UIType == UIType.SD)
+			else if (GeneratorHelper.IsSmartDeviceGenerator(env.Generator))
 			{
 				if ((env.GeneratorType == GeneratorType.SmartDevices) ||
 					(env.GeneratorType == GeneratorType.ObjectiveC) ||

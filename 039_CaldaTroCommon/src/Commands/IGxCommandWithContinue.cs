@@ -4,7 +4,7 @@ namespace CaldaTro.Common.Commands
 	/// A command, or a composition of commands, that may stop and wait to be continued; the
 	/// handler is null when nothing waits.
 	/// </summary>
-	public interface IGxCommandWithContinue
+	public interface IGxCommandWithContinue : Jalnora.Common.Framework.Commands.IGxCommand
 	{
 		IContinueHandler ContinueHandle { get; }
 	}

@@ -8,7 +8,7 @@ namespace CaldaTro.Common.Commands
 	/// The object-list step of a build: which objects to specify, the whole list, the main objects
 	/// and whether the specifier and the generator must run.
 	/// </summary>
-	public interface IObjectListCommand
+	public interface IObjectListCommand : Jalnora.Common.Framework.Commands.IGxCommand
 	{
 		ICollection<EntityKey> ObjectsToSpecify { get; }
 		ICollection<EntityKey> AllList { get; }

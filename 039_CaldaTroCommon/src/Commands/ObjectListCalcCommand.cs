@@ -201,7 +201,7 @@ namespace CaldaTro.Common.Commands
 					KBObject langObj = KBObject.Get(model, languageRef.ObjKey);
 					if (langObj != null)
 					{
-						return SpecHelper.IsSpecificationNeeded(langObj);
+						return SpecHelper.IsSpecificationNeeded(langObj.Key);
 					}
 				}
 			}

@@ -115,7 +115,7 @@ namespace CaldaTro.Common.Commands
 		private static IEnumerable<GxEnvironment> GetSDEnvironments(KBModel target)
 		{
 			GxModel model = target.GetAs<GxModel>();
-			return model.Environments.Where(gen => gen.Generator.IsSmartDeviceGenerator()).Where(GeneratorHelper.IsSDGeneratorEnabled);
+			return model.Environments.Where(gen => GeneratorHelper.IsSmartDeviceGenerator(gen.Generator)).Where(GeneratorHelper.IsSDGeneratorEnabled);
 		}
 
 		/// <summary>
