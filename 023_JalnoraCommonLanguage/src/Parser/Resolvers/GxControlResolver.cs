@@ -69,7 +69,7 @@ namespace Jalnora.Common.Language.Parser.Resolvers
                 // Controls from the current object come first, then those from the code document's
                 // provider. Either source may be absent.
                 if (info.CurrentObject != null)
-                    controls.AddRange(FormHelper.GetControls(info.CurrentObject));
+                    controls.AddRange(CaldaTro.Common.Parts.FormHelper.GetControls(info.CurrentObject));
 
                 if (info.CodeDocument != null)
                 {
