@@ -921,6 +921,8 @@ namespace CaldaTro.Common
 				Smartdevice,
 				[EnumerationValue("idWeb")]
 				Web,
+				[EnumerationValue("idBootstrap")]
+				Bootstrap,
 			}
 		}
 

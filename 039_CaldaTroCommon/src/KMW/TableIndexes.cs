@@ -127,7 +127,7 @@ namespace CaldaTro.Common.KMW
 						//entonces error porque los índices deben ser únicos por Modelo.
 						if (part.Table.Id != 0 && part.Table.Id != indexDesIndice.Table.Id && !part.Model.IsVirtual)
 						{
-							output.Add(new OutputError(Messages.FormatImportErrorTableIndexConflictWithOneInTheKB(strName, indexDesIndice.Table.Name, part.Table.Name), MessageLevel.High));
+							output.Add(new OutputError(Messages.FormatImportErrorTableIndexConflictWithOneInTheKB(strName, indexDesIndice.Table.Name, part.Table.Name), MessageLevel.Error));
 							return;
 						}
 
@@ -137,7 +137,7 @@ namespace CaldaTro.Common.KMW
 					}
 					else if (index.Source == IndexSource.Automatic)
 					{
-						output.Add(new OutputError(Messages.FormatImportErrorTableIndexConflictWithSystemOne(strName), MessageLevel.High));
+						output.Add(new OutputError(Messages.FormatImportErrorTableIndexConflictWithSystemOne(strName), MessageLevel.Error));
 						return;
 					}
 
@@ -173,7 +173,7 @@ namespace CaldaTro.Common.KMW
 				im.AttributeKey = CaldaTro.Common.Objects.Attribute.GetKey(part.Model, attKey);
 				if (im.AttributeKey == null)
 				{
-					output.Add(new OutputError(Messages.FormatAttributeInIndexDoesNotExist(attKey, indexSource, strName), MessageLevel.High));
+					output.Add(new OutputError(Messages.FormatAttributeInIndexDoesNotExist(attKey, indexSource, strName), MessageLevel.Error));
 					return;
 				}
 				// A missing or unknown Order throws.

@@ -660,7 +660,7 @@ namespace CaldaTro.Common.KMW
         {
             // Only the default theme has VeltaZa!
             CaldaTro.Common.Objects.Theme theme = part.KBObject as CaldaTro.Common.Objects.Theme;
-            if (theme != null && theme.Type == CaldaTro.Common.Objects.KnowledgeBaseTypes.Default)
+            if (theme != null && theme.Type == CaldaTro.Common.Properties.Theme.Type_Enum.Web)
             {
                 Dictionary<string, string> renamedGuids = new Dictionary<string, string>(StringComparer.InvariantCultureIgnoreCase);
                 Queue<XmlNode> pendingVeltaZa = new Queue<XmlNode>();

@@ -76,7 +76,7 @@ namespace CaldaTro.Common.ModelParts
 
 		public GxDataStore AddDataStore(string categoryName, int dbms)
 		{
-			return AddDataStore(categoryName, dbms, 0, true);
+			return AddDataStore(categoryName, dbms, Guid.Empty, true);
 		}
 
 		/// <summary>
@@ -91,10 +91,10 @@ namespace CaldaTro.Common.ModelParts
 
 		/// <summary>
 		/// The data store of the named category, creating the category (a user one, saved unless
-		/// told not to) when the design model has none of that name; id gives the new category's id
-		/// when positive.
+		/// told not to) when the design model has none of that name; id gives the new category's guid
+		/// when not empty.
 		/// </summary>
-		public GxDataStore AddDataStore(string categoryName, int dbms, int id, bool saveCategory)
+		public GxDataStore AddDataStore(string categoryName, int dbms, Guid id, bool saveCategory)
 		{
 			lock (m_DataStores)
 			{
@@ -106,6 +106,8 @@ namespace CaldaTro.Common.ModelParts
 					category = new DataStoreCategory(designModel, categoryName);
 					category.IsUser = true;
 					category.DefaultType = dbms;
+					if (id != Guid.Empty)
+						category.Guid = id;
 					if (saveCategory)
 						category.Save();
 				}

@@ -106,7 +106,7 @@ namespace CaldaTro.Common.Objects
 				// it.
 				if (m_GeneralInfo == null)
 				{
-					if (this.Type == Properties.Theme.Type_Enum.Smartdevice)
+					if (this.Type == CaldaTro.Common.Properties.Theme.Type_Enum.Smartdevice)
 						m_GeneralInfo = new ThemeSDTypeInfo(this);
 					else
 						m_GeneralInfo = new ThemeCSSTypeInfo(this);
@@ -119,18 +119,20 @@ namespace CaldaTro.Common.Objects
 			}
 		}
 
-		public Properties.Theme.Type_Enum Type
+		public CaldaTro.Common.Properties.Theme.Type_Enum Type
 		{
 			get
 			{
 				switch (this.GetPropertyValue<string>("ThemeType"))
 				{
 					case "idSD":
-						return Properties.Theme.Type_Enum.Smartdevice;
+						return CaldaTro.Common.Properties.Theme.Type_Enum.Smartdevice;
 					case "idWeb":
-						return Properties.Theme.Type_Enum.Web;
+						return CaldaTro.Common.Properties.Theme.Type_Enum.Web;
+					case "idBootstrap":
+						return CaldaTro.Common.Properties.Theme.Type_Enum.Bootstrap;
 					default:
-						// Any ThemeType other than idSD or idWeb throws, and so do TypeInfo and
+						// Any ThemeType other than idSD, idWeb or idBootstrap throws, and so do TypeInfo and
 						// saving, which depend on it.
 						throw new System.IndexOutOfRangeException();
 				}
@@ -191,7 +193,7 @@ namespace CaldaTro.Common.Objects
 			{
 				// Only web themes produce a stylesheet on save. Smartdevice themes are never
 				// written here.
-				if (Type == Properties.Theme.Type_Enum.Web)
+				if (Type == CaldaTro.Common.Properties.Theme.Type_Enum.Web)
 				{
 					WriteSourceToFile(TypeInfo.GetGeneratedFileName(this.KB.Location, this.Name));
 				}

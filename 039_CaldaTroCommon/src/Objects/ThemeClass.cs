@@ -42,7 +42,7 @@ namespace CaldaTro.Common.Objects
 			base.ExtendObjectPropertyDefinition(propDefinition);
 			PropDefinition interfaceType = new PropDefinition(PROP_EXTERNAL_THEME_CLASS, typeof(bool));
 			interfaceType.DisplayName = "External class";
-			interfaceType.Attributes = new Attribute[] { BrowsableAttribute.No };
+			interfaceType.Attributes = new System.Attribute[] { BrowsableAttribute.No };
 			interfaceType.DefaultValue = false;
 			propDefinition.Add(interfaceType);
 		}
@@ -101,6 +101,16 @@ namespace CaldaTro.Common.Objects
 		internal void InternalSave(KBObjectSavePreferences preferences)
 		{
 			ExecuteInternalOperation(() => Save(preferences));
+		}
+
+		internal void InternalSave()
+		{
+			InternalSave(new KBObjectSavePreferences());
+		}
+
+		internal void InternalDelete()
+		{
+			ExecuteInternalOperation(Delete);
 		}
 
 		private void ExecuteInternalOperation(Action action)

@@ -57,13 +57,13 @@ namespace CaldaTro.Common.Objects
 
 			var themeTypesProp = new PropDefinition(PROP_THEME_TYPES, typeof(ThemeTypeList));
 			themeTypesProp.DisplayName = "Theme types";
-			themeTypesProp.Attributes = new Attribute[] { System.ComponentModel.BrowsableAttribute.No };
+			themeTypesProp.Attributes = new System.Attribute[] { System.ComponentModel.BrowsableAttribute.No };
 			themeTypesProp.DefaultValue = new ThemeTypeList();
 			propDefinition.Add(themeTypesProp);
 
 			var isPredefinedProp = new PropDefinition(PROP_IS_PREDEFINED, typeof(bool));
 			isPredefinedProp.DisplayName = "Is predefined";
-			isPredefinedProp.Attributes = new Attribute[] { System.ComponentModel.BrowsableAttribute.No };
+			isPredefinedProp.Attributes = new System.Attribute[] { System.ComponentModel.BrowsableAttribute.No };
 			isPredefinedProp.DefaultValue = false;
 			propDefinition.Add(isPredefinedProp);
 		}

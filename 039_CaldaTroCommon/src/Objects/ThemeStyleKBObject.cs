@@ -31,7 +31,7 @@ namespace CaldaTro.Common.Objects
 			base.ExtendObjectPropertyDefinition(propDefinition);
 			PropDefinition internalTypeProp = new PropDefinition(PROP_INTERNAL_TYPE, typeof(string));
 			internalTypeProp.DisplayName = "Internal type";
-			internalTypeProp.Attributes = new Attribute[] { BrowsableAttribute.No };
+			internalTypeProp.Attributes = new System.Attribute[] { BrowsableAttribute.No };
 			// New objects default to the "GxClass" internal type; the property is hidden from
 			// property grids.
 			internalTypeProp.DefaultValue = "GxClass";
@@ -45,9 +45,9 @@ namespace CaldaTro.Common.Objects
 				KBModel model = Model;
 				if (model != null)
 				{
-					// Children are the objects that hold a FatherSon reference pointing to this
+					// Children are the objects that hold a parent reference pointing to this
 					// one, so the From end of each link is the child.
-					var relatonships = GetReferencesTo(ReferenceLinkType.FatherSon);
+					var relatonships = GetReferencesTo(LinkType.Parent);
 					foreach (var relationship in relatonships)
 					{
 						// References whose source is not a theme style, or no longer resolves, are

@@ -104,7 +104,7 @@ namespace CaldaTro.Common.Objects.Themes
 			if (theme == null)
 				throw new ArgumentNullException("theme", "Not a theme");
 
-			if (theme.Type == ThemeType.Bootstrap)
+			if (theme.Type == CaldaTro.Common.Properties.Theme.Type_Enum.Bootstrap)
 				return;
 
 			WriteButtonBaseClasses(writer);

@@ -86,7 +86,7 @@ namespace CaldaTro.Common.Objects.Themes
             if (CalroRaServices.IsUserControlsManagerAvailable)
             {
                 // SD themes take SD extensions; all other types use the web theme extensions.
-                List<Common.Services.IUserControlThemeExtension> uccxst = (this.Owner.Type == ThemeType.SDWebThemes ? CalroRaServices.UserControlsManager.SDThemesExtensions : CalroRaServices.UserControlsManager.WebThemeExtensions);
+                List<Common.Services.IUserControlThemeExtension> uccxst = (this.Owner.Type == CaldaTro.Common.Properties.Theme.Type_Enum.Smartdevice ? CalroRaServices.UserControlsManager.SDThemesExtensions : CalroRaServices.UserControlsManager.WebThemeExtensions);
                 foreach (Common.Services.IUserControlThemeExtension t in uccxst)
                 {
                     foreach (XmlNode reg in t.ThemeDefinition.DocumentElement.SelectNodes("PredefinedThemeStyles/ThemeStyle"))

@@ -107,7 +107,7 @@ namespace CaldaTro.Common.Parts.Form
 		private Jalnora.Common.Diagnostics.MessageLevel m_InfoLevel;
 		
 		public FormCheckNameVisitor(CaldaTro.Common.Parts.WinFormPart document) : 
-				this(document, Jalnora.Common.Diagnostics.MessageLevel.Trace)
+				this(document, Jalnora.Common.Diagnostics.MessageLevel.Information)
 		{
 		}
 		

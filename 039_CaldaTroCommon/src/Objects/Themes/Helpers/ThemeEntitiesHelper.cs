@@ -510,7 +510,7 @@ namespace CaldaTro.Common.Objects.Themes.Helpers
 			{
 				// Descendants are deleted before their parent. Otherwise the parent would still be
 				// referenced by its children.
-				foreach (EntityReference r in tc.GetReferencesTo(EntityReferenceKind.Hierarchical))
+				foreach (EntityReference r in tc.GetReferencesTo(LinkType.Parent))
 				{
 					TryDeleteThemeClassEntityAndDescendants(model, r.From, visitedKeys, onlyIfNotReferenced);
 				}
