@@ -112,6 +112,14 @@ namespace Jalnora.Common.Properties
             return m_Definitions.GetPropDefinition(propName);
         }
 
+        /// <summary>
+        /// Every property definition of the manager, whether it applies to the owner now or not.
+        /// </summary>
+        public IEnumerable<PropDefinition> GetPropertiesDefinitions()
+        {
+            return m_Definitions;
+        }
+
         public bool ContainsKey(string propName)
         {
             return m_Definitions.Contains(propName);

@@ -75,7 +75,7 @@ namespace CaldaTro.Common.Objects.Themes
 			/// </summary>
 			public bool ShouldSerialize(PropertyDescriptor pd, IPropertyBag bag)
 			{
-				var propertyStore = bag as PropertyStore;
+				var propertyStore = bag as PropertyManager;
 				if (propertyStore != null)
 				{
 					var style = propertyStore.PropertiesObject as ThemeStyle;
@@ -374,7 +374,7 @@ namespace CaldaTro.Common.Objects.Themes
 			using (StringWriter stringWriter = new StringWriter(sb))
 			{
 				SerializerVisitor visitor = new SerializerVisitor(new SettedPropertiesSerializerFilter(includeAncestors));
-				OnBeforePropertiesObjectAccess();
+				OnBeforePropertyAccess();
 
 				using (XmlTextWriter xmlWriter = new XmlTextWriter(stringWriter))
 				{
@@ -390,10 +390,10 @@ namespace CaldaTro.Common.Objects.Themes
 			// after loading.
 			this.DeserializeFromXml(xml);
 
-			var boxShadowProperties = from p in this.Properties
+			var boxShadowProperties = from p in this.PropertyDefinitions
 									  where IsBoxShadowComponent(p.Name)
 									  select p;
-			foreach (Property p in boxShadowProperties)
+			foreach (PropDefinition p in boxShadowProperties)
 			{
 				UpdateBoxShadowComponent(p.Name);
 			}
