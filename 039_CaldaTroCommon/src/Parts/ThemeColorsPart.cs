@@ -190,8 +190,8 @@ namespace CaldaTro.Common.Parts
         {
             foreach (PaletteColor paletteColor in PaletteColors)
             {
-                // Only colours whose type is not Normal produce a reference to their ThemeColor.
-                if (paletteColor.Color.Type != ColorType2Type.Normal)
+                // Only colours that have a color (type not None) produce a reference to their ThemeColor.
+                if (paletteColor.Color.Type != CaldaTro.Common.Objects.Themes.CustomTypes.ColorType2Enum.None)
                 {
                     ThemeColor tc = ThemeColor.Get(this.Model, paletteColor.Id);
                     if (tc != null)

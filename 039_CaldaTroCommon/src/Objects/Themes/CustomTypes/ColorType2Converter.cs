@@ -428,8 +428,8 @@ namespace CaldaTro.Common.Objects.Themes.CustomTypes
 					}
 
 					// GX transparency, 0 means opaque (web color picker)
-					byte ipct = ColorPickerControl.ToAlphaPercentage(c.Alpha);
-					name = c.Name + (ipct == 100 ? "" : string.Format(" {0}%", ipct));
+					byte alphaPct = ColorPickerControl.ToAlphaPercentage(c.Alpha);
+					name = c.Name + (alphaPct == 100 ? "" : string.Format(" {0}%", alphaPct));
 				}
 				break;
 

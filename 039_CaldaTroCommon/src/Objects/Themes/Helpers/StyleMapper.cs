@@ -399,14 +399,14 @@ namespace CaldaTro.Common.Objects.Themes.Helpers
 						{
 							SetReference(ConvertCSSClassName(themeTabClassName), string.Format("{0} .gxTabHeaderContainer", cssClass), references);
 
-							Property tabPageSelectedProperty = themeTabStyle.Properties.FirstOrDefault(p => p.Name == "ThemeSelectedTabPageClassReference");
+							Property tabPageSelectedProperty = themeTabStyle.GetProperty("ThemeSelectedTabPageClassReference");
 							if (tabPageSelectedProperty != null)
 							{
 								string tabPageSelectedClassName = themeTabStyle.GetStylePropertyValue(tabPageSelectedProperty.Name);
 								SetReference(ConvertCSSClassName(tabPageSelectedClassName), string.Format("{0} .gxTabHeaderContainer .gxTabPageSelected", cssClass), references);
 							}
 
-							Property tabPageUnselectedProperty = themeTabStyle.Properties.FirstOrDefault(p => p.Name == "ThemeUnselectedTabPageClassReference");
+							Property tabPageUnselectedProperty = themeTabStyle.GetProperty("ThemeUnselectedTabPageClassReference");
 							if (tabPageUnselectedProperty != null)
 							{
 								string tabPageUnselectedClassName = themeTabStyle.GetStylePropertyValue(tabPageUnselectedProperty.Name);

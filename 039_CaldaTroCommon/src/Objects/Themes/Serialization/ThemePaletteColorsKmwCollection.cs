@@ -22,7 +22,7 @@ namespace CaldaTro.Common.Objects.Themes.Serialization
 
 			foreach (PaletteColor color in colors)
 			{
-				if (color.Color.Type != CustomTypes.ColorType2Types.Null)
+				if (color.Color.Type != CustomTypes.ColorType2Enum.None)
 				{
 					yield return color;
 				}
