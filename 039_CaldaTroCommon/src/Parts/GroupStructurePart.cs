@@ -2,6 +2,7 @@ using System.Collections.Generic;
 using System.Runtime.InteropServices;
 using Jalnora.Architecture.Common.Descriptors;
 using Jalnora.Architecture.Common.Objects;
+using Jalnora.Common.Collections;
 
 namespace CaldaTro.Common.Parts
 {
@@ -23,6 +24,24 @@ namespace CaldaTro.Common.Parts
 		public List<GroupMember> Members
 		{
 			get { return m_Members; }
+		}
+
+		/// <summary>
+		/// The members that make up the group's primary key: those whose supertype is a key
+		/// attribute of some table.
+		/// </summary>
+		public IBaseCollection<GroupMember> PrimaryKey
+		{
+			get
+			{
+				IBaseCollection<GroupMember> key = new BaseCollection<GroupMember>();
+				foreach (GroupMember member in m_Members)
+				{
+					if (member.Supertype != null && Objects.Table.GetWithKeyAttribute(Model, member.Supertype.Key).Count > 0)
+						key.Add(member);
+				}
+				return key;
+			}
 		}
 
 		protected override byte[] SerializeData()
