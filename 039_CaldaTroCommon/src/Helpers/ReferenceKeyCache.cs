@@ -54,17 +54,6 @@ namespace CaldaTro.Common.Helpers
 			return GetReferences(key, m_RefCacheTo, m_Model.GetReferencesTo, r => r.From);
 		}
 
-
-		public IEnumerable<EntityKey> GetReferencesFrom(EntityKey key)
-		{
-			return GetReferences(key, m_RefCacheFrom, m_Model.GetReferencesFrom, r => r.To);
-		}
-
-		public IEnumerable<EntityKey> GetReferencesTo(EntityKey key)
-		{
-			return GetReferences(key, m_RefCacheTo, m_Model.GetReferencesTo, r => r.From);
-		}
-
 		public void PreLoadReferences()
 		{
 			if (m_FullLoaded)
