@@ -14,7 +14,7 @@ namespace CaldaTro.Common.Objects
 		/// A null object gives an empty name rather than failing, and Object then stays null.
 		/// </summary>
 		public Parameter(ITypedObject obj, bool isAtt, ParameterAccess accessor)
-			: this((obj is INamedObject) ? ((INamedObject)obj).Name : string.Empty, obj, isAtt, accessor)
+			: this((obj != null) ? obj.Name : string.Empty, obj, isAtt, accessor)
 		{
 		}
 

@@ -57,6 +57,15 @@ namespace CaldaTro.Common.Parts
 		#region Public accessors
 
 		private BaseCollection<Variable> m_Variables;
+		// Variables by lower-cased name; a null value marks a name known not to be in the part.
+		private readonly NameCache m_NameCache = new NameCache();
+
+		private class NameCache : Dictionary<string, Variable>
+		{
+			internal void SetValue(string name, Variable variable) { this[name] = variable; }
+			internal void ResetValue(string name) { Remove(name); }
+		}
+
 		[KmwCollection(UseRoot = false, CustomEnumeratorType = typeof(VariableKmwCollection))]
 		public BaseCollection<Variable> Variables
 		{
@@ -103,12 +112,12 @@ namespace CaldaTro.Common.Parts
 				{
                     if (oldName != null)
                     {
-                        this.Variables.ResetValue(oldName);
+                        this.m_NameCache.ResetValue(oldName);
                     }
 
                     if (newName != null)
                     {
-                        this.Variables.SetValue(newName, (Variable)sender);
+                        this.m_NameCache.SetValue(newName, (Variable)sender);
                     }
 				}
 			}
@@ -151,7 +160,7 @@ namespace CaldaTro.Common.Parts
 			}
             if (args.Data.Name != null)
             {
-                this.Variables.SetValue(args.Data.Name.ToLower(), args.Data);
+                this.m_NameCache.SetValue(args.Data.Name.ToLower(), args.Data);
             }
 			args.Data.PropertyValueChanged += new PropertyValueChangedHandler(Data_PropertyValueChanged);
 		}
@@ -162,7 +171,7 @@ namespace CaldaTro.Common.Parts
             {
                 // Stores null instead of removing the key, which leaves a "not present" entry that
                 // GetVariableFromCache returns without scanning.
-                this.Variables.SetValue(e.Data.Name.ToLower(), null);
+                this.m_NameCache.SetValue(e.Data.Name.ToLower(), null);
             }
 			e.Data.PropertyValueChanged -= new PropertyValueChangedHandler(Data_PropertyValueChanged);
 		}
@@ -215,7 +224,7 @@ namespace CaldaTro.Common.Parts
 
             Variable var;
             // A null name is never cached and always falls back to a scan of the list.
-            if (name == null || !this.Variables.TryGetValue(name, out var))
+            if (name == null || !this.m_NameCache.TryGetValue(name, out var))
 			{
 				//Not found, search manually (on the current list because we don't want to consider standard variables)
                 var = FindVariable(name);
@@ -223,7 +232,7 @@ namespace CaldaTro.Common.Parts
                 if (name != null)
                 {
                     //Add obtained value to cache (even null value to avoid future scans of the entire list).
-                    this.Variables.SetValue(name, var);
+                    this.m_NameCache.SetValue(name, var);
                 }
             }
 
