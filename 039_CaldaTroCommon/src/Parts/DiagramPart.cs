@@ -174,7 +174,7 @@ namespace CaldaTro.Common.Parts
 		{
 			foreach (EntityKey key in GetReferencedEntities())
 			{
-				yield return new Jalnora.Udm.Framework.References.EntityReference(KBObject.Model, KBObject.Key, key, 1, Jalnora.Udm.Framework.References.ReferenceType.Explicit);
+				yield return new Jalnora.Udm.Framework.References.EntityReference(KBObject.Model, KBObject.Key, key, 1, Jalnora.Udm.Framework.References.ReferenceType.Weak);
 			}
 		}
 		#endregion

@@ -117,7 +117,7 @@ namespace CaldaTro.Common.Parts
 			if (Page != null)
 			{
 				foreach (EntityKey ek in Page.GetReferences())
-					yield return new EntityReference(KBObject.Model, ((Entity)this).Key, ek, ReferenceTypes.Description);
+					yield return new EntityReference(KBObject.Model, ((Entity)this).Key, ek, Jalnora.Udm.Framework.References.LinkType.UsedObject);
 			}
 		}
 		protected override byte[] SerializeData()
@@ -133,7 +133,7 @@ namespace CaldaTro.Common.Parts
 			{
 				using (TextWriter stream = new StreamWriter(fileName, false, (Encoding)new UTF8Encoding()))
                 {
-					XmlSerializer<WikiPage>.Serialize(m_Page, stream, PageSerializer);
+					PageSerializer.Serialize(stream, m_Page);
 				}
 				return File.ReadAllBytes(fileName);
 			}
@@ -269,7 +269,7 @@ namespace CaldaTro.Common.Parts
 			public BeforeSaveHelper(DocumentationPart docPart)
 			{
 				m_DocPart = new WeakReference(docPart);
-				docPart.KBObject.BeforeSave += BeforeSave;
+				((Entity)docPart.KBObject).BeforeSave += BeforeSave;
 			}
 			public void PartUnloaded(Entity publisher)
 			{

@@ -107,7 +107,7 @@ namespace CaldaTro.Common.Parts
 			m_Items.DataChanged += new EventHandler(ItemsDataChanged);
 			// Page edits live only in the wiki page until a save, so they are copied back into the
 			// current item just before the object is saved.
-			KBObject.BeforeSave += new EventHandler<Jalnora.Udm.Framework.EntityEventArgs>(KBObjectBeforeSave);		
+			((Jalnora.Udm.Framework.Entity)KBObject).BeforeSave += new EventHandler<Jalnora.Udm.Framework.EntityEventArgs>(KBObjectBeforeSave);		
 			// The listener holds only weak references, so it does not keep this part alive.
 			m_Listener = new HelpPartEventListener(this);			
 		}

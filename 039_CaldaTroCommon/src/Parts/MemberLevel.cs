@@ -190,7 +190,7 @@ namespace CaldaTro.Common.Parts
 			// cancelling the dialog ends the loop with null.
 			do
 			{
-				if(!GenexusUIServices.SelectAttributeVariable.SelectMembers(typedObj, out selectedItems))
+				if(!Jalnora.Architecture.Common.Services.Services.GetService<CaldaTro.Common.Services.ISelectAttributeVariableService>().SelectMembers(typedObj, out selectedItems))
 					return null;
 				
 				level = NormalizeSelected(typedObj, false, selectedItems);
@@ -212,7 +212,7 @@ namespace CaldaTro.Common.Parts
 				readOnly = new CheckBox();
 				readOnly.Text = Resources.Messages.ReadOnly;
 				readOnly.Checked = false;
-				if(!GenexusUIServices.SelectAttributeVariable.SelectMembers(typedObj, readOnly, out selectedItems))
+				if(!Jalnora.Architecture.Common.Services.Services.GetService<CaldaTro.Common.Services.ISelectAttributeVariableService>().SelectMembers(typedObj, readOnly, out selectedItems))
 				{
 					asReadonly = false;
 					return null;
@@ -245,7 +245,7 @@ namespace CaldaTro.Common.Parts
 				// is sized to fit both, e.g. widths 100 and 100 give a container 210 wide.
 				freeStyle.Left = readOnly.Width + CHECK_X_SPACE;
 				additionalCheckBox.Size = new System.Drawing.Size(freeStyle.Right, Math.Max(readOnly.Height, freeStyle.Height));
-				if(!GenexusUIServices.SelectAttributeVariable.SelectMembers(typedObj, additionalCheckBox, out selectedItems))
+				if(!Jalnora.Architecture.Common.Services.Services.GetService<CaldaTro.Common.Services.ISelectAttributeVariableService>().SelectMembers(typedObj, additionalCheckBox, out selectedItems))
 				{
 					asReadonly = false;
 					asFreeStyle = false;

@@ -332,7 +332,7 @@ namespace CaldaTro.Common.Parts
 			{
 				TypeDescriptorContext context = new TypeDescriptorContext(null, model);
 				TStringType strValue = new TStringType();
-				strValue.Data = value;
+				strValue.Initialize(value);
 				return (IsNullableValue)Instance.ConvertFrom(context, System.Globalization.CultureInfo.InvariantCulture, strValue);
 			}
 

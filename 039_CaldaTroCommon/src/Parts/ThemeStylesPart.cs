@@ -245,7 +245,7 @@ namespace CaldaTro.Common.Parts
 
 		private void OnDataChanged(object sender, EventArgs args)
 		{
-			SetModeModified();
+			SetModeModified(Jalnora.Udm.Framework.Entity.Modification.Data);
 		}
 
 		[KmwCollection(CollectionName="Styles", CustomEnumeratorType=typeof(ThemeStylesPartStylesKmwCollection))]

@@ -160,7 +160,7 @@ namespace CaldaTro.Common.Parts.WebForm
 					AttributeVariableReference reference = webTag.Properties.GetPropertyValue<AttributeVariableReference>("ColAttId");
 					if (reference != null && reference.TypedObject != null && StructureHelper.IsStructuredType(reference.TypedObject.Type))
 					{
-						string fieldSpecifier = webTag.Properties.GetValueString("FieldSpecifier");
+						string fieldSpecifier = webTag.Properties.GetPropertyValueString("FieldSpecifier");
 						if (!string.IsNullOrEmpty(fieldSpecifier))
 						{
 							var oldCaption = MemberLevel.OldItemCaption(fieldSpecifier);

@@ -139,9 +139,9 @@ namespace CaldaTro.Common.Parts.WebForm
                             webTag.SetProperties(propsWithoutDescriptor);
                         }
 
-                        if (typeConvContext.Messages.Count > 0)
+                        if (typeConvContext.Output.Count > 0)
                         {
-                            foreach (BaseMessage msg in typeConvContext.Messages)
+                            foreach (BaseMessage msg in typeConvContext.Output)
                             {
                                 addError(msg.Text, msg.Level, WebFormHelper.GetControlName(webTag));
                             }
@@ -198,7 +198,7 @@ namespace CaldaTro.Common.Parts.WebForm
                         // attempt are cleared so they are not reported twice.
                         if (convertedValue == null)
                         {
-                            typeConvContext.Messages.Clear();
+                            typeConvContext.Output.Clear();
                             string origStrValue = propValue.ToString();
                             try
                             {
@@ -260,9 +260,9 @@ namespace CaldaTro.Common.Parts.WebForm
             }
             finally
             {
-                if (typeConvContext.Messages.Count > 0)
+                if (typeConvContext.Output.Count > 0)
                 {
-                    generalContext.Messages.AddRange(typeConvContext.Messages);
+                    generalContext.Output.AddRange(typeConvContext.Output);
                 }
             }
         }

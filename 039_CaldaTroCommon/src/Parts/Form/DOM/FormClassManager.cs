@@ -108,7 +108,7 @@ namespace CaldaTro.Common.Parts.Form.DOM
             model = model.GetDesignModel();
 
             FormClassEntity entity = GetEntity(model, formClassId);
-            EntityReferenceTo referenceTo = new EntityReferenceTo(entity.Key, (int)ReferenceParts.Definition, ReferenceType.Normal);
+            EntityReferenceTo referenceTo = new EntityReferenceTo(entity.Key, Jalnora.Udm.Framework.References.LinkType.UsedEntity, ReferenceType.Normal);
 
             return new EntityReference(model, key, referenceTo);
         }
