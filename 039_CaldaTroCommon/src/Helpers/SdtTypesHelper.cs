@@ -6,6 +6,7 @@ using CaldaTro.Common.Objects;
 using CaldaTro.Common.Parts;
 using CaldaTro.Common.Parts.SDT;
 using CaldaTro.Common.Types;
+using CaldaTro.Common.Objects;
 using Jalnora.Udm.Framework;
 
 namespace CaldaTro.Common.Helpers
