@@ -7,7 +7,10 @@ using Jalnora.Architecture.Language;
 using Jalnora.Architecture.Language.ComponentModel;
 using Jalnora.Architecture.Language.Parser;
 using Jalnora.Common.Diagnostics;
+using Jalnora.Common.Collections;
 using Jalnora.Common.Properties;
+using CaldaTro.Common.CustomTypes;
+using CaldaTro.Common.Objects;
 using Jalnora.Udm.Framework;
 using Jalnora.Udm.Framework.References;
 using CaldaTro.Common.Services;
@@ -259,6 +262,160 @@ namespace CaldaTro.Common.Parts
 					names.Add(name);
 			}
 			return names;
+		}
+
+		#endregion
+
+		#region Subroutines and signatures
+
+		/// <summary>
+		/// The tokens of a source with blanks, line ends and comments left out. A fresh engine
+		/// tokenizes, so an engine that holds a validated parse keeps it.
+		/// </summary>
+		private static List<TokenData> SignificantTokens(ParserInfo info, string source)
+		{
+			List<TokenData> tokens = new List<TokenData>();
+			if (string.IsNullOrEmpty(source))
+				return tokens;
+			IEnumerable<TokenData> all = CalroRaServices.Language.CreateEngine().GetTokens(false, info, source);
+			if (all == null)
+				return tokens;
+			foreach (TokenData token in all)
+			{
+				if (token.Token == (int)TokensIds.WS || token.Token == (int)TokensIds.TAB || token.Token == (int)TokensIds.EOL
+					|| token.Token == (int)TokensIds.EndOfLine || token.Token == (int)TokensIds.Comment || string.IsNullOrEmpty(token.Word))
+					continue;
+				tokens.Add(token);
+			}
+			return tokens;
+		}
+
+		private static string SubroutineName(string word)
+		{
+			return word.Trim().Trim('\'', '"');
+		}
+
+		/// <summary>
+		/// Each subroutine of the part's source is defined once (Sub 'name'), and each one it
+		/// calls is defined; a second definition and a call to no definition are errors.
+		/// </summary>
+		public static bool ValidateSubroutines(SourcePart part, IParserEngine engine, ParserInfo info, OutputMessages output)
+		{
+			HashSet<string> defined = new HashSet<string>(StringComparer.InvariantCultureIgnoreCase);
+			List<string> called = new List<string>();
+			bool valid = true;
+			List<TokenData> tokens = SignificantTokens(info, part.Source);
+			for (int i = 0; i < tokens.Count; i++)
+			{
+				if (tokens[i].Token != (int)TokensIds.Subroutine)
+					continue;
+				string name = SubroutineName(tokens[i].Word);
+				if (i > 0 && tokens[i - 1].Token == (int)TokensIds.Sub)
+				{
+					if (!defined.Add(name))
+					{
+						valid = false;
+						if (output != null)
+							output.Add(new OutputError(Resources.Messages.FormatSubroutineAlreadyDefined(name, part.KBObject.Name)));
+					}
+				}
+				else
+					called.Add(name);
+			}
+			foreach (string name in new HashSet<string>(called, StringComparer.InvariantCultureIgnoreCase))
+			{
+				if (!defined.Contains(name))
+				{
+					valid = false;
+					if (output != null)
+						output.Add(new OutputError(Resources.Messages.FormatSubroutineNotDefined(name)));
+				}
+			}
+			return valid;
+		}
+
+		/// <summary>
+		/// The subroutines of the source that take parameters (Sub 'name'(in:&amp;a, out:Att)),
+		/// each as a method signature named after it.
+		/// </summary>
+		public static void GetPublicMethods(SourcePart part, string source, BaseCollection<Signature> methods)
+		{
+			List<TokenData> tokens = SignificantTokens(GetParserInfo(part), source);
+			for (int i = 1; i + 1 < tokens.Count; i++)
+			{
+				if (tokens[i].Token == (int)TokensIds.Subroutine && tokens[i - 1].Token == (int)TokensIds.Sub && tokens[i + 1].Word == "(")
+				{
+					RuleDefinition definition = new RuleDefinition(SubroutineName(tokens[i].Word));
+					ReadParameters(part.Model, tokens, i + 1, definition);
+					methods.Add(new Signature(part.KBObject, definition));
+				}
+			}
+		}
+
+		/// <summary>
+		/// The signatures the rules declare: one for each parm rule, with its parameters.
+		/// </summary>
+		public static void LoadSignature(RulesPart part, BaseCollection<Signature> signatures)
+		{
+			List<TokenData> tokens = SignificantTokens(GetParserInfo(part), part.Source);
+			for (int i = 0; i + 1 < tokens.Count; i++)
+			{
+				if (string.Equals(tokens[i].Word, "parm", StringComparison.InvariantCultureIgnoreCase) && tokens[i + 1].Word == "("
+					&& (i == 0 || tokens[i - 1].Word == ";"))
+				{
+					RuleDefinition definition = new RuleDefinition("parm");
+					ReadParameters(part.Model, tokens, i + 1, definition);
+					signatures.Add(new Signature(part.KBObject, definition));
+				}
+			}
+		}
+
+		/// <summary>
+		/// Reads the parameter list that opens at tokens[open] ("("): parameters are separated by
+		/// commas, each an optional access (in:, out:, inout:) and a variable (&amp;name) or an
+		/// attribute name.
+		/// </summary>
+		private static void ReadParameters(KBModel model, List<TokenData> tokens, int open, RuleDefinition definition)
+		{
+			int depth = 0;
+			System.Text.StringBuilder parameter = new System.Text.StringBuilder();
+			for (int i = open; i < tokens.Count; i++)
+			{
+				string word = tokens[i].Word;
+				if (word == "(" && depth++ == 0)
+					continue;
+				if (word == ")" && --depth == 0 || word == "," && depth == 1)
+				{
+					AddParameter(model, parameter.ToString(), definition);
+					parameter.Length = 0;
+					if (depth == 0)
+						return;
+					continue;
+				}
+				parameter.Append(word);
+			}
+		}
+
+		private static void AddParameter(KBModel model, string text, RuleDefinition definition)
+		{
+			text = text.Trim();
+			if (text.Length == 0)
+				return;
+			RuleDefinition.ParameterAccess access = RuleDefinition.ParameterAccess.PARM_INOUT;
+			int colon = text.IndexOf(':');
+			if (colon > 0)
+			{
+				string prefix = text.Substring(0, colon).Trim().ToLowerInvariant();
+				if (prefix == "in")
+					access = RuleDefinition.ParameterAccess.PARM_IN;
+				else if (prefix == "out")
+					access = RuleDefinition.ParameterAccess.PARM_OUT;
+				text = text.Substring(colon + 1).Trim();
+			}
+			if (text.StartsWith("&"))
+				definition.AddParameter(new RuleDefinition.ParameterDefinition((KBObject)null, access, true, text.Substring(1), false, 0, 0));
+			else
+				definition.AddParameter(new RuleDefinition.ParameterDefinition(Objects.Attribute.Get(model, text), access, false, text, false, 0, 0));
 		}
 
 		#endregion
