@@ -91,10 +91,10 @@ namespace CaldaTro.Common.ModelParts
 
 		/// <summary>
 		/// The data store of the named category, creating the category (a user one, saved unless
-		/// told not to) when the design model has none of that name; id gives the new category's guid
-		/// when not empty.
+		/// told not to) when the design model has none of that name; a non-empty guid is the new
+		/// category's guid.
 		/// </summary>
-		public GxDataStore AddDataStore(string categoryName, int dbms, Guid id, bool saveCategory)
+		public GxDataStore AddDataStore(string categoryName, int dbms, Guid guid, bool saveCategory)
 		{
 			lock (m_DataStores)
 			{
@@ -106,8 +106,8 @@ namespace CaldaTro.Common.ModelParts
 					category = new DataStoreCategory(designModel, categoryName);
 					category.IsUser = true;
 					category.DefaultType = dbms;
-					if (id != Guid.Empty)
-						category.Guid = id;
+					if (guid != Guid.Empty)
+						category.Guid = guid;
 					if (saveCategory)
 						category.Save();
 				}

@@ -108,6 +108,9 @@ namespace CaldaTro.Common.Objects
 			InternalSave(new KBObjectSavePreferences());
 		}
 
+		/// <summary>
+		/// Deletes the class as an internal operation, so predefined classes can be removed too.
+		/// </summary>
 		internal void InternalDelete()
 		{
 			ExecuteInternalOperation(Delete);

@@ -47,7 +47,7 @@ namespace CaldaTro.Common.Objects
 				{
 					// Children are the objects that hold a parent reference pointing to this
 					// one, so the From end of each link is the child.
-					var relatonships = GetReferencesTo(LinkType.Parent);
+					var relatonships = GetReferencesTo(Jalnora.Udm.Framework.References.CrossKinds.EntityParent);
 					foreach (var relationship in relatonships)
 					{
 						// References whose source is not a theme style, or no longer resolves, are
