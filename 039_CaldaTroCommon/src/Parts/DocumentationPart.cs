@@ -133,7 +133,7 @@ namespace CaldaTro.Common.Parts
 			{
 				using (TextWriter stream = new StreamWriter(fileName, false, (Encoding)new UTF8Encoding()))
                 {
-					XmlSerializer<WikiPage>.Serialize(m_Page, stream, PageSerializer);
+					PageSerializer.Serialize(stream, m_Page);
 				}
 				return File.ReadAllBytes(fileName);
 			}
