@@ -9,6 +9,9 @@ using CaldaTro.Common.Objects;
 
 namespace CaldaTro.Common
 {
+	// The core also holds the namespace CaldaTro.Language, which would hide this class.
+	using Language = CaldaTro.Common.Objects.Language;
+
 	/// <summary>
 	/// Converter which allows strings and ImageItems to be used interchangeably.
 	/// </summary>

@@ -19,6 +19,9 @@ using Jalnora.Udm.Framework.References;
 
 namespace CaldaTro.Common.CustomTypes
 {
+	// The core also holds the namespace CaldaTro.Language, which would hide this class.
+	using Language = CaldaTro.Common.Objects.Language;
+
     /// <summary>
     /// Holds a language's key, used for storage, and its name, used for display. Either may be
     /// unset when built with the empty constructor.

@@ -22,6 +22,9 @@ using Jalnora.Common.Properties;
 
 namespace CaldaTro.Common.CustomTypes
 {
+	// The core also holds the namespace CaldaTro.Language, which would hide this class.
+	using Language = CaldaTro.Common.Objects.Language;
+
 	/// <summary>
 	/// A reference to an Image object. The shared None instance stands for "no image".
 	/// </summary>

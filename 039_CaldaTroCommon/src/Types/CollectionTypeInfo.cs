@@ -71,7 +71,7 @@ namespace CaldaTro.Common.Types
 		{
 			// Looked up by item name on every call; when the provider has no collection type for
 			// it, no members are yielded.
-			ITypedObjectInfo collectiontype = Jalnora.Architecture.Language.Datatypes.DataTypeProvider.GetProvider(m_Model).GetCollectionTypeInfo(ItemType.Name);
+			ITypedObjectInfo collectiontype = DataTypeProvider.GetProvider(m_Model).GetCollectionTypeInfo(ItemType.Name);
 			if (collectiontype != null)
 			{
 				foreach (IMemberInfo member in GetMember(collectiontype.GetPEMsByType(type, modifier, flags)))

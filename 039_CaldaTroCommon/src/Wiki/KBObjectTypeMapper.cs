@@ -10,6 +10,9 @@ using Jalnora.Udm.Framework;
 
 namespace CaldaTro.Common.Wiki
 {
+	// The core also holds the namespace CaldaTro.Language, which would hide this class.
+	using Language = CaldaTro.Common.Objects.Language;
+
     /// <summary>
     /// Maps knowledge-base object types to wiki link prefixes. Only types with a documentation part
     /// are known, and the table is built lazily on first use.
