@@ -22,9 +22,8 @@ using Jalnora.Common.Properties;
 
 namespace CaldaTro.Common.CustomTypes
 {
-	// The core also holds the namespace CaldaTro.Language, which would hide this class.
 	using Language = CaldaTro.Common.Objects.Language;
-
+	using Theme = CaldaTro.Common.Objects.Theme;
 	/// <summary>
 	/// A reference to an Image object. The shared None instance stands for "no image".
 	/// </summary>

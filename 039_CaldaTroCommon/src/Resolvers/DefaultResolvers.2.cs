@@ -19,7 +19,9 @@ using CaldaTro.Common.Helpers;
 using Jalnora.Architecture.BL.Framework.Helpers;
 using System.Drawing;
 using Jalnora.Architecture.Common.Collections;
+using Translations = CaldaTro.Common.Objects.Translations;
 
+using Form = CaldaTro.Common.Parts.Form;
 namespace CaldaTro.Common.Resolvers
 {
 	public class ColumnWidthDefaultResolver : IDefaultResolver
