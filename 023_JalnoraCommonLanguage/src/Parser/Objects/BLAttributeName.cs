@@ -210,7 +210,7 @@ namespace Jalnora.Common.Language.Parser.Objects
 					case ExpressionType.Module:
 						Token = (int)ParserTextTokens.RootNameMarker;
 						List<KBObject> modules = new List<KBObject>();
-						foreach (KBObject item in validationdata.GetObjectByName(Jalnora.Architecture.Common.KBObjectClasses.Module, Text))
+						foreach (KBObject item in validationdata.GetObjectByName(KBObjectClasses.Module, Text))
 						{
 							modules.Add(item);
 						}
@@ -429,7 +429,7 @@ namespace Jalnora.Common.Language.Parser.Objects
 				if ((Code & ExpressionType.Domain) != 0)
 					defsByType.Add(ExpressionType.Domain, validationdata.GetDomainByName(Text) as Domain);
 				if ((Code & ExpressionType.Module) != 0)
-					defsByType.Add(ExpressionType.Module, validationdata.GetObjectByName(Jalnora.Architecture.Common.KBObjectClasses.Module, Text) as KBObject);
+					defsByType.Add(ExpressionType.Module, validationdata.GetObjectByName(KBObjectClasses.Module, Text) as KBObject);
 			}
 			
 			Base = Resolvers.PEMResolver.GetDefinition(validationdata.Info.Model, this, validationdata, defsByType) as ITypedObjectInfo;

@@ -70,7 +70,7 @@ namespace Jalnora.Common.Language.Parser.Resolvers
                 // Controls from the current object come first, then those from the code document's
                 // provider. Either source may be absent.
                 if (info.CurrentObject != null)
-                    controls.AddRange(CaldaTro.Common.Parts.FormHelper.GetControls(info.CurrentObject));
+                    controls.AddRange(FormHelper.GetControls(info.CurrentObject));
 
                 if (info.CodeDocument != null)
                 {
