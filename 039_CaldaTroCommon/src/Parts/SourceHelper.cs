@@ -297,7 +297,8 @@ namespace CaldaTro.Common.Parts
 
 		/// <summary>
 		/// Each subroutine of the part's source is defined once (Sub 'name'), and each one it
-		/// calls is defined; a second definition and a call to no definition are errors.
+		/// calls is defined; a second definition and a call to no definition are errors. The engine
+		/// given keeps its parse: the source is tokenized by a fresh one.
 		/// </summary>
 		public static bool ValidateSubroutines(SourcePart part, IParserEngine engine, ParserInfo info, OutputMessages output)
 		{

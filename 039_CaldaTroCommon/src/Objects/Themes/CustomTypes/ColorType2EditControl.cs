@@ -15,13 +15,11 @@ namespace CaldaTro.Common.Objects.Themes.CustomTypes
 	internal class ColorType2EditControl : UserControl
 	{
 		private readonly ColorPickerControl m_Picker = new ColorPickerControl();
-		private readonly ITypeDescriptorContext m_Context;
 		private ColorType2 m_Value;
 		private bool m_Picked;
 
 		public ColorType2EditControl(ITypeDescriptorContext context)
 		{
-			m_Context = context;
 			m_Picker.ShowAlpha = true;
 			m_Picker.Dock = DockStyle.Fill;
 			m_Picker.Confirmed += OnConfirmed;
