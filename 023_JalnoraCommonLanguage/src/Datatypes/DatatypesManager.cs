@@ -239,7 +239,7 @@ namespace Jalnora.Common.Language.Datatypes
 				if (ti != null)
 				{
 					string p = context.Substring(lastDot + 1, context.Length - (lastDot + 1));
-					IMemberInfo[] members = DataTypeProvider.GetProvider(model).FindMember(ti, p, PEMType.Method, PEMModifier.Public, PEMFlags.HeaderMethodsOnly);
+					IEnumerable<IMemberInfo> members = DataTypeProvider.GetProvider(model).FindMember(ti, p, PEMType.Method, PEMModifier.Public, PEMFlags.HeaderMethodsOnly);
 					foreach (IMemberInfo mbr in members)
 					{
 						if (mbr is IMethodInfo)
