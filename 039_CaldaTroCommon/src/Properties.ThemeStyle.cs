@@ -3,7 +3,7 @@ namespace CaldaTro.Common
 	public partial class Properties
 	{
 		/// <summary>
-		/// Keys of theme style properties; each key is the property's own name.
+		/// Keys of properties every theme style has.
 		/// </summary>
 		public class ThemeStyle
 		{

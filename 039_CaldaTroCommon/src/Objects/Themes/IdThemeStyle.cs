@@ -1,14 +1,13 @@
+using System.Collections.Generic;
+using CaldaTro.Common.Parts;
+
 namespace CaldaTro.Common.Objects.Themes
 {
-	using System.Collections.Generic;
-	using CaldaTro.Common.Parts;
-	using CaldaTro.Common.Resources;
-	using Jalnora.Common.Properties;
-
 	/// <summary>
-	/// A style for the element with an HTML id: its rule selector is "#" and the name.
+	/// A style for the element with one id: its rule selector is "#" and the name, nested under
+	/// the parent's selector like a class style.
 	/// </summary>
-	public class IdThemeStyle : ThemeStyle, IDescriptive
+	public class IdThemeStyle : ThemeStyle
 	{
 		public IdThemeStyle(ThemeStylesPart part, ThemeStyle parent) : base(part, parent) { }
 
@@ -19,11 +18,9 @@ namespace CaldaTro.Common.Objects.Themes
 
 		public override string GetStyleRuleName(List<string> labelClassReferences)
 		{
-			// Like a class style: a responsive variant uses its owner's selector, and a nested
-			// style becomes a descendant selector.
+			// A responsive variant uses its owner's selector.
 			if (Parent != null && !string.IsNullOrEmpty(this.RuleId))
 				return Parent.GetStyleRuleName(labelClassReferences);
-
 			string styleRuleName = "#" + Name;
 			if (Parent != null)
 				styleRuleName = Parent.GetStyleRuleName(labelClassReferences) + " " + styleRuleName;
@@ -35,21 +32,6 @@ namespace CaldaTro.Common.Objects.Themes
 			IdThemeStyle item = new IdThemeStyle(this.Part, this);
 			item.Name = this.Name;
 			return item;
-		}
-
-		string IDescriptive.Type
-		{
-			get { return Messages.IdThemeStyleDescriptiveType; }
-		}
-
-		string IDescriptive.Description
-		{
-			get { return Name; }
-		}
-
-		bool IDescriptive.IsReadOnly
-		{
-			get { return Part.KBObject.IsReadOnly; }
 		}
 	}
 }
