@@ -275,7 +275,7 @@ namespace CaldaTro.Common.KMW
 					}
 					writer.WriteStartElement("Message");
 					writer.WriteElementString("MsgId", translationMessage.Id.ToString());
-					writer.WriteElementString("MsgType", translationMessage.MessageType == TranslationMessage.TranslationMessageType.User ? "User" : "Internal");
+					writer.WriteElementString("MsgType", translationMessage.MessageType == Translation.MessageType.User ? "User" : "Internal");
 					writer.WriteElementString("MsgText", translationMessage.FullName);
 					writer.WriteEndElement();
 				}

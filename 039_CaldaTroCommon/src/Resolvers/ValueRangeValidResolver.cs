@@ -47,7 +47,7 @@ namespace CaldaTro.Common.Resolvers
 					case  ValueRangeHelper.TokenType.Punctuation:
 						break;
 
-					case  ValueRangeHelper.TokenType.None:
+					case  ValueRangeHelper.TokenType.Unknown:
 					// Unrecognized tokens make the whole range invalid.
 					default:
 						isValidParse = false;

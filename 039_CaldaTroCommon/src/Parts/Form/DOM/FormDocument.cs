@@ -102,7 +102,7 @@ namespace CaldaTro.Common.Parts.Form.DOM
             m_FormDefinitions.CheckDefault();
         }
 
-        public void WriteToXml<TProperty>(XmlTextWriter xtw, object context)
+        public void WriteToXml<TProperty>(XmlTextWriter xtw, object context) where TProperty : IStringInitialize, new()
         {
             xtw.WriteStartElement("FormDocument");
 
