@@ -84,7 +84,15 @@ namespace CaldaTro.Common.Entities
 
 		public Icon Icon
 		{
-			get { return Resources.Images.Environments; }
+			get { return GetIcon(m_Generator); }
+		}
+
+		/// <summary>
+		/// Every generator shows the environments icon.
+		/// </summary>
+		public static Icon GetIcon(int generator)
+		{
+			return Resources.Images.Environments;
 		}
 
 		/// <summary>

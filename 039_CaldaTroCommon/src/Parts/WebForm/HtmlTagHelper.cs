@@ -477,7 +477,7 @@ namespace CaldaTro.Common.Parts.WebForm
 			props[WORDWRAP_PROP] = true;
 
 			//1. Read outer html from element in the browser
-			IDictionary<string, string> actualHtml = HtmlNodeSerializer.GetAttributes(elem.GetOuterHTML());
+			IEnumerable<KeyValuePair<string, string>> actualHtml = HtmlNodeSerializer.GetAttributes(elem.GetOuterHTML());
 			foreach (KeyValuePair<string, string> current in actualHtml)
 			{
 				if (current.Key == "class")
