@@ -137,7 +137,7 @@ namespace CaldaTro.Common.Objects
             //Check duplicates between Domains and SDT
             if (BLServices.KnowledgeManager.GetIsImporting(KB))
             {
-                KBImportRecord record = BLServices.KnowledgeManager.GetCurrentImport(KB);
+                var record = BLServices.KnowledgeManager.GetCurrentImport(KB);
                 // While an import converting from the 9.0 format runs, the SDT clash check is
                 // skipped and the name is accepted.
                 if (((PropertiesObject)record.Options.Settings).GetPropertyValue<bool>("ConvertingFrom90") == true)

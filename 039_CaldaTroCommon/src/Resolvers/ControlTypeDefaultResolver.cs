@@ -39,7 +39,7 @@ namespace CaldaTro.Common.Resolvers
 		{
 			bool compatibility = false;
 			// Cast throws unless the bag is a PropertyManager.
-			TypedObject owner = ((Jalnora.Common.Properties.PropertyManager)properties).Owner as TypedObject;
+			object owner = ((Jalnora.Common.Properties.PropertyManager)properties).Owner;
 			if (owner is CaldaTro.Common.Objects.Attribute)
 			{
 				compatibility = properties.GetPropertyValue<bool>("ControlTypeCompatibility");

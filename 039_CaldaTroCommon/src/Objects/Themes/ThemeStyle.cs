@@ -75,7 +75,7 @@ namespace CaldaTro.Common.Objects.Themes
 			/// </summary>
 			public bool ShouldSerialize(PropertyDescriptor pd, IPropertyBag bag)
 			{
-				var propertyStore = bag as PropertyStore;
+				var propertyStore = bag as PropertyManager;
 				if (propertyStore != null)
 				{
 					var style = propertyStore.PropertiesObject as ThemeStyle;
