@@ -1,0 +1,10 @@
+namespace CaldaTro.Common
+{
+	/// <summary>
+	/// Values of the "EditAutocomplete" property.
+	/// </summary>
+	public enum AutocompleteType
+	{
+		Browser
+	}
+}

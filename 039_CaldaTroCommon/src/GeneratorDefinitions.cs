@@ -1,0 +1,10 @@
+namespace CaldaTro.Common
+{
+	/// <summary>
+	/// Generator values of the "Generator" property.
+	/// </summary>
+	public enum GeneratorDefinitions
+	{
+		Default
+	}
+}

@@ -1,0 +1,10 @@
+namespace CaldaTro.Common.Types
+{
+	/// <summary>
+	/// Generator ids an environment stores in GxEnvironment.Generator.
+	/// </summary>
+	public enum Generator
+	{
+		INFORM
+	}
+}

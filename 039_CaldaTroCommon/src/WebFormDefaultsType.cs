@@ -1,0 +1,10 @@
+namespace CaldaTro.Common
+{
+	/// <summary>
+	/// Values of the environment's "WebFormDefaults" property.
+	/// </summary>
+	public enum WebFormDefaultsType
+	{
+		Flat
+	}
+}
