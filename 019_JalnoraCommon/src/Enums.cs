@@ -24,6 +24,6 @@ namespace Jalnora.Common
 		// The object and part layers' names: an imported item is a new one, a saved (Void) or current
 		// one is unchanged; Manual and DistributeDBTool are states of their own.
 		Import = Inserted, Imported = Inserted, INSERT = Inserted, Void = Unchanged, Current = Unchanged,
-		Standard = Unchanged, Notset = Unchanged, Manual, DistributeDBTool
+		Standard = Unchanged, Notset = Unchanged, Manual, DistributeDBTool, Reorg
     }    
 }

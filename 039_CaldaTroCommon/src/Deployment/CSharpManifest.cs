@@ -53,7 +53,7 @@ namespace CaldaTro.Common.Deployment
             {
                 // Item paths are relative to inputDir. Items that already exist are skipped, so
                 // repeated paths appear only once.
-                DeploymentFile file = new DeploymentFile(PackageManager.GetRelativePath(fileName, inputDir));
+                DeploymentFile file = new DeploymentFile(PathHelper.RelativePathTo(inputDir, fileName));
                 if(!manifest.Items.Contains(file))
                     manifest.Items.Add(file);
             }

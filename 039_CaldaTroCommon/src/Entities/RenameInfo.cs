@@ -235,7 +235,7 @@ namespace CaldaTro.Common.Entities
 						info.Guid = wGuid;
 						info.Save();
 						// Mode is set only after Save, so the initial save uses the default mode.
-						info.Mode = Mode.Reorg;
+						info.Mode = Jalnora.Common.Mode.Reorg;
 					}
 					model.SilentSetPropertyValue(THEME_CLASSES_INFO_GUID, info);
 
