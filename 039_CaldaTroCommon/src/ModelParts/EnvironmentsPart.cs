@@ -570,7 +570,7 @@ namespace CaldaTro.Common.ModelParts
 						// Generators are copied for smart device environments, or for user
 						// categories when mappings are copied; otherwise 0 picks the model
 						// generator.
-						int generatorType = ((copyMappings && otherEnv.EnvironmentCategory.IsUser) || otherEnv.GeneratorType == GeneratorType.SmartDevices || GeneratorHelper.IsSmartDeviceGenerator(otherEnv.Generator)) ? otherEnv.Generator : 0;
+						int generatorType = ((copyMappings && otherEnv.EnvironmentCategory.IsUser) || otherEnv.GeneratorType == CaldaTro.Common.Entities.GeneratorType.SmartDevices || GeneratorHelper.IsSmartDeviceGenerator(otherEnv.Generator)) ? otherEnv.Generator : 0;
 						AddEnvironment(otherEnv.EnvironmentCategory, generatorType);
 						modified = true;
 					}

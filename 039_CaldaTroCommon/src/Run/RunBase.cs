@@ -5,6 +5,7 @@ using System.Diagnostics;
 using System.Globalization;
 
 using Jalnora.Common.Tracing;
+using Jalnora.Common.Properties;
 using Jalnora.Common.Helpers.IO;
 using Jalnora.Common.Diagnostics;
 using Jalnora.Common.Exceptions;

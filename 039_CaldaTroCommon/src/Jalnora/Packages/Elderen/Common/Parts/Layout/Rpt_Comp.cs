@@ -255,6 +255,12 @@ namespace Jalnora.Packages.Elderen.Common.Parts.Layout
 			this.DeserializeFromXml(GetStringProperties(information));
 		}
 
+		// The old format kept the component's properties as one XML string under "Properties".
+		private static string GetStringProperties(SerializationInfo information)
+		{
+			return information.GetString("Properties");
+		}
+
 		private Padding padding = new Padding(0, 0, 0, 0, 96);
 	}
 
