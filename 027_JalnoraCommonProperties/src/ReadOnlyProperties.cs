@@ -111,6 +111,16 @@ namespace Jalnora.Common.Properties
             return (PropertiesObject) m_Object;
         }
 
+        /// <summary>
+        /// The wrapped object's properties, one per definition, so a foreach reads each one.
+        /// </summary>
+        public System.Collections.Generic.IEnumerator<Property> GetEnumerator ()
+        {
+            PropertiesObject owner = GetPropertiesObject();
+            foreach (PropDefinition definition in owner.Definitions)
+                yield return new Property(owner, definition);
+        }
+
         public ICustomTypeDescriptor GetPropertiesExtender ()
         {
             return (ICustomTypeDescriptor) m_Object;
