@@ -292,7 +292,7 @@ namespace Jalnora.Common.Helpers.IO
         /// </summary>
         public static string DefinitionsPath
         {
-            get { return Path.Combine(StartupPath, @"Definitions\"); }
+            get { return Path.Combine(StartupPath, "Definitions") + Path.DirectorySeparatorChar; }
         }
 
         /// <summary>
