@@ -51,7 +51,7 @@ namespace CaldaTro.Common.Tests
 			Assert.Null(ReportComponentFactory.CreateComponent("Unknown"));
 			Assert.Equal(new[] { "PrintBlock", "ReportLabel", "ReportAttribute", "ReportLine", "ReportRectangle", "ReportImage" },
 				typeof(ReportComponent).Assembly.GetTypes()
-					.Where(t => typeof(ReportComponent).IsAssignableFrom(t) && !t.IsAbstract && !typeof(ReportBand).IsAssignableFrom(t))
+					.Where(t => typeof(ReportComponent).IsAssignableFrom(t) && !t.IsAbstract && (t == typeof(PrintBlock) || !typeof(ReportBand).IsAssignableFrom(t)))
 					.Select(t => t.Name)
 					.OrderBy(n => new[] { "PrintBlock", "ReportLabel", "ReportAttribute", "ReportLine", "ReportRectangle", "ReportImage" }.ToList().IndexOf(n))
 					.ToArray());
