@@ -1,5 +1,6 @@
 // Stand-in for Crownwood.Magic.Controls.TabControl and TabPage: a WinForms tab control whose
 // pages carry a Title.
+using System;
 using System.Windows.Forms;
 
 namespace Crownwood.Magic.Controls
@@ -23,6 +24,37 @@ namespace Crownwood.Magic.Controls
                 m_Appearance = value;
                 base.Appearance = value == VisualAppearance.MultiBox ? TabAppearance.Buttons : TabAppearance.Normal;
             }
+        }
+
+        /// <summary>
+        /// While something is dragged over a tab header, that tab is selected.
+        /// </summary>
+        public bool DragOverSelect { get; set; }
+
+        public new TabPage SelectedTab
+        {
+            get { return base.SelectedTab as TabPage; }
+            set { base.SelectedTab = value; }
+        }
+
+        public event EventHandler SelectionChanged;
+
+        protected override void OnSelectedIndexChanged(EventArgs e)
+        {
+            base.OnSelectedIndexChanged(e);
+            if (SelectionChanged != null)
+                SelectionChanged(this, e);
+        }
+
+        protected override void OnDragOver(DragEventArgs drgevent)
+        {
+            base.OnDragOver(drgevent);
+            if (!DragOverSelect)
+                return;
+            System.Drawing.Point p = PointToClient(new System.Drawing.Point(drgevent.X, drgevent.Y));
+            for (int i = 0; i < TabCount; i++)
+                if (GetTabRect(i).Contains(p))
+                    SelectedIndex = i;
         }
 
         /// <summary>

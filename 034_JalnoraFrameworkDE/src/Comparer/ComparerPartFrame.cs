@@ -19,7 +19,7 @@ namespace Jalnora.FrameworkDE.Comparer
 		private readonly string m_Name;
 		private readonly Func<bool> m_HasDifferences;
 		private readonly IFrameIconProvider m_IconProvider;
-		private readonly Icon m_PageIcon;
+		private Icon m_PageIcon;
 		private bool m_EditorCreated;
 		private bool m_MarkedDifferent;
 
@@ -39,7 +39,8 @@ namespace Jalnora.FrameworkDE.Comparer
 
 		public Icon Icon
 		{
-			get { return m_IconProvider != null ? m_IconProvider.Icon : m_PageIcon; }
+			get { return m_IconProvider != null && m_PageIcon == null ? m_IconProvider.Icon : m_PageIcon; }
+			set { m_PageIcon = value; }
 		}
 
 		/// <summary>
