@@ -17,6 +17,14 @@ namespace Jalnora.FrameworkDE
 		readonly MenuManager manager;
 		readonly int maxItems;
 
+		public GxToolbar(UltraToolbar toolbar, MenuManager manager, int maxItems)
+			: base(() => toolbar.Tools)
+		{
+			this.toolbar = toolbar;
+			this.manager = manager;
+			this.maxItems = maxItems;
+		}
+
 		public string Key
 		{
 			get { return toolbar.Key; }

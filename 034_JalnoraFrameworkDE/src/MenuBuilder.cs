@@ -13,6 +13,7 @@ using Jalnora.Architecture.UI.Framework.Controls;
 using Jalnora.Common.Properties;
 using Jalnora.Architecture.Common.Packages;
 using Menu = Jalnora.Packages.Definition.Menu;
+using Command = Jalnora.Packages.Definition.Command;
 
 namespace Jalnora.FrameworkDE
 {

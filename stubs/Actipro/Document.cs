@@ -108,6 +108,8 @@ namespace ActiproSoftware.SyntaxEditor
 
 		public int Length { get { return m_Text.Length; } }
 		public int TabSize { get; set; }
+		/// <summary>An editor showing a read-only document takes no typing.</summary>
+		public bool ReadOnly { get; set; }
 		public SpanIndicatorLayerCollection SpanIndicatorLayers { get { return m_Layers; } }
 		public DocumentOutlining Outlining { get { return m_Outlining; } }
 

@@ -183,12 +183,28 @@ namespace ActiproSoftware.SyntaxEditor
 	/// <summary>A drop-down list of the installed font families.</summary>
 	public class FontDropDownList : ComboBox
 	{
+		/// <summary>One entry of the list; it shows the family name.</summary>
+		public class FontFamilyData
+		{
+			public FontFamilyData(string name)
+			{
+				Name = name;
+			}
+
+			public string Name { get; private set; }
+
+			public override string ToString()
+			{
+				return Name;
+			}
+		}
+
 		public FontDropDownList()
 		{
 			DropDownStyle = ComboBoxStyle.DropDownList;
 			using (InstalledFontCollection fonts = new InstalledFontCollection())
 				foreach (FontFamily family in fonts.Families)
-					Items.Add(family.Name);
+					Items.Add(new FontFamilyData(family.Name));
 		}
 	}
 
@@ -253,6 +269,7 @@ namespace ActiproSoftware.SyntaxEditor
 				m_Document.TextChanged += Document_TextChanged;
 				m_Document.StylesChanged += Document_StylesChanged;
 				m_Document.ModifiedChanged += Document_ModifiedChanged;
+				m_Box.ReadOnly = m_Document.ReadOnly;
 				Document_TextChanged(m_Document, EventArgs.Empty);
 			}
 		}

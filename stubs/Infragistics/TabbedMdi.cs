@@ -290,6 +290,16 @@ namespace Infragistics.Win.UltraWinTabControl
 		}
 
 		public UltraTabsCollection Tabs { get { return m_TabsCollection; } }
+
+		/// <summary>The tab whose page is selected, or null when there is none.</summary>
+		public UltraTab ActiveTab
+		{
+			get
+			{
+				int index = m_Tabs.SelectedIndex;
+				return index >= 0 && index < m_TabsCollection.Count ? m_TabsCollection[index] : null;
+			}
+		}
 		public bool AllowTabClosing { get; set; }
 		public UltraTabSharedControlsPage SharedControlsPage { get; set; }
 

@@ -45,6 +45,7 @@ namespace Infragistics.Win.UltraWinToolbars
 	{
 		public ToolDropdownEventArgs(ToolBase tool) : base(tool) { }
 	}
+	public delegate void ToolDropdownEventHandler(object sender, ToolDropdownEventArgs e);
 
 	public class AppearancesSmall
 	{
@@ -76,6 +77,22 @@ namespace Infragistics.Win.UltraWinToolbars
 		public int Width { get; set; }
 		internal ToolClickEventHandler ToolClick;
 		internal BeforeToolDropdownEventHandler BeforeToolDropdown;
+		internal ToolDropdownEventHandler AfterToolCloseup;
+
+		/// <summary>Raises BeforeToolDropdown; false when a handler cancels the drop-down.</summary>
+		internal bool RaiseBeforeToolDropdown(ToolBase tool)
+		{
+			BeforeToolDropdownEventArgs e = new BeforeToolDropdownEventArgs(tool);
+			if (BeforeToolDropdown != null)
+				BeforeToolDropdown(tool, e);
+			return !e.Cancel;
+		}
+
+		internal void RaiseAfterToolCloseup(ToolBase tool)
+		{
+			if (AfterToolCloseup != null)
+				AfterToolCloseup(tool, new ToolDropdownEventArgs(tool));
+		}
 	}
 
 	public class InstanceProps
@@ -269,6 +286,18 @@ namespace Infragistics.Win.UltraWinToolbars
 
 		public ComboBoxTool(string key) : base(key) { }
 
+		public event BeforeToolDropdownEventHandler BeforeToolDropdown
+		{
+			add { SharedProps.BeforeToolDropdown += value; }
+			remove { SharedProps.BeforeToolDropdown -= value; }
+		}
+
+		public event ToolDropdownEventHandler AfterToolCloseup
+		{
+			add { SharedProps.AfterToolCloseup += value; }
+			remove { SharedProps.AfterToolCloseup -= value; }
+		}
+
 		public ValueList ValueList { get { return m_State.List; } }
 
 		public object Value
@@ -309,6 +338,18 @@ namespace Infragistics.Win.UltraWinToolbars
 
 		public PopupColorPickerTool(string key) : base(key) { }
 
+		public event BeforeToolDropdownEventHandler BeforeToolDropdown
+		{
+			add { SharedProps.BeforeToolDropdown += value; }
+			remove { SharedProps.BeforeToolDropdown -= value; }
+		}
+
+		public event ToolDropdownEventHandler AfterToolCloseup
+		{
+			add { SharedProps.AfterToolCloseup += value; }
+			remove { SharedProps.AfterToolCloseup -= value; }
+		}
+
 		public Color SelectedColor
 		{
 			get { return m_State.Color; }
@@ -317,10 +358,14 @@ namespace Infragistics.Win.UltraWinToolbars
 
 		protected override void OnToolClick()
 		{
+			if (!SharedProps.RaiseBeforeToolDropdown(this))
+				return;
 			using (ColorDialog dialog = new ColorDialog())
 			{
 				dialog.Color = m_State.Color;
-				if (dialog.ShowDialog() == DialogResult.OK)
+				DialogResult result = dialog.ShowDialog();
+				SharedProps.RaiseAfterToolCloseup(this);
+				if (result == DialogResult.OK)
 				{
 					m_State.Color = dialog.Color;
 					UltraToolbarsManager manager = ToolbarsManager ?? SharedProps.RootTool.ToolbarsManager;
@@ -851,6 +896,8 @@ namespace Infragistics.Win.UltraWinToolbars
 				}
 				if (combo.SharedProps.Width > 0)
 					box.Width = combo.SharedProps.Width;
+				box.DropDown += (s, e) => combo.SharedProps.RaiseBeforeToolDropdown(combo);
+				box.DropDownClosed += (s, e) => combo.SharedProps.RaiseAfterToolCloseup(combo);
 				box.SelectedIndexChanged += (s, e) =>
 				{
 					ValueListItem selected = box.SelectedItem as ValueListItem;

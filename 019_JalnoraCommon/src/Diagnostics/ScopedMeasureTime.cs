@@ -31,10 +31,16 @@ namespace Jalnora.Common.Diagnostics
             return new ScopedMeasureTime(description);
         }
 
+        /// <summary>
+        /// Scopes are traced only while this is on.
+        /// </summary>
+        public static bool MeasureTime { get; set; }
+
         public void Dispose()
         {
             m_Watch.Stop();
-            TraceManager.Debug(string.Format("{0}: {1} ms", m_Description(), m_Watch.ElapsedMilliseconds));
+            if (MeasureTime)
+                TraceManager.Debug(string.Format("{0}: {1} ms", m_Description(), m_Watch.ElapsedMilliseconds));
         }
     }
 }

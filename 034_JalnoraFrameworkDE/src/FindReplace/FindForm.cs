@@ -46,7 +46,7 @@ namespace Jalnora.FrameworkDE.FindReplace
 
             this.findTextBox.AutoCompleteMode = AutoCompleteMode.Suggest;
             this.findTextBox.AutoCompleteSource = AutoCompleteSource.CustomSource;
-            this.findTextBox.AutoCompleteCustomSource = FindForm.autoCompleteCollection;
+            this.findTextBox.AutoCompleteCustomSource = autoCompleteCollection;
 
             //Say "Ready"
             UIServices.StatusBar.GetStatusBar().SetText("Ready");
@@ -58,7 +58,7 @@ namespace Jalnora.FrameworkDE.FindReplace
         /// </summary>
         internal static AutoCompleteStringCollection FindTextOptions
         {
-            get { return FindForm.autoCompleteCollection; }
+            get { return autoCompleteCollection; }
         }
 
         /// <summary>

@@ -213,11 +213,11 @@ namespace Jalnora.FrameworkDE.Text
 				m_Editor = editor;
 			}
 
-			public bool Run(Action<TextBoxBase> action)
+			public bool Run(Action<RichTextBox> action)
 			{
 				foreach (Control c in m_Editor.Controls)
 				{
-					TextBoxBase box = c as TextBoxBase;
+					RichTextBox box = c as RichTextBox;
 					if (box != null)
 					{
 						action(box);

@@ -4,7 +4,7 @@ namespace Jalnora.Packages.Definition
 {
 	/// <summary>
 	/// The declarations a package assembly embeds as its '*.package' resource (read by
-	/// <see cref="Builder"/>): the services it offers.
+	/// <see cref="Builder"/>): the services it offers and its menus, commands and groups.
 	/// </summary>
 	[XmlRoot("Package", Namespace = "http://schemas.example/addin/v1.0")]
 	[XmlType(AnonymousType = true, Namespace = "http://schemas.example/addin/v1.0")]
@@ -12,5 +12,14 @@ namespace Jalnora.Packages.Definition
 	{
 		[XmlElement("Services")]
 		public PackageServices Services;
+
+		[XmlArray("Menus"), XmlArrayItem("Menu")]
+		public Menu[] Menus;
+
+		[XmlArray("Commands"), XmlArrayItem("Command")]
+		public CommandDefinition[] Commands;
+
+		[XmlArray("Groups"), XmlArrayItem("Group")]
+		public Group[] Groups;
 	}
 }

@@ -9,7 +9,9 @@ namespace Jalnora.Common.Framework.Commands
         public enum CmdContextType
         {
             none,
-            selection
+            selection,
+            NavigatorCmd,
+            Default
         }
 
 		private object[] m_Parameters;
