@@ -1630,6 +1630,7 @@ namespace Jalnora.FrameworkDE
 		Jalnora.Layers.Framework.GeneralPackageManager packages = Jalnora.Layers.Framework.GeneralPackageManager.Manager;
 		Jalnora.Architecture.Common.Packages.PackagesCatalog catalog = new Jalnora.Architecture.Common.Packages.PackagesCatalog();
 		packages.LoadPackages(true, ref catalog);
+		services.AddService(null, new ToolWindowsService(form, packages.Packages));
 		packages.InitializePackages(services);
 
 		PackageCommandTargetManager targets = new PackageCommandTargetManager(packages);
