@@ -6,7 +6,7 @@ using Jalnora.Common.Framework.Commands;
 namespace Jalnora.IDE.Tests
 {
 	/// <summary>A product that supports every feature, as the menu builder asks.</summary>
-	internal sealed class AllFeaturesProduct : IProductInfoService
+	internal sealed class AllFeaturesProduct : IProductInfoService, IGxService
 	{
 		public Guid Id { get { return UIServicesGuid.SProductInfoService; } }
 		public event EventHandler Unload;

@@ -14,6 +14,7 @@ using Jalnora.Layers.Framework;
 using Jalnora.Packages.Definition;
 using Xunit;
 using Menu = Jalnora.Packages.Definition.Menu;
+using Command = Jalnora.Packages.Definition.Command;
 
 namespace Jalnora.IDE.Tests
 {
@@ -92,7 +93,10 @@ namespace Jalnora.IDE.Tests
 			using (MdiMainWindow next = NewWindow())
 			{
 				XmlDocument memento = new XmlDocument();
-				memento.Load(workspace);
+				// Read through a stream: under the test host, loading by path goes through a URL
+				// resolver that fails to open the file.
+				using (FileStream stream = File.OpenRead(workspace))
+					memento.Load(stream);
 				next.SetMemento(memento);
 				Assert.Equal(new System.Drawing.Size(900, 640), next.Size);
 				Assert.Equal(4, next.DockManager.DockAreas.Count);
