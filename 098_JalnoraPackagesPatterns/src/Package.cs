@@ -10,7 +10,7 @@ using Microsoft.Practices.CompositeUI.EventBroker;
 using Jalnora.Architecture.BL.Framework.Services;
 using Jalnora.Architecture.BL.Framework.Packages;
 using Jalnora.Architecture.Common;
-using Jalnora.Architecture.Common.CommonLayer;
+using static Jalnora.Architecture.Common.CommonLayer;
 using Jalnora.Architecture.Common.Descriptors;
 using Jalnora.Architecture.Common.Events;
 using Jalnora.Architecture.Common.Location;

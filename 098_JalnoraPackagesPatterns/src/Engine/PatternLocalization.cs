@@ -13,7 +13,7 @@ using Jalnora.Packages.Patterns.Specification;
 using Jalnora.Packages.Patterns.Specification.Translations;
 using Jalnora.Udm.Framework.References;
 using Jalnora.Architecture.Common.Objects;
-using Jalnora.Common.Properties.PropertyManager;
+using static Jalnora.Common.Properties.PropertyManager;
 
 namespace Jalnora.Packages.Patterns.Engine
 {

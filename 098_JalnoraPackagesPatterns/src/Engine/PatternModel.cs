@@ -10,7 +10,7 @@ using Jalnora.Architecture.Common.Services;
 using Jalnora.Architecture.Language.Framework;
 using Jalnora.Architecture.Language.Generatable;
 using Jalnora.Common.Helpers;
-using Jalnora.Common.Properties.PropertyManager;
+using static Jalnora.Common.Properties.PropertyManager;
 using CaldaTro.Common;
 using CaldaTro.Common.Objects;
 using CaldaTro.Common.Entities;

@@ -12,7 +12,7 @@ using Jalnora.Common.Helpers.Xml;
 using Jalnora.Packages.Patterns.Specification;
 using Jalnora.Packages.Patterns.Custom;
 using Jalnora.Packages.Patterns.Resolvers;
-using Jalnora.Common.Properties.PropertyManager;
+using static Jalnora.Common.Properties.PropertyManager;
 using Jalnora.Architecture.Common.Helpers;
 using CaldaTro.Common.Parts.Providers;
 using Jalnora.Architecture.Language.Parser;
