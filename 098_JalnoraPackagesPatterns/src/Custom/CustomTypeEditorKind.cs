@@ -1,0 +1,17 @@
+namespace Jalnora.Packages.Patterns.Custom
+{
+	/// <summary>
+	/// How a custom attribute type is edited in the property grid.
+	/// </summary>
+	public enum CustomTypeEditorKind
+	{
+		Combo,
+		ComboBox,
+		ComboBoxExclusive,
+		ComboBoxEditor,
+		EditableComboBoxEditor,
+		List,
+		TreeView,
+		ModalForm
+	}
+}

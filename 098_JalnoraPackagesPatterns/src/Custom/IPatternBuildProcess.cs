@@ -1,0 +1,16 @@
+using Jalnora.Packages.Patterns.Engine;
+using Jalnora.Packages.Patterns.Objects;
+namespace Jalnora.Packages.Patterns.Custom
+{
+	/// <summary>
+	/// Steps of applying a pattern instance that the pattern can take part in.
+	/// </summary>
+	public interface IPatternBuildProcess
+	{
+		void BeforeGenerateObject(PatternInstance instance, InstanceObject instanceObject);
+		/// <summary>
+		/// True or false to decide whether the instance is built; null leaves the decision to the engine.
+		/// </summary>
+		bool? ShouldBuild(PatternInstance instance);
+	}
+}
