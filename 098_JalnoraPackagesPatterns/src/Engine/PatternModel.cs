@@ -272,19 +272,19 @@ namespace Jalnora.Packages.Patterns.Engine
 			return GetByName(@namespace, type, name).Select(obj => obj.Key);
 		}
 
-		public override bool ResolveName(Module fromModule, Guid? type, string name, out ResolveResult result)
+		public override bool ResolveName(Jalnora.Architecture.Common.Objects.Module fromModule, Guid? type, string name, out ResolveResult result)
 		{
 			// Name resolution uses the pattern model so it sees inserted objects and module
 			// structure alike.
 			return ObjectNameResolver.Resolve(m_ImportModel, fromModule, type, name, out result);
 		}
 
-		public override bool ResolveName(Module fromModule, Guid? type, string name, out ResolveKeyResult result)
+		public override bool ResolveName(Jalnora.Architecture.Common.Objects.Module fromModule, Guid? type, string name, out ResolveKeyResult result)
 		{
 			return ObjectNameResolver.Resolve(m_ImportModel, fromModule, type, name, out result);
 		}
 
-		public override bool ResolveByTypeName(Module fromModule, IEnumerable<Guid> types, string name, out ResolveResult result)
+		public override bool ResolveByTypeName(Jalnora.Architecture.Common.Objects.Module fromModule, IEnumerable<Guid> types, string name, out ResolveResult result)
 		{
 			return ObjectNameResolver.ResolvePossibleTypes(m_ImportModel, fromModule, types, name, out result);
 		}

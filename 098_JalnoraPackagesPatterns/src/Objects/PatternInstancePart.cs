@@ -17,6 +17,7 @@ namespace Jalnora.Packages.Patterns.Objects {
     using Jalnora.Common.Helpers.Structure;
     using Jalnora.Common.Helpers.Structure.Pickle;
     using CaldaTro.Common;
+    using CaldaTro.Common.Parts;
     using Jalnora.Udm.Framework;
     using Jalnora.Udm.Framework.References;
     using Jalnora.Packages.Patterns.Custom;
@@ -27,8 +28,8 @@ namespace Jalnora.Packages.Patterns.Objects {
     using Jalnora.Packages.Patterns.Updates;
     using Jalnora.Packages.Patterns.Validation;
 
-    [KBObjectPartDescriptorAttribute("PatternInstance", "Jalnora.Packages.Patterns.Resources.Icons, Patterns", Description = "Instance Data", SupportDefault = true,
-        IsDefaultBehavior = KBObjectPartDescriptorAttribute.DefaultPropertyBehavior.Required)]
+    [KBObjectPartDescriptor("PatternInstance", "Jalnora.Packages.Patterns.Resources.Icons, Patterns", Description = "Instance Data", SupportDefault = true,
+        IsDefaultBehavior = KBObjectPartDescriptor.DefaultPropertyBehavior.Required)]
     [Guid("A51CED48-7BEE-0001-AB12-04E9E32123D1")]
     public class PatternInstancePart : PatternBasePart, IHasVariableReferences {
         private const string k_DocumentRoot = "PatternInstance";

@@ -50,6 +50,11 @@ namespace Jalnora.Packages.Patterns.Resolvers
 			return !m_EnumInfo.Exclusive;
 		}
 
+		public string[] GetDependencies()
+		{
+			return new string[] { };
+		}
+
 		#endregion
 	}
 }

@@ -54,6 +54,11 @@ namespace Jalnora.Packages.Patterns.Resolvers
 			return true;
 		}
 
+		public string[] GetDependencies()
+		{
+			return new string[] { };
+		}
+
 		#endregion
 
 		/// <summary>
