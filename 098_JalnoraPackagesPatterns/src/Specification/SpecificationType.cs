@@ -6,7 +6,6 @@ using System.Xml.Serialization;
 using Jalnora.Common.Properties;
 using Jalnora.Packages.Patterns.Custom;
 using Jalnora.Packages.Patterns.Definition;
-using Jalnora.Packages.Patterns.Resources;
 
 namespace Jalnora.Packages.Patterns.Specification
 {
@@ -86,6 +85,9 @@ namespace Jalnora.Packages.Patterns.Specification
 			get { return m_CustomAttributesFrom; }
 			set { m_CustomAttributesFrom = value; }
 		}
+
+		[XmlAttribute("Children")]
+		public ChildrenType ChildrenType { get; set; }
 
 		[XmlArray("Attributes")]
 		[XmlArrayItem("Attribute", typeof(SpecificationAttribute))]
@@ -192,12 +194,12 @@ namespace Jalnora.Packages.Patterns.Specification
 			return null;
 		}
 
+		/// <summary>
+		/// The attribute of that name; null when the type has none (callers check).
+		/// </summary>
 		public SpecificationAttribute FindAttribute(string name)
 		{
-			SpecificationAttribute attribute = TryFindAttribute(name);
-			if (attribute == null)
-				throw new PatternDefinitionException(Messages.FormatSpecAttributeNotFound(name, Name));
-			return attribute;
+			return TryFindAttribute(name);
 		}
 
 		public SpecificationChildElement TryFindChildElement(string name)
@@ -210,12 +212,12 @@ namespace Jalnora.Packages.Patterns.Specification
 			return null;
 		}
 
+		/// <summary>
+		/// The child element of that name; null when the type has none (callers check).
+		/// </summary>
 		public SpecificationChildElement FindChildElement(string name)
 		{
-			SpecificationChildElement child = TryFindChildElement(name);
-			if (child == null)
-				throw new PatternDefinitionException(Messages.FormatSpecChildElementNotFound(name, Name));
-			return child;
+			return TryFindChildElement(name);
 		}
 
 		public bool HasChildElement(string name)
