@@ -11,7 +11,7 @@ namespace Jalnora.Packages.Patterns.Definition
 	/// Describes one custom setting type declared in a pattern's XML; converter, editor and CLR
 	/// type are resolved lazily on first use.
 	/// </summary>
-	internal class PatternCustomTypeDefinition
+	public class PatternCustomTypeDefinition
 	{
 		public string Id { get; private set; }
 		public string TypeName { get; private set; }
