@@ -159,7 +159,7 @@ namespace Jalnora.Packages.Patterns
 				{
 					//If not, when calling GetObjectsByTypes in UCS, pdef object (ProperyClassQoS), do not show it
 					//because its dependent objects (References properties with PropertyClassQos type), doesn't exist (it depends on pdef object one way)
-					Jalnora.Architecture.Common.CommonLayer.Package.IgnoreDependencyCheck(DependencyType.OneWay, pdef.Id);
+					Jalnora.Architecture.Common.CommonLayer.Package.IgnoreDependencyCheck(CommonLayer.DependencyType.OneWay, pdef.Id);
 				}
 			}
 			PatternEngine.RunPatternCustomInitializers();

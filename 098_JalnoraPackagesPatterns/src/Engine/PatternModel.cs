@@ -52,7 +52,7 @@ namespace Jalnora.Packages.Patterns.Engine
 			// Both clones share the new guid so objects created through the temporary clone belong
 			// to the pattern model.
 			m_TempCloneModel.Guid = m_PatternModel.Guid;
-			m_TempCloneModel.Objects.SetObjectFactoryModel(m_PatternModel);
+			(m_TempCloneModel.Objects as IKBModelObjectsConfiguration)?.SetObjectFactoryModel(m_PatternModel);
 			m_Objects = new PatternModelObjects(m_TempCloneModel, m_PatternModel);
 			m_InitialPatternModelObjects = m_PatternModel.Objects;
 			// The original object collection is kept so Dispose can put it back.
@@ -84,7 +84,7 @@ namespace Jalnora.Packages.Patterns.Engine
 				m_LocalCache = null;
 				// Undoes the constructor steps: factory link, overlay contents, then the original
 				// object collection.
-				m_TempCloneModel.Objects.ResetObjectFactoryModel();
+				(m_TempCloneModel.Objects as IKBModelObjectsConfiguration)?.ResetObjectFactoryModel();
 				m_Objects.Reset();
 				m_Objects = null;
 				m_PatternModel.Objects = m_InitialPatternModelObjects;
