@@ -24,6 +24,9 @@ namespace Jalnora.Common
 		// The object and part layers' names: an imported item is a new one, a saved (Void) or current
 		// one is unchanged; Manual and DistributeDBTool are states of their own.
 		Import = Inserted, Imported = Inserted, INSERT = Inserted, Void = Unchanged, Current = Unchanged,
-		Standard = Unchanged, Notset = Unchanged, Manual, DistributeDBTool, Reorg
+		Standard = Unchanged, Notset = Unchanged, Manual, DistributeDBTool, Reorg,
+		// The pattern layers' names: an added or removed element, an instance to save; a part whose
+		// instance is forced up to date or whose default is combined in.
+		Add = Inserted, Remove = Deleted, Save = Modified, Force, Combine
     }    
 }

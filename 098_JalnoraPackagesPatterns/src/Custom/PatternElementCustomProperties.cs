@@ -1,4 +1,3 @@
-using System.Collections.Generic;
 using Jalnora.Common.Properties;
 namespace Jalnora.Packages.Patterns.Custom
 {
@@ -8,12 +7,12 @@ namespace Jalnora.Packages.Patterns.Custom
 	/// </summary>
 	public class PatternElementCustomProperties
 	{
-		private readonly List<PropDefinition> m_Properties = new List<PropDefinition>();
-		private readonly List<PropDefinition> m_SupportProperties = new List<PropDefinition>();
-		private readonly List<PropDefinition> m_OverrideProperties = new List<PropDefinition>();
+		private readonly PropDefinitionCollection m_Properties = new PropDefinitionCollection();
+		private readonly PropDefinitionCollection m_SupportProperties = new PropDefinitionCollection();
+		private readonly PropDefinitionCollection m_OverrideProperties = new PropDefinitionCollection();
 
-		public List<PropDefinition> Properties { get { return m_Properties; } }
-		public List<PropDefinition> SupportProperties { get { return m_SupportProperties; } }
-		public List<PropDefinition> OverrideProperties { get { return m_OverrideProperties; } }
+		public PropDefinitionCollection Properties { get { return m_Properties; } }
+		public PropDefinitionCollection SupportProperties { get { return m_SupportProperties; } }
+		public PropDefinitionCollection OverrideProperties { get { return m_OverrideProperties; } }
 	}
 }

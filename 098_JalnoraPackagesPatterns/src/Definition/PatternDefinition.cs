@@ -743,7 +743,7 @@ namespace Jalnora.Packages.Patterns.Definition
 			// effect.
 			if (e.Name == "ChildrenOrdered" && e.Text != "Default")
 			{
-				DebugOutput.Log(Messages.FormatDebugChildrenOrderedObsolete(this.Name));
+				DebugOutput.Log(Messages.FormatDebugChildrenOrderedObsolete(this.Name), null);
 			}
 		}
 

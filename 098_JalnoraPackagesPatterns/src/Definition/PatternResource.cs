@@ -20,7 +20,7 @@ namespace Jalnora.Packages.Patterns.Definition
 		{
 			this.Id =		StringCache.Get(resourceElement.GetAttribute("Id"));
 			this.File =		StringCache.Get(resourceElement.GetAttribute("File"));
-			this.Version =	Strings.VersionString.Parse(resourceElement.GetAttribute("Version"));
+			this.Version =	Jalnora.Common.Helpers.Strings.VersionString.Parse(resourceElement.GetAttribute("Version"));
 			this.m_ObjectType = resourceElement.GetAttribute("ObjectType");
 
 			string importOn = resourceElement.GetAttribute("ImportOn");

@@ -131,7 +131,7 @@ namespace Jalnora.Packages.Patterns.Engine
 					success = false;
 
 					CommonServices.Output.AddLine(Messages.SaveFailed);
-					CommonServices.Output.AddAll(ex.Output);
+					CommonServices.Output.AddAll(ex.Output, false);
 				}
 				catch (Exception ex)
 				{

@@ -189,7 +189,7 @@ namespace Jalnora.Packages.Patterns.Specification
 		/// </summary>
 		protected internal override SpecificationTypeMember Clone(SpecificationType parent)
 		{
-			SpecificationAttribute clone = Generics.XmlSerializer<SpecificationAttribute>.Clone(this);
+			SpecificationAttribute clone = Jalnora.Common.Helpers.Generics.XmlSerializer<SpecificationAttribute>.Clone(this);
 			clone.ParentType = parent;
 			return clone;
 		}

@@ -140,7 +140,7 @@ namespace Jalnora.Packages.Patterns.Specification
 
 		protected internal override SpecificationTypeMember Clone(SpecificationType parent)
 		{
-			SpecificationChildElement clone = Generics.XmlSerializer<SpecificationChildElement>.Clone(this);
+			SpecificationChildElement clone = Jalnora.Common.Helpers.Generics.XmlSerializer<SpecificationChildElement>.Clone(this);
 			clone.ParentType = parent;
 			return clone;
 		}

@@ -126,7 +126,7 @@ namespace Jalnora.Packages.Patterns.Specification
 			get
 			{
 				// Parsed from the Version XML attribute on each read.
-				return Strings.VersionString.Parse(m_Version);
+				return Jalnora.Common.Helpers.Strings.VersionString.Parse(m_Version);
 			}
 		}
 
