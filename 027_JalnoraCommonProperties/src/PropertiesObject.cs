@@ -388,13 +388,21 @@ namespace Jalnora.Common.Properties
         /// </summary>
         public IEnumerable<StringProperty> SerializedProperties(ISerializerFilter filter)
         {
+            return SerializedProperties<StringStorage>(filter);
+        }
+
+        /// <summary>
+        /// As SerializedProperties, each value in the text form of TStorage.
+        /// </summary>
+        public IEnumerable<StringProperty> SerializedProperties<TStorage>(ISerializerFilter filter) where TStorage : IStringInitialize
+        {
             foreach (PropDefinition definition in m_Manager.Definitions)
             {
                 PropertyManager.PropertySpecDescriptor descriptor = m_Manager.GetPropertyDescriptor(definition.Name);
                 if (filter != null ? !filter.ShouldSerialize(descriptor, m_Manager) : !descriptor.ShouldSerializeValue(m_Manager))
                     continue;
                 TypeDescriptorContext context = new TypeDescriptorContext(descriptor, this);
-                yield return new StringProperty(definition.Name, ConvertPropertyValueToString(null, typeof(StringStorage), descriptor.Converter, context, descriptor.GetValue(m_Manager)));
+                yield return new StringProperty(definition.Name, ConvertPropertyValueToString(null, typeof(TStorage), descriptor.Converter, context, descriptor.GetValue(m_Manager)));
             }
         }
 

@@ -156,7 +156,7 @@ namespace Jalnora.Packages.Patterns.Objects
 
 			var pdefAutoUpdate = new PropDefinition(Resource.PropertyAutoUpdate, typeof(bool));
 			pdefAutoUpdate.DisplayName = Resource.DisplayNameAutoUpdate;
-			pdefAutoUpdate.Resolvers.Add(new Resolvers.AutoUpdateDefaultResolver());
+			pdefAutoUpdate.Resolvers.Add((IResolver)new Resolvers.AutoUpdateDefaultResolver());
 			propDefinition.Add(pdefAutoUpdate);
 		}
 

@@ -448,7 +448,7 @@ namespace Jalnora.Packages.Patterns.Objects
         {
             switch (format)
             {
-                case SerializationFormat.File:
+                case SerializationFormat.Internal:
                     ToXml<StringStorage>(element, helper, null);
                     break;
                 case SerializationFormat.ImportExport:
@@ -555,7 +555,7 @@ namespace Jalnora.Packages.Patterns.Objects
             // unknown format.
             switch (format)
             {
-                case SerializationFormat.File:
+                case SerializationFormat.Internal:
                     FromXml<StringStorage>(element);
                     break;
                 case SerializationFormat.ImportExport:

@@ -107,7 +107,7 @@ namespace Jalnora.Packages.Patterns.Objects
 			if (format == SerializationFormat.Clipboard || format == SerializationFormat.Legacy) // clipboard data cannot preserve objects
 				return;
 
-			if (format != SerializationFormat.ImportExport && format != SerializationFormat.Deep)
+			if (format != SerializationFormat.ImportExport && format != SerializationFormat.Internal)
 				throw new GxException(Messages.FormatMustBeSpecified);
 
 			// Other PatternBase kinds write nothing, and FromXml skips them the same way.
@@ -155,7 +155,7 @@ namespace Jalnora.Packages.Patterns.Objects
 			if (format == SerializationFormat.Clipboard)															// clipboard data cannot preserve objects
 				return;
 
-			if (format != SerializationFormat.ImportExport && format != SerializationFormat.Deep)
+			if (format != SerializationFormat.ImportExport && format != SerializationFormat.Internal)
 				throw new GxException(Messages.FormatMustBeSpecified);
 
 			if (Instance is PatternInstance)
