@@ -127,7 +127,7 @@ namespace Jalnora.Packages.Patterns.Engine
 			if (translationMessage == null)
 			{
 				TranslationMessage message = TranslationMessage.Create(obj.KB, messageText);
-				message.MessageType = Genexus.Common.Parts.Translation.MessageType.UserData;
+				message.MessageType = CaldaTro.Common.Parts.Translation.MessageType.User;
 				message.Save();
 				translationMessage = message;
 			}

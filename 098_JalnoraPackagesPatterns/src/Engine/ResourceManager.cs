@@ -89,7 +89,7 @@ namespace Jalnora.Packages.Patterns.Engine
 					return false;
 			}
 			bool updatedResources = false;
-			if (model.Type != ModelType.Design)
+			if (model.Type != Jalnora.Udm.Framework.ModelType.Design)
 				throw new ArgumentException("Model must be a design model");
 			ImportOptions importOptions = ImportOptions.NoBackup;
 			importOptions.OutputLevel = System.Diagnostics.TraceLevel.Error;

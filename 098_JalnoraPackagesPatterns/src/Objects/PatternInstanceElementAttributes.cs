@@ -67,7 +67,7 @@ namespace Jalnora.Packages.Patterns.Objects
 
             PropDefinitionCollection props = new PropDefinitionCollection(specification.PropertyDefinitionKey);
             CreatePropertyDefinition(specification, props);
-            props.ContextResolver = new Genexus.Common.Resolvers.ContextResolverBase();
+            props.ContextResolver = new CaldaTro.Common.Resolvers.ContextResolverBase();
             AttributeAfterSetHandler.AddHandlers(props, specification);
 
             props.Add(CreateElementNameProperty());

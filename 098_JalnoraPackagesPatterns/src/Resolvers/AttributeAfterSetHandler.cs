@@ -85,7 +85,7 @@ namespace Jalnora.Packages.Patterns.Resolvers
                         // Not much point checking this if we didn't have a value yet
                         //
                         List<object> legal = new List<object>();
-						CustomTypeInfo info = dependant.GetCustomTypeInfo();
+						SpecificationCustomTypeInfo info = dependant.GetCustomTypeInfo();
                         info.TypeDefinition.TypeEditor.GetComboValues(element, dependant, legal);
                         // Membership uses object equality, so a value equal in meaning but of
                         // another type or instance kind counts as illegal and is reset.
