@@ -294,7 +294,7 @@ namespace Jalnora.Packages.Patterns
 				{
 					descriptor.Parts.Add(additionalPart);
 				}
-				descriptor.Parts.Add(Elderen.Common.PartType.Documentation);
+				descriptor.Parts.Add(CaldaTro.Common.PartType.Documentation);
 				descriptor.Description = def.Description;
 				descriptor.Icon = def.Icon;
 				SetDescriptorHelp(descriptor, def);

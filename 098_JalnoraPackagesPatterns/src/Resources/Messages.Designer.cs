@@ -39,6 +39,12 @@ namespace Jalnora.Packages.Patterns.Resources {
             }
         }
         
+        public static string EldeRenPatterns {
+            get {
+                return ResourceManager.GetString("EldeRenPatterns", resourceCulture);
+            }
+        }
+        
         public static string ModelPropertyCategory {
             get {
                 return ResourceManager.GetString("ModelPropertyCategory", resourceCulture);
