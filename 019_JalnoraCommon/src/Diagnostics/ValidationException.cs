@@ -28,5 +28,17 @@ namespace Jalnora.Common.Diagnostics
         {
             get { return m_Output; }
         }
+
+        /// <summary>
+        /// The message followed by the errors of the output, one a line.
+        /// </summary>
+        public string FullMessage
+        {
+            get
+            {
+                string errors = m_Output.ErrorText;
+                return string.IsNullOrEmpty(errors) ? Message : Message + Environment.NewLine + errors;
+            }
+        }
     }
 }
