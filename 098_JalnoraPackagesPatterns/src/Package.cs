@@ -10,7 +10,7 @@ using Microsoft.Practices.CompositeUI.EventBroker;
 using Jalnora.Architecture.BL.Framework.Services;
 using Jalnora.Architecture.BL.Framework.Packages;
 using Jalnora.Architecture.Common;
-using Jalnora.Architecture.Common.CommonLayer;
+using static Jalnora.Architecture.Common.CommonLayer;
 using Jalnora.Architecture.Common.Descriptors;
 using Jalnora.Architecture.Common.Events;
 using Jalnora.Architecture.Common.Location;
@@ -159,7 +159,7 @@ namespace Jalnora.Packages.Patterns
 				{
 					//If not, when calling GetObjectsByTypes in UCS, pdef object (ProperyClassQoS), do not show it
 					//because its dependent objects (References properties with PropertyClassQos type), doesn't exist (it depends on pdef object one way)
-					Jalnora.Architecture.Common.CommonLayer.Package.IgnoreDependencyCheck(DependencyType.OneWay, pdef.Id);
+					Jalnora.Architecture.Common.CommonLayer.Package.IgnoreDependencyCheck(CommonLayer.DependencyType.OneWay, pdef.Id);
 				}
 			}
 			PatternEngine.RunPatternCustomInitializers();
@@ -294,7 +294,7 @@ namespace Jalnora.Packages.Patterns
 				{
 					descriptor.Parts.Add(additionalPart);
 				}
-				descriptor.Parts.Add(Elderen.Common.PartType.Documentation);
+				descriptor.Parts.Add(CaldaTro.Common.PartType.Documentation);
 				descriptor.Description = def.Description;
 				descriptor.Icon = def.Icon;
 				SetDescriptorHelp(descriptor, def);

@@ -13,7 +13,7 @@ using Jalnora.Packages.Patterns.Specification;
 using Jalnora.Packages.Patterns.Specification.Translations;
 using Jalnora.Udm.Framework.References;
 using Jalnora.Architecture.Common.Objects;
-using Jalnora.Common.Properties.PropertyManager;
+using static Jalnora.Common.Properties.PropertyManager;
 
 namespace Jalnora.Packages.Patterns.Engine
 {
@@ -127,7 +127,7 @@ namespace Jalnora.Packages.Patterns.Engine
 			if (translationMessage == null)
 			{
 				TranslationMessage message = TranslationMessage.Create(obj.KB, messageText);
-				message.MessageType = Genexus.Common.Parts.Translation.MessageType.UserData;
+				message.MessageType = CaldaTro.Common.Parts.Translation.MessageType.User;
 				message.Save();
 				translationMessage = message;
 			}

@@ -10,7 +10,7 @@ using Jalnora.Architecture.Common.Services;
 using Jalnora.Architecture.Language.Framework;
 using Jalnora.Architecture.Language.Generatable;
 using Jalnora.Common.Helpers;
-using Jalnora.Common.Properties.PropertyManager;
+using static Jalnora.Common.Properties.PropertyManager;
 using CaldaTro.Common;
 using CaldaTro.Common.Objects;
 using CaldaTro.Common.Entities;
@@ -52,7 +52,7 @@ namespace Jalnora.Packages.Patterns.Engine
 			// Both clones share the new guid so objects created through the temporary clone belong
 			// to the pattern model.
 			m_TempCloneModel.Guid = m_PatternModel.Guid;
-			m_TempCloneModel.Objects.SetObjectFactoryModel(m_PatternModel);
+			(m_TempCloneModel.Objects as IKBModelObjectsConfiguration)?.SetObjectFactoryModel(m_PatternModel);
 			m_Objects = new PatternModelObjects(m_TempCloneModel, m_PatternModel);
 			m_InitialPatternModelObjects = m_PatternModel.Objects;
 			// The original object collection is kept so Dispose can put it back.
@@ -84,7 +84,7 @@ namespace Jalnora.Packages.Patterns.Engine
 				m_LocalCache = null;
 				// Undoes the constructor steps: factory link, overlay contents, then the original
 				// object collection.
-				m_TempCloneModel.Objects.ResetObjectFactoryModel();
+				(m_TempCloneModel.Objects as IKBModelObjectsConfiguration)?.ResetObjectFactoryModel();
 				m_Objects.Reset();
 				m_Objects = null;
 				m_PatternModel.Objects = m_InitialPatternModelObjects;
@@ -272,19 +272,19 @@ namespace Jalnora.Packages.Patterns.Engine
 			return GetByName(@namespace, type, name).Select(obj => obj.Key);
 		}
 
-		public override bool ResolveName(Module fromModule, Guid? type, string name, out ResolveResult result)
+		public override bool ResolveName(Jalnora.Architecture.Common.Objects.Module fromModule, Guid? type, string name, out ResolveResult result)
 		{
 			// Name resolution uses the pattern model so it sees inserted objects and module
 			// structure alike.
 			return ObjectNameResolver.Resolve(m_ImportModel, fromModule, type, name, out result);
 		}
 
-		public override bool ResolveName(Module fromModule, Guid? type, string name, out ResolveKeyResult result)
+		public override bool ResolveName(Jalnora.Architecture.Common.Objects.Module fromModule, Guid? type, string name, out ResolveKeyResult result)
 		{
 			return ObjectNameResolver.Resolve(m_ImportModel, fromModule, type, name, out result);
 		}
 
-		public override bool ResolveByTypeName(Module fromModule, IEnumerable<Guid> types, string name, out ResolveResult result)
+		public override bool ResolveByTypeName(Jalnora.Architecture.Common.Objects.Module fromModule, IEnumerable<Guid> types, string name, out ResolveResult result)
 		{
 			return ObjectNameResolver.ResolvePossibleTypes(m_ImportModel, fromModule, types, name, out result);
 		}

@@ -12,7 +12,7 @@ using Jalnora.Common.Helpers.Xml;
 using Jalnora.Packages.Patterns.Specification;
 using Jalnora.Packages.Patterns.Custom;
 using Jalnora.Packages.Patterns.Resolvers;
-using Jalnora.Common.Properties.PropertyManager;
+using static Jalnora.Common.Properties.PropertyManager;
 using Jalnora.Architecture.Common.Helpers;
 using CaldaTro.Common.Parts.Providers;
 using Jalnora.Architecture.Language.Parser;
@@ -67,7 +67,7 @@ namespace Jalnora.Packages.Patterns.Objects
 
             PropDefinitionCollection props = new PropDefinitionCollection(specification.PropertyDefinitionKey);
             CreatePropertyDefinition(specification, props);
-            props.ContextResolver = new Genexus.Common.Resolvers.ContextResolverBase();
+            props.ContextResolver = new CaldaTro.Common.Resolvers.ContextResolverBase();
             AttributeAfterSetHandler.AddHandlers(props, specification);
 
             props.Add(CreateElementNameProperty());
@@ -448,7 +448,7 @@ namespace Jalnora.Packages.Patterns.Objects
         {
             switch (format)
             {
-                case SerializationFormat.File:
+                case SerializationFormat.Internal:
                     ToXml<StringStorage>(element, helper, null);
                     break;
                 case SerializationFormat.ImportExport:
@@ -555,7 +555,7 @@ namespace Jalnora.Packages.Patterns.Objects
             // unknown format.
             switch (format)
             {
-                case SerializationFormat.File:
+                case SerializationFormat.Internal:
                     FromXml<StringStorage>(element);
                     break;
                 case SerializationFormat.ImportExport:
