@@ -1,6 +1,6 @@
 using System;
 using System.Collections.Generic;
-using CaldaTro.Common.Properties;
+using static CaldaTro.Common.Properties;
 using CaldaTro.Common.Resolvers;
 using Jalnora.Common.Properties;
 using CaldaTro.Common;

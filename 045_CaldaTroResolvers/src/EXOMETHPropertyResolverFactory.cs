@@ -6,7 +6,7 @@ using CaldaTro.Common.Interfaces;
 using CaldaTro.Common.Resources;
 using CaldaTro.Common.Objects;
 using CaldaTro.Common.Resolvers;
-using CaldaTro.Common.Properties;
+using static CaldaTro.Common.Properties;
 using CaldaTro.Common.Parts;
 using Jalnora.Common.Framework.Storage;
 using Jalnora.Common.Helpers;

@@ -1,7 +1,7 @@
 using System.Resources;
 using CaldaTro.Common.Resolvers;
 using Jalnora.Common.Properties;
-using CaldaTro.Common.Properties;
+using static CaldaTro.Common.Properties;
 using Jalnora.Architecture.Common.Objects;
 using CaldaTro.Common.Objects;
 

@@ -13,7 +13,7 @@ using CaldaTro.Common.Resolvers;
 using Jalnora.Common.Helpers;
 using Jalnora.Common.Helpers.Structure;
 using CaldaTro.Common.Types;
-using CaldaTro.Common.Properties;
+using static CaldaTro.Common.Properties;
 using Jalnora.Common.Helpers.Structure.GxVariableTypes;
 using Jalnora.Common.Properties.Spec;
 using Jalnora.Common.Diagnostics;

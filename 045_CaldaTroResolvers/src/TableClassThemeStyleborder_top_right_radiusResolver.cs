@@ -1,5 +1,5 @@
 using CaldaTro.Common;
-using CaldaTro.Common.Properties;
+using static CaldaTro.Common.Properties;
 using CaldaTro.Common.Entities;
 using CaldaTro.Common.Parts;
 using CaldaTro.Common.Resources;

@@ -1,6 +1,6 @@
 using System.Collections.Generic;
 using CaldaTro.Common;
-using CaldaTro.Common.Properties;
+using static CaldaTro.Common.Properties;
 using CaldaTro.Common.Entities;
 using CaldaTro.Common.Parts;
 using CaldaTro.Common.Resources;

@@ -1,7 +1,7 @@
 using System;
 using Jalnora.Common.Properties;
 using CaldaTro.Resolvers;
-using CaldaTro.Common.Properties;
+using static CaldaTro.Common.Properties;
 
 namespace CaldaTro.Resolvers
 {
