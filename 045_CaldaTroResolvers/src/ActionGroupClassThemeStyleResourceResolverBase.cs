@@ -8,7 +8,7 @@ namespace CaldaTro.Resolvers
 	/// Common base for the action-group class theme style resolvers; supplies their shared resource
 	/// manager.
 	/// </summary>
-	internal class ActionGroupClassThemeStyleResourceResolverBase : Elderen.Common.Resolvers.ResolverBase, IResourceManagerResolver
+	internal class ActionGroupClassThemeStyleResourceResolverBase : CaldaTro.Common.Resolvers.ResolverBase, IResourceManagerResolver
 	{
 		private static System.Resources.ResourceManager m_ResourceManager;
 

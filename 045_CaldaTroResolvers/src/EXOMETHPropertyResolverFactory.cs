@@ -1,7 +1,6 @@
 using Jalnora.Common.Properties;
 using CaldaTro.Common.Types;
 
-using RELATION = CaldaTro.Common.Types.DependencyAtt.RELATION;
 using CaldaTro.Common.Interfaces;
 using CaldaTro.Common.Resources;
 using CaldaTro.Common.Objects;
@@ -13,7 +12,7 @@ using Jalnora.Common.Helpers;
 using Jalnora.Architecture.UI.Framework.Services;
 using Jalnora.Architecture.UI.Framework.Objects;
 using CaldaTro.Common.Types.Data;
-using CaldaTro.Common.Objects.ExternalObject;
+using static CaldaTro.Common.Objects.ExternalObject;
 
 
 namespace CaldaTro.Resolvers

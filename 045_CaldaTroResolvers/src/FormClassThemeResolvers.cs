@@ -52,7 +52,7 @@ namespace CaldaTro.Resolvers
 		/// The property bag is ignored, so the choices never depend on other settings. The same
 		/// static array is returned to every caller and every instance, in the order written.
 		/// </summary>
-		public IEnumerable<ValuesItem> GetValues(Common.Properties.IPropertyBag propertyBag)
+		public IEnumerable<ValuesItem> GetValues(IPropertyBag propertyBag)
 		{
 			return m_values;
 		}
@@ -103,7 +103,7 @@ namespace CaldaTro.Resolvers
 
 		};
 
-		public IEnumerable<ValuesItem> GetValues(Common.Properties.IPropertyBag propertyBag)
+		public IEnumerable<ValuesItem> GetValues(IPropertyBag propertyBag)
 		{
 			return m_values;
 		}
@@ -140,7 +140,7 @@ namespace CaldaTro.Resolvers
 
 		};
 
-		public IEnumerable<ValuesItem> GetValues(Common.Properties.IPropertyBag propertyBag)
+		public IEnumerable<ValuesItem> GetValues(IPropertyBag propertyBag)
 		{
 			return m_values;
 		}
@@ -180,7 +180,7 @@ namespace CaldaTro.Resolvers
 
 		};
 
-		public IEnumerable<ValuesItem> GetValues(Common.Properties.IPropertyBag propertyBag)
+		public IEnumerable<ValuesItem> GetValues(IPropertyBag propertyBag)
 		{
 			return m_values;
 		}
@@ -301,7 +301,7 @@ namespace CaldaTro.Resolvers
 
 		};
 
-		public IEnumerable<ValuesItem> GetValues(Common.Properties.IPropertyBag propertyBag)
+		public IEnumerable<ValuesItem> GetValues(IPropertyBag propertyBag)
 		{
 			return m_values;
 		}
@@ -426,7 +426,7 @@ namespace CaldaTro.Resolvers
 
 		};
 
-		public IEnumerable<ValuesItem> GetValues(Common.Properties.IPropertyBag propertyBag)
+		public IEnumerable<ValuesItem> GetValues(IPropertyBag propertyBag)
 		{
 			return m_values;
 		}
@@ -462,7 +462,7 @@ namespace CaldaTro.Resolvers
 
 		};
 
-		public IEnumerable<ValuesItem> GetValues(Common.Properties.IPropertyBag propertyBag)
+		public IEnumerable<ValuesItem> GetValues(IPropertyBag propertyBag)
 		{
 			return m_values;
 		}
@@ -517,7 +517,7 @@ namespace CaldaTro.Resolvers
 
 		};
 
-		public IEnumerable<ValuesItem> GetValues(Common.Properties.IPropertyBag propertyBag)
+		public IEnumerable<ValuesItem> GetValues(IPropertyBag propertyBag)
 		{
 			return m_values;
 		}
@@ -560,7 +560,7 @@ namespace CaldaTro.Resolvers
 
 		};
 
-		public IEnumerable<ValuesItem> GetValues(Common.Properties.IPropertyBag propertyBag)
+		public IEnumerable<ValuesItem> GetValues(IPropertyBag propertyBag)
 		{
 			return m_values;
 		}
@@ -697,7 +697,7 @@ namespace CaldaTro.Resolvers
 
 		};
 
-		public IEnumerable<ValuesItem> GetValues(Common.Properties.IPropertyBag propertyBag)
+		public IEnumerable<ValuesItem> GetValues(IPropertyBag propertyBag)
 		{
 			return m_values;
 		}
@@ -749,7 +749,7 @@ namespace CaldaTro.Resolvers
 
 		};
 
-		public IEnumerable<ValuesItem> GetValues(Common.Properties.IPropertyBag propertyBag)
+		public IEnumerable<ValuesItem> GetValues(IPropertyBag propertyBag)
 		{
 			return m_values;
 		}
@@ -795,7 +795,7 @@ namespace CaldaTro.Resolvers
 
 		};
 
-		public IEnumerable<ValuesItem> GetValues(Common.Properties.IPropertyBag propertyBag)
+		public IEnumerable<ValuesItem> GetValues(IPropertyBag propertyBag)
 		{
 			return m_values;
 		}
@@ -840,7 +840,7 @@ namespace CaldaTro.Resolvers
 
 		};
 
-		public IEnumerable<ValuesItem> GetValues(Common.Properties.IPropertyBag propertyBag)
+		public IEnumerable<ValuesItem> GetValues(IPropertyBag propertyBag)
 		{
 			return m_values;
 		}
@@ -887,7 +887,7 @@ namespace CaldaTro.Resolvers
 
 		};
 
-		public IEnumerable<ValuesItem> GetValues(Common.Properties.IPropertyBag propertyBag)
+		public IEnumerable<ValuesItem> GetValues(IPropertyBag propertyBag)
 		{
 			return m_values;
 		}

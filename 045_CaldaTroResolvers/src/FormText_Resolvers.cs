@@ -13,7 +13,9 @@ using CaldaTro.Common.Helpers.Editors;
 using CaldaTro.Common.Helpers.Colors;
 using Jalnora.Common.Properties;
 
+#if REPEATED_CLASS // used only by the repeated classes below
 using PF = Jalnora.Architecture.Common.Properties.PropertiesFactory;
+#endif
 
 namespace CaldaTro.Resolvers
 {

@@ -191,3 +191,5 @@ namespace Jalnora.Common.i18n { }
 namespace Jalnora.Packages.Elderen.Resolvers { }
 namespace Jalnora.UIGestures.Common { }
 namespace Jalnora.UIGestures.EXOEditorPart.Commands { }
+namespace CaldaTro.Common.Parts.BusinessComponents.StyleRestrictionType { }
+namespace CaldaTro.Common.ThemeStyles.SelectorDefinitions.Classes { }

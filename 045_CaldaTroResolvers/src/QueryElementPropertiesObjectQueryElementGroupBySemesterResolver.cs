@@ -29,7 +29,6 @@ using Jalnora.Common.Properties.Visibility;
 using Jalnora.Common.Properties.Categories;
 using Jalnora.Common.Framework.Commands;
 using System.Windows.Forms;
-using ITypedPropertyBag = Jalnora.Common.Properties.ITypedPropertyBag;
 using Jalnora.Common.Framework.UI;
 
 namespace CaldaTro.Resolvers

@@ -49,6 +49,18 @@ namespace CaldaTro.Common.Resolvers
 
 		#endregion
 
+		#region Dependencies
+
+		/// <summary>
+		/// The names of the properties this resolver's answer depends on; null when it depends on none.
+		/// </summary>
+		public virtual string[] GetDependencies()
+		{
+			return null;
+		}
+
+		#endregion
+
 		#region Compare
 
 		/// <summary>
