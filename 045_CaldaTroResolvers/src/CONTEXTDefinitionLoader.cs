@@ -1,6 +1,7 @@
 using CaldaTro.Common;
 using CaldaTro.Common.CustomTypes;
 using CaldaTro.Common.Objects;
+using Attribute = System.Attribute;
 using CaldaTro.Common.Resolvers;
 using Jalnora.Architecture.Common.Services;
 using Jalnora.Common.Properties;

@@ -6,6 +6,7 @@ using Jalnora.Common.Properties;
 using CaldaTro.Common;
 using CaldaTro.Common.Collections;
 using CaldaTro.Common.Objects;
+using Attribute = System.Attribute;
 using Jalnora.Architecture.Common.Objects;
 
 

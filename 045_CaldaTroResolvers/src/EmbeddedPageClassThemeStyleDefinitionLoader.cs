@@ -5,6 +5,7 @@ using Jalnora.Common.Properties;
 using System.Drawing;
 using CaldaTro.Common;
 using CaldaTro.Common.Objects;
+using Attribute = System.Attribute;
 using CaldaTro.Common.Objects.Themes;
 using CaldaTro.Common.Resolvers;
 using System.Drawing.Design;

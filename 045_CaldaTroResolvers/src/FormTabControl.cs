@@ -9,6 +9,7 @@ using CaldaTro.Common.Resolvers.Handlers;
 using CaldaTro.Common.Types;
 using CaldaTro.Common.Exceptions;
 using CaldaTro.Common.Objects;
+using Attribute = System.Attribute;
 using CaldaTro.Common.Objects.Properties;
 using Jalnora.Architecture.Common.Descriptors;
 

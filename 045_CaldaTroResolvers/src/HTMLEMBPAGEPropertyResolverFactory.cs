@@ -5,6 +5,7 @@ using CaldaTro.Common;
 using Jalnora.Common.Properties;
 using CaldaTro.Common.Resolvers;
 using CaldaTro.Common.Objects;
+using Attribute = System.Attribute;
 using CaldaTro.Common.Parts;
 
 namespace CaldaTro.Resolvers

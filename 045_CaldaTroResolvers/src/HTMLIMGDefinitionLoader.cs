@@ -11,6 +11,7 @@ using Jalnora.Architecture.Common.Descriptors;
 
 using CaldaTro.Common;
 using CaldaTro.Common.Objects;
+using Attribute = System.Attribute;
 using CaldaTro.Common.Objects.Layout;
 using CaldaTro.Common.Parts.WebForm;
 using CaldaTro.Common.Parts.SDForm;

@@ -20,6 +20,7 @@ using Jalnora.Architecture.UI.Framework.Selection;
 using CaldaTro.Common.Types;
 using Jalnora.Common.Matching.Translations;
 using CaldaTro.Common.Objects;
+using Attribute = System.Attribute;
 using Jalnora.Common.Matching;
 using Jalnora.Common.Language;
 using Jalnora.Common.Helpers.Path;

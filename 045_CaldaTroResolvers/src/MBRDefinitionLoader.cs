@@ -4,6 +4,7 @@ using System.Collections.Generic;
 using Jalnora.Common.Properties;
 using CaldaTro.Common.Resolvers;
 using CaldaTro.Common.Objects;
+using Attribute = System.Attribute;
 using Jalnora.Architecture.Common.Objects;
 
 namespace CaldaTro.Resolvers

@@ -9,6 +9,7 @@ using CaldaTro.Common.Parts;
 using CaldaTro.Common.Types;
 using CaldaTro.Common.CustomTypes;
 using CaldaTro.Common.Objects;
+using Attribute = System.Attribute;
 using Jalnora.Architecture.Common.Objects;
 
 namespace CaldaTro.Resolvers

@@ -5,6 +5,7 @@ using System.Collections.Generic;
 using Jalnora.Architecture.Common.Objects;
 using Jalnora.Common.Properties;
 using CaldaTro.Common.Objects;
+using Attribute = System.Attribute;
 
 namespace CaldaTro.Resolvers
 {

@@ -3,6 +3,7 @@ using System;
 using System.Drawing;
 using System.Collections.Generic;
 using CaldaTro.Common.Objects;
+using Attribute = System.Attribute;
 using CaldaTro.Common.CustomTypes;
 using CaldaTro.Common.Parts.Help;
 using CaldaTro.Common.Converters;

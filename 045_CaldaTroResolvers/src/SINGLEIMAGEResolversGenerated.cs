@@ -8,6 +8,7 @@ using CaldaTro.Common;
 using CaldaTro.Common.Resolvers;
 using CaldaTro.Common.Resolvers.Handlers;
 using CaldaTro.Common.Objects;
+using Attribute = System.Attribute;
 namespace CaldaTro.Resolvers
 {
 	#region SINGLEIMAGE resolvers

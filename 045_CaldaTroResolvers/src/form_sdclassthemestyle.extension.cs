@@ -4,6 +4,7 @@ using CaldaTro.Common.Resolvers;
 using Jalnora.Common.Properties;
 using CaldaTro.Common.Types;
 using CaldaTro.Common.Objects;
+using Attribute = System.Attribute;
 using CaldaTro.Common.Consts;
 using Jalnora.Architecture.Common.Objects;
 using System.Drawing;
