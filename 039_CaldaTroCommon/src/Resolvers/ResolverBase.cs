@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.ComponentModel;
 using System.Globalization;
 using Jalnora.Common.Properties;
@@ -45,6 +46,23 @@ namespace CaldaTro.Common.Resolvers
 				}
 			}
 			return null;
+		}
+
+		/// <summary>
+		/// The items the predicate accepts, in their order.
+		/// </summary>
+		public static ValuesItem[] Where(IEnumerable<ValuesItem> values, Predicate<ValuesItem> match)
+		{
+			List<ValuesItem> result = new List<ValuesItem>();
+			if (values != null)
+			{
+				foreach (ValuesItem item in values)
+				{
+					if (match(item))
+						result.Add(item);
+				}
+			}
+			return result.ToArray();
 		}
 
 		#endregion
@@ -118,6 +136,30 @@ namespace CaldaTro.Common.Resolvers
 			if (context != null && HoldsProperty(context, propertyBag, propName))
 				return CompareValues(context[propName], value, true);
 			return TypedCompare(propertyBag, propName, value);
+		}
+
+		/// <summary>
+		/// Typed comparison of the bag's property with a value of the given type.
+		/// </summary>
+		protected int TypedCompare<T>(IPropertyBag propertyBag, string propName, T value)
+		{
+			return TypedCompare(propertyBag, propName, (object)value);
+		}
+
+		/// <summary>
+		/// Typed comparison of a value with one of the given type.
+		/// </summary>
+		protected int TypedCompare<T>(IPropertyBag propertyBag, object value, T compareTo)
+		{
+			return TypedCompare(propertyBag, value, (object)compareTo);
+		}
+
+		/// <summary>
+		/// Typed comparison of the context's (or else the bag's) property with a value of the given type.
+		/// </summary>
+		protected int TypedCompareFromContext<T>(IPropertyBag propertyBag, string propName, T value)
+		{
+			return TypedCompareFromContext(propertyBag, propName, (object)value);
 		}
 
 		/// <summary>
