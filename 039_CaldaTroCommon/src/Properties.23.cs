@@ -143,6 +143,7 @@ Description: Attribute
             public const string AttName = "AttName";
             public const string Dimensions = "AttNumDim";
             public const string AttType = "AttType";
+            public const string UserMode = "UserMode";
             public const string AutoCapitalization = "AutoCapitalization";
             public const string InputHistory = "Autocomplete";
             public const string AutoCorrection = "AutoCorrection";

@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using Jalnora.Common.Properties;
 using CaldaTro.Common;
 using CaldaTro.Common.Resolvers;
+using Constants = CaldaTro.Common.Properties.HTMLATT;
 
 namespace CaldaTro.Resolvers
 {
@@ -90,7 +91,7 @@ namespace CaldaTro.Resolvers
 		/// </summary>
 		static private string[] m_dependencies = new string[]
 		{
-			Constants.AttID,
+			Constants.Attribute,
 			Constants.AttType,
 			Constants.ControlType
 		};
@@ -418,7 +419,7 @@ namespace CaldaTro.Resolvers
 				// Reached only for VARCHAR fields or subfile controls.
 				if (TypedCompareFromContext(propertyBag, Constants.UserMode, UserMode.Advanced) == 0 ||
 					TypedCompare(propertyBag, Constants.AttType, eDBType.GX_EMPTY) == 0 &&
-					TypedCompare(propertyBag, Constants.PROP_BLOB_DISPLAY, 1) == 0)
+					TypedCompare(propertyBag, Constants.Display, 1) == 0)
 					return true;
 			}
 			return false;
@@ -435,7 +436,7 @@ namespace CaldaTro.Resolvers
 		{
 			Constants.AttType,
 			Constants.ControlType,
-			Constants.PROP_BLOB_DISPLAY
+			Constants.Display
 		};
 		#endregion
 	}
@@ -453,7 +454,7 @@ namespace CaldaTro.Resolvers
 			// Advanced mode always applies; Extended mode applies only to controls flagged as
 			// idIsSDControl.
 			if (TypedCompareFromContext(propertyBag, "UserMode", UserMode.Advanced) == 0 ||
-				(TypedCompare(propertyBag, Constants.idIsSDControl, true) == 0 &&
+				(TypedCompare(propertyBag, Constants.IsSmartDeviceControl, true) == 0 &&
 					TypedCompareFromContext(propertyBag, "UserMode", UserMode.Extended) == 0))
 				return true;
 			return false;
@@ -468,7 +469,7 @@ namespace CaldaTro.Resolvers
 		#region private
 		static private string[] m_dependencies = new string[]
 		{
-			Constants.idIsSDControl
+			Constants.IsSmartDeviceControl
 		};
 		#endregion
 	}
@@ -499,7 +500,7 @@ namespace CaldaTro.Resolvers
 		public bool IsApplicable(IPropertyBag propertyBag)
 		{
 			// The idIsSDControl flag alone is enough, regardless of user mode.
-			if (TypedCompare(propertyBag, Constants.idIsSDControl, true) == 0 ||
+			if (TypedCompare(propertyBag, Constants.IsSmartDeviceControl, true) == 0 ||
 				TypedCompareFromContext(propertyBag, "UserMode", UserMode.Advanced) == 0)
 				return true;
 			return false;
@@ -515,7 +516,7 @@ namespace CaldaTro.Resolvers
 		#region private
 		static private string[] m_dependencies = new string[]
 		{
-			Constants.idIsSDControl,
+			Constants.IsSmartDeviceControl,
 			Constants.ControlType
 		};
 		#endregion
