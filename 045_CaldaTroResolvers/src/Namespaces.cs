@@ -80,7 +80,6 @@ namespace CaldaTro.Resolvers.Handlers.RPT_PICT { }
 namespace CaldaTro.Resolvers.Handlers.RPT_RECT { }
 namespace CaldaTro.Resolvers.Handlers.RPT_REPR { }
 namespace CaldaTro.Resolvers.Handlers.RPT_TXT { }
-namespace CaldaTro.Resolvers.Properties { }
 namespace Jalnora.Architecture.BL.Framework.ExoObjects { }
 namespace Jalnora.Architecture.Common.Attributes { }
 namespace Jalnora.Architecture.Common.Categories { }
