@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 
 using Jalnora.Common.Commands;
 using Jalnora.Common.Framework;

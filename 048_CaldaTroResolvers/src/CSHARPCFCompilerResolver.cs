@@ -1,4 +1,4 @@
-using CaldaTro.Common.Properties;
+using static CaldaTro.Common.Properties;
 using CaldaTro.Common.Resolvers;
 using CaldaTro.Common;
 using Jalnora.Common.Properties;

@@ -17,7 +17,7 @@ using CaldaTro.Common.Objects;
 using Jalnora.Architecture.Common.Types;
 using Jalnora.Architecture.Common.Properties;
 using Jalnora.Architecture.Common.Entities;
-using CaldaTro.Common.Properties;
+using static CaldaTro.Common.Properties;
 using CaldaTro.Common.Resolvers;
 using CaldaTro.Common.Parts.Structure;
 using Jalnora.Architecture.Common.Services;

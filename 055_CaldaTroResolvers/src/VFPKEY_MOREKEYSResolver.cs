@@ -4,7 +4,7 @@ using Jalnora.Common.Properties;
 using CaldaTro.Common.Parts;
 using CaldaTro.Common;
 using CaldaTro.Common.Resolvers;
-using CaldaTro.Common.Properties;
+using static CaldaTro.Common.Properties;
 
 using CaldaTro.Resolvers;
 

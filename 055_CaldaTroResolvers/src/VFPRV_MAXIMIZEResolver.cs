@@ -1,6 +1,6 @@
 using Jalnora.Common.Properties;
 using CaldaTro.Common.Resolvers;
-using CaldaTro.Common.Properties;
+using static CaldaTro.Common.Properties;
 
 using CaldaTro.Resolvers;
 

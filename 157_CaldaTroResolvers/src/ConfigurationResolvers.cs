@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using Jalnora.Common.Properties;
 using CaldaTro.Common;
 using CaldaTro.Common.Resolvers;
-using CaldaTro.Common.Properties;
+using static CaldaTro.Common.Properties;
 
 namespace CaldaTro.Resolvers
 {
