@@ -6,6 +6,14 @@ namespace CaldaTro.Resolvers.Tests
 {
 	public class ResolverSetTests
 	{
+		// The definitions look their reference settings' object types up in the package manager,
+		// which the program has set up before it loads them.
+		public ResolverSetTests()
+		{
+			if (Jalnora.Architecture.Common.Packages.PackageManager.Manager == null)
+				Jalnora.Architecture.Common.Packages.PackageManager.Manager = Jalnora.Layers.Framework.GeneralPackageManager.Manager;
+		}
+
 		// The names the program loads the definitions by: 016/039's attributes for the objects,
 		// 039's EnvironmentDefinitionFactory for the generators.
 		static PropertiesDefinition Generator(string name)
