@@ -2,7 +2,7 @@ using System.Collections;
 using System.Collections.Generic;
 using Jalnora.Common.Properties;
 using CaldaTro.Common.Resolvers.ResourceResolvers;
-using CaldaTro.Common.Properties;
+using static CaldaTro.Common.Properties;
 using CaldaTro.Common.Resolvers;
 
 

@@ -1,5 +1,5 @@
 using Jalnora.Common.Properties;
-using CaldaTro.Common.Properties;
+using static CaldaTro.Common.Properties;
 
 namespace CaldaTro.Resolvers
 {

@@ -2,7 +2,7 @@ using Jalnora.Common.Properties;
 using CaldaTro.Common;
 using CaldaTro.Common.Helpers;
 using CaldaTro.Common.Objects;
-using CaldaTro.Common.Properties;
+using static CaldaTro.Common.Properties;
 using CaldaTro.Common.Resolvers;
 using CaldaTro.Common.Services;
 using System;
