@@ -5,7 +5,7 @@ using Jalnora.Common.Properties;
 
 namespace CaldaTro.Common.Resolvers
 {
-	internal class ThemeStyleExternalClassVisibleResolver : IVisibleResolver
+	public class ThemeStyleExternalClassVisibleResolver : IVisibleResolver
 	{
 		/// <summary>
 		/// Shown only for non-predefined, non-responsive GxClass styles of a web theme; anything
