@@ -1,11 +1,12 @@
 using System;
 using System.Collections.Generic;
-using CaldaTro.Common.Properties;
+using static CaldaTro.Common.Properties;
 using CaldaTro.Common.Resolvers;
 using Jalnora.Common.Properties;
 using CaldaTro.Common;
 using CaldaTro.Common.Collections;
 using CaldaTro.Common.Objects;
+using Attribute = System.Attribute;
 using Jalnora.Architecture.Common.Objects;
 
 

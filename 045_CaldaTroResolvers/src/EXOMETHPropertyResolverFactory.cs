@@ -1,19 +1,18 @@
 using Jalnora.Common.Properties;
 using CaldaTro.Common.Types;
 
-using RELATION = CaldaTro.Common.Types.DependencyAtt.RELATION;
 using CaldaTro.Common.Interfaces;
 using CaldaTro.Common.Resources;
 using CaldaTro.Common.Objects;
 using CaldaTro.Common.Resolvers;
-using CaldaTro.Common.Properties;
+using static CaldaTro.Common.Properties;
 using CaldaTro.Common.Parts;
 using Jalnora.Common.Framework.Storage;
 using Jalnora.Common.Helpers;
 using Jalnora.Architecture.UI.Framework.Services;
 using Jalnora.Architecture.UI.Framework.Objects;
 using CaldaTro.Common.Types.Data;
-using CaldaTro.Common.Objects.ExternalObject;
+using static CaldaTro.Common.Objects.ExternalObject;
 
 
 namespace CaldaTro.Resolvers
