@@ -1628,6 +1628,7 @@ namespace Jalnora.FrameworkDE
 		Environment = form;
 
 		Jalnora.Layers.Framework.GeneralPackageManager packages = Jalnora.Layers.Framework.GeneralPackageManager.Manager;
+		Jalnora.Architecture.Common.Packages.PackageManager.Manager = packages;
 		Jalnora.Architecture.Common.Packages.PackagesCatalog catalog = new Jalnora.Architecture.Common.Packages.PackagesCatalog();
 		packages.LoadPackages(true, ref catalog);
 		services.AddService(null, new ToolWindowsService(form, packages.Packages));
