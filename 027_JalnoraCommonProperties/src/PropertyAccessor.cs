@@ -31,16 +31,17 @@ namespace Jalnora.Common.Properties
         }
 
         /// <summary>
-        /// The value as its converter writes it, or null when the object has no such property.
+        /// The value as its converter writes it, or an empty string when the object has no such
+        /// property or the property has no value.
         /// </summary>
         public static string GetValueString(object obj, string propName)
         {
             PropertyDescriptor descriptor = GetDescriptor(obj, propName);
             if (descriptor == null)
-                return null;
+                return string.Empty;
             object value = descriptor.GetValue(obj);
             if (value == null)
-                return null;
+                return string.Empty;
             return descriptor.Converter != null && descriptor.Converter.CanConvertTo(typeof(string))
                 ? descriptor.Converter.ConvertToString(null, CultureInfo.InvariantCulture, value)
                 : value.ToString();

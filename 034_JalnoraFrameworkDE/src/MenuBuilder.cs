@@ -41,10 +41,8 @@ namespace Jalnora.FrameworkDE
 		/// </summary>
 		private static Guid GetPackage(object n, IMenuResolver res)
 		{
-			// The definitions carry "package" as a public field, which type descriptors don't list.
-			System.Reflection.FieldInfo field = n.GetType().GetField("package");
-			string value = field == null ? null : field.GetValue(n) as string;
-			if (string.IsNullOrEmpty(value))
+			string value = PropertyAccessor.GetValueString(n, "package");
+			if (value.Length == 0)
 				return res.GetDefaultGuid();
 
 			if (value[0] == '#')

@@ -12,7 +12,7 @@ namespace Jalnora.Packages.Definition
 		public string refid;
 
 		[XmlAttribute]
-		public string package;
+		public string package { get; set; }
 
 		[XmlAttribute]
 		public string insertBefore;
