@@ -614,28 +614,36 @@ namespace GAM.API
 						AV46RoleMemRole = new GAM.API.SdtRoleMemRole(context);
 						AV46RoleMemRole.FromJSonString(AV25json);
 						AV86GXV2 = 1;
+						long chlRoleOldId = AV46RoleMemRole.gxTpr_Rolememrolechlroleid;
+						long parRoleOldId = AV46RoleMemRole.gxTpr_Rolememroleparroleid;
+						bool chlRoleMapped = false;
 						while ( AV86GXV2 <= AV64RoleCollection.Count )
 						{
 							AV65RoleMigration = ((GAM.API.SdtSDTRoleMigration)AV64RoleCollection.Item(AV86GXV2));
-							// Only the child role ID is remapped. The other role ID in the row is
-							// saved exactly as it was read from the file.
-							if ( AV65RoleMigration.gxTpr_Roleoldid == AV46RoleMemRole.gxTpr_Rolememrolechlroleid )
+							// Both role IDs of the row are remapped to the imported roles' new IDs.
+							if ( AV65RoleMigration.gxTpr_Roleoldid == chlRoleOldId )
 							{
 								AV46RoleMemRole.gxTpr_Rolememrolechlroleid = (int)(AV65RoleMigration.gxTpr_Rolenewid);
-								AV46RoleMemRole.Save();
-								if ( ! AV46RoleMemRole.Success() )
-								{
-									AV20Error = true;
-									AV26Messages = AV46RoleMemRole.GetMessages();
-								}
-								else
-								{
-									AV40nRegs = (short)(AV40nRegs+1);
-								}
-								/* Exit For each command. Update data (if necessary), close cursors & exit. */
-								if (true) break;
+								chlRoleMapped = true;
+							}
+							if ( AV65RoleMigration.gxTpr_Roleoldid == parRoleOldId )
+							{
+								AV46RoleMemRole.gxTpr_Rolememroleparroleid = (int)(AV65RoleMigration.gxTpr_Rolenewid);
 							}
 							AV86GXV2 = (int)(AV86GXV2+1);
+						}
+						if ( chlRoleMapped )
+						{
+							AV46RoleMemRole.Save();
+							if ( ! AV46RoleMemRole.Success() )
+							{
+								AV20Error = true;
+								AV26Messages = AV46RoleMemRole.GetMessages();
+							}
+							else
+							{
+								AV40nRegs = (short)(AV40nRegs+1);
+							}
 						}
 					}
 				}

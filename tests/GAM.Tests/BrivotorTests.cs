@@ -47,7 +47,8 @@ namespace GAM.Tests
 			long editors = Convert.ToInt64(GamDatabase.Scalar("SELECT roleid FROM role WHERE roledsc = 'Editors'"));
 			// The role ids of the file are mapped to the new ones in the rows that refer to them.
 			Assert.Equal(1L, Convert.ToInt64(GamDatabase.Scalar("SELECT COUNT(*) FROM roleappprm WHERE roleid = " + editors + " AND appid = " + appId)));
-			Assert.Equal(1L, Convert.ToInt64(GamDatabase.Scalar("SELECT COUNT(*) FROM rolememrole")));
+			long readers = Convert.ToInt64(GamDatabase.Scalar("SELECT roleid FROM role WHERE roledsc = 'Readers'"));
+			Assert.Equal(1L, Convert.ToInt64(GamDatabase.Scalar("SELECT COUNT(*) FROM rolememrole WHERE rolememroleparroleid = " + editors + " AND rolememrolechlroleid = " + readers)));
 			// The password is encrypted again with the key of the local repository.
 			string key;
 			new GAM.API.gamreturnrepositorykey(new GxContext()).execute("", GamDatabase.LocalRepVer, "", GamDatabase.LocalRepUpg, out key);
