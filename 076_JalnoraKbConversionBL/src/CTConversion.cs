@@ -19,7 +19,7 @@ using Jalnora.Common.Helpers.Errors;
 using Jalnora.Common.Collections;
 
 using Jalnora.Udm.Framework;
-using Jalnora.Udm.Architecture.Common.CTreeDataObjects;
+using Jalnora.Udm.Architecture.Common.DataObjects;
 using Jalnora.Udm.Layers.Data.CTree.Providers;
 using Jalnora.Udm.Layers.Data.CTree;
 using Jalnora.Udm.Layers.Common;

@@ -1,8 +1,8 @@
 using System;
 using Jalnora.Common;
-using Jalnora.Udm.Architecture.Common.CTreeKeys;
+using Jalnora.Udm.Architecture.Common.Keys;
 
-namespace Jalnora.Udm.Architecture.Common.CTreeDataObjects
+namespace Jalnora.Udm.Architecture.Common.DataObjects
 {
 	[Serializable]
 	public class EntityPropertyData
@@ -21,6 +21,7 @@ namespace Jalnora.Udm.Architecture.Common.CTreeDataObjects
 			// through a separate key object; PropertyValue and Mode are copied as they are.
 			m_Key = new EntityPropertyKey(entityProperty.Key);
 			m_PropertyValue = entityProperty.PropertyValue;
+			PropertyValueShort = entityProperty.PropertyValueShort;
 			m_Mode = entityProperty.Mode;
 		}
 		/// <summary>
@@ -174,5 +175,10 @@ namespace Jalnora.Udm.Architecture.Common.CTreeDataObjects
 				Key.UdmEntityKey.TypeKey.Id = value;
 			}
 		}
+	
+		/// <summary>
+		/// The value again when it is short (the store keeps short values in an indexed column).
+		/// </summary>
+		public string PropertyValueShort { get; set; }
 	}
 }

@@ -1,8 +1,8 @@
 using System;
 using Jalnora.Common;
-using Jalnora.Udm.Architecture.Common.CTreeKeys;
+using Jalnora.Udm.Architecture.Common.Keys;
 
-namespace Jalnora.Udm.Architecture.Common.CTreeDataObjects
+namespace Jalnora.Udm.Architecture.Common.DataObjects
 {
 	[Serializable]
 	public class EntityTypeData

@@ -1,8 +1,8 @@
 using System;
 using Jalnora.Common;
-using Jalnora.Udm.Architecture.Common.CTreeKeys;
+using Jalnora.Udm.Architecture.Common.Keys;
 
-namespace Jalnora.Udm.Architecture.Common.CTreeDataObjects
+namespace Jalnora.Udm.Architecture.Common.DataObjects
 {
 	[Serializable]
 	public class EntityVersionData
@@ -19,7 +19,7 @@ namespace Jalnora.Udm.Architecture.Common.CTreeDataObjects
 		protected string m_Categories;
 		protected string m_Properties;
 		protected int m_TypeVersionId;
-		protected byte[] m_Data;
+		protected BinaryStream m_Data;
 		protected EntityVersionData()
 		{
 			m_Key = new EntityVersionKey();
@@ -46,6 +46,7 @@ namespace Jalnora.Udm.Architecture.Common.CTreeDataObjects
 			// Only the reference to the byte array is copied, so the original and the copy share
 			// the same buffer and a change through either shows in both.
 			m_Data = entityVersion.Data;
+			UdmEntity = entityVersion.UdmEntity;
 			m_Mode = entityVersion.Mode;
 		}
 		/// <summary>
@@ -226,7 +227,7 @@ namespace Jalnora.Udm.Architecture.Common.CTreeDataObjects
 				m_TypeVersionId = value;
 			}
 		}
-		public byte[] Data
+		public BinaryStream Data
 		{
 			get
 			{
@@ -269,5 +270,10 @@ namespace Jalnora.Udm.Architecture.Common.CTreeDataObjects
 		{
 			return new EntityVersionKey(new UdmEntityKey(new EntityTypeKey(kb, entityTypeId), entityId), versionId);
 		}
+	
+		/// <summary>
+		/// The entity's header, when it was read together with the version.
+		/// </summary>
+		public UdmEntityData UdmEntity { get; set; }
 	}
 }

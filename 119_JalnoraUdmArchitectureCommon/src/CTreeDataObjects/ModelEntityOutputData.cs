@@ -1,10 +1,10 @@
 using System;
 using Jalnora.Common;
 using Jalnora.Common.Properties;
-using Jalnora.Udm.Architecture.Common.CTree;
-using Jalnora.Udm.Architecture.Common.CTreeKeys;
+using Jalnora.Udm.Architecture.Common;
+using Jalnora.Udm.Architecture.Common.Keys;
 
-namespace Jalnora.Udm.Architecture.Common.CTreeDataObjects
+namespace Jalnora.Udm.Architecture.Common.DataObjects
 {
 	/// <summary>
 	/// This class represents Udm Model Entity Output Data.
@@ -17,7 +17,7 @@ namespace Jalnora.Udm.Architecture.Common.CTreeDataObjects
 
 		protected ModelEntityOutputKey m_Key;
 		protected DateTime m_OutputTimestamp;
-		protected Byte[] m_Data;
+		protected BinaryStream m_Data;
 		#endregion
 		#region Private Static Methods
 
@@ -207,7 +207,7 @@ namespace Jalnora.Udm.Architecture.Common.CTreeDataObjects
 		/// <summary>
 		/// Gets or sets the Data member.
 		/// </summary>
-		public Byte[] Data
+		public BinaryStream Data
 		{
 			get { return m_Data; }
 			set { m_Data = value; }

@@ -1,10 +1,10 @@
 using System;
 using Jalnora.Common;
 using Jalnora.Common.Properties;
-using Jalnora.Udm.Architecture.Common.CTree;
-using Jalnora.Udm.Architecture.Common.CTreeKeys;
+using Jalnora.Udm.Architecture.Common;
+using Jalnora.Udm.Architecture.Common.Keys;
 
-namespace Jalnora.Udm.Architecture.Common.CTreeDataObjects
+namespace Jalnora.Udm.Architecture.Common.DataObjects
 {
 	/// <summary>
 	/// This class represents ModelEntityToTable Data.

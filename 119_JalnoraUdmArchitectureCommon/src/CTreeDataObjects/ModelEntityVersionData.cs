@@ -1,10 +1,10 @@
 using System;
 using Jalnora.Common;
 using Jalnora.Common.Properties;
-using Jalnora.Udm.Architecture.Common.CTree;
-using Jalnora.Udm.Architecture.Common.CTreeKeys;
+using Jalnora.Udm.Architecture.Common;
+using Jalnora.Udm.Architecture.Common.Keys;
 
-namespace Jalnora.Udm.Architecture.Common.CTreeDataObjects
+namespace Jalnora.Udm.Architecture.Common.DataObjects
 {
 	/// <summary>
 	/// This class represents ModelEntityVersion Data.
@@ -74,6 +74,10 @@ namespace Jalnora.Udm.Architecture.Common.CTreeDataObjects
 			m_Timestamp = modelEntityVersion.Timestamp;
 			m_Name = modelEntityVersion.Name;
 			m_Description = modelEntityVersion.Description;
+			ModelParentEntityTypeId = modelEntityVersion.ModelParentEntityTypeId;
+			ModelParentEntityId = modelEntityVersion.ModelParentEntityId;
+			ModelUserId = modelEntityVersion.ModelUserId;
+			UdmEntity = modelEntityVersion.UdmEntity;
 			m_Mode = modelEntityVersion.Mode;
 		}
 
@@ -194,6 +198,27 @@ namespace Jalnora.Udm.Architecture.Common.CTreeDataObjects
 			get { return m_Description; }
 			set { m_Description = value; }
 		}
+
+
+		/// <summary>
+		/// The type id of the entity's parent in this model (0 when none).
+		/// </summary>
+		public Int32 ModelParentEntityTypeId { get; set; }
+
+		/// <summary>
+		/// The id of the entity's parent in this model.
+		/// </summary>
+		public Int32 ModelParentEntityId { get; set; }
+
+		/// <summary>
+		/// The user who saved the entity in this model (0 when not recorded).
+		/// </summary>
+		public Int32 ModelUserId { get; set; }
+
+		/// <summary>
+		/// The entity's header, when it was read together with the version.
+		/// </summary>
+		public UdmEntityData UdmEntity { get; set; }
 
 		#endregion        
 		#endregion

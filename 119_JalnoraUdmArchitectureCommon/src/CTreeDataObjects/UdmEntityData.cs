@@ -1,9 +1,9 @@
 using System;
 using Jalnora.Common;
-using Jalnora.Udm.Architecture.Common.CTree;
-using Jalnora.Udm.Architecture.Common.CTreeKeys;
+using Jalnora.Udm.Architecture.Common;
+using Jalnora.Udm.Architecture.Common.Keys;
 
-namespace Jalnora.Udm.Architecture.Common.CTreeDataObjects
+namespace Jalnora.Udm.Architecture.Common.DataObjects
 {
 	/// <summary>
 	/// This class represents Udm Entity Data.

@@ -1,9 +1,9 @@
 using System;
 
-namespace Jalnora.Udm.Architecture.Common.CTreeKeys
+namespace Jalnora.Udm.Architecture.Common.Keys
 {
 	/// <summary>
-	/// This class represents the EntityProperty Key of CTree.
+	/// This class represents the EntityProperty Key.
 	/// </summary>
 	[Serializable]	
 	public class EntityPropertyKey

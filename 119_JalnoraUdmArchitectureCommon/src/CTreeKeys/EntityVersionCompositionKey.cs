@@ -1,6 +1,6 @@
 using System;
 
-namespace Jalnora.Udm.Architecture.Common.CTreeKeys
+namespace Jalnora.Udm.Architecture.Common.Keys
 {
     /// <summary>
     /// Links a component entity version to the compound entity version that contains it. Both parts

@@ -1,6 +1,6 @@
 using System;
 
-namespace Jalnora.Udm.Architecture.Common.CTreeKeys
+namespace Jalnora.Udm.Architecture.Common.Keys
 {
     /// <summary>
     /// Identifies one numbered version of an entity and orders versions within an entity by Id.

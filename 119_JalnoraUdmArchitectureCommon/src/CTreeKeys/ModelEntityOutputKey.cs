@@ -1,6 +1,6 @@
 using System;
 
-namespace Jalnora.Udm.Architecture.Common.CTreeKeys
+namespace Jalnora.Udm.Architecture.Common.Keys
 {
     /// <summary>
     /// Identifies a generated output for a given entity version in a model, by output type id and

@@ -1,6 +1,6 @@
 using System;
 
-namespace Jalnora.Udm.Architecture.Common.CTreeKeys
+namespace Jalnora.Udm.Architecture.Common.Keys
 {
     /// <summary>
     /// Pairs a model with an entity. No version number is stored, despite the name.

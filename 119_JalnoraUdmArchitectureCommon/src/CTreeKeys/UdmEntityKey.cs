@@ -1,6 +1,6 @@
 using System;
 
-namespace Jalnora.Udm.Architecture.Common.CTreeKeys
+namespace Jalnora.Udm.Architecture.Common.Keys
 {
     /// <summary>
     /// Identifies an entity by its type key and a numeric id that is unique within that type.

@@ -1,8 +1,8 @@
 using System;
 using System.Runtime.InteropServices;
 using Jalnora.Udm.Architecture.Common.CTree;
-using Jalnora.Udm.Architecture.Common.CTreeDataObjects;
-using Jalnora.Udm.Architecture.Common.CTreeKeys;
+using Jalnora.Udm.Architecture.Common.DataObjects;
+using Jalnora.Udm.Architecture.Common.Keys;
 using GXIOWrapper;
 namespace CTreeStructures
 {

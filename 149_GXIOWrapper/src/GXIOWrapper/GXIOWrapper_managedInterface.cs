@@ -1,7 +1,7 @@
 using System;
 using Jalnora.Udm.Architecture.Common.CTree;
-using Jalnora.Udm.Architecture.Common.CTreeDataObjects;
-using Jalnora.Udm.Architecture.Common.CTreeKeys;
+using Jalnora.Udm.Architecture.Common.DataObjects;
+using Jalnora.Udm.Architecture.Common.Keys;
 namespace GXIOWrapper
 {
 	public partial class ISAMManager

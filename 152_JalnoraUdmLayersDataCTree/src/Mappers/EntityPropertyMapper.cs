@@ -1,8 +1,8 @@
 namespace Jalnora.Udm.Layers.Data.CTree.Mappers
 {
     using Jalnora.Common.Diagnostics;
-    using Jalnora.Udm.Architecture.Common.CTreeDataObjects;
-    using Jalnora.Udm.Architecture.Common.CTreeKeys;
+    using Jalnora.Udm.Architecture.Common.DataObjects;
+    using Jalnora.Udm.Architecture.Common.Keys;
     using Jalnora.Udm.Layers.Data.CTree.GXIOWrapper;
     using Jalnora.Udm.Layers.Data.CTree.Providers;
     using System;

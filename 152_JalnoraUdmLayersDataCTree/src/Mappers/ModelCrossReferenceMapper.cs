@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 using Jalnora.Architecture.Common.Diagnostics;
 using Jalnora.Common.Helpers.Structures;
-using Jalnora.Udm.Architecture.Common.CTreeKeys;
+using Jalnora.Udm.Architecture.Common.Keys;
 using Jalnora.Udm.Framework;
 using Jalnora.Udm.Layers.Data.CTree.Structures;
 using Jalnora.Udm.Architecture.Common.Helpers.Repository;
@@ -32,13 +32,13 @@ namespace Jalnora.Udm.Layers.Data.CTree.Mappers
 		/// <summary>
 		/// The instance passed in is the one returned.
 		/// </summary>
-		public Jalnora.Udm.Architecture.Common.CTreeDataObjects.ModelCrossReferenceData Insert(Jalnora.Udm.Architecture.Common.CTreeDataObjects.ModelCrossReferenceData data)
+		public Jalnora.Udm.Architecture.Common.DataObjects.ModelCrossReferenceData Insert(Jalnora.Udm.Architecture.Common.DataObjects.ModelCrossReferenceData data)
 		{	
 			GXIOModelCrossReferenceWrapper.Insert(data);
 			return data;
 		}
 
-		public void Delete(Jalnora.Udm.Architecture.Common.CTreeDataObjects.ModelCrossReferenceData data)
+		public void Delete(Jalnora.Udm.Architecture.Common.DataObjects.ModelCrossReferenceData data)
 		{	
 			GXIOModelCrossReferenceWrapper.Delete(data);
 		}
@@ -63,12 +63,12 @@ namespace Jalnora.Udm.Layers.Data.CTree.Mappers
 			GXIOModelCrossReferenceWrapper.DeleteByUdmModel_FromEntity(udmModel, fromEntity);
 		}
 
-		public void Update(Jalnora.Udm.Architecture.Common.CTreeDataObjects.ModelCrossReferenceData data)
+		public void Update(Jalnora.Udm.Architecture.Common.DataObjects.ModelCrossReferenceData data)
 		{	
 			GXIOModelCrossReferenceWrapper.Update(data);
 		}
 
-		public bool Validate(Jalnora.Udm.Architecture.Common.CTreeDataObjects.ModelCrossReferenceData data)
+		public bool Validate(Jalnora.Udm.Architecture.Common.DataObjects.ModelCrossReferenceData data)
 		{
 			// The messages collected here are discarded, so only the boolean result reaches the
 			// caller.
@@ -79,23 +79,23 @@ namespace Jalnora.Udm.Layers.Data.CTree.Mappers
 		/// <summary>
 		/// This returns true for every input and adds nothing to the output messages.
 		/// </summary>
-		public bool Validate(Jalnora.Udm.Architecture.Common.CTreeDataObjects.ModelCrossReferenceData data, Jalnora.Common.Diagnostics.OutputMessages output)
+		public bool Validate(Jalnora.Udm.Architecture.Common.DataObjects.ModelCrossReferenceData data, Jalnora.Common.Diagnostics.OutputMessages output)
 		{
 			return true;
 		}
 
-		public Jalnora.Udm.Architecture.Common.CTreeDataObjects.ModelCrossReferenceData Get(ModelCrossReferenceKey key)
+		public Jalnora.Udm.Architecture.Common.DataObjects.ModelCrossReferenceData Get(ModelCrossReferenceKey key)
 		{	
-			Jalnora.Udm.Architecture.Common.CTreeDataObjects.ModelCrossReferenceData data = GXIOModelCrossReferenceWrapper.Get(key);
+			Jalnora.Udm.Architecture.Common.DataObjects.ModelCrossReferenceData data = GXIOModelCrossReferenceWrapper.Get(key);
 			return data;
 		}
 
-		public IEnumerable<Jalnora.Udm.Architecture.Common.CTreeDataObjects.ModelCrossReferenceData> GetByUdmModelToEntityFromEntity(UdmModelKey udmModel, UdmEntityKey toEntity, UdmEntityKey fromEntity)
+		public IEnumerable<Jalnora.Udm.Architecture.Common.DataObjects.ModelCrossReferenceData> GetByUdmModelToEntityFromEntity(UdmModelKey udmModel, UdmEntityKey toEntity, UdmEntityKey fromEntity)
 		{
 			// Records are yielded as they come from the reads, with no check against the
 			// arguments. Nothing is read until enumeration starts, and an empty result happens
 			// when the first read returns null.
-			Jalnora.Udm.Architecture.Common.CTreeDataObjects.ModelCrossReferenceData data = GXIOModelCrossReferenceWrapper.OnReadFirst(udmModel, toEntity, fromEntity);
+			Jalnora.Udm.Architecture.Common.DataObjects.ModelCrossReferenceData data = GXIOModelCrossReferenceWrapper.OnReadFirst(udmModel, toEntity, fromEntity);
 			while( data != null)
 			{
 				GXIOModelCrossReferenceWrapper.GXIOModelCrossReferenceWrapperPosition position1;
@@ -108,9 +108,9 @@ namespace Jalnora.Udm.Layers.Data.CTree.Mappers
 			}
 		}
 
-		public IEnumerable<Jalnora.Udm.Architecture.Common.CTreeDataObjects.ModelCrossReferenceData> GetByUdmModel(UdmModelKey udmModel)
+		public IEnumerable<Jalnora.Udm.Architecture.Common.DataObjects.ModelCrossReferenceData> GetByUdmModel(UdmModelKey udmModel)
 		{
-			Jalnora.Udm.Architecture.Common.CTreeDataObjects.ModelCrossReferenceData data = GXIOModelCrossReferenceWrapper.OnReadFirstUdmModel(udmModel);
+			Jalnora.Udm.Architecture.Common.DataObjects.ModelCrossReferenceData data = GXIOModelCrossReferenceWrapper.OnReadFirstUdmModel(udmModel);
 			while( data != null)
 			{
 				// The next-read can return records whose model differs from the one asked for, so
@@ -132,9 +132,9 @@ namespace Jalnora.Udm.Layers.Data.CTree.Mappers
 			}
 		}
 
-		public IEnumerable<Jalnora.Udm.Architecture.Common.CTreeDataObjects.ModelCrossReferenceData> GetByUdmModel_ToEntity(UdmModelKey udmModel, UdmEntityKey toEntity)
+		public IEnumerable<Jalnora.Udm.Architecture.Common.DataObjects.ModelCrossReferenceData> GetByUdmModel_ToEntity(UdmModelKey udmModel, UdmEntityKey toEntity)
 		{
-			Jalnora.Udm.Architecture.Common.CTreeDataObjects.ModelCrossReferenceData data = GXIOModelCrossReferenceWrapper.OnReadFirstUdmModel_ToEntity(udmModel, toEntity);
+			Jalnora.Udm.Architecture.Common.DataObjects.ModelCrossReferenceData data = GXIOModelCrossReferenceWrapper.OnReadFirstUdmModel_ToEntity(udmModel, toEntity);
 			while( data != null)
 			{
 				// Both the model and the target entity must match. A record that matches only one
@@ -150,9 +150,9 @@ namespace Jalnora.Udm.Layers.Data.CTree.Mappers
 			}
 		}
 
-		public IEnumerable<Jalnora.Udm.Architecture.Common.CTreeDataObjects.ModelCrossReferenceData> GetByUdmModel_FromEntity(UdmModelKey udmModel, UdmEntityKey fromEntity)
+		public IEnumerable<Jalnora.Udm.Architecture.Common.DataObjects.ModelCrossReferenceData> GetByUdmModel_FromEntity(UdmModelKey udmModel, UdmEntityKey fromEntity)
 		{
-			Jalnora.Udm.Architecture.Common.CTreeDataObjects.ModelCrossReferenceData data = GXIOModelCrossReferenceWrapper.OnReadFirstUdmModel_FromEntity(udmModel, fromEntity);
+			Jalnora.Udm.Architecture.Common.DataObjects.ModelCrossReferenceData data = GXIOModelCrossReferenceWrapper.OnReadFirstUdmModel_FromEntity(udmModel, fromEntity);
 			while( data != null)
 			{
 				// Both the model and the source entity must match. A record that matches only one
@@ -168,9 +168,9 @@ namespace Jalnora.Udm.Layers.Data.CTree.Mappers
 			}
 		}
 
-		public IEnumerable<Jalnora.Udm.Architecture.Common.CTreeDataObjects.ModelCrossReferenceData> GetByKB(String kB)
+		public IEnumerable<Jalnora.Udm.Architecture.Common.DataObjects.ModelCrossReferenceData> GetByKB(String kB)
 		{
-			Jalnora.Udm.Architecture.Common.CTreeDataObjects.ModelCrossReferenceData data = GXIOModelCrossReferenceWrapper.OnReadFirstKB(kB);
+			Jalnora.Udm.Architecture.Common.DataObjects.ModelCrossReferenceData data = GXIOModelCrossReferenceWrapper.OnReadFirstKB(kB);
 			while( data != null)
 			{
 				GXIOModelCrossReferenceWrapper.GXIOModelCrossReferenceWrapperPosition position1;

@@ -5,8 +5,8 @@ namespace Jalnora.Udm.Layers.Data.CTree.Mappers
 	using System.Collections.Generic;
 	using Jalnora.Common.Helpers;
 	using Jalnora.Common.Diagnostics;
-	using Jalnora.Udm.Architecture.Common.CTreeDataObjects;
-	using Jalnora.Udm.Architecture.Common.CTreeKeys;
+	using Jalnora.Udm.Architecture.Common.DataObjects;
+	using Jalnora.Udm.Architecture.Common.Keys;
 	using Jalnora.Udm.Layers.Data.CTree.Providers;
 	/// <summary>
 	/// Thin pass-through over the indexed-file wrapper for model-entity-output records, reachable
@@ -35,24 +35,24 @@ namespace Jalnora.Udm.Layers.Data.CTree.Mappers
 		
 		static CTreeProviders m_providers = new CTreeProviders();
 		
-		public Jalnora.Udm.Architecture.Common.CTreeDataObjects.ModelEntityOutputData Insert(Jalnora.Udm.Architecture.Common.CTreeDataObjects.ModelEntityOutputData data)
+		public Jalnora.Udm.Architecture.Common.DataObjects.ModelEntityOutputData Insert(Jalnora.Udm.Architecture.Common.DataObjects.ModelEntityOutputData data)
 		{
 			// Returns the same instance it received.
 			GXIOWrapper.GXIOModelEntityOutputWrapper.Insert(data);
 			return data;
 		}
 		
-		public void Delete(Jalnora.Udm.Architecture.Common.CTreeDataObjects.ModelEntityOutputData data)
+		public void Delete(Jalnora.Udm.Architecture.Common.DataObjects.ModelEntityOutputData data)
 		{
 			GXIOWrapper.GXIOModelEntityOutputWrapper.Delete(data);
 		}
 		
-		public void Update(Jalnora.Udm.Architecture.Common.CTreeDataObjects.ModelEntityOutputData data)
+		public void Update(Jalnora.Udm.Architecture.Common.DataObjects.ModelEntityOutputData data)
 		{
 			GXIOWrapper.GXIOModelEntityOutputWrapper.Update(data);
 		}
 		
-		public bool Validate(Jalnora.Udm.Architecture.Common.CTreeDataObjects.ModelEntityOutputData data)
+		public bool Validate(Jalnora.Udm.Architecture.Common.DataObjects.ModelEntityOutputData data)
 		{
 			Jalnora.Common.Diagnostics.OutputMessages output = new OutputMessages();
 			return Validate(data, output);
@@ -61,25 +61,25 @@ namespace Jalnora.Udm.Layers.Data.CTree.Mappers
 		/// <summary>
 		/// Always returns true and leaves the output messages empty.
 		/// </summary>
-		public bool Validate(Jalnora.Udm.Architecture.Common.CTreeDataObjects.ModelEntityOutputData data, OutputMessages output)
+		public bool Validate(Jalnora.Udm.Architecture.Common.DataObjects.ModelEntityOutputData data, OutputMessages output)
 		{
 			return true;
 		}
 		
-		public Jalnora.Udm.Architecture.Common.CTreeDataObjects.ModelEntityOutputData Get(Jalnora.Udm.Architecture.Common.CTreeKeys.ModelEntityOutputKey key)
+		public Jalnora.Udm.Architecture.Common.DataObjects.ModelEntityOutputData Get(Jalnora.Udm.Architecture.Common.Keys.ModelEntityOutputKey key)
 		{
-			Jalnora.Udm.Architecture.Common.CTreeDataObjects.ModelEntityOutputData dataOut = GXIOWrapper.GXIOModelEntityOutputWrapper.Get(key);
+			Jalnora.Udm.Architecture.Common.DataObjects.ModelEntityOutputData dataOut = GXIOWrapper.GXIOModelEntityOutputWrapper.Get(key);
 			return dataOut;
 		}
 		
-		public System.Collections.Generic.IEnumerable<Jalnora.Udm.Architecture.Common.CTreeDataObjects.ModelEntityOutputData> GetByUdmModelEntityVersion(Jalnora.Udm.Architecture.Common.CTreeKeys.UdmModelKey udmModel, Jalnora.Udm.Architecture.Common.CTreeKeys.EntityVersionKey entityVersion)
+		public System.Collections.Generic.IEnumerable<Jalnora.Udm.Architecture.Common.DataObjects.ModelEntityOutputData> GetByUdmModelEntityVersion(Jalnora.Udm.Architecture.Common.Keys.UdmModelKey udmModel, Jalnora.Udm.Architecture.Common.Keys.EntityVersionKey entityVersion)
 		{
 			// Deferred: the first read happens on the first MoveNext, and a null first read gives
 			// an empty sequence.
-			Jalnora.Udm.Architecture.Common.CTreeDataObjects.ModelEntityOutputData dataRet = GXIOWrapper.GXIOModelEntityOutputWrapper.OnReadFirst(udmModel, entityVersion);
+			Jalnora.Udm.Architecture.Common.DataObjects.ModelEntityOutputData dataRet = GXIOWrapper.GXIOModelEntityOutputWrapper.OnReadFirst(udmModel, entityVersion);
 			while (dataRet != null)
 			{
-				Jalnora.Udm.Architecture.Common.CTreeDataObjects.ModelEntityOutputData dataSav = dataRet;
+				Jalnora.Udm.Architecture.Common.DataObjects.ModelEntityOutputData dataSav = dataRet;
 				// The wrapper's cursor is shared, so it is saved before yielding; code run by the
 				// caller during the pause may move it.
 				GXIOWrapper.GXIOModelEntityOutputWrapper.GXIOModelEntityOutputWrapperPosition wrapperPosition = GXIOWrapper.GXIOModelEntityOutputWrapper.SavePosition(dataRet);
@@ -95,12 +95,12 @@ namespace Jalnora.Udm.Layers.Data.CTree.Mappers
 		/// Lists every output record of one knowledge base, saving and restoring the shared cursor
 		/// around each yield.
 		/// </summary>
-		public System.Collections.Generic.IEnumerable<Jalnora.Udm.Architecture.Common.CTreeDataObjects.ModelEntityOutputData> GetByKB(string kB)
+		public System.Collections.Generic.IEnumerable<Jalnora.Udm.Architecture.Common.DataObjects.ModelEntityOutputData> GetByKB(string kB)
 		{
-			Jalnora.Udm.Architecture.Common.CTreeDataObjects.ModelEntityOutputData dataRet = GXIOWrapper.GXIOModelEntityOutputWrapper.OnReadFirstKB(kB);
+			Jalnora.Udm.Architecture.Common.DataObjects.ModelEntityOutputData dataRet = GXIOWrapper.GXIOModelEntityOutputWrapper.OnReadFirstKB(kB);
 			while (dataRet != null)
 			{
-				Jalnora.Udm.Architecture.Common.CTreeDataObjects.ModelEntityOutputData dataSav = dataRet;
+				Jalnora.Udm.Architecture.Common.DataObjects.ModelEntityOutputData dataSav = dataRet;
 				GXIOWrapper.GXIOModelEntityOutputWrapper.GXIOModelEntityOutputWrapperPosition wrapperPosition = GXIOWrapper.GXIOModelEntityOutputWrapper.SavePosition(dataRet);
 				yield return dataSav;
 				GXIOWrapper.GXIOModelEntityOutputWrapper.RestorePosition(wrapperPosition);

@@ -1,8 +1,8 @@
 using System;
 using System.Collections.Generic;
 
-using Jalnora.Udm.Architecture.Common.CTreeKeys;
-using Jalnora.Udm.Architecture.Common.CTreeDataObjects;
+using Jalnora.Udm.Architecture.Common.Keys;
+using Jalnora.Udm.Architecture.Common.DataObjects;
 using Jalnora.Udm.Layers.Data.CTree.Providers;
 
 using Jalnora.Common.Diagnostics;

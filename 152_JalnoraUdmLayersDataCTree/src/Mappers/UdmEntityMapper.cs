@@ -1,9 +1,9 @@
 using System;
 using System.Collections.Generic;
 using Jalnora.Udm.Architecture.Common;
-using Jalnora.Udm.Architecture.Common.CTreeDataObjects;
+using Jalnora.Udm.Architecture.Common.DataObjects;
 using Jalnora.Udm.Layers.Data.CTree.Providers;
-using Jalnora.Udm.Architecture.Common.CTreeKeys;
+using Jalnora.Udm.Architecture.Common.Keys;
 using Jalnora.Common.Diagnostics;
 using Jalnora.Udm.Architecture.Common.PersistenceCommon;
 using Jalnora.Udm.Framework;
