@@ -20,6 +20,12 @@ namespace SqlServerStandIn
 
 		private const string ObjectId = "(CRC32(CONCAT(TABLE_SCHEMA, '.', TABLE_NAME)) & 2147483647)";
 		private const string IndexId = "IF(INDEX_NAME = 'PRIMARY', 1, (CRC32(INDEX_NAME) & 32767) + 2)";
+		/// <summary>information_schema compares names with case; SQL Server's catalog views do not.</summary>
+		private static string Ci(string column)
+		{
+			return "CONVERT(" + column + " USING utf8mb4) COLLATE utf8mb4_general_ci";
+		}
+
 		private const string DatabaseId = "((CRC32(SCHEMA_NAME) & 32767) + 5)";
 
 		private readonly IList<TSqlParserToken> m_tokens;
@@ -71,7 +77,7 @@ namespace SqlServerStandIn
 				|| node is ConvertCall || node is CastCall || node is ParameterlessCall || node is GlobalVariableExpression
 				|| node is BinaryExpression || node is QuerySpecification || node is TopRowFilter || node is OffsetClause
 				|| node is SelectScalarExpression || node is StringLiteral || node is IIfCall || node is DataTypeReference
-				|| node is UpdateSpecification || node is DeleteSpecification || node is SelectSetVariable;
+				|| node is UpdateSpecification || node is DeleteSpecification || node is SelectSetVariable || node is ExistsPredicate;
 		}
 
 		// ---------------------------------------------------------------- entry points
@@ -267,9 +273,17 @@ namespace SqlServerStandIn
 					break;
 				}
 				default:
-					Emit(t.Text);
+					// tokens follow each other as the client wrote them (">" "=" stays ">=")
+					if (m_sb.Length > 0 && IsWordChar(m_sb[m_sb.Length - 1]) && t.Text.Length > 0 && IsWordChar(t.Text[0]))
+						m_sb.Append(' ');
+					m_sb.Append(t.Text);
 					break;
 			}
+		}
+
+		private static bool IsWordChar(char c)
+		{
+			return Char.IsLetterOrDigit(c) || c == '_' || c == '@' || c == '`' || c == '\'';
 		}
 
 		// ---------------------------------------------------------------- helpers
@@ -528,6 +542,11 @@ namespace SqlServerStandIn
 				Limit(d.TopRowFilter, null);
 				return true;
 			}
+			if (f is ExistsPredicate)
+			{
+				Emit("EXISTS (" + Sql(((ExistsPredicate)f).Subquery.QueryExpression) + ")");
+				return true;
+			}
 			if (f is TopRowFilter || f is OffsetClause)
 				return true; // written as LIMIT at the end of the query
 			if (f is SelectScalarExpression)
@@ -702,7 +721,7 @@ namespace SqlServerStandIn
 					sql = "(SELECT " + DatabaseId + " FROM information_schema.SCHEMATA WHERE SCHEMA_NAME = " + (p.Count == 0 ? "DATABASE()" : "LOWER(" + Sql(p[0]) + ")") + ")";
 					break;
 				case "DB_NAME":
-					sql = p.Count == 0 ? "DATABASE()" : "(SELECT SCHEMA_NAME FROM information_schema.SCHEMATA WHERE " + DatabaseId + " = " + Sql(p[0]) + ")";
+					sql = p.Count == 0 ? Literal(m_session.Database) : "(SELECT SCHEMA_NAME FROM information_schema.SCHEMATA WHERE " + DatabaseId + " = " + Sql(p[0]) + ")";
 					break;
 				case "SERVERPROPERTY":
 					sql = ServerProperty(PartName(p[0]));
@@ -765,9 +784,9 @@ namespace SqlServerStandIn
 				switch (view)
 				{
 					case "tables":
-						return "SELECT TABLE_SCHEMA AS TABLE_CATALOG, 'dbo' AS TABLE_SCHEMA, TABLE_NAME, IF(TABLE_TYPE = 'VIEW', 'VIEW', 'BASE TABLE') AS TABLE_TYPE FROM information_schema.TABLES WHERE TABLE_SCHEMA = DATABASE()";
+						return "SELECT TABLE_SCHEMA AS TABLE_CATALOG, 'dbo' AS TABLE_SCHEMA, " + Ci("TABLE_NAME") + " AS TABLE_NAME, IF(TABLE_TYPE = 'VIEW', 'VIEW', 'BASE TABLE') AS TABLE_TYPE FROM information_schema.TABLES WHERE TABLE_SCHEMA = DATABASE()";
 					case "columns":
-						return "SELECT TABLE_SCHEMA AS TABLE_CATALOG, 'dbo' AS TABLE_SCHEMA, TABLE_NAME, COLUMN_NAME, ORDINAL_POSITION, COLUMN_DEFAULT, IS_NULLABLE, DATA_TYPE, CHARACTER_MAXIMUM_LENGTH, NUMERIC_PRECISION, NUMERIC_SCALE FROM information_schema.COLUMNS WHERE TABLE_SCHEMA = DATABASE()";
+						return "SELECT TABLE_SCHEMA AS TABLE_CATALOG, 'dbo' AS TABLE_SCHEMA, " + Ci("TABLE_NAME") + " AS TABLE_NAME, " + Ci("COLUMN_NAME") + " AS COLUMN_NAME, ORDINAL_POSITION, COLUMN_DEFAULT, IS_NULLABLE, DATA_TYPE, CHARACTER_MAXIMUM_LENGTH, NUMERIC_PRECISION, NUMERIC_SCALE FROM information_schema.COLUMNS WHERE TABLE_SCHEMA = DATABASE()";
 					default:
 						return "SELECT * FROM information_schema." + Quote(view.ToUpperInvariant()) + " WHERE TABLE_SCHEMA = DATABASE()";
 				}
@@ -778,7 +797,7 @@ namespace SqlServerStandIn
 			{
 				case "databases":
 				case "sysdatabases":
-					return "SELECT SCHEMA_NAME AS name, " + DatabaseId + " AS database_id, " + DatabaseId + " AS dbid, DEFAULT_COLLATION_NAME AS collation_name, 0 AS state, 'ONLINE' AS state_desc FROM information_schema.SCHEMATA";
+					return "SELECT " + Ci("SCHEMA_NAME") + " AS name, " + DatabaseId + " AS database_id, " + DatabaseId + " AS dbid, DEFAULT_COLLATION_NAME AS collation_name, 0 AS state, 'ONLINE' AS state_desc FROM information_schema.SCHEMATA";
 				case "objects":
 				case "tables":
 				case "views":
@@ -787,18 +806,18 @@ namespace SqlServerStandIn
 					string filter = view == "tables" ? " AND TABLE_TYPE = 'BASE TABLE'" : view == "views" ? " AND TABLE_TYPE = 'VIEW'" : "";
 					if (schema == "" && view != "sysobjects")
 						return null;
-					return "SELECT TABLE_NAME AS name, " + ObjectId + " AS object_id, " + ObjectId + " AS id, 1 AS schema_id, IF(TABLE_TYPE = 'VIEW', 'V', 'U') AS type, IF(TABLE_TYPE = 'VIEW', 'V', 'U') AS xtype, IF(TABLE_TYPE = 'VIEW', 'VIEW', 'USER_TABLE') AS type_desc, CREATE_TIME AS create_date, IFNULL(UPDATE_TIME, CREATE_TIME) AS modify_date FROM information_schema.TABLES WHERE TABLE_SCHEMA = DATABASE()" + filter;
+					return "SELECT " + Ci("TABLE_NAME") + " AS name, " + ObjectId + " AS object_id, " + ObjectId + " AS id, 1 AS schema_id, IF(TABLE_TYPE = 'VIEW', 'V', 'U') AS type, IF(TABLE_TYPE = 'VIEW', 'V', 'U') AS xtype, IF(TABLE_TYPE = 'VIEW', 'VIEW', 'USER_TABLE') AS type_desc, CREATE_TIME AS create_date, IFNULL(UPDATE_TIME, CREATE_TIME) AS modify_date FROM information_schema.TABLES WHERE TABLE_SCHEMA = DATABASE()" + filter;
 				}
 				case "columns":
 				case "syscolumns":
 					if (schema == "" && view != "syscolumns")
 						return null;
-					return "SELECT " + ObjectId + " AS object_id, " + ObjectId + " AS id, COLUMN_NAME AS name, ORDINAL_POSITION AS column_id, ORDINAL_POSITION AS colid, IF(IS_NULLABLE = 'YES', 1, 0) AS is_nullable, IF(EXTRA LIKE '%auto_increment%', 1, 0) AS is_identity, CHARACTER_MAXIMUM_LENGTH AS max_length, NUMERIC_PRECISION AS `precision`, NUMERIC_SCALE AS scale FROM information_schema.COLUMNS WHERE TABLE_SCHEMA = DATABASE()";
+					return "SELECT " + ObjectId + " AS object_id, " + ObjectId + " AS id, " + Ci("COLUMN_NAME") + " AS name, ORDINAL_POSITION AS column_id, ORDINAL_POSITION AS colid, IF(IS_NULLABLE = 'YES', 1, 0) AS is_nullable, IF(EXTRA LIKE '%auto_increment%', 1, 0) AS is_identity, CHARACTER_MAXIMUM_LENGTH AS max_length, NUMERIC_PRECISION AS `precision`, NUMERIC_SCALE AS scale FROM information_schema.COLUMNS WHERE TABLE_SCHEMA = DATABASE()";
 				case "indexes":
 				case "sysindexes":
 					if (schema == "" && view != "sysindexes")
 						return null;
-					return "SELECT DISTINCT " + ObjectId + " AS object_id, " + ObjectId + " AS id, INDEX_NAME AS name, " + IndexId + " AS index_id, " + IndexId + " AS indid, IF(NON_UNIQUE = 0, 1, 0) AS is_unique, IF(INDEX_NAME = 'PRIMARY', 1, 0) AS is_primary_key, IF(INDEX_NAME = 'PRIMARY', 1, 2) AS type FROM information_schema.STATISTICS WHERE TABLE_SCHEMA = DATABASE()";
+					return "SELECT DISTINCT " + ObjectId + " AS object_id, " + ObjectId + " AS id, " + Ci("INDEX_NAME") + " AS name, " + IndexId + " AS index_id, " + IndexId + " AS indid, IF(NON_UNIQUE = 0, 1, 0) AS is_unique, IF(INDEX_NAME = 'PRIMARY', 1, 0) AS is_primary_key, IF(INDEX_NAME = 'PRIMARY', 1, 2) AS type FROM information_schema.STATISTICS WHERE TABLE_SCHEMA = DATABASE()";
 				case "index_columns":
 					if (schema == "")
 						return null;
@@ -817,7 +836,7 @@ namespace SqlServerStandIn
 			switch (name.ToLowerInvariant())
 			{
 				case "fn_helpcollations":
-					return "SELECT COLLATION_NAME AS name, COLLATION_NAME AS description FROM information_schema.COLLATIONS";
+					return "SELECT " + Ci("COLLATION_NAME") + " AS name, COLLATION_NAME AS description FROM information_schema.COLLATIONS";
 				case "dm_db_index_physical_stats":
 					return "SELECT DISTINCT " + ObjectId.Replace("TABLE_", "s.TABLE_") + " AS object_id, " + IndexId + " AS index_id, 100.0 * t.DATA_FREE / NULLIF(t.DATA_LENGTH + t.INDEX_LENGTH + t.DATA_FREE, 0) AS avg_fragmentation_in_percent FROM information_schema.STATISTICS s JOIN information_schema.TABLES t ON t.TABLE_SCHEMA = s.TABLE_SCHEMA AND t.TABLE_NAME = s.TABLE_NAME WHERE s.TABLE_SCHEMA = DATABASE()";
 				default:

@@ -48,6 +48,10 @@ namespace SqlServerStandIn
 		public string AppName { get; private set; }
 		public long LastRowCount { get; private set; }
 		public int TranCount { get { return m_tranCount; } }
+		public string Database { get { return m_database; } }
+
+		/// <summary>Environment variable SQLSERVER_STANDIN_TRACE=1 prints each statement as MariaDB gets it.</summary>
+		private static readonly bool s_trace = Environment.GetEnvironmentVariable("SQLSERVER_STANDIN_TRACE") == "1";
 		public bool Killed { get; private set; }
 		public bool ResetPending { get; set; }
 
@@ -351,7 +355,11 @@ namespace SqlServerStandIn
 			{
 				long count = 0;
 				foreach (string step in sql.Merge((MergeStatement)statement))
-					count += Run(step, null, done, 0);
+				{
+					long rows = Run(step, null, done, Tds.CmdMerge);
+					if (!step.StartsWith("CREATE TEMPORARY") && !step.StartsWith("DROP TEMPORARY"))
+						count += rows;
+				}
 				LastRowCount = count;
 				r.Done(done, (ushort)(Tds.DoneMore | (m_noCount ? 0 : Tds.DoneCount)), Tds.CmdMerge, count);
 			}
@@ -567,6 +575,8 @@ namespace SqlServerStandIn
 		/// <summary>A MariaDB command with the T-SQL variables it names bound as parameters.</summary>
 		private MySqlCommand Command(string sql)
 		{
+			if (s_trace)
+				Console.Error.WriteLine("[sqlserver stand-in] " + sql);
 			MySqlCommand cmd = new MySqlCommand(sql, m_connection);
 			HashSet<string> bound = new HashSet<string>(StringComparer.OrdinalIgnoreCase);
 			foreach (Match m in s_variable.Matches(sql))
