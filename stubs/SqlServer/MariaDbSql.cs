@@ -153,10 +153,125 @@ namespace SqlServerStandIn
 				Begin();
 				RenderRange(s.FirstTokenIndex, s.QueryExpression.LastTokenIndex, s);
 				result.Add(End());
+				ResultTypes = SelectTypes(s.QueryExpression);
 			}
 			else
 				result.Add(Sql(statement));
 			return result;
+		}
+
+		/// <summary>
+		/// The SQL Server type of result columns where MariaDB answers with another one (by ordinal): COUNT, integer
+		/// literals and CAST(… AS int) are int there, not bigint; CAST(… AS bit) is bit, not a number.
+		/// </summary>
+		public Dictionary<int, Type> ResultTypes { get; private set; }
+
+		private static Dictionary<int, Type> SelectTypes(QueryExpression query)
+		{
+			while (query is BinaryQueryExpression)
+				query = ((BinaryQueryExpression)query).FirstQueryExpression;
+			while (query is QueryParenthesisExpression)
+				query = ((QueryParenthesisExpression)query).QueryExpression;
+			Dictionary<int, Type> types = new Dictionary<int, Type>();
+			QuerySpecification q = query as QuerySpecification;
+			if (q == null)
+				return types;
+			for (int i = 0; i < q.SelectElements.Count; i++)
+			{
+				SelectScalarExpression e = q.SelectElements[i] as SelectScalarExpression;
+				Type type = e == null ? null : SqlServerType(e.Expression, q);
+				if (type != null)
+					types[i] = type;
+			}
+			return types;
+		}
+
+		private static Type SqlServerType(ScalarExpression e, QuerySpecification scope)
+		{
+			while (e is ParenthesisExpression)
+				e = ((ParenthesisExpression)e).Expression;
+			ColumnReferenceExpression column = e as ColumnReferenceExpression;
+			if (column != null)
+				return DerivedColumnType(column, scope);
+			if (e is IntegerLiteral)
+				return typeof(int);
+			GlobalVariableExpression g = e as GlobalVariableExpression;
+			if (g != null)
+			{
+				switch (g.Name.ToUpperInvariant())
+				{
+					case "@@ROWCOUNT": case "@@TRANCOUNT": case "@@SPID": case "@@ERROR": return typeof(int);
+				}
+				return null;
+			}
+			FunctionCall f = e as FunctionCall;
+			if (f != null && f.FunctionName.Value.Equals("COUNT", StringComparison.OrdinalIgnoreCase))
+				return typeof(int);
+			DataTypeReference target = e is CastCall ? ((CastCall)e).DataType : e is ConvertCall ? ((ConvertCall)e).DataType : null;
+			if (target != null)
+			{
+				IList<Literal> p;
+				switch (TypeName(target, out p))
+				{
+					case "bit": return typeof(bool);
+					case "int": return typeof(int);
+					case "smallint": return typeof(short);
+					case "tinyint": return typeof(byte);
+				}
+				return null;
+			}
+			SearchedCaseExpression c = e as SearchedCaseExpression;
+			if (c != null)
+			{
+				List<Type> branches = c.WhenClauses.Select(w => SqlServerType(w.ThenExpression, scope)).ToList();
+				if (c.ElseExpression != null)
+					branches.Add(SqlServerType(c.ElseExpression, scope));
+				return branches.Count > 0 && branches.All(b => b == branches[0]) ? branches[0] : null;
+			}
+			return null;
+		}
+
+		/// <summary>The type of alias.column where alias is a derived table of the FROM clause: its select item's.</summary>
+		private static Type DerivedColumnType(ColumnReferenceExpression column, QuerySpecification scope)
+		{
+			if (scope == null || scope.FromClause == null || column.MultiPartIdentifier == null || column.MultiPartIdentifier.Identifiers.Count < 2)
+				return null;
+			IList<Identifier> parts = column.MultiPartIdentifier.Identifiers;
+			string alias = parts[parts.Count - 2].Value;
+			string name = parts[parts.Count - 1].Value;
+			Stack<TableReference> pending = new Stack<TableReference>(scope.FromClause.TableReferences);
+			while (pending.Count > 0)
+			{
+				TableReference t = pending.Pop();
+				JoinTableReference join = t as JoinTableReference;
+				if (join != null)
+				{
+					pending.Push(join.FirstTableReference);
+					pending.Push(join.SecondTableReference);
+					continue;
+				}
+				QueryDerivedTable derived = t as QueryDerivedTable;
+				if (derived == null || derived.Alias == null || !derived.Alias.Value.Equals(alias, StringComparison.OrdinalIgnoreCase))
+					continue;
+				QueryExpression inner = derived.QueryExpression;
+				while (inner is BinaryQueryExpression)
+					inner = ((BinaryQueryExpression)inner).FirstQueryExpression;
+				QuerySpecification spec = inner as QuerySpecification;
+				if (spec == null)
+					return null;
+				foreach (SelectElement element in spec.SelectElements)
+				{
+					SelectScalarExpression item = element as SelectScalarExpression;
+					if (item == null)
+						continue;
+					string itemName = item.ColumnName != null ? (item.ColumnName.Identifier != null ? item.ColumnName.Identifier.Value : item.ColumnName.Value)
+						: item.Expression is ColumnReferenceExpression && ((ColumnReferenceExpression)item.Expression).MultiPartIdentifier != null ? ((ColumnReferenceExpression)item.Expression).MultiPartIdentifier.Identifiers.Last().Value : null;
+					if (name.Equals(itemName, StringComparison.OrdinalIgnoreCase))
+						return SqlServerType(item.Expression, spec);
+				}
+				return null;
+			}
+			return null;
 		}
 
 		public string Expression(TSqlFragment expression)
@@ -261,6 +376,7 @@ namespace SqlServerStandIn
 					break;
 				case TSqlTokenType.Semicolon:
 				case TSqlTokenType.EndOfFile:
+				case TSqlTokenType.Exists: // the parser starts an ExistsPredicate after its keyword; it writes EXISTS itself
 					break;
 				case TSqlTokenType.QuotedIdentifier:
 					Emit(Quote(Unquote(t.Text)));
@@ -312,7 +428,7 @@ namespace SqlServerStandIn
 			ColumnReferenceExpression c = e as ColumnReferenceExpression;
 			if (c != null && c.MultiPartIdentifier != null)
 				return c.MultiPartIdentifier.Identifiers.Last().Value;
-			StringLiteral s = e as StringLiteral;
+			Literal s = e as Literal;
 			return s != null ? s.Value : e.ToString();
 		}
 
@@ -538,7 +654,15 @@ namespace SqlServerStandIn
 			if (f is DeleteSpecification)
 			{
 				DeleteSpecification d = (DeleteSpecification)f;
-				RenderRange(d.FirstTokenIndex, d.LastTokenIndex, d);
+				if (d.FromClause == null)
+				{
+					// DELETE [FROM] t WHERE …: MariaDB needs the FROM
+					Emit("DELETE FROM " + Sql(d.Target));
+					if (d.WhereClause != null)
+						Emit(Sql(d.WhereClause));
+				}
+				else
+					RenderRange(d.FirstTokenIndex, d.LastTokenIndex, d);
 				Limit(d.TopRowFilter, null);
 				return true;
 			}

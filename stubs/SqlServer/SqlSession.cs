@@ -26,7 +26,7 @@ namespace SqlServerStandIn
 	internal sealed class SqlSession : IDisposable
 	{
 		private static readonly string[] s_systemDatabases = { "master", "tempdb", "model", "msdb" };
-		private static readonly Regex s_variable = new Regex(@"@[A-Za-z_#$][\w#$@]*", RegexOptions.Compiled);
+		private static readonly Regex s_variable = new Regex(@"@[\w#$@]+", RegexOptions.Compiled);
 
 		private readonly TdsServer m_server;
 		private MySqlConnectionStringBuilder m_connectionString;
@@ -372,7 +372,7 @@ namespace SqlServerStandIn
 				bool quiet = statement is AlterIndexStatement;
 				List<string> steps = sql.Statement(statement);
 				for (int i = 0; i < steps.Count; i++)
-					Run(steps[i], quiet ? null : r, done, cmd);
+					Run(steps[i], quiet ? null : r, done, cmd, sql.ResultTypes);
 				if (steps.Count == 0 || quiet)
 					r.Done(done, Tds.DoneMore, 0, 0);
 			}
@@ -591,6 +591,11 @@ namespace SqlServerStandIn
 		/// <summary>Runs one MariaDB statement; result sets and counts go to r (none when r is null).</summary>
 		private long Run(string sql, TdsResponse r, byte done, ushort curCmd)
 		{
+			return Run(sql, r, done, curCmd, null);
+		}
+
+		private long Run(string sql, TdsResponse r, byte done, ushort curCmd, Dictionary<int, Type> types)
+		{
 			long total = 0;
 			using (MySqlCommand cmd = Command(sql))
 			using (MySqlDataReader reader = cmd.ExecuteReader())
@@ -599,7 +604,8 @@ namespace SqlServerStandIn
 				{
 					if (reader.FieldCount > 0)
 					{
-						long rows = SendResults(reader, r);
+						long rows = SendResults(reader, r, types);
+						types = null;
 						total = rows;
 						if (r != null)
 							r.Done(done, (ushort)(Tds.DoneMore | (m_noCount ? 0 : Tds.DoneCount)), Tds.CmdSelect, rows);
@@ -618,14 +624,17 @@ namespace SqlServerStandIn
 			return total;
 		}
 
-		private static long SendResults(MySqlDataReader reader, TdsResponse r)
+		private static long SendResults(MySqlDataReader reader, TdsResponse r, Dictionary<int, Type> types)
 		{
 			List<TdsColumn> columns = new List<TdsColumn>();
 			var schema = reader.GetColumnSchema();
 			for (int i = 0; i < reader.FieldCount; i++)
 			{
 				DbColumn c = schema[i];
-				columns.Add(TdsColumn.For(c.ColumnName, reader.GetFieldType(i), c.ColumnSize ?? 0, c.NumericPrecision ?? 0, c.NumericScale ?? 0, c.IsAutoIncrement == true));
+				Type type;
+				if (types == null || !types.TryGetValue(i, out type))
+					type = reader.GetFieldType(i);
+				columns.Add(TdsColumn.For(c.ColumnName, type, c.ColumnSize ?? 0, c.NumericPrecision ?? 0, c.NumericScale ?? 0, c.IsAutoIncrement == true));
 			}
 			if (r != null)
 				r.ColumnMetadata(columns);

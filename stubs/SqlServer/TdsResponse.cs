@@ -323,9 +323,28 @@ namespace SqlServerStandIn
 
 		public void Row(IList<TdsColumn> columns, object[] values)
 		{
+			// values that do not fit their column fail here, before any byte of the row is written
+			for (int i = 0; i < columns.Count; i++)
+				values[i] = Fit(columns[i], values[i]);
 			Byte(Tds.Row);
 			for (int i = 0; i < columns.Count; i++)
 				Value(columns[i], values[i]);
+		}
+
+		private static object Fit(TdsColumn c, object value)
+		{
+			if (value == null || value is DBNull)
+				return DBNull.Value;
+			switch (c.Type)
+			{
+				case Tds.IntN: return Convert.ToInt64(value);
+				case Tds.BitN: return Convert.ToBoolean(value);
+				case Tds.FltN: return Convert.ToDouble(value);
+				case Tds.DateTimeN: return Convert.ToDateTime(value);
+				case Tds.DecimalN: return Convert.ToDecimal(value);
+				case Tds.Guid: return value is Guid ? value : new Guid(value.ToString());
+				default: return value;
+			}
 		}
 
 		private void Value(TdsColumn c, object value)
