@@ -135,6 +135,15 @@ namespace SqlServerStandIn
 					parts.Add("ADD " + Constraint(c));
 				result.Add("ALTER TABLE " + ObjectName(s.SchemaObjectName) + " " + String.Join(", ", parts));
 			}
+			else if (statement is AlterTableConstraintModificationStatement)
+			{
+				// NOCHECK CONSTRAINT: MariaDB cannot switch a foreign key off, so it is dropped (later rows are not
+				// checked, as after NOCHECK); CHECK CONSTRAINT has nothing to switch back on.
+				AlterTableConstraintModificationStatement s = (AlterTableConstraintModificationStatement)statement;
+				if (s.ConstraintEnforcement == ConstraintEnforcement.NoCheck)
+					foreach (Identifier name in s.ConstraintNames)
+						result.Add("ALTER TABLE " + ObjectName(s.SchemaObjectName) + " DROP FOREIGN KEY " + Quote(name.Value));
+			}
 			else if (statement is AlterTableAlterColumnStatement)
 			{
 				AlterTableAlterColumnStatement s = (AlterTableAlterColumnStatement)statement;

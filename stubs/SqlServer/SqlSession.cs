@@ -685,7 +685,8 @@ namespace SqlServerStandIn
 				case 1049: return 911;   // unknown database
 				case 1044: return 916;   // no access to the database
 				case 1045: return 18456; // login failed
-				case 1050: return 2714;  // table exists
+				case 1050:
+				case 1826: return 2714;  // table (or constraint) exists
 				case 1051: return 3701;  // drop of a missing table
 				case 1146: return 208;   // invalid object name
 				case 1054: return 207;   // invalid column name
