@@ -408,6 +408,8 @@ namespace DataTracing
         }
     }
 
+#if REPEATED_CLASS
+    // A second FrameworkVersion; NetUse.cs holds the one that is built.
     public enum FrameworkVersion
     {
         Current,
@@ -416,4 +418,5 @@ namespace DataTracing
         V30,
         V35
     }
+#endif
 }
