@@ -4,7 +4,7 @@ using Jalnora.Udm.Architecture.Common;
 using Jalnora.Udm.Layers.Common;
 using Jalnora.Common.Events;
 using Jalnora.Udm.Framework.SQL;
-using Jalnora.Common.Diagnostics.MessageHelper;
+using Jalnora.Common.Diagnostics;
 using System.Collections.Generic;
 using Jalnora.Udm.Layers.Data.SQL.Bulk;
 using Jalnora.Udm.Layers.Data.SQL.Resources;

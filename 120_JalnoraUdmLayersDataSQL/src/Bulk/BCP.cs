@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.Text;
 using System.Diagnostics;
 using System.IO;
-using Jalnora.Common.Diagnostics.MessageHelper;
+using Jalnora.Common.Diagnostics;
 using Jalnora.Udm.Layers.Data.SQL.Resources;
 using System.Configuration;
 using Jalnora.Common.Exceptions;
