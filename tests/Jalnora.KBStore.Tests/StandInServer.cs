@@ -1,0 +1,65 @@
+using System;
+using System.Data.SqlClient;
+using System.IO;
+using Jalnora.Udm.Architecture.Common;
+using Jalnora.Udm.Layers.Common;
+using Jalnora.Udm.Layers.Data.SQL;
+using SqlServerStandIn;
+
+namespace Jalnora.KBStore.Tests
+{
+	/// <summary>
+	/// Starts the SQL Server stand-in (stubs/SqlServer) in this process on 127.0.0.1 and sets the KB
+	/// store as the UDM connection manager, as the host does before it creates or opens a KB.
+	/// </summary>
+	public sealed class StandInServer : IDisposable
+	{
+		public const int Port = 14331;
+		public const string User = "sqlserver";
+		public const string Password = "sqlserver";
+
+		readonly TdsServer m_Server;
+
+		public StandInServer()
+		{
+			m_Server = TdsServer.Start(Port, TdsServer.DefaultMySql);
+			UdmConnectionManager.Connection = SQLConnectionManager.Instance;
+		}
+
+		/// <summary>
+		/// The connection settings of a new KB in a folder of its own: server 127.0.0.1 at the
+		/// stand-in's port, a SQL login, a database of its own.
+		/// </summary>
+		public KBConnectionInfo NewKB(string name)
+		{
+			string directory = Path.Combine(Path.GetTempPath(), "kbstore-" + name + "-" + Guid.NewGuid().ToString("N").Substring(0, 8));
+			Directory.CreateDirectory(directory);
+			KBConnectionInfo info = new KBConnectionInfo();
+			info.ServerInstance = "127.0.0.1," + Port;
+			info.IntegratedSecurity = false;
+			info.UserId = User;
+			info.Password = Password;
+			info.HostName = Environment.MachineName;
+			info.DataFile = string.Empty;
+			info.LogFile = string.Empty;
+			info.Location = directory;
+			info.Directory = directory;
+			return info;
+		}
+
+		public void DropDatabase(KBConnectionInfo info)
+		{
+			using (SqlConnection connection = new SqlConnection(info.ConnectionStringIncludeLogin))
+			{
+				connection.Open();
+				using (SqlCommand command = new SqlCommand("DROP DATABASE [" + info.DBName + "]", connection))
+					command.ExecuteNonQuery();
+			}
+		}
+
+		public void Dispose()
+		{
+			m_Server.Dispose();
+		}
+	}
+}
