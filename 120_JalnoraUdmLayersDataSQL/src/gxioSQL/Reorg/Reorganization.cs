@@ -8,15 +8,16 @@ namespace gxioSQL.Reorg
 	/// <summary>
 	/// Creates the KB's tables on the current KB's connection (SQLConnection.CreateDatabaseTables):
 	/// the tables and columns that the command engine (SQLCommands, SQLConnection) and the mappers
-	/// read and write, each table keyed as those statements expect its rows to be unique.
+	/// read and write, each table keyed as those statements expect its rows to be unique; entity
+	/// types are numbered by the table (EntityTypeMapper adds their rows without an id).
 	/// </summary>
 	public class Reorganization : IReorganizationProvider
 	{
 		static readonly string[] Statements = new string[]
 		{
 			@"CREATE TABLE [KnowledgeBaseInformation] ([KnowlegeBaseVersion] int NOT NULL, [Properties] nvarchar(max) NULL)",
-			@"CREATE TABLE [EntityType] ([EntityTypeId] int NOT NULL, [EntityTypeName] nvarchar(256) NOT NULL, [EntityTypeNamespace] nvarchar(256) NULL,
- [EntityTypeLastObjectId] int NOT NULL, [EntityTypeIsInternalNode] bit NOT NULL, [EntityTypeIsModelable] bit NOT NULL,
+			@"CREATE TABLE [EntityType] ([EntityTypeId] int IDENTITY(1,1) NOT NULL, [EntityTypeName] nvarchar(256) NOT NULL, [EntityTypeNamespace] nvarchar(256) NULL,
+ [EntityTypeLastObjectId] int NOT NULL, [EntityTypeIsModelable] int NOT NULL, [EntityTypeIsInternalNode] int NOT NULL,
  CONSTRAINT [PK_EntityType] PRIMARY KEY ([EntityTypeId]))",
 			@"CREATE TABLE [Entity] ([EntityTypeId] int NOT NULL, [EntityId] int NOT NULL, [EntityGuid] uniqueidentifier NOT NULL, [EntityLastVersionId] int NOT NULL,
  CONSTRAINT [PK_Entity] PRIMARY KEY ([EntityTypeId], [EntityId]))",
