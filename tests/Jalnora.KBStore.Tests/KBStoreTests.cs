@@ -43,6 +43,71 @@ namespace Jalnora.KBStore.Tests
 			}
 		}
 
+		static IDbCommand Command(KBConnectionInfo info, string sql, params object[] namesAndValues)
+		{
+			IDbCommand command = Factories.GetFactory(info.Location).GetCommandFromSelect(sql);
+			for (int i = 0; i < namesAndValues.Length; i += 2)
+			{
+				IDbDataParameter parameter = command.CreateParameter();
+				parameter.ParameterName = (string)namesAndValues[i];
+				parameter.Value = namesAndValues[i + 1];
+				command.Parameters.Add(parameter);
+			}
+			return command;
+		}
+
+		static void InsertObjectVersion(KBConnectionInfo info, int modelId, int entityId, int versionId)
+		{
+			using (IDbCommand command = Command(info, "INSERT INTO [ModelEntityVersion] ([ModelId], [EntityTypeId], [EntityId], [EntityVersionId], [ModelEntityVersionTimestamp], [ModelEntityVersionName], [ModelEntityVersionDescription], [ModelParentEntityTypeId], [ModelParentEntityId], [ModelUserId]) VALUES (@ModelId, @EntityTypeId, @EntityId, @EntityVersionId, @Timestamp, @Name, @Description, 0, 0, 1)",
+				"ModelId", modelId, "EntityTypeId", 7, "EntityId", entityId, "EntityVersionId", versionId, "Timestamp", new DateTime(2026, 1, 1), "Name", "Object" + entityId, "Description", "Object " + entityId))
+				command.ExecuteNonQuery();
+		}
+
+		static void UpdateObjectVersion(KBConnectionInfo info, int modelId, int entityId, int versionId)
+		{
+			using (IDbCommand command = Command(info, "UPDATE [ModelEntityVersion] SET [EntityVersionId] = @EntityVersionId WHERE [ModelId] = @ModelId AND [EntityTypeId] = 7 AND [EntityId] = @EntityId",
+				"EntityVersionId", versionId, "ModelId", modelId, "EntityId", entityId))
+				command.ExecuteNonQuery();
+		}
+
+		[Fact]
+		public void CopyingAModelWritesEachObjectsHistoryAndVersionInTheTarget()
+		{
+			KBConnectionInfo info = m_Server.NewKB("history");
+			IUdmConnectionManager manager = UdmConnectionManager.Connection;
+			manager.CreateDatabase(info);
+			IUdmConnection connection = manager.Connect(info, true);
+			try
+			{
+				IUdmCommandEngine engine = connection.CommandEngine;
+				InsertObjectVersion(info, 1, 1, 1);
+				InsertObjectVersion(info, 1, 2, 1);
+				DateTime first = new DateTime(2026, 2, 1, 10, 0, 0);
+				engine.UpdateCopyModelHistory(1, 2, "Freeze", first);
+				engine.CopyModel(1, 2, CopyModelOptions.UpdateHistory, first, 2, new[] { 7 });
+
+				UpdateObjectVersion(info, 1, 2, 2);
+				DateTime second = first.AddHours(1);
+				engine.UpdateCopyModelHistory(1, 2, "Freeze", second);
+				engine.CopyModel(1, 2, CopyModelOptions.UpdateHistory, second, 2, new[] { 7 });
+
+				var history = new System.Collections.Generic.List<string>();
+				using (IDbCommand command = Command(info, "SELECT [EntityId], [HistoryEntryId], [HistoryOperation], [HistoryEntityVersionId], [HistoryOperationSource] FROM [ModelEntityHistory] WHERE [ModelId] = @ModelId ORDER BY [EntityId], [HistoryEntryId]", "ModelId", 2))
+				using (IDataReader reader = command.ExecuteReader())
+					while (reader.Read())
+						history.Add(string.Format("{0}:{1}:{2}:{3}:{4}", reader.GetInt32(0), reader.GetInt32(1), (HistoryOperation)reader.GetInt32(2), reader.GetInt32(3), reader.GetString(4)));
+				Assert.Equal(new[] { "1:1:Insert:1:Freeze", "2:1:Insert:1:Freeze", "2:2:Update:2:Freeze" }, history);
+
+				using (IDbCommand command = Command(info, "SELECT [EntityVersionId] FROM [ModelEntityVersion] WHERE [ModelId] = @ModelId AND [EntityId] = @EntityId", "ModelId", 2, "EntityId", 2))
+					Assert.Equal(2, Convert.ToInt32(command.ExecuteScalar()));
+			}
+			finally
+			{
+				connection.Close();
+				m_Server.DropDatabase(info);
+			}
+		}
+
 		[Fact]
 		public void AKBIsCreatedWithItsTablesAndReopenedAtItsStorageVersion()
 		{

@@ -32,9 +32,11 @@ namespace Jalnora.KBStore.Tests
 		/// </summary>
 		public KBConnectionInfo NewKB(string name)
 		{
-			string directory = Path.Combine(Path.GetTempPath(), "kbstore-" + name + "-" + Guid.NewGuid().ToString("N").Substring(0, 8));
+			string folder = "kbstore_" + name + "_" + Guid.NewGuid().ToString("N").Substring(0, 8);
+			string directory = Path.Combine(Path.GetTempPath(), folder);
 			Directory.CreateDirectory(directory);
 			KBConnectionInfo info = new KBConnectionInfo();
+			info.DBName = "GX_KB_" + folder;
 			info.ServerInstance = "127.0.0.1," + Port;
 			info.IntegratedSecurity = false;
 			info.UserId = User;
