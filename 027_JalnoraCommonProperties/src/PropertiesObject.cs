@@ -222,7 +222,21 @@ namespace Jalnora.Common.Properties
 
         private void Manager_PropertyValueChanged(object sender, PropertyValueChangedArgs e)
         {
+            IsPristine = false;
             OnPropertyValueChanged(e);
+        }
+
+        /// <summary>
+        /// True while no property was set since the object was made or last read (deserialized).
+        /// </summary>
+        public bool IsPristine { get; set; } = true;
+
+        /// <summary>
+        /// Called once the object's properties are read: it is pristine again.
+        /// </summary>
+        protected void EndDeserialization()
+        {
+            IsPristine = true;
         }
 
         private PropDefinition CheckDefinition(string propName)

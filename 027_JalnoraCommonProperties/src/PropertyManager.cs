@@ -449,6 +449,14 @@ namespace Jalnora.Common.Properties
                 return m_Definition.ValidResolver.IsValid(m_Manager, value);
             }
 
+            /// <summary>
+            /// Whether the property's current value is valid.
+            /// </summary>
+            public bool HasValidValue
+            {
+                get { return IsValidValue(Value); }
+            }
+
             public bool HasFlag(string flag)
             {
                 return m_Definition.HasFlag(flag);
