@@ -25,7 +25,7 @@ namespace Jalnora.Packages.Patterns
 	/// <summary>
 	/// Loads the pattern definitions and applies pattern instances. Each pattern is a folder under
 	/// Patterns beside the package's assembly (Packages/Patterns/&lt;Pattern&gt;) holding its definition
-	/// file (an XML file whose root element is PatternDefinition), the specification, settings and
+	/// file (an XML file whose root element is Pattern with the pattern's Id), the specification, settings and
 	/// template files the definition names, and the implementation assembly named by
 	/// Pattern/Definition/Implementation, whose PatternImplementation attribute gives its
 	/// implementation type.
@@ -33,16 +33,11 @@ namespace Jalnora.Packages.Patterns
 	public static class PatternEngine
 	{
 		private const string k_PatternsFolder = "Patterns";
-		private const string k_DefinitionRoot = "PatternDefinition";
+		private const string k_DefinitionRoot = "Pattern";
 
 		private static readonly List<PatternDefinition> ms_Patterns = new List<PatternDefinition>();
 		private static readonly List<IGxPackage> ms_Extensions = new List<IGxPackage>();
 		private static bool ms_Initialized;
-
-		/// <summary>
-		/// The folder the patterns are read from; set before Initialize to read them from another.
-		/// </summary>
-		public static string PatternsPath { get; set; }
 
 		public static IEnumerable<PatternDefinition> Patterns
 		{
@@ -65,7 +60,7 @@ namespace Jalnora.Packages.Patterns
 			ms_Patterns.Clear();
 			ms_Extensions.Clear();
 
-			string path = PatternsPath ?? Path.Combine(Path.GetDirectoryName(typeof(PatternEngine).Assembly.Location), k_PatternsFolder);
+			string path = Path.Combine(Path.GetDirectoryName(typeof(PatternEngine).Assembly.Location), k_PatternsFolder);
 			if (Directory.Exists(path))
 			{
 				foreach (string file in Directory.GetFiles(path, "*.xml", SearchOption.AllDirectories).OrderBy(f => f, StringComparer.OrdinalIgnoreCase))
@@ -99,7 +94,9 @@ namespace Jalnora.Packages.Patterns
 			{
 				XmlDocument document = new XmlDocument();
 				document.Load(file);
-				if (document.DocumentElement == null || document.DocumentElement.LocalName != k_DefinitionRoot)
+				// Specification files share the root element name; only a definition carries an Id.
+				if (document.DocumentElement == null || document.DocumentElement.LocalName != k_DefinitionRoot ||
+					!document.DocumentElement.HasAttribute("Id"))
 					return null;
 
 				return PatternDefinition.LoadFrom(file, document);
