@@ -12,7 +12,11 @@ namespace Jalnora.Architecture.Language.ComponentModel
         User,
         Control,
         // A quoted name: an event the object's own code raises and handles.
-        ProcessEvent
+        ProcessEvent,
+        // How the merge tokenizer (082) tells an event name: a plain identifier, a quoted string, another string.
+        Unquoted,
+        Quoted,
+        Undefined
     }
 }
 
@@ -317,6 +321,19 @@ namespace Jalnora.Architecture.Language.Parser
         ExternalObject = 0x0400,
         Callable = 0x0800,
         Procedure = 0x1000,
+        // The environments of a transaction's rules and events and of the other objects' events, as the
+        // events merge (082) reads them from the [environment] marks of the code.
+        ServerRule = 0x2000,
+        BeforeTransaction = 0x4000,
+        AtTransaction = 0x8000,
+        AfterTransaction = 0x10000,
+        Cardinal = 0x20000,
+        Categories = 0x40000,
+        Modules = 0x80000,
+        SDTItems = 0x100000,
+        WebPanel = 0x200000,
+        // No environment stated.
+        Unknown = None,
         // Other names the callers give the same environments.
         Any = All,
         AllEnvs = All,

@@ -1,7 +1,7 @@
 using System.Collections.Generic;
 using Jalnora.Common.Properties;
 using System.Globalization;
-using Jalnora.Common.Properties.PropertyManager;
+using static Jalnora.Common.Properties.PropertyManager;
 using System.ComponentModel;
 
 namespace Jalnora.Packages.Comparer.BL.Helpers

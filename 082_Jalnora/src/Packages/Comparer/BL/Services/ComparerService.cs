@@ -27,6 +27,7 @@ namespace Jalnora.Packages.Comparer.BL.Services
 	/// <summary>
 	/// Main GX Comparer Service implementation
 	/// </summary>
+	[System.Runtime.InteropServices.Guid("a91f2847-089a-4879-b757-b6479b4e75b6")]
 	public class ComparerService : AbstractService, IComparerService
 	{
 		/// <summary>
@@ -261,7 +262,7 @@ namespace Jalnora.Packages.Comparer.BL.Services
 						// Part types that have no object part descriptor fall back to the model
 						// part descriptor from the package manager. If neither one knows the Guid,
 						// the part is null and the next line throws.
-						BaseDescriptor part = KBObjectPartDescriptor.Get(partType) ??
+						BaseDescriptor part = (BaseDescriptor)KBObjectPartDescriptor.Get(partType) ??
 							PackageManager.Manager.GetKBModelPartDescriptor(partType);
 
 						if (iSourceType.IsAssignableFrom(part.Type))
