@@ -418,6 +418,18 @@ namespace Jalnora.Packages.GxCloud.BL.Services
 			return verFiles;
 		}
 
+		/// <summary>
+		/// An installation is a base for a partial upload only when it was made with the same .ver files (names
+		/// compared without case); an installation that recorded none is not.
+		/// </summary>
+		private static bool AreCompatibleVerfiles(string[] verFiles, string[] installedVerFiles)
+		{
+			if (verFiles == null || installedVerFiles == null)
+				return false;
+			HashSet<string> installed = new HashSet<string>(installedVerFiles, StringComparer.OrdinalIgnoreCase);
+			return installed.SetEquals(verFiles);
+		}
+
 		bool ICloudServiceBL.DeployNewVersion(KBModel target, bool backupDB, bool duplicateDB, bool deployToNewUrl, string gamPackageFile, GAMInfo gamInfo, string flowPackageFile, string accessToken, IDeployInstallationObserver observer, out Application app, out ApplicationInfo appInfo)
 		{
 			m_IsBusy = true;

@@ -6,6 +6,8 @@ namespace Jalnora.Common.Diagnostics
         Error,
         Warning,
         Information,
-        Info = Information
+        Info = Information,
+        // Detail shown only at the most verbose output level (TraceLevel.Verbose).
+        Debug
     }
 }

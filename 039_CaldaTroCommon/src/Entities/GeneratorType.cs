@@ -27,6 +27,7 @@ namespace CaldaTro.Common.Entities
 		Java = JavaWeb,
 		Ruby = RubyWeb,
 		CSharp = CSharpWeb,
+		Csharp = CSharpWeb,
 		SmartDevice = SmartDevices,
 		SD = SmartDevices,
 		DotNet = 101,

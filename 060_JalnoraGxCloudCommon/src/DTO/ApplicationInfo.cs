@@ -32,6 +32,10 @@ namespace Jalnora.GxCloud.Common.DTO
 		/// Application is being configured or no deploy has been done.
 		/// </summary>
 		NOT_READY = 5,
+		/// <summary>
+		/// No installation active.
+		/// </summary>
+		INACTIVE = 6,
 	}
 
 	public class ApplicationInfo

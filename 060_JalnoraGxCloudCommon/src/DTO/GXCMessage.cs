@@ -7,7 +7,11 @@ namespace Jalnora.GxCloud.Common.DTO
 	{
 		Info = 0,
 		Warning = 1,
-		Error = 2
+		Error = 2,
+		// The names the cloud service code (094) reads.
+		INFO = Info,
+		WARNING = Warning,
+		ERROR = Error
 	}
 
 	public class GXCMessage
