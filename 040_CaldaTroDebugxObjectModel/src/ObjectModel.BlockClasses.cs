@@ -376,7 +376,7 @@ namespace CaldaTro.Debugx.ObjectModel
         public GXUnaryOperationExpression()
         {
             // UNKNOWN is stored so that ToFacts rejects an instance whose operator was never set.
-            this.ExpressionType = (GXExpressionType)GXUnaryOperator.UNKNOWN;
+            this.ExpressionType = (GXExpressionType)(int)GXUnaryOperator.UNKNOWN;
         }
 
         public GXUnaryOperationExpression(GXUnaryOperator unaryOperator)
@@ -384,7 +384,7 @@ namespace CaldaTro.Debugx.ObjectModel
             if (unaryOperator == GXUnaryOperator.UNKNOWN)
                 throw new ArgumentException("Invalid parameter", "unaryOperator");
 
-            this.ExpressionType = (GXExpressionType)unaryOperator;
+            this.ExpressionType = (GXExpressionType)(int)unaryOperator;
         }
 
         public GXUnaryOperationExpression(GXUnaryOperator unaryOperator, GXExpression expression)
@@ -394,14 +394,14 @@ namespace CaldaTro.Debugx.ObjectModel
 
             this.CheckNotNullArgument(expression, "expression");
 
-            this.ExpressionType = (GXExpressionType)unaryOperator;
+            this.ExpressionType = (GXExpressionType)(int)unaryOperator;
             m_expression = expression;
         }
 
         public GXUnaryOperator UnaryOperator
         {
-            get { return (GXUnaryOperator)this.ExpressionType; }
-            set { this.ExpressionType = (GXExpressionType)value; }
+            get { return (GXUnaryOperator)(int)this.ExpressionType; }
+            set { this.ExpressionType = (GXExpressionType)(int)value; }
         }
 
         public GXExpression Expression
@@ -416,7 +416,7 @@ namespace CaldaTro.Debugx.ObjectModel
         /// </summary>
         public override Fact[] ToFacts()
         {
-            if ((GXUnaryOperator)this.ExpressionType == GXUnaryOperator.UNKNOWN)
+            if ((GXUnaryOperator)(int)this.ExpressionType == GXUnaryOperator.UNKNOWN)
                 throw new ArgumentException("Invalid property value", "UnaryOperator");
 
             this.CheckNotNullArgument(m_expression, "Expression");
@@ -466,12 +466,12 @@ namespace CaldaTro.Debugx.ObjectModel
 
         public GXBinaryOperationExpression(GXBinaryOperator binaryOperator)
         {
-            this.ExpressionType = (GXExpressionType)binaryOperator;
+            this.ExpressionType = (GXExpressionType)(int)binaryOperator;
         }
 
         public GXBinaryOperationExpression(GXExpression leftExpression, GXBinaryOperator binaryOperator, GXExpression rightExpression)
         {
-            this.ExpressionType = (GXExpressionType)binaryOperator;
+            this.ExpressionType = (GXExpressionType)(int)binaryOperator;
 
             m_leftExpression = leftExpression;
             m_rightExpression = rightExpression;
@@ -485,8 +485,8 @@ namespace CaldaTro.Debugx.ObjectModel
 
         public GXBinaryOperator BinaryOperator
         {
-            get { return (GXBinaryOperator)this.ExpressionType; }
-            set { this.ExpressionType = (GXExpressionType)value; }
+            get { return (GXBinaryOperator)(int)this.ExpressionType; }
+            set { this.ExpressionType = (GXExpressionType)(int)value; }
         }
 
         public GXExpression RightExpression

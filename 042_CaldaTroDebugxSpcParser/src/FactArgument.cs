@@ -22,7 +22,7 @@ namespace CaldaTro.Debugx.SpcParser
             : this(name, (FactArgument[])null)
         {
         }
-        public Fact(string name, FactArgument[] arguments)
+        public Fact(string name, params FactArgument[] arguments)
             : this(name, arguments != null ? new System.Collections.Generic.List<FactArgument>(arguments) : new System.Collections.Generic.List<FactArgument>())
         {
         }
@@ -115,7 +115,7 @@ namespace CaldaTro.Debugx.SpcParser
             : this((FactArgument[])null)
         {
         }
-        public FactListArgument(FactArgument[] arguments)
+        public FactListArgument(params FactArgument[] arguments)
             : this(arguments != null ? new System.Collections.Generic.List<FactArgument>(arguments) : new System.Collections.Generic.List<FactArgument>())
         {
         }
