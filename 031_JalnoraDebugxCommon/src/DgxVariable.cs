@@ -8,6 +8,51 @@ using CaldaTro.Common.CrossCutting;
 
 namespace Jalnora.Debugx.Common
 {
+	/// <summary>
+	/// A variable's value as the debugged program reported it at a step.
+	/// </summary>
+	public class DgxVariable
+	{
+		public enum VariableType
+		{
+			Character,
+			SDT
+		}
+
+		private VariableType m_type;
+		private string m_name;
+		private object m_value;
+
+		public DgxVariable()
+		{
+		}
+
+		public DgxVariable(VariableType type, string name, object value)
+		{
+			m_type = type;
+			m_name = name;
+			m_value = value;
+		}
+
+		public VariableType Type
+		{
+			get { return m_type; }
+			set { m_type = value; }
+		}
+
+		public string Name
+		{
+			get { return m_name; }
+			set { m_name = value; }
+		}
+
+		public object Value
+		{
+			get { return m_value; }
+			set { m_value = value; }
+		}
+	}
+
 	//VECTOR
 	public class DgxVariableVector : DgxVariable
 	{

@@ -26,6 +26,7 @@ using Jalnora.Udm.Framework;
 using Jalnora.Debugx.Common.Data;
 using Jalnora.Architecture.Common.Helpers;
 using Jalnora.Debugx.Common.Performance;
+using IProgressListener = Jalnora.Debugx.Common.Performance.IProgressListener;
 using Jalnora.Debugx.Common.Performance.Coverage;
 using Jalnora.Debugx.Common.Breakpoints;
 using Jalnora.Common;
@@ -981,6 +982,13 @@ namespace Jalnora.Debugx.Common
             Performance,
             Release,
             LivePreview,
+            CoverageTest,
+            PerformanceTest,
+            Design,
+            Capture,
+            Offline,
+            Run,
+            Test,
         }
 
         /// <summary>

@@ -6,6 +6,11 @@ namespace Jalnora.Debugx.Common.Breakpoints
     public enum BreakpointType
     {
         Break,
-        Trace
+        Trace,
+        /// <summary>
+        /// A breakpoint set in the editor on the generated (server-side) program: it stops there as
+        /// Break does.
+        /// </summary>
+        ServerSide = Break
     }
 }

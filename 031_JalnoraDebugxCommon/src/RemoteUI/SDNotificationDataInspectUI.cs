@@ -1,4 +1,4 @@
-using Jalnora.Debugx.Common.Session;
+using static Jalnora.Debugx.Common.Session;
 using Jayrock.Json;
 using Jayrock.Json.Conversion;
 

@@ -1,6 +1,6 @@
 using System;
 using Jalnora.Architecture.Common.Objects;
-using Jalnora.Debugx.Common.Session;
+using static Jalnora.Debugx.Common.Session;
 using Jayrock.Json;
 
 namespace Jalnora.Debugx.Common.RemoteUI

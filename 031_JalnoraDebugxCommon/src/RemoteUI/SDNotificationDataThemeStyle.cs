@@ -1,5 +1,5 @@
 using Jalnora.Architecture.Common.Objects;
-using Jalnora.Debugx.Common.Session;
+using static Jalnora.Debugx.Common.Session;
 using CaldaTro.Common.Objects.Themes;
 using CaldaTro.Common.Parts;
 using Jayrock.Json;

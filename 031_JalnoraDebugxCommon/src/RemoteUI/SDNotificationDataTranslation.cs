@@ -1,5 +1,5 @@
 using Jalnora.Architecture.Common.Objects;
-using Jalnora.Debugx.Common.Session;
+using static Jalnora.Debugx.Common.Session;
 using CaldaTro.Common.Parts;
 using Jayrock.Json;
 using Jayrock.Json.Conversion;
@@ -12,9 +12,9 @@ namespace Jalnora.Debugx.Common.RemoteUI
 	/// </summary>
 	public class SDNotificationDataTranslation : SDNotificationDataKBObjectPart
 	{
-		private Genexus.Common.Parts.Translation m_translation;
+		private CaldaTro.Common.Parts.Translation m_translation;
 		
-		public SDNotificationDataTranslation(LNGStructurePart part, Genexus.Common.Parts.Translation translation) : base(part, SDNotificationType.TranslationChanged)
+		public SDNotificationDataTranslation(LNGStructurePart part, CaldaTro.Common.Parts.Translation translation) : base(part, SDNotificationType.TranslationChanged)
 		{
 			this.m_translation = translation;
 		}
