@@ -95,5 +95,10 @@ namespace CaldaTro.Debugx.ObjectModel
 		,WordDocument
 		,XmlReader
 		,XmlWriter
+		,Time
+		,UniqueIdentifier
+		,TimeZone
+		,ObjectReference
+		,Collection
 	}
 }

@@ -11,5 +11,6 @@ namespace CaldaTro.Debugx.ObjectModel
 		,Load
 		,Refresh
 		,Start
+		,TransactionInitialize
 	}
 }

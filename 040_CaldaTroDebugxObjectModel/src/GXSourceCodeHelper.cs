@@ -74,7 +74,7 @@ namespace CaldaTro.Debugx.ObjectModel
         {
             return new GXCodeStatement.VariableMethodCall(m_owner, variable, method);
         }
-        public GXCodeStatement VariableMethodCall(GXVariable variable, string method, GXExpression[] parameters)
+        public GXCodeStatement VariableMethodCall(GXVariable variable, string method, params GXExpression[] parameters)
         {
             return new GXCodeStatement.VariableMethodCall(m_owner, variable, method, parameters);
         }

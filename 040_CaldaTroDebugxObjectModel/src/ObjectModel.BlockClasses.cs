@@ -134,7 +134,7 @@ namespace CaldaTro.Debugx.ObjectModel
         /// Copies the array into a new list, so later changes to the caller's array do not affect
         /// Arguments.
         /// </summary>
-        public GXFunctionExpression(string name, GXExpression[] arguments)
+        public GXFunctionExpression(string name, params GXExpression[] arguments)
             : this(name)
         {
             this.CheckNotNullArgument(arguments, "arguments");

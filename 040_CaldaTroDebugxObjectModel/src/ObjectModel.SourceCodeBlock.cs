@@ -94,7 +94,8 @@ namespace CaldaTro.Debugx.ObjectModel
         {
             Unknown,
             Command,
-            PrintBlock
+            PrintBlock,
+            Rule
         }
 
         public enum GXCommandType
@@ -138,7 +139,14 @@ namespace CaldaTro.Debugx.ObjectModel
             JavaCode = 166,
             VisualFoxProCode = 105,
             DebugxUpdateValues = 990,
-            DebugxFirstLine = 991
+            DebugxFirstLine = 991,
+            RuleStart,
+            RuleCondition,
+            RuleEnd,
+            BlockOpen,
+            BlockClose,
+            BreakEnter,
+            None
         }
 
         private GXCodeStatement m_statement;

@@ -1,5 +1,7 @@
 using System;
 using System.Collections.Generic;
+using CaldaTro.Debugx.ObjectModel;
+using CaldaTro.Debugx.ObjectModel.Rules;
 namespace CaldaTro.Debugx.Specifier
 {
     public class GXDebugSpecifier

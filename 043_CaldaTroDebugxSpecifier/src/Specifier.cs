@@ -7,6 +7,7 @@ using Jalnora.Architecture.Common.Objects;
 using Jalnora.Architecture.Common.Services;
 using CaldaTro.Common;
 
+using CaldaTro.Debugx.ObjectModel;
 using SpcParser = CaldaTro.Debugx.SpcParser;
 
 namespace CaldaTro.Debugx.Specifier

@@ -1,4 +1,5 @@
 using System;
+using Jalnora.Debugx.Common;
 
 namespace CaldaTro.Debugx.Specifier
 {
