@@ -6,7 +6,7 @@ using Microsoft.Practices.CompositeUI.EventBroker;
 using Jalnora.Architecture.Common.Descriptors;
 using Jalnora.Architecture.Common.Events;
 using Jalnora.Debugx.Common.Data;
-using Jalnora.Debugx.Common.Session;
+using static Jalnora.Debugx.Common.Session;
 using Jalnora.Architecture.BL.Framework.Model;
 using Jalnora.Architecture.Common.Objects;
 using CaldaTro.Debugx.Specifier;
@@ -14,6 +14,8 @@ using Jalnora.Udm.Framework;
 
 namespace Jalnora.Packages.Debugx.BL
 {
+	using Specifier = CaldaTro.Debugx.Specifier.Specifier;
+
     [Guid("846A649A-A5AB-462f-BF2D-248C830A6D38")]
 	public class Package : AbstractPackage, IGxPackageBL
 	{
