@@ -1,0 +1,151 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Net;
+using System.Net.Sockets;
+using System.Text;
+using System.Threading;
+using CaldaTro.Common.Objects;
+using CaldaTro.Common.Parts;
+using ConfigurationHelper = Jalnora.Common.Helpers.ConfigurationHelper;
+using Jalnora.Debugx.Common;
+using Jalnora.Debugx.Common.Breakpoints;
+using Jalnora.Udm.Framework;
+using Microsoft.Practices.CompositeUI.EventBroker;
+using Xunit;
+
+namespace Jalnora.Debugx.Tests
+{
+	/// <summary>
+	/// The session's socket server is started once, on a free port that the user settings give
+	/// (DGXPORT), as the debugger's UI package starts it.
+	/// </summary>
+	public class SessionFixture : IDisposable
+	{
+		public readonly int Port;
+
+		public SessionFixture()
+		{
+			ConfigurationHelper.SettingsFile = Path.Combine(Path.GetTempPath(), "debugx-tests-" + Guid.NewGuid().ToString("N") + ".xml");
+			TcpListener probe = new TcpListener(IPAddress.Loopback, 0);
+			probe.Start();
+			Port = ((IPEndPoint)probe.LocalEndpoint).Port;
+			probe.Stop();
+
+			// Steps reach the session's listeners through the UI context; here the plain context
+			// runs them on the server's thread.
+			SynchronizationContext.SetSynchronizationContext(new SynchronizationContext());
+			Assert.NotNull(SubscriptionContext.UIContext);
+
+			Session.Instance.TcpPort = Port;
+			Session.Instance.CurrentSessionType = Session.SessionType.Debug;
+			Session.Instance.StartSesion();
+		}
+
+		public void Dispose()
+		{
+			Session.Instance.EndSession();
+		}
+	}
+
+	/// <summary>
+	/// Plays the debugged program's side (the generated runtime's debug client) over a real socket
+	/// on 127.0.0.1: an HTTP GET whose $$8CDATA8 header carries the step in base64, then a '&', with
+	/// the client's other headers after it. The reply's body is the IDE's command ("1" steps on).
+	/// </summary>
+	public class SessionTests : IClassFixture<SessionFixture>
+	{
+		private static readonly EntityKey Program = new EntityKey(typeof(Procedure).GUID, 7);
+		private readonly SessionFixture m_fixture;
+
+		public SessionTests(SessionFixture fixture)
+		{
+			m_fixture = fixture;
+		}
+
+		private static string StepMessage(EntityKey obj, int line, string variable, string value)
+		{
+			string body = "|" + obj + "&"
+				+ "|GXLINENRO&" + line + "|/GXLINENRO&"
+				+ "|GXDID&1|/GXDID&"
+				+ "|GXCMDKEY&" + (int)CommandType.Assign + "|/GXCMDKEY&"
+				+ "|" + variable + "&" + value + "|/" + variable + "&"
+				+ "|/" + obj + "&88&";
+			return Convert.ToBase64String(Encoding.UTF8.GetBytes(body));
+		}
+
+		private TcpClient Send(string encoded)
+		{
+			TcpClient client = new TcpClient();
+			client.Connect(IPAddress.Loopback, m_fixture.Port);
+			client.ReceiveTimeout = 10000;
+			byte[] request = Encoding.ASCII.GetBytes("GET /DebuGX HTTP/1.1\r\nHost: 127.0.0.1\r\n$$8CDATA8: " + encoded + "&\r\nConnection: close\r\n\r\n");
+			client.GetStream().Write(request, 0, request.Length);
+			return client;
+		}
+
+		private static string ReadReply(TcpClient client)
+		{
+			byte[] buffer = new byte[4096];
+			int read = client.GetStream().Read(buffer, 0, buffer.Length);
+			string reply = Encoding.UTF8.GetString(buffer, 0, read);
+			return reply.Substring(reply.IndexOf("\r\n\r\n") + 4);
+		}
+
+		[Fact]
+		public void AStopAtABreakpointShowsTheLineAndTheVariablesAndAStepCommandReleasesTheProgram()
+		{
+			Session.Instance.SessionState = Session.State.Running;
+			Guid part = typeof(ProcedurePart).GUID;
+			Session.Instance.Breakpoints.Add(Program, Breakpoint.Create(Program, part, 12, BreakpointType.ServerSide));
+			Session.StepData shown = null;
+			ManualResetEvent stopped = new ManualResetEvent(false);
+			Session.StepReceivedHandler onStep = data => { shown = data; stopped.Set(); };
+			Session.Instance.StepReceived += onStep;
+			try
+			{
+				using (TcpClient client = Send(StepMessage(Program, 12, "Total", "42")))
+				{
+					Assert.True(stopped.WaitOne(10000));
+					Assert.Equal(Session.State.Paused, Session.Instance.SessionState);
+					Assert.True(Session.Instance.HasPendingsRequest);
+					Assert.Equal(Program, shown.Step.ObjectKey);
+					Assert.Equal(part, shown.Step.Part);
+					Assert.Equal(12, shown.Step.LineNro);
+					Assert.Equal("42", Session.Instance.LastStep.Variables["total"].Value);
+					Assert.Equal(12, Session.Instance.CallStack.Path.First().Line);
+
+					Session.Instance.StepInto();
+
+					Assert.Equal(MessageConstants.STEP_RESPONSE, ReadReply(client));
+					Assert.False(Session.Instance.HasPendingsRequest);
+				}
+			}
+			finally
+			{
+				Session.Instance.StepReceived -= onStep;
+				Session.Instance.Breakpoints.RemoveAt(Program, part);
+			}
+		}
+
+		[Fact]
+		public void AMalformedMessageDropsItsConnectionAndTheSessionGoesOn()
+		{
+			Session.Instance.SessionState = Session.State.Running;
+			Step before = Session.Instance.LastStep;
+
+			using (TcpClient client = Send(Convert.ToBase64String(Encoding.UTF8.GetBytes("no step here"))))
+			{
+				Assert.Equal(0, client.GetStream().Read(new byte[16], 0, 16));
+			}
+			Assert.Same(before, Session.Instance.LastStep);
+
+			// A running session answers a step with no breakpoint at once.
+			using (TcpClient client = Send(StepMessage(Program, 30, "Total", "7")))
+			{
+				Assert.Equal(MessageConstants.STEP_RESPONSE, ReadReply(client));
+			}
+			Assert.Equal(30, Session.Instance.LastStep.LineNro);
+		}
+	}
+}
