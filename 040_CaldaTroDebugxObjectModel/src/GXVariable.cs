@@ -695,6 +695,16 @@ namespace CaldaTro.Debugx.ObjectModel
                        typeArg = new FactSimpleArgument("xmlwrt");
                        break;
                    }
+                case GXDataTypes.ObjectReference:
+                    {
+                        typeArg = new FactSimpleArgument("objectreference");
+                        break;
+                    }
+                case GXDataTypes.Collection:
+                    {
+                        typeArg = new FactSimpleArgument("collection");
+                        break;
+                    }
                 case GXDataTypes.Sdt:
                     {
                         if (m_structuredDataType != null)

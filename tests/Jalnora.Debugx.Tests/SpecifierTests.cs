@@ -1,0 +1,52 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using CaldaTro.Debugx.ObjectModel;
+using CaldaTro.Debugx.SpcParser;
+using CaldaTro.Debugx.Specifier;
+using Xunit;
+
+namespace Jalnora.Debugx.Tests
+{
+	public class SpecifierTests
+	{
+		/// <summary>
+		/// A procedure's specification as the specifier reads it (object information, the main
+		/// generator, one source group with an Exit line) gets the debug hooks: the debug variables
+		/// and the GxDebug subroutine, written through the fact writer and read back.
+		/// </summary>
+		[Fact]
+		public void TheDebugSpecificationIsWrittenAsFactsAndReadBack()
+		{
+			List<Fact> facts = new List<Fact>
+			{
+				Fact.FromString("spec_i([proc,1,'Totals','Totals',0,0,'1.0'])."),
+				Fact.FromString("rule_i(0,maingen(15))."),
+				Fact.FromString("b_group_i(1,1,0,1)."),
+				Fact.FromString("b_line_i(1,1,1,cmd,1,[t('',139,0,0)])."),
+			};
+			GXKnowledgeBase.Invalidate();
+			GXObject program = GXObject.FromFacts(facts);
+
+			GXDebugSpecifier.AddDebugSpecification(program, SpecifierOptions.Full);
+			string file = Path.Combine(Path.GetTempPath(), "debugx-" + Guid.NewGuid().ToString("N") + ".spc");
+			try
+			{
+				Parser.WriteFile(file, program.ToFacts());
+				List<Fact> read = Parser.ReadFile(file);
+
+				GXKnowledgeBase.Invalidate();
+				GXObject back = GXObject.FromFacts(read);
+				Assert.Contains("'Gxmessage'", back.Variables.Keys);
+				Assert.Contains("'GXDID'", back.Variables.Keys);
+				Assert.Contains(back.SourceCodeLines, line => line.CommandType == GXSourceCodeLine.GXCommandType.Sub);
+				Assert.True(back.SourceCodeLines.Count > 20);
+			}
+			finally
+			{
+				File.Delete(file);
+			}
+		}
+	}
+}
