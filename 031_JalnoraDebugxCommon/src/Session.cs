@@ -973,6 +973,10 @@ namespace Jalnora.Debugx.Common
         {
             Paused = 0,
             Running = 1,
+            /// <summary>
+            /// Set by the UI's Pause command: the next step stops as at a breakpoint.
+            /// </summary>
+            Stopped = Paused,
         }
 
         public enum SessionType

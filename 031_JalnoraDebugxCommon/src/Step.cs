@@ -54,7 +54,12 @@ namespace Jalnora.Debugx.Common
             Procedural,
             Rules,
             Performance,
-            Coverage
+            Coverage,
+            /// <summary>
+            /// A step in a source part (procedure, events); the debugged program reports it as
+            /// Procedural.
+            /// </summary>
+            Source = Procedural
         }
 
         public StepType Type

@@ -139,7 +139,7 @@ namespace Jalnora.Packages.Debugx.UI
             // Only references whose type passes IsDebuggable come back, one level deep. The
             // selected objects themselves are added only if some other selected object reaches
             // them as a callee.
-            IList<EntityKey> calleds = KBObject.GetReferences(IsDebuggable, model, key, 1);
+            IEnumerable<EntityKey> calleds = KBObject.GetReferences(IsDebuggable, model, key, 1);
             foreach (EntityKey calledKey in calleds)
             {
                 // The shared keys list dedups and also ends recursion on cycles. If A calls B and
@@ -404,7 +404,7 @@ namespace Jalnora.Packages.Debugx.UI
             List<EntityKey> keysList = new List<EntityKey>();
             // Only objects of debuggable types are taken from the drop data.
             List<Guid> typesList = new List<Guid>(DebuggableObjectTypes.Types);
-            IList<KBObject> objs = UIServices.DragAndDrop.GetObjects(e.Data, typesList.ToArray());
+            IEnumerable<KBObject> objs = UIServices.DragAndDrop.GetObjects(e.Data, typesList.ToArray());
             foreach (KBObject obj in objs)
                 keysList.Add(obj.Key);
             // Skipping an empty drop avoids a pointless save and rebuild.

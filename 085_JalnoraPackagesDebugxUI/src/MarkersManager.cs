@@ -184,9 +184,7 @@ namespace Jalnora.Packages.Debugx.UI
             KBObject obj = UIServices.KB.CurrentModel.Objects.Get(stepData.Step.ObjectKey);
             if (obj != null)
             {
-                OpenDocumentOptions options = new OpenDocumentOptions();
-                options.Part = stepData.Step.Part;
-                options.Position = new TextPosition(stepData.Step.LineNro, 0, 0);
+                OpenDocumentOptions options = OpenDocumentOptions.CurrentVersionPart(stepData.Step.Part, new TextPosition(stepData.Step.LineNro, 0));
                 // Opening the object makes it the active view, which the next line relies on to
                 // get the editor that receives the marker.
                 UIServices.Objects.Open(obj, options);

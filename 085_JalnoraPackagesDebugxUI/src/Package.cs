@@ -29,12 +29,14 @@ using Jalnora.Architecture.UI.Framework.Objects;
 using Jalnora.Debugx.Common.RemoteUI;
 using CaldaTro.Common.Objects.Themes;
 using Jalnora.Architecture.Common.Helpers;
+#if PATTERNS_PACKAGE
 using Jalnora.Packages.Patterns.Custom;
 using Jalnora.Packages.Patterns.Objects;
+#endif
 using System.Collections.Generic;
 using System.Collections;
 using Jalnora.Udm.Framework.References;
-using Jalnora.Debugx.Common.Step;
+using static Jalnora.Debugx.Common.Step;
 using Jalnora.Common.Controls.Basic;
 using Jalnora.Common.Helpers.IO;
 using Jalnora.Packages.Debugx.UI.LivePreview;
@@ -336,10 +338,11 @@ namespace Jalnora.Packages.Debugx.UI
 			Session.Instance.Notify(new SDNotificationDataThemeTransform(args.Part, args.Transform));
 		}
 		[EventSubscription("event://Genexus/Language.TranslationChanged", ThreadOption.UserInterface)]
-		public void OnTranslationChanged(object sender, Genexus.Common.Parts.TranslationEventArgs args)
+		public void OnTranslationChanged(object sender, CaldaTro.Common.Parts.TranslationEventArgs args)
 		{
 			Session.Instance.Notify(new SDNotificationDataTranslation(args.Part, args.Translation));
 		}
+#if PATTERNS_PACKAGE
 		[EventSubscription("event://Genexus/SD.LayoutChanged", ThreadOption.UserInterface)]
 		public void OnLayoutChanged(object sender, KeyValuePairEventArgs<String, Object> args)
 		{
@@ -354,6 +357,7 @@ namespace Jalnora.Packages.Debugx.UI
 			}
 			Session.Instance.Notify(new SDNotificationDataSDLayout(args["Part"] as KBObjectPart, args["Instance"] as PatternBase, custommethods));
 		}
+#endif
 		public override void Close()
 		{
 			base.Close();

@@ -1,5 +1,6 @@
 // Stand-in for ActiproSoftware.SyntaxEditor documents: the text, its lines and tokens, and the span
-// indicators laid over it. Only the members the IDE shell (part 034) calls.
+// indicators laid over it. Only the members the IDE shell (part 034) and the debugger's performance window
+// (part 085) call.
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -124,6 +125,34 @@ namespace ActiproSoftware.SyntaxEditor
 				if (ModifiedChanged != null)
 					ModifiedChanged(this, EventArgs.Empty);
 			}
+		}
+
+		/// <summary>
+		/// Takes the language of a definition file: its highlighting styles, read from the elements
+		/// named Style with a Key (and ForeColor, BackColor, Bold, Italic). The key of an encrypted
+		/// file is not used.
+		/// </summary>
+		public void LoadLanguageFromXml(string path, int encryptionKey)
+		{
+			SyntaxLanguage language = new SyntaxLanguage();
+			System.Xml.XmlDocument definition = new System.Xml.XmlDocument();
+			using (System.IO.FileStream stream = System.IO.File.OpenRead(path))
+				definition.Load(stream);
+			foreach (System.Xml.XmlElement style in definition.SelectNodes("//*[local-name()='Style'][@Key]"))
+			{
+				HighlightingStyle highlighting = new HighlightingStyle(style.GetAttribute("Key"), style.GetAttribute("Name"),
+					ReadColor(style, "ForeColor"), ReadColor(style, "BackColor"));
+				highlighting.Bold = style.GetAttribute("Bold") == "True" ? ActiproSoftware.ComponentModel.DefaultableBoolean.True : ActiproSoftware.ComponentModel.DefaultableBoolean.Default;
+				highlighting.Italic = style.GetAttribute("Italic") == "True" ? ActiproSoftware.ComponentModel.DefaultableBoolean.True : ActiproSoftware.ComponentModel.DefaultableBoolean.Default;
+				language.HighlightingStyles.Add(highlighting);
+			}
+			Language = language;
+		}
+
+		static Color ReadColor(System.Xml.XmlElement element, string name)
+		{
+			string value = element.GetAttribute(name);
+			return value.Length == 0 ? Color.Empty : ColorTranslator.FromHtml(value);
 		}
 
 		public SyntaxLanguage Language

@@ -1,6 +1,6 @@
 // Stand-in for the ActiproSoftware.SyntaxEditor control: a RichTextBox that edits a Document, shows its
 // lines' back colours and its span indicators' colours, and a margin with line numbers and indicator glyphs.
-// Only the members the IDE shell (part 034) calls.
+// Only the members the IDE shell (part 034) and the debugger's performance window (part 085) call.
 using System;
 using System.Collections.Generic;
 using System.Drawing;
@@ -333,6 +333,50 @@ namespace ActiproSoftware.SyntaxEditor
 		}
 
 		public SyntaxEditorSplitType SplitType { get; set; }
+
+		ToolStrip m_Buttons;
+		EditorViewButtonCollection m_LeftButtons;
+
+		/// <summary>Paints the line-number margin's background before the numbers.</summary>
+		public VisualStudio2005SyntaxEditorRenderer Renderer { get; set; }
+
+		/// <summary>The line numbers' font; the text's font when not set.</summary>
+		public Font LineNumberMarginFont { get; set; }
+
+		public event EditorViewButtonLinkEventHandler ViewButtonLinkClicked;
+
+		/// <summary>Toggle buttons shown along the editor's bottom edge; a click raises ViewButtonLinkClicked.</summary>
+		public EditorViewButtonCollection ScrollBarLeftButtons
+		{
+			get
+			{
+				if (m_LeftButtons == null)
+					m_LeftButtons = new EditorViewButtonCollection(AddViewButton);
+				return m_LeftButtons;
+			}
+		}
+
+		void AddViewButton(EditorViewButtonCommand command)
+		{
+			if (m_Buttons == null)
+			{
+				m_Buttons = new ToolStrip();
+				m_Buttons.Dock = DockStyle.Bottom;
+				m_Buttons.GripStyle = ToolStripGripStyle.Hidden;
+				Controls.Add(m_Buttons);
+			}
+			ToolStripButton button = new ToolStripButton(command.Name, command.Image);
+			button.ToolTipText = command.ToolTipText;
+			button.DisplayStyle = command.Image != null ? ToolStripItemDisplayStyle.Image : ToolStripItemDisplayStyle.Text;
+			button.Checked = command.Checked;
+			button.Click += (s, e) =>
+			{
+				if (ViewButtonLinkClicked != null)
+					ViewButtonLinkClicked(this, new EditorViewButtonLinkEventArgs(new EditorViewButtonLink(command)));
+				button.Checked = command.Checked;
+			};
+			m_Buttons.Items.Add(button);
+		}
 		public bool WhitespaceSpacesVisible { get; set; }
 		public bool WhitespaceTabsVisible { get; set; }
 		public bool ScrollPastDocumentEnd { get; set; }
@@ -511,6 +555,8 @@ namespace ActiproSoftware.SyntaxEditor
 				return;
 			int lineHeight = Math.Max(1, m_Box.Font.Height);
 			int glyphWidth = m_IndicatorsVisible ? 16 : 0;
+			if (Renderer != null && m_LineNumbersVisible)
+				Renderer.DrawLineNumberMarginBackground(e, new Rectangle(glyphWidth, 0, m_LineNumberWidth, m_Margin.Height), m_View);
 			foreach (DocumentLine line in m_Document.Lines)
 			{
 				int y = m_Box.GetPositionFromCharIndex(ToBox(line.StartOffset)).Y;
@@ -526,7 +572,7 @@ namespace ActiproSoftware.SyntaxEditor
 				if (m_LineNumbersVisible)
 				{
 					string number = line.CustomLineNumber ?? (line.Index + 1).ToString();
-					TextRenderer.DrawText(e.Graphics, number, m_Box.Font, new Rectangle(glyphWidth, y, m_LineNumberWidth - 4, lineHeight), SystemColors.GrayText, TextFormatFlags.Right);
+					TextRenderer.DrawText(e.Graphics, number, LineNumberMarginFont ?? m_Box.Font, new Rectangle(glyphWidth, y, m_LineNumberWidth - 4, lineHeight), SystemColors.GrayText, TextFormatFlags.Right);
 				}
 			}
 		}

@@ -112,6 +112,11 @@ namespace Infragistics.Win
 			return item;
 		}
 
+		public ValueListItem Add(object dataValue)
+		{
+			return Add(dataValue, dataValue == null ? string.Empty : dataValue.ToString());
+		}
+
 		public void Clear()
 		{
 			m_Items.Clear();

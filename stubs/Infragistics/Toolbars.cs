@@ -306,6 +306,19 @@ namespace Infragistics.Win.UltraWinToolbars
 			set { m_State.Value = value; }
 		}
 
+		/// <summary>The list's item holding Value; setting it selects the item's value.</summary>
+		public ValueListItem SelectedItem
+		{
+			get
+			{
+				foreach (ValueListItem item in m_State.List.ValueListItems)
+					if (Equals(item.DataValue, m_State.Value))
+						return item;
+				return null;
+			}
+			set { SelectValue(value == null ? null : value.DataValue); }
+		}
+
 		internal void SelectValue(object value)
 		{
 			m_State.Value = value;

@@ -16,6 +16,8 @@ namespace Jalnora.Common.Framework.Commands
 		Active = 16,
 		// Disabled whatever other targets answer.
 		ForceDisabled = Disabled | 32,
+		// Not offered: disabled and hidden.
+		Unavailable = Disabled | Invisible,
 		// The state a command starts from before its targets are asked.
 		DefaultState = Undefined
     }
