@@ -283,7 +283,7 @@ namespace Jalnora.MsBuild.Common
                     m_MultiToOneOutputTarget = new MultiToOneOutputTarget(m_OutputTarget);
                 else
                     m_MultiToOneOutputTarget.PushOutputTarget(m_OutputTarget);
-                Jalnora.Architecture.Common.Services.CommonServices.Output.AddListener(m_MultiToOneOutputTarget);
+                Jalnora.Architecture.Common.Services.CommonServices.Output.AddListener((IMultipleOutputTarget)m_MultiToOneOutputTarget);
 
                 if (m_multiXmlOutput != null)
                     Architecture.Common.Services.CommonServices.Output.AddListener(m_multiXmlOutput);

@@ -8,7 +8,7 @@ namespace Jalnora.MsBuild.Common
 	/// Presents many output ids as one target: every id shares whichever target is on top of the
 	/// stack, so all writes go to a single destination.
 	/// </summary>
-	public class MultiToOneOutputTarget : IMultipleOutputTarget
+	public class MultiToOneOutputTarget : IMultipleOutputTarget, IOutputTargetEx
 	{
 		private readonly Stack<IOutputTarget> m_Stack = new Stack<IOutputTarget>();
 		private readonly IList<string> m_OutputIds = new List<string>();
