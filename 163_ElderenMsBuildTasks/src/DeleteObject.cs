@@ -103,7 +103,7 @@ namespace Elderen.MsBuild.Tasks
 		{
 			Index index = obj as Index;
 			// System indexes are refused; FailWhenNone decides whether the build fails.
-			if (index.Source == IndexSource.SYSTEM)
+			if (index.Source == IndexSource.System)
 			{
 				CommonServices.Output.AddErrorLine(Messages.SystemIndexCannotBeDeleted);
 				return !failWhenNone;

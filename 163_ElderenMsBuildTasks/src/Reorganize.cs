@@ -34,8 +34,8 @@ namespace Elderen.MsBuild.Tasks
 
 					BuildCommandFactory factory = BuildCommandFactory.Factory;
 					// An empty key list, so only the reorganize step runs, not any object build.
-					BuildArgs args = new BuildArgs(new DevelopmentWorkingSet(model), options, Enumerable.Empty<EntityKey>());
-					ICommand cmd = factory.Create(args);
+					BuildArgs args = new BuildArgs(new DevelopmentWorkingSet(model), options, Enumerable.Empty<Jalnora.Udm.Framework.EntityKey>());
+					Jalnora.Common.Framework.Commands.IGxCommand cmd = factory.Create(args);
 					success = cmd.Do();
 				}
 				catch (Exception e)

@@ -29,7 +29,7 @@ namespace Elderen.MsBuild.Tasks
 					else
 					{
 						// Reorganize runs only if generation succeeds, because && short-circuits.
-						success = CalroRaServices.Generators.Generate(model, -1) && CalroRaServices.Run.Reorganize(model, DoCreate ? ReorganizeOptions.Create : ReorganizeOptions.Alter);
+						success = CalroRaServices.Generators.Generate(model, -1) && CalroRaServices.Run.Reorganize(model, DoCreate ? ReorganizeOptions.CreateDB : ReorganizeOptions.None);
 					}
 				}
 				catch (Exception e)

@@ -102,7 +102,7 @@ namespace Elderen.MsBuild.Tasks
 					BuildCommandFactory factory = BuildCommandFactory.Factory;
 					BuildArgs args = new BuildArgs(new DevelopmentWorkingSet(m), options, GetEntityKeyAsEnumerable(obj.Key));
 					args.ExecuteParams = this.Parameters;
-					ICommand cmd = factory.Create(args);
+					Jalnora.Common.Framework.Commands.IGxCommand cmd = factory.Create(args);
 					success = cmd.Do();
 				}
 				catch (Exception e)

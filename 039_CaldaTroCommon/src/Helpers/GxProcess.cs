@@ -33,13 +33,13 @@ namespace CaldaTro.Common.Helpers
 		public static bool IsSpecifier
 		{
 			get;
-			internal set;
+			set;
 		}
 
 		public static bool IsGenerator
 		{
 			get;
-			internal set;
+			set;
 		}
 		
 		private static List<string> s_CommandLineArguments;
