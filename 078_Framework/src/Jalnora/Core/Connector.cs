@@ -1,5 +1,7 @@
 using System.IO;
+using Jalnora.Architecture.Common;
 using Jalnora.Architecture.Common.Packages;
+using Jalnora.Architecture.Common.Services;
 using Jalnora.Common.Helpers.Assemblies;
 using Jalnora.Common.Helpers.IO;
 using Jalnora.Layers.Framework;
@@ -35,6 +37,9 @@ namespace Jalnora.Core
 			GeneralPackageManager packages = GeneralPackageManager.Manager;
 			packages.PackagesDirectory = packagesDirectory;
 			PackageManager.Manager = packages;
+			// The core package and its output service, which the tasks write their sections and errors to.
+			packages.AddPackage(CommonLayer.Package);
+			services.AddService(CommonLayer.Package, new OutputService());
 			PackagesCatalog catalog = new PackagesCatalog();
 			packages.LoadPackages(true, ref catalog);
 			packages.InitializePackages(services);
