@@ -161,7 +161,7 @@ namespace NormeTra.MsBuild.Tasks
 		{
 			// The entity is looked up at the history's version. Model entries are replaced by the
 			// KB's model instead.
-			var entity = model.Objects.GetVersion(history.Key, history.Version);
+			Entity entity = model.Objects.GetVersion(history.Key, history.Version);
 			if (history.Type == EntityType.BuiltInType.Model)
 			{
 				entity = model.KB.GetModel(history.Key);

@@ -1,0 +1,6 @@
+// Namespaces that the code names in using directives but that hold none of the types it uses.
+// They are declared here so that those directives resolve.
+namespace Jalnora.Architecture.Common.Entities { }
+namespace Jalnora.Architecture.Common.Properties { }
+namespace Jalnora.Architecture.Common.Diagnostics { }
+namespace Jalnora.Architecture.BL.Framework.Helpers { }
