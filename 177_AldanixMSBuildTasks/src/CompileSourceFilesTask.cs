@@ -250,7 +250,7 @@ namespace Aldanix.MSBuild.Tasks
 		private IEnumerable<string> GetMainProgramNames<TKBObject>(KBModel model)
 			where TKBObject : KBObject
 		{
-			foreach (TKBObject obj in this.KB.DesignModel.Objects.GetByModel(model).Iterate<TKBObject>())
+			foreach (TKBObject obj in model.Objects.OfType<TKBObject>())
 				yield return obj.Name;
 		}
 
