@@ -1,7 +1,6 @@
 using System.IO;
 using Jalnora.Architecture.Common;
 using Jalnora.Architecture.Common.Packages;
-using Jalnora.Architecture.Common.Services;
 using Jalnora.Common.Helpers.Assemblies;
 using Jalnora.Common.Helpers.IO;
 using Jalnora.Layers.Framework;
@@ -37,9 +36,8 @@ namespace Jalnora.Core
 			GeneralPackageManager packages = GeneralPackageManager.Manager;
 			packages.PackagesDirectory = packagesDirectory;
 			PackageManager.Manager = packages;
-			// The core package and its output service, which the tasks write their sections and errors to.
+			// The core package, which declares the output service the tasks write their sections and errors to.
 			packages.AddPackage(CommonLayer.Package);
-			services.AddService(CommonLayer.Package, new OutputService());
 			PackagesCatalog catalog = new PackagesCatalog();
 			packages.LoadPackages(true, ref catalog);
 			packages.InitializePackages(services);

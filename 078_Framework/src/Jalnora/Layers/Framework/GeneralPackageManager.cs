@@ -914,6 +914,10 @@ namespace Jalnora.Layers.Framework
 				TraceManager.Debug(package.Name);
 				Trace.WriteLine(Messages.FormatAboutInitialize(package.Name));
 				OnAboutToInitializePackage(package.Name, package.Id);
+				// The services the package declares in its .package resource.
+				Jalnora.Packages.Definition.Package declarations = package.GetPackageDeclarations();
+				if (declarations != null)
+					PackageDeclarations.ReadServices(package, declarations, ((object)package).GetType().Assembly);
 				TraceManager.Debug("Initialize");
 				Trace.WriteLine(Messages.FormatInitializePackage(package.Name));
 				package.Initialize(services);
