@@ -141,7 +141,7 @@ namespace Jalnora.Aldanix.BPDeployer.BL
         protected override bool ExecutePlatformUpgProgram(ProgramInfo pgmInfo)
         {
             string m_dir = pgmInfo.Folder != null ? Path.Combine(Config.ExportPath, "Reorgs\\" + pgmInfo.Folder) : Config.ExportPath;
-            if (pgmInfo.Type == ProgramType.TablesReorg)
+            if (pgmInfo.Type == ProgramType.StructureReorg)
                 return ExecReorg(pgmInfo.Name, m_dir, proc_DataReceived, proc_DataErrorReceived);
             else
                 return ExecToolProc(pgmInfo.Name, "", proc_DataReceived, proc_DataErrorReceived);

@@ -181,7 +181,7 @@ namespace Jalnora.Aldanix.BPDeployer.BL
             // A program with a Folder runs from ExportPath\Reorgs\<Folder>; otherwise from
             // ExportPath itself.
             string reorgDir = pgmInfo.Folder != null ?  Path.Combine(Config.ExportPath, "Reorgs\\" + pgmInfo.Folder) : Config.ExportPath;
-            if (pgmInfo.Type == ProgramType.REORG)
+            if (pgmInfo.Type == ProgramType.StructureReorg)
             {
                 return ExecReorg(pgmInfo.Name, reorgDir, this.proc_DataReceived, proc_DataErrorReceived);
             }

@@ -401,7 +401,7 @@ namespace Jalnora.Aldanix.BPDeployer.UI
             }
             else if (!File.Exists(config.ExportPath) && !Directory.Exists(config.ExportPath))
             {
-                Program.PrintFormattedLine(new BL.LineEventArgs(BL.LineEventType.ERROR, string.Format(Messages.FileDoesNotExist, config.ExportPath)));
+                Program.PrintFormattedLine(new BL.LineEventArgs(BL.LineEventType.Error, string.Format(Messages.FileDoesNotExist, config.ExportPath)));
                 return 3;
             }
 
@@ -418,7 +418,7 @@ namespace Jalnora.Aldanix.BPDeployer.UI
             }
             catch (BL.InvalidDeployFileException)
             {
-                Program.PrintFormattedLine(new BL.LineEventArgs(BL.LineEventType.ERROR, string.Format(Messages.InvalidDeployFile, config.ExportPath)));
+                Program.PrintFormattedLine(new BL.LineEventArgs(BL.LineEventType.Error, string.Format(Messages.InvalidDeployFile, config.ExportPath)));
                 // This return keeps execution from reaching the handler wiring below with deployer
                 // still null.
                 return 4;
@@ -465,21 +465,21 @@ namespace Jalnora.Aldanix.BPDeployer.UI
 
             switch (args.Type)
             {
-                case BL.LineEventType.INFO:
+                case BL.LineEventType.Info:
                     line = args.Line;
                     break;
-                case BL.LineEventType.WARNING:
+                case BL.LineEventType.Warning:
                     line = Messages.WarningPrefix + " : " + args.Line;
                     break;
-                case BL.LineEventType.ERROR:
+                case BL.LineEventType.Error:
                     line = Messages.ErrorPrefix + " : " + args.Line;
                     break;
-                case BL.LineEventType.SECTION_START:
+                case BL.LineEventType.StartSection:
                     // Example: a line "Tables" is printed as the delimiter, then the text, then
                     // the started word, then the delimiter again.
                     line = string.Format("{0} {1} {2} {0}", SECTION_DELIMITER, args.Line, Messages.Started);
                     break;
-                case BL.LineEventType.SECTION_END:
+                case BL.LineEventType.EndSection:
                     line = string.Format("{0} {1}", args.Line, args.Success ? Messages.Success : Messages.Failed);
                     break;
             }
