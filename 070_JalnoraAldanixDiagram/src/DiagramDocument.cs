@@ -8,7 +8,7 @@ using Jalnora.Common.Properties;
 namespace Jalnora.Aldanix.Diagram
 {
     [Serializable]
-    public class DiagramDocument : PropertiesObject, ICollection<DiagramElement>, IDeserializationCallback
+    public class DiagramDocument : PropertiesObject, ICollection<DiagramElement>, IDeserializationCallback, ISerializable
     {
         private const string KEY_MAX_ID = "MaxId";
         private const string KEY_LAYERS = "DiagramLayers";
@@ -60,9 +60,8 @@ namespace Jalnora.Aldanix.Diagram
             m_GuidIndex = (Dictionary<Guid, DiagramElement>)information.GetValue(KEY_GUID_INDEX, typeof(Dictionary<Guid, DiagramElement>));
         }
 
-        public override void GetObjectData(SerializationInfo info, StreamingContext context)
+        public virtual void GetObjectData(SerializationInfo info, StreamingContext context)
         {
-            base.GetObjectData(info, context);
 
             info.AddValue(KEY_MAX_ID, m_MaxId);
             info.AddValue(KEY_LAYERS, m_Layers);

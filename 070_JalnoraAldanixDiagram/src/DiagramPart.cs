@@ -2,7 +2,6 @@ using System;
 using System.Text;
 using Jalnora.Aldanix.Diagram.Serialization;
 using Jalnora.Architecture.Common.Objects;
-using Jalnora.Udm.Framework.Entity;
 using Jalnora.Architecture.Common.Services;
 using Jalnora.Common.Properties;
 

@@ -5,3 +5,4 @@ namespace Jalnora.Common.Objects { }
 namespace Jalnora.Common.Services { }
 namespace Jalnora.Common.Util { }
 namespace Jalnora.Architecture.UI.Framework.Types { }
+namespace Northwoods.Go { }

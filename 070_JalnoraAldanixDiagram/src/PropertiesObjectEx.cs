@@ -18,7 +18,7 @@ namespace Jalnora.Aldanix.Diagram
 	/// them; copying and reserializing can pass that text on unparsed.
 	/// </summary>
 	[Serializable()]
-	public class PropertiesObjectEx : PropertiesObject
+	public class PropertiesObjectEx : PropertiesObject, ISerializable
 	{
 		const string KEY_PROPERTIES = "Properties";
 
@@ -110,7 +110,7 @@ namespace Jalnora.Aldanix.Diagram
 			}
 		}
 
-		public override void GetObjectData(SerializationInfo info, StreamingContext context)
+		public virtual void GetObjectData(SerializationInfo info, StreamingContext context)
 		{
 			// Unparsed XML is written back unchanged, so it never has to be parsed just to be
 			// saved.

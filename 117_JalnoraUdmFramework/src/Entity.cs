@@ -141,6 +141,7 @@ namespace Jalnora.Udm.Framework
 		SubTypeChanged = 1 << 14,
 		Update = 1 << 15,
 		Updated = 1 << 16,
+		Events = 1 << 17,
 	}
 
 		public event EventHandler<EntityEventArgs> AfterModified;

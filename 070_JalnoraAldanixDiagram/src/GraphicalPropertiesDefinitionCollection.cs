@@ -1,0 +1,31 @@
+using Jalnora.Common.Properties;
+
+namespace Jalnora.Aldanix.Diagram
+{
+	/// <summary>
+	/// The properties every graphical element has: its place (X, Y), its size (Width, Height) and
+	/// whether it is shown.
+	/// </summary>
+	public class GraphicalPropertiesDefinitionCollection : PropDefinitionCollection
+	{
+		public GraphicalPropertiesDefinitionCollection()
+		{
+			Initialize();
+		}
+
+		public GraphicalPropertiesDefinitionCollection(string objClass)
+			: base(objClass)
+		{
+			Initialize();
+		}
+
+		private void Initialize()
+		{
+			Add(new PropDefinition(GraphicalProperties.PROP_X, typeof(float), null, null, 0f));
+			Add(new PropDefinition(GraphicalProperties.PROP_Y, typeof(float), null, null, 0f));
+			Add(new PropDefinition(GraphicalProperties.PROP_WIDTH, typeof(float), null, null, 0f));
+			Add(new PropDefinition(GraphicalProperties.PROP_HEIGHT, typeof(float), null, null, 0f));
+			Add(new PropDefinition(GraphicalProperties.PROP_VISIBLE, typeof(bool), null, null, true));
+		}
+	}
+}
