@@ -1,3 +1,4 @@
+using static CaldaTro.Resolvers.TableControlProperties;
 namespace CaldaTro.Resolvers
 {
 	using Jalnora.Common.Properties;
