@@ -40,7 +40,7 @@ namespace CaldaTro.Resolvers
 			m_CustomDefaultResolver.Add("CS_DBNAME" , new DataStoreDBNameDefaultResolver()); 
 			// This handler and the read-only resolver below are single instances. CS_SERVER,
 			// USER_ID and USER_PASSWORD reuse both, and DBMS_PORT reuses the read-only resolver.
-			m_AfterSetHandlersResolver.Add("CS_DBNAME" , new Elderen.Common.Resolvers.Handlers.DeployToCloudSettingAfterSetHandler());
+			m_AfterSetHandlersResolver.Add("CS_DBNAME" , new CaldaTro.Common.Resolvers.Handlers.DeployToCloudSettingAfterSetHandler());
 			m_CustomReadOnlyResolver.Add("CS_DBNAME", new CaldaTro.Common.Resolvers.Readonly.CheckIfTrialStandardReadonlyResolver());
 			m_BasicResolvers.Add("CS_SERVER", new DS_DB2COMMONSERVERSCS_SERVERResolver());
 			m_CustomDefaultResolver.Add("CS_SERVER" , new DataStoreServerNameDefaultResolver()); 

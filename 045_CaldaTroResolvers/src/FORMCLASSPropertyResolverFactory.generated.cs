@@ -15,7 +15,7 @@ namespace CaldaTro.Resolvers
             m_AfterSetHandlersResolver.Add("Name", new ObjectNameAfterSetHandler());
             // Description's default comes from a shared resolver, registered apart from its basic
             // resolver.
-            m_CustomDefaultResolver.Add("Description", new Architecture.Common.Resolvers.ObjectDescriptionResolver());
+            m_CustomDefaultResolver.Add("Description", new Jalnora.Architecture.Common.Resolvers.ObjectDescriptionResolver());
             m_BasicResolvers.Add("Description", new FORMCLASSDescriptionResolver());
             m_BasicResolvers.Add("FormType1", new FORMCLASSFormType1Resolver());
             m_BasicResolvers.Add("Skin", new FORMCLASSSkinResolver());

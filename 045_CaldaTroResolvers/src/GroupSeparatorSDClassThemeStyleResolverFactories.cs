@@ -393,7 +393,7 @@ namespace CaldaTro.Resolvers
 			m_AfterSetHandlersResolver.Add("ThemeStyleName", new ThemeStyleNameAfterSetValueHandler());
 			// The description default comes from ObjectDescriptionResolver, which is registered
 			// apart from its basic resolver.
-			m_CustomDefaultResolver.Add("ThemeStyleDescription", new Architecture.Common.Resolvers.ObjectDescriptionResolver());
+			m_CustomDefaultResolver.Add("ThemeStyleDescription", new Jalnora.Architecture.Common.Resolvers.ObjectDescriptionResolver());
 			m_BasicResolvers.Add("ThemeStyleDescription", new GroupSeparatorSDClassThemeStyleThemeStyleDescriptionResolver());
 			m_CustomVisibleResolver.Add("ThemeStyleCanRename", new IsDebugVisibleResolver());
 			m_BasicResolvers.Add("ThemeStyleCanRename", new GroupSeparatorSDClassThemeStyleThemeStyleCanRenameResolver());

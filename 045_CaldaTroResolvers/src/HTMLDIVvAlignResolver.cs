@@ -3,6 +3,7 @@ namespace CaldaTro.Resolvers
 	using System.Collections.Generic;
 
 	using Jalnora.Common.Properties;
+	using CaldaTro.Common.Resolvers;
 
 	internal sealed class HTMLDIVvAlignResolver : HTMLDIVResourceResolverBase,
 		IDefaultResolver,

@@ -9,6 +9,7 @@ using Jalnora.Architecture.Common.Objects;
 using CaldaTro.Common.Objects;
 using Jalnora.Architecture.Common.Services;
 using Jalnora.Architecture.Common.Forms;
+using ObjClass = CaldaTro.Resolvers.VariableObjClass;
 
 namespace CaldaTro.Resolvers
 {

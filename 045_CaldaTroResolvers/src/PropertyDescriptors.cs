@@ -1,4 +1,4 @@
-namespace CaldaTro.Resolvers
+namespace Jalnora.Common.Properties
 {
 	/// <summary>
 	/// Names of the properties and definition flags this assembly's loaders and factories use; each

@@ -1,4 +1,5 @@
 using System;
+using CaldaTro.Common;
 using System.Drawing;
 using Jalnora.Common.Properties;
 using Jalnora.Common.Properties.Rules;

@@ -88,7 +88,7 @@ namespace CaldaTro.Resolvers
 			// throws when the factory is built.
 			m_BasicResolvers.Add("Name", new SINGLEIMAGENameResolver());
 			m_AfterSetHandlersResolver.Add("Name", new ObjectNameAfterSetHandler() ) ;
-			m_CustomDefaultResolver.Add("Description", new Architecture.Common.Resolvers.ObjectDescriptionResolver());
+			m_CustomDefaultResolver.Add("Description", new Jalnora.Architecture.Common.Resolvers.ObjectDescriptionResolver());
 			m_BasicResolvers.Add("Description", new SINGLEIMAGEDescriptionResolver());
 			// Read-only state of IsExternalImage comes from a custom resolver, while its basic
 			// resolver is registered separately below.

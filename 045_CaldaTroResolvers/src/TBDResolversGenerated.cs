@@ -150,7 +150,7 @@ namespace CaldaTro.Resolvers
 		{
 			m_BasicResolvers.Add("Name", new TBDNameResolver());
 			m_AfterSetHandlersResolver.Add("Name", new ObjectNameAfterSetHandler() ) ;
-			m_CustomDefaultResolver.Add("Description", new Architecture.Common.Resolvers.ObjectDescriptionResolver());
+			m_CustomDefaultResolver.Add("Description", new Jalnora.Architecture.Common.Resolvers.ObjectDescriptionResolver());
 			m_BasicResolvers.Add("Description", new TBDDescriptionResolver());
 			m_BasicResolvers.Add("TBDObjNamespace", new TBDTBDObjNamespaceResolver());
 			m_BasicResolvers.Add("TBDObjType", new TBDTBDObjTypeResolver());

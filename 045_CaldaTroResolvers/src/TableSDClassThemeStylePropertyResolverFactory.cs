@@ -19,7 +19,7 @@ namespace CaldaTro.Resolvers
 			// The name alone gets a custom read-only rule and an after-set handler on top of its
 			// validation.
 			m_CustomReadOnlyResolver.Add("ThemeStyleName", new ThemeStyleNameReadOnlyResolver());
-			m_AfterSetHandlersResolver.Add("ThemeStyleName", new Handlers.ThemeStyleNameAfterSetValueHandler());
+			m_AfterSetHandlersResolver.Add("ThemeStyleName", new CaldaTro.Common.Resolvers.Handlers.ThemeStyleNameAfterSetValueHandler());
 
 			// The description takes its default from the object description, not from its own
 			// resolver.
@@ -47,7 +47,7 @@ namespace CaldaTro.Resolvers
             // These validator and handler instances are created once here. Radius and all margin
             // and padding sides read them back, so this block must come first.
             m_CustomValidResolver.Add("sd_border_width", new SDLengthPropertyValidResolver());
-			m_AfterSetHandlersResolver.Add("sd_border_width", new Handlers.SDLengthPropertyAfterSetValueHandler());
+			m_AfterSetHandlersResolver.Add("sd_border_width", new CaldaTro.Common.Resolvers.Handlers.SDLengthPropertyAfterSetValueHandler());
             m_BasicResolvers.Add("sd_border_width", new TableSDClassThemeStylesd_border_widthResolver()); 
 
             m_CustomValidResolver.Add("sd_border_radius", m_CustomValidResolver["sd_border_width"]);
@@ -57,7 +57,7 @@ namespace CaldaTro.Resolvers
 			// The composite default builds the margin from its sides. The composite handler
 			// created here is reused by sd_padding.
 			m_CustomDefaultResolver.Add("sd_margin", new SDMultipleMarginDefaultResolver());
-			m_AfterSetHandlersResolver.Add("sd_margin", new Handlers.CompositeTypeAfterSetValueHandler());
+			m_AfterSetHandlersResolver.Add("sd_margin", new CaldaTro.Common.Resolvers.Handlers.CompositeTypeAfterSetValueHandler());
             m_BasicResolvers.Add("sd_margin", new TableSDClassThemeStylesd_marginResolver()); 
 
             // Each margin side reuses the length validator and handler from sd_border_width and

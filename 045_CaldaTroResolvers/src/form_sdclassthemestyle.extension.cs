@@ -5,6 +5,7 @@ using Jalnora.Common.Properties;
 using CaldaTro.Common.Types;
 using CaldaTro.Common.Objects;
 using Attribute = System.Attribute;
+using IPropertiesContextResolver = Jalnora.Common.Properties.IContextResolver;
 using CaldaTro.Common.Consts;
 using Jalnora.Architecture.Common.Objects;
 using System.Drawing;

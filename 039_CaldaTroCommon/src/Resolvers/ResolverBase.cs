@@ -51,12 +51,12 @@ namespace CaldaTro.Common.Resolvers
 		/// <summary>
 		/// The items the predicate accepts, in their order.
 		/// </summary>
-		public static ValuesItem[] Where(IEnumerable<ValuesItem> values, Predicate<ValuesItem> match)
+		public static T[] Where<T>(IEnumerable<T> values, Predicate<T> match)
 		{
-			List<ValuesItem> result = new List<ValuesItem>();
+			List<T> result = new List<T>();
 			if (values != null)
 			{
-				foreach (ValuesItem item in values)
+				foreach (T item in values)
 				{
 					if (match(item))
 						result.Add(item);
