@@ -73,7 +73,7 @@ namespace CaldaTro.Resolvers
 			base.m_AfterSetHandlersResolver.Add("ThemeStyleName", new Common.Resolvers.Handlers.ThemeStyleNameAfterSetValueHandler());
 			// The description's default comes from the generic object-description resolver. Its
 			// basic resolver is registered separately on the next line.
-			base.m_CustomDefaultResolver.Add("ThemeStyleDescription", new Architecture.Common.Resolvers.ObjectDescriptionResolver());
+			base.m_CustomDefaultResolver.Add("ThemeStyleDescription", new Jalnora.Architecture.Common.Resolvers.ObjectDescriptionResolver());
 			base.m_BasicResolvers.Add("ThemeStyleDescription", new AttributeClassThemeStyleThemeStyleDescriptionResolver());
 			// The visibility of ThemeStyleCanRename is also used, through copies, as the
 			// visibility for many component properties. Swapping this instance changes their

@@ -171,7 +171,7 @@ namespace CaldaTro.Resolvers
             this.m_BasicResolvers.Add("BorderStyle", new FORMATTBorderStyleResolver());
             this.m_BasicResolvers.Add("BorderWidth", new FORMATTBorderWidthResolver());
             this.m_BasicResolvers.Add("Font", new FORMATTFontResolver());
-            this.m_CustomDefaultResolver.Add("Font", new WinAttFontDefaultResolver());
+            this.m_CustomDefaultResolver.Add("Font", new DefaultAttFontDefaultResolver());
             this.m_BasicResolvers.Add("FontSize", new FORMATTFontSizeResolver());
             this.m_BasicResolvers.Add("FontName", new FORMATTFontNameResolver());
             this.m_BasicResolvers.Add("FontBold", new FORMATTFontBoldResolver());

@@ -56,7 +56,7 @@ namespace CaldaTro.Resolvers
             m_BasicResolvers.Add("Fill", new FORMBTNFillResolver());
             m_BasicResolvers.Add("BorderWidth", new FORMBTNBorderWidthResolver());
             m_BasicResolvers.Add("Font", new FORMBTNFontResolver());
-            m_CustomDefaultResolver.Add("Font", new WinBtnFontDefaultResolver());
+            m_CustomDefaultResolver.Add("Font", new DefaultBtnFontDefaultResolver());
             m_BasicResolvers.Add("FontSize", new FORMBTNFontSizeResolver());
             m_BasicResolvers.Add("FontName", new FORMBTNFontNameResolver());
             m_BasicResolvers.Add("FontBold", new FORMBTNFontBoldResolver());

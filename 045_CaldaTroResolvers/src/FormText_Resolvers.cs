@@ -520,7 +520,7 @@ namespace CaldaTro.Resolvers
 			m_BasicResolvers.Add("Font"                                          , new FORMTEXTFontResolver());
 			// Font gets its default from the shared text font default resolver, while FontSize,
 			// FontName and FontBold use their own resolvers.
-			m_CustomDefaultResolver.Add("Font", new WinTextFontDefaultResolver());
+			m_CustomDefaultResolver.Add("Font", new DefaultTextFontDefaultResolver());
 			m_BasicResolvers.Add("FontSize"                                      , new FORMTEXTFontSizeResolver());
 			m_BasicResolvers.Add("FontName"                                      , new FORMTEXTFontNameResolver());
 			m_BasicResolvers.Add("FontBold"                                      , new FORMTEXTFontBoldResolver());

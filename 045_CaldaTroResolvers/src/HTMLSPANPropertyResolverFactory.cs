@@ -42,7 +42,7 @@ namespace CaldaTro.Resolvers
 			m_BasicResolvers.Add("LinkTarget", new HTMLSPANLinkTargetResolver());
 			m_BasicResolvers.Add("Internalname", new HTMLSPANInternalnameResolver());
 			m_BasicResolvers.Add("GxFormat", new HTMLSPANGxFormatResolver());
-			m_CustomDefaultResolver.Add("GxFormat", new FormatDefaultResolver());
+			m_CustomDefaultResolver.Add("GxFormat", new ControlAttFormatDefaultResolver());
 			m_BasicResolvers.Add("title", new HTMLSPANtitleResolver());
 			m_BasicResolvers.Add("Fill", new HTMLSPANFillResolver());
 			m_BasicResolvers.Add("BackColor", new HTMLSPANBackColorResolver());

@@ -206,7 +206,7 @@ namespace CaldaTro.Resolvers
             m_CustomDefaultResolver.Add("ColCount" , new RptCOL_COUNTDefaultResolver());
             m_BasicResolvers.Add("ColCount", new RPT_ATTColCountResolver());
             m_BasicResolvers.Add("ControlType", new RPT_ATTControlTypeResolver());
-            m_CustomDefaultResolver.Add("ControlType" , new RptControlTypeDefaultResolver());
+            m_CustomDefaultResolver.Add("ControlType" , new ControlTypeDefaultResolver());
             m_CustomValidResolver.Add("ControlType" , new ControlTypeValidResolver());
             m_CustomDefaultResolver.Add("IsEnumerated" , new IsEnumeratedDefaultResolver());
             m_BasicResolvers.Add("IsEnumerated", new RPT_ATTIsEnumeratedResolver());
@@ -243,7 +243,7 @@ namespace CaldaTro.Resolvers
             m_BasicResolvers.Add("RPT_ALIGNMENT", new RPT_ATTRPT_ALIGNMENTResolver());
             m_CustomDefaultResolver.Add("RPT_ALIGNMENT" , new RptAttAlignmentDefaultResolver());
             m_BasicResolvers.Add("RPT_FONT", new RPT_ATTRPT_FONTResolver());
-            m_CustomDefaultResolver.Add("RPT_FONT" , new RptFontDefaultResolver());
+            m_CustomDefaultResolver.Add("RPT_FONT" , new RptAttFontDefaultResolver());
             m_BasicResolvers.Add("GxFormat", new RPT_ATTGxFormatResolver());
             m_BasicResolvers.Add("RPT_WORDWRAP", new RPT_ATTRPT_WORDWRAPResolver());
             m_BasicResolvers.Add("AttEditNameProtected", new RPT_ATTAttEditNameProtectedResolver());

@@ -54,7 +54,7 @@ namespace  CaldaTro.Resolvers
 			this.m_BasicResolvers.Add("RPT_ALIGNMENT", new RPT_LABELRPT_ALIGNMENTResolver());
 			
 			this.m_BasicResolvers.Add("RPT_FONT", new RPT_LABELRPT_FONTResolver());
-			this.m_CustomDefaultResolver.Add("RPT_FONT", new RptFontDefaultResolver()); 
+			this.m_CustomDefaultResolver.Add("RPT_FONT", new RptTxtFontDefaultResolver()); 
 			
 			this.m_BasicResolvers.Add("RPT_WORDWRAP", new RPT_LABELRPT_WORDWRAPResolver());
 			

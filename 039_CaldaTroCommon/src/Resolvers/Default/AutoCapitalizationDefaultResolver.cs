@@ -6,7 +6,7 @@ namespace CaldaTro.Common.Resolvers.Default
     /// Forces "None" when autocomplete or input type is explicitly set to something other than 0.
     /// Otherwise it inherits from the parent control.
     /// </summary>
-    class AutoCapitalizationDefaultResolver : IDefaultResolver
+    public class AutoCapitalizationDefaultResolver : IDefaultResolver
     {
         #region IDefaultResolver Members
 

@@ -4,7 +4,7 @@ using CaldaTro.Common.Resolvers;
 
 namespace CaldaTro.Common.Resolvers.Visible
 {
-	internal class ObjUseNativeSoapVisibleResolver : IVisibleResolver
+	public class ObjUseNativeSoapVisibleResolver : IVisibleResolver
 	{
 
 		#region IVisibleResolver Members

@@ -1,0 +1,13 @@
+
+namespace CaldaTro.Common.Resolvers
+{
+	/// <summary>
+	/// A form grid column's ColTitleColor: its grid's TitleColor.
+	/// </summary>
+	public class TitleWinColorColumnDefaultResolver : GridColumnColorDefaultResolver
+	{
+		public TitleWinColorColumnDefaultResolver() : base("TitleColor")
+		{
+		}
+	}
+}
