@@ -3,7 +3,7 @@ using Jalnora.Architecture.Common.Objects;
 using Jalnora.Architecture.Common.Services;
 using Jalnora.Common.Associated;
 using Jalnora.Debugx.Common.Data;
-using Jalnora.Debugx.Common.Session;
+using static Jalnora.Debugx.Common.Session;
 using Jalnora.MsBuild.Common;
 using Microsoft.Build.Framework;
 using Jalnora.Udm.Framework;
@@ -59,22 +59,22 @@ namespace Elderen.MsBuild.Tasks
                     m_config = m_config.ToLower();
 
                     bool validValue = true;
-                    SessionType type = SessionType.RELEASE;
+                    SessionType type = SessionType.Release;
 
                     switch (m_config)
                     {
                         case DEBUG:
-                            type = SessionType.DEBUG;
+                            type = SessionType.Debug;
                             break;
                         case RELEASE:
-                            type = SessionType.RELEASE;
+                            type = SessionType.Release;
                             break;
                         case PERFORMANCE:
-                            type = SessionType.PERFORMANCE;
+                            type = SessionType.Performance;
                             break;
                         default:
                             // Unknown values are rejected: nothing is saved and the task fails.
-                            type = SessionType.RELEASE;
+                            type = SessionType.Release;
                             CommonServices.Output.AddErrorLine(String.Format("Invalid configuration '{0}',  valid values are: 'release', 'debug' and 'performance'", m_config));
                             validValue = false;
                             break;
