@@ -33,6 +33,24 @@ namespace SqlServerStandIn
 		private readonly Dictionary<int, List<TSqlFragment>> m_starts = new Dictionary<int, List<TSqlFragment>>();
 		private readonly HashSet<TSqlFragment> m_aliases = new HashSet<TSqlFragment>();
 		private readonly HashSet<TSqlFragment> m_active = new HashSet<TSqlFragment>();
+		/// <summary>Table qualifiers written under another name (lowercased alias → name).</summary>
+		private readonly Dictionary<string, string> m_renames = new Dictionary<string, string>();
+		/// <summary>Qualifier given to one-part column names (MERGE into a CTE), none when null.</summary>
+		private string m_defaultQualifier;
+		/// <summary>FULL OUTER JOIN written as LEFT or RIGHT JOIN (null: not being rewritten).</summary>
+		private string m_fullJoinAs;
+		/// <summary>A condition added to the WHERE (or after the FROM) of one query while a FULL JOIN is rewritten.</summary>
+		private FromClause m_extraFrom;
+		private WhereClause m_extraWhere;
+		private string m_extraCondition;
+		/// <summary>How often each temporary table (#t, table variable) was named in the statement so far.</summary>
+		private readonly Dictionary<string, int> m_temporaryUses = new Dictionary<string, int>();
+
+		/// <summary>
+		/// Copies of temporary tables to make before the statement runs (copy, original): MariaDB cannot open
+		/// one temporary table twice in a statement, so its second and later uses read a copy.
+		/// </summary>
+		public List<KeyValuePair<string, string>> TemporaryCopies = new List<KeyValuePair<string, string>>();
 		private StringBuilder m_sb = new StringBuilder();
 
 		public MariaDbSql(TSqlFragment script, SqlSession session)
@@ -77,7 +95,10 @@ namespace SqlServerStandIn
 				|| node is ConvertCall || node is CastCall || node is ParameterlessCall || node is GlobalVariableExpression
 				|| node is BinaryExpression || node is QuerySpecification || node is TopRowFilter || node is OffsetClause
 				|| node is SelectScalarExpression || node is StringLiteral || node is IIfCall || node is DataTypeReference
-				|| node is UpdateSpecification || node is DeleteSpecification || node is SelectSetVariable || node is ExistsPredicate;
+				|| node is UpdateSpecification || node is DeleteSpecification || node is SelectSetVariable || node is ExistsPredicate
+				|| node is WithCtesAndXmlNamespaces || node is CommonTableExpression || node is VariableTableReference
+				|| (node is QualifiedJoin && ((QualifiedJoin)node).QualifiedJoinType == QualifiedJoinType.FullOuter)
+				|| node is WhereClause || node is FromClause;
 		}
 
 		// ---------------------------------------------------------------- entry points
@@ -494,6 +515,20 @@ namespace SqlServerStandIn
 				? "utf8mb4_bin" : "utf8mb4_general_ci";
 		}
 
+		/// <summary>A temporary table (#t or @table variable) as named the n-th time in a statement.</summary>
+		public string Temporary(string name)
+		{
+			string key = name.ToLowerInvariant();
+			int uses;
+			m_temporaryUses.TryGetValue(key, out uses);
+			m_temporaryUses[key] = ++uses;
+			if (uses == 1)
+				return Quote(key);
+			string copy = key + "~" + uses;
+			TemporaryCopies.Add(new KeyValuePair<string, string>(Quote(copy), Quote(key)));
+			return Quote(copy);
+		}
+
 		private static string ObjectName(SchemaObjectName name)
 		{
 			string table = name.BaseIdentifier.Value;
@@ -586,8 +621,29 @@ namespace SqlServerStandIn
 				string catalog = CatalogView(t.SchemaObject);
 				if (catalog != null)
 					Emit("(" + catalog + ") AS " + Quote(alias ?? t.SchemaObject.BaseIdentifier.Value.ToLowerInvariant()));
+				else if (t.SchemaObject.BaseIdentifier.Value.StartsWith("#"))
+					Emit(Temporary(t.SchemaObject.BaseIdentifier.Value) + (alias == null ? "" : " AS " + Quote(alias)));
 				else
 					Emit(ObjectName(t.SchemaObject) + (alias == null ? "" : " AS " + Quote(alias)));
+				return true;
+			}
+			if (f is VariableTableReference)
+			{
+				VariableTableReference v = (VariableTableReference)f;
+				Emit(Temporary(v.Variable.Name) + (v.Alias == null ? "" : " AS " + Quote(v.Alias.Value.ToLowerInvariant())));
+				return true;
+			}
+			if (f is WithCtesAndXmlNamespaces)
+			{
+				// MariaDB wants RECURSIVE where a CTE names itself; it takes it on any CTE.
+				Emit("WITH RECURSIVE " + String.Join(", ", ((WithCtesAndXmlNamespaces)f).CommonTableExpressions.Select(c => Sql(c))));
+				return true;
+			}
+			if (f is CommonTableExpression)
+			{
+				CommonTableExpression c = (CommonTableExpression)f;
+				Emit(Quote(c.ExpressionName.Value.ToLowerInvariant()) + (c.Columns.Count == 0 ? "" : " (" + String.Join(", ", c.Columns.Select(col => Quote(col.Value))) + ")")
+					+ " AS (" + Sql(c.QueryExpression) + ")");
 				return true;
 			}
 			if (f is SchemaObjectFunctionTableReference)
@@ -654,8 +710,42 @@ namespace SqlServerStandIn
 			if (f is QuerySpecification)
 			{
 				QuerySpecification q = (QuerySpecification)f;
-				RenderRange(q.FirstTokenIndex, q.LastTokenIndex, q);
-				Limit(q.TopRowFilter, q.OffsetClause);
+				string qualifier = m_defaultQualifier;
+				m_defaultQualifier = null;
+				QualifiedJoin full = q.FromClause != null && q.FromClause.TableReferences.Count == 1 ? q.FromClause.TableReferences[0] as QualifiedJoin : null;
+				if (full != null && full.QualifiedJoinType == QualifiedJoinType.FullOuter && m_fullJoinAs == null)
+					FullJoin(q, full);
+				else
+				{
+					RenderRange(q.FirstTokenIndex, q.LastTokenIndex, q);
+					Limit(q.TopRowFilter, q.OffsetClause);
+				}
+				m_defaultQualifier = qualifier;
+				return true;
+			}
+			if (f is QualifiedJoin)
+			{
+				QualifiedJoin j = (QualifiedJoin)f;
+				if (j.QualifiedJoinType != QualifiedJoinType.FullOuter)
+					return false;
+				if (m_fullJoinAs == null)
+					throw new StandInException(156, "FULL OUTER JOIN is available on this server only as the one join of a query's FROM.");
+				Emit(Sql(j.FirstTableReference) + " " + m_fullJoinAs + " JOIN " + Sql(j.SecondTableReference) + " ON " + Sql(j.SearchCondition));
+				return true;
+			}
+			if (f is WhereClause)
+			{
+				if (f != m_extraWhere)
+					return false;
+				Emit("WHERE (" + Sql(((WhereClause)f).SearchCondition) + ") AND " + m_extraCondition);
+				return true;
+			}
+			if (f is FromClause)
+			{
+				if (f != m_extraFrom)
+					return false;
+				RenderRange(f.FirstTokenIndex, f.LastTokenIndex, f);
+				Emit("WHERE " + m_extraCondition);
 				return true;
 			}
 			if (f is UpdateSpecification)
@@ -671,7 +761,7 @@ namespace SqlServerStandIn
 						Emit(Sql(d.WhereClause));
 				}
 				else
-					RenderRange(d.FirstTokenIndex, d.LastTokenIndex, d);
+					DeleteFrom(d);
 				Limit(d.TopRowFilter, null);
 				return true;
 			}
@@ -703,6 +793,58 @@ namespace SqlServerStandIn
 			return false;
 		}
 
+		/// <summary>
+		/// SELECT … FROM a FULL JOIN b ON a.x = b.x …: MariaDB has no FULL JOIN, so the query is the rows of a LEFT
+		/// JOIN, UNION ALL the rows of a RIGHT JOIN that have no row of a (a.x IS NULL).
+		/// </summary>
+		private void FullJoin(QuerySpecification q, QualifiedJoin join)
+		{
+			string leftColumn = null;
+			HashSet<string> leftNames = new HashSet<string>(StringComparer.OrdinalIgnoreCase);
+			TableReferenceWithAlias left = join.FirstTableReference as TableReferenceWithAlias;
+			if (left != null && left.Alias != null)
+				leftNames.Add(left.Alias.Value);
+			if (join.FirstTableReference is NamedTableReference)
+				leftNames.Add(((NamedTableReference)join.FirstTableReference).SchemaObject.BaseIdentifier.Value);
+			foreach (BooleanComparisonExpression c in Comparisons(join.SearchCondition))
+			{
+				foreach (ScalarExpression side in new[] { c.FirstExpression, c.SecondExpression })
+				{
+					ColumnReferenceExpression column = side as ColumnReferenceExpression;
+					if (leftColumn == null && column != null && column.MultiPartIdentifier.Identifiers.Count >= 2
+						&& leftNames.Contains(column.MultiPartIdentifier.Identifiers[column.MultiPartIdentifier.Identifiers.Count - 2].Value))
+						leftColumn = Sql(column);
+				}
+			}
+			if (leftColumn == null)
+				throw new StandInException(156, "FULL OUTER JOIN needs an equality on a column of its first table on this server.");
+			m_fullJoinAs = "LEFT";
+			string leftRows = Sql(q);
+			m_fullJoinAs = "RIGHT";
+			m_extraCondition = leftColumn + " IS NULL";
+			if (q.WhereClause != null)
+				m_extraWhere = q.WhereClause;
+			else
+				m_extraFrom = q.FromClause;
+			string rightRows = Sql(q);
+			m_fullJoinAs = null;
+			m_extraWhere = null;
+			m_extraFrom = null;
+			m_extraCondition = null;
+			Emit("(" + leftRows + ") UNION ALL (" + rightRows + ")");
+		}
+
+		private static IEnumerable<BooleanComparisonExpression> Comparisons(BooleanExpression e)
+		{
+			while (e is BooleanParenthesisExpression)
+				e = ((BooleanParenthesisExpression)e).Expression;
+			BooleanBinaryExpression b = e as BooleanBinaryExpression;
+			if (b != null && b.BinaryExpressionType == BooleanBinaryExpressionType.And)
+				return Comparisons(b.FirstExpression).Concat(Comparisons(b.SecondExpression));
+			BooleanComparisonExpression c = e as BooleanComparisonExpression;
+			return c != null && c.ComparisonType == BooleanComparisonType.Equals ? new[] { c } : new BooleanComparisonExpression[0];
+		}
+
 		private void Limit(TopRowFilter top, OffsetClause offset)
 		{
 			if (offset != null)
@@ -720,6 +862,80 @@ namespace SqlServerStandIn
 			return Sql(e);
 		}
 
+		/// <summary>The FROM's tables, listed through joins.</summary>
+		private static IEnumerable<TableReference> Tables(FromClause from)
+		{
+			Stack<TableReference> pending = new Stack<TableReference>(from.TableReferences.Reverse());
+			while (pending.Count > 0)
+			{
+				TableReference t = pending.Pop();
+				JoinTableReference join = t as JoinTableReference;
+				if (join != null)
+				{
+					pending.Push(join.SecondTableReference);
+					pending.Push(join.FirstTableReference);
+				}
+				else
+					yield return t;
+			}
+		}
+
+		/// <summary>
+		/// The name under which a DELETE/UPDATE … FROM target appears in its FROM clause (its alias when the FROM
+		/// names the table with one), or null when the FROM does not hold it.
+		/// </summary>
+		private static NamedTableReference TargetInFrom(TableReference target, FromClause from)
+		{
+			NamedTableReference named = target as NamedTableReference;
+			if (named == null)
+				return null;
+			string name = named.SchemaObject.BaseIdentifier.Value;
+			foreach (TableReference t in Tables(from))
+			{
+				NamedTableReference candidate = t as NamedTableReference;
+				if (candidate == null)
+					continue;
+				if (candidate.Alias != null && candidate.Alias.Value.Equals(name, StringComparison.OrdinalIgnoreCase))
+					return candidate;
+				if (candidate.SchemaObject.BaseIdentifier.Value.Equals(name, StringComparison.OrdinalIgnoreCase))
+					return candidate;
+			}
+			return null;
+		}
+
+		private static string TargetName(NamedTableReference t)
+		{
+			return (t.Alias != null ? t.Alias.Value : t.SchemaObject.BaseIdentifier.Value).ToLowerInvariant();
+		}
+
+		/// <summary>
+		/// DELETE t FROM …: MariaDB deletes from one table with a subquery on the same table only in its
+		/// single-table form, so DELETE FROM T FROM T AS a WHERE … becomes DELETE FROM T WHERE … with a read as T.
+		/// </summary>
+		private void DeleteFrom(DeleteSpecification d)
+		{
+			NamedTableReference inFrom = TargetInFrom(d.Target, d.FromClause);
+			List<TableReference> tables = Tables(d.FromClause).ToList();
+			if (inFrom != null && d.FromClause.TableReferences.Count == 1 && tables.Count == 1)
+			{
+				string table = inFrom.SchemaObject.BaseIdentifier.Value.ToLowerInvariant();
+				if (inFrom.Alias != null)
+					m_renames[inFrom.Alias.Value.ToLowerInvariant()] = table;
+				Emit("DELETE FROM " + ObjectName(inFrom.SchemaObject));
+				if (d.WhereClause != null)
+					Emit(Sql(d.WhereClause));
+				if (inFrom.Alias != null)
+					m_renames.Remove(inFrom.Alias.Value.ToLowerInvariant());
+				return;
+			}
+			if (inFrom != null)
+				Emit("DELETE " + Quote(TargetName(inFrom)) + " " + Sql(d.FromClause));
+			else
+				Emit("DELETE " + Quote(TargetName((NamedTableReference)d.Target)) + " FROM " + Sql(d.Target) + ", " + String.Join(", ", d.FromClause.TableReferences.Select(t => Sql(t))));
+			if (d.WhereClause != null)
+				Emit(Sql(d.WhereClause));
+		}
+
 		private bool Update(UpdateSpecification u)
 		{
 			if (u.FromClause == null)
@@ -729,8 +945,9 @@ namespace SqlServerStandIn
 				return true;
 			}
 			// UPDATE a SET … FROM t a JOIN …  →  UPDATE t a JOIN … SET a.… WHERE …
-			string target = u.Target is NamedTableReference ? ((NamedTableReference)u.Target).SchemaObject.BaseIdentifier.Value.ToLowerInvariant() : null;
-			Emit("UPDATE " + String.Join(", ", u.FromClause.TableReferences.Select(t => Sql(t))) + " SET");
+			NamedTableReference inFrom = TargetInFrom(u.Target, u.FromClause);
+			string target = inFrom != null ? TargetName(inFrom) : u.Target is NamedTableReference ? TargetName((NamedTableReference)u.Target) : null;
+			Emit("UPDATE " + (inFrom == null ? Sql(u.Target) + ", " : "") + String.Join(", ", u.FromClause.TableReferences.Select(t => Sql(t))) + " SET");
 			Emit(String.Join(", ", u.SetClauses.Select(c => SetClause(c, target))));
 			if (u.WhereClause != null)
 				Emit(Sql(u.WhereClause));
@@ -760,10 +977,19 @@ namespace SqlServerStandIn
 			IList<Identifier> parts = c.MultiPartIdentifier.Identifiers;
 			StringBuilder sb = new StringBuilder();
 			if (parts.Count >= 2)
-				sb.Append(Quote(parts[parts.Count - 2].Value.ToLowerInvariant())).Append('.');
+				sb.Append(Quote(Qualifier(parts[parts.Count - 2].Value))).Append('.');
+			else if (m_defaultQualifier != null)
+				sb.Append(Quote(m_defaultQualifier)).Append('.');
 			sb.Append(Quote(parts[parts.Count - 1].Value));
 			Emit(sb.ToString());
 			return true;
+		}
+
+		private string Qualifier(string name)
+		{
+			string key = name.ToLowerInvariant();
+			string renamed;
+			return m_renames.TryGetValue(key, out renamed) ? renamed : key;
 		}
 
 		private string GlobalVariable(string name)
@@ -1078,20 +1304,40 @@ namespace SqlServerStandIn
 			}
 		}
 
+		/// <summary>DECLARE @t TABLE (…): a temporary table named @t for the batch.</summary>
+		public string TableVariable(DeclareTableVariableBody body)
+		{
+			return "CREATE TEMPORARY TABLE " + Quote(body.VariableName.Value.ToLowerInvariant()) + " (" + TableElements(body.Definition) + ")";
+		}
+
 		private string CreateTable(CreateTableStatement s)
 		{
 			bool temporary = s.SchemaObjectName.BaseIdentifier.Value.StartsWith("#");
+			string seed;
+			string elements = TableElements(s.Definition, out seed);
+			return "CREATE " + (temporary ? "TEMPORARY " : "") + "TABLE " + ObjectName(s.SchemaObjectName) + " (" + elements + ")"
+				+ (seed != null ? " AUTO_INCREMENT = " + seed : "");
+		}
+
+		private string TableElements(TableDefinition definition)
+		{
+			string seed;
+			return TableElements(definition, out seed);
+		}
+
+		private string TableElements(TableDefinition definition, out string seed)
+		{
 			List<string> parts = new List<string>();
 			List<string> keyColumns = new List<string>();
-			foreach (ConstraintDefinition c in s.Definition.TableConstraints)
+			foreach (ConstraintDefinition c in definition.TableConstraints)
 			{
 				UniqueConstraintDefinition u = c as UniqueConstraintDefinition;
 				if (u != null)
 					keyColumns.AddRange(u.Columns.Select(col => col.Column.MultiPartIdentifier.Identifiers.Last().Value.ToLowerInvariant()));
 			}
-			string seed = null;
+			seed = null;
 			List<string> extra = new List<string>();
-			foreach (ColumnDefinition c in s.Definition.ColumnDefinitions)
+			foreach (ColumnDefinition c in definition.ColumnDefinitions)
 			{
 				parts.Add(Column(c, extra, keyColumns));
 				if (c.IdentityOptions != null && c.IdentityOptions.IdentitySeed != null)
@@ -1101,11 +1347,10 @@ namespace SqlServerStandIn
 						seed = value;
 				}
 			}
-			foreach (ConstraintDefinition c in s.Definition.TableConstraints)
+			foreach (ConstraintDefinition c in definition.TableConstraints)
 				parts.Add(Constraint(c));
 			parts.AddRange(extra);
-			return "CREATE " + (temporary ? "TEMPORARY " : "") + "TABLE " + ObjectName(s.SchemaObjectName) + " (" + String.Join(", ", parts) + ")"
-				+ (seed != null ? " AUTO_INCREMENT = " + seed : "");
+			return String.Join(", ", parts);
 		}
 
 		/// <summary>A column definition; an identity column not in a key gets a KEY of its own (extra).</summary>
@@ -1202,8 +1447,31 @@ namespace SqlServerStandIn
 			if (m.OutputClause != null || m.OutputIntoClause != null)
 				throw new StandInException(156, "MERGE … OUTPUT is not available on this server.");
 			NamedTableReference target = (NamedTableReference)m.Target;
+			string aliasName = (m.TableAlias != null ? m.TableAlias.Value : target.Alias != null ? target.Alias.Value : target.SchemaObject.BaseIdentifier.Value).ToLowerInvariant();
+			string targetAlias = Quote(aliasName);
 			string targetName = ObjectName(target.SchemaObject);
-			string targetAlias = Quote((m.TableAlias != null ? m.TableAlias.Value : target.Alias != null ? target.Alias.Value : target.SchemaObject.BaseIdentifier.Value).ToLowerInvariant());
+			string scope = "1 = 1";
+			// MERGE into a CTE (WITH tgt AS (SELECT * FROM T [a] WHERE …) MERGE tgt …): into T, on the rows the CTE keeps
+			CommonTableExpression cte = statement.WithCtesAndXmlNamespaces == null ? null : statement.WithCtesAndXmlNamespaces.CommonTableExpressions
+				.FirstOrDefault(c => c.ExpressionName.Value.Equals(target.SchemaObject.BaseIdentifier.Value, StringComparison.OrdinalIgnoreCase));
+			if (cte != null)
+			{
+				QuerySpecification q = cte.QueryExpression as QuerySpecification;
+				NamedTableReference table = q == null || q.FromClause == null || q.FromClause.TableReferences.Count != 1 ? null : q.FromClause.TableReferences[0] as NamedTableReference;
+				if (table == null)
+					throw new StandInException(156, "MERGE into a CTE other than SELECT … FROM one table WHERE … is not available on this server.");
+				targetName = ObjectName(table.SchemaObject);
+				if (q.WhereClause != null)
+				{
+					if (table.Alias != null)
+						m_renames[table.Alias.Value.ToLowerInvariant()] = aliasName;
+					m_renames[table.SchemaObject.BaseIdentifier.Value.ToLowerInvariant()] = aliasName;
+					m_defaultQualifier = aliasName;
+					scope = Sql(q.WhereClause.SearchCondition);
+					m_defaultQualifier = null;
+					m_renames.Clear();
+				}
+			}
 			string source = Source(m.TableReference);
 			string on = Sql(m.SearchCondition);
 			string matchedTarget = targetName + " AS " + targetAlias;
@@ -1219,11 +1487,11 @@ namespace SqlServerStandIn
 				if (clause.Condition == MergeCondition.NotMatched || clause.Condition == MergeCondition.NotMatchedByTarget)
 				{
 					InsertMergeAction insert = (InsertMergeAction)clause.Action;
-					string columns = String.Join(", ", insert.Columns.Select(col => Quote(col.MultiPartIdentifier.Identifiers.Last().Value)));
+					string columns = insert.Columns.Count == 0 ? "" : " (" + String.Join(", ", insert.Columns.Select(col => Quote(col.MultiPartIdentifier.Identifiers.Last().Value))) + ")";
 					ValuesInsertSource values = insert.Source as ValuesInsertSource;
-					string select = values == null ? "*" : String.Join(", ", values.RowValues[0].ColumnValues.Select(v => Sql(v)));
-					steps.Add("CREATE TEMPORARY TABLE " + temp + " AS SELECT " + select + " FROM " + source + " WHERE (" + extra + ") AND NOT EXISTS (SELECT 1 FROM " + matchedTarget + " WHERE " + on + ")");
-					after.Add("INSERT INTO " + targetName + " (" + columns + ") SELECT * FROM " + temp);
+					string select = values == null ? "*" : String.Join(", ", values.RowValues[0].ColumnValues.Select((v, i) => Sql(v) + " AS " + Quote("c" + i)));
+					steps.Add("CREATE TEMPORARY TABLE " + temp + " AS SELECT " + select + " FROM " + source + " WHERE (" + extra + ") AND NOT EXISTS (SELECT 1 FROM " + matchedTarget + " WHERE " + on + " AND " + scope + ")");
+					after.Add("INSERT INTO " + targetName + columns + " SELECT * FROM " + temp);
 					after.Add("DROP TEMPORARY TABLE " + temp);
 					continue;
 				}
@@ -1231,19 +1499,19 @@ namespace SqlServerStandIn
 				{
 					string condition = Exclude(extra, bySourceDone);
 					bySourceDone.Add(extra);
-					string where = "NOT EXISTS (SELECT 1 FROM " + source + " WHERE " + on + ") AND " + condition;
+					string where = "NOT EXISTS (SELECT 1 FROM " + Source(m.TableReference) + " WHERE " + on + ") AND " + condition + " AND " + scope;
 					if (clause.Action is DeleteMergeAction)
 						steps.Add("DELETE " + targetAlias + " FROM " + matchedTarget + " WHERE " + where);
 					else
-						steps.Add("UPDATE " + matchedTarget + " SET " + String.Join(", ", ((UpdateMergeAction)clause.Action).SetClauses.Select(c => SetClause(c, targetAlias.Trim('`')))) + " WHERE " + where);
+						steps.Add("UPDATE " + matchedTarget + " SET " + String.Join(", ", ((UpdateMergeAction)clause.Action).SetClauses.Select(c => SetClause(c, aliasName))) + " WHERE " + where);
 					continue;
 				}
 				string matched = Exclude(extra, matchedDone);
 				matchedDone.Add(extra);
 				if (clause.Action is DeleteMergeAction)
-					steps.Add("DELETE " + targetAlias + " FROM " + matchedTarget + " JOIN " + source + " ON " + on + " WHERE " + matched);
+					steps.Add("DELETE " + targetAlias + " FROM " + matchedTarget + " JOIN " + Source(m.TableReference) + " ON " + on + " WHERE " + matched + " AND " + scope);
 				else
-					steps.Add("UPDATE " + matchedTarget + " JOIN " + source + " ON " + on + " SET " + String.Join(", ", ((UpdateMergeAction)clause.Action).SetClauses.Select(c => SetClause(c, targetAlias.Trim('`')))) + " WHERE " + matched);
+					steps.Add("UPDATE " + matchedTarget + " JOIN " + Source(m.TableReference) + " ON " + on + " SET " + String.Join(", ", ((UpdateMergeAction)clause.Action).SetClauses.Select(c => SetClause(c, aliasName))) + " WHERE " + matched + " AND " + scope);
 			}
 			steps.AddRange(after);
 			return steps;

@@ -37,6 +37,7 @@ namespace SqlServerStandIn
 		private long m_tranDescriptor;
 		private bool m_noCount;
 		private Dictionary<string, object> m_variables = new Dictionary<string, object>(StringComparer.OrdinalIgnoreCase);
+		private readonly List<string> m_tableVariables = new List<string>();
 
 		public SqlSession(TdsServer server)
 		{
@@ -210,7 +211,36 @@ namespace SqlServerStandIn
 			finally
 			{
 				m_variables = saved;
+				DropTemporary(m_tableVariables);
 			}
+		}
+
+		/// <summary>Drops temporary tables (table variables at the end of their batch, copies after their statement).</summary>
+		private void DropTemporary(List<string> names)
+		{
+			foreach (string name in names)
+			{
+				try
+				{
+					Exec("DROP TEMPORARY TABLE IF EXISTS " + name);
+				}
+				catch (MySqlException)
+				{
+				}
+			}
+			names.Clear();
+		}
+
+		/// <summary>Makes the copies of temporary tables a statement reads more than once.</summary>
+		private List<string> CopyTemporary(MariaDbSql sql)
+		{
+			List<string> copies = new List<string>();
+			foreach (KeyValuePair<string, string> copy in sql.TemporaryCopies)
+			{
+				Exec("CREATE TEMPORARY TABLE " + copy.Key + " AS SELECT * FROM " + copy.Value);
+				copies.Add(copy.Key);
+			}
+			return copies;
 		}
 
 		/// <summary>An RPC call of a stored procedure by name.</summary>
@@ -284,6 +314,12 @@ namespace SqlServerStandIn
 				foreach (DeclareVariableElement d in ((DeclareVariableStatement)statement).Declarations)
 					m_variables[d.VariableName.Value] = d.Value == null ? DBNull.Value : Scalar(sql.Expression(d.Value));
 			}
+			else if (statement is DeclareTableVariableStatement)
+			{
+				DeclareTableVariableBody body = ((DeclareTableVariableStatement)statement).Body;
+				Exec(sql.TableVariable(body));
+				m_tableVariables.Add(MariaDbSql.Quote(body.VariableName.Value.ToLowerInvariant()));
+			}
 			else if (statement is SetVariableStatement)
 			{
 				SetVariableStatement s = (SetVariableStatement)statement;
@@ -354,11 +390,20 @@ namespace SqlServerStandIn
 			else if (statement is MergeStatement)
 			{
 				long count = 0;
-				foreach (string step in sql.Merge((MergeStatement)statement))
+				List<string> steps = sql.Merge((MergeStatement)statement);
+				List<string> copies = CopyTemporary(sql);
+				try
+				{
+				foreach (string step in steps)
 				{
 					long rows = Run(step, null, done, Tds.CmdMerge);
 					if (!step.StartsWith("CREATE TEMPORARY") && !step.StartsWith("DROP TEMPORARY"))
 						count += rows;
+				}
+				}
+				finally
+				{
+					DropTemporary(copies);
 				}
 				LastRowCount = count;
 				r.Done(done, (ushort)(Tds.DoneMore | (m_noCount ? 0 : Tds.DoneCount)), Tds.CmdMerge, count);
@@ -371,8 +416,16 @@ namespace SqlServerStandIn
 					: statement is DeleteStatement ? Tds.CmdDelete : (ushort)0;
 				bool quiet = statement is AlterIndexStatement;
 				List<string> steps = sql.Statement(statement);
-				for (int i = 0; i < steps.Count; i++)
-					Run(steps[i], quiet ? null : r, done, cmd, sql.ResultTypes);
+				List<string> copies = CopyTemporary(sql);
+				try
+				{
+					for (int i = 0; i < steps.Count; i++)
+						Run(steps[i], quiet ? null : r, done, cmd, sql.ResultTypes);
+				}
+				finally
+				{
+					DropTemporary(copies);
+				}
 				if (steps.Count == 0 || quiet)
 					r.Done(done, Tds.DoneMore, 0, 0);
 			}
