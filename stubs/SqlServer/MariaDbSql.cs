@@ -98,7 +98,7 @@ namespace SqlServerStandIn
 				|| node is UpdateSpecification || node is DeleteSpecification || node is SelectSetVariable || node is ExistsPredicate
 				|| node is WithCtesAndXmlNamespaces || node is CommonTableExpression || node is VariableTableReference
 				|| (node is QualifiedJoin && ((QualifiedJoin)node).QualifiedJoinType == QualifiedJoinType.FullOuter)
-				|| node is WhereClause || node is FromClause;
+				|| node is WhereClause || node is FromClause || node is SelectStarExpression;
 		}
 
 		// ---------------------------------------------------------------- entry points
@@ -658,6 +658,12 @@ namespace SqlServerStandIn
 			}
 			if (f is ColumnReferenceExpression)
 				return ColumnReference((ColumnReferenceExpression)f);
+			if (f is SelectStarExpression)
+			{
+				MultiPartIdentifier q = ((SelectStarExpression)f).Qualifier;
+				Emit(q == null || q.Identifiers.Count == 0 ? "*" : Quote(Qualifier(q.Identifiers.Last().Value)) + ".*");
+				return true;
+			}
 			if (f is FunctionCall)
 				return Function((FunctionCall)f);
 			if (f is ConvertCall)
@@ -969,7 +975,7 @@ namespace SqlServerStandIn
 				if (c.MultiPartIdentifier == null || c.MultiPartIdentifier.Identifiers.Count == 0)
 					Emit("*");
 				else
-					Emit(Quote(c.MultiPartIdentifier.Identifiers.Last().Value.ToLowerInvariant()) + ".*");
+					Emit(Quote(Qualifier(c.MultiPartIdentifier.Identifiers.Last().Value)) + ".*");
 				return true;
 			}
 			if (c.MultiPartIdentifier == null)

@@ -84,6 +84,11 @@ namespace SqlServerStandIn
 			catch (ObjectDisposedException)
 			{
 			}
+			catch (Exception ex)
+			{
+				// a request this endpoint cannot read: the connection ends, the other sessions go on
+				Console.Error.WriteLine("SQL Server stand-in: session closed after " + ex);
+			}
 			finally
 			{
 				if (m_sql != null)
@@ -247,15 +252,35 @@ namespace SqlServerStandIn
 			TdsResponse r = NewResponse();
 			while (!req.AtEnd)
 			{
-				int nameLength = req.UInt16();
 				string procName = null;
 				int procId = 0;
+				List<TdsParameter> parameters = new List<TdsParameter>();
+				try
+				{
+					ReadRpc(req, out procId, out procName, parameters);
+				}
+				catch (NotSupportedException ex)
+				{
+					m_sql.SendError(r, 8016, 16, "The incoming RPC request is not supported by this server: " + ex.Message);
+					r.Done(Tds.Done, Tds.DoneError, 0, 0);
+					break;
+				}
+				RunRpc(procId, procName, parameters, r, req.AtEnd);
+			}
+			r.End();
+		}
+
+		private static void ReadRpc(TdsRequest req, out int procId, out string procName, List<TdsParameter> parameters)
+		{
+			{
+				int nameLength = req.UInt16();
+				procName = null;
+				procId = 0;
 				if (nameLength == 0xFFFF)
 					procId = req.UInt16();
 				else
 					procName = req.Unicode(nameLength);
 				req.UInt16(); // option flags
-				List<TdsParameter> parameters = new List<TdsParameter>();
 				while (!req.AtEnd)
 				{
 					int b = req.Byte();
@@ -264,9 +289,7 @@ namespace SqlServerStandIn
 					req.Position--;
 					parameters.Add(req.Parameter());
 				}
-				RunRpc(procId, procName, parameters, r, req.AtEnd);
 			}
-			r.End();
 		}
 
 		private void RunRpc(int procId, string procName, List<TdsParameter> parameters, TdsResponse r, bool last)
