@@ -109,6 +109,12 @@ namespace SqlServerStandIn
 			return Unicode(Byte());
 		}
 
+		/// <summary>B_VARBYTE holding UTF-16 (transaction names): a byte of byte count.</summary>
+		public string BVarByteUnicode()
+		{
+			return Unicode(Byte() / 2);
+		}
+
 		/// <summary>Skips ALL_HEADERS, returning the transaction descriptor it names (0 when none).</summary>
 		public long AllHeaders()
 		{

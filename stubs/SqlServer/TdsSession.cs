@@ -347,39 +347,38 @@ namespace SqlServerStandIn
 			req.AllHeaders();
 			int request = req.UInt16();
 			TdsResponse r = NewResponse();
+			bool ok = true;
 			switch (request)
 			{
 				case 5: // TM_BEGIN_XACT
 				{
 					int isolation = req.Byte();
-					req.BVarChar();
-					m_sql.BeginTransaction(isolation, r);
+					req.BVarByteUnicode();
+					ok = m_sql.BeginTransaction(isolation, r);
 					break;
 				}
 				case 7: // TM_COMMIT_XACT
 				case 8: // TM_ROLLBACK_XACT
 				{
-					string name = req.BVarChar();
+					string name = req.BVarByteUnicode();
 					bool begin = !req.AtEnd && (req.Byte() & 0x01) != 0;
-					if (request == 7)
-						m_sql.CommitTransaction(r);
-					else
-						m_sql.RollbackTransaction(name, r);
-					if (begin)
+					ok = request == 7 ? m_sql.CommitTransaction(r) : m_sql.RollbackTransaction(name, r);
+					if (begin && ok)
 					{
 						int isolation = req.AtEnd ? 0 : req.Byte();
-						m_sql.BeginTransaction(isolation, r);
+						ok = m_sql.BeginTransaction(isolation, r);
 					}
 					break;
 				}
 				case 9: // TM_SAVE_XACT
-					m_sql.SaveTransaction(req.BVarChar(), r);
+					ok = m_sql.SaveTransaction(req.BVarByteUnicode(), r);
 					break;
 				default:
 					m_sql.SendError(r, 8509, 16, "Transaction manager request " + request + " is not supported.");
+					ok = false;
 					break;
 			}
-			r.Done(Tds.Done, Tds.DoneFinal, 0, 0);
+			r.Done(Tds.Done, ok ? Tds.DoneFinal : Tds.DoneError, 0, 0);
 			r.End();
 		}
 	}
