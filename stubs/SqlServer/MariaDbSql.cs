@@ -103,6 +103,14 @@ namespace SqlServerStandIn
 
 		// ---------------------------------------------------------------- entry points
 
+		/// <summary>Clears what the previous statement left (temporary table uses, result types).</summary>
+		public void NextStatement()
+		{
+			m_temporaryUses.Clear();
+			TemporaryCopies = new List<KeyValuePair<string, string>>();
+			ResultTypes = null;
+		}
+
 		/// <summary>The MariaDB statements for one T-SQL statement (none when it has no MariaDB counterpart).</summary>
 		public List<string> Statement(TSqlStatement statement)
 		{
@@ -1367,6 +1375,8 @@ namespace SqlServerStandIn
 			if (c.ComputedColumnExpression != null)
 				return sb.Append(" AS (").Append(Sql(c.ComputedColumnExpression)).Append(")").ToString();
 			sb.Append(' ').Append(ColumnType(c.DataType));
+			if (c.Collation != null)
+				sb.Append(" COLLATE ").Append(Collation(c.Collation.Value));
 			bool inKey = false;
 			foreach (ConstraintDefinition k in c.Constraints)
 			{

@@ -211,6 +211,7 @@ namespace SqlServerStandIn
 			finally
 			{
 				m_variables = saved;
+				m_renderers.Clear();
 				DropTemporary(m_tableVariables);
 			}
 		}
@@ -289,7 +290,7 @@ namespace SqlServerStandIn
 
 		private void Execute(TSqlStatement statement, TSqlFragment script, TdsResponse r, byte done)
 		{
-			MariaDbSql sql = new MariaDbSql(script, this);
+			MariaDbSql sql = Renderer(script);
 			if (statement is IfStatement)
 			{
 				IfStatement s = (IfStatement)statement;
@@ -306,7 +307,7 @@ namespace SqlServerStandIn
 			else if (statement is WhileStatement)
 			{
 				WhileStatement s = (WhileStatement)statement;
-				while (IsTrue(new MariaDbSql(script, this).Predicate(s.Predicate)))
+				while (IsTrue(Renderer(script).Predicate(s.Predicate)))
 					Execute(s.Statement, script, r, done);
 			}
 			else if (statement is DeclareVariableStatement)
@@ -430,6 +431,18 @@ namespace SqlServerStandIn
 					r.Done(done, Tds.DoneMore, 0, 0);
 			}
 		}
+
+		/// <summary>The translator of a parsed batch (made once per batch), cleared for the next statement.</summary>
+		private MariaDbSql Renderer(TSqlFragment script)
+		{
+			MariaDbSql sql;
+			if (!m_renderers.TryGetValue(script, out sql))
+				m_renderers[script] = sql = new MariaDbSql(script, this);
+			sql.NextStatement();
+			return sql;
+		}
+
+		private readonly Dictionary<TSqlFragment, MariaDbSql> m_renderers = new Dictionary<TSqlFragment, MariaDbSql>();
 
 		private static bool IsAssignment(SelectStatement s)
 		{
