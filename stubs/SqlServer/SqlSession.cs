@@ -423,6 +423,11 @@ namespace SqlServerStandIn
 					for (int i = 0; i < steps.Count; i++)
 						Run(steps[i], quiet ? null : r, done, cmd, sql.ResultTypes);
 				}
+				catch (MySqlException ex) when (statement is CreateDatabaseStatement && ((int)ex.ErrorCode == 1044 || (int)ex.ErrorCode == 1142 || (int)ex.ErrorCode == 1227))
+				{
+					// a login without the right to create databases
+					throw new StandInException(1802, "CREATE DATABASE failed. " + ex.Message);
+				}
 				finally
 				{
 					DropTemporary(copies);
