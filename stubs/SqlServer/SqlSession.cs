@@ -125,7 +125,7 @@ namespace SqlServerStandIn
 				r.Done(Tds.Done, Tds.DoneError, 0, 0);
 				return false;
 			}
-			r.EnvChange(1, m_database, "master");
+			ChangedDatabase(r, "master");
 			return true;
 		}
 
@@ -161,7 +161,14 @@ namespace SqlServerStandIn
 			string old = m_database;
 			m_database = database;
 			if (r != null)
-				r.EnvChange(1, database, old);
+				ChangedDatabase(r, old);
+		}
+
+		/// <summary>ENVCHANGE and the informational message a database switch gives.</summary>
+		private void ChangedDatabase(TdsResponse r, string old)
+		{
+			r.EnvChange(1, m_database, old);
+			r.Message(Tds.Info, 5701, 2, 0, String.Format("Changed database context to '{0}'.", m_database), m_server.ServerName, "", 1);
 		}
 
 		/// <summary>A pooled connection handed out again: back to the login database, no open transaction.</summary>
