@@ -6,6 +6,7 @@ using Xunit;
 
 namespace Jalnora.Tests
 {
+    [Collection("Build agent settings")]
     public class BuildServerTests
     {
         static void Forget<T>(string field)
