@@ -163,7 +163,9 @@ namespace Jalnora.Common.Helpers.Templates
 		{
 			try
 			{
-				return target.GetType().GetMethod(method).Invoke(target, args);
+				// Chosen by the arguments' types: the engine's templates render alone or as a
+				// sub-template of another, under the same name.
+				return target.GetType().GetMethod(method, Array.ConvertAll(args, arg => arg.GetType())).Invoke(target, args);
 			}
 			catch (TargetInvocationException ex)
 			{
