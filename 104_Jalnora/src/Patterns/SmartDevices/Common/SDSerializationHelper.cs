@@ -1,3 +1,5 @@
+using Jalnora.Packages.Patterns.Custom;
+using Jalnora.Packages.Patterns.Objects;
 using Jalnora.Architecture.Common.Helpers;
 using Jalnora.Architecture.Common.Objects;
 using Jalnora.Common.Helpers.Structure;
@@ -33,7 +35,7 @@ namespace Jalnora.Patterns.SmartDevices.Common
             KBObjectReference refOfflineDB = propObj.GetPropertyValue<KBObjectReference>(OFFLINE_DATABASE);
             if (refOfflineDB != null)
             {
-                KBObject offlineDB = refOfflineDB.GetKBObject(instance.KBObject.Model);
+                KBObject offlineDB = refOfflineDB.GetKBObject(instance.Model);
                 if (offlineDB != null)
                 {
                     yield return offlineDB;
@@ -65,7 +67,7 @@ namespace Jalnora.Patterns.SmartDevices.Common
                 HashSet<EntityKey> references = val as HashSet<EntityKey>;
                 if (references != null)
                 {
-                    foreach (var r in PropertyReferences.GetReferences(element.Instance.KBObject.Model, element.Instance.Key, element.Attributes, null, filter))
+                    foreach (var r in PropertyReferences.GetReferences(element.Instance.Model, element.Instance.Key, element.Attributes, null, filter))
                     {
                         // The Contains check is redundant with HashSet.Add, which already ignores
                         // duplicates.
@@ -108,7 +110,7 @@ namespace Jalnora.Patterns.SmartDevices.Common
             {
                 return model as KBModel;
             }
-            return instance.KBObject.Model;
+            return instance.Model;
         }
 
         protected KBModel GetModel(PatternBase instance)

@@ -1,3 +1,4 @@
+using Jalnora.Packages.Patterns.Objects;
 using System;
 using System.Collections.Generic;
 using CaldaTro.Common;

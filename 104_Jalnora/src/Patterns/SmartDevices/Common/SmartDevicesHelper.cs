@@ -1,3 +1,4 @@
+using Jalnora.Packages.Patterns.Objects;
 using Jalnora.Architecture.Common.Objects;
 using Jalnora.Common.Helpers;
 using CaldaTro.Common.Objects;
