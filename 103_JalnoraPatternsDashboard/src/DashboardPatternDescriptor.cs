@@ -13,7 +13,7 @@ using CaldaTro.Common;
 using Jalnora.Architecture.Common.Services;
 using CaldaTro.Common.Parts.Providers;
 using CaldaTro.Common.Controls;
-using CaldaTro.Common.Services.ControlDefinition;
+using static CaldaTro.Common.Services.ControlDefinition;
 using CaldaTro.Common.Parser.PEMDefinitions;
 using Jalnora.Architecture.Datatypes;
 using CaldaTro.Common.Types;
