@@ -1,5 +1,4 @@
 using System;
-using System.IO;
 using System.Linq;
 using System.Runtime.CompilerServices;
 using Jalnora.Architecture.Common.Packages;
@@ -11,31 +10,47 @@ using Xunit;
 
 namespace Jalnora.Patterns.Tests
 {
-	public class PatternsPackageTests
+	/// <summary>
+	/// The package host scans the packages folder, loads and initializes the packages there as the
+	/// IDE's start does (once for the tests of the class).
+	/// </summary>
+	public sealed class PackageHost
 	{
-		private static readonly Guid CategoryId = new Guid("7060F06D-C463-43ab-A208-A9385E2A6895");
-
-		/// <summary>
-		/// The package host scans the packages folder, loads and initializes the patterns package as
-		/// the IDE's start does; the package reads the Category pattern from Packages/Patterns/Category.
-		/// </summary>
-		[Fact]
-		public void TheHostLoadsThePatternsPackageWhichLoadsTheCategoryPattern()
+		public PackageHost()
 		{
 			Jalnora.Architecture.Common.Services.Services.Provider = GxServiceManager.Services;
 			GeneralPackageManager packages = GeneralPackageManager.Manager;
 			PackageManager.Manager = packages;
-			PackagesCatalog catalog = packages.ScanPackages(null, packages.PackagesDirectory, true);
-			Assert.Contains(catalog.Packages, p => p.Type == "Jalnora.Packages.Patterns.Package");
-
+			Catalog = packages.ScanPackages(null, packages.PackagesDirectory, true);
+			PackagesCatalog catalog = Catalog;
 			packages.LoadPackages(false, ref catalog);
 			packages.InitializePackages(GxServiceManager.Services);
+		}
+
+		public PackagesCatalog Catalog { get; private set; }
+	}
+
+	/// <summary>
+	/// The patterns package reads the patterns from Packages/Patterns. The package's own types are
+	/// read in methods apart: the package assembly binds once the host has loaded it.
+	/// </summary>
+	public class PatternsPackageTests : IClassFixture<PackageHost>
+	{
+		private static readonly Guid CategoryId = new Guid("7060F06D-C463-43ab-A208-A9385E2A6895");
+		private readonly PackageHost m_Host;
+
+		public PatternsPackageTests(PackageHost host)
+		{
+			m_Host = host;
+		}
+
+		[Fact]
+		public void TheHostLoadsThePatternsPackageWhichLoadsTheCategoryPattern()
+		{
+			Assert.Contains(m_Host.Catalog.Packages, p => p.Type == "Jalnora.Packages.Patterns.Package");
 			CheckCategoryPattern();
 		}
 
-		/// <summary>
-		/// Reads the package's own state; apart, since the package assembly binds once it is loaded.
-		/// </summary>
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		private static void CheckCategoryPattern()
 		{
@@ -49,6 +64,21 @@ namespace Jalnora.Patterns.Tests
 			Assert.True(item.FindAttribute("attribute").IsReferenceType());
 			Assert.Equal(typeof(bool), item.FindAttribute("visible").GetImplementationType());
 			Assert.Equal("Category<Object>", category.SettingsSpecification.FindSpecificationType("TransactionsName").FindAttribute("category").GetDefaultValue());
+		}
+
+		[Fact]
+		public void AnAttributeOfAnUnknownTypeReportsTheSpecificationError()
+		{
+			CheckBrokenPattern();
+		}
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		private static void CheckBrokenPattern()
+		{
+			SpecificationAttribute tint = PatternEngine.GetPatternDefinition("Broken").InstanceSpecification.GetRootType().FindAttribute("tint");
+
+			PatternDefinitionException ex = Assert.Throws<PatternDefinitionException>(() => tint.GetImplementationType());
+			Assert.Equal("Spec data type not recognized: colour", ex.Message);
 		}
 	}
 }
