@@ -13,6 +13,7 @@ using Jalnora.Patterns.WorkWith.Resources;
 using Jalnora.Common.Helpers.Structure;
 using Jalnora.Common.Helpers.Templates;
 using static Jalnora.Common.Helpers.Templates.Generator;
+using Generator = Jalnora.Common.Helpers.Templates.Generator;
 using Jalnora.Packages.Patterns;
 using Jalnora.Common.Helpers;
 using Jalnora.Common.Helpers.Strings;
