@@ -303,7 +303,12 @@ namespace Jalnora.Packages.Patterns
 			ResourceManager.ImportResources(instance.Model, definition);
 			buildProcess.AfterImportResources(instance);
 
-			List<KBObject> previous = instance.Id != 0 ? instance.GeneratedObjects.ToList() : new List<KBObject>();
+			// The generated objects point at the instance by its key, so a new instance is saved
+			// first.
+			if (instance.Id == 0)
+				instance.Save();
+
+			List<KBObject> previous = instance.GeneratedObjects.ToList();
 			InstanceObjects instanceObjects = new InstanceObjects(instance);
 			using (PatternModel patternModel = new PatternModel(instance.Model))
 			{
@@ -314,8 +319,6 @@ namespace Jalnora.Packages.Patterns
 			}
 
 			buildProcess.BeforeSaveObjects(instance, instanceObjects);
-			if (instance.Id == 0)
-				instance.Save();
 
 			bool saved = SaveObjects(instance, instanceObjects);
 			if (!saved)
