@@ -92,6 +92,18 @@ namespace Jalnora.Packages.Debugx.UI.Breakpoints
 			return obj != null ? obj.Name : bp.Object.ToString();
 		}
 
+		protected override void Dispose(bool disposing)
+		{
+			if (disposing)
+			{
+				Session.Instance.Breakpoints.BreakpointAdded -= new BreakpointCollention.BreakpointAddedHandler(Breakpoint_Changed);
+				Session.Instance.Breakpoints.BreakpointRemoved -= new BreakpointCollention.BreakpointRemovedHandler(Breakpoint_Changed);
+				Session.Instance.Breakpoints.BreakpointStateChange -= new BreakpointCollention.BreakpointStateChangedHandler(Breakpoint_Changed);
+				Session.Instance.Breakpoints.DataChanged -= new EventHandler(Breakpoints_DataChanged);
+			}
+			base.Dispose(disposing);
+		}
+
 		private void List_ItemChecked(object sender, ItemCheckedEventArgs e)
 		{
 			Breakpoint bp = e.Item.Tag as Breakpoint;

@@ -44,6 +44,16 @@ namespace Jalnora.Packages.Debugx.UI.Calls
 			get { return Resources.Resources.CallPathIcon; }
 		}
 
+		protected override void Dispose(bool disposing)
+		{
+			if (disposing)
+			{
+				ExecutionPath.Instance.StackChanged -= new ExecutionPath.StackChangedHandler(Fill);
+				ExecutionPath.Instance.LineNumberChanged -= new ExecutionPath.LineNumberChangedHandler(Path_LineNumberChanged);
+			}
+			base.Dispose(disposing);
+		}
+
 		private void Path_LineNumberChanged(int line)
 		{
 			Fill();
