@@ -29,10 +29,8 @@ using Jalnora.Architecture.UI.Framework.Objects;
 using Jalnora.Debugx.Common.RemoteUI;
 using CaldaTro.Common.Objects.Themes;
 using Jalnora.Architecture.Common.Helpers;
-#if PATTERNS_PACKAGE
 using Jalnora.Packages.Patterns.Custom;
 using Jalnora.Packages.Patterns.Objects;
-#endif
 using System.Collections.Generic;
 using System.Collections;
 using Jalnora.Udm.Framework.References;
@@ -342,7 +340,6 @@ namespace Jalnora.Packages.Debugx.UI
 		{
 			Session.Instance.Notify(new SDNotificationDataTranslation(args.Part, args.Translation));
 		}
-#if PATTERNS_PACKAGE
 		[EventSubscription("event://Genexus/SD.LayoutChanged", ThreadOption.UserInterface)]
 		public void OnLayoutChanged(object sender, KeyValuePairEventArgs<String, Object> args)
 		{
@@ -357,7 +354,6 @@ namespace Jalnora.Packages.Debugx.UI
 			}
 			Session.Instance.Notify(new SDNotificationDataSDLayout(args["Part"] as KBObjectPart, args["Instance"] as PatternBase, custommethods));
 		}
-#endif
 		public override void Close()
 		{
 			base.Close();

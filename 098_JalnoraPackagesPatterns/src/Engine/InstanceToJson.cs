@@ -44,7 +44,7 @@ namespace Jalnora.Packages.Patterns.Engine
             }
         }
 
-        public static string ToJson(PatternBase instance, IPatternCustomSerialization helper)
+        public static string ToJson(this PatternBase instance, IPatternCustomSerialization helper)
         {
             if (helper == null)
             {
