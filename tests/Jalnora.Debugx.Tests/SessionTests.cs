@@ -45,6 +45,7 @@ namespace Jalnora.Debugx.Tests
 		public void Dispose()
 		{
 			Session.Instance.EndSession();
+			File.Delete(ConfigurationHelper.SettingsFile);
 		}
 	}
 
