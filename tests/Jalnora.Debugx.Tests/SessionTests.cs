@@ -10,6 +10,7 @@ using CaldaTro.Common.Parts;
 using ConfigurationHelper = Jalnora.Common.Helpers.ConfigurationHelper;
 using Jalnora.Debugx.Common;
 using Jalnora.Debugx.Common.Breakpoints;
+using Jalnora.Debugx.Common.Performance;
 using Jalnora.Udm.Framework;
 using Microsoft.Practices.CompositeUI.EventBroker;
 using Xunit;
@@ -66,11 +67,16 @@ namespace Jalnora.Debugx.Tests
 
 		private static string StepMessage(EntityKey obj, int line, string variable, string value)
 		{
+			return StepMessage(obj, line, "|" + variable + "&" + value + "|/" + variable + "&");
+		}
+
+		private static string StepMessage(EntityKey obj, int line, string variables)
+		{
 			string body = "|" + obj + "&"
 				+ "|GXLINENRO&" + line + "|/GXLINENRO&"
 				+ "|GXDID&1|/GXDID&"
 				+ "|GXCMDKEY&" + (int)CommandType.Assign + "|/GXCMDKEY&"
-				+ "|" + variable + "&" + value + "|/" + variable + "&"
+				+ variables
 				+ "|/" + obj + "&88&";
 			return Convert.ToBase64String(Encoding.UTF8.GetBytes(body));
 		}
@@ -147,6 +153,39 @@ namespace Jalnora.Debugx.Tests
 				Assert.Equal(MessageConstants.STEP_RESPONSE, ReadReply(client));
 			}
 			Assert.Equal(30, Session.Instance.LastStep.LineNro);
+		}
+
+		/// <summary>
+		/// A performance capture: every step is answered at once and kept; the performance data
+		/// counts the lines' hits and the object's time.
+		/// </summary>
+		[Fact]
+		public void ACaptureAnswersEveryStepAndItsPerformanceDataCountsTheLines()
+		{
+			Session.Instance.StartCoverageSession();
+			try
+			{
+				foreach (int line in new[] { 10, 11, 10 })
+				{
+					using (TcpClient client = Send(StepMessage(Program, line, "|DGXPERFORMANCE&0|/DGXPERFORMANCE&")))
+						Assert.Equal(MessageConstants.STEP_RESPONSE, ReadReply(client));
+					Thread.Sleep(20);
+				}
+				Session.Instance.EndCoverageSession();
+
+				Assert.Equal(3, Session.Instance.PerformanceMessagesCount);
+				ObjectDataSlot slot = Session.Instance.GetPerformanceData(null).Objects.Single();
+				Assert.Equal(Program, slot.Object);
+				Assert.Equal(1, slot.Hits);
+				Assert.Equal(2, slot[10].Hits);
+				Assert.Equal(1, slot[11].Hits);
+				Assert.True(slot.TotalWithoutChildren > TimeSpan.Zero);
+				Assert.Equal(100m, slot.Percent);
+			}
+			finally
+			{
+				Session.Instance.CurrentSessionType = Session.SessionType.Debug;
+			}
 		}
 	}
 }
