@@ -993,6 +993,10 @@ namespace Jalnora.Debugx.Common
             Offline,
             Run,
             Test,
+            // The names the MSBuild configuration task (163 SetConfiguration) uses.
+            DEBUG = Debug,
+            RELEASE = Release,
+            PERFORMANCE = Performance,
         }
 
         /// <summary>
