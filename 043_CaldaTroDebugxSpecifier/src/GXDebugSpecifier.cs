@@ -1,6 +1,6 @@
 using System;
-using System.Collections.Generic;
 using CaldaTro.Debugx.ObjectModel;
+using System.Collections.Generic;
 using CaldaTro.Debugx.ObjectModel.Rules;
 namespace CaldaTro.Debugx.Specifier
 {

@@ -7,6 +7,7 @@ using Jalnora.Architecture.Common.Objects;
 using Jalnora.Architecture.Common.Services;
 using CaldaTro.Common;
 
+using Jalnora.Debugx.Common;
 using CaldaTro.Debugx.ObjectModel;
 using SpcParser = CaldaTro.Debugx.SpcParser;
 
