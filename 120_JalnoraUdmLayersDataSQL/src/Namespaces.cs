@@ -13,3 +13,7 @@ namespace Jalnora.Common.Threading { }
 namespace Jalnora.Udm.Layers.Data.Algorithms { }
 namespace Jalnora.Udm.Layers.Data.Common { }
 namespace ValleVan.GX { }
+namespace gxioSQL.Design { }
+namespace GxDataAccess { }
+namespace GxDataLayer { }
+namespace ValleVanLibrary.GeneXus.Application { }

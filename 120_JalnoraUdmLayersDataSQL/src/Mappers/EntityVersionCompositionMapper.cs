@@ -10,7 +10,7 @@ using Jalnora.Udm.Architecture.Layers.Mappers;
 
 using Jalnora.Common.Diagnostics;
 
-using gxioSQL = GeneXus.Data.SQL;
+using gxioSQL;
 
 namespace Jalnora.Udm.Layers.Data.SQL.Mappers
 {

@@ -10,7 +10,7 @@ using Jalnora.Udm.Architecture.Common.Keys;
 using Jalnora.Udm.Architecture.Layers.Mappers;
 using Jalnora.Udm.Architecture.Layers.Providers;
 
-using gxioSQL = Jalnora.Udm.Layers.Data.SQL.GxGenerated;
+using gxioSQL;
 
 namespace Jalnora.Udm.Layers.Data.SQL.Mappers
 {

@@ -5,5 +5,15 @@ namespace gxioSQL
 	/// </summary>
 	public interface IDataAdapterFactory
 	{
+		IEntityTypeDataAdapter GetEntityTypeDataAdapter();
+		IEntityVersionCompositionDataAdapter GetEntityVersionCompositionDataAdapter();
+		IEntityVersionDataAdapter GetEntityVersionDataAdapter();
+		IModelCrossReferenceDataAdapter GetModelCrossReferenceDataAdapter();
+		IModelEntityOutputDataAdapter GetModelEntityOutputDataAdapter();
+		IModelEntityPropertyDataAdapter GetModelEntityPropertyDataAdapter();
+		IModelEntityToTableDataAdapter GetModelEntityToTableDataAdapter();
+		IModelEntityVersionDataAdapter GetModelEntityVersionDataAdapter();
+		IStateDataAdapter GetStateDataAdapter();
+		IUdmModelDataAdapter GetUdmModelDataAdapter();
 	}
 }

@@ -1,0 +1,34 @@
+using gxioSQL;
+
+namespace Vallevan
+{
+	/// <summary>
+	/// Makes the data readers of the generated data classes (Factories.GetDataReaderFactory).
+	/// </summary>
+	public interface IDataReaderFactory
+	{
+		EntityTypeDataReader GetEntityTypeDataReader();
+		EntityVersionCompositionDataReader GetEntityVersionCompositionDataReader();
+		EntityVersionDataReader GetEntityVersionDataReader();
+		GetByDescendingStartUdmModel_TimestampDataReader GetGetByDescendingStartUdmModel_TimestampDataReader();
+		GetByPartialEntityType_EntityVersionNameDataReader GetGetByPartialEntityType_EntityVersionNameDataReader();
+		GetByPartialUdmModel_EntityType_ModelEntityVersionNameDataReader GetGetByPartialUdmModel_EntityType_ModelEntityVersionNameDataReader();
+		GetByPartialUdmModel_ModelEntityVersionNameDataReader GetGetByPartialUdmModel_ModelEntityVersionNameDataReader();
+		GetByStartModelEntityVersionDataReader GetGetByStartModelEntityVersionDataReader();
+		GetByStartUdmModel_TimestampDataReader GetGetByStartUdmModel_TimestampDataReader();
+		GetByUdmEntityDescendingVersionTimestampDataReader GetGetByUdmEntityDescendingVersionTimestampDataReader();
+		GetByUdmModelFromUdmEntityLinkTypeDataReader GetGetByUdmModelFromUdmEntityLinkTypeDataReader();
+		GetEntityVersionOrderByVersionDescDataReader GetGetEntityVersionOrderByVersionDescDataReader();
+		GetModelEntityOutputByModel_OutputTypeDataReader GetGetModelEntityOutputByModel_OutputTypeDataReader();
+		GetModelEntityOutputByModel_OutputType_TimestampDataReader GetGetModelEntityOutputByModel_OutputType_TimestampDataReader();
+		GetModelEntityOutputByModel_OutputType_Timestamp_EntityTypeId_EntityIdDataReader GetGetModelEntityOutputByModel_OutputType_Timestamp_EntityTypeId_EntityIdDataReader();
+		GetModelEntityVersionOrderByNameDataReader GetGetModelEntityVersionOrderByNameDataReader();
+		ModelCrossReferenceDataReader GetModelCrossReferenceDataReader();
+		ModelEntityOutputDataReader GetModelEntityOutputDataReader();
+		ModelEntityPropertyDataReader GetModelEntityPropertyDataReader();
+		ModelEntityToTableDataReader GetModelEntityToTableDataReader();
+		ModelEntityVersionDataReader GetModelEntityVersionDataReader();
+		StateDataReader GetStateDataReader();
+		UdmModelDataReader GetUdmModelDataReader();
+	}
+}
