@@ -22,10 +22,10 @@ namespace gxioSQL
 		{
 			public EntityDataTable() : base("Entity")
 			{
-				DataColumn entityTypeIdColumn = Columns.Add("EntityTypeId", typeof(int));
-				DataColumn entityIdColumn = Columns.Add("EntityId", typeof(int));
-				DataColumn entityGuidColumn = Columns.Add("EntityGuid", typeof(Guid));
-				DataColumn entityLastVersionIdColumn = Columns.Add("EntityLastVersionId", typeof(int));
+				Columns.Add("EntityTypeId", typeof(int));
+				Columns.Add("EntityId", typeof(int));
+				Columns.Add("EntityGuid", typeof(Guid));
+				Columns.Add("EntityLastVersionId", typeof(int));
 				PrimaryKey = new[] { Columns["EntityTypeId"], Columns["EntityId"] };
 			}
 

@@ -26,11 +26,11 @@ namespace gxioSQL
 				entityTypeIdColumn.AutoIncrement = true;
 				entityTypeIdColumn.AutoIncrementSeed = -1;
 				entityTypeIdColumn.AutoIncrementStep = -1;
-				DataColumn entityTypeNameColumn = Columns.Add("EntityTypeName", typeof(string));
-				DataColumn entityTypeNamespaceColumn = Columns.Add("EntityTypeNamespace", typeof(string));
-				DataColumn entityTypeLastObjectIdColumn = Columns.Add("EntityTypeLastObjectId", typeof(int));
-				DataColumn entityTypeIsModelableColumn = Columns.Add("EntityTypeIsModelable", typeof(int));
-				DataColumn entityTypeIsInternalNodeColumn = Columns.Add("EntityTypeIsInternalNode", typeof(int));
+				Columns.Add("EntityTypeName", typeof(string));
+				Columns.Add("EntityTypeNamespace", typeof(string));
+				Columns.Add("EntityTypeLastObjectId", typeof(int));
+				Columns.Add("EntityTypeIsModelable", typeof(int));
+				Columns.Add("EntityTypeIsInternalNode", typeof(int));
 				PrimaryKey = new[] { Columns["EntityTypeId"] };
 			}
 

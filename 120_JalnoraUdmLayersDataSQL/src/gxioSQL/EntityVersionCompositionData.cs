@@ -22,12 +22,12 @@ namespace gxioSQL
 		{
 			public EntityVersionCompositionDataTable() : base("EntityVersionComposition")
 			{
-				DataColumn componentEntityTypeIdColumn = Columns.Add("ComponentEntityTypeId", typeof(int));
-				DataColumn componentEntityIdColumn = Columns.Add("ComponentEntityId", typeof(int));
-				DataColumn componentEntityVersionIdColumn = Columns.Add("ComponentEntityVersionId", typeof(int));
-				DataColumn compoundEntityTypeIdColumn = Columns.Add("CompoundEntityTypeId", typeof(int));
-				DataColumn compoundEntityIdColumn = Columns.Add("CompoundEntityId", typeof(int));
-				DataColumn compoundEntityVersionIdColumn = Columns.Add("CompoundEntityVersionId", typeof(int));
+				Columns.Add("ComponentEntityTypeId", typeof(int));
+				Columns.Add("ComponentEntityId", typeof(int));
+				Columns.Add("ComponentEntityVersionId", typeof(int));
+				Columns.Add("CompoundEntityTypeId", typeof(int));
+				Columns.Add("CompoundEntityId", typeof(int));
+				Columns.Add("CompoundEntityVersionId", typeof(int));
 				PrimaryKey = new[] { Columns["ComponentEntityTypeId"], Columns["ComponentEntityId"], Columns["ComponentEntityVersionId"], Columns["CompoundEntityTypeId"], Columns["CompoundEntityId"], Columns["CompoundEntityVersionId"] };
 			}
 

@@ -22,19 +22,19 @@ namespace gxioSQL
 		{
 			public EntityVersionDataTable() : base("EntityVersion")
 			{
-				DataColumn entityTypeIdColumn = Columns.Add("EntityTypeId", typeof(int));
-				DataColumn entityIdColumn = Columns.Add("EntityId", typeof(int));
-				DataColumn entityVersionIdColumn = Columns.Add("EntityVersionId", typeof(int));
-				DataColumn entityVersionNameColumn = Columns.Add("EntityVersionName", typeof(string));
-				DataColumn entityVersionDescriptionColumn = Columns.Add("EntityVersionDescription", typeof(string));
-				DataColumn userIdColumn = Columns.Add("UserId", typeof(int));
-				DataColumn entityVersionTimestampColumn = Columns.Add("EntityVersionTimestamp", typeof(DateTime));
-				DataColumn parentVersionIdColumn = Columns.Add("ParentVersionId", typeof(int));
-				DataColumn entityVersionCommentColumn = Columns.Add("EntityVersionComment", typeof(string));
-				DataColumn entityVersionCategoriesColumn = Columns.Add("EntityVersionCategories", typeof(string));
-				DataColumn entityVersionPropertiesColumn = Columns.Add("EntityVersionProperties", typeof(string));
-				DataColumn typeVersionIdColumn = Columns.Add("TypeVersionId", typeof(int));
-				DataColumn entityVersionDataColumn = Columns.Add("EntityVersionData", typeof(byte[]));
+				Columns.Add("EntityTypeId", typeof(int));
+				Columns.Add("EntityId", typeof(int));
+				Columns.Add("EntityVersionId", typeof(int));
+				Columns.Add("EntityVersionName", typeof(string));
+				Columns.Add("EntityVersionDescription", typeof(string));
+				Columns.Add("UserId", typeof(int));
+				Columns.Add("EntityVersionTimestamp", typeof(DateTime));
+				Columns.Add("ParentVersionId", typeof(int));
+				Columns.Add("EntityVersionComment", typeof(string));
+				Columns.Add("EntityVersionCategories", typeof(string));
+				Columns.Add("EntityVersionProperties", typeof(string));
+				Columns.Add("TypeVersionId", typeof(int));
+				Columns.Add("EntityVersionData", typeof(byte[]));
 				PrimaryKey = new[] { Columns["EntityTypeId"], Columns["EntityId"], Columns["EntityVersionId"] };
 			}
 

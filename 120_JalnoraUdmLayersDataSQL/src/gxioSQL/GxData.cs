@@ -68,12 +68,6 @@ namespace gxioSQL
 		{
 			return typeof(TRow);
 		}
-
-		protected T Get<T>(DataRow row, string column)
-		{
-			object value = row[column];
-			return value == DBNull.Value ? default(T) : (T)value;
-		}
 	}
 
 	/// <summary>

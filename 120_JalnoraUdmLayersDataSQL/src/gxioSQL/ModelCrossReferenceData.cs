@@ -22,15 +22,15 @@ namespace gxioSQL
 		{
 			public ModelCrossReferenceDataTable() : base("ModelCrossReference")
 			{
-				DataColumn modelIdColumn = Columns.Add("ModelId", typeof(int));
-				DataColumn toEntityTypeIdColumn = Columns.Add("ToEntityTypeId", typeof(int));
-				DataColumn toEntityIdColumn = Columns.Add("ToEntityId", typeof(int));
-				DataColumn fromEntityTypeIdColumn = Columns.Add("FromEntityTypeId", typeof(int));
-				DataColumn fromEntityIdColumn = Columns.Add("FromEntityId", typeof(int));
-				DataColumn linkTypeColumn = Columns.Add("LinkType", typeof(int));
-				DataColumn linkTypeDetailIdColumn = Columns.Add("LinkTypeDetailId", typeof(int));
-				DataColumn linkTypeInfoColumn = Columns.Add("LinkTypeInfo", typeof(string));
-				DataColumn referenceTypeColumn = Columns.Add("ReferenceType", typeof(int));
+				Columns.Add("ModelId", typeof(int));
+				Columns.Add("ToEntityTypeId", typeof(int));
+				Columns.Add("ToEntityId", typeof(int));
+				Columns.Add("FromEntityTypeId", typeof(int));
+				Columns.Add("FromEntityId", typeof(int));
+				Columns.Add("LinkType", typeof(int));
+				Columns.Add("LinkTypeDetailId", typeof(int));
+				Columns.Add("LinkTypeInfo", typeof(string));
+				Columns.Add("ReferenceType", typeof(int));
 				PrimaryKey = new[] { Columns["ModelId"], Columns["ToEntityTypeId"], Columns["ToEntityId"], Columns["FromEntityTypeId"], Columns["FromEntityId"], Columns["LinkType"], Columns["LinkTypeDetailId"] };
 			}
 

@@ -22,14 +22,14 @@ namespace gxioSQL
 		{
 			public ModelEntityOutputDataTable() : base("ModelEntityOutput")
 			{
-				DataColumn modelIdColumn = Columns.Add("ModelId", typeof(int));
-				DataColumn entityTypeIdColumn = Columns.Add("EntityTypeId", typeof(int));
-				DataColumn entityIdColumn = Columns.Add("EntityId", typeof(int));
-				DataColumn outputEntityVersionIdColumn = Columns.Add("OutputEntityVersionId", typeof(int));
-				DataColumn outputTypeIdColumn = Columns.Add("OutputTypeId", typeof(int));
-				DataColumn outputTypeVersionColumn = Columns.Add("OutputTypeVersion", typeof(int));
-				DataColumn outputTimestampColumn = Columns.Add("OutputTimestamp", typeof(DateTime));
-				DataColumn outputDataColumn = Columns.Add("OutputData", typeof(byte[]));
+				Columns.Add("ModelId", typeof(int));
+				Columns.Add("EntityTypeId", typeof(int));
+				Columns.Add("EntityId", typeof(int));
+				Columns.Add("OutputEntityVersionId", typeof(int));
+				Columns.Add("OutputTypeId", typeof(int));
+				Columns.Add("OutputTypeVersion", typeof(int));
+				Columns.Add("OutputTimestamp", typeof(DateTime));
+				Columns.Add("OutputData", typeof(byte[]));
 				PrimaryKey = new[] { Columns["ModelId"], Columns["EntityTypeId"], Columns["EntityId"], Columns["OutputEntityVersionId"], Columns["OutputTypeId"], Columns["OutputTypeVersion"] };
 			}
 

@@ -22,12 +22,12 @@ namespace gxioSQL
 		{
 			public ModelEntityPropertyDataTable() : base("ModelEntityProperty")
 			{
-				DataColumn modelIdColumn = Columns.Add("ModelId", typeof(int));
-				DataColumn entityTypeIdColumn = Columns.Add("EntityTypeId", typeof(int));
-				DataColumn entityIdColumn = Columns.Add("EntityId", typeof(int));
-				DataColumn modelEntityPropertyIdColumn = Columns.Add("ModelEntityPropertyId", typeof(int));
-				DataColumn modelEntityPropertyValueShortColumn = Columns.Add("ModelEntityPropertyValueShort", typeof(string));
-				DataColumn modelEntityPropertyValueColumn = Columns.Add("ModelEntityPropertyValue", typeof(string));
+				Columns.Add("ModelId", typeof(int));
+				Columns.Add("EntityTypeId", typeof(int));
+				Columns.Add("EntityId", typeof(int));
+				Columns.Add("ModelEntityPropertyId", typeof(int));
+				Columns.Add("ModelEntityPropertyValueShort", typeof(string));
+				Columns.Add("ModelEntityPropertyValue", typeof(string));
 				PrimaryKey = new[] { Columns["ModelId"], Columns["EntityTypeId"], Columns["EntityId"], Columns["ModelEntityPropertyId"] };
 			}
 

@@ -22,11 +22,11 @@ namespace gxioSQL
 		{
 			public ModelEntityToTableDataTable() : base("ModelEntityToTable")
 			{
-				DataColumn modelIdColumn = Columns.Add("ModelId", typeof(int));
-				DataColumn entityTypeIdColumn = Columns.Add("EntityTypeId", typeof(int));
-				DataColumn entityIdColumn = Columns.Add("EntityId", typeof(int));
-				DataColumn tableIdColumn = Columns.Add("TableId", typeof(int));
-				DataColumn tablePKColumn = Columns.Add("TablePK", typeof(string));
+				Columns.Add("ModelId", typeof(int));
+				Columns.Add("EntityTypeId", typeof(int));
+				Columns.Add("EntityId", typeof(int));
+				Columns.Add("TableId", typeof(int));
+				Columns.Add("TablePK", typeof(string));
 				PrimaryKey = new[] { Columns["ModelId"], Columns["EntityTypeId"], Columns["EntityId"], Columns["TableId"], Columns["TablePK"] };
 			}
 

@@ -22,16 +22,16 @@ namespace gxioSQL
 		{
 			public ModelEntityVersionDataTable() : base("ModelEntityVersion")
 			{
-				DataColumn modelIdColumn = Columns.Add("ModelId", typeof(int));
-				DataColumn entityTypeIdColumn = Columns.Add("EntityTypeId", typeof(int));
-				DataColumn entityIdColumn = Columns.Add("EntityId", typeof(int));
-				DataColumn entityVersionIdColumn = Columns.Add("EntityVersionId", typeof(int));
-				DataColumn modelEntityVersionTimestampColumn = Columns.Add("ModelEntityVersionTimestamp", typeof(DateTime));
-				DataColumn modelEntityVersionNameColumn = Columns.Add("ModelEntityVersionName", typeof(string));
-				DataColumn modelEntityVersionDescriptionColumn = Columns.Add("ModelEntityVersionDescription", typeof(string));
-				DataColumn modelParentEntityTypeIdColumn = Columns.Add("ModelParentEntityTypeId", typeof(int));
-				DataColumn modelParentEntityIdColumn = Columns.Add("ModelParentEntityId", typeof(int));
-				DataColumn modelUserIdColumn = Columns.Add("ModelUserId", typeof(int));
+				Columns.Add("ModelId", typeof(int));
+				Columns.Add("EntityTypeId", typeof(int));
+				Columns.Add("EntityId", typeof(int));
+				Columns.Add("EntityVersionId", typeof(int));
+				Columns.Add("ModelEntityVersionTimestamp", typeof(DateTime));
+				Columns.Add("ModelEntityVersionName", typeof(string));
+				Columns.Add("ModelEntityVersionDescription", typeof(string));
+				Columns.Add("ModelParentEntityTypeId", typeof(int));
+				Columns.Add("ModelParentEntityId", typeof(int));
+				Columns.Add("ModelUserId", typeof(int));
 				PrimaryKey = new[] { Columns["ModelId"], Columns["EntityTypeId"], Columns["EntityId"] };
 			}
 

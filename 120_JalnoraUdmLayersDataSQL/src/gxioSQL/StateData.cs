@@ -22,12 +22,12 @@ namespace gxioSQL
 		{
 			public StateDataTable() : base("State")
 			{
-				DataColumn stateNameColumn = Columns.Add("StateName", typeof(string));
-				DataColumn stateUserNameColumn = Columns.Add("StateUserName", typeof(string));
-				DataColumn stateGuidColumn = Columns.Add("StateGuid", typeof(Guid));
-				DataColumn ownerMachineNameColumn = Columns.Add("OwnerMachineName", typeof(string));
-				DataColumn isRootOperationColumn = Columns.Add("IsRootOperation", typeof(bool));
-				DataColumn stateAdditionalInfoColumn = Columns.Add("StateAdditionalInfo", typeof(string));
+				Columns.Add("StateName", typeof(string));
+				Columns.Add("StateUserName", typeof(string));
+				Columns.Add("StateGuid", typeof(Guid));
+				Columns.Add("OwnerMachineName", typeof(string));
+				Columns.Add("IsRootOperation", typeof(bool));
+				Columns.Add("StateAdditionalInfo", typeof(string));
 				PrimaryKey = new[] { Columns["StateName"] };
 			}
 

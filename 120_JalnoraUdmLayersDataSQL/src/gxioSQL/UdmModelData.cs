@@ -22,10 +22,10 @@ namespace gxioSQL
 		{
 			public UdmModelDataTable() : base("UdmModel")
 			{
-				DataColumn modelIdColumn = Columns.Add("ModelId", typeof(int));
-				DataColumn modelNameColumn = Columns.Add("ModelName", typeof(string));
-				DataColumn modelTypeColumn = Columns.Add("ModelType", typeof(int));
-				DataColumn modelParentIdColumn = Columns.Add("ModelParentId", typeof(int));
+				Columns.Add("ModelId", typeof(int));
+				Columns.Add("ModelName", typeof(string));
+				Columns.Add("ModelType", typeof(int));
+				Columns.Add("ModelParentId", typeof(int));
 				PrimaryKey = new[] { Columns["ModelId"] };
 			}
 
