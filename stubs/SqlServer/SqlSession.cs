@@ -26,7 +26,7 @@ namespace SqlServerStandIn
 	internal sealed class SqlSession : IDisposable
 	{
 		private static readonly string[] s_systemDatabases = { "master", "tempdb", "model", "msdb" };
-		private static readonly Regex s_variable = new Regex(@"@[A-Za-z_#$][\w#$@]*", RegexOptions.Compiled);
+		private static readonly Regex s_variable = new Regex(@"@[\w#$@]+", RegexOptions.Compiled);
 
 		private readonly TdsServer m_server;
 		private MySqlConnectionStringBuilder m_connectionString;
@@ -37,6 +37,7 @@ namespace SqlServerStandIn
 		private long m_tranDescriptor;
 		private bool m_noCount;
 		private Dictionary<string, object> m_variables = new Dictionary<string, object>(StringComparer.OrdinalIgnoreCase);
+		private readonly List<string> m_tableVariables = new List<string>();
 
 		public SqlSession(TdsServer server)
 		{
@@ -210,7 +211,36 @@ namespace SqlServerStandIn
 			finally
 			{
 				m_variables = saved;
+				DropTemporary(m_tableVariables);
 			}
+		}
+
+		/// <summary>Drops temporary tables (table variables at the end of their batch, copies after their statement).</summary>
+		private void DropTemporary(List<string> names)
+		{
+			foreach (string name in names)
+			{
+				try
+				{
+					Exec("DROP TEMPORARY TABLE IF EXISTS " + name);
+				}
+				catch (MySqlException)
+				{
+				}
+			}
+			names.Clear();
+		}
+
+		/// <summary>Makes the copies of temporary tables a statement reads more than once.</summary>
+		private List<string> CopyTemporary(MariaDbSql sql)
+		{
+			List<string> copies = new List<string>();
+			foreach (KeyValuePair<string, string> copy in sql.TemporaryCopies)
+			{
+				Exec("CREATE TEMPORARY TABLE " + copy.Key + " AS SELECT * FROM " + copy.Value);
+				copies.Add(copy.Key);
+			}
+			return copies;
 		}
 
 		/// <summary>An RPC call of a stored procedure by name.</summary>
@@ -284,6 +314,12 @@ namespace SqlServerStandIn
 				foreach (DeclareVariableElement d in ((DeclareVariableStatement)statement).Declarations)
 					m_variables[d.VariableName.Value] = d.Value == null ? DBNull.Value : Scalar(sql.Expression(d.Value));
 			}
+			else if (statement is DeclareTableVariableStatement)
+			{
+				DeclareTableVariableBody body = ((DeclareTableVariableStatement)statement).Body;
+				Exec(sql.TableVariable(body));
+				m_tableVariables.Add(MariaDbSql.Quote(body.VariableName.Value.ToLowerInvariant()));
+			}
 			else if (statement is SetVariableStatement)
 			{
 				SetVariableStatement s = (SetVariableStatement)statement;
@@ -354,11 +390,20 @@ namespace SqlServerStandIn
 			else if (statement is MergeStatement)
 			{
 				long count = 0;
-				foreach (string step in sql.Merge((MergeStatement)statement))
+				List<string> steps = sql.Merge((MergeStatement)statement);
+				List<string> copies = CopyTemporary(sql);
+				try
+				{
+				foreach (string step in steps)
 				{
 					long rows = Run(step, null, done, Tds.CmdMerge);
 					if (!step.StartsWith("CREATE TEMPORARY") && !step.StartsWith("DROP TEMPORARY"))
 						count += rows;
+				}
+				}
+				finally
+				{
+					DropTemporary(copies);
 				}
 				LastRowCount = count;
 				r.Done(done, (ushort)(Tds.DoneMore | (m_noCount ? 0 : Tds.DoneCount)), Tds.CmdMerge, count);
@@ -371,8 +416,16 @@ namespace SqlServerStandIn
 					: statement is DeleteStatement ? Tds.CmdDelete : (ushort)0;
 				bool quiet = statement is AlterIndexStatement;
 				List<string> steps = sql.Statement(statement);
-				for (int i = 0; i < steps.Count; i++)
-					Run(steps[i], quiet ? null : r, done, cmd);
+				List<string> copies = CopyTemporary(sql);
+				try
+				{
+					for (int i = 0; i < steps.Count; i++)
+						Run(steps[i], quiet ? null : r, done, cmd, sql.ResultTypes);
+				}
+				finally
+				{
+					DropTemporary(copies);
+				}
 				if (steps.Count == 0 || quiet)
 					r.Done(done, Tds.DoneMore, 0, 0);
 			}
@@ -591,6 +644,11 @@ namespace SqlServerStandIn
 		/// <summary>Runs one MariaDB statement; result sets and counts go to r (none when r is null).</summary>
 		private long Run(string sql, TdsResponse r, byte done, ushort curCmd)
 		{
+			return Run(sql, r, done, curCmd, null);
+		}
+
+		private long Run(string sql, TdsResponse r, byte done, ushort curCmd, Dictionary<int, Type> types)
+		{
 			long total = 0;
 			using (MySqlCommand cmd = Command(sql))
 			using (MySqlDataReader reader = cmd.ExecuteReader())
@@ -599,7 +657,8 @@ namespace SqlServerStandIn
 				{
 					if (reader.FieldCount > 0)
 					{
-						long rows = SendResults(reader, r);
+						long rows = SendResults(reader, r, types);
+						types = null;
 						total = rows;
 						if (r != null)
 							r.Done(done, (ushort)(Tds.DoneMore | (m_noCount ? 0 : Tds.DoneCount)), Tds.CmdSelect, rows);
@@ -618,14 +677,17 @@ namespace SqlServerStandIn
 			return total;
 		}
 
-		private static long SendResults(MySqlDataReader reader, TdsResponse r)
+		private static long SendResults(MySqlDataReader reader, TdsResponse r, Dictionary<int, Type> types)
 		{
 			List<TdsColumn> columns = new List<TdsColumn>();
 			var schema = reader.GetColumnSchema();
 			for (int i = 0; i < reader.FieldCount; i++)
 			{
 				DbColumn c = schema[i];
-				columns.Add(TdsColumn.For(c.ColumnName, reader.GetFieldType(i), c.ColumnSize ?? 0, c.NumericPrecision ?? 0, c.NumericScale ?? 0, c.IsAutoIncrement == true));
+				Type type;
+				if (types == null || !types.TryGetValue(i, out type))
+					type = reader.GetFieldType(i);
+				columns.Add(TdsColumn.For(c.ColumnName, type, c.ColumnSize ?? 0, c.NumericPrecision ?? 0, c.NumericScale ?? 0, c.IsAutoIncrement == true));
 			}
 			if (r != null)
 				r.ColumnMetadata(columns);
@@ -676,7 +738,8 @@ namespace SqlServerStandIn
 				case 1049: return 911;   // unknown database
 				case 1044: return 916;   // no access to the database
 				case 1045: return 18456; // login failed
-				case 1050: return 2714;  // table exists
+				case 1050:
+				case 1826: return 2714;  // table (or constraint) exists
 				case 1051: return 3701;  // drop of a missing table
 				case 1146: return 208;   // invalid object name
 				case 1054: return 207;   // invalid column name
