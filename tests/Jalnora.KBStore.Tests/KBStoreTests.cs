@@ -1,7 +1,6 @@
 using System;
 using System.Data;
 using System.IO;
-using System.Linq;
 using Jalnora.Architecture.Common.Objects;
 using Jalnora.Udm.Architecture.Common;
 using Jalnora.Udm.Layers.Common;
@@ -27,20 +26,8 @@ namespace Jalnora.KBStore.Tests
 
 		static void InsertModel(KBConnectionInfo info, int id)
 		{
-			using (IDbCommand command = Factories.GetFactory(info.Location).GetCommandFromSelect("INSERT INTO [UdmModel] ([ModelId], [ModelName], [ModelType], [ModelParentId]) VALUES (@ModelId, @ModelName, 1, 0)"))
-			{
-				IDbDataParameter modelId = command.CreateParameter();
-				modelId.ParameterName = "ModelId";
-				modelId.DbType = DbType.Int32;
-				modelId.Value = id;
-				command.Parameters.Add(modelId);
-				IDbDataParameter name = command.CreateParameter();
-				name.ParameterName = "ModelName";
-				name.DbType = DbType.String;
-				name.Value = "Model" + id;
-				command.Parameters.Add(name);
+			using (IDbCommand command = Command(info, "INSERT INTO [UdmModel] ([ModelId], [ModelName], [ModelType], [ModelParentId]) VALUES (@ModelId, @ModelName, 1, 0)", "ModelId", id, "ModelName", "Model" + id))
 				command.ExecuteNonQuery();
-			}
 		}
 
 		static IDbCommand Command(KBConnectionInfo info, string sql, params object[] namesAndValues)
