@@ -125,7 +125,7 @@ namespace SqlServerStandIn
 				r.Done(Tds.Done, Tds.DoneError, 0, 0);
 				return false;
 			}
-			r.EnvChange(1, m_database, "master");
+			ChangedDatabase(r, "master");
 			return true;
 		}
 
@@ -161,7 +161,14 @@ namespace SqlServerStandIn
 			string old = m_database;
 			m_database = database;
 			if (r != null)
-				r.EnvChange(1, database, old);
+				ChangedDatabase(r, old);
+		}
+
+		/// <summary>ENVCHANGE and the informational message a database switch gives.</summary>
+		private void ChangedDatabase(TdsResponse r, string old)
+		{
+			r.EnvChange(1, m_database, old);
+			r.Message(Tds.Info, 5701, 2, 0, String.Format("Changed database context to '{0}'.", m_database), m_server.ServerName, "", 1);
 		}
 
 		/// <summary>A pooled connection handed out again: back to the login database, no open transaction.</summary>
@@ -211,6 +218,7 @@ namespace SqlServerStandIn
 			finally
 			{
 				m_variables = saved;
+				m_renderers.Clear();
 				DropTemporary(m_tableVariables);
 			}
 		}
@@ -289,7 +297,7 @@ namespace SqlServerStandIn
 
 		private void Execute(TSqlStatement statement, TSqlFragment script, TdsResponse r, byte done)
 		{
-			MariaDbSql sql = new MariaDbSql(script, this);
+			MariaDbSql sql = Renderer(script);
 			if (statement is IfStatement)
 			{
 				IfStatement s = (IfStatement)statement;
@@ -306,7 +314,7 @@ namespace SqlServerStandIn
 			else if (statement is WhileStatement)
 			{
 				WhileStatement s = (WhileStatement)statement;
-				while (IsTrue(new MariaDbSql(script, this).Predicate(s.Predicate)))
+				while (IsTrue(Renderer(script).Predicate(s.Predicate)))
 					Execute(s.Statement, script, r, done);
 			}
 			else if (statement is DeclareVariableStatement)
@@ -422,6 +430,11 @@ namespace SqlServerStandIn
 					for (int i = 0; i < steps.Count; i++)
 						Run(steps[i], quiet ? null : r, done, cmd, sql.ResultTypes);
 				}
+				catch (MySqlException ex) when (statement is CreateDatabaseStatement && ((int)ex.ErrorCode == 1044 || (int)ex.ErrorCode == 1142 || (int)ex.ErrorCode == 1227))
+				{
+					// a login without the right to create databases
+					throw new StandInException(1802, "CREATE DATABASE failed. " + ex.Message);
+				}
 				finally
 				{
 					DropTemporary(copies);
@@ -430,6 +443,18 @@ namespace SqlServerStandIn
 					r.Done(done, Tds.DoneMore, 0, 0);
 			}
 		}
+
+		/// <summary>The translator of a parsed batch (made once per batch), cleared for the next statement.</summary>
+		private MariaDbSql Renderer(TSqlFragment script)
+		{
+			MariaDbSql sql;
+			if (!m_renderers.TryGetValue(script, out sql))
+				m_renderers[script] = sql = new MariaDbSql(script, this);
+			sql.NextStatement();
+			return sql;
+		}
+
+		private readonly Dictionary<TSqlFragment, MariaDbSql> m_renderers = new Dictionary<TSqlFragment, MariaDbSql>();
 
 		private static bool IsAssignment(SelectStatement s)
 		{
