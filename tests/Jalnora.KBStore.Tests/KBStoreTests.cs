@@ -139,8 +139,15 @@ namespace Jalnora.KBStore.Tests
 			KBConnectionInfo info = m_Server.NewKB("missing");
 			info.SaveTo(Path.Combine(info.Directory, "knowledgebase.connection"));
 
-			OpenKnowledgeBaseException ex = Assert.Throws<OpenKnowledgeBaseException>(() => KnowledgeBase.CheckConnection(info.Directory));
-			Assert.Equal(OpenKnowledgeBaseException.ErrorCode.DatabaseMissing, ex.Error);
+			try
+			{
+				OpenKnowledgeBaseException ex = Assert.Throws<OpenKnowledgeBaseException>(() => KnowledgeBase.CheckConnection(info.Directory));
+				Assert.Equal(OpenKnowledgeBaseException.ErrorCode.DatabaseMissing, ex.Error);
+			}
+			finally
+			{
+				Directory.Delete(info.Directory, true);
+			}
 		}
 
 		[Fact]

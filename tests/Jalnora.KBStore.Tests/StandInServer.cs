@@ -49,6 +49,9 @@ namespace Jalnora.KBStore.Tests
 			return info;
 		}
 
+		/// <summary>
+		/// Drops the KB's database and deletes its folder.
+		/// </summary>
 		public void DropDatabase(KBConnectionInfo info)
 		{
 			using (SqlConnection connection = new SqlConnection(info.ConnectionStringIncludeLogin))
@@ -57,6 +60,7 @@ namespace Jalnora.KBStore.Tests
 				using (SqlCommand command = new SqlCommand("DROP DATABASE [" + info.DBName + "]", connection))
 					command.ExecuteNonQuery();
 			}
+			Directory.Delete(info.Directory, true);
 		}
 
 		public void Dispose()
