@@ -59,22 +59,22 @@ namespace Elderen.MsBuild.Tasks
                     m_config = m_config.ToLower();
 
                     bool validValue = true;
-                    SessionType type = SessionType.Release;
+                    SessionType type = SessionType.RELEASE;
 
                     switch (m_config)
                     {
                         case DEBUG:
-                            type = SessionType.Debug;
+                            type = SessionType.DEBUG;
                             break;
                         case RELEASE:
-                            type = SessionType.Release;
+                            type = SessionType.RELEASE;
                             break;
                         case PERFORMANCE:
-                            type = SessionType.Performance;
+                            type = SessionType.PERFORMANCE;
                             break;
                         default:
                             // Unknown values are rejected: nothing is saved and the task fails.
-                            type = SessionType.Release;
+                            type = SessionType.RELEASE;
                             CommonServices.Output.AddErrorLine(String.Format("Invalid configuration '{0}',  valid values are: 'release', 'debug' and 'performance'", m_config));
                             validValue = false;
                             break;
