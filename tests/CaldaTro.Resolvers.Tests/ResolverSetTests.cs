@@ -31,6 +31,31 @@ namespace CaldaTro.Resolvers.Tests
 		}
 
 		[Fact]
+		public void WebPanelFactoryAnswersDefaultAndVisibility()
+		{
+			PropertiesDefinition def = PropertiesDefinition.GetDefinition("WBP", "CaldaTro.Resolvers.WBPDefinitionLoader, CaldaTro.Resolvers");
+
+			object value;
+			Assert.True(def["Hint_firstrows"].Resolvers.GetDefaultValue(new Bag(), out value));
+			Assert.Equal("UMPV", value);
+
+			// Prompts always show their master page in pop-ups, so the setting is hidden for them.
+			CompositeResolver popUp = def["SHOWMASTERPAGE_POPUP"].Resolvers;
+			Assert.True(popUp.IsVisible(new Bag { ["IsPrompt"] = false }));
+			Assert.False(popUp.IsVisible(new Bag { ["IsPrompt"] = true }));
+		}
+
+		[Fact]
+		public void CobolDefinitionLoadsFromItsOwnAssembly()
+		{
+			PropDefinition keyCancel = Generator("CBL")["KEY_CANCEL"];
+
+			object value;
+			Assert.True(keyCancel.Resolvers.GetDefaultValue(new Bag(), out value));
+			Assert.Equal("12", value);
+		}
+
+		[Fact]
 		public void GeneratorDefinitionsLoadFromTheirOwnAssemblies()
 		{
 			Assert.NotNull(Generator("JAVA")["PACKAGE"]);
