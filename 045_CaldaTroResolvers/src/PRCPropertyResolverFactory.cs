@@ -154,23 +154,23 @@ namespace CaldaTro.Resolvers
 			m_CustomDefaultResolver.Add("CommitOnExit", new CommitOnExitDefaultResolver());
 
 			m_CustomDefaultResolver.Add("SPC_WARNINGS_DISABLED", new DisabledWarningsDefaultResolver());
-			m_BasicResolvers.Add("SPC_WARNINGS_DISABLED", new PRCSPC_WARNINGS_DISABLEDResolver());
+			m_BasicResolvers.Add("SPC_WARNINGS_DISABLED", new SPC_WARNINGS_DISABLEDResolver());
 
 			m_CustomDefaultResolver.Add("STD_FUNC_OBJECT", new StandardFunctionsForObjectsDefaultResolver());
 			m_CustomValidResolver.Add("STD_FUNC_OBJECT", new StandardFunctionsForObjectsValidResolver());
-			m_BasicResolvers.Add("STD_FUNC_OBJECT", new PRCSTD_FUNC_OBJECTResolver());
+			m_BasicResolvers.Add("STD_FUNC_OBJECT", new STD_FUNC_OBJECTResolver());
 
-			m_BasicResolvers.Add("INITIALIZE_NEW", new PRCINITIALIZE_NEWResolver());
-			m_BasicResolvers.Add("NULLVALUE_AS_NULL", new PRCNULLVALUE_AS_NULLResolver());
+			m_BasicResolvers.Add("INITIALIZE_NEW", new INITIALIZE_NEWResolver());
+			m_BasicResolvers.Add("NULLVALUE_AS_NULL", new NULLVALUE_AS_NULLResolver());
 			m_BasicResolvers.Add("TRNCMT", new PRCTRNCMTResolver());
 			m_BasicResolvers.Add("PRT_DDS", new PRCPRT_DDSResolver());
-			m_BasicResolvers.Add("GENERATE_ILE", new PRCGENERATE_ILEResolver());
-			m_BasicResolvers.Add("BEEPONMSG", new PRCBEEPONMSGResolver());
-			m_BasicResolvers.Add("DBMS_JOINS", new PRCDBMS_JOINSResolver());
-			m_BasicResolvers.Add("JOIN_TYPE", new PRCJOIN_TYPEResolver());
-			m_BasicResolvers.Add("Optimize_copy", new PRCOptimize_copyResolver());
-			m_BasicResolvers.Add("CS_ORA_FORUPD", new PRCCS_ORA_FORUPDResolver());
-			m_BasicResolvers.Add("GenerateObject", new PRCGenerateObjectResolver());
+			m_BasicResolvers.Add("GENERATE_ILE", new GENERATE_ILEResolver());
+			m_BasicResolvers.Add("BEEPONMSG", new BEEPONMSGResolver());
+			m_BasicResolvers.Add("DBMS_JOINS", new DBMS_JOINSResolver());
+			m_BasicResolvers.Add("JOIN_TYPE", new JOIN_TYPEResolver());
+			m_BasicResolvers.Add("Optimize_copy", new Optimize_copyResolver());
+			m_BasicResolvers.Add("CS_ORA_FORUPD", new CS_ORA_FORUPDResolver());
+			m_BasicResolvers.Add("GenerateObject", new GenerateObjectResolver());
 
 			// The context resolver is assigned after all tables are filled. Nothing in this
 			// constructor uses it.

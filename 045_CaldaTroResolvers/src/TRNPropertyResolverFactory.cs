@@ -227,27 +227,27 @@ namespace CaldaTro.Resolvers
             m_BasicResolvers.Add("WebFormDefaults"				, new TRNWebFormDefaultsResolver());	
 
 			m_BasicResolvers.Add("idUSE_WEB_DATEPICKER"			, new TRNidUSE_WEB_DATEPICKERResolver());
-			m_BasicResolvers.Add("WNUM_DATEPICKER"				, new TRNWNUM_DATEPICKERResolver());
-			m_BasicResolvers.Add("FIRST_WD_DATEPICKER"			, new TRNFIRST_WD_DATEPICKERResolver());
+			m_BasicResolvers.Add("WNUM_DATEPICKER"				, new WNUM_DATEPICKERResolver());
+			m_BasicResolvers.Add("FIRST_WD_DATEPICKER"			, new FIRST_WD_DATEPICKERResolver());
 
 			// Every function key property from here to KEY_MOREKEYS has only a basic resolver.
 			// None of them gets a custom default, visible, applicable or valid entry.
-			m_BasicResolvers.Add("ASSIGNED_FNC_KEYS"			, new TRNASSIGNED_FNC_KEYSResolver());
-			m_BasicResolvers.Add("KEY_HELP"						, new TRNKEY_HELPResolver());
-			m_BasicResolvers.Add("KEY_CHECK"					, new TRNKEY_CHECKResolver());
-			m_BasicResolvers.Add("KEY_EXIT"						, new TRNKEY_EXITResolver());
-			m_BasicResolvers.Add("KEY_PROMPT"					, new TRNKEY_PROMPTResolver());
-			m_BasicResolvers.Add("KEY_REFRESH"				    , new TRNKEY_REFRESHResolver());
-			m_BasicResolvers.Add("KEY_INSERT"				    , new TRNKEY_INSERTResolver());
-			m_BasicResolvers.Add("KEY_PREVIOUS"					, new TRNKEY_PREVIOUSResolver());
-			m_BasicResolvers.Add("KEY_NEXT"						, new TRNKEY_NEXTResolver());
-			m_BasicResolvers.Add("KEY_RETRIEVE"					, new TRNKEY_RETRIEVEResolver());
-			m_BasicResolvers.Add("KEY_MENU"						, new TRNKEY_MENUResolver());
-			m_BasicResolvers.Add("KEY_UPDATE"				    , new TRNKEY_UPDATEResolver());
-			m_BasicResolvers.Add("KEY_CANCEL"					, new TRNKEY_CANCELResolver());
-			m_BasicResolvers.Add("KEY_DELETE"					, new TRNKEY_DELETEResolver());
-			m_BasicResolvers.Add("KEY_DISPLAY"					, new TRNKEY_DISPLAYResolver());
-			m_BasicResolvers.Add("KEY_SELECT"					, new TRNKEY_SELECTResolver());
+			m_BasicResolvers.Add("ASSIGNED_FNC_KEYS"			, new ASSIGNED_FNC_KEYSResolver());
+			m_BasicResolvers.Add("KEY_HELP"						, new KEY_HELPResolver());
+			m_BasicResolvers.Add("KEY_CHECK"					, new KEY_CHECKResolver());
+			m_BasicResolvers.Add("KEY_EXIT"						, new KEY_EXITResolver());
+			m_BasicResolvers.Add("KEY_PROMPT"					, new KEY_PROMPTResolver());
+			m_BasicResolvers.Add("KEY_REFRESH"				    , new KEY_REFRESHResolver());
+			m_BasicResolvers.Add("KEY_INSERT"				    , new KEY_INSERTResolver());
+			m_BasicResolvers.Add("KEY_PREVIOUS"					, new KEY_PREVIOUSResolver());
+			m_BasicResolvers.Add("KEY_NEXT"						, new KEY_NEXTResolver());
+			m_BasicResolvers.Add("KEY_RETRIEVE"					, new KEY_RETRIEVEResolver());
+			m_BasicResolvers.Add("KEY_MENU"						, new KEY_MENUResolver());
+			m_BasicResolvers.Add("KEY_UPDATE"				    , new KEY_UPDATEResolver());
+			m_BasicResolvers.Add("KEY_CANCEL"					, new KEY_CANCELResolver());
+			m_BasicResolvers.Add("KEY_DELETE"					, new KEY_DELETEResolver());
+			m_BasicResolvers.Add("KEY_DISPLAY"					, new KEY_DISPLAYResolver());
+			m_BasicResolvers.Add("KEY_SELECT"					, new KEY_SELECTResolver());
 			m_BasicResolvers.Add("KEY_FIRST"					, new TRNKEY_FIRSTResolver());
 			m_BasicResolvers.Add("KEY_LAST"						, new TRNKEY_LASTResolver());
 			m_BasicResolvers.Add("KEY_ENTER"					, new TRNKEY_ENTERResolver());
@@ -284,23 +284,23 @@ namespace CaldaTro.Resolvers
 			// STD_FUNC_OBJECT is the only property in this block with both a custom default and a
 			// custom validation rule.
 			m_CustomValidResolver.Add("STD_FUNC_OBJECT"			, new StandardFunctionsForObjectsValidResolver());
-			m_BasicResolvers.Add("STD_FUNC_OBJECT"				, new TRNSTD_FUNC_OBJECTResolver());
-			m_BasicResolvers.Add("INITIALIZE_NEW"				, new TRNINITIALIZE_NEWResolver());
-			m_BasicResolvers.Add("NULLVALUE_AS_NULL"			, new TRNNULLVALUE_AS_NULLResolver());
+			m_BasicResolvers.Add("STD_FUNC_OBJECT"				, new STD_FUNC_OBJECTResolver());
+			m_BasicResolvers.Add("INITIALIZE_NEW"				, new INITIALIZE_NEWResolver());
+			m_BasicResolvers.Add("NULLVALUE_AS_NULL"			, new NULLVALUE_AS_NULLResolver());
 			m_BasicResolvers.Add("TRNCMT"						, new TRNTRNCMTResolver());
-			m_BasicResolvers.Add("GENERATE_ILE"					, new TRNGENERATE_ILEResolver());
+			m_BasicResolvers.Add("GENERATE_ILE"					, new GENERATE_ILEResolver());
 			m_BasicResolvers.Add("BEEPONERROR"					, new TRNBEEPONERRORResolver());
-			m_BasicResolvers.Add("BEEPONMSG"					, new TRNBEEPONMSGResolver());
-			m_BasicResolvers.Add("AUTOENTER"					, new TRNAUTOENTERResolver());
+			m_BasicResolvers.Add("BEEPONMSG"					, new BEEPONMSGResolver());
+			m_BasicResolvers.Add("AUTOENTER"					, new AUTOENTERResolver());
 
-			m_BasicResolvers.Add("Hint_firstrows"				, new TRNHint_firstrowsResolver());
-			m_BasicResolvers.Add("CS_ORA_FORUPD"				, new TRNCS_ORA_FORUPDResolver());
+			m_BasicResolvers.Add("Hint_firstrows"				, new Hint_firstrowsResolver());
+			m_BasicResolvers.Add("CS_ORA_FORUPD"				, new CS_ORA_FORUPDResolver());
 			m_BasicResolvers.Add("MTIER_OPT"					, new TRNMTIER_OPTResolver());
 
 			m_BasicResolvers.Add("SEARCHABLE"					, new TRNSEARCHABLEResolver());
 			m_BasicResolvers.Add("SEARCH_VIEWER"				, new TRNSEARCH_VIEWERResolver());
 			m_BasicResolvers.Add("LUCENE_INDEX_DIRECTORY"		, new TRNLUCENE_INDEX_DIRECTORYResolver());
-			m_BasicResolvers.Add("GenerateObject"				, new TRNGenerateObjectResolver());
+			m_BasicResolvers.Add("GenerateObject"				, new GenerateObjectResolver());
 
 
 			// Assigned after every table is filled. It carries the list of context settings that

@@ -116,17 +116,17 @@ namespace CaldaTro.Resolvers
 			m_BasicResolvers.Add(CommonKBObjectPropertyIds.DKL_ROLES, new WBPDKL_ROLESResolver());
 
 			m_CustomDefaultResolver.Add(WebPanelPropertyIds.SPC_WARNINGS_DISABLED, new DisabledWarningsDefaultResolver());
-			m_BasicResolvers.Add(WebPanelPropertyIds.SPC_WARNINGS_DISABLED, new WBPSPC_WARNINGS_DISABLEDResolver());
+			m_BasicResolvers.Add(WebPanelPropertyIds.SPC_WARNINGS_DISABLED, new SPC_WARNINGS_DISABLEDResolver());
 			m_CustomDefaultResolver.Add(WebPanelPropertyIds.STD_FUNC_OBJECT, new StandardFunctionsForObjectsDefaultResolver());
 			m_CustomValidResolver.Add(WebPanelPropertyIds.STD_FUNC_OBJECT, new StandardFunctionsForObjectsValidResolver());
-			m_BasicResolvers.Add(WebPanelPropertyIds.STD_FUNC_OBJECT, new WBPSTD_FUNC_OBJECTResolver());
+			m_BasicResolvers.Add(WebPanelPropertyIds.STD_FUNC_OBJECT, new STD_FUNC_OBJECTResolver());
 
 			m_CustomDefaultResolver.Add(WebPanelPropertyIds.WebUX, new WebUserExperienceDefaultResolver());
 			m_BasicResolvers.Add(WebPanelPropertyIds.WebUX, new WBPWebUXResolver());
 
-			m_BasicResolvers.Add(WebPanelPropertyIds.idUSE_WEB_DATEPICKER, new WBPidUSE_WEB_DATEPICKERResolver());
-			m_BasicResolvers.Add(WebPanelPropertyIds.WNUM_DATEPICKER, new WBPWNUM_DATEPICKERResolver());
-			m_BasicResolvers.Add(WebPanelPropertyIds.FIRST_WD_DATEPICKER, new WBPFIRST_WD_DATEPICKERResolver());
+			m_BasicResolvers.Add(WebPanelPropertyIds.idUSE_WEB_DATEPICKER, new idUSE_WEB_DATEPICKERResolver());
+			m_BasicResolvers.Add(WebPanelPropertyIds.WNUM_DATEPICKER, new WNUM_DATEPICKERResolver());
+			m_BasicResolvers.Add(WebPanelPropertyIds.FIRST_WD_DATEPICKER, new FIRST_WD_DATEPICKERResolver());
 
 
 			m_BasicResolvers.Add(WebPanelPropertyIds.USE_ENCRYPTION, new WBPUSE_ENCRYPTIONResolver());
@@ -150,10 +150,10 @@ namespace CaldaTro.Resolvers
 
 			// WBPKEY_ENTERResolver's visibility depends on the assigned-keys setting registered
 			// here.
-			m_BasicResolvers.Add(WebPanelPropertyIds.ASSIGNED_FNC_KEYS, new WBPASSIGNED_FNC_KEYSResolver());
-			m_BasicResolvers.Add(WebPanelPropertyIds.KEY_HELP, new WBPKEY_HELPResolver());
-			m_BasicResolvers.Add(WebPanelPropertyIds.KEY_REFRESH, new WBPKEY_REFRESHResolver());
-			m_BasicResolvers.Add(WebPanelPropertyIds.KEY_CANCEL, new WBPKEY_CANCELResolver());
+			m_BasicResolvers.Add(WebPanelPropertyIds.ASSIGNED_FNC_KEYS, new ASSIGNED_FNC_KEYSResolver());
+			m_BasicResolvers.Add(WebPanelPropertyIds.KEY_HELP, new KEY_HELPResolver());
+			m_BasicResolvers.Add(WebPanelPropertyIds.KEY_REFRESH, new KEY_REFRESHResolver());
+			m_BasicResolvers.Add(WebPanelPropertyIds.KEY_CANCEL, new KEY_CANCELResolver());
 			m_BasicResolvers.Add(WebPanelPropertyIds.KEY_ENTER, new WBPKEY_ENTERResolver());
 
 			// The timeout and its trigger are registered as a pair. Only the trigger has a value

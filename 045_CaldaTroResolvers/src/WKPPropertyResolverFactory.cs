@@ -69,24 +69,24 @@ namespace CaldaTro.Resolvers
             m_BasicResolvers.Add("REFRESH_TOUT", new WKPREFRESH_TOUTResolver());
             m_BasicResolvers.Add("REFRESH_TOUT_TRIG", new WKPREFRESH_TOUT_TRIGResolver());
             m_BasicResolvers.Add("CFMTRN", new WKPCFMTRNResolver());
-            m_BasicResolvers.Add("ConfirmTransaction", new WKPConfirmTransactionResolver());
-            m_BasicResolvers.Add("ASSIGNED_FNC_KEYS", new WKPASSIGNED_FNC_KEYSResolver());
+            m_BasicResolvers.Add("ConfirmTransaction", new ConfirmTransactionResolver());
+            m_BasicResolvers.Add("ASSIGNED_FNC_KEYS", new ASSIGNED_FNC_KEYSResolver());
 
 
-            m_BasicResolvers.Add("KEY_HELP", new WKPKEY_HELPResolver());
-            m_BasicResolvers.Add("KEY_EXIT", new WKPKEY_EXITResolver());
-            m_BasicResolvers.Add("KEY_REFRESH", new WKPKEY_REFRESHResolver());
-            m_BasicResolvers.Add("KEY_MENU", new WKPKEY_MENUResolver());
-            m_BasicResolvers.Add("KEY_CANCEL", new WKPKEY_CANCELResolver());
+            m_BasicResolvers.Add("KEY_HELP", new KEY_HELPResolver());
+            m_BasicResolvers.Add("KEY_EXIT", new KEY_EXITResolver());
+            m_BasicResolvers.Add("KEY_REFRESH", new KEY_REFRESHResolver());
+            m_BasicResolvers.Add("KEY_MENU", new KEY_MENUResolver());
+            m_BasicResolvers.Add("KEY_CANCEL", new KEY_CANCELResolver());
             m_BasicResolvers.Add("KEY_ENTER", new WKPKEY_ENTERResolver());
             m_BasicResolvers.Add("KEY_MOREKEYS", new WKPKEY_MOREKEYSResolver());
 
-            m_BasicResolvers.Add("SUBFILE_ORDER", new WKPSUBFILE_ORDERResolver());
+            m_BasicResolvers.Add("SUBFILE_ORDER", new SUBFILE_ORDERResolver());
 
             // MENUBAR, Theme, AppGenerator and SPC_WARNINGS_DISABLED also get custom defaults
             // alongside their basic resolver.
             m_CustomDefaultResolver.Add("MENUBAR", new MenubarDefaultResolver());
-            m_BasicResolvers.Add("MENUBAR", new WKPMENUBARResolver());
+            m_BasicResolvers.Add("MENUBAR", new TRNMENUBARResolver());
             m_BasicResolvers.Add("BORSTY", new WKPBORSTYResolver());
 
 

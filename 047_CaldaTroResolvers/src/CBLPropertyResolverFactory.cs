@@ -58,30 +58,30 @@ namespace CaldaTro.Resolvers
          	m_BasicResolvers.Add("BEEPONMSG"              , new CBLBEEPONMSGResolver());
          	m_BasicResolvers.Add("RIGHT_ALIGN"            , new CBLRIGHT_ALIGNResolver());
          	m_BasicResolvers.Add("AUTOSKIP"               , new CBLAUTOSKIPResolver());
-         	m_BasicResolvers.Add("AUTOENTER"              , new CBLAUTOENTERResolver());
+         	m_BasicResolvers.Add("AUTOENTER"              , new AUTOENTERResolver());
 
          	m_BasicResolvers.Add("TRIGGER_ORDERED"        , new CBLTRIGGER_ORDEREDResolver());
 			// Function-key resolvers follow here, and the matching label resolvers come after
 			// them.
-			m_BasicResolvers.Add("ASSIGNED_FNC_KEYS"      , new CBLASSIGNED_FNC_KEYSResolver());
-			m_BasicResolvers.Add("KEY_HELP"               , new CBLKEY_HELPResolver());
-			m_BasicResolvers.Add("KEY_CHECK"              , new CBLKEY_CHECKResolver());
-			m_BasicResolvers.Add("KEY_EXIT"               , new CBLKEY_EXITResolver());
-			m_BasicResolvers.Add("KEY_PROMPT"             , new CBLKEY_PROMPTResolver());
-			m_BasicResolvers.Add("KEY_REFRESH"            , new CBLKEY_REFRESHResolver());
-			m_BasicResolvers.Add("KEY_INSERT"             , new CBLKEY_INSERTResolver());
-			m_BasicResolvers.Add("KEY_PREVIOUS"           , new CBLKEY_PREVIOUSResolver());
-			m_BasicResolvers.Add("KEY_NEXT"               , new CBLKEY_NEXTResolver());
-			m_BasicResolvers.Add("KEY_RETRIEVE"           , new CBLKEY_RETRIEVEResolver());
-			m_BasicResolvers.Add("KEY_MENU"               , new CBLKEY_MENUResolver());
-			m_BasicResolvers.Add("KEY_UPDATE"             , new CBLKEY_UPDATEResolver());
-			m_BasicResolvers.Add("KEY_CANCEL"             , new CBLKEY_CANCELResolver());
-			m_BasicResolvers.Add("KEY_DELETE"             , new CBLKEY_DELETEResolver());
-			m_BasicResolvers.Add("KEY_DISPLAY"            , new CBLKEY_DISPLAYResolver());
-			m_BasicResolvers.Add("KEY_SELECT"             , new CBLKEY_SELECTResolver());
-			m_BasicResolvers.Add("KEY_FIRST"              , new CBLKEY_FIRSTResolver());
-			m_BasicResolvers.Add("KEY_LAST"               , new CBLKEY_LASTResolver());
-			m_BasicResolvers.Add("KEY_ENTER"              , new CBLKEY_ENTERResolver());
+			m_BasicResolvers.Add("ASSIGNED_FNC_KEYS"      , new ASSIGNED_FNC_KEYSResolver());
+			m_BasicResolvers.Add("KEY_HELP"               , new KEY_HELPResolver());
+			m_BasicResolvers.Add("KEY_CHECK"              , new KEY_CHECKResolver());
+			m_BasicResolvers.Add("KEY_EXIT"               , new KEY_EXITResolver());
+			m_BasicResolvers.Add("KEY_PROMPT"             , new KEY_PROMPTResolver());
+			m_BasicResolvers.Add("KEY_REFRESH"            , new KEY_REFRESHResolver());
+			m_BasicResolvers.Add("KEY_INSERT"             , new KEY_INSERTResolver());
+			m_BasicResolvers.Add("KEY_PREVIOUS"           , new KEY_PREVIOUSResolver());
+			m_BasicResolvers.Add("KEY_NEXT"               , new KEY_NEXTResolver());
+			m_BasicResolvers.Add("KEY_RETRIEVE"           , new KEY_RETRIEVEResolver());
+			m_BasicResolvers.Add("KEY_MENU"               , new KEY_MENUResolver());
+			m_BasicResolvers.Add("KEY_UPDATE"             , new KEY_UPDATEResolver());
+			m_BasicResolvers.Add("KEY_CANCEL"             , new KEY_CANCELResolver());
+			m_BasicResolvers.Add("KEY_DELETE"             , new KEY_DELETEResolver());
+			m_BasicResolvers.Add("KEY_DISPLAY"            , new KEY_DISPLAYResolver());
+			m_BasicResolvers.Add("KEY_SELECT"             , new KEY_SELECTResolver());
+			m_BasicResolvers.Add("KEY_FIRST"              , new KEY_FIRSTResolver());
+			m_BasicResolvers.Add("KEY_LAST"               , new KEY_LASTResolver());
+			m_BasicResolvers.Add("KEY_ENTER"              , new KEY_ENTERResolver());
 			m_BasicResolvers.Add("KEY_MOREKEYS"           , new CBLKEY_MOREKEYSResolver());
 
 			// There is no label entry for KEY_HELP, KEY_CHECK, KEY_ENTER or KEY_LAST.
@@ -101,15 +101,15 @@ namespace CaldaTro.Resolvers
 			m_BasicResolvers.Add("DESC_DISPLAY"      	  , new CBLDESC_DISPLAYResolver());
 			m_BasicResolvers.Add("DESC_MOREKEYS"     	  , new CBLDESC_MOREKEYSResolver());
 
-			m_BasicResolvers.Add("EXPAND_DYNAMIC_CALL"	  , new CBLEXPAND_DYNAMIC_CALLResolver());
+			m_BasicResolvers.Add("EXPAND_DYNAMIC_CALL"	  , new EXPAND_DYNAMIC_CALLResolver());
 
             // AutomaticPrompts, STD_FUNC and SPC_WARNINGS_DISABLED each get a basic resolver and a
             // custom default resolver under the same key; the two maps are separate, so the order
             // between the two calls does not matter.
             m_CustomDefaultResolver.Add("AutomaticPrompts", new AutomaticPromptsDefaultResolver());
-			m_BasicResolvers.Add("AutomaticPrompts"       , new CBLAutomaticPromptsResolver());
+			m_BasicResolvers.Add("AutomaticPrompts"       , new AutomaticPromptsResolver());
 
-            m_BasicResolvers.Add("STD_FUNC", new CBLSTD_FUNCResolver());
+            m_BasicResolvers.Add("STD_FUNC", new STD_FUNCResolver());
             m_CustomDefaultResolver.Add("STD_FUNC", new StandardFunctionsForEnvironmentDefaultResolver());
 
             m_BasicResolvers.Add("SPC_WARNINGS_DISABLED", new CBLSPC_WARNINGS_DISABLEDResolver());

@@ -51,51 +51,51 @@ namespace CaldaTro.Resolvers
 			this.m_BasicResolvers.Add("CS_PUB_INTPASS", new CSHARPCFCS_PUB_INTPASSResolver());
 			this.m_BasicResolvers.Add("CS_PUB_USER", new CSHARPCFCS_PUB_USERResolver());
 			this.m_BasicResolvers.Add("CS_PUB_PASS", new CSHARPCFCS_PUB_PASSResolver());
-			this.m_BasicResolvers.Add("DBMS_JOINS", new CSHARPCFDBMS_JOINSResolver());
-			this.m_BasicResolvers.Add("JOIN_TYPE", new CSHARPCFJOIN_TYPEResolver());
+			this.m_BasicResolvers.Add("DBMS_JOINS", new DBMS_JOINSResolver());
+			this.m_BasicResolvers.Add("JOIN_TYPE", new JOIN_TYPEResolver());
 			this.m_BasicResolvers.Add("COMMITMENT", new CSHARPCFCOMMITMENTResolver());
 			this.m_BasicResolvers.Add("ISOLATION_LEVEL", new CSHARPCFISOLATION_LEVELResolver());
-			this.m_BasicResolvers.Add("INITIALIZE_NEW", new CSHARPCFINITIALIZE_NEWResolver());
-			this.m_BasicResolvers.Add("NULLVALUE_AS_NULL", new CSHARPCFNULLVALUE_AS_NULLResolver());
+			this.m_BasicResolvers.Add("INITIALIZE_NEW", new INITIALIZE_NEWResolver());
+			this.m_BasicResolvers.Add("NULLVALUE_AS_NULL", new NULLVALUE_AS_NULLResolver());
 			this.m_BasicResolvers.Add("CS_BLOB_PATH", new CSHARPCFCS_BLOB_PATHResolver());
 			this.m_BasicResolvers.Add("MAX_CURSOR", new CSHARPCFMAX_CURSORResolver());
-			this.m_BasicResolvers.Add("Optimize_copy", new CSHARPCFOptimize_copyResolver());
-			this.m_BasicResolvers.Add("Hint_firstrows", new CSHARPCFHint_firstrowsResolver());
-			this.m_BasicResolvers.Add("ConfirmTransaction", new CSHARPCFConfirmTransactionResolver());
+			this.m_BasicResolvers.Add("Optimize_copy", new Optimize_copyResolver());
+			this.m_BasicResolvers.Add("Hint_firstrows", new Hint_firstrowsResolver());
+			this.m_BasicResolvers.Add("ConfirmTransaction", new ConfirmTransactionResolver());
 			this.m_BasicResolvers.Add("AttWidthScale", new CSHARPCFAttWidthScaleResolver());
 			this.m_BasicResolvers.Add("STATUSBAR", new CSHARPCFSTATUSBARResolver());
 			this.m_BasicResolvers.Add("SHOW_FRM", new CSHARPCFSHOW_FRMResolver());
 			this.m_BasicResolvers.Add("AUTOSCROLL_FORM", new CSHARPCFAUTOSCROLL_FORMResolver());
 			this.m_BasicResolvers.Add("FC_READONLY", new CSHARPCFFC_READONLYResolver());
-			this.m_BasicResolvers.Add("SUBFILE_ORDER", new CSHARPCFSUBFILE_ORDERResolver());
+			this.m_BasicResolvers.Add("SUBFILE_ORDER", new SUBFILE_ORDERResolver());
 			this.m_BasicResolvers.Add("FIELD_TO_FIELD", new CSHARPCFFIELD_TO_FIELDResolver());
 			this.m_BasicResolvers.Add("SIP_ACTIVATION", new CSHARPCFSIP_ACTIVATIONResolver());
 			this.m_BasicResolvers.Add("OKBUT", new CSHARPCFOKBUTResolver());
-			this.m_BasicResolvers.Add("idUSE_WEB_DATEPICKER", new CSHARPCFidUSE_WEB_DATEPICKERResolver());
-			this.m_BasicResolvers.Add("WNUM_DATEPICKER", new CSHARPCFWNUM_DATEPICKERResolver());
-			this.m_BasicResolvers.Add("FIRST_WD_DATEPICKER", new CSHARPCFFIRST_WD_DATEPICKERResolver());
-			this.m_BasicResolvers.Add("FIELD_EXIT", new CSHARPCFFIELD_EXITResolver());
-			this.m_BasicResolvers.Add("ESCAPE_FUNCTION", new CSHARPCFESCAPE_FUNCTIONResolver());
-			this.m_BasicResolvers.Add("ASSIGNED_FNC_KEYS", new CSHARPCFASSIGNED_FNC_KEYSResolver());
-			this.m_BasicResolvers.Add("KEY_HELP", new CSHARPCFKEY_HELPResolver());
-			this.m_BasicResolvers.Add("KEY_REFRESH", new CSHARPCFKEY_REFRESHResolver());
-			this.m_BasicResolvers.Add("KEY_CANCEL", new CSHARPCFKEY_CANCELResolver());
-			this.m_BasicResolvers.Add("KEY_ENTER", new CSHARPCFKEY_ENTERResolver());
+			this.m_BasicResolvers.Add("idUSE_WEB_DATEPICKER", new idUSE_WEB_DATEPICKERResolver());
+			this.m_BasicResolvers.Add("WNUM_DATEPICKER", new WNUM_DATEPICKERResolver());
+			this.m_BasicResolvers.Add("FIRST_WD_DATEPICKER", new FIRST_WD_DATEPICKERResolver());
+			this.m_BasicResolvers.Add("FIELD_EXIT", new FIELD_EXITResolver());
+			this.m_BasicResolvers.Add("ESCAPE_FUNCTION", new ESCAPE_FUNCTIONResolver());
+			this.m_BasicResolvers.Add("ASSIGNED_FNC_KEYS", new ASSIGNED_FNC_KEYSResolver());
+			this.m_BasicResolvers.Add("KEY_HELP", new KEY_HELPResolver());
+			this.m_BasicResolvers.Add("KEY_REFRESH", new KEY_REFRESHResolver());
+			this.m_BasicResolvers.Add("KEY_CANCEL", new KEY_CANCELResolver());
+			this.m_BasicResolvers.Add("KEY_ENTER", new KEY_ENTERResolver());
 			this.m_BasicResolvers.Add("HELP_MODE", new CSHARPCFHELP_MODEResolver());
 			this.m_BasicResolvers.Add("CTOD_FMT", new CSHARPCFCTOD_FMTResolver());
 			this.m_BasicResolvers.Add("YEAR_LIMIT", new CSHARPCFYEAR_LIMITResolver());
 			this.m_BasicResolvers.Add("BLANK_EMPTY_DATE", new CSHARPCFBLANK_EMPTY_DATEResolver());
-			this.m_BasicResolvers.Add("EXPAND_DYNAMIC_CALL", new CSHARPCFEXPAND_DYNAMIC_CALLResolver());
+			this.m_BasicResolvers.Add("EXPAND_DYNAMIC_CALL", new EXPAND_DYNAMIC_CALLResolver());
 			// AutomaticPrompts has its default supplied by a separate resolver. The default map
 			// and the basic map are independent, so adding the default before or after the basic
 			// entry gives the same result.
 			this.m_CustomDefaultResolver.Add("AutomaticPrompts", new AutomaticPromptsDefaultResolver());
-			this.m_BasicResolvers.Add("AutomaticPrompts", new CSHARPCFAutomaticPromptsResolver());
+			this.m_BasicResolvers.Add("AutomaticPrompts", new AutomaticPromptsResolver());
 			this.m_BasicResolvers.Add("TYPE_ERRORS", new CSHARPCFTYPE_ERRORSResolver());
 			// STD_FUNC takes its default from StandardFunctionsForEnvironmentDefaultResolver
 			// rather than from the basic resolver.
 			this.m_CustomDefaultResolver.Add("STD_FUNC", new StandardFunctionsForEnvironmentDefaultResolver());
-			this.m_BasicResolvers.Add("STD_FUNC", new CSHARPCFSTD_FUNCResolver());
+			this.m_BasicResolvers.Add("STD_FUNC", new STD_FUNCResolver());
 			this.m_BasicResolvers.Add("SPC_WARNINGS_DISABLED", new CSHARPCFSPC_WARNINGS_DISABLEDResolver());
 			// This default is added after the basic entry, while other keys add theirs before it.
 			// Each map is keyed on its own, so the order does not matter.

@@ -1,0 +1,118 @@
+using CaldaTro.Common.Resolvers;
+using Jalnora.Common.Exceptions;
+using Jalnora.Common.Properties;
+using System.Collections.Generic;
+using System;
+
+namespace CaldaTro.Resolvers
+{
+	/// <summary>
+	/// Resolver for the first function key setting. It is shown only while ASSIGNED_FNC_KEYS is not
+	/// "No". The choices are offered without "0" and "UMPV".
+	/// </summary>
+	internal sealed class KEY_FIRSTResolver : SharedResourceResolverBase, IValuesResolver, IValidResolver, IVisibleResolver, IDefaultResolver
+	{
+		public bool GetDefaultValue(IPropertyBag propertyBag, out object value)
+		{
+			// The default "19" is the F19 (Shift-F7) entry in m_values. It must stay a code that
+			// IsValid accepts, or the default would be missing from the offered choices.
+			value =  "19";
+			return true;
+		}
+
+		public bool IsVisible(IPropertyBag propertyBag)
+		{
+			if ( (TypedCompare(propertyBag, "ASSIGNED_FNC_KEYS",  "No") == 0) )
+			{
+				return false;
+			}
+			return true;
+		}
+
+		public bool IsValid(IPropertyBag propertyBag, object value)
+		{
+			// "UMPV" is listed in m_values but rejected here, so GetValues never offers it.
+			// GetValueFromName can still map its name, because that lookup reads the full table.
+			if ( (TypedCompare(propertyBag, value,  "UMPV") == 0) )
+			{
+				return false;
+			}
+			// "0" (Disabled) is rejected the same way, while "N" (None) stays selectable.
+			if ( (TypedCompare(propertyBag, value,  "0") == 0) )
+			{
+				return false;
+			}
+			return true;
+		}
+
+		public IEnumerable<ValuesItem> GetValues(IPropertyBag propertyBag)
+		{
+			// The list is filtered through IsValid so that the offered choices and the validation
+			// rule cannot drift apart.
+			return ResolverBase.Where(m_values, v => IsValid(propertyBag, v.Value));
+		}
+
+		public object GetValueFromName(string name)
+		{
+			return GetValue(m_values, name);
+		}
+
+		public string GetNameFromValue(object value)
+		{
+			return GetName(m_values, value);
+		}
+
+		public bool GetNonExclusiveValuesSupported()
+		{
+			return false;
+		}
+
+		/// <summary>
+		/// Obtiene el array de las propiedades de las que depende este resolver.
+		/// Cuando una de estas propiedades cambia, el resolver es notificado
+		/// acerca del cambio y asi tiene la oportunidad de ejecutar algun procesamiento.
+		/// </summary>
+		/// <returns>Array de strings, con los nombres de las propiedades de las que
+		/// este resolver depende, o nulo si el resolver no depende de ninguna propiedad</returns>
+		public string[] GetDependencies()
+		{
+			return m_dependencies;
+		}
+
+		/// <summary>
+		/// Codes are strings. Keys above F12 are written as Shift plus F1 to F12, so "13" through
+		/// "24" cover Shift-F1 through Shift-F12.
+		/// </summary>
+		private static ValuesItem[] m_values = new ValuesItem[]
+		{
+			new ValuesItem("N", "None"), 
+			new ValuesItem("0", "Disabled"), 
+			new ValuesItem("1", "F1"), 
+			new ValuesItem("2", "F2"), 
+			new ValuesItem("3", "F3"), 
+			new ValuesItem("4", "F4"), 
+			new ValuesItem("5", "F5"), 
+			new ValuesItem("6", "F6"), 
+			new ValuesItem("7", "F7"), 
+			new ValuesItem("8", "F8"), 
+			new ValuesItem("9", "F9"), 
+			new ValuesItem("10", "F10"), 
+			new ValuesItem("11", "F11"), 
+			new ValuesItem("12", "F12"), 
+			new ValuesItem("13", "F13 (Shift-F1)"), 
+			new ValuesItem("14", "F14 (Shift-F2)"), 
+			new ValuesItem("15", "F15 (Shift-F3)"), 
+			new ValuesItem("16", "F16 (Shift-F4)"), 
+			new ValuesItem("17", "F17 (Shift-F5)"), 
+			new ValuesItem("18", "F18 (Shift-F6)"), 
+			new ValuesItem("19", "F19 (Shift-F7)"), 
+			new ValuesItem("20", "F20 (Shift-F8)"), 
+			new ValuesItem("21", "F21 (Shift-F9)"), 
+			new ValuesItem("22", "F22 (Shift-F10)"), 
+			new ValuesItem("23", "F23 (Shift-F11)"), 
+			new ValuesItem("24", "F24 (Shift-F12)"), 
+			new ValuesItem("UMPV", "Use Environment property value")
+		};
+		private static string[] m_dependencies = new string[]{"ASSIGNED_FNC_KEYS"};
+	}
+}

@@ -1,0 +1,119 @@
+using CaldaTro.Common.Resolvers;
+using Jalnora.Common.Collections;
+using Jalnora.Common.Diagnostics;
+using Jalnora.Common.Helpers.Reflection;
+using Jalnora.Common.Helpers.Resources;
+using Jalnora.Common.Properties;
+using System.Collections.Generic;
+using System.Resources;
+using System;
+
+namespace CaldaTro.Resolvers
+{
+	/// <summary>
+	/// Resolver for the menu function-key setting. Unlike the other key settings, it is never shown
+	/// and declares no dependencies.
+	/// </summary>
+	internal sealed class KEY_MENUResolver : SharedResourceResolverBase, IDefaultResolver, IValidResolver, IVisibleResolver, IValuesResolver
+	{
+		#region IDefaultResolver
+		public bool GetDefaultValue(IPropertyBag propertyBag, out object value)
+		{
+			// "10" is the stored value displayed as F10 in m_values.
+			value = @"10";
+			return true;
+		}
+		#endregion
+
+		#region IVisibleResolver
+		public bool IsVisible(IPropertyBag propertyBag)
+		{
+			// This always returns false, whatever ASSIGNED_FNC_KEYS holds, so the setting stays at
+			// its default unless it is set by other means.
+			return false;
+		}
+		#endregion
+		#region IValidResolver
+		public bool IsValid(IPropertyBag propertyBag, object value)
+		{
+			// The same rule as the other key settings applies: "UMPV" and "0" are rejected, so
+			// Disabled and the environment option cannot be accepted.
+			if (this.TypedCompare(propertyBag, value, "UMPV") == 0)
+				return false;
+			if (this.TypedCompare(propertyBag, value, "0") == 0)
+				return false;
+			return true;
+		}
+		#endregion
+		#region static metadata
+		/// <summary>
+		/// The array order is the list order. Stored values must be unique because lookups by value
+		/// and by name scan this array.
+		/// </summary>
+		private static ValuesItem[] m_values = 
+		{
+			new ValuesItem(@"N", @"None"), 
+			new ValuesItem(@"0", @"Disabled"), 
+			new ValuesItem(@"1", @"F1"), 
+			new ValuesItem(@"2", @"F2"), 
+			new ValuesItem(@"3", @"F3"), 
+			new ValuesItem(@"4", @"F4"), 
+			new ValuesItem(@"5", @"F5"), 
+			new ValuesItem(@"6", @"F6"), 
+			new ValuesItem(@"7", @"F7"), 
+			new ValuesItem(@"8", @"F8"), 
+			new ValuesItem(@"9", @"F9"), 
+			new ValuesItem(@"10", @"F10"), 
+			new ValuesItem(@"11", @"F11"), 
+			new ValuesItem(@"12", @"F12"), 
+			new ValuesItem(@"13", @"F13 (Shift-F1)"), 
+			new ValuesItem(@"14", @"F14 (Shift-F2)"), 
+			new ValuesItem(@"15", @"F15 (Shift-F3)"), 
+			new ValuesItem(@"16", @"F16 (Shift-F4)"), 
+			new ValuesItem(@"17", @"F17 (Shift-F5)"), 
+			new ValuesItem(@"18", @"F18 (Shift-F6)"), 
+			new ValuesItem(@"19", @"F19 (Shift-F7)"), 
+			new ValuesItem(@"20", @"F20 (Shift-F8)"), 
+			new ValuesItem(@"21", @"F21 (Shift-F9)"), 
+			new ValuesItem(@"22", @"F22 (Shift-F10)"), 
+			new ValuesItem(@"23", @"F23 (Shift-F11)"), 
+			new ValuesItem(@"24", @"F24 (Shift-F12)"), 
+			new ValuesItem(@"UMPV", @"Use Environment property value")
+
+		};
+		#endregion
+		#region IValuesResolver
+		public IEnumerable<ValuesItem> GetValues(IPropertyBag propertyBag)
+		{
+			// Filtering through IsValid leaves None and F1–F24, which is 25 entries.
+			return Where(m_values, delegate (ValuesItem v) { return this.IsValid(propertyBag, v.Value); });
+		}
+		#endregion
+		#region IAttributeResolver
+		public object GetValueFromName(string name)
+		{
+			return this.GetValue(m_values, name);
+		}
+		#endregion
+		#region IPropertyValueResolver
+		public string GetNameFromValue(object value)
+		{
+			return this.GetName(m_values, value);
+		}
+		#endregion
+		#region IValuesResolver
+		public bool GetNonExclusiveValuesSupported()
+		{
+			return false;
+		}
+		#endregion
+		#region IDependencyResolver
+		public string[] GetDependencies()
+		{
+			// This returns null rather than an empty array, so callers see no declared dependency.
+			// IsVisible here reads no property.
+			return null;
+		}
+		#endregion
+	}
+}
