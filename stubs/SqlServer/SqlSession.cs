@@ -37,6 +37,7 @@ namespace SqlServerStandIn
 		private long m_tranDescriptor;
 		private bool m_noCount;
 		private Dictionary<string, object> m_variables = new Dictionary<string, object>(StringComparer.OrdinalIgnoreCase);
+		private readonly List<string> m_tableVariables = new List<string>();
 
 		public SqlSession(TdsServer server)
 		{
@@ -124,7 +125,7 @@ namespace SqlServerStandIn
 				r.Done(Tds.Done, Tds.DoneError, 0, 0);
 				return false;
 			}
-			r.EnvChange(1, m_database, "master");
+			ChangedDatabase(r, "master");
 			return true;
 		}
 
@@ -160,7 +161,14 @@ namespace SqlServerStandIn
 			string old = m_database;
 			m_database = database;
 			if (r != null)
-				r.EnvChange(1, database, old);
+				ChangedDatabase(r, old);
+		}
+
+		/// <summary>ENVCHANGE and the informational message a database switch gives.</summary>
+		private void ChangedDatabase(TdsResponse r, string old)
+		{
+			r.EnvChange(1, m_database, old);
+			r.Message(Tds.Info, 5701, 2, 0, String.Format("Changed database context to '{0}'.", m_database), m_server.ServerName, "", 1);
 		}
 
 		/// <summary>A pooled connection handed out again: back to the login database, no open transaction.</summary>
@@ -210,7 +218,37 @@ namespace SqlServerStandIn
 			finally
 			{
 				m_variables = saved;
+				m_renderers.Clear();
+				DropTemporary(m_tableVariables);
 			}
+		}
+
+		/// <summary>Drops temporary tables (table variables at the end of their batch, copies after their statement).</summary>
+		private void DropTemporary(List<string> names)
+		{
+			foreach (string name in names)
+			{
+				try
+				{
+					Exec("DROP TEMPORARY TABLE IF EXISTS " + name);
+				}
+				catch (MySqlException)
+				{
+				}
+			}
+			names.Clear();
+		}
+
+		/// <summary>Makes the copies of temporary tables a statement reads more than once.</summary>
+		private List<string> CopyTemporary(MariaDbSql sql)
+		{
+			List<string> copies = new List<string>();
+			foreach (KeyValuePair<string, string> copy in sql.TemporaryCopies)
+			{
+				Exec("CREATE TEMPORARY TABLE " + copy.Key + " AS SELECT * FROM " + copy.Value);
+				copies.Add(copy.Key);
+			}
+			return copies;
 		}
 
 		/// <summary>An RPC call of a stored procedure by name.</summary>
@@ -259,7 +297,7 @@ namespace SqlServerStandIn
 
 		private void Execute(TSqlStatement statement, TSqlFragment script, TdsResponse r, byte done)
 		{
-			MariaDbSql sql = new MariaDbSql(script, this);
+			MariaDbSql sql = Renderer(script);
 			if (statement is IfStatement)
 			{
 				IfStatement s = (IfStatement)statement;
@@ -276,13 +314,19 @@ namespace SqlServerStandIn
 			else if (statement is WhileStatement)
 			{
 				WhileStatement s = (WhileStatement)statement;
-				while (IsTrue(new MariaDbSql(script, this).Predicate(s.Predicate)))
+				while (IsTrue(Renderer(script).Predicate(s.Predicate)))
 					Execute(s.Statement, script, r, done);
 			}
 			else if (statement is DeclareVariableStatement)
 			{
 				foreach (DeclareVariableElement d in ((DeclareVariableStatement)statement).Declarations)
 					m_variables[d.VariableName.Value] = d.Value == null ? DBNull.Value : Scalar(sql.Expression(d.Value));
+			}
+			else if (statement is DeclareTableVariableStatement)
+			{
+				DeclareTableVariableBody body = ((DeclareTableVariableStatement)statement).Body;
+				Exec(sql.TableVariable(body));
+				m_tableVariables.Add(MariaDbSql.Quote(body.VariableName.Value.ToLowerInvariant()));
 			}
 			else if (statement is SetVariableStatement)
 			{
@@ -354,11 +398,20 @@ namespace SqlServerStandIn
 			else if (statement is MergeStatement)
 			{
 				long count = 0;
-				foreach (string step in sql.Merge((MergeStatement)statement))
+				List<string> steps = sql.Merge((MergeStatement)statement);
+				List<string> copies = CopyTemporary(sql);
+				try
+				{
+				foreach (string step in steps)
 				{
 					long rows = Run(step, null, done, Tds.CmdMerge);
 					if (!step.StartsWith("CREATE TEMPORARY") && !step.StartsWith("DROP TEMPORARY"))
 						count += rows;
+				}
+				}
+				finally
+				{
+					DropTemporary(copies);
 				}
 				LastRowCount = count;
 				r.Done(done, (ushort)(Tds.DoneMore | (m_noCount ? 0 : Tds.DoneCount)), Tds.CmdMerge, count);
@@ -371,12 +424,37 @@ namespace SqlServerStandIn
 					: statement is DeleteStatement ? Tds.CmdDelete : (ushort)0;
 				bool quiet = statement is AlterIndexStatement;
 				List<string> steps = sql.Statement(statement);
-				for (int i = 0; i < steps.Count; i++)
-					Run(steps[i], quiet ? null : r, done, cmd, sql.ResultTypes);
+				List<string> copies = CopyTemporary(sql);
+				try
+				{
+					for (int i = 0; i < steps.Count; i++)
+						Run(steps[i], quiet ? null : r, done, cmd, sql.ResultTypes);
+				}
+				catch (MySqlException ex) when (statement is CreateDatabaseStatement && ((int)ex.ErrorCode == 1044 || (int)ex.ErrorCode == 1142 || (int)ex.ErrorCode == 1227))
+				{
+					// a login without the right to create databases
+					throw new StandInException(1802, "CREATE DATABASE failed. " + ex.Message);
+				}
+				finally
+				{
+					DropTemporary(copies);
+				}
 				if (steps.Count == 0 || quiet)
 					r.Done(done, Tds.DoneMore, 0, 0);
 			}
 		}
+
+		/// <summary>The translator of a parsed batch (made once per batch), cleared for the next statement.</summary>
+		private MariaDbSql Renderer(TSqlFragment script)
+		{
+			MariaDbSql sql;
+			if (!m_renderers.TryGetValue(script, out sql))
+				m_renderers[script] = sql = new MariaDbSql(script, this);
+			sql.NextStatement();
+			return sql;
+		}
+
+		private readonly Dictionary<TSqlFragment, MariaDbSql> m_renderers = new Dictionary<TSqlFragment, MariaDbSql>();
 
 		private static bool IsAssignment(SelectStatement s)
 		{
