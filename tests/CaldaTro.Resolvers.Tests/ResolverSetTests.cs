@@ -56,6 +56,31 @@ namespace CaldaTro.Resolvers.Tests
 		}
 
 		[Fact]
+		public void ReportLayoutTakesItsSizeFromThePaper()
+		{
+			PropertiesDefinition layout = PropertiesDefinition.GetDefinition("RPT_LAYOUT", "CaldaTro.Resolvers.RPT_LAYOUTDefinitionLoader, CaldaTro.Resolvers");
+			Bag letter = new Bag { ["RPT_PAPER_SIZE"] = 1 };
+
+			object width, height;
+			Assert.True(layout["RPT_PAPER_WIDTH"].Resolvers.GetDefaultValue(letter, out width));
+			Assert.True(layout["RPT_PAPER_HEIGHT"].Resolvers.GetDefaultValue(letter, out height));
+			Assert.Equal(850, width);
+			Assert.Equal(1100, height);
+		}
+
+		[Fact]
+		public void AReportLineIsAsThickAsItsLineWidthAcrossItsDirection()
+		{
+			PropertiesDefinition line = PropertiesDefinition.GetDefinition("RPT_LINE", "CaldaTro.Resolvers.RPT_LINEDefinitionLoader, CaldaTro.Resolvers");
+
+			object value;
+			Assert.True(line["RPT_WIDTH"].Resolvers.GetDefaultValue(new Bag { ["RPT_LINEDIRECTION"] = "Vertical", ["RPT_LINEWIDTH"] = 3 }, out value));
+			Assert.Equal(3, value);
+			Assert.True(line["RPT_HEIGHT"].Resolvers.GetDefaultValue(new Bag { ["RPT_LINEDIRECTION"] = "Horizontal", ["RPT_LINEWIDTH"] = 3 }, out value));
+			Assert.Equal(3, value);
+		}
+
+		[Fact]
 		public void GeneratorDefinitionsLoadFromTheirOwnAssemblies()
 		{
 			Assert.NotNull(Generator("JAVA")["PACKAGE"]);
