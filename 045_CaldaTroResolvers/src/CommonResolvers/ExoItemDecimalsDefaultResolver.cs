@@ -1,30 +1,11 @@
-using Jalnora.Common.Properties;
-
 namespace CaldaTro.Common.Resolvers.Default
 {
 	/// <summary>
-	/// An external object item based on a domain or attribute (ExoItemBasedOn) takes its Decimals from it;
-	/// BasedOnExoItemAfterSetValueHandler resets the item's own value when the base is set.
+	/// An external object item based on a domain or attribute (ExoItemBasedOn) takes its Decimals from
+	/// it, as an attribute does (AttParentResolver finds the base); BasedOnExoItemAfterSetValueHandler
+	/// resets the item's own value when the base is set.
 	/// </summary>
-	public class ExoItemDecimalsDefaultResolver : IDefaultResolver
+	public class ExoItemDecimalsDefaultResolver : AttDecimalsDefaultResolver
 	{
-		private static readonly string[] m_dependencies = new string[] { "ExoItemBasedOn" };
-
-		public bool GetDefaultValue(IPropertyBag properties, out object value)
-		{
-			object parent = AttParentResolver.Instance.GetParent(properties, "Decimals");
-			if (parent != null)
-			{
-				value = PropertyAccessor.GetValue(parent, "Decimals");
-				return true;
-			}
-			value = null;
-			return false;
-		}
-
-		public string[] GetDependencies()
-		{
-			return m_dependencies;
-		}
 	}
 }

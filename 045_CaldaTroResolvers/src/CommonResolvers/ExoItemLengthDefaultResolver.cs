@@ -1,30 +1,11 @@
-using Jalnora.Common.Properties;
-
 namespace CaldaTro.Common.Resolvers.Default
 {
 	/// <summary>
-	/// An external object item based on a domain or attribute (ExoItemBasedOn) takes its Length from it;
-	/// BasedOnExoItemAfterSetValueHandler resets the item's own value when the base is set.
+	/// An external object item based on a domain or attribute (ExoItemBasedOn) takes its Length from
+	/// it, as an attribute does (AttParentResolver finds the base); BasedOnExoItemAfterSetValueHandler
+	/// resets the item's own value when the base is set.
 	/// </summary>
-	public class ExoItemLengthDefaultResolver : IDefaultResolver
+	public class ExoItemLengthDefaultResolver : AttLengthDefaultResolver
 	{
-		private static readonly string[] m_dependencies = new string[] { "ExoItemBasedOn" };
-
-		public bool GetDefaultValue(IPropertyBag properties, out object value)
-		{
-			object parent = AttParentResolver.Instance.GetParent(properties, "Length");
-			if (parent != null)
-			{
-				value = PropertyAccessor.GetValue(parent, "Length");
-				return true;
-			}
-			value = null;
-			return false;
-		}
-
-		public string[] GetDependencies()
-		{
-			return m_dependencies;
-		}
 	}
 }

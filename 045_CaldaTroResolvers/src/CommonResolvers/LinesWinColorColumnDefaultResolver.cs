@@ -1,13 +1,10 @@
-
 namespace CaldaTro.Common.Resolvers
 {
 	/// <summary>
-	/// A form grid column's ForeColor: its grid's LinesColor.
+	/// A form grid column's ForeColor: its grid's LinesColor, as a web grid column's lines colour is
+	/// (ColumnLinesColorDefaultResolver).
 	/// </summary>
-	public class LinesWinColorColumnDefaultResolver : GridColumnColorDefaultResolver
+	public class LinesWinColorColumnDefaultResolver : ColumnLinesColorDefaultResolver
 	{
-		public LinesWinColorColumnDefaultResolver() : base("LinesColor")
-		{
-		}
 	}
 }

@@ -1,13 +1,10 @@
-
 namespace CaldaTro.Common.Resolvers
 {
 	/// <summary>
-	/// A form grid column's ColTitleColor: its grid's TitleColor.
+	/// A form grid column's ColTitleColor: its grid's TitleColor, as a web grid column's title colour
+	/// is (ColumnTitleColorDefaultResolver).
 	/// </summary>
-	public class TitleWinColorColumnDefaultResolver : GridColumnColorDefaultResolver
+	public class TitleWinColorColumnDefaultResolver : ColumnTitleColorDefaultResolver
 	{
-		public TitleWinColorColumnDefaultResolver() : base("TitleColor")
-		{
-		}
 	}
 }
