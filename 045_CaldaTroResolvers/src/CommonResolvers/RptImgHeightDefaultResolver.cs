@@ -1,39 +1,13 @@
-using Jalnora.Common.Properties;
-using Jalnora.Architecture.Common.Objects;
-using CaldaTro.Common.CustomTypes;
-using CaldaTro.Common.Objects;
-
 namespace CaldaTro.Common.Resolvers
 {
 	/// <summary>
-	/// A report image takes the height of the image it references (its default image).
+	/// A report image takes the height of the image it references.
 	/// </summary>
-	public class RptImgHeightDefaultResolver : IDefaultResolver
+	public class RptImgHeightDefaultResolver : RptImgSizeDefaultResolver
 	{
-		private static readonly string[] m_dependencies = new string[] { "imagereference" };
-
-		public bool GetDefaultValue(IPropertyBag properties, out object value)
+		protected override int Measure(System.Drawing.Image image)
 		{
-			value = null;
-			LocalizableImageReference reference = properties.GetPropertyValue("imagereference") as LocalizableImageReference;
-			KBModel model = ResolverHelper.GetModel(properties);
-			if (reference == null || reference.EntityKey == null || model == null)
-				return false;
-			Image image = model.Objects.Get(reference.EntityKey) as Image;
-			ImageItem item = image != null ? image.DefaultImageReference : null;
-			if (item == null || item.Image == null)
-				return false;
-			using (Jalnora.Common.ImageWrapper wrapper = item.Image.GetImage())
-			{
-				if (wrapper != null && !wrapper.IsEmpty)
-					value = wrapper.Image.Height;
-			}
-			return value != null;
-		}
-
-		public string[] GetDependencies()
-		{
-			return m_dependencies;
+			return image.Height;
 		}
 	}
 }

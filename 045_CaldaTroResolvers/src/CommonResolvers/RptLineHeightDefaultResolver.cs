@@ -1,29 +1,12 @@
-using Jalnora.Common.Properties;
-
 namespace CaldaTro.Common.Resolvers
 {
 	/// <summary>
-	/// A horizontal line is as high as its line width (RPT_LINEWIDTH); the other dimension has no default.
+	/// A horizontal line is as high as its line width.
 	/// </summary>
-	public class RptLineHeightDefaultResolver : IDefaultResolver
+	public class RptLineHeightDefaultResolver : RptLineSizeDefaultResolver
 	{
-		private static readonly string[] m_dependencies = new string[] { "RPT_LINEDIRECTION", "RPT_LINEWIDTH" };
-
-		public bool GetDefaultValue(IPropertyBag properties, out object value)
+		public RptLineHeightDefaultResolver() : base("Horizontal")
 		{
-			object direction = properties.GetPropertyValue("RPT_LINEDIRECTION");
-			if (direction != null && string.Equals(direction.ToString(), "Horizontal", System.StringComparison.OrdinalIgnoreCase))
-			{
-				value = properties.GetPropertyValue<int>("RPT_LINEWIDTH");
-				return true;
-			}
-			value = null;
-			return false;
-		}
-
-		public string[] GetDependencies()
-		{
-			return m_dependencies;
 		}
 	}
 }
