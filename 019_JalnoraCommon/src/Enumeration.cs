@@ -17,5 +17,21 @@ namespace Jalnora.Common
 			EnumerationValueAttribute attribute = field == null ? null : (EnumerationValueAttribute)System.Attribute.GetCustomAttribute(field, typeof(EnumerationValueAttribute));
 			return attribute != null ? attribute.Value : (object)Convert.ToInt32(value);
 		}
+
+		/// <summary>
+		/// The member of T stored as value (the reverse of GetValue); a number or a member name is
+		/// also taken, and anything else gives T's default.
+		/// </summary>
+		public static T GetEnum<T>(object value) where T : struct
+		{
+			string text = value == null ? null : value.ToString();
+			foreach (T member in Enum.GetValues(typeof(T)))
+			{
+				if (string.Equals(Convert.ToString(GetValue((Enum)(object)member)), text, StringComparison.OrdinalIgnoreCase))
+					return member;
+			}
+			T parsed;
+			return text != null && Enum.TryParse(text, true, out parsed) ? parsed : default(T);
+		}
 	}
 }

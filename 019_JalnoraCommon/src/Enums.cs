@@ -27,6 +27,8 @@ namespace Jalnora.Common
 		Standard = Unchanged, Notset = Unchanged, Manual, DistributeDBTool, Reorg,
 		// The pattern layers' names: an added or removed element, an instance to save; a part whose
 		// instance is forced up to date or whose default is combined in.
-		Add = Inserted, Remove = Deleted, Save = Modified, Force, Combine
+		Add = Inserted, Remove = Deleted, Save = Modified, Force, Combine,
+		// The workflow layer's name: a saved record put into query mode is unchanged.
+		Query = Unchanged
     }    
 }

@@ -18,6 +18,7 @@ namespace Jalnora.Udm.Framework
         // Names the code also uses for the kinds above.
         DesignModel = Design,
         Target = Prototype,
+        TargetSpecificModel = Prototype,
 		// Names the callers also use (values of their own).
 		Client = 1000,
 		DataProvider = 1001,

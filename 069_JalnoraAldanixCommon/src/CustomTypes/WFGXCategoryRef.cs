@@ -97,7 +97,7 @@ namespace Jalnora.Aldanix.Common.CustomTypes
 						if (model.Type == Jalnora.Udm.Framework.ModelType.TargetSpecificModel)
 							model = model.Environment.TargetModel;
 
-                        Genexus.Common.ModelParts.DataStoresPart part = model.Parts[typeof(Genexus.Common.ModelParts.DataStoresPart).GUID] as Genexus.Common.ModelParts.DataStoresPart;
+                        CaldaTro.Common.ModelParts.DataStoresPart part = model.Parts[typeof(CaldaTro.Common.ModelParts.DataStoresPart).GUID] as CaldaTro.Common.ModelParts.DataStoresPart;
 
                         part.AddDataStore(compare, 0);
 						// The model is saved before the lookup below so the new entry is persisted

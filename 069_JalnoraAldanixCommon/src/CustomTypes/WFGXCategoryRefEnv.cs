@@ -96,8 +96,8 @@ namespace Jalnora.Aldanix.Common.CustomTypes
 						if (model.Type == Jalnora.Udm.Framework.ModelType.TargetSpecificModel)
 							model = model.Environment.TargetModel;
 
-                        Genexus.Common.ModelParts.EnvironmentsPart part = model.Parts[typeof(Genexus.Common.ModelParts.EnvironmentsPart).GUID] 
-                            as Genexus.Common.ModelParts.EnvironmentsPart;
+                        CaldaTro.Common.ModelParts.EnvironmentsPart part = model.Parts[typeof(CaldaTro.Common.ModelParts.EnvironmentsPart).GUID] 
+                            as CaldaTro.Common.ModelParts.EnvironmentsPart;
 
                         // The text that failed to match is used as the new environment's name and
                         // is also the key for reading it back.
@@ -139,7 +139,7 @@ namespace Jalnora.Aldanix.Common.CustomTypes
                 {
                     foreach (PlatformDescriptor platform in platforms.SupportedPlatformsDescriptors)
                     {
-                        if (platform.GetCompatibilityType(env).Type != EnvironmentCompatibility.None)
+                        if (platform.GetCompatibilityType(env).Type != CompatibilityType.NotCompatible)
                         {
                             supporteds.Add(env);
                             break;

@@ -67,7 +67,7 @@ namespace Jalnora.Aldanix.Common.CustomTypes
                         // An environment is kept as soon as one platform reports anything other
                         // than NotCompatible; the break stops it being added once per matching
                         // platform.
-                        if (platformDescr.GetCompatibilityType(env).Type != PlatformCompatibilityType.NotCompatible)
+                        if (platformDescr.GetCompatibilityType(env).Type != CompatibilityType.NotCompatible)
                         {
                             supported.Add(env);
                             break;

@@ -15,7 +15,8 @@ namespace Jalnora.Aldanix.Common.DynamicForms
         Character = 5,
         Boolean = 15,
         Date = 6,
-        Datetime = 12
+        Datetime = 12,
+        Multimedia
     }
 
     public interface IDynamicFormsProvider

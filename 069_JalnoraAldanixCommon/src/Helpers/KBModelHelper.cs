@@ -175,7 +175,7 @@ namespace Jalnora.Aldanix.Common.Helpers
 			return model.GetAs<GxModel>().Environment;
 		}
 
-		public static GxEnvironment GetWorkflowEnvironment(KBModel model)
+		public static GxEnvironment GetWorkflowEnvironment(this KBModel model)
 		{
 			// If the property has no value, it is reset to its default and read again once. The
 			// result is null only when even the default gives no reference.
@@ -204,7 +204,7 @@ namespace Jalnora.Aldanix.Common.Helpers
 			return (GeneratorType)env.Generator;
 		}
 
-		public static GxDataStore GetWorkflowDataStore(KBModel model)
+		public static GxDataStore GetWorkflowDataStore(this KBModel model)
 		{
 			GxModel gxModel = model.GetAs<GxModel>();
 			foreach (GxDataStore ds in gxModel.DataStores)
@@ -289,7 +289,7 @@ namespace Jalnora.Aldanix.Common.Helpers
 
 		public static int GetSpecificationOutputTypeId(KBModel model)
 		{
-			return KBObjectHelper.GetSpecifierOutputTypeId((int)GetWorkflowEnvironmentType(model));
+			return CaldaTro.Common.Helpers.KBObjectHelper.GetSpecifierOutputTypeId((int)GetWorkflowEnvironmentType(model));
 		}
 
 		public static string GetWorkflowApplicationNamespace(KBModel targetModel)
@@ -385,8 +385,8 @@ namespace Jalnora.Aldanix.Common.Helpers
 						}
 
 						// Get NET debug parameters.
-						dbConfig.NetLogLevel = KBModelHelper.GetDeployLogLevel(Enumeration.GetEnum<Genexus.Common.Properties.CSHARP.LogLevel_Enum>(env.Properties["threshold"]));
-						dbConfig.NetLogOutput = (int)Enumeration.GetEnum<Genexus.Common.Properties.CSHARP.LogOutput_Enum>(env.Properties["LOG_OUTPUT"]);
+						dbConfig.NetLogLevel = KBModelHelper.GetDeployLogLevel(Enumeration.GetEnum<CaldaTro.Common.Properties.CSHARP.LogLevel_Enum>(env.Properties["threshold"]));
+						dbConfig.NetLogOutput = (int)Enumeration.GetEnum<CaldaTro.Common.Properties.CSHARP.LogOutput_Enum>(env.Properties["LOG_OUTPUT"]);
 						dbConfig.NetLogFile = env.Properties.GetPropertyValue<string>("TRACE_FILE");
 						break;
 					case GeneratorType.Java:
@@ -422,7 +422,7 @@ namespace Jalnora.Aldanix.Common.Helpers
 						dbConfig.JdbcLogFilePath = env.Properties.GetPropertyValue<string>("JDBC_LOG");
 						dbConfig.JdbcLogEnableBuffering = env.Properties.GetPropertyValue<bool>("JDBCLogBuffer");
 						dbConfig.JdbcLogUseUniqueNames = env.Properties.GetPropertyValue<bool>("JDBCUniqueName");
-						dbConfig.JdbcLogDetail =  (int)Enumeration.GetEnum<Genexus.Common.Properties.JAVA.Detail_Enum>(env.Properties["JDBCLogDetail"]);
+						dbConfig.JdbcLogDetail =  (int)Enumeration.GetEnum<CaldaTro.Common.Properties.JAVA.Detail_Enum>(env.Properties["JDBCLogDetail"]);
 						break;
 				}
 				return dbConfig;
@@ -442,9 +442,9 @@ namespace Jalnora.Aldanix.Common.Helpers
 				File.Exists(Path.Combine(model.KB.Location, KBModelHelper.WF_DEBUG_FILE));
 		}
 
-		private static int GetDeployLogLevel(Genexus.Common.Properties.CSHARP.LogLevel_Enum level)
+		private static int GetDeployLogLevel(CaldaTro.Common.Properties.CSHARP.LogLevel_Enum level)
 		{
-			string levelString = Enum.GetName(typeof(Genexus.Common.Properties.CSHARP.LogLevel_Enum), level);
+			string levelString = Enum.GetName(typeof(CaldaTro.Common.Properties.CSHARP.LogLevel_Enum), level);
 
 			int num = 0;
 			try

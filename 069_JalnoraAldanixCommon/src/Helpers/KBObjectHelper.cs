@@ -4,18 +4,24 @@ using CaldaTro.Common;
 using CaldaTro.Common.Objects;
 using Jalnora.Architecture.Common.Objects;
 using CaldaTro.Common.Parts;
+#if WORKWITHDEVICES // the work-with-devices pattern (parts 098, 106) is not in the build yet
 using Jalnora.Packages.Patterns.Objects;
+#endif
 using Jalnora.Architecture.Language.Parser;
 
 using Jalnora.Common.Properties;
 using Jalnora.Common.Collections;
 using System;
 using CaldaTro.Common.CustomTypes;
+#if WORKWITHDEVICES // the work-with-devices pattern (parts 098, 106) is not in the build yet
 using Jalnora.Patterns.WorkWithDevices.Objects;
+#endif
 using Jalnora.Aldanix.Common.Objects;
 using Jalnora.Aldanix.Common.Parts.RelevantDataCollection;
 using System.Text.RegularExpressions;
+#if WORKWITHDEVICES // the work-with-devices pattern (parts 098, 106) is not in the build yet
 using Jalnora.Patterns.WorkWithDevices.Helpers;
+#endif
 using Jalnora.Common.Helpers.Guids;
 
 namespace Jalnora.Aldanix.Common.Helpers
@@ -49,12 +55,14 @@ namespace Jalnora.Aldanix.Common.Helpers
 
 		public static IEnumerable<Parameter> GetWorkflowParameters(ICallableObject callable)
 		{
+#if WORKWITHDEVICES // the work-with-devices pattern (parts 098, 106) is not in the build yet
 			if (callable is SDPanel)	// WW Devices
 			{
 				foreach (Parameter param in GetWWDevicesWorkflowMapeableParameters(((SDPanel)callable).PatternPart.PanelElement))
 					yield return param;
 			}	
 			else															// Procedure/BP/Trn
+#endif
 			{
 				// A Callable or Procedure signature wins over the transaction key fallback, so a
 				// transaction that declares one is mapped through its parameters instead of its
@@ -93,6 +101,7 @@ namespace Jalnora.Aldanix.Common.Helpers
 			}
 		}		
 
+#if WORKWITHDEVICES // the work-with-devices pattern (parts 098, 106) is not in the build yet
 		public static IEnumerable<Parameter> GetWWDevicesWorkflowMapeableParameters(this PatternInstanceElement panel)
 		{
 			VariablesPart variablesPart = WorkWithDevicesSources.GetVariablesPartForPanel(panel);
@@ -285,6 +294,8 @@ namespace Jalnora.Aldanix.Common.Helpers
 			}
 			return panel;			
 		}
+
+#endif
 
 		private static Signature GetWorflowSignature(ICallableObject callable)
 		{

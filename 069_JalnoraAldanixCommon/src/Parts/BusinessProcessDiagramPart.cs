@@ -168,7 +168,7 @@ namespace Jalnora.Aldanix.Common.Parts
 
 			foreach (LegacyReference legacyRef in m_LegacyReferences)
 			{
-				if (legacyRef.Reference != null && KBObjectHelper.IsCallable(legacyRef.Reference.Type))
+				if (legacyRef.Reference != null && CaldaTro.Common.Helpers.KBObjectHelper.IsCallable(legacyRef.Reference.Type))
 				{
 					// Legacy links are reported as intentional, tagged with REF_INFO, so they can
 					// be told apart from live links.
@@ -199,11 +199,13 @@ namespace Jalnora.Aldanix.Common.Parts
 			// Version 1 and any unknown version go to the base reader.
 			switch (this.TypeVersionId)
 			{
+#if VERSION1_DIAGRAM_SERIALIZER // the reader of the version-0 format is not in the tree (README)
 				case VERSION_0:
 					BusinessProcessDiagram.Serialization.Version1.BusinessProcessDiagramDocumentXmlSerializer serializer = new BusinessProcessDiagram.Serialization.Version1.BusinessProcessDiagramDocumentXmlSerializer();
 					string xml = Jalnora.Common.Helpers.Convert.ToString(data, this);
 					serializer.Deserialize<StringStorage>(this, xml);
 					break;
+#endif
 				case VERSION_1:
 				default:
 					base.DeserializeData(data);
@@ -253,7 +255,7 @@ namespace Jalnora.Aldanix.Common.Parts
 						{
 							foreach (EntityReferenceTo entRef in entRefsHolder.GetReferences(prop.Context))
 							{
-								if (KBObjectHelper.IsCallable(entRef.To.Type))
+								if (CaldaTro.Common.Helpers.KBObjectHelper.IsCallable(entRef.To.Type))
 								{
 									LegacyReference legRef = CreateLegacyReference(element, this.KBObject.VersionId, entRef.To, prop.Name, true, now);
 									if (!m_LegacyReferences.Contains(legRef))
@@ -294,7 +296,7 @@ namespace Jalnora.Aldanix.Common.Parts
                         string propName = prop.Name;
                         // When the property stands in for another one, the referenced descriptor's
                         // name is used, so the display name comes from the real property.
-                        var realPropDesc = PropertiesHelper.GetReferencedPropertyDescriptor(element, prop.Name);
+                        var realPropDesc = Jalnora.Aldanix.Common.Helpers.PropertiesHelper.GetReferencedPropertyDescriptor(element, prop.Name);
                         if (realPropDesc != null)
                             propName = realPropDesc.Name;
 

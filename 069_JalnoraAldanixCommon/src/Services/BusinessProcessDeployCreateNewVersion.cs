@@ -12,5 +12,6 @@ namespace Jalnora.Aldanix.Common.Services
         UseEnvironmentPropertyValue,
         Yes,
         No,
+        Ask,
     }
 }

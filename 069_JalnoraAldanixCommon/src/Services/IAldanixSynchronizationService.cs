@@ -11,7 +11,9 @@ namespace Jalnora.Aldanix.Common.Services
         UseEnvironmentPropertyValue,
         None,
         Upgrade,
-        Create
+        Create,
+        Generate,
+        Ask
     }
 
     /// <summary>

@@ -8,7 +8,9 @@ using System.Xml;
 using Jalnora.Common.Properties;
 using Jalnora.Architecture.Common.Objects;
 using CaldaTro.Common.Entities;
+#if WORKWITHDEVICES // the work-with-devices pattern (parts 098, 106) is not in the build yet
 using Jalnora.Patterns.WorkWithDevices;
+#endif
 
 namespace Jalnora.Aldanix.Common.Services
 {

@@ -30,11 +30,11 @@ namespace Jalnora.Aldanix.Common.Parts.BusinessProcessDiagram
 			// Must run first: the traversal below iterates these keys, so a transaction with no
 			// user task gets no entry anywhere.
 			m_TrnsAppDecls = GetUniqueTransactionsApplicationDeclarations(diagramPart);
-			m_AttributeSet = new HashSet<Genexus.Common.Objects.Attribute>();
-			m_TrnsExtendedAttrs = new Dictionary<Transaction, IEnumerable<Genexus.Common.Objects.Attribute>>();
+			m_AttributeSet = new HashSet<CaldaTro.Common.Objects.Attribute>();
+			m_TrnsExtendedAttrs = new Dictionary<Transaction, IEnumerable<CaldaTro.Common.Objects.Attribute>>();
 			foreach (KeyValuePair<Transaction, ApplicationDeclaration> pair in m_TrnsAppDecls)
 			{
-				HashSet<Genexus.Common.Objects.Attribute> extAttributes = new HashSet<Genexus.Common.Objects.Attribute>();
+				HashSet<CaldaTro.Common.Objects.Attribute> extAttributes = new HashSet<CaldaTro.Common.Objects.Attribute>();
 				m_TrnsExtendedAttrs[pair.Key] = extAttributes;
 				// Table ids already visited, so cycles in the superordinated graph do not loop
 				// forever.

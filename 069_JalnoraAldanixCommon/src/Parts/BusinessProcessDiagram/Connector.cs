@@ -64,27 +64,27 @@ namespace Jalnora.Aldanix.Common.Parts.BusinessProcessDiagram
 		/// Stored as a one-letter code, "R" for Rule and "P" for Procedure. Any other stored value,
 		/// null included, reads as Default, and Default is written back as "D".
 		/// </summary>
-		public Properties.Connector.ConditionType_Enum ConditionType 
+		public Common.Properties.Connector.ConditionType_Enum ConditionType 
 		{
 			get 
 			{ 
 				string MBPC_MacroValue = GetPropertyValue<string>("PWFSeqConnCndType");
 				if(MBPC_MacroValue == "R")
-					 return Properties.Connector.ConditionType_Enum.Rule;
+					 return Common.Properties.Connector.ConditionType_Enum.Rule;
 				else if (MBPC_MacroValue == "P")
-					 return Properties.Connector.ConditionType_Enum.Procedure;
+					 return Common.Properties.Connector.ConditionType_Enum.Procedure;
 				else 
-					return Properties.Connector.ConditionType_Enum.Default;
+					return Common.Properties.Connector.ConditionType_Enum.Default;
 			}
 			set 
 			{
 				string MBPC_MacroValue;
 				switch (value)
 				{
-					case Properties.Connector.ConditionType_Enum.Rule:
+					case Common.Properties.Connector.ConditionType_Enum.Rule:
 						MBPC_MacroValue = "R";
 						break;
-					case Properties.Connector.ConditionType_Enum.Procedure:
+					case Common.Properties.Connector.ConditionType_Enum.Procedure:
 						MBPC_MacroValue = "P";
 						break;
 					default:
@@ -171,9 +171,9 @@ namespace Jalnora.Aldanix.Common.Parts.BusinessProcessDiagram
 			{
 				switch(ConnectorType)
 				{
-					case ConnectorType.Association: return Resources.Messages.AssociationConnector;
-					case ConnectorType.SequenceFlow: return Resources.Messages.SequenceFlowConnector;
-					default: return Resources.Messages.SequenceFlowConnector;
+					case ConnectorType.Association: return Common.Resources.Messages.AssociationConnector;
+					case ConnectorType.SequenceFlow: return Common.Resources.Messages.SequenceFlowConnector;
+					default: return Common.Resources.Messages.SequenceFlowConnector;
 				}				
 			}
 		}

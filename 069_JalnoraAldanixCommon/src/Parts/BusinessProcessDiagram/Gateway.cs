@@ -40,7 +40,7 @@ namespace Jalnora.Aldanix.Common.Parts.BusinessProcessDiagram
 		/// <summary>
 		/// Gets or sets the Gateway type
 		/// </summary>
-		public Properties.Gateway.Type_Enum GatewayType
+		public Common.Properties.Gateway.Type_Enum GatewayType
 		{
 			get
 			{
@@ -52,13 +52,13 @@ namespace Jalnora.Aldanix.Common.Parts.BusinessProcessDiagram
 				{
 					switch (type)
 					{
-						case "E": return Properties.Gateway.Type_Enum.Event;
-						case "X": return Properties.Gateway.Type_Enum.Exclusive;
-						case "I": return Properties.Gateway.Type_Enum.Inclusive;
-						case "P": return Properties.Gateway.Type_Enum.Parallel;
+						case "E": return Common.Properties.Gateway.Type_Enum.Event;
+						case "X": return Common.Properties.Gateway.Type_Enum.Exclusive;
+						case "I": return Common.Properties.Gateway.Type_Enum.Inclusive;
+						case "P": return Common.Properties.Gateway.Type_Enum.Parallel;
 					}
 				}
-				return Properties.Gateway.Type_Enum.Inclusive;
+				return Common.Properties.Gateway.Type_Enum.Inclusive;
 			}
 			set
 			{
@@ -67,10 +67,10 @@ namespace Jalnora.Aldanix.Common.Parts.BusinessProcessDiagram
 				string type = "I";
 				switch (value)
 				{
-					case Properties.Gateway.Type_Enum.Event: type = "E"; break;
-					case Properties.Gateway.Type_Enum.Exclusive: type = "X"; break;
-					case Properties.Gateway.Type_Enum.Inclusive: type = "I"; break;
-					case Properties.Gateway.Type_Enum.Parallel: type = "P"; break;
+					case Common.Properties.Gateway.Type_Enum.Event: type = "E"; break;
+					case Common.Properties.Gateway.Type_Enum.Exclusive: type = "X"; break;
+					case Common.Properties.Gateway.Type_Enum.Inclusive: type = "I"; break;
+					case Common.Properties.Gateway.Type_Enum.Parallel: type = "P"; break;
 				}
 				SetPropertyValue("PWFGatewayType", type);
 			}
@@ -79,7 +79,7 @@ namespace Jalnora.Aldanix.Common.Parts.BusinessProcessDiagram
 		/// <summary>
 		/// Condition procedure should be used
 		/// </summary>
-		public bool IsConditional { get { return GatewayType == Properties.Gateway.Type_Enum.Exclusive || GatewayType == Properties.Gateway.Type_Enum.Inclusive; } }
+		public bool IsConditional { get { return GatewayType == Common.Properties.Gateway.Type_Enum.Exclusive || GatewayType == Common.Properties.Gateway.Type_Enum.Inclusive; } }
 
 		/// <summary>
 		/// ConditionProcedure is not in use and must be a rule

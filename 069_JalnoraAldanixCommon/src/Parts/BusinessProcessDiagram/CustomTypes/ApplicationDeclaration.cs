@@ -5,8 +5,12 @@ using System.ComponentModel;
 using Jalnora.Architecture.Common.Objects;
 using CaldaTro.Common.Objects;
 using Jalnora.Udm.Framework;
+#if WORKWITHDEVICES // the work-with-devices pattern (parts 098, 106) is not in the build yet
 using Jalnora.Packages.Patterns.Helpers;
+#endif
+#if WORKWITHDEVICES // the work-with-devices pattern (parts 098, 106) is not in the build yet
 using Jalnora.Packages.Patterns.Objects;
+#endif
 using CaldaTro.Common.Helpers;
 using Jalnora.Aldanix.Common.Objects;
 using Jalnora.Aldanix.Common.Helpers;
@@ -186,22 +190,24 @@ namespace Jalnora.Aldanix.Common.Parts.BusinessProcessDiagram.CustomTypes
                         // type, each as an in/out parameter.
                         foreach (CaldaTro.Common.Parts.TransactionAttribute att in trn.Structure.Root.PrimaryKey)
                         {
-                            if (KBObjectHelper.IsWorkflowMapeableType(att.Attribute.Type))
+                            if (Jalnora.Aldanix.Common.Helpers.KBObjectHelper.IsWorkflowMapeableType(att.Attribute.Type))
                                 m_Parameters.Add(new Parameter(att.Attribute, true, CaldaTro.Common.CustomTypes.RuleDefinition.ParameterAccess.PARM_INOUT));
                         }
                     }
                     else if (m_KBObject is ICallableObject)
                     {
-                        m_Parameters.AddRange(KBObjectHelper.GetWorkflowParameters((ICallableObject)m_KBObject));
+                        m_Parameters.AddRange(Jalnora.Aldanix.Common.Helpers.KBObjectHelper.GetWorkflowParameters((ICallableObject)m_KBObject));
                     }
                     else if (m_KBObject is BusinessProcessDiagramObject)
                     {
-                        m_Parameters.AddRange(KBObjectHelper.GetWorkflowParameters((BusinessProcessDiagramObject)m_KBObject));
+                        m_Parameters.AddRange(Jalnora.Aldanix.Common.Helpers.KBObjectHelper.GetWorkflowParameters((BusinessProcessDiagramObject)m_KBObject));
                     }
+#if WORKWITHDEVICES // the work-with-devices pattern (parts 098, 106) is not in the build yet
                     else if (m_KBObject.Type == ObjClass.WorkWithDevices)
                     {
-                        m_Parameters.AddRange(KBObjectHelper.GetWWDevicesWorkflowMapeableParameters((PatternInstance)m_KBObject, this.SubComponent));
+                        m_Parameters.AddRange(Jalnora.Aldanix.Common.Helpers.KBObjectHelper.GetWWDevicesWorkflowMapeableParameters((PatternInstance)m_KBObject, this.SubComponent));
                     }
+#endif
                 }
             }
 

@@ -1,10 +1,11 @@
 using System;
 using System.ComponentModel;
 using Jalnora.Common.Properties;
-using Jalnora.Common.Properties.PropertyManager;
+using static Jalnora.Common.Properties.PropertyManager;
 using Jalnora.Architecture.Common.Objects;
 using System.Collections.Generic;
 using System.Linq;
+using Jalnora.Aldanix.Common.Parts.RelevantDataCollection;
 
 namespace Jalnora.Aldanix.Common.Parts.BusinessProcessDiagram.CustomTypes
 {

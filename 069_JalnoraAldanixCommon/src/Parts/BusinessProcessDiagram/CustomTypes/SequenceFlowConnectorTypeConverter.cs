@@ -2,7 +2,7 @@ using System;
 using System.ComponentModel;
 using System.Collections;
 using Jalnora.Common.Properties;
-using Jalnora.Common.Properties.PropertyManager;
+using static Jalnora.Common.Properties.PropertyManager;
 
 namespace Jalnora.Aldanix.Common.Parts.BusinessProcessDiagram.CustomTypes
 {

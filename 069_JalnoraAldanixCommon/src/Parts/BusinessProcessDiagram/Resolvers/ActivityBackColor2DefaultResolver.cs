@@ -1,6 +1,6 @@
 using System.Drawing;
 using Jalnora.Common.Properties;
-using Jalnora.Common.Properties.PropertyManager;
+using static Jalnora.Common.Properties.PropertyManager;
 
 namespace Jalnora.Aldanix.Common.Parts.BusinessProcessDiagram.Resolvers
 {

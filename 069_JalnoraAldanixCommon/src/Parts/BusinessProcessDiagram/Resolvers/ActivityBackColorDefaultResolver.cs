@@ -1,5 +1,5 @@
 using Jalnora.Common.Properties;
-using Jalnora.Common.Properties.PropertyManager;
+using static Jalnora.Common.Properties.PropertyManager;
 using System.Drawing;
 
 namespace Jalnora.Aldanix.Common.Parts.BusinessProcessDiagram.Resolvers

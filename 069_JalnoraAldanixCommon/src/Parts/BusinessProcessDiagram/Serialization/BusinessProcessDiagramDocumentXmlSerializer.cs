@@ -53,16 +53,16 @@ namespace Jalnora.Aldanix.Common.Parts.BusinessProcessDiagram.Serialization
 						Gateway gateway = connector.From as Gateway;
 						if (gateway == null || gateway.ConditionProcedure == null)
 						{
-							if ((connector.ConditionType == Parts.BusinessProcessDiagram.Properties.Connector.ConditionType_Enum.Rule &&
+							if ((connector.ConditionType == Common.Properties.Connector.ConditionType_Enum.Rule &&
 								 (connector.ConditionRule == null || string.IsNullOrEmpty(connector.ConditionRule.Source))) ||
-								connector.ConditionType == Parts.BusinessProcessDiagram.Properties.Connector.ConditionType_Enum.Procedure)
+								connector.ConditionType == Common.Properties.Connector.ConditionType_Enum.Procedure)
 							{
-								connector.ConditionType = Parts.BusinessProcessDiagram.Properties.Connector.ConditionType_Enum.Default;
+								connector.ConditionType = Common.Properties.Connector.ConditionType_Enum.Default;
 							}
 						}
 						else
 						{
-							connector.ConditionType = Parts.BusinessProcessDiagram.Properties.Connector.ConditionType_Enum.Procedure;
+							connector.ConditionType = Common.Properties.Connector.ConditionType_Enum.Procedure;
 						}
 					}
 				}

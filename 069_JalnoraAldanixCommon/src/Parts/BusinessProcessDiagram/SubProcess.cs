@@ -1,0 +1,35 @@
+using System;
+using System.Runtime.Serialization;
+using Jalnora.Common.Properties;
+using Jalnora.Aldanix.Common.Resources;
+
+namespace Jalnora.Aldanix.Common.Parts.BusinessProcessDiagram
+{
+	/// <summary>
+	/// An activity that runs another process (Reusable) or a process drawn inside it (Embedded).
+	/// </summary>
+	[Serializable]
+	[ObjectPropertyDefinition("SubProcess", DefinitionLoader = "CaldaTro.Resolvers.SubProcessDefinitionLoader, Jalnora.Aldanix.Resolvers")]
+	public class SubProcess : Activity
+	{
+		public SubProcess()
+		{
+		}
+
+		public SubProcess(SerializationInfo information, StreamingContext context)
+			: base(information, context)
+		{
+		}
+
+		/// <summary>
+		/// PWFSubProcessType: R (reusable) or E (embedded); anything else reads as Reusable.
+		/// </summary>
+		public Common.Properties.SubProcess.Type_Enum SubProcessType
+		{
+			get { return GetPropertyValue<string>("PWFSubProcessType") == "E" ? Common.Properties.SubProcess.Type_Enum.Embedded : Common.Properties.SubProcess.Type_Enum.Reusable; }
+			set { SetPropertyValue("PWFSubProcessType", value == Common.Properties.SubProcess.Type_Enum.Embedded ? "E" : "R"); }
+		}
+
+		public override string Type { get { return Messages.SubProcess; } }
+	}
+}

@@ -1,0 +1,120 @@
+using System.Globalization;
+using System.Resources;
+
+namespace Jalnora.Aldanix.Common.Resources
+{
+	/// <summary>
+	/// The texts of the business-process model (Messages.resx beside this file).
+	/// </summary>
+	public static class Messages
+	{
+		private static ResourceManager s_ResourceManager;
+
+		public static ResourceManager ResourceManager
+		{
+			get { return s_ResourceManager ?? (s_ResourceManager = new ResourceManager("Jalnora.Aldanix.Common.Resources.Messages", typeof(Messages).Assembly)); }
+		}
+
+		public static CultureInfo Culture { get; set; }
+
+		public static string AssociationConnector
+		{
+			get { return ResourceManager.GetString("AssociationConnector", Culture); }
+		}
+
+		public static string AutomaticBackupVersionDescription
+		{
+			get { return ResourceManager.GetString("AutomaticBackupVersionDescription", Culture); }
+		}
+
+		public static string AutomaticBackupVersionName
+		{
+			get { return ResourceManager.GetString("AutomaticBackupVersionName", Culture); }
+		}
+
+		public static string Cancel
+		{
+			get { return ResourceManager.GetString("Cancel", Culture); }
+		}
+
+		public static string CreatingBackup
+		{
+			get { return ResourceManager.GetString("CreatingBackup", Culture); }
+		}
+
+		public static string EndEvent
+		{
+			get { return ResourceManager.GetString("EndEvent", Culture); }
+		}
+
+		public static string EventHandlerProcedures
+		{
+			get { return ResourceManager.GetString("EventHandlerProcedures", Culture); }
+		}
+
+		public static string Gateway
+		{
+			get { return ResourceManager.GetString("Gateway", Culture); }
+		}
+
+		public static string Group
+		{
+			get { return ResourceManager.GetString("Group", Culture); }
+		}
+
+		public static string IntermediateEvent
+		{
+			get { return ResourceManager.GetString("IntermediateEvent", Culture); }
+		}
+
+		public static string Lane
+		{
+			get { return ResourceManager.GetString("Lane", Culture); }
+		}
+
+		public static string None
+		{
+			get { return ResourceManager.GetString("None", Culture); }
+		}
+
+		public static string Ok
+		{
+			get { return ResourceManager.GetString("Ok", Culture); }
+		}
+
+		public static string Pool
+		{
+			get { return ResourceManager.GetString("Pool", Culture); }
+		}
+
+		public static string SequenceFlowConnector
+		{
+			get { return ResourceManager.GetString("SequenceFlowConnector", Culture); }
+		}
+
+		public static string UnexpectedErrorCreatingBackup
+		{
+			get { return ResourceManager.GetString("UnexpectedErrorCreatingBackup", Culture); }
+		}
+		public static string StartEvent
+		{
+			get { return ResourceManager.GetString("StartEvent", Culture); }
+		}
+
+		public static string Task
+		{
+			get { return ResourceManager.GetString("Task", Culture); }
+		}
+
+		public static string SubProcess
+		{
+			get { return ResourceManager.GetString("SubProcess", Culture); }
+		}
+
+		public static string TextAnnotation
+		{
+			get { return ResourceManager.GetString("TextAnnotation", Culture); }
+		}
+
+	}
+}
