@@ -13,6 +13,8 @@ namespace CaldaTro.Resolvers
     using CaldaTro.Common.Parts.References;
     using CaldaTro.Common.Resolvers;
     using CaldaTro.Common.Objects;
+    using Attribute = System.Attribute;
+    using Jalnora.Aldanix.Common.Entities;
 
 	/// <summary>
 	/// Represents the definition loader for EnvironmentWFProperties.

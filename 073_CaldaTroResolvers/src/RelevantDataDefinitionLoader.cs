@@ -7,6 +7,7 @@ using Jalnora.Common.Resources;
 using Jalnora.Architecture.Common.Framework;
 using CaldaTro.Common;
 using CaldaTro.Common.Objects;
+using Attribute = System.Attribute;
 using CaldaTro.Common.CustomTypes;
 using Jalnora.Architecture.Common.Services;
 using Jalnora.Architecture.Common.Objects;

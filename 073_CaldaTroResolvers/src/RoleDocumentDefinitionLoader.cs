@@ -12,6 +12,7 @@ using Jalnora.Architecture.Common.Services;
 using Jalnora.Architecture.Common.Framework.Authorizations;
 
 using CaldaTro.Common.Objects;
+using Attribute = System.Attribute;
 using CaldaTro.Common.TypeEditors;
 
 namespace CaldaTro.Resolvers
