@@ -26,6 +26,7 @@ using Jalnora.Udm.Framework;
 using Jalnora.Debugx.Common.Data;
 using Jalnora.Architecture.Common.Helpers;
 using Jalnora.Debugx.Common.Performance;
+using IProgressListener = Jalnora.Debugx.Common.Performance.IProgressListener;
 using Jalnora.Debugx.Common.Performance.Coverage;
 using Jalnora.Debugx.Common.Breakpoints;
 using Jalnora.Common;
@@ -972,6 +973,10 @@ namespace Jalnora.Debugx.Common
         {
             Paused = 0,
             Running = 1,
+            /// <summary>
+            /// Set by the UI's Pause command: the next step stops as at a breakpoint.
+            /// </summary>
+            Stopped = Paused,
         }
 
         public enum SessionType
@@ -981,6 +986,13 @@ namespace Jalnora.Debugx.Common
             Performance,
             Release,
             LivePreview,
+            CoverageTest,
+            PerformanceTest,
+            Design,
+            Capture,
+            Offline,
+            Run,
+            Test,
         }
 
         /// <summary>
