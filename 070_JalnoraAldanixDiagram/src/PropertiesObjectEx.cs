@@ -29,7 +29,13 @@ namespace Jalnora.Aldanix.Diagram
 		string m_PropertiesCache;
 
 		public PropertiesObjectEx()
-			: base() { }
+			: base()
+		{
+			// An element type's properties are those its ObjectPropertyDefinition's loader declares.
+			ObjectPropertyDefinitionAttribute definition = (ObjectPropertyDefinitionAttribute)Attribute.GetCustomAttribute(GetType(), typeof(ObjectPropertyDefinitionAttribute));
+			if (definition != null && definition.DefinitionLoader != null)
+				SetDefinition(PropertiesDefinition.GetDefinition(definition.ObjectClass, definition.DefinitionLoader));
+		}
 
 		public PropertiesObjectEx(PropDefinitionCollection propDefinitionCollection)
 			: base(propDefinitionCollection) { }

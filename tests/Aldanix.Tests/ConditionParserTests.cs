@@ -1,0 +1,79 @@
+using System.Collections.Generic;
+using System.Linq;
+using CaldaTro.Common.Objects;
+using Jalnora.Aldanix.Common.Parts.RelevantDataCollection;
+using Jalnora.Aldanix.Parser;
+using Jalnora.Aldanix.Parser.Data;
+using Jalnora.Architecture.Common.Objects;
+using Xunit;
+
+namespace Aldanix.Tests
+{
+	/// <summary>
+	/// A condition of a connector or event parsed by the condition rule parser.
+	/// </summary>
+	public class ConditionParserTests
+	{
+		/// <summary>
+		/// The process's relevant data; the condition names no transaction or attribute.
+		/// </summary>
+		private class RelevantDataResolver : IParserDataResolver
+		{
+			private readonly Dictionary<string, RelevantData> m_Data = new Dictionary<string, RelevantData>();
+
+			public RelevantDataResolver(params string[] names)
+			{
+				foreach (string name in names)
+				{
+					RelevantData data = new RelevantData(null);
+					data.Name = name;
+					m_Data[name] = data;
+				}
+			}
+
+			public KBModel Model { get { return null; } }
+
+			public Attribute GetAttributeByName(string name) { return null; }
+
+			public Attribute GetAttributeByName(Transaction baseTrn, string attrName) { return null; }
+
+			public IEnumerable<Transaction> GetAttributeBaseTrns(Attribute attr) { return new Transaction[0]; }
+
+			public RelevantData GetRelevantDataByName(string name)
+			{
+				RelevantData data;
+				m_Data.TryGetValue(name, out data);
+				return data;
+			}
+
+			public Transaction GetTransactionByName(string name) { return null; }
+		}
+
+		[Fact]
+		public void AConditionIsParsedIntoItsTreeWithAndBindingTighterThanOr()
+		{
+			SyntaxTree tree = new ConditionalRuleParser().Parse("&Amount > 100 or &Urgent = true and not &Approved", new RelevantDataResolver("Amount", "Urgent", "Approved"));
+
+			BinaryExprNode or = Assert.IsType<BinaryExprNode>(tree.RootNode);
+			Assert.Equal("or", or.Operator.ToLower());
+			BinaryExprNode greater = Assert.IsType<BinaryExprNode>(or.LeftOperand);
+			Assert.Equal(">", greater.Operator);
+			Assert.Equal("Amount", Assert.IsType<VarNode>(greater.LeftOperand).Name);
+			Assert.Equal(100d, Assert.IsType<NumericValueNode>(greater.RightOperand).Value);
+			BinaryExprNode and = Assert.IsType<BinaryExprNode>(or.RightOperand);
+			Assert.Equal("and", and.Operator.ToLower());
+			Assert.IsType<UnaryExprNode>(and.RightOperand);
+			Assert.Equal(new[] { "Amount", "Urgent", "Approved" }, tree.GetReferencedRelevantData().Select(v => v.Name).ToArray());
+		}
+
+		[Fact]
+		public void AnUndefinedRelevantDatumAndAnIncompleteConditionAreRejected()
+		{
+			ParseException undefined = Assert.Throws<ParseException>(() => new ConditionalRuleParser().Parse("&Missing > 1", new RelevantDataResolver("Amount")));
+			Assert.Equal(ConditionalRuleParser.UNDEFINED_RELEVANT_DATA_ERROR, undefined.ErrorCode);
+
+			ParseException syntax = Assert.Throws<ParseException>(() => new ConditionalRuleParser().Parse("&Amount >", new RelevantDataResolver("Amount")));
+			Assert.Equal(AbstractParser.SYNTAX_ERROR, syntax.ErrorCode);
+		}
+	}
+}
