@@ -18,7 +18,6 @@ using Jalnora.Common.Diagnostics;
 using Jalnora.Common.Framework.Commands;
 using Jalnora.Common.Helpers;
 using Jalnora.Common.Helpers.Environments;
-using Jalnora.Common.Helpers.Object;
 using Jalnora.Common.Helpers.Structure;
 using Jalnora.Common.Objects;
 using Jalnora.Common.Properties;
