@@ -35,7 +35,7 @@ namespace Jalnora.Aldanix.UI.BPMNEditor.TypeEditors.ApplicationDeclarationEditor
 			// Anything that is not an activity, lacks a referenced property, or is not in a
 			// business process diagram is returned unchanged.
 			if (activity == null) { return value; }
-			PropertyDescriptor descriptor = PropertiesHelper.GetReferencedPropertyDescriptor(context);
+			PropertyDescriptor descriptor = Jalnora.Aldanix.Common.Helpers.PropertiesHelper.GetReferencedPropertyDescriptor(context);
 
 			if (descriptor == null)
 			{
@@ -48,7 +48,7 @@ namespace Jalnora.Aldanix.UI.BPMNEditor.TypeEditors.ApplicationDeclarationEditor
 
 			RelevantDataCollectionPart relevantData = businessProcessDiagramObject.RelevantDataPart;
 
-			SelectObjectOptions filterTypeList = PropertiesHelper.GetSelectObjectOptions(context);
+			SelectObjectOptions filterTypeList = Jalnora.Aldanix.Common.Helpers.PropertiesHelper.GetSelectObjectOptions(context);
 
 			// Standalone, only objects whose PWFCallable property is true can be picked.
 			if (AldanixInfoHelper.IsStandaloneRunning)
