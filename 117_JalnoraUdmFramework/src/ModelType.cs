@@ -13,7 +13,7 @@ namespace Jalnora.Udm.Framework
         Branch = 5,
         Linked = 6,
         Development = 7,
-        Base = 8,
+        Base = Design,
         Generic = 9,
         // Names the code also uses for the kinds above.
         DesignModel = Design,

@@ -24,6 +24,13 @@ namespace Jalnora.Udm.Layers.Data.SQL
 				GxConnectionProvider prov = new GxConnectionProvider();
 				gxioSQL.VallevanConnection.Instance = prov;
 				gxioSQL.VallevanHandler.Instance = prov;
+				// The store's mappers and providers serve the business layer's objects, loaders and
+				// managers, which the UDM framework reaches through Factories, Loaders and Managers.
+				Jalnora.Udm.Architecture.BL.Mappers.BLMappers.Factory = new Mappers.SQLMappers();
+				Jalnora.Udm.Architecture.BL.Providers.BLProviders.Factory = new Providers.SQLProviders();
+				Jalnora.Udm.Architecture.Common.Factories.Factories.Factory = Jalnora.Udm.Architecture.BL.Factories.BLFactories.Factory = new Jalnora.Udm.Architecture.BL.Factories.ObjectFactory();
+				Jalnora.Udm.Architecture.Common.Loaders.Loaders.Factory = Jalnora.Udm.Architecture.BL.Loaders.BLLoaders.Factory = new Jalnora.Udm.Architecture.BL.Loaders.LoaderFactory();
+				Jalnora.Udm.Architecture.Common.Managers.Managers.Factory = Jalnora.Udm.Architecture.BL.Managers.BLManagers.Factory = new Jalnora.Udm.Architecture.BL.Managers.ManagerFactory();
 				// The nested class makes the manager instance lazy and thread-safe through static
 				// initialisation.
 				return Nested.instance;

@@ -849,7 +849,7 @@ namespace Jalnora.Architecture.Common.Objects
             throw new InvalidOperationException("Knowledge Base is closed");
         }
 
-        private static IKnowledgeBaseFactory m_KBFactory;
+        private static IKnowledgeBaseFactory m_KBFactory = new Jalnora.Layers.BL.Factories.KnowledgeBaseFactory();
         private UdmKnowledgeBase m_KB;
         private string m_Location = "";
         private KBModel m_DesignModel;

@@ -67,6 +67,8 @@ namespace Jalnora.Udm.Architecture.Common.DataObjects
 			m_Operation = modelEntityHistory.Operation;
 			m_Timestamp = modelEntityHistory.Timestamp;
 			m_EntityVersionId = modelEntityHistory.EntityVersionId;
+			HistoryOperationSource = modelEntityHistory.HistoryOperationSource;
+			HistoryUserId = modelEntityHistory.HistoryUserId;
 			m_Mode = modelEntityHistory.Mode;
 		}
 
@@ -189,6 +191,16 @@ namespace Jalnora.Udm.Architecture.Common.DataObjects
 			get { return m_EntityVersionId; }
 			set { m_EntityVersionId = value; }
 		}
+
+		/// <summary>
+		/// Gets or sets the source (the state guid) of the operation.
+		/// </summary>
+		public String HistoryOperationSource { get; set; }
+
+		/// <summary>
+		/// Gets or sets the user of the operation.
+		/// </summary>
+		public Int32 HistoryUserId { get; set; }
 
 		#endregion        
 		#endregion

@@ -27,7 +27,7 @@ namespace Jalnora.Udm.Layers.Data.SQL.Mappers
             result.Key = UdmModelData.CreateKey(kb, row.ModelId);
             result.Name = row.ModelName;
             result.Type = row.ModelType;
-			result.ParentId = row.ModelParentId;
+			result.ParentIdKey = row.ModelParentId != 0 ? UdmModelData.CreateKey(kb, row.ModelParentId) : null;
 			
             
             return result;
@@ -45,7 +45,8 @@ namespace Jalnora.Udm.Layers.Data.SQL.Mappers
             data.Key = UdmModelData.CreateKey(kb, gxioSQL.DataReaderExtensions.GetInt32(reader, "ModelId"));
             data.Name = gxioSQL.DataReaderExtensions.GetString(reader, "ModelName");
             data.Type = gxioSQL.DataReaderExtensions.GetInt32(reader, "ModelType");
-			data.ParentId = gxioSQL.DataReaderExtensions.GetInt32(reader, "ModelParentId");
+			int parentId = gxioSQL.DataReaderExtensions.GetInt32(reader, "ModelParentId");
+			data.ParentIdKey = parentId != 0 ? UdmModelData.CreateKey(kb, parentId) : null;
 			
         }
         #endregion

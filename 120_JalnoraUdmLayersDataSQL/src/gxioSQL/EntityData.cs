@@ -119,4 +119,34 @@ namespace gxioSQL
 		}
 	}
 
+	public class EntityDataReader : GxDataReader
+	{
+		protected override string TableName
+		{
+			get { return "Entity"; }
+		}
+
+		public IDataReader OpenByEntityTypeIdEntityId(int entityTypeId, int entityId)
+		{
+			return OpenWhere(new[] { "EntityTypeId", "EntityId" }, entityTypeId, entityId);
+		}
+
+		public IDataReader OpenByEntityTypeId(int entityTypeId)
+		{
+			return OpenWhere(new[] { "EntityTypeId" }, entityTypeId);
+		}
+
+		public IDataReader OpenByEntityGuid(Guid entityGuid)
+		{
+			return OpenWhere(new[] { "EntityGuid" }, entityGuid);
+		}
+
+		/// <summary>
+		/// The entities from the given key on, in key order.
+		/// </summary>
+		public IDataReader OpenByStartEntityTypeIdEntityId(int entityTypeId, int entityId)
+		{
+			return OpenQuery(Select + " WHERE [EntityTypeId] > @p0 OR ([EntityTypeId] = @p0 AND [EntityId] >= @p1) ORDER BY [EntityTypeId], [EntityId]", entityTypeId, entityId);
+		}
+	}
 }

@@ -1,3 +1,9 @@
+using System;
+using System.Collections.Generic;
+using Jalnora.Common.Diagnostics;
+using Jalnora.Udm.Architecture.Common.DataObjects;
+using Jalnora.Udm.Architecture.Common.Keys;
+
 namespace Jalnora.Udm.Architecture.Layers.Mappers
 {
 	/// <summary>
@@ -5,5 +11,11 @@ namespace Jalnora.Udm.Architecture.Layers.Mappers
 	/// </summary>
 	public interface IEntityTypeMapper
 	{
+		void Insert(List<EntityTypeData> datas);
+		EntityTypeData Insert(EntityTypeData data);
+		void Update(EntityTypeData data);
+		void Delete(EntityTypeData data);
+		bool Validate(EntityTypeData data);
+		bool Validate(EntityTypeData data, OutputMessages output);
 	}
 }

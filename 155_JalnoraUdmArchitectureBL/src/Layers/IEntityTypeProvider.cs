@@ -1,3 +1,9 @@
+using System;
+using System.Collections.Generic;
+using Jalnora.Common.Diagnostics;
+using Jalnora.Udm.Architecture.Common.DataObjects;
+using Jalnora.Udm.Architecture.Common.Keys;
+
 namespace Jalnora.Udm.Architecture.Layers.Providers
 {
 	/// <summary>
@@ -5,5 +11,9 @@ namespace Jalnora.Udm.Architecture.Layers.Providers
 	/// </summary>
 	public interface IEntityTypeProvider
 	{
+		EntityTypeData Get(EntityTypeKey entityTypeKey);
+		IEnumerable<EntityTypeData> GetByKB(string kB);
+		IEnumerable<EntityTypeData> GetByKB_EntityTypeName(string kB, string entityTypeName);
+		IEnumerable<EntityTypeData> GetByKB_EntityTypeIsModelable(string kB, int entityTypeIsModelable);
 	}
 }

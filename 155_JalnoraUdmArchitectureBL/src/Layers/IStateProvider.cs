@@ -1,3 +1,9 @@
+using System;
+using System.Collections.Generic;
+using Jalnora.Common.Diagnostics;
+using Jalnora.Udm.Architecture.Common.DataObjects;
+using Jalnora.Udm.Architecture.Common.Keys;
+
 namespace Jalnora.Udm.Architecture.Layers.Providers
 {
 	/// <summary>
@@ -5,5 +11,8 @@ namespace Jalnora.Udm.Architecture.Layers.Providers
 	/// </summary>
 	public interface IStateProvider
 	{
+		StateData Get(StateKey stateKey);
+		IEnumerable<StateData> GetByKB(string kB);
+		IEnumerable<StateData> GetByKB_IsRootOperation(string kB, bool isRootOperation);
 	}
 }

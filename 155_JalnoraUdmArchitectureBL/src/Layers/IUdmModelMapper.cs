@@ -1,3 +1,9 @@
+using System;
+using System.Collections.Generic;
+using Jalnora.Common.Diagnostics;
+using Jalnora.Udm.Architecture.Common.DataObjects;
+using Jalnora.Udm.Architecture.Common.Keys;
+
 namespace Jalnora.Udm.Architecture.Layers.Mappers
 {
 	/// <summary>
@@ -5,5 +11,11 @@ namespace Jalnora.Udm.Architecture.Layers.Mappers
 	/// </summary>
 	public interface IUdmModelMapper
 	{
+		void Insert(List<UdmModelData> datas);
+		UdmModelData Insert(UdmModelData data);
+		void Update(UdmModelData data);
+		void Delete(UdmModelData data);
+		bool Validate(UdmModelData data);
+		bool Validate(UdmModelData data, OutputMessages output);
 	}
 }

@@ -1,3 +1,9 @@
+using System;
+using System.Collections.Generic;
+using Jalnora.Common.Diagnostics;
+using Jalnora.Udm.Architecture.Common.DataObjects;
+using Jalnora.Udm.Architecture.Common.Keys;
+
 namespace Jalnora.Udm.Architecture.Layers.Providers
 {
 	/// <summary>
@@ -5,5 +11,8 @@ namespace Jalnora.Udm.Architecture.Layers.Providers
 	/// </summary>
 	public interface IUdmModelProvider
 	{
+		UdmModelData Get(UdmModelKey udmModelKey);
+		IEnumerable<UdmModelData> GetByKB(string kB);
+		IEnumerable<UdmModelData> GetByKB_ModelName(string kB, string modelName);
 	}
 }
