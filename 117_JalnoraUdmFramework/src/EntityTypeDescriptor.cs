@@ -16,7 +16,9 @@ namespace Jalnora.Udm.Framework
 			Name = name;
 			Description = description;
 			IsModelable = isModelable;
-			Namespace = BuiltInNamespace;
+			// Built-in entities (users, models, properties …) have no namespace, so their names are
+			// neither checked as identifiers nor made unique with the objects'.
+			Namespace = string.Empty;
 			ProviderId = Guid.Empty;
 			ProviderName = BuiltInNamespace;
 		}

@@ -1692,19 +1692,22 @@ where et.EntityTypeLastObjectId < e.MaxEntityId";
 		/// <param name="command">Command to run</param>
 		/// <param name="shouldSkip">Function who determines if the different fields on the current data make the current item invalid</param>
 		/// <param name="reader">Function who reads the current data and builds the item it represents</param>
-		/// <returns>Any values read</returns>
+		/// <returns>Any values read, read in full before they are handed out, so the caller may run
+		/// other commands on the thread's connection while it goes through them</returns>
 		private static IEnumerable<TData> ReadValues<TData>(IDbCommand command, Func<IDataReader, bool> shouldSkip, Func<IDataReader, TData> reader)
 		{
+			List<TData> values = new List<TData>();
 			using (IDataReader dataReader = command.ExecuteReader())
 			{
 				while (dataReader.Read())
 				{
 					if (!shouldSkip(dataReader))
 					{
-						yield return reader(dataReader);
+						values.Add(reader(dataReader));
 					}
 				}
 			}
+			return values;
 		}
 
 		#endregion

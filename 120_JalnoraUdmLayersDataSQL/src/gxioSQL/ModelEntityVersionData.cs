@@ -168,6 +168,14 @@ namespace gxioSQL
 			get { return "ModelEntityVersion"; }
 		}
 
+		/// <summary>
+		/// Versions come with their entity's columns, which ModelEntityVersionMapper reads with them.
+		/// </summary>
+		protected override string Select
+		{
+			get { return ModelEntityVersionQueries.Select; }
+		}
+
 		public IDataReader OpenByEntityTypeIdEntityIdEntityVersionId(int entityTypeId, int entityId, int entityVersionId)
 		{
 			return OpenWhere(new[] { "EntityTypeId", "EntityId", "EntityVersionId" }, entityTypeId, entityId, entityVersionId);

@@ -15,6 +15,16 @@ namespace gxioSQL
 	}
 
 	/// <summary>
+	/// Model entity versions come with their entity's columns as well (ModelEntityVersionMapper reads
+	/// them through UdmEntityMapper.ReadData), as one table named like the model's so the readers'
+	/// conditions stay as they are.
+	/// </summary>
+	internal static class ModelEntityVersionQueries
+	{
+		internal const string Select = "SELECT * FROM (SELECT mev.*, e.[EntityGuid], e.[EntityLastVersionId] FROM [ModelEntityVersion] mev INNER JOIN [Entity] e ON e.[EntityTypeId] = mev.[EntityTypeId] AND e.[EntityId] = mev.[EntityId]) ModelEntityVersion";
+	}
+
+	/// <summary>
 	/// Versions of an entity type whose name starts with the given text.
 	/// </summary>
 	public class GetByPartialEntityType_EntityVersionNameDataReader : GxDataReader
@@ -112,6 +122,8 @@ namespace gxioSQL
 	{
 		protected override string TableName { get { return "ModelEntityVersion"; } }
 
+		protected override string Select { get { return ModelEntityVersionQueries.Select; } }
+
 		public IDataReader Open(int modelId, int entityTypeId, int entityId)
 		{
 			return OpenQuery(Select + " WHERE [ModelId] = @p0 AND ([EntityTypeId] > @p1 OR ([EntityTypeId] = @p1 AND [EntityId] >= @p2)) ORDER BY [EntityTypeId], [EntityId]", modelId, entityTypeId, entityId);
@@ -125,6 +137,8 @@ namespace gxioSQL
 	{
 		protected override string TableName { get { return "ModelEntityVersion"; } }
 
+		protected override string Select { get { return ModelEntityVersionQueries.Select; } }
+
 		public IDataReader Open(int modelId, DateTime timestamp)
 		{
 			return OpenQuery(Select + " WHERE [ModelId] = @p0 AND [ModelEntityVersionTimestamp] >= @p1 ORDER BY [ModelEntityVersionTimestamp]", modelId, timestamp);
@@ -137,6 +151,8 @@ namespace gxioSQL
 	public class GetByDescendingStartUdmModel_TimestampDataReader : GxDataReader
 	{
 		protected override string TableName { get { return "ModelEntityVersion"; } }
+
+		protected override string Select { get { return ModelEntityVersionQueries.Select; } }
 
 		public IDataReader Open(int modelId, DateTime timestamp)
 		{
@@ -152,6 +168,8 @@ namespace gxioSQL
 	{
 		protected override string TableName { get { return "ModelEntityVersion"; } }
 
+		protected override string Select { get { return ModelEntityVersionQueries.Select; } }
+
 		public IDataReader Open(int modelId, int entityTypeId, string modelEntityVersionName)
 		{
 			return OpenQuery(Select + " WHERE [ModelId] = @p0 AND [EntityTypeId] = @p1 AND [ModelEntityVersionName] LIKE @p2", modelId, entityTypeId, modelEntityVersionName + "%");
@@ -165,6 +183,8 @@ namespace gxioSQL
 	{
 		protected override string TableName { get { return "ModelEntityVersion"; } }
 
+		protected override string Select { get { return ModelEntityVersionQueries.Select; } }
+
 		public IDataReader Open(int modelId, string modelEntityVersionName)
 		{
 			return OpenQuery(Select + " WHERE [ModelId] = @p0 AND [ModelEntityVersionName] LIKE @p1", modelId, modelEntityVersionName + "%");
@@ -177,6 +197,8 @@ namespace gxioSQL
 	public class GetModelEntityVersionOrderByNameDataReader : GxDataReader
 	{
 		protected override string TableName { get { return "ModelEntityVersion"; } }
+
+		protected override string Select { get { return ModelEntityVersionQueries.Select; } }
 
 		public IDataReader Open(int modelId, int entityTypeId)
 		{
