@@ -40,9 +40,16 @@ namespace Jalnora.Common.Properties
             public object Value { get; set; }
         }
 
+        /// <summary>
+        /// The definitions of a class marked with ObjectPropertyDefinition are those its loader
+        /// declares for its object class (shared by every object of the class).
+        /// </summary>
         public PropertiesObject()
             : this(null, null)
         {
+            ObjectPropertyDefinitionAttribute definition = (ObjectPropertyDefinitionAttribute)Attribute.GetCustomAttribute(GetType(), typeof(ObjectPropertyDefinitionAttribute));
+            if (definition != null && !string.IsNullOrEmpty(definition.DefinitionLoader))
+                SetDefinition(PropertiesDefinition.GetDefinition(definition.ObjectClass, definition.DefinitionLoader));
         }
 
         public PropertiesObject(PropDefinitionCollection propDefinitionCollection)

@@ -21,7 +21,7 @@ namespace Jalnora.Udm.Layers.Data.SQL.Mappers
 		{
 			data.Key = UdmEntityData.CreateKey(kb, reader.GetInt32("EntityTypeId"), reader.GetInt32("EntityId"));
 			data.LastVersionId = reader.GetInt32("EntityLastVersionId");
-			data.GUID = reader.GetGuid("EntityGuid").ToString();
+			data.GUID = reader.GetString("EntityGuid");
 		}
 
 		private UdmEntityData GetData(string kb, IDataReader reader)
@@ -36,7 +36,7 @@ namespace Jalnora.Udm.Layers.Data.SQL.Mappers
 			UdmEntityData data = UdmEntityData.CreateUdmEntityData();
 			data.Key = UdmEntityData.CreateKey(kb, row.EntityTypeId, row.EntityId);
 			data.LastVersionId = row.EntityLastVersionId;
-			data.GUID = row.EntityGuid.ToString();
+			data.GUID = row.EntityGuid;
 			return data;
 		}
 
@@ -81,7 +81,7 @@ namespace Jalnora.Udm.Layers.Data.SQL.Mappers
 			using (EntityDataSet ds = new EntityDataSet())
 			{
 				ds.EnforceConstraints = false;
-				ds.Entity.AddEntityRow(data.TypeId, data.Id, new Guid(data.GUID), data.LastVersionId);
+				ds.Entity.AddEntityRow(data.TypeId, data.Id, data.GUID, data.LastVersionId);
 				adapter.Update(ds);
 				return GetData(data.KB, ds.Entity[0]);
 			}
@@ -113,7 +113,7 @@ namespace Jalnora.Udm.Layers.Data.SQL.Mappers
 				ds.Entity.BeginLoadData();
 				adapter.Fill(ds, data.TypeId, data.Id);
 				ds.Entity.EndLoadData();
-				ds.Entity[0].EntityGuid = new Guid(data.GUID);
+				ds.Entity[0].EntityGuid = data.GUID;
 				ds.Entity[0].EntityLastVersionId = data.LastVersionId;
 				adapter.Update(ds);
 			}
@@ -168,7 +168,7 @@ namespace Jalnora.Udm.Layers.Data.SQL.Mappers
 		public UdmEntityData GetByKB_EntityGuid(string kB, string entityGuid)
 		{
 			using (EntityDataReader helper = new EntityDataReader())
-			using (IDataReader reader = helper.OpenByEntityGuid(new Guid(entityGuid)))
+			using (IDataReader reader = helper.OpenByEntityGuid(entityGuid))
 			{
 				if (reader.Read())
 					return GetData(kB, reader);

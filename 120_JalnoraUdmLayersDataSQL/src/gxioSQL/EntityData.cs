@@ -24,7 +24,7 @@ namespace gxioSQL
 			{
 				Columns.Add("EntityTypeId", typeof(int));
 				Columns.Add("EntityId", typeof(int));
-				Columns.Add("EntityGuid", typeof(Guid));
+				Columns.Add("EntityGuid", typeof(string));
 				Columns.Add("EntityLastVersionId", typeof(int));
 				PrimaryKey = new[] { Columns["EntityTypeId"], Columns["EntityId"] };
 			}
@@ -34,7 +34,7 @@ namespace gxioSQL
 				return (EntityRow)NewRow();
 			}
 
-			public EntityRow AddEntityRow(int entityTypeId, int entityId, Guid entityGuid, int entityLastVersionId)
+			public EntityRow AddEntityRow(int entityTypeId, int entityId, string entityGuid, int entityLastVersionId)
 			{
 				EntityRow row = NewEntityRow();
 				row.EntityTypeId = entityTypeId;
@@ -69,9 +69,9 @@ namespace gxioSQL
 				set { this["EntityId"] = (object)value ?? DBNull.Value; }
 			}
 
-			public Guid EntityGuid
+			public string EntityGuid
 			{
-				get { return this["EntityGuid"] is DBNull ? default(Guid) : (Guid)this["EntityGuid"]; }
+				get { return this["EntityGuid"] is DBNull ? default(string) : (string)this["EntityGuid"]; }
 				set { this["EntityGuid"] = (object)value ?? DBNull.Value; }
 			}
 
@@ -136,7 +136,7 @@ namespace gxioSQL
 			return OpenWhere(new[] { "EntityTypeId" }, entityTypeId);
 		}
 
-		public IDataReader OpenByEntityGuid(Guid entityGuid)
+		public IDataReader OpenByEntityGuid(string entityGuid)
 		{
 			return OpenWhere(new[] { "EntityGuid" }, entityGuid);
 		}

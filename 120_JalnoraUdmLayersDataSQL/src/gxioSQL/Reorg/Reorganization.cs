@@ -19,7 +19,7 @@ namespace gxioSQL.Reorg
 			@"CREATE TABLE [EntityType] ([EntityTypeId] int IDENTITY(1,1) NOT NULL, [EntityTypeName] nvarchar(256) NOT NULL, [EntityTypeNamespace] nvarchar(256) NULL,
  [EntityTypeLastObjectId] int NOT NULL, [EntityTypeIsModelable] int NOT NULL, [EntityTypeIsInternalNode] int NOT NULL,
  CONSTRAINT [PK_EntityType] PRIMARY KEY ([EntityTypeId]))",
-			@"CREATE TABLE [Entity] ([EntityTypeId] int NOT NULL, [EntityId] int NOT NULL, [EntityGuid] uniqueidentifier NOT NULL, [EntityLastVersionId] int NOT NULL,
+			@"CREATE TABLE [Entity] ([EntityTypeId] int NOT NULL, [EntityId] int NOT NULL, [EntityGuid] nvarchar(256) NOT NULL, [EntityLastVersionId] int NOT NULL,
  CONSTRAINT [PK_Entity] PRIMARY KEY ([EntityTypeId], [EntityId]))",
 			@"CREATE TABLE [EntityVersion] ([EntityTypeId] int NOT NULL, [EntityId] int NOT NULL, [EntityVersionId] int NOT NULL, [EntityVersionName] nvarchar(256) NULL,
  [EntityVersionDescription] nvarchar(max) NULL, [UserId] int NOT NULL, [EntityVersionTimestamp] datetime NOT NULL, [ParentVersionId] int NOT NULL,

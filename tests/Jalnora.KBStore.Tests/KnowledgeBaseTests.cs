@@ -1,0 +1,69 @@
+using System;
+using System.IO;
+using System.Linq;
+using CaldaTro.Common.Objects;
+using Jalnora.Architecture.Common.Objects;
+using Jalnora.Udm.Layers.Common;
+using Xunit;
+using Attribute = CaldaTro.Common.Objects.Attribute;
+
+namespace Jalnora.KBStore.Tests
+{
+	/// <summary>
+	/// Whole knowledge bases on the SQL Server stand-in, created and opened as the program does
+	/// (KnowledgeBase.Create / Open after the business layer's start, Jalnora.Core.Connector).
+	/// </summary>
+	public class KnowledgeBaseTests : IClassFixture<StandInServer>, IClassFixture<BusinessLayer>
+	{
+		readonly StandInServer m_Server;
+
+		public KnowledgeBaseTests(StandInServer server, BusinessLayer businessLayer)
+		{
+			m_Server = server;
+		}
+
+		static KnowledgeBase Open(KBConnectionInfo info)
+		{
+			return KnowledgeBase.Open(new KnowledgeBase.OpenOptions(info.Location));
+		}
+
+		[Fact]
+		public void ATransactionAndTwoAttributesSavedInANewKBAreReadBackWithTheirPropertiesAfterItIsReopened()
+		{
+			KBConnectionInfo info = m_Server.NewKB("objects");
+			KnowledgeBase kb = KnowledgeBase.Create(info, null, info.Location, false, DateTime.UtcNow);
+			try
+			{
+
+				Attribute id = new Attribute(kb.DesignModel) { Name = "CustomerId", Description = "Customer Id" };
+				id.Save();
+				Attribute name = new Attribute(kb.DesignModel) { Name = "CustomerName", Description = "Customer Name" };
+				name.Save();
+				Transaction customer = new Transaction(kb.DesignModel) { Name = "Customer", Description = "Customers" };
+				// Saved as an import saves it: its web form's checks ask the knowledge manager package
+				// (part 097), which is not built yet.
+				customer.Save(new KBObjectSavePreferences { SkipValidation = true });
+			}
+			finally
+			{
+				kb.Close();
+			}
+
+			kb = Open(info);
+			try
+			{
+				KBModel model = kb.DesignModel;
+				Assert.Equal("Customer Id", Attribute.Get(model, "CustomerId").Description);
+				Assert.Equal("Customer Name", Attribute.Get(model, "CustomerName").Description);
+				Transaction customer = model.Objects.GetByName(null, typeof(Transaction).GUID, "Customer").Cast<Transaction>().Single();
+				Assert.Equal("Customers", customer.Description);
+				Assert.Equal(new[] { "CustomerId", "CustomerName" }, model.Objects.GetAll(typeof(Attribute).GUID).Select(a => a.Name).OrderBy(n => n));
+			}
+			finally
+			{
+				kb.Close();
+				m_Server.DropDatabase(info);
+			}
+		}
+	}
+}
