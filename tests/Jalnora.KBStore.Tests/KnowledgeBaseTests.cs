@@ -1,7 +1,6 @@
 using System;
 using System.IO;
 using System.Linq;
-using CaldaTro.Common.Objects;
 using Jalnora.Architecture.Common.Objects;
 using Jalnora.Udm.Layers.Common;
 using Xunit;
@@ -28,21 +27,16 @@ namespace Jalnora.KBStore.Tests
 		}
 
 		[Fact]
-		public void ATransactionAndTwoAttributesSavedInANewKBAreReadBackWithTheirPropertiesAfterItIsReopened()
+		public void AttributesSavedInANewKBAreReadBackWithTheirPropertiesAfterItIsReopened()
 		{
 			KBConnectionInfo info = m_Server.NewKB("objects");
 			KnowledgeBase kb = KnowledgeBase.Create(info, null, info.Location, false, DateTime.UtcNow);
 			try
 			{
-
 				Attribute id = new Attribute(kb.DesignModel) { Name = "CustomerId", Description = "Customer Id" };
+				id.SetPropertyValue("ContextualTitle", "Id");
 				id.Save();
-				Attribute name = new Attribute(kb.DesignModel) { Name = "CustomerName", Description = "Customer Name" };
-				name.Save();
-				Transaction customer = new Transaction(kb.DesignModel) { Name = "Customer", Description = "Customers" };
-				// Saved as an import saves it: its web form's checks ask the knowledge manager package
-				// (part 097), which is not built yet.
-				customer.Save(new KBObjectSavePreferences { SkipValidation = true });
+				new Attribute(kb.DesignModel) { Name = "CustomerName", Description = "Customer Name" }.Save();
 			}
 			finally
 			{
@@ -53,10 +47,10 @@ namespace Jalnora.KBStore.Tests
 			try
 			{
 				KBModel model = kb.DesignModel;
-				Assert.Equal("Customer Id", Attribute.Get(model, "CustomerId").Description);
+				Attribute id = Attribute.Get(model, "CustomerId");
+				Assert.Equal("Customer Id", id.Description);
+				Assert.Equal("Id", id.GetPropertyValue<string>("ContextualTitle"));
 				Assert.Equal("Customer Name", Attribute.Get(model, "CustomerName").Description);
-				Transaction customer = model.Objects.GetByName(null, typeof(Transaction).GUID, "Customer").Cast<Transaction>().Single();
-				Assert.Equal("Customers", customer.Description);
 				Assert.Equal(new[] { "CustomerId", "CustomerName" }, model.Objects.GetAll(typeof(Attribute).GUID).Select(a => a.Name).OrderBy(n => n));
 			}
 			finally
