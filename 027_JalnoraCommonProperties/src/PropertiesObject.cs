@@ -270,9 +270,14 @@ namespace Jalnora.Common.Properties
             return m_Manager.GetPropertyValue<T>(propName);
         }
 
+        /// <summary>
+        /// The object's stored values are read first (OnBeforePropertyAccess), so a value set is not
+        /// overwritten when they are read later.
+        /// </summary>
         public void SetPropertyValue(string propName, object value)
         {
             CheckDefinition(propName);
+            OnBeforePropertyAccess();
             OnBeforePropertyChange();
             m_Manager.SetPropertyValue(propName, value, true);
             OnAfterPropertyChange();

@@ -134,7 +134,9 @@ namespace Jalnora.KBStore.Tests
 
 				IUdmConnection opened = manager.Connect(info, false);
 				Assert.Equal(SQLConnection.MAJOR_VERSION, openedVersion);
-				Assert.Equal("<Properties />", openedProperties);
+				// The stored properties come back (restamped with the product version when a whole KB has
+				// been opened in this process: KnowledgeBase handles the same event).
+				Assert.StartsWith("<Properties", openedProperties);
 				Assert.Equal(1, Count(info, "KnowledgeBaseInformation"));
 				opened.Close();
 			}

@@ -2,6 +2,8 @@ using System;
 using System.IO;
 using System.Linq;
 using Jalnora.Architecture.Common.Objects;
+using Jalnora.Common;
+using Jalnora.Udm.Framework;
 using Jalnora.Udm.Layers.Common;
 using Xunit;
 using Attribute = CaldaTro.Common.Objects.Attribute;
@@ -52,6 +54,30 @@ namespace Jalnora.KBStore.Tests
 				Assert.Equal("Id", id.GetPropertyValue<string>("ContextualTitle"));
 				Assert.Equal("Customer Name", Attribute.Get(model, "CustomerName").Description);
 				Assert.Equal(new[] { "CustomerId", "CustomerName" }, model.Objects.GetAll(typeof(Attribute).GUID).Select(a => a.Name).OrderBy(n => n));
+			}
+			finally
+			{
+				kb.Close();
+				m_Server.DropDatabase(info);
+			}
+		}
+
+		[Fact]
+		public void EachSaveOfAnObjectKeepsAVersionAndAHistoryEntryThatAreListedAfterwards()
+		{
+			KBConnectionInfo info = m_Server.NewKB("history");
+			KnowledgeBase kb = KnowledgeBase.Create(info, null, info.Location, false, DateTime.UtcNow);
+			try
+			{
+				DateTime start = DateTime.UtcNow.AddMinutes(-1);
+				Attribute id = new Attribute(kb.DesignModel) { Name = "CustomerId", Description = "Customer Id" };
+				id.Save();
+				id.Description = "Customer identifier";
+				id.Save();
+
+				Assert.Equal(new[] { "Customer Id", "Customer identifier" }, id.GetVersions().Select(version => version.Description));
+				Assert.Equal(new[] { (1, Mode.Inserted), (2, Mode.Modified) },
+					kb.DesignModel.GetChangesStartingAt(start, EntityHistoryOptions.Verbose).Where(entry => entry.Key == id.Key).Select(entry => (entry.Version, entry.Operation)));
 			}
 			finally
 			{

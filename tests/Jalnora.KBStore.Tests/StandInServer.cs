@@ -18,11 +18,9 @@ namespace Jalnora.KBStore.Tests
 		public const string User = "sqlserver";
 		public const string Password = "sqlserver";
 
-		readonly TdsServer m_Server;
-
 		public StandInServer()
 		{
-			m_Server = TdsServer.Start(Port, TdsServer.DefaultMySql);
+			TdsServer.Start(Port, TdsServer.DefaultMySql);
 			UdmConnectionManager.Connection = SQLConnectionManager.Instance;
 		}
 
@@ -61,7 +59,10 @@ namespace Jalnora.KBStore.Tests
 
 		public void Dispose()
 		{
-			m_Server.Dispose();
+			// Stopped as the current one, so the next test class starts a stand-in of its own (on the
+			// same port), and no pooled connection to this one is handed to it.
+			TdsServer.StopCurrent();
+			SqlConnection.ClearAllPools();
 		}
 	}
 }
