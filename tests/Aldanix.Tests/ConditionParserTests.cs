@@ -14,6 +14,12 @@ namespace Aldanix.Tests
 	/// </summary>
 	public class ConditionParserTests
 	{
+		public ConditionParserTests()
+		{
+			// The relevant data's properties reach the package manager, which the program's start sets.
+			Jalnora.Architecture.Common.Packages.PackageManager.Manager = Jalnora.Layers.Framework.GeneralPackageManager.Manager;
+		}
+
 		/// <summary>
 		/// The process's relevant data; the condition names no transaction or attribute.
 		/// </summary>
