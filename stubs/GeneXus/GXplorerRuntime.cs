@@ -143,7 +143,7 @@ namespace GeneXus.Configuration
 	}
 
 	/// <summary>How the dates of a data store are stored against the time zone of the user.</summary>
-	public static class Preferences
+	public static partial class Preferences
 	{
 		public enum StorageTimeZonePty { Undefined, PTY_FALSE, PTY_TRUE }
 
@@ -303,7 +303,7 @@ namespace GeneXus.Http.Server
 	}
 
 	/// <summary>The response of a web procedure.</summary>
-	public class GxHttpResponse
+	public partial class GxHttpResponse
 	{
 		public GxHttpResponse(GeneXus.Application.IGxContext context) { }
 
