@@ -346,7 +346,7 @@ namespace GeneXus.Metadata
 namespace GeneXus.Utils
 {
 	/// <summary>Regular expression matching: Matches gives the matches of a pattern in a text.</summary>
-	public static class GxRegex
+	public static partial class GxRegex
 	{
 		public static GxUnknownObjectCollection Matches(string text, string pattern)
 		{

@@ -77,3 +77,60 @@ namespace GeneXus.Configuration
 		}
 	}
 }
+
+namespace GeneXus.Utils
+{
+	public static partial class GxRegex
+	{
+		/// <summary>The pieces of the text between the pattern's matches, as a collection of strings.</summary>
+		public static GxSimpleCollection Split(string text, string pattern)
+		{
+			var result = new GxSimpleCollection();
+			foreach (string piece in System.Text.RegularExpressions.Regex.Split(text ?? "", pattern ?? ""))
+				result.Add(piece, 0);
+			return result;
+		}
+	}
+
+	public partial interface IGxCollection
+	{
+		void Sort(string order);
+	}
+
+	public partial class GxSimpleCollection
+	{
+		/// <summary>
+		/// Sorts the items by the fields named (separated by commas or blanks); a field in brackets, [Name], sorts
+		/// descending. Items that are structures are compared by their fields, other items by their values.
+		/// </summary>
+		public void Sort(string order)
+		{
+			var keys = new System.Collections.Generic.List<System.Tuple<string, bool>>();
+			foreach (string part in (order ?? "").Split(new[] { ',', ' ' }, StringSplitOptions.RemoveEmptyEntries))
+			{
+				bool descending = part.StartsWith("[") && part.EndsWith("]");
+				keys.Add(System.Tuple.Create(descending ? part.Substring(1, part.Length - 2) : part, descending));
+			}
+			var sorted = new System.Collections.Generic.List<System.Tuple<object, int>>();
+			for (int i = 0; i < Count; i++) sorted.Add(System.Tuple.Create(this[i], i));
+			sorted.Sort((a, b) =>
+			{
+				foreach (var key in keys)
+				{
+					int c = System.Collections.Comparer.Default.Compare(SortValue(a.Item1, key.Item1), SortValue(b.Item1, key.Item1));
+					if (c != 0) return key.Item2 ? -c : c;
+				}
+				return a.Item2.CompareTo(b.Item2);
+			});
+			Clear();
+			foreach (var x in sorted) base.Add(x.Item1);
+		}
+
+		static object SortValue(object item, string field)
+		{
+			if (!(item is GxUserType)) return item;
+			var p = item.GetType().GetProperty("gxTpr_" + field, System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.IgnoreCase);
+			return p?.GetValue(item, null);
+		}
+	}
+}
