@@ -134,3 +134,12 @@ namespace GeneXus.Utils
 		}
 	}
 }
+
+namespace GeneXus.Utils
+{
+	/// <summary>Marks a program that an outside caller builds with its own context (the constructor that takes one).</summary>
+	[AttributeUsage(AttributeTargets.Class)]
+	public class GXExternalCtorAttribute : Attribute
+	{
+	}
+}

@@ -30,16 +30,41 @@ namespace GeneXus.XML
 
 		public void OpenRequest(GeneXus.Http.Client.GxHttpClient client) { request = client; Open(); }
 
-		public void WriteStartElement(string name) { writer.WriteStartElement(name); }
-		public void WriteEndElement() { writer.WriteEndElement(); }
-		public void WriteElement(string name, string value) { writer.WriteElementString(name, value ?? ""); }
-		public void WriteAttribute(string name, string value) { writer.WriteAttributeString(name, value ?? ""); }
-		public void WriteRawText(string text) { writer.WriteRaw(text ?? ""); }
+		// An element's start is written at the next call, so that an "xmlns" attribute written right after
+		// WriteStartElement gives the element (and the elements in it) that default namespace.
+		string pendingElement, pendingNamespace;
+		readonly System.Collections.Generic.Stack<string> namespaces = new System.Collections.Generic.Stack<string>();
 
-		public string ResultingString { get { writer.Flush(); return buffer.ToString(); } }
+		string CurrentNamespace => namespaces.Count > 0 ? namespaces.Peek() : "";
+
+		void FlushStart()
+		{
+			if (pendingElement == null) return;
+			string ns = pendingNamespace ?? CurrentNamespace;
+			writer.WriteStartElement(pendingElement, ns);
+			namespaces.Push(ns);
+			pendingElement = null;
+			pendingNamespace = null;
+		}
+
+		public void WriteStartElement(string name) { FlushStart(); pendingElement = name; }
+		public void WriteEndElement() { FlushStart(); writer.WriteEndElement(); namespaces.Pop(); }
+		public void WriteElement(string name, string value) { FlushStart(); writer.WriteElementString(name, CurrentNamespace, value ?? ""); }
+
+		public void WriteAttribute(string name, string value)
+		{
+			if (name == "xmlns" && pendingElement != null) { pendingNamespace = value ?? ""; return; }
+			FlushStart();
+			writer.WriteAttributeString(name, value ?? "");
+		}
+
+		public void WriteRawText(string text) { FlushStart(); writer.WriteRaw(text ?? ""); }
+
+		public string ResultingString { get { FlushStart(); writer.Flush(); return buffer.ToString(); } }
 
 		public void Close()
 		{
+			FlushStart();
 			writer.Flush();
 			if (request != null) request.AddString(buffer.ToString());
 			writer.Dispose();
