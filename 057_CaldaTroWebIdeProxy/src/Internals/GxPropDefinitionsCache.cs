@@ -9,8 +9,8 @@ namespace CaldaTro.WebIdeProxy.Internals
 	internal class GxPropDefinitionsCache
 	{
 		private static GxPropDefinitionsCache m_instance = new GxPropDefinitionsCache();
-		private Dictionary<System.Type, Elderen.WebIdeProxy.GxProperties.GxPropertiesObjectDefinition> m_cache = new Dictionary<System.Type, Elderen.WebIdeProxy.GxProperties.GxPropertiesObjectDefinition>();
-		private Dictionary<string, Elderen.WebIdeProxy.GxProperties.GxPropertiesObjectDefinition> m_cacheByCls = new Dictionary<string, Elderen.WebIdeProxy.GxProperties.GxPropertiesObjectDefinition>();
+		private Dictionary<System.Type, CaldaTro.WebIdeProxy.GxProperties.GxPropertiesObjectDefinition> m_cache = new Dictionary<System.Type, CaldaTro.WebIdeProxy.GxProperties.GxPropertiesObjectDefinition>();
+		private Dictionary<string, CaldaTro.WebIdeProxy.GxProperties.GxPropertiesObjectDefinition> m_cacheByCls = new Dictionary<string, CaldaTro.WebIdeProxy.GxProperties.GxPropertiesObjectDefinition>();
 		private GxPropDefinitionsCache() { }
 
 		internal static GxPropDefinitionsCache Instance
@@ -25,13 +25,13 @@ namespace CaldaTro.WebIdeProxy.Internals
 		/// Builds the definition on the first request for a type and reuses it afterwards; the lock
 		/// keeps concurrent first calls from building it twice.
 		/// </summary>
-		internal Elderen.WebIdeProxy.GxProperties.GxPropertiesObjectDefinition GetDefinition(System.Type type)
+		internal CaldaTro.WebIdeProxy.GxProperties.GxPropertiesObjectDefinition GetDefinition(System.Type type)
 		{
 			lock (m_cache)
 			{
 				if (!m_cache.ContainsKey(type))
 				{
-					m_cache[type] = Elderen.WebIdeProxy.GxProperties.GxPropertiesObjectDefinition.FromDefinition(Jalnora.Common.Properties.DefinitionsHelper.GetDefinitions(type));
+					m_cache[type] = CaldaTro.WebIdeProxy.GxProperties.GxPropertiesObjectDefinition.FromDefinition(Jalnora.Common.Properties.DefinitionsHelper.GetDefinitions(type));
 				}
 				return m_cache[type];
 			}
@@ -40,7 +40,7 @@ namespace CaldaTro.WebIdeProxy.Internals
 		/// <summary>
 		/// Lookup only: returns null for a class name that was never added.
 		/// </summary>
-		internal Elderen.WebIdeProxy.GxProperties.GxPropertiesObjectDefinition GetDefinition(string objClass)
+		internal CaldaTro.WebIdeProxy.GxProperties.GxPropertiesObjectDefinition GetDefinition(string objClass)
 		{
 			lock (m_cacheByCls)
 			{
@@ -63,7 +63,7 @@ namespace CaldaTro.WebIdeProxy.Internals
 		/// <summary>
 		/// Overwrites any definition already registered for the same class name.
 		/// </summary>
-		internal void AddDefinitions(string objClass, Elderen.WebIdeProxy.GxProperties.GxPropertiesObjectDefinition def)
+		internal void AddDefinitions(string objClass, CaldaTro.WebIdeProxy.GxProperties.GxPropertiesObjectDefinition def)
 		{
 			lock (m_cacheByCls)
 			{
