@@ -24,6 +24,7 @@ namespace WebIde.Tests
 			File.WriteAllText(conf, "master_process off;\n" + File.ReadAllText(Path.Combine(site, "../webide.nginx.conf"))
 				.Replace("127.0.0.1:8087", "127.0.0.1:8089").Replace("127.0.0.1:9017", "127.0.0.1:9019").Replace("/tmp/webide-nginx", "/tmp/webide-tests-nginx"));
 			fastcgi = Start("fastcgi-mono-server4", "/applications=/:. /socket=tcp:127.0.0.1:9019", site);
+			WaitForPort(9019);
 			nginx = Start("nginx", "-c " + conf, site);
 			WaitForPort(8089);
 		}
