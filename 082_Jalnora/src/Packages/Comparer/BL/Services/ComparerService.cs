@@ -27,7 +27,6 @@ namespace Jalnora.Packages.Comparer.BL.Services
 	/// <summary>
 	/// Main GX Comparer Service implementation
 	/// </summary>
-	[System.Runtime.InteropServices.Guid("a91f2847-089a-4879-b757-b6479b4e75b6")]
 	public class ComparerService : AbstractService, IComparerService
 	{
 		/// <summary>

@@ -43,7 +43,6 @@ using Jalnora.Udm.Framework.Models;
 
 namespace Jalnora.Packages.Comparer.BL.Services
 {
-	[System.Runtime.InteropServices.Guid("c39c513d-fff7-4b38-bca5-bae42b95e76b")]
 	public class MergeService : AbstractService, IMergeService
 	{
 		private readonly IDictionary<Guid, IMergePartHelper> m_MergePartHelpers;
