@@ -1632,6 +1632,8 @@ namespace Jalnora.FrameworkDE
 		Jalnora.Architecture.Common.Packages.PackagesCatalog catalog = new Jalnora.Architecture.Common.Packages.PackagesCatalog();
 		packages.LoadPackages(true, ref catalog);
 		services.AddService(null, new ToolWindowsService(form, packages.Packages));
+		services.AddService(null, new ToolsOptionsService(form));
+		services.AddService(null, new ProductInfoService());
 		packages.InitializePackages(services);
 
 		PackageCommandTargetManager targets = new PackageCommandTargetManager(packages);

@@ -8,6 +8,7 @@ using Jalnora.Common.Properties;
 using CaldaTro.Common.Wiki;
 using Jalnora.Architecture.Common.Services;
 using Jalnora.Architecture.BL.Framework.Services;
+using Jalnora.Packages.FullTextSearch.Workers;
 
 namespace Jalnora.Packages.FullTextSearch
 {

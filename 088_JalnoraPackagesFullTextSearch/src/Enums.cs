@@ -15,6 +15,8 @@ namespace Jalnora.Packages.FullTextSearch
     public enum IndexType
     {
         Single,
-        Bulk
+        Bulk,
+        // Content read from an object's open document.
+        Document
     }
 }

@@ -15,6 +15,10 @@ using Lucene.Net.Index;
 using Lucene.Net.QueryParsers;
 using Lucene.Net.Search;
 using Lucene.Net.Store;
+using Lucene.Net.Util;
+using Lucene.Net.Analysis.Util;
+using Directory = System.IO.Directory;
+using ThreadInterruptedException = System.Threading.ThreadInterruptedException;
 using Jalnora.Architecture.Common.Objects;
 using Jalnora.Architecture.Common.Packages;
 using Jalnora.Architecture.Common.Descriptors;
@@ -112,7 +116,7 @@ namespace Jalnora.Packages.FullTextSearch
     {
       // The stop words are the separators used in object names. GetRecord also splits dotted names
       // into separate words before indexing.
-      m_analyzer = new StandardAnalyzer(stops);
+      m_analyzer = new StandardAnalyzer(LuceneVersion.LUCENE_48, new CharArraySet(LuceneVersion.LUCENE_48, stops, false));
 			Jalnora.Architecture.Common.Events.EventsService.Events.Participate(this);
     }
 
@@ -221,9 +225,7 @@ namespace Jalnora.Packages.FullTextSearch
       		Directory.CreateDirectory(propsFolder);
     	}
     	
-    	// A static Lucene setting, so it applies to every FSDirectory in the process, not only
-    	// this index.
-    	Lucene.Net.Store.FSDirectory.LOCK_DIR = locksFolder;
+    	// The index's lock files go to the locks folder (see OpenIndexDirectory).
     	return;
     }
     
@@ -440,7 +442,7 @@ namespace Jalnora.Packages.FullTextSearch
             
           try 
           {
-            w.Close();
+            w.Dispose();
           }
           catch (Exception ex)
           {
@@ -456,7 +458,7 @@ namespace Jalnora.Packages.FullTextSearch
         {
           try 
           {
-            IndexReader r = IndexReader.Open(m_indexDir);
+            IndexReader r = DirectoryReader.Open(OpenIndexDirectory());
             return r;
           }
           catch (UnauthorizedAccessException)
@@ -474,6 +476,14 @@ namespace Jalnora.Packages.FullTextSearch
       return null;
     }
     
+    /// <summary>
+    /// The index folder, with its lock files in the locks folder.
+    /// </summary>
+    private Lucene.Net.Store.Directory OpenIndexDirectory()
+    {
+      return FSDirectory.Open(new DirectoryInfo(m_indexDir), new SimpleFSLockFactory(new DirectoryInfo(m_lckPath)));
+    }
+
     private IndexWriter GetWriter()
     {
       lock(m_lock)
@@ -485,7 +495,7 @@ namespace Jalnora.Packages.FullTextSearch
         if (!m_canConnect)
         {
           create = true;
-          if (File.Exists(Path.Combine(m_indexDir, "segments")))
+          if (DirectoryReader.IndexExists(OpenIndexDirectory()))
             create = false;
           m_canConnect = true;
         }
@@ -494,10 +504,8 @@ namespace Jalnora.Packages.FullTextSearch
         
         try
         {
-          if (create || File.Exists(Path.Combine(m_indexDir, "segments")))
-			      w = new IndexWriter(m_indexDir, m_analyzer, create);
-			
-          w.maxFieldLength = Int32.MaxValue;
+          if (create || DirectoryReader.IndexExists(OpenIndexDirectory()))
+			      w = new IndexWriter(OpenIndexDirectory(), new IndexWriterConfig(LuceneVersion.LUCENE_48, m_analyzer) { OpenMode = create ? OpenMode.CREATE : OpenMode.APPEND });
         }
         catch (Exception ex)
         {
@@ -518,13 +526,13 @@ namespace Jalnora.Packages.FullTextSearch
     {
     	if (m_suspendIndexer)
     		return;
-    	IndexReader ir = GetReader();
+    	IndexWriter ir = GetWriter();
     	try
     	{
 	    	Term term = new Term(field,uri);
-			// Deletion goes through the reader, as in this Lucene API. The index writer must not
-			// be open at the same time, which is why Index and UpdateLastIndexed take m_lock.
-			ir.Delete(term);
+			// The index writer must not be open twice at the same time, which is why Index and
+			// UpdateLastIndexed take m_lock.
+			ir.DeleteDocuments(term);
     	}
     	catch (Exception ex)
     	{
@@ -532,7 +540,7 @@ namespace Jalnora.Packages.FullTextSearch
     	}
 		finally
 		{
-      		ir.Close();
+      		ir.Dispose();
 		}
     }
     
@@ -619,18 +627,19 @@ namespace Jalnora.Packages.FullTextSearch
         {
           Document doc = new Document();
           
-          doc.Add(Field.Text("model", rec.Model));
-          doc.Add(Field.Text("uri", rec.Uri));
-          doc.Add(Field.Text("objuri", rec.ObjUri));
-          doc.Add(Field.Text("tag", rec.Tag.ToLower()));
-          doc.Add(Field.Text("typeName", rec.ObjectTypeName));
-          doc.Add(Field.Text("partname", rec.PartName));
-          doc.Add(Field.Text("name", rec.ObjectName));
-          doc.Add(Field.Text("content", rec.content ?? ""));
+          doc.Add(new TextField("model", rec.Model, Field.Store.YES));
+          // The uris stay whole (not split into words), so Delete finds them by their term.
+          doc.Add(new StringField("uri", rec.Uri, Field.Store.YES));
+          doc.Add(new StringField("objuri", rec.ObjUri, Field.Store.YES));
+          doc.Add(new TextField("tag", rec.Tag.ToLower(), Field.Store.YES));
+          doc.Add(new TextField("typeName", rec.ObjectTypeName, Field.Store.YES));
+          doc.Add(new TextField("partname", rec.PartName, Field.Store.YES));
+          doc.Add(new TextField("name", rec.ObjectName, Field.Store.YES));
+          doc.Add(new TextField("content", rec.content ?? "", Field.Store.YES));
           // The day is stored as milliseconds since 1970 and taken from the local date only, so
           // every record written on the same day has the same value.
-          doc.Add(Field.Keyword("modified", DateField.TimeToString((DateTime.Today.Ticks - new DateTime(1970, 1,1).Ticks) / 10000)));
-          doc.Add(Field.Keyword("modifiedData", DateTime.Now.ToShortDateString() + " / " + DateTime.Now.ToShortTimeString()));
+          doc.Add(new StringField("modified", DateTools.TimeToString((DateTime.Today.Ticks - new DateTime(1970, 1,1).Ticks) / 10000, DateResolution.MILLISECOND), Field.Store.YES));
+          doc.Add(new StringField("modifiedData", DateTime.Now.ToShortDateString() + " / " + DateTime.Now.ToShortTimeString(), Field.Store.YES));
 
           try
           {
@@ -638,7 +647,7 @@ namespace Jalnora.Packages.FullTextSearch
             // With an Int32.MaxValue threshold, Optimize is effectively never reached.
             if (m_OptimizeCounter++ >= OPTIMIZE_THRESHOLD && !m_suspendIndexer)
             {
-              w.Optimize();
+              w.ForceMerge(1);
               m_OptimizeCounter = 0;
             }
           }
@@ -654,7 +663,7 @@ namespace Jalnora.Packages.FullTextSearch
         {
           try 
           {
-            w.Close();
+            w.Dispose();
           }
           finally
           {
@@ -846,13 +855,13 @@ namespace Jalnora.Packages.FullTextSearch
           
           // One marker document per model, keyed by "&&LastIdxUri&&" followed by the model id. The
           // old marker is replaced, not added to.
-          this.Delete(LAST_IDX_URIFIELD, LAST_IDX_URI + modelId.ToString());
+          w.DeleteDocuments(new Term(LAST_IDX_URIFIELD, LAST_IDX_URI + modelId.ToString()));
           Document doc = new Document();
 
           // Stored as DateTime.ToBinary text. GetLastIndexedDate parses it back and marks it as
           // UTC.
-          doc.Add(Field.Keyword(LAST_IDX_FIELD, dt.ToBinary().ToString()));
-          doc.Add(Field.Keyword(LAST_IDX_URIFIELD, LAST_IDX_URI + modelId.ToString()));
+          doc.Add(new StringField(LAST_IDX_FIELD, dt.ToBinary().ToString(), Field.Store.YES));
+          doc.Add(new StringField(LAST_IDX_URIFIELD, LAST_IDX_URI + modelId.ToString(), Field.Store.YES));
           try 
           {
             w.AddDocument(doc);
@@ -870,7 +879,7 @@ namespace Jalnora.Packages.FullTextSearch
           this.Unlock();
           try 
           {
-            w.Close();
+            w.Dispose();
           }
           catch
           {
@@ -910,15 +919,15 @@ namespace Jalnora.Packages.FullTextSearch
         
         Term t = new Term(LAST_IDX_URIFIELD, LAST_IDX_URI + modelId.ToString());
         Query qq = new TermQuery(t);
-        Hits h = s.Search(qq);
-        if (h.Length() != 0)
+        TopDocs h = s.Search(qq, 1);
+        if (h.TotalHits != 0)
         {
-          string strTimeStamp = h.Doc(0).GetField(LAST_IDX_FIELD).StringValue();
+          string strTimeStamp = s.Doc(h.ScoreDocs[0].Doc).Get(LAST_IDX_FIELD);
           long tsLong;
           if (long.TryParse(strTimeStamp, out tsLong))
             date = DateTime.SpecifyKind(DateTime.FromBinary(tsLong), DateTimeKind.Utc);
         }
-        s.Close();
+        s.IndexReader.Dispose();
       }
       catch{;}
       return date;

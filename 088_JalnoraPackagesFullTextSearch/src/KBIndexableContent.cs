@@ -10,6 +10,7 @@ using Jalnora.Architecture.Common.Collections;
 using Jalnora.Architecture.Common.Services;
 using CaldaTro.Common.Collections;
 using CaldaTro.Common.Parts;
+using Jalnora.Packages.FullTextSearch.Workers;
 
 namespace Jalnora.Packages.FullTextSearch
 {
@@ -180,11 +181,11 @@ namespace Jalnora.Packages.FullTextSearch
 
 					foreach (KBObjectPart part in KBObject.Parts)
 					{
-						if (part is Genexus.Common.Parts.VariablesPart)
+						if (part is CaldaTro.Common.Parts.VariablesPart)
 						{
 							VariablesPart variablesPart = part as VariablesPart;
 
-							foreach (Genexus.Common.Variable variable in variablesPart.Variables)
+							foreach (CaldaTro.Common.Variable variable in variablesPart.Variables)
 								m_properties += " " + ExtractProperties(variable.GetProperties(m_browsable));
 						}
 					}
@@ -264,7 +265,7 @@ namespace Jalnora.Packages.FullTextSearch
 		{
 			StringBuilder sb = new StringBuilder();
 
-			foreach (ObjectCategory c in kbObject.Categories)
+			foreach (KBCategory c in kbObject.Categories)
 			{
 				sb.Append(string.Format("{0}", c.Name) + " ");
 			}

@@ -123,6 +123,28 @@ namespace Infragistics.Win
 			OnChanged();
 		}
 
+		public ValueListItem Insert(int index, object dataValue, string displayText)
+		{
+			ValueListItem item = new ValueListItem(dataValue, displayText);
+			m_Items.Insert(index, item);
+			OnChanged();
+			return item;
+		}
+
+		public void Remove(int index)
+		{
+			m_Items.RemoveAt(index);
+			OnChanged();
+		}
+
+		public void Remove(ValueListItem item)
+		{
+			if (m_Items.Remove(item))
+				OnChanged();
+		}
+
+		public int IndexOf(ValueListItem item) { return m_Items.IndexOf(item); }
+
 		public int Count { get { return m_Items.Count; } }
 		public ValueListItem this[int index] { get { return m_Items[index]; } }
 		public IEnumerator GetEnumerator() { return m_Items.GetEnumerator(); }
@@ -133,6 +155,15 @@ namespace Infragistics.Win
 	{
 		readonly ValueListItemsCollection m_Items = new ValueListItemsCollection();
 		public ValueListItemsCollection ValueListItems { get { return m_Items; } }
+
+		/// <summary>The index of the first item shown with this text (letter case ignored), or -1.</summary>
+		public int FindStringExact(string text)
+		{
+			for (int i = 0; i < m_Items.Count; i++)
+				if (string.Equals(m_Items[i].DisplayText, text, StringComparison.CurrentCultureIgnoreCase))
+					return i;
+			return -1;
+		}
 	}
 
 	/// <summary>A part of a control under the mouse: the control itself, or a tab or caption of it.</summary>

@@ -319,6 +319,13 @@ namespace Infragistics.Win.UltraWinToolbars
 			set { SelectValue(value == null ? null : value.DataValue); }
 		}
 
+		/// <summary>The index of the selected item in the list, or -1; setting it selects that item.</summary>
+		public int SelectedIndex
+		{
+			get { ValueListItem item = SelectedItem; return item == null ? -1 : m_State.List.ValueListItems.IndexOf(item); }
+			set { SelectValue(value < 0 || value >= m_State.List.ValueListItems.Count ? null : m_State.List.ValueListItems[value].DataValue); }
+		}
+
 		internal void SelectValue(object value)
 		{
 			m_State.Value = value;

@@ -6,6 +6,7 @@ using Jalnora.Common;
 
 namespace Jalnora.Packages.FullTextSearch.Services
 {
+    [System.Runtime.InteropServices.Guid("7D4A85ED-B1C4-410a-9AB0-68CDF5F2FEA9")]
     public class IndexService : AbstractService, IIndexService
     {
 

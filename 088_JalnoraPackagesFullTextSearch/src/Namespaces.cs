@@ -1,0 +1,6 @@
+// Namespaces that the code names in using directives but that hold none of the types it uses here.
+// They are declared here so that those directives resolve.
+namespace Jalnora.Architecture.Common.Helpers.Services { }
+namespace Jalnora.Argentina.FullTextSearch { }
+namespace Jalnora.Common.Threading { }
+namespace Jalnora.Packages.FullTextSearch.Synchronization { }
