@@ -5,6 +5,7 @@ using System.Diagnostics;
 using System.IO;
 using Jalnora.Common.Util;
 using Jalnora.LibraryDeployer.Crypto;
+using Jalnora.Aldanix.Utils;
 using Jalnora.LibraryDeployer.Resources;
 
 namespace Jalnora.LibraryDeployer

@@ -4,6 +4,7 @@ using System.IO;
 using System.Text;
 using Jalnora.Common.Util;
 using Jalnora.LibraryDeployer.Crypto;
+using Jalnora.Aldanix.Utils;
 using Jalnora.LibraryDeployer.Resources;
 using System.Collections.Generic;
 

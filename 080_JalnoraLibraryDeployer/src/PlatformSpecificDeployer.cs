@@ -406,7 +406,7 @@ namespace Jalnora.LibraryDeployer
 		{
 			if (OutputLine != null)
 			{
-				OutputLine(this, args);
+				OutputLine(args);
 			}
 		}
 
@@ -472,7 +472,7 @@ namespace Jalnora.LibraryDeployer
 		{
 			if (BeforeReorganization != null)
 			{
-				BeforeReorganization(this, args);
+				BeforeReorganization(args);
 			}
 		}
 
@@ -480,7 +480,7 @@ namespace Jalnora.LibraryDeployer
 		{
 			if (ErrorDBVersion != null)
 			{
-				ErrorDBVersion(this, args);
+				ErrorDBVersion(args);
 			}
 		}
    		public abstract int LanguageType

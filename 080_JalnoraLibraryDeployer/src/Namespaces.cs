@@ -1,0 +1,4 @@
+// Namespaces that the code names in using directives but that hold none of the types it uses here.
+// They are declared here so that those directives resolve.
+namespace Jalnora.Common.Util { }
+namespace Jalnora.LibraryDeployer.Crypto { }
