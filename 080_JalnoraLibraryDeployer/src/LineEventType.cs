@@ -13,5 +13,12 @@ namespace Jalnora.LibraryDeployer {
         Warning = 3,
         
         Error = 4,
+
+        // The names the library BL (079) reads.
+        Normal = Info,
+
+        SectionBegin = StartSection,
+
+        SectionEnd = EndSection,
     }
 }
