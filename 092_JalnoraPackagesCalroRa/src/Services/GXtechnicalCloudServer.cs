@@ -2,7 +2,7 @@ using System.Collections.Generic;
 using Jalnora.Architecture.Common.Objects;
 using Jalnora.Architecture.Common.Services;
 using CaldaTro.Common;
-using Jalnora.Common.Cloud.GXtechnicalCloud;
+using static Jalnora.Common.Cloud.GXtechnicalCloud;
 using Jalnora.Common.Security;
 using CaldaTro.Common.Helpers;
 using Jalnora.Packages.CalroRa.Resources;

@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 using Jalnora.Architecture.Common.Objects;
 using Jalnora.Architecture.Common.Services;
-using Jalnora.Common.Cloud.GXtechnicalCloud;
+using static Jalnora.Common.Cloud.GXtechnicalCloud;
 using Jalnora.Packages.CalroRa.Helpers;
 
 namespace Jalnora.Packages.CalroRa.Services

@@ -10,7 +10,7 @@ using CaldaTro.Common.Services;
 using Jalnora.Common.Collections;
 using Jalnora.Common.Diagnostics;
 using Jalnora.Common.Properties;
-using Jalnora.Common.Properties.PropertyManager;
+using static Jalnora.Common.Properties.PropertyManager;
 using Jalnora.Architecture.Common.Exceptions;
 using Jalnora.Udm.Framework;
 using ElderenWrappers;
@@ -91,7 +91,7 @@ namespace Jalnora.Packages.CalroRa.Services
 			transaction.Structure.AfterSaveTableData();
 		}
 
-		public void SaveAttribute(Elderen.Common.Objects.Attribute attribute)
+		public void SaveAttribute(CaldaTro.Common.Objects.Attribute attribute)
 		{
 			if (attribute.Flags.InternalSave == false)
 			{
@@ -270,7 +270,7 @@ namespace Jalnora.Packages.CalroRa.Services
 			}
 		}
 
-		public void DeleteAttribute(Elderen.Common.Objects.Attribute attribute)
+		public void DeleteAttribute(CaldaTro.Common.Objects.Attribute attribute)
 		{
 			NormalizationFunctions.DeleteAttribute(attribute);
 		}
@@ -382,7 +382,7 @@ namespace Jalnora.Packages.CalroRa.Services
 			}
 			else if (kbObject.Type == Elderen.Common.ObjClass.Attribute)
 			{
-				NormalizationFunctions.LoadAttribute(kbObject as Elderen.Common.Objects.Attribute);
+				NormalizationFunctions.LoadAttribute(kbObject as CaldaTro.Common.Objects.Attribute);
 			}
 			else if (kbObject.Type == Elderen.Common.ObjClass.Table)
 			{
@@ -396,10 +396,10 @@ namespace Jalnora.Packages.CalroRa.Services
 				TableIndexesPart tableIndexes = table.TableIndexes;
 				// Only non-subtype indexes are read and matched here.
 				const bool isSubtypeIndex = false;
-				BaseCollection<Elderen.Common.Objects.Index> newIndexes = new BaseCollection<Elderen.Common.Objects.Index>();
+				BaseCollection<CaldaTro.Common.Objects.Index> newIndexes = new BaseCollection<CaldaTro.Common.Objects.Index>();
 				foreach (int indexId in ElderenWrappers.TableFunctions.GetAllIndexes(table.Model, table.Id, isSubtypeIndex))
 				{
-					Elderen.Common.Objects.Index index = ElderenWrappers.IndexFunctions.GetIndex(table.Model, table.Id, indexId, isSubtypeIndex);
+					CaldaTro.Common.Objects.Index index = ElderenWrappers.IndexFunctions.GetIndex(table.Model, table.Id, indexId, isSubtypeIndex);
 					// Only Structure-sourced indexes are taken as normalized indexes. A null
 					// result is skipped.
 					if (index != null && (index.Source == IndexSource.Structure))
@@ -419,7 +419,7 @@ namespace Jalnora.Packages.CalroRa.Services
 		/// Remove the existing system defined indexes that do not exist in the normalized indexes
 		/// and add the new normalized indexes
 		/// </summary>
-		private void MatchIndexes(TableIndexesPart tblIdxPart, BaseCollection<Elderen.Common.Objects.Index> normIndexes)
+		private void MatchIndexes(TableIndexesPart tblIdxPart, BaseCollection<CaldaTro.Common.Objects.Index> normIndexes)
 		{
 			try
 			{
@@ -439,7 +439,7 @@ namespace Jalnora.Packages.CalroRa.Services
 					{
 						bool bMatches = false;
 						int i = 0;
-						foreach (Elderen.Common.Objects.Index normIdx in normIndexes)
+						foreach (CaldaTro.Common.Objects.Index normIdx in normIndexes)
 						{
 							if (normIdx.IndexType == tblIdx.Index.IndexType &&
 								ListUtils.SameList<IndexMember>(tblIdx.Index.IndexStructure.Members, normIdx.IndexStructure.Members))
@@ -505,7 +505,7 @@ namespace Jalnora.Packages.CalroRa.Services
 			}
 			else if (args.Key.Type == Elderen.Common.ObjClass.Index)
 			{
-                Elderen.Common.Objects.Index index = (Elderen.Common.Objects.Index)args.KBObject;
+                CaldaTro.Common.Objects.Index index = (CaldaTro.Common.Objects.Index)args.KBObject;
 				// A Structure index may be deleted when normalization allows it, or when
 				// MatchIndexes is running. Indexes from any other source are never blocked.
 				if (index.Source == IndexSource.Structure && 
@@ -554,7 +554,7 @@ namespace Jalnora.Packages.CalroRa.Services
 				}
 				if (!gotAtts)
 				{
-					if (overriddenObjectArgs.KBObject is Elderen.Common.Objects.Attribute)
+					if (overriddenObjectArgs.KBObject is CaldaTro.Common.Objects.Attribute)
 					{
 						// The attribute cache is cleared at most once per event.
 						ElderenWrappers.NormalizationFunctions.ClearAttSubtypeAndClassCache();

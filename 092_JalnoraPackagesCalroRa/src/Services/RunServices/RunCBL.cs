@@ -4,7 +4,7 @@ using Jalnora.Common.Properties;
 using CaldaTro.Common;
 using CaldaTro.Common.Run;
 using CaldaTro.Common.Entities;
-using CaldaTro.Common.Properties.CBL;
+using static CaldaTro.Common.Properties.CBL;
 
 namespace Jalnora.Packages.CalroRa.Services.RunServices
 {

@@ -1,7 +1,7 @@
 using Jalnora.Architecture.Common.Objects;
 using CaldaTro.Common.Entities;
 using CaldaTro.Common.Objects;
-using CaldaTro.Common.Properties.RPG;
+using static CaldaTro.Common.Properties.RPG;
 
 namespace Jalnora.Packages.CalroRa.Services.RunServices
 {

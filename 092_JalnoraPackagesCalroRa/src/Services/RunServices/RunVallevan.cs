@@ -5,7 +5,6 @@ using Jalnora.Architecture.Common.Objects;
 using Jalnora.Architecture.Common.Services;
 using Jalnora.Common;
 using CaldaTro.Common;
-using CaldaTro.Common.Properties.Vallevan;
 
 using Jalnora.Common.Helpers.OS;
 using CaldaTro.Common.Run;
