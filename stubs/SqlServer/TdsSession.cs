@@ -84,6 +84,11 @@ namespace SqlServerStandIn
 			catch (ObjectDisposedException)
 			{
 			}
+			catch (Exception ex)
+			{
+				// a request this endpoint cannot read: the connection ends, the other sessions go on
+				Console.Error.WriteLine("SQL Server stand-in: session closed after " + ex);
+			}
 			finally
 			{
 				if (m_sql != null)
@@ -247,15 +252,35 @@ namespace SqlServerStandIn
 			TdsResponse r = NewResponse();
 			while (!req.AtEnd)
 			{
-				int nameLength = req.UInt16();
 				string procName = null;
 				int procId = 0;
+				List<TdsParameter> parameters = new List<TdsParameter>();
+				try
+				{
+					ReadRpc(req, out procId, out procName, parameters);
+				}
+				catch (NotSupportedException ex)
+				{
+					m_sql.SendError(r, 8016, 16, "The incoming RPC request is not supported by this server: " + ex.Message);
+					r.Done(Tds.Done, Tds.DoneError, 0, 0);
+					break;
+				}
+				RunRpc(procId, procName, parameters, r, req.AtEnd);
+			}
+			r.End();
+		}
+
+		private static void ReadRpc(TdsRequest req, out int procId, out string procName, List<TdsParameter> parameters)
+		{
+			{
+				int nameLength = req.UInt16();
+				procName = null;
+				procId = 0;
 				if (nameLength == 0xFFFF)
 					procId = req.UInt16();
 				else
 					procName = req.Unicode(nameLength);
 				req.UInt16(); // option flags
-				List<TdsParameter> parameters = new List<TdsParameter>();
 				while (!req.AtEnd)
 				{
 					int b = req.Byte();
@@ -264,9 +289,7 @@ namespace SqlServerStandIn
 					req.Position--;
 					parameters.Add(req.Parameter());
 				}
-				RunRpc(procId, procName, parameters, r, req.AtEnd);
 			}
-			r.End();
 		}
 
 		private void RunRpc(int procId, string procName, List<TdsParameter> parameters, TdsResponse r, bool last)
@@ -324,39 +347,38 @@ namespace SqlServerStandIn
 			req.AllHeaders();
 			int request = req.UInt16();
 			TdsResponse r = NewResponse();
+			bool ok = true;
 			switch (request)
 			{
 				case 5: // TM_BEGIN_XACT
 				{
 					int isolation = req.Byte();
-					req.BVarChar();
-					m_sql.BeginTransaction(isolation, r);
+					req.BVarByteUnicode();
+					ok = m_sql.BeginTransaction(isolation, r);
 					break;
 				}
 				case 7: // TM_COMMIT_XACT
 				case 8: // TM_ROLLBACK_XACT
 				{
-					string name = req.BVarChar();
+					string name = req.BVarByteUnicode();
 					bool begin = !req.AtEnd && (req.Byte() & 0x01) != 0;
-					if (request == 7)
-						m_sql.CommitTransaction(r);
-					else
-						m_sql.RollbackTransaction(name, r);
-					if (begin)
+					ok = request == 7 ? m_sql.CommitTransaction(r) : m_sql.RollbackTransaction(name, r);
+					if (begin && ok)
 					{
 						int isolation = req.AtEnd ? 0 : req.Byte();
-						m_sql.BeginTransaction(isolation, r);
+						ok = m_sql.BeginTransaction(isolation, r);
 					}
 					break;
 				}
 				case 9: // TM_SAVE_XACT
-					m_sql.SaveTransaction(req.BVarChar(), r);
+					ok = m_sql.SaveTransaction(req.BVarByteUnicode(), r);
 					break;
 				default:
 					m_sql.SendError(r, 8509, 16, "Transaction manager request " + request + " is not supported.");
+					ok = false;
 					break;
 			}
-			r.Done(Tds.Done, Tds.DoneFinal, 0, 0);
+			r.Done(Tds.Done, ok ? Tds.DoneFinal : Tds.DoneError, 0, 0);
 			r.End();
 		}
 	}
