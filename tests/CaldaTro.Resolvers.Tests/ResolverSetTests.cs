@@ -31,6 +31,56 @@ namespace CaldaTro.Resolvers.Tests
 		}
 
 		[Fact]
+		public void WebPanelFactoryAnswersDefaultAndVisibility()
+		{
+			PropertiesDefinition def = PropertiesDefinition.GetDefinition("WBP", "CaldaTro.Resolvers.WBPDefinitionLoader, CaldaTro.Resolvers");
+
+			object value;
+			Assert.True(def["Hint_firstrows"].Resolvers.GetDefaultValue(new Bag(), out value));
+			Assert.Equal("UMPV", value);
+
+			// Prompts always show their master page in pop-ups, so the setting is hidden for them.
+			CompositeResolver popUp = def["SHOWMASTERPAGE_POPUP"].Resolvers;
+			Assert.True(popUp.IsVisible(new Bag { ["IsPrompt"] = false }));
+			Assert.False(popUp.IsVisible(new Bag { ["IsPrompt"] = true }));
+		}
+
+		[Fact]
+		public void CobolDefinitionLoadsFromItsOwnAssembly()
+		{
+			PropDefinition keyCancel = Generator("CBL")["KEY_CANCEL"];
+
+			object value;
+			Assert.True(keyCancel.Resolvers.GetDefaultValue(new Bag(), out value));
+			Assert.Equal("12", value);
+		}
+
+		[Fact]
+		public void ReportLayoutTakesItsSizeFromThePaper()
+		{
+			PropertiesDefinition layout = PropertiesDefinition.GetDefinition("RPT_LAYOUT", "CaldaTro.Resolvers.RPT_LAYOUTDefinitionLoader, CaldaTro.Resolvers");
+			Bag letter = new Bag { ["RPT_PAPER_SIZE"] = 1 };
+
+			object width, height;
+			Assert.True(layout["RPT_PAPER_WIDTH"].Resolvers.GetDefaultValue(letter, out width));
+			Assert.True(layout["RPT_PAPER_HEIGHT"].Resolvers.GetDefaultValue(letter, out height));
+			Assert.Equal(850, width);
+			Assert.Equal(1100, height);
+		}
+
+		[Fact]
+		public void AReportLineIsAsThickAsItsLineWidthAcrossItsDirection()
+		{
+			PropertiesDefinition line = PropertiesDefinition.GetDefinition("RPT_LINE", "CaldaTro.Resolvers.RPT_LINEDefinitionLoader, CaldaTro.Resolvers");
+
+			object value;
+			Assert.True(line["RPT_WIDTH"].Resolvers.GetDefaultValue(new Bag { ["RPT_LINEDIRECTION"] = "Vertical", ["RPT_LINEWIDTH"] = 3 }, out value));
+			Assert.Equal(3, value);
+			Assert.True(line["RPT_HEIGHT"].Resolvers.GetDefaultValue(new Bag { ["RPT_LINEDIRECTION"] = "Horizontal", ["RPT_LINEWIDTH"] = 3 }, out value));
+			Assert.Equal(3, value);
+		}
+
+		[Fact]
 		public void GeneratorDefinitionsLoadFromTheirOwnAssemblies()
 		{
 			Assert.NotNull(Generator("JAVA")["PACKAGE"]);
