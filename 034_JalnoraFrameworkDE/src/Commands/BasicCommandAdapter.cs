@@ -74,7 +74,10 @@ namespace Jalnora.FrameworkDE.Commands
 		public void OnCommandChanged(CommandStatus status)
 		{
 			bool enabled = (status.State & CommandState.Enabled) == CommandState.Enabled;
-			bool visible = (status.State & CommandState.Visible) == CommandState.Visible;
+			// A command some target answered is shown unless it is Invisible: the packages answer Enabled or
+			// Disabled alone (the command state of the first commit had no Visible member); one no target
+			// answered (Undefined) stays hidden.
+			bool visible = status.State != CommandState.Undefined && (status.State & CommandState.Invisible) != CommandState.Invisible;
 
 			foreach (Invoker invoker in m_Invokers)
 			{
