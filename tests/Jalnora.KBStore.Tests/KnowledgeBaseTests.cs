@@ -85,5 +85,16 @@ namespace Jalnora.KBStore.Tests
 				m_Server.DropDatabase(info);
 			}
 		}
+
+		[Fact]
+		public void OpeningAKBWhoseDatabaseIsMissingFailsWithDatabaseMissing()
+		{
+			KBConnectionInfo info = m_Server.NewKB("missing");
+			KnowledgeBase.Create(info, null, info.Location, false, DateTime.UtcNow).Close();
+			m_Server.DropDatabase(info);
+
+			OpenKnowledgeBaseException ex = Assert.Throws<OpenKnowledgeBaseException>(() => Open(info));
+			Assert.Equal(OpenKnowledgeBaseException.ErrorCode.DatabaseMissing, ex.Error);
+		}
 	}
 }
