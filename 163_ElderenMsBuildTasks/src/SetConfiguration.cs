@@ -3,7 +3,7 @@ using Jalnora.Architecture.Common.Objects;
 using Jalnora.Architecture.Common.Services;
 using Jalnora.Common.Associated;
 using Jalnora.Debugx.Common.Data;
-using Jalnora.Debugx.Common.Session;
+using static Jalnora.Debugx.Common.Session;
 using Jalnora.MsBuild.Common;
 using Microsoft.Build.Framework;
 using Jalnora.Udm.Framework;
