@@ -1,4 +1,5 @@
 using System;
+using System.Data.SqlClient;
 using System.IO;
 using System.Linq;
 using Jalnora.Architecture.Common.Objects;
@@ -91,10 +92,22 @@ namespace Jalnora.KBStore.Tests
 		{
 			KBConnectionInfo info = m_Server.NewKB("missing");
 			KnowledgeBase.Create(info, null, info.Location, false, DateTime.UtcNow).Close();
-			m_Server.DropDatabase(info);
-
-			OpenKnowledgeBaseException ex = Assert.Throws<OpenKnowledgeBaseException>(() => Open(info));
-			Assert.Equal(OpenKnowledgeBaseException.ErrorCode.DatabaseMissing, ex.Error);
+			// The database goes, the KB folder with its connection file stays.
+			using (SqlConnection connection = new SqlConnection(info.ConnectionStringIncludeLogin))
+			{
+				connection.Open();
+				using (SqlCommand command = new SqlCommand("DROP DATABASE [" + info.DBName + "]", connection))
+					command.ExecuteNonQuery();
+			}
+			try
+			{
+				OpenKnowledgeBaseException ex = Assert.Throws<OpenKnowledgeBaseException>(() => Open(info));
+				Assert.Equal(OpenKnowledgeBaseException.ErrorCode.DatabaseMissing, ex.Error);
+			}
+			finally
+			{
+				Directory.Delete(info.Directory, true);
+			}
 		}
 	}
 }
