@@ -1,4 +1,5 @@
 using System;
+using System.Data.SqlClient;
 using System.IO;
 using System.Linq;
 using Jalnora.Architecture.Common.Objects;
@@ -83,6 +84,29 @@ namespace Jalnora.KBStore.Tests
 			{
 				kb.Close();
 				m_Server.DropDatabase(info);
+			}
+		}
+
+		[Fact]
+		public void OpeningAKBWhoseDatabaseIsMissingFailsWithDatabaseMissing()
+		{
+			KBConnectionInfo info = m_Server.NewKB("missing");
+			KnowledgeBase.Create(info, null, info.Location, false, DateTime.UtcNow).Close();
+			// The database goes, the KB folder with its connection file stays.
+			using (SqlConnection connection = new SqlConnection(info.ConnectionStringIncludeLogin))
+			{
+				connection.Open();
+				using (SqlCommand command = new SqlCommand("DROP DATABASE [" + info.DBName + "]", connection))
+					command.ExecuteNonQuery();
+			}
+			try
+			{
+				OpenKnowledgeBaseException ex = Assert.Throws<OpenKnowledgeBaseException>(() => Open(info));
+				Assert.Equal(OpenKnowledgeBaseException.ErrorCode.DatabaseMissing, ex.Error);
+			}
+			finally
+			{
+				Directory.Delete(info.Directory, true);
 			}
 		}
 	}
