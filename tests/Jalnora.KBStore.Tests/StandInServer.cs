@@ -14,13 +14,14 @@ namespace Jalnora.KBStore.Tests
 	/// </summary>
 	public sealed class StandInServer : IDisposable
 	{
-		public const int Port = 14331;
+		public static int Port { get; private set; }
 		public const string User = "sqlserver";
 		public const string Password = "sqlserver";
 
 		public StandInServer()
 		{
-			TdsServer.Start(Port, TdsServer.DefaultMySql);
+			// A free port of 127.0.0.1, so that another stand-in on this machine is no obstacle.
+			Port = TdsServer.Start(0, TdsServer.DefaultMySql).Port;
 			UdmConnectionManager.Connection = SQLConnectionManager.Instance;
 		}
 
