@@ -9,8 +9,8 @@ namespace Jalnora.Core
 {
 	/// <summary>
 	/// Starts the business layer for the programs that run without the IDE's window (the build tasks):
-	/// the service provider and the package manager, set as the IDE's start sets them, and the packages
-	/// of the packages folder loaded and initialised.
+	/// the service provider and the package manager, set as the IDE's start sets them, the packages
+	/// of the packages folder loaded and initialised, and the KB store set as the UDM connection manager.
 	/// </summary>
 	public static class Connector
 	{
@@ -41,6 +41,13 @@ namespace Jalnora.Core
 			PackagesCatalog catalog = new PackagesCatalog();
 			packages.LoadPackages(true, ref catalog);
 			packages.InitializePackages(services);
+			// The KB store: the SQL layer (120), found by name beside the program as the IDE's packages are.
+			if (Jalnora.Udm.Architecture.Common.UdmConnectionManager.Connection == null)
+			{
+				System.Type store = System.Type.GetType("Jalnora.Udm.Layers.Data.SQL.SQLConnectionManager, Jalnora.Udm.Layers.Data.SQL");
+				if (store != null)
+					Jalnora.Udm.Architecture.Common.UdmConnectionManager.Connection = (Jalnora.Udm.Architecture.Common.IUdmConnectionManager)store.GetProperty("Instance").GetValue(null, null);
+			}
 		}
 	}
 }
