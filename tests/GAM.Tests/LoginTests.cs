@@ -16,7 +16,7 @@ namespace GAM.Tests
 	{
 		const string ConnectionKey = "A1B2C3D4E5F60718293A4B5C6D7E8F90";
 
-		static void ImportAndConnect()
+		internal static void ImportAndConnect()
 		{
 			GamDatabase.Reset();
 			string dir = Path.Combine(Path.GetTempPath(), "gam-package-" + Guid.NewGuid().ToString("N"));

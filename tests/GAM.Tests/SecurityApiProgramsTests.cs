@@ -1,0 +1,102 @@
+using System;
+using GeneXus.Application;
+using GeneXus.Utils;
+using Xunit;
+
+namespace GAM.Tests
+{
+	/// <summary>
+	/// The programs that the security API's left-out files call: the login of the DBMS-neutral
+	/// API (gamauthenticationlogin), the GUID maker and the role permission business component,
+	/// on what brivotor imported (see LoginTests).
+	/// </summary>
+	[Collection("GAM database")]
+	public class SecurityApiProgramsTests
+	{
+		static IGxCollection Login(string password, out Jalnora.Security.API.SdtUserSDT user)
+		{
+			var context = new GxContext();
+			var repository = new Jalnora.Security.API.SdtCacheRepository(context);
+			repository.gxTpr_Id = 1;
+			var loginPar = new Jalnora.Security.API.SdtGAMAuthenticationLoginPar(context);
+			loginPar.gxTpr_Sessiontype = 1;
+			loginPar.gxTpr_Userauthtypename = "Local";
+			loginPar.gxTpr_Username = "ana";
+			loginPar.gxTpr_Userpassword = password;
+			Jalnora.Security.API.SdtCacheRepository_Authentication authenticationType;
+			Jalnora.Security.API.SdtSecurityPolicySDT securityPolicy;
+			string redirUrl;
+			IGxCollection errors;
+			new Jalnora.Security.API.gamauthenticationlogin(context).execute(repository, loginPar, new GxSimpleCollection(),
+				out authenticationType, out user, out securityPolicy, out redirUrl, out errors);
+			context.CloseConnections();
+			return errors;
+		}
+
+		[Fact]
+		public void TheUserLogsInThroughTheAuthenticationLogin()
+		{
+			LoginTests.ImportAndConnect();
+			Jalnora.Security.API.SdtUserSDT user;
+			IGxCollection errors = Login("Secret#1", out user);
+			Assert.Empty(errors);
+			Assert.Equal(((string)GamDatabase.Scalar("SELECT userguid FROM user WHERE username = 'ana'")).Trim(), user.gxTpr_Guid.Trim());
+		}
+
+		[Fact]
+		public void TheAuthenticationLoginRefusesAWrongPassword()
+		{
+			LoginTests.ImportAndConnect();
+			Jalnora.Security.API.SdtUserSDT user;
+			IGxCollection errors = Login("secret#1", out user);
+			Assert.Single(errors);
+			Assert.Equal(11, ((Jalnora.Security.API.SdtErrorSDT)errors.Item(1)).gxTpr_Code);
+			Assert.Equal("", user.gxTpr_Guid);
+		}
+
+		[Fact]
+		public void TheGuidMakerGivesANewGuidEachTime()
+		{
+			string first, second;
+			new GAM.API.gamgenerateguid(new GxContext()).execute(out first);
+			new GAM.API.gamgenerateguid(new GxContext()).execute(out second);
+			Guid parsed;
+			Assert.True(Guid.TryParse(first, out parsed), first);
+			Assert.NotEqual(first, second);
+		}
+
+		[Fact]
+		public void ARolePermissionGrantedThroughTheBusinessComponentIsReadBack()
+		{
+			LoginTests.ImportAndConnect();
+			long appId = Convert.ToInt64(GamDatabase.Scalar("SELECT appid FROM application WHERE appname = 'Imported'"));
+			long roleId = Convert.ToInt64(GamDatabase.Scalar("SELECT roleid FROM role WHERE roledsc = 'Readers'"));
+			long permissionId = Convert.ToInt64(GamDatabase.Scalar("SELECT apptypeprmid FROM apptypepermission WHERE apptypeprmname = 'Document.Edit'"));
+			var context = new GxContext();
+			var grant = new GAM.API.SdtRoleAppPrm(context);
+			grant.gxTpr_Repid = 1;
+			grant.gxTpr_Roleid = roleId;
+			grant.gxTpr_Appid = appId;
+			grant.gxTpr_Apptypeprmid = permissionId;
+			grant.gxTpr_Roleappprmtype = "D";
+			string mode = "Insert";
+			IGxCollection messages = new GxObjectCollection(context, "Messages.Message", "GeneXus", "SdtMessages_Message", "GeneXus.Programs");
+			bool ok;
+			new GAM.API.roleappprmbc(context).execute(ref grant, ref mode, ref messages, out ok);
+			context.CommitDataStores("RoleAppPrmAPI");
+			context.CloseConnections();
+			Assert.True(ok, messages.ToJSonString());
+
+			var read = new GAM.API.SdtRoleAppPrm(context);
+			read.gxTpr_Repid = 1;
+			read.gxTpr_Roleid = roleId;
+			read.gxTpr_Appid = appId;
+			read.gxTpr_Apptypeprmid = permissionId;
+			mode = "Display";
+			new GAM.API.roleappprmbc(context).execute(ref read, ref mode, ref messages, out ok);
+			context.CloseConnections();
+			Assert.True(ok, messages.ToJSonString());
+			Assert.Equal("D", read.gxTpr_Roleappprmtype.Trim());
+		}
+	}
+}
