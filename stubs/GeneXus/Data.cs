@@ -344,7 +344,7 @@ namespace GeneXus.Data.NTier
 	/// Base of the generated SQL helpers. A helper that does not bind its own parameters gets
 	/// them bound here in the order the caller passes them.
 	/// </summary>
-	public class DataStoreHelperBase
+	public partial class DataStoreHelperBase
 	{
 		public virtual ICursor[] getCursors() { return new ICursor[0]; }
 		public virtual void getResults(int cursor, IFieldGetter rslt, Object[] buf) { }
