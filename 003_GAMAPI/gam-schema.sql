@@ -267,7 +267,12 @@ CREATE TABLE IF NOT EXISTS `replogin` (
   `logchaexpire` SMALLINT NULL,
   `logchadate` DATETIME NULL,
   `logchasrv` VARCHAR(254) NULL,
-  `logcha` VARCHAR(254) NULL
+  `logcha` VARCHAR(254) NULL,
+  `logname` VARCHAR(254) NULL,
+  `logupduser` VARCHAR(500) NULL,
+  `logupddate` DATETIME NULL,
+  `logcreuser` VARCHAR(500) NULL,
+  `logcredate` DATETIME NULL
 ) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
 
 CREATE TABLE IF NOT EXISTS `reploginsrv` (

@@ -98,5 +98,35 @@ namespace GAM.Tests
 			Assert.True(ok, messages.ToJSonString());
 			Assert.Equal("D", read.gxTpr_Roleappprmtype.Trim());
 		}
+	
+		[Fact]
+		public void ARepositoryLoginSavedWithItsServerIsLoadedBack()
+		{
+			LoginTests.ImportAndConnect();
+			var context = new GxContext();
+			var login = new GAM.API.SdtRepLogin(context);
+			login.gxTpr_Repid = 1;
+			login.gxTpr_Loguser = "builder";
+			login.gxTpr_Logkey = "0123456789ABCDEF0123456789ABCDEF";
+			login.gxTpr_Logpwd = "secret";
+			login.gxTpr_Logname = "Build machine";
+			login.gxTpr_Logsrvspecify = true;
+			var server = new GAM.API.SdtRepLogin_Address(context);
+			server.gxTpr_Logsrvcon = "buildhost";
+			login.gxTpr_Addresslist.Add(server, 0);
+			login.Save();
+			Assert.True(login.Success(), login.GetMessages().ToJSonString());
+			context.CommitDataStores("RepLogin");
+			context.CloseConnections();
+
+			var read = new GAM.API.SdtRepLogin(context);
+			read.Load(1, "builder");
+			context.CloseConnections();
+			Assert.True(read.Success(), read.GetMessages().ToJSonString());
+			Assert.Equal("Build machine", read.gxTpr_Logname.Trim());
+			Assert.Equal("local-rep", read.gxTpr_Repguid.Trim());
+			Assert.Equal(1, read.gxTpr_Addresslist.Count);
+			Assert.Equal("buildhost", ((GAM.API.SdtRepLogin_Address)read.gxTpr_Addresslist.Item(1)).gxTpr_Logsrvcon.Trim());
+		}
 	}
 }
