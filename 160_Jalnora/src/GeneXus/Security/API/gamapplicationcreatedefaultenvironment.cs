@@ -8,6 +8,7 @@ using GeneXus.Data.ADO;
 using GeneXus.Data.NTier;
 using GeneXus.Data.NTier.ADO;
 using GeneXus.Http.Server;
+using gamgenerateguid = GAM.API.gamgenerateguid;
 namespace GeneXus.Security.API
 {
 	public class gamapplicationcreatedefaultenvironment : GXProcedure
