@@ -61,5 +61,17 @@ namespace Jalnora.Security.API.Tests
 			using (var sha = SHA512.Create())
 				Assert.Equal(Convert.ToBase64String(sha.ComputeHash(Encoding.UTF8.GetBytes("secret"))), hash);
 		}
+	
+		[Fact]
+		public void DeletingAnApplicationPermissionDropsTheRepositorysPermissionByRoleCache()
+		{
+			var repository = new GeneXus.Security.API.SdtCacheRepository(new GxContext());
+			repository.gxTpr_Id = 7;
+			global::Jalnora.Security.API.Cache.GAMCache.addCache("com.genexus.gam.prmbyrole.repository_7", "Role:1", "cached");
+			global::Jalnora.Security.API.Cache.GAMCache.addCache("com.genexus.gam.prmbyrole.repository_8", "Role:1", "cached");
+			new gamdeleteapppermissioncache(new GxContext()).execute(repository, 1, "", false);
+			Assert.Equal("", global::Jalnora.Security.API.Cache.GAMCache.getCached("com.genexus.gam.prmbyrole.repository_7", "Role:1"));
+			Assert.Equal("cached", global::Jalnora.Security.API.Cache.GAMCache.getCached("com.genexus.gam.prmbyrole.repository_8", "Role:1"));
+		}
 	}
 }
