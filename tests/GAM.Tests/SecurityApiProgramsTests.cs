@@ -128,5 +128,26 @@ namespace GAM.Tests
 			Assert.Equal(1, read.gxTpr_Addresslist.Count);
 			Assert.Equal("buildhost", ((GAM.API.SdtRepLogin_Address)read.gxTpr_Addresslist.Item(1)).gxTpr_Logsrvcon.Trim());
 		}
+	
+		[Fact]
+		public void AnExportedRepositoryIsImportedAgain()
+		{
+			LoginTests.ImportAndConnect();
+			string dir = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "gam-export-" + Guid.NewGuid().ToString("N"));
+			System.IO.TextWriter saved = GxContext.StatusOutput;
+			GxContext.StatusOutput = System.IO.TextWriter.Null;
+			try
+			{
+				Assert.Equal(0, GAM.API.prirorio_exportgamdata.Main(new[] { dir, "1", "Imported" }));
+				Assert.Equal(13, System.IO.Directory.GetFiles(dir, "*.json").Length);
+
+				GamDatabase.Reset();
+				Assert.Equal(0, GAM.API.brivotor.Main(new[] { dir, "Again" }));
+			}
+			finally { GxContext.StatusOutput = saved; }
+			Assert.Equal("ana@example.org", GamDatabase.Scalar("SELECT useremail FROM user WHERE username = 'ana'"));
+			Assert.Equal(1L, Convert.ToInt64(GamDatabase.Scalar("SELECT COUNT(*) FROM application WHERE appname = 'Again'")));
+			Assert.Equal(1L, Convert.ToInt64(GamDatabase.Scalar("SELECT COUNT(*) FROM roleappprm")));
+		}
 	}
 }
