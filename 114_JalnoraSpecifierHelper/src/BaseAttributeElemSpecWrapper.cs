@@ -64,10 +64,10 @@ namespace Jalnora.Specifier.Helper
 		{
 			switch ((FORMATT.ControlType_Enum)Element["ControlType"])
 			{
-				case FORMATT.ControlType_Enum.Combo: return "combo";
-				case FORMATT.ControlType_Enum.DynamicCombo: return "dyncombo";
+				case FORMATT.ControlType_Enum.ComboBox: return "combo";
+				case FORMATT.ControlType_Enum.DynamicComboBox: return "dyncombo";
 				case FORMATT.ControlType_Enum.Edit: return "edit";
-				case FORMATT.ControlType_Enum.RadioBox: return "radio";
+				case FORMATT.ControlType_Enum.RadioButton: return "radio";
 				case FORMATT.ControlType_Enum.CheckBox: return "checkbox";
 				case FORMATT.ControlType_Enum.ListBox: return "listbx";
 				case FORMATT.ControlType_Enum.DynamicListBox: return "dynlistbx";

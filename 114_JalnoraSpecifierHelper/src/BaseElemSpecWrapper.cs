@@ -11,6 +11,7 @@ using CaldaTro.Common.Parts.Form;
 using CaldaTro.Common.Parts.Form.DOM;
 using CaldaTro.Common.Resolvers;
 using CaldaTro.Common.Types;
+using FORMTEXT = CaldaTro.Common.Properties.FORMTEXT;
 using Jalnora.Specifier.Helper.ToProlog;
 using Jalnora.Udm.Framework;
 
@@ -179,8 +180,8 @@ namespace Jalnora.Specifier.Helper
 			switch((FORMTEXT.BorderStyle_Enum)Element["BorderStyle"])
 			{
 				case FORMTEXT.BorderStyle_Enum.None: return "none";
-				case FORMTEXT.BorderStyle_Enum.FixedSingle: return "single";
-				case FORMTEXT.BorderStyle_Enum.Fixed3D: return "'3d'";
+				case FORMTEXT.BorderStyle_Enum.Single: return "single";
+				case FORMTEXT.BorderStyle_Enum.V_3d: return "'3d'";
 			}
 			return "none";
 		}

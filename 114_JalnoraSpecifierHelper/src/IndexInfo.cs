@@ -46,7 +46,7 @@ namespace Jalnora.Specifier.Helper
 			{
                 // Descending members are reported as negative attribute ids, for example attribute
                 // 7 descending becomes -7.
-                if (im.Order == CaldaTro.Common.IndexOrder.Ascending)
+                if (im.Order == CaldaTro.Common.Parts.IndexOrder.Ascending)
                     indexesAtts.Add(im.AttributeKey.Id);
                 else
                     indexesAtts.Add(-im.AttributeKey.Id);

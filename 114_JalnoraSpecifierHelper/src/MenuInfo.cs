@@ -130,7 +130,7 @@ namespace Jalnora.Specifier.Helper
 					case MNUOPTION.CallType_Enum.Call:
 						code = 'C';
 						break;
-					case MNUOPTION.CallType_Enum.SubmitInBackground:
+					case MNUOPTION.CallType_Enum.Submit:
 						code = 'S';
 						break;
 					// Other call types yield '\0'.

@@ -295,7 +295,7 @@ namespace Jalnora.Specifier.Helper
 			Architecture.Common.Objects.KBObject obj = Interop.GetObject(modelId, objClass, objId);
 			if (obj != null)
 			{
-				refs = obj.GetReferences(Jalnora.Udm.Framework.References.ReferenceType.Dependecy);
+				refs = obj.GetReferences(Jalnora.Udm.Framework.References.ReferenceType.Dependency);
 				return 1;
 			}
 			refs = null;
@@ -313,7 +313,7 @@ namespace Jalnora.Specifier.Helper
 			{
 				int tablClass = CaldaTro.Common.ObjClass.ToShortObjClass(CaldaTro.Common.ObjClass.Table);
 				int refClass, refId;
-				foreach (Udm.Framework.References.EntityReference reference in obj.GetReferences(Udm.Framework.References.ReferenceType.Dependecy))
+				foreach (Udm.Framework.References.EntityReference reference in obj.GetReferences(Udm.Framework.References.ReferenceType.Dependency))
 				{
 					if (CaldaTro.Common.ObjClass.TryToShortObjClass(reference.To.Type, out refClass) == true)
 					{
@@ -346,7 +346,7 @@ namespace Jalnora.Specifier.Helper
 				int tablClass = CaldaTro.Common.ObjClass.ToShortObjClass(CaldaTro.Common.ObjClass.Table);
 				int refClass, refId;
 
-				foreach (Udm.Framework.References.EntityReference reference in obj.GetReferences(Udm.Framework.References.ReferenceType.Dependecy))
+				foreach (Udm.Framework.References.EntityReference reference in obj.GetReferences(Udm.Framework.References.ReferenceType.Dependency))
 				{
 					// Callable references and the listed panel, dashboard and table types are
 					// reported; other references are dropped. The two branches emit the same fact.
@@ -389,7 +389,7 @@ namespace Jalnora.Specifier.Helper
 			{
 				int tablClass = CaldaTro.Common.ObjClass.ToShortObjClass(CaldaTro.Common.ObjClass.Table);
 				int refClass, refId;
-				foreach (Udm.Framework.References.EntityReference reference in obj.GetReferencesTo(Udm.Framework.References.ReferenceType.Dependecy))
+				foreach (Udm.Framework.References.EntityReference reference in obj.GetReferencesTo(Udm.Framework.References.ReferenceType.Dependency))
 				{
 					// Uses the referencing object, From, for incoming references; references whose
 					// type has no short class are skipped.

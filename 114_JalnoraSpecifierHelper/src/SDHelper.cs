@@ -25,6 +25,7 @@ using CaldaTro.Common;
 using CaldaTro.Common.Objects;
 using CaldaTro.Common.Parts;
 using CaldaTro.Common.Types;
+using Jalnora.Packages.Patterns;
 using Jalnora.Packages.Patterns.Engine;
 using Jalnora.Packages.Patterns.Objects;
 

@@ -1428,6 +1428,13 @@ namespace Jalnora.Udm.Framework
 		{
 			return GetReferences(0);
 		}
+		/// <summary>
+		/// The references of the given kind (a kind and the names that share its value alike).
+		/// </summary>
+		public IEnumerable<EntityReference> GetReferences(References.ReferenceType referenceType)
+		{
+			return GetReferences().Where(reference => reference.ReferenceType == referenceType);
+		}
 		public IEnumerable<EntityReference> GetReferences(int linkType)
 		{
 			// References of the current, unchanged version are already stored in the model;
@@ -1469,6 +1476,10 @@ namespace Jalnora.Udm.Framework
 		public IEnumerable<EntityReference> GetReferencesTo()
 		{
 			return GetReferencesTo(0);
+		}
+		public IEnumerable<EntityReference> GetReferencesTo(References.ReferenceType referenceType)
+		{
+			return GetReferencesTo().Where(reference => reference.ReferenceType == referenceType);
 		}
 		public IEnumerable<EntityReference> GetReferencesTo(int linkType)
 		{

@@ -220,8 +220,8 @@ namespace Jalnora.Packages.Specifier.Common
 								Int32.TryParse(lineNode.Value, out line);
 							}
 
-							Guid guid = PartHelper.GetGuidFromSpecLocation(fileNode.Value);
-							positions.Add(new SourcePosition(key, guid, line, 0));
+							Guid guid = PartHelper.GetGuidFromSpecLocation(key.Type, fileNode.Value);
+							positions.Add(new SourcePosition((KBObject)null, guid, line, 0) { Object = key });
 						}
 					}					
 				}

@@ -8,5 +8,6 @@ namespace CaldaTro.Common.Objects
 		Automatic,
 		User,
 		System,
+		Logical,
 	}
 }

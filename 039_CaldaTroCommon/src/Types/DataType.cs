@@ -30,6 +30,51 @@ namespace CaldaTro.Common.Types
 			return true;
 		}
 
+		/// <summary>
+		/// Gives a typed object the type its text names, the form ToString writes: a basic type with
+		/// its length ("Numeric(4.0)", "Character(20)"), or a domain, structured or other type by name
+		/// ("domain:" before the name looks among the domains only). False when the name gives no type.
+		/// </summary>
+		public static bool ParseInto(KBModel model, string text, ITypedObject typedObject)
+		{
+			if (string.IsNullOrEmpty(text) || typedObject == null)
+				return false;
+			string name = text.Trim();
+			ObjectBaseTypeValue categories = ObjectBaseTypeValue.All & ~ObjectBaseTypeValue.NoneType;
+			if (name.StartsWith("domain:", System.StringComparison.OrdinalIgnoreCase))
+			{
+				categories = ObjectBaseTypeValue.Domain;
+				name = name.Substring("domain:".Length).Trim();
+			}
+			string size = null;
+			int open = name.IndexOf('(');
+			if (open > 0 && name.EndsWith(")"))
+			{
+				size = name.Substring(open + 1, name.Length - open - 2);
+				name = name.Substring(0, open).Trim();
+			}
+			AttCustomType customType = DataTypeProvider.GetProvider(model).GetTypeByCategory_Name(categories, name, model);
+			if (customType == null)
+				return false;
+			typedObject.Type = (eDBType)customType.DataType;
+			if (customType.Guid != null)
+			{
+				PropertiesObject properties = typedObject as PropertiesObject;
+				if (properties != null)
+					properties.SetPropertyValue("ATTCUSTOMTYPE", customType);
+			}
+			else if (size != null)
+			{
+				string[] lengthAndDecimals = size.Split('.', ',');
+				int length, decimals;
+				if (!int.TryParse(lengthAndDecimals[0].Trim(), NumberStyles.Integer, CultureInfo.InvariantCulture, out length))
+					return false;
+				typedObject.Length = length;
+				typedObject.Decimals = lengthAndDecimals.Length > 1 && int.TryParse(lengthAndDecimals[1].Trim(), NumberStyles.Integer, CultureInfo.InvariantCulture, out decimals) ? decimals : 0;
+			}
+			return true;
+		}
+
 		public override string ToString()
 		{
 			KBModel model = m_TypedObject.Model;

@@ -53,9 +53,15 @@ namespace CaldaTro.Common.Types
 		// Other names the callers give the same controls.
 		CTRL_USERCONTROL = CTRL_USER_CONTROL,
 		Button = CTRL_BUTTON,
+		GXCheckbox = CTRL_CHECK, GXCombobox = CTRL_COMBO, GXEdit = CTRL_EDIT, GXRadio = CTRL_RADIO, GXListbox = CTRL_LISTBX,
+		GXDynamicComboBox = CTRL_DYNCOMBO, GXGrid = CTRL_GRID, GXStaticText = CTRL_TEXT, GXCanvas = CTRL_FRAME, GXImage = CTRL_IMAGE,
+		GXButton = CTRL_BUTTON, GXFieldSet = CTRL_GROUP, GXTabControl = CTRL_TAB, GXTabPage = CTRL_TAB_PAGE, GXRectangle = CTRL_RECT,
+		GXLine = CTRL_LINE,
 		// Kinds of typed values the language resolves that are no controls, after CTRL_UNKNOWN.
 		CallableObject = CTRL_qty + 1,
 		RuntimeVar,
-		TransactionLevelType
+		TransactionLevelType,
+		// A radio button control of its own (no form element gives it).
+		GXRadioButton
 	}
 }

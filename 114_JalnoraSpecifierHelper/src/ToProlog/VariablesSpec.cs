@@ -61,7 +61,7 @@ namespace Jalnora.Specifier.Helper.ToProlog
 
 		public static string GetVariableSpecString(Variable variable)
 		{
-			string picture = PrologFormat.ToString(variable.GetPropertyValue<string>(VariablePart.Pictures.ATT_PICTURE.Name));
+			string picture = PrologFormat.ToString(variable.GetPropertyValue<string>("ATT_PICTURE"));
 			// Variables without a domain are reported with domain id 0.
 			int domain = (variable.DomainKey != null) ? variable.DomainKey.Id : 0;
 
@@ -74,11 +74,11 @@ namespace Jalnora.Specifier.Helper.ToProlog
 
 			// External name and namespace properties are asserted only for collection variables
 			// whose custom type is STRUCTURE.
-			if (variable.GetPropertyValue<bool>("AttCollection") && variable.GetPropertyValue<AttCustomType>(Properties.Variable.ATTCUSTOMTYPE.Name).DataType == eDBType.STRUCTURE)
+			if (variable.GetPropertyValue<bool>("AttCollection") && (eDBType)variable.GetPropertyValue<AttCustomType>("ATTCUSTOMTYPE").DataType == eDBType.STRUCTURE)
 			{
 				pname = AssertLines.att_prop_i_format(variable.Model.Id, name);
-				PropertiesSpec.AssertProperty(variable, variable.GetPropertyDescriptor(Properties.Attribute.ExternalName.Name), pname, false, true);
-				PropertiesSpec.AssertProperty(variable, variable.GetPropertyDescriptor(Properties.Attribute.ExternalNamespace.Name), pname, false, true);
+				PropertiesSpec.AssertProperty(variable, variable.GetPropertyDescriptor("ExternalName"), pname, false, true);
+				PropertiesSpec.AssertProperty(variable, variable.GetPropertyDescriptor("ExternalNamespace"), pname, false, true);
 			}
 
 			// Produces "name, [id, description, type, picture, domain, original name]", with the

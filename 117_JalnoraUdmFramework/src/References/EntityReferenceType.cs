@@ -48,6 +48,7 @@ namespace Jalnora.Udm.Framework.References
 		Strong = Hard,
 		Default = Hard,
 		Dependency = Hard,
+		Table = Hard,
 		Direct = Hard,
 		Explicit = Hard,
 		EmbeddedPart = Hard,

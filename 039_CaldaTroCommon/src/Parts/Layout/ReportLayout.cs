@@ -73,6 +73,12 @@ namespace CaldaTro.Common.Parts.Layout
 			set { SetPropertyValue(RPT_LAYOUT.TextMode, value); }
 		}
 
+		public bool UsePrinterSettings
+		{
+			get { return GetPropertyValue<bool>("RPT_USE_PRINTER_SETTINGS"); }
+			set { SetPropertyValue("RPT_USE_PRINTER_SETTINGS", value); }
+		}
+
 		public int PaperWidth
 		{
 			get { return GetPropertyValue<int>(RPT_LAYOUT.PaperWidth); }
