@@ -48,8 +48,8 @@ namespace Jalnora.Patterns.Dashboard
             if (element == null)
                 throw new ArgumentNullException("element");
 
-            if (element.Type != PatternInstanceElementType.Action)
-                throw new PatternInstanceException(string.Format("Objects of class '{0}' can only be loaded from elements of type '{1}'", GetType().FullName, PatternInstanceElementType.Action));
+            if (element.Type != InstanceElements.Action)
+                throw new PatternInstanceException(string.Format("Objects of class '{0}' can only be loaded from elements of type '{1}'", GetType().FullName, InstanceElements.Action));
 
             // Resets before base.LoadFrom, so values from an earlier load do not carry over into
             // this one.
@@ -67,8 +67,8 @@ namespace Jalnora.Patterns.Dashboard
             if (element == null)
                 throw new ArgumentNullException("element");
 
-            if (element.Type != PatternInstanceElementType.Action)
-                throw new PatternInstanceException(string.Format("Objects of class '{0}' can only be saved to elements of type '{1}'", GetType().FullName, PatternInstanceElementType.Action));
+            if (element.Type != InstanceElements.Action)
+                throw new PatternInstanceException(string.Format("Objects of class '{0}' can only be saved to elements of type '{1}'", GetType().FullName, InstanceElements.Action));
 
 
             element.Initialize();
@@ -126,7 +126,7 @@ namespace Jalnora.Patterns.Dashboard
         }
         public override string ToString()
         {
-            return string.Format(CultureInfo.CurrentCulture, "{0} ({1})", DashboardInstanceChild.Action, this.Name);
+            return string.Format(CultureInfo.CurrentCulture, "{0} ({1})", InstanceChildren.Items.Action, this.Name);
         }
         #endregion
     }

@@ -234,8 +234,8 @@ namespace Jalnora.Patterns.Dashboard
             if (element == null)
                 throw new ArgumentNullException("element");
 
-            if (element.Type != PatternInstanceElementType.Items)
-                throw new PatternInstanceException(string.Format("Objects of class '{0}' can only be loaded from elements of type '{1}'", GetType().FullName, PatternInstanceElementType.Items));
+            if (element.Type != InstanceElements.Items)
+                throw new PatternInstanceException(string.Format("Objects of class '{0}' can only be loaded from elements of type '{1}'", GetType().FullName, InstanceElements.Items));
 
             // Discards existing entries, so loading replaces the list rather than appending to it.
             Initialize();
@@ -247,12 +247,12 @@ namespace Jalnora.Patterns.Dashboard
             {
                 switch (childElement.Name)
                 {
-                    case DashboardInstanceChildType.Action:
+                    case InstanceChildren.Items.Action:
                         ActionElement action = new ActionElement();
                         action.LoadFrom(childElement);
                         this.Add(action);
                         break;
-                    case DashboardInstanceChildType.Link:
+                    case InstanceChildren.Items.Link:
                         LinkElement link = new LinkElement();
                         link.LoadFrom(childElement);
                         this.Add(link);
@@ -272,8 +272,8 @@ namespace Jalnora.Patterns.Dashboard
             if (element == null)
                 throw new ArgumentNullException("element");
 
-            if (element.Type != PatternInstanceElementType.Items)
-                throw new PatternInstanceException(string.Format("Objects of class '{0}' can only be saved to elements of type '{1}'", GetType().FullName, PatternInstanceElementType.Items));
+            if (element.Type != InstanceElements.Items)
+                throw new PatternInstanceException(string.Format("Objects of class '{0}' can only be saved to elements of type '{1}'", GetType().FullName, InstanceElements.Items));
 
             element.Initialize();
 
@@ -283,12 +283,12 @@ namespace Jalnora.Patterns.Dashboard
             {
                 if (item is ActionElement)
                 {
-                    PatternInstanceElement childElement = element.Children.AddNewElement(DashboardInstanceChildType.Action);
+                    PatternInstanceElement childElement = element.Children.AddNewElement(InstanceChildren.Items.Action);
                     ((ActionElement)item).SaveTo(childElement);
                 }
                 else if (item is LinkElement)
                 {
-                    PatternInstanceElement childElement = element.Children.AddNewElement(DashboardInstanceChildType.Link);
+                    PatternInstanceElement childElement = element.Children.AddNewElement(InstanceChildren.Items.Link);
                     ((LinkElement)item).SaveTo(childElement);
                 }
             }
@@ -344,11 +344,11 @@ namespace Jalnora.Patterns.Dashboard
             {
                 // Actions and Links rebuild their filtered list on each access, up to three times
                 // per branch here.
-                case DashboardInstanceChild.Action:
+                case InstanceChildren.Items.Action:
                     if (Actions != null && childIndex >= 0 && childIndex < Actions.Count)
                         return Actions[childIndex].GetElement(path);
                     break;
-                case DashboardInstanceChild.Link:
+                case InstanceChildren.Items.Link:
                     if (Links != null && childIndex >= 0 && childIndex < Links.Count)
                         return Links[childIndex].GetElement(path);
                     break;
@@ -359,7 +359,7 @@ namespace Jalnora.Patterns.Dashboard
         }
         public override string ToString()
         {
-            return DashboardInstanceChild.Items;
+            return InstanceElements.Items;
         }
         #endregion
     }

@@ -68,8 +68,8 @@ namespace Jalnora.Patterns.Dashboard
             if (element == null)
                 throw new ArgumentNullException("element");
 
-            if (element.Type != PatternInstanceElementType.Link)
-                throw new PatternInstanceException(string.Format("Objects of class '{0}' can only be loaded from elements of type '{1}'", GetType().FullName, PatternInstanceElementType.Link));
+            if (element.Type != InstanceElements.Link)
+                throw new PatternInstanceException(string.Format("Objects of class '{0}' can only be loaded from elements of type '{1}'", GetType().FullName, InstanceElements.Link));
 
             Initialize();
             base.LoadFrom(element);
@@ -94,8 +94,8 @@ namespace Jalnora.Patterns.Dashboard
             if (element == null)
                 throw new ArgumentNullException("element");
 
-            if (element.Type != PatternInstanceElementType.Link)
-                throw new PatternInstanceException(string.Format("Objects of class '{0}' can only be saved to elements of type '{1}'", GetType().FullName, PatternInstanceElementType.Link));
+            if (element.Type != InstanceElements.Link)
+                throw new PatternInstanceException(string.Format("Objects of class '{0}' can only be saved to elements of type '{1}'", GetType().FullName, InstanceElements.Link));
 
 
             element.Initialize();
@@ -212,7 +212,7 @@ namespace Jalnora.Patterns.Dashboard
         }
         public override string ToString()
         {
-            return string.Format(CultureInfo.CurrentCulture, "{0} ({1})", DashboardInstanceChild.Link, this.Name);
+            return string.Format(CultureInfo.CurrentCulture, "{0} ({1})", InstanceChildren.Items.Link, this.Name);
         }
         #endregion
     }

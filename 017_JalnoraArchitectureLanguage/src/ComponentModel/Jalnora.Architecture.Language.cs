@@ -457,6 +457,10 @@ namespace Jalnora.Architecture.Language.Parser
         ExternalObjectDefintion,
         ExternalObjectPython,
         WebObjectWorkWith,
+        // The parsers of a pattern instance's code (events of the pattern, the generated code, .NET).
+        GeneralPattern,
+        ParserGX,
+        DotNET,
         // The upper-case names some callers use.
         RULE = Rule,
         CONDITION = Condition

@@ -62,6 +62,8 @@ namespace CaldaTro.Common.Types
 		RuntimeVar,
 		TransactionLevelType,
 		// A radio button control of its own (no form element gives it).
-		GXRadioButton
+		GXRadioButton,
+		// A tab of a smart-device tab control.
+		SDTabItem
 	}
 }
