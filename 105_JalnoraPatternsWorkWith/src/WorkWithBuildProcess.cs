@@ -114,7 +114,7 @@ namespace Jalnora.Patterns.WorkWith
 		{
 			if (masterPage != null)
 			{
-				SetObjectsProperty(group, "MasterPage", new Genexus.Common.CustomTypes.WebPanelReference(masterPage));
+				SetObjectsProperty(group, "MasterPage", new CaldaTro.Common.CustomTypes.WebPanelReference(masterPage));
 			}
 		}
 

@@ -22,7 +22,7 @@ namespace Jalnora.Patterns.WorkWithDevices
 		/// </summary>
 		internal static FilterVariable BasedOn(string name, string attribute)
 		{
-			return new FilterVariable(name, Genexus.Common.Helpers.Variables.BasedOnAttribute(name, attribute));
+			return new FilterVariable(name, CaldaTro.Common.Helpers.Variables.BasedOnAttribute(name, attribute));
 		}
 	}
 }

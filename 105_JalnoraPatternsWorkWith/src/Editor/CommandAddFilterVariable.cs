@@ -36,7 +36,7 @@ namespace Jalnora.Patterns.WorkWith.Editor
             {
                 // The foreach casts each selected object to Attribute, so any other object type
                 // throws InvalidCastException.
-                foreach (Genexus.Common.Objects.Attribute attr in selected)
+                foreach (CaldaTro.Common.Objects.Attribute attr in selected)
                 {
                     PatternInstanceElement addedElmt = BaseElement.Children.AddNewElement("filterAttribute");
                     addedElmt.Attributes["name"] = attr.Name;
@@ -55,7 +55,7 @@ namespace Jalnora.Patterns.WorkWith.Editor
                     // order.
                     PatternInstanceElement filterConditions = BaseElement.Parent.Children["conditions"];
 
-                    foreach (Genexus.Common.Objects.Attribute attr in selected)
+                    foreach (CaldaTro.Common.Objects.Attribute attr in selected)
                     {
                         PatternInstanceElement addedCondition = filterConditions.Children.AddNewElement("condition");
                         String condition = CreateCondition(attr);
@@ -66,7 +66,7 @@ namespace Jalnora.Patterns.WorkWith.Editor
 			}
 		}
 
-		private string CreateCondition(Genexus.Common.Objects.Attribute att)
+		private string CreateCondition(CaldaTro.Common.Objects.Attribute att)
 		{
 			return WorkWithInstanceGenerator.CreateDefaultCondition(att);
 		}

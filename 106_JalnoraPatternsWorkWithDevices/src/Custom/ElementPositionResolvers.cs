@@ -624,12 +624,12 @@ namespace Jalnora.Patterns.WorkWithDevices.Custom
             {
                 return false;
             }
-            Genexus.Common.ITypedObject to = attribute.TypedObject;
+            CaldaTro.Common.ITypedObject to = attribute.TypedObject;
             if (to == null)
             {
                 return false;
             }
-            return to.Type == Genexus.Common.eDBType.CHARACTER || to.Type == Genexus.Common.eDBType.VARCHAR || to.Type == Genexus.Common.eDBType.LONGVARCHAR;
+            return to.Type == CaldaTro.Common.eDBType.CHARACTER || to.Type == CaldaTro.Common.eDBType.VARCHAR || to.Type == CaldaTro.Common.eDBType.LONGVARCHAR;
         }
 
         #region IValidResolver Members

@@ -26,7 +26,7 @@ namespace Jalnora.Patterns.WorkWithDevices.Custom
 
 					if (eventName.Equals("<new>"))
 					{
-						using (Genexus.Common.CustomTypes.NewEventDialog dlg = new CaldaTro.Common.CustomTypes.NewEventDialog())
+						using (CaldaTro.Common.CustomTypes.NewEventDialog dlg = new CaldaTro.Common.CustomTypes.NewEventDialog())
 						{
 							if (dlg.ShowDialog(Architecture.UI.Framework.Services.UIServices.Environment.MainWindow) == System.Windows.Forms.DialogResult.OK)
 							{

@@ -342,14 +342,14 @@ namespace Jalnora.Patterns.WorkWithDevices.Objects
 
         #region ICallableInfo Members
 
-        Genexus.Common.Helpers.ObjectInterfaceHelper m_InterfaceHelper;
+        CaldaTro.Common.Helpers.ObjectInterfaceHelper m_InterfaceHelper;
         private void InitializeCallableInfo()
         {
             m_InterfaceHelper = new ObjectInterfaceHelper(this, delegate()
             {
                 // Signatures are built from the pattern part alone, with no other parts taken into
                 // account.
-                return new Genexus.Common.Helpers.ParmSignaturesHelper(this, typeof(WorkWithDevicesPatternPart).GUID, System.Linq.Enumerable.Empty<Guid>());
+                return new CaldaTro.Common.Helpers.ParmSignaturesHelper(this, typeof(WorkWithDevicesPatternPart).GUID, System.Linq.Enumerable.Empty<Guid>());
             });
         }
 

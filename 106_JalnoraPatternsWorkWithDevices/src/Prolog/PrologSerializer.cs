@@ -422,7 +422,7 @@ namespace Jalnora.Patterns.WorkWithDevices.Prolog
 					string attRef;
 
 					// Attributes are referenced by numeric id, and variables by their bare name.
-					if (atrRef.TypedObject is Genexus.Common.Objects.Attribute)
+					if (atrRef.TypedObject is CaldaTro.Common.Objects.Attribute)
 						attRef = ((CaldaTro.Common.Objects.Attribute)atrRef.TypedObject).Id.ToString();
 
 					else
