@@ -34,7 +34,7 @@ namespace Jalnora.Patterns.WorkWithDevices.Custom {
 			if (strValue != null) {
 				KBModel model = element.Instance.Model;
 				VariablesPart variables = AttributeVariableHelper.GetVariablesPart(element);
-				Genexus.Common.Parts.StructurePart structure = AttributeVariableHelper.GetStructurePart(element);
+				CaldaTro.Common.Parts.StructurePart structure = AttributeVariableHelper.GetStructurePart(element);
 				// Instance and Mapping resolve by name, while Code resolves by the stored object
 				// data that ToString writes for Code. Any other source falls through to null.
 				if (source == CustomTypeConversion.Instance || source == CustomTypeConversion.Mapping) {
@@ -450,7 +450,7 @@ namespace Jalnora.Patterns.WorkWithDevices.Custom {
 
 				// A class missing from the model gives no default, rather than a reference to
 				// nothing.
-				if (themeClass != (Genexus.Common.Objects.ThemeClass)null) {
+				if (themeClass != (CaldaTro.Common.Objects.ThemeClass)null) {
 					value = new PatternThemeClassReference(themeClass);
 				} else {
 					value = null;

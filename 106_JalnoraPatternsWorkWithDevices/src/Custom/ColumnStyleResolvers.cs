@@ -282,7 +282,7 @@ namespace Jalnora.Patterns.WorkWithDevices.Custom
 			// Edits a clone, so cancelling leaves the original value untouched.
 			TableStyleCollection tableStyleCollection = (value as TableStyleCollection).Clone();
 			bool useRowStyles = context.PropertyDescriptor.Name == "rowsStyle";
-			using (System.Windows.Forms.Form form = new ElementStylesEditor(tableStyleCollection.Styles, Genexus.UI.Resources.ResourcesHelper.GetString(context.PropertyDescriptor.DisplayName), useRowStyles ? Genexus.UI.Resources.Strings.Row : Genexus.UI.Resources.Strings.Column, useRowStyles ? Genexus.UI.Resources.Strings.Height : Genexus.UI.Resources.Strings.Width, useRowStyles))
+			using (System.Windows.Forms.Form form = new ElementStylesEditor(tableStyleCollection.Styles, CaldaTro.UI.Resources.ResourcesHelper.GetString(context.PropertyDescriptor.DisplayName), useRowStyles ? CaldaTro.UI.Resources.Strings.Row : CaldaTro.UI.Resources.Strings.Column, useRowStyles ? CaldaTro.UI.Resources.Strings.Height : CaldaTro.UI.Resources.Strings.Width, useRowStyles))
 			{
 				if (form.ShowDialog(Architecture.UI.Framework.Services.UIServices.Environment.MainWindow) == System.Windows.Forms.DialogResult.OK)
 				{

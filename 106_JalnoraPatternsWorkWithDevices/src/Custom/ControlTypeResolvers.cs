@@ -28,7 +28,7 @@ namespace Jalnora.Patterns.WorkWithDevices.Custom {
 							KBObject obj = CaldaTro.Common.Resolvers.ResolverHelper.GetObject(properties);
 							// This makes sure the resources the chosen control definition needs
 							// are set up for the owning object and this element.
-							Genexus.Common.Services.CalroRaServices.UserControlsManager.EnsureResources(def, obj, element);
+							CaldaTro.Common.Services.CalroRaServices.UserControlsManager.EnsureResources(def, obj, element);
 						}
 					}
 				}

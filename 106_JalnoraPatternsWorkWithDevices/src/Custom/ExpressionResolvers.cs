@@ -44,7 +44,7 @@ namespace Jalnora.Patterns.WorkWithDevices.Custom
 			bool distinct = engine.Validate(parserInfo, messageText);
 			if (distinct)
 			{
-				Genexus.Common.Parts.VariablesPart part = WorkWithDevicesSources.GetVariablesPartForPanel(panelElement);
+				CaldaTro.Common.Parts.VariablesPart part = WorkWithDevicesSources.GetVariablesPartForPanel(panelElement);
 				AbstractNode node = ASTNodeFactory.Create(engine.Structure, panelElement.InstancePart, part, parserInfo);
 
 				foreach (StringConstantNode item in node.GetAll<IParserStringConstant>())

@@ -162,7 +162,7 @@ namespace Jalnora.Patterns.WorkWithDevices.Editor
 			return null;
 		}
 
-		private PatternInstanceElement AddNewAttribute(IPatternElementFactory factory, PatternInstanceElement parent, string childName, string title, TypedObjectKind filter, Func<Genexus.Common.ITypedObject, object> createPropValue)
+		private PatternInstanceElement AddNewAttribute(IPatternElementFactory factory, PatternInstanceElement parent, string childName, string title, TypedObjectKind filter, Func<CaldaTro.Common.ITypedObject, object> createPropValue)
 		{
 			IEnumerable typedObjects;
 			// The dialog may return several picks; each one becomes its own element, in the order
@@ -172,7 +172,7 @@ namespace Jalnora.Patterns.WorkWithDevices.Editor
 				// Only the first created element is returned; if the dialog returns no items this
 				// stays null, even though OK was pressed.
 				PatternInstanceElement ret = null;
-				foreach (Genexus.Common.ITypedObject obj in typedObjects)
+				foreach (CaldaTro.Common.ITypedObject obj in typedObjects)
 				{
 					var newElem = factory.AddNewElement(parent, childName);
 					newElem.Attributes.SetPropertyValue(PatternDefinition.AttributeProp, createPropValue(obj));

@@ -187,8 +187,8 @@ namespace Jalnora.Patterns.WorkWithDevices.Editor
 				{
 					string eventName = position.EventName;
 					UIServices.Objects.Open(Object,
-                        OpenDocumentOptions.ObjectVersionPart(Genexus.Common.PartType.Events,
-                            new EventPosition(Object.Parts[Genexus.Common.PartType.Events], eventName)));
+                        OpenDocumentOptions.ObjectVersionPart(CaldaTro.Common.PartType.Events,
+                            new EventPosition(Object.Parts[CaldaTro.Common.PartType.Events], eventName)));
 				}
 				else
 				{

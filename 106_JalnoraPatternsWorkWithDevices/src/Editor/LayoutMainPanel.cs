@@ -1323,7 +1323,7 @@ namespace Jalnora.Patterns.WorkWithDevices.Editor
 				Application_Idle_EnsureInsertPoint(this, EventArgs.Empty);
 				// Painting is suspended while the view, breadcrumb and action bar are added, and
 				// resumed after auto scroll is set up.
-				Genexus.Common.Utils.StopPainting(this);
+				CaldaTro.Common.Utils.StopPainting(this);
 
 				Control innerControl = (Control)m_Context.Surface.View;
 				innerControl.Dock = DockStyle.Fill;
@@ -1355,7 +1355,7 @@ namespace Jalnora.Patterns.WorkWithDevices.Editor
 				}
 
 				Initialize_DragDropAutoScroll();
-				Genexus.Common.Utils.ContinuePainting(this);
+				CaldaTro.Common.Utils.ContinuePainting(this);
 			}
 			finally
 			{

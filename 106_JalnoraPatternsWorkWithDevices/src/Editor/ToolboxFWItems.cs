@@ -12,9 +12,9 @@ namespace Jalnora.Patterns.WorkWithDevices.Editor
 		/// Each ToolboxItem subclass below creates its component through the designer host, so the
 		/// host sites it and tracks it.
 		/// </summary>
-		Genexus.Common.ITypedObject m_TypedObj;
+		CaldaTro.Common.ITypedObject m_TypedObj;
 
-		public ToolboxDataItem(Genexus.Common.ITypedObject typedObj)
+		public ToolboxDataItem(CaldaTro.Common.ITypedObject typedObj)
 		{
 			m_TypedObj = typedObj;
 		}

@@ -21,11 +21,11 @@ namespace Jalnora.Patterns.WorkWithDevices.Editor.Comparer
     /// A null element (that side has no panel) gets an empty variables part bound to the other
     /// side's instance, so the frame still has two parts.
     /// </summary>
-    private static Genexus.Common.Parts.VariablesPart GetVariablesPart(PatternInstanceElement element, KBObject instance)
+    private static CaldaTro.Common.Parts.VariablesPart GetVariablesPart(PatternInstanceElement element, KBObject instance)
     {
       if (element == null)
       {
-        return new Genexus.Common.Parts.VariablesPart(instance);
+        return new CaldaTro.Common.Parts.VariablesPart(instance);
       }
       return Helpers.WorkWithDevicesSources.GetVariablesPartForPanel(element);
     }
@@ -35,9 +35,9 @@ namespace Jalnora.Patterns.WorkWithDevices.Editor.Comparer
       return GetPartFrame(leftElement, rightElement, GetConditionsPart);
     }
 
-    private static Genexus.Common.Parts.ConditionsPart GetConditionsPart(PatternInstanceElement element, KBObject instance)
+    private static CaldaTro.Common.Parts.ConditionsPart GetConditionsPart(PatternInstanceElement element, KBObject instance)
     {
-      return GetSourcePart(new Genexus.Common.Parts.ConditionsPart(instance), element, "conditions");
+      return GetSourcePart(new CaldaTro.Common.Parts.ConditionsPart(instance), element, "conditions");
     }
 
     public static ComparerPartFrame GetRulesFrame(PatternInstanceElement leftElement, PatternInstanceElement rightElement)
@@ -45,9 +45,9 @@ namespace Jalnora.Patterns.WorkWithDevices.Editor.Comparer
       return GetPartFrame(leftElement, rightElement, GetRulesPart);
     }
 
-    private static Genexus.Common.Parts.RulesPart GetRulesPart(PatternInstanceElement element, KBObject instance)
+    private static CaldaTro.Common.Parts.RulesPart GetRulesPart(PatternInstanceElement element, KBObject instance)
     {
-      return GetSourcePart(new Genexus.Common.Parts.RulesPart(instance), element, "rules");
+      return GetSourcePart(new CaldaTro.Common.Parts.RulesPart(instance), element, "rules");
     }
 
     public static ComparerPartFrame GetEventsFrame(PatternInstanceElement leftElement, PatternInstanceElement rightElement)
@@ -55,9 +55,9 @@ namespace Jalnora.Patterns.WorkWithDevices.Editor.Comparer
       return GetPartFrame(leftElement, rightElement, GetEventsPart);
     }
 
-    private static Genexus.Common.Parts.EventsPart GetEventsPart(PatternInstanceElement element, KBObject instance)
+    private static CaldaTro.Common.Parts.EventsPart GetEventsPart(PatternInstanceElement element, KBObject instance)
     {
-      return GetSourcePart(new Genexus.Common.Parts.EventsPart(instance), element, "events");
+      return GetSourcePart(new CaldaTro.Common.Parts.EventsPart(instance), element, "events");
     }
 
     /// <summary>
@@ -90,7 +90,7 @@ namespace Jalnora.Patterns.WorkWithDevices.Editor.Comparer
 
       StructDiffView layoutDiffView = new StructDiffView(leftPart, rightPart, helper, string.Empty);
 
-      return WrapFrame(hasDiffs => new ComparerPartFrame("Layout", Genexus.Common.Resources.Images.LayoutPart, layoutDiffView, hasDiffs));
+      return WrapFrame(hasDiffs => new ComparerPartFrame("Layout", CaldaTro.Common.Resources.Images.LayoutPart, layoutDiffView, hasDiffs));
     }
 
     private static ComparerPartFrame GetPartFrame(PatternInstanceElement leftElement, PatternInstanceElement rightElement, Func<PatternInstanceElement, KBObject, KBObjectPart> getPart)
