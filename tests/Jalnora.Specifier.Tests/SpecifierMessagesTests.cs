@@ -15,14 +15,12 @@ namespace Jalnora.Specifier.Tests
 	/// The specifier's messages reach the output with the places in the objects they are about, as
 	/// the specifier service hands them on (NotifyMessageEx with the message's XML).
 	/// </summary>
+	[Collection("BusinessLayer")]
 	public class SpecifierMessagesTests
 	{
 		[Fact]
 		public void AnErrorWithALocationReachesTheOutputAtTheLineOfTheObjectsPart()
 		{
-			string packages = Path.Combine(Path.GetTempPath(), "specifier_packages");
-			Directory.CreateDirectory(packages);
-			Jalnora.Core.Connector.CustomStartBL(AppDomain.CurrentDomain.BaseDirectory, packages, false);
 			Output output = new Output();
 			CommonServices.Output.AddListener(output);
 			try

@@ -1,6 +1,8 @@
+using CaldaTro.Common.CustomTypes;
 using CaldaTro.Common.Objects;
 using CaldaTro.Common.Parts;
 using Jalnora.Common.Collections;
+using Jalnora.Common.Helpers;
 using MBROPTION = CaldaTro.Common.Properties.MBROPTION;
 
 namespace Jalnora.Specifier.Helper.ToProlog
@@ -21,7 +23,7 @@ namespace Jalnora.Specifier.Helper.ToProlog
 			foreach (MenuBarOption option in structure.Toolbar)
 			{
 				menuId++;
-				Global.Prolog.Assert(AssertLines.menu_i(menuId, 0, option.Id, option.Caption, option.GetPropertyValue<string>(MBROPTION.Image), option.Separator, option.Enable));
+				Global.Prolog.Assert(AssertLines.menu_i(menuId, 0, option.Id, option.Caption, option.GetPropertyValueString(MBROPTION.Image), option.Separator, option.Enable));
 			}
 		}
 
@@ -32,10 +34,20 @@ namespace Jalnora.Specifier.Helper.ToProlog
 				menuId++;
 				bool popup = option.Commands.Count > 0;
 				Global.Prolog.Assert(AssertLines.menu_i(menuId, parentId, 'm', option.Id, option.Caption,
-					option.GetPropertyValue<string>(MBROPTION.ShortCutKey), popup, option.Separator, option.Enable, option.Checked));
+					GetShortcut(option), popup, option.Separator, option.Enable, option.Checked));
 				if (popup)
 					AssertMainbar(option.Commands, menuId, ref menuId);
 			}
+		}
+
+		/// <summary>
+		/// The option's shortcut as its property shows it, quoted (e.g. 'O (Control)'); null when it
+		/// has none.
+		/// </summary>
+		static string GetShortcut(MenuBarOption option)
+		{
+			ShortcutKeys shortcut = option.GetPropertyValue<ShortcutKeys>(MBROPTION.ShortCutKey);
+			return shortcut == null || shortcut.Key == ShortcutKeys.Keys.None ? null : PrologFormat.ToString(option.GetPropertyValueString(MBROPTION.ShortCutKey));
 		}
 	}
 }
