@@ -25,7 +25,7 @@ namespace Jalnora.ReverseEngineering.Data.QueryProviders.Loaders
 			{
 				if (ex.InnerException !=null) 
 					ex = ex.InnerException;
-				Logger.Log.Error("ERROR", ex);
+				Config.Logger.Log.Error("ERROR", ex);
 				DBEventsHandler.Instance.SendError("Error loading database information", ex);
 			}
 			finally
