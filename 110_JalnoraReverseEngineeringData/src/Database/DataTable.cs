@@ -57,7 +57,7 @@ namespace Jalnora.ReverseEngineering.Data.Database
 		/// </summary>
 		public DataRowCollection GetRowsByFilter(string filter)
 		{
-			DataRowCollection rows = new DataRowCollection();
+			DataRowCollection matching = new DataRowCollection();
 			string[] conditions = filter.Split(';');
 			foreach (DataRow row in rows)
 			{
@@ -74,9 +74,9 @@ namespace Jalnora.ReverseEngineering.Data.Database
 					}
 				}
 				if (matches)
-					rows.Add(row);
+					matching.Add(row);
 			}
-			return rows;
+			return matching;
 		}
 	}
 }
