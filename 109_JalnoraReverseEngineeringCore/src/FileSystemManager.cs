@@ -6,7 +6,7 @@ using Jalnora.ReverseEngineering.Core;
 using System.Windows.Forms;
 using System.Text;
 using ICSharpCode.SharpZipLib.Zip;
-using ICSharpCode.SharpZipLib.Checksums;
+using ICSharpCode.SharpZipLib.Checksum;
 
 namespace Jalnora.ReverseEngineering.Core
 {

@@ -321,8 +321,8 @@ namespace Jalnora.ReverseEngineering.Core
 			{
 				// The error is logged only when debug logging is on, so a failed read is silent by
 				// default. Both fields then keep their previous values.
-				if(Logger.Log.IsDebugEnabled)
-					Logger.Log.Error("Error reading GXQuery settings",e);
+				if(Config.Logger.Log.IsDebugEnabled)
+					Config.Logger.Log.Error("Error reading GXQuery settings",e);
 			}
 		
 		}

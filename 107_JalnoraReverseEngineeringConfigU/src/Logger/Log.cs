@@ -25,6 +25,11 @@ namespace Jalnora.ReverseEngineering.Config.Logger
 			log.Warn(message);
 		}
 
+		public static void Error(string message)
+		{
+			log.Error(message);
+		}
+
 		public static void Error(string message, Exception exception)
 		{
 			log.Error(message, exception);

@@ -27,6 +27,22 @@ namespace Jalnora.ReverseEngineering.Core.Actions
 		}
 
 		/// <summary>
+		/// The analysis's names for the action codes: a table's dataview (CreateTable), the
+		/// transaction, its level's table (CreateTransactionLevel), a subtype group, and the adds.
+		/// </summary>
+		public struct ActionType
+		{
+			public const int CreateTable = CreateActions.CREATE_DATAVIEW;
+			public const int CreateTransaction = CreateActions.CREATE_TRANSACTION;
+			public const int CreateTransactionLevel = CreateActions.CREATE_TABLE;
+			public const int CreateSubtypeGroup = CreateActions.CREATE_SUBTYPE_GROUP;
+			public const int AddAttribute = AddActions.ADD_ATTRIBUTE;
+			public const int AddIndex = AddActions.ADD_INDEX;
+			public const int AddSublevelAttribute = AddActions.ADD_SUB_LEVEL;
+			public const int AddSubtypeAttribute = AddActions.ADD_SUBTYPE_ATTRIBUTE;
+		}
+
+		/// <summary>
 		/// Static counter, so codes go up across all actions in the process; ResetSituation does
 		/// not reset it.
 		/// </summary>

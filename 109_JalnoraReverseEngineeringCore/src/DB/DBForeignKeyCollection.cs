@@ -1,6 +1,5 @@
 using System.Collections;
 using Jalnora.ReverseEngineering.Data;
-using Jalnora.ReverseEngineering.Data.Query;
 
 namespace Jalnora.ReverseEngineering.Core.DB
 {

@@ -7,9 +7,7 @@ using log4net;
 using Jalnora.ReverseEngineering.Config;
 using Jalnora.ReverseEngineering.Config.Util;
 
-using Jalnora.ReverseEngineering.Data.Settings;
 using Jalnora.ReverseEngineering.Core.DB;
-using Jalnora.ReverseEngineering.Core.Ops;
 using Jalnora.ReverseEngineering.Core.Rules;
 using Jalnora.ReverseEngineering.Core.Util;
 using Jalnora.ReverseEngineering.Core.Util.Types;
@@ -162,7 +160,7 @@ namespace Jalnora.ReverseEngineering.Core.Prolog
 			// earlier attribute out of the checks below; for an FK attribute, IsSubtype fills it
 			// before ConfRefDiffName reads it.
 			currForeignKeys = null;
-			if(Logger.Log.IsDebugEnabled)
+			if(Config.Logger.Log.IsDebugEnabled)
 			{
 				this.extendedTableObjs.Clear();
 			}
@@ -289,7 +287,7 @@ namespace Jalnora.ReverseEngineering.Core.Prolog
 					// guarded.
 					if(int.Parse(newLength) > maxNumLength)
 					{
-                        Warning war = new Warning(String.Format(Messages.wrnmaxnumlen, currAtt.ExternalName, newLength, maxNumLength.ToString()), WarningType.UpdateSettings);
+                        Warning war = new Warning(String.Format(Messages.wrnmaxnumlen, currAtt.ExternalName, newLength, maxNumLength.ToString()), Warning.WarningType.UpdateSettings);
 						currObj.Warnings.Add(war);
 						newLength = maxNumLength.ToString();
 					}
@@ -467,9 +465,9 @@ namespace Jalnora.ReverseEngineering.Core.Prolog
 				if (StringUtil.EqualsIgnoreCase(currForeignKey.FKTableName, currObj.ExternalName))
 				{
 					MarkAttributesAsSubtype(currForeignKey);
-					if (Logger.Log.IsDebugEnabled)
+					if (Config.Logger.Log.IsDebugEnabled)
 					{
-						Logger.Log.Debug(currObj.ExternalName + "." + currAtt.ExternalName + " is subtype because it's FK to its table");
+						Config.Logger.Log.Debug(currObj.ExternalName + "." + currAtt.ExternalName + " is subtype because it's FK to its table");
 					}
 					return value = true;
 				}
@@ -486,9 +484,9 @@ namespace Jalnora.ReverseEngineering.Core.Prolog
 				if(EntireKeyPointsSameTable(ref subtypeFK))
 				{
 					MarkAttributesAsSubtype(subtypeFK);	
-					if (Logger.Log.IsDebugEnabled)
+					if (Config.Logger.Log.IsDebugEnabled)
 					{
-						Logger.Log.Debug(currObj.ExternalName + "." + currAtt.ExternalName + " is subtype because it's PK and FK");
+						Config.Logger.Log.Debug(currObj.ExternalName + "." + currAtt.ExternalName + " is subtype because it's PK and FK");
 					}
 					return true;
 				}
@@ -622,9 +620,9 @@ namespace Jalnora.ReverseEngineering.Core.Prolog
 
 				bool cycleDep = false;
 				CycleDependency(currObj, currObj, currAtt, new ArrayList(), ref cycleDep);
-				if (cycleDep && Logger.Log.IsDebugEnabled)
+				if (cycleDep && Config.Logger.Log.IsDebugEnabled)
 				{
-					Logger.Log.Debug(currObj.Name + "." + currAtt.Name + " is subtype because it's FK to the table: " + currForeignKey.FKTableName + " and there's a cycle dependency");
+					Config.Logger.Log.Debug(currObj.Name + "." + currAtt.Name + " is subtype because it's FK to the table: " + currForeignKey.FKTableName + " and there's a cycle dependency");
 				}
 				if (cycleDep)
 				{
@@ -1057,9 +1055,9 @@ namespace Jalnora.ReverseEngineering.Core.Prolog
 						}
 						else
 						{
-							if (Logger.Log.IsDebugEnabled)
+							if (Config.Logger.Log.IsDebugEnabled)
 							{
-								Logger.Log.Error("Inconsistent Information in object: " + objFK.ExternalName + "\nMissing attribute in: " + ((DBFKAttribute) currAtt).ForeignKeys.GetById(currForeignKey.DBFKId).FKAttributeName);
+								Config.Logger.Log.Error("Inconsistent Information in object: " + objFK.ExternalName + "\nMissing attribute in: " + ((DBFKAttribute) currAtt).ForeignKeys.GetById(currForeignKey.DBFKId).FKAttributeName);
 							}
 						}
 						

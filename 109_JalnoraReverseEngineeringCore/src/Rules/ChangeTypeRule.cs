@@ -33,7 +33,7 @@ namespace Jalnora.ReverseEngineering.Core.Rules
 			newType = "Same";
 			newLength = -1;
 			newDecimals = -1;
-			ruleScope = RuleScope.ATTRIBUTE;
+			ruleScope = Scopes.ATTRIBUTE;
 		}
 
 		public string OldType

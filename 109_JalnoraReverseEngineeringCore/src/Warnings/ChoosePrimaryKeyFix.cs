@@ -4,7 +4,6 @@ using System.Windows.Forms;
 
 using Jalnora.ReverseEngineering.Core.DB;
 using Jalnora.ReverseEngineering.Core.Util.Types;
-using Jalnora.ReverseEngineering.Config.Settings;
 
 
 namespace Jalnora.ReverseEngineering.Core.Warnings

@@ -1,4 +1,3 @@
-using Jalnora.ReverseEngineering.Core.GX.Managers;
 
 namespace Jalnora.ReverseEngineering.Core.Warnings
 {
