@@ -30,7 +30,7 @@ namespace Infragistics.Win
 {
 	public enum DefaultableBoolean { Default, True, False }
 
-	public enum UIElementButtonStyle { Default, Office2007ToolButton }
+	public enum UIElementButtonStyle { Default, Office2007ToolButton, Office2007RibbonButton }
 
 	public struct DefaultableInteger
 	{
