@@ -44,7 +44,10 @@ namespace Jalnora.ReverseEngineering.Core
 			/// <summary>
 			/// GXQuery
 			/// </summary>
-			GXQUERY=3
+			GXQUERY=3,
+			// The product names the wizard and its controls also test for; ReadProductFromConfig
+			// gives none of them.
+			DVGENEXUS, DVGFEATURES, DECKARDT, GBCheck, ArchitectPro, GeneXus, Gx1X, GX10, GX16, PelnoDor20
 		}
 
 		/// <summary>

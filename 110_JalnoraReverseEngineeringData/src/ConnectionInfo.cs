@@ -47,6 +47,17 @@ namespace Jalnora.ReverseEngineering.Data
 			}
 		}
 
+		/// <summary>
+		/// Values found at run time (the databases of the server, the ODBC data sources and drivers).
+		/// </summary>
+		public class ListConverter : CustomStringConverter
+		{
+			public ListConverter(string[] values)
+			{
+				valuesArray = values;
+			}
+		}
+
 		private static readonly string[] Fields = { "ConnectionDBMS", "ConnectionType", "Server", "Port", "Database", "DatabasePath",
 			"Username", "Password", "TrustedConnection", "Mechanism", "Datasource", "ODBCDriver", "JDBCDriver", "JDBCDriverClass",
 			"JDBCURL", "JavaClasspath", "InformixHost", "InformixService", "IncludeLogical", "UseSynonyms", "MetadataPath", "ConnectionSettingsFile" };
@@ -192,6 +203,63 @@ namespace Jalnora.ReverseEngineering.Data
 
 		#endregion
 
+		#region Property controls
+
+		/// <summary>
+		/// Takes the values the properties' controls hold (a password as its real text).
+		/// </summary>
+		public void ControlsToProperties()
+		{
+			foreach (CustomProperty property in properties)
+			{
+				if (property.PropertyControl == null)
+					continue;
+				if (property.Name.Equals("Password"))
+					property.PasswordValue = property.PropertyControl.Text;
+				else
+					property.Value = property.PropertyControl.Text;
+			}
+		}
+
+		/// <summary>
+		/// Shows each property in its control.
+		/// </summary>
+		public void RefreshPropertiesControls()
+		{
+			foreach (CustomProperty property in properties)
+				property.RefreshControlProperties();
+		}
+
+		/// <summary>
+		/// Offers the databases of the server as the Database property's values; when they can't
+		/// be read, the error goes to the DBEventsHandler listeners and the list stays as it was.
+		/// </summary>
+		public void TriggerDatabasesLoad()
+		{
+			string[] databases = DBConnection.GetDatabases(this);
+			if (databases != null)
+			{
+				properties.GetProperty("Database").Converter = new ListConverter(databases);
+				properties.GetProperty("Database").RefreshControlProperties();
+			}
+		}
+
+		/// <summary>
+		/// Offers the ODBC data sources and drivers of this machine as the Datasource and
+		/// ODBCDriver values, then shows the properties again.
+		/// </summary>
+		public void TriggerServersLoadAndRefresh()
+		{
+			ODBC.DSNExplorer explorer = new ODBC.DSNExplorer();
+			properties.GetProperty("Datasource").Converter = new ListConverter((string[])explorer.DSNList.ToArray(typeof(string)));
+			properties.GetProperty("ODBCDriver").Converter = new ListConverter((string[])explorer.DriverList.ToArray(typeof(string)));
+			ObjectToProperties();
+			RefreshProperties();
+			RefreshPropertiesControls();
+		}
+
+		#endregion
+
 		#region Fields by name
 
 		private string GetField(string name)
@@ -291,6 +359,24 @@ namespace Jalnora.ReverseEngineering.Data
 					SetField(field, node.InnerText);
 			}
 			loadedFromFile = true;
+		}
+
+		/// <summary>
+		/// LoadFromFile that reports a file it can't read to the DBEventsHandler listeners and
+		/// keeps the current settings.
+		/// </summary>
+		public void LoadFromFileSafe(string fileName)
+		{
+			loadedFromFile = true;
+			try
+			{
+				LoadFromFile(fileName);
+			}
+			catch (Exception ex)
+			{
+				Config.Logger.Log.Error("Invalid connection file " + fileName, ex);
+				Runtime.DBEventsHandler.Instance.SendError("Invalid connection file " + fileName, ex);
+			}
 		}
 
 		#endregion

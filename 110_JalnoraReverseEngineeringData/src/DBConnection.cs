@@ -51,6 +51,42 @@ namespace Jalnora.ReverseEngineering.Data
 			return dataSet;
 		}
 
+		/// <summary>
+		/// The names of the databases on the connection's server (its DBMS's databases query), or
+		/// null when the DBMS has none or they can't be read (the error goes to the listeners).
+		/// </summary>
+		public static string[] GetDatabases(ConnectionInfo connInfo)
+		{
+			IDbConnection connection = null;
+			try
+			{
+				QueryProviders.QueryProvider queryProvider = QueryProviderFactory.GetQueryProvider(connInfo);
+				string query = queryProvider.GetDatabasesQuery();
+				if (query == null)
+					return null;
+				connection = queryProvider.GetDbConnection();
+				connection.Open();
+				System.Collections.ArrayList names = new System.Collections.ArrayList();
+				using (IDataReader reader = queryProvider.GetDbCommand(query, connection).ExecuteReader())
+				{
+					while (reader.Read())
+						names.Add(reader.GetValue(0).ToString());
+				}
+				return (string[])names.ToArray(typeof(string));
+			}
+			catch (Exception ex)
+			{
+				Config.Logger.Log.Error("Error reading the databases", ex);
+				DBEventsHandler.Instance.SendError("Error reading the databases: " + ex.Message, ex);
+				return null;
+			}
+			finally
+			{
+				if (connection != null)
+					connection.Close();
+			}
+		}
+
 		public void Disconnect()
 		{
 			if (connection != null)

@@ -1,6 +1,11 @@
 // Stand-in for Infragistics' Misc controls (no registry serves them): UltraButton is a WinForms Button.
 using System.Windows.Forms;
 
+namespace Infragistics.Win
+{
+	public enum AutoCompleteMode { Default, None, Suggest, Append, SuggestAppend }
+}
+
 namespace Infragistics.Win.Misc
 {
 	public class UltraButton : Button

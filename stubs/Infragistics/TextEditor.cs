@@ -63,6 +63,12 @@ namespace Infragistics.Win.UltraWinEditors
 			set { m_TextBox.Text = value; }
 		}
 
+		public char PasswordChar
+		{
+			get { return m_TextBox.PasswordChar; }
+			set { m_TextBox.PasswordChar = value; }
+		}
+
 		public int SelectionStart
 		{
 			get { return m_TextBox.SelectionStart; }

@@ -75,7 +75,6 @@ namespace Infragistics.Win.UltraWinTree
 
 		public UltraTreeNode(string key, string text)
 		{
-			Key = key;
 			treeNode = new TreeNode(text);
 			treeNode.Name = key;
 			treeNode.Tag = this;
@@ -83,7 +82,12 @@ namespace Infragistics.Win.UltraWinTree
 			leftImages = new NodeImagesCollection(this);
 		}
 
-		public string Key { get; private set; }
+		public string Key
+		{
+			get { return treeNode.Name; }
+			set { treeNode.Name = value; }
+		}
+
 		public object Tag { get; set; }
 		public TreeNodesCollection Nodes { get { return nodes; } }
 		public NodeImagesCollection LeftImages { get { return leftImages; } }

@@ -22,6 +22,7 @@ namespace Jalnora.ReverseEngineering.Config.Properties
 		private TypeConverter converter;
 		private UITypeEditor editor;
 		private PropertyDescriptor descriptor;
+		private IPropertyControl propertyControl;
 
 		public CustomProperty(string name, string label, string description, string category, object value)
 			: this(name, label, description, category, value, false, true, 0)
@@ -85,6 +86,42 @@ namespace Jalnora.ReverseEngineering.Config.Properties
 		{
 			get { return descriptor; }
 			set { descriptor = value; }
+		}
+
+		/// <summary>
+		/// The control that edits this property outside a property grid.
+		/// </summary>
+		public IPropertyControl PropertyControl
+		{
+			get { return propertyControl; }
+			set { propertyControl = value; }
+		}
+
+		/// <summary>
+		/// Shows the property in its control: label, the converter's values, the value (a password
+		/// masked), whether it can be edited and whether it is shown.
+		/// </summary>
+		public void RefreshControlProperties()
+		{
+			if (propertyControl == null)
+				return;
+			propertyControl.LabelText = label;
+			CustomStringConverter values = converter as CustomStringConverter;
+			if (values != null)
+			{
+				propertyControl.ClearItems();
+				foreach (string item in values.GetValuesArray())
+					propertyControl.AddItem(item);
+			}
+			if (name.Equals("Password"))
+			{
+				propertyControl.PasswordChar = '*';
+				propertyControl.Text = passwordValue;
+			}
+			else
+				propertyControl.Text = value == null ? "" : value.ToString();
+			propertyControl.Editable = !readOnly;
+			propertyControl.Visible = visible;
 		}
 	}
 }

@@ -49,6 +49,11 @@ namespace Jalnora.ReverseEngineering.Data.QueryProviders
 			return dbType.ToLower().Equals("enum");
 		}
 
+		public override string GetDatabasesQuery()
+		{
+			return "SHOW DATABASES";
+		}
+
 		public override string GetTablesQuery()
 		{
 			return "SELECT t.TABLE_NAME AS TBLNAME, t.TABLE_SCHEMA AS TBLSCHEMA, t.TABLE_COMMENT AS TBLDSC"

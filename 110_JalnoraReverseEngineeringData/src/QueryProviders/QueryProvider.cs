@@ -42,6 +42,11 @@ namespace Jalnora.ReverseEngineering.Data.QueryProviders
 		public virtual string GetIndexesQuery(string schema, string table) { return GetIndexesQuery(); }
 		public virtual string GetIndexAttributesQuery(string schema, string table) { return GetIndexAttributesQuery(); }
 
+		/// <summary>
+		/// A query whose first column lists the server's databases; null when the DBMS has none.
+		/// </summary>
+		public virtual string GetDatabasesQuery() { return null; }
+
 		public IDbConnection GetDbConnection()
 		{
 			return objectsProvider.GetDbConnection(GetConnectionString(0));

@@ -1,0 +1,100 @@
+// Stand-in for Infragistics' UltraWinDataSource (no registry serves it): a data source of one band of named columns
+// whose rows hold one value per column.
+using System.Collections;
+using System.Collections.Generic;
+using System.ComponentModel;
+
+namespace Infragistics.Win.UltraWinDataSource
+{
+	public class UltraDataColumn
+	{
+		public UltraDataColumn(string key)
+		{
+			Key = key;
+		}
+
+		public string Key { get; private set; }
+	}
+
+	public class UltraDataColumnsCollection : IEnumerable
+	{
+		private readonly List<UltraDataColumn> columns = new List<UltraDataColumn>();
+
+		public int Count { get { return columns.Count; } }
+		public UltraDataColumn this[int index] { get { return columns[index]; } }
+
+		public void AddRange(object[] newColumns)
+		{
+			foreach (UltraDataColumn column in newColumns)
+				columns.Add(column);
+		}
+
+		public IEnumerator GetEnumerator() { return columns.GetEnumerator(); }
+	}
+
+	public class UltraDataBand
+	{
+		private readonly UltraDataColumnsCollection columns = new UltraDataColumnsCollection();
+
+		public string Key { get; set; }
+		public UltraDataColumnsCollection Columns { get { return columns; } }
+	}
+
+	public class UltraDataRow
+	{
+		private readonly object[] values;
+
+		internal UltraDataRow(object[] values)
+		{
+			this.values = values;
+		}
+
+		public object this[int index] { get { return values[index]; } }
+	}
+
+	public class UltraDataRowsCollection : IEnumerable
+	{
+		private readonly List<UltraDataRow> rows = new List<UltraDataRow>();
+
+		public int Count { get { return rows.Count; } }
+		public UltraDataRow this[int index] { get { return rows[index]; } }
+
+		/// <summary>Adds a row with one value per column; the first argument (the real control's "raise events") is not used.</summary>
+		public UltraDataRow Add(bool raiseEvents, object[] cellValues)
+		{
+			UltraDataRow row = new UltraDataRow(cellValues);
+			rows.Add(row);
+			return row;
+		}
+
+		public void Clear()
+		{
+			rows.Clear();
+		}
+
+		public IEnumerator GetEnumerator() { return rows.GetEnumerator(); }
+	}
+
+	public class UltraDataSource : Component, ISupportInitialize, IEnumerable
+	{
+		private readonly UltraDataBand band = new UltraDataBand();
+		private readonly UltraDataRowsCollection rows = new UltraDataRowsCollection();
+
+		public UltraDataSource()
+		{
+		}
+
+		public UltraDataSource(IContainer container)
+		{
+			container.Add(this);
+		}
+
+		public UltraDataBand Band { get { return band; } }
+		public UltraDataRowsCollection Rows { get { return rows; } }
+
+		public void BeginInit() { }
+		public void EndInit() { }
+
+		public IEnumerator GetEnumerator() { return rows.GetEnumerator(); }
+	}
+}
