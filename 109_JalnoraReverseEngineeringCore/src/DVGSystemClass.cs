@@ -8,6 +8,7 @@ using System.Windows.Forms;
 using Jalnora.ReverseEngineering.Core.GX;
 using Jalnora.ReverseEngineering.Core.GX.Rocha;
 using Jalnora.ReverseEngineering.Core.DB;
+using Jalnora.ReverseEngineering.Core.DB.Warnings;
 using Jalnora.ReverseEngineering.Core.XPZ;
 using Jalnora.ReverseEngineering.Core.Actions;
 using Jalnora.ReverseEngineering.Core.Rules;

@@ -1,6 +1,7 @@
 using System;
 using System.Windows.Forms;
 
+using Jalnora.ReverseEngineering.Core.Sda.Design;
 using Jalnora.ReverseEngineering.Core.DB;
 using Jalnora.ReverseEngineering.Core.GX;
 

@@ -1,5 +1,6 @@
 using System.Windows.Forms;
 
+using Jalnora.ReverseEngineering.Core.Sda.Design;
 using Jalnora.ReverseEngineering.Core.DB;
 using Jalnora.ReverseEngineering.Core.GX;
 

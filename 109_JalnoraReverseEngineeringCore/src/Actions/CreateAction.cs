@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using Jalnora.ReverseEngineering.Core.GX;
+using Jalnora.ReverseEngineering.Data.Schema;
 using Jalnora.ReverseEngineering.Core.Util;
 using Jalnora.ReverseEngineering.Core.Warnings;
 

@@ -1,6 +1,7 @@
 using System;
 using System.Collections;
 using Jalnora.ReverseEngineering.Data;
+using Jalnora.ReverseEngineering.Data.Query;
 
 namespace Jalnora.ReverseEngineering.Core.DB
 {

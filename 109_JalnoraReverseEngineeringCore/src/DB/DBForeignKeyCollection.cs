@@ -1,5 +1,6 @@
 using System.Collections;
 using Jalnora.ReverseEngineering.Data;
+using Jalnora.ReverseEngineering.Data.Query;
 
 namespace Jalnora.ReverseEngineering.Core.DB
 {

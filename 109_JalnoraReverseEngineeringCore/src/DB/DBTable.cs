@@ -3,6 +3,7 @@ using System.Collections;
 using Jalnora.ReverseEngineering.Core.Actions;
 using Jalnora.ReverseEngineering.Core.Warnings;
 using Jalnora.ReverseEngineering.Data;
+using Jalnora.ReverseEngineering.Data.Query;
 using Jalnora.ReverseEngineering.Config;
 
 namespace Jalnora.ReverseEngineering.Core.DB

@@ -7,7 +7,9 @@ using log4net;
 using Jalnora.ReverseEngineering.Config;
 using Jalnora.ReverseEngineering.Config.Util;
 
+using Jalnora.ReverseEngineering.Data.Settings;
 using Jalnora.ReverseEngineering.Core.DB;
+using Jalnora.ReverseEngineering.Core.Ops;
 using Jalnora.ReverseEngineering.Core.Rules;
 using Jalnora.ReverseEngineering.Core.Util;
 using Jalnora.ReverseEngineering.Core.Util.Types;

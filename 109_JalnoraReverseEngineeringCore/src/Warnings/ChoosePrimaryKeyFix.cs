@@ -4,6 +4,7 @@ using System.Windows.Forms;
 
 using Jalnora.ReverseEngineering.Core.DB;
 using Jalnora.ReverseEngineering.Core.Util.Types;
+using Jalnora.ReverseEngineering.Config.Settings;
 
 
 namespace Jalnora.ReverseEngineering.Core.Warnings

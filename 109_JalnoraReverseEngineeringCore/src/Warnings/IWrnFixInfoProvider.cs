@@ -1,3 +1,4 @@
+using Jalnora.ReverseEngineering.Core.GX.Managers;
 
 namespace Jalnora.ReverseEngineering.Core.Warnings
 {
