@@ -10,6 +10,17 @@ namespace Jalnora.ReverseEngineering.Config
 	/// </summary>
 	public static class Config
 	{
+		private static bool appLoaded;
+
+		/// <summary>
+		/// Set once the wizard has built its pages; a page waits for it before it loads lists.
+		/// </summary>
+		public static bool AppLoaded
+		{
+			get { return appLoaded; }
+			set { appLoaded = value; }
+		}
+
 		public static string Get(string section, string key)
 		{
 			NameValueCollection values = ConfigurationManager.GetSection(section) as NameValueCollection;

@@ -81,12 +81,23 @@ namespace Infragistics.Win
 		public void Dispose() { Disposed = true; }
 	}
 
+	public enum GradientStyle { Default, None, Vertical, Horizontal }
+	public enum HAlign { Default, Left, Center, Right }
+
 	public class Appearance : AppearanceBase
 	{
+		public GradientStyle BackGradientStyle { get; set; }
+		public HAlign ImageHAlign { get; set; }
+		public string ForceApplyResources { get; set; }
 	}
 
 	public class ValueListItem
 	{
+		/// <summary>An item whose value and text are set afterwards (the text from the form's resources).</summary>
+		public ValueListItem()
+		{
+		}
+
 		public ValueListItem(object dataValue, string displayText)
 		{
 			DataValue = dataValue;
@@ -96,6 +107,7 @@ namespace Infragistics.Win
 		public object DataValue { get; set; }
 		public string DisplayText { get; set; }
 		public AppearanceBase Appearance { get; set; }
+		public string ForceApplyResources { get; set; }
 		public override string ToString() { return DisplayText; }
 	}
 
@@ -115,6 +127,18 @@ namespace Infragistics.Win
 		public ValueListItem Add(object dataValue)
 		{
 			return Add(dataValue, dataValue == null ? string.Empty : dataValue.ToString());
+		}
+
+		/// <summary>Adds the items; one without a text shows its value.</summary>
+		public void AddRange(ValueListItem[] items)
+		{
+			foreach (ValueListItem item in items)
+			{
+				if (item.DisplayText == null)
+					item.DisplayText = item.DataValue == null ? string.Empty : item.DataValue.ToString();
+				m_Items.Add(item);
+			}
+			OnChanged();
 		}
 
 		public void Clear()
@@ -153,6 +177,15 @@ namespace Infragistics.Win
 
 	public class ValueList
 	{
+		public ValueList()
+		{
+		}
+
+		/// <summary>A list made by a form's designer code (the number is the real control's list key, not used).</summary>
+		public ValueList(int key)
+		{
+		}
+
 		readonly ValueListItemsCollection m_Items = new ValueListItemsCollection();
 		public ValueListItemsCollection ValueListItems { get { return m_Items; } }
 

@@ -250,7 +250,24 @@ namespace Infragistics.Win.UltraWinTabControl
 	{
 		public UltraTabPageControl TabPage { get; set; }
 		public string Text { get; set; }
+		public string ForceApplyResources { get; set; }
 	}
+
+	public enum ViewStyle { Default, Standard, Office2007 }
+
+	public class ActiveTabChangedEventArgs : EventArgs
+	{
+		public ActiveTabChangedEventArgs(UltraTab tab, UltraTab previousActiveTab)
+		{
+			Tab = tab;
+			PreviousActiveTab = previousActiveTab;
+		}
+
+		public UltraTab Tab { get; private set; }
+		public UltraTab PreviousActiveTab { get; private set; }
+	}
+
+	public delegate void ActiveTabChangedEventHandler(object sender, ActiveTabChangedEventArgs e);
 
 	public class UltraTabsCollection : IEnumerable<UltraTab>
 	{
@@ -282,12 +299,25 @@ namespace Infragistics.Win.UltraWinTabControl
 		readonly UltraTabsCollection m_TabsCollection;
 		TabOrientation m_Orientation;
 
+		UltraTab m_Active;
+
 		public UltraTabControl()
 		{
 			m_TabsCollection = new UltraTabsCollection(this);
 			m_Tabs.Dock = DockStyle.Fill;
+			m_Tabs.SelectedIndexChanged += (sender, e) =>
+			{
+				UltraTab previous = m_Active;
+				m_Active = ActiveTab;
+				if (ActiveTabChanged != null)
+					ActiveTabChanged(this, new ActiveTabChangedEventArgs(m_Active, previous));
+			};
 			Controls.Add(m_Tabs);
 		}
+
+		public event ActiveTabChangedEventHandler ActiveTabChanged;
+		public DefaultableBoolean ShowTabListButton { get; set; }
+		public ViewStyle ViewStyle { get; set; }
 
 		public UltraTabsCollection Tabs { get { return m_TabsCollection; } }
 

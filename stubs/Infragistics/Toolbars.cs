@@ -50,6 +50,30 @@ namespace Infragistics.Win.UltraWinToolbars
 	public class AppearancesSmall
 	{
 		public AppearanceBase Appearance { get; set; }
+		public AppearanceBase AppearanceOnToolbar { get; set; }
+		public AppearanceBase AppearanceOnMenu { get; set; }
+		public AppearanceBase HotTrackAppearanceOnToolbar { get; set; }
+		public AppearanceBase PressedAppearance { get; set; }
+		public AppearanceBase PressedAppearanceOnMenu { get; set; }
+		public AppearanceBase PressedAppearanceOnToolbar { get; set; }
+	}
+
+	public class AppearancesLarge
+	{
+		public AppearanceBase Appearance { get; set; }
+		public AppearanceBase AppearanceOnToolbar { get; set; }
+	}
+
+	/// <summary>How the manager's toolbars may be changed by the user, and their spacing.</summary>
+	public class ToolbarSettings
+	{
+		public DefaultableBoolean AllowCustomize { get; set; }
+		public DefaultableBoolean AllowDockBottom { get; set; }
+		public DefaultableBoolean AllowDockLeft { get; set; }
+		public DefaultableBoolean AllowDockRight { get; set; }
+		public DefaultableBoolean AllowHiding { get; set; }
+		public int PaddingTop { get; set; }
+		public int ToolSpacing { get; set; }
 	}
 
 	/// <summary>Settings shared by a root tool and every instance of it on menus and toolbars.</summary>
@@ -62,7 +86,10 @@ namespace Infragistics.Win.UltraWinToolbars
 			Enabled = true;
 			Visible = true;
 			AppearancesSmall = new AppearancesSmall { Appearance = new Appearance() };
+			AppearancesLarge = new AppearancesLarge { Appearance = new Appearance() };
 		}
+
+		public AppearancesLarge AppearancesLarge { get; private set; }
 
 		public ToolBase RootTool { get; private set; }
 		public string Caption { get; set; }
@@ -97,6 +124,7 @@ namespace Infragistics.Win.UltraWinToolbars
 
 	public class InstanceProps
 	{
+		public int Width { get; set; }
 		public bool IsFirstInGroup { get; set; }
 		public DefaultableBoolean Visible { get; set; }
 	}
@@ -118,6 +146,9 @@ namespace Infragistics.Win.UltraWinToolbars
 
 		public string Key { get; private set; }
 		public SharedProps SharedProps { get { return m_Shared; } }
+		/// <summary>The shared settings as a form's designer code names them.</summary>
+		public SharedProps SharedPropsInternal { get { return m_Shared; } }
+		public string ForceApplyResources { get; set; }
 		public InstanceProps InstanceProps { get { return m_Instance; } }
 		public UltraToolbarsManager ToolbarsManager { get; internal set; }
 		public DefaultableBoolean CustomizedVisible { get; set; }
@@ -181,6 +212,19 @@ namespace Infragistics.Win.UltraWinToolbars
 					return m_Instance.Visible == DefaultableBoolean.True;
 				return m_Shared.Visible;
 			}
+		}
+	}
+
+	/// <summary>A tool that shows its caption.</summary>
+	public class LabelTool : ToolBase
+	{
+		public LabelTool(string key) : base(key) { }
+
+		protected override ToolBase Clone(bool cloneNewInstance)
+		{
+			LabelTool tool = new LabelTool(Key);
+			tool.InitializeFrom(this, cloneNewInstance);
+			return tool;
 		}
 	}
 
@@ -298,7 +342,23 @@ namespace Infragistics.Win.UltraWinToolbars
 			remove { SharedProps.AfterToolCloseup -= value; }
 		}
 
-		public ValueList ValueList { get { return m_State.List; } }
+		public ValueList ValueList
+		{
+			get { return m_State.List; }
+			set { m_State.List = value; }
+		}
+
+		/// <summary>The text of the selected item (its value when it has no text), or "".</summary>
+		public string Text
+		{
+			get
+			{
+				ValueListItem item = SelectedItem;
+				if (item != null && item.DisplayText != null)
+					return item.DisplayText;
+				return m_State.Value == null ? string.Empty : m_State.Value.ToString();
+			}
+		}
 
 		public object Value
 		{
@@ -660,6 +720,8 @@ namespace Infragistics.Win.UltraWinToolbars
 		public Point FloatingLocation { get; set; }
 		public Size FloatingSize { get; set; }
 		public ToolsCollection Tools { get { return m_Tools; } }
+		/// <summary>The toolbar's own tools as a form's designer code adds them.</summary>
+		public ToolsCollection NonInheritedTools { get { return m_Tools; } }
 		internal UltraToolbarsManager Manager { get; set; }
 
 		public bool Visible
@@ -739,6 +801,8 @@ namespace Infragistics.Win.UltraWinToolbars
 		public int ShowFullMenusDelay { get; set; }
 		public ToolbarStyle Style { get; set; }
 		public bool LockToolbars { get; set; }
+		public AppearanceBase DockAreaAppearance { get; set; }
+		public ToolbarSettings ToolbarSettings { get; } = new ToolbarSettings();
 
 		public event ToolEventHandler ToolValueChanged;
 		public event ToolClickEventHandler ToolClick;

@@ -36,18 +36,18 @@ namespace Jalnora.ReverseEngineering
         /// </summary>
         public FirstPage(ConnectionInfo connInf, string mdataPath, string gxKBPath)
         {
-            if (Logger.Log.IsDebugEnabled) Logger.Log.Debug("Start First Page create.");
+            if (Config.Logger.Log.IsDebugEnabled) Config.Logger.Log.Debug("Start First Page create.");
             this.bannerTitle = Jalnora.Packages.ReverseEngineering.Resources.Messages.uifstpgtit;
             this.bannerSubTitle = Jalnora.Packages.ReverseEngineering.Resources.Messages.uifstpgstit;
 
-            this.folderBrowserDlg.Description = "Select the " + Util.ProductData.Project + " path";
+            this.folderBrowserDlg.Description = "Select the " + Core.Util.ProductData.Project + " path";
 
             this.connInfo = connInf;
             this.dbConnectionControl1.ConnectionInformation = connInfo;
 
             // The path group and the connection load button are only shown in the full layout.
             this.pathControls.Visible = DVGWizard.fullLayout;
-            if (Logger.Log.IsDebugEnabled) Logger.Log.Debug("LoadRecentFiles.");
+            if (Config.Logger.Log.IsDebugEnabled) Config.Logger.Log.Debug("LoadRecentFiles.");
             // Loads recent files before the passed paths are applied, so a passed metadata path
             // overrides whatever the recent list put in the editor.
             LoadRecentFiles();
@@ -59,13 +59,13 @@ namespace Jalnora.ReverseEngineering
                 checkKB.Checked = true;
                 checkKB.Enabled = false;
             }
-            if (Logger.Log.IsDebugEnabled) Logger.Log.Debug("EnableDisableControls.");
+            if (Config.Logger.Log.IsDebugEnabled) Config.Logger.Log.Debug("EnableDisableControls.");
             // Must run after the checkboxes are set, since the constructor does not raise their
             // handlers' effect on the path editors.
             EnableDisableControls();
             this.dbConnectionControl1.LoadButton.Visible = DVGWizard.fullLayout;
 
-            if (Logger.Log.IsDebugEnabled) Logger.Log.Debug("End First Page create.");
+            if (Config.Logger.Log.IsDebugEnabled) Config.Logger.Log.Debug("End First Page create.");
 
             this.ParentChanged+=new EventHandler(FirstPage_ParentChanged);
             this.Load += new EventHandler(FirstPage_Load);

@@ -53,8 +53,8 @@ namespace Jalnora.ReverseEngineering
 			this.selectedOption = 1;
 			this.Load += new System.EventHandler(WizardFirstPage_Load);
 
-            this.folderBrowserDlg.Description = "Select the " + Util.ProductData.Project + " path";
-            checkKB.Text = "Connect to " + Util.ProductData.Project;
+            this.folderBrowserDlg.Description = "Select the " + Core.Util.ProductData.Project + " path";
+            checkKB.Text = "Connect to " + Core.Util.ProductData.Project;
 
 			this.bannerTitle = Jalnora.Packages.ReverseEngineering.Resources.Messages.uifstpgtit;
 			this.bannerSubTitle = Jalnora.Packages.ReverseEngineering.Resources.Messages.uifstpgstit2;
@@ -283,7 +283,7 @@ namespace Jalnora.ReverseEngineering
 			{
 				if (KBPathTxt.Text.Trim().Equals(""))
 				{
-					string msg = Util.ProductData.Project + " " + "Path is empty"; 
+					string msg = Core.Util.ProductData.Project + " " + "Path is empty"; 
                     MessageBox.Show(this, msg,
 						 Jalnora.Packages.ReverseEngineering.Resources.Messages.uiWarning,
 						 MessageBoxButtons.OK,

@@ -9,6 +9,7 @@ using Jalnora.ReverseEngineering.Core.GX;
 using Infragistics.Win.UltraWinToolbars;
 using Jalnora.ReverseEngineering.Wizard;
 using Infragistics.Win.UltraWinTabControl;
+using GXReport = Jalnora.ReverseEngineering.Controls.GXReport;
 
 
 namespace Jalnora.ReverseEngineering

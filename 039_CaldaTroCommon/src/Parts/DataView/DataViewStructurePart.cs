@@ -52,6 +52,21 @@ namespace CaldaTro.Common.Parts
 		}
 
 		public string ExternalName { get; set; }
+
+		public bool ExternalNameDefined
+		{
+			get { return !string.IsNullOrEmpty(ExternalName); }
+		}
+
+		public string InternalName
+		{
+			get { return Name; }
+		}
+
+		public int Id
+		{
+			get { return AttributeKey != null ? AttributeKey.Id : 0; }
+		}
 	}
 
 	/// <summary>

@@ -10,7 +10,6 @@ using Jalnora.Architecture.UI.Framework.Services;
 using Jalnora.Architecture.Common.Services;
 using Jalnora.Architecture.Common.Package;
 using Jalnora.Udm.Framework;
-using ExtendedProperty = Jalnora.Architecture.Common.Properties.PropertyValue;
 using Jalnora.ReverseEngineering.Config.Logger;
 using Jalnora.ReverseEngineering.Plugins;
 using Jalnora.ReverseEngineering.Core;
@@ -289,7 +288,7 @@ namespace Jalnora.Packages.ReverseEngineering
                 gxdt.Length = att.Attribute.Length;
                 gxdt.Decimals = att.Attribute.Decimals;
                 gxAttribute.DataType = gxdt;
-                if (att.IsNullable == TableAttribute.IsNullableValue.NullsAllowed)
+                if (att.IsNullable == TableAttribute.IsNullableValue.True)
                     gxAttribute.AllowNulls = true;
                 else
                     gxAttribute.AllowNulls = false;
@@ -312,7 +311,7 @@ namespace Jalnora.Packages.ReverseEngineering
                 dbdt.Length = att.Attribute.Length;
                 dbdt.Decimals = att.Attribute.Decimals;
                 dvgDBAttribute.Type = dbdt;
-                if (att.IsNullable == TableAttribute.IsNullableValue.NullsAllowed)
+                if (att.IsNullable == TableAttribute.IsNullableValue.True)
                     dvgDBAttribute.AllowNulls = true;
                 else
                     dvgDBAttribute.AllowNulls = false;

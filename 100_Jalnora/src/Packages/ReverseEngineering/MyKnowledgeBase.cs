@@ -47,8 +47,8 @@ namespace Jalnora.Packages.ReverseEngineering
                     gxDataView = new GXDataView();
                     gxDataView.Name = dv.Name;
 
-                    if (Logger.Log.IsDebugEnabled)
-                        Logger.Log.Debug("Dataview: " + dv.Name);
+                    if (Log.IsDebugEnabled)
+                        Log.Debug("Dataview: " + dv.Name);
 
                     if (dv.DataViewStructure.Platforms.Count > 0)
                     {
@@ -78,8 +78,8 @@ namespace Jalnora.Packages.ReverseEngineering
 
             // The warning is written only when debug logging is enabled, so at warning level a
             // missing dataview returns null silently.
-            if (Logger.Log.IsDebugEnabled)
-                Logger.Log.Warn("Can't find Dataview for: " + tableName);
+            if (Log.IsDebugEnabled)
+                Log.Warn("Can't find Dataview for: " + tableName);
 
             return null;
         }
@@ -114,8 +114,8 @@ namespace Jalnora.Packages.ReverseEngineering
         /// <param name="dataView">The data view.</param>
         private static void GetDataviewAttributes(GXDataView gxDataView, DataView dataView)
         {
-            if (Logger.Log.IsDebugEnabled)
-                Logger.Log.Debug("Reading attributes for: " + gxDataView.Name);
+            if (Log.IsDebugEnabled)
+                Log.Debug("Reading attributes for: " + gxDataView.Name);
 
             GXDVAttribute gxDataviewAttribute;
 
@@ -126,8 +126,8 @@ namespace Jalnora.Packages.ReverseEngineering
                 gxDataviewAttribute = new GXDVAttribute();
                 gxDataviewAttribute.Name = dvAtt.InternalName;
 
-                if (Logger.Log.IsDebugEnabled)
-                    Logger.Log.Debug("Attribute: " + gxDataviewAttribute.Name);
+                if (Log.IsDebugEnabled)
+                    Log.Debug("Attribute: " + gxDataviewAttribute.Name);
 
                 gxDataviewAttribute.ExtName = dvAtt.ExternalName;
                 gxDataView.Attributes.Add(gxDataviewAttribute);
@@ -225,7 +225,7 @@ namespace Jalnora.Packages.ReverseEngineering
         public static string GetIndexStringType(TableIndex index)
         {
             // Any index type other than UNIQUE is reported as "Duplicate".
-            if (index.Index.IndexType.Equals(IndexType.UNIQUE))
+            if (index.Index.IndexType.Equals(IndexType.Unique))
                 return "Unique";
             else
                 return "Duplicate";
@@ -239,7 +239,7 @@ namespace Jalnora.Packages.ReverseEngineering
         public static string GetIndexAttOrderString(IndexMember attribute)
         {
             // Any order other than ASCENDING is reported as "Descending".
-            if (attribute.Order.Equals(IndexOrder.ASCENDING))
+            if (attribute.Order.Equals(IndexOrder.Ascending))
                 return "Ascending";
             else
                 return "Descending";
