@@ -35,6 +35,7 @@ namespace Jalnora.ReverseEngineering.Data.Helpers
 				case "ADO .NET":
 					switch (connInfo.ConnectionDBMS)
 					{
+						case "SQL Server": return new SqlServerOLEDBProvider();
 						case "SAP Hana": return new HanaOLEDBProvider();
 						case "PostgreSQL": return new PostgreSqlOLEDBProvider();
 						case "Informix": return new InformixOLEDBProvider();
