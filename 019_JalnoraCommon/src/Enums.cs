@@ -18,7 +18,7 @@ namespace Jalnora.Common
 		// casts to the same values.
 		New = Inserted, Insert = Inserted, Create = Inserted,
 		Update = Modified, Changed = Modified, Dirty = Modified, Edit = Modified,
-		Delete = Deleted, Removed = Deleted,
+		Delete = Deleted, Removed = Deleted, DELETE = Deleted,
 		Clean = Unchanged, Original = Unchanged, View = Unchanged, None = Unchanged, Default = Unchanged, Undefined = Unchanged,
 		Local = Unknown + 1, FullyLoaded, Commit,
 		// The object and part layers' names: an imported item is a new one, a saved (Void) or current
@@ -27,6 +27,8 @@ namespace Jalnora.Common
 		Standard = Unchanged, Notset = Unchanged, Manual, DistributeDBTool, Reorg,
 		// The pattern layers' names: an added or removed element, an instance to save; a part whose
 		// instance is forced up to date or whose default is combined in.
-		Add = Inserted, Remove = Deleted, Save = Modified, Force, Combine
+		Add = Inserted, Remove = Deleted, Save = Modified, Force, Combine,
+		// The team server's history: a version made from another.
+		Branch
     }    
 }

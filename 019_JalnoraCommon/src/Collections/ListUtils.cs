@@ -127,7 +127,7 @@ namespace Jalnora.Common.Collections
         /// <param name="list2">second list</param>
         /// <typeparam name="T">Type of the element of the list</typeparam>
         /// <returns>true iff two lists have the exact same set of elements</returns>
-        public static bool SameElements<T>(IList<T> list1, IList<T> list2)
+        public static bool SameElements<T>(this IList<T> list1, IList<T> list2)
         {
             if (list1 == null && list2 == null)
                 return true;

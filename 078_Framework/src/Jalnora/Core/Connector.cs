@@ -1,8 +1,11 @@
+using System;
 using System.IO;
 using Jalnora.Architecture.Common;
 using Jalnora.Architecture.Common.Packages;
 using Jalnora.Common.Helpers.Assemblies;
+using Jalnora.Common;
 using Jalnora.Common.Helpers.IO;
+using Jalnora.Common.Helpers.Protection;
 using Jalnora.Layers.Framework;
 
 namespace Jalnora.Core
@@ -41,6 +44,89 @@ namespace Jalnora.Core
 			PackagesCatalog catalog = new PackagesCatalog();
 			packages.LoadPackages(true, ref catalog);
 			packages.InitializePackages(services);
+		}
+
+		/// <summary>
+		/// The licence run level the server's start asks the protection library for.
+		/// </summary>
+		public static byte Level = (byte)Elderen.Win.Protection.Level.Full;
+
+		public static bool IsBLStarted { get; private set; }
+
+		/// <summary>
+		/// Why the last start did not bring the business layer up (the licence refused, or the error it threw).
+		/// </summary>
+		public static string StartError { get; private set; }
+
+		public class MessageArgs : EventArgs
+		{
+			public MessageArgs(string message)
+			{
+				Message = message;
+			}
+
+			public string Message { get; private set; }
+		}
+
+		public static event EventHandler<MessageArgs> SendMessage;
+
+		/// <summary>
+		/// The licence of the running product (the team server's or the IDE's) at Level, as the protection library grants it.
+		/// </summary>
+		private static LicenseInfo License
+		{
+			get
+			{
+				Elderen.Win.Protection.Product product = ProductVersionHelper.IsGXserver ? Elderen.Win.Protection.Product.NormeTra : Elderen.Win.Protection.Product.EldeRen;
+				return AuthorizationHelper.GetLicenseInformation((byte)product, (byte)Elderen.Win.Protection.Version.Evolution3, Level);
+			}
+		}
+
+		public static bool CanStartBL
+		{
+			get { return License.IsAuthorized; }
+		}
+
+		public static void StartBL(string installDirectory, string packagesDirectory, bool interactive, IPackageChooser chooser)
+		{
+			CustomStartBL(installDirectory, packagesDirectory, interactive, chooser);
+		}
+
+		/// <summary>
+		/// The server's start: only with a licence, loading the packages the chooser accepts; IsBLStarted and
+		/// StartError tell how it went.
+		/// </summary>
+		public static void CustomStartBL(string installDirectory, string packagesDirectory, bool interactive, IPackageChooser chooser)
+		{
+			StartError = null;
+			LicenseInfo license = License;
+			if (!license.IsAuthorized)
+			{
+				StartError = license.Status;
+				return;
+			}
+			try
+			{
+				PackageChooser.Chooser = chooser;
+				CustomStartBL(installDirectory, packagesDirectory, interactive);
+				IsBLStarted = true;
+				if (SendMessage != null)
+					SendMessage(null, new MessageArgs("BL started"));
+			}
+			catch (Exception e)
+			{
+				StartError = e.Message;
+			}
+		}
+
+		public static void EndBL()
+		{
+			IsBLStarted = false;
+		}
+
+		public static int Uninstall()
+		{
+			return AuthorizationHelper.Uninstall(License, 1);
 		}
 	}
 }

@@ -24,7 +24,7 @@ namespace NormeTra.Common
 		{
 			get
 			{
-                return CaldaTro.Common.Services.GXServicesHelper.SecureServer;
+                return NormeTra.Common.GXServicesHelper.SecureServer;
 			}
 		}
 		/// <summary>

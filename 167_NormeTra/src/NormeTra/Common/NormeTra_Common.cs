@@ -299,7 +299,7 @@ namespace NormeTra.Common
                         {
                             ret = false;
                         }
-                        throw MessageManager.GXserverException(Messages.KnowledgeBaseNotFound, location);
+                        throw MessageManager.GXserverException(ErrorCode.NoHostedKB, location);
                     }
                     KnowledgeBase kb = KnowledgeBase.Open(new KnowledgeBase.OpenOptions(location) { EnableMultiUser = false ,AvoidIndexing = Catalog.KBCatalogService.IsGXqueryCatalog});
                     // The HostedKB flag is saved only when it is not already set, which avoids

@@ -15,6 +15,7 @@ using Jalnora.Common.Resources;
 using Jalnora.Common.Tracing;
 
 using NormeTra.Common.Resources;
+using Messages = NormeTra.Common.Resources.Messages;
 
 namespace NormeTra.Common.Catalog
 {
