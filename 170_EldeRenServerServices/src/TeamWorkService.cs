@@ -31,37 +31,37 @@ namespace EldeRen.Server.Services
 
         public KnowledgeBaseInfo Update(KnowledgeBaseRequest request)
         {
-            throw Managers.FaultManager.Throw(MessageManager.GXserverException(MessageManager.Messages.ObsoleteError));
+            throw Managers.FaultManager.Throw(MessageManager.GXserverException(ErrorCode.NotValidRequest));
         }
 
         public KnowledgeBaseInfo Commit(KnowledgeBaseInfo request)
         {
-            throw Managers.FaultManager.Throw(MessageManager.GXserverException(MessageManager.Messages.ObsoleteError));
+            throw Managers.FaultManager.Throw(MessageManager.GXserverException(ErrorCode.NotValidRequest));
         }
 
         public KnowledgeBaseInfo GetCheckOutData(KnowledgeBaseRequest request)
         {
-            throw Managers.FaultManager.Throw(MessageManager.GXserverException(MessageManager.Messages.ObsoleteError));
+            throw Managers.FaultManager.Throw(MessageManager.GXserverException(ErrorCode.NotValidRequest));
         }
 
         public List<ModelTemplateData> GetTemplateData(string kbName, int versionId)
         {
-            throw Managers.FaultManager.Throw(MessageManager.GXserverException(MessageManager.Messages.ObsoleteError));
+            throw Managers.FaultManager.Throw(MessageManager.GXserverException(ErrorCode.NotValidRequest));
         }
 
         public List<ModelTemplateData> GetTDataVersionName(string kbName, string versionName)
         {
-            throw Managers.FaultManager.Throw(MessageManager.GXserverException(MessageManager.Messages.ObsoleteError));
+            throw Managers.FaultManager.Throw(MessageManager.GXserverException(ErrorCode.NotValidRequest));
         }
 
         public int GetServerVersionId(string kbName, string versionName)
         {
-            throw Managers.FaultManager.Throw(MessageManager.GXserverException(MessageManager.Messages.ObsoleteError));
+            throw Managers.FaultManager.Throw(MessageManager.GXserverException(ErrorCode.NotValidRequest));
         }
 
         public PublishKBResponse PublishKB(PublishKBInfo info)
         {
-            throw Managers.FaultManager.Throw(MessageManager.GXserverException(MessageManager.Messages.ObsoleteError));
+            throw Managers.FaultManager.Throw(MessageManager.GXserverException(ErrorCode.NotValidRequest));
         }
 
         public List<KBVersionData> GetKBVersions(string kbName)
@@ -168,7 +168,7 @@ namespace EldeRen.Server.Services
                 KnowledgeBase kb = GXServicesHelper.GetKB(kbName);
                 KBVersion version = KBVersion.Get(kb, versionId);
                 if (version == null)
-                    throw MessageManager.GXserverException(MessageManager.Messages.VersionDoesNotExists);
+                    throw MessageManager.GXserverException(ErrorCode.NoVersionFound);
 
                 using (KBLockingManager.LockKnowledgeBase(kbName,
                                                         version.Name,

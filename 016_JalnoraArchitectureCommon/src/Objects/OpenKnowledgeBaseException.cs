@@ -48,7 +48,9 @@ namespace Jalnora.Architecture.Common.Objects
 			/// <summary>
 			/// The user has not enough permissions on the Database specified
 			/// </summary>
-			NoPermissionsOnDB
+			NoPermissionsOnDB,
+			// The team server's names: a database that cannot be opened or holds no metadata is a missing one.
+			OpenDatabaseAuthenticationFailed = AuthenticationFailed, OpenDatabaseError = DatabaseMissing, MetadataNotFoundError = DatabaseMissing
 		}
 
 		#region public properties

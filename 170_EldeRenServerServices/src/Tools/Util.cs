@@ -18,7 +18,7 @@ namespace EldeRen.Server.Services.Tools
 			if (GXServicesHelper.ValidateKB && kbguid != Guid.Empty && kbguid != GXServicesHelper.GetKB(kbname).Properties.Guid)
 			{
 				TraceManager.Debug(Resources.Messages.FormatCheckValidClientKBFailed(kbname, GXServicesHelper.GetKB(kbname).Guid, kbguid));
-				throw MessageManager.GXserverException(MessageManager.Messages.DifferentKB, kbname);
+				throw MessageManager.GXserverException(ErrorCode.InvalidKB, kbname);
 			}
 		}
 
@@ -30,7 +30,7 @@ namespace EldeRen.Server.Services.Tools
 
 			if (dt.Subtract(dt2).Ticks < 0)
 			{
-				throw MessageManager.GXserverException(MessageManager.Messages.ClientDateTimeHasNotBeenSynced, dt2, dt);
+				throw MessageManager.GXserverException(ErrorCode.OutOfTime, dt2, dt);
 			}
 		}
 	}
