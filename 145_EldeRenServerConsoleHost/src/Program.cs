@@ -4,7 +4,7 @@ using System.ServiceModel;
 
 using Jalnora.Architecture.Common.Services;
 
-using EldeRen.Server.Common;
+using NormeTra.Common;
 using EldeRen.Server.Services;
 
 using Jalnora.Core;

@@ -8,6 +8,10 @@ namespace Jalnora.Common.Diagnostics
         Information,
         Info = Information,
         // Detail shown only at the most verbose output level (TraceLevel.Verbose).
-        Debug
+        Debug,
+        // Plain output: results the user asked for (not a diagnostic).
+        Out,
+        // A line to be noticed (the server console's listener writes it as a plain line).
+        Highlight
     }
 }
