@@ -1,0 +1,77 @@
+using System;
+using System.Net;
+using System.Net.Sockets;
+using System.ServiceModel;
+using EldeRen.Server.Contracts;
+using EldeRen.Server.Services;
+using Jalnora.Core;
+using NormeTra.Common;
+using Xunit;
+
+namespace NormeTra.Tests
+{
+	/// <summary>
+	/// The console host's services, opened as Program.Main opens them (a ServiceHost per service under the server
+	/// URL), answering over 127.0.0.1.
+	/// </summary>
+	public class ServicesTests
+	{
+		private static string FreeServerUrl()
+		{
+			TcpListener listener = new TcpListener(IPAddress.Loopback, 0);
+			listener.Start();
+			int port = ((IPEndPoint)listener.LocalEndpoint).Port;
+			listener.Stop();
+			return "http://127.0.0.1:" + port + "/GXserver";
+		}
+
+		private static TResult Call<TContract, TResult>(Type service, string name, Func<TContract, TResult> call)
+		{
+			Uri address = new Uri(FreeServerUrl() + "/" + name);
+			ServiceHost host = new ServiceHost(service, address);
+			host.Open();
+			try
+			{
+				ChannelFactory<TContract> factory = new ChannelFactory<TContract>(new BasicHttpBinding(), new EndpointAddress(address));
+				try
+				{
+					return call(factory.CreateChannel());
+				}
+				finally
+				{
+					factory.Abort();
+				}
+			}
+			finally
+			{
+				host.Close();
+			}
+		}
+
+		[Fact]
+		public void HelperServiceAnswersOverLoopback()
+		{
+			DateTime before = DateTime.UtcNow.AddSeconds(-1);
+			DateTime serverTime = Call<IServerHelper, DateTime>(typeof(ServerHelper), "HelperService.svc", helper => helper.ServerUTCTime());
+			Assert.InRange(serverTime.ToUniversalTime(), before, DateTime.UtcNow.AddSeconds(1));
+		}
+
+		[Fact]
+		public void TheLicenceRefusesTheServerStart()
+		{
+			BLManager.Instance.StartBL();
+
+			Assert.False(Connector.IsBLStarted);
+			Assert.False(BLManager.CanStartBL);
+			Assert.Contains("protection library", Connector.StartError);
+		}
+
+		[Fact]
+		public void ServiceCallsAreRefusedWhileTheBusinessLayerIsDown()
+		{
+			FaultException<GXServerException> fault = Assert.Throws<FaultException<GXServerException>>(() =>
+				Call<ITeamWorkService, System.Collections.Generic.List<string>>(typeof(TeamWorkService), "TeamWorkService.svc", service => service.HostedKBs()));
+			Assert.NotNull(fault.Detail);
+		}
+	}
+}
