@@ -11,7 +11,8 @@ namespace NormeTra.EFDataLayer.Helpers
         {
             Commit,
             Update,
-            Checkout
+            Checkout,
+            Lock
         }
 
         public string KBAlias { get; set; }

@@ -6,7 +6,7 @@ using System.Data.Entity;
 using System.Data.Entity.Core.Objects;
 using System.Data.Entity.Infrastructure;
 
-namespace NormeTra.EFDataLayer.Data
+namespace NormeTra.EFDataLayer
 {
     public class GXserverStorageEntities : DbContext
     {

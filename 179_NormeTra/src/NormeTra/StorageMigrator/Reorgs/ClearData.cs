@@ -28,7 +28,7 @@ namespace NormeTra.StorageMigrator.Reorgs
                 {
                     // The store connection string is taken from the entity connection so the
                     // deletes run as plain SQL outside Entity Framework.
-                    SqlConnectionStringBuilder connectionStringBuilder = new SqlConnectionStringBuilder(((System.Data.EntityClient.EntityConnection)ctx.Connection).StoreConnection.ConnectionString);
+                    SqlConnectionStringBuilder connectionStringBuilder = new SqlConnectionStringBuilder(((System.Data.Entity.Core.EntityClient.EntityConnection)ctx.Connection).StoreConnection.ConnectionString);
                     using (var sqlConnection = new SqlConnection(connectionStringBuilder.ConnectionString))
                     {
                         sqlConnection.Open();

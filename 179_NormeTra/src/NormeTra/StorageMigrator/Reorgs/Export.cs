@@ -13,7 +13,7 @@ namespace NormeTra.StorageMigrator.Reorgs
     using NormeTra.StorageMigrator.Util;
     using Jalnora.Udm.Framework.SQL;
     using Jalnora.Udm.Layers.Data.SQL.Bulk;
-    using Jalnora.Common.Diagnostics.MessageHelper;
+    using static Jalnora.Common.Diagnostics.MessageHelper;
     using System.Reflection;
     using Jalnora.Common.Helpers.Generics;
     using NormeTra.StorageMigrator.Interfaces;
