@@ -114,9 +114,11 @@ namespace NormeTra.StorageMigrator.Reorgs
 								// throw, which aborts the reorg.
 								var sqlCmd = new SqlCommand("select [Value] from [GXS_Config] where [Key] = 'DBVERSION'", sqlConn);
 								var reader = sqlCmd.ExecuteReader();
-								// The reader stays open on this connection. The later commands on
-								// the same connection depend on it being released.
-								if (!reader.Read() || int.Parse(reader[0].ToString()) <= 1)
+								// The reader is closed before the later commands run on the same
+								// connection.
+								bool firstReorg = !reader.Read() || int.Parse(reader[0].ToString()) <= 1;
+								reader.Close();
+								if (firstReorg)
 								{
 									// this change is needed due to incorrect datatype of these columns
 									var sqlAltCmd = new SqlCommand("alter table [GXS_KBCatalog] drop column AdditionalInfo", sqlConn);
