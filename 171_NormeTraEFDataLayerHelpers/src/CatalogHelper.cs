@@ -29,6 +29,8 @@ namespace NormeTra.EFDataLayer.Helpers
 
         public static void Initialize(string webConfigFile)
         {
+            if (string.IsNullOrEmpty(webConfigFile) || !System.IO.File.Exists(webConfigFile))
+                return;
             XmlDocument doc = new XmlDocument();
             doc.Load(webConfigFile);
             XmlNode node = doc.SelectSingleNode("/configuration/connectionStrings/add[@name='GXserverStorageEntities']");
