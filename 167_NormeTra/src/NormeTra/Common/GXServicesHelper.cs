@@ -711,6 +711,7 @@ namespace NormeTra.Common
 		{
 			Lock = 0,
 			Unlock = 1,
+			UnLock = Unlock,
 			StealLock = 2,
 			BranchCreated = 3,
 		}
