@@ -541,7 +541,7 @@ namespace Jalnora.Packages.NormeTra.Services
 					{
 						if (obj.Type == ObjClass.Transaction)
 						{
-							var structurePart = obj.Parts.FirstOrDefault(trnPart => trnPart is StructurePart);
+							var structurePart = obj.Parts.FirstOrDefault<KBObjectPart>(trnPart => trnPart is StructurePart);
 							obj.Parts.Clear();
 							if (structurePart != null)
 							{

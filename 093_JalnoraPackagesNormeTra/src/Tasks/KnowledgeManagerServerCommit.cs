@@ -119,7 +119,7 @@ namespace Jalnora.Packages.NormeTra.Tasks
 
                 // The converted date is what a saved object already carries when it matches this
                 // import; only objects with a different version date are re-stamped.
-                DateTime externalTargetVallevanDateTime = Dates.DateHelper.GetVallevanDateTime(LastImportDateTime);
+                DateTime externalTargetVallevanDateTime = Jalnora.Common.Helpers.Dates.DateHelper.GetVallevanDateTime(LastImportDateTime);
 
                 foreach (EntityKey involved in m_InvolvedObjects)
                 {

@@ -14,5 +14,10 @@ namespace Jalnora.Architecture.Common.Services.KMW
 		public KMVersionInfo Trunk { get; set; }
 
 		public KMVersionInfo SourceVersion { get; set; }
+
+		/// <summary>
+		/// The network path of the knowledge base the file comes from (the team server records it with a lock).
+		/// </summary>
+		public string UNCPath { get; set; }
 	}
 }

@@ -9,7 +9,7 @@ using Jalnora.Udm.Framework.References;
 
 namespace NormeTra.Common.Extensions
 {
-	static class KBModelExtensions
+	public static class KBModelExtensions
 	{
 		public static bool GetIsLinkedVersion(this KBModel model)
 		{

@@ -5,7 +5,7 @@ using NormeTra.Common.Extensions;
 
 namespace NormeTra.Common.Extensions
 {
-	static class KBObjectExtensions
+	public static class KBObjectExtensions
 	{
 		public static void UpdateVersionDate(this KBObject obj)
 		{
