@@ -5,6 +5,8 @@ using System.Linq;
 using System.ServiceModel;
 using System.ServiceModel.Activation;
 using EldeRen.Server.Contracts;
+using Jalnora.Architecture.BL.Framework.Services;
+using Jalnora.Architecture.Common.Services.TeamDevData.Server;
 using EldeRen.Server.Services.Managers;
 using Jalnora.Architecture.Common.Objects;
 using Jalnora.Common.Diagnostics;
@@ -15,9 +17,12 @@ namespace EldeRen.Server.Services
 {
 	/// <summary>
 	/// TeamWorkService2: the message-contract operations (SimpleTransfer / FileTransfer, named properties of
-	/// TransferProp). The knowledge base and version lists, version creation and deletion, and a client's
-	/// operation messages and cancellation are answered here; the file operations are refused as the obsolete
-	/// operations of TeamWorkService are.
+	/// TransferProp). The knowledge base and version lists, version creation and deletion, a client's operation
+	/// messages and cancellation are answered here; commit, update, locks and commit files are handed to the
+	/// business layer's team service (BLServices.GXserver, the team package's GXserverService) with the client's
+	/// file. The operations no part of the tree tells the properties of (CheckOut, PublishKB, GetServerVersion,
+	/// WasCommitOk, GetCurrentVersionObject, the revision queries) are refused as TeamWorkService's obsolete
+	/// operations are.
 	/// </summary>
 	[AspNetCompatibilityRequirements(RequirementsMode = AspNetCompatibilityRequirementsMode.Allowed)]
 	[ServiceBehavior(InstanceContextMode = InstanceContextMode.Single, ConcurrencyMode = ConcurrencyMode.Multiple)]
@@ -51,6 +56,78 @@ namespace EldeRen.Server.Services
 		private static FileTransfer NoFile()
 		{
 			return new FileTransfer() { FileByteStream = new MemoryStream() };
+		}
+
+		private static bool GetBool(SimpleTransfer request, string name)
+		{
+			BoolProp prop = request.GetProperty(name) as BoolProp;
+			return prop != null && prop.Value;
+		}
+
+		private static DateTime GetDate(SimpleTransfer request, string name)
+		{
+			DateTimeProp prop = request.GetProperty(name) as DateTimeProp;
+			return prop == null ? DateTime.MinValue : prop.Value;
+		}
+
+		/// <summary>
+		/// The knowledge base (ServerKBName), its version's design model (ServerVersionName), the client's instance
+		/// (ClientInstance) and user (ClientUser, else the caller's identity) a request is about.
+		/// </summary>
+		private static TData GetData<TData>(SimpleTransfer request) where TData : GXserverData, new()
+		{
+			CheckBLStarted();
+			string kbName = GetString(request, TransferProp.SERVER_KB_NAME);
+			string user = GetString(request, TransferProp.CLIENT_USER);
+			return new TData()
+			{
+				KBAlias = kbName,
+				Model = GXServicesHelper.GetDesignModelFromVersion(kbName, GetString(request, TransferProp.SERVER_VERSION_NAME)),
+				ClientInstance = GetGuid(request, TransferProp.CLIENT_INSTANCE),
+				ClientUser = string.IsNullOrEmpty(user) ? System.Threading.Thread.CurrentPrincipal.Identity.Name : user
+			};
+		}
+
+		/// <summary>
+		/// The client's file, kept in a temporary file for the business layer.
+		/// </summary>
+		private static string SaveFile(FileTransfer request)
+		{
+			string path = Path.GetTempFileName();
+			ServiceHelper.WriteStream(request.FileByteStream, path);
+			return path;
+		}
+
+		/// <summary>
+		/// A file the business layer made, sent back with its length (FileLength).
+		/// </summary>
+		private static FileTransfer SendFile(string path)
+		{
+			if (string.IsNullOrEmpty(path) || !File.Exists(path))
+				return NoFile();
+			FileTransfer response = new FileTransfer() { FileByteStream = new FileStream(path, FileMode.Open, FileAccess.Read) };
+			response.Properties.Add(new LongProp(TransferProp.FILE_LENGTH, new FileInfo(path).Length));
+			return response;
+		}
+
+		private static ServerUpdateData GetUpdateData(SimpleTransfer request)
+		{
+			ServerUpdateData data = GetData<ServerUpdateData>(request);
+			data.UpdateSince = GetDate(request, TransferProp.SERVER_UPDATE_DATE);
+			data.AddKBProperties = GetBool(request, TransferProp.UPDATE_KB_PROPS);
+			data.AddEnvProperties = GetBool(request, TransferProp.UPDATE_ENV_PROPS);
+			data.AddVerProperties = GetBool(request, TransferProp.UPDATE_VERSION_PROPS);
+			data.UpdateStatistics = GetBool(request, TransferProp.REGISTER_UPDATE_EVENT);
+			data.ExportMetadataActions = GetBool(request, TransferProp.EXPORT_METADATA_ACTIONS);
+			data.IncludeReferencesDependencies = GetBool(request, TransferProp.EXPORT_REFERNCES_AND_DEPENDENCIES);
+			return data;
+		}
+
+		private static ServerLockData GetLockData(FileTransfer request)
+		{
+			ServerLockData data = GetData<ServerLockData>(request);
+			data.FilePath = SaveFile(request);
+			return data;
 		}
 
 		#endregion
@@ -175,23 +252,175 @@ namespace EldeRen.Server.Services
 			}
 		}
 
-		public FileTransfer Update(SimpleTransfer request) { return NotValid(); }
-		public SimpleTransfer Commit(FileTransfer request) { return NotValid(); }
-		public FileTransfer Update2(FileTransfer request) { return NotValid(); }
-		public FileTransfer Commit2(FileTransfer request) { return NotValid(); }
+		/// <summary>
+		/// Imports the client's export file into the version (ClientComments, ReplaceLanguageTranslations,
+		/// ForceCommit) and answers the commit's date (ServerCommitDate) and revision (ServerRevisionGuid).
+		/// </summary>
+		public SimpleTransfer Commit(FileTransfer request)
+		{
+			try
+			{
+				ServerCommitData data = GetData<ServerCommitData>(request);
+				data.FilePath = SaveFile(request);
+				data.Comments = GetString(request, TransferProp.CLIENT_COMMENTS);
+				data.ReplaceLanguageTranlations = GetBool(request, TransferProp.REPLACE_LANGUAGE_TRANSLATIONS);
+				data.ForceCommit = GetBool(request, TransferProp.FORCE_COMMIT);
+				string errorMsg;
+				if (!BLServices.GXserver.Commit(data, out errorMsg))
+					throw new GxException(errorMsg);
+
+				SimpleTransfer response = new SimpleTransfer();
+				response.Properties.Add(new DateTimeProp(TransferProp.SERVER_COMMIT_DATE, data.CommitDate));
+				if (data.Revision != null)
+					response.Properties.Add(new GuidProp(TransferProp.SERVER_REVISION_GUID, data.Revision.Guid));
+				return response;
+			}
+			catch (Exception e)
+			{
+				throw FaultManager.Throw(e);
+			}
+		}
+
+		public FileTransfer Commit2(FileTransfer request)
+		{
+			SimpleTransfer committed = Commit(request);
+			FileTransfer response = NoFile();
+			response.Properties.AddRange(committed.Properties);
+			return response;
+		}
+
+		/// <summary>
+		/// The changes of the version since ServerUpdateDate as an export file, with the server's time
+		/// (ServerNowDate).
+		/// </summary>
+		public FileTransfer Update(SimpleTransfer request)
+		{
+			try
+			{
+				DateTime now = DateTime.Now;
+				FileTransfer response = SendFile(BLServices.GXserver.GetUpdateFile(GetUpdateData(request)));
+				response.Properties.Add(new DateTimeProp(TransferProp.SERVER_NOW_DATE, now));
+				return response;
+			}
+			catch (Exception e)
+			{
+				throw FaultManager.Throw(e);
+			}
+		}
+
+		public FileTransfer Update2(FileTransfer request)
+		{
+			return Update(request);
+		}
+
+		/// <summary>
+		/// The changes of the version for the objects of the client's file.
+		/// </summary>
+		public FileTransfer PartialUpdate(FileTransfer request)
+		{
+			try
+			{
+				DateTime now = DateTime.Now;
+				FileTransfer response = SendFile(BLServices.GXserver.GetPartialUpdateFile(GetUpdateData(request), SaveFile(request)));
+				response.Properties.Add(new DateTimeProp(TransferProp.SERVER_NOW_DATE, now));
+				return response;
+			}
+			catch (Exception e)
+			{
+				throw FaultManager.Throw(e);
+			}
+		}
+
+		public FileTransfer LockObjects(FileTransfer request)
+		{
+			try
+			{
+				return SendFile(BLServices.GXserver.Lock(GetLockData(request)).FilePath);
+			}
+			catch (Exception e)
+			{
+				throw FaultManager.Throw(e);
+			}
+		}
+
+		public FileTransfer StealObjects(FileTransfer request)
+		{
+			try
+			{
+				return SendFile(BLServices.GXserver.StealLock(GetLockData(request)).FilePath);
+			}
+			catch (Exception e)
+			{
+				throw FaultManager.Throw(e);
+			}
+		}
+
+		public SimpleTransfer UnlockObjects(FileTransfer request)
+		{
+			try
+			{
+				if (!BLServices.GXserver.Unlock(GetLockData(request)))
+					throw MessageManager.GXserverException(ErrorCode.CouldNotReleaseLock, GetString(request, TransferProp.SERVER_KB_NAME));
+				return new SimpleTransfer();
+			}
+			catch (Exception e)
+			{
+				throw FaultManager.Throw(e);
+			}
+		}
+
+		public FileTransfer Resynchronize(FileTransfer request)
+		{
+			try
+			{
+				return SendFile(BLServices.GXserver.Resynchronize(GetLockData(request)).FilePath);
+			}
+			catch (Exception e)
+			{
+				throw FaultManager.Throw(e);
+			}
+		}
+
+		/// <summary>
+		/// The export file of the revision committed at ServerRevisionTimestamp.
+		/// </summary>
+		public FileTransfer GetCommitFile(SimpleTransfer request)
+		{
+			try
+			{
+				ServerGetCommitData data = GetData<ServerGetCommitData>(request);
+				data.RevisionTimestamp = GetDate(request, TransferProp.SERVER_REVISION_TIMESTAMP);
+				data.RevisionGuid = GetGuid(request, TransferProp.SERVER_REVISION_GUID);
+				data.FilePath = Path.GetTempFileName();
+				BLServices.GXserver.GetCommitFile(data);
+				return SendFile(data.FilePath);
+			}
+			catch (Exception e)
+			{
+				throw FaultManager.Throw(e);
+			}
+		}
+
+		public SimpleTransfer RemoveBringChangesMark(SimpleTransfer request)
+		{
+			try
+			{
+				GXserverData data = GetData<GXserverData>(request);
+				BLServices.GXserver.RemoveBringChangesMark(data.Model, GetGuid(request, TransferProp.SERVER_REVISION_GUID));
+				return new SimpleTransfer();
+			}
+			catch (Exception e)
+			{
+				throw FaultManager.Throw(e);
+			}
+		}
+
 		public FileTransfer CheckOut(SimpleTransfer request) { return NotValid(); }
 		public SimpleTransfer PublishKB(FileTransfer request) { return NotValid(); }
 		public FileTransfer GetServerVersion(SimpleTransfer request) { return NotValid(); }
 		public SimpleTransfer WasCommitOk(SimpleTransfer request) { return NotValid(); }
-		public FileTransfer GetCommitFile(SimpleTransfer request) { return NotValid(); }
 		public FileTransfer GetCurrentVersionObject(FileTransfer request) { return NotValid(); }
-		public FileTransfer PartialUpdate(FileTransfer request) { return NotValid(); }
-		public FileTransfer LockObjects(FileTransfer request) { return NotValid(); }
-		public FileTransfer StealObjects(FileTransfer request) { return NotValid(); }
-		public SimpleTransfer UnlockObjects(FileTransfer request) { return NotValid(); }
-		public FileTransfer Resynchronize(FileTransfer request) { return NotValid(); }
 		public FileTransfer GetRevisions(SimpleTransfer request) { return NotValid(); }
-		public SimpleTransfer RemoveBringChangesMark(SimpleTransfer request) { return NotValid(); }
 		public FileTransfer GetRevisionChanges(SimpleTransfer request) { return NotValid(); }
 		public FileTransfer GetObjectRevisions(FileTransfer request) { return NotValid(); }
 	}
