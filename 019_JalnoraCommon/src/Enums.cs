@@ -29,6 +29,8 @@ namespace Jalnora.Common
 		// instance is forced up to date or whose default is combined in.
 		Add = Inserted, Remove = Deleted, Save = Modified, Force, Combine,
 		// The team server's history: a version made from another.
-		Branch
+		Branch,
+		// The workflow layer's name: a saved record put into query mode is unchanged.
+		Query = Unchanged
     }    
 }

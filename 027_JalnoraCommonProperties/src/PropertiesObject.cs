@@ -40,9 +40,16 @@ namespace Jalnora.Common.Properties
             public object Value { get; set; }
         }
 
+        /// <summary>
+        /// The definitions of a class marked with ObjectPropertyDefinition are those its loader
+        /// declares for its object class (shared by every object of the class).
+        /// </summary>
         public PropertiesObject()
             : this(null, null)
         {
+            ObjectPropertyDefinitionAttribute definition = (ObjectPropertyDefinitionAttribute)Attribute.GetCustomAttribute(GetType(), typeof(ObjectPropertyDefinitionAttribute));
+            if (definition != null && !string.IsNullOrEmpty(definition.DefinitionLoader))
+                SetDefinition(PropertiesDefinition.GetDefinition(definition.ObjectClass, definition.DefinitionLoader));
         }
 
         public PropertiesObject(PropDefinitionCollection propDefinitionCollection)
@@ -263,9 +270,14 @@ namespace Jalnora.Common.Properties
             return m_Manager.GetPropertyValue<T>(propName);
         }
 
+        /// <summary>
+        /// The object's stored values are read first (OnBeforePropertyAccess), so a value set is not
+        /// overwritten when they are read later.
+        /// </summary>
         public void SetPropertyValue(string propName, object value)
         {
             CheckDefinition(propName);
+            OnBeforePropertyAccess();
             OnBeforePropertyChange();
             m_Manager.SetPropertyValue(propName, value, true);
             OnAfterPropertyChange();

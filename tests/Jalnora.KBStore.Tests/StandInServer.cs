@@ -14,15 +14,14 @@ namespace Jalnora.KBStore.Tests
 	/// </summary>
 	public sealed class StandInServer : IDisposable
 	{
-		public const int Port = 14331;
+		public static int Port { get; private set; }
 		public const string User = "sqlserver";
 		public const string Password = "sqlserver";
 
-		readonly TdsServer m_Server;
-
 		public StandInServer()
 		{
-			m_Server = TdsServer.Start(Port, TdsServer.DefaultMySql);
+			// A free port of 127.0.0.1, so that another stand-in on this machine is no obstacle.
+			Port = TdsServer.Start(0, TdsServer.DefaultMySql).Port;
 			UdmConnectionManager.Connection = SQLConnectionManager.Instance;
 		}
 
@@ -65,7 +64,10 @@ namespace Jalnora.KBStore.Tests
 
 		public void Dispose()
 		{
-			m_Server.Dispose();
+			// Stopped as the current one, so the next test class starts a stand-in of its own (on the
+			// same port), and no pooled connection to this one is handed to it.
+			TdsServer.StopCurrent();
+			SqlConnection.ClearAllPools();
 		}
 	}
 }
