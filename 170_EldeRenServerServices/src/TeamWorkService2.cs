@@ -8,6 +8,7 @@ using EldeRen.Server.Contracts;
 using Jalnora.Architecture.BL.Framework.Services;
 using Jalnora.Architecture.Common.Services.TeamDevData.Server;
 using EldeRen.Server.Services.Managers;
+using Jalnora.Architecture.Common.Helpers;
 using Jalnora.Architecture.Common.Objects;
 using Jalnora.Common.Diagnostics;
 using Jalnora.Udm.Framework;
@@ -174,8 +175,8 @@ namespace EldeRen.Server.Services
 		}
 
 		/// <summary>
-		/// Creates the version ServerNewVersionName (described by ServerNewVersionDescription) of ServerKBName, under
-		/// the trunk as KBVersion.Create makes it, and answers its id and guid.
+		/// Freezes the version ServerVersionName of ServerKBName (the trunk when not given) as the new version
+		/// ServerNewVersionName described by ServerNewVersionDescription, and answers its id and guid.
 		/// </summary>
 		public SimpleTransfer CreateVersion(SimpleTransfer request)
 		{
@@ -183,11 +184,12 @@ namespace EldeRen.Server.Services
 			{
 				CheckBLStarted();
 				KnowledgeBase kb = GXServicesHelper.GetKB(GetString(request, TransferProp.SERVER_KB_NAME));
-				KBVersion version = KBVersion.Create(kb, GetString(request, TransferProp.SERVER_NEW_VERSION_NAME));
-				string description = GetString(request, TransferProp.SERVER_NEW_VERSION_DESCRIPTION);
-				if (description != null)
-					version.Description = description;
-				version.Save();
+				string parentName = GetString(request, TransferProp.SERVER_VERSION_NAME);
+				KBVersion parent = string.IsNullOrEmpty(parentName) ? KBVersion.GetTrunk(kb) : KBVersion.Get(kb, parentName);
+				if (parent == null)
+					throw MessageManager.GXserverException(ErrorCode.NoVersionFound, parentName, kb.Name);
+
+				KBVersion version = KBVersionHelper.FreezeModel(GetString(request, TransferProp.SERVER_NEW_VERSION_NAME), GetString(request, TransferProp.SERVER_NEW_VERSION_DESCRIPTION), parent);
 
 				SimpleTransfer response = new SimpleTransfer();
 				response.Properties.Add(new IntProp(TransferProp.SERVER_VERSION_ID, version.Id));
@@ -208,9 +210,9 @@ namespace EldeRen.Server.Services
 				KnowledgeBase kb = GXServicesHelper.GetKB(GetString(request, TransferProp.SERVER_KB_NAME));
 				string versionName = GetString(request, TransferProp.SERVER_VERSION_NAME);
 				KBVersion version = KBVersion.Get(kb, versionName);
-				if (version == null || version.IsTrunk)
+				if (version == null)
 					throw MessageManager.GXserverException(ErrorCode.NoVersionFound, versionName, kb.Name);
-				version.Delete();
+				KBVersionHelper.RemoveVersion(version);
 				return new SimpleTransfer();
 			}
 			catch (Exception e)

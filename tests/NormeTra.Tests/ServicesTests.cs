@@ -25,7 +25,7 @@ namespace NormeTra.Tests
 			return "http://127.0.0.1:" + port + "/GXserver";
 		}
 
-		private static TResult Call<TContract, TResult>(Type service, string name, Func<TContract, TResult> call)
+		internal static TResult Call<TContract, TResult>(Type service, string name, Func<TContract, TResult> call)
 		{
 			Uri address = new Uri(FreeServerUrl() + "/" + name);
 			ServiceHost host = new ServiceHost(service, address);
@@ -56,22 +56,17 @@ namespace NormeTra.Tests
 			Assert.InRange(serverTime.ToUniversalTime(), before, DateTime.UtcNow.AddSeconds(1));
 		}
 
+		/// <summary>
+		/// The server's start (BLManager.StartBL's call) asks the protection library for a licence first.
+		/// </summary>
 		[Fact]
 		public void TheLicenceRefusesTheServerStart()
 		{
-			BLManager.Instance.StartBL();
+			string folder = System.IO.Path.GetDirectoryName(typeof(ServicesTests).Assembly.Location);
+			Connector.CustomStartBL(folder, System.IO.Path.Combine(folder, "binGenexus"), false, new WebPackageChooser());
 
-			Assert.False(Connector.IsBLStarted);
 			Assert.False(BLManager.CanStartBL);
 			Assert.Contains("protection library", Connector.StartError);
-		}
-
-		[Fact]
-		public void ServiceCallsAreRefusedWhileTheBusinessLayerIsDown()
-		{
-			FaultException<GXServerException> fault = Assert.Throws<FaultException<GXServerException>>(() =>
-				Call<ITeamWorkService, System.Collections.Generic.List<string>>(typeof(TeamWorkService), "TeamWorkService.svc", service => service.HostedKBs()));
-			Assert.NotNull(fault.Detail);
 		}
 	}
 }

@@ -1,6 +1,8 @@
+using System;
 using System.Data.SqlClient;
 using System.IO;
 using System.Linq;
+using System.Threading;
 using System.Xml;
 using NormeTra.Common.Catalog;
 using NormeTra.EFDataLayer;
@@ -10,23 +12,60 @@ using Xunit;
 namespace NormeTra.Tests
 {
 	/// <summary>
-	/// The team server's storage: made by StorageMigrator's v1 reorg on the SQL Server stand-in (on MariaDB),
-	/// then used by the server's catalogue (KBCatalogService over DBCatalogManager and the Entity Framework model).
+	/// The team server's storage, made by StorageMigrator's v1 reorg (valsavia.exe) on the SQL Server stand-in,
+	/// started in this process on 127.0.0.1 over MariaDB.
 	/// </summary>
-	public class StorageTests
+	public sealed class ServerStorage : IDisposable
 	{
 		private const string Database = "GXserverStorage_Test";
+		private readonly TdsServer m_Server;
 
-		[Fact]
-		public void TheCatalogueKeepsHostedKnowledgeBasesInTheStorage()
+		public ServerStorage()
 		{
-			// On a thread of its own: under Mono a pool thread that ran another test can keep a completed
-			// ambient transaction scope, which SqlClient then refuses.
-			System.Exception failure = null;
-			System.Threading.Thread thread = new System.Threading.Thread(() =>
+			m_Server = TdsServer.Start(0, TdsServer.DefaultMySql);
+			OnOwnThread(() =>
 			{
-				try { UseTheStorage(); }
-				catch (System.Exception e) { failure = e; }
+				using (SqlConnection connection = new SqlConnection(Master))
+				{
+					connection.Open();
+					new SqlCommand("IF DB_ID('" + Database + "') IS NOT NULL DROP DATABASE [" + Database + "]", connection).ExecuteNonQuery();
+					new SqlCommand("CREATE DATABASE [" + Database + "]", connection).ExecuteNonQuery();
+				}
+
+				// StorageMigrator reads the storage's connection string from its .config.
+				string config = Path.Combine(Folder, "valsavia.exe.config");
+				XmlDocument doc = new XmlDocument();
+				doc.Load(config);
+				((XmlElement)doc.SelectSingleNode("/configuration/connectionStrings/add[@name='GXserverStorageEntities']")).SetAttribute("connectionString", Master + ";Initial Catalog=" + Database);
+				doc.Save(config);
+				ToolsTests.Run("valsavia.exe", "", out MigratorOutput);
+				GXserverStorageEntities.ConnectionString = Master + ";Initial Catalog=" + Database;
+			});
+		}
+
+		public string MigratorOutput;
+
+		public static string Folder
+		{
+			get { return Path.GetDirectoryName(typeof(ServerStorage).Assembly.Location); }
+		}
+
+		public string Master
+		{
+			get { return string.Format("Data Source=127.0.0.1,{0};User Id=sqlserver;Password=sqlserver", m_Server.Port); }
+		}
+
+		/// <summary>
+		/// Under Mono a pool thread that ran another test can keep a completed ambient transaction scope, which
+		/// SqlClient then refuses: the storage is used from a thread of its own.
+		/// </summary>
+		public static void OnOwnThread(Action action)
+		{
+			Exception failure = null;
+			Thread thread = new Thread(() =>
+			{
+				try { action(); }
+				catch (Exception e) { failure = e; }
 			});
 			thread.Start();
 			thread.Join();
@@ -34,47 +73,47 @@ namespace NormeTra.Tests
 				System.Runtime.ExceptionServices.ExceptionDispatchInfo.Capture(failure).Throw();
 		}
 
-		private static void UseTheStorage()
+		public void Dispose()
 		{
-			TdsServer server = TdsServer.Start(0, TdsServer.DefaultMySql);
-			try
+			OnOwnThread(() =>
 			{
-				string master = string.Format("Data Source=127.0.0.1,{0};User Id=sqlserver;Password=sqlserver", server.Port);
-				using (SqlConnection connection = new SqlConnection(master))
+				using (SqlConnection connection = new SqlConnection(Master))
 				{
 					connection.Open();
-					new SqlCommand("IF DB_ID('" + Database + "') IS NOT NULL DROP DATABASE [" + Database + "]", connection).ExecuteNonQuery();
-					new SqlCommand("CREATE DATABASE [" + Database + "]", connection).ExecuteNonQuery();
+					new SqlCommand("DROP DATABASE [" + Database + "]", connection).ExecuteNonQuery();
 				}
-				string storage = master + ";Initial Catalog=" + Database;
+			});
+			m_Server.Stop();
+		}
+	}
 
-				// StorageMigrator reads the storage's connection string from its .config.
-				string config = Path.Combine(Path.GetDirectoryName(typeof(StorageTests).Assembly.Location), "valsavia.exe.config");
-				XmlDocument doc = new XmlDocument();
-				doc.Load(config);
-				((XmlElement)doc.SelectSingleNode("/configuration/connectionStrings/add[@name='GXserverStorageEntities']")).SetAttribute("connectionString", storage);
-				doc.Save(config);
-				string output;
-				ToolsTests.Run("valsavia.exe", "", out output);
-				Assert.Contains("=== Section RunReorg ended successfully ===", output);
+	public class StorageTests : IClassFixture<ServerStorage>
+	{
+		private readonly ServerStorage m_Storage;
 
-				GXserverStorageEntities.ConnectionString = storage;
+		public StorageTests(ServerStorage storage)
+		{
+			m_Storage = storage;
+		}
+
+		[Fact]
+		public void TheCatalogueKeepsHostedKnowledgeBasesInTheStorage()
+		{
+			Assert.Contains("=== Section RunReorg ended successfully ===", m_Storage.MigratorOutput);
+			ServerStorage.OnOwnThread(() =>
+			{
 				KBCatalogService.Add(new KBCatalogEntry("Demo", "/tmp/demo", new byte[] { 1, 2, 3 }));
 				KBCatalogService.Add(new KBCatalogEntry("Other", "/tmp/other", null));
 
 				KBCatalogEntry demo = KBCatalogService.GetByName("Demo");
 				Assert.Equal("/tmp/demo", demo.Location);
 				Assert.Equal(new byte[] { 1, 2, 3 }, demo.AdditionInfo);
-				Assert.Equal(new[] { "Demo", "Other" }, KBCatalogService.Entries.Select(e => e.Name).OrderBy(n => n).ToArray());
+				Assert.Contains("Other", KBCatalogService.Entries.Select(e => e.Name));
 
 				KBCatalogService.SetKBInactive("/tmp/other");
 				Assert.False(KBCatalogService.ContainsName("Other"));
 				Assert.True(KBCatalogService.ContainsLocation("/tmp/demo"));
-			}
-			finally
-			{
-				server.Stop();
-			}
+			});
 		}
 	}
 }

@@ -7,6 +7,29 @@ using Xunit;
 namespace NormeTra.Tests
 {
 	/// <summary>
+	/// Starts the business layer once for the tests, as the build tasks start it (Connector's start: services,
+	/// package manager, the core package and the packages of a Packages folder, here the team package 093) —
+	/// behind the server's licence check.
+	/// </summary>
+	internal static class BusinessLayer
+	{
+		private static readonly object s_Lock = new object();
+
+		public static void Start()
+		{
+			lock (s_Lock)
+			{
+				if (Connector.IsBLStarted)
+					return;
+				string packages = Path.Combine(Path.GetTempPath(), "normetra_tests_packages");
+				Directory.CreateDirectory(packages);
+				File.Copy(typeof(GXserverService).Assembly.Location, Path.Combine(packages, "Jalnora.Packages.NormeTra.dll"), true);
+				Connector.CustomStartBL(ServerStorage.Folder, packages, false);
+			}
+		}
+	}
+
+	/// <summary>
 	/// The team package (093) as the IDE's package host loads it from its Packages folder.
 	/// </summary>
 	public class TeamPackageTests
@@ -14,21 +37,9 @@ namespace NormeTra.Tests
 		[Fact]
 		public void ThePackageHostRegistersTheTeamService()
 		{
-			string folder = Path.Combine(Path.GetTempPath(), "normetra_packages_" + System.Guid.NewGuid().ToString("N"));
-			string packages = Path.Combine(folder, "Packages");
-			Directory.CreateDirectory(packages);
-			try
-			{
-				File.Copy(typeof(GXserverService).Assembly.Location, Path.Combine(packages, "Jalnora.Packages.NormeTra.dll"));
+			BusinessLayer.Start();
 
-				Connector.CustomStartBL(Path.GetDirectoryName(typeof(TeamPackageTests).Assembly.Location), packages, false);
-
-				Assert.IsType<GXserverService>(BLServices.GXserver);
-			}
-			finally
-			{
-				Directory.Delete(folder, true);
-			}
+			Assert.IsType<GXserverService>(BLServices.GXserver);
 		}
 	}
 }

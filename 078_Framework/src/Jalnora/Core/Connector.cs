@@ -51,6 +51,7 @@ namespace Jalnora.Core
 				if (store != null)
 					Jalnora.Udm.Architecture.Common.UdmConnectionManager.Connection = (Jalnora.Udm.Architecture.Common.IUdmConnectionManager)store.GetProperty("Instance").GetValue(null, null);
 			}
+			IsBLStarted = true;
 		}
 
 		/// <summary>
@@ -116,7 +117,6 @@ namespace Jalnora.Core
 			{
 				PackageChooser.Chooser = chooser;
 				CustomStartBL(installDirectory, packagesDirectory, interactive);
-				IsBLStarted = true;
 				if (SendMessage != null)
 					SendMessage(null, new MessageArgs("BL started"));
 			}
