@@ -51,7 +51,7 @@ namespace GeneXus.Utils
 		public string ToJSonString(bool includeState) { return ToJSonString(); }
 	}
 
-	public static partial class StringUtil
+	public partial class StringUtil
 	{
 		/// <summary>
 		/// Pads s on the left with the first character of fill up to length. Leading blanks count
@@ -84,7 +84,7 @@ namespace GeneXus.Utils
 		public static decimal Int(decimal n) { return decimal.Truncate(n); }
 	}
 
-	public static partial class DateTimeUtil
+	public partial class DateTimeUtil
 	{
 		/// <summary>Seconds from b to a.</summary>
 		public static long TDiff(DateTime a, DateTime b) { return (long)(a - b).TotalSeconds; }

@@ -8,7 +8,7 @@ using MySql.Data.MySqlClient;
 
 namespace GeneXus.Utils
 {
-	public static partial class StringUtil
+	public partial class StringUtil
 	{
 		public static bool StringIsNullOrEmpty(string s) { return string.IsNullOrEmpty(s); }
 		public static bool IsNullOrEmpty(string s) { return string.IsNullOrEmpty(s); }

@@ -9,7 +9,7 @@ using GeneXus.Application;
 
 namespace GeneXus.Utils
 {
-	public static partial class StringUtil
+	public partial class StringUtil
 	{
 		public static int StrCmp(string a, string b)
 		{
@@ -144,7 +144,7 @@ namespace GeneXus.Utils
 		public static decimal Val(string s) { return Val(s, "."); }
 	}
 
-	public static partial class DateTimeUtil
+	public partial class DateTimeUtil
 	{
 		public static DateTime Now(IGxContext context) { return Truncate(DateTime.Now); }
 		public static DateTime ServerNow(IGxContext context, string dataStore) { return Truncate(DateTime.Now); }

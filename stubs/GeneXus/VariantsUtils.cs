@@ -2,7 +2,7 @@
 // security API (160) call and the rest of the stand-in lacks.
 namespace GeneXus.Utils
 {
-	public static partial class StringUtil
+	public partial class StringUtil
 	{
 		/// <summary>The one-character string for a character code.</summary>
 		public static string Chr(int code)
@@ -14,7 +14,7 @@ namespace GeneXus.Utils
 
 namespace GeneXus.Utils
 {
-	public static partial class DateTimeUtil
+	public partial class DateTimeUtil
 	{
 		/// <summary>The date order code of a language's date_fmt: 0 for MDY, 1 for DMY, 2 for YMD.</summary>
 		public static int MapDateTimeFormat(string dateFormat)

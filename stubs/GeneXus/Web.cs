@@ -46,7 +46,7 @@ namespace GeneXus.Http.Server
 
 namespace GeneXus.Utils
 {
-	public static partial class DateTimeUtil
+	public partial class DateTimeUtil
 	{
 		public static DateTime AddYr(DateTime date, int years)
 		{
