@@ -107,6 +107,8 @@ namespace CaldaTro.Common
 				,[EnumerationValue(2)]Wsdl
 				,[EnumerationValue(4)]JavaSessionBean
 				,[EnumerationValue(5)]SapConnectorInterface
+				,None
+				,NET = NativeObject
 			}
 
 			/// <summary>

@@ -10,7 +10,7 @@ using CaldaTro.Common;
 using CaldaTro.Common.Objects;
 using CaldaTro.Common.Parts;
 using CaldaTro.Common.Parts.SDT;
-using CaldaTro.Common.Properties.EXO;
+using static CaldaTro.Common.Properties.EXO;
 using CaldaTro.Common.Services;
 using System;
 using System.Drawing;
