@@ -25,7 +25,7 @@ namespace Jalnora.EldeRen.Inspectors.WSDL
 	/// schema types they use (KBObjectBuilder). The objects come back through Inspect's out
 	/// parameter.
 	/// </summary>
-	public class WSDLInspector : IExternalObjectInspector
+	public class WsdlInspector : IExternalObjectInspector
 	{
 		public string Name
 		{
