@@ -4,7 +4,9 @@ using CaldaTro.Common.Objects;
 using CaldaTro.Common.Parts;
 using Jalnora.Architecture.Common.Descriptors;
 using Jalnora.Architecture.Common.Packages;
+using Jalnora.KBStore.Tests;
 using Jalnora.Layers.Framework;
+using Xunit;
 
 // The object types the imports make, declared as the package that holds them declares them (the language
 // package, part 092, which is not built yet), with their parts and the SDT structure's entities.
@@ -15,14 +17,21 @@ using Jalnora.Layers.Framework;
 namespace Inspectors.Tests
 {
 	/// <summary>
-	/// Starts the business layer as the build tasks do (Jalnora.Core.Connector: services, package
-	/// manager, the core package with the output service) with an empty packages folder, and adds a
-	/// package holding the SDT, Domain and ExternalObject object types.
+	/// Starts the SQL Server stand-in and the business layer as the build tasks do
+	/// (Jalnora.Core.Connector: services, package manager, the core package with the output service)
+	/// with an empty packages folder and the IDE's host services, and adds a package holding the SDT,
+	/// Domain and ExternalObject object types. Once for all the tests (the start enables the services).
 	/// </summary>
 	public sealed class BusinessLayer
 	{
+		public const string Collection = "Business layer";
+
+		public StandInServer Server { get; private set; }
+
 		public BusinessLayer()
 		{
+			Server = new StandInServer();
+			HostServices.Register();
 			string packages = Path.Combine(Path.GetTempPath(), "inspectors_packages");
 			Directory.CreateDirectory(packages);
 			Jalnora.Core.Connector.CustomStartBL(AppDomain.CurrentDomain.BaseDirectory, packages, false);
@@ -50,5 +59,10 @@ namespace Inspectors.Tests
 				get { return "Inspectors.Tests.ObjectTypes"; }
 			}
 		}
+	}
+
+	[CollectionDefinition(BusinessLayer.Collection)]
+	public class BusinessLayerCollection : ICollectionFixture<BusinessLayer>
+	{
 	}
 }

@@ -18,13 +18,14 @@ namespace Inspectors.Tests
 	/// object with one method per operation and the SDT of the structure they use. (Saving them needs
 	/// the knowledge manager service, part 097, which is not in the build.)
 	/// </summary>
-	public class WsdlImportTests : IClassFixture<StandInServer>, IClassFixture<BusinessLayer>
+	[Collection(BusinessLayer.Collection)]
+	public class WsdlImportTests
 	{
 		readonly StandInServer m_Server;
 
-		public WsdlImportTests(StandInServer server, BusinessLayer businessLayer)
+		public WsdlImportTests(BusinessLayer businessLayer)
 		{
-			m_Server = server;
+			m_Server = businessLayer.Server;
 		}
 
 		[Fact]
