@@ -12,7 +12,7 @@ using CaldaTro.Common;
 using CaldaTro.Common.Objects;
 using CaldaTro.Common.Types;
 using Jalnora.Common.Properties;
-using CaldaTro.Common.Objects.Procedure;
+using static CaldaTro.Common.Objects.Procedure;
 
     using System.Collections;
     using CaldaTro.Common.Procedure;
@@ -20,6 +20,7 @@ using Jalnora.Common.Helpers.Settings;
 using global::EnterpriseInspector.GUI;
 using global::EnterpriseInspector.Resources;
 using global::EnterpriseInspector.Helpers;
+using Elderen.Win;
 
 public class EnterpriseInspector : CaldaTro.Common.Services.IExternalObjectInspector
 {
@@ -564,7 +565,7 @@ public class EnterpriseInspector : CaldaTro.Common.Services.IExternalObjectInspe
             {
                 item.IsCollection = false;
                 item.Type = CaldaTro.Common.eDBType.GX_SDT;
-                item.InternalType = CaldaTro.Common.CustomTypes.GenexusType.CreateFromObject(item, par.ReferenceStruct, CaldaTro.Common.eDBType.COLLECTION);
+                item.InternalType = CaldaTro.Common.CustomTypes.ElderenType.CreateFromObject(item, par.ReferenceStruct, CaldaTro.Common.eDBType.COLLECTION);
             }
             else
             {
@@ -598,7 +599,7 @@ public class EnterpriseInspector : CaldaTro.Common.Services.IExternalObjectInspe
             item.Type = CaldaTro.Common.eDBType.GX_SDT;
             // The SDT type is qualified with the module, e.g. module "SAP" and struct "X" give
             // "SAP.X", matching the SDTs created later in that module.
-            item.InternalType = CaldaTro.Common.CustomTypes.GenexusType.CreateFromObject(item,
+            item.InternalType = CaldaTro.Common.CustomTypes.ElderenType.CreateFromObject(item,
                 module.QualifiedName + "." + structName, CaldaTro.Common.eDBType.COLLECTION);
         }
         else

@@ -121,6 +121,21 @@ namespace Jalnora.EldeRen.Inspectors
         /// It copies every row of the sap table into a SAPData object. The cursor of SAPTable is
         /// left on the last row at the end of the procedure
         /// </summary>
+        public static SAPData copyFromSAPTable(IRfcTable tbl)
+        {
+            return copyFromSAPTable(tbl, -1, null);
+        }
+
+        public static SAPData copyFromSAPTable(IRfcTable tbl, int keyOrd)
+        {
+            return copyFromSAPTable(tbl, keyOrd, null);
+        }
+
+        public static SAPData copyFromSAPStruct(IRfcStructure tbl)
+        {
+            return copyFromSAPStruct(tbl, -1);
+        }
+
         public static SAPData copyFromSAPTable(IRfcTable tbl, int keyOrd, List<string> fieldLabels)
         {
             SAPData result = new SAPData();

@@ -1,0 +1,5 @@
+// Namespaces that the code names in using directives but that hold none of the types it uses.
+// They are declared here so that those directives resolve.
+namespace Jalnora.Common.Helpers.H { }
+namespace CaldaTro.Common.Procedure { }
+namespace EnterpriseInspector.Helpers { }
