@@ -123,11 +123,12 @@ namespace Jalnora.EldeRen.Inspectors
 
 		/// <summary>
 		/// Reads the objects to import from a definitions file (the objects, their key fields,
-		/// methods and parameters as DataContractSerializer writes a list of BAPIObject).
+		/// methods and parameters as DataContractSerializer writes a list of BAPIObject, keeping
+		/// object references: a method points back at its object).
 		/// </summary>
 		public void LoadDefinitions(string fileName)
 		{
-			DataContractSerializer serializer = new DataContractSerializer(typeof(List<BAPIObject>));
+			DataContractSerializer serializer = new DataContractSerializer(typeof(List<BAPIObject>), null, int.MaxValue, false, true, null);
 			using (FileStream stream = File.OpenRead(fileName))
 			{
 				m_Classes = (List<BAPIObject>)serializer.ReadObject(stream);
