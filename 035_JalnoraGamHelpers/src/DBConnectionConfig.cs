@@ -1,6 +1,6 @@
 using System;
 using System.Security.Cryptography;
-using Jalnora.Common.Helpers.Security;
+using Jalnora.Aldanix.Utils;
 using System.Reflection;
 
 namespace Jalnora.Gam.Helpers

@@ -1,5 +1,5 @@
 // Stand-in for Jayrock.Json (JsonTextWriter, JsonTextReader, JsonObject, JsonArray, JsonNumber and
-// Jayrock.Json.Conversion.JsonConvert.Import), written over Newtonsoft.Json.
+// Jayrock.Json.Conversion.JsonConvert.Import and ExportToString), written over Newtonsoft.Json.
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -163,6 +163,26 @@ namespace Jayrock.Json.Conversion
 				json.CloseInput = false;
 				return FromToken(JToken.ReadFrom(json));
 			}
+		}
+
+		/// <summary>
+		/// Reads the JSON text as the given type (JsonObject, JsonArray); text of another kind gives an
+		/// InvalidCastException.
+		/// </summary>
+		public static object Import(Type type, string text)
+		{
+			object value = Import(new JsonTextReader(new StringReader(text)));
+			if (value != null && !type.IsInstanceOfType(value))
+				throw new InvalidCastException(string.Format("JSON text of {0} read where {1} is expected.", value.GetType().Name, type.Name));
+			return value;
+		}
+
+		/// <summary>
+		/// The value as JSON text, without indentation.
+		/// </summary>
+		public static string ExportToString(object value)
+		{
+			return ToToken(value).ToString(Newtonsoft.Json.Formatting.None);
 		}
 
 		static object FromToken(JToken token)
