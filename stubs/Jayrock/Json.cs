@@ -103,6 +103,16 @@ namespace Jayrock.Json
 			}
 		}
 
+		/// <summary>
+		/// Adds a member; a name already there gives an ArgumentException.
+		/// </summary>
+		public void Add(string name, object value)
+		{
+			if (m_Members.Exists(m => m.Key == name))
+				throw new ArgumentException(string.Format("A member named '{0}' already exists.", name));
+			m_Members.Add(new KeyValuePair<string, object>(name, value));
+		}
+
 		public ICollection Names
 		{
 			get { return m_Members.ConvertAll(m => m.Key); }

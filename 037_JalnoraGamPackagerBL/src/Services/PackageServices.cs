@@ -7,7 +7,7 @@ using Jalnora.Gam.Helpers;
 using Jalnora.Gam.Interop;
 using ICSharpCode.SharpZipLib.Zip;
 using System.Text.RegularExpressions;
-using Jalnora.Architecture.UI.Framework.Output;
+using Jalnora.Architecture.UI.Framework.Services;
 using Jalnora.Architecture.Common.Services;
 using System.ComponentModel;
 using System.Threading;
@@ -314,7 +314,7 @@ namespace Jalnora.Gam.Packager.BL.Services
                                 ListHelpers.ToJson<Guid>(_PackageParameters.ChoosenRolesGuid)
                             };
 
-            ExecToolProc(InteropServices.ProgramNames.GamExportUtility.GetStringValue(), String.Join(" ", args), platformDir, ExportData_StandardOutput, ExportData_StandardError);
+            ExecToolProc(InteropServices.ProgramNames.ExportData.GetStringValue(), String.Join(" ", args), platformDir, ExportData_StandardOutput, ExportData_StandardError);
             // _ExportError is set only by the output handlers while the tool runs. Returning here
             // skips both the zip step and the temp directory delete below.
             if (_ExportError)
