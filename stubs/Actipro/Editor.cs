@@ -103,6 +103,7 @@ namespace ActiproSoftware.SyntaxEditor
 		}
 
 		public Selection Selection { get { return m_Selection; } }
+		public EditorViewFindReplace FindReplace { get { return new EditorViewFindReplace(m_Editor); } }
 		public Rectangle Bounds { get { return m_Editor.Box.Bounds; } }
 
 		int VisibleLines

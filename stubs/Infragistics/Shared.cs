@@ -133,6 +133,7 @@ namespace Infragistics.Win
 	{
 		readonly ValueListItemsCollection m_Items = new ValueListItemsCollection();
 		public ValueListItemsCollection ValueListItems { get { return m_Items; } }
+		public int DropDownListWidth { get; set; }
 	}
 
 	/// <summary>A part of a control under the mouse: the control itself, or a tab or caption of it.</summary>

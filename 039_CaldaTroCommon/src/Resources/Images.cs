@@ -50,6 +50,8 @@ namespace CaldaTro.Common.Resources
 		public static Icon EventsPart { get { return BlankIcon; } }
 		public static Icon RulesPart { get { return BlankIcon; } }
 		public static Icon VariablesPart { get { return BlankIcon; } }
+		public static Icon SDT { get { return BlankIcon; } }
+		public static Icon Transaction { get { return BlankIcon; } }
 		public static Icon MasterPage { get { return BlankIcon; } }
 		public static Icon WebComponent { get { return BlankIcon; } }
 		public static Icon Theme { get { return BlankIcon; } }

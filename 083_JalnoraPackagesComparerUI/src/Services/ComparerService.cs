@@ -30,13 +30,12 @@ using Jalnora.Core.UI.Resources;
 using Jalnora.Packages.Comparer.UI.Configuration;
 using Comzept.Genesis.NetRix.WebEditing.Formatting;
 using Jalnora.Common.Properties;
-using Jalnora.Common.Properties.PropertyManager;
 using Jalnora.Packages.Comparer.UI.Resources;
 using Jalnora.Architecture.UI.Framework.Controls;
 
 namespace Jalnora.Packages.Comparer.UI.Services
 {
-	public class ComparerService : AbstractService, IComparerService
+	public class ComparerService : AbstractService, Jalnora.Architecture.UI.Framework.Services.IComparerService
 	{
 		public ComparerService ()
 		: base ()
@@ -123,7 +122,7 @@ namespace Jalnora.Packages.Comparer.UI.Services
 		public void RegisterStructDiffHelper (Guid objType, Guid partType, IStructDiffHelper helper)
 		{
 			// Helpers registered without a view name appear under the standard Structure caption.
-			RegisterStructDiffHelper (objType, partType, helper, Genexus.UI.Resources.Messages.MMStructure);
+			RegisterStructDiffHelper (objType, partType, helper, CaldaTro.UI.Resources.Messages.MMStructure);
 		}
 
 		private void RegisterStructDiffHelper (Guid objType, Guid partType, IStructDiffHelper helper, string viewName)

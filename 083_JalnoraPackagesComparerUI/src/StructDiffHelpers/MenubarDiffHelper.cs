@@ -116,25 +116,25 @@ namespace Jalnora.Packages.Comparer.UI.StructDiffHelpers
 		{
 			return new[]
 			{
-				new DiffColumn("Id", Genexus.UI.Resources.Messages.MMId, 100),
-				new DiffColumn("Caption", Genexus.UI.Resources.Messages.MMCaption, 100),
-                new DiffColumn("Enable", Genexus.UI.Resources.Messages.MMEnable, 60),
-				new DiffColumn("Separator", Genexus.UI.Resources.Messages.MMSeparator, 60),
+				new DiffColumn("Id", CaldaTro.UI.Resources.Messages.MMId, 100),
+				new DiffColumn("Caption", CaldaTro.UI.Resources.Messages.MMCaption, 100),
+                new DiffColumn("Enable", CaldaTro.UI.Resources.Messages.MMEnable, 60),
+				new DiffColumn("Separator", CaldaTro.UI.Resources.Messages.MMSeparator, 60),
 			};
 		}
 
 		protected override void LoadNormalizedIcons()
 		{
 			base.LoadNormalizedIcons();
-			KBObjectDescriptor menubarDescriptor = KBObjectDescriptor.Get(Genexus.Common.ObjClass.Menubar);
+			KBObjectDescriptor menubarDescriptor = KBObjectDescriptor.Get(CaldaTro.Common.ObjClass.Menubar);
 			// The root icon is registered only when a descriptor exists for the menubar class.
 			if (menubarDescriptor != null)
 				AddNormalizedIcon(ItemImage.Root, menubarDescriptor.Icon);
-			AddNormalizedIcon(ItemImage.Mainbar, Genexus.UI.Resources.Images.Mainbar);
-			AddNormalizedIcon(ItemImage.Toolbar, Genexus.UI.Resources.Images.Toolbar);
-			AddNormalizedIcon(ItemImage.MainbarOption, Genexus.UI.Resources.Images.MainbarOption);
-			AddNormalizedIcon(ItemImage.ToolbarOption, Genexus.UI.Resources.Images.Toolbar);
-			AddNormalizedIcon(ItemImage.Separator, Genexus.UI.Resources.Images.Separator);
+			AddNormalizedIcon(ItemImage.Mainbar, CaldaTro.UI.Resources.Images.Mainbar);
+			AddNormalizedIcon(ItemImage.Toolbar, CaldaTro.UI.Resources.Images.Toolbar);
+			AddNormalizedIcon(ItemImage.MainbarOption, CaldaTro.UI.Resources.Images.MainbarOption);
+			AddNormalizedIcon(ItemImage.ToolbarOption, CaldaTro.UI.Resources.Images.Toolbar);
+			AddNormalizedIcon(ItemImage.Separator, CaldaTro.UI.Resources.Images.Separator);
 		}
 	}
 }

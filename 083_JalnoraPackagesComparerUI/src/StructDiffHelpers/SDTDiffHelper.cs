@@ -30,19 +30,19 @@ namespace Jalnora.Packages.Comparer.UI.StructDiffHelpers
 		{
 			return new[]
 				       {
-				           new DiffColumn("Name", Genexus.UI.Resources.Messages.MMName, 100),
-				           new DiffColumn("Type", Genexus.UI.Resources.Messages.MMType, 80),
-				           new DiffColumn("Description", Genexus.UI.Resources.Messages.MMDescription, 80),
-                           new DiffColumn("IsCollection", Genexus.UI.Resources.Messages.MMIsCollection, 30),
+				           new DiffColumn("Name", CaldaTro.UI.Resources.Messages.MMName, 100),
+				           new DiffColumn("Type", CaldaTro.UI.Resources.Messages.MMType, 80),
+				           new DiffColumn("Description", CaldaTro.UI.Resources.Messages.MMDescription, 80),
+                           new DiffColumn("IsCollection", CaldaTro.UI.Resources.Messages.MMIsCollection, 30),
 			           };
 		}
 
 		protected override void LoadNormalizedIcons()
 		{
 			base.LoadNormalizedIcons();
-			AddNormalizedIcon(SDTImages.SDT, Genexus.Common.Resources.Images.SDT);
-			AddNormalizedIcon(SDTImages.Item, Genexus.UI.Resources.Images.StructureItem);
-			AddNormalizedIcon(SDTImages.Collection, Genexus.UI.Resources.Images.SdtLevelCollection);
+			AddNormalizedIcon(SDTImages.SDT, CaldaTro.Common.Resources.Images.SDT);
+			AddNormalizedIcon(SDTImages.Item, CaldaTro.UI.Resources.Images.StructureItem);
+			AddNormalizedIcon(SDTImages.Collection, CaldaTro.UI.Resources.Images.SdtLevelCollection);
 		}
 
 		public override StructNodes GetNodes(SDTStructurePart part)

@@ -6,7 +6,6 @@ using Jalnora.Architecture.Common.Comparer;
 using Jalnora.Architecture.UI.Framework.Services.Comparer;
 using CaldaTro.Common.Parts;
 using CaldaTro.Common.Objects.Themes;
-using CaldaTro.Common.Properties;
 
 namespace Jalnora.Packages.Comparer.UI.StructDiffHelpers
 {

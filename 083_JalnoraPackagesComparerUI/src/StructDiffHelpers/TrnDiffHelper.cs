@@ -25,9 +25,9 @@ namespace Jalnora.Packages.Comparer.UI.StructDiffHelpers
 		{
 			return new DiffColumn[] 
 			{
-				new DiffColumn("Name", Genexus.UI.Resources.Messages.MMName, 100),
-				new DiffColumn("Type", Genexus.UI.Resources.Messages.MMType, 80),
-				new DiffColumn("Description", Genexus.UI.Resources.Messages.MMDescription, 100)
+				new DiffColumn("Name", CaldaTro.UI.Resources.Messages.MMName, 100),
+				new DiffColumn("Type", CaldaTro.UI.Resources.Messages.MMType, 80),
+				new DiffColumn("Description", CaldaTro.UI.Resources.Messages.MMDescription, 100)
 			};
 		}
 
@@ -38,20 +38,20 @@ namespace Jalnora.Packages.Comparer.UI.StructDiffHelpers
 		protected override void LoadNormalizedIcons()
 		{
 			base.LoadNormalizedIcons();
-			base.AddNormalizedIcon(TrnImages.Root, Genexus.Common.Resources.Images.Transaction);
-			base.AddNormalizedIcon(TrnImages.Level, Genexus.UI.Resources.Images.StructureLevel);
-			base.AddNormalizedIcon(TrnImages.Attribute, Genexus.UI.Resources.Images.StructureItem);
-			base.AddNormalizedIcon(TrnImages.AttributeKey, Genexus.UI.Resources.Images.AttributeKey);
-			base.AddNormalizedIcon(TrnImages.AttributeSubtype, Genexus.UI.Resources.Images.AttributeSubtype);
-			base.AddNormalizedIcon(TrnImages.AttributeKeySubtype, Genexus.UI.Resources.Images.AttributeKeySubtype);
-			base.AddNormalizedIcon(TrnImages.AttributeFormula, Genexus.UI.Resources.Images.AttributeFormula);
-			base.AddNormalizedIcon(TrnImages.AttributeRedundant, Genexus.UI.Resources.Images.AttributeRedundant);
-			base.AddNormalizedIcon(TrnImages.AttributeSubtypeRedundant, Genexus.UI.Resources.Images.AttributeSubtypeRedundant);
-			base.AddNormalizedIcon(TrnImages.AttributeFormulaRedundant, Genexus.UI.Resources.Images.AttributeFormulaRedundant);
-			base.AddNormalizedIcon(TrnImages.AttributeDescription, Genexus.UI.Resources.Images.AttributeDescription);
-			base.AddNormalizedIcon(TrnImages.AttributeKeyDescription, Genexus.UI.Resources.Images.AttributeKeyDescription);
-			base.AddNormalizedIcon(TrnImages.AttributeSubtypeDescription, Genexus.UI.Resources.Images.AttributeSubtypeDescription);
-			base.AddNormalizedIcon(TrnImages.AttributeKeySubtypeDescription, Genexus.UI.Resources.Images.AttributeKeySubtypeDescription);
+			base.AddNormalizedIcon(TrnImages.Root, CaldaTro.Common.Resources.Images.Transaction);
+			base.AddNormalizedIcon(TrnImages.Level, CaldaTro.UI.Resources.Images.StructureLevel);
+			base.AddNormalizedIcon(TrnImages.Attribute, CaldaTro.UI.Resources.Images.StructureItem);
+			base.AddNormalizedIcon(TrnImages.AttributeKey, CaldaTro.UI.Resources.Images.AttributeKey);
+			base.AddNormalizedIcon(TrnImages.AttributeSubtype, CaldaTro.UI.Resources.Images.AttributeSubtype);
+			base.AddNormalizedIcon(TrnImages.AttributeKeySubtype, CaldaTro.UI.Resources.Images.AttributeKeySubtype);
+			base.AddNormalizedIcon(TrnImages.AttributeFormula, CaldaTro.UI.Resources.Images.AttributeFormula);
+			base.AddNormalizedIcon(TrnImages.AttributeRedundant, CaldaTro.UI.Resources.Images.AttributeRedundant);
+			base.AddNormalizedIcon(TrnImages.AttributeSubtypeRedundant, CaldaTro.UI.Resources.Images.AttributeSubtypeRedundant);
+			base.AddNormalizedIcon(TrnImages.AttributeFormulaRedundant, CaldaTro.UI.Resources.Images.AttributeFormulaRedundant);
+			base.AddNormalizedIcon(TrnImages.AttributeDescription, CaldaTro.UI.Resources.Images.AttributeDescription);
+			base.AddNormalizedIcon(TrnImages.AttributeKeyDescription, CaldaTro.UI.Resources.Images.AttributeKeyDescription);
+			base.AddNormalizedIcon(TrnImages.AttributeSubtypeDescription, CaldaTro.UI.Resources.Images.AttributeSubtypeDescription);
+			base.AddNormalizedIcon(TrnImages.AttributeKeySubtypeDescription, CaldaTro.UI.Resources.Images.AttributeKeySubtypeDescription);
 		}
 
 		public override StructNodes GetNodes(StructurePart part)

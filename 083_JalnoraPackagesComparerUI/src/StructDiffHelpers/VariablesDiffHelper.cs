@@ -19,7 +19,7 @@ namespace Jalnora.Packages.Comparer.UI.StructDiffHelpers
 			SortedList<string, StructNode> primaries = new SortedList<string, StructNode>();
 			SortedList<string, StructNode> secondaries = new SortedList<string, StructNode>();
 			StructNode node;
-			foreach (Genexus.Common.Variable var in part.Variables)
+			foreach (CaldaTro.Common.Variable var in part.Variables)
 			{
 				if (var.IsStandard)
 				{
@@ -59,7 +59,7 @@ namespace Jalnora.Packages.Comparer.UI.StructDiffHelpers
 		/// <summary>
 		/// Value order must match CreateColumns: name, type, collection flag, description.
 		/// </summary>
-		private static string[] GetData(Genexus.Common.Variable var, bool isCollection)
+		private static string[] GetData(CaldaTro.Common.Variable var, bool isCollection)
 		{
 			return new[] { 
 				var.Name, 
@@ -83,19 +83,19 @@ namespace Jalnora.Packages.Comparer.UI.StructDiffHelpers
 		{
 			return new DiffColumn[] 
 			{
-				new DiffColumn("Name",Genexus.UI.Resources.Messages.MMName, 100),
-				new DiffColumn("Type", Genexus.UI.Resources.Messages.MMType, 80),
-				new DiffColumn("IsCollection", Genexus.UI.Resources.Messages.MMIsCollection, 40),
-				new DiffColumn("Description", Genexus.UI.Resources.Messages.MMDescription, 100)
+				new DiffColumn("Name",CaldaTro.UI.Resources.Messages.MMName, 100),
+				new DiffColumn("Type", CaldaTro.UI.Resources.Messages.MMType, 80),
+				new DiffColumn("IsCollection", CaldaTro.UI.Resources.Messages.MMIsCollection, 40),
+				new DiffColumn("Description", CaldaTro.UI.Resources.Messages.MMDescription, 100)
 			};
 		}
 
 		protected override void LoadNormalizedIcons()
 		{
 			base.LoadNormalizedIcons();
-			base.AddNormalizedIcon(VarImages.Root, Genexus.Common.Resources.Images.VariablesPart);
-			base.AddNormalizedIcon(VarImages.Variable, Genexus.UI.Resources.Images.StructureItem);
-			base.AddNormalizedIcon(VarImages.VariableCollection, Genexus.UI.Resources.Images.Collection);
+			base.AddNormalizedIcon(VarImages.Root, CaldaTro.Common.Resources.Images.VariablesPart);
+			base.AddNormalizedIcon(VarImages.Variable, CaldaTro.UI.Resources.Images.StructureItem);
+			base.AddNormalizedIcon(VarImages.VariableCollection, CaldaTro.UI.Resources.Images.Collection);
 		}
 
 		public override bool ShowLineByLineDiff { get { return true; } }

@@ -77,7 +77,7 @@ namespace Jalnora.Packages.Comparer.UI.ToolWindows
 			{
 				this.HideTopPane();
 			}
-			base.Icon = Elderen.UI.Resources.Images.ActionViewDifferences;
+			base.Icon = CaldaTro.UI.Resources.Images.ActionViewDifferences;
 		}
 
 		public ComparatorToolWindow() : this(true)

@@ -1,3 +1,4 @@
+using Jalnora.Architecture.UI.Framework.Services.Comparer;
 using System;
 using System.Collections.Generic;
 using Jalnora.Udm.Framework;

@@ -270,7 +270,7 @@ namespace Jalnora.Packages.Comparer.UI.ToolWindows
 
 		public override Icon Icon
 		{
-			get { return Genexus.UI.Resources.Images.ActionViewDifferences; }
+			get { return CaldaTro.UI.Resources.Images.ActionViewDifferences; }
 		}
 
 		public override string ToolName

@@ -102,7 +102,7 @@ namespace Jalnora.Packages.Comparer.UI.ToolWindows
 
 		public override Icon Icon
 		{
-			get { return Elderen.UI.Resources.Images.ActionMerge; }
+			get { return CaldaTro.UI.Resources.Images.ActionMerge; }
 		}
 
 		public override string ToolName
@@ -597,7 +597,7 @@ namespace Jalnora.Packages.Comparer.UI.ToolWindows
 
 		    band.Columns["Name"].Header.Caption = Messages.Name;
 			band.Columns["Type"].Header.Caption = Messages.Type;
-			band.Columns["Action"].Header.Caption = Elderen.UI.Resources.Messages.Action;
+			band.Columns["Action"].Header.Caption = CaldaTro.UI.Resources.Messages.Action;
 		    band.SortedColumns.Clear();
 		    band.SortedColumns.Add("Name", false);
 

@@ -231,6 +231,11 @@ namespace Jalnora.Packages.GxCloud.UI.Services
 			{
 				private IList<DeployTarget> m_Targets = new List<DeployTarget>();
 
+				public string[] GetDependencies()
+				{
+					return new[] { "CloudGuid", "Info" };
+				}
+
 				public IEnumerable<ValuesItem> GetValues(IPropertyBag properties)
 				{
 					Guid cloudGuid = properties.GetPropertyValue<Guid>("CloudGuid");
@@ -321,6 +326,11 @@ namespace Jalnora.Packages.GxCloud.UI.Services
 			private class CloudGuidValuesResolver : IValuesResolver
 			{
 				private IEnumerable<CloudInfo> m_Info = Enumerable.Empty<CloudInfo>();
+
+				public string[] GetDependencies()
+				{
+					return new[] { "Info" };
+				}
 
 				public IEnumerable<ValuesItem> GetValues(IPropertyBag properties)
 				{
@@ -1249,6 +1259,11 @@ Do you want to continue waiting for installation status?";
 			{
 				private IList<DatabaseInfo> m_Databases = new List<DatabaseInfo>();
 
+				public string[] GetDependencies()
+				{
+					return new[] { "CloudGuid", "Info" };
+				}
+
 				public IEnumerable<ValuesItem> GetValues(IPropertyBag properties)
 				{
 					Guid cloudGuid = properties.GetPropertyValue<Guid>("CloudGuid");
@@ -1701,6 +1716,11 @@ Do you want to continue waiting for installation status?";
 			private class ApplicationGuidValuesResolver : IValuesResolver
 			{
 				private IList<ApplicationIdInfo> m_Apps = new List<ApplicationIdInfo>();
+
+				public string[] GetDependencies()
+				{
+					return new[] { "CloudGuid", "TargetGuid", "Info" };
+				}
 
 				public IEnumerable<ValuesItem> GetValues(IPropertyBag properties)
 				{
