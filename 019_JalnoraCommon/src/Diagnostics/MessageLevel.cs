@@ -8,6 +8,8 @@ namespace Jalnora.Common.Diagnostics
         Information,
         Info = Information,
         // Detail shown only at the most verbose output level (TraceLevel.Verbose).
-        Debug
+        Debug,
+        // Plain output: results the user asked for (not a diagnostic).
+        Out
     }
 }

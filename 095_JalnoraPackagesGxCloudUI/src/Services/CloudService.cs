@@ -462,12 +462,12 @@ namespace Jalnora.Packages.GxCloud.UI.Services
 
 				public void OnAfterSetValueHandler(IPropertyBag properties, PropertyValueChangedArgs e)
 				{
-					((PropertyManager)properties).BulkResetProperties(m_PropsToReset);
+					((Jalnora.Common.Properties.PropertyManager)properties).BulkResetProperties(m_PropsToReset);
 				}
 
 				public void OnAfterResetValueHandler(IPropertyBag properties, PropertyValueChangedArgs e)
 				{
-					((PropertyManager)properties).BulkResetProperties(m_PropsToReset);
+					((Jalnora.Common.Properties.PropertyManager)properties).BulkResetProperties(m_PropsToReset);
 				}
 
 				#endregion
