@@ -1,0 +1,50 @@
+using System.Linq;
+using Jalnora.Architecture.Common.Packages;
+using Jalnora.Architecture.Common.Services;
+using Jalnora.GxCloud.Common.Services;
+using Jalnora.Layers.Framework;
+using Xunit;
+
+namespace Jalnora.Editors.Tests
+{
+	/// <summary>
+	/// Loads and initializes the packages of the Packages folder beside the tests once, as the IDE's start does.
+	/// </summary>
+	public class HostFixture
+	{
+		public HostFixture()
+		{
+			Jalnora.Architecture.Common.Services.Services.Provider = GxServiceManager.Services;
+			GeneralPackageManager packages = GeneralPackageManager.Manager;
+			PackageManager.Manager = packages;
+			Catalog = new PackagesCatalog();
+			packages.LoadPackages(true, ref Catalog);
+			packages.InitializePackages(GxServiceManager.Services);
+		}
+
+		public PackagesCatalog Catalog;
+	}
+
+	public class CloudUITests : IClassFixture<HostFixture>
+	{
+		readonly HostFixture m_Host;
+
+		public CloudUITests(HostFixture host)
+		{
+			m_Host = host;
+		}
+
+		/// <summary>
+		/// The host finds the cloud UI package by its assembly attribute and registers the deploy service its
+		/// declaration names, which the cloud BL and the package's commands reach by its interface.
+		/// </summary>
+		[Fact]
+		public void TheHostLoadsTheCloudUIPackageAndRegistersItsDeployService()
+		{
+			Assert.Contains("Jalnora.Packages.GxCloud.UI.Package", m_Host.Catalog.Packages.Select(p => p.Type));
+
+			ICloudServiceUI cloudUI = Services.GetService<ICloudServiceUI>();
+			Assert.Equal("Jalnora.Packages.GxCloud.UI.Services.CloudService", cloudUI.GetType().FullName);
+		}
+	}
+}
