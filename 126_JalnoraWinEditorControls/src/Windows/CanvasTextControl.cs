@@ -112,8 +112,8 @@ public class CanvasTextControl : Panel, IDesignControl, IElementVisitable
 		// editor receives DocumentChanged later.
 		Architecture.Common.Helpers.PropertyContextHelper.SetKBObjectProperty(Properties, editor.Object);
 		// FormType is set silently so this setup does not mark the document as changed.
-		if (editor is Genexus.Common.Parts.Form.IFormPartEditor)
-			Properties.SilentSetPropertyValue("FormType", ((editor as Genexus.Common.Parts.Form.IFormPartEditor).SelectedFormClass.Type).ToString());
+		if (editor is CaldaTro.Common.Parts.Form.IFormPartEditor)
+			Properties.SilentSetPropertyValue("FormType", ((editor as CaldaTro.Common.Parts.Form.IFormPartEditor).SelectedFormClass.Type).ToString());
 	}
 
 	#region IDesignControl Members
@@ -232,12 +232,12 @@ public class CanvasTextControl : Panel, IDesignControl, IElementVisitable
 		m_Editor.DocumentChanged(null);
 	}
 
-	public void UpdateFromElement(Genexus.Common.Parts.Form.DOM.FormElement element)
+	public void UpdateFromElement(CaldaTro.Common.Parts.Form.DOM.FormElement element)
 	{
 		GetAdapter().UpdateFromElement(element);
 	}
 
-	public void UpdateElement(Genexus.Common.Parts.Form.DOM.FormElement element)
+	public void UpdateElement(CaldaTro.Common.Parts.Form.DOM.FormElement element)
 	{
 		if (m_Properties != null)
 		{

@@ -15,8 +15,8 @@ namespace Jalnora.WinEditor.Controls.Windows
 		{
 			// Width and Height are scaled by the text grid cell size, so stored values are in
 			// characters.
-			yield return new CanvasTextCharVisualProperty("Width", Genexus.Common.Parts.Form.DOM.FormClass.TextGridSize.Width);
-			yield return new CanvasTextCharVisualProperty("Height", Genexus.Common.Parts.Form.DOM.FormClass.TextGridSize.Height);
+			yield return new CanvasTextCharVisualProperty("Width", CaldaTro.Common.Parts.Form.DOM.FormClass.TextGridSize.Width);
+			yield return new CanvasTextCharVisualProperty("Height", CaldaTro.Common.Parts.Form.DOM.FormClass.TextGridSize.Height);
 		}
 	}
 }

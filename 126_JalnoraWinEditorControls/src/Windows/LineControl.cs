@@ -35,8 +35,8 @@ namespace Jalnora.WinEditor.Controls.Windows
 			m_Editor = editor;
 			// Editor must be non-null; it is kept for DocumentChanged notifications.
 			Architecture.Common.Helpers.PropertyContextHelper.SetKBObjectProperty(Properties, editor.Object);
-			if (editor is Genexus.Common.Parts.Form.IFormPartEditor)
-				Properties.SilentSetPropertyValue("FormType", ((editor as Genexus.Common.Parts.Form.IFormPartEditor).SelectedFormClass.Type).ToString());
+			if (editor is CaldaTro.Common.Parts.Form.IFormPartEditor)
+				Properties.SilentSetPropertyValue("FormType", ((editor as CaldaTro.Common.Parts.Form.IFormPartEditor).SelectedFormClass.Type).ToString());
 		}
 
 		#region IDesignControl Members
@@ -153,12 +153,12 @@ namespace Jalnora.WinEditor.Controls.Windows
 			m_Editor.DocumentChanged(null);
 		}
 
-		public void UpdateFromElement(Genexus.Common.Parts.Form.DOM.FormElement element)
+		public void UpdateFromElement(CaldaTro.Common.Parts.Form.DOM.FormElement element)
 		{
 			GetAdapter().UpdateFromElement(element);
 		}
 
-		public void UpdateElement(Genexus.Common.Parts.Form.DOM.FormElement element)
+		public void UpdateElement(CaldaTro.Common.Parts.Form.DOM.FormElement element)
 		{
 			if (m_Properties != null)
 			{

@@ -165,12 +165,12 @@ namespace Jalnora.WinEditor.Controls.Windows
 			m_Editor.DocumentChanged(null);
 		}
 
-		public void UpdateFromElement(Genexus.Common.Parts.Form.DOM.FormElement element)
+		public void UpdateFromElement(CaldaTro.Common.Parts.Form.DOM.FormElement element)
 		{
 			GetAdapter().UpdateFromElement(element);
 		}
 
-		public void UpdateElement(Genexus.Common.Parts.Form.DOM.FormElement element)
+		public void UpdateElement(CaldaTro.Common.Parts.Form.DOM.FormElement element)
 		{
 			if (m_Properties != null)
 			{
