@@ -17,8 +17,5 @@ namespace Jalnora.Architecture.UI.Management { }
 namespace Jalnora.Common.Collections.Trees { }
 namespace Jalnora.Common.Framework.Services { }
 namespace Jalnora.Core.UI { }
-namespace Jalnora.Core.UI.Documents { }
-namespace Jalnora.Core.UI.Managers { }
-namespace Jalnora.Core.UI.Resources { }
 namespace Jalnora.Packages.Comparer.UI.Factory { }
 namespace Comparer.UI { }

@@ -63,7 +63,7 @@ namespace Jalnora.Packages.Comparer.UI.Managers
 			// The "InMemory" property marks an object that is not persisted, so it is shown as a
 			// single in-memory revision and its version list is not queried.
 			if (((PropertiesObject)obj)["InMemory"] != null)
-				return new ComparerSide(obj, Messages.InMemoryRevision);
+				return new ComparerSide(obj, Jalnora.Packages.Comparer.UI.Resources.Messages.InMemoryRevision);
 			else
 				return GetComparerSide(new ComparerItem(obj, getVersions));
 		}
@@ -71,7 +71,7 @@ namespace Jalnora.Packages.Comparer.UI.Managers
 		private static ComparerSide GetComparerSide(KBObject obj)
 		{
 			if (((PropertiesObject)obj)["InMemory"] != null)
-				return new ComparerSide(obj, Messages.InMemoryRevision);
+				return new ComparerSide(obj, Jalnora.Packages.Comparer.UI.Resources.Messages.InMemoryRevision);
 			else
 				return GetComparerSide(new ComparerItem(obj));
 		}

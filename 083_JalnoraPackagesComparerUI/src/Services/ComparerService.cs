@@ -386,7 +386,7 @@ namespace Jalnora.Packages.Comparer.UI.Services
 
 			var lines = new List<string>
 			{
-				Messages.PropertiesSeparator
+				Jalnora.Packages.Comparer.UI.Resources.Messages.PropertiesSeparator
 
 			};
 			lines.AddRange(propertiesList.Values);
@@ -404,7 +404,7 @@ namespace Jalnora.Packages.Comparer.UI.Services
 			if (categoriesList.Count > 0)
 			{
 				lines.Add(String.Empty);
-				lines.Add(Messages.CategoriesSeparator);
+				lines.Add(Jalnora.Packages.Comparer.UI.Resources.Messages.CategoriesSeparator);
 
 				lines.AddRange(categoriesList.Keys);
 			}

@@ -47,9 +47,19 @@ namespace Jalnora.Architecture.UI.Framework.Services.Comparer
 		{
 		}
 
+		/// <summary>
+		/// The size of the nodes' icons.
+		/// </summary>
+		protected static readonly Size IconSize = new Size(16, 16);
+
 		protected void AddNormalizedIcon(object key, Image image)
 		{
 			m_Icons[key] = image;
+		}
+
+		protected void AddNormalizedImage(object key, Image image)
+		{
+			AddNormalizedIcon(key, image);
 		}
 
 		protected void AddNormalizedIcon(object key, Icon icon)

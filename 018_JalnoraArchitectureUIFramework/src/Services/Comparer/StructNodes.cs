@@ -39,6 +39,14 @@ namespace Jalnora.Architecture.UI.Framework.Services.Comparer
 			return m_Nodes.Find(node => node.Key == key);
 		}
 
+		/// <summary>
+		/// The node of this level with the key; null if none (as <see cref="Find"/>).
+		/// </summary>
+		public StructNode this[string key]
+		{
+			get { return Find(key); }
+		}
+
 		public IEnumerator<StructNode> GetEnumerator()
 		{
 			return m_Nodes.GetEnumerator();

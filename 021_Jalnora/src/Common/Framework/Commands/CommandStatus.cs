@@ -18,6 +18,8 @@ namespace Jalnora.Common.Framework.Commands
 		ForceDisabled = Disabled | 32,
 		// Not offered: disabled and hidden.
 		Unavailable = Disabled | Invisible,
+		// Offered by the target that answered: enabled and shown.
+		Supported = Enabled | Visible,
 		// The state a command starts from before its targets are asked.
 		DefaultState = Undefined
     }

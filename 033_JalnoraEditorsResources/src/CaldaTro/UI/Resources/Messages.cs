@@ -13,7 +13,6 @@ namespace CaldaTro.UI.Resources
 		public static string DescriptionColumnDescription { get { return "Description"; } }
 		public static string DuplicateIndexTypeDescription { get { return "Duplicate"; } }
 		public static string ForeignKeyIndexTypeDescription { get { return "Foreign key"; } }
-		public static string InMemoryRevision { get { return "In-memory revision"; } }
 		public static string LogicalAttributesNameCellValue { get { return "Logical attributes"; } }
 		public static string MMCallType { get { return "Call type"; } }
 		public static string MMCaption { get { return "Caption"; } }
