@@ -3,7 +3,6 @@
 namespace CaldaTro.Common.CLP { }
 namespace CaldaTro.Common.Parts.WebPanel { }
 namespace CaldaTro.Common.Parts.WebPanel.DOM { }
-namespace Comzept.Genesis.NetRix.WebEditing.Formatting { }
 namespace DevExpress.XtraTab { }
 namespace Jalnora.Architecture.BL.Framework.Commands { }
 namespace Jalnora.Architecture.Common.Diagnostics { }

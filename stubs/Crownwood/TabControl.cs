@@ -75,5 +75,21 @@ namespace Crownwood.Magic.Controls
             get { return Text; }
             set { Text = value; }
         }
+
+        /// <summary>Whether the page is the one its tab control shows; setting it true shows it.</summary>
+        public bool Selected
+        {
+            get
+            {
+                System.Windows.Forms.TabControl tabs = Parent as System.Windows.Forms.TabControl;
+                return tabs != null && tabs.SelectedTab == this;
+            }
+            set
+            {
+                System.Windows.Forms.TabControl tabs = Parent as System.Windows.Forms.TabControl;
+                if (value && tabs != null)
+                    tabs.SelectedTab = this;
+            }
+        }
     }
 }

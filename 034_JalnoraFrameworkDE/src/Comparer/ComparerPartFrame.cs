@@ -2,6 +2,7 @@ using System;
 using System.Collections;
 using System.Drawing;
 using System.Windows.Forms;
+using Jalnora.Architecture.UI.Framework.Objects;
 using Jalnora.Architecture.UI.Framework.Services.Comparer;
 using Jalnora.Common.Framework.Commands;
 using Jalnora.Common.Framework.Selection;
@@ -12,9 +13,9 @@ namespace Jalnora.FrameworkDE.Comparer
 	/// <summary>
 	/// The page of the comparer window for one part. Its views are built when the page is first
 	/// shown; commands and the selection go to the active view; the title is marked while the two
-	/// sides differ.
+	/// sides differ. A page of one view shows that view; CompositePartFrame shows several in tabs.
 	/// </summary>
-	public abstract class ComparerPartFrame : GxTabPage, IComparerPartFrame, ISelectionContainer, ICommandTarget
+	public class ComparerPartFrame : GxTabPage, IComparerPartFrame, ISelectionContainer, ICommandTarget
 	{
 		private readonly string m_Name;
 		private readonly Func<bool> m_HasDifferences;
@@ -37,6 +38,29 @@ namespace Jalnora.FrameworkDE.Comparer
 			m_IconProvider = iconProvider;
 		}
 
+		public ComparerPartFrame(string name, Icon pageIcon, IComparerView view, Func<bool> hasDifferences)
+			: this(name, pageIcon, hasDifferences)
+		{
+			m_View = view;
+		}
+
+		public ComparerPartFrame(string name, IFrameIconProvider iconProvider, IComparerView view, Func<bool> hasDifferences)
+			: this(name, iconProvider, hasDifferences)
+		{
+			m_View = view;
+		}
+
+		private readonly IComparerView m_View;
+
+		/// <summary>
+		/// The page's name: the part's name (either side's, the left first).
+		/// </summary>
+		public static string PageName(IGxDocumentPart leftDoc, IGxDocumentPart rightDoc)
+		{
+			IGxDocumentPart doc = leftDoc ?? rightDoc;
+			return doc == null ? string.Empty : doc.Name;
+		}
+
 		public Icon Icon
 		{
 			get { return m_IconProvider != null && m_PageIcon == null ? m_IconProvider.Icon : m_PageIcon; }
@@ -46,7 +70,17 @@ namespace Jalnora.FrameworkDE.Comparer
 		/// <summary>
 		/// Builds the views and compares the parts; the mode tells whether the sides differ.
 		/// </summary>
-		protected abstract PartMode CompareParts();
+		protected virtual PartMode CompareParts()
+		{
+			PartMode mode = m_View.CompareParts();
+			Control control = m_View.Control;
+			if (control != null)
+			{
+				control.Dock = DockStyle.Fill;
+				Controls.Add(control);
+			}
+			return mode;
+		}
 
 		PartMode IComparerPartFrame.CompareParts()
 		{
@@ -56,7 +90,10 @@ namespace Jalnora.FrameworkDE.Comparer
 		/// <summary>
 		/// The view whose tab is active, or null before the views are built.
 		/// </summary>
-		protected abstract IComparerView ActiveView { get; }
+		protected virtual IComparerView ActiveView
+		{
+			get { return m_View; }
+		}
 
 		public bool HasDifferences()
 		{
@@ -99,16 +136,22 @@ namespace Jalnora.FrameworkDE.Comparer
 		{
 			if (m_IconProvider != null)
 				m_IconProvider.SwapSides();
+			if (m_View != null)
+				m_View.SwapSides();
 		}
 
 		public virtual void OnColorChanged()
 		{
+			if (m_View != null)
+				m_View.OnColorChanged();
 			Invalidate(true);
 		}
 
 		public override void Release()
 		{
 			m_EditorCreated = false;
+			if (m_View != null)
+				m_View.Release();
 			base.Release();
 		}
 

@@ -53,6 +53,13 @@ namespace CaldaTro.Common.Types
 		// Other names the callers give the same controls.
 		CTRL_USERCONTROL = CTRL_USER_CONTROL,
 		Button = CTRL_BUTTON,
+		// The names the report layout's outline gives them (its print blocks are the page bands).
+		TEXTBLOCK = CTRL_TEXT,
+		RPTPAGEBAND = CTRL_PRINTBLOCK,
+		IMAGE = CTRL_IMAGE,
+		RECTANGLE = CTRL_RECT,
+		LINE = CTRL_LINE,
+		EDIT = CTRL_EDIT,
 		// Kinds of typed values the language resolves that are no controls, after CTRL_UNKNOWN.
 		CallableObject = CTRL_qty + 1,
 		RuntimeVar,

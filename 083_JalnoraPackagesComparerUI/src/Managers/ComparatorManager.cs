@@ -430,7 +430,7 @@ namespace Jalnora.Packages.Comparer.UI.Managers
 
 					// Each other part is paired with the right model's part of the same type.
 					// First throws if the right model has no part of that type.
-					var otherPart = rightModel.Parts.First(p => p.Type == part.Type);
+					var otherPart = rightModel.Parts.First<KBModelPart>(p => p.Type == part.Type);
 					var partFrame = UIServices.Comparer.GetPropertiesPartFrame(part, otherPart, NotEqualInProperties);
 					partFrame.Title = part.Name;
 					partFrames.Add(partFrame);

@@ -30,6 +30,7 @@ using Jalnora.Core.UI.Resources;
 using Jalnora.Packages.Comparer.UI.Configuration;
 using Comzept.Genesis.NetRix.WebEditing.Formatting;
 using Jalnora.Common.Properties;
+using static Jalnora.Common.Properties.PropertyManager;
 using Jalnora.Packages.Comparer.UI.Resources;
 using Jalnora.Architecture.UI.Framework.Controls;
 

@@ -41,7 +41,7 @@ namespace Jalnora.Packages.Comparer.UI.StructDiffHelpers
 		
 		public override StructNodes GetNodes(ThemeStylesPart part)
 		{
-			bool isWebTheme = ((CaldaTro.Common.Objects.Theme)part.KBObject).Type == CaldaTro.Common.Properties.Theme.Type_Enum.WebTheme;
+			bool isWebTheme = ((CaldaTro.Common.Objects.Theme)part.KBObject).Type == CaldaTro.Common.Properties.Theme.Type_Enum.Web;
 
 			StructNode rootNode = new StructNode("ThemeStylesPart", "1", new string[] { part.KBObject.Name }, GetImage(ThemeImages.Root));
 			rootNode.ExtendedInfo = StringInfo.Empty;

@@ -112,12 +112,12 @@ namespace Jalnora.Packages.Comparer.UI.StructDiffHelpers
 			{
 				// The parent level decides whether this description attribute was chosen by
 				// default; " (Default)" is appended only then.
-				string strIsDefault = att.Parent.IsDescriptionAttributeDefault ? " (Default)" : string.Empty;
+				string strIsDefault = att.Parent.DescriptionAttribute.IsDefault ? " (Default)" : string.Empty;
 				yield return new KeyValuePair<string, string>("Description Attribute", string.Format("{0}{1}", att.IsDescriptionAttribute.ToString(), strIsDefault));
 			}
 			if (att.IsImageAttribute)
 			{
-				string strIsDefault = att.Parent.IsImageAttributeDefault ? " (Default)" : string.Empty;
+				string strIsDefault = att.Parent.ImageAttribute.IsDefault ? " (Default)" : string.Empty;
 				yield return new KeyValuePair<string, string>("Image Attribute", string.Format("{0}{1}", att.IsImageAttribute.ToString(), strIsDefault));
 			}
 		}

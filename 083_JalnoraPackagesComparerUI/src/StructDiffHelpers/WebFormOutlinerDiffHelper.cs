@@ -31,7 +31,7 @@ namespace Jalnora.Packages.Comparer.UI.StructDiffHelpers
 		/// Visits the current tag and each of its following siblings, adding visible controls to
 		/// nodes and recursing into their children.
 		/// </summary>
-		private void GetNodes(StructNodes nodes, INavigator nav, KBObjectPart part)
+		private void GetNodes(StructNodes nodes, INavigator nav, WebFormPart part)
 		{
 			do
 			{
@@ -256,7 +256,7 @@ namespace Jalnora.Packages.Comparer.UI.StructDiffHelpers
 			throw new ArgumentOutOfRangeException();
 		}
 
-		private static String GetTagName(IWebTag tag, KBObjectPart part)
+		private static String GetTagName(IWebTag tag, WebFormPart part)
 		{
 			switch (tag.Type)
 			{

@@ -52,19 +52,23 @@ namespace Jalnora.Architecture.UI.Framework.Services.Comparer
 		/// </summary>
 		protected static readonly Size IconSize = new Size(16, 16);
 
-		protected void AddNormalizedIcon(object key, Image image)
+		protected Image AddNormalizedIcon(object key, Image image)
 		{
 			m_Icons[key] = image;
+			return image;
 		}
 
-		protected void AddNormalizedImage(object key, Image image)
+		protected Image AddNormalizedImage(object key, Image image)
 		{
-			AddNormalizedIcon(key, image);
+			return AddNormalizedIcon(key, image);
 		}
 
-		protected void AddNormalizedIcon(object key, Icon icon)
+		/// <summary>
+		/// Registers the icon as a bitmap and returns that bitmap.
+		/// </summary>
+		protected Image AddNormalizedIcon(object key, Icon icon)
 		{
-			m_Icons[key] = icon != null ? icon.ToBitmap() : null;
+			return AddNormalizedIcon(key, icon != null ? (Image)icon.ToBitmap() : null);
 		}
 
 		/// <summary>
