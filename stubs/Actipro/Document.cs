@@ -213,6 +213,16 @@ namespace ActiproSoftware.SyntaxEditor
 		}
 
 		/// <summary>The line and character of an offset.</summary>
+		/// <summary>The offset of the position (its column kept within its line).</summary>
+		public int PositionToOffset(DocumentPosition position)
+		{
+			DocumentLineCollection lines = Lines;
+			if (lines.Count == 0)
+				return 0;
+			DocumentLine line = lines[Math.Max(0, Math.Min(position.Line, lines.Count - 1))];
+			return line.StartOffset + Math.Max(0, Math.Min(position.Character, line.Length));
+		}
+
 		public DocumentPosition OffsetToPosition(int offset)
 		{
 			DocumentLineCollection lines = Lines;
@@ -391,6 +401,20 @@ namespace ActiproSoftware.SyntaxEditor
 			m_Spans.Clear();
 			if (Owner != null)
 				Owner.OnStylesChanged();
+		}
+
+		/// <summary>Removes the indicators of that name.</summary>
+		public void Clear(string indicatorName)
+		{
+			m_Spans.RemoveAll(span => span.Indicator.Name == indicatorName);
+			if (Owner != null)
+				Owner.OnStylesChanged();
+		}
+
+		/// <summary>Adds the indicator over the range (the flag, whether it may merge with others, is not kept).</summary>
+		public void Add(SpanIndicator indicator, TextRange textRange, bool canMerge)
+		{
+			Add(indicator, textRange.StartOffset, Math.Max(0, Math.Min(textRange.EndOffset, Owner == null ? textRange.EndOffset : Owner.Length) - textRange.StartOffset));
 		}
 
 		public IEnumerator<SpanIndicatorPlacement> GetEnumerator() { return m_Spans.GetEnumerator(); }

@@ -9,7 +9,7 @@ using System.Windows.Forms;
 
 namespace ActiproSoftware.SyntaxEditor
 {
-	public enum ScrollBarType { None, Horizontal, Vertical, Both }
+	public enum ScrollBarType { None, Horizontal, Vertical, Both, Auto }
 	public enum SyntaxEditorSplitType { None, DualHorizontal, DualVertical, FourWay }
 
 	public struct EditPosition
@@ -137,6 +137,70 @@ namespace ActiproSoftware.SyntaxEditor
 		{
 			m_Editor.Box.ScrollToCaret();
 		}
+
+		/// <summary>The number of whole lines the view shows.</summary>
+		public int VisibleDisplayLineCount { get { return VisibleLines; } }
+
+		public int DisplayLineHeight { get { return Math.Max(1, m_Editor.Box.Font.Height); } }
+
+		public string SelectedText { get { return m_Editor.Box.SelectedText; } }
+
+		/// <summary>The token at the caret; null where there is none.</summary>
+		public IToken GetCurrentToken()
+		{
+			return m_Editor.Document.Tokens.GetTokenAtOffset(m_Editor.Caret.Offset);
+		}
+
+		/// <summary>The bounds of the character at the document offset, in the view's coordinates.</summary>
+		public Rectangle GetCharacterBounds(int offset)
+		{
+			RichTextBox box = m_Editor.Box;
+			int index = Math.Max(0, Math.Min(m_Editor.ToBox(offset), box.TextLength));
+			Point point = box.GetPositionFromCharIndex(index);
+			int width = index < box.TextLength ? TextRenderer.MeasureText(box.Text.Substring(index, 1), box.Font).Width : 1;
+			return new Rectangle(point.X, point.Y, width, DisplayLineHeight);
+		}
+
+		/// <summary>How far the widest line reaches past the view, in pixels (0 when all fit).</summary>
+		public int HorizontalScrollBarMaximum
+		{
+			get
+			{
+				RichTextBox box = m_Editor.Box;
+				int widest = 0;
+				foreach (string line in box.Lines)
+					widest = Math.Max(widest, TextRenderer.MeasureText(line, box.Font).Width);
+				return Math.Max(0, widest - box.ClientSize.Width);
+			}
+		}
+
+		/// <summary>
+		/// The horizontal scroll offset in pixels; setting it brings the column at that offset of the
+		/// first visible line into view.
+		/// </summary>
+		public int FirstVisibleX
+		{
+			get
+			{
+				RichTextBox box = m_Editor.Box;
+				int first = box.GetFirstCharIndexFromLine(Math.Max(0, FirstVisibleDisplayLineIndex));
+				return first < 0 ? 0 : Math.Max(0, -box.GetPositionFromCharIndex(first).X);
+			}
+			set
+			{
+				RichTextBox box = m_Editor.Box;
+				int line = Math.Max(0, FirstVisibleDisplayLineIndex);
+				int first = box.GetFirstCharIndexFromLine(line);
+				if (first < 0)
+					return;
+				int charWidth = Math.Max(1, TextRenderer.MeasureText("x", box.Font).Width);
+				int length = line < box.Lines.Length ? box.Lines[line].Length : 0;
+				int keepStart = box.SelectionStart, keepLength = box.SelectionLength;
+				box.Select(first + Math.Min(length, Math.Max(0, value) / charWidth), 0);
+				box.ScrollToCaret();
+				box.Select(keepStart, keepLength);
+			}
+		}
 	}
 
 	/// <summary>Shows a highlighting style on a sample text.</summary>
@@ -240,6 +304,7 @@ namespace ActiproSoftware.SyntaxEditor
 			m_Box.TextChanged += Box_TextChanged;
 			m_Box.SelectionChanged += (s, e) => OnSelectionChanged(new SelectionEventArgs(m_View.Selection));
 			m_Box.VScroll += (s, e) => { m_Margin.Invalidate(); OnViewVerticalScroll(new EditorViewEventArgs(m_View)); };
+			m_Box.HScroll += (s, e) => { if (ViewHorizontalScroll != null) ViewHorizontalScroll(this, new EditorViewEventArgs(m_View)); };
 			m_Margin.Dock = DockStyle.Left;
 			m_Margin.Paint += Margin_Paint;
 			Controls.Add(m_Box);
@@ -252,6 +317,7 @@ namespace ActiproSoftware.SyntaxEditor
 		internal RichTextBox Box { get { return m_Box; } }
 
 		public event EditorViewEventHandler ViewVerticalScroll;
+		public event EditorViewEventHandler ViewHorizontalScroll;
 		public event SelectionEventHandler SelectionChanged;
 		public event EventHandler DocumentModifiedChanged;
 

@@ -21,6 +21,8 @@ namespace ActiproSoftware.SyntaxEditor
 		/// <summary>The offset of the token's last character.</summary>
 		int EndOffset { get; }
 		int Length { get; }
+		/// <summary>Whether the token is white space.</summary>
+		bool IsWhitespace { get; }
 	}
 
 	internal sealed class Token : IToken
@@ -30,6 +32,7 @@ namespace ActiproSoftware.SyntaxEditor
 		public int StartOffset { get; private set; }
 		public int Length { get; private set; }
 		public int EndOffset { get { return StartOffset + Length - 1; } }
+		public bool IsWhitespace { get { return Key != null && Key.IndexOf("Whitespace", System.StringComparison.OrdinalIgnoreCase) >= 0; } }
 	}
 
 	public class LexicalStateCollection : IEnumerable<ILexicalState>

@@ -28,6 +28,26 @@ namespace Jalnora.FrameworkDE.Comparer
 			get { return m_Column; }
 		}
 
+		public static bool operator ==(DiffViewPosition left, DiffViewPosition right)
+		{
+			return left.m_Line == right.m_Line && left.m_Column == right.m_Column;
+		}
+
+		public static bool operator !=(DiffViewPosition left, DiffViewPosition right)
+		{
+			return !(left == right);
+		}
+
+		public override bool Equals(object obj)
+		{
+			return obj is DiffViewPosition && this == (DiffViewPosition)obj;
+		}
+
+		public override int GetHashCode()
+		{
+			return (m_Line * 397) ^ m_Column;
+		}
+
 		/// <summary>
 		/// Shown in the diff tool bar; lines and columns are shown from 1.
 		/// </summary>

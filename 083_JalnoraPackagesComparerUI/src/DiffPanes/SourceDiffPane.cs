@@ -830,12 +830,12 @@ namespace Jalnora.Packages.Comparer.UI.DiffPanes
 			searchOptions.SearchHiddenText = options.SearchHiddenText;
 			searchOptions.SearchInSelection = options.SearchInSelection;
 
-			if ((options.SearchType & FindReplaceOptionsSearchType.Normal) == FindReplaceOptionsSearchType.Normal)
-				searchOptions.SearchType = FindReplaceSearchType.Normal;
-			else if ((options.SearchType & FindReplaceOptionsSearchType.Regex) == FindReplaceOptionsSearchType.Regex)
-				searchOptions.SearchType = FindReplaceSearchType.RegularExpression;
+			if ((options.SearchType & Jalnora.Architecture.UI.Framework.Services.FindReplaceSearchType.Normal) == Jalnora.Architecture.UI.Framework.Services.FindReplaceSearchType.Normal)
+				searchOptions.SearchType = ActiproSoftware.SyntaxEditor.FindReplaceSearchType.Normal;
+			else if ((options.SearchType & Jalnora.Architecture.UI.Framework.Services.FindReplaceSearchType.RegularExpression) == Jalnora.Architecture.UI.Framework.Services.FindReplaceSearchType.RegularExpression)
+				searchOptions.SearchType = ActiproSoftware.SyntaxEditor.FindReplaceSearchType.RegularExpression;
 			else
-				searchOptions.SearchType = FindReplaceSearchType.Wildcard;
+				searchOptions.SearchType = ActiproSoftware.SyntaxEditor.FindReplaceSearchType.Wildcard;
 
 			searchOptions.SearchUp = options.SearchUp;
 			return searchOptions;
