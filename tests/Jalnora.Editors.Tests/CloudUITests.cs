@@ -25,7 +25,16 @@ namespace Jalnora.Editors.Tests
 		public PackagesCatalog Catalog;
 	}
 
-	public class CloudUITests : IClassFixture<HostFixture>
+	/// <summary>
+	/// The packages are loaded once for every test class that uses them.
+	/// </summary>
+	[CollectionDefinition("Host")]
+	public class HostCollection : ICollectionFixture<HostFixture>
+	{
+	}
+
+	[Collection("Host")]
+	public class CloudUITests
 	{
 		readonly HostFixture m_Host;
 
