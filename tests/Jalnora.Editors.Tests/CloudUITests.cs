@@ -8,13 +8,16 @@ using Xunit;
 namespace Jalnora.Editors.Tests
 {
 	/// <summary>
-	/// Loads and initializes the packages of the Packages folder beside the tests once, as the IDE's start does.
+	/// Loads and initializes the packages of the Packages folder beside the tests once, as the IDE's start does,
+	/// with the environment the start registers first.
 	/// </summary>
 	public class HostFixture
 	{
 		public HostFixture()
 		{
 			Jalnora.Architecture.Common.Services.Services.Provider = GxServiceManager.Services;
+			Window = new System.Windows.Forms.Form { Width = 800, Height = 400, Text = "Editors" };
+			GxServiceManager.Services.AddService(null, new TestEnvironment(Window));
 			GeneralPackageManager packages = GeneralPackageManager.Manager;
 			PackageManager.Manager = packages;
 			Catalog = new PackagesCatalog();
@@ -23,6 +26,11 @@ namespace Jalnora.Editors.Tests
 		}
 
 		public PackagesCatalog Catalog;
+
+		/// <summary>
+		/// The IDE's main window for the editors the tests show (the environment's window).
+		/// </summary>
+		public System.Windows.Forms.Form Window;
 	}
 
 	/// <summary>

@@ -1,7 +1,12 @@
+using System.Collections.Generic;
 using System.Linq;
+using System.Windows.Forms;
 using Jalnora.Architecture.Common.Comparer;
 using Jalnora.Architecture.UI.Framework.Services;
 using Jalnora.Architecture.UI.Framework.Services.Comparer;
+using Jalnora.FrameworkDE.Comparer;
+using Jalnora.FrameworkDE.Comparer.Controls;
+using Jalnora.Packages.Comparer.UI;
 using Xunit;
 
 namespace Jalnora.Editors.Tests
@@ -68,6 +73,70 @@ namespace Jalnora.Editors.Tests
 
 			Assert.Equal(NodeType.LeftOnly, before[0].NodeType);
 			Assert.All(before[0].Nodes, node => Assert.Equal(NodeType.LeftOnly, node.NodeType));
+		}
+
+		/// <summary>
+		/// Gives the left version's nodes, then the right one's, as a part's structure helper does.
+		/// </summary>
+		sealed class TwoVersions : IStructDiffHelper
+		{
+			readonly Queue<StructNodes> m_Versions;
+
+			public TwoVersions(StructNodes left, StructNodes right)
+			{
+				m_Versions = new Queue<StructNodes>(new[] { left, right });
+			}
+
+			public StructNodes GetNodes(object part) { return m_Versions.Dequeue(); }
+			public DiffColumn[] Columns { get { return new[] { new DiffColumn("Name", "Name", 120), new DiffColumn("Type", "Type", 100) }; } }
+			public bool ShowLineByLineDiff { get { return false; } }
+		}
+
+		DiffControl<StructDiffPane> Show(ComparerView view)
+		{
+			Form form = m_Host.Window;
+			form.Controls.Clear();
+			view.Control.Dock = DockStyle.Fill;
+			form.Controls.Add(view.Control);
+			form.Show();
+			Application.DoEvents();
+			return (DiffControl<StructDiffPane>)view.Control;
+		}
+
+		/// <summary>
+		/// The structure view puts both versions side by side: the root and the kept attribute face each
+		/// other, the removed attribute faces an empty line on the right, the added one on the left.
+		/// </summary>
+		[Fact]
+		public void TheStructureView_ShowsBothVersionsOfATwoAttributeStructureSideBySide()
+		{
+			StructNodes before = Structure(new[] { "CustomerId", "Numeric(4)" }, new[] { "CustomerName", "Character(20)" });
+			StructNodes after = Structure(new[] { "CustomerId", "Numeric(6)" }, new[] { "CustomerEmail", "Character(40)" });
+			StructDiffView view = new StructDiffView(null, null, new TwoVersions(before, after), "Structure");
+
+			PartMode mode = view.CompareParts();
+			DiffControl<StructDiffPane> control = Show(view);
+
+			Assert.Equal(PartMode.Different, mode);
+			Assert.Equal(4, control.LeftPane.LinesCount);
+			Assert.Equal(4, control.RightPane.LinesCount);
+			Assert.Equal(new[] { NodeType.Equal, NodeType.Modified, NodeType.LeftOnly }, control.LeftPane.Lines.Take(3).Select(line => line.LineType).ToArray());
+			Assert.Equal(NodeType.RightOnly, control.RightPane.Lines[3].LineType);
+			view.Release();
+		}
+
+		/// <summary>
+		/// The same structure on both sides: every line equal, the view says so.
+		/// </summary>
+		[Fact]
+		public void TheStructureView_OfTwoEqualVersions_IsEqual()
+		{
+			StructDiffView view = new StructDiffView(null, null, new TwoVersions(
+				Structure(new[] { "CustomerId", "Numeric(4)" }, new[] { "CustomerName", "Character(20)" }),
+				Structure(new[] { "CustomerId", "Numeric(4)" }, new[] { "CustomerName", "Character(20)" })), "Structure");
+
+			Assert.Equal(PartMode.Equal, view.CompareParts());
+			view.Release();
 		}
 	}
 }

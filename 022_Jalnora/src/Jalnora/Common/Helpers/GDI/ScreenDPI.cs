@@ -78,7 +78,17 @@ namespace Jalnora.Common.Helpers.GDI
             dpiSize.Width = 96;
             dpiSize.Height = 96;
 
-            IntPtr dc = GetDC(IntPtr.Zero);
+            IntPtr dc;
+            try
+            {
+                dc = GetDC(IntPtr.Zero);
+            }
+            catch (EntryPointNotFoundException)
+            {
+                // No screen device call on this platform (Mono on X11): the defaults stand, as
+                // when no device is returned.
+                return;
+            }
             if (0 == dc.ToInt32()) {
                 return;}
 
