@@ -13,11 +13,12 @@ namespace Jalnora.Udm.Framework
         Branch = 5,
         Linked = 6,
         Development = 7,
-        Base = 8,
+        Base = Design,
         Generic = 9,
         // Names the code also uses for the kinds above.
         DesignModel = Design,
         Target = Prototype,
+        TargetSpecificModel = Prototype,
 		// Names the callers also use (values of their own).
 		Client = 1000,
 		DataProvider = 1001,
