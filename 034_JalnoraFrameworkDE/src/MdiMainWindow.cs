@@ -1634,11 +1634,14 @@ namespace Jalnora.FrameworkDE
 		services.AddService(null, new ToolWindowsService(form, packages.Packages));
 		services.AddService(null, new ToolsOptionsService(form));
 		services.AddService(null, new ProductInfoService());
+		EnvironmentService environment = new EnvironmentService(form);
+		services.AddService(null, environment);
 		packages.InitializePackages(services);
 
 		PackageCommandTargetManager targets = new PackageCommandTargetManager(packages);
 		CommandManager commandManager = new CommandManager();
 		commandManager.TargetManager = targets;
+		environment.CommandManager = commandManager;
 		form.Menu.DynamicMenuUpdaters = targets;
 
 		MenuBuilder menus = new MenuBuilder(form.Menu, commandManager);
