@@ -188,6 +188,7 @@ namespace Infragistics.Win
 
 		readonly ValueListItemsCollection m_Items = new ValueListItemsCollection();
 		public ValueListItemsCollection ValueListItems { get { return m_Items; } }
+		public int DropDownListWidth { get; set; }
 
 		/// <summary>The index of the first item shown with this text (letter case ignored), or -1.</summary>
 		public int FindStringExact(string text)

@@ -1,5 +1,5 @@
 // Stand-in for Jayrock.Json (JsonTextWriter, JsonTextReader, JsonObject, JsonArray, JsonNumber and
-// Jayrock.Json.Conversion.JsonConvert.Import), written over Newtonsoft.Json.
+// Jayrock.Json.Conversion.JsonConvert.Import and ExportToString), written over Newtonsoft.Json.
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -103,6 +103,16 @@ namespace Jayrock.Json
 			}
 		}
 
+		/// <summary>
+		/// Adds a member; a name already there gives an ArgumentException.
+		/// </summary>
+		public void Add(string name, object value)
+		{
+			if (m_Members.Exists(m => m.Key == name))
+				throw new ArgumentException(string.Format("A member named '{0}' already exists.", name));
+			m_Members.Add(new KeyValuePair<string, object>(name, value));
+		}
+
 		public ICollection Names
 		{
 			get { return m_Members.ConvertAll(m => m.Key); }
@@ -163,6 +173,26 @@ namespace Jayrock.Json.Conversion
 				json.CloseInput = false;
 				return FromToken(JToken.ReadFrom(json));
 			}
+		}
+
+		/// <summary>
+		/// Reads the JSON text as the given type (JsonObject, JsonArray); text of another kind gives an
+		/// InvalidCastException.
+		/// </summary>
+		public static object Import(Type type, string text)
+		{
+			object value = Import(new JsonTextReader(new StringReader(text)));
+			if (value != null && !type.IsInstanceOfType(value))
+				throw new InvalidCastException(string.Format("JSON text of {0} read where {1} is expected.", value.GetType().Name, type.Name));
+			return value;
+		}
+
+		/// <summary>
+		/// The value as JSON text, without indentation.
+		/// </summary>
+		public static string ExportToString(object value)
+		{
+			return ToToken(value).ToString(Newtonsoft.Json.Formatting.None);
 		}
 
 		static object FromToken(JToken token)

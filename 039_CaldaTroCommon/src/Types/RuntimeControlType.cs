@@ -57,6 +57,13 @@ namespace CaldaTro.Common.Types
 		GXDynamicComboBox = CTRL_DYNCOMBO, GXGrid = CTRL_GRID, GXStaticText = CTRL_TEXT, GXCanvas = CTRL_FRAME, GXImage = CTRL_IMAGE,
 		GXButton = CTRL_BUTTON, GXFieldSet = CTRL_GROUP, GXTabControl = CTRL_TAB, GXTabPage = CTRL_TAB_PAGE, GXRectangle = CTRL_RECT,
 		GXLine = CTRL_LINE,
+		// The names the report layout's outline gives them (its print blocks are the page bands).
+		TEXTBLOCK = CTRL_TEXT,
+		RPTPAGEBAND = CTRL_PRINTBLOCK,
+		IMAGE = CTRL_IMAGE,
+		RECTANGLE = CTRL_RECT,
+		LINE = CTRL_LINE,
+		EDIT = CTRL_EDIT,
 		// Kinds of typed values the language resolves that are no controls, after CTRL_UNKNOWN.
 		CallableObject = CTRL_qty + 1,
 		RuntimeVar,

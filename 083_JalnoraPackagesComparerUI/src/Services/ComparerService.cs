@@ -30,13 +30,13 @@ using Jalnora.Core.UI.Resources;
 using Jalnora.Packages.Comparer.UI.Configuration;
 using Comzept.Genesis.NetRix.WebEditing.Formatting;
 using Jalnora.Common.Properties;
-using Jalnora.Common.Properties.PropertyManager;
+using static Jalnora.Common.Properties.PropertyManager;
 using Jalnora.Packages.Comparer.UI.Resources;
 using Jalnora.Architecture.UI.Framework.Controls;
 
 namespace Jalnora.Packages.Comparer.UI.Services
 {
-	public class ComparerService : AbstractService, IComparerService
+	public class ComparerService : AbstractService, Jalnora.Architecture.UI.Framework.Services.IComparerService
 	{
 		public ComparerService ()
 		: base ()
@@ -123,7 +123,7 @@ namespace Jalnora.Packages.Comparer.UI.Services
 		public void RegisterStructDiffHelper (Guid objType, Guid partType, IStructDiffHelper helper)
 		{
 			// Helpers registered without a view name appear under the standard Structure caption.
-			RegisterStructDiffHelper (objType, partType, helper, Genexus.UI.Resources.Messages.MMStructure);
+			RegisterStructDiffHelper (objType, partType, helper, CaldaTro.UI.Resources.Messages.MMStructure);
 		}
 
 		private void RegisterStructDiffHelper (Guid objType, Guid partType, IStructDiffHelper helper, string viewName)
@@ -387,7 +387,7 @@ namespace Jalnora.Packages.Comparer.UI.Services
 
 			var lines = new List<string>
 			{
-				Messages.PropertiesSeparator
+				Jalnora.Packages.Comparer.UI.Resources.Messages.PropertiesSeparator
 
 			};
 			lines.AddRange(propertiesList.Values);
@@ -405,7 +405,7 @@ namespace Jalnora.Packages.Comparer.UI.Services
 			if (categoriesList.Count > 0)
 			{
 				lines.Add(String.Empty);
-				lines.Add(Messages.CategoriesSeparator);
+				lines.Add(Jalnora.Packages.Comparer.UI.Resources.Messages.CategoriesSeparator);
 
 				lines.AddRange(categoriesList.Keys);
 			}

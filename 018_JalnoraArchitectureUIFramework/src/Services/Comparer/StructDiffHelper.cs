@@ -47,14 +47,28 @@ namespace Jalnora.Architecture.UI.Framework.Services.Comparer
 		{
 		}
 
-		protected void AddNormalizedIcon(object key, Image image)
+		/// <summary>
+		/// The size of the nodes' icons.
+		/// </summary>
+		protected static readonly Size IconSize = new Size(16, 16);
+
+		protected Image AddNormalizedIcon(object key, Image image)
 		{
 			m_Icons[key] = image;
+			return image;
 		}
 
-		protected void AddNormalizedIcon(object key, Icon icon)
+		protected Image AddNormalizedImage(object key, Image image)
 		{
-			m_Icons[key] = icon != null ? icon.ToBitmap() : null;
+			return AddNormalizedIcon(key, image);
+		}
+
+		/// <summary>
+		/// Registers the icon as a bitmap and returns that bitmap.
+		/// </summary>
+		protected Image AddNormalizedIcon(object key, Icon icon)
+		{
+			return AddNormalizedIcon(key, icon != null ? (Image)icon.ToBitmap() : null);
 		}
 
 		/// <summary>
