@@ -1,3 +1,4 @@
+#if REPEATED_CLASS
 namespace GenexusWrappers
 {
     public class CTreeException : Jalnora.Common.Diagnostics.GxException, System.IDisposable
@@ -56,6 +57,7 @@ namespace GenexusWrappers
         }
     }
 }
+#endif
 namespace GenexusWrappers
 {
     internal class GXIOAttributeWrapper

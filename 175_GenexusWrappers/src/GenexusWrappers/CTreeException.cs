@@ -80,7 +80,7 @@ namespace GenexusWrappers
         /// <summary>
         /// Sealed so that subclasses release resources only through Dispose(bool).
         /// </summary>
-        public sealed override void Dispose()
+        public void Dispose()
         {
             Dispose(true);
             GC.SuppressFinalize(this);

@@ -20,7 +20,9 @@ namespace OldCTreeStructures
 
     }
 
+#if REPEATED_CLASS
     public class StructureLoader
     {
     }
+#endif
 }

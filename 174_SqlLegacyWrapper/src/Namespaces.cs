@@ -1,0 +1,13 @@
+// Namespaces that the code names in using directives but that hold none of the types it uses.
+// They are declared here so that those directives resolve.
+namespace CaldaTro.Common.CommandLine { }
+namespace CaldaTro.Common.Directives { }
+namespace CaldaTro.Common.Objects.Patterns { }
+namespace Jalnora.Architecture.Common.Properties { }
+namespace Jalnora.Common.Helpers.Ini { }
+namespace Jalnora.Common.Helpers.OH { }
+namespace Jalnora.Common.Helpers.Reflection { }
+namespace Jalnora.Common.Helpers.Structures { }
+namespace Jalnora.Common.Language.gejql { }
+namespace gxio { }
+namespace gxioConfig { }
