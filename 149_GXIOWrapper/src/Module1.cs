@@ -26,12 +26,12 @@ internal partial class Module1
   /// it returns must be released through the matching delete below and never through
   /// Marshal.FreeHGlobal, since the two allocators are separate.
   /// </summary>
-  [DllImport("", SetLastError = true, CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.Auto)]
+  [DllImport("msvcr120", SetLastError = true, CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.Auto)]
   [MethodImpl(MethodImplOptions.Unmanaged)]
   [SuppressUnmanagedCodeSecurity]
   public unsafe static extern void* @new(uint p0);
 
-  [DllImport("", SetLastError = true, CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.Auto)]
+  [DllImport("msvcr120", SetLastError = true, CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.Auto)]
   [MethodImpl(MethodImplOptions.Unmanaged)]
   [SuppressUnmanagedCodeSecurity]
   public unsafe static extern void delete(void* p0);
@@ -467,7 +467,7 @@ internal partial class Module1
   /// The comparison stops after p2 bytes, so fixed-width keys that are not null-terminated can be
   /// compared as long as p2 is no larger than either buffer.
   /// </summary>
-  [DllImport("", SetLastError = true, CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.Auto)]
+  [DllImport("msvcr120", SetLastError = true, CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.Auto)]
   [MethodImpl(MethodImplOptions.Unmanaged)]
   [SuppressUnmanagedCodeSecurity]
   public unsafe static extern int strncmp(byte* p0, byte* p1, uint p2);
@@ -686,7 +686,7 @@ internal partial class Module1
   /// p1 is the size of the destination buffer and p3 is the greatest number of bytes to copy. Both
   /// count bytes, because the buffers hold single-byte text.
   /// </summary>
-  [DllImport("", SetLastError = true, CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.Auto)]
+  [DllImport("msvcr120", SetLastError = true, CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.Auto)]
   [MethodImpl(MethodImplOptions.Unmanaged)]
   [SuppressUnmanagedCodeSecurity]
   public unsafe static extern int strncpy_s(byte* p0, uint p1, byte* p2, uint p3);
@@ -713,7 +713,7 @@ internal partial class Module1
   /// p1 is the size of the destination buffer and p2 the greatest number of characters to write; p4
   /// points to the argument list the format string p3 uses.
   /// </summary>
-  [DllImport("", SetLastError = true, CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.Auto)]
+  [DllImport("msvcr120", SetLastError = true, CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.Auto)]
   [MethodImpl(MethodImplOptions.Unmanaged)]
   [SuppressUnmanagedCodeSecurity]
   public unsafe static extern int _vsnprintf_s(byte* p0, uint p1, uint p2, byte* p3, byte* p4);

@@ -90,7 +90,7 @@ namespace CTreeStructures
 			UdmEntityKey entity = new UdmEntityKey(new EntityTypeKey(kbLocation, *(int*)(record + 4)), *(int*)(record + 8));
 			ModelEntityVersionData data = ModelEntityVersionData.CreateModelEntityVersionData(model, entity);
 			data.EntityVersionId = *(int*)(record + 12);
-			data.Timestamp = NativeMethods.DateTime_from_gxdate(*(GXDATE*)(record + 16));
+			data.Timestamp = Module1.DateTime_from_gxdate(*(GXDATE*)(record + 16));
 			data.Name = new string((sbyte*)(record + 20));
 			// The description starts at 277, which gives the name at 20 a 257-byte field; 20 + 257
 			// = 277.
@@ -148,13 +148,14 @@ namespace CTreeStructures
 			ModelEntityOutputData data = ModelEntityOutputData.CreateModelEntityOutputData(model, version, *(int*)(record + 16), *(int*)(record + 20));
 			data.OutputTypeId = *(int*)(record + 16);
 			data.OutputTypeVersion = *(int*)(record + 20);
-			data.OutputTimestamp = NativeMethods.DateTime_from_gxdate(*(GXDATE*)(record + 24));
+			data.OutputTimestamp = Module1.DateTime_from_gxdate(*(GXDATE*)(record + 24));
 			// The length of the variable part comes from native state, not from this record, so it
 			// must be read right after the record was fetched.
-			int length = NativeMethods.mdlentout_varfield_length();
-			data.Data = new byte[length];
+			int length = Module1.mdlentout_varfield_length();
+			byte[] bytes = new byte[length];
 			// Copies the variable-length payload that follows the fixed fields at offset 28.
-			Marshal.Copy(new IntPtr(record + 28), data.Data, 0, length);
+			Marshal.Copy(new IntPtr(record + 28), bytes, 0, length);
+			data.Data = Jalnora.Common.BinaryStream.FromBytes(bytes);
 			return data;
 		}
 		public static unsafe ModelEntityHistoryData GetModelEntityHistory(string kbLocation, MdlEntHistory_FLSTR* modelEntityHistoryRecord)
@@ -167,8 +168,8 @@ namespace CTreeStructures
 			data.UdmEntityKey = entity;
 			data.HistoryEntryId = *(int*)(record + 12);
 			// The stored integer is cast directly to HistoryOperation with no range check.
-			data.Operation = (HistoryOperation)(*(int*)(record + 16));
-			data.Timestamp = NativeMethods.DateTime_from_gxdate(*(GXDATE*)(record + 20));
+			data.Operation = (Jalnora.Udm.Architecture.Common.HistoryOperation)(*(int*)(record + 16));
+			data.Timestamp = Module1.DateTime_from_gxdate(*(GXDATE*)(record + 20));
 			data.EntityVersionId = *(int*)(record + 24);
 			return data;
 		}
@@ -183,15 +184,15 @@ namespace CTreeStructures
 			*(int*)record = data.TypeKey.Id;
 			*(int*)(record + 4) = data.Id;
 			*(int*)(record + 8) = data.LastVersionId;
-			NativeMethods.CopyString(record + 12, data.GUID, 257);
+			Module1.CopyString(record + 12, data.GUID, 257);
 		}
 		public static unsafe void SetEntityType(EntityTypeData data, Type_FLSTR* EntityRecord)
 		{
 			byte* record = (byte*)EntityRecord;
 			*(int*)record = data.Id;
-			NativeMethods.CopyString(record + 4, data.Name, 257);
+			Module1.CopyString(record + 4, data.Name, 257);
 			*(int*)(record + 264) = data.LastObjectId;
-			NativeMethods.CopyString(record + 268, data.Namespace, 257);
+			Module1.CopyString(record + 268, data.Namespace, 257);
 			*(int*)(record + 528) = data.IsModelable;
 			*(int*)(record + 532) = data.IsInternalNode;
 		}
@@ -199,7 +200,7 @@ namespace CTreeStructures
 		{
 			byte* record = (byte*)UdmModelRecord;
 			*(int*)record = data.Id;
-			NativeMethods.CopyString(record + 4, data.Name, 257);
+			Module1.CopyString(record + 4, data.Name, 257);
 			*(int*)(record + 264) = data.Type;
 			// Absent or zero parent keys are both stored as 0, which GetUdmModel reads back as no
 			// parent.
@@ -264,7 +265,7 @@ namespace CTreeStructures
 			*(int*)(record + 16) = data.FromEntityKey.Id;
 			*(int*)(record + 20) = data.LinkType;
 			*(int*)(record + 24) = data.LinkTypeDetailId;
-			NativeMethods.CopyString(record + 28, data.LinkTypeInfo, 129);
+			Module1.CopyString(record + 28, data.LinkTypeInfo, 129);
 			*(int*)(record + 160) = data.ReferenceType;
 		}
 		public static unsafe void SetModelEntityToTable(ModelEntityToTableData data, MdlEntToTbl_FLSTR* ModelEntityToTableRecord)
@@ -274,7 +275,7 @@ namespace CTreeStructures
 			*(int*)(record + 4) = data.UdmEntityKey.TypeKey.Id;
 			*(int*)(record + 8) = data.UdmEntityKey.Id;
 			*(int*)(record + 12) = data.TableId;
-			NativeMethods.CopyString(record + 16, data.TablePK, 129);
+			Module1.CopyString(record + 16, data.TablePK, 129);
 		}
 	}
 }

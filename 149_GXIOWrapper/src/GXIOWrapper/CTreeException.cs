@@ -49,7 +49,7 @@ namespace GXIOWrapper
 		protected virtual void Dispose(bool disposing)
 		{
 		}
-		public sealed override void Dispose()
+		public void Dispose()
 		{
 			this.Dispose(true);
 			GC.SuppressFinalize(this);

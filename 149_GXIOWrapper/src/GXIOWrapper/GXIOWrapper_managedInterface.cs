@@ -23,15 +23,15 @@ namespace GXIOWrapper
 		}
 		public static int CommitTransaction()
 		{
-			return NativeMethods.CommitTransaction();
+			return Module1.CommitTransaction();
 		}
 		public static int RollbackTransaction()
 		{
-			return NativeMethods.RollbackTransaction();
+			return Module1.RollbackTransaction();
 		}
 		public static int CleanUpTransaction()
 		{
-			return NativeMethods.CleanUpTransaction();
+			return Module1.CleanUpTransaction();
 		}
 	}
 	public class GXIOEntityPropertyWrapper : IDisposable
@@ -47,7 +47,7 @@ namespace GXIOWrapper
 		{
 			GXIOEntityPropertyWrapper.GXIOEntityPropertyWrapperPosition position = new GXIOEntityPropertyWrapper.GXIOEntityPropertyWrapperPosition();
 			position.Data = EntityPropertyData.CreateEntityPropertyData(data);
-			position.Offset = NativeMethods.entprop_SavePos();
+			position.Offset = Module1.entprop_SavePos();
 			return position;
 		}
 
@@ -74,7 +74,7 @@ namespace GXIOWrapper
 		{
 			GXIOEntityTypeWrapper.GXIOEntityTypeWrapperPosition position = new GXIOEntityTypeWrapper.GXIOEntityTypeWrapperPosition();
 			position.Data = EntityTypeData.CreateEntityTypeData(data);
-			position.Offset = NativeMethods.type_SavePos();
+			position.Offset = Module1.type_SavePos();
 			return position;
 		}
 		/// <summary>
@@ -84,7 +84,7 @@ namespace GXIOWrapper
 		public static int GetNextId(EntityTypeKey key)
 		{
 			ISAMManager.SetCurrentKBLocation(key.KB);
-			return NativeMethods.ioc_GetNextEntityTypeId();
+			return Module1.ioc_GetNextEntityTypeId();
 		}
 
 		protected virtual void Dispose(bool disposing)
@@ -110,7 +110,7 @@ namespace GXIOWrapper
 		{
 			GXIOEntityVersionCompositionWrapper.GXIOEntityVersionCompositionWrapperPosition position = new GXIOEntityVersionCompositionWrapper.GXIOEntityVersionCompositionWrapperPosition();
 			position.Data = EntityVersionCompositionData.CreateEntityVersionCompositionData(data);
-			position.Offset = NativeMethods.entvercomp_SavePos();
+			position.Offset = Module1.entvercomp_SavePos();
 			return position;
 		}
 
@@ -137,14 +137,14 @@ namespace GXIOWrapper
 		{
 			GXIOEntityVersionWrapper.GXIOEntityVersionWrapperPosition position = new GXIOEntityVersionWrapper.GXIOEntityVersionWrapperPosition();
 			position.Data = EntityVersionData.CreateEntityVersionData(data);
-			position.Offset = NativeMethods.entityversion_SavePos();
+			position.Offset = Module1.entityversion_SavePos();
 			return position;
 		}
 		public static int GetNextId(EntityVersionKey key)
 		{
 			// The next version id is allocated per entity, keyed by entity type id and entity id.
 			ISAMManager.SetCurrentKBLocation(key.UdmEntityKey.TypeKey.KB);
-			return NativeMethods.ioc_GetNextEntityVersionId(key.UdmEntityKey.TypeKey.Id, key.UdmEntityKey.Id);
+			return Module1.ioc_GetNextEntityVersionId(key.UdmEntityKey.TypeKey.Id, key.UdmEntityKey.Id);
 		}
 
 		protected virtual void Dispose(bool disposing)
@@ -170,7 +170,7 @@ namespace GXIOWrapper
 		{
 			GXIOModelCrossReferenceWrapper.GXIOModelCrossReferenceWrapperPosition position = new GXIOModelCrossReferenceWrapper.GXIOModelCrossReferenceWrapperPosition();
 			position.Data = ModelCrossReferenceData.CreateModelCrossReferenceData(data);
-			position.Offset = NativeMethods.mdlxref_SavePos();
+			position.Offset = Module1.mdlxref_SavePos();
 			return position;
 		}
 		/// <summary>
