@@ -107,7 +107,7 @@
 
 	/// <summary>
 	/// These values are compared with stored ObjCls and ItmRefCls numbers, so existing values must
-	/// not be renumbered. 0x10 and 0x1b are unused.
+	/// not be renumbered. 0x10 and 0x1b are filler classes that only hold their id slot.
 	/// </summary>
 	public enum GXClass
 	{
@@ -127,6 +127,7 @@
 		WebPanel = 0x0d,    // 0x0d
 		ExternalProgram = 0x0e, //0x0e
 		Module = 0x0f,		//0x0f
+		FormClass = 0x10,	//0x10
 		MenuBar = 0x11,     //0x11
 		StyleTransaction = 0x12,//0x12
 		StyleProcedure = 0x13,  //0x13
@@ -137,13 +138,32 @@
 		StyleMenuBar = 0x18, //0x18
 		Theme = 0x19, //0x19
 		SDT = 0x1a, //0x1a
+		WebPrompt = 0x1b, //0x1b
 		Language = 0x1c, //0x1c
 	}
 
 	public enum GeneratorTarget
 	{
 		Win,
-		Web
+		Web,
+		Server
+	}
+
+	/// <summary>
+	/// The kind of a transaction structure row (TrnStructure.TrnItmTyp): an attribute of the level or a sublevel.
+	/// </summary>
+	public enum TrnStrIts
+	{
+		Attribute,
+		Level
+	}
+
+	/// <summary>
+	/// The status of a row that a KB command answers (StatusId).
+	/// </summary>
+	public enum ReturnCodes
+	{
+		OK
 	}
 
     /// <summary>

@@ -74,6 +74,14 @@ namespace GXKnowledgeBase.GXPublic
 	/// </summary>
 	public sealed class GXPublicVersion
 	{
+		/// <summary>
+		/// The version ids that mean no version (a command then names none).
+		/// </summary>
+		public enum Versions
+		{
+			UNDEFINED
+		}
+
 		private Int32 m_Id;
 		private Int32 m_DefaultSpecifier;
 
