@@ -61,6 +61,23 @@ namespace GXIOWrapper
 		}
 
 		/// <summary>
+		/// Closes every schema open at the location (no schema name).
+		/// </summary>
+		public static int Close(string kbLocation)
+		{
+			using (AnsiString location = new AnsiString(kbLocation))
+				return Module1.close_isamFromLocation(location.Pointer, null);
+		}
+
+		/// <summary>
+		/// Writes the data dictionary of the current KB's files (putdoda).
+		/// </summary>
+		public static int AddDoda()
+		{
+			return Module1.putdoda();
+		}
+
+		/// <summary>
 		/// Keeps the handle that goes with a schema name (the KB wrapper's instance, or IntPtr.Zero for a local
 		/// schema) and returns it.
 		/// </summary>
