@@ -8,7 +8,7 @@ public struct EntVerComp_FLSTR { }
 public struct EntityVersion_FLSTR { }
 public struct EntityVersion_PrimaryKey_s { }
 public struct Entity_FLSTR { }
-public struct GXDATE { }
+public struct GXDATE { private int m_Value; }
 public struct MDL_FLSTR { }
 public struct MdlEntHistory_FLSTR { }
 public struct MdlEntOut_FLSTR { }

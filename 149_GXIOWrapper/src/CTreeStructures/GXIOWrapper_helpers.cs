@@ -17,7 +17,7 @@ namespace CTreeStructures
 		{
 		}
 	}
-	public class StructureLoader
+	public partial class StructureLoader
 	{
 		/// <summary>
 		/// Reads a fixed-layout entity record: type id at 0, id at 4, last version id at 8,

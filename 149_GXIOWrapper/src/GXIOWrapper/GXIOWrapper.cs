@@ -9,7 +9,7 @@ namespace GXIOWrapper
     /// <summary>
     /// This holds no state. Its work is done by the static members.
     /// </summary>
-    public class GXIOUdmModelWrapper : IDisposable
+    public partial class GXIOUdmModelWrapper : IDisposable
     {
         /// <summary>
         /// Pairs a record with an int storage offset from the native layer. Both fields are public
@@ -67,7 +67,7 @@ namespace GXIOWrapper
     }
     #endregion
     #region UdmEntityData
-    public class GXIOUdmEntityWrapper : IDisposable
+    public partial class GXIOUdmEntityWrapper : IDisposable
     {
         public class GXIOUdmEntityWrapperPosition
         {
@@ -111,7 +111,7 @@ namespace GXIOWrapper
     }
     #endregion
     #region ModelEntityData
-    public class GXIOModelEntityVersionWrapper : IDisposable
+    public partial class GXIOModelEntityVersionWrapper : IDisposable
     {
         public class GXIOModelEntityVersionWrapperPosition
         {
@@ -147,7 +147,7 @@ namespace GXIOWrapper
     }
     #endregion
     #region ModelEntityHistoryData
-    public class GXIOModelEntityHistoryWrapper : IDisposable
+    public partial class GXIOModelEntityHistoryWrapper : IDisposable
     {
         public class GXIOModelEntityHistoryWrapperPosition
         {
@@ -191,7 +191,7 @@ namespace GXIOWrapper
     }
     #endregion
     #region ModelEntityOutputData
-    public class GXIOModelEntityOutputWrapper : IDisposable
+    public partial class GXIOModelEntityOutputWrapper : IDisposable
     {
         public class GXIOModelEntityOutputWrapperPosition
         {
@@ -226,7 +226,7 @@ namespace GXIOWrapper
     }
     #endregion
     #region ModelEntityToTableData
-    public class GXIOModelEntityToTableWrapper : IDisposable
+    public partial class GXIOModelEntityToTableWrapper : IDisposable
     {
         public class GXIOModelEntityToTableWrapperPosition
         {

@@ -34,7 +34,7 @@ namespace GXIOWrapper
 			return Module1.CleanUpTransaction();
 		}
 	}
-	public class GXIOEntityPropertyWrapper : IDisposable
+	public partial class GXIOEntityPropertyWrapper : IDisposable
 	{
 		public GXIOEntityPropertyWrapper()
 		{
@@ -65,7 +65,7 @@ namespace GXIOWrapper
 			public int Offset;
 		}
 	}
-	public class GXIOEntityTypeWrapper : IDisposable
+	public partial class GXIOEntityTypeWrapper : IDisposable
 	{
 		public GXIOEntityTypeWrapper()
 		{
@@ -101,7 +101,7 @@ namespace GXIOWrapper
 			public int Offset;
 		}
 	}
-	public class GXIOEntityVersionCompositionWrapper : IDisposable
+	public partial class GXIOEntityVersionCompositionWrapper : IDisposable
 	{
 		public GXIOEntityVersionCompositionWrapper()
 		{
@@ -128,7 +128,7 @@ namespace GXIOWrapper
 			public int Offset;
 		}
 	}
-	public class GXIOEntityVersionWrapper : IDisposable
+	public partial class GXIOEntityVersionWrapper : IDisposable
 	{
 		public GXIOEntityVersionWrapper()
 		{

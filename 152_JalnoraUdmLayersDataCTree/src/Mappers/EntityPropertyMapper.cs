@@ -3,7 +3,7 @@ namespace Jalnora.Udm.Layers.Data.CTree.Mappers
     using Jalnora.Common.Diagnostics;
     using Jalnora.Udm.Architecture.Common.DataObjects;
     using Jalnora.Udm.Architecture.Common.Keys;
-    using Jalnora.Udm.Layers.Data.CTree.GXIOWrapper;
+    using GXIOWrapper;
     using Jalnora.Udm.Layers.Data.CTree.Providers;
     using System;
     using System.Collections.Generic;

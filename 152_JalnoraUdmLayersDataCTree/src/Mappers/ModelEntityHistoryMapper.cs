@@ -9,7 +9,7 @@ using Jalnora.Udm.Architecture.Common;
 using Jalnora.Udm.Architecture.Common.Keys;
 using Jalnora.Udm.Architecture.Common.DataObjects;
 using Jalnora.Udm.Layers.Data.CTree;
-using Jalnora.Udm.Layers.Data.CTree.GXIOWrapper;
+using GXIOWrapper;
 using Jalnora.Udm.Layers.Data.CTree.Providers;
 using Jalnora.Udm.Layers.Data.CTree.Structures;
 
