@@ -1,0 +1,5 @@
+// Namespaces that the code names in using directives but that hold none of the types it uses.
+// They are declared here so that those directives resolve.
+namespace Jalnora.Architecture.BL.Managers { }
+namespace Jalnora.Common.Helpers.Errors { }
+namespace Jalnora.Udm.Layers.Data.CTree.Structures { }
