@@ -1027,7 +1027,7 @@ namespace Jalnora.KbConversion.BL
 				int hour = Int32.Parse(parts[3]);
 				int minute = Int32.Parse(parts[4]);
 				int second = Int32.Parse(parts[5]);
-				DateTime date = new DateTime(second, minute, hour, day, month, year, DateTimeKind.Utc);
+				DateTime date = new DateTime(year, month, day, hour, minute, second, DateTimeKind.Utc);
 				return date;
 			}
 		}
