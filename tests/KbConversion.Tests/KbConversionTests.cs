@@ -1,0 +1,103 @@
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using Jalnora.KbConversion.BL;
+using Jalnora.KbConversion.BL.Data;
+using Xunit;
+
+namespace KbConversion.Tests
+{
+	public class ProgramTests
+	{
+		[Fact]
+		public void WithNoArgumentItPrintsItsUsage()
+		{
+			MethodInfo main = typeof(global::KbConversion.Program).GetMethod("Main", BindingFlags.NonPublic | BindingFlags.Static);
+			TextWriter console = Console.Out;
+			StringWriter output = new StringWriter();
+			Console.SetOut(output);
+			try
+			{
+				main.Invoke(null, new object[] { new string[0] });
+			}
+			finally
+			{
+				Console.SetOut(console);
+			}
+			Assert.Matches(@"^Usage: \S+ <knowledgebasePath>", output.ToString());
+		}
+	}
+
+	/// <summary>
+	/// The copy of the normalization tables reads the CSV files that the native library dumps; here the files are made
+	/// in the test and read through the conversion's own row reader.
+	/// </summary>
+	public class CsvRowsTests : IDisposable
+	{
+		private readonly string m_Folder = Path.Combine(Path.GetTempPath(), "kbconversion-" + Guid.NewGuid().ToString("N"));
+
+		public CsvRowsTests()
+		{
+			Directory.CreateDirectory(m_Folder);
+		}
+
+		public void Dispose()
+		{
+			Directory.Delete(m_Folder, true);
+		}
+
+		private List<object[]> ReadRows(string fileName, int columnCount, params Type[] columns)
+		{
+			CTConversion conversion = new CTConversion(m_Folder, null, null);
+			typeof(CTConversion).GetField("m_oldCtreeLocation", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(conversion, m_Folder);
+			IGxDataAdapter adapter = new GxAdapterFactory(GxAdapterFactory.DBMS.SqlServer).GetAdapter("T");
+			for (int i = 0; i < columns.Length; i++)
+				adapter.AddColumn("c" + i, columns[i]);
+			MethodInfo getRows = typeof(CTConversion).GetMethods(BindingFlags.NonPublic | BindingFlags.Instance)
+				.Single(m => m.Name == "GetRows" && m.GetParameters().Length == 3);
+			return ((IEnumerable)getRows.Invoke(conversion, new object[] { adapter, fileName, columnCount })).Cast<object[]>().ToList();
+		}
+
+		[Fact]
+		public void DumpedDatesAndNumbersAreReadIntoTheirColumns()
+		{
+			File.WriteAllText(Path.Combine(m_Folder, "obj_upd.csv"), "1,42,2010:3:15:10:20:30\n2,7,\n");
+			List<object[]> rows = ReadRows("obj_upd.csv", 3, typeof(int), typeof(int), typeof(DateTime));
+			Assert.Equal(2, rows.Count);
+			Assert.Equal(new object[] { 1, 42, new DateTime(2010, 3, 15, 10, 20, 30, DateTimeKind.Utc) }, rows[0]);
+			Assert.Equal(DateTime.MinValue, rows[1][2]);
+		}
+
+		[Fact]
+		public void TextWithCommasGoesWholeIntoTheLastReadColumnAndLaterColumnsAreEmpty()
+		{
+			File.WriteAllText(Path.Combine(m_Folder, "attribut.csv"), "5,CustomerName,Name, first and last\n");
+			List<object[]> rows = ReadRows("attribut.csv", 3, typeof(int), typeof(string), typeof(string), typeof(string));
+			Assert.Equal(new object[] { 5, "CustomerName", "Name, first and last", "" }, rows.Single());
+		}
+	}
+
+	public class NativeLibraryTests
+	{
+		[Fact]
+		public void WithoutTheNativeLibraryTheNormalizationTablesDoNotConnect()
+		{
+			string folder = Path.Combine(Path.GetTempPath(), "kbconversion-" + Guid.NewGuid().ToString("N"));
+			Directory.CreateDirectory(folder);
+			string current = Directory.GetCurrentDirectory();
+			try
+			{
+				CTConversion conversion = new CTConversion(folder, null, null);
+				Assert.False(conversion.ConnectToOldCtree(folder));
+			}
+			finally
+			{
+				Directory.SetCurrentDirectory(current);
+				Directory.Delete(folder, true);
+			}
+		}
+	}
+}
