@@ -5,6 +5,7 @@ using System.IO;
 using System.Linq;
 using System.Reflection;
 using Jalnora.KbConversion.BL;
+using Jalnora.Architecture.Common.Services;
 using Jalnora.KbConversion.BL.Data;
 using Xunit;
 
@@ -82,6 +83,38 @@ namespace KbConversion.Tests
 
 	public class NativeLibraryTests
 	{
+		/// <summary>
+		/// The conversion's first pass connects to the KB's c-tree tables: without the native library it reports the
+		/// connecting step, writes the failure to the output and answers false before anything else runs.
+		/// </summary>
+		[Fact]
+		public void WithoutTheNativeLibraryTheConversionStopsAtItsFirstPass()
+		{
+			string binDirectory = Path.GetDirectoryName(typeof(KBConversion).Assembly.Location);
+			string folder = Path.Combine(Path.GetTempPath(), "kbconversion-" + Guid.NewGuid().ToString("N"));
+			Directory.CreateDirectory(Path.Combine(folder, "Packages"));
+			string current = Directory.GetCurrentDirectory();
+			try
+			{
+				Jalnora.Core.Connector.CustomStartBL(binDirectory, Path.Combine(folder, "Packages"), false);
+				List<int> tasks = new List<int>();
+				List<string> steps = new List<string>();
+				using (KBConversion conversion = new KBConversion(SourceKBVersion.RochaCTree))
+				{
+					conversion.NewTask += task => tasks.Add(task.ID);
+					conversion.Step += step => steps.Add(string.Format("{0}:{1}/{2}:{3}", step.ID, step.Current, step.Total, step.State));
+					Assert.False(conversion.Convert(folder));
+				}
+				Assert.Equal(new[] { 720, 730, 740, 750 }, tasks);
+				Assert.Equal(new[] { "720:0/3:Running" }, steps);
+			}
+			finally
+			{
+				Directory.SetCurrentDirectory(current);
+				Directory.Delete(folder, true);
+			}
+		}
+
 		[Fact]
 		public void WithoutTheNativeLibraryTheNormalizationTablesDoNotConnect()
 		{
