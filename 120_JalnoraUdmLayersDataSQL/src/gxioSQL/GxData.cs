@@ -108,18 +108,25 @@ namespace gxioSQL
 			DataTable table = dataSet.Tables[TableName];
 			foreach (DataRow row in table.Rows.Cast<DataRow>().ToList())
 			{
-				switch (row.RowState)
+				try
 				{
-					case DataRowState.Added:
-						Insert(table, row);
-						break;
-					case DataRowState.Modified:
-						Update(table, row);
-						break;
-					case DataRowState.Deleted:
-						using (IDbCommand command = GxCommands.Create("DELETE FROM " + GxCommands.Quote(TableName) + " WHERE " + GxCommands.Where(KeyColumns, 0), KeyColumns.Select(k => row[k, DataRowVersion.Original])))
-							command.ExecuteNonQuery();
-						break;
+					switch (row.RowState)
+					{
+						case DataRowState.Added:
+							Insert(table, row);
+							break;
+						case DataRowState.Modified:
+							Update(table, row);
+							break;
+						case DataRowState.Deleted:
+							using (IDbCommand command = GxCommands.Create("DELETE FROM " + GxCommands.Quote(TableName) + " WHERE " + GxCommands.Where(KeyColumns, 0), KeyColumns.Select(k => row[k, DataRowVersion.Original])))
+								command.ExecuteNonQuery();
+							break;
+					}
+				}
+				catch (System.Data.SqlClient.SqlException e) when (e.Number == 2627 || e.Number == 2601)
+				{
+					throw new Vallevan.DuplicateKeyException(e.Message, e);
 				}
 			}
 			table.AcceptChanges();
