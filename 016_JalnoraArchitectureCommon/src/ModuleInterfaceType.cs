@@ -19,5 +19,6 @@ namespace Jalnora.Architecture.Common
         Call = 10,
 		// Names the callers also use (values of their own).
 		Metadata = 1000,
+		UserControlInterface = 1001,
 	}
 }

@@ -19,7 +19,7 @@ namespace Jalnora.Common
 		New = Inserted, Insert = Inserted, Create = Inserted,
 		Update = Modified, Changed = Modified, Dirty = Modified, Edit = Modified,
 		Delete = Deleted, Removed = Deleted,
-		Clean = Unchanged, Original = Unchanged, View = Unchanged, None = Unchanged, Default = Unchanged, Undefined = Unchanged,
+		Clean = Unchanged, Original = Unchanged, View = Unchanged, None = Unchanged, Default = Unchanged, Undefined = Unchanged, Nothing = Unchanged,
 		Local = Unknown + 1, FullyLoaded, Commit,
 		// The object and part layers' names: an imported item is a new one, a saved (Void) or current
 		// one is unchanged; Manual and DistributeDBTool are states of their own.

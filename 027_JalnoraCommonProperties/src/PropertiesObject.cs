@@ -274,6 +274,11 @@ namespace Jalnora.Common.Properties
         /// The object's stored values are read first (OnBeforePropertyAccess), so a value set is not
         /// overwritten when they are read later.
         /// </summary>
+        public void SetPropertyValue<T>(string propName, T value)
+        {
+            SetPropertyValue(propName, (object)value);
+        }
+
         public void SetPropertyValue(string propName, object value)
         {
             CheckDefinition(propName);

@@ -125,6 +125,14 @@ namespace Jalnora.Common.Properties
             return m_Definitions.Contains(propName);
         }
 
+        /// <summary>
+        /// The bag of stored values itself, read without the descriptors' getters.
+        /// </summary>
+        public IPropertyBag Bag
+        {
+            get { return this; }
+        }
+
         #region IPropertyBag
 
         public object GetPropertyValue(string propName)

@@ -403,7 +403,10 @@ namespace Jalnora.Library.BL
     {
         NotCompatible,
         Compatible,        //Existe codigo que soporta esta estructura
-        Ideal                //Tiene las longs de nombres nativos
+        Ideal,                //Tiene las longs de nombres nativos
+        // The names 092's LibraryService reads.
+        AllMatch = Ideal,
+        GeneratorMatch = Compatible
     }
 
 }

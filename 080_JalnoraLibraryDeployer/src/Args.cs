@@ -82,6 +82,14 @@ namespace Jalnora.LibraryDeployer
         {
             get { return m_Config; }        
         }
+
+        /// <summary>
+        /// The library version the database holds before the reorganization.
+        /// </summary>
+        public string DBVersion
+        {
+            get { return m_Config.CurrentLibraryVersion; }
+        }
     }
 
     /// <summary>

@@ -21,6 +21,8 @@ using Jalnora.Common.Helpers.IO;
 using Jalnora.Common.Helpers.Xml;
 using Jalnora.Common.Properties;
 using CaldaTro.Common;
+using CaldaTro.Common.Commands;
+using Jalnora.Common.Helpers.Build;
 using CaldaTro.Common.CustomTypes;
 using CaldaTro.Common.Entities;
 using CaldaTro.Common.ModelParts;

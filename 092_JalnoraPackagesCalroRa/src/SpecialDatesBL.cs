@@ -9,6 +9,7 @@ using CaldaTro.Common.Helpers;
 using Jalnora.Architecture.Common.Objects;
 using Jalnora.Architecture.Common.Packages;
 using Jalnora.Architecture.Common.Descriptors;
+using Attribute = System.Attribute;
 
 namespace Jalnora.Packages.CalroRa
 {

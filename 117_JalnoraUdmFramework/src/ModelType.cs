@@ -58,5 +58,6 @@ namespace Jalnora.Udm.Framework
 		Version = 1034,
 		VersionModel = 1035,
 		Web = 1036,
+		Default = 1037,
 	}
 }

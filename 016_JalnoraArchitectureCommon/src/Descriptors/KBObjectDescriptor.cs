@@ -92,7 +92,7 @@ namespace Jalnora.Architecture.Common.Descriptors
 		/// Properties kept in the object header cache so they can be read without loading the
 		/// object.
 		/// </summary>
-		public ICollection<string> CacheProperties
+		public List<string> CacheProperties
 		{
 			get { return m_CacheProperties; }
 		}

@@ -8,5 +8,6 @@ namespace CaldaTro.Common.CustomTypes
 		None,
 		Attribute,
 		Domain,
+		BasedOn,
 	}
 }

@@ -11,6 +11,16 @@ namespace Jalnora.LibraryDeployer
 		{
 		}
 
+		/// <summary>
+		/// A copy of another configuration, every setting taken over.
+		/// </summary>
+		public DeployConfig(DeployConfig config)
+		{
+			foreach (System.Reflection.PropertyInfo property in typeof(DeployConfig).GetProperties())
+				if (property.CanWrite && property.CanRead)
+					property.SetValue(this, property.GetValue(config, null), null);
+		}
+
 		public DeployConfig(string name)
 		{
 			Name = name;

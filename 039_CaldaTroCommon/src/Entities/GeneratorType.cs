@@ -40,5 +40,20 @@ namespace CaldaTro.Common.Entities
 		JAVA_HTTP_5000 = 108,
 		JAVA_NULL_5000 = 109,
 		NetF20 = 110,
+		// Names the run services and conversions of 092 also use.
+		NET = NetEnv,
+		Dotnet = DotNet,
+		JavaWindows = JavaWin,
+		CSharpWinForms = CSharpWin,
+		JS = JavaScript,
+		WCF = 111,
+		WCFProxy = 112,
+		Delphi = 113,
+		Java5 = 114,
+		VB = 115,
+		PDA = 116,
+		DotnetCF = 117,
+		NetCFMobile = 118,
+		ASPNETLocalCenter = 119,
 	}
 }

@@ -10,6 +10,8 @@ namespace CaldaTro.Common.Helpers
 {
 	public static class GxProcess
 	{
+		public static bool IsGenexusIDE { get { return IsElderenIDE; } }
+
 		public static bool IsElderenIDE { 
 			// Compares only the executable's file name, ignoring case.
 			get { return GetExecutableName().ToLower() == "elderen.exe"; } 

@@ -30,7 +30,7 @@ using CaldaTro.Common.Parser;
 
 namespace CaldaTro.Common.Helpers
 {
-	public class KBObjectHelper
+	public static class KBObjectHelper
 	{
 		public const int PROMPT_PREFIX_LENGTH = 2;
 		public const int PROMPT_TABLEID_LENGTH = 3;
@@ -131,7 +131,7 @@ namespace CaldaTro.Common.Helpers
 			return IsSDObject(type) || type == ObjClass.Procedure || type == ObjClass.DataProvider || type == ObjClass.Transaction;
 		}
 
-		public static bool IsSDObject(Guid type)
+		public static bool IsSDObject(this Guid type)
 		{
 			return type == ObjClass.Dashboard || type == ObjClass.WorkWithDevices || type == ObjClass.SDPanel;
 		}
@@ -251,12 +251,12 @@ namespace CaldaTro.Common.Helpers
 			return type == ObjClass.WebPanel || type == ObjClass.WorkPanel || type == ObjClass.SDPanel;
 		}
 
-		public static bool IsPrompt(KBObject kbObjRef)
+		public static bool IsPrompt(this KBObject kbObjRef)
 		{
 			return MayBePrompt(kbObjRef.Type) && kbObjRef.GetPropertyValue<bool>("IsPrompt");
 		}
 
-		public static bool IsUserPrompt(KBObject kbObjRef)
+		public static bool IsUserPrompt(this KBObject kbObjRef)
 		{
 			return kbObjRef.GetPropertyValue<bool>("IsUserPrompt");
 		}

@@ -25,6 +25,25 @@ namespace CaldaTro.Common.KMW
 		}
 
 		/// <summary>
+		/// Reads a help part's items (the Help element's HelpItem children) into the part.
+		/// </summary>
+		internal static void Deserialize(HelpPart part, XPathNavigator help)
+		{
+			if (part == null)
+				return;
+			bool isCompatibility = ReadCompatibility(help);
+			TypeDescriptorContext context = new TypeDescriptorContext(null, part);
+			TypeConverter refConverter = TypeDescriptor.GetConverter(typeof(KBObjectReference));
+			foreach (XPathNavigator helpItem in help.SelectChildren("HelpItem", string.Empty))
+			{
+				HelpItem item;
+				if (ReadItem(part.Model, part, helpItem, context, refConverter, isCompatibility, out item) && item != null)
+					part.Items[item.Language.EntityKey.ToString()] = item;
+			}
+			part.Dirty = true;
+		}
+
+		/// <summary>
 		/// Reads one HelpItem; item stays null (and the result is still true) when its language is
 		/// not in the model. False when the element has no Language.
 		/// </summary>

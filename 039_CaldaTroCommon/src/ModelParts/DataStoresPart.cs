@@ -85,6 +85,18 @@ namespace CaldaTro.Common.ModelParts
 				dataStore.Dbms = dataSource.Definition.Identifier;
 		}
 
+		/// <summary>
+		/// Drops the data store of a category (the category was deleted).
+		/// </summary>
+		public void RemoveDataStore(int categoryId)
+		{
+			lock (m_DataStores)
+			{
+				EnsureDeserialization();
+				m_DataStores.Remove(categoryId);
+			}
+		}
+
 		public GxDataStore AddDataStore(string categoryName, int dbms)
 		{
 			return AddDataStore(categoryName, dbms, Guid.Empty, true);

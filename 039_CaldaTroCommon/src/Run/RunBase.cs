@@ -61,7 +61,10 @@ namespace CaldaTro.Common.Run
           COMPILED_FILE = 1,
           COMPILE_CMD = 2,
           EXECUTE_CMD = 3,
-          POSTCOMPILE = 4
+          POSTCOMPILE = 4,
+          // The entries the generators' run services of 092 ask for.
+          Make, Deploy, Package, PostCompile, AssembliesCompilation, MAK, CMD, SOURCE, WRAPPER, ODBCERR,
+          CommandLine, Entry, File, FileToCopy, None, FolderName, FileName
       }
 
       protected const int VALLEVAN = 16;

@@ -1980,7 +1980,11 @@ namespace CaldaTro.Common.Services
 			VarDeclaration,
             SetPropertyToControl,
 			SetPropertyToObject,
-            Custom
+            Custom,
+			// The names 092's user controls manager reads.
+			LoadObjectSnippet = CodeSnippet,
+			SetProperty = SetPropertyToObject,
+			CustomAction = Custom
 		}
 
 		[XmlRoot("Properties")]

@@ -18,6 +18,7 @@ namespace CaldaTro.Common.Services
 			Web = 1,
 			SD = 2,
 			All= 3,
+			SmartDevices = SD,
         }
     }
 }

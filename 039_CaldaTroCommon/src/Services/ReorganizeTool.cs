@@ -27,6 +27,7 @@ namespace CaldaTro.Common.Services
 	{
 		None = 0,
 		CreateDB = 1,
-		DontExecute = 2
+		DontExecute = 2,
+		Create = CreateDB
 	}
 }

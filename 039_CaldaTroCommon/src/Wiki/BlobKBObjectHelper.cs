@@ -9,7 +9,7 @@ using Jalnora.Common.Helpers.IO;
 
 namespace CaldaTro.Common.Wiki
 {
-	public class BlobKBObjectHelper
+	public static class BlobKBObjectHelper
 	{
 		/// <summary>
 		/// Modifies the image, i.e. changes its data and the "FileName" property, and saves the object
@@ -80,7 +80,7 @@ namespace CaldaTro.Common.Wiki
 		/// <summary>
 		/// Saves a wiki blob part in a file if the conditions applyes
 		/// </summary>
-		public static bool SaveWikiBlobPartFile(WikiBlobPart part, string fileName, CopyCondition copyCondition)
+		public static bool SaveWikiBlobPartFile(this WikiBlobPart part, string fileName, CopyCondition copyCondition)
 		{
 			if (copyCondition == CopyCondition.Never)
 				return false;

@@ -8,6 +8,11 @@ namespace CaldaTro.Common.Wiki
 		Any,
 		CSharp,
 		Java,
-		Ruby
+		Ruby,
+		Web,
+		Server,
+		Client,
+		// A file copied for every target.
+		Undefined = Any
 	}
 }

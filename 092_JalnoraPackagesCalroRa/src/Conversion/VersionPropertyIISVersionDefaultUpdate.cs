@@ -48,7 +48,7 @@ namespace Jalnora.Packages.CalroRa.Conversion
                         {
                             // Only properties still at their default are overwritten; an explicit
                             // user choice is kept.
-                            if (env.Generator == GeneratorType.NET &&
+                            if (env.GeneratorType == GeneratorType.NET &&
                                 env.Properties.IsPropertyDefault("IIS_VERSION"))
                             {
                                 env.Properties.SetPropertyValue("IIS_VERSION", "idIIS_VERSION_IIS6");

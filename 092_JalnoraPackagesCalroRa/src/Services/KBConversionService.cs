@@ -4,6 +4,7 @@ using System.Text;
 using Jalnora.Architecture.Common.Services;
 using Jalnora.Udm.Framework;
 using System.IO;
+using CaldaTro.Common.Services;
 
 
 namespace Jalnora.Packages.CalroRa.Services

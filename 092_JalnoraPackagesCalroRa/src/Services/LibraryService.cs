@@ -24,6 +24,8 @@ using Jalnora.Architecture.BL.Framework.Helpers;
 using System.Xml;
 using CaldaTro.Common.ModelParts;
 using System.Windows.Forms;
+using Language = CaldaTro.Common.Objects.Language;
+using LibraryInstallSamples = CaldaTro.Common.Services.LibraryInstallationOptions.Platforms;
 
 namespace Jalnora.Packages.CalroRa.Services
 {

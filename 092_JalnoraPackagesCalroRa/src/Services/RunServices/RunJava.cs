@@ -58,7 +58,7 @@ namespace Jalnora.Packages.CalroRa.Services.RunServices
                                 // A failed cloud database deploy is only reported. The
                                 // create-database command is still returned, so the reorganization
                                 // runs anyway.
-                                if (!DeployCloudDB(model, out error))
+                                if (!DeployCloudDB(model, ref error))
                                     CommonServices.Output.AddErrorLine(String.Format("\nCould not deploy to cloud Database \nError:{0}\n\n", error));
                             }
                             return "CPInEnv:\"%Interpret%\" %IntOpt% %Package%%GxObjName% %CrtOpt%";
@@ -107,7 +107,7 @@ namespace Jalnora.Packages.CalroRa.Services.RunServices
 
             // The application root is the servlet directory with its "WEB-INF\classes" suffix
             // removed, e.g. "...\webapps\app\WEB-INF\classes" becomes "...\webapps\app\".
-            bool result = DeployCloudApp(model, "deployappjava", deployPath.Replace("WEB-INF\\classes", ""), TRANSFER_FILE, null, out error);
+            bool result = DeployCloudApp(model, "deployappjava", deployPath.Replace("WEB-INF\\classes", ""), TRANSFER_FILE, null, ref error);
             if (!result)
                 CommonServices.Output.AddErrorLine(String.Format("\nCould not deploy Application to cloud \nError:{0}\n\n", error));
             return result;

@@ -10,17 +10,14 @@ namespace Jalnora.Common.Helpers.Xml
     /// <summary>
     /// Description of XPathHelper.
     /// </summary>
-    public class XPathNavHelper
+    public static class XPathNavHelper
     {
-        private XPathNavHelper()
-        {
-        }
 
         /// <summary>
         /// Queries go through the Mvp.Xml XPathCache, so each expression is compiled once and
         /// reused.
         /// </summary>
-        public static bool TryGetStr(XPathNavigator nav, string xpath, out string value)
+        public static bool TryGetStr(this XPathNavigator nav, string xpath, out string value)
         {
             value = string.Empty;
 
@@ -54,12 +51,12 @@ namespace Jalnora.Common.Helpers.Xml
             return str;
         }
 
-        public static string ReadStr(XPathNavigator nav, string xpath)
+        public static string ReadStr(this XPathNavigator nav, string xpath)
         {
             return ReadStr(nav, xpath, string.Empty);
         }
 
-        public static string ReadStr(XPathNavigator nav, string xpath, string defaultValue)
+        public static string ReadStr(this XPathNavigator nav, string xpath, string defaultValue)
         {
             XPathNodeIterator i = XPathCache.Select(xpath, nav);
             if (i.MoveNext())
