@@ -5,7 +5,7 @@ namespace Jalnora.Common.Properties
     /// <summary>
     /// Light weight wrapper for readonly objects. Returned from PropertiesObject.Properties
     /// </summary>
-    public class ReadOnlyProperties : ICustomTypeDescriptor, IExtendsProperties, IExtendsPropertiesObject, IDescriptive
+    public class ReadOnlyProperties : ICustomTypeDescriptor, IExtendsProperties, IExtendsPropertiesObject, IDescriptive, System.Collections.Generic.IEnumerable<Property>
     {
         /// <summary>
         /// Wrapped object; every member casts it to the interface it needs, so a wrapped object
@@ -119,6 +119,11 @@ namespace Jalnora.Common.Properties
             PropertiesObject owner = GetPropertiesObject();
             foreach (PropDefinition definition in owner.Definitions)
                 yield return new Property(owner, definition);
+        }
+
+        System.Collections.IEnumerator System.Collections.IEnumerable.GetEnumerator ()
+        {
+            return GetEnumerator();
         }
 
         public ICustomTypeDescriptor GetPropertiesExtender ()

@@ -5,6 +5,7 @@ namespace Jalnora.Common.Diagnostics
 {
     public interface IOutputMessages : IEnumerable<BaseMessage>
     {
+        void Add(BaseMessage item);
         bool Contains(BaseMessage item);
         void CopyTo(BaseMessage[] array, int arrayIndex);
         int Count { get; }

@@ -8,5 +8,8 @@ namespace CaldaTro.Common.Objects
 		Automatic,
 		User,
 		System,
+		// The names the normalization reads: indexes of the table structure, and those of the DBMS.
+		Structure = Automatic,
+		DBMS = System,
 	}
 }

@@ -5,7 +5,7 @@ using Jalnora.Architecture.Common.Services;
 using CaldaTro.Common;
 using CaldaTro.Common.Objects;
 using Jalnora.Udm.Framework;
-using Jalnora.Packages.CalroRa.GenexusWrappers;
+using GenexusWrappers;
 using Jalnora.Packages.CalroRa.Core.Repository;
 using CaldaTro.Common.Services;
 using CaldaTro.Common.Parts;

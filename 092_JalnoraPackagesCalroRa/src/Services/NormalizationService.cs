@@ -13,7 +13,7 @@ using Jalnora.Common.Properties;
 using static Jalnora.Common.Properties.PropertyManager;
 using Jalnora.Architecture.Common.Exceptions;
 using Jalnora.Udm.Framework;
-using ElderenWrappers;
+using GenexusWrappers;
 using System.Runtime.InteropServices;
 using Jalnora.Packages.CalroRa.Resources;
 using Jalnora.Architecture.Common.Services;
@@ -26,6 +26,8 @@ using System.Linq;
 
 namespace Jalnora.Packages.CalroRa.Services
 {
+	using Elderen = CaldaTro;
+
 	[Guid("26F701CD-0C51-4354-8D18-47674BBCF571")]
 	internal class NormalizationService : AbstractService, INormalizationService
 	{
@@ -82,7 +84,7 @@ namespace Jalnora.Packages.CalroRa.Services
 							attr.TableAttribute.IsNullable = attr.IsNullable;
 						}
 						// update the redundancy
-						level.AssociatedTable.TableStructure.SetRedundancy(attr, attr.IsRedundant);
+						level.AssociatedTable.TableStructure.SetRedundancy(attr.Attribute, attr.IsRedundant);
 					}
 					// The save honours the model's permission to save in read-only mode.
 					level.AssociatedTable.Save(new KBObjectSavePreferences() { AllowSaveInNoDesign = transaction.Model.AllowSaveInReadOnly});
@@ -389,22 +391,22 @@ namespace Jalnora.Packages.CalroRa.Services
 				//The index name is temporary until RenameTemporaryIndexNames based on model.GetSignificantLength() is called.
 				Table table = kbObject as Table;
 
-				table.Name = ElderenWrappers.TableFunctions.GetTableName(table.Model, table.Id);
+				table.Name = GenexusWrappers.TableFunctions.GetTableName(table.Model, table.Id);
 
-				ElderenWrappers.TableFunctions.LoadTableStructure(table.Model, table.Id, table.TableStructure);
+				GenexusWrappers.TableFunctions.LoadTableStructure(table.Model, table.Id, table.TableStructure);
 				
 				TableIndexesPart tableIndexes = table.TableIndexes;
 				// Only non-subtype indexes are read and matched here.
 				const bool isSubtypeIndex = false;
 				BaseCollection<CaldaTro.Common.Objects.Index> newIndexes = new BaseCollection<CaldaTro.Common.Objects.Index>();
-				foreach (int indexId in ElderenWrappers.TableFunctions.GetAllIndexes(table.Model, table.Id, isSubtypeIndex))
+				foreach (int indexId in GenexusWrappers.TableFunctions.GetAllIndexes(table.Model, table.Id, isSubtypeIndex))
 				{
-					CaldaTro.Common.Objects.Index index = ElderenWrappers.IndexFunctions.GetIndex(table.Model, table.Id, indexId, isSubtypeIndex);
+					CaldaTro.Common.Objects.Index index = GenexusWrappers.IndexFunctions.GetIndex(table.Model, table.Id, indexId, isSubtypeIndex);
 					// Only Structure-sourced indexes are taken as normalized indexes. A null
 					// result is skipped.
 					if (index != null && (index.Source == IndexSource.Structure))
 					{
-						ElderenWrappers.IndexFunctions.LoadIndexPart(table.Model, table.Id, indexId, index.IndexStructure);
+						GenexusWrappers.IndexFunctions.LoadIndexPart(table.Model, table.Id, indexId, index.IndexStructure);
 						// The table back-reference is set before MatchIndexes may add the index to
 						// this table.
 						index.Table = table;
@@ -494,7 +496,7 @@ namespace Jalnora.Packages.CalroRa.Services
 			// conversion the deletion always goes ahead.
 			if (args.Key.Type == Elderen.Common.ObjClass.Table)
 			{
-				if (!ElderenWrappers.NormalizationFunctions.IsOkToDeleteTables())
+				if (!GenexusWrappers.NormalizationFunctions.IsOkToDeleteTables())
 				{
                     if (!args.KnowledgeBase.Converting)
                     {
@@ -509,7 +511,7 @@ namespace Jalnora.Packages.CalroRa.Services
 				// A Structure index may be deleted when normalization allows it, or when
 				// MatchIndexes is running. Indexes from any other source are never blocked.
 				if (index.Source == IndexSource.Structure && 
-                    !ElderenWrappers.NormalizationFunctions.IsOkToDeleteSystemIndexes() &&
+                    !GenexusWrappers.NormalizationFunctions.IsOkToDeleteSystemIndexes() &&
 					!DeleteIndexesAllowed)
 				{
                     // During conversion the deletion is allowed without a message.
@@ -544,8 +546,8 @@ namespace Jalnora.Packages.CalroRa.Services
 					{
 						// Both table caches are cleared together the first time a transaction or
 						// table appears.
-						ElderenWrappers.NormalizationFunctions.ClearTableKeyCache();
-						ElderenWrappers.NormalizationFunctions.ClearTableCompositionCache();
+						GenexusWrappers.NormalizationFunctions.ClearTableKeyCache();
+						GenexusWrappers.NormalizationFunctions.ClearTableCompositionCache();
 						gotTbls = true;
 						// The attribute check is skipped for this entry, since a transaction or
 						// table cannot also be an attribute.
@@ -557,7 +559,7 @@ namespace Jalnora.Packages.CalroRa.Services
 					if (overriddenObjectArgs.KBObject is CaldaTro.Common.Objects.Attribute)
 					{
 						// The attribute cache is cleared at most once per event.
-						ElderenWrappers.NormalizationFunctions.ClearAttSubtypeAndClassCache();
+						GenexusWrappers.NormalizationFunctions.ClearAttSubtypeAndClassCache();
 						gotAtts = true;
 					}
 				}

@@ -8,7 +8,7 @@ using CaldaTro.Common;
 using System.Runtime.InteropServices;
 using CaldaTro.Common.Services;
 using Jalnora.Architecture.Common.Objects;
-using Jalnora.Packages.CalroRa.GenexusWrappers;
+using GenexusWrappers;
 using System;
 using Jalnora.Udm.Framework;
 

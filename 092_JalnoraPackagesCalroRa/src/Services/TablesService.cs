@@ -4,7 +4,7 @@ using System.Linq;
 using Jalnora.Architecture.Common.Services;
 using CaldaTro.Common;
 using CaldaTro.Common.Objects;
-using Jalnora.Packages.CalroRa.GenexusWrappers;
+using GenexusWrappers;
 using Jalnora.Common.Helpers;
 
 using System.Collections.Generic;

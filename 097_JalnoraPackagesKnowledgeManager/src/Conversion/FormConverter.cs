@@ -15,7 +15,7 @@ using CaldaTro.Common.Parts.Form;
 using CaldaTro.Common.Parts.Form.DOM;
 using CaldaTro.Common.Parts.Layout;
 using CaldaTro.Common.Parts.WebForm;
-using CaldaTro.Common.Properties;
+using static CaldaTro.Common.Properties;
 using Jalnora.Packages.KnowledgeManager.Resources;
 using Jalnora.Packages.KnowledgeManager.Services;
 

@@ -26,7 +26,7 @@ namespace Jalnora.Packages.KnowledgeManager.Services.Export
     /// optional start element, then its attribute-typed properties, extended metadata,
     /// element-typed properties and collections, then its properties object and categories.
     /// </summary>
-    internal class KmwWriter : IKmwWriter
+    internal class KmwWriter : IKmwWriter, IDisposable
     {
         private readonly XmlWriter m_Writer;
 

@@ -3,7 +3,7 @@ using System.Linq;
 using Jalnora.Architecture.Common.Objects;
 using Jalnora.Architecture.Common.Properties;
 using Jalnora.Architecture.Common.Services;
-using Jalnora.Architecture.Common.Services.ImportOptions;
+using static Jalnora.Architecture.Common.Services.ImportOptions;
 using Jalnora.Common.Diagnostics;
 using Jalnora.Common.Helpers.Reflection;
 using CaldaTro.Common;

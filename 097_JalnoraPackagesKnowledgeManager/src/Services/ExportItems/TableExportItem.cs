@@ -5,7 +5,7 @@ using System.Xml.XPath;
 using Jalnora.Architecture.Common.Descriptors;
 using Jalnora.Architecture.Common.Objects;
 using Jalnora.Architecture.Common.Services;
-using Jalnora.Architecture.Common.Services.ImportOptions;
+using static Jalnora.Architecture.Common.Services.ImportOptions;
 using Jalnora.Architecture.Common.Services.KMW;
 using Jalnora.Common;
 using Jalnora.Common.Diagnostics;

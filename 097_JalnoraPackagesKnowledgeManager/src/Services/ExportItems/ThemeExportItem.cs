@@ -5,7 +5,7 @@ using Jalnora.Architecture.BL.Framework.Services;
 using Jalnora.Architecture.Common.Helpers;
 using Jalnora.Architecture.Common.Objects;
 using Jalnora.Architecture.Common.Services;
-using Jalnora.Architecture.Common.Services.ImportOptions;
+using static Jalnora.Architecture.Common.Services.ImportOptions;
 using Jalnora.Architecture.Common.Services.KMW;
 using Jalnora.Common.Diagnostics;
 using Jalnora.Common.Helpers.Guids;
