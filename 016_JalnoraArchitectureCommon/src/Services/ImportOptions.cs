@@ -28,6 +28,7 @@ namespace Jalnora.Architecture.Common.Services
 		// Names the callers also use (values of their own).
 		Replace = 1000,
 		SkipEmptyIndices = 1001,
+		GuidsOnly = 1002,
 	}
 
 		public enum TableIndexOptions
@@ -51,6 +52,7 @@ namespace Jalnora.Architecture.Common.Services
 		// Names the callers also use (values of their own).
 		MergeAsMuchAsPossible = 1000,
 		OnlyStyles = 1001,
+		Merge = 1002,
 	}
 
 		public enum ThemeClassConflict
@@ -59,6 +61,8 @@ namespace Jalnora.Architecture.Common.Services
 			UseFromExport,
 		// Names the callers also use (values of their own).
 		KeepExistingClass = 1000,
+		CurrentPrevails = UseExisting,
+		ExportPrevails = UseFromExport,
 	}
 
 		public enum LanguageTranslationOptions
@@ -94,6 +98,7 @@ namespace Jalnora.Architecture.Common.Services
 		KnowledgeBase = 1006,
 		OnlyIdentity = 1007,
 		ResolveByTypeName = 1008,
+		ObjectName = 1009,
 	}
 
 		/// <summary>

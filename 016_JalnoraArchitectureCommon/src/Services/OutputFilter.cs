@@ -8,7 +8,7 @@ namespace Jalnora.Architecture.Common.Services
 	/// for HasErrors and FullText at the end, and shows on the shared output those at or above the operation's
 	/// output level (Error shows errors only, Info everything).
 	/// </summary>
-	public class OutputFilter : OutputMessages
+	public class OutputFilter : OutputMessages, IOutputTarget
 	{
 		readonly TraceLevel m_OutputLevel;
 
@@ -41,6 +41,76 @@ namespace Jalnora.Architecture.Common.Services
 		{
 			if (Shows(MessageLevel.Information) && CommonServices.Output != null)
 				CommonServices.Output.AddLine(value);
+		}
+
+		public void AddWarningLine(string value)
+		{
+			Add(new OutputError(value, MessageLevel.Warning));
+		}
+
+		public void AddErrorLine(string value)
+		{
+			Add(new OutputError(value, MessageLevel.Error));
+		}
+
+		public void AddErrorLine(System.Exception exception)
+		{
+			AddErrorLine(exception.Message);
+		}
+
+		public void AddAll(IOutputMessages output, bool textOnly)
+		{
+			foreach (BaseMessage message in output)
+			{
+				OutputError error = message as OutputError;
+				if (error != null && !textOnly)
+					Add(error);
+				else
+					AddLine(message.ToString());
+			}
+		}
+
+		// Sections and the pane belong to the shared output; they are handed on to it.
+		public void StartSection(string sectionName)
+		{
+			if (CommonServices.Output != null)
+				CommonServices.Output.StartSection(sectionName);
+		}
+
+		public void StartSection(string sectionId, string sectionName)
+		{
+			if (CommonServices.Output != null)
+				CommonServices.Output.StartSection(sectionId, sectionName);
+		}
+
+		public void StartSection(string sectionName, bool reuseSection)
+		{
+			if (CommonServices.Output != null)
+				CommonServices.Output.StartSection(sectionName, reuseSection);
+		}
+
+		public void StartSection(string sectionId, string sectionName, bool reuseSection)
+		{
+			if (CommonServices.Output != null)
+				CommonServices.Output.StartSection(sectionId, sectionName, reuseSection);
+		}
+
+		public void EndSection(string sectionName, bool success)
+		{
+			if (CommonServices.Output != null)
+				CommonServices.Output.EndSection(sectionName, success);
+		}
+
+		public void EndSection(string sectionId, string sectionName, bool success)
+		{
+			if (CommonServices.Output != null)
+				CommonServices.Output.EndSection(sectionId, sectionName, success);
+		}
+
+		public void Show()
+		{
+			if (CommonServices.Output != null)
+				CommonServices.Output.Show();
 		}
 	}
 }

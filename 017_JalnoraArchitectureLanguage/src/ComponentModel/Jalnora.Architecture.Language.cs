@@ -457,9 +457,15 @@ namespace Jalnora.Architecture.Language.Parser
         ExternalObjectDefintion,
         ExternalObjectPython,
         WebObjectWorkWith,
+        GxCustomForm,
         // The upper-case names some callers use.
         RULE = Rule,
-        CONDITION = Condition
+        CONDITION = Condition,
+        // The names the knowledge manager's conversions use.
+        EXPRESSION = Expression,
+        ORDER = OrderSentence,
+        RulesSource = Rules,
+        Functions = Function
     }
 }
 

@@ -246,7 +246,7 @@ namespace CaldaTro.Common.Helpers
 			return tra != null && tra.IsBusinessComponent;
 		}
 
-		public static bool MayBePrompt(Guid type)
+		public static bool MayBePrompt(this Guid type)
 		{
 			return type == ObjClass.WebPanel || type == ObjClass.WorkPanel || type == ObjClass.SDPanel;
 		}

@@ -239,7 +239,11 @@ namespace CaldaTro.Common.Parts
 		{
 			False = 0,
 			True = 1,
-			Compatible = 2
+			Compatible = 2,
+			// The names the knowledge manager's conversion writes.
+			NonNullable = False,
+			Nullable = True,
+			NullableCompatible = Compatible
 		}
 
 		internal class IsNullableValueConverter : EnumConverter

@@ -124,21 +124,21 @@ namespace Jalnora.Packages.KnowledgeManager.Services
 
 		private static void ReadProperties(XPathNavigator nav, Entity obj, OutputMessages objOutput, string[] ignoreDeserialize, bool showPropertyErrors, bool skipValidation)
 		{
-			XPathNodeIterator it = nav.Select(KmNames.Properties);
+			XPathNodeIterator it = nav.Select(KMConstants.Properties);
 			it.MoveNext();
 			// Only the first Properties element is read; with none, the object is left as is and
 			// not marked dirty.
-			if (it != null && it.Current.Name == KmNames.Properties)
+			if (it != null && it.Current.Name == KMConstants.Properties)
 			{
 				System.Xml.Linq.XDocument doc = System.Xml.Linq.XDocument.Load(it.Current.ReadSubtree());
 				if (ignoreDeserialize != null && ignoreDeserialize.Length > 0)
 				{
 					// Removes each whole Property element whose Name is in ignoreDeserialize, so
 					// those properties keep their current values.
-					doc.Descendants(KmNames.Property)
-						.Descendants(KmNames.Name)
+					doc.Descendants(KMConstants.Property)
+						.Descendants(KMConstants.Name)
 						.Where(x => ignoreDeserialize.Contains(x.Value))
-						.Ancestors(KmNames.Property)
+						.Ancestors(KMConstants.Property)
 						.Remove();
 				}
 				OutputMessages propertyOutput = new OutputMessages();
@@ -151,7 +151,7 @@ namespace Jalnora.Packages.KnowledgeManager.Services
 				// Messages are only forwarded when requested or globally enabled; with
 				// showPropertyErrors, errors are downgraded to warnings so they do not count as
 				// failures.
-				if (showPropertyErrors || Genexus.Common.KMW.Properties.ShowPropertyErrors)
+				if (showPropertyErrors || CaldaTro.Common.KMW.Properties.ShowPropertyErrors)
 				{
 					if (propertyOutput.Count > 0)
 					{
@@ -214,7 +214,7 @@ namespace Jalnora.Packages.KnowledgeManager.Services
 		{
 			// The property name is inserted into the XPath unquoted-escaped, so a name containing
 			// an apostrophe breaks the expression.
-			XPathNodeIterator it = nav.Select(string.Format("{0}/Property[Name='{1}']/Value", KmNames.Properties, propertyName));
+			XPathNodeIterator it = nav.Select(string.Format("{0}/Property[Name='{1}']/Value", KMConstants.Properties, propertyName));
 			if (it != null)
 			{
 				it.MoveNext();

@@ -19,6 +19,7 @@ namespace Jalnora.Packages.KnowledgeManager.Services
         public const string Name = "Name";
         public const string Description = "Description";
         public const string Properties = "Properties";
+        public const string Property = "Property";
         public const string Source = "Source";
         public const string True = "True";
         public const string Type = "Type";

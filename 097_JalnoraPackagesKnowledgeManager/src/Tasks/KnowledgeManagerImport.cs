@@ -512,7 +512,7 @@ namespace Jalnora.Packages.KnowledgeManager.Tasks
 						// see the consolidated transactions. Indexes are then rebuilt.
 						if (pass == TABLE_PASS)
 						{
-							lastImportProcessSuccess &= ImportBy(items, Genexus.Common.ObjClass.Group, ref bRestore);
+							lastImportProcessSuccess &= ImportBy(items, CaldaTro.Common.ObjClass.Group, ref bRestore);
 							if (bRestore)
 								break;
 
@@ -563,7 +563,7 @@ namespace Jalnora.Packages.KnowledgeManager.Tasks
 							}
 							else
 							{
-								bool isComposableEntity = item.Type == Genexus.Common.ObjClass.Transaction || item.Type == Genexus.Common.ObjClass.Table;
+								bool isComposableEntity = item.Type == CaldaTro.Common.ObjClass.Transaction || item.Type == CaldaTro.Common.ObjClass.Table;
 								lastImportProcessSuccess &= SaveItem(item, isComposableEntity, ref bRestore);
 							}
 
@@ -854,7 +854,7 @@ namespace Jalnora.Packages.KnowledgeManager.Tasks
 		/// <param name="items">The user selected items for import.</param>
 		private void ImportLanguageTemplates(IEnumerable<IExportItem> items)
 		{
-			ICollection<ExportItem> langs = FindAll(items, Genexus.Common.ObjClass.Language);
+			ICollection<ExportItem> langs = FindAll(items, CaldaTro.Common.ObjClass.Language);
 			if (langs.Count > 0)
 			{
 				List<ObjectTemplate> templates = DefinitionProvider.LoadDefinitionsForLanguages();
@@ -987,7 +987,7 @@ namespace Jalnora.Packages.KnowledgeManager.Tasks
 					try
 					{
 						nameChange.Object.SaveHeader(new Udm.Framework.SavePreferences { CreateNewVersion = false, AllowUpdateHeader = true, UpdateCrossReference = false });
-						nameChange.Item.InternalOutput.Add(new OutputError(Genexus.Common.Resources.Messages.FormatImportOverwriteObjectSameGuid(nameChange.NewName, nameChange.OldName), MessageLevel.Information));
+						nameChange.Item.InternalOutput.Add(new OutputError(CaldaTro.Common.Resources.Messages.FormatImportOverwriteObjectSameGuid(nameChange.NewName, nameChange.OldName), MessageLevel.Information));
 					}
 					catch (Exception ex)
 					{
@@ -1137,7 +1137,7 @@ namespace Jalnora.Packages.KnowledgeManager.Tasks
 					var expItem = item as ExportItem;
 					if (expItem != null && !expItem.OnlyNormalizedData)
 					{
-						if (item.Type == Genexus.Common.ObjClass.Transaction)
+						if (item.Type == CaldaTro.Common.ObjClass.Transaction)
 						{
 							var exportItem = (ExportItem)item;
 							// The clone saves only the normalization data so that tables can
@@ -1165,7 +1165,7 @@ namespace Jalnora.Packages.KnowledgeManager.Tasks
 								}
 							}
 						}
-						else if (item.Type == Genexus.Common.ObjClass.Table)
+						else if (item.Type == CaldaTro.Common.ObjClass.Table)
 						{
 							// A table that fails on a name or guid conflict is retried after
 							// deletions have freed the name.
@@ -1249,8 +1249,8 @@ namespace Jalnora.Packages.KnowledgeManager.Tasks
 
 		public void ImportTransactionTableData(IEnumerable<IExportItem> items)
 		{
-			ICollection<ExportItem> trns = FindAll(items, Genexus.Common.ObjClass.Transaction);
-			ICollection<ExportItem> tbls = FindAll(items, Genexus.Common.ObjClass.Table);
+			ICollection<ExportItem> trns = FindAll(items, CaldaTro.Common.ObjClass.Transaction);
+			ICollection<ExportItem> tbls = FindAll(items, CaldaTro.Common.ObjClass.Table);
 
 			if (trns.Count > 0 || tbls.Count > 0)
 				m_Output.AddLine(Messages.ImportUpdatingTableInformation);
@@ -1319,7 +1319,7 @@ namespace Jalnora.Packages.KnowledgeManager.Tasks
 		{
 			// Initial-pass types, groups and models are saved elsewhere, so no numbered pass takes
 			// them. This keeps them from being saved twice.
-			if (s_InitialPass.Contains(objType) || objType == Genexus.Common.ObjClass.Group || objType == EntityType.BuiltInType.Model)
+			if (s_InitialPass.Contains(objType) || objType == CaldaTro.Common.ObjClass.Group || objType == EntityType.BuiltInType.Model)
 				return false;
 
 			// The last pass takes every type no earlier pass claimed. For example, a Theme or
@@ -1338,27 +1338,27 @@ namespace Jalnora.Packages.KnowledgeManager.Tasks
 		static readonly Guid[][] s_ArrOrder = new Guid[PASS_COUNT - 1][]{
 			//ORDER OF PROPERTIES === PASS
 			//Pass 0
-			new Guid[]{KBObjectClasses.Module, Genexus.Common.ObjClass.Folder, Genexus.Common.ObjClass.GeneratorCategory, Genexus.Common.ObjClass.DataStoreCategory, Genexus.Common.ObjClass.Language},
+			new Guid[]{KBObjectClasses.Module, CaldaTro.Common.ObjClass.Folder, CaldaTro.Common.ObjClass.GeneratorCategory, CaldaTro.Common.ObjClass.DataStoreCategory, CaldaTro.Common.ObjClass.Language},
 			//Pass 1
-			new Guid[]{Genexus.Common.ObjClass.ExternalObject},
+			new Guid[]{CaldaTro.Common.ObjClass.ExternalObject},
 			//Pass 2
-			new Guid[]{Genexus.Common.ObjClass.Transaction},
+			new Guid[]{CaldaTro.Common.ObjClass.Transaction},
 			//Pass 3
-			new Guid[]{Genexus.Common.ObjClass.Table},
+			new Guid[]{CaldaTro.Common.ObjClass.Table},
 			//Pass 4
-			new Guid[]{Genexus.Common.ObjClass.Report, Genexus.Common.ObjClass.Procedure},
+			new Guid[]{CaldaTro.Common.ObjClass.Report, CaldaTro.Common.ObjClass.Procedure},
 			//Pass 5
-			new Guid[]{Genexus.Common.ObjClass.WebPanel, Genexus.Common.ObjClass.WorkPanel}
+			new Guid[]{CaldaTro.Common.ObjClass.WebPanel, CaldaTro.Common.ObjClass.WorkPanel}
 		};
 
 		static readonly Guid[] s_InitialPass = new Guid[]{
-			Genexus.Common.ObjClass.ThemeClass,
-			Genexus.Common.ObjClass.ThemeColor,
-			Genexus.Common.ObjClass.ThemeTransformation,
-			Genexus.Common.ObjClass.Theme,
-			Genexus.Common.ObjClass.Domain,
-			Genexus.Common.ObjClass.Attribute,
-			Genexus.Common.ObjClass.SDT
+			CaldaTro.Common.ObjClass.ThemeClass,
+			CaldaTro.Common.ObjClass.ThemeColor,
+			CaldaTro.Common.ObjClass.ThemeTransformation,
+			CaldaTro.Common.ObjClass.Theme,
+			CaldaTro.Common.ObjClass.Domain,
+			CaldaTro.Common.ObjClass.Attribute,
+			CaldaTro.Common.ObjClass.SDT
 		};
 
 		private void Backup(KBModel model)

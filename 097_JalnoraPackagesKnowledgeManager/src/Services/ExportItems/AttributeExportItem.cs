@@ -7,6 +7,7 @@ using Jalnora.Architecture.Common.Services.KMW;
 using CaldaTro.Common.Objects;
 using CaldaTro.Common;
 using Jalnora.Common.Properties;
+using Attribute = CaldaTro.Common.Objects.Attribute;
 
 namespace Jalnora.Packages.KnowledgeManager.Services.ExportItems
 {
