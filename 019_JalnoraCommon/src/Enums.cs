@@ -16,7 +16,7 @@ namespace Jalnora.Common
 		Unknown,
 		// The names the entity layers use: an entity history operation (Insert 1, Update 2, Delete 3)
 		// casts to the same values.
-		New = Inserted, Insert = Inserted, Create = Inserted,
+		New = Inserted, ModeNew = Inserted, Insert = Inserted, Create = Inserted,
 		Update = Modified, Changed = Modified, Dirty = Modified, Edit = Modified,
 		Delete = Deleted, Removed = Deleted,
 		Clean = Unchanged, Original = Unchanged, View = Unchanged, None = Unchanged, Default = Unchanged, Undefined = Unchanged, Nothing = Unchanged,

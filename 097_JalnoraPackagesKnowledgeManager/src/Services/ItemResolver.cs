@@ -1,4 +1,5 @@
 using System;
+using Jalnora.Udm.Framework;
 using System.Collections.Generic;
 
 using Jalnora.Architecture.Common.Objects;

@@ -1,4 +1,5 @@
 using System;
+using Jalnora.Udm.Framework;
 using System.Linq;
 using Jalnora.Architecture.Common.Objects;
 using Jalnora.Architecture.Common.Services;
