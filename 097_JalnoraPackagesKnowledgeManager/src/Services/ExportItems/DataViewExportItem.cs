@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using Jalnora.Architecture.Common.Objects;
+using Jalnora.Architecture.Common.Services;
 using Jalnora.Architecture.Common.Services.KMW;
 using Jalnora.Packages.KnowledgeManager.Helpers;
 using Jalnora.Common.Diagnostics;
