@@ -228,7 +228,7 @@ namespace Jalnora.Packages.KnowledgeManager.Services.Export
         {
             // Knowledge base objects whose reference type ranks below ByKey are written as
             // references by a dedicated serializer instead of in full.
-            if (value != null && value is KBObject && options.ReferenceType < KmwKBObjectReferenceType.ByKey)
+            if (value != null && value is KBObject && options.ReferenceType < KmwReferenceType.ByKey)
                 return new KmwKBObjectReferenceSerializer();
             return options.Serializer;
         }

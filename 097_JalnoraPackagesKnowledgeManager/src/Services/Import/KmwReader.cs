@@ -107,7 +107,7 @@ namespace Jalnora.Packages.KnowledgeManager.Services.Import
         #endregion
     }
 
-    public class KmwPropInfo<TKmwElement> where TKmwElement : Attribute
+    public class KmwPropInfo<TKmwElement> where TKmwElement : KmwElementAttribute
     {
         public PropertyInfo Info { get; private set; }
         public TKmwElement Options { get; private set; }

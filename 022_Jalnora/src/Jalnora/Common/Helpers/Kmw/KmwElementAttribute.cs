@@ -29,6 +29,41 @@ namespace Jalnora.Common.Helpers.Kmw
             Name = name;
         }
 
+        /// <summary>
+        /// A copy of other options (a property's marker copied before defaults are merged in).
+        /// </summary>
+        public KmwElementAttribute(KmwElementAttribute options)
+        {
+            Name = options.Name;
+            Type = options.Type;
+            UseElementRoot = options.UseElementRoot;
+            SerializeProperties = options.SerializeProperties;
+            ReferenceType = options.ReferenceType;
+            IgnoreElementList = options.IgnoreElementList;
+            CustomSerializerType = options.CustomSerializerType;
+            CustomPropertyFilterType = options.CustomPropertyFilterType;
+        }
+
+        /// <summary>
+        /// Takes from the object type's own marker what these options leave unset: the name, the
+        /// markup form, the reference form, the ignored elements, the serializer and the filter.
+        /// </summary>
+        public void LoadDefaultsFrom(KmwElementAttribute defaults)
+        {
+            if (string.IsNullOrEmpty(Name))
+                Name = defaults.Name;
+            if (Type == KmwElementType.Default)
+                Type = defaults.Type;
+            if (ReferenceType == default(KmwReferenceType))
+                ReferenceType = defaults.ReferenceType;
+            if (string.IsNullOrEmpty(IgnoreElementList))
+                IgnoreElementList = defaults.IgnoreElementList;
+            if (CustomSerializerType == null)
+                CustomSerializerType = defaults.CustomSerializerType;
+            if (CustomPropertyFilterType == null)
+                CustomPropertyFilterType = defaults.CustomPropertyFilterType;
+        }
+
         public string Name { get; set; }
         public KmwElementType Type { get; set; }
         public bool UseElementRoot { get; set; }

@@ -9,6 +9,8 @@ namespace Jalnora.Common.Helpers.Kmw
         Name,
         Reference,
         Full,
-        Qualified
+        Qualified,
+        // The export writes a knowledge base object whose reference type is below ByKey as a reference.
+        ByKey
     }
 }
