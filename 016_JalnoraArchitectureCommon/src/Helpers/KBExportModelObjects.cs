@@ -23,6 +23,8 @@ namespace Jalnora.Architecture.Common.Helpers
 		private readonly IEnumerable<IdentityMapItem> m_IdentityMap;
 		private readonly Dictionary<Guid, IExportItem> m_KnownItems;
 		private readonly Dictionary<EntityKey, IExportItem> m_Headers;
+		private readonly List<IExportItem> m_Items;
+		private readonly HashSet<EntityKey> m_UsedHeaders;
 		private bool m_Disposed;
 
 		public KBExportModelObjects(KBModel baseModel, KBModel factoryModel, KBModel importModel, IKnowledgeManagerImport import, IEnumerable<IExportItem> items, IEnumerable<IdentityMapItem> identityMap)
@@ -35,13 +37,45 @@ namespace Jalnora.Architecture.Common.Helpers
 			m_IdentityMap = identityMap ?? Enumerable.Empty<IdentityMapItem>();
 			m_KnownItems = new Dictionary<Guid, IExportItem>();
 			m_Headers = new Dictionary<EntityKey, IExportItem>();
+			m_Items = new List<IExportItem>(items ?? Enumerable.Empty<IExportItem>());
+			m_UsedHeaders = new HashSet<EntityKey>();
 
-			foreach (IExportItem item in items ?? Enumerable.Empty<IExportItem>())
+			CheckForKnownItems();
+		}
+
+		/// <summary>
+		/// Takes as known the items that are now to be imported (an item's import state may change after the
+		/// first check); the first item of a guid wins.
+		/// </summary>
+		public void CheckForKnownItems()
+		{
+			foreach (IExportItem item in m_Items)
 			{
-				// The first item of a guid wins.
 				if (IsObjectExportItem(item) && MustImport(item) && ConsiderAsKnownItem(item) && !m_KnownItems.ContainsKey(item.Guid))
 					m_KnownItems.Add(item.Guid, item);
 			}
+		}
+
+		/// <summary>
+		/// The guid the export's identity map gives an object of that type and name; Guid.Empty when it has none.
+		/// </summary>
+		public Guid GetGuidFromIdentityMap(Guid type, QualifiedName name)
+		{
+			foreach (IdentityMapItem map in m_IdentityMap)
+			{
+				if (map.Type == type && string.Equals(map.FullName, name.ToString(), StringComparison.OrdinalIgnoreCase))
+					return map.Guid;
+			}
+			return Guid.Empty;
+		}
+
+		/// <summary>
+		/// The keys of the saved headers that no lookup asked for.
+		/// </summary>
+		[Obsolete("The headers are kept only while the import runs.")]
+		public IEnumerable<EntityKey> UnusedHeaders
+		{
+			get { return m_Headers.Keys.Where(key => !m_UsedHeaders.Contains(key)).ToList(); }
 		}
 
 		/// <summary>
@@ -57,6 +91,8 @@ namespace Jalnora.Architecture.Common.Helpers
 			m_IdentityMap = fromModel.m_IdentityMap;
 			m_KnownItems = fromModel.m_KnownItems;
 			m_Headers = fromModel.m_Headers;
+			m_Items = fromModel.m_Items;
+			m_UsedHeaders = fromModel.m_UsedHeaders;
 		}
 
 		public KBModel BaseModel
@@ -148,7 +184,10 @@ namespace Jalnora.Architecture.Common.Helpers
 		{
 			IExportItem item;
 			if (!EntityKey.IsNullOrEmpty(key) && m_Headers.TryGetValue(key, out item))
+			{
+				m_UsedHeaders.Add(key);
 				return ReturnObjectFrom(item);
+			}
 
 			return base.Get(key);
 		}

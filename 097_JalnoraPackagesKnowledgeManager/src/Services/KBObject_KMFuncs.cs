@@ -14,7 +14,7 @@ using Jalnora.Common.Properties;
 
 namespace Jalnora.Packages.KnowledgeManager.Services
 {
-	internal class KBObject_KMFuncs
+	internal static class KBObject_KMFuncs
 	{
 		public static void ReadFrom(XPathNavigator nav, KBModel model, KBObject obj, OutputMessages output)
 		{
@@ -180,7 +180,7 @@ namespace Jalnora.Packages.KnowledgeManager.Services
 			}
 		}
 
-		public static void ReadPropertyValue(System.Xml.XPath.XPathNavigator nav, Jalnora.Architecture.Common.Objects.KBObject obj, string propertyName)
+		public static void ReadPropertyValue(this System.Xml.XPath.XPathNavigator nav, Jalnora.Architecture.Common.Objects.KBObject obj, string propertyName)
 		{
 			string propertyValueString;
 
@@ -194,7 +194,7 @@ namespace Jalnora.Packages.KnowledgeManager.Services
 			}
 		}
 
-		public static bool ReadPropertyValue<PropType>(System.Xml.XPath.XPathNavigator nav, Jalnora.Common.Properties.PropertiesObject definitionObj, string propertyName, out PropType propertyValue)
+		public static bool ReadPropertyValue<PropType>(this System.Xml.XPath.XPathNavigator nav, Jalnora.Common.Properties.PropertiesObject definitionObj, string propertyName, out PropType propertyValue)
 		{
 			string propertyValueString;
 
