@@ -366,6 +366,19 @@ namespace Jalnora.Common.Properties
         }
 
         /// <summary>
+        /// Reports as an error each applicable property whose value its validator refuses (an import checks the
+        /// values it has read so).
+        /// </summary>
+        public void ValidateState(OutputMessages output)
+        {
+            foreach (PropertyManager.PropertySpecDescriptor descriptor in GetPropertiesDescriptors())
+            {
+                if (descriptor.IsApplicable && !descriptor.HasValidValue)
+                    output.Add(new OutputError(string.Format(CultureInfo.CurrentCulture, "The value of property '{0}' is not valid", descriptor.Name), MessageLevel.Error));
+            }
+        }
+
+        /// <summary>
         /// The value as its converter writes it in the invariant culture.
         /// </summary>
         public string GetPropertyValueString(string propName)

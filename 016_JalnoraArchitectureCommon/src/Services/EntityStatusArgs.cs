@@ -39,7 +39,6 @@ namespace Jalnora.Architecture.Common.Services
 			{
 				case KBObjectStatus.Successful:
 				case KBObjectStatus.OK:
-				case KBObjectStatus.IsOK:
 				case KBObjectStatus.Valid:
 				case KBObjectStatus.Imported:
 				case KBObjectStatus.Inserted:

@@ -565,7 +565,6 @@ namespace Jalnora.Architecture.Common.Services
 		Imported = 1002,
 		Inserted = 1003,
 		Invalid = 1004,
-		IsOK = 1005,
 		Missing = 1006,
 		New = 1007,
 		OK = 1008,
