@@ -28,6 +28,9 @@ namespace Jalnora.Common
 		// The pattern layers' names: an added or removed element, an instance to save; a part whose
 		// instance is forced up to date or whose default is combined in.
 		Add = Inserted, Remove = Deleted, Save = Modified, Force, Combine,
+		// The knowledge manager's names: an object made only to read an export into (Design) and an item that
+		// is the client's own (Client).
+		Design, Client,
 		// The workflow layer's name: a saved record put into query mode is unchanged.
 		Query = Unchanged
     }    

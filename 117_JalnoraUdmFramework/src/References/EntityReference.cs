@@ -28,6 +28,11 @@ namespace Jalnora.Udm.Framework.References
         /// An object calls another.
         /// </summary>
         public const int Call = 5;
+
+        /// <summary>
+        /// A usage link (as opposed to a composition), the name the export's dependency walk uses.
+        /// </summary>
+        public const int Link = UsedObject;
     }
     /// <summary>
     /// A reference from one <see cref="EntityKey"/> to another (which is usually external).

@@ -46,6 +46,8 @@ namespace Jalnora.Udm.Framework.References
 		All = Hard,
 		// More names the callers use: the ones that keep their target are hard, the others weak.
 		Strong = Hard,
+		/// <summary>A composition: the object is contained by the other (as an attribute by its transaction).</summary>
+		ContainedBy = Hard,
 		Default = Hard,
 		Dependency = Hard,
 		Direct = Hard,

@@ -102,7 +102,7 @@ namespace Jalnora.Packages.KnowledgeManager.Services.ExportItems
                 // A new environment is needed when nothing matched, or when only the name matched
                 // while identities are compared by guid.
                 if (m_LocalEnvironment == null 
-                    || (m_LocalEnvironment.Guid != Guid && Import.Options.IdentityType == Jalnora.KM.Framework.Services.ForeignIdentityMap.IdentityType.Guid))
+                    || (m_LocalEnvironment.Guid != Guid && Import.Options.IdentityType == ImportOptions.ObjectIdentityType.ByGuid))
                 {
                     // Issue 2199. Bug found when importing the KM into a different model.
                     // If the environment with the same name is not found:
