@@ -1,7 +1,7 @@
 namespace Jalnora.Common.Location
 {
 	/// <summary>
-	/// A message's link to a web page: the address and the text shown for it.
+	/// A web address an output line points to, with the text it is shown with.
 	/// </summary>
 	public class UrlPosition : IPosition
 	{
@@ -17,7 +17,7 @@ namespace Jalnora.Common.Location
 
 		public override string ToString()
 		{
-			return Text;
+			return Text + ": " + Url;
 		}
 	}
 }

@@ -8,6 +8,7 @@ namespace CaldaTro.Common.Objects
 		Automatic,
 		User,
 		System,
+		Logical,
 		// The names the normalization reads: indexes of the table structure, and those of the DBMS.
 		Structure = Automatic,
 		DBMS = System,

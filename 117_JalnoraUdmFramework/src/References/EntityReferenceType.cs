@@ -50,6 +50,7 @@ namespace Jalnora.Udm.Framework.References
 		ContainedBy = Hard,
 		Default = Hard,
 		Dependency = Hard,
+		Table = Hard,
 		Direct = Hard,
 		Explicit = Hard,
 		EmbeddedPart = Hard,
