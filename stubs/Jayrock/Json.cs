@@ -50,6 +50,9 @@ namespace Jayrock.Json
 
 		public void Flush() { m_Json.Flush(); }
 
+		// Ends the writing; the text writer is its owner's to close (CloseOutput is off).
+		public void Close() { m_Json.Flush(); }
+
 		public override string ToString()
 		{
 			m_Json.Flush();

@@ -49,6 +49,7 @@ namespace Jalnora.Packages.Tests
 			Assert.Contains("Jalnora.Packages.Comparer.BL.Package", types);
 			Assert.Contains("Jalnora.Packages.GxCloud.BL.Package", types);
 			Assert.Contains("Jalnora.Packages.HelpGenerator.Package", types);
+			Assert.Contains("Jalnora.Packages.Generators.Package", types);
 
 			Assert.True(BLServices.IsComparerAvailable);
 			Assert.NotNull(BLServices.Merge);

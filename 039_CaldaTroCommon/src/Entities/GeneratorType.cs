@@ -55,5 +55,13 @@ namespace CaldaTro.Common.Entities
 		DotnetCF = 117,
 		NetCFMobile = 118,
 		ASPNETLocalCenter = 119,
+		// Names the generators' package (091) uses.
+		Yamel = RubyWeb,
+		NetCF = DotnetCF,
+		VCsharpWin = CSharpWin,
+		VO = 120,
+		VCSharp = 121,
+		JavaScriptServer = 122,
+		pNex = 123,
 	}
 }
