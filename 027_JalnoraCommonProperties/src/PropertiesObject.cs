@@ -274,6 +274,11 @@ namespace Jalnora.Common.Properties
         /// The object's stored values are read first (OnBeforePropertyAccess), so a value set is not
         /// overwritten when they are read later.
         /// </summary>
+        public void SetPropertyValue<T>(string propName, T value)
+        {
+            SetPropertyValue(propName, (object)value);
+        }
+
         public void SetPropertyValue(string propName, object value)
         {
             CheckDefinition(propName);
@@ -358,6 +363,19 @@ namespace Jalnora.Common.Properties
         public IEnumerable<PropertyManager.PropertySpecDescriptor> GetPropertiesDescriptors()
         {
             return m_Manager.GetPropertiesDescriptors();
+        }
+
+        /// <summary>
+        /// Reports as an error each applicable property whose value its validator refuses (an import checks the
+        /// values it has read so).
+        /// </summary>
+        public void ValidateState(OutputMessages output)
+        {
+            foreach (PropertyManager.PropertySpecDescriptor descriptor in GetPropertiesDescriptors())
+            {
+                if (descriptor.IsApplicable && !descriptor.HasValidValue)
+                    output.Add(new OutputError(string.Format(CultureInfo.CurrentCulture, "The value of property '{0}' is not valid", descriptor.Name), MessageLevel.Error));
+            }
         }
 
         /// <summary>

@@ -26,7 +26,7 @@ namespace Jalnora.Packages.KnowledgeManager.Services.Export
     /// optional start element, then its attribute-typed properties, extended metadata,
     /// element-typed properties and collections, then its properties object and categories.
     /// </summary>
-    internal class KmwWriter : IKmwWriter
+    internal class KmwWriter : IKmwWriter, IDisposable
     {
         private readonly XmlWriter m_Writer;
 
@@ -228,7 +228,7 @@ namespace Jalnora.Packages.KnowledgeManager.Services.Export
         {
             // Knowledge base objects whose reference type ranks below ByKey are written as
             // references by a dedicated serializer instead of in full.
-            if (value != null && value is KBObject && options.ReferenceType < KmwKBObjectReferenceType.ByKey)
+            if (value != null && value is KBObject && options.ReferenceType < KmwReferenceType.ByKey)
                 return new KmwKBObjectReferenceSerializer();
             return options.Serializer;
         }
