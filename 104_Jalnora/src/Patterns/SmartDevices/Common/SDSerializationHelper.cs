@@ -57,7 +57,7 @@ namespace Jalnora.Patterns.SmartDevices.Common
             return null;
         }
 
-        protected void AddElementReferences(PatternInstanceElement element, Func<PropDefinition, bool> filter)
+        protected void AddElementReferences(PatternInstanceElement element, Func<PropDefinition, bool> filter = null)
         {
             object val;
             if (m_OutputData.TryGetValue("References", out val))
