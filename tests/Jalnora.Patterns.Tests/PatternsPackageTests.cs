@@ -37,6 +37,7 @@ namespace Jalnora.Patterns.Tests
 	public class PatternsPackageTests : IClassFixture<PackageHost>
 	{
 		private static readonly Guid CategoryId = new Guid("7060F06D-C463-43ab-A208-A9385E2A6895");
+		private static readonly Guid DashboardId = new Guid("9BDCC055-174E-4af6-96CB-A2CEEF6C5F09");
 		private readonly PackageHost m_Host;
 
 		public PatternsPackageTests(PackageHost host)
@@ -64,6 +65,25 @@ namespace Jalnora.Patterns.Tests
 			Assert.True(item.FindAttribute("attribute").IsReferenceType());
 			Assert.Equal(typeof(bool), item.FindAttribute("visible").GetImplementationType());
 			Assert.Equal("Category<Object>", category.SettingsSpecification.FindSpecificationType("TransactionsName").FindAttribute("category").GetDefaultValue());
+		}
+
+		[Fact]
+		public void ThePatternsPackageLoadsTheDashboardPattern()
+		{
+			CheckDashboardPattern();
+		}
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		private static void CheckDashboardPattern()
+		{
+			PatternDefinition dashboard = PatternEngine.GetPatternDefinition(DashboardId);
+			Assert.NotNull(dashboard);
+			Assert.Same(dashboard, PatternEngine.GetPatternDefinition("Dashboard"));
+			Assert.Contains(AppDomain.CurrentDomain.GetAssemblies(), a => a.GetName().Name == "Jalnora.Patterns.Dashboard");
+
+			SpecificationType items = dashboard.InstanceSpecification.FindSpecificationType("Items");
+			Assert.NotNull(items);
+			Assert.True(dashboard.InstanceSpecification.FindSpecificationType("Link").FindAttribute("ImageReference").IsReferenceType());
 		}
 
 		[Fact]
