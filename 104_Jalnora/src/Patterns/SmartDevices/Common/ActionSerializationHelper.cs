@@ -127,13 +127,12 @@ namespace Jalnora.Patterns.SmartDevices.Common
 		private static IAction ReadAction(ParserInfo info, KBObjectPart part, string statement, int line)
 		{
 			int open = statement.IndexOf('(');
-			string target = (open < 0 ? statement : statement.Substring(0, open)).Trim();
-			bool isCall = target.Length > 0 && target.All(c => char.IsLetterOrDigit(c) || c == '_' || c == '.')
-				&& (open < 0 ? statement.IndexOf(' ') < 0 : statement.EndsWith(")"));
+			string target = open < 0 ? string.Empty : statement.Substring(0, open).Trim();
+			bool isCall = target.Length > 0 && target.All(c => char.IsLetterOrDigit(c) || c == '_' || c == '.') && statement.EndsWith(")");
 			if (!isCall)
 				return new ErrorAction(string.Format("'{0}' cannot be converted to an action", statement), new SourcePosition(part, line, 1));
 
-			List<string> parameters = open < 0 ? new List<string>() : SplitParameters(statement.Substring(open + 1, statement.Length - open - 2));
+			List<string> parameters = SplitParameters(statement.Substring(open + 1, statement.Length - open - 2));
 			string objectName = target.Split('.')[0];
 			KBObject calledObject = info != null && info.Model != null ? info.Model.Objects.GetByName("Objects", null, objectName).FirstOrDefault() : null;
 			return new CallAction(target, calledObject, parameters);
