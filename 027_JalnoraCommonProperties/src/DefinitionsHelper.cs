@@ -17,5 +17,13 @@ namespace Jalnora.Common.Properties
         {
             return GetPropertiesDefinitionKey(typeof(T));
         }
+
+        /// <summary>
+        /// The property descriptors of a class.
+        /// </summary>
+        public static System.ComponentModel.PropertyDescriptorCollection GetDefinitions(Type type)
+        {
+            return System.ComponentModel.TypeDescriptor.GetProperties(type);
+        }
     }
 }

@@ -279,7 +279,7 @@ namespace CaldaTro.WebIdeProxy
                 }
                 environmentObject.Description = env.Name;
                 environmentObject.Id = env.Key.Type + "-" + env.Key.Id;
-                environmentObject.Properties = new GxPropertiesObject(PropertiesObject.GetFrom(env));
+                environmentObject.Properties = new GxPropertiesObject(Jalnora.Common.Properties.PropertiesObject.GetFrom(env));
                 // The icon is taken from the trimmed GeneratedLanguage property. A missing
                 // property or a null value throws.
                 environmentObject.Icon = environmentObject.Properties.GetProperty("GeneratedLanguage").Value.ToString().Trim();
@@ -389,7 +389,7 @@ namespace CaldaTro.WebIdeProxy
                     {
                         environmentObject.Description = env.Name; ;
                         environmentObject.Id = env.Key.Type + "-" + env.Key.Id;
-                        environmentObject.Properties = new GxPropertiesObject(PropertiesObject.GetFrom(env));
+                        environmentObject.Properties = new GxPropertiesObject(Jalnora.Common.Properties.PropertiesObject.GetFrom(env));
                         environmentObject.Type = "environment";
                     }
                 }

@@ -35,3 +35,7 @@ namespace Jalnora.Common.Services { }
 namespace Jalnora.Udm.Framework.Tooling { }
 namespace Jalnora.Packages.Gx { }
 namespace Jalnora.Packages.Patterns.Magic { }
+namespace Jalnora.GXplorer.Runtime { }
+namespace Jalnora.GXplorer.Runtime.Properties { }
+namespace Jalnora.WinEditor.DesignerControl { }
+namespace Jalnora.Patterns.WorkWithDevices.Objects { }

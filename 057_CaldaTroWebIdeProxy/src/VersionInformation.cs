@@ -64,7 +64,7 @@ namespace CaldaTro.WebIdeProxy
                                                     typeof(DataView).GUID, 
                                                     typeof(ExternalObject).GUID,
                                                     typeof(Group).GUID,
-                                                    typeof(Language).GUID, 
+                                                    typeof(CaldaTro.Common.Objects.Language).GUID, 
                                                     typeof(Procedure).GUID, 
                                                     typeof(Report).GUID, 
                                                     typeof(SDT).GUID, 

@@ -217,7 +217,7 @@ namespace CaldaTro.WebIdeProxy.Build
 							SaveFile(res.FileName, res.FileContent);
 							break;
 						case "OUTPUT":
-							OutputMessage outmsg = BuildMessage.Create<OutputMessage>(item);
+							BuildServer.Data.OutputMessage outmsg = BuildMessage.Create<BuildServer.Data.OutputMessage>(item);
 							lock (this)
 							{
 								// Unlike the local runner, the state is overwritten even with -1

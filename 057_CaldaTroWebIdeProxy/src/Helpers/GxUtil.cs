@@ -10,7 +10,7 @@ using NormeTra.Common;
 using Jalnora.Common;
 using System.Collections.Generic;
 
-using CaldaTro.WebIdeProxy.Services.ArchitectureServices;
+using static CaldaTro.WebIdeProxy.Services.ArchitectureServices;
 
 using CaldaTro.WebIdeProxy.Objects;
 using Jalnora.Architecture.Common.Packages;
@@ -50,7 +50,7 @@ namespace CaldaTro.WebIdeProxy.Helpers
         /// </summary>
         /// <param name="o"></param>
         /// <returns></returns>
-        public static string ToJson(Object o)
+        public static string ToJson(System.Object o)
         {
             JavaScriptSerializer JS = new JavaScriptSerializer();
             return JS.Serialize(o);
@@ -399,7 +399,7 @@ namespace CaldaTro.WebIdeProxy.Helpers
         /// </summary>
         /// <param name="o"></param>
         /// <returns></returns>
-        public static String ObjectToString(Object o)
+        public static String ObjectToString(System.Object o)
         {
             if (o == null)
             {

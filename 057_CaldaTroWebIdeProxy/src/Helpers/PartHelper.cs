@@ -62,7 +62,7 @@ namespace CaldaTro.WebIdeProxy.Helpers
 
             foreach (Jalnora.Udm.Framework.References.EntityReference reference in part.GetPartReferences())
             {
-                if (reference.LinkType == Jalnora.Udm.Framework.References.ReferenceType.Source)
+                if (reference.LinkType == Jalnora.Udm.Framework.References.LinkType.UsedObject)
                 {
                     KBObject justDevelopedObject = KBObject.Get(part.Model, reference.To);
 

@@ -94,7 +94,7 @@ namespace CaldaTro.WebIdeProxy.Helpers
             }
             catch (Exception e)
             {
-                Jalnora.Common.Helpers.GxUtil.LogException(e);
+                GxUtil.LogException(e);
                 return string.Empty;
             }
         }

@@ -120,7 +120,7 @@ namespace CaldaTro.WebIdeProxy.Helpers
             if (ret == 0)
             {
                 string xmlString = AuthorizationHelper.GetXmlData("GXAuthorize", null, (xw) =>
-                                                        AuthorizationHelper.AddProductToXml(xw, info, AddProduct.gu));
+                                                        AuthorizationHelper.AddProductToXml(xw, info, AddProduct.Uninstall));
                 string file = (BLManager.PoductId == PROD_GXQUERY || BLManager.PoductId == PROD_GXQUERY_CORPORATE) ? "GXquery" : "GXServer";
                 string filePath = Path.Combine(PathHelper.WebStartupPath, "..\\" + file);
                 string fileAdd = "";

@@ -15,7 +15,7 @@ namespace CaldaTro.WebIdeProxy.Helpers
         {
             KnowledgeBase knowledgeBase = model.InnerModel.KB;
             int modelGuid = model.ID;
-            Language sourceLang = Language.Get(model.InnerModel, langName);
+            CaldaTro.Common.Objects.Language sourceLang = CaldaTro.Common.Objects.Language.Get(model.InnerModel, langName);
             if (sourceLang != null)
             {
                 translation = TranslationCache.GetTranslationFor(knowledgeBase, modelGuid, sourceLang.Id, msg);
@@ -31,7 +31,7 @@ namespace CaldaTro.WebIdeProxy.Helpers
         /// </summary>
         public bool SetTranslation(GxKBModel model, string langName, string msg, string translation)
         {
-            Language sourceLang = Language.Get(model.InnerModel, langName);
+            CaldaTro.Common.Objects.Language sourceLang = CaldaTro.Common.Objects.Language.Get(model.InnerModel, langName);
             if (sourceLang != null)
             {
                 bool messageUpdated = false;
@@ -48,7 +48,7 @@ namespace CaldaTro.WebIdeProxy.Helpers
                 {
                     // A new entry gets its number as count + 1 and is always stored as a constant
                     // message.
-                    CaldaTro.Common.Parts.Translation t = new CaldaTro.Common.Parts.Translation(sourceLang.LNGStructure, sourceLang.LNGStructure.Translations.Count + 1, msg, translation, CaldaTro.Common.Parts.Translation.MessageType.CONSTANT);
+                    CaldaTro.Common.Parts.Translation t = new CaldaTro.Common.Parts.Translation(sourceLang.LNGStructure, sourceLang.LNGStructure.Translations.Count + 1, msg, translation, CaldaTro.Common.Parts.Translation.MessageType.User);
                     sourceLang.LNGStructure.Translations.Add(t);
                 }
                 // Marking the structure dirty before Save makes sure the change is written.

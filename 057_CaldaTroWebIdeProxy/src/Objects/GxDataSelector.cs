@@ -81,7 +81,7 @@ namespace CaldaTro.WebIdeProxy.Objects
                 sb.AppendLine();
                 sb.AppendLine("Defined By:");
                 sb.AppendLine("{");
-                foreach (DataSelectorAttribute att in m_dataSelector.DataSelectorStructure.Root.DefinedByAttributes)
+                foreach (DataSelectorAttribute att in m_dataSelector.DataSelectorStructure.Root.Attributes)
                 {
                     sb.AppendFormat("     {0}\r\n", att.Name);
                 }

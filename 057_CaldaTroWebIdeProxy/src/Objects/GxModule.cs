@@ -13,9 +13,9 @@ namespace CaldaTro.WebIdeProxy.Objects
         /// <summary>
         /// Null when the wrapped object is not a Module.
         /// </summary>
-        Module m_module { get { return m_kbo as Module; } }
+        Jalnora.Architecture.Common.Objects.Module m_module { get { return m_kbo as Jalnora.Architecture.Common.Objects.Module; } }
 
-        public GxModule(Module obj)
+        public GxModule(Jalnora.Architecture.Common.Objects.Module obj)
             : base(obj)
         {
         }
@@ -32,7 +32,7 @@ namespace CaldaTro.WebIdeProxy.Objects
 
         public override GxPropertiesObjectDefinition Definition
         {
-            get { return GxPropDefinitionsCache.Instance.GetDefinition(typeof(Module)); }
+            get { return GxPropDefinitionsCache.Instance.GetDefinition(typeof(Jalnora.Architecture.Common.Objects.Module)); }
         }
 
         public GxKBObject asGxKBObject()

@@ -566,7 +566,7 @@ namespace CaldaTro.WebIdeProxy.Output
         private OutputServiceStarter()
         {
             //Always add ourselves as an output target
-            Jalnora.Architecture.Common.Services.CommonServices.Output.AddListener(new OutputService());
+            Jalnora.Architecture.Common.Services.CommonServices.Output.AddListener((IMultipleOutputTarget)new OutputService());
         }
 
         internal static void Start() { }

@@ -73,7 +73,7 @@ namespace CaldaTro.WebIdeProxy.Parts
 
         private class WebContentConverter : CaldaTro.Common.Wiki.ContentConverter
         {
-            internal WebContentConverter(Architecture.Common.Objects.Module module)
+            internal WebContentConverter(Jalnora.Architecture.Common.Objects.Module module)
                 : base(module)
             {
             }
@@ -121,9 +121,9 @@ namespace CaldaTro.WebIdeProxy.Parts
             protected override string RenderToBeDefinedWikiPageLink(string desc, string type, int id, string name)
             {
                 string prefix = GetPrefix(type);
-                if (new Guid(type) == Architecture.Common.KBObjectClasses.MissingKBObject)
+                if (new Guid(type) == Jalnora.Architecture.Common.KBObjectClasses.MissingKBObject)
                 {
-                    Architecture.Common.Objects.MissingKBObject missingObj = Architecture.Common.Objects.MissingKBObject.Get(Model, id);
+                    Jalnora.Architecture.Common.Objects.MissingKBObject missingObj = Jalnora.Architecture.Common.Objects.MissingKBObject.Get(Model, id);
                     if (missingObj != null)
                     {
                         if (missingObj.ReferencedType != null)
@@ -135,7 +135,7 @@ namespace CaldaTro.WebIdeProxy.Parts
                     }
                 }
 
-                if (Elderen.Common.Wiki.KBObjectTypeMapper.IsWikiType(type))
+                if (CaldaTro.Common.Wiki.KBObjectTypeMapper.IsWikiType(type))
                 {
                     return prefix + "." + (desc == "unknown" ? name : desc) +
                         CaldaTro.Common.Wiki.HtmlHelper.Link("javascript:gx.fx.ctx.notify( null, new Array(\"WikiCreateDoc\"), {Data:\"" + type.ToLower() + "-" + name + "\"});", "?");
@@ -150,9 +150,9 @@ namespace CaldaTro.WebIdeProxy.Parts
             {
                 string prefix = GetPrefix(type);
 
-                if (new Guid(type) == Architecture.Common.KBObjectClasses.MissingKBObject)
+                if (new Guid(type) == Jalnora.Architecture.Common.KBObjectClasses.MissingKBObject)
                 {
-                    Architecture.Common.Objects.MissingKBObject missingObj = Architecture.Common.Objects.MissingKBObject.Get(Model, int.Parse(name));
+                    Jalnora.Architecture.Common.Objects.MissingKBObject missingObj = Jalnora.Architecture.Common.Objects.MissingKBObject.Get(Model, int.Parse(name));
                     if (missingObj != null)
                     {
                         if (missingObj.ReferencedType != null)

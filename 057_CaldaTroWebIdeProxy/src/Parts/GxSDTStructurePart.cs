@@ -56,7 +56,7 @@ namespace CaldaTro.WebIdeProxy.Parts
 
         public void UpdateStructure(CaldaTro.WebIdeProxy.Helpers.TreeNode root)
         {
-            Dictionary<string, Elderen.Common.Parts.SDT.ISDTStructureItem> oldStruct = new Dictionary<string, Elderen.Common.Parts.SDT.ISDTStructureItem>();
+            Dictionary<string, CaldaTro.Common.Parts.SDT.ISDTStructureItem> oldStruct = new Dictionary<string, CaldaTro.Common.Parts.SDT.ISDTStructureItem>();
             oldStruct[m_part.Root.Name] = m_part.Root;
             foreach (GxSDTStructureItem item in Root.GetAll())
                 oldStruct[item.FullName] = item.InnerItem;
@@ -70,20 +70,20 @@ namespace CaldaTro.WebIdeProxy.Parts
             m_part.Dirty = true;
         }
 
-        private void UpdateStructure(Dictionary<string, Elderen.Common.Parts.SDT.ISDTStructureItem> oldStruct,
+        private void UpdateStructure(Dictionary<string, CaldaTro.Common.Parts.SDT.ISDTStructureItem> oldStruct,
                     CaldaTro.WebIdeProxy.Helpers.TreeNode child)
         {
-            Elderen.Common.Parts.SDT.ISDTStructureItem oldChild = oldStruct[child.Name];
+            CaldaTro.Common.Parts.SDT.ISDTStructureItem oldChild = oldStruct[child.Name];
 
-            if (oldChild is Elderen.Common.Parts.SDT.SDTItem)
+            if (oldChild is CaldaTro.Common.Parts.SDT.SDTItem)
             {
-                (oldStruct[child.ParentNode.Name] as Elderen.Common.Parts.SDT.SDTLevel)
-                    .AddItem((Elderen.Common.Parts.SDT.SDTItem)oldChild);
+                (oldStruct[child.ParentNode.Name] as CaldaTro.Common.Parts.SDT.SDTLevel)
+                    .AddItem((CaldaTro.Common.Parts.SDT.SDTItem)oldChild);
             }
-            else if (oldChild is Elderen.Common.Parts.SDT.SDTLevel)
+            else if (oldChild is CaldaTro.Common.Parts.SDT.SDTLevel)
             {
-                (oldStruct[child.ParentNode.Name] as Elderen.Common.Parts.SDT.SDTLevel)
-                    .AddLevel((Elderen.Common.Parts.SDT.SDTLevel)oldChild);
+                (oldStruct[child.ParentNode.Name] as CaldaTro.Common.Parts.SDT.SDTLevel)
+                    .AddLevel((CaldaTro.Common.Parts.SDT.SDTLevel)oldChild);
             }
 
             foreach (CaldaTro.WebIdeProxy.Helpers.TreeNode node in child.Children)

@@ -116,9 +116,8 @@ namespace CaldaTro.WebIdeProxy.Parts
 
         public void AddLevel(string name)
         {
-            TransactionLevel level = new TransactionLevel(m_level);
+            TransactionLevel level = m_level.AddLevel();
             level.Name = name;
-            m_level.AddLevel(level);
             LoadLevel();
         }
 
@@ -149,11 +148,11 @@ namespace CaldaTro.WebIdeProxy.Parts
         {
             if (att.IsDescriptionAttribute)
             {
-                m_level.DescriptionAttribute = null;
+                m_level.DescriptionAttribute.Attribute = null;
             }
             else
             {
-                m_level.DescriptionAttribute = att.InnerTransactionAttribute;
+                m_level.DescriptionAttribute.Attribute = att.InnerTransactionAttribute;
             }
         }
     }

@@ -58,7 +58,7 @@ namespace CaldaTro.WebIdeProxy.Parts
         {
             get
             {
-                return m_type == CaldaTro.Common.Parts.Translation.MessageType.System;
+                return m_type == CaldaTro.Common.Parts.Translation.MessageType.Internal;
             }
         }
         public bool IsUserType

@@ -86,8 +86,23 @@ namespace Jalnora.Core
 			get
 			{
 				Elderen.Win.Protection.Product product = ProductVersionHelper.IsGXserver ? Elderen.Win.Protection.Product.NormeTra : Elderen.Win.Protection.Product.EldeRen;
+				if (m_ProductId != null)
+					return AuthorizationHelper.GetLicenseInformation(m_ProductId.Value, m_ProductVersion, Level);
 				return AuthorizationHelper.GetLicenseInformation((byte)product, (byte)Elderen.Win.Protection.Version.Evolution3, Level);
 			}
+		}
+
+		private static byte? m_ProductId;
+		private static byte m_ProductVersion;
+
+		/// <summary>
+		/// The product, version and run level whose licence the start checks (the web IDE's protection helper sets them).
+		/// </summary>
+		public static void SetProtectionProduct(byte productId, byte productVersion, byte level)
+		{
+			m_ProductId = productId;
+			m_ProductVersion = productVersion;
+			Level = level;
 		}
 
 		public static bool CanStartBL

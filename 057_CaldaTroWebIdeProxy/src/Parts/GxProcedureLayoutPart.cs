@@ -1,0 +1,17 @@
+using CaldaTro.Common.Parts;
+
+namespace CaldaTro.WebIdeProxy.Parts
+{
+    /// <summary>
+    /// The web side of a procedure's layout part.
+    /// </summary>
+    public class GxProcedureLayoutPart : GxKBObjectPart
+    {
+        private LayoutPart m_part;
+
+        internal GxProcedureLayoutPart(LayoutPart part) : base(part)
+        {
+            m_part = part;
+        }
+    }
+}
