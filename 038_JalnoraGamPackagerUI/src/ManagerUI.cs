@@ -247,7 +247,7 @@ namespace Jalnora.Gam.Packager.UI
                 }
 
                 // Segun el tipo de exportacion, omito el paso 2.
-                if (_CurrentStep == 2 && GlobalConfiguration.Config.ExportType == GlobalConfiguration.ExportData.DestinationType.Installation)
+                if (_CurrentStep == 2 && GlobalConfiguration.Config.ExportType == GlobalConfiguration.ExportTypes.Full)
                 {
                     _CurrentStep++;
                 }

@@ -15,6 +15,7 @@ namespace Jalnora.Gam.Common
             DBConnections = new List<DBConnectionConfig>();
         }
 
+        public string Name { get; set; }
         public List<DBConnectionConfig> DBConnections { get; set; }
         public string GamVersion { get; set; }
         public string DbmsVersion { get; set; }

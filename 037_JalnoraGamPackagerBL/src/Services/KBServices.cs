@@ -145,6 +145,7 @@ namespace Jalnora.Gam.Packager.BL.Services
                 targetDir = Path.Combine(targetDir, "web");
 
             KBInfo info = new KBInfo();
+            info.Name = model.KB.Name;
             info.Dbms = dataStore.Dbms;
             info.DbmsVersion = dataStore.Properties.GetPropertyValue<string>("DBMS_VERSION");
             info.Language = gxModel.Environment.Generator;
