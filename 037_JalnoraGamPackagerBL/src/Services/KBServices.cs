@@ -7,7 +7,6 @@ using System.Web.Script.Serialization;
 using CaldaTro.Common;
 using CaldaTro.Common.Entities;
 using Jalnora.Architecture.Common.Objects;
-using Jalnora.Architecture.UI.Framework.Services;
 using Jalnora.Gam.Common;
 using Jalnora.Gam.Helpers;
 using Jalnora.Gam.Interop;
@@ -52,21 +51,15 @@ namespace Jalnora.Gam.Packager.BL.Services
             _KBInfo = null;
         }
 
-        private KnowledgeBase KB
-        {
-            get
-            {
-                if (_KB != null)
-                    return _KB;
-                return UIServices.KB != null ? UIServices.KB.CurrentKB : null;
-            }
-        }
-
+        /// <summary>
+        /// The target model of the knowledge base the GAM package handed in (SetKB when a KB opens,
+        /// SetKB(null) when it closes); null while none is open.
+        /// </summary>
         private KBModel TargetModel
         {
             get
             {
-                KnowledgeBase kb = KB;
+                KnowledgeBase kb = _KB;
                 return kb != null && kb.DesignModel != null ? kb.DesignModel.Environment.TargetModel : null;
             }
         }
