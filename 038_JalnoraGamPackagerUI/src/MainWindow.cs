@@ -70,7 +70,8 @@ namespace Jalnora.Gam.Packager.UI
             if (_CurrentStep == null)
                 return;
 
-            bool lastStep = !_CurrentStep.HasNext && !_CurrentStep.HasPrev;
+            // The last step (the export) allows neither moving nor cancelling: its button closes the wizard.
+            bool lastStep = !_CurrentStep.HasNext && !_CurrentStep.HasPrev && !_CurrentStep.AllowCancel;
             BtnNext.Enabled = _CurrentStep.HasNext;
             BtnNext.Text = String.IsNullOrEmpty(_CurrentStep.NextAction) ? Strings.NEXT : _CurrentStep.NextAction;
             BtnPrev.Enabled = _CurrentStep.HasPrev;
