@@ -81,7 +81,7 @@ namespace OldCTreeStructures
             string content = null;
             bool prependLastToken = false;
 
-            form_s *pForm = &formulaRecord->form;
+            form_token_s *pForm = &formulaRecord->form;
             int count = 0;
             for (int i = 0; i < formula.Count; ++i)
             {
@@ -440,13 +440,13 @@ namespace GenexusWrappers
         /// <summary>
         /// This runs the same calls as the individual Clear methods below, in the same order.
         /// </summary>
-        public static void ClearAllCaches()
+        public static unsafe void ClearAllCaches()
         {
             Module1.att_class_sub_mdl(0);
             Module1.reset_tbl();
             Module1.reset_tba_tbl();
-            Module1.tbl_atri_cached(8, 0, 0, 0);
-            Module1.obj_info_cached(8, 0, 0, 0);
+            Module1.tbl_atri_cached(8, 0, null, null);
+            Module1.obj_info_cached(8, 0, null, null);
             Module1.on_change_model_class_len(-1);
             Module1.REDTBL_clear();
         }
@@ -461,15 +461,15 @@ namespace GenexusWrappers
             Module1.reset_tbl();
         }
 
-        public static void ClearTableCompositionCache()
+        public static unsafe void ClearTableCompositionCache()
         {
             Module1.reset_tba_tbl();
-            Module1.tbl_atri_cached(8, 0, 0, 0);
+            Module1.tbl_atri_cached(8, 0, null, null);
         }
 
-        public static void ClearObjInfoCache()
+        public static unsafe void ClearObjInfoCache()
         {
-            Module1.obj_info_cached(8, 0, 0, 0);
+            Module1.obj_info_cached(8, 0, null, null);
         }
 
         public static void ClearSignificantObjectLengthCache()
@@ -486,13 +486,13 @@ namespace GenexusWrappers
         /// This clears every cache that ClearAllCaches does, then also resets model info and
         /// releases the KB memory held natively.
         /// </summary>
-        public static void Reset()
+        public static unsafe void Reset()
         {
             Module1.att_class_sub_mdl(0);
             Module1.reset_tbl();
             Module1.reset_tba_tbl();
-            Module1.tbl_atri_cached(8, 0, 0, 0);
-            Module1.obj_info_cached(8, 0, 0, 0);
+            Module1.tbl_atri_cached(8, 0, null, null);
+            Module1.obj_info_cached(8, 0, null, null);
             Module1.on_change_model_class_len(-1);
             Module1.REDTBL_clear();
 
