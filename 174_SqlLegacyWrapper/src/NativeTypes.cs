@@ -27,7 +27,7 @@ public struct IXA_FLSTR { }
 public struct IXA_PRIMARY_KEY_s { public int model_id; public int table_id; public int index_id; }
 public struct KEY_DSD { public int nkeylevels; }
 public struct MDL_FLSTR { }
-public struct TBATT_FLSTR { public int table_id; public int attribut_id; public int position_rcfd; public byte status; public byte source; }
+public struct TBATT_FLSTR { public int model_id; public int table_id; public int attribut_id; public int position_rcfd; public byte status; public byte source; }
 public struct TBA_ATTRI_s { }
 public struct TBA_PRIMARY_KEY_s { }
 public struct TBL_FLSTR { }

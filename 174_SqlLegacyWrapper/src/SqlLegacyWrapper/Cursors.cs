@@ -1,0 +1,167 @@
+using System;
+using Jalnora.Common.Helpers.Interop;
+
+// The record helpers' cursor functions that their ReadNext/ReadNextEqual and Module1's *_SavePos/*_RestorePos call:
+// the cursor of a helper is its thread's current reader (m_DataReaders); reading the next row writes it into the
+// record at the offsets that the helper's Add reads them from. A helper with no open reader, or at its last row,
+// answers 3, the helpers' "no such row".
+namespace SqlLegacyWrapper
+{
+	internal static class Cursors
+	{
+		public const int NoRecord = 3;
+
+		public static CompositeDataReader Current(MultipleDataReaders readers)
+		{
+			return readers == null ? null : readers.GetCurrentReader();
+		}
+
+		public static int Save(MultipleDataReaders readers)
+		{
+			return readers == null ? 0 : readers.SaveCurrentReader();
+		}
+
+		public static void Restore(MultipleDataReaders readers, int position)
+		{
+			if (readers != null)
+				readers.RestoreCurrentReader((short)position);
+		}
+
+		public static bool Next(CompositeDataReader cursor)
+		{
+			return cursor != null && cursor.Read();
+		}
+
+		public unsafe static void Int(void* pRecord, int offset, CompositeDataReader cursor, string column)
+		{
+			*(int*)((byte*)pRecord + offset) = Convert.ToInt32(cursor[column]);
+		}
+
+		public unsafe static void Byte(void* pRecord, int offset, CompositeDataReader cursor, string column)
+		{
+			*((byte*)pRecord + offset) = Convert.ToByte(cursor[column]);
+		}
+
+		public unsafe static void Text(void* pRecord, int offset, int size, CompositeDataReader cursor, string column)
+		{
+			object value = cursor[column];
+			Module1.bcm((byte*)pRecord + offset, value == DBNull.Value ? null : (string)value, size);
+		}
+	}
+
+	internal partial class MODELHelper
+	{
+		public static CompositeDataReader GetCurrentCursor(int key_id) { return Cursors.Current(m_DataReaders); }
+		public static int SavePosition() { return Cursors.Save(m_DataReaders); }
+		public static void RestorePosition(int position) { Cursors.Restore(m_DataReaders, position); }
+
+		public unsafe static int ReadNextRecord(CompositeDataReader cursor, std.MDL_FLSTR* pRecord)
+		{
+			if (!Cursors.Next(cursor))
+				return Cursors.NoRecord;
+			Cursors.Int(pRecord, 0, cursor, "model_id");
+			Cursors.Text(pRecord, 4, 31, cursor, "model_name");
+			Cursors.Int(pRecord, 35, cursor, "kbase_version");
+			Cursors.Int(pRecord, 39, cursor, "last_attri_num");
+			Cursors.Int(pRecord, 43, cursor, "DOSFlag");
+			Cursors.Byte(pRecord, 47, cursor, "att_len");
+			Cursors.Int(pRecord, 48, cursor, "BaseModel");
+			Cursors.Text(pRecord, 52, 260, cursor, "model_path");
+			return 0;
+		}
+	}
+
+	internal partial class TABLESHelper
+	{
+		public static CompositeDataReader GetCurrentCursor(int key_id) { return Cursors.Current(m_DataReaders); }
+		public static int SavePosition() { return Cursors.Save(m_DataReaders); }
+		public static void RestorePosition(int position) { Cursors.Restore(m_DataReaders, position); }
+
+		public unsafe static int ReadNextRecord(CompositeDataReader cursor, TBL_FLSTR* pRecord)
+		{
+			if (!Cursors.Next(cursor))
+				return Cursors.NoRecord;
+			Cursors.Int(pRecord, 0, cursor, "model_id");
+			Cursors.Int(pRecord, 4, cursor, "table_id");
+			Cursors.Int(pRecord, 140, cursor, "last_ck_num");
+			Cursors.Int(pRecord, 144, cursor, "last_rcfd");
+			Cursors.Int(pRecord, 152, cursor, "last_index_id");
+			return 0;
+		}
+	}
+
+	internal partial class CKHelper
+	{
+		public static CompositeDataReader GetCurrentCursor(int key_id) { return Cursors.Current(m_DataReaders); }
+		public static int SavePosition() { return Cursors.Save(m_DataReaders); }
+		public static void RestorePosition(int position) { Cursors.Restore(m_DataReaders, position); }
+
+		public unsafe static int ReadNextRecord(CompositeDataReader cursor, CK_FLSTR* pRecord)
+		{
+			if (!Cursors.Next(cursor))
+				return Cursors.NoRecord;
+			Cursors.Int(pRecord, 0, cursor, "model_id");
+			Cursors.Int(pRecord, 4, cursor, "table_id");
+			Cursors.Int(pRecord, 8, cursor, "ck_num");
+			Cursors.Byte(pRecord, 12, cursor, "key_type");
+			return 0;
+		}
+	}
+
+	internal partial class CK_ATRIHelper
+	{
+		public static CompositeDataReader GetCurrentCursor(int key_id) { return Cursors.Current(m_DataReaders); }
+		public static int SavePosition() { return Cursors.Save(m_DataReaders); }
+		public static void RestorePosition(int position) { Cursors.Restore(m_DataReaders, position); }
+
+		public unsafe static int ReadNextRecord(CompositeDataReader cursor, CKATT_FLSTR* pRecord)
+		{
+			if (!Cursors.Next(cursor))
+				return Cursors.NoRecord;
+			Cursors.Int(pRecord, 0, cursor, "model_id");
+			Cursors.Int(pRecord, 4, cursor, "table_id");
+			Cursors.Int(pRecord, 8, cursor, "ck_num");
+			Cursors.Int(pRecord, 12, cursor, "CKAattri_num");
+			Cursors.Int(pRecord, 16, cursor, "position_ck");
+			return 0;
+		}
+	}
+
+	internal partial class OBJ_CLSSHelper
+	{
+		public static CompositeDataReader GetCurrentCursor(int key_id) { return Cursors.Current(m_DataReaders); }
+		public static int SavePosition() { return Cursors.Save(m_DataReaders); }
+		public static void RestorePosition(int position) { Cursors.Restore(m_DataReaders, position); }
+
+		public unsafe static int ReadNextRecord(CompositeDataReader cursor, ocls_rec* pRecord)
+		{
+			if (!Cursors.Next(cursor))
+				return Cursors.NoRecord;
+			Cursors.Int(pRecord, 0, cursor, "model_id");
+			Cursors.Int(pRecord, 4, cursor, "obj_class");
+			Cursors.Int(pRecord, 8, cursor, "obj_last_id");
+			Cursors.Byte(pRecord, 12, cursor, "obj_len");
+			return 0;
+		}
+	}
+
+	internal partial class TBL_ATRIHelper
+	{
+		public static CompositeDataReader GetCurrentCursor(int key_id) { return Cursors.Current(m_DataReaders); }
+		public static int SavePosition() { return Cursors.Save(m_DataReaders); }
+		public static void RestorePosition(int position) { Cursors.Restore(m_DataReaders, position); }
+
+		public unsafe static int ReadNextRecord(CompositeDataReader cursor, TBATT_FLSTR* pRecord)
+		{
+			if (!Cursors.Next(cursor))
+				return Cursors.NoRecord;
+			Cursors.Int(pRecord, 0, cursor, "model_id");
+			Cursors.Int(pRecord, 4, cursor, "table_id");
+			Cursors.Int(pRecord, 8, cursor, "TBAattri_num");
+			Cursors.Int(pRecord, 12, cursor, "PositionRcfd");
+			Cursors.Byte(pRecord, 16, cursor, "TableAttriStatus");
+			Cursors.Byte(pRecord, 17, cursor, "TableAttriSource");
+			return 0;
+		}
+	}
+}
