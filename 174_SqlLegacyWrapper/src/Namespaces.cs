@@ -11,3 +11,5 @@ namespace Jalnora.Common.Helpers.Structures { }
 namespace Jalnora.Common.Language.gejql { }
 namespace gxio { }
 namespace gxioConfig { }
+namespace Jalnora.Common.Helpers.Errors { }
+namespace CaldaTro.Common.CrossPlatform { }

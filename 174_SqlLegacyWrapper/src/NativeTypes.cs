@@ -35,7 +35,8 @@ public struct TBL_PRIMARY_KEY_s { }
 public struct VIEW_DSD { public int nlevels; }
 public struct VWD_FLSTR { }
 public struct VWD_PRIMARY_KEY_s { }
-public struct VWK_FLSTR { }
+public struct VWK_FLSTR { public int model_id; public int trn_id; public int key_num; public int key_num_sup; public int table_id; public int min; public int max; public int avg; }
+public struct VWK_PRIMARY_KEY_s { public int model_id; }
 public struct _RTL_CRITICAL_SECTION { }
 public struct _s__ThrowInfo { }
 public struct _variant_t { }

@@ -153,6 +153,7 @@ namespace SqlLegacyWrapper
 		}
 	}
 
+#if REPEATED_CLASS // TRN_DSDHelper and TABLESHelper: 174 holds the fuller copies
 	partial class TRN_DSDHelper
 	{
 		[ThreadStatic] private static Jalnora.Common.Helpers.Interop.MultipleDataReaders m_DataReaders;
@@ -419,4 +420,5 @@ namespace SqlLegacyWrapper
 			}
 		}
 	}
+#endif
 }

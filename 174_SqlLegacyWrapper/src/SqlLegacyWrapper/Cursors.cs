@@ -164,4 +164,26 @@ namespace SqlLegacyWrapper
 			return 0;
 		}
 	}
+
+	internal partial class VIEW_KEYHelper
+	{
+		public static CompositeDataReader GetCurrentCursor(int key_id) { return Cursors.Current(m_DataReaders); }
+		public static int SavePosition() { return Cursors.Save(m_DataReaders); }
+		public static void RestorePosition(int position) { Cursors.Restore(m_DataReaders, position); }
+
+		public unsafe static int ReadNextRecord(CompositeDataReader cursor, VWK_FLSTR* pRecord)
+		{
+			if (!Cursors.Next(cursor))
+				return Cursors.NoRecord;
+			pRecord->model_id = Convert.ToInt32(cursor["model_id"]);
+			pRecord->trn_id = Convert.ToInt32(cursor["trn_id"]);
+			pRecord->key_num = Convert.ToInt32(cursor["key_num"]);
+			pRecord->key_num_sup = Convert.ToInt32(cursor["key_num_sup"]);
+			pRecord->table_id = Convert.ToInt32(cursor["table_id"]);
+			pRecord->min = Convert.ToInt32(cursor["min"]);
+			pRecord->max = Convert.ToInt32(cursor["max"]);
+			pRecord->avg = Convert.ToInt32(cursor["avg"]);
+			return 0;
+		}
+	}
 }
