@@ -9,6 +9,11 @@ using System.Security;
 // specifier, declared as the file's other native functions are (the native library is not on this machine).
 internal partial class Module1
 {
+	/// <summary>
+	/// The stored empty date that DateTime.MinValue maps to.
+	/// </summary>
+	internal static GXDATE date0;
+
 	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
 	public static extern void bhf();

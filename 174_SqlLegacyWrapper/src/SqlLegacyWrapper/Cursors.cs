@@ -186,4 +186,58 @@ namespace SqlLegacyWrapper
 			return 0;
 		}
 	}
+
+	internal partial class TRN_DSDHelper
+	{
+		public static CompositeDataReader GetCurrentCursor(int key_id) { return Cursors.Current(m_DataReaders); }
+		public static int SavePosition() { return Cursors.Save(m_DataReaders); }
+		public static void RestorePosition(int position) { Cursors.Restore(m_DataReaders, position); }
+
+		public unsafe static int ReadNextRecord(CompositeDataReader cursor, VWD_FLSTR* pRecord)
+		{
+			if (!Cursors.Next(cursor))
+				return Cursors.NoRecord;
+			Cursors.Int(pRecord, 0, cursor, "model_id");
+			Cursors.Int(pRecord, 4, cursor, "trn_id");
+			Cursors.Int(pRecord, 8, cursor, "trn_pos");
+			Cursors.Int(pRecord, 12, cursor, "attri_num");
+			Cursors.Int(pRecord, 16, cursor, "key_num");
+			Cursors.Byte(pRecord, 20, cursor, "key_flag");
+			Cursors.Byte(pRecord, 21, cursor, "open_par");
+			Cursors.Int(pRecord, 24, cursor, "close_par");
+			return 0;
+		}
+	}
+
+	internal partial class OBJ_UPDHelper
+	{
+		public static CompositeDataReader GetCurrentCursor(int key_id) { return Cursors.Current(m_DataReaders); }
+		public static int SavePosition() { return Cursors.Save(m_DataReaders); }
+		public static void RestorePosition(int position) { Cursors.Restore(m_DataReaders, position); }
+
+		public unsafe static int ReadNextRecord(CompositeDataReader cursor, obj_upd_rec_s* pRecord)
+		{
+			if (!Cursors.Next(cursor))
+				return Cursors.NoRecord;
+			pRecord->model_id = Convert.ToInt32(cursor["model_id"]);
+			pRecord->obj_class = Convert.ToInt32(cursor["obj_class"]);
+			pRecord->obj_id = Convert.ToInt32(cursor["obj_id"]);
+			pRecord->obj_updtype = Convert.ToInt32(cursor["obj_updtype"]);
+			pRecord->obj_timestamp = Module1.gxdate_from_SqlDateTime(Convert.ToDateTime(cursor["obj_timestamp"]));
+			return 0;
+		}
+	}
+
+	/// <summary>
+	/// The stored date as the SQL tables hold it (the inverse of Module1.gxdate_from_SqlDateTime): the empty date
+	/// is the smallest SQL datetime.
+	/// </summary>
+	internal static class GxDateConversion
+	{
+		public static DateTime SqlDateTime_from_gxdate(GXDATE date)
+		{
+			DateTime dateTime = Module1.DateTime_from_gxdate(date);
+			return dateTime == DateTime.MinValue ? System.Data.SqlTypes.SqlDateTime.MinValue.Value : dateTime;
+		}
+	}
 }
