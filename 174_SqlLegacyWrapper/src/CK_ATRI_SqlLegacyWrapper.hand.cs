@@ -449,8 +449,19 @@ internal class TBA_REC_Holder
 
 internal class TBL_ATRI_Cache
 {
+   private const string CACHE_NAME = "gxio_managed_tbl_atri";
+
    public TBL_ATRI_Cache()
    {
+   }
+
+   /// <summary>
+   /// The table attribute rows read so far, by model and table, per connection (Module1's
+   /// ReadTableAttributesCached fills and clears it).
+   /// </summary>
+   public static Dictionary<int, Dictionary<int, List<TBA_REC_Holder>>> Cache()
+   {
+      return OBJ_INFO_Cache.Cache<Dictionary<int, Dictionary<int, List<TBA_REC_Holder>>>>(CACHE_NAME);
    }
 }
 

@@ -63,3 +63,16 @@ internal partial class Module1
 		return new DateTime(year, month, day, hour, minute, second, DateTimeKind.Utc);
 	}
 }
+
+internal partial class Module1
+{
+	// The c-tree reads of the table attribute and object information files (fun: 4 first, 6 next), native like
+	// the file's other record functions.
+	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+	[SuppressUnmanagedCodeSecurity]
+	public unsafe static extern int tbl_atri(int p0, int p1, void* p2, TBATT_FLSTR* p3);
+
+	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+	[SuppressUnmanagedCodeSecurity]
+	public unsafe static extern int obj_info(int p0, int p1, void* p2, oinf_rec* p3);
+}
