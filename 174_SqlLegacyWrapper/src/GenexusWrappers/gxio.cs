@@ -122,10 +122,37 @@ namespace GenexusWrappers
 }
 namespace GenexusWrappers
 {
+    /// <summary>
+    /// The time stamps of the table changes under way on this thread (Module1's Begin/EndTableChanges and
+    /// PushTopDate/PopTopDate): the innermost is on top.
+    /// </summary>
     internal class DateStack
     {
+        [System.ThreadStatic]
+        private static System.Collections.Generic.Stack<GXDATE> m_Dates;
+
         public DateStack()
         {
+        }
+
+        private static System.Collections.Generic.Stack<GXDATE> Dates
+        {
+            get { return m_Dates ?? (m_Dates = new System.Collections.Generic.Stack<GXDATE>()); }
+        }
+
+        public static void Push(GXDATE date)
+        {
+            Dates.Push(date);
+        }
+
+        public static void Pop()
+        {
+            Dates.Pop();
+        }
+
+        public static GXDATE Top()
+        {
+            return Dates.Peek();
         }
     }
 }

@@ -228,6 +228,59 @@ namespace SqlLegacyWrapper
 		}
 	}
 
+	// INDEX and IDX_ATRI name their cursor by the table's typed reader: it is the Tag of the thread's current reader,
+	// whose rows it opened.
+	internal partial class INDEXHelper
+	{
+		public static gxioSQL.INDEXDataReader GetCurrentCursor(int key_id)
+		{
+			CompositeDataReader cursor = Cursors.Current(m_DataReaders);
+			return cursor == null ? null : cursor.Tag as gxioSQL.INDEXDataReader;
+		}
+		public static int SavePosition() { return Cursors.Save(m_DataReaders); }
+		public static void RestorePosition(int position) { Cursors.Restore(m_DataReaders, position); }
+
+		public unsafe static int ReadNextRecord(gxioSQL.INDEXDataReader reader, IDX_FLSTR* pRecord)
+		{
+			CompositeDataReader cursor = Cursors.Current(m_DataReaders);
+			if (reader == null || cursor.Tag != reader || !Cursors.Next(cursor))
+				return Cursors.NoRecord;
+			Cursors.Int(pRecord, 0, cursor, "model_id");
+			Cursors.Int(pRecord, 4, cursor, "table_id");
+			Cursors.Int(pRecord, 8, cursor, "index_id");
+			Cursors.Text(pRecord, 12, 129, cursor, "index_name");
+			Cursors.Byte(pRecord, 141, cursor, "index_type");
+			Cursors.Byte(pRecord, 142, cursor, "index_def_source");
+			Cursors.Byte(pRecord, 143, cursor, "index_status");
+			return 0;
+		}
+	}
+
+	internal partial class IDX_ATRIHelper
+	{
+		public static gxioSQL.IDX_ATRIDataReader GetCurrentCursor(int key_id)
+		{
+			CompositeDataReader cursor = Cursors.Current(m_DataReaders);
+			return cursor == null ? null : cursor.Tag as gxioSQL.IDX_ATRIDataReader;
+		}
+		public static int SavePosition() { return Cursors.Save(m_DataReaders); }
+		public static void RestorePosition(int position) { Cursors.Restore(m_DataReaders, position); }
+
+		public unsafe static int ReadNextRecord(gxioSQL.IDX_ATRIDataReader reader, IXA_FLSTR* pRecord)
+		{
+			CompositeDataReader cursor = Cursors.Current(m_DataReaders);
+			if (reader == null || cursor.Tag != reader || !Cursors.Next(cursor))
+				return Cursors.NoRecord;
+			Cursors.Int(pRecord, 0, cursor, "model_id");
+			Cursors.Int(pRecord, 4, cursor, "table_id");
+			Cursors.Int(pRecord, 8, cursor, "index_id");
+			Cursors.Int(pRecord, 12, cursor, "index_position");
+			Cursors.Int(pRecord, 16, cursor, "attri_num");
+			Cursors.Byte(pRecord, 20, cursor, "index_order");
+			return 0;
+		}
+	}
+
 	/// <summary>
 	/// The stored date as the SQL tables hold it (the inverse of Module1.gxdate_from_SqlDateTime): the empty date
 	/// is the smallest SQL datetime.
@@ -240,4 +293,12 @@ namespace SqlLegacyWrapper
 			return dateTime == DateTime.MinValue ? System.Data.SqlTypes.SqlDateTime.MinValue.Value : dateTime;
 		}
 	}
+}
+
+/// <summary>
+/// The function codes of the cached reads (Module1.tbl_atri_cached/obj_info_cached): 8 empties the cache.
+/// </summary>
+internal static class FUNC_CODE_s
+{
+	public const int CACHED_RESET = 8;
 }

@@ -152,17 +152,17 @@ namespace SqlLegacyWrapper
             Module1.insert_tbl_att((int)( (*(System.Int32*) ((System.IntPtr) pRecord + 0) ) ), (int)( (*(System.Int32*) ((System.IntPtr) pRecord + 4) ) ), (int)( (*(System.Int32*) ((System.IntPtr) pRecord + 8) ) ));
             // The reset runs after every single-row add, update and delete, following the native
             // call for that row.
-            Module1.tbl_atri_cached(FUNC_CODE_s.CACHED_RESET, 0, 0, 0);
+            Module1.tbl_atri_cached(FUNC_CODE_s.CACHED_RESET, 0, null, null);
 		}
 		private unsafe static void AfterUpdateRecord(TBATT_FLSTR* pRecord) {
             // Only model and table are passed here, so the call covers the whole table rather than
             // the one attribute changed.
             Module1.remove_all_tba((int)( (*(System.Int32*) ((System.IntPtr) pRecord + 0) ) ), (int)( (*(System.Int32*) ((System.IntPtr) pRecord + 4) ) ));
-            Module1.tbl_atri_cached(FUNC_CODE_s.CACHED_RESET, 0, 0, 0);
+            Module1.tbl_atri_cached(FUNC_CODE_s.CACHED_RESET, 0, null, null);
 		}
 		private unsafe static void AfterDeleteRecord(TBATT_FLSTR* pRecord) {
             Module1.remove_tbl_att((int)( (*(System.Int32*) ((System.IntPtr) pRecord + 0) ) ), (int)( (*(System.Int32*) ((System.IntPtr) pRecord + 4) ) ), (int)( (*(System.Int32*) ((System.IntPtr) pRecord + 8) ) ));
-            Module1.tbl_atri_cached(FUNC_CODE_s.CACHED_RESET, 0, 0, 0);
+            Module1.tbl_atri_cached(FUNC_CODE_s.CACHED_RESET, 0, null, null);
 		}
 		private unsafe static void AfterReadRecord(TBATT_FLSTR* pRecord) {
 		}
