@@ -525,6 +525,29 @@ internal class TableInfo
 
 internal class CacheTableAttributes
 {
+   /// <summary>
+   /// The one cache of the process that Module1's reset_tba_tbl, remove_all_tba and remove_tbl_att reach.
+   /// </summary>
+   private static readonly CacheTableAttributes Instance = new CacheTableAttributes();
+
+   public static void reset_tba_tbl()
+   {
+      lock (Instance)
+         Instance.RemoveAll();
+   }
+
+   public static void remove_all_tba(int mdl, int tbl)
+   {
+      lock (Instance)
+         Instance.RemoveTable(mdl, tbl);
+   }
+
+   public static void remove_tbl_att(int mdl, int tbl, int att)
+   {
+      lock (Instance)
+         Instance.RemoveTableAttribute(mdl, tbl, att);
+   }
+
    private int ModelId;
    private Dictionary<int, TableInfo> Tables;
 

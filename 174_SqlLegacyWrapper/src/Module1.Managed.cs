@@ -1,5 +1,6 @@
 using System;
 using System.Runtime.CompilerServices;
+using System.Runtime.InteropServices;
 using System.Security;
 
 // Module1's functions that the code calls under their compiled names and no file holds, written from their callers:
@@ -75,4 +76,77 @@ internal partial class Module1
 	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
 	public unsafe static extern int obj_info(int p0, int p1, void* p2, oinf_rec* p3);
+}
+
+internal partial class Module1
+{
+	// The specifier's native functions that Module1's managed code calls and no declaration held, declared as the
+	// file's other native functions are (compiled into the same assembly in the original; absent here).
+	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+	[SuppressUnmanagedCodeSecurity]
+	public static extern void ResetTablesDate(int p0);
+
+	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+	[SuppressUnmanagedCodeSecurity]
+	public static extern void copy_model(int p0, int p1);
+
+	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+	[SuppressUnmanagedCodeSecurity]
+	public static extern int CheckModelDates(int p0, int p1);
+
+	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+	[SuppressUnmanagedCodeSecurity]
+	public unsafe static extern void SaveString(int p0, int p1, int p2, int p3, int p4, byte* p5, int p6, int p7);
+
+	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+	[SuppressUnmanagedCodeSecurity]
+	public unsafe static extern int ObjAttChangeWithNewLen(int p0, ATL.bz* p1);
+
+	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+	[SuppressUnmanagedCodeSecurity]
+	public unsafe static extern int ObjProcChangeWithNewLen(int p0, ATL.bz* p1);
+
+	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+	[SuppressUnmanagedCodeSecurity]
+	public unsafe static extern int ObjTrxChangeWithNewLen(int p0, ATL.bz* p1);
+
+	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+	[SuppressUnmanagedCodeSecurity]
+	public unsafe static extern void* static_notify_delete_data(uint p0);
+
+	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+	[SuppressUnmanagedCodeSecurity]
+	public unsafe static extern void* kb_global_variables();
+
+	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+	[SuppressUnmanagedCodeSecurity]
+	public unsafe static extern void UpdTmObjTables(int p0, GXDATE p1, CDWordArray* p2);
+
+	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+	[SuppressUnmanagedCodeSecurity]
+	public static extern int obj_info_del_obj_id(int p0, int p1, int p2);
+
+	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+	[SuppressUnmanagedCodeSecurity]
+	public static extern int obj_info_del_info_type(int p0, int p1, int p2, byte p3);
+
+	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+	[SuppressUnmanagedCodeSecurity]
+	[return: MarshalAs(UnmanagedType.U1)]
+	public unsafe static extern bool tables_changed(int p0, VIEW_DSD* p1, VIEW_DSD* p2);
+
+	[DllImport("msvcr120", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, EntryPoint = "sprintf", ExactSpelling = false, PreserveSig = true, SetLastError = true)]
+	[MethodImpl(MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	public unsafe static extern int sprintf(byte* p0, byte* p1, byte* p2);
+
+	[DllImport("user32", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, EntryPoint = "wsprintfA", ExactSpelling = false, PreserveSig = true, SetLastError = true)]
+	[MethodImpl(MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	public unsafe static extern int wsprintfA(byte* p0, byte* p1, byte* p2);
+
+	/// <summary>
+	/// The C runtime's global that __dummy reads.
+	/// </summary>
+	internal static int _charmax;
 }

@@ -1521,7 +1521,7 @@ internal partial class Module1
 		try
 		{
 			str2Char = converter;
-			Pb = str2Char.op_Implicit();
+			Pb = (byte*)str2Char;
 			pb = to;
 			index = 0u;
 			if (0u < (uint)nSize)

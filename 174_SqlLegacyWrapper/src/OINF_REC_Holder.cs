@@ -37,10 +37,7 @@ internal class OINF_REC_Holder
         pRecord->token_type = token_type; /* unsigned char */
         // Pinning keeps the garbage collector from moving the byte array while native code copies
         // from it.
-        fixed (byte* pToArray_value = value.Value)
-        {
-            Module1.strncpy(pRecord->value, pToArray_value, 31);
-        }
+        Module1.strncpy(pRecord->value, value, 31);
     }
     #pragma warning restore CS0162
 }
