@@ -65,6 +65,16 @@ namespace GenexusWrappers
         public GXIOAttributeWrapper()
         {
         }
+
+        /// <summary>
+        /// Deletes the attribute's record from the earlier KB (the native attribute file).
+        /// </summary>
+        public static unsafe void Delete(CaldaTro.Common.Objects.Attribute attribute)
+        {
+            ATT_FLSTR record = new ATT_FLSTR();
+            OldCTreeStructures.StructureLoader.SetAttribute(attribute, &record);
+            Module1.ioc_DeleteAttribute(&record);
+        }
     }
 }
 namespace GenexusWrappers
@@ -96,6 +106,32 @@ namespace GenexusWrappers
             KBContext.SetCurrentKB(model.KB);
             // The date id is cut to a byte, so 256 reads the same date as 0.
             return Module1.DateTime_from_gxdate(Module1.get_objtm(model.Id, 9, 0, (byte)nDateId));
+        }
+        /// <summary>
+        /// Writes the model's record (its name, target path and attribute name length) in the KB at kbLocation,
+        /// creating it when the KB has none, and the table and object name lengths of its classes; a length of 0
+        /// leaves that length as it is.
+        /// </summary>
+        public static unsafe void UpdateModel(int modelId, string kbLocation, string modelName, string targetPath, int attNameLen, int tblNameLen, int objNameLen)
+        {
+            KBContext.SetCurrentKB(kbLocation);
+            MDL_FLSTR* record = Module1.mdl_info(modelId);
+            if (record == null)
+            {
+                using (String2Char name = new String2Char(modelName))
+                    Module1.create_model(modelId, name);
+                record = Module1.mdl_info(modelId);
+            }
+            // The record's layout is MODELHelper's: name from byte 4, attribute name length at 47, path from 52.
+            Module1.bcm((byte*)record + 4, modelName, 31);
+            Module1.bcm((byte*)record + 52, targetPath, 260);
+            if (attNameLen != 0)
+                *((byte*)record + 47) = (byte)attNameLen;
+            SqlLegacyWrapper.MODELHelper.Update((std.MDL_FLSTR*)record);
+            if (tblNameLen != 0)
+                Module1.set_class_len(modelId, Module1.bcp(CaldaTro.Common.ObjClass.Table), (byte)tblNameLen);
+            if (objNameLen != 0)
+                Module1.ObjNameLenChanged(modelId, 0, objNameLen);
         }
         public static void CheckModel(int modelId, string kbLoaction, string modelName, string targetPath)
         {

@@ -302,3 +302,35 @@ internal static class FUNC_CODE_s
 {
 	public const int CACHED_RESET = 8;
 }
+
+// The helpers of the object, attribute and object information records, whose positions Module1's obj_SavePos,
+// att_SavePos and oinf_SavePos (and their RestorePos) keep: the thread's current reader of each.
+namespace SqlLegacyWrapper
+{
+	internal partial class OBJECTHelper
+	{
+		[ThreadStatic]
+		private static MultipleDataReaders m_DataReaders;
+
+		public static int SavePosition() { return Cursors.Save(m_DataReaders); }
+		public static void RestorePosition(int position) { Cursors.Restore(m_DataReaders, position); }
+	}
+
+	internal partial class ATTRIBUTEHelper
+	{
+		[ThreadStatic]
+		private static MultipleDataReaders m_DataReaders;
+
+		public static int SavePosition() { return Cursors.Save(m_DataReaders); }
+		public static void RestorePosition(int position) { Cursors.Restore(m_DataReaders, position); }
+	}
+
+	internal partial class OBJ_INFOHelper
+	{
+		[ThreadStatic]
+		private static MultipleDataReaders m_DataReaders;
+
+		public static int SavePosition() { return Cursors.Save(m_DataReaders); }
+		public static void RestorePosition(int position) { Cursors.Restore(m_DataReaders, position); }
+	}
+}
