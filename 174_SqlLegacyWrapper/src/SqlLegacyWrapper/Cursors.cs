@@ -243,7 +243,7 @@ namespace SqlLegacyWrapper
 		public unsafe static int ReadNextRecord(gxioSQL.INDEXDataReader reader, IDX_FLSTR* pRecord)
 		{
 			CompositeDataReader cursor = Cursors.Current(m_DataReaders);
-			if (reader == null || cursor.Tag != reader || !Cursors.Next(cursor))
+			if (reader == null || cursor == null || cursor.Tag != reader || !Cursors.Next(cursor))
 				return Cursors.NoRecord;
 			Cursors.Int(pRecord, 0, cursor, "model_id");
 			Cursors.Int(pRecord, 4, cursor, "table_id");
@@ -269,7 +269,7 @@ namespace SqlLegacyWrapper
 		public unsafe static int ReadNextRecord(gxioSQL.IDX_ATRIDataReader reader, IXA_FLSTR* pRecord)
 		{
 			CompositeDataReader cursor = Cursors.Current(m_DataReaders);
-			if (reader == null || cursor.Tag != reader || !Cursors.Next(cursor))
+			if (reader == null || cursor == null || cursor.Tag != reader || !Cursors.Next(cursor))
 				return Cursors.NoRecord;
 			Cursors.Int(pRecord, 0, cursor, "model_id");
 			Cursors.Int(pRecord, 4, cursor, "table_id");
