@@ -449,8 +449,19 @@ internal class TBA_REC_Holder
 
 internal class TBL_ATRI_Cache
 {
+   private const string CACHE_NAME = "gxio_managed_tbl_atri";
+
    public TBL_ATRI_Cache()
    {
+   }
+
+   /// <summary>
+   /// The table attribute rows read so far, by model and table, per connection (Module1's
+   /// ReadTableAttributesCached fills and clears it).
+   /// </summary>
+   public static Dictionary<int, Dictionary<int, List<TBA_REC_Holder>>> Cache()
+   {
+      return OBJ_INFO_Cache.Cache<Dictionary<int, Dictionary<int, List<TBA_REC_Holder>>>>(CACHE_NAME);
    }
 }
 
@@ -514,6 +525,29 @@ internal class TableInfo
 
 internal class CacheTableAttributes
 {
+   /// <summary>
+   /// The one cache of the process that Module1's reset_tba_tbl, remove_all_tba and remove_tbl_att reach.
+   /// </summary>
+   private static readonly CacheTableAttributes Instance = new CacheTableAttributes();
+
+   public static void reset_tba_tbl()
+   {
+      lock (Instance)
+         Instance.RemoveAll();
+   }
+
+   public static void remove_all_tba(int mdl, int tbl)
+   {
+      lock (Instance)
+         Instance.RemoveTable(mdl, tbl);
+   }
+
+   public static void remove_tbl_att(int mdl, int tbl, int att)
+   {
+      lock (Instance)
+         Instance.RemoveTableAttribute(mdl, tbl, att);
+   }
+
    private int ModelId;
    private Dictionary<int, TableInfo> Tables;
 
