@@ -27,6 +27,14 @@ namespace Jalnora.Aldanix.Diagram
 			ToPort = (IDiagramPort)information.GetValue(KEY_TO_PORT, typeof(IDiagramPort));
 		}
 
+		/// <summary>
+		/// A link's graphical properties also hold the points of its route.
+		/// </summary>
+		protected override GraphicalProperties CreateGraphicalProperties()
+		{
+			return new PathGraphicalProperties();
+		}
+
 		public IDiagramPort FromPort
 		{
 			get { return m_FromPort; }

@@ -18,6 +18,12 @@ namespace Jalnora.Aldanix.Diagram
 		public const string PROP_WIDTH = "Width";
 		public const string PROP_HEIGHT = "Height";
 		public const string PROP_VISIBLE = "Visible";
+		public const string PROP_BACK_COLOR = "BackColor";
+		public const string PROP_BACK_COLOR2 = "BackColor2";
+		public const string PROP_FILL_STYLE = "FillStyle";
+		public const string PROP_BORDER_COLOR = "BorderColor";
+		public const string PROP_BORDER_STYLE = "BorderStyle";
+		public const string PROP_BORDER_WIDTH = "BorderWidth";
 
 		[NonSerialized]
 		private GraphicalElement m_OwnerElement;
@@ -91,6 +97,42 @@ namespace Jalnora.Aldanix.Diagram
 		{
 			get { return GetPropertyValue<bool>(PROP_VISIBLE); }
 			set { SetPropertyValue(PROP_VISIBLE, value); }
+		}
+
+		public System.Drawing.Color BackColor
+		{
+			get { return GetPropertyValue<System.Drawing.Color>(PROP_BACK_COLOR); }
+			set { SetPropertyValue(PROP_BACK_COLOR, value); }
+		}
+
+		public System.Drawing.Color BackColor2
+		{
+			get { return GetPropertyValue<System.Drawing.Color>(PROP_BACK_COLOR2); }
+			set { SetPropertyValue(PROP_BACK_COLOR2, value); }
+		}
+
+		public FillStyle FillStyle
+		{
+			get { return GetPropertyValue<FillStyle>(PROP_FILL_STYLE); }
+			set { SetPropertyValue(PROP_FILL_STYLE, value); }
+		}
+
+		public System.Drawing.Color BorderColor
+		{
+			get { return GetPropertyValue<System.Drawing.Color>(PROP_BORDER_COLOR); }
+			set { SetPropertyValue(PROP_BORDER_COLOR, value); }
+		}
+
+		public System.Drawing.Drawing2D.DashStyle BorderStyle
+		{
+			get { return GetPropertyValue<System.Drawing.Drawing2D.DashStyle>(PROP_BORDER_STYLE); }
+			set { SetPropertyValue(PROP_BORDER_STYLE, value); }
+		}
+
+		public float BorderWidth
+		{
+			get { return GetPropertyValue<float>(PROP_BORDER_WIDTH); }
+			set { SetPropertyValue(PROP_BORDER_WIDTH, value); }
 		}
 
 		protected override void OnPropertyValueChanged(PropertyValueChangedArgs args)

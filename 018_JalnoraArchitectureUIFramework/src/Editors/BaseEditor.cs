@@ -154,38 +154,70 @@ namespace Jalnora.Architecture.UI.Framework.Editors
 
 		#region ICommandTarget Members
 
+		private Jalnora.Architecture.UI.Framework.Helper.CommandDelegator m_Commands;
+
+		/// <summary>
+		/// Registers the handlers of a command this editor handles (through Exec and QueryState).
+		/// </summary>
+		protected void AddCommand(CommandKey commandKey, ExecHandler executionHandler, QueryHandler queryHandler)
+		{
+			if (m_Commands == null)
+				m_Commands = new Jalnora.Architecture.UI.Framework.Helper.CommandDelegator();
+			m_Commands.AddCommand(commandKey, executionHandler, queryHandler);
+		}
+
 		public virtual bool Exec(CommandKey cmdKey, CommandData commandData)
 		{
-			return false;
+			return m_Commands != null && m_Commands.Exec(cmdKey, commandData);
 		}
 
 		public virtual bool QueryState(CommandKey cmdKey, CommandData commandData, ref CommandStatus status)
 		{
-			return false;
+			return m_Commands != null && m_Commands.QueryState(cmdKey, commandData, ref status);
 		}
 
 		#endregion
 
 		#region ISelectionContainer Members
 
+		private ICollection m_SelectedObjects;
+		private ICollection m_ObjectsToSave;
+
+		/// <summary>
+		/// Shows the given items as the editor's selection (null: the object again) and tells the listeners.
+		/// </summary>
+		protected void SetSelection(ICollection items, ICollection objectsToSave)
+		{
+			m_SelectedObjects = items;
+			m_ObjectsToSave = objectsToSave;
+			TriggerSelectionChanged();
+		}
+
 		public virtual int Count
 		{
-			get { return Object != null ? 1 : 0; }
+			get { return m_SelectedObjects != null ? m_SelectedObjects.Count : (Object != null ? 1 : 0); }
 		}
 
 		public virtual object SelectedObject
 		{
-			get { return Object; }
+			get
+			{
+				if (m_SelectedObjects == null)
+					return Object;
+				foreach (object item in m_SelectedObjects)
+					return item;
+				return null;
+			}
 		}
 
 		public virtual ICollection SelectedObjects
 		{
-			get { return Object != null ? new object[] { Object } : new object[0]; }
+			get { return m_SelectedObjects ?? (Object != null ? new object[] { Object } : new object[0]); }
 		}
 
 		public virtual ICollection ObjectsToSave
 		{
-			get { return SelectedObjects; }
+			get { return m_ObjectsToSave ?? SelectedObjects; }
 		}
 
 		public virtual bool KeepSelection

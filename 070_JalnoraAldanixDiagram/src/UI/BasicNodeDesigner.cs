@@ -362,7 +362,7 @@ namespace Jalnora.Aldanix.Diagram.UI
 			}
 
 			// Add the port to the collection of children.
-			this.Add(newPort);
+			this.Add(newPort.GoObject);
 
 			return newPort;
 		}

@@ -125,7 +125,7 @@ namespace Jalnora.Aldanix.Diagram.UI
 			// The first corner is repeated so the last segment closes the rectangle from lower
 			// left back to upper left.
 			PointF[] poly = new PointF[] { ul, ur, lr, ll, ul };
-			return Jalnora.Common.Helpers.MathHelper.ProjectPointInNearestSegment(poly, point);
+			return MathHelper.ProjectPointInNearestSegment(poly, point);
 		}
 
 		#endregion
@@ -224,7 +224,7 @@ namespace Jalnora.Aldanix.Diagram.UI
 			// enumerated.
 			foreach (IGoPort p in ports)
 			{
-				this.Remove(p);
+				this.Remove(p.GoObject);
 			}
 		}
 

@@ -414,7 +414,7 @@ namespace Jalnora.Aldanix.Diagram.UI
 						{
 							GoGroup parent = cd.GetCompartmentDesignerById(com.Id) as GoGroup;
 							if (parent != null)
-								parent.Add(child);
+								parent.Add(child.DesignerObject);
 						}
 					}
 				}

@@ -12,7 +12,7 @@ namespace Jalnora.Aldanix.Diagram.UI
 		public static Brush CreateBrush(GraphicalProperties props)
 		{
 			Brush brush;
-			if(props.FillStyle == BrushStyle.Solid)
+			if(props.FillStyle == FillStyle.Solid)
 			{
 				Color color = props.BackColor;
 				brush = new SolidBrush(color);

@@ -18,6 +18,8 @@ namespace Jalnora.Common.Framework.Commands
 		ForceDisabled = Disabled | 32,
 		// Not offered: disabled and hidden.
 		Unavailable = Disabled | Invisible,
+		// The target does not offer the command: disabled and hidden.
+		NotSupported = Unavailable,
 		// The state a command starts from before its targets are asked.
 		DefaultState = Undefined
     }
