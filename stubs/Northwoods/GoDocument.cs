@@ -242,7 +242,8 @@ namespace Northwoods.Go
 		public virtual void Add(GoObject obj) { DefaultLayer.Add(obj); UpdateDocumentBounds(obj); }
 		public virtual void Remove(GoObject obj) { if (obj != null && obj.Layer != null) obj.Layer.Remove(obj); }
 		public virtual void Clear() { foreach (GoLayer l in m_Layers) l.Clear(); }
-		private void UpdateDocumentBounds(GoObject obj)
+		/// <summary>Grows the document's size so that it holds the object.</summary>
+		public virtual void UpdateDocumentBounds(GoObject obj)
 		{
 			RectangleF b = obj.Bounds;
 			if (b.Right > TopLeft.X + Size.Width || b.Bottom > TopLeft.Y + Size.Height)

@@ -50,12 +50,18 @@ namespace Northwoods.Go
 		public virtual void Clear() { foreach (GoObject o in CopyArray()) Remove(o); }
 
 		private bool m_Computing;
-		/// <summary>Sets this group's own bounds to the union of its visible children's.</summary>
+		/// <summary>The union of the visible children's bounds (NullRect when there are none).</summary>
+		protected virtual RectangleF ComputeBounds()
+		{
+			RectangleF r = NullRect;
+			foreach (GoObject c in m_Children) if (c.Visible) r = UnionBounds(r, c.Bounds);
+			return r;
+		}
+		/// <summary>Sets this group's own bounds to ComputeBounds.</summary>
 		protected void ComputeBoundsFromChildren()
 		{
 			if (m_Computing) return;
-			RectangleF r = NullRect;
-			foreach (GoObject c in m_Children) if (c.Visible) r = UnionBounds(r, c.Bounds);
+			RectangleF r = ComputeBounds();
 			if (r.Width < 0) return;
 			m_Computing = true;
 			try { SetBoundsOnly(r); } finally { m_Computing = false; }
@@ -110,6 +116,17 @@ namespace Northwoods.Go
 		{
 			foreach (GoObject c in m_Children) if (c.Visible && c.ContainsPoint(p)) return true;
 			return false;
+		}
+		/// <summary>The objects at p (visiting children, top-most first).</summary>
+		public virtual IGoCollection PickObjects(PointF p, bool selectableOnly, IGoCollection coll, int max)
+		{
+			if (coll == null) coll = new GoCollection();
+			for (int i = m_Children.Count - 1; i >= 0 && coll.Count < max; i--)
+			{
+				GoObject hit = m_Children[i].PickObject(p, selectableOnly);
+				if (hit != null) coll.Add(hit);
+			}
+			return coll;
 		}
 		public override GoObject PickObject(PointF p, bool selectableOnly)
 		{
@@ -170,8 +187,47 @@ namespace Northwoods.Go
 	[Serializable]
 	public class GoSubGraph : GoSubGraphBase
 	{
-		public GoObject Handle { get; set; }
+		private readonly Dictionary<GoObject, RectangleF> m_SavedBounds = new Dictionary<GoObject, RectangleF>();
+		public GoSubGraph()
+		{
+			Initializing = true;
+			Label = CreateLabel(); if (Label != null) Add(Label);
+			Handle = CreateHandle(); if (Handle != null) Add(Handle);
+			Initializing = false;
+		}
+		protected virtual GoText CreateLabel() { return new GoText(); }
+		protected virtual GoSubGraphHandle CreateHandle() { return new GoSubGraphHandle(); }
+		public GoSubGraphHandle Handle { get; set; }
 		public GoText Label { get; set; }
+		public bool IsExpanded { get; private set; } = true;
+		public bool WasExpanded { get; set; }
+		public RectangleF BorderBounds { get { return ComputeBounds(); } }
+		/// <summary>Hides the children (but the handle and label) at the handle, keeping their bounds.</summary>
+		public virtual void Collapse()
+		{
+			if (!IsExpanded) return;
+			RectangleF r = Bounds;
+			foreach (GoObject c in this) if (c != Handle && c != Label) { SaveChildBounds(c, r); CollapseChild(c, r); }
+			IsExpanded = false;
+			LayoutChildren(null);
+		}
+		/// <summary>Shows the children again at their saved places.</summary>
+		public virtual void Expand()
+		{
+			if (IsExpanded) return;
+			PointF hpos = Handle != null ? Handle.Position : Position;
+			IsExpanded = true;
+			foreach (GoObject c in this) if (c != Handle && c != Label) ExpandChild(c, hpos);
+			LayoutChildren(null);
+		}
+		protected virtual void SaveChildBounds(GoObject child, RectangleF sgrect) { m_SavedBounds[child] = child.Bounds; }
+		protected virtual void CollapseChild(GoObject child, RectangleF sgrect) { child.Visible = false; }
+		protected virtual void ExpandChild(GoObject child, PointF hpos)
+		{
+			RectangleF saved;
+			if (m_SavedBounds.TryGetValue(child, out saved)) child.Bounds = saved;
+			child.Visible = true;
+		}
 		public bool Collapsible { get; set; }
 		public Color BackgroundColor { get; set; }
 		public float Opacity { get; set; }

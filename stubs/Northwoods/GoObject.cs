@@ -138,16 +138,30 @@ namespace Northwoods.Go
 			return copy;
 		}
 
+		[NonSerialized] private List<GoObject> m_Observers;
+		/// <summary>The observer is told of each change of this object (OnObservedChanged).</summary>
+		public void AddObserver(GoObject observer) { if (m_Observers == null) m_Observers = new List<GoObject>(); if (!m_Observers.Contains(observer)) m_Observers.Add(observer); }
+		public void RemoveObserver(GoObject observer) { if (m_Observers != null) m_Observers.Remove(observer); }
+		protected virtual void OnObservedChanged(GoObject observed, int subhint, int oldI, object oldVal, RectangleF oldRect, int newI, object newVal, RectangleF newRect) { }
+		/// <summary>The area painting this object touches (bounds plus pen and shadow).</summary>
+		public virtual RectangleF ExpandPaintBounds(RectangleF rect, GoView view) { return RectangleF.Inflate(rect, 2, 2); }
+
 		public virtual void Changed(int subhint, int oldI, object oldVal, RectangleF oldRect, int newI, object newVal, RectangleF newRect)
 		{
+			if (m_Observers != null) foreach (GoObject o in m_Observers.ToArray()) o.OnObservedChanged(this, subhint, oldI, oldVal, oldRect, newI, newVal, newRect);
 			GoDocument doc = Document;
 			if (doc != null) doc.RaiseChanged(new GoChangedEventArgs(GoLayer.ChangedObject, subhint, this, oldI, oldVal, oldRect, newI, newVal, newRect));
 		}
 
-		internal bool SubHintUndoable(int subhint) { return subhint == ChangedBounds || subhint == GoText.ChangedText; }
-		internal virtual void ChangeValue(GoChangedEventArgs e, bool undo)
+		internal bool SubHintUndoable(int subhint) { return true; }
+		/// <summary>Puts back the old (undo) or new value of a change this object recorded.</summary>
+		public virtual void ChangeValue(GoChangedEventArgs e, bool undo)
 		{
-			if (e.SubHint == ChangedBounds) Bounds = undo ? e.OldRect : e.NewRect;
+			if (e.Hint == GoLayer.InsertedObject) { if (undo) ((GoLayer)e.NewValue).Remove(this); else ((GoLayer)e.NewValue).Add(this); }
+			else if (e.Hint == GoLayer.RemovedObject) { if (undo) ((GoLayer)e.OldValue).Add(this); else ((GoLayer)e.OldValue).Remove(this); }
+			else if (e.SubHint == GoGroup.ChangedAddedChild && this is GoGroup) { if (undo) ((GoGroup)this).Remove((GoObject)e.NewValue); else ((GoGroup)this).Add((GoObject)e.NewValue); }
+			else if (e.SubHint == GoGroup.ChangedRemovedChild && this is GoGroup) { if (undo) ((GoGroup)this).Add((GoObject)e.OldValue); else ((GoGroup)this).Remove((GoObject)e.OldValue); }
+			else if (e.SubHint == ChangedBounds) Bounds = undo ? e.OldRect : e.NewRect;
 			else if (e.SubHint == GoText.ChangedText && this is GoText) ((GoText)this).Text = (string)e.GetValue(undo);
 		}
 

@@ -316,6 +316,8 @@ namespace Northwoods.Go
 	[Serializable]
 	public class GoPort : GoShape, IGoPort
 	{
+		/// <summary>Whether a link from this port to toPort may be drawn.</summary>
+		public virtual bool IsValidLink(IGoPort toPort) { return toPort != null && IsValidFrom && (toPort is GoPort p ? p.IsValidTo : true) && (IsValidSelfNode || toPort.Node != Node); }
 		[NonSerialized] private List<IGoLink> m_Links = new List<IGoLink>();
 		public GoPort() { Size = new SizeF(6, 6); Selectable = false; Movable = false; }
 		public GoObject GoObject { get { return this; } }
