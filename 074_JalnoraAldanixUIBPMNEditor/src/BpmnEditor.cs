@@ -14,7 +14,6 @@ using Jalnora.Aldanix.Common.Parts.BusinessProcessDiagram;
 using Jalnora.Aldanix.Common.Parts.BusinessProcessDiagram.CustomTypes;
 using Jalnora.Aldanix.Common.Parts;
 using Northwoods.Go;
-using Jalnora.Aldanix.Color;
 using Jalnora.Aldanix.Common.Objects;
 using Jalnora.Aldanix.Common.Properties;
 using Jalnora.Aldanix.Diagram;

@@ -128,7 +128,7 @@ namespace Northwoods.Go
 		{
 			foreach (GoObject o in Backwards)
 			{
-				GoObject hit = o.PickObject(p, selectableOnly);
+				GoObject hit = o.Pick(p, selectableOnly);
 				if (hit != null) return hit;
 			}
 			return null;
@@ -153,7 +153,7 @@ namespace Northwoods.Go
 			foreach (GoObject o in Backwards)
 			{
 				if (coll.Count >= max) break;
-				GoObject hit = o.PickObject(p, selectableOnly);
+				GoObject hit = o.Pick(p, selectableOnly);
 				if (hit != null) coll.Add(hit);
 			}
 			return coll;
@@ -217,6 +217,14 @@ namespace Northwoods.Go
 		public string DataFormat { get { return GetType().FullName; } }
 		public bool IsModified { get; set; }
 		public bool SkipsUndoManager { get; set; }
+		public bool SuspendsRouting { get; set; }
+		public IGoCollection PickObjectsInRectangle(RectangleF rect, GoPickInRectangleStyle style, IGoCollection coll, int max)
+		{
+			if (coll == null) coll = new GoCollection();
+			foreach (GoLayer l in m_Layers) l.PickObjectsInRectangle(rect, style, coll, max);
+			return coll;
+		}
+		public GoCopyDictionary CopyFromCollection(IGoCollection coll) { return CopyFromCollection(coll, false, false, SizeF.Empty, null); }
 		public GoUndoManager UndoManager { get; set; }
 		public bool AllowSelect { get; set; } = true;
 		public bool AllowMove { get; set; } = true;

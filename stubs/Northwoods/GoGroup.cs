@@ -3,6 +3,7 @@ using System;
 using System.Collections;
 using System.Collections.Generic;
 using System.Drawing;
+using System.Linq;
 
 namespace Northwoods.Go
 {
@@ -20,8 +21,16 @@ namespace Northwoods.Go
 		public GoObject First { get { return m_Children.Count > 0 ? m_Children[0] : null; } }
 		public GoObject Last { get { return m_Children.Count > 0 ? m_Children[m_Children.Count - 1] : null; } }
 		public bool Contains(GoObject obj) { return m_Children.Contains(obj); }
-		public IEnumerator<GoObject> GetEnumerator() { return new List<GoObject>(m_Children).GetEnumerator(); }
+		public GoGroupEnumerator GetEnumerator() { return new GoGroupEnumerator(m_Children.ToArray()); }
+		IEnumerator<GoObject> IEnumerable<GoObject>.GetEnumerator() { return GetEnumerator(); }
 		IEnumerator IEnumerable.GetEnumerator() { return GetEnumerator(); }
+		/// <summary>Moves the collection's objects into this group.</summary>
+		public virtual IGoCollection AddCollection(IGoCollection coll, bool reparentLinks)
+		{
+			GoCollection added = new GoCollection();
+			foreach (GoObject o in coll.CopyArray()) { if (o == this || IsChildOf(o)) continue; Add(o); added.Add(o); }
+			return added;
+		}
 		public GoObject[] CopyArray() { return m_Children.ToArray(); }
 		public IEnumerable<GoObject> Backwards { get { for (int i = m_Children.Count - 1; i >= 0; i--) yield return m_Children[i]; } }
 
@@ -123,17 +132,17 @@ namespace Northwoods.Go
 			if (coll == null) coll = new GoCollection();
 			for (int i = m_Children.Count - 1; i >= 0 && coll.Count < max; i--)
 			{
-				GoObject hit = m_Children[i].PickObject(p, selectableOnly);
+				GoObject hit = m_Children[i].Pick(p, selectableOnly);
 				if (hit != null) coll.Add(hit);
 			}
 			return coll;
 		}
-		public override GoObject PickObject(PointF p, bool selectableOnly)
+		public override GoObject Pick(PointF p, bool selectableOnly)
 		{
 			if (!CanView()) return null;
 			for (int i = m_Children.Count - 1; i >= 0; i--)
 			{
-				GoObject hit = m_Children[i].PickObject(p, selectableOnly);
+				GoObject hit = m_Children[i].Pick(p, selectableOnly);
 				if (hit != null) return hit;
 			}
 			return null;
@@ -159,6 +168,36 @@ namespace Northwoods.Go
 		}
 	}
 
+	/// <summary>Goes over a group's children as they were when it was made.</summary>
+	public class GoGroupEnumerator : IEnumerator<GoObject>
+	{
+		private readonly GoObject[] m_Items;
+		private int m_Index = -1;
+		internal GoGroupEnumerator(GoObject[] items) { m_Items = items; }
+		public GoObject Current { get { return m_Items[m_Index]; } }
+		object IEnumerator.Current { get { return Current; } }
+		public bool MoveNext() { return ++m_Index < m_Items.Length; }
+		public void Reset() { m_Index = -1; }
+		public void Dispose() { }
+		public GoGroupEnumerator GetEnumerator() { return this; }
+	}
+
+	/// <summary>Goes over a node's links (and can be enumerated itself).</summary>
+	public class GoNodeLinkEnumerator : IEnumerator<IGoLink>, IEnumerable<IGoLink>
+	{
+		private readonly IGoLink[] m_Links;
+		private int m_Index = -1;
+		internal GoNodeLinkEnumerator(IGoLink[] links) { m_Links = links; }
+		public IGoLink Current { get { return m_Links[m_Index]; } }
+		object IEnumerator.Current { get { return Current; } }
+		public bool MoveNext() { return ++m_Index < m_Links.Length; }
+		public void Reset() { m_Index = -1; }
+		public void Dispose() { }
+		public int Count { get { return m_Links.Length; } }
+		public IEnumerator<IGoLink> GetEnumerator() { return ((IEnumerable<IGoLink>)m_Links).GetEnumerator(); }
+		IEnumerator IEnumerable.GetEnumerator() { return GetEnumerator(); }
+	}
+
 	/// <summary>A group joined to others by links through its ports.</summary>
 	[Serializable]
 	public class GoNode : GoGroup, IGoNode
@@ -172,6 +211,12 @@ namespace Northwoods.Go
 		{
 			get { foreach (IGoPort p in Ports) foreach (IGoLink l in p.Links) yield return l; }
 		}
+		/// <summary>The links coming into this node (whose to-port is one of its ports).</summary>
+		public GoNodeLinkEnumerator SourceLinks { get { return new GoNodeLinkEnumerator(Ports.SelectMany(p => p.Links.Where(l => l.ToPort == p)).ToArray()); } }
+		/// <summary>The links going out of this node (whose from-port is one of its ports).</summary>
+		public GoNodeLinkEnumerator DestinationLinks { get { return new GoNodeLinkEnumerator(Ports.SelectMany(p => p.Links.Where(l => l.FromPort == p)).ToArray()); } }
+		public IEnumerable<IGoNode> Sources { get { foreach (IGoLink l in SourceLinks) if (l.FromNode != null) yield return l.FromNode; } }
+		public IEnumerable<IGoNode> Destinations { get { foreach (IGoLink l in DestinationLinks) if (l.ToNode != null) yield return l.ToNode; } }
 		public virtual string Text { get; set; }
 		public virtual void AddPort(IGoPort port) { Add(port.GoObject); }
 		public virtual void RemovePort(IGoPort port) { Remove(port.GoObject); }
@@ -181,6 +226,7 @@ namespace Northwoods.Go
 	[Serializable]
 	public class GoSubGraphBase : GoNode
 	{
+		public virtual GoText Label { get; set; }
 		public static void ReparentToCommonSubGraph(GoObject obj, GoObject a, GoObject b, bool behind, GoLayer layer) { }
 	}
 
@@ -198,8 +244,10 @@ namespace Northwoods.Go
 		protected virtual GoText CreateLabel() { return new GoText(); }
 		protected virtual GoSubGraphHandle CreateHandle() { return new GoSubGraphHandle(); }
 		public GoSubGraphHandle Handle { get; set; }
-		public GoText Label { get; set; }
+		public GoPort Port { get; set; }
+		public GoObject CollapsedObject { get; set; }
 		public bool IsExpanded { get; private set; } = true;
+		public virtual void Toggle() { if (IsExpanded) Collapse(); else Expand(); }
 		public bool WasExpanded { get; set; }
 		public RectangleF BorderBounds { get { return ComputeBounds(); } }
 		/// <summary>Hides the children (but the handle and label) at the handle, keeping their bounds.</summary>
@@ -235,7 +283,29 @@ namespace Northwoods.Go
 
 	/// <summary>A list of children placed one after another.</summary>
 	[Serializable]
-	public class GoListGroup : GoGroup { }
+	public class GoListGroup : GoGroup
+	{
+		public System.Windows.Forms.Orientation Orientation { get; set; } = System.Windows.Forms.Orientation.Vertical;
+		public float Spacing { get; set; }
+		/// <summary>Places the children one after another along Orientation.</summary>
+		public override void LayoutChildren(GoObject childchanged)
+		{
+			if (Initializing) return;
+			bool init = Initializing; Initializing = true;
+			try
+			{
+				float x = Left, y = Top;
+				foreach (GoObject c in this)
+				{
+					if (!c.Visible) continue;
+					c.Position = new PointF(x, y);
+					if (Orientation == System.Windows.Forms.Orientation.Vertical) y += c.Height + Spacing; else x += c.Width + Spacing;
+				}
+			}
+			finally { Initializing = init; }
+			base.LayoutChildren(childchanged);
+		}
+	}
 
 	/// <summary>A node drawn as a background shape with a text label over it.</summary>
 	[Serializable]

@@ -8,7 +8,16 @@ namespace Northwoods.Go
 {
 	public interface IGoHandle { GoObject GoObject { get; } GoObject SelectedObject { get; set; } int HandleID { get; set; } }
 	public interface IGoPort { GoObject GoObject { get; } IEnumerable<IGoLink> Links { get; } IGoNode Node { get; } }
-	public interface IGoNode { GoObject GoObject { get; } IEnumerable<IGoPort> Ports { get; } }
+	public interface IGoNode
+	{
+		GoObject GoObject { get; }
+		IEnumerable<IGoPort> Ports { get; }
+		IEnumerable<IGoLink> Links { get; }
+		GoNodeLinkEnumerator SourceLinks { get; }
+		GoNodeLinkEnumerator DestinationLinks { get; }
+		IEnumerable<IGoNode> Sources { get; }
+		IEnumerable<IGoNode> Destinations { get; }
+	}
 	public interface IGoLink { GoObject GoObject { get; } IGoPort FromPort { get; set; } IGoPort ToPort { get; set; } IGoNode FromNode { get; } IGoNode ToNode { get; } }
 	public interface IGoUndoableEdit { void Undo(); void Redo(); bool CanUndo(); bool CanRedo(); void Clear(); string PresentationName { get; } }
 	public interface IGoDragSnapper { }
@@ -124,7 +133,7 @@ namespace Northwoods.Go
 		public virtual GoObject SelectionObject { get { return this; } }
 		public virtual bool ContainsPoint(PointF p) { return Bounds.Contains(p); }
 		public virtual bool ContainedByRectangle(RectangleF r) { return r.Contains(Bounds); }
-		public virtual GoObject PickObject(PointF p, bool selectableOnly) { return (CanView() && ContainsPoint(p) && (!selectableOnly || Selectable)) ? this : null; }
+		public virtual GoObject Pick(PointF p, bool selectableOnly) { return (CanView() && ContainsPoint(p) && (!selectableOnly || Selectable)) ? this : null; }
 
 		public virtual void Paint(Graphics g, GoView view) { }
 		public void InvalidateViews() { GoView v = View; if (v != null) v.Invalidate(); }
@@ -213,6 +222,33 @@ namespace Northwoods.Go
 			if (t < 0 || t > 1 || u < 0 || u > 1) return false;
 			result = new PointF(a.X + t * (b.X - a.X), a.Y + t * (b.Y - a.Y));
 			return true;
+		}
+
+		/// <summary>The bounds a resize handle gives: the handle's corner or side follows newPoint, within min and max;
+		/// without reshape the proportions stay.</summary>
+		protected RectangleF ComputeResize(RectangleF origRect, PointF newPoint, int whichHandle, SizeF min, SizeF max, bool reshape)
+		{
+			float left = origRect.Left, top = origRect.Top, right = origRect.Right, bottom = origRect.Bottom;
+			if (whichHandle == TopLeft || whichHandle == MiddleLeft || whichHandle == BottomLeft) left = newPoint.X;
+			if (whichHandle == TopRight || whichHandle == MiddleRight || whichHandle == BottomRight) right = newPoint.X;
+			if (whichHandle == TopLeft || whichHandle == MiddleTop || whichHandle == TopRight) top = newPoint.Y;
+			if (whichHandle == BottomLeft || whichHandle == MiddleBottom || whichHandle == BottomRight) bottom = newPoint.Y;
+			float w = Math.Max(min.Width, Math.Min(max.Width, right - left)), h = Math.Max(min.Height, Math.Min(max.Height, bottom - top));
+			if (!reshape && origRect.Width > 0 && origRect.Height > 0)
+			{
+				float scale = Math.Max(w / origRect.Width, h / origRect.Height);
+				w = origRect.Width * scale; h = origRect.Height * scale;
+			}
+			if (left != origRect.Left) left = origRect.Right - w;
+			if (top != origRect.Top) top = origRect.Bottom - h;
+			return new RectangleF(left, top, w, h);
+		}
+
+		/// <summary>Whether the changes of this object's document are kept out of the undo manager.</summary>
+		public bool SkipsUndoManager
+		{
+			get { GoDocument d = Document; return d != null && d.SkipsUndoManager; }
+			set { GoDocument d = Document; if (d != null) d.SkipsUndoManager = value; }
 		}
 
 		public static RectangleF UnionBounds(RectangleF a, RectangleF b)

@@ -281,6 +281,7 @@ namespace Northwoods.Go
 		public IGoNode FromNode { get { return m_RealLink.FromNode; } }
 		public IGoNode ToNode { get { return m_RealLink.ToNode; } }
 		public Pen Pen { get { return m_RealLink.Pen; } set { m_RealLink.Pen = value; } }
+		public Brush Brush { get { return m_RealLink.Brush; } set { m_RealLink.Brush = value; } }
 		public bool Highlight { get { return m_RealLink.Highlight; } set { m_RealLink.Highlight = value; } }
 		public Pen HighlightPen { get { return m_RealLink.HighlightPen; } set { m_RealLink.HighlightPen = value; } }
 		public GoStrokeStyle Style { get { return m_RealLink.Style; } set { m_RealLink.Style = value; } }

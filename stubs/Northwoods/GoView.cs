@@ -148,6 +148,20 @@ namespace Northwoods.Go
 		}
 		public GoSelection Selection { get { return m_Selection; } }
 		public GoLayerCollection Layers { get { return m_Document.Layers; } }
+		public PointF DocumentTopLeft { get { return m_Document.TopLeft; } }
+		/// <summary>The objects at p, top-most first.</summary>
+		public IGoCollection PickObjects(bool doc, bool view, PointF p, bool selectableOnly, IGoCollection coll, int max)
+		{
+			if (coll == null) coll = new GoCollection();
+			foreach (GoLayer l in m_Document.Layers.Backwards) l.PickObjects(p, selectableOnly, coll, max);
+			return coll;
+		}
+		/// <summary>Moves the objects by offset (as one drag of the selection).</summary>
+		public virtual void MoveSelection(GoSelection sel, SizeF offset, bool grid)
+		{
+			foreach (GoObject o in (sel ?? m_Selection).CopyArray())
+				if (o.Movable) o.DoMove(this, o.Location, new PointF(o.Location.X + offset.Width, o.Location.Y + offset.Height));
+		}
 		public SizeF ShadowOffset { get; set; } = new SizeF(5, 5);
 		public Color ShadowColor { get; set; } = Color.FromArgb(63, Color.Gray);
 		public PixelOffsetMode PixelOffsetMode { get; set; } = PixelOffsetMode.Default;

@@ -20,7 +20,7 @@ namespace Jalnora.Aldanix.Diagram.UI
 	/// <summary>
 	/// The designer of a diagram node: it makes the port designers through which links join it.
 	/// </summary>
-	public interface IDiagramNodeDesigner : IGraphicalElementDesigner
+	public interface IDiagramNodeDesigner : IGraphicalElementDesigner, IGoNode
 	{
 		IDiagramPortDesigner CreatePortDesigner(PointF position);
 		IDiagramPortDesigner GetPortDesignerByModelId(int id);
