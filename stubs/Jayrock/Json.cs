@@ -1,5 +1,5 @@
 // Stand-in for Jayrock.Json (JsonTextWriter, JsonTextReader, JsonObject, JsonArray, JsonNumber and
-// Jayrock.Json.Conversion.JsonConvert.Import), written over Newtonsoft.Json.
+// Jayrock.Json.Conversion.JsonConvert.Import and ExportToString), written over Newtonsoft.Json.
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -49,6 +49,9 @@ namespace Jayrock.Json
 		public void WriteNull() { m_Json.WriteNull(); }
 
 		public void Flush() { m_Json.Flush(); }
+
+		// Ends the writing; the text writer is its owner's to close (CloseOutput is off).
+		public void Close() { m_Json.Flush(); }
 
 		public override string ToString()
 		{
@@ -101,6 +104,16 @@ namespace Jayrock.Json
 				else
 					m_Members[i] = new KeyValuePair<string, object>(name, value);
 			}
+		}
+
+		/// <summary>
+		/// Adds a member; a name already there gives an ArgumentException.
+		/// </summary>
+		public void Add(string name, object value)
+		{
+			if (m_Members.Exists(m => m.Key == name))
+				throw new ArgumentException(string.Format("A member named '{0}' already exists.", name));
+			m_Members.Add(new KeyValuePair<string, object>(name, value));
 		}
 
 		public ICollection Names
@@ -163,6 +176,26 @@ namespace Jayrock.Json.Conversion
 				json.CloseInput = false;
 				return FromToken(JToken.ReadFrom(json));
 			}
+		}
+
+		/// <summary>
+		/// Reads the JSON text as the given type (JsonObject, JsonArray); text of another kind gives an
+		/// InvalidCastException.
+		/// </summary>
+		public static object Import(Type type, string text)
+		{
+			object value = Import(new JsonTextReader(new StringReader(text)));
+			if (value != null && !type.IsInstanceOfType(value))
+				throw new InvalidCastException(string.Format("JSON text of {0} read where {1} is expected.", value.GetType().Name, type.Name));
+			return value;
+		}
+
+		/// <summary>
+		/// The value as JSON text, without indentation.
+		/// </summary>
+		public static string ExportToString(object value)
+		{
+			return ToToken(value).ToString(Newtonsoft.Json.Formatting.None);
 		}
 
 		static object FromToken(JToken token)

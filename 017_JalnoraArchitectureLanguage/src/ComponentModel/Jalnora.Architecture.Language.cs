@@ -461,9 +461,15 @@ namespace Jalnora.Architecture.Language.Parser
         GeneralPattern,
         ParserGX,
         DotNET,
+        GxCustomForm,
         // The upper-case names some callers use.
         RULE = Rule,
-        CONDITION = Condition
+        CONDITION = Condition,
+        // The names the knowledge manager's conversions use.
+        EXPRESSION = Expression,
+        ORDER = OrderSentence,
+        RulesSource = Rules,
+        Functions = Function
     }
 }
 

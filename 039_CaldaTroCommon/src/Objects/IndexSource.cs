@@ -9,5 +9,8 @@ namespace CaldaTro.Common.Objects
 		User,
 		System,
 		Logical,
+		// The names the normalization reads: indexes of the table structure, and those of the DBMS.
+		Structure = Automatic,
+		DBMS = System,
 	}
 }
