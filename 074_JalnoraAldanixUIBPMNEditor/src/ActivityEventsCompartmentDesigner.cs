@@ -287,7 +287,7 @@ namespace Jalnora.Aldanix.UI.BPMNEditor
 						{
 							if ((ed = link.FromNode as IntermediateEventDesigner) != null)
 							{
-								catchActivity = (ed.Event.Trigger == FlowEventTrigger.Compensation);
+								catchActivity = (ed.Event.Trigger == FlowEventTrigger.Compensate);
 							}
 						}
 					}

@@ -14,7 +14,7 @@ namespace Jalnora.Aldanix.UI.BPMNEditor
 			// event refuses to be a source.
 			var endEventDesigner = fromDesigner as EndEventDesigner;
 			if (endEventDesigner != null)
-				return (((FlowEvent)endEventDesigner.Event).Trigger == FlowEventTrigger.TerminateEvent);
+				return (((FlowEvent)endEventDesigner.Event).Trigger == FlowEventTrigger.Terminate);
 
 			var laneDesigner = fromDesigner as LaneDesigner;
 			if (laneDesigner != null)

@@ -39,27 +39,27 @@ namespace Jalnora.Aldanix.UI.BPMNEditor
 			// back to the plain end event image.
 			switch (Event.Trigger)
 			{
-				case Jalnora.Aldanix.Common.Parts.BusinessProcessDiagram.CustomTypes.FlowEventTrigger.TERMINATE:
+				case Jalnora.Aldanix.Common.Parts.BusinessProcessDiagram.CustomTypes.FlowEventTrigger.Terminate:
 					image.Image = Images.EndEventTerminate;
 					break;
 
-				case Jalnora.Aldanix.Common.Parts.BusinessProcessDiagram.CustomTypes.FlowEventTrigger.SIGNAL:
+				case Jalnora.Aldanix.Common.Parts.BusinessProcessDiagram.CustomTypes.FlowEventTrigger.Signal:
 					image.Image = Images.EndEventSignal;
 					break;
 
-				case Jalnora.Aldanix.Common.Parts.BusinessProcessDiagram.CustomTypes.FlowEventTrigger.MESSAGE:
+				case Jalnora.Aldanix.Common.Parts.BusinessProcessDiagram.CustomTypes.FlowEventTrigger.Message:
 					image.Image = Images.EndEventMessage;
 					break;
 
-				case Jalnora.Aldanix.Common.Parts.BusinessProcessDiagram.CustomTypes.FlowEventTrigger.CANCEL:
+				case Jalnora.Aldanix.Common.Parts.BusinessProcessDiagram.CustomTypes.FlowEventTrigger.Cancel:
 					image.Image = Images.EndEventCancel;
 					break;
 
-				case Jalnora.Aldanix.Common.Parts.BusinessProcessDiagram.CustomTypes.FlowEventTrigger.COMPENSATE:
+				case Jalnora.Aldanix.Common.Parts.BusinessProcessDiagram.CustomTypes.FlowEventTrigger.Compensate:
 					image.Image = Images.EndEventCompensate;
 					break;
 
-				case Jalnora.Aldanix.Common.Parts.BusinessProcessDiagram.CustomTypes.FlowEventTrigger.ERROR:
+				case Jalnora.Aldanix.Common.Parts.BusinessProcessDiagram.CustomTypes.FlowEventTrigger.Error:
 					image.Image = Images.EndEventError;
 					break;
 

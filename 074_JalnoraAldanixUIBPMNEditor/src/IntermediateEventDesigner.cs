@@ -107,31 +107,31 @@ namespace Jalnora.Aldanix.UI.BPMNEditor
 
 			switch (Event.Trigger)
 			{
-				case Jalnora.Aldanix.Common.Parts.BusinessProcessDiagram.CustomTypes.FlowEventTrigger.TIMER:
+				case Jalnora.Aldanix.Common.Parts.BusinessProcessDiagram.CustomTypes.FlowEventTrigger.Timer:
 					image.Image = Images.InterEventTimer;
 					break;
 
-				case Jalnora.Aldanix.Common.Parts.BusinessProcessDiagram.CustomTypes.FlowEventTrigger.SIGNAL:
+				case Jalnora.Aldanix.Common.Parts.BusinessProcessDiagram.CustomTypes.FlowEventTrigger.Signal:
 					image.Image = isThrow ? Images.InterEventSignalThrow : Images.InterEventSignal;
 					break;
 
-				case Jalnora.Aldanix.Common.Parts.BusinessProcessDiagram.CustomTypes.FlowEventTrigger.CONDITIONAL:
+				case Jalnora.Aldanix.Common.Parts.BusinessProcessDiagram.CustomTypes.FlowEventTrigger.Conditional:
 					image.Image = Images.InterEventConditional;
 					break;
 
-				case Jalnora.Aldanix.Common.Parts.BusinessProcessDiagram.CustomTypes.FlowEventTrigger.CANCEL:
+				case Jalnora.Aldanix.Common.Parts.BusinessProcessDiagram.CustomTypes.FlowEventTrigger.Cancel:
 					image.Image = isThrow ? Images.InterEventCancelThrow : Images.InterEventCancel;
 					break;
 
-				case Jalnora.Aldanix.Common.Parts.BusinessProcessDiagram.CustomTypes.FlowEventTrigger.COMPENSATE:
+				case Jalnora.Aldanix.Common.Parts.BusinessProcessDiagram.CustomTypes.FlowEventTrigger.Compensate:
 					image.Image = isThrow ? Images.InterEventCompensateThrow : Images.InterEventCompensate;
 					break;
 
-				case Jalnora.Aldanix.Common.Parts.BusinessProcessDiagram.CustomTypes.FlowEventTrigger.ERROR:
+				case Jalnora.Aldanix.Common.Parts.BusinessProcessDiagram.CustomTypes.FlowEventTrigger.Error:
 					image.Image = isThrow ? Images.InterEventErrorThrow : Images.InterEventError;
 					break;
 
-				case Jalnora.Aldanix.Common.Parts.BusinessProcessDiagram.CustomTypes.FlowEventTrigger.LINK:
+				case Jalnora.Aldanix.Common.Parts.BusinessProcessDiagram.CustomTypes.FlowEventTrigger.Link:
 					image.Image = isThrow ? Images.InterEventLinkThrow : Images.InterEventLink;
 					break;
 
@@ -158,7 +158,7 @@ namespace Jalnora.Aldanix.UI.BPMNEditor
 			// Only a throwing link event jumps. It looks for the catching link event with the same
 			// name.
 			if ((dv != null) &&
-				(this.Event != null) && (this.Event.Trigger == Jalnora.Aldanix.Common.Parts.BusinessProcessDiagram.CustomTypes.FlowEventTrigger.LINK) && (this.Event.IsThrow))
+				(this.Event != null) && (this.Event.Trigger == Jalnora.Aldanix.Common.Parts.BusinessProcessDiagram.CustomTypes.FlowEventTrigger.Link) && (this.Event.IsThrow))
 			{
 				DiagramViewDocument diagramDesignerDoc = this.Document as DiagramViewDocument;
 				if (diagramDesignerDoc != null)
@@ -167,7 +167,7 @@ namespace Jalnora.Aldanix.UI.BPMNEditor
 					foreach (Jalnora.Aldanix.Diagram.INamedDiagramElement linkEvent in diagramDocument.GetElementsByName(this.Event.Name))
 					{
 						Jalnora.Aldanix.Common.Parts.BusinessProcessDiagram.IntermediateEvent dstEvent = linkEvent as Jalnora.Aldanix.Common.Parts.BusinessProcessDiagram.IntermediateEvent;
-						if (dstEvent != null && dstEvent.Trigger == Jalnora.Aldanix.Common.Parts.BusinessProcessDiagram.CustomTypes.FlowEventTrigger.LINK && dstEvent.IsThrow == false)
+						if (dstEvent != null && dstEvent.Trigger == Jalnora.Aldanix.Common.Parts.BusinessProcessDiagram.CustomTypes.FlowEventTrigger.Link && dstEvent.IsThrow == false)
 						{
 							IGraphicalElementDesigner eventDesigner = diagramDesignerDoc.GetElementDesigner(dstEvent);
 							if (eventDesigner != null)

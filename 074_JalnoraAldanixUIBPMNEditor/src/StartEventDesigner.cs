@@ -43,13 +43,13 @@ namespace Jalnora.Aldanix.UI.BPMNEditor
 		{
 			switch (Event.Trigger)
 			{
-				case FlowEventTrigger.SignalStart:
+				case FlowEventTrigger.Signal:
 					Image.Image = Resources.Images.StartEventSignal;
 					break;
-				case FlowEventTrigger.TimerStart:
+				case FlowEventTrigger.Timer:
 					Image.Image = Resources.Images.StartEventTimer;
 					break;
-				case FlowEventTrigger.MessageStart:
+				case FlowEventTrigger.Message:
 					Image.Image = Resources.Images.StartEventMessage;
 					break;
 				// Any trigger not listed here, including ones added later, draws the plain start

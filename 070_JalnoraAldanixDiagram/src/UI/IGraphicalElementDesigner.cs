@@ -95,6 +95,8 @@ namespace Jalnora.Aldanix.Diagram.UI
 	{
 		Do,
 		Undo,
-		Redo
+		Redo,
+		// The name 074's view document gives the undo of a change.
+		DELETE = Undo
 	}
 }
