@@ -20,6 +20,8 @@ namespace Jalnora.Common.Framework.Commands
 		Unavailable = Disabled | Invisible,
 		// Offered by the target that answered: enabled and shown.
 		Supported = Enabled | Visible,
+		// The target does not offer the command: disabled and hidden.
+		NotSupported = Unavailable,
 		// The state a command starts from before its targets are asked.
 		DefaultState = Undefined
     }
