@@ -265,7 +265,10 @@ namespace Jalnora.MsBuild.Common
         //Event handler
         private static System.Reflection.Assembly CurrentDomain_AssemblyResolve(object sender, ResolveEventArgs args)
         {
-            return null;
+            // The host (MSBuild) probes its own folder: an assembly the tasks need that it can't bind
+            // (e.g. another version than the one referenced) is taken from the tasks' folder.
+            string file = Path.Combine(Jalnora.Common.Helpers.Assemblies.AssemblyHelper.GetAssemblyDirectory(), new System.Reflection.AssemblyName(args.Name).Name + ".dll");
+            return File.Exists(file) ? System.Reflection.Assembly.LoadFrom(file) : null;
         }
 
         /// <summary>
@@ -449,6 +452,8 @@ namespace Jalnora.MsBuild.Common
             // Product info must be set before the business layer starts.
             Elderen.Win.UserInterface.InfoHelper.SetAssemblyInfo();
 
+            // Before the business layer starts: its packages read resources through assemblies the host can't bind.
+            System.AppDomain.CurrentDomain.AssemblyResolve += new ResolveEventHandler(CurrentDomain_AssemblyResolve);
             #region Connector
             if (IsVallevan)
             { 
@@ -461,7 +466,6 @@ namespace Jalnora.MsBuild.Common
             }
             #endregion
 
-            System.AppDomain.CurrentDomain.AssemblyResolve += new ResolveEventHandler(CurrentDomain_AssemblyResolve);
             //make sure the value is not null
             System.Threading.Thread.CurrentThread.CurrentUICulture = System.Globalization.CultureInfo.CurrentCulture;
         }    
