@@ -1613,7 +1613,8 @@ namespace Jalnora.Architecture.Common.Objects
         {
             version = SourceKBVersion.Yi;
 
-            IKBConversionService kbConverter = Services.Services.GetService<IKBConversionService>();
+            // Without a conversion service registered there is nothing to convert with (the null check below).
+            IKBConversionService kbConverter = Services.Services.TryGetService<IKBConversionService>();
 
             if (kbConverter == null)
             {
