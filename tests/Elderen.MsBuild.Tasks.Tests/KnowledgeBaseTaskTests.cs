@@ -1,0 +1,68 @@
+using System;
+using System.Data.SqlClient;
+using System.IO;
+using System.Reflection;
+using Microsoft.Build.Framework;
+using SqlServerStandIn;
+using Xunit;
+
+namespace Elderen.MsBuild.Tasks.Tests
+{
+	/// <summary>
+	/// The README's example project (create a KB, set and read a KB property, close it) run in-process
+	/// through BuildDaemon's BuildEngine, on the SQL Server stand-in started here on a free port of 127.0.0.1.
+	/// </summary>
+	public class KnowledgeBaseTaskTests : IDisposable
+	{
+		private readonly int m_Port = TdsServer.Start(0, TdsServer.DefaultMySql).Port;
+		private readonly string m_Name = "msbuild_" + Guid.NewGuid().ToString("N").Substring(0, 8);
+
+		private string Directory
+		{
+			get { return Path.Combine(Path.GetTempPath(), m_Name); }
+		}
+
+		private static IBuildEngine NewBuildEngine()
+		{
+			return (IBuildEngine)Activator.CreateInstance(Assembly.Load("BuildDaemon").GetType("Elderen.MsBuild.Daemon.BuildEngine"), true);
+		}
+
+		private static bool Run(ITask task)
+		{
+			task.BuildEngine = NewBuildEngine();
+			return task.Execute();
+		}
+
+		[Fact]
+		public void AKBCreatedFromTheTemplateKeepsThePropertySetOnItAfterItIsClosedAndOpenedAgain()
+		{
+			Assert.True(Run(new CreateKnowledgeBase { Directory = Directory, DBName = "GX_KB_" + m_Name, ServerInstance = "127.0.0.1," + m_Port,
+				IntegratedSecurity = false, UserId = "sqlserver", Password = "sqlserver", Template = "Empty.kbtemplate", Overwrite = true }));
+			Assert.True(Run(new SetKnowledgeBaseProperty { Name = "Description", Value = "Example KB" }));
+			GetKnowledgeBaseProperty read = new GetKnowledgeBaseProperty { Name = "Description" };
+			Assert.True(Run(read));
+			Assert.Equal("Example KB", read.PropertyValue);
+			Assert.True(Run(new CloseKnowledgeBase()));
+
+			Assert.True(Run(new OpenKnowledgeBase { Directory = Directory }));
+			GetKnowledgeBaseProperty reread = new GetKnowledgeBaseProperty { Name = "Description" };
+			Assert.True(Run(reread));
+			Assert.True(Run(new CloseKnowledgeBase()));
+			Assert.Equal("Example KB", reread.PropertyValue);
+		}
+
+		public void Dispose()
+		{
+			using (SqlConnection connection = new SqlConnection("Data Source=127.0.0.1," + m_Port + ";User ID=sqlserver;Password=sqlserver"))
+			{
+				connection.Open();
+				using (SqlCommand command = new SqlCommand("DROP DATABASE IF EXISTS [GX_KB_" + m_Name + "]", connection))
+					command.ExecuteNonQuery();
+			}
+			TdsServer.StopCurrent();
+			SqlConnection.ClearAllPools();
+			if (System.IO.Directory.Exists(Directory))
+				System.IO.Directory.Delete(Directory, true);
+		}
+	}
+}
