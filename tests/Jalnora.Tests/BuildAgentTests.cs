@@ -1,15 +1,20 @@
 using System;
+using System.Data.SqlClient;
 using System.IO;
 using System.Linq;
 using System.Net;
 using System.Net.Sockets;
 using System.ServiceModel;
 using System.Threading;
+using System.Transactions;
 using BuildServer;
 using BuildServer.Data;
 using Contracts;
+using Jalnora.Architecture.Common.Objects;
+using Jalnora.Udm.Layers.Common;
 using QClient;
 using QueueServer;
+using SqlServerStandIn;
 using Xunit;
 
 namespace Jalnora.Tests
@@ -76,6 +81,54 @@ namespace Jalnora.Tests
 			// The worker's output lines are put into the queue as they come, with xbuild's error among them.
 			Assert.NotNull(WaitFor(OutputMessage.KEY, i => BuildMessage.Create<OutputMessage>(i).Message.Contains("Target named 'NoSuchTarget' not found")));
 			Assert.Empty(QClientService.PeekAll(new QueueFilter(new FilterItem { Key = StartBuildMessage.KEY })));
+		}
+
+		[Fact]
+		public void AnItemNamingATargetOfItsKBIsBuiltAgainstThatKBAndEndsWithExitCodeZero()
+		{
+			// A KB on the SQL Server stand-in, created as the build tasks create one; the item names its database and
+			// the agent's DB server is the stand-in. Open is the target of BuildServer.msbuild that runs here (the
+			// build targets need the specifier and generators, not in the build).
+			int port = TdsServer.Start(0, TdsServer.DefaultMySql).Port;
+			string name = "bskb_" + Guid.NewGuid().ToString("N").Substring(0, 8);
+			string folder = Path.Combine(Path.GetTempPath(), name);
+			try
+			{
+				Directory.CreateDirectory(Path.Combine(folder, "Packages"));
+				Jalnora.Core.Connector.CustomStartBL(AppDomain.CurrentDomain.BaseDirectory, Path.Combine(folder, "Packages"), false);
+				var info = new KBConnectionInfo { ServerInstance = "127.0.0.1," + port, IntegratedSecurity = false, UserId = "sqlserver", Password = "sqlserver",
+					DBName = "GX_KB_" + name, HostName = Environment.MachineName, DataFile = "", LogFile = "", Location = Path.Combine(folder, "KB"), Directory = Path.Combine(folder, "KB") };
+				Directory.CreateDirectory(info.Location);
+				// Outside the ambient transaction this test process has (the stand-in serves no distributed transactions).
+				using (new TransactionScope(TransactionScopeOption.Suppress))
+					KnowledgeBase.Create(info, null, info.Location, false, DateTime.UtcNow).Close();
+
+				BuildServerConfig.Instance.DBServerAddress = "127.0.0.1," + port;
+				var start = new StartBuildMessage { SessionId = "session-3", Target = "Open", Parameters = "",
+					ConnectionInfo = new RemoteConnectionInfo { DBName = info.DBName, IntegratedSecurity = false, UserId = "sqlserver", Password = "sqlserver" } };
+				QClientService.PutSync(start.Serialize());
+				StartListener();
+
+				Assert.NotNull(WaitFor(OutputMessage.KEY, i => BuildMessage.Create<OutputMessage>(i).Message.Contains("The section 'Open Knowledge Base task:' completed")));
+				Assert.NotNull(WaitFor(EndedBuildMessage.KEY, i => true));
+				// The first end is the runner's, with the exit code of the build process (the worker's own follows it).
+				EndedBuildMessage ended = BuildMessage.Create<EndedBuildMessage>(QClientService.PeekAll(new QueueFilter(new FilterItem { Key = EndedBuildMessage.KEY })).First());
+				Assert.Equal("session-3", ended.SessionId);
+				Assert.Equal(0, ended.ExitCode);
+				Assert.True(ended.Success);
+			}
+			finally
+			{
+				using (var connection = new SqlConnection("Data Source=127.0.0.1," + port + ";User ID=sqlserver;Password=sqlserver;Enlist=false"))
+				{
+					connection.Open();
+					using (var command = new SqlCommand("DROP DATABASE IF EXISTS [GX_KB_" + name + "]", connection))
+						command.ExecuteNonQuery();
+				}
+				TdsServer.StopCurrent();
+				SqlConnection.ClearAllPools();
+				Directory.Delete(folder, true);
+			}
 		}
 
 		[Fact]
