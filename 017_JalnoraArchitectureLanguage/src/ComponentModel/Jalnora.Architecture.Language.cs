@@ -457,9 +457,19 @@ namespace Jalnora.Architecture.Language.Parser
         ExternalObjectDefintion,
         ExternalObjectPython,
         WebObjectWorkWith,
+        // The parsers of a pattern instance's code (events of the pattern, the generated code, .NET).
+        GeneralPattern,
+        ParserGX,
+        DotNET,
+        GxCustomForm,
         // The upper-case names some callers use.
         RULE = Rule,
-        CONDITION = Condition
+        CONDITION = Condition,
+        // The names the knowledge manager's conversions use.
+        EXPRESSION = Expression,
+        ORDER = OrderSentence,
+        RulesSource = Rules,
+        Functions = Function
     }
 }
 

@@ -8,5 +8,9 @@ namespace CaldaTro.Common.Objects
 		Automatic,
 		User,
 		System,
+		Logical,
+		// The names the normalization reads: indexes of the table structure, and those of the DBMS.
+		Structure = Automatic,
+		DBMS = System,
 	}
 }
