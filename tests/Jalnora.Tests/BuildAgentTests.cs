@@ -103,9 +103,12 @@ namespace Jalnora.Tests
 				using (new TransactionScope(TransactionScopeOption.Suppress))
 					KnowledgeBase.Create(info, null, info.Location, false, DateTime.UtcNow).Close();
 
+				// The agent's DB server and the credentials it forces on every item.
 				BuildServerConfig.Instance.DBServerAddress = "127.0.0.1," + port;
-				var start = new StartBuildMessage { SessionId = "session-3", Target = "Open", Parameters = "",
-					ConnectionInfo = new RemoteConnectionInfo { DBName = info.DBName, IntegratedSecurity = false, UserId = "sqlserver", Password = "sqlserver" } };
+				BuildServerConfig.Instance.ForceCredentials = true;
+				BuildServerConfig.Instance.DBUser = "sqlserver";
+				BuildServerConfig.Instance.DBPassword = "sqlserver";
+				var start = new StartBuildMessage { SessionId = "session-3", Target = "Open", Parameters = "", ConnectionInfo = new RemoteConnectionInfo { DBName = info.DBName } };
 				QClientService.PutSync(start.Serialize());
 				StartListener();
 
