@@ -56,6 +56,9 @@ namespace Infragistics.Win.UltraWinDataSource
 	{
 		private readonly List<UltraDataRow> rows = new List<UltraDataRow>();
 
+		/// <summary>Raised when rows are added or cleared (a grid bound to the source lists them again).</summary>
+		public event System.EventHandler Changed;
+
 		public int Count { get { return rows.Count; } }
 		public UltraDataRow this[int index] { get { return rows[index]; } }
 
@@ -64,12 +67,16 @@ namespace Infragistics.Win.UltraWinDataSource
 		{
 			UltraDataRow row = new UltraDataRow(cellValues);
 			rows.Add(row);
+			if (Changed != null)
+				Changed(this, System.EventArgs.Empty);
 			return row;
 		}
 
 		public void Clear()
 		{
 			rows.Clear();
+			if (Changed != null)
+				Changed(this, System.EventArgs.Empty);
 		}
 
 		public IEnumerator GetEnumerator() { return rows.GetEnumerator(); }

@@ -26,6 +26,18 @@ namespace Infragistics.Win.UltraWinEditors
 		}
 
 		public event EventHandler SelectionChanged;
+		/// <summary>Raised when the shown value changes, by selection or by typing.</summary>
+		public event EventHandler ValueChanged;
+
+		public new Infragistics.Win.AutoCompleteMode AutoCompleteMode
+		{
+			get { return base.AutoCompleteMode == System.Windows.Forms.AutoCompleteMode.None ? Infragistics.Win.AutoCompleteMode.None : (Infragistics.Win.AutoCompleteMode)Enum.Parse(typeof(Infragistics.Win.AutoCompleteMode), base.AutoCompleteMode.ToString()); }
+			set
+			{
+				AutoCompleteSource = AutoCompleteSource.ListItems;
+				base.AutoCompleteMode = value == Infragistics.Win.AutoCompleteMode.Default ? System.Windows.Forms.AutoCompleteMode.None : (System.Windows.Forms.AutoCompleteMode)Enum.Parse(typeof(System.Windows.Forms.AutoCompleteMode), value.ToString());
+			}
+		}
 
 		protected override void OnDropDown(EventArgs e)
 		{
@@ -75,6 +87,13 @@ namespace Infragistics.Win.UltraWinEditors
 			{
 				m_Filling = false;
 			}
+		}
+
+		protected override void OnTextChanged(EventArgs e)
+		{
+			base.OnTextChanged(e);
+			if (!m_Filling && ValueChanged != null)
+				ValueChanged(this, e);
 		}
 
 		protected override void OnSelectedIndexChanged(EventArgs e)

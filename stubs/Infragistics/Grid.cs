@@ -1,12 +1,15 @@
 // Stand-in for the Infragistics WinForms grid (UltraGrid): a thin WinForms control over a
 // DataGridView that lists the rows of a bound list, with one band of columns (captions, widths,
-// sorting, a check box in a column's header), cell clicks and edits, and row selection.
+// sorting, a check box in a column's header), cell clicks and edits, and row selection; or, bound to an
+// UltraDataSource, the source's rows in the columns of the band the form's designer code adds (drop-down cells
+// from a column's value list; an add-new box lets the user add and delete rows).
 using System;
 using System.Collections;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Linq;
 using System.Windows.Forms;
+using Infragistics.Win.UltraWinDataSource;
 
 namespace Infragistics.Win.UltraWinGrid
 {
@@ -17,10 +20,23 @@ namespace Infragistics.Win.UltraWinGrid
 	public enum SortIndicator { Default, None, Ascending, Descending, Disabled }
 	public enum Activation { AllowEdit, ActivateOnly, NoEdit, Disabled }
 	public enum CellClickAction { Default, Edit, RowSelect, CellSelect, EditAndSelectText }
+	public enum ViewStyle { SingleBand, MultiBand }
 
 	public delegate void InitializeLayoutEventHandler(object sender, InitializeLayoutEventArgs e);
 	public delegate void ClickCellEventHandler(object sender, ClickCellEventArgs e);
 	public delegate void CellEventHandler(object sender, CellEventArgs e);
+	public delegate void BeforeRowInsertEventHandler(object sender, BeforeRowInsertEventArgs e);
+	public delegate void RowEventHandler(object sender, RowEventArgs e);
+
+	public class BeforeRowInsertEventArgs : CancelEventArgs
+	{
+	}
+
+	public class RowEventArgs : EventArgs
+	{
+		public RowEventArgs(UltraGridRow row) { Row = row; }
+		public UltraGridRow Row { get; private set; }
+	}
 
 	public class InitializeLayoutEventArgs : EventArgs
 	{
@@ -63,7 +79,12 @@ namespace Infragistics.Win.UltraWinGrid
 		public int VisiblePosition
 		{
 			get { return m_Column.GridColumn.DisplayIndex; }
-			set { m_Column.GridColumn.DisplayIndex = Math.Min(value, m_Column.GridColumn.DataGridView.Columns.Count - 1); }
+			set
+			{
+				// A column not yet in a band keeps the position of its place in the band's columns.
+				if (m_Column.GridColumn.DataGridView != null)
+					m_Column.GridColumn.DisplayIndex = Math.Min(value, m_Column.GridColumn.DataGridView.Columns.Count - 1);
+			}
 		}
 	}
 
@@ -79,8 +100,29 @@ namespace Infragistics.Win.UltraWinGrid
 			m_Header = new ColumnHeader(this);
 		}
 
+		/// <summary>A column of a band the form's designer code makes: its cells drop down the column's value list.</summary>
+		public UltraGridColumn(string key)
+			: this(new DataGridViewComboBoxColumn { Name = key, DataPropertyName = key, HeaderText = key })
+		{
+		}
+
 		internal DataGridViewColumn GridColumn { get; private set; }
 		public string Key { get { return GridColumn.DataPropertyName; } }
+
+		public Infragistics.Win.ValueList ValueList
+		{
+			get { return GridColumn.Tag as Infragistics.Win.ValueList; }
+			set
+			{
+				GridColumn.Tag = value;
+				DataGridViewComboBoxColumn combo = GridColumn as DataGridViewComboBoxColumn;
+				if (combo == null)
+					return;
+				combo.Items.Clear();
+				foreach (Infragistics.Win.ValueListItem item in value.ValueListItems)
+					combo.Items.Add(item.DisplayText);
+			}
+		}
 		public ColumnHeader Header { get { return m_Header; } }
 		public DefaultableBoolean AllowGroupBy { get; set; }
 		public CellClickAction CellClickAction { get; set; }
@@ -126,25 +168,40 @@ namespace Infragistics.Win.UltraWinGrid
 
 	public class ColumnsCollection : IEnumerable<UltraGridColumn>
 	{
-		readonly UltraGrid m_Grid;
-		internal ColumnsCollection(UltraGrid grid) { m_Grid = grid; }
+		readonly DataGridView m_View;
+		internal ColumnsCollection(DataGridView view) { m_View = view; }
+
+		public UltraGridColumn this[int index] { get { return new UltraGridColumn(m_View.Columns[index]); } }
+
+		public void AddRange(object[] columns)
+		{
+			foreach (UltraGridColumn column in columns)
+				m_View.Columns.Add(column.GridColumn);
+		}
+
+		internal void MoveTo(DataGridView view)
+		{
+			List<DataGridViewColumn> columns = m_View.Columns.Cast<DataGridViewColumn>().ToList();
+			m_View.Columns.Clear();
+			view.Columns.AddRange(columns.ToArray());
+		}
 
 		public UltraGridColumn this[string key]
 		{
 			get
 			{
-				foreach (DataGridViewColumn column in m_Grid.View.Columns)
+				foreach (DataGridViewColumn column in m_View.Columns)
 					if (column.DataPropertyName == key || column.Name == key)
 						return new UltraGridColumn(column);
 				throw new ArgumentException(string.Format("No column '{0}' in the band.", key));
 			}
 		}
 
-		public int Count { get { return m_Grid.View.Columns.Count; } }
+		public int Count { get { return m_View.Columns.Count; } }
 
 		public IEnumerator<UltraGridColumn> GetEnumerator()
 		{
-			foreach (DataGridViewColumn column in m_Grid.View.Columns)
+			foreach (DataGridViewColumn column in m_View.Columns)
 				yield return new UltraGridColumn(column);
 		}
 
@@ -174,8 +231,14 @@ namespace Infragistics.Win.UltraWinGrid
 	{
 		internal UltraGridBand(UltraGrid grid)
 		{
-			Columns = new ColumnsCollection(grid);
+			Columns = new ColumnsCollection(grid.View);
 			SortedColumns = new SortedColumnsCollection(grid);
+		}
+
+		/// <summary>A band the form's designer code fills with columns and adds to a grid's BandsSerializer.</summary>
+		public UltraGridBand(string key, int parentIndex)
+		{
+			Columns = new ColumnsCollection(new DataGridView());
 		}
 
 		public ColumnsCollection Columns { get; private set; }
@@ -201,11 +264,48 @@ namespace Infragistics.Win.UltraWinGrid
 		public int Count { get { return 1; } }
 	}
 
+	/// <summary>The add-new box: shown, the user may add rows (and delete them).</summary>
+	public class AddNewBox
+	{
+		readonly UltraGrid m_Grid;
+		internal AddNewBox(UltraGrid grid) { m_Grid = grid; }
+		public string Prompt { get; set; }
+
+		public bool Hidden
+		{
+			get { return !m_Grid.View.AllowUserToAddRows; }
+			set { m_Grid.View.AllowUserToAddRows = m_Grid.View.AllowUserToDeleteRows = !value; }
+		}
+	}
+
+	/// <summary>Takes the bands of the form's designer code: their columns become the grid's.</summary>
+	public class BandsSerializer
+	{
+		readonly UltraGrid m_Grid;
+		internal BandsSerializer(UltraGrid grid) { m_Grid = grid; }
+
+		public void Add(UltraGridBand band)
+		{
+			band.Columns.MoveTo(m_Grid.View);
+			m_Grid.DataBind();
+		}
+	}
+
 	public class UltraGridLayout
 	{
-		internal UltraGridLayout(UltraGrid grid) { Bands = new BandsCollection(grid); }
+		internal UltraGridLayout(UltraGrid grid)
+		{
+			Bands = new BandsCollection(grid);
+			AddNewBox = new AddNewBox(grid);
+			BandsSerializer = new BandsSerializer(grid);
+		}
+
 		public BandsCollection Bands { get; private set; }
 		public LoadStyle LoadStyle { get; set; }
+		public AddNewBox AddNewBox { get; private set; }
+		public BandsSerializer BandsSerializer { get; private set; }
+		public System.Drawing.Color RowConnectorColor { get; set; }
+		public ViewStyle ViewStyle { get; set; }
 	}
 
 	public class UltraGridCell
@@ -221,6 +321,7 @@ namespace Infragistics.Win.UltraWinGrid
 
 		public UltraGridColumn Column { get { return new UltraGridColumn(m_Cell.OwningColumn); } }
 		public UltraGridRow Row { get { return m_Grid.RowOf(m_Cell.OwningRow); } }
+		public string Text { get { return m_Cell.FormattedValue as string ?? string.Empty; } }
 
 		/// <summary>Setting the value writes it to the bound item and raises AfterCellUpdate.</summary>
 		public object Value
@@ -245,6 +346,8 @@ namespace Infragistics.Win.UltraWinGrid
 			m_Grid = grid;
 			m_Row = row;
 		}
+
+		public UltraGridCell this[int index] { get { return new UltraGridCell(m_Grid, m_Row.Cells[index]); } }
 
 		public UltraGridCell this[string key]
 		{
@@ -292,13 +395,15 @@ namespace Infragistics.Win.UltraWinGrid
 		readonly UltraGrid m_Grid;
 		internal RowsCollection(UltraGrid grid) { m_Grid = grid; }
 
-		public int Count { get { return m_Grid.View.Rows.Count; } }
+		/// <summary>The rows, without the add-new row.</summary>
+		public int Count { get { return m_Grid.View.Rows.Count - (m_Grid.View.AllowUserToAddRows ? 1 : 0); } }
 		public UltraGridRow this[int index] { get { return m_Grid.RowOf(m_Grid.View.Rows[index]); } }
 
 		public IEnumerator<UltraGridRow> GetEnumerator()
 		{
 			foreach (DataGridViewRow row in m_Grid.View.Rows)
-				yield return m_Grid.RowOf(row);
+				if (!row.IsNewRow)
+					yield return m_Grid.RowOf(row);
 		}
 
 		IEnumerator IEnumerable.GetEnumerator() { return GetEnumerator(); }
@@ -355,6 +460,25 @@ namespace Infragistics.Win.UltraWinGrid
 					ClickCell(this, new ClickCellEventArgs(new UltraGridCell(this, m_View.Rows[e.RowIndex].Cells[e.ColumnIndex])));
 			};
 			m_View.KeyUp += (sender, e) => OnKeyUp(e);
+			m_View.CellBeginEdit += (sender, e) =>
+			{
+				if (m_View.Rows[e.RowIndex].IsNewRow && BeforeRowInsert != null)
+				{
+					BeforeRowInsertEventArgs args = new BeforeRowInsertEventArgs();
+					BeforeRowInsert(this, args);
+					e.Cancel = args.Cancel;
+				}
+			};
+			m_View.UserAddedRow += (sender, e) =>
+			{
+				if (AfterRowInsert != null)
+					AfterRowInsert(this, new RowEventArgs(RowOf(m_View.Rows[e.Row.Index - 1])));
+			};
+			m_View.UserDeletedRow += (sender, e) =>
+			{
+				if (AfterRowsDeleted != null)
+					AfterRowsDeleted(this, EventArgs.Empty);
+			};
 			Controls.Add(m_View);
 		}
 
@@ -366,6 +490,9 @@ namespace Infragistics.Win.UltraWinGrid
 		public event InitializeLayoutEventHandler InitializeLayout;
 		public event ClickCellEventHandler ClickCell;
 		public event CellEventHandler AfterCellUpdate;
+		public event BeforeRowInsertEventHandler BeforeRowInsert;
+		public event RowEventHandler AfterRowInsert;
+		public event EventHandler AfterRowsDeleted;
 
 		public UltraGridLayout DisplayLayout { get { return m_Layout; } }
 		public RowsCollection Rows { get { return new RowsCollection(this); } }
@@ -382,6 +509,8 @@ namespace Infragistics.Win.UltraWinGrid
 			set
 			{
 				m_DataSource = value;
+				if (value is UltraDataSource)
+					((UltraDataSource)value).Rows.Changed += delegate { DataBind(); };
 				DataBind();
 			}
 		}
@@ -389,6 +518,14 @@ namespace Infragistics.Win.UltraWinGrid
 		/// <summary>Lists the source's items again (sorted by the band's sorted column).</summary>
 		public void DataBind()
 		{
+			UltraDataSource dataSource = m_DataSource as UltraDataSource;
+			if (dataSource != null)
+			{
+				m_View.Rows.Clear();
+				foreach (UltraDataRow row in dataSource.Rows)
+					m_View.Rows.Add(Enumerable.Range(0, Math.Min(m_View.Columns.Count, dataSource.Band.Columns.Count)).Select(i => row[i]).ToArray());
+				return;
+			}
 			IEnumerable items = m_DataSource as IEnumerable;
 			bool firstBinding = m_View.Columns.Count == 0;
 			if (items == null)
