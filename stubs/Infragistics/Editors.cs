@@ -13,8 +13,11 @@ namespace Infragistics.Win
 namespace Infragistics.Win.UltraWinEditors
 {
 	/// <summary>A drop-down of value list items; the shown text is each item's DisplayText.</summary>
-	public class UltraComboEditor : ComboBox
+	public class UltraComboEditor : ComboBox, System.ComponentModel.ISupportInitialize
 	{
+		public void BeginInit() { }
+		public void EndInit() { }
+
 		readonly Infragistics.Win.ValueList m_ValueList = new Infragistics.Win.ValueList();
 		Infragistics.Win.DropDownStyle m_DropDownStyle;
 		bool m_Filling;

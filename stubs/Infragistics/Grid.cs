@@ -437,8 +437,11 @@ namespace Infragistics.Win.UltraWinGrid
 	/// The grid: DataSource is a list of objects, each public property a column; InitializeLayout
 	/// is raised once the columns are made, so the layout can be set then.
 	/// </summary>
-	public class UltraGrid : UserControl
+	public class UltraGrid : UserControl, ISupportInitialize
 	{
+		public void BeginInit() { }
+		public void EndInit() { }
+
 		readonly DataGridView m_View = new DataGridView();
 		readonly UltraGridLayout m_Layout;
 		readonly Selected m_Selected;

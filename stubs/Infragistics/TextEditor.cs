@@ -28,8 +28,11 @@ namespace Infragistics.Win.UltraWinEditors
 	/// <summary>
 	/// A text editor control: its text, selection and key and text events are those of the TextBox it hosts.
 	/// </summary>
-	public class UltraTextEditor : UserControl
+	public class UltraTextEditor : UserControl, System.ComponentModel.ISupportInitialize
 	{
+		public void BeginInit() { }
+		public void EndInit() { }
+
 		private readonly TextBox m_TextBox = new TextBox();
 		private readonly EditorWithText m_Editor;
 

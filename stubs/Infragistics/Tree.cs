@@ -261,8 +261,11 @@ namespace Infragistics.Win.UltraWinTree
 		public IEnumerator GetEnumerator() { return nodes.GetEnumerator(); }
 	}
 
-	public class UltraTree : UserControl
+	public class UltraTree : UserControl, System.ComponentModel.ISupportInitialize
 	{
+		public void BeginInit() { }
+		public void EndInit() { }
+
 		private readonly TreeView view = new TreeView();
 		private readonly TreeNodesCollection nodes;
 		private readonly SelectedNodesCollection selectedNodes = new SelectedNodesCollection();
