@@ -149,4 +149,19 @@ internal partial class Module1
 	/// The C runtime's global that __dummy reads.
 	/// </summary>
 	internal static int _charmax;
+
+	/// <summary>
+	/// NormalizationFunctions.DefineAllIndexes: the native def_tables_ind defines the indexes of the model's tables
+	/// (table 0: all of them) and lists the tables it changed in the vector (a count, then the ids: 064's
+	/// lvectorToArray; 35 ids wide, as in the 148-byte key entries of ViewDsdChanged); each is an affected object.
+	/// </summary>
+	internal unsafe static void biz(Jalnora.Architecture.Common.Objects.KBModel model, int table_id, System.Collections.Generic.List<Jalnora.Udm.Framework.EntityKey> affectedObjects)
+	{
+		int* tables = stackalloc int[36];
+		def_tables_ind(model.Id, (lvector_s*)tables, table_id);
+		for (int i = 1; i <= tables[0]; i++)
+		{
+			affectedObjects.Add(new Jalnora.Udm.Framework.EntityKey(CaldaTro.Common.ObjClass.Table, tables[i]));
+		}
+	}
 }

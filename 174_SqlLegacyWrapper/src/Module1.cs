@@ -1900,6 +1900,9 @@ internal partial class Module1
 		return AttSubtypeCache.att_class_sub_mdl(model_id);
 	}
 
+#if ATT_SUBTYPE_LOOKUPS
+	// Left out of the build: nothing in the managed code calls get_class_subtype or all_subtypes, and what
+	// AttSubtypeCache answers for them (an attribute's subtype class, the two vectors) is in no file.
 	internal unsafe static int get_class_subtype(int model_id, int attri, byte* attClass)
 	{
 		return AttSubtypeCache.get_class_subtype(model_id, attri, attClass);
@@ -1909,6 +1912,7 @@ internal partial class Module1
 	{
 		AttSubtypeCache.all_subtypes(model_id, atris, dom_atris);
 	}
+#endif
 
 	internal static int oinf_SavePos()
 	{
@@ -2151,6 +2155,9 @@ internal partial class Module1
 		return ReadTableAttributesCached(fun, key_id, pKey, pRecord);
 	}
 
+#if ALL_ATRIS
+	// Left out of the build: nothing in the managed code calls all_atris or all_atris_f, and what
+	// CacheTableAttributes.all_atris_f's inferredOption selects among a table's attributes is in no file.
 	/// <summary>
 	/// Uses inferred option 1 by default.
 	/// </summary>
@@ -2163,6 +2170,7 @@ internal partial class Module1
 	{
 		return CacheTableAttributes.all_atris_f(model_id, table_id, atris, inferredOption);
 	}
+#endif
 
 	internal static void reset_tba_tbl()
 	{

@@ -343,6 +343,9 @@ namespace GenexusWrappers
             }
         }
 
+#if PARSE_STRUCTURE
+        // Left out of the build: nothing calls this private method, and the ParseLevel it needs (which fills the
+        // native VIEW_DSD/KEY_DSD levels) is in no file; those records' layout is in no file either.
         private static unsafe void ParseStructure(StructurePart pStructure, VIEW_DSD* pViewDsd, KEY_DSD* pKeyDsd)
         {
             // Initialize view dsd and key dsd, to be filled later
@@ -354,6 +357,7 @@ namespace GenexusWrappers
             // Parse root level
             ParseLevel(pStructure.Root, pViewDsd, pKeyDsd, keySizes, viewSizes);
         }
+#endif
     }
 
     public class NormalizationFunctions
