@@ -10,7 +10,6 @@ namespace CaldaTro.Common.Wiki.ContentSources { }
 namespace CaldaTro.UI.Common { }
 namespace CaldaTro.UI.Common.TypeEditors { }
 namespace CaldaTro.UI.Resources { }
-namespace CaldaTro.UI.Resources.Strings { }
 namespace Jalnora.Architecture.Common.Categories { }
 namespace Jalnora.Architecture.Common.Definitions.UserControls { }
 namespace Jalnora.Architecture.Common.Design { }
@@ -32,15 +31,11 @@ namespace Jalnora.Common.Helpers.Help { }
 namespace Jalnora.Common.Helpers.Logging { }
 namespace Jalnora.Common.Helpers.Reflection { }
 namespace Jalnora.Common.Services { }
-namespace Jalnora.Editors.Common.Web { }
 namespace Jalnora.FrameworkDE.Context { }
 namespace Jalnora.FrameworkDE.Search { }
-namespace Jalnora.Packages.Editors.Web { }
 namespace Jalnora.Wiki.Services { }
 namespace Jalnora.Wiki.Services.Designers { }
 namespace Jalnora.Wiki.UI.Common.Commands { }
 namespace Jalnora.Wiki.UI.Common.CommandsUI.EditView { }
 namespace Jalnora.Wiki.UI.Common.Properties { }
 namespace Jalnora.Wiki.UI.Common.Searchs { }
-namespace Jalnora.Wiki.UI.Common.Services { }
-namespace Jalnora.Wiki.UI.Common.ToolWindows { }

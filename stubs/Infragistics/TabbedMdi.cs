@@ -251,6 +251,8 @@ namespace Infragistics.Win.UltraWinTabControl
 		public UltraTabPageControl TabPage { get; set; }
 		public string Text { get; set; }
 		public string ForceApplyResources { get; set; }
+		/// <summary>Position among its control's tabs.</summary>
+		public int Index { get; internal set; }
 	}
 
 	public enum ViewStyle { Default, Standard, Office2007 }
@@ -269,6 +271,15 @@ namespace Infragistics.Win.UltraWinTabControl
 
 	public delegate void ActiveTabChangedEventHandler(object sender, ActiveTabChangedEventArgs e);
 
+	public class SelectedTabChangedEventArgs : EventArgs
+	{
+		public SelectedTabChangedEventArgs(UltraTab tab) { Tab = tab; }
+
+		public UltraTab Tab { get; private set; }
+	}
+
+	public delegate void SelectedTabChangedEventHandler(object sender, SelectedTabChangedEventArgs e);
+
 	public class UltraTabsCollection : IEnumerable<UltraTab>
 	{
 		readonly List<UltraTab> m_Tabs = new List<UltraTab>();
@@ -283,6 +294,7 @@ namespace Infragistics.Win.UltraWinTabControl
 		{
 			foreach (UltraTab tab in tabs)
 			{
+				tab.Index = m_Tabs.Count;
 				m_Tabs.Add(tab);
 				m_Owner.ShowTab(tab);
 			}
@@ -311,11 +323,17 @@ namespace Infragistics.Win.UltraWinTabControl
 				m_Active = ActiveTab;
 				if (ActiveTabChanged != null)
 					ActiveTabChanged(this, new ActiveTabChangedEventArgs(m_Active, previous));
+				if (SelectedTabChanged != null)
+					SelectedTabChanged(this, new SelectedTabChangedEventArgs(m_Active));
 			};
 			Controls.Add(m_Tabs);
 		}
 
 		public event ActiveTabChangedEventHandler ActiveTabChanged;
+		public event SelectedTabChangedEventHandler SelectedTabChanged;
+
+		/// <summary>The selected tab (the active one).</summary>
+		public UltraTab SelectedTab { get { return ActiveTab; } }
 		public DefaultableBoolean ShowTabListButton { get; set; }
 		public ViewStyle ViewStyle { get; set; }
 

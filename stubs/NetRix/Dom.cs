@@ -80,3 +80,48 @@ namespace Comzept.Genesis.NetRix.ComInterop.Interop
 		string GetWhiteSpace();
 	}
 }
+
+namespace Comzept.Genesis.NetRix.ComInterop.Interop
+{
+	/// <summary>Stand-in: a text range of an HTML document (the members the wiki editor calls).</summary>
+	public interface IHTMLTxtRange
+	{
+		void SetText(string text);
+		string GetText();
+		int MoveStart(string unit, int count);
+		void MoveToPoint(int x, int y);
+		void PasteHTML(string html);
+		void Collapse(bool start);
+		void Select();
+	}
+
+	/// <summary>Stand-in: the event object handed to an edit designer's hooks.</summary>
+	public interface IHTMLEventObj
+	{
+		int keyCode { get; }
+	}
+
+	/// <summary>Stand-in: an edit designer, told of the editor's events before and after it handles them.</summary>
+	public interface IHTMLEditDesigner
+	{
+		int PreHandleEvent(int dispId, IHTMLEventObj eventObj);
+		int PostHandleEvent(int dispId, IHTMLEventObj eventObj);
+		int TranslateAccelerator(int dispId, IHTMLEventObj eventObj);
+		int PostEditorEventNotify(int dispId, IHTMLEventObj eventObj);
+	}
+}
+
+namespace Comzept.Genesis.NetRix.ComInterop.Interop
+{
+	/// <summary>Stand-in: the document's focus.</summary>
+	public interface IHTMLDocument4
+	{
+		void focus();
+	}
+
+	/// <summary>Stand-in: a body element, which makes text ranges over its document.</summary>
+	public interface IHtmlBodyElement
+	{
+		IHTMLTxtRange createTextRange();
+	}
+}

@@ -511,7 +511,7 @@ namespace Jalnora.Wiki.UI.Common.Views
 			{ 
 				// The view counts as navigable only when the current documentation is in Edit
 				// mode. After that, the m_navigable flag decides.
-				if (m_CurrentDoc.Mode != Mode.Edit)
+				if (m_CurrentDoc.Mode != Jalnora.Common.Mode.Edit)
 					return false;
 
 				return m_navigable;
@@ -686,13 +686,13 @@ namespace Jalnora.Wiki.UI.Common.Views
 			// Editing commands stay hidden while this view is active.
 			if (cmdKey.Name == "CancelEdit")
 			{
-				state.State = CommandState.Hidden;
+				state.State = CommandState.Invisible;
 				return true;
 			}
 
 			if (cmdKey.Name == "SaveWikiPage")
 			{
-				state.State = CommandState.Hidden;
+				state.State = CommandState.Invisible;
 				return true;
 			}
 
@@ -756,7 +756,7 @@ namespace Jalnora.Wiki.UI.Common.Views
 				string objClass = "";
 				string objName = "";
 
-				state.State = CommandState.Hidden;
+				state.State = CommandState.Invisible;
 				state.Text = Strings.ChangeImage;
 
 
@@ -774,7 +774,7 @@ namespace Jalnora.Wiki.UI.Common.Views
 				string objClass = "";
 				string objName = "";
 
-				state.State = CommandState.Hidden;
+				state.State = CommandState.Invisible;
 				state.Text = Strings.ChangeFile;
 
 
@@ -791,7 +791,7 @@ namespace Jalnora.Wiki.UI.Common.Views
 				string objClass = "";
 				string objName = "";
 
-				state.State = CommandState.Hidden;
+				state.State = CommandState.Invisible;
 
 				KBObject obj = GetOverObject(out objClass, out objName);
 

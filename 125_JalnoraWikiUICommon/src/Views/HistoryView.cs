@@ -79,7 +79,7 @@ namespace Jalnora.Wiki.UI.Common.Views
 			if (e.Button == MouseButtons.Right)
 			{
 				Point pt = listView1.PointToScreen(e.Location);
-				UIServices.Menu.ShowContextMenu(this.OwnerPackage.Guid, "WikiHistoryContext", pt);
+				UIServices.Menu.ShowContextMenu(OwnerPackage.Guid, "WikiHistoryContext", pt);
 			}
 		}
 
