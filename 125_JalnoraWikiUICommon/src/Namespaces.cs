@@ -8,7 +8,6 @@ namespace CaldaTro.Common.Services.Designers { }
 namespace CaldaTro.Common.TypeProviders { }
 namespace CaldaTro.Common.Wiki.ContentSources { }
 namespace CaldaTro.UI.Common { }
-namespace CaldaTro.UI.Common.TypeEditors { }
 namespace CaldaTro.UI.Resources { }
 namespace Jalnora.Architecture.Common.Categories { }
 namespace Jalnora.Architecture.Common.Definitions.UserControls { }

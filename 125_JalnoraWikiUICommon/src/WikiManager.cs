@@ -360,9 +360,9 @@ namespace Jalnora.Wiki.UI.Common
 		private static void SelectEditor(WikiToolWindow editor)
 		{
 			IToolWindowsService winSvr = UIServices.ToolWindows;
-			// FocusToolWindow fails for a window not yet added to the host. In that case it is
+			// ShowToolWindow fails for a window not yet added to the host. In that case it is
 			// added first and then focused again.
-			if (!winSvr.FocusToolWindow(editor.Id))
+			if (!winSvr.ShowToolWindow(editor.Id))
 			{
 				winSvr.AddMdiToolWindow(editor);
 				winSvr.FocusToolWindow(editor.Id);

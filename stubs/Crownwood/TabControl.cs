@@ -39,6 +39,9 @@ namespace Crownwood.Magic.Controls
 
         public event EventHandler SelectionChanged;
 
+        /// <summary>Draws the tabs in the IDE's pixel area style; a drawing option that the plain tab control keeps.</summary>
+        public bool IDEPixelArea { get; set; }
+
         protected override void OnSelectedIndexChanged(EventArgs e)
         {
             base.OnSelectedIndexChanged(e);
@@ -70,6 +73,15 @@ namespace Crownwood.Magic.Controls
 
     public class TabPage : System.Windows.Forms.TabPage
     {
+        public System.Drawing.Icon Icon { get; set; }
+
+        /// <summary>The page's colour.</summary>
+        public System.Drawing.Color ColorTab
+        {
+            get { return BackColor; }
+            set { BackColor = value; }
+        }
+
         public string Title
         {
             get { return Text; }

@@ -10,7 +10,7 @@ namespace CaldaTro.Common.Parts
 	/// An object's documentation: the wiki page kept in one of its parts. It describes itself as
 	/// its object does.
 	/// </summary>
-	public interface IDocumentation : IDescriptive
+	public interface IDocumentation : IDescriptive, INotifyPropertyValueChanged
 	{
 		string Name { get; }
 		Jalnora.Common.Mode Mode { get; }

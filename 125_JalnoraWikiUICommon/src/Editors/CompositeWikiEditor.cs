@@ -601,7 +601,7 @@ namespace Jalnora.Wiki.UI.Common.Editors
 				// TabPages[0] is the first visible tab. InitViews always orders views as Browser,
 				// Editor, Talk, History, BackLinks, so this is the browser whenever that view is
 				// supported.
-				this.tabControl.SelectedTab	= this.tabControl.TabPages[0];
+				this.tabControl.SelectedTab	= (TabPage)this.tabControl.TabPages[0];
 
 				if (args.IsInternal)
 				{

@@ -87,6 +87,11 @@ namespace Jalnora.Wiki.UI.Common.ToolWindows
 			get { return KBModel.Get(UIServices.KB.CurrentKB, m_ModelKey); }
 		}
 
+		public void Save()
+		{
+			m_Editor.Save();
+		}
+
 		public void ResetModel()
 		{
 			m_Editor.ResetModel();

@@ -150,7 +150,7 @@ namespace Jalnora.Wiki.UI.Common.Views
 				// partType must be a Guid string, or the Guid constructor throws.
 				if (!String.IsNullOrEmpty(partType))
 				{
-					options.Part = new Guid(partType);
+					options = OpenDocumentOptions.CurrentVersionPart(new Guid(partType), null);
 				}
 
 				KBObject kbo = GetKBObject(objClass, id);
