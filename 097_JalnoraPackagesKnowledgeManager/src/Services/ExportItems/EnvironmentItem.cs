@@ -80,6 +80,14 @@ namespace Jalnora.Packages.KnowledgeManager.Services.ExportItems
         }
 
         /// <summary>
+        /// The environment this item's properties go to (the knowledge manager service reads it).
+        /// </summary>
+        internal KBModel LocalEnvironment
+        {
+            get { return GetEnvironment(); }
+        }
+
+        /// <summary>
         /// Gets the environment to which this item belongs.
         /// </summary>
         protected virtual KBModel GetEnvironment()

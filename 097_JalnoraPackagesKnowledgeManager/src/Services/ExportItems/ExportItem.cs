@@ -245,7 +245,7 @@ namespace Jalnora.Packages.KnowledgeManager.Services.ExportItems
 		/// Navigator that contains the properties of the ExportItem to be readen.
 		/// Usually, only the properties which are different to their default values are stored.
 		/// </summary>
-		protected System.Xml.XPath.XPathNavigator	Navigator
+		protected internal System.Xml.XPath.XPathNavigator	Navigator
 		{
 			get
 			{

@@ -318,7 +318,7 @@ namespace Jalnora.Packages.KnowledgeManager.Services.ExportItems
 			ImportOptions options = ImportOptions.FullOverwrite;
 			options.TableIndexes = ImportOptions.TableIndexOptions.Copy;
 			newTable.Mode = Common.Mode.Create;
-			var service = this.KnowledgeManagerService.Service;
+			var service = KnowledgeManagerService.Service;
 			service.ReadObject(newTable, Navigator, null, options, ReferenceResolver.ImportResolver, new OutputMessages());
 
 			TableIndexesPart tableIndexesPart = newTable.TableIndexes;
