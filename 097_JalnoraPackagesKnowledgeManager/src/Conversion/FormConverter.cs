@@ -18,6 +18,7 @@ using CaldaTro.Common.Parts.WebForm;
 using static CaldaTro.Common.Properties;
 using Jalnora.Packages.KnowledgeManager.Resources;
 using Jalnora.Packages.KnowledgeManager.Services;
+using FormType = CaldaTro.Common.Parts.Form.FormType;
 
 namespace Jalnora.Packages.KnowledgeManager.Conversion
 {
@@ -878,7 +879,7 @@ namespace Jalnora.Packages.KnowledgeManager.Conversion
 			bool isPortrait = GetBoolValue(nav, "Paper/IsPortrait", true);
 			if (!isPortrait)
 			{
-				PropertiesConverter.WriteProperty(writer, "RPT_PAPER_ORIENTATION", RPT_LAYOUT.PaperOrientation_Enum.LANDSCAPE.ToString());
+				PropertiesConverter.WriteProperty(writer, "RPT_PAPER_ORIENTATION", RPT_LAYOUT.PaperOrientation_Enum.Landscape.ToString());
 			}
 
 			if (paperSize == PAPER_SIZE_CUSTOM)
@@ -1212,7 +1213,7 @@ namespace Jalnora.Packages.KnowledgeManager.Conversion
 				if (nav != null && nav.Value != "None")
 				{
 					outsideBorders = true;
-					PropertiesConverter.WriteProperty(writer, "RPT_BORDERS", ApplyBorders.ALL.ToString());
+					PropertiesConverter.WriteProperty(writer, "RPT_BORDERS", ApplyBorders.All.ToString());
 				}
 
 				nav = controlNav.SelectSingleNode("BorderWidth");
@@ -1286,15 +1287,15 @@ namespace Jalnora.Packages.KnowledgeManager.Conversion
 				int val = int.Parse(nav.Value);
 				if (val == 0)
 				{
-					PropertiesConverter.WriteProperty(writer, "RPT_ALIGNMENT", Alignment.Left.ToString());
+					PropertiesConverter.WriteProperty(writer, "RPT_ALIGNMENT", Alignment.TopLeft.ToString());
 				}
 				else if (val == 1)
 				{
-					PropertiesConverter.WriteProperty(writer, "RPT_ALIGNMENT", Alignment.Center.ToString());
+					PropertiesConverter.WriteProperty(writer, "RPT_ALIGNMENT", Alignment.TopCenter.ToString());
 				}
 				else if (val == 2)
 				{
-					PropertiesConverter.WriteProperty(writer, "RPT_ALIGNMENT", Alignment.Right.ToString());
+					PropertiesConverter.WriteProperty(writer, "RPT_ALIGNMENT", Alignment.TopRight.ToString());
 				}
 			}
 
@@ -2122,7 +2123,7 @@ namespace Jalnora.Packages.KnowledgeManager.Conversion
 						int width = GetLength(htProps["left"], de.Value);
 						if (width == 0 && containerName == "Line")
 						{
-							PropertiesConverter.WriteProperty(writer, "Orientation", ((int)Line_Orientation_Enum.Vertical).ToString());
+							PropertiesConverter.WriteProperty(writer, "Orientation", ((int)FORMLINE.Orientation_Enum.Vertical).ToString());
 							width = htProps.ContainsKey("BorderWidth") ? int.Parse(htProps["BorderWidth"].ToString()) : 1;
 						}
 						PropertiesConverter.WriteProperty(writer, "Width", width.ToString());
@@ -2134,7 +2135,7 @@ namespace Jalnora.Packages.KnowledgeManager.Conversion
 						int height = GetLength(htProps["top"], de.Value);
 						if (height == 0 && containerName == "Line")
 						{
-							PropertiesConverter.WriteProperty(writer, "Orientation", ((int)Line_Orientation_Enum.Horizontal).ToString());
+							PropertiesConverter.WriteProperty(writer, "Orientation", ((int)FORMLINE.Orientation_Enum.Horizontal).ToString());
 							height = htProps.ContainsKey("BorderWidth") ? int.Parse(htProps["BorderWidth"].ToString()) : 1;
 						}
 						PropertiesConverter.WriteProperty(writer, "Height", height.ToString());
@@ -2217,7 +2218,7 @@ namespace Jalnora.Packages.KnowledgeManager.Conversion
 						FORMBTN.Type_Enum type = FORMBTN.Type_Enum.Text;
 						if (value == "Bitmap")
 						{
-							type = FORMBTN.Type_Enum.Bitmap;
+							type = FORMBTN.Type_Enum.Image;
 						}
 						value = type.ToString();
 					}

@@ -567,7 +567,7 @@ namespace Jalnora.Packages.KnowledgeManager.Conversion
 
         public static string GetCategorizedType(eDBType type, string name)
         {
-            GenexusType.Category cat = GenexusType.GetCategory(type);
+            ElderenType.Category cat = ElderenType.GetCategory(type);
             if (cat == null || string.IsNullOrEmpty(cat.Prefix))
                 return name;
 

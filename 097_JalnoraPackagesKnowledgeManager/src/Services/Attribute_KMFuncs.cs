@@ -32,19 +32,19 @@ namespace Jalnora.Packages.KnowledgeManager.Services
 				// than clearing it.
 				if (formula != null && formula.Trim().Length>0)
 				{				
-				attribute.Formula = CaldaTro.Common.Objects.Formula.Parse(formula, attribute);
+				attribute.Formula = CaldaTro.Common.Objects.Formula.Parse(formula, attribute, null);
 				}
 				
 				KBObject_KMFuncs.ReadProperties(nav, attribute, output);
 
 				KBObject_KMFuncs.ReadCategories(nav, model, attribute);
 				
-				 Jalnora.Common.Properties.PropertyManager.PropertySpecDescriptor prop = attribute.GetPropertyDescriptor(CaldaTro.Common.Properties.Attribute.Type.Name);
+				 Jalnora.Common.Properties.PropertyManager.PropertySpecDescriptor prop = attribute.GetPropertyDescriptor(CaldaTro.Common.Properties.ATT.InternalDataType);
 				 // Only an explicitly set Type property overrides attribute.Type; a default value
 				 // keeps the current type.
 				 if ( prop != null && !prop.IsDefaultValue )
 				 {
-					attribute.Type = (CaldaTro.Common.eDBType) attribute [CaldaTro.Common.Properties.Attribute.Type.Name] ;
+					attribute.Type = (CaldaTro.Common.eDBType) attribute [CaldaTro.Common.Properties.ATT.InternalDataType] ;
 				 } 
 				
 				

@@ -182,7 +182,7 @@ namespace Jalnora.Packages.KnowledgeManager.Services.ExportItems
 			KBObject kbObject = KBObject.Create(baseModel, this.Type);
 			if (kbObject != null)
 			{
-				KBObject_KMFuncs.ReadPropertyValue(Navigator, kbObject, PromptDefinition.PMPTAssocTable);
+				KBObject_KMFuncs.ReadPropertyValue(Navigator, kbObject, Properties.WBP.AssociatedTable);
 				var promptName = GetNewPromptName(kbObject);
 				if (promptName != EMPTY_NAME)
 				{
@@ -239,7 +239,7 @@ namespace Jalnora.Packages.KnowledgeManager.Services.ExportItems
 		
 		private string GetNewPromptName(KBObject kbObject)
 		{
-			var tableRef = kbObject.GetPropertyValue<KBObjectReference>(PromptDefinition.PMPTAssocTable);
+			var tableRef = kbObject.GetPropertyValue<KBObjectReference>(Properties.WBP.AssociatedTable);
 			if (tableRef != null && tableRef.EntityKey.Id != 0)
 			{
 				int tableId = CalroRaServices.Tables.GetMappedTableId(kbObject.Model, tableRef.EntityKey.Id);
@@ -270,7 +270,7 @@ namespace Jalnora.Packages.KnowledgeManager.Services.ExportItems
 				// Wraps the map's identities, joined with semicolons, in a small XML fragment so
 				// the base reader can read the associated-table property.
 				return string.Format("<TemporaryObject name=\"{0}\"><Properties><Property><Name>{1}</Name><Value>{2}</Value></Property></Properties></TemporaryObject>", 
-				                     map.Name, PromptDefinition.PMPTAssocTable.XmlName, sb);
+				                     map.Name, Properties.WBP.AssociatedTable, sb);
 			}
 			// Null when the map has no keys, so the base item gets no reader data.
 			return null;
