@@ -25,7 +25,7 @@ namespace Jalnora.Packages.KnowledgeManager.Services
 	/// The knowledge manager service (written from its interface and the package's callers): exports objects to an
 	/// xml/xpz package file through KnowledgeManagerExport and imports them through KnowledgeManagerImport.
 	/// </summary>
-	[System.Runtime.InteropServices.Guid("d346258c-0000-0000-0000-000000000000")]
+	[System.Runtime.InteropServices.Guid("D346258C-9B51-4574-BA4B-9C8DDA50604D")]
 	public class KnowledgeManagerService : IKnowledgeManagerService
 	{
 		static KnowledgeManagerService s_Service;
