@@ -50,10 +50,12 @@ namespace Jalnora.Packages.Tests
 			Assert.Contains("Jalnora.Packages.GxCloud.BL.Package", types);
 			Assert.Contains("Jalnora.Packages.HelpGenerator.Package", types);
 			Assert.Contains("Jalnora.Packages.Generators.Package", types);
+			Assert.Contains("Jalnora.Packages.KnowledgeManager.Package", types);
 
 			Assert.True(BLServices.IsComparerAvailable);
 			Assert.NotNull(BLServices.Merge);
 			Assert.NotNull(BLServices.HelpGenerator);
+			Assert.NotNull(BLServices.KnowledgeManager);
 			Assert.NotNull(GxServiceManager.Services.GetService(CloudServiceId));
 		}
 
