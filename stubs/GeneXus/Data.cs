@@ -46,7 +46,7 @@ namespace GeneXus.Data
 	/// <summary>
 	/// Turns the SQL text of a cursor into what MariaDB takes: the SQL Server dialect's
 	/// ![x] and [x] quoting, TOP n, WITH (lock hints), OPTION (hints), SCOPE_IDENTITY() and
-	/// ",FOR UPDATE OF ..." are rewritten, and
+	/// ",FOR UPDATE OF ..." are rewritten, the GAM store's schema "gam." before a table is dropped, and
 	/// every placeholder (?, @Name, :Name) becomes @pN, numbered in the order of the cursor's
 	/// parameter list. Identifiers go in lower case (the GAM schema's table names are lower case,
 	/// so they match whatever the server's lower_case_table_names); string literals are kept.
@@ -87,6 +87,8 @@ namespace GeneXus.Data
 					int j = sql.IndexOf(']', start);
 					if (j > 0)
 					{
+						// The GAM store's SQL Server schema "gam": its tables are the store's own database here.
+						if (sb.ToString().EndsWith("gam.") && EndsWithWord(sb, "gam.")) sb.Length -= 4;
 						sb.Append('`').Append(sql.Substring(start, j - start).ToLowerInvariant()).Append('`');
 						i = j + 1;
 						continue;

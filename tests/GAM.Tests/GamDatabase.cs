@@ -25,7 +25,7 @@ namespace GAM.Tests
 			lock (gate)
 			{
 				string config = Path.Combine(Path.GetTempPath(), "gam-tests.config");
-				File.WriteAllText(config, "<configuration><appSettings><add key=\"Connection-Default\" value=\"" + ConnectionString + "\" /></appSettings></configuration>");
+				File.WriteAllText(config, "<configuration><appSettings><add key=\"Connection-Default\" value=\"" + ConnectionString + "\" /><add key=\"Connection-GAM\" value=\"" + ConnectionString + "\" /></appSettings></configuration>");
 				Config.ConfigFileName = config;
 				using (var c = new MySqlConnection(CheckConnection))
 				{

@@ -54,6 +54,49 @@ namespace GAM.Tests
 			Assert.Equal("", user.gxTpr_Guid);
 		}
 
+		static IGxCollection ValidateIdeConnection(string connectionPassword, out Jalnora.Security.API.SdtGAMGX_IDE_Connection connection, out Jalnora.Security.API.SdtUserSDT user)
+		{
+			LoginTests.ImportAndConnect();
+			string repKey;
+			new GAM.API.gamreturnrepositorykey(new GxContext()).execute("", GamDatabase.LocalRepVer, "", GamDatabase.LocalRepUpg, out repKey);
+			GamDatabase.Execute("UPDATE authenticationtype SET auttypetype = 'GAMLocal', repid = 1, auttypename = 'Local' WHERE userauttypename = 'Local';" +
+				"INSERT INTO repositoryconnection (repid, repconuser, repconname, repconkey, repconpwd) VALUES (1, 'ide', 'IDE connection', '0123456789ABCDEF0123456789ABCDEF', '" + GeneXus.Encryption.Crypto.Encrypt64("idepw", repKey) + "');");
+			var context = new GxContext();
+			connection = new Jalnora.Security.API.SdtGAMGX_IDE_Connection(context);
+			connection.gxTpr_Repository = "local-rep";
+			connection.gxTpr_Connuser = "ide";
+			connection.gxTpr_Connpassword = connectionPassword;
+			connection.gxTpr_Username = "ana";
+			connection.gxTpr_Userpassword = "Secret#1";
+			Jalnora.Security.API.SdtCacheRepository repository;
+			IGxCollection errors;
+			new Jalnora.Security.API.gamgx_ide_validconnectionanduser(context).execute(ref connection, out repository, out user, out errors);
+			context.CloseConnections();
+			return errors;
+		}
+
+		[Fact]
+		public void TheIdeConnectionAndItsUserAreValidated()
+		{
+			Jalnora.Security.API.SdtGAMGX_IDE_Connection connection;
+			Jalnora.Security.API.SdtUserSDT user;
+			IGxCollection errors = ValidateIdeConnection("idepw", out connection, out user);
+			Assert.Empty(errors);
+			Assert.Equal("IDE connection", connection.gxTpr_Connname);
+			Assert.Equal(((string)GamDatabase.Scalar("SELECT userguid FROM user WHERE username = 'ana'")).Trim(), user.gxTpr_Guid.Trim());
+		}
+
+		[Fact]
+		public void TheIdeConnectionRefusesAWrongConnectionPassword()
+		{
+			Jalnora.Security.API.SdtGAMGX_IDE_Connection connection;
+			Jalnora.Security.API.SdtUserSDT user;
+			IGxCollection errors = ValidateIdeConnection("wrong", out connection, out user);
+			Assert.Single(errors);
+			Assert.Equal(33, ((Jalnora.Security.API.SdtErrorSDT)errors.Item(1)).gxTpr_Code);
+			Assert.Equal("", connection.gxTpr_Connname);
+		}
+
 		[Fact]
 		public void TheGuidMakerGivesANewGuidEachTime()
 		{

@@ -8,6 +8,8 @@ using GeneXus.Utils;
 using GeneXus.Data;
 using GeneXus.Data.NTier;
 using GeneXus.Data.NTier.ADO;
+using gxdomaingamerrormessages = GeneXus.Security.API.gxdomaingamerrormessages;
+using SdtWSAdditionalParametersSDT_Item = GAM.API.SdtWSAdditionalParametersSDT_Item;
 namespace Jalnora.Security.API
 {
    /// <summary>

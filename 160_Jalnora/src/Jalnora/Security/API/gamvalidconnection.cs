@@ -10,6 +10,8 @@ using GeneXus.Utils;
 using GeneXus.Data;
 using GeneXus.Data.NTier;
 using GeneXus.Data.NTier.ADO;
+using gxdomaingamerrormessages = GeneXus.Security.API.gxdomaingamerrormessages;
+using gamreturnclientmachinename = GAM.API.gamreturnclientmachinename;
 namespace Jalnora.Security.API
 {
    /// <summary>
