@@ -77,6 +77,27 @@ namespace GAM.MySQL.Tests
 		}
 
 		[Fact]
+		public void Migration302To303ReencryptsTheConnectionsWithANewRepositoryKey()
+		{
+			Reset("INSERT INTO repository (repid, repguid, repver, repupg) VALUES (1, 'rep-1', 'OLDVER', 'OLDUPG');" +
+				"INSERT INTO repositoryconnection (repid, repconuser, repconname, repconkey, repconpwd) VALUES (1, 'old', 'conn', 'k', 'x');" +
+				"INSERT INTO syspar (sysparid, sysparval) VALUES ('GAMVersion', '3.0.2');");
+			var create = new SdtRepositoryCreateSDT(new GxContext());
+			create.gxTpr_Guid = "rep-1";
+			create.gxTpr_Connectionusername = "builder";
+			create.gxTpr_Connectionuserpassword = "newpw";
+			new gammigra302to303().execute(ref create);
+			string ver = (string)Run("SELECT repver FROM repository WHERE repid = 1");
+			string upg = (string)Run("SELECT repupg FROM repository WHERE repid = 1");
+			Assert.NotEqual("OLDVER", ver);
+			string repKey;
+			new GAM.API.gamreturnrepositorykey(new GxContext()).execute("", ver, "", upg, out repKey);
+			Assert.Equal("builder", Run("SELECT repconuser FROM repositoryconnection WHERE repid = 1"));
+			Assert.Equal("newpw", GeneXus.Encryption.Crypto.Decrypt64((string)Run("SELECT repconpwd FROM repositoryconnection WHERE repid = 1"), repKey));
+			Assert.Equal("3.0.3", Run("SELECT sysparval FROM syspar WHERE sysparid = 'GAMVersion'"));
+		}
+
+		[Fact]
 		public void MigrationAddsAMissingVersion()
 		{
 			Reset("");

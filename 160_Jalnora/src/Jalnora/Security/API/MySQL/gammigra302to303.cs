@@ -6,6 +6,8 @@ using GeneXus.Encryption;
 using GeneXus.Utils;
 using GeneXus.Data.NTier.ADO;
 using GeneXus.Data.NTier;
+using gamgeneraterepositoryversion = GAM.API.gamgeneraterepositoryversion;
+using gamreturnrepositorykey = GAM.API.gamreturnrepositorykey;
 
 // ---------------------------------------------------------------------
 // -                        Procedure GAMMigra302to303
