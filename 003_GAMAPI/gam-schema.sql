@@ -32,7 +32,7 @@ CREATE TABLE IF NOT EXISTS `application` (
   `appclienckey` VARCHAR(254) NULL,
   `appcliautoreganomymoususer` VARCHAR(254) NULL,
   `appupddate` DATETIME NULL,
-  `appcliid` BIGINT NULL,
+  `appcliid` VARCHAR(40) NULL,
   `apporder` INT NULL,
   `appretmnuoptwithoutprm` VARCHAR(254) NULL,
   `appcredate` DATETIME NULL,

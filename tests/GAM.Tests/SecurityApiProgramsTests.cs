@@ -54,47 +54,72 @@ namespace GAM.Tests
 			Assert.Equal("", user.gxTpr_Guid);
 		}
 
-		static IGxCollection ValidateIdeConnection(string connectionPassword, out Jalnora.Security.API.SdtGAMGX_IDE_Connection connection, out Jalnora.Security.API.SdtUserSDT user)
+		/// <summary>The repository's connection for the IDE (user ide, password idepw) and the IDE's data for it.</summary>
+		static Jalnora.Security.API.SdtGAMGX_IDE_Connection IdeConnection(string connectionPassword)
 		{
 			LoginTests.ImportAndConnect();
 			string repKey;
 			new GAM.API.gamreturnrepositorykey(new GxContext()).execute("", GamDatabase.LocalRepVer, "", GamDatabase.LocalRepUpg, out repKey);
 			GamDatabase.Execute("UPDATE authenticationtype SET auttypetype = 'GAMLocal', repid = 1, auttypename = 'Local' WHERE userauttypename = 'Local';" +
 				"INSERT INTO repositoryconnection (repid, repconuser, repconname, repconkey, repconpwd) VALUES (1, 'ide', 'IDE connection', '0123456789ABCDEF0123456789ABCDEF', '" + GeneXus.Encryption.Crypto.Encrypt64("idepw", repKey) + "');");
-			var context = new GxContext();
-			connection = new Jalnora.Security.API.SdtGAMGX_IDE_Connection(context);
+			var connection = new Jalnora.Security.API.SdtGAMGX_IDE_Connection(new GxContext());
 			connection.gxTpr_Repository = "local-rep";
 			connection.gxTpr_Connuser = "ide";
 			connection.gxTpr_Connpassword = connectionPassword;
 			connection.gxTpr_Username = "ana";
 			connection.gxTpr_Userpassword = "Secret#1";
-			Jalnora.Security.API.SdtCacheRepository repository;
-			IGxCollection errors;
-			new Jalnora.Security.API.gamgx_ide_validconnectionanduser(context).execute(ref connection, out repository, out user, out errors);
-			context.CloseConnections();
-			return errors;
+			return connection;
 		}
 
 		[Fact]
-		public void TheIdeConnectionAndItsUserAreValidated()
+		public void TheIdeGetsTheUserThroughItsConnection()
 		{
-			Jalnora.Security.API.SdtGAMGX_IDE_Connection connection;
-			Jalnora.Security.API.SdtUserSDT user;
-			IGxCollection errors = ValidateIdeConnection("idepw", out connection, out user);
+			var connection = IdeConnection("idepw");
+			var context = new GxContext();
+			string userGuid;
+			bool ok;
+			IGxCollection errors;
+			new Jalnora.Security.API.gamrepositorygetuserbyname(context).execute(connection, out userGuid, out ok, out errors);
+			context.CloseConnections();
 			Assert.Empty(errors);
+			Assert.True(ok);
 			Assert.Equal("IDE connection", connection.gxTpr_Connname);
-			Assert.Equal(((string)GamDatabase.Scalar("SELECT userguid FROM user WHERE username = 'ana'")).Trim(), user.gxTpr_Guid.Trim());
+			Assert.Equal(((string)GamDatabase.Scalar("SELECT userguid FROM user WHERE username = 'ana'")).Trim(), userGuid.Trim());
 		}
 
 		[Fact]
 		public void TheIdeConnectionRefusesAWrongConnectionPassword()
 		{
-			Jalnora.Security.API.SdtGAMGX_IDE_Connection connection;
+			var connection = IdeConnection("wrong");
+			var context = new GxContext();
+			Jalnora.Security.API.SdtCacheRepository repository;
 			Jalnora.Security.API.SdtUserSDT user;
-			IGxCollection errors = ValidateIdeConnection("wrong", out connection, out user);
+			IGxCollection errors;
+			new Jalnora.Security.API.gamgx_ide_validconnectionanduser(context).execute(ref connection, out repository, out user, out errors);
+			context.CloseConnections();
 			Assert.Single(errors);
 			Assert.Equal(33, ((Jalnora.Security.API.SdtErrorSDT)errors.Item(1)).gxTpr_Code);
 			Assert.Equal("", connection.gxTpr_Connname);
+		}
+
+		[Fact]
+		public void ASmartDeviceApplicationIsReadByItsClientId()
+		{
+			var connection = IdeConnection("idepw");
+			GamDatabase.Execute("INSERT INTO application (repid, appid, appguid, apptype, appcliid, appname, appclisecret) VALUES (1, 9001, 'app-guid', '2', 'client-1', 'Mobile', 'client-secret');");
+			var context = new GxContext();
+			var application = new Jalnora.Security.API.SdtApplicationCreateSDT(context);
+			application.gxTpr_Clientid = "client-1";
+			bool ok;
+			IGxCollection errors;
+			new Jalnora.Security.API.gamapplicationsdgetapplication(context).execute(connection, ref application, out ok, out errors);
+			context.CloseConnections();
+			Assert.Empty(errors);
+			Assert.True(ok);
+			Assert.Equal(9001, application.gxTpr_Id);
+			Assert.Equal("Mobile", application.gxTpr_Name.Trim());
+			Assert.Equal("client-secret", application.gxTpr_Clientsecret.Trim());
+			Assert.Equal("app-guid", application.gxTpr_Guid.Trim());
 		}
 
 		[Fact]

@@ -9,6 +9,7 @@ using GeneXus.Data.NTier.GXBaseCollections;
 using GeneXus.Data.NTier.GXBaseObjects;
 using GeneXus.Procedure;
 using GeneXus.Utils;
+using gxdomaingamerrormessages = GeneXus.Security.API.gxdomaingamerrormessages;
 namespace Jalnora.Security.API
 {
 	/// <summary>
