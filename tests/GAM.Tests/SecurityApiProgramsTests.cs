@@ -103,6 +103,27 @@ namespace GAM.Tests
 		}
 
 		[Fact]
+		public void TheIdeGetsTheConnectionFileOfItsConnection()
+		{
+			var connection = IdeConnection("idepw");
+			var context = new GxContext();
+			string xml;
+			bool ok;
+			IGxCollection errors;
+			new Jalnora.Security.API.gamgetrepositoryconnectionfile(context).execute(connection, out xml, out ok, out errors);
+			context.CloseConnections();
+			Assert.Empty(errors);
+			Assert.True(ok);
+			var file = System.Xml.Linq.XElement.Parse(xml);
+			Assert.Equal("ConnectionCollection", file.Name.LocalName);
+			var written = System.Linq.Enumerable.Single(file.Elements());
+			Assert.Equal("IDE connection", (string)written.Element("Name"));
+			Assert.Equal("local-rep", (string)written.Element("Repository"));
+			Assert.Equal("ide", (string)written.Element("UserName"));
+			Assert.Equal("idepw", GeneXus.Encryption.Crypto.Decrypt64((string)written.Element("UserPassword"), (string)written.Element("Key")));
+		}
+
+		[Fact]
 		public void ASmartDeviceApplicationIsReadByItsClientId()
 		{
 			var connection = IdeConnection("idepw");

@@ -4,7 +4,7 @@ using GeneXus.Application;
 using GeneXus.Utils;
 namespace Jalnora.Security.API
 {
-	/// <summary>A connection to a repository: its name and user.</summary>
+	/// <summary>A connection to a repository: its name and user, the key its password is encrypted with and its type.</summary>
 	[XmlRoot(ElementName="Connection")]
 	[XmlType(TypeName="Connection", Namespace="jalnora.security")]
 	[Serializable]
@@ -26,6 +26,8 @@ namespace Jalnora.Security.API
 			AddObjectProperty("Repository", gxTpr_Repository, false);
 			AddObjectProperty("UserName", gxTpr_Username, false);
 			AddObjectProperty("UserPassword", gxTpr_Userpassword, false);
+			AddObjectProperty("Key", gxTpr_Key, false);
+			AddObjectProperty("Type", gxTpr_Type, false);
 		}
 
 		[XmlElement(ElementName="Name")]
@@ -39,5 +41,11 @@ namespace Jalnora.Security.API
 
 		[XmlElement(ElementName="UserPassword")]
 		public string gxTpr_Userpassword { get; set; } = "";
+
+		[XmlElement(ElementName="Key")]
+		public string gxTpr_Key { get; set; } = "";
+
+		[XmlElement(ElementName="Type")]
+		public string gxTpr_Type { get; set; } = "";
 	}
 }
