@@ -124,6 +124,31 @@ namespace GAM.Tests
 		}
 
 		[Fact]
+		public void ASmartDeviceApplicationCreatedByTheIdeIsReadBackByItsClientId()
+		{
+			var connection = IdeConnection("idepw");
+			var context = new GxContext();
+			var application = new Jalnora.Security.API.SdtApplicationCreateSDT(context);
+			application.gxTpr_Name = "Field app";
+			bool ok;
+			IGxCollection errors;
+			new Jalnora.Security.API.gamapplicationsdcreate(context).execute(connection, ref application, out ok, out errors);
+			context.CloseConnections();
+			Assert.Empty(errors);
+			Assert.True(ok);
+			Assert.Equal(32, application.gxTpr_Clientid.Length);
+
+			var read = new Jalnora.Security.API.SdtApplicationCreateSDT(context);
+			read.gxTpr_Clientid = application.gxTpr_Clientid;
+			new Jalnora.Security.API.gamapplicationsdgetapplication(context).execute(connection, ref read, out ok, out errors);
+			context.CloseConnections();
+			Assert.Empty(errors);
+			Assert.Equal("Field app", read.gxTpr_Name.Trim());
+			Assert.Equal(application.gxTpr_Guid.Trim(), read.gxTpr_Guid.Trim());
+			Assert.Equal(application.gxTpr_Clientsecret.Trim(), read.gxTpr_Clientsecret.Trim());
+		}
+
+		[Fact]
 		public void ASmartDeviceApplicationIsReadByItsClientId()
 		{
 			var connection = IdeConnection("idepw");

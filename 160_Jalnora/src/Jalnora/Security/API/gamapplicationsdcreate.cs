@@ -4,6 +4,9 @@ using GeneXus.Application;
 using GeneXus.Utils;
 using GeneXus.Data.NTier;
 using GeneXus.Procedure;
+using gxdomaingamerrormessages = GeneXus.Security.API.gxdomaingamerrormessages;
+using gamgenerateguid = GAM.API.gamgenerateguid;
+using gamreturnidentificator = GAM.API.gamreturnidentificator;
 namespace Jalnora.Security.API
 {
 	public class gamapplicationsdcreate : GXProcedure
