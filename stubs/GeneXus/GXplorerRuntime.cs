@@ -14,6 +14,17 @@ using MySql.Data.MySqlClient;
 
 namespace GeneXus.Utils
 {
+	/// <summary>A collection of SDTs whose item class is named by its type name and namespace (the base of
+	/// the generated SDT collections; the query objects' styles build theirs on it).</summary>
+	[Serializable]
+	public class GxObjectCollectionBase : GxObjectCollection
+	{
+		public GxObjectCollectionBase(GeneXus.Application.IGxContext context, string xmlName, string xmlNamespace, string typeName, string typeNamespace)
+			: base(context, xmlName, xmlNamespace, typeName, typeNamespace)
+		{
+		}
+	}
+
 	public partial interface IGxCollection
 	{
 		/// <summary>The 1-based position of the value; 0 when it is not there.</summary>
@@ -168,6 +179,17 @@ namespace GeneXus.Encryption
 				serverKey = string.IsNullOrEmpty(v) ? GetEncryptionKey() : v;
 			}
 			return serverKey;
+		}
+
+		/// <summary>The sum of the value's character codes as hexadecimal digits, padded or cut to length
+		/// (the checksum appended to a value before it is encrypted).</summary>
+		public static string CheckSum(string value, int length)
+		{
+			long sum = 0;
+			foreach (char c in value ?? string.Empty)
+				sum += c;
+			string hex = sum.ToString("x").PadLeft(length, '0');
+			return hex.Substring(hex.Length - length);
 		}
 	}
 }

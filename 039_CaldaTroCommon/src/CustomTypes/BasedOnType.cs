@@ -9,5 +9,11 @@ namespace CaldaTro.Common.CustomTypes
 		Attribute,
 		Domain,
 		BasedOn,
+		// The names the query objects (063) use.
+		AttributeOrDomain,
+		BasedOnNone = None,
+		BasedOnAttribute = Attribute,
+		BasedOnDomain = Domain,
+		Nothing = None,
 	}
 }

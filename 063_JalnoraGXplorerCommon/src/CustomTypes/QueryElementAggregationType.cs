@@ -14,5 +14,6 @@ namespace Jalnora.GXplorer.Common.CustomTypes
 		Sum,
 		Average,
 		Count,
+		None,
 	}
 }

@@ -28,7 +28,7 @@ namespace Jalnora.GXplorer.Common.DataAccess
 			{
 				try
 				{
-					connInf.Port = Int32.Parse(strPort);
+					connInf.Port = Int32.Parse(strPort).ToString();
 				}
 				catch { }
 			}
@@ -362,11 +362,11 @@ namespace Jalnora.GXplorer.Common.DataAccess
 
 				// ASP and Ruby generators get a fixed connection type. Every other generator is
 				// treated as Java and also needs a classpath and a JDBC driver.
-				if (generator == Generators.ASP_ID)
+				if (generator == (int)GeneratorType.CSharpWeb)
 				{
 					connInfo.ConnectionType = "ADO .NET";
 				}
-				else if (generator == Generators.RUBY_ID)
+				else if (generator == (int)GeneratorType.RubyWeb)
 				{
 					connInfo.ConnectionType = "RUBY";
 				}

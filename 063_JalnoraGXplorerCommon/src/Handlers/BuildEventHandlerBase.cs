@@ -46,19 +46,19 @@ namespace Jalnora.GXplorer.Common.Handlers
 		{
 			switch (env.Generator)
 			{
-				case (int)GxGeneratorId.CSharp:
+				case (int)GeneratorType.CSharp:
 					Jalnora.Common.Properties.Property pnctcp = env.Properties.GetProperty("CSHARP_NAME_SPACE");
 					// An unset property yields an empty string, which file names then use as a
 					// leading "." prefix, for example ".GXplorerQueries.xml".
 					if (pnctcp.Value != null)
 						return pnctcp.Value.ToString();
 					return "";
-				case (int)GxGeneratorId.Java:
+				case (int)GeneratorType.Java:
 					Jalnora.Common.Properties.Property pnct = env.Properties.GetProperty("PACKAGE");
 					if (pnct.Value != null)
 						return pnct.Value.ToString();
 					return "";
-				case (int)GxGeneratorId.Ruby:
+				case (int)GeneratorType.Ruby:
 					return "";
                 default:
                     return "";
@@ -80,7 +80,7 @@ namespace Jalnora.GXplorer.Common.Handlers
 				 CreateInfoQueriesInXml(appnamespace, m_model);
                 // The deployment check uses the target model's generator, while the namespace
                 // comes from the design model's generator.
-                if (GetWorkingGeneratorType() == (int)GxGeneratorId.Java)
+                if (GetWorkingGeneratorType() == (int)GeneratorType.Java)
                 {
                     DeployApplicationinwWebServer(appnamespace);
                 }
@@ -535,7 +535,7 @@ namespace Jalnora.GXplorer.Common.Handlers
             };
             GxEnvironment gen = GenericHelper.GetModelGenerator(m_model);
             if (
-                gen.Generator == (int)GxGeneratorId.CSharp &&
+                gen.Generator == (int)GeneratorType.CSharp &&
                 GenericHelper.ExistAnyQueryViewerRelatedObject(m_model.KB.DesignModel))
             {
                 try
@@ -1001,13 +1001,13 @@ namespace Jalnora.GXplorer.Common.Handlers
 			switch (wgen)
 			{
 
-				case (int)GxGeneratorId.CSharp:
+				case (int)GeneratorType.CSharp:
 					CopyQueryViewerServerFilesDotNet(model);
 					break;
-				case (int)GxGeneratorId.Java:
+				case (int)GeneratorType.Java:
 					CopyQueryViewerServerFilesJava(model, appNamespace);
 					break;
-				case (int)GxGeneratorId.Ruby:
+				case (int)GeneratorType.Ruby:
 					CopyQueryViewerServerFilesRuby(model);
 					break;
 

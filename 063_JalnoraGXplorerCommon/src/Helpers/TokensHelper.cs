@@ -360,6 +360,16 @@ namespace Jalnora.GXplorer.Common.Helpers
             return makeLogicalExpr(left, "or", right, parenthesis);
         }
 
+        public static string makeOrExpr(string left, string right)
+        {
+            return makeOrExpr(left, right, false);
+        }
+
+        public static string makeAndExpr(string left, string right)
+        {
+            return makeAndExpr(left, right, false);
+        }
+
         public static string makeAndExpr(string left, string right, bool parenthesis)
         {
             return makeLogicalExpr(left, "and", right, parenthesis);

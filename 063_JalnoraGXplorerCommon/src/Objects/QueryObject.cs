@@ -13,7 +13,7 @@ using CaldaTro.Common.ModelParts;
 using CaldaTro.Common.Entities;
 using Jalnora.Udm.Framework;
 using System.Runtime.InteropServices;
-using ModelInformation = CaldaTro.Common.Services.CalroRaServices.ModelInformation;
+using CalroRaServices = CaldaTro.Common.Services.CalroRaServices;
 
 namespace Jalnora.GXplorer.Common.Objects
 {
@@ -87,8 +87,8 @@ namespace Jalnora.GXplorer.Common.Objects
             KBModel designModel = Model.Environment.DesignModel;
             KBModel targetModel = Model.Environment.TargetModel;
 
-            DateTime designModifiedTableTimestamp = ModelInformation.GetLastModifiedTableTimestamp(designModel);
-            DateTime targetModifiedTableTimestamp = ModelInformation.GetLastModifiedTableTimestamp(targetModel);
+            DateTime designModifiedTableTimestamp = CalroRaServices.ModelInformation.GetLastModifiedTableTimestamp(designModel);
+            DateTime targetModifiedTableTimestamp = CalroRaServices.ModelInformation.GetLastModifiedTableTimestamp(targetModel);
 
             // Any difference counts, not only a newer design timestamp. Equal timestamps mean both
             // models share the same table structure.

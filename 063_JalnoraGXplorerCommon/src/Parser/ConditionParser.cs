@@ -13,6 +13,7 @@ using Jalnora.Architecture.Language;
 using Jalnora.Architecture.Language.Helpers;
 using Jalnora.GXplorer.Parser;
 using Jalnora.Common.Properties;
+using Attribute = CaldaTro.Common.Objects.Attribute;
 
 namespace Jalnora.GXplorer.Common.Parser
 {
@@ -540,7 +541,7 @@ namespace Jalnora.GXplorer.Common.Parser
 					// AND and OR share the TI_AND id; the normalizer receives that id and the
 					// original text, so it is left to tell them apart.
 					tokenId = (type != DQTokenType.TOKEN_NOT) ? TokensIds.TI_AND : TokensIds.TI_NOT;
-					buffer = string.Format("$.{0}.$", TokenNormalizer.Normalize(text, tokenId, ExpressionType.GxExpression));
+					buffer = string.Format("$.{0}.$", TokenNormalizer.Normalize(text, (int)tokenId, ExpressionType.GxExpression));
 					return tokenId;
 				case DQTokenType.TOKEN_OP:
 					if (string.Compare(text, "like", true) == 0)

@@ -146,7 +146,7 @@ namespace Jalnora.GXplorer.Common.Parser
             // that references like "&Name" resolve during parsing.
             Procedure p = CreateDummyObjectForParser();
             IParserEngine engine = CalroRaServices.Language.CreateEngine();
-            ParserInfo info = new ParserInfo(p, ParserType.Expression);
+            ParserInfo info = new ParserInfo(p, Jalnora.Architecture.Language.Parser.ParserType.Expression);
             bool validated = engine.Validate(info, expression);
             tokens = null;
             if (validated)
@@ -173,7 +173,7 @@ namespace Jalnora.GXplorer.Common.Parser
             string condition = TokensToString(conditionTokens);
             Procedure p = CreateDummyObjectForParser();
             IParserEngine engine = CalroRaServices.Language.CreateEngine();
-            ParserInfo info = new ParserInfo(p, ParserType.Condition);
+            ParserInfo info = new ParserInfo(p, Jalnora.Architecture.Language.Parser.ParserType.Condition);
             bool validated = engine.Validate(info, condition);
             tokens = null;
             if (validated)
@@ -185,7 +185,7 @@ namespace Jalnora.GXplorer.Common.Parser
         {
             Procedure p = CreateDummyObjectForParser();
             IParserEngine engine = CalroRaServices.Language.CreateEngine();
-            ParserInfo info = new ParserInfo(p, ParserType.AttributesList);
+            ParserInfo info = new ParserInfo(p, Jalnora.Architecture.Language.Parser.ParserType.AttributesList);
             bool validated = engine.Validate(info, list);
             tokens = null;
             if (validated)

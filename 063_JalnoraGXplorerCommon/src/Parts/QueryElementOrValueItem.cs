@@ -78,7 +78,7 @@ namespace Jalnora.GXplorer.Common.Parts
                         // For DATETIME only the part before the first space is kept, so the time
                         // is dropped. Text with no space makes IndexOf return -1, and Substring
                         // then throws.
-                        if (my_parent.Attribute.Type == Genexus.Common.eDBType.DATETIME)
+                        if (my_parent.Attribute.Type == CaldaTro.Common.eDBType.DATETIME)
                         {
                             objects = queryLanguage.Parse("#" + value.ToString().Replace("/", "-").Substring(0, value.IndexOf(" ")).Trim() + "#", my_parent.Attribute);
                         }

@@ -6,7 +6,6 @@ using Jalnora.GXplorer.Common.IO;
 using Jalnora.Architecture.Common.Objects;
 using Jalnora.Architecture.Common.Services;
 using System.Xml;
-using Jalnora.GXplorer.Common.DataProvider;
 using CaldaTro.Common.Objects;
 using System.IO;
 using System.Collections;

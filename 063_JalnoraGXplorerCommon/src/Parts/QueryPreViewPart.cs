@@ -21,7 +21,7 @@ using CaldaTro.Common.Objects;
 using CaldaTro.Common.Types;
 using CaldaTro.Common.Entities;
 using Jalnora.GXplorer.Common.Objects;
-using Jalnora.GXplorer.Common.Services.GXplorerBLServices;
+using static Jalnora.GXplorer.Common.Services.GXplorerBLServices;
 using Jalnora.GXplorer.Common.Parts;
 using Jalnora.Architecture.Common.Descriptors;
 using Jalnora.GXplorer.Common.Resources;

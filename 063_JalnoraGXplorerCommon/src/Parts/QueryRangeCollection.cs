@@ -21,7 +21,7 @@ namespace Jalnora.GXplorer.Common.Parts
     /// mergeable, and rendered to a SQL condition.
     /// </summary>
     [ObjectPropertyDefinition("QueryFilterRangeCollectionObject", "Gxplorer_CommonDefinition.xml"),
-    Kmw.KmwElement(Name = "QueryRangeCollection")]
+    Jalnora.Common.Helpers.Kmw.KmwElement(Name = "QueryRangeCollection")]
     public class QueryRangeCollection : PropertiesObject, INotifyPropertyValueChanged, IEnumerable
     {
 
@@ -42,7 +42,7 @@ namespace Jalnora.GXplorer.Common.Parts
         {
         }
 
-        [Kmw.KmwElement(Type = Kmw.KmwElementType.Text)]
+        [Jalnora.Common.Helpers.Kmw.KmwElement(Type = Jalnora.Common.Helpers.Kmw.KmwElementType.Text)]
         public string Operator
         {
             get { return GetPropertyValue<string>("QueryFilterRangeCollectionLogicOperator"); }
@@ -74,7 +74,7 @@ namespace Jalnora.GXplorer.Common.Parts
             }
         }
 
-        [Kmw.KmwCollection]
+        [Jalnora.Common.Helpers.Kmw.KmwCollection]
         public IList<QueryRange> Ranges
         {
             get { return m_ranges; }

@@ -1241,8 +1241,8 @@ namespace Jalnora.GXplorer.Common.Parts
 					locationInTree++;
 					string tmpa			= "";
 					string tmpc			= "";
-					IList<string> lstdList   = new List<string>();
-					IList<string> lstaxisList = new List<string>();
+					List<string> lstdList   = new List<string>();
+					List<string> lstaxisList = new List<string>();
                 
 					elem.prologGetBEElements(qryId, !subselect, locationInTree, out lstdList, out lstaxisList, ref simpleFilterOthers, filterOtherWithAgg, ref queriesFound);
 					// In a subselect, every element is emitted as a datum, never as an axis.
@@ -1746,6 +1746,17 @@ namespace Jalnora.GXplorer.Common.Parts
 		/// INTEGER parameter must have no decimals. Otherwise the value must parse as Int32, so
 		/// "10" passes and "1.5" throws.
 		/// </summary>
+		/// <summary>
+		/// Checks the structure before its SQL is built or run: the top (MaxRows) definition and the
+		/// elements' parameter values; throws with the message of the first fault.
+		/// </summary>
+		public void Validate()
+		{
+			ValidateTopDefinition();
+			foreach (QueryElement element in Elements)
+				element.ValidateWithParameterType();
+		}
+
 		private void ValidateTopDefinition()
 		{
 			if (this.MaxRows.Trim().Length > 0)

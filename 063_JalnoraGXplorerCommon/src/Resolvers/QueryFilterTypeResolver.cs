@@ -35,6 +35,11 @@ namespace Jalnora.GXplorer.Common.Resolvers
             return true;
         }
 
+        public string[] GetDependencies()
+        {
+            return new string[] {};
+        }
+
         #endregion
     }
 }

@@ -8,7 +8,7 @@ namespace Jalnora.Common.Helpers.Kmw
     /// a serializer of its own when the default writing does not fit, and a filter of the
     /// properties written.
     /// </summary>
-    [AttributeUsage(AttributeTargets.Class | AttributeTargets.Struct | AttributeTargets.Property | AttributeTargets.Field, AllowMultiple = false, Inherited = true)]
+    [AttributeUsage(AttributeTargets.Class | AttributeTargets.Struct | AttributeTargets.Enum | AttributeTargets.Property | AttributeTargets.Field, AllowMultiple = false, Inherited = true)]
     public class KmwElementAttribute : Attribute
     {
         private Type m_CustomSerializerType;
