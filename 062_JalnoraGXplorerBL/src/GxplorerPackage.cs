@@ -4,14 +4,8 @@ using System.Collections.Generic;
 using System.Runtime.InteropServices;
 
 using PackageInterface = Jalnora.Architecture.Common.Packages.IGxPackage;
-using PackageLoaderInterface = Jalnora.Architecture.Common.Packages.IGxPackageLoader;
-using GxPackageOptions = Jalnora.Architecture.Common.Packages.PackageCreateOptions;
 
-using ServiceInfo = Jalnora.Architecture.Common.Services.ServiceInfo;
-using IGxObjectDescriptorRepository = Jalnora.Architecture.BL.Framework.Services.IGxObjectDescriptorRepository;
 
-using ILifeCycle = Jalnora.Common.ILifeCycle;
-using MsgType = Jalnora.Architecture.Common.Packages.MsgType;
 using Jalnora.Architecture.Common.Objects;
 using System.Drawing;
 using Jalnora.Architecture.Common.Descriptors;
@@ -31,7 +25,6 @@ using Jalnora.Common.Properties;
 using System.Security;
 using Jalnora.Architecture.Common.Services;
 
-using KndChart = CaldaTro.Common.Objects.Chart;
 using Jalnora.GXplorer.Common.Objects;
 using System.Collections;
 using Jalnora.Architecture.BL.Framework.Services;
@@ -477,7 +470,7 @@ namespace Jalnora.GXplorer.BL
             {
                 // One language needing work is enough to run the whole process, which then checks
                 // each language again.
-                KnowledgeBaseLanguageCollection languages = Language.GetAll(designModel);
+                IEnumerable<Language> languages = Language.GetAll(designModel);
 
                 foreach (Language lng in languages)
                 {
@@ -574,7 +567,7 @@ namespace Jalnora.GXplorer.BL
         {
             bool succedded = true;
 
-            KnowledgeBaseLanguageCollection languages = Language.GetAll(designModel);
+            IEnumerable<Language> languages = Language.GetAll(designModel);
 
             foreach (Language lng in languages)
             {
@@ -590,7 +583,7 @@ namespace Jalnora.GXplorer.BL
         {
             bool succedded = true;
 
-            KnowledgeBaseLanguageCollection languages = Language.GetAll(designModel);
+            IEnumerable<Language> languages = Language.GetAll(designModel);
 
             foreach (Language lng in languages)
             {

@@ -62,6 +62,9 @@ namespace CaldaTro.Common.Commands
 		WriteNavigationDetails = 1L << 49,
 		BuildProcess = 1L << 50,
 		BuildRequested = 1L << 51,
+		// The names the query objects' package (062) reads.
+		RebuildOption = Rebuild,
+		CreateGeneratedObjectsCorrespondingToLastVersion = 1L << 52,
 		Build_ = Specify | Generate | Compile,
 	}
 }

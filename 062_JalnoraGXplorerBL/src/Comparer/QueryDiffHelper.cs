@@ -1,7 +1,7 @@
 using System;
 using System.Collections.Generic;
 using Jalnora.Architecture.BL.Framework.Properties;
-using Jalnora.Architecture.BL.Framework.Services.BLServices;
+using BLServices = Jalnora.Architecture.BL.Framework.Services.BLServices;
 using Jalnora.Architecture.Common.Collections;
 using Jalnora.Architecture.Common.Comparer;
 using Jalnora.Architecture.Common.Descriptors;
