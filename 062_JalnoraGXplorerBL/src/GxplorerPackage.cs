@@ -109,12 +109,6 @@ namespace Jalnora.GXplorer.BL
 			base.Initialize(provider);
 
 			LoadGxplorerPackage();
-			
-			QueryDiffHelper differ = new QueryDiffHelper();
-
-			Jalnora.Architecture.BL.Framework.Services.BLServices.Comparer.RegisterObjectHelper<Jalnora.GXplorer.Common.Objects.QueryObject>(differ);
-			Jalnora.Architecture.BL.Framework.Services.BLServices.Comparer.RegisterPartHelper<Jalnora.GXplorer.Common.Parts.QueryStructurePart>(differ);
-			Jalnora.Architecture.BL.Framework.Services.BLServices.Merge.RegisterPartHelper<Jalnora.GXplorer.Common.Parts.QueryStructurePart>(differ);
 
             AddQueryViewerModelProperties();
 		}
@@ -157,6 +151,14 @@ namespace Jalnora.GXplorer.BL
 
 		public override void PostInitialize()
 		{
+			// The comparer and merge services are another package's (082): they are there once every
+			// package is initialized, whatever the order the packages were found in.
+			QueryDiffHelper differ = new QueryDiffHelper();
+
+			Jalnora.Architecture.BL.Framework.Services.BLServices.Comparer.RegisterObjectHelper<Jalnora.GXplorer.Common.Objects.QueryObject>(differ);
+			Jalnora.Architecture.BL.Framework.Services.BLServices.Comparer.RegisterPartHelper<Jalnora.GXplorer.Common.Parts.QueryStructurePart>(differ);
+			Jalnora.Architecture.BL.Framework.Services.BLServices.Merge.RegisterPartHelper<Jalnora.GXplorer.Common.Parts.QueryStructurePart>(differ);
+
             //Enable  GxObjectReference to Query Objects
             KBObjectReferenceConverter.AddConverter(new QueryObjectConverter());
 

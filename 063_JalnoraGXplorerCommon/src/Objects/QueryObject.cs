@@ -17,7 +17,7 @@ using CalroRaServices = CaldaTro.Common.Services.CalroRaServices;
 
 namespace Jalnora.GXplorer.Common.Objects
 {
-    [ObjectPropertyDefinition("QueryObjectPropertiesObject", "Gxplorer_CommonDefinition.xml")]
+    [ObjectPropertyDefinition("QueryObjectPropertiesObject", "Gxplorer_CommonDefinition.xml", DefinitionLoader = "CaldaTro.Resolvers.QueryObjectPropertiesObjectDefinitionLoader, CaldaTro.Resolvers")]
     [KBObjectDescriptor("b0ccce75-6300-4b5d-8afd-38b40de2e832", "Query", "Query", "Jalnora.GXplorer.Common.Resources.Images, QueryIcon", Description = "Query")]
     [Guid("926a06b9-3417-4ab4-9f8c-09c2f626bb1c")]
     [KBObjectComposition(true, typeof(QueryStructurePart), typeof(QuerySQLSentencePart), typeof(QueryPreViewPart), typeof(QueryCacheInfoPart), typeof(DocumentationPart))]

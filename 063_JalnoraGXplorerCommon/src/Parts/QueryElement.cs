@@ -43,7 +43,7 @@ namespace Jalnora.GXplorer.Common.Parts
 	/// another element in AggregatedQueryElement. Most methods branch on these cases in that order.
 	/// </summary>
 	[KmwElement(Name = "QueryElement")]
-    [ObjectPropertyDefinition("QueryElementPropertiesObject", "Gxplorer_CommonDefinition.xml")]
+    [ObjectPropertyDefinition("QueryElementPropertiesObject", "Gxplorer_CommonDefinition.xml", DefinitionLoader = "CaldaTro.Resolvers.QueryElementPropertiesObjectDefinitionLoader, CaldaTro.Resolvers")]
 	public class QueryElement : PropertiesObject, INotifyPropertyValueChanged
 	{
 		private IList<Attribute> m_aggregatedby;

@@ -19,7 +19,7 @@ namespace Jalnora.GXplorer.Common.Parts
     /// combined with this group's AND/OR operator.
     /// </summary>
     [KmwElement(Name = "QueryFilterGroup")]
-    [ObjectPropertyDefinition("QueryFilterGroupObject", "Gxplorer_CommonDefinition.xml")]
+    [ObjectPropertyDefinition("QueryFilterGroupObject", "Gxplorer_CommonDefinition.xml", DefinitionLoader = "CaldaTro.Resolvers.QueryFilterGroupObjectDefinitionLoader, CaldaTro.Resolvers")]
     public class QueryFilterGroup : PropertiesObject, INotifyPropertyValueChanged
     {
         readonly QueryStructurePart m_Structure;

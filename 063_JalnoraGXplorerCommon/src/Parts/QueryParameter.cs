@@ -18,7 +18,7 @@ namespace Jalnora.GXplorer.Common.Parts
 	/// its value and what it is based on. Its properties are those of the QueryParameterPropertiesObject
 	/// definition, whose resolvers (063's QParm* resolvers) read and set the same keys.
 	/// </summary>
-	[ObjectPropertyDefinition("QueryParameterPropertiesObject", "Gxplorer_CommonDefinition.xml")]
+	[ObjectPropertyDefinition("QueryParameterPropertiesObject", "Gxplorer_CommonDefinition.xml", DefinitionLoader = "CaldaTro.Resolvers.QueryParameterPropertiesObjectDefinitionLoader, CaldaTro.Resolvers")]
 	public class QueryParameter : PropertiesObject
 	{
 		private const string CountSuffix = "_Count";

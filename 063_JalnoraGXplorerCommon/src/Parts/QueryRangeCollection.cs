@@ -20,7 +20,7 @@ namespace Jalnora.GXplorer.Common.Parts
     /// Holds a query's filter ranges plus the AND/OR setting; persisted as XML, importable,
     /// mergeable, and rendered to a SQL condition.
     /// </summary>
-    [ObjectPropertyDefinition("QueryFilterRangeCollectionObject", "Gxplorer_CommonDefinition.xml"),
+    [ObjectPropertyDefinition("QueryFilterRangeCollectionObject", "Gxplorer_CommonDefinition.xml", DefinitionLoader = "CaldaTro.Resolvers.QueryFilterRangeCollectionObjectDefinitionLoader, CaldaTro.Resolvers"),
     Jalnora.Common.Helpers.Kmw.KmwElement(Name = "QueryRangeCollection")]
     public class QueryRangeCollection : PropertiesObject, INotifyPropertyValueChanged, IEnumerable
     {
