@@ -13,11 +13,11 @@ using CaldaTro.Common.ModelParts;
 using CaldaTro.Common.Entities;
 using Jalnora.Udm.Framework;
 using System.Runtime.InteropServices;
-using ModelInformation = CaldaTro.Common.Services.CalroRaServices.ModelInformation;
+using CalroRaServices = CaldaTro.Common.Services.CalroRaServices;
 
 namespace Jalnora.GXplorer.Common.Objects
 {
-    [ObjectPropertyDefinition("QueryObjectPropertiesObject", "Gxplorer_CommonDefinition.xml")]
+    [ObjectPropertyDefinition("QueryObjectPropertiesObject", "Gxplorer_CommonDefinition.xml", DefinitionLoader = "CaldaTro.Resolvers.QueryObjectPropertiesObjectDefinitionLoader, CaldaTro.Resolvers")]
     [KBObjectDescriptor("b0ccce75-6300-4b5d-8afd-38b40de2e832", "Query", "Query", "Jalnora.GXplorer.Common.Resources.Images, QueryIcon", Description = "Query")]
     [Guid("926a06b9-3417-4ab4-9f8c-09c2f626bb1c")]
     [KBObjectComposition(true, typeof(QueryStructurePart), typeof(QuerySQLSentencePart), typeof(QueryPreViewPart), typeof(QueryCacheInfoPart), typeof(DocumentationPart))]
@@ -87,8 +87,8 @@ namespace Jalnora.GXplorer.Common.Objects
             KBModel designModel = Model.Environment.DesignModel;
             KBModel targetModel = Model.Environment.TargetModel;
 
-            DateTime designModifiedTableTimestamp = ModelInformation.GetLastModifiedTableTimestamp(designModel);
-            DateTime targetModifiedTableTimestamp = ModelInformation.GetLastModifiedTableTimestamp(targetModel);
+            DateTime designModifiedTableTimestamp = CalroRaServices.ModelInformation.GetLastModifiedTableTimestamp(designModel);
+            DateTime targetModifiedTableTimestamp = CalroRaServices.ModelInformation.GetLastModifiedTableTimestamp(targetModel);
 
             // Any difference counts, not only a newer design timestamp. Equal timestamps mean both
             // models share the same table structure.
