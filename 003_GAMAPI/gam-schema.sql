@@ -44,11 +44,13 @@ CREATE TABLE IF NOT EXISTS `application` (
   `appcurenvid` BIGINT NULL,
   `appcmpname` VARCHAR(254) NULL,
   `appparappid` BIGINT NULL,
+  `appcopyright` VARCHAR(254) NULL,
+  `appbaseappid` BIGINT NULL,
   PRIMARY KEY (`repid`, `appid`)
 ) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
 
 CREATE TABLE IF NOT EXISTS `applicationnum` (
-  `appnumid` BIGINT NULL,
+  `appnumid` VARCHAR(30) NULL,
   `appid` BIGINT NULL,
   `repid` INT NULL,
   `appnumlast` BIGINT NULL,
@@ -98,7 +100,11 @@ CREATE TABLE IF NOT EXISTS `appmenuoption` (
   `repid` INT NULL,
   `appmnuoptname` VARCHAR(254) NULL,
   `appmnuoptguid` VARCHAR(254) NULL,
-  `appmnuoptid` BIGINT NULL
+  `appmnuoptid` BIGINT NULL,
+  `appmnuopttype` VARCHAR(1) NULL,
+  `appmnuoptrelprmguid` VARCHAR(254) NULL,
+  `appmnuoptrelappid` BIGINT NULL,
+  `appmnuoptrelmnuid` BIGINT NULL
 ) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
 
 CREATE TABLE IF NOT EXISTS `apppermission` (
@@ -375,20 +381,20 @@ CREATE TABLE IF NOT EXISTS `role` (
 ) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
 
 CREATE TABLE IF NOT EXISTS `roleappprm` (
-  `apptypeprmid` BIGINT NOT NULL,
+  `apptypeprmid` BIGINT NOT NULL DEFAULT 0,
   `appid` BIGINT NOT NULL,
   `roleid` BIGINT NOT NULL,
   `repid` INT NOT NULL,
   `roleappprmtype` VARCHAR(254) NULL,
   `roleappprmcreuser` VARCHAR(254) NULL,
   `roleappprmupduser` VARCHAR(254) NULL,
-  `appprmguid` VARCHAR(254) NULL,
-  `roleappprmtoken` VARCHAR(254) NULL,
+  `appprmguid` VARCHAR(254) NOT NULL DEFAULT '',
+  `roleappprmtoken` VARCHAR(254) NOT NULL DEFAULT '',
   `roleappprminh` BIT NULL,
   `roleappprmallitems` BIT NULL,
   `roleappprmcredate` DATETIME NULL,
   `roleappprmupddate` DATETIME NULL,
-  PRIMARY KEY (`repid`, `roleid`, `appid`, `apptypeprmid`)
+  PRIMARY KEY (`repid`, `roleid`, `appid`, `apptypeprmid`, `appprmguid`, `roleappprmtoken`)
 ) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
 
 CREATE TABLE IF NOT EXISTS `roleapptypeprm` (

@@ -4,7 +4,8 @@ using GeneXus.Application;
 using GeneXus.Utils;
 namespace Jalnora.Security.API.MySQL
 {
-	/// <summary>The record that SdtRoleAppPrm_RESTInterface exposes, with the members it reads and writes.</summary>
+	/// <summary>The record that SdtRoleAppPrm_RESTInterface exposes, with the members it reads and writes; loaded and saved
+	/// through its business component, roleappprm_bc.</summary>
 	[XmlRoot(ElementName="RoleAppPrm")]
 	[XmlType(TypeName="RoleAppPrm", Namespace="jalnora.security")]
 	[Serializable]
@@ -18,6 +19,25 @@ namespace Jalnora.Security.API.MySQL
 		{
 			this.context = context;
 			constructorCallingAssembly = System.Reflection.Assembly.GetCallingAssembly();
+			IGxSilentTrn obj = (IGxSilentTrn)GeneXus.Metadata.ClassLoader.FindInstance( "roleappprm", "Jalnora.Security.API.MySQL.roleappprm_bc", new Object[] {context}, constructorCallingAssembly);
+			obj.initialize();
+			obj.SetSDT(this, 1);
+			setTransaction( obj) ;
+			obj.SetMode("INS");
+		}
+
+		public void Load( int AV1RepId ,
+		                  long AV2RoleId ,
+		                  long AV131AppId ,
+		                  string AV596AppPrmGUID ,
+		                  string AV699RoleAppPrmToken )
+		{
+			getTransaction().LoadKey(new Object[] {AV1RepId, AV2RoleId, AV131AppId, AV596AppPrmGUID, AV699RoleAppPrmToken});
+		}
+
+		public override Object[][] GetBCKey( )
+		{
+			return new Object[][]{new Object[]{"RepId", typeof(int)}, new Object[]{"RoleId", typeof(long)}, new Object[]{"AppId", typeof(long)}, new Object[]{"AppPrmGUID", typeof(string)}, new Object[]{"RoleAppPrmToken", typeof(string)}};
 		}
 
 		public override void ToJSON( bool includeState )

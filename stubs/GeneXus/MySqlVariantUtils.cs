@@ -33,6 +33,15 @@ namespace GeneXus.Utils
 
 	public partial class GXBaseCollection<T>
 	{
+		/// <summary>The items of another collection (a business component's messages, which its SDT gives as a plain
+		/// collection) in a collection of this type.</summary>
+		public static GXBaseCollection<T> From(IGxCollection items)
+		{
+			var collection = new GXBaseCollection<T>();
+			foreach (object item in items) collection.Add((T)item);
+			return collection;
+		}
+
 		/// <summary>Reads the collection from JSON; a text that isn't JSON leaves it empty and, where a
 		/// message list is given, adds an error message to it.</summary>
 		public void FromJSonString(string json, GXBaseCollection<SdtMessages_Message> Messages)

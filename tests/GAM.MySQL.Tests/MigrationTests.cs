@@ -12,11 +12,12 @@ namespace GAM.MySQL.Tests
 	/// The MySQL variant's data migrations on MariaDB. 4.0.1 to 4.0.2 on MariaDB (database gam_mysql_test, loaded
 	/// from the GAM schema): it sets the GAMVersion system parameter, updating the row or adding it.
 	/// </summary>
+	[Collection("gam_mysql_test")]
 	public class MigrationTests
 	{
 		const string ConnectionString = "Server=127.0.0.1;Port=3306;Database=gam_mysql_test;Uid=gam;Pwd=gam;SslMode=None;AllowPublicKeyRetrieval=true;CharSet=utf8mb4";
 
-		static void Reset(string sql)
+		internal static void Reset(string sql)
 		{
 			string config = Path.Combine(Path.GetTempPath(), "gam-mysql-tests.config");
 			File.WriteAllText(config, "<configuration><appSettings>" +
@@ -34,7 +35,7 @@ namespace GAM.MySQL.Tests
 			Run(drop + File.ReadAllText(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "gam-schema.sql")) + sql);
 		}
 
-		static object Run(string sql)
+		internal static object Run(string sql)
 		{
 			using (var c = new MySqlConnection(ConnectionString + ";Pooling=false"))
 			{

@@ -11,6 +11,8 @@ using GeneXus.Metadata;
 using GeneXus.Messaging;
 using GeneXus.Reorg;
 using System.Threading;
+using Jalnora.Security.API.MySQL;
+using gamgenerateguid = GAM.API.gamgenerateguid;
 namespace Jalnora.Security.API {
    public class datosmenuyappgam : GXProcedure
    {

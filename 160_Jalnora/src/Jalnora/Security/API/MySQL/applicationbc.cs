@@ -128,7 +128,7 @@ namespace Jalnora.Security.API.MySQL
          {
             AV12ApplicationBC.Save();
             AV8Return = AV12ApplicationBC.Success();
-            AV11Messages = AV12ApplicationBC.GetMessages();
+            AV11Messages = GXBaseCollection<SdtMessages_Message>.From(AV12ApplicationBC.GetMessages());
          }
          else
          {
@@ -136,7 +136,7 @@ namespace Jalnora.Security.API.MySQL
             {
                AV12ApplicationBC.Save();
                AV8Return = AV12ApplicationBC.Success();
-               AV11Messages = AV12ApplicationBC.GetMessages();
+               AV11Messages = GXBaseCollection<SdtMessages_Message>.From(AV12ApplicationBC.GetMessages());
             }
             else
             {
@@ -150,7 +150,7 @@ namespace Jalnora.Security.API.MySQL
                      AV12ApplicationBC.Delete();
                   }
                   AV8Return = AV12ApplicationBC.Success();
-                  AV11Messages = AV12ApplicationBC.GetMessages();
+                  AV11Messages = GXBaseCollection<SdtMessages_Message>.From(AV12ApplicationBC.GetMessages());
                }
                else
                {
@@ -160,7 +160,7 @@ namespace Jalnora.Security.API.MySQL
                      // the ref argument.
                      AV12ApplicationBC.Load(AV12ApplicationBC.gxTpr_Repid, AV12ApplicationBC.gxTpr_Appid);
                      AV8Return = AV12ApplicationBC.Success();
-                     AV11Messages = AV12ApplicationBC.GetMessages();
+                     AV11Messages = GXBaseCollection<SdtMessages_Message>.From(AV12ApplicationBC.GetMessages());
                   }
                   else
                   {
@@ -174,7 +174,7 @@ namespace Jalnora.Security.API.MySQL
                         AV12ApplicationBC.gxTpr_Appid = 0;
                         AV12ApplicationBC.Save();
                         AV8Return = AV12ApplicationBC.Success();
-                        AV11Messages = AV12ApplicationBC.GetMessages();
+                        AV11Messages = GXBaseCollection<SdtMessages_Message>.From(AV12ApplicationBC.GetMessages());
                      }
                      else
                      {
