@@ -14,7 +14,12 @@ CREATE TABLE IF NOT EXISTS `appenvironment` (
   `appenvsrvhttps` VARCHAR(254) NULL,
   `appenvsrvport` VARCHAR(254) NULL,
   `appenvsrvpgmpac` VARCHAR(254) NULL,
-  `appenvsrvpgmext` VARCHAR(254) NULL
+  `appenvsrvpgmext` VARCHAR(254) NULL,
+  `appenvorder` INT NULL,
+  `appenvcredate` DATETIME NULL,
+  `appenvcreuser` VARCHAR(254) NULL,
+  `appenvupddate` DATETIME NULL,
+  `appenvupduser` VARCHAR(254) NULL
 ) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
 
 CREATE TABLE IF NOT EXISTS `application` (

@@ -99,6 +99,22 @@ namespace GAM.MySQL.Tests
 		}
 
 		[Fact]
+		public void Migration306To400GivesEachRepositoryTheGamApplicationAndEachApplicationAnEnvironment()
+		{
+			Reset("INSERT INTO repository (repid, repguid) VALUES (1, 'rep-1');" +
+				"INSERT INTO application (repid, appid, appname) VALUES (1, 5, 'Orders');" +
+				"INSERT INTO appenvironment (repid, appid, appenvid, appenvname, appenvsrvhost, appenvsrvport, appenvsrvhttps) VALUES (1, 9, 1, 'Old', 'intranet', '8080', '0');" +
+				"INSERT INTO syspar (sysparid, sysparval) VALUES ('GAMVersion', '3.0.6');");
+			var create = new SdtRepositoryCreateSDT(new GxContext());
+			new gammigra306to400().execute(ref create);
+			Assert.Equal("GAM Backend", Run("SELECT appname FROM application WHERE repid = 1 AND appguid = '8d9934db-05db-4d64-adba-5e0466c3a56f'"));
+			// Orders takes the server of the environment found as its current environment 1.
+			Assert.Equal("intranet", Run("SELECT appenvsrvhost FROM appenvironment WHERE repid = 1 AND appid = 5 AND appenvid = 1"));
+			Assert.Equal(1L, Convert.ToInt64(Run("SELECT appcurenvid FROM application WHERE repid = 1 AND appid = 5")));
+			Assert.Equal("4.0.0", Run("SELECT sysparval FROM syspar WHERE sysparid = 'GAMVersion'"));
+		}
+
+		[Fact]
 		public void MigrationAddsAMissingVersion()
 		{
 			Reset("");

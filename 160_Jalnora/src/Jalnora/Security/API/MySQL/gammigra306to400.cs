@@ -10,6 +10,7 @@ using GeneXus.Procedure;
 using GeneXus.XML;
 using GeneXus.Search;
 using System.Xml.Serialization;
+using gamgenerateguid = GAM.API.gamgenerateguid;
 namespace Jalnora.Security.API.MySQL
 {
    public class gammigra306to400 : GXProcedure
