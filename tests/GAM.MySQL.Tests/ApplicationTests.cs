@@ -9,7 +9,7 @@ namespace GAM.MySQL.Tests
 {
 	/// <summary>
 	/// The MySQL variant's applications on MariaDB (database gam_mysql_test): the GAM backend application with its menus,
-	/// permissions and role grants (datosmenuyappgam), and an application inserted and cloned through applicationbc.
+	/// permissions and role grants (datosmenuyappgam), and an application inserted, cloned, updated and deleted through applicationbc.
 	/// </summary>
 	[Collection("gam_mysql_test")]
 	public class ApplicationTests
@@ -67,7 +67,7 @@ namespace GAM.MySQL.Tests
 		}
 
 		[Fact]
-		public void AnApplicationIsInsertedClonedAndDeleted()
+		public void AnApplicationIsInsertedClonedUpdatedAndDeleted()
 		{
 			Reset("");
 			var context = new GxContext();
@@ -90,6 +90,9 @@ namespace GAM.MySQL.Tests
 				Assert.Equal("1.0.0", clone.gxTpr_Appver);
 
 				var original = Display(context, id, out found);
+				original.gxTpr_Appdsc = "Orders and invoices";
+				Assert.True(Apply(context, ref original, "Update"));
+				Assert.Equal("Orders and invoices", Display(context, id, out found).gxTpr_Appdsc);
 				Assert.True(Apply(context, ref original, "Delete"));
 				Display(context, id, out found);
 				Assert.False(found);
