@@ -66,8 +66,8 @@ namespace GAM.API
 			return new Object[] {bcRole.gxTpr_Repid, bcRole.gxTpr_Roleid};
 		}
 
-		/// <summary>Reads the row of the key into the SDT; true when it is there.</summary>
-		bool Read( int cursor , Object[] key )
+		/// <summary>Reads the row of the key (into the SDT when fill is set); true when it is there.</summary>
+		bool Read( int cursor , Object[] key , bool fill = true )
 		{
 			pr_default.execute(cursor, key);
 			bool found = pr_default.getStatus(cursor) != 101;
@@ -77,7 +77,7 @@ namespace GAM.API
 				AnyError = 1;
 				found = false;
 			}
-			if ( found )
+			if ( found && fill )
 			{
 				bcRole.gxTpr_Repid = buf0[0];
 				bcRole.gxTpr_Roleid = buf1[0];
@@ -138,7 +138,7 @@ namespace GAM.API
 			}
 			else
 			{
-				if ( ! Read(1, Key()) )
+				if ( ! Read(1, Key(), false) )
 				{
 					if ( AnyError == 0 )
 					{
@@ -194,7 +194,7 @@ namespace GAM.API
 		{
 			AnyError = 0;
 			LclMsgLst.removeAllItems();
-			bool found = Read(0, Key());
+			bool found = Read(0, Key(), false);
 			if ( found && StringUtil.StrCmp(GetMode(), "INS") == 0 )
 			{
 				LclMsgLst.addItem(context.GetMessage( "GXM_noupdate", ""), "DuplicatePrimaryKey", 1, "");

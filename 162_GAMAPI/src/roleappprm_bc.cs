@@ -67,8 +67,8 @@ namespace GAM.API
 			return new Object[] {bcRoleAppPrm.gxTpr_Repid, bcRoleAppPrm.gxTpr_Roleid, bcRoleAppPrm.gxTpr_Appid, bcRoleAppPrm.gxTpr_Apptypeprmid};
 		}
 
-		/// <summary>Reads the row of the key into the SDT; true when it is there.</summary>
-		bool Read( int cursor , Object[] key )
+		/// <summary>Reads the row of the key (into the SDT when fill is set); true when it is there.</summary>
+		bool Read( int cursor , Object[] key , bool fill = true )
 		{
 			pr_default.execute(cursor, key);
 			bool found = pr_default.getStatus(cursor) != 101;
@@ -78,7 +78,7 @@ namespace GAM.API
 				AnyError = 1;
 				found = false;
 			}
-			if ( found )
+			if ( found && fill )
 			{
 				bcRoleAppPrm.gxTpr_Repid = buf0[0];
 				bcRoleAppPrm.gxTpr_Roleid = buf1[0];
@@ -142,7 +142,7 @@ namespace GAM.API
 			}
 			else
 			{
-				if ( ! Read(1, Key()) )
+				if ( ! Read(1, Key(), false) )
 				{
 					if ( AnyError == 0 )
 					{
@@ -188,7 +188,7 @@ namespace GAM.API
 		{
 			AnyError = 0;
 			LclMsgLst.removeAllItems();
-			bool found = Read(0, Key());
+			bool found = Read(0, Key(), false);
 			if ( found && StringUtil.StrCmp(GetMode(), "INS") == 0 )
 			{
 				LclMsgLst.addItem(context.GetMessage( "GXM_noupdate", ""), "DuplicatePrimaryKey", 1, "");

@@ -63,8 +63,8 @@ namespace GAM.API
 			return new Object[] {bcRoleMemRole.gxTpr_Repid, bcRoleMemRole.gxTpr_Rolememroleparroleid, bcRoleMemRole.gxTpr_Rolememrolechlroleid};
 		}
 
-		/// <summary>Reads the row of the key into the SDT; true when it is there.</summary>
-		bool Read( int cursor , Object[] key )
+		/// <summary>Reads the row of the key (into the SDT when fill is set); true when it is there.</summary>
+		bool Read( int cursor , Object[] key , bool fill = true )
 		{
 			pr_default.execute(cursor, key);
 			bool found = pr_default.getStatus(cursor) != 101;
@@ -74,7 +74,7 @@ namespace GAM.API
 				AnyError = 1;
 				found = false;
 			}
-			if ( found )
+			if ( found && fill )
 			{
 				bcRoleMemRole.gxTpr_Repid = buf0[0];
 				bcRoleMemRole.gxTpr_Rolememroleparroleid = buf1[0];
@@ -133,7 +133,7 @@ namespace GAM.API
 			}
 			else
 			{
-				if ( ! Read(1, Key()) )
+				if ( ! Read(1, Key(), false) )
 				{
 					if ( AnyError == 0 )
 					{
@@ -179,7 +179,7 @@ namespace GAM.API
 		{
 			AnyError = 0;
 			LclMsgLst.removeAllItems();
-			bool found = Read(0, Key());
+			bool found = Read(0, Key(), false);
 			if ( found && StringUtil.StrCmp(GetMode(), "INS") == 0 )
 			{
 				LclMsgLst.addItem(context.GetMessage( "GXM_noupdate", ""), "DuplicatePrimaryKey", 1, "");

@@ -58,8 +58,8 @@ namespace GAM.API
 			return new Object[] {bcSysPar.gxTpr_Sysparid};
 		}
 
-		/// <summary>Reads the row of the key into the SDT; true when it is there.</summary>
-		bool Read( int cursor , Object[] key )
+		/// <summary>Reads the row of the key (into the SDT when fill is set); true when it is there.</summary>
+		bool Read( int cursor , Object[] key , bool fill = true )
 		{
 			pr_default.execute(cursor, key);
 			bool found = pr_default.getStatus(cursor) != 101;
@@ -69,7 +69,7 @@ namespace GAM.API
 				AnyError = 1;
 				found = false;
 			}
-			if ( found )
+			if ( found && fill )
 			{
 				bcSysPar.gxTpr_Sysparid = buf0[0];
 				bcSysPar.gxTpr_Sysparval = buf1[0];
@@ -121,7 +121,7 @@ namespace GAM.API
 			}
 			else
 			{
-				if ( ! Read(0, Key()) )
+				if ( ! Read(0, Key(), false) )
 				{
 					if ( AnyError == 0 )
 					{
@@ -157,7 +157,7 @@ namespace GAM.API
 		{
 			AnyError = 0;
 			LclMsgLst.removeAllItems();
-			bool found = Read(1, Key());
+			bool found = Read(1, Key(), false);
 			if ( found && StringUtil.StrCmp(GetMode(), "INS") == 0 )
 			{
 				LclMsgLst.addItem(context.GetMessage( "GXM_noupdate", ""), "DuplicatePrimaryKey", 1, "");

@@ -180,7 +180,7 @@ namespace GAM.Tests
 		}
 
 		[Fact]
-		public void ARolePermissionGrantedThroughTheBusinessComponentIsReadBack()
+		public void ARolePermissionGrantedThroughTheBusinessComponentIsReadBackAndUpdated()
 		{
 			LoginTests.ImportAndConnect();
 			long appId = Convert.ToInt64(GamDatabase.Scalar("SELECT appid FROM application WHERE appname = 'Imported'"));
@@ -211,6 +211,15 @@ namespace GAM.Tests
 			context.CloseConnections();
 			Assert.True(ok, messages.ToJSonString());
 			Assert.Equal("D", read.gxTpr_Roleappprmtype.Trim());
+
+			// An update writes the caller's values (the row is read, locked, without taking them back).
+			read.gxTpr_Roleappprmtype = "A";
+			mode = "Update";
+			new GAM.API.roleappprmbc(context).execute(ref read, ref mode, ref messages, out ok);
+			context.CommitDataStores("RoleAppPrmAPI");
+			context.CloseConnections();
+			Assert.True(ok, messages.ToJSonString());
+			Assert.Equal("A", GamDatabase.Scalar("SELECT roleappprmtype FROM roleappprm WHERE roleid = " + roleId + " AND apptypeprmid = " + permissionId));
 		}
 	
 		[Fact]
