@@ -12,11 +12,12 @@ namespace GAM.MySQL.Tests
 	/// The MySQL variant's data migrations on MariaDB. 4.0.1 to 4.0.2 on MariaDB (database gam_mysql_test, loaded
 	/// from the GAM schema): it sets the GAMVersion system parameter, updating the row or adding it.
 	/// </summary>
+	[Collection("gam_mysql_test")]
 	public class MigrationTests
 	{
 		const string ConnectionString = "Server=127.0.0.1;Port=3306;Database=gam_mysql_test;Uid=gam;Pwd=gam;SslMode=None;AllowPublicKeyRetrieval=true;CharSet=utf8mb4";
 
-		static void Reset(string sql)
+		internal static void Reset(string sql)
 		{
 			string config = Path.Combine(Path.GetTempPath(), "gam-mysql-tests.config");
 			File.WriteAllText(config, "<configuration><appSettings>" +
@@ -34,7 +35,7 @@ namespace GAM.MySQL.Tests
 			Run(drop + File.ReadAllText(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "gam-schema.sql")) + sql);
 		}
 
-		static object Run(string sql)
+		internal static object Run(string sql)
 		{
 			using (var c = new MySqlConnection(ConnectionString + ";Pooling=false"))
 			{
@@ -95,6 +96,22 @@ namespace GAM.MySQL.Tests
 			Assert.Equal("builder", Run("SELECT repconuser FROM repositoryconnection WHERE repid = 1"));
 			Assert.Equal("newpw", GeneXus.Encryption.Crypto.Decrypt64((string)Run("SELECT repconpwd FROM repositoryconnection WHERE repid = 1"), repKey));
 			Assert.Equal("3.0.3", Run("SELECT sysparval FROM syspar WHERE sysparid = 'GAMVersion'"));
+		}
+
+		[Fact]
+		public void Migration306To400GivesEachRepositoryTheGamApplicationAndEachApplicationAnEnvironment()
+		{
+			Reset("INSERT INTO repository (repid, repguid) VALUES (1, 'rep-1');" +
+				"INSERT INTO application (repid, appid, appname) VALUES (1, 5, 'Orders');" +
+				"INSERT INTO appenvironment (repid, appid, appenvid, appenvname, appenvsrvhost, appenvsrvport, appenvsrvhttps) VALUES (1, 9, 1, 'Old', 'intranet', '8080', '0');" +
+				"INSERT INTO syspar (sysparid, sysparval) VALUES ('GAMVersion', '3.0.6');");
+			var create = new SdtRepositoryCreateSDT(new GxContext());
+			new gammigra306to400().execute(ref create);
+			Assert.Equal("GAM Backend", Run("SELECT appname FROM application WHERE repid = 1 AND appguid = '8d9934db-05db-4d64-adba-5e0466c3a56f'"));
+			// Orders takes the server of the environment found as its current environment 1.
+			Assert.Equal("intranet", Run("SELECT appenvsrvhost FROM appenvironment WHERE repid = 1 AND appid = 5 AND appenvid = 1"));
+			Assert.Equal(1L, Convert.ToInt64(Run("SELECT appcurenvid FROM application WHERE repid = 1 AND appid = 5")));
+			Assert.Equal("4.0.0", Run("SELECT sysparval FROM syspar WHERE sysparid = 'GAMVersion'"));
 		}
 
 		[Fact]
