@@ -2,6 +2,7 @@ using System;
 using System.Data.SqlClient;
 using System.IO;
 using System.Linq;
+using CaldaTro.Common.Wiki;
 using Jalnora.Architecture.Common.Objects;
 using Jalnora.Common;
 using Jalnora.Udm.Framework;
@@ -55,6 +56,35 @@ namespace Jalnora.KBStore.Tests
 				Assert.Equal("Id", id.GetPropertyValue<string>("ContextualTitle"));
 				Assert.Equal("Customer Name", Attribute.Get(model, "CustomerName").Description);
 				Assert.Equal(new[] { "CustomerId", "CustomerName" }, model.Objects.GetAll(typeof(Attribute).GUID).Select(a => a.Name).OrderBy(n => n));
+			}
+			finally
+			{
+				kb.Close();
+				m_Server.DropDatabase(info);
+			}
+		}
+
+		[Fact]
+		public void APartSavedWithItsObjectIsReadBackWithItsContentAfterTheKBIsReopened()
+		{
+			KBConnectionInfo info = m_Server.NewKB("parts");
+			KnowledgeBase kb = KnowledgeBase.Create(info, null, info.Location, false, DateTime.UtcNow);
+			try
+			{
+				Attribute id = new Attribute(kb.DesignModel) { Name = "CustomerId", Description = "Customer Id" };
+				id.Documentation.Page = new WikiPage(id.Module, id.Name, "The customer's number in the sales ledger.");
+				id.Save();
+			}
+			finally
+			{
+				kb.Close();
+			}
+
+			kb = Open(info);
+			try
+			{
+				Attribute id = Attribute.Get(kb.DesignModel, "CustomerId");
+				Assert.Equal("The customer's number in the sales ledger.", id.Documentation.Page.StorableContent);
 			}
 			finally
 			{
