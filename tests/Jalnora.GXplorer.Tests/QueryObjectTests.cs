@@ -72,7 +72,7 @@ namespace Jalnora.GXplorer.Tests
 
 		/// <summary>
 		/// A query made in a KB: its element parsed from the query language by the query parser (bound to the
-		/// KB's attribute), the query saved with its structure, and found again after the KB is opened again.
+		/// KB's attribute), the query saved with its structure, and found again with its element after the KB is opened again.
 		/// </summary>
 		[Fact]
 		public void AQueryElementParsedFromAnAttributesNameIsSavedWithTheQuery()
@@ -103,6 +103,7 @@ namespace Jalnora.GXplorer.Tests
 			{
 				QueryObject query = (QueryObject)Assert.Single(kb.DesignModel.Objects.GetAll(typeof(QueryObject).GUID));
 				Assert.Equal("Customers", query.Name);
+				Assert.Single(query.QueryStructurePart.Elements);
 			}
 			finally
 			{
