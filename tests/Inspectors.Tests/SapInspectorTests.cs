@@ -45,14 +45,14 @@ namespace Inspectors.Tests
 				KBModel model = kb.DesignModel;
 				new Jalnora.EldeRen.Inspectors.EnterpriseInspector().InspectBatch(file, model, "Customers", "");
 
-				// The external objects and their properties, as saved; the structure part's methods are not
-				// kept by the KB store yet (EXOStructurePart holds them in memory only).
+				// The external objects with their properties and their structure part's methods, as saved.
 				ExternalObject[] saved = model.Objects.GetAll(typeof(ExternalObject).GUID).Cast<ExternalObject>().OrderBy(o => o.Name).ToArray();
 				Assert.Equal(new[] { "Customer", "GXEnterpriseSessionManager" }, saved.Select(o => o.Name));
 				Assert.Equal("SAP", saved[0].Parent.Name);
 				Assert.Equal(5, saved[0].GetPropertyValue<int>("ExoType"));
 				Assert.Equal("BUS0001", saved[0].GetPropertyValue<string>("ExoNameCSHARP"));
 				Assert.Equal("GxEnterpriseConnect.dll", saved[0].GetPropertyValue<string>("AssemblyName"));
+				Assert.Equal(new[] { "GETDETAIL" }, saved[0].EXOStructure.ExternalMethods.Select(m => m.Name));
 			}
 			finally
 			{
