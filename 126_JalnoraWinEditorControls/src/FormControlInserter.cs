@@ -34,7 +34,7 @@ namespace Jalnora.WinEditor.Controls
 			avi.Filter = filter;
 			avi.MultiSelection = true;
 
-			IList<Object> selectedAttVars = GenexusUIServices.SelectAttributeVariable.SelectAttributeVariable(avi);
+			IList<Object> selectedAttVars = ElderenUIServices.SelectAttributeVariable.SelectAttributeVariable(avi);
 
 			if (selectedAttVars.Count > 0)
 			{

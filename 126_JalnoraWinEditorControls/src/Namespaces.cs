@@ -13,6 +13,5 @@ namespace Jalnora.Common.Framework.Sequences { }
 namespace Jalnora.Common.Helpers.Reflection { }
 namespace Jalnora.Common.Workers { }
 namespace Jalnora.WinEditor.Controls.Properties { }
-namespace Jalnora.WinEditor.Controls.Resources { }
 namespace Jalnora.WinEditor.Controls.Windows.CustomTypes { }
 namespace Jalnora.WinEditor.Controls.Windows.CustomTypes.AnchorGrip { }

@@ -64,6 +64,11 @@ namespace CaldaTro.Common.Types
 		RECTANGLE = CTRL_RECT,
 		LINE = CTRL_LINE,
 		EDIT = CTRL_EDIT,
+		// The names the Windows form editor's inserter gives them (an attribute is shown in an edit).
+		Grid = CTRL_GRID,
+		GridColumn = CTRL_COLUMN,
+		TextBlock = CTRL_TEXT,
+		Attribute = CTRL_EDIT,
 		// Kinds of typed values the language resolves that are no controls, after CTRL_UNKNOWN.
 		CallableObject = CTRL_qty + 1,
 		RuntimeVar,

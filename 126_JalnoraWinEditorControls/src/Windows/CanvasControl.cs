@@ -204,7 +204,7 @@ namespace Jalnora.WinEditor.Controls.Windows
 			CheckBoxRenderer.DrawCheckBox(pe.Graphics, new Point(x, y), CheckBoxState.UncheckedNormal);
 			x = pe.ClipRectangle.Location.X + SystemInformation.MenuCheckSize.Width;
 			y = pe.ClipRectangle.Location.Y;
-			int fontHeight = TextMetrics.GetFontHeight(this.Font);
+			int fontHeight = Jalnora.Common.Helpers.Strings.TextMetrics.GetFontHeight(this.Font);
 			if (pe.ClipRectangle.Height > fontHeight)
 				y += (pe.ClipRectangle.Height - fontHeight) / 2;
 			using (SolidBrush brush = new SolidBrush(this.ForeColor))

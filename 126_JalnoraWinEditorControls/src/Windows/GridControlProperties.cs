@@ -121,7 +121,7 @@ namespace Jalnora.WinEditor.Controls.Windows
             dialogInfo.DialogTitle = "Insert Columns";
             dialogInfo.DialogAction = "Insert columns to Grid Control";
             dialogInfo.Filter = Jalnora.Architecture.UI.Framework.Services.TypedObjectKind.All;
-            IList<object> selecteds = GenexusUIServices.SelectAttributeVariable.SelectAttributeVariable(dialogInfo);
+            IList<object> selecteds = ElderenUIServices.SelectAttributeVariable.SelectAttributeVariable(dialogInfo);
 
             if (selecteds.Count > 0)
             {

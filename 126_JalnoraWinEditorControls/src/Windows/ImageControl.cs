@@ -49,7 +49,7 @@ namespace Jalnora.WinEditor.Controls.Windows
 		private bool SelectImage()
         {
 			LocalizableImageReference objReference;
-			if (GenexusUIServices.SelectImage.SelectImage(m_Editor.Object, out objReference))
+			if (ElderenUIServices.SelectImage.SelectImage(m_Editor.Object, out objReference))
 			{
 				// A chosen reference without an entity key is stored as None, not null, so
 				// InitializeControlIfNeeded won't ask for an image again.

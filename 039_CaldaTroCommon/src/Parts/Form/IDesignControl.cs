@@ -8,7 +8,7 @@ namespace CaldaTro.Common.Parts.Form
 	/// </summary>
 	public interface IDesignControl
 	{
-		string Name { get; }
+		string Name { get; set; }
 		PropertiesObject Properties { get; }
 		IDesignControl ParentControl { get; }
 		string PropertiesSerialization { get; }

@@ -1,3 +1,6 @@
+using System.Drawing;
+using Jalnora.Architecture.Common.Objects;
+using Jalnora.Architecture.UI.Framework.Objects;
 using CaldaTro.Common.Parts.Form.DOM;
 
 namespace CaldaTro.Common.Parts.Form
@@ -11,5 +14,13 @@ namespace CaldaTro.Common.Parts.Form
 		FormDocument FormDocument { get; }
 		FormClass SelectedFormClass { get; }
 		void LoadFromDocument(FormDocument document);
+		KBObject Object { get; }
+		IGxDocument Document { get; }
+		/// <summary>
+		/// Where the next inserted control goes (the form's point under the caret or the last
+		/// click).
+		/// </summary>
+		Point InsertLocation { get; }
+		bool InsertElement(FormElement element);
 	}
 }

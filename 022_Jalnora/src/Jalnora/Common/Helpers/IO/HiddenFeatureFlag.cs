@@ -24,6 +24,7 @@ namespace Jalnora.Common.Helpers.IO
         public static bool SetModuleWhenImportingFrom90 { get { return Developer; } }
         private static bool Developer { get { return GetFileFlag("developer.xml"); } }
         public static bool Velrovan { get { return GetFileFlag("velrovan.dat"); } }
+        public static bool Cardal { get { return GetFileFlag("cardal.dat"); } }
 
         private static IDictionary<string, bool> m_FileFlag = new Dictionary<string, bool>();
 
