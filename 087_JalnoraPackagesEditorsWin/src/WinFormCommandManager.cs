@@ -176,7 +176,7 @@ namespace Jalnora.Packages.Editors.Win
 			// The command stays hidden unless the selected control has an Event property. It is
 			// then enabled or disabled depending on whether the event can be programmed for this
 			// object.
-			status.State = CommandState.Hidden;
+			status.State = CommandState.Invisible;
 			PropertiesObject po = m_Editor.SelectedControlProperties;
 			if (po != null)
 			{

@@ -12,7 +12,7 @@ namespace Jalnora.WinEditor.Controls.Windows
 	/// A column of a design grid: its properties on the grid column definition ("FORMSFC"), the
 	/// grid it stands in (for its position and removal) and the editor that shows it.
 	/// </summary>
-	public class GridControlColumn : PropertiesObject, IGridColumn, IElementVisitable, IDescriptive
+	public class GridControlColumn : PropertiesObject, IGridColumn, IDesignControl, IElementVisitable, IDescriptive
 	{
 		private IParentGrid m_Grid;
 
@@ -89,10 +89,50 @@ namespace Jalnora.WinEditor.Controls.Windows
 
 		public void Accept(IElementVisitor visitor)
 		{
-			visitor.EnterVisitor(this);
 			visitor.Visit(this);
-			visitor.LeaveVisitor(this);
 		}
+
+		#region IDesignControl Members
+
+		string IDesignControl.Name
+		{
+			get { return ControlName; }
+			set { SetPropertyValue("Name", value); }
+		}
+
+		PropertiesObject IDesignControl.Properties
+		{
+			get { return this; }
+		}
+
+		IDesignControl IDesignControl.ParentControl
+		{
+			get { return m_Grid != null ? m_Grid.Control : null; }
+		}
+
+		public string PropertiesSerialization
+		{
+			get { return SerializeToXml(); }
+		}
+
+		public bool OnControlAdding()
+		{
+			return true;
+		}
+
+		public void OnControlAdded()
+		{
+		}
+
+		public void OnControlLoaded()
+		{
+		}
+
+		public void DoDefaultAction()
+		{
+		}
+
+		#endregion
 
 		#region IDescriptive Members
 

@@ -17,5 +17,7 @@ namespace CaldaTro.Common.Parts.Form
 		HtmlForm,
 		MobileForm,
 		GraphForm,
+		// A form laid out in rows, whose controls take their size from the row (the WinForms editor's sizing commands are off).
+		Rows,
 	}
 }
