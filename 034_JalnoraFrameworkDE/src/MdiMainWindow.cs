@@ -1634,6 +1634,7 @@ namespace Jalnora.FrameworkDE
 		services.AddService(null, new ToolWindowsService(form, packages.Packages));
 		services.AddService(null, new ToolsOptionsService(form));
 		services.AddService(null, new ProductInfoService());
+		services.AddService(null, new Jalnora.FrameworkDE.ToolTipService());
 		EnvironmentService environment = new EnvironmentService(form);
 		services.AddService(null, environment);
 		packages.InitializePackages(services);

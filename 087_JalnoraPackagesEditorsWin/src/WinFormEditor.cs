@@ -102,11 +102,6 @@ namespace Jalnora.Packages.Editors.Win
 			ShowForm();
 		}
 
-		new public Jalnora.Architecture.Common.Objects.KBObject Object
-		{
-			get { return base.Object ?? (m_Part != null ? m_Part.KBObject : null); }
-		}
-
 		Jalnora.Architecture.Common.Objects.KBObject IFormPartEditor.Object
 		{
 			get { return Object; }

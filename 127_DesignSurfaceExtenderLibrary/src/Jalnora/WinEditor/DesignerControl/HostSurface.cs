@@ -14,7 +14,7 @@ namespace Jalnora.WinEditor.DesignerControl
 	/// </summary>
 	public class HostSurface : DesignSurface
 	{
-		private readonly WindowsFormsDesignerOptionService m_OptionService = new WindowsFormsDesignerOptionService();
+		private readonly HostOptionService m_OptionService = new HostOptionService();
 		private HostUndoEngine m_UndoEngine;
 
 		public HostSurface()
@@ -36,7 +36,7 @@ namespace Jalnora.WinEditor.DesignerControl
 
 		public DesignerOptions Options
 		{
-			get { return m_OptionService.CompatibilityOptions; }
+			get { return m_OptionService.Options; }
 		}
 
 		public IDesignerHost DesignerHost
@@ -59,6 +59,62 @@ namespace Jalnora.WinEditor.DesignerControl
 		public HostUndoEngine UndoEngine
 		{
 			get { return m_UndoEngine; }
+		}
+	}
+
+	/// <summary>
+	/// The designer options of the surface (grid size, grid shown, snap lines, snap to grid), under
+	/// "DesignerOptions" as the designers look them up.
+	/// </summary>
+	public class HostOptionService : DesignerOptionService
+	{
+		private readonly HostDesignerOptions m_Options = new HostDesignerOptions();
+
+		public DesignerOptions Options
+		{
+			get { return m_Options; }
+		}
+
+		protected override void PopulateOptionCollection(DesignerOptionCollection options)
+		{
+			if (options.Parent == null)
+				CreateOptionCollection(options, "DesignerOptions", m_Options);
+		}
+	}
+
+	/// <summary>
+	/// The options the form editor sets, each kept here (the designers read them through the option
+	/// service).
+	/// </summary>
+	public class HostDesignerOptions : DesignerOptions
+	{
+		private System.Drawing.Size m_GridSize = new System.Drawing.Size(8, 8);
+		private bool m_ShowGrid = true;
+		private bool m_SnapToGrid = true;
+		private bool m_UseSnapLines;
+
+		public override System.Drawing.Size GridSize
+		{
+			get { return m_GridSize; }
+			set { m_GridSize = value; }
+		}
+
+		public override bool ShowGrid
+		{
+			get { return m_ShowGrid; }
+			set { m_ShowGrid = value; }
+		}
+
+		public override bool SnapToGrid
+		{
+			get { return m_SnapToGrid; }
+			set { m_SnapToGrid = value; }
+		}
+
+		public override bool UseSnapLines
+		{
+			get { return m_UseSnapLines; }
+			set { m_UseSnapLines = value; }
 		}
 	}
 

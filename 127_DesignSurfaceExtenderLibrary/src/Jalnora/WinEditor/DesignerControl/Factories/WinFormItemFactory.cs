@@ -80,14 +80,17 @@ namespace Jalnora.WinEditor.DesignerControl.Factories
 			if (!m_ControlTypes.TryGetValue(kind, out controlType))
 				return null;
 
-			string name = element.Name;
-			IComponent component = (!string.IsNullOrEmpty(name) && host.Container.Components[name] == null)
-				? host.CreateComponent(controlType, name)
-				: host.CreateComponent(controlType);
+			// The control's name is the element's Name property (FormElement.Name reads ControlName,
+			// which the Windows controls' definitions do not hold).
+			string name = element.ContainsPropertyDefinition("Name") ? element.GetPropertyValue<string>("Name") : element.Name;
+			bool named = !string.IsNullOrEmpty(name) && host.Container.Components[name] == null;
+			IComponent component = named ? host.CreateComponent(controlType, name) : host.CreateComponent(controlType);
 			dynamic control = component;
 			control.SetEditor(m_Editor);
 			control.UpdateFromElement(element);
-			return (IDesignControl)component;
+			IDesignControl designControl = (IDesignControl)component;
+			designControl.Name = component.Site != null ? component.Site.Name : name;
+			return designControl;
 		}
 
 		public virtual FormElement CreateElement(IDesignControl control)
