@@ -148,6 +148,11 @@ namespace Jalnora.Common.Properties
             SetDefinition(merged);
         }
 
+        protected void AddDefinition(PropDefinition definition)
+        {
+            AddDefinitions(new PropDefinition[] { definition });
+        }
+
         /// <summary>
         /// Descriptors of the properties changed since the object was loaded or last cleaned.
         /// </summary>

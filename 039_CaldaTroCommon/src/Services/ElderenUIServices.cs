@@ -4,7 +4,7 @@ namespace CaldaTro.Common.Services
 
 	/// <summary>
 	/// Access to the UI services of the business packages (the attribute/variable and image
-	/// pickers), as CalroRaServices gives the BL ones.
+	/// pickers, the build), as CalroRaServices gives the BL ones.
 	/// </summary>
 	public static class ElderenUIServices
 	{
@@ -16,6 +16,11 @@ namespace CaldaTro.Common.Services
 		public static ISelectImageService SelectImage
 		{
 			get { return Services.GetService<ISelectImageService>(); }
+		}
+
+		public static IBuildService Build
+		{
+			get { return Services.GetService<IBuildService>(); }
 		}
 	}
 }

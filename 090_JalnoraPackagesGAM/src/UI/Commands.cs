@@ -18,7 +18,7 @@ using Jalnora.Packages.GAM.Dialogs;
 using Jalnora.Common.Helpers;
 using Jalnora.Architecture.Common.Objects.PropertySources.Serialization;
 using Jalnora.Architecture.Common.Properties;
-using Jalnora.Gam.Packager.UI.ManagerUI;
+using static Jalnora.Gam.Packager.UI.ManagerUI;
 
 using SecurityServices = Jalnora.Architecture.BL.Framework.Services.BLServices;
 using GAMResources = Jalnora.Packages.GAM.Resources;
@@ -80,9 +80,9 @@ namespace Jalnora.Packages.GAM.UI
 			// With no open knowledge base or model the commands are hidden instead of disabled.
 			if (UIServices.KB == null || UIServices.KB.CurrentModel == null)
 			{
-				status.State = CommandState.Hidden;
+				status.State = CommandState.Invisible;
 			}
-			else if (SecurityServices.IsIntegratedSecurityAvailable && UIServices.KB.CurrentModel.GetPropertyValue<bool>("EnableIntegratedSecurity") && !GenexusUIServices.Build.IsBuilding)
+			else if (SecurityServices.IsIntegratedSecurityAvailable && UIServices.KB.CurrentModel.GetPropertyValue<bool>("EnableIntegratedSecurity") && !ElderenUIServices.Build.IsBuilding)
 			{
 				status.State = CommandState.Enabled;
 			}

@@ -21,7 +21,7 @@ using Jalnora.Udm.Framework;
 using Jalnora.Common.Framework.Menu;
 using Jalnora.Packages.GAM.Resources;
 using Jalnora.Gam.Packager.BL.Services;
-using Jalnora.Gam.Packager.UI.ManagerUI;
+using static Jalnora.Gam.Packager.UI.ManagerUI;
 
 
 namespace Jalnora.Packages.GAM.UI
@@ -179,19 +179,19 @@ namespace Jalnora.Packages.GAM.UI
 												"CS_DBNAME", 
 												"CS_SCHEMA" };
                     GxDataStore selDS = targetModel.DataStore;
-                    bool sameSettings = selDS.Type == existingIsDataStore.Type;
+                    bool sameSettings = selDS.Dbms == existingIsDataStore.Dbms;
                     // A property that is absent or not applicable counts as matching; the loop
                     // stops at the first real difference.
                     for (int i = 0; sameSettings && i < vars.Length; i++)
                     {
-                        PropertyManager.PropertySpecDescriptor pd = selDS.Properties.GetPropertyDescriptor(vars[i]);
+                        Jalnora.Common.Properties.PropertyManager.PropertySpecDescriptor pd = selDS.Properties.GetPropertyDescriptor(vars[i]);
                         // Compared case-sensitively, so server names differing only in case count
                         // as different settings.
                         sameSettings = (((pd == null) || !pd.IsApplicable) || (string.Compare(selDS.Properties.GetPropertyValue<string>(vars[i]), existingIsDataStore.Properties.GetPropertyValue<string>(vars[i]), StringComparison.InvariantCulture) == 0));
                     }
                     if (sameSettings)
                     {
-                        PropertyManager.PropertySpecDescriptor pd = selDS.Properties.GetPropertyDescriptor("TRUSTED_CONNECTION");
+                        Jalnora.Common.Properties.PropertyManager.PropertySpecDescriptor pd = selDS.Properties.GetPropertyDescriptor("TRUSTED_CONNECTION");
 
                         bool notApplicable = ((pd == null) || !pd.IsApplicable);
                         bool equalUserId = object.Equals(selDS.Properties.GetPropertyValue("USER_ID"), existingIsDataStore.Properties.GetPropertyValue("USER_ID"));
@@ -284,11 +284,11 @@ namespace Jalnora.Packages.GAM.UI
             // The popup text differs depending on whether an installer was found.
             if (kbServices.IsGamSetupAvailable())
             {
-            	answer = Manager.ShowPopup(PopupMessages.InstallGamForThisPlatformInstallerFound);
+            	answer = Manager.ShowPopup(PopupMessages.UnavailableGamPlatformWantInstall);
             }
             else
             {
-            	answer = Manager.ShowPopup(PopupMessages.InstallGamForThisPlatform);
+            	answer = Manager.ShowPopup(PopupMessages.UnavailableGamPlatform);
             }
             
             if (answer == DialogResult.Yes)

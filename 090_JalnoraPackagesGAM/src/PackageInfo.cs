@@ -1,0 +1,5 @@
+using Jalnora.Architecture.Common.Packages;
+
+// Marks this assembly as the GAM UI package, so the package manager's assembly scan finds it and creates
+// Jalnora.Packages.GAM.UI.Package.
+[assembly: Package(typeof(Jalnora.Packages.GAM.UI.Package), Description = "GAM: integrated security commands and the GAM packager")]
