@@ -15,5 +15,14 @@ namespace Jalnora.Architecture.Common.Objects
 		{
 			get { return true; }
 		}
+
+		/// <summary>
+		/// The trunk has no parent version (a ParentId of 0 would name the trunk itself).
+		/// </summary>
+		protected override Jalnora.Udm.Framework.EntityKey ParentKey
+		{
+			get { return null; }
+			set { }
+		}
 	}
 }

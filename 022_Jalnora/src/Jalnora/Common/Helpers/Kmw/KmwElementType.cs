@@ -8,7 +8,6 @@ namespace Jalnora.Common.Helpers.Kmw
     public enum KmwElementType
     {
         Attribute,
-        Element,
         CData,
         Text,
         Default,
@@ -27,8 +26,10 @@ namespace Jalnora.Common.Helpers.Kmw
         Id,
         Reference,
         HTML,
-        XmlAttribute,
-        XmlElement,
-        XmlCData
+        // The forms the export writer and reader name: a value marked with no form is an element.
+        Element = Default,
+        XmlAttribute = Attribute,
+        XmlElement = Default,
+        XmlCData = CData
     }
 }
