@@ -1,6 +1,10 @@
 using System;
 using System.Data.SqlClient;
 using System.IO;
+using System.IO.Compression;
+using System.Linq;
+using System.Xml.Linq;
+using Module = Jalnora.Architecture.Common.Objects.Module;
 using System.Reflection;
 using Microsoft.Build.Framework;
 using SqlServerStandIn;
@@ -49,6 +53,27 @@ namespace Elderen.MsBuild.Tasks.Tests
 			Assert.True(Run(reread));
 			Assert.True(Run(new CloseKnowledgeBase()));
 			Assert.Equal("Example KB", reread.PropertyValue);
+		}
+
+		[Fact]
+		public void TheExportTaskWritesTheListedObjectWithTheKBItComesFromToThePackageFile()
+		{
+			Assert.True(Run(new CreateKnowledgeBase { Directory = Directory, DBName = "GX_KB_" + m_Name, ServerInstance = "127.0.0.1," + m_Port,
+				IntegratedSecurity = false, UserId = "sqlserver", Password = "sqlserver", Template = "Empty.kbtemplate", Overwrite = true }));
+			Export export = new Export { File = Path.Combine(Directory, "export.xpz"), Objects = "Module:Sales" };
+			Module module = new Module(export.KB.DesignModel);
+			module.Name = "Sales";
+			module.Module = Module.GetRoot(export.KB.DesignModel);
+			module.Save();
+
+			Assert.True(Run(export));
+			Assert.True(Run(new CloseKnowledgeBase()));
+			XDocument file;
+			using (ZipArchive package = ZipFile.OpenRead(export.File))
+			using (Stream entry = package.Entries.Single().Open())
+				file = XDocument.Load(entry);
+			Assert.Equal(Path.GetFileName(Directory), file.Root.Element("Source").Element("UNCPath").Value.Split('/').Last());
+			Assert.Contains("Sales", file.Root.Element("Objects").Elements().Select(o => (string)o.Attribute("name")));
 		}
 
 		public void Dispose()
