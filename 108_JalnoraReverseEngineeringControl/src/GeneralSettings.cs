@@ -36,8 +36,10 @@ namespace Jalnora.ReverseEngineering.Controls
             // control is built. Items under another parent are never reached by Tab.
             allGridItems = settingsGrid.SelectedGridItem.Parent.GridItems;
             // Tab is caught on the grid's second inner child control, so this depends on the
-            // PropertyGrid's internal child order.
-            settingsGrid.ActiveControl.Controls[1].KeyDown += new KeyEventHandler(GeneralSettings_KeyDown);
+            // PropertyGrid's internal child order. (Mono's grid has no active view before it is
+            // shown, so there the grid's own edit area is not hooked.)
+            if (settingsGrid.ActiveControl != null)
+                settingsGrid.ActiveControl.Controls[1].KeyDown += new KeyEventHandler(GeneralSettings_KeyDown);
         }
 
         /// <summary> 

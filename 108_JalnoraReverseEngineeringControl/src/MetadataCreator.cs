@@ -64,8 +64,10 @@ namespace Jalnora.ReverseEngineering.Controls
 			connSettings.SelectedObject = connInfo.Properties;
 			passTxt.KeyDown += new KeyEventHandler(MetadataCreator_KeyDown);
 			// Tab is caught both in the overlay password box and in the grid's own edit area, so
-			// Tab moves between properties rather than leaving the grid.
-			connSettings.ActiveControl.Controls[1].KeyDown += new KeyEventHandler(MetadataCreator_KeyDown);
+			// Tab moves between properties rather than leaving the grid. (Mono's grid has no active
+			// view before it is shown, so there the grid's own edit area is not hooked.)
+			if (connSettings.ActiveControl != null)
+				connSettings.ActiveControl.Controls[1].KeyDown += new KeyEventHandler(MetadataCreator_KeyDown);
 			RefreshGridItemsList();
 			metadataPath = "";
 			databaseDebug = false;

@@ -226,8 +226,9 @@ namespace Jalnora.ReverseEngineering.Controls
 			RuleGrid.PropertySort = PropertySort.NoSort;		
 			// getting all items
 			allGridItems = RuleGrid.SelectedGridItem.Parent.GridItems;	
-			// Add key down has event handler in the textbox
-			if(addListener)
+			// Add key down has event handler in the textbox (not on Mono's grid, which has no active
+			// view before it is shown)
+			if(addListener && RuleGrid.ActiveControl != null)
 			{
 				// Assumes the active grid control has at least two children. Per the summary, the
 				// second is the text box.

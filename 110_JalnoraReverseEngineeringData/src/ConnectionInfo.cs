@@ -210,6 +210,9 @@ namespace Jalnora.ReverseEngineering.Data
 		/// </summary>
 		public void ControlsToProperties()
 		{
+			// While the controls are being filled, those not filled yet hold no value to take.
+			if (refreshingControls)
+				return;
 			foreach (CustomProperty property in properties)
 			{
 				if (property.PropertyControl == null)
@@ -226,9 +229,19 @@ namespace Jalnora.ReverseEngineering.Data
 		/// </summary>
 		public void RefreshPropertiesControls()
 		{
-			foreach (CustomProperty property in properties)
-				property.RefreshControlProperties();
+			refreshingControls = true;
+			try
+			{
+				foreach (CustomProperty property in properties)
+					property.RefreshControlProperties();
+			}
+			finally
+			{
+				refreshingControls = false;
+			}
 		}
+
+		private bool refreshingControls;
 
 		/// <summary>
 		/// Offers the databases of the server as the Database property's values; when they can't

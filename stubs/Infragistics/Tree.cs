@@ -150,11 +150,14 @@ namespace Infragistics.Win.UltraWinTree
 		{
 			if (Tree == null || Tree.ImageList == null || leftImages.First == null)
 				return;
-			int index = Tree.ImageList.Images.IndexOf(leftImages.First);
-			if (index < 0)
+			// The image list can't tell an image's index (ImageCollection.IndexOf is not supported):
+			// the tree keeps the index each image was added at.
+			int index;
+			if (!Tree.ImageIndexes.TryGetValue(leftImages.First, out index))
 			{
 				Tree.ImageList.Images.Add(leftImages.First);
 				index = Tree.ImageList.Images.Count - 1;
+				Tree.ImageIndexes[leftImages.First] = index;
 			}
 			treeNode.ImageIndex = index;
 			treeNode.SelectedImageIndex = index;
@@ -267,6 +270,7 @@ namespace Infragistics.Win.UltraWinTree
 		public void EndInit() { }
 
 		private readonly TreeView view = new TreeView();
+		internal readonly Dictionary<Image, int> ImageIndexes = new Dictionary<Image, int>();
 		private readonly TreeNodesCollection nodes;
 		private readonly SelectedNodesCollection selectedNodes = new SelectedNodesCollection();
 		private Override treeOverride = new Override();
