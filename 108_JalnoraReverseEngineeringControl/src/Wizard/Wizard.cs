@@ -130,6 +130,8 @@ namespace Jalnora.ReverseEngineering.Wizard
 			pageHost.Controls.Clear();
 			page.Dock = DockStyle.Fill;
 			pageHost.Controls.Add(page);
+			// The page shows the engine's current state each time it becomes the active one.
+			page.Reload();
 			bannerTitle.Text = page.BannerTitle;
 			bannerSubTitle.Text = page.BannerSubTitle;
 			backButton.Enabled = index > 0;
