@@ -1,6 +1,9 @@
 using System;
 using System.Data.SqlClient;
 using System.IO;
+using System.IO.Compression;
+using System.Linq;
+using System.Xml.Linq;
 using System.Reflection;
 using Microsoft.Build.Framework;
 using SqlServerStandIn;
@@ -49,6 +52,27 @@ namespace Elderen.MsBuild.Tasks.Tests
 			Assert.True(Run(reread));
 			Assert.True(Run(new CloseKnowledgeBase()));
 			Assert.Equal("Example KB", reread.PropertyValue);
+		}
+
+		[Fact]
+		public void AModuleImportedFromAFileIsExportedWithTheKBItComesFromToThePackageFile()
+		{
+			Assert.True(Run(new CreateKnowledgeBase { Directory = Directory, DBName = "GX_KB_" + m_Name, ServerInstance = "127.0.0.1," + m_Port,
+				IntegratedSecurity = false, UserId = "sqlserver", Password = "sqlserver", Template = "Empty.kbtemplate", Overwrite = true }));
+			string module = Path.Combine(Directory, "sales.xml");
+			File.WriteAllText(module, "<ExportFile><Objects><Object guid=\"2300b8f4-922e-40ff-9b72-7229da1f671e\" name=\"Sales\" " +
+				"type=\"c88fffcd-b6f8-0000-8fec-00b5497e2117\" description=\"Sales\"><Properties /></Object></Objects></ExportFile>");
+			Assert.True(Run(new Import { File = module, AutomaticBackup = false }));
+			Export export = new Export { File = Path.Combine(Directory, "export.xpz"), Objects = "Module:Sales" };
+
+			Assert.True(Run(export));
+			Assert.True(Run(new CloseKnowledgeBase()));
+			XDocument file;
+			using (ZipArchive package = ZipFile.OpenRead(export.File))
+			using (Stream entry = package.Entries.Single().Open())
+				file = XDocument.Load(entry);
+			Assert.Equal(Path.GetFileName(Directory), file.Root.Element("Source").Element("UNCPath").Value.Split('/').Last());
+			Assert.Contains("Sales", file.Root.Element("Objects").Elements().Select(o => (string)o.Attribute("name")));
 		}
 
 		public void Dispose()
