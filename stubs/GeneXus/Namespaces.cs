@@ -45,6 +45,7 @@ namespace GeneXus.Midex { internal static class NamespaceMarker { } }
 namespace GeneXus.Mime { internal static class NamespaceMarker { } }
 namespace GeneXus.NTier { internal static class NamespaceMarker { } }
 namespace GeneXus.Notifications { internal static class NamespaceMarker { } }
+namespace GeneXus.Web.Notifications { internal static class NamespaceMarker { } }
 namespace GeneXus.Objects { internal static class NamespaceMarker { } }
 namespace GeneXus.Print { internal static class NamespaceMarker { } }
 namespace GeneXus.Printer { internal static class NamespaceMarker { } }

@@ -103,7 +103,12 @@ namespace GeneXus.Http
 		}
 	}
 
-	public abstract class GXWebProcedure : GXHttpHandler
+}
+
+namespace GeneXus.Procedure
+{
+	/// <summary>Base of the web procedures (programs answering a request of their own).</summary>
+	public abstract class GXWebProcedure : GeneXus.Http.GXHttpHandler
 	{
 	}
 }

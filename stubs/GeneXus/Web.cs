@@ -143,3 +143,121 @@ namespace GeneXus.Utils
 	{
 	}
 }
+
+namespace GeneXus.Application
+{
+	public partial interface IGxContext
+	{
+		GeneXus.Http.HttpAjaxContext httpAjaxContext { get; }
+		string GetTheme();
+		string GetImagePath(string imageId, string kbId, string theme);
+		string convertURL(string url);
+	}
+
+	public partial class GxContext
+	{
+		GeneXus.Http.HttpAjaxContext ajaxContext;
+
+		/// <summary>What a program hands back to the page's script in an ajax request.</summary>
+		public GeneXus.Http.HttpAjaxContext httpAjaxContext
+		{
+			get { return ajaxContext ?? (ajaxContext = new GeneXus.Http.HttpAjaxContext()); }
+		}
+
+		public string GetTheme()
+		{
+			return Theme;
+		}
+
+		/// <summary>The path of an image of the theme, in the site: Resources/THEME/IMAGEID.png.</summary>
+		public string GetImagePath(string imageId, string kbId, string theme)
+		{
+			return "Resources/" + (string.IsNullOrEmpty(theme) ? "" : theme + "/") + imageId + ".png";
+		}
+
+		/// <summary>A path of the site as a URL from the site's root (the application's path before it).</summary>
+		public string convertURL(string url)
+		{
+			if (string.IsNullOrEmpty(url) || url.Contains("://") || url.StartsWith("/")) return url;
+			string root = Web?.Request.ApplicationPath ?? "/";
+			return root.TrimEnd('/') + "/" + url;
+		}
+	}
+}
+
+namespace GeneXus.Http
+{
+	/// <summary>
+	/// The values a program assigns for the page's script in an ajax request: each SDT assigned under its name,
+	/// in its JSON form (the last assignment of a name wins).
+	/// </summary>
+	public class HttpAjaxContext
+	{
+		readonly System.Collections.Generic.Dictionary<string, string> values = new System.Collections.Generic.Dictionary<string, string>();
+
+		public void ajax_rsp_assign_sdt_attri(string cmpContext, bool isMasterPage, string name, object value)
+		{
+			values[cmpContext + name] = value is GeneXus.Utils.GxUserType sdt ? sdt.ToJSonString() : Convert.ToString(value);
+		}
+	}
+}
+
+namespace GeneXus.Utils
+{
+	public partial class GxSimpleCollection
+	{
+		/// <summary>The collection as JavaScript source (its JSON array).</summary>
+		public string ToJavascriptSource()
+		{
+			return ToJSonString();
+		}
+	}
+
+	/// <summary>
+	/// A collection of external objects (SDTs that wrap an outside object, IGxExternalObject): its
+	/// ExternalInstance is the list of the outside objects, each item the SDT (named by its type name) that
+	/// wraps one.
+	/// </summary>
+	[Serializable]
+	public class GxExternalCollection : GxSimpleCollection
+	{
+		[NonSerialized] readonly GeneXus.Application.IGxContext context;
+		readonly Type itemType;
+
+		public GxExternalCollection(GeneXus.Application.IGxContext context, string typeName, string typeNamespace)
+		{
+			this.context = context;
+			itemType = GeneXus.Metadata.ClassLoader.FindType(typeNamespace, typeNamespace + "." + typeName);
+		}
+
+		public override Type ItemType => itemType ?? typeof(object);
+
+		public override object NewItem()
+		{
+			if (itemType == null) return null;
+			System.Reflection.ConstructorInfo c = itemType.GetConstructor(new[] { typeof(GeneXus.Application.IGxContext) });
+			return c != null ? c.Invoke(new object[] { context }) : Activator.CreateInstance(itemType);
+		}
+
+		public object ExternalInstance
+		{
+			get
+			{
+				var list = new System.Collections.ArrayList();
+				foreach (object o in this) list.Add(o is IGxExternalObject e ? e.ExternalInstance : o);
+				return list;
+			}
+			set
+			{
+				Clear();
+				if (value == null) return;
+				foreach (object o in (System.Collections.IEnumerable)value)
+				{
+					var item = (IGxExternalObject)NewItem();
+					item.ExternalInstance = o;
+					base.Add(item);
+				}
+			}
+		}
+	}
+}

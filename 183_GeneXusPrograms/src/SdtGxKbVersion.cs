@@ -1,0 +1,72 @@
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using GeneXus.Application;
+using GeneXus.Utils;
+namespace GeneXus.Programs
+{
+	/// <summary>
+	/// A version of a knowledge base in the KB facade: its design model.
+	/// </summary>
+	[Serializable]
+	public class SdtGxKbVersion : GxUserType, IGxExternalObject
+	{
+		private static Hashtable mapper;
+		protected CaldaTro.WebIdeProxy.GxKbVersion GxKbVersion_externalReference = null ;
+		public SdtGxKbVersion( )
+		{
+			initialize();
+		}
+
+		public SdtGxKbVersion( IGxContext context )
+		{
+			this.context = context;
+			initialize();
+		}
+
+		public override string JsonMap( string value )
+		{
+			if ( mapper == null )
+			{
+				mapper = new Hashtable();
+			}
+			return (string)mapper[value]; ;
+		}
+
+		public SdtGxKBModel gxTpr_Designmodel
+		{
+			get
+			{
+				SdtGxKBModel intValue = new SdtGxKBModel(context);
+				intValue.ExternalInstance = ((CaldaTro.WebIdeProxy.GxKbVersion)ExternalInstance).DesignModel;
+				return intValue;
+			}
+		}
+
+		#region ExternalInstance
+		public object ExternalInstance
+		{
+			get 
+			{
+				if ( GxKbVersion_externalReference == null )
+				{
+					GxKbVersion_externalReference = null;
+				}
+				return GxKbVersion_externalReference;
+			}
+
+			set 
+			{
+				GxKbVersion_externalReference = (CaldaTro.WebIdeProxy.GxKbVersion)(value);
+			}
+
+		}
+
+		#endregion
+		public void initialize( )
+		{
+		}
+
+	}
+
+}
