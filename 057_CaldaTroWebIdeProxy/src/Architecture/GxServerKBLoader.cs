@@ -8,7 +8,8 @@ using Contracts;
 namespace CaldaTro.WebIdeProxy.Architecture
 {
 	/// <summary>
-	/// Loads knowledge bases for the server. Opening and caching are left to KBManager.Instance.
+	/// Loads knowledge bases for the server. Opening and caching are left to the server's
+	/// NormeTra.Common.KBManager.
 	/// </summary>
 	class GxServerKBLoader : IKBLoader
 	{
@@ -27,7 +28,7 @@ namespace CaldaTro.WebIdeProxy.Architecture
 
 		public JalnoraKB.KnowledgeBase Get(string location)
 		{
-			return KBManager.Instance.Get(location);
+			return global::NormeTra.Common.KBManager.Instance.Get(location);
 		}
 	}
 }

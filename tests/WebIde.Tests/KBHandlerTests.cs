@@ -1,0 +1,50 @@
+using System.Linq;
+using GeneXus.Application;
+using GeneXus.Programs;
+using GeneXus.Utils;
+using Newtonsoft.Json.Linq;
+using Xunit;
+
+namespace WebIde.Tests
+{
+	/// <summary>The KB handlers over the KB facade (057), answering for the hosted KB "Sales".</summary>
+	public class KBHandlerTests : IClassFixture<HostedKB>
+	{
+		const string AttributeType = "adbb33c9-0906-4971-833c-998de27e0676";
+		readonly HostedKB kb;
+
+		public KBHandlerTests(HostedKB kb) { this.kb = kb; }
+
+		[Fact]
+		public void TheCatalogueListsTheHostedKB()
+		{
+			// A server that is not secure lets everybody view its KBs (setting "secure").
+			Jalnora.Common.GAMInterop.GAMInterop.IsSecureServer = false;
+			IGxCollection hosted = null;
+			HostedKB.OnOwnThread(() => new kbcatalogserviceimplementation(new GxContext()).execute("", out hosted));
+			Assert.Equal(1, hosted.Count);
+			var item = (SdtHostedKbCollection_Item)hosted.Item(1);
+			Assert.Equal(HostedKB.Name, item.gxTpr_Name);
+			Assert.EndsWith("home.aspx?Sales,0", item.gxTpr_Homeurl);
+		}
+
+		[Fact]
+		public void TheModelTreeListsTheRootModuleAndItsObjectsByName()
+		{
+			JArray root = JArray.Parse(kb.Site.Get("amodeltreeloader.aspx", "Node=ROOT"));
+			Assert.Equal(new[] { "Root Module", "Domains", "Tables", "Customization", "DocumentationTranslated", "Files" }, root.Select(node => (string)node["text"]));
+			Assert.False((bool)root[0]["leaf"]);
+
+			JArray children = JArray.Parse(kb.Site.Get("amodeltreeloader.aspx", "Node=" + root[0]["id"]));
+			Assert.Equal(new[] { "CustomerId", "CustomerName" }, children.Select(node => (string)node["text"]));
+			Assert.All(children, node => Assert.StartsWith(AttributeType + "-", (string)node["id"]));
+			Assert.All(children, node => Assert.True((bool)node["leaf"]));
+		}
+
+		[Fact]
+		public void AnObjectThatDoesNotExistHasNoDocumentation()
+		{
+			Assert.Equal("Main# no documentation found.", kb.Site.Get("aeditabledocumentloader.aspx", AttributeType + "-99"));
+		}
+	}
+}
