@@ -28,6 +28,16 @@ namespace WebIde.Tests
 			Assert.EndsWith("home.aspx?Sales,0", item.gxTpr_Homeurl);
 		}
 
+		/// <summary>On a secure server the catalogue asks the sign-in service whose the token is; it knows none here.</summary>
+		[Fact]
+		public void ASecureServerListsNoKBForATokenOfNobody()
+		{
+			Jalnora.Common.GAMInterop.GAMInterop.IsSecureServer = true;
+			IGxCollection hosted = null;
+			HostedKB.OnOwnThread(() => new kbcatalogserviceimplementation(new GxContext()).execute("token", out hosted));
+			Assert.Equal(0, hosted.Count);
+		}
+
 		[Fact]
 		public void TheModelTreeListsTheRootModuleAndItsObjectsByName()
 		{
