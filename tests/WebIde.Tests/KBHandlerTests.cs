@@ -52,6 +52,14 @@ namespace WebIde.Tests
 		}
 
 		[Fact]
+		public void ADocumentPartSavedIsReadBack()
+		{
+			string key = (string)JArray.Parse(kb.Site.Get("amodeltreeloader.aspx", "Node=" + JArray.Parse(kb.Site.Get("amodeltreeloader.aspx", "Node=ROOT"))[0]["id"]))[1]["id"];
+			kb.Site.Post("asavedocumentpart.aspx", key, "editedContent=The+customer%27s+name");
+			Assert.Equal("CustomerName#The customer's name", kb.Site.Get("aeditabledocumentloader.aspx", key));
+		}
+
+		[Fact]
 		public void AnObjectThatDoesNotExistHasNoDocumentation()
 		{
 			Assert.Equal("Main# no documentation found.", kb.Site.Get("aeditabledocumentloader.aspx", AttributeType + "-99"));
