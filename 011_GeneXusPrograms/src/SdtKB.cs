@@ -43,6 +43,17 @@ namespace GeneXus.Programs
 			get { return ((CaldaTro.WebIdeProxy.KB)ExternalInstance).Location; }
 		}
 
+		[ObjectCollection(ItemType=typeof( SdtGxKbVersion ))]
+		public IGxCollection gxTpr_Allversions
+		{
+			get
+			{
+				GxExternalCollection returncollection = new GxExternalCollection( context, "SdtGxKbVersion", "GeneXus.Programs");
+				returncollection.ExternalInstance = ((CaldaTro.WebIdeProxy.KB)ExternalInstance).AllVersions;
+				return returncollection ;
+			}
+		}
+
 		public bool setlocation( string gxTp_location )
 		{
 			return ((CaldaTro.WebIdeProxy.KB)ExternalInstance).SetLocation(gxTp_location);

@@ -72,6 +72,13 @@ namespace GeneXus.Programs
 			return returncollection ;
 		}
 
+		public IGxCollection getallcategories( string gxTp_type )
+		{
+			GxExternalCollection returncollection = new GxExternalCollection( context, "SdtGxKBObject", "GeneXus.Programs");
+			returncollection.ExternalInstance = ((CaldaTro.WebIdeProxy.GxKBModel)ExternalInstance).GetAllCategories(gxTp_type);
+			return returncollection ;
+		}
+
 		public SdtGxKBObject create( string gxTp_type ,
 		                             string gxTp_name )
 		{

@@ -33,6 +33,11 @@ namespace GeneXus.Programs
 			return (string)mapper[value]; ;
 		}
 
+		public int gxTpr_Id
+		{
+			get { return ((CaldaTro.WebIdeProxy.GxKbVersion)ExternalInstance).InnerKBVersion.Id; }
+		}
+
 		public SdtGxKBModel gxTpr_Designmodel
 		{
 			get

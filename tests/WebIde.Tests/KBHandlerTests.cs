@@ -51,6 +51,26 @@ namespace WebIde.Tests
 			Assert.All(children, node => Assert.True((bool)node["leaf"]));
 		}
 
+		/// <summary>The category tree's first level: the "All" node (the KB has no categories of its own).</summary>
+		[Fact]
+		public void TheCategoryTreeStartsWithAll()
+		{
+			Assert.Equal("[{\"id\":\"All\",\"text\":\"All\",\"leaf\":true,\"icon\":\"\"}]", kb.Site.Get("amodeltreecategory.aspx", "Node=ROOT"));
+		}
+
+		/// <summary>setkbincontext finds the catalogue's KB by its name in any case and puts its location in the session's context.</summary>
+		[Fact]
+		public void AKBNamedInTheCatalogueIsSetInTheSessionsContext()
+		{
+			var context = new GxContext();
+			string name = " sales ";
+			long version = 0;
+			HostedKB.OnOwnThread(() => new setkbincontext(context).execute(ref name, ref version));
+			var uiContext = new SdtUIContext(context);
+			uiContext.FromXml(context.GetSession().Get("context"), "");
+			Assert.Equal(kb.Location, uiContext.gxTpr_Currentkblocation);
+		}
+
 		[Fact]
 		public void ADocumentPartSavedIsReadBack()
 		{
