@@ -20,6 +20,16 @@ namespace WebIde.Tests
 				server.Get("agxuitreeviewloadersample.aspx?Node=L21").Item2);
 		}
 
+		/// <summary>
+		/// A KB request starts the business layer through the protection helper, which asks the licence first; it
+		/// refuses here (no protection library, no key), so the KB facade fails and the site answers an error.
+		/// </summary>
+		[Fact]
+		public void AKBRequestFailsWhileTheLicenceRefusesTheBusinessLayer()
+		{
+			Assert.Equal(HttpStatusCode.InternalServerError, server.Get("amodeltreeloader.aspx?Node=ROOT").Item1);
+		}
+
 		[Fact]
 		public void ANameWithNoProgramIsNotFound()
 		{
