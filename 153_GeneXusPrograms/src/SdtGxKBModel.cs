@@ -34,6 +34,11 @@ namespace GeneXus.Programs
 			return (string)mapper[value]; ;
 		}
 
+		public int gxTpr_Id
+		{
+			get { return ((CaldaTro.WebIdeProxy.GxKBModel)ExternalInstance).ID; }
+		}
+
 		public SdtGxKBObject getroot( )
 		{
 			return SdtGxKBObject.Wrap(context, ((CaldaTro.WebIdeProxy.GxKBModel)ExternalInstance).GetRoot());

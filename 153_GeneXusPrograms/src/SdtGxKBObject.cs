@@ -66,6 +66,11 @@ namespace GeneXus.Programs
 			get { return ((CaldaTro.WebIdeProxy.GxKBObject)ExternalInstance).Name; }
 		}
 
+		public string gxTpr_Description
+		{
+			get { return ((CaldaTro.WebIdeProxy.GxKBObject)ExternalInstance).IsNull ? "" : ((CaldaTro.WebIdeProxy.GxKBObject)ExternalInstance).InnerKBObject.Description; }
+		}
+
 		public bool gxTpr_Isnull
 		{
 			get { return ((CaldaTro.WebIdeProxy.GxKBObject)ExternalInstance).IsNull; }

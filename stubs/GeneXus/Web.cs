@@ -261,3 +261,19 @@ namespace GeneXus.Utils
 		}
 	}
 }
+
+namespace GeneXus.Utils
+{
+	public partial class StringUtil
+	{
+		/// <summary>Whether the text matches the pattern: '%' stands for any run of characters, '_' for one; trailing blanks of the text are ignored.</summary>
+		public static bool Like(string text, string pattern)
+		{
+			var regex = new System.Text.StringBuilder("^");
+			foreach (char c in pattern ?? "")
+				regex.Append(c == '%' ? ".*" : c == '_' ? "." : System.Text.RegularExpressions.Regex.Escape(c.ToString()));
+			regex.Append("$");
+			return System.Text.RegularExpressions.Regex.IsMatch((text ?? "").TrimEnd(), regex.ToString(), System.Text.RegularExpressions.RegexOptions.Singleline);
+		}
+	}
+}

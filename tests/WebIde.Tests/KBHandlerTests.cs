@@ -71,6 +71,20 @@ namespace WebIde.Tests
 			Assert.Equal(kb.Location, uiContext.gxTpr_Currentkblocation);
 		}
 
+		/// <summary>The object tool window's grid: the objects of a type whose name or description starts with the query, a page of them and how many match.</summary>
+		[Fact]
+		public void TheObjectToolWindowListsAPageOfTheObjectsThatMatch()
+		{
+			System.Xml.Linq.XNamespace ns = "NormeTra_Manager";
+			var matching = System.Xml.Linq.XElement.Parse(kb.Site.Post("akbobjecttoolwindowloader.aspx", AttributeType, "start=0&limit=10&query=customern"));
+			Assert.Equal("1", (string)matching.Element(ns + "Total"));
+			Assert.Equal(new[] { "CustomerName" }, matching.Descendants(ns + "Name").Select(name => name.Value));
+
+			var secondPage = System.Xml.Linq.XElement.Parse(kb.Site.Post("akbobjecttoolwindowloader.aspx", AttributeType, "start=1&limit=10&query="));
+			Assert.Equal("2", (string)secondPage.Element(ns + "Total"));
+			Assert.Equal(1, secondPage.Descendants(ns + "Item").Count());
+		}
+
 		[Fact]
 		public void ADocumentPartSavedIsReadBack()
 		{
