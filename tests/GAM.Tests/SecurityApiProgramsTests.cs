@@ -54,6 +54,120 @@ namespace GAM.Tests
 			Assert.Equal("", user.gxTpr_Guid);
 		}
 
+		/// <summary>The repository's connection for the IDE (user ide, password idepw) and the IDE's data for it.</summary>
+		static Jalnora.Security.API.SdtGAMGX_IDE_Connection IdeConnection(string connectionPassword)
+		{
+			LoginTests.ImportAndConnect();
+			string repKey;
+			new GAM.API.gamreturnrepositorykey(new GxContext()).execute("", GamDatabase.LocalRepVer, "", GamDatabase.LocalRepUpg, out repKey);
+			GamDatabase.Execute("UPDATE authenticationtype SET auttypetype = 'GAMLocal', repid = 1, auttypename = 'Local' WHERE userauttypename = 'Local';" +
+				"INSERT INTO repositoryconnection (repid, repconuser, repconname, repconkey, repconpwd) VALUES (1, 'ide', 'IDE connection', '0123456789ABCDEF0123456789ABCDEF', '" + GeneXus.Encryption.Crypto.Encrypt64("idepw", repKey) + "');");
+			var connection = new Jalnora.Security.API.SdtGAMGX_IDE_Connection(new GxContext());
+			connection.gxTpr_Repository = "local-rep";
+			connection.gxTpr_Connuser = "ide";
+			connection.gxTpr_Connpassword = connectionPassword;
+			connection.gxTpr_Username = "ana";
+			connection.gxTpr_Userpassword = "Secret#1";
+			return connection;
+		}
+
+		[Fact]
+		public void TheIdeGetsTheUserThroughItsConnection()
+		{
+			var connection = IdeConnection("idepw");
+			var context = new GxContext();
+			string userGuid;
+			bool ok;
+			IGxCollection errors;
+			new Jalnora.Security.API.gamrepositorygetuserbyname(context).execute(connection, out userGuid, out ok, out errors);
+			context.CloseConnections();
+			Assert.Empty(errors);
+			Assert.True(ok);
+			Assert.Equal("IDE connection", connection.gxTpr_Connname);
+			Assert.Equal(((string)GamDatabase.Scalar("SELECT userguid FROM user WHERE username = 'ana'")).Trim(), userGuid.Trim());
+		}
+
+		[Fact]
+		public void TheIdeConnectionRefusesAWrongConnectionPassword()
+		{
+			var connection = IdeConnection("wrong");
+			var context = new GxContext();
+			Jalnora.Security.API.SdtCacheRepository repository;
+			Jalnora.Security.API.SdtUserSDT user;
+			IGxCollection errors;
+			new Jalnora.Security.API.gamgx_ide_validconnectionanduser(context).execute(ref connection, out repository, out user, out errors);
+			context.CloseConnections();
+			Assert.Single(errors);
+			Assert.Equal(33, ((Jalnora.Security.API.SdtErrorSDT)errors.Item(1)).gxTpr_Code);
+			Assert.Equal("", connection.gxTpr_Connname);
+		}
+
+		[Fact]
+		public void TheIdeGetsTheConnectionFileOfItsConnection()
+		{
+			var connection = IdeConnection("idepw");
+			var context = new GxContext();
+			string xml;
+			bool ok;
+			IGxCollection errors;
+			new Jalnora.Security.API.gamgetrepositoryconnectionfile(context).execute(connection, out xml, out ok, out errors);
+			context.CloseConnections();
+			Assert.Empty(errors);
+			Assert.True(ok);
+			var file = System.Xml.Linq.XElement.Parse(xml);
+			Assert.Equal("ConnectionCollection", file.Name.LocalName);
+			var written = System.Linq.Enumerable.Single(file.Elements());
+			Assert.Equal("IDE connection", (string)written.Element("Name"));
+			Assert.Equal("local-rep", (string)written.Element("Repository"));
+			Assert.Equal("ide", (string)written.Element("UserName"));
+			Assert.Equal("idepw", GeneXus.Encryption.Crypto.Decrypt64((string)written.Element("UserPassword"), (string)written.Element("Key")));
+		}
+
+		[Fact]
+		public void ASmartDeviceApplicationCreatedByTheIdeIsReadBackByItsClientId()
+		{
+			var connection = IdeConnection("idepw");
+			var context = new GxContext();
+			var application = new Jalnora.Security.API.SdtApplicationCreateSDT(context);
+			application.gxTpr_Name = "Field app";
+			bool ok;
+			IGxCollection errors;
+			new Jalnora.Security.API.gamapplicationsdcreate(context).execute(connection, ref application, out ok, out errors);
+			context.CloseConnections();
+			Assert.Empty(errors);
+			Assert.True(ok);
+			Assert.Equal(32, application.gxTpr_Clientid.Length);
+
+			var read = new Jalnora.Security.API.SdtApplicationCreateSDT(context);
+			read.gxTpr_Clientid = application.gxTpr_Clientid;
+			new Jalnora.Security.API.gamapplicationsdgetapplication(context).execute(connection, ref read, out ok, out errors);
+			context.CloseConnections();
+			Assert.Empty(errors);
+			Assert.Equal("Field app", read.gxTpr_Name.Trim());
+			Assert.Equal(application.gxTpr_Guid.Trim(), read.gxTpr_Guid.Trim());
+			Assert.Equal(application.gxTpr_Clientsecret.Trim(), read.gxTpr_Clientsecret.Trim());
+		}
+
+		[Fact]
+		public void ASmartDeviceApplicationIsReadByItsClientId()
+		{
+			var connection = IdeConnection("idepw");
+			GamDatabase.Execute("INSERT INTO application (repid, appid, appguid, apptype, appcliid, appname, appclisecret) VALUES (1, 9001, 'app-guid', '2', 'client-1', 'Mobile', 'client-secret');");
+			var context = new GxContext();
+			var application = new Jalnora.Security.API.SdtApplicationCreateSDT(context);
+			application.gxTpr_Clientid = "client-1";
+			bool ok;
+			IGxCollection errors;
+			new Jalnora.Security.API.gamapplicationsdgetapplication(context).execute(connection, ref application, out ok, out errors);
+			context.CloseConnections();
+			Assert.Empty(errors);
+			Assert.True(ok);
+			Assert.Equal(9001, application.gxTpr_Id);
+			Assert.Equal("Mobile", application.gxTpr_Name.Trim());
+			Assert.Equal("client-secret", application.gxTpr_Clientsecret.Trim());
+			Assert.Equal("app-guid", application.gxTpr_Guid.Trim());
+		}
+
 		[Fact]
 		public void TheGuidMakerGivesANewGuidEachTime()
 		{
@@ -66,7 +180,7 @@ namespace GAM.Tests
 		}
 
 		[Fact]
-		public void ARolePermissionGrantedThroughTheBusinessComponentIsReadBack()
+		public void ARolePermissionGrantedThroughTheBusinessComponentIsReadBackAndUpdated()
 		{
 			LoginTests.ImportAndConnect();
 			long appId = Convert.ToInt64(GamDatabase.Scalar("SELECT appid FROM application WHERE appname = 'Imported'"));
@@ -97,6 +211,15 @@ namespace GAM.Tests
 			context.CloseConnections();
 			Assert.True(ok, messages.ToJSonString());
 			Assert.Equal("D", read.gxTpr_Roleappprmtype.Trim());
+
+			// An update writes the caller's values (the row is read, locked, without taking them back).
+			read.gxTpr_Roleappprmtype = "A";
+			mode = "Update";
+			new GAM.API.roleappprmbc(context).execute(ref read, ref mode, ref messages, out ok);
+			context.CommitDataStores("RoleAppPrmAPI");
+			context.CloseConnections();
+			Assert.True(ok, messages.ToJSonString());
+			Assert.Equal("A", GamDatabase.Scalar("SELECT roleappprmtype FROM roleappprm WHERE roleid = " + roleId + " AND apptypeprmid = " + permissionId));
 		}
 	
 		[Fact]
