@@ -24,6 +24,9 @@ namespace Jalnora.Aldanix.Diagram
 		public const string PROP_BORDER_COLOR = "BorderColor";
 		public const string PROP_BORDER_STYLE = "BorderStyle";
 		public const string PROP_BORDER_WIDTH = "BorderWidth";
+		// Where a collapsible element was and how big it was before its last collapse (074).
+		public const string SAVED_LOCATION = "SavedLocation";
+		public const string SAVED_SIZE = "SavedSize";
 
 		[NonSerialized]
 		private GraphicalElement m_OwnerElement;

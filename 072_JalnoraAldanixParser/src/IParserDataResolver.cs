@@ -22,5 +22,14 @@ namespace Jalnora.Aldanix.Parser
 		RelevantData GetRelevantDataByName(string name);
 
 		Transaction GetTransactionByName(string name);
+
+		// The lists the rule editor's completion offers (074's ChoiceManager, InfoIntellitipsManager).
+		IEnumerable<Transaction> GetTransactions();
+
+		IEnumerable<CaldaTro.Common.Objects.Attribute> GetTransactionExtendedAttributes(Transaction trn);
+
+		IEnumerable<CaldaTro.Common.Objects.Attribute> GetAttributes();
+
+		IEnumerable<RelevantData> GetRelevantDataByName();
 	}
 }

@@ -25,6 +25,9 @@ using Window=Jalnora.Aldanix.Common.Properties.Window;
 using Img=Jalnora.Aldanix.UI.BPMNEditor.Resources.Images;
 using Msg=Jalnora.Aldanix.UI.BPMNEditor.Resources.Messages;
 using Activity=Jalnora.Aldanix.Common.Properties.Activity;
+using Task=Jalnora.Aldanix.Common.Parts.BusinessProcessDiagram.Task;
+using Gateway=Jalnora.Aldanix.Common.Parts.BusinessProcessDiagram.Gateway;
+using SubProcess=Jalnora.Aldanix.Common.Parts.BusinessProcessDiagram.SubProcess;
 
 namespace Jalnora.Aldanix.UI.BPMNEditor
 {
@@ -150,13 +153,13 @@ namespace Jalnora.Aldanix.UI.BPMNEditor
 				#region Quick Access
 				m_ToolBoxCategoryDescriptor[0] = new CategoryDescriptor2(Msg.QuickAccess, true, false) //Quick Access Category
 				{ 
-					new DiagramToolboxItem( Msg.NoneTask, new Icon (Img.TaskNone, 16, 16), new TaskDesigner (new Task() {TaskType = Task.Type_Enum.NONE_Task})),
-					new DiagramToolboxItem( Msg.ScriptTask, Img.TaskScriptIcon, new TaskDesigner(new Task() {TaskType = Task.Type_Enum.SCRIPT_TASK}) ),
-					new DiagramToolboxItem( Msg.UserTask, Img.TaskUserIcon, new TaskDesigner(new Task() {TaskType = Task.Type_Enum.USER_Task})),
+					new DiagramToolboxItem( Msg.NoneTask, new Icon (Img.TaskNone, 16, 16), new TaskDesigner (new Task() {TaskType = Common.Properties.Task.Type_Enum.NONE_Task})),
+					new DiagramToolboxItem( Msg.ScriptTask, Img.TaskScriptIcon, new TaskDesigner(new Task() {TaskType = Common.Properties.Task.Type_Enum.SCRIPT_TASK}) ),
+					new DiagramToolboxItem( Msg.UserTask, Img.TaskUserIcon, new TaskDesigner(new Task() {TaskType = Common.Properties.Task.Type_Enum.USER_Task})),
 					new DiagramToolboxItem( Msg.ReusableSubProcess, Img.SubProcessReusableIcon, new ReusableSubProcessDesigner() ),
 					new DiagramToolboxItem( Msg.EmbeddedSubProcess, Img.SubProcessEmbeddedIcon, new EmbeddedSubProcessDesigner()),
-					new DiagramToolboxItem( Msg.ExclusiveGateway, Img.GatewayExclusiveIcon, new GatewayDesigner(new Gateway() { GatewayType = Gateway.Type_Enum.EXCLUSIVE   })),
-					new DiagramToolboxItem( Msg.ParallelGateway, Img.GatewayParallelIcon, new GatewayDesigner(new Gateway() { GatewayType = Gateway.Type_Enum.PARALLEL   })),
+					new DiagramToolboxItem( Msg.ExclusiveGateway, Img.GatewayExclusiveIcon, new GatewayDesigner(new Gateway() { GatewayType = Common.Properties.Gateway.Type_Enum.EXCLUSIVE   })),
+					new DiagramToolboxItem( Msg.ParallelGateway, Img.GatewayParallelIcon, new GatewayDesigner(new Gateway() { GatewayType = Common.Properties.Gateway.Type_Enum.PARALLEL   })),
 					new DiagramToolboxItem( Msg.NoneStartEvent, Img.StartEventNoneIcon, new StartEventDesigner(new Jalnora.Aldanix.Common.Parts.BusinessProcessDiagram.StartEvent { Trigger = FlowEventTrigger.None })),
 					new DiagramToolboxItem( Msg.NoneEndEvent, Img.EndEventNoneIcon, new EndEventDesigner(new Jalnora.Aldanix.Common.Parts.BusinessProcessDiagram.EndEvent { Trigger = FlowEventTrigger.None })),
                     new DiagramToolboxItem( Msg.IntermediateTimerEvent, Img.InterEventTimerIcon, new IntermediateEventDesigner(new Jalnora.Aldanix.Common.Parts.BusinessProcessDiagram.IntermediateEvent { Trigger = FlowEventTrigger.Timer }))
@@ -166,9 +169,9 @@ namespace Jalnora.Aldanix.UI.BPMNEditor
 				#region Tasks
 				m_ToolBoxCategoryDescriptor[1] = new CategoryDescriptor2(Msg.Tasks, false, false) //Tasks Category
 				{ 
-					new DiagramToolboxItem( Msg.None, new Icon (Img.TaskNone, 16, 16), new TaskDesigner (new Task() {TaskType = Task.Type_Enum.NONE_Task})),
-					new DiagramToolboxItem( Msg.Script, Img.TaskScriptIcon, new TaskDesigner(new Task() {TaskType = Task.Type_Enum.SCRIPT_TASK}) ),
-					new DiagramToolboxItem( Msg.User, Img.TaskUserIcon, new TaskDesigner(new Task() {TaskType = Task.Type_Enum.USER_Task}))
+					new DiagramToolboxItem( Msg.None, new Icon (Img.TaskNone, 16, 16), new TaskDesigner (new Task() {TaskType = Common.Properties.Task.Type_Enum.NONE_Task})),
+					new DiagramToolboxItem( Msg.Script, Img.TaskScriptIcon, new TaskDesigner(new Task() {TaskType = Common.Properties.Task.Type_Enum.SCRIPT_TASK}) ),
+					new DiagramToolboxItem( Msg.User, Img.TaskUserIcon, new TaskDesigner(new Task() {TaskType = Common.Properties.Task.Type_Enum.USER_Task}))
 				};
 				#endregion
 
@@ -176,17 +179,17 @@ namespace Jalnora.Aldanix.UI.BPMNEditor
 				m_ToolBoxCategoryDescriptor[2] = new CategoryDescriptor2(Msg.Subprocesses, false, false) //SubProcesses Category
 				{ 
 					new DiagramToolboxItem( Msg.Reusable, Img.SubProcessReusableIcon, new ReusableSubProcessDesigner()),
-					new DiagramToolboxItem( Msg.Embedded, Img.SubProcessEmbeddedIcon, new EmbeddedSubProcessDesigner(new Jalnora.Aldanix.Common.Parts.BusinessProcessDiagram.SubProcess { SubProcessType = SubProcess.Type_Enum.EMBEDDED }))
+					new DiagramToolboxItem( Msg.Embedded, Img.SubProcessEmbeddedIcon, new EmbeddedSubProcessDesigner(new Jalnora.Aldanix.Common.Parts.BusinessProcessDiagram.SubProcess { SubProcessType = Common.Properties.SubProcess.Type_Enum.EMBEDDED }))
 				};
 				#endregion
 
 				#region Gateways
 				m_ToolBoxCategoryDescriptor[3] = new CategoryDescriptor2(Msg.Gateways, false, false) //Gateways Category
 				{
-					new DiagramToolboxItem( Msg.Inclusive, Img.GatewayInclusiveIcon, new GatewayDesigner(new Gateway() { GatewayType = Gateway.Type_Enum.INCLUSIVE   })),
-					new DiagramToolboxItem( Msg.Exclusive, Img.GatewayExclusiveIcon, new GatewayDesigner(new Gateway() { GatewayType = Gateway.Type_Enum.EXCLUSIVE   })),
-					new DiagramToolboxItem( Msg.Parallel, Img.GatewayParallelIcon, new GatewayDesigner(new Gateway() { GatewayType = Gateway.Type_Enum.PARALLEL   })),
-					new DiagramToolboxItem( Msg.Event, Img.GatewayEventIcon, new GatewayDesigner(new Gateway() { GatewayType = Gateway.Type_Enum.EVENT_BASED   }))
+					new DiagramToolboxItem( Msg.Inclusive, Img.GatewayInclusiveIcon, new GatewayDesigner(new Gateway() { GatewayType = Common.Properties.Gateway.Type_Enum.INCLUSIVE   })),
+					new DiagramToolboxItem( Msg.Exclusive, Img.GatewayExclusiveIcon, new GatewayDesigner(new Gateway() { GatewayType = Common.Properties.Gateway.Type_Enum.EXCLUSIVE   })),
+					new DiagramToolboxItem( Msg.Parallel, Img.GatewayParallelIcon, new GatewayDesigner(new Gateway() { GatewayType = Common.Properties.Gateway.Type_Enum.PARALLEL   })),
+					new DiagramToolboxItem( Msg.Event, Img.GatewayEventIcon, new GatewayDesigner(new Gateway() { GatewayType = Common.Properties.Gateway.Type_Enum.EVENT_BASED   }))
 				};
 				#endregion
 				

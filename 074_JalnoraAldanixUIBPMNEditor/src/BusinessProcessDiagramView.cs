@@ -16,11 +16,13 @@ using Jalnora.Aldanix.Common.Objects;
 using Jalnora.Aldanix.Common.Parts;
 using Jalnora.Aldanix.Common.Parts.BusinessProcessDiagram;
 using Jalnora.Aldanix.Common.Parts.BusinessProcessDiagram.CustomTypes;
+using Jalnora.Aldanix.Common.Parts.RelevantDataCollection;
 using Jalnora.Aldanix.Diagram;
 using Jalnora.Aldanix.Diagram.UI;
 using Jalnora.Packages.Patterns.Objects;
 using Jalnora.Udm.Framework;
 using Northwoods.Go;
+using CoreBase = Jalnora.FrameworkDE.MdiMainWindow;
 
 namespace Jalnora.Aldanix.UI.BPMNEditor
 {
@@ -138,6 +140,7 @@ namespace Jalnora.Aldanix.UI.BPMNEditor
 						// For a WorkWithDevices instance, the default panel is recorded as the
 						// sub-component when one exists. Otherwise the reference stays at the
 						// whole object.
+#if WORKWITHDEVICES // the work-with-devices pattern (parts 098, 106) is not in the build yet
 						if (obj.Type == ObjClass.WorkWithDevices)
 						{
 							PatternInstanceElement wwDevicesPanel = KBObjectHelper.GetDefaultWWDevicesPanel
@@ -146,6 +149,7 @@ namespace Jalnora.Aldanix.UI.BPMNEditor
 							if (wwDevicesPanel != null)
 								app.SubComponent = KBObjectHelper.GetWWDevicesPanelName(wwDevicesPanel);
 						}
+#endif
 
 						TaskDesigner designer = new TaskDesigner();
 						Task node = (Task)designer.Element;

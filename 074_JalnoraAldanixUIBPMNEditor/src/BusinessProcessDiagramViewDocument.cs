@@ -235,7 +235,7 @@ namespace Jalnora.Aldanix.UI.BPMNEditor
 							{
 								connector.SequenceFlowConnectorType = SequenceFlowConnectorType.Regular;
 							}
-							this.TriggerResolvers(connector);
+							TriggerResolvers(connector);
 						}
 					}
 				}
@@ -254,7 +254,7 @@ namespace Jalnora.Aldanix.UI.BPMNEditor
 							if (connector != null && connector.ConnectorType == Common.Parts.BusinessProcessDiagram.CustomTypes.ConnectorType.SequenceFlow)
 							{
 								connector.SequenceFlowConnectorType = SequenceFlowConnectorType.Regular;
-								this.TriggerResolvers(connector);
+								TriggerResolvers(connector);
 							}
 						}
 					}

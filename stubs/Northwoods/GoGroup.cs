@@ -15,6 +15,8 @@ namespace Northwoods.Go
 		private List<GoObject> m_Children = new List<GoObject>();
 
 		public bool Initializing { get; set; }
+		/// <summary>Whether a click on the group's empty background picks the group (read by the group's own Pick).</summary>
+		public virtual bool PickableBackground { get; set; }
 		public int Count { get { return m_Children.Count; } }
 		public bool IsEmpty { get { return m_Children.Count == 0; } }
 		public GoObject this[int i] { get { return m_Children[i]; } }
@@ -207,10 +209,11 @@ namespace Northwoods.Go
 		{
 			get { foreach (GoObject o in this) { IGoPort p = o as IGoPort; if (p != null) yield return p; } }
 		}
-		public IEnumerable<IGoLink> Links
+		public GoNodeLinkEnumerator Links
 		{
-			get { foreach (IGoPort p in Ports) foreach (IGoLink l in p.Links) yield return l; }
+			get { return new GoNodeLinkEnumerator(Ports.SelectMany(p => p.Links).Distinct().ToArray()); }
 		}
+		IEnumerable<IGoLink> IGoNode.Links { get { return Links; } }
 		/// <summary>The links coming into this node (whose to-port is one of its ports).</summary>
 		public GoNodeLinkEnumerator SourceLinks { get { return new GoNodeLinkEnumerator(Ports.SelectMany(p => p.Links.Where(l => l.ToPort == p)).ToArray()); } }
 		/// <summary>The links going out of this node (whose from-port is one of its ports).</summary>
@@ -287,14 +290,17 @@ namespace Northwoods.Go
 	{
 		public System.Windows.Forms.Orientation Orientation { get; set; } = System.Windows.Forms.Orientation.Vertical;
 		public float Spacing { get; set; }
-		/// <summary>Places the children one after another along Orientation.</summary>
+		/// <summary>The room left before the first child and after the last.</summary>
+		public SizeF TopLeftMargin { get; set; }
+		public SizeF BottomRightMargin { get; set; }
+		/// <summary>Places the children one after another along Orientation, inside the margins.</summary>
 		public override void LayoutChildren(GoObject childchanged)
 		{
 			if (Initializing) return;
 			bool init = Initializing; Initializing = true;
 			try
 			{
-				float x = Left, y = Top;
+				float x = Left + TopLeftMargin.Width, y = Top + TopLeftMargin.Height;
 				foreach (GoObject c in this)
 				{
 					if (!c.Visible) continue;

@@ -133,6 +133,8 @@ namespace Northwoods.Go
 		}
 		protected virtual GoDocument CreateDocument() { return new GoDocument(); }
 		public virtual GoSelection CreateSelection() { return new GoSelection(this); }
+		/// <summary>The link that a new link drawn by the user is copied from (kept only: the linking tool is a named object).</summary>
+		public IGoLink NewLinkPrototype { get; set; }
 
 		public GoDocument Document
 		{

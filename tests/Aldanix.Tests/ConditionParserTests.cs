@@ -53,6 +53,14 @@ namespace Aldanix.Tests
 			}
 
 			public Transaction GetTransactionByName(string name) { return null; }
+
+			public IEnumerable<Transaction> GetTransactions() { return new Transaction[0]; }
+
+			public IEnumerable<Attribute> GetTransactionExtendedAttributes(Transaction trn) { return new Attribute[0]; }
+
+			public IEnumerable<Attribute> GetAttributes() { return new Attribute[0]; }
+
+			public IEnumerable<RelevantData> GetRelevantDataByName() { return m_Data.Values; }
 		}
 
 		[Fact]

@@ -184,9 +184,17 @@ namespace Jalnora.Architecture.UI.Framework.Editors
 		private ICollection m_ObjectsToSave;
 
 		/// <summary>
+		/// Shows the one given item as the editor's selection (074's rule dialogs).
+		/// </summary>
+		public void SetSelection(object item, ICollection objectsToSave)
+		{
+			SetSelection(item == null ? null : new object[] { item }, objectsToSave);
+		}
+
+		/// <summary>
 		/// Shows the given items as the editor's selection (null: the object again) and tells the listeners.
 		/// </summary>
-		protected void SetSelection(ICollection items, ICollection objectsToSave)
+		public void SetSelection(ICollection items, ICollection objectsToSave)
 		{
 			m_SelectedObjects = items;
 			m_ObjectsToSave = objectsToSave;

@@ -6,7 +6,7 @@ namespace Jalnora.Architecture.UI.Framework.Helper
 	/// <summary>
 	/// Descriptor for a toolbox categories.
 	/// </summary>
-	public class CategoryDescriptor2 : CategoryDescriptor, ICategoryDescriptor2
+	public class CategoryDescriptor2 : CategoryDescriptor, ICategoryDescriptor2, System.Collections.IEnumerable
 	{
 		/// <summary>
 		/// Both flags are fixed at construction and have no setters.
@@ -30,5 +30,11 @@ namespace Jalnora.Architecture.UI.Framework.Helper
 		{
             get { return m_ItemsSorted; }
         }
+
+		// Lets a toolbox category be written with a collection initializer (074's BpmnEditor).
+		System.Collections.IEnumerator System.Collections.IEnumerable.GetEnumerator()
+		{
+			return Items.GetEnumerator();
+		}
 	}
 }

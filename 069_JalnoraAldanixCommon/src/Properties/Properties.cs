@@ -13,7 +13,10 @@ namespace Jalnora.Aldanix.Common.Properties
 			Event,
 			Exclusive,
 			Inclusive,
-			Parallel
+			Parallel,
+			// The names 066/074 read them under.
+			EVENT_BASED = Event, EVENTBASED = Event, Event_based = Event, Eventbased = Event,
+			EXCLUSIVE = Exclusive, Decision = Exclusive, INCLUSIVE = Inclusive, PARALLEL = Parallel
 		}
 	}
 
@@ -33,13 +36,17 @@ namespace Jalnora.Aldanix.Common.Properties
 	public static class Task
 	{
 		/// <summary>
-		/// PWFTaskType.
+		/// PWFTaskType (N, U or S; Batch and SubBP have no stored code and read back as None).
 		/// </summary>
 		public enum Type_Enum
 		{
 			None,
 			User,
-			Script
+			Script,
+			Batch,
+			SubBP,
+			// The names 066/074 read them under.
+			NONE_Task = None, USER_Task = User, Human = User, SCRIPT_TASK = Script, Batch_Task = Batch
 		}
 	}
 
@@ -51,7 +58,9 @@ namespace Jalnora.Aldanix.Common.Properties
 		public enum Type_Enum
 		{
 			Reusable,
-			Embedded
+			Embedded,
+			// The names 074 reads them under.
+			ReusableSubProcess = Reusable, EMBEDDED = Embedded
 		}
 	}
 }

@@ -116,5 +116,55 @@ namespace Jalnora.Aldanix.Common.Resources
 			get { return ResourceManager.GetString("TextAnnotation", Culture); }
 		}
 
+		public static string ActivityMetadata
+		{
+			get { return ResourceManager.GetString("ActivityMetadata", Culture); }
+		}
+
+		public static string AssignRolesTask
+		{
+			get { return ResourceManager.GetString("AssignRolesTask", Culture); }
+		}
+
+		public static string ConditionEditor
+		{
+			get { return ResourceManager.GetString("ConditionEditor", Culture); }
+		}
+
+		public static string ModelRoles
+		{
+			get { return ResourceManager.GetString("ModelRoles", Culture); }
+		}
+
+		public static string Name
+		{
+			get { return ResourceManager.GetString("Name", Culture); }
+		}
+
+		public static string Process
+		{
+			get { return ResourceManager.GetString("Process", Culture); }
+		}
+
+		public static string SelectedRoles
+		{
+			get { return ResourceManager.GetString("SelectedRoles", Culture); }
+		}
+
+		public static string Subprocess
+		{
+			get { return ResourceManager.GetString("Subprocess", Culture); }
+		}
+
+		public static string SubprocessDeclaration
+		{
+			get { return ResourceManager.GetString("SubprocessDeclaration", Culture); }
+		}
+
+		public static string Value
+		{
+			get { return ResourceManager.GetString("Value", Culture); }
+		}
+
 	}
 }

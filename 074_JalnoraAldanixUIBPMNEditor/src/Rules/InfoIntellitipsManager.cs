@@ -47,7 +47,7 @@ namespace Jalnora.Aldanix.UI.BPMNEditor.Rules
 				}
 
 				else if (m_Resolver.Model.Objects.ResolveName(m_Resolver.Model.RootModule, typeof(Jalnora.Architecture.Common.Objects.Module).GUID,
-					context, out var module) && 
+					context, out Jalnora.Architecture.Common.Objects.ResolveKeyResult module) && 
 					Jalnora.Architecture.Common.Objects.KBObject.Get(m_Resolver.Model, module.Match) is Jalnora.Architecture.Common.Objects.Module asModule)
 				{
 					// A module lists its submodules before its transactions.

@@ -26,6 +26,8 @@ namespace Jalnora.Aldanix.Common.Parts.BusinessProcessDiagram
             // base sets up.
             PropDefinition propDef = new PropDefinition("IsExpanded", typeof(bool));
             this.Add(propDef);
+            this.Add(new PropDefinition(GraphicalProperties.SAVED_LOCATION, typeof(System.Drawing.PointF)));
+            this.Add(new PropDefinition(GraphicalProperties.SAVED_SIZE, typeof(System.Drawing.SizeF)));
         }
     }
 }

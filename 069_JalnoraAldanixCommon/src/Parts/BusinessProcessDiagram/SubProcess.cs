@@ -2,6 +2,7 @@ using System;
 using System.Runtime.Serialization;
 using Jalnora.Common.Properties;
 using Jalnora.Aldanix.Common.Resources;
+using Jalnora.Aldanix.Common.Parts.BusinessProcessDiagram.CustomTypes;
 
 namespace Jalnora.Aldanix.Common.Parts.BusinessProcessDiagram
 {
@@ -28,6 +29,15 @@ namespace Jalnora.Aldanix.Common.Parts.BusinessProcessDiagram
 		{
 			get { return GetPropertyValue<string>("PWFSubProcessType") == "E" ? Common.Properties.SubProcess.Type_Enum.Embedded : Common.Properties.SubProcess.Type_Enum.Reusable; }
 			set { SetPropertyValue("PWFSubProcessType", value == Common.Properties.SubProcess.Type_Enum.Embedded ? "E" : "R"); }
+		}
+
+		/// <summary>
+		/// The process that a reusable subprocess runs (PWFTaskSubprocess).
+		/// </summary>
+		public ApplicationDeclaration Process
+		{
+			get { return GetPropertyValue<ApplicationDeclaration>("PWFTaskSubprocess"); }
+			set { SetPropertyValue("PWFTaskSubprocess", value); }
 		}
 
 		public override string Type { get { return Messages.SubProcess; } }

@@ -58,6 +58,15 @@ namespace Jalnora.Aldanix.Common.Parts.BusinessProcessDiagram
 			set { SetPropertyValue("PWFTaskHTMLApp", value); }
 		}
 
+		/// <summary>
+		/// The procedure that a batch task runs (PWFTaskBatchPrc).
+		/// </summary>
+		public ApplicationDeclaration BatchApplication
+		{
+			get { return GetPropertyValue<ApplicationDeclaration>("PWFTaskBatchPrc"); }
+			set { SetPropertyValue("PWFTaskBatchPrc", value); }
+		}
+
 		public override string Type { get { return Messages.Task; } }
 	}
 }

@@ -61,6 +61,22 @@ namespace Jalnora.Aldanix.Common.Parts.RelevantDataCollection
 			return data;
 		}
 
+		/// <summary>
+		/// Adds a relevant datum of the given object's type and length (074: one for each parameter
+		/// of an application dropped on the diagram), named after it; where the name is taken, a
+		/// number is appended (Name1, Name2 ...).
+		/// </summary>
+		public RelevantData AddRelevantDataBasedOn(CaldaTro.Common.ITypedObject typedObject)
+		{
+			string name = typedObject.Name;
+			for (int i = 1; GetRelevantDataByName(name) != null; i++)
+				name = typedObject.Name + i;
+			RelevantData data = Add(name);
+			data.Type = typedObject.Type;
+			data.Length = typedObject.Length;
+			return data;
+		}
+
 		public bool Remove(RelevantData data)
 		{
 			return m_RelevantData.Remove(data);

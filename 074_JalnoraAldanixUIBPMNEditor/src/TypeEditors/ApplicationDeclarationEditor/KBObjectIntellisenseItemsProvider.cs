@@ -102,13 +102,14 @@ namespace Jalnora.Aldanix.UI.BPMNEditor.TypeEditors.ApplicationDeclarationEditor
                             // module does not list, so nothing is suggested.
                             if (!trail.Contains(SEPARATOR))
                             {
-                                IKBObject[] kbObjects = module.GetMembers(this.m_Types.ToArray());
+                                IKBObject[] kbObjects = module.GetMembers(this.m_Types.ToArray()).ToArray();
                                 foreach (IKBObject kbMember in kbObjects)
                                 {
                                     if (CheckFilters(kbMember)) result.Add(new ImageListBoxItem(kbMember.Name, this.ImageList.Images.IndexOfKey(kbMember.Type.ToString())));
                                 }
                             }
                         }
+#if WORKWITHDEVICES // the work-with-devices pattern (parts 098, 106) is not in the build yet
                         else if (kbObject is PatternInstance && kbObject.Type == ObjClass.WorkWithDevices)
                         {
                             // If last character is '.', we remove it, because we will check the levels
@@ -139,6 +140,8 @@ namespace Jalnora.Aldanix.UI.BPMNEditor.TypeEditors.ApplicationDeclarationEditor
                             }
                         }
 
+#endif
+
                         // Once an object resolves, the plain Ctrl+Space listing below is skipped
                         // even if nothing was added.
                         return result;
@@ -149,7 +152,7 @@ namespace Jalnora.Aldanix.UI.BPMNEditor.TypeEditors.ApplicationDeclarationEditor
 				{
                     foreach (Guid guid in m_Types)
                     {
-                        IKBObject[] kbObjects = UIServices.Objects.Cache.GetAllOrderByName(model, guid);
+                        IKBObject[] kbObjects = UIServices.Objects.Cache.GetAllOrderByName(model, guid).ToArray();
 
                         foreach (IKBObject o in kbObjects)
                         {

@@ -14,6 +14,9 @@ namespace Jalnora.Common.Framework.Commands
 		Visible = 8,
 		// Its toggle is on.
 		Active = 16,
+		// 074's toggle states: on (enabled and shown) and off (disabled).
+		On = Enabled | Visible,
+		Off = Disabled,
 		// Disabled whatever other targets answer.
 		ForceDisabled = Disabled | 32,
 		// Not offered: disabled and hidden.

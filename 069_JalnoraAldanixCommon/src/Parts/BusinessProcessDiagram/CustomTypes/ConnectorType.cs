@@ -7,6 +7,8 @@ namespace Jalnora.Aldanix.Common.Parts.BusinessProcessDiagram.CustomTypes
     {
         SequenceFlow = 0,
         Association = 1,
-        MessageFlow = 2
+        MessageFlow = 2,
+        // The names 066/074 read them under.
+        Sequence = SequenceFlow, Message = MessageFlow, Scope = Association
     }
 }

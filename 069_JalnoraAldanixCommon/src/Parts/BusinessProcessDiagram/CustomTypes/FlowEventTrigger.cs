@@ -4,7 +4,7 @@ using System.ComponentModel;
 namespace Jalnora.Aldanix.Common.Parts.BusinessProcessDiagram.CustomTypes
 {
     /// <summary>
-    /// There is no 0 or 0x09, so default(FlowEventTrigger) matches no member.
+    /// There is no 0, so default(FlowEventTrigger) matches no member.
     /// </summary>
     [TypeConverter(typeof(FlowEventTriggerConverter))]
     public enum FlowEventTrigger : int
@@ -17,6 +17,7 @@ namespace Jalnora.Aldanix.Common.Parts.BusinessProcessDiagram.CustomTypes
         Error = 0x06,
         Cancel = 0x07,
         Link = 0x08,
+        Multiple = 0x09,
         Terminate = 0x0A,
         Compensate = 0x0B,
     }

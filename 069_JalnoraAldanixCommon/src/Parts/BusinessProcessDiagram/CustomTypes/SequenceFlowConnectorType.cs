@@ -15,5 +15,9 @@ namespace Jalnora.Aldanix.Common.Parts.BusinessProcessDiagram.CustomTypes
         Fixed = 0,
         Conditional = 1,
         Optional = 2,
+        // The names 066/074 read them under; Association and HumanTaskSerial follow in declaration order.
+        Regular = Fixed, ConditionalOrDefault = Conditional,
+        Association = 3,
+        HumanTaskSerial = 4,
     }
 }
