@@ -23,6 +23,7 @@ using Jalnora.Common.Objects;
 using Jalnora.Common.Properties;
 using CaldaTro.Common;
 using CaldaTro.Common.Objects;
+using Attribute = System.Attribute;
 using Jalnora.Aldanix.BL.Build;
 using Jalnora.Aldanix.BL.CodeGen;
 using Jalnora.Aldanix.BL.KBConversion;
@@ -37,7 +38,6 @@ using Jalnora.Aldanix.Interop.Workflow;
 using Jalnora.Aldanix.Utils;
 using Jalnora.Udm.Framework;
 using Jalnora.Udm.Framework.References;
-using CommandConstants = Jalnora.Architecture.Common.Events.SolutionExplorer.CommandConstants;
 
 namespace Jalnora.Aldanix.BL
 {

@@ -47,6 +47,15 @@ namespace Jalnora.Aldanix.BL.Build
 		private PlatformSpecificDeployer m_Deployer;
 		#endregion
 
+		#region Overrides of IGxObject
+
+		public override CommandKey Key
+		{
+			get { return new CommandKey(); }
+		}
+
+		#endregion
+
 		#region Constructors
 
 		public DeployBusinessProcessesCommand(KBModel targetModel, PlatformDescriptor descriptor)

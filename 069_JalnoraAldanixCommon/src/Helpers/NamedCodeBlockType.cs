@@ -8,5 +8,7 @@ namespace Jalnora.Aldanix.Common.Helpers
         Event,
         Subroutine,
         Stub,
+        // 066's name for the workflow's stub block (Stub WFExecute ... EndStub).
+        Workflow = Stub,
     }
 }

@@ -166,5 +166,120 @@ namespace Jalnora.Aldanix.Common.Resources
 			get { return ResourceManager.GetString("Value", Culture); }
 		}
 
+		public static string CannotExecuteBPDeployPendingReorg
+		{
+			get { return ResourceManager.GetString("CannotExecuteBPDeployPendingReorg", Culture); }
+		}
+
+		public static string ConvertWFApplications
+		{
+			get { return ResourceManager.GetString("ConvertWFApplications", Culture); }
+		}
+
+		public static string ErrorUpdatingWFObjects
+		{
+			get { return ResourceManager.GetString("ErrorUpdatingWFObjects", Culture); }
+		}
+
+		public static string ExportRolesToGam
+		{
+			get { return ResourceManager.GetString("ExportRolesToGam", Culture); }
+		}
+
+		public static string Failed
+		{
+			get { return ResourceManager.GetString("Failed", Culture); }
+		}
+
+		public static string FailedToRetrieveDynamicFormsMetadata
+		{
+			get { return ResourceManager.GetString("FailedToRetrieveDynamicFormsMetadata", Culture); }
+		}
+
+		public static string GeneratedForWF
+		{
+			get { return ResourceManager.GetString("GeneratedForWF", Culture); }
+		}
+
+		public static string ImportRolesFromGam
+		{
+			get { return ResourceManager.GetString("ImportRolesFromGam", Culture); }
+		}
+
+		public static string ImportWFObjects
+		{
+			get { return ResourceManager.GetString("ImportWFObjects", Culture); }
+		}
+
+		public static string ImportWFTranslations
+		{
+			get { return ResourceManager.GetString("ImportWFTranslations", Culture); }
+		}
+
+		public static string InitializeGam
+		{
+			get { return ResourceManager.GetString("InitializeGam", Culture); }
+		}
+
+		public static string LocalizeBusinessProcessDiagrams
+		{
+			get { return ResourceManager.GetString("LocalizeBusinessProcessDiagrams", Culture); }
+		}
+
+		public static string MigrateUsersToGam
+		{
+			get { return ResourceManager.GetString("MigrateUsersToGam", Culture); }
+		}
+
+		public static string PlatformNotSupported
+		{
+			get { return ResourceManager.GetString("PlatformNotSupported", Culture); }
+		}
+
+		public static string Success
+		{
+			get { return ResourceManager.GetString("Success", Culture); }
+		}
+
+		public static string TargetEnvironmentUpdate
+		{
+			get { return ResourceManager.GetString("TargetEnvironmentUpdate", Culture); }
+		}
+
+		public static string UnexpectedError
+		{
+			get { return ResourceManager.GetString("UnexpectedError", Culture); }
+		}
+
+		public static string UnexpectedErrorRetrievingDynamicFormsMetatada
+		{
+			get { return ResourceManager.GetString("UnexpectedErrorRetrievingDynamicFormsMetatada", Culture); }
+		}
+
+		public static string ValidateBusinessProcessDiagrams
+		{
+			get { return ResourceManager.GetString("ValidateBusinessProcessDiagrams", Culture); }
+		}
+
+		public static string WFProgramsCompilation
+		{
+			get { return ResourceManager.GetString("WFProgramsCompilation", Culture); }
+		}
+
+		public static string FormatCompiling(object arg0)
+		{
+			return string.Format(Culture, ResourceManager.GetString("FormatCompiling", Culture), arg0);
+		}
+
+		public static string FormatUnexpectedErrorAdaptingObjectForWorkflow(object arg0)
+		{
+			return string.Format(Culture, ResourceManager.GetString("FormatUnexpectedErrorAdaptingObjectForWorkflow", Culture), arg0);
+		}
+
+		public static string FormatValidatingBusinessProcessDiagram(object arg0)
+		{
+			return string.Format(Culture, ResourceManager.GetString("FormatValidatingBusinessProcessDiagram", Culture), arg0);
+		}
+
 	}
 }
