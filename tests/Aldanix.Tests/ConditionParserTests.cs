@@ -23,7 +23,7 @@ namespace Aldanix.Tests
 		/// <summary>
 		/// The process's relevant data; the condition names no transaction or attribute.
 		/// </summary>
-		private class RelevantDataResolver : IParserDataResolver
+		internal class RelevantDataResolver : IParserDataResolver
 		{
 			private readonly Dictionary<string, RelevantData> m_Data = new Dictionary<string, RelevantData>();
 
