@@ -19,7 +19,9 @@ namespace Jalnora.Aldanix.BPDeployer.BL
         StartSection,
         EndSection,
         Warning,
-        Error
+        Error,
+        // 066's name for a plain line.
+        Normal = Info
     }
 
     public delegate void LineEvent(LineEventArgs args);

@@ -18,6 +18,10 @@ namespace Jalnora.Aldanix.Common
         UnsatisfiedCondition = 1309,
         ResourceNonAvailable = 1310,
         ActionPerformed = 1312,
+        // The names 066 gives them.
+        New_Instance = NewInstance, State_Change = StateChange, Priority_Change = PriorityChange,
+        Assignment_Change = AssignmentChange, Data_Change = DataChange, Unsatisfied_Condition = UnsatisfiedCondition,
+        Resource_Non_Available = ResourceNonAvailable, Action_Performed = ActionPerformed,
     }
 
     /// <summary>

@@ -59,5 +59,6 @@ namespace Jalnora.Udm.Framework
 		VersionModel = 1035,
 		Web = 1036,
 		Default = 1037,
+		Sub = 1038,
 	}
 }

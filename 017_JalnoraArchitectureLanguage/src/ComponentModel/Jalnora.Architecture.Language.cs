@@ -332,6 +332,9 @@ namespace Jalnora.Architecture.Language.Parser
         Modules = 0x80000,
         SDTItems = 0x100000,
         WebPanel = 0x200000,
+        // The generated languages of a callable object's signature (066).
+        CSharp = 0x400000,
+        Java = 0x800000,
         // No environment stated.
         Unknown = None,
         // Other names the callers give the same environments.

@@ -27,6 +27,9 @@ namespace CaldaTro.Common.CustomTypes
 			Input = PARM_IN,
 			Out = PARM_OUT,
 			Output = PARM_OUT,
+			// 066's names: a plain variable or a reference parameter is passed both ways.
+			Variable = PARM_INOUT,
+			Reference = PARM_INOUT,
 		}
 
 		/// <summary>

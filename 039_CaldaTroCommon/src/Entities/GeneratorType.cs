@@ -63,5 +63,13 @@ namespace CaldaTro.Common.Entities
 		VCSharp = 121,
 		JavaScriptServer = 122,
 		pNex = 123,
+		// The workflow package's (066) names of the generators its engine runs on, in declaration order.
+		CSHARP_HTTP_5000 = 124,
+		CSHARP_HTTP_4011 = 125,
+		IBMiPgm = 126,
+		NGNet = 127,
+		NGNetMobile = 128,
+		NGJav = 129,
+		NGJavMobile = 130,
 	}
 }

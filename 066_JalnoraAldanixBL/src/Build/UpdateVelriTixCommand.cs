@@ -20,6 +20,7 @@ using CaldaTro.Common.Helpers;
 using CaldaTro.Common.Entities;
 using Jalnora.Aldanix.Common.Helpers;
 using Jalnora.Aldanix.Common.Services;
+using KBModelHelper = Jalnora.Aldanix.Common.Helpers.KBModelHelper;
 
 namespace Jalnora.Aldanix.BL.Build
 {

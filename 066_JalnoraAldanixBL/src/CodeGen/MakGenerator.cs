@@ -17,6 +17,7 @@ using Jalnora.Aldanix.Common.Objects;
 using CaldaTro.Common.Helpers;
 using Jalnora.Architecture.Common.Cache;
 using Jalnora.Architecture.BL.Framework.Services;
+using KBObjectHelper = CaldaTro.Common.Helpers.KBObjectHelper;
 
 namespace Jalnora.Aldanix.BL.CodeGen
 {

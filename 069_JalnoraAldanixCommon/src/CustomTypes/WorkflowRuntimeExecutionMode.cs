@@ -6,6 +6,8 @@ namespace Jalnora.Aldanix.Common.CustomTypes
     public enum WorkflowRuntimeExecutionMode : int
     {
         Prototyper = 0,
-        StandardClient = 1
+        StandardClient = 1,
+        // 066's name for the default mode (run on this machine's prototype).
+        Local = Prototyper
     }
 }

@@ -13,5 +13,7 @@ namespace Jalnora.Aldanix.Common.Services
         Yes,
         No,
         Ask,
+        // The name 066 gives it.
+        UseKBDefault = UseEnvironmentPropertyValue,
     }
 }

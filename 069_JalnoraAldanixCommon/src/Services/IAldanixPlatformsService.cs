@@ -20,7 +20,9 @@ namespace Jalnora.Aldanix.Common.Services
     {
         NotCompatible = 0,
         Compatible,
-        Ideal
+        Ideal,
+        // The names 066 gives them.
+        Partial = Compatible, Exact = Ideal
     }
     
     /// <summary>

@@ -13,7 +13,10 @@ namespace Jalnora.Aldanix.Common.Services
         Upgrade,
         Create,
         Generate,
-        Ask
+        Ask,
+        // The names 066 gives them.
+        UseDIDefault = UseEnvironmentPropertyValue, No = None, NoReorganization = None,
+        Force = Create, CompleteReorganization = Create
     }
 
     /// <summary>
@@ -24,5 +27,8 @@ namespace Jalnora.Aldanix.Common.Services
         FromGamToKB = 0,
         FromKBToGam = 1,
         Both = 2,
+        // The names 066 gives them: roles read from GAM (in the foreground), written to GAM (in the
+        // background), or both.
+        Foreground = FromGamToKB, Background = FromKBToGam, EXPORT_THEN_IMPORT_BACKGROUND = Both,
     }
 }

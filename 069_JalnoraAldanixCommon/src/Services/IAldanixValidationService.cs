@@ -10,7 +10,9 @@ namespace Jalnora.Aldanix.Common.Services
     public enum AldanixValidationType
     {
         Save,
-        Deploy
+        Deploy,
+        // The names 066 gives the deploy's validation.
+        SkipHeaderCode = Deploy, Compile = Deploy
     }
 
     /// <summary>

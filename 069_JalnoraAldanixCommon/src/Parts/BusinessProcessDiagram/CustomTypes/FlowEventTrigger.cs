@@ -20,5 +20,8 @@ namespace Jalnora.Aldanix.Common.Parts.BusinessProcessDiagram.CustomTypes
         Multiple = 0x09,
         Terminate = 0x0A,
         Compensate = 0x0B,
+        // 066's names: Escalation follows in declaration order, Compensation is Compensate.
+        Escalation = 0x0C,
+        Compensation = Compensate,
     }
 }
