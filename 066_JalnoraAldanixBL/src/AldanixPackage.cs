@@ -131,7 +131,7 @@ namespace Jalnora.Aldanix.BL
 			EventsService.Events.Participate(GenerationManager.Instance);
 			EventsService.Events.Participate(ConversionManager.Instance);
 
-			IKBConversionService service = Services.GetService<IKBConversionService>();
+			IKBConversionService service = Jalnora.Architecture.Common.Services.Services.GetService<IKBConversionService>();
 			// GetService is expected to return a service here. A null result would throw at this
 			// call.
 			service.AddConverter(ConversionManager.Instance);
@@ -612,11 +612,13 @@ namespace Jalnora.Aldanix.BL
                     var serializer = opPart.CreateXmlSerializer();
                     serializer.Deserialize<KMString>(diagramData.OuterXml, opPart.Document);
                 }
+#if VERSION1_DIAGRAM_SERIALIZER // the reader of the version-0 format is not in the tree (README)
                 else
                 {
 					Common.Parts.BusinessProcessDiagram.Serialization.Version1.BusinessProcessDiagramDocumentXmlSerializer serializer = new Common.Parts.BusinessProcessDiagram.Serialization.Version1.BusinessProcessDiagramDocumentXmlSerializer();
                     serializer.Deserialize<KMString>(opPart, partData.OuterXml);
                 }
+#endif
             }
         }
 

@@ -23,6 +23,11 @@ namespace Jalnora.Aldanix.Diagram
 
 		int LinksCount { get; }
 
+		int OutgoingLinksCount { get; }
+
+		// The element's outermost container (066's validation compares the two ends' pools).
+		CompositeElement Root { get; }
+
 		void AddPort(IDiagramPort port);
 
 		bool RemovePort(IDiagramPort port);

@@ -16,11 +16,15 @@ namespace Aldanix.Tests
 	/// </summary>
 	public class BpmnEditorTests
 	{
-		private static BusinessProcessDiagramDocument NewProcess(out Gateway gateway, out Connector toTask)
+		public BpmnEditorTests()
 		{
+			// The elements' and relevant data's properties reach the host's services and package manager.
 			Jalnora.Architecture.Common.Services.Services.Provider = Jalnora.Layers.Framework.GxServiceManager.Services;
 			Jalnora.Architecture.Common.Packages.PackageManager.Manager = Jalnora.Layers.Framework.GeneralPackageManager.Manager;
+		}
 
+		private static BusinessProcessDiagramDocument NewProcess(out Gateway gateway, out Connector toTask)
+		{
 			BusinessProcessDiagramDocument document = new BusinessProcessDiagramDocument();
 			StartEvent start = new StartEvent();
 			gateway = new Gateway { GatewayType = Jalnora.Aldanix.Common.Properties.Gateway.Type_Enum.Parallel };

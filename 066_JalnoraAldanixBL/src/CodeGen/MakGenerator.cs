@@ -18,6 +18,7 @@ using CaldaTro.Common.Helpers;
 using Jalnora.Architecture.Common.Cache;
 using Jalnora.Architecture.BL.Framework.Services;
 using KBObjectHelper = CaldaTro.Common.Helpers.KBObjectHelper;
+using KBModelHelper = Jalnora.Aldanix.Common.Helpers.KBModelHelper;
 
 namespace Jalnora.Aldanix.BL.CodeGen
 {

@@ -29,7 +29,9 @@ namespace Jalnora.Aldanix.Common.Properties
 		{
 			Default,
 			Rule,
-			Procedure
+			Procedure,
+			// The names 066 reads them under.
+			None = Default, ProgramConditional = Procedure
 		}
 	}
 

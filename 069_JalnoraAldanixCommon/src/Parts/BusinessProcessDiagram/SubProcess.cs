@@ -11,7 +11,7 @@ namespace Jalnora.Aldanix.Common.Parts.BusinessProcessDiagram
 	/// </summary>
 	[Serializable]
 	[ObjectPropertyDefinition("SubProcess", DefinitionLoader = "CaldaTro.Resolvers.SubProcessDefinitionLoader, Jalnora.Aldanix.Resolvers")]
-	public class SubProcess : Activity
+	public class SubProcess : Activity, IFlowNodeSet
 	{
 		public SubProcess()
 		{
@@ -38,6 +38,21 @@ namespace Jalnora.Aldanix.Common.Parts.BusinessProcessDiagram
 		{
 			get { return GetPropertyValue<ApplicationDeclaration>("PWFTaskSubprocess"); }
 			set { SetPropertyValue("PWFTaskSubprocess", value); }
+		}
+
+		/// <summary>
+		/// The flow nodes drawn inside an embedded subprocess, those in its groups too.
+		/// </summary>
+		public System.Collections.Generic.IEnumerable<FlowNode> GetFlowNodes()
+		{
+			foreach (Jalnora.Aldanix.Diagram.DiagramElement element in GetChildren())
+			{
+				if (element is FlowNode)
+					yield return (FlowNode)element;
+				else if (element is Group)
+					foreach (FlowNode node in ((Group)element).GetFlowNodes())
+						yield return node;
+			}
 		}
 
 		public override string Type { get { return Messages.SubProcess; } }

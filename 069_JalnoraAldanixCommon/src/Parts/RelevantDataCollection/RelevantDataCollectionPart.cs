@@ -8,8 +8,9 @@ using System.Xml;
 using Jalnora.Architecture.Common.Descriptors;
 using Jalnora.Architecture.Common.Objects;
 using Jalnora.Common.Properties;
+using Jalnora.Aldanix.Common.Parts.RelevantDataCollection;
 
-namespace Jalnora.Aldanix.Common.Parts.RelevantDataCollection
+namespace Jalnora.Aldanix.Common.Parts
 {
 	/// <summary>
 	/// The relevant data of a business process: the values its instances carry from task to task;
