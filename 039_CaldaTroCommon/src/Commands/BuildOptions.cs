@@ -10,6 +10,8 @@ namespace CaldaTro.Common.Commands
 	public enum BuildOptions : long
 	{
 		None = 0,
+		// 066's: the build only specifies and generates.
+		GenerateSpecifyOnly = 1L << 54,
 		Specify = 1L << 0,
 		Generate = 1L << 1,
 		Compile = 1L << 2,

@@ -38,6 +38,8 @@ namespace CaldaTro.Common.Parts
 		{
 			User,
 			Internal,
+			// A label's text (066: the process diagrams' texts).
+			Label,
 		}
 
 		private MessageType m_Type;

@@ -109,7 +109,7 @@ namespace Jalnora.Aldanix.BL.CodeGen
                     // This assumes every variable has the custom type property; a null value would
                     // throw on TypeCategory.
                     AttCustomType attCustomType = parameterVar.GetPropertyValue<AttCustomType>("ATTCUSTOMTYPE");
-                    if (attCustomType.TypeCategory.BaseType == eDBType.COMPLEX_TYPE)
+                    if (attCustomType.TypeCategory.BaseType == CaldaTro.Common.Types.ObjectBaseTypeValue.ExternalObject)
                     {
                         EntityKey entityKey = AttCustomType.GetEntityKey(parameterVar.Model, attCustomType);
                         ExternalObject externalObj = KBObject.Get(parameterVar.Model, entityKey) as ExternalObject;

@@ -171,7 +171,7 @@ namespace Jalnora.Aldanix.BL.CodeGen
           {
               // Diagrams are relocalized only for a specify-only build covering the whole KB,
               // meaning no object keys were given; building selected objects skips it.
-              if ((buildArgs.Options & BuildArgs.BuildOptions.GenerateSpecifyOnly) == BuildArgs.BuildOptions.GenerateSpecifyOnly)
+              if ((buildArgs.Options & BuildOptions.GenerateSpecifyOnly) == BuildOptions.GenerateSpecifyOnly)
               {
                   if (buildArgs.BuildObjKeys == null || buildArgs.BuildObjKeys.Count() == 0)
                   {
@@ -614,7 +614,7 @@ namespace Jalnora.Aldanix.BL.CodeGen
             if (msg == null)
             {
                 msg = CaldaTro.Common.Entities.TranslationMessage.Create(diagram.KB, text);
-                msg.MessageType = CaldaTro.Common.Parts.Translation.MessageType.Label;
+                ((CaldaTro.Common.Entities.TranslationMessage)msg).MessageType = CaldaTro.Common.Parts.Translation.MessageType.Label;
                 ((CaldaTro.Common.Entities.TranslationMessage)msg).Save();
             }
 

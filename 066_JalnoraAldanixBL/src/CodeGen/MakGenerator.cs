@@ -40,7 +40,7 @@ namespace Jalnora.Aldanix.BL.CodeGen
 
 			// Only the source is emptied; variables, properties and form of an existing panel are
 			// kept, and nothing happens when the panel is absent.
-			WebPanel objWebPanel = WebPanel.ResolveName(designModel.RootModule, WorkflowConstants.WFWebObjectsName);
+			WebPanel objWebPanel = WebPanel.ResolveName(designModel.RootModule, Jalnora.Aldanix.Utils.AldanixConstants.WF_MAK_OBJECT_NAME);
 			if (objWebPanel != null)
 			{
 				objWebPanel.Events.Source = "";
@@ -52,12 +52,12 @@ namespace Jalnora.Aldanix.BL.CodeGen
 		{
 			KBModel designModel = targetModel.GetDesignModel();
 			bool doSave = false;
-			WebPanel objWebPanel = WebPanel.ResolveName(designModel.RootModule, WorkflowConstants.WFWebObjectsName);
+			WebPanel objWebPanel = WebPanel.ResolveName(designModel.RootModule, Jalnora.Aldanix.Utils.AldanixConstants.WF_MAK_OBJECT_NAME);
 			if (objWebPanel == null)
 			{
 				doSave = true; 
 				objWebPanel = WebPanel.Create(designModel);
-				objWebPanel.Name = WorkflowConstants.WFWebObjectsName;
+				objWebPanel.Name = Jalnora.Aldanix.Utils.AldanixConstants.WF_MAK_OBJECT_NAME;
 			}
 
 			// With nothing to specify, existing events are left untouched; only a newly created

@@ -12,6 +12,11 @@ namespace Jalnora.Aldanix.Common.DynamicForms
 		{
 		}
 
+		public DynamicFormHeader(Guid guid, int version)
+			: this(guid, version, null)
+		{
+		}
+
 		public DynamicFormHeader(Guid guid, int version, string name)
 		{
 			Guid = guid;

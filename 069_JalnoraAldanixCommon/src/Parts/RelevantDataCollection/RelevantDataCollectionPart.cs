@@ -83,6 +83,16 @@ namespace Jalnora.Aldanix.Common.Parts
 			return m_RelevantData.Remove(data);
 		}
 
+		/// <summary>
+		/// Reads the relevant data of an imported part (066's package): the part's element holds the
+		/// collection as the part stores it.
+		/// </summary>
+		public void Import(KBModel model, Jalnora.Architecture.Common.Services.IReferenceResolver resolver, System.Xml.XPath.XPathNavigator partData)
+		{
+			System.Xml.XPath.XPathNavigator collection = partData.LocalName == TAG_COLLECTION ? partData : partData.SelectSingleNode(".//" + TAG_COLLECTION);
+			DeserializeData(collection == null ? null : Encoding.UTF8.GetBytes(collection.OuterXml));
+		}
+
 		protected override byte[] SerializeData()
 		{
 			StringBuilder sb = new StringBuilder();
