@@ -6,7 +6,7 @@ using System.ComponentModel;
 
 namespace Infragistics.Win.UltraWinDataSource
 {
-	public class UltraDataColumn
+	public partial class UltraDataColumn
 	{
 		public UltraDataColumn(string key)
 		{
@@ -49,7 +49,22 @@ namespace Infragistics.Win.UltraWinDataSource
 			this.values = values;
 		}
 
+		internal UltraDataRowsCollection Owner { get; set; }
+
 		public object this[int index] { get { return values[index]; } }
+
+		/// <summary>The value of the source's column of that key.</summary>
+		public object this[string key]
+		{
+			get
+			{
+				UltraDataColumnsCollection columns = Owner.Band.Columns;
+				for (int i = 0; i < columns.Count; i++)
+					if (columns[i].Key == key)
+						return values[i];
+				throw new System.ArgumentException(key);
+			}
+		}
 	}
 
 	public class UltraDataRowsCollection : IEnumerable
@@ -63,13 +78,27 @@ namespace Infragistics.Win.UltraWinDataSource
 		public UltraDataRow this[int index] { get { return rows[index]; } }
 
 		/// <summary>Adds a row with one value per column; the first argument (the real control's "raise events") is not used.</summary>
+		internal UltraDataBand Band { get; set; }
+
+		public UltraDataRow Add(object[] cellValues)
+		{
+			return Add(true, cellValues);
+		}
+
 		public UltraDataRow Add(bool raiseEvents, object[] cellValues)
 		{
-			UltraDataRow row = new UltraDataRow(cellValues);
+			UltraDataRow row = new UltraDataRow(cellValues) { Owner = this };
 			rows.Add(row);
 			if (Changed != null)
 				Changed(this, System.EventArgs.Empty);
 			return row;
+		}
+
+		public void RemoveAt(int index)
+		{
+			rows.RemoveAt(index);
+			if (Changed != null)
+				Changed(this, System.EventArgs.Empty);
 		}
 
 		public void Clear()
@@ -97,7 +126,7 @@ namespace Infragistics.Win.UltraWinDataSource
 		}
 
 		public UltraDataBand Band { get { return band; } }
-		public UltraDataRowsCollection Rows { get { return rows; } }
+		public UltraDataRowsCollection Rows { get { rows.Band = band; return rows; } }
 
 		public void BeginInit() { }
 		public void EndInit() { }

@@ -13,7 +13,7 @@ namespace Infragistics.Win
 namespace Infragistics.Win.UltraWinEditors
 {
 	/// <summary>A drop-down of value list items; the shown text is each item's DisplayText.</summary>
-	public class UltraComboEditor : ComboBox, System.ComponentModel.ISupportInitialize
+	public partial class UltraComboEditor : ComboBox, System.ComponentModel.ISupportInitialize
 	{
 		public void BeginInit() { }
 		public void EndInit() { }

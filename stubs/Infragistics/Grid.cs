@@ -88,7 +88,7 @@ namespace Infragistics.Win.UltraWinGrid
 		}
 	}
 
-	public class UltraGridColumn
+	public partial class UltraGridColumn
 	{
 		readonly ColumnHeader m_Header;
 		SortIndicator m_SortIndicator;
@@ -291,7 +291,7 @@ namespace Infragistics.Win.UltraWinGrid
 		}
 	}
 
-	public class UltraGridLayout
+	public partial class UltraGridLayout
 	{
 		internal UltraGridLayout(UltraGrid grid)
 		{
@@ -355,7 +355,7 @@ namespace Infragistics.Win.UltraWinGrid
 		}
 	}
 
-	public class UltraGridRow
+	public partial class UltraGridRow
 	{
 		readonly UltraGrid m_Grid;
 
@@ -437,7 +437,7 @@ namespace Infragistics.Win.UltraWinGrid
 	/// The grid: DataSource is a list of objects, each public property a column; InitializeLayout
 	/// is raised once the columns are made, so the layout can be set then.
 	/// </summary>
-	public class UltraGrid : UserControl, ISupportInitialize
+	public partial class UltraGrid : UserControl, ISupportInitialize
 	{
 		public void BeginInit() { }
 		public void EndInit() { }

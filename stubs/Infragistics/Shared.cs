@@ -84,7 +84,7 @@ namespace Infragistics.Win
 	public enum GradientStyle { Default, None, Vertical, Horizontal }
 	public enum HAlign { Default, Left, Center, Right }
 
-	public class Appearance : AppearanceBase
+	public partial class Appearance : AppearanceBase
 	{
 		public GradientStyle BackGradientStyle { get; set; }
 		public HAlign ImageHAlign { get; set; }

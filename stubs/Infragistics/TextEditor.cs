@@ -28,7 +28,7 @@ namespace Infragistics.Win.UltraWinEditors
 	/// <summary>
 	/// A text editor control: its text, selection and key and text events are those of the TextBox it hosts.
 	/// </summary>
-	public class UltraTextEditor : UserControl, System.ComponentModel.ISupportInitialize
+	public partial class UltraTextEditor : UserControl, System.ComponentModel.ISupportInitialize
 	{
 		public void BeginInit() { }
 		public void EndInit() { }
