@@ -2,6 +2,7 @@ using System;
 using System.Runtime.Serialization;
 using Jalnora.Common.Properties;
 using Jalnora.Aldanix.Common.Resources;
+using Jalnora.Aldanix.Common.Parts.BusinessProcessDiagram.CustomTypes;
 
 namespace Jalnora.Aldanix.Common.Parts.BusinessProcessDiagram
 {
@@ -10,7 +11,7 @@ namespace Jalnora.Aldanix.Common.Parts.BusinessProcessDiagram
 	/// </summary>
 	[Serializable]
 	[ObjectPropertyDefinition("SubProcess", DefinitionLoader = "CaldaTro.Resolvers.SubProcessDefinitionLoader, Jalnora.Aldanix.Resolvers")]
-	public class SubProcess : Activity
+	public class SubProcess : Activity, IFlowNodeSet
 	{
 		public SubProcess()
 		{
@@ -28,6 +29,30 @@ namespace Jalnora.Aldanix.Common.Parts.BusinessProcessDiagram
 		{
 			get { return GetPropertyValue<string>("PWFSubProcessType") == "E" ? Common.Properties.SubProcess.Type_Enum.Embedded : Common.Properties.SubProcess.Type_Enum.Reusable; }
 			set { SetPropertyValue("PWFSubProcessType", value == Common.Properties.SubProcess.Type_Enum.Embedded ? "E" : "R"); }
+		}
+
+		/// <summary>
+		/// The process that a reusable subprocess runs (PWFTaskSubprocess).
+		/// </summary>
+		public ApplicationDeclaration Process
+		{
+			get { return GetPropertyValue<ApplicationDeclaration>("PWFTaskSubprocess"); }
+			set { SetPropertyValue("PWFTaskSubprocess", value); }
+		}
+
+		/// <summary>
+		/// The flow nodes drawn inside an embedded subprocess, those in its groups too.
+		/// </summary>
+		public System.Collections.Generic.IEnumerable<FlowNode> GetFlowNodes()
+		{
+			foreach (Jalnora.Aldanix.Diagram.DiagramElement element in GetChildren())
+			{
+				if (element is FlowNode)
+					yield return (FlowNode)element;
+				else if (element is Group)
+					foreach (FlowNode node in ((Group)element).GetFlowNodes())
+						yield return node;
+			}
 		}
 
 		public override string Type { get { return Messages.SubProcess; } }

@@ -8,8 +8,9 @@ using System.Xml;
 using Jalnora.Architecture.Common.Descriptors;
 using Jalnora.Architecture.Common.Objects;
 using Jalnora.Common.Properties;
+using Jalnora.Aldanix.Common.Parts.RelevantDataCollection;
 
-namespace Jalnora.Aldanix.Common.Parts.RelevantDataCollection
+namespace Jalnora.Aldanix.Common.Parts
 {
 	/// <summary>
 	/// The relevant data of a business process: the values its instances carry from task to task;
@@ -61,9 +62,35 @@ namespace Jalnora.Aldanix.Common.Parts.RelevantDataCollection
 			return data;
 		}
 
+		/// <summary>
+		/// Adds a relevant datum of the given object's type and length (074: one for each parameter
+		/// of an application dropped on the diagram), named after it; where the name is taken, a
+		/// number is appended (Name1, Name2 ...).
+		/// </summary>
+		public RelevantData AddRelevantDataBasedOn(CaldaTro.Common.ITypedObject typedObject)
+		{
+			string name = typedObject.Name;
+			for (int i = 1; GetRelevantDataByName(name) != null; i++)
+				name = typedObject.Name + i;
+			RelevantData data = Add(name);
+			data.Type = typedObject.Type;
+			data.Length = typedObject.Length;
+			return data;
+		}
+
 		public bool Remove(RelevantData data)
 		{
 			return m_RelevantData.Remove(data);
+		}
+
+		/// <summary>
+		/// Reads the relevant data of an imported part (066's package): the part's element holds the
+		/// collection as the part stores it.
+		/// </summary>
+		public void Import(KBModel model, Jalnora.Architecture.Common.Services.IReferenceResolver resolver, System.Xml.XPath.XPathNavigator partData)
+		{
+			System.Xml.XPath.XPathNavigator collection = partData.LocalName == TAG_COLLECTION ? partData : partData.SelectSingleNode(".//" + TAG_COLLECTION);
+			DeserializeData(collection == null ? null : Encoding.UTF8.GetBytes(collection.OuterXml));
 		}
 
 		protected override byte[] SerializeData()
