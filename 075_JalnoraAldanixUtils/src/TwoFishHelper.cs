@@ -23,15 +23,6 @@ namespace Jalnora.Aldanix.Utils
 			return SERVER_KEY;
 		}
 
-		// The key of the query metadata that the workflow's build re-encrypts (066, 177; a value chosen
-		// for this build, see the README).
-		private const string GXQUERY_KEY = "3E9B71C05D2A48F6B1E47C09A35D82F4";
-
-		public static string GetGXQueryKey()
-		{
-			return GXQUERY_KEY;
-		}
-
 		public static int getCheckSumLength()
 		{
 			return CHECKSUM_LENGTH;
