@@ -194,13 +194,13 @@ namespace GenexusWrappers
 }
 namespace GenexusWrappers
 {
-    public class IndexFunctions
+    public partial class IndexFunctions
     {
     }
 }
 namespace GenexusWrappers
 {
-    public class TableFunctions
+    public partial class TableFunctions
     {
         public enum mappedTables
         {

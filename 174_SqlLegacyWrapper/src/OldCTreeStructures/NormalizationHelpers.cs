@@ -360,7 +360,7 @@ namespace GenexusWrappers
 #endif
     }
 
-    public class NormalizationFunctions
+    public partial class NormalizationFunctions
     {
         public static void SaveDataView(DataView dataview, int oldAssocTableId)
         {
