@@ -28,7 +28,11 @@ namespace Jalnora.Architecture.Common.Objects
                 categoryToBeDefined = new KBCategory (model);
                 categoryToBeDefined.Guid = TO_BE_DEFINED_GUID;
                 categoryToBeDefined.Name = TO_BE_DEFINED;
+                // Made while another object is about to be saved (the core objects' package asks for it then): an
+                // internal save, so that its own save does not ask for it again.
+                categoryToBeDefined.Flags.InternalSave = true;
                 categoryToBeDefined.Save();
+                categoryToBeDefined.Flags.InternalSave = false;
             }
             return categoryToBeDefined;
         }

@@ -99,7 +99,11 @@ namespace Jalnora.Architecture.Common.Objects
 				try
 				{
 					root.Model.AllowSaveInReadOnly = true;
+					// An internal save: the packages' before-save handlers ask for the root module (through a qualified
+					// name) and would make it again, since it is cached only below.
+					root.Flags.InternalSave = true;
 					root.Save(new KBObjectSavePreferences { AllowSaveInNoDesign = true });
+					root.Flags.InternalSave = false;
 				}
 				finally
 				{

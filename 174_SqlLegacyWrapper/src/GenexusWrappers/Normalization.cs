@@ -60,6 +60,16 @@ namespace GenexusWrappers
 		}
 
 		/// <summary>
+		/// The table of the key of the transaction's level (levels are numbered from 1 in the structure's order).
+		/// </summary>
+		public static Table AssociatedTable(KBModel model, EntityKey trnKey, int levelId)
+		{
+			Transaction transaction = Transaction.Get(model, trnKey.Id);
+			TransactionLevel level = transaction != null ? transaction.Structure.GetLevels().FirstOrDefault(item => item.Id == levelId) : null;
+			return level != null ? TableWithKey(model, LevelKey(level)) : null;
+		}
+
+		/// <summary>
 		/// The attributes stored in the table of the given key: the key, then each level attribute (of the levels with
 		/// that key) that is no formula and that no other level's key, reached from the level, determines.
 		/// </summary>

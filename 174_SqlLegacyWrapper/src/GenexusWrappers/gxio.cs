@@ -110,10 +110,12 @@ namespace GenexusWrappers
         /// <summary>
         /// Writes the model's record (its name, target path and attribute name length) in the KB at kbLocation,
         /// creating it when the KB has none, and the table and object name lengths of its classes; a length of 0
-        /// leaves that length as it is.
+        /// leaves that length as it is. The record is the native engine's (mdl_info), which is not on this machine:
+        /// without NATIVE_ENGINE this is a stand-in that writes nothing (the model's own properties keep the lengths).
         /// </summary>
         public static unsafe void UpdateModel(int modelId, string kbLocation, string modelName, string targetPath, int attNameLen, int tblNameLen, int objNameLen)
         {
+#if NATIVE_ENGINE
             KBContext.SetCurrentKB(kbLocation);
             MDL_FLSTR* record = Module1.mdl_info(modelId);
             if (record == null)
@@ -132,6 +134,7 @@ namespace GenexusWrappers
                 Module1.set_class_len(modelId, Module1.bcp(CaldaTro.Common.ObjClass.Table), (byte)tblNameLen);
             if (objNameLen != 0)
                 Module1.ObjNameLenChanged(modelId, 0, objNameLen);
+#endif
         }
         public static void CheckModel(int modelId, string kbLoaction, string modelName, string targetPath)
         {
@@ -247,6 +250,11 @@ namespace GenexusWrappers
         /// </summary>
         public static CaldaTro.Common.Objects.Table GetAssociatedTable(Jalnora.Architecture.Common.Objects.KBModel model, Jalnora.Udm.Framework.EntityKey trnKey, int levelId)
         {
+#if !NATIVE_ENGINE
+            // The native engine's level-to-table record (trnlvltbl) is not on this machine: the level's table is the
+            // one of its key in the normalized design worked out from the transactions (Normalization.cs).
+            return TableComposition.AssociatedTable(model, trnKey, levelId);
+#else
             KBContext.SetCurrentKB(model.KB);
             int tableId = Module1.trnlvltbl(model.Id, trnKey.Id, levelId);
             string tblTableId = tableId.ToString();
@@ -255,6 +263,7 @@ namespace GenexusWrappers
             if (key != null)
                 id = key.Id;
             return CaldaTro.Common.Objects.Table.Get(model, id);
+#endif
         }
 
         /// <summary>
