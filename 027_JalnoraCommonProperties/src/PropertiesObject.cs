@@ -50,6 +50,29 @@ namespace Jalnora.Common.Properties
             ObjectPropertyDefinitionAttribute definition = (ObjectPropertyDefinitionAttribute)Attribute.GetCustomAttribute(GetType(), typeof(ObjectPropertyDefinitionAttribute));
             if (definition != null && !string.IsNullOrEmpty(definition.DefinitionLoader))
                 SetDefinition(PropertiesDefinition.GetDefinition(definition.ObjectClass, definition.DefinitionLoader));
+            else
+                SetDefinition(GetExtendedDefinition());
+        }
+
+        private static readonly Dictionary<Type, PropertiesDefinition> s_ExtendedDefinitions = new Dictionary<Type, PropertiesDefinition>();
+
+        /// <summary>
+        /// The definitions of a class with no definition loader: those its ExtendObjectPropertyDefinition adds, made
+        /// once per class (by its first object) and shared by every object of the class.
+        /// </summary>
+        private PropertiesDefinition GetExtendedDefinition()
+        {
+            lock (s_ExtendedDefinitions)
+            {
+                PropertiesDefinition extended;
+                if (!s_ExtendedDefinitions.TryGetValue(GetType(), out extended))
+                {
+                    extended = new PropertiesDefinition(GetType().FullName);
+                    ExtendObjectPropertyDefinition(extended);
+                    s_ExtendedDefinitions[GetType()] = extended;
+                }
+                return extended;
+            }
         }
 
         public PropertiesObject(PropDefinitionCollection propDefinitionCollection)

@@ -51,5 +51,6 @@ namespace Jalnora.Packages.CalroRa.Tests
 			Assert.NotNull(KBObjectDescriptor.Get<Transaction>());
 			Assert.NotNull(KBObjectDescriptor.Get<Table>());
 		}
+
 	}
 }

@@ -30,6 +30,50 @@ namespace KbConversion.Tests
 			}
 			Assert.Matches(@"^Usage: \S+ <knowledgebasePath>", output.ToString());
 		}
+
+		/// <summary>
+		/// KbConversion.exe from its start on a KB folder: the BL loads the core objects' package from Packages/, whose
+		/// conversion service tells an earlier KB (MODEL.DAT, no KBVersion.xml) to be converted, and the conversion
+		/// then stops at its first pass without the native library; a KB of the KB store (its connection file) needs
+		/// none.
+		/// </summary>
+		[Fact]
+		public void AnEarlierKBIsConvertedAsFarAsTheNativeLibraryAndAKBOfTheStoreNeedsNoConversion()
+		{
+			string folder = Path.Combine(Path.GetTempPath(), "kbconversion-" + Guid.NewGuid().ToString("N"));
+			Directory.CreateDirectory(folder);
+			try
+			{
+				File.WriteAllText(Path.Combine(folder, "MODEL.DAT"), string.Empty);
+				string output = Run(folder);
+				Assert.Contains("Connecting to UDM c-tree tables...", output);
+				Assert.DoesNotContain("No conversion needed", output);
+
+				File.Delete(Path.Combine(folder, "MODEL.DAT"));
+				File.WriteAllText(Path.Combine(folder, "knowledgebase.connection"), string.Empty);
+				Assert.Contains("Error: No conversion needed", Run(folder));
+			}
+			finally
+			{
+				Directory.Delete(folder, true);
+			}
+		}
+
+		static string Run(string folder)
+		{
+			string directory = Path.GetDirectoryName(typeof(global::KbConversion.Program).Assembly.Location);
+			System.Diagnostics.ProcessStartInfo start = new System.Diagnostics.ProcessStartInfo("mono", "KbConversion.exe \"" + folder + "\"")
+			{
+				WorkingDirectory = directory, UseShellExecute = false, RedirectStandardOutput = true, RedirectStandardError = true
+			};
+			using (System.Diagnostics.Process process = System.Diagnostics.Process.Start(start))
+			{
+				System.Threading.Tasks.Task<string> error = process.StandardError.ReadToEndAsync();
+				string output = process.StandardOutput.ReadToEnd();
+				process.WaitForExit();
+				return output + error.Result;
+			}
+		}
 	}
 
 	/// <summary>
