@@ -69,9 +69,11 @@ namespace Jalnora.Architecture.Common.Helpers
 		
 		private static void SetPropertyValue(IPropertyBag target, string propName, object propValue)
 		{
-			// PropertiesObject targets are set silently, the rest through the normal setter.
+			// PropertiesObject and PropertyManager targets are set silently, the rest through the normal setter.
 			if (target is PropertiesObject)
 				((PropertiesObject)target).SilentSetPropertyValue(propName, propValue);
+			else if (target is PropertyManager)
+				((PropertyManager)target).SilentSetPropertyValue(propName, propValue);
 			else
 				target.SetPropertyValue(propName, propValue);
 		}

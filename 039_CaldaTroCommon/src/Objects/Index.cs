@@ -80,9 +80,10 @@ namespace CaldaTro.Common.Objects
         IndexSource m_Source = IndexSource.Automatic;
 		/// <summary>
 		/// Weak references let a table's index part be collected while this index still tracks it;
-		/// collected entries are pruned when a property changes.
+		/// collected entries are pruned when a property changes. Made before the base constructor runs, which
+		/// already changes properties (the object's module).
 		/// </summary>
-		IList<Jalnora.Common.WeakReference<TableIndexesPart>> m_SetDirtyHandlers;
+		IList<Jalnora.Common.WeakReference<TableIndexesPart>> m_SetDirtyHandlers = new List<Jalnora.Common.WeakReference<TableIndexesPart>>();
 		
 		#endregion
 

@@ -158,7 +158,7 @@ namespace GenexusWrappers
 				{
 					table = Table.Create(model);
 					table.Name = TableComposition.NewTableName(model, level);
-					table.Description = level.Parent == null ? transaction.Description : level.Description;
+					table.Description = level.Parent == null ? transaction.Description : (level.Description ?? level.Name);
 					foreach (int id in key)
 						table.TableStructure.Attributes.Add(new TableAttribute(table.TableStructure, id) { IsKey = true });
 					table.Flags.InternalSave = true;
