@@ -52,5 +52,16 @@ namespace Jalnora.Packages.CalroRa.Tests
 			Assert.NotNull(KBObjectDescriptor.Get<Table>());
 		}
 
+		/// <summary>
+		/// At its start the package loads the inspectors of Inspectors/ beside the program (the external-object
+		/// importer's): the WSDL and JSON inspectors are found by their assembly attribute.
+		/// </summary>
+		[Fact]
+		public void ThePackageLoadsTheExternalObjectInspectorsBesideTheProgram()
+		{
+			string[] inspectors = CalroRaServices.ExternalObjectInspector.Inspectors.Select(inspector => inspector.GetType().FullName).ToArray();
+			Assert.Contains("Jalnora.EldeRen.Inspectors.WSDL.WsdlInspector", inspectors);
+			Assert.Contains("Json2SDT.JsonInspector", inspectors);
+		}
 	}
 }
