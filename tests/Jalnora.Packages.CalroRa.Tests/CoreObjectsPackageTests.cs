@@ -63,5 +63,65 @@ namespace Jalnora.Packages.CalroRa.Tests
 			Assert.Contains("Jalnora.EldeRen.Inspectors.WSDL.WsdlInspector", inspectors);
 			Assert.Contains("Json2SDT.JsonInspector", inspectors);
 		}
+
+		/// <summary>
+		/// A Transaction with two levels saved in a new KB: 092 normalizes it on save (a table per level key, the
+		/// line's table under the invoice's), and the reopened KB reads the transaction and its tables back.
+		/// </summary>
+		[Fact]
+		public void ATransactionSavedInANewKBIsReadBackWithItsTablesAfterItIsReopened()
+		{
+			KBConnectionInfo info = m_Server.NewKB("transaction");
+			KnowledgeBase kb = KnowledgeBase.Create(info, null, info.Location, false, DateTime.UtcNow);
+			try
+			{
+				KBModel model = kb.DesignModel;
+				// The default generator, which a KB template's environment gives (a Transaction's form is made for it).
+				new GeneratorCategory(model, "Default") { IsDefault = true }.Save();
+				Attribute invoiceId = NewAttribute(model, "InvoiceId"), date = NewAttribute(model, "InvoiceDate");
+				Attribute lineId = NewAttribute(model, "InvoiceLineId"), amount = NewAttribute(model, "InvoiceLineAmount");
+				Transaction invoice = new Transaction(model) { Name = "Invoice", Description = "Invoice" };
+				TransactionLevel root = invoice.Structure.Root;
+				root.AddAttribute(invoiceId).IsKey = true;
+				root.AddAttribute(date);
+				TransactionLevel line = root.AddLevel();
+				line.Name = "Line";
+				line.AddAttribute(lineId).IsKey = true;
+				line.AddAttribute(amount);
+				invoice.Save();
+			}
+			finally
+			{
+				kb.Close();
+			}
+
+			kb = KnowledgeBase.Open(new KnowledgeBase.OpenOptions(info.Location));
+			try
+			{
+				KBModel model = kb.DesignModel;
+				Transaction invoice = Transaction.Get(model, "Invoice");
+				Assert.Equal(new[] { "InvoiceId", "InvoiceDate", "InvoiceLineId", "InvoiceLineAmount" },
+					invoice.Structure.Root.GetAllItems<TransactionAttribute>().Select(att => att.Name));
+				Table header = Table.Get(model, "Invoice"), lines = Table.Get(model, "InvoiceLine");
+				Assert.Equal(new[] { "InvoiceId", "InvoiceDate" }, header.TableStructure.Attributes.Select(att => att.Name));
+				Assert.Equal(new[] { "InvoiceId", "InvoiceLineId" }, lines.TableStructure.PrimaryKey.Select(att => att.Name));
+				Assert.Equal("Invoice", lines.SuperordinatedTables.Single().RelatedTable.Name);
+				// Its indexes: the primary key (unique) and the foreign key to the invoice's table.
+				Assert.Equal(new[] { "Unique:InvoiceId,InvoiceLineId", "Duplicate:InvoiceId" }, lines.TableIndexes.Indexes
+					.Select(index => index.Index.IndexType + ":" + string.Join(",", index.Index.IndexStructure.Members.Select(member => member.Name))));
+			}
+			finally
+			{
+				kb.Close();
+				m_Server.DropDatabase(info);
+			}
+		}
+
+		static Attribute NewAttribute(KBModel model, string name)
+		{
+			Attribute attribute = new Attribute(model) { Name = name, Description = name };
+			attribute.Save();
+			return attribute;
+		}
 	}
 }

@@ -30,7 +30,7 @@ namespace Jalnora.Udm.Layers.Data.SQL.Mappers
 		{
 			EntityVersionCompositionData data = EntityVersionCompositionData.CreateEntityVersionCompositionData();
 
-			data.Key = EntityVersionCompositionData.CreateKey(kb, row.ComponentEntityTypeId, row.ComponentEntityId, row.ComponentEntityVersionId, row.CompoundEntityTypeId, row.CompoundEntityId, row.CompoundEntityVersionId);
+			data.Key = EntityVersionCompositionData.CreateKey(kb, row.ComponentEntityId, row.ComponentEntityTypeId, row.ComponentEntityVersionId, row.CompoundEntityId, row.CompoundEntityTypeId, row.CompoundEntityVersionId);
 
 			return data;
 		}
@@ -50,7 +50,7 @@ namespace Jalnora.Udm.Layers.Data.SQL.Mappers
 		/// </summary>
 		internal static void ReadData(string kb, EntityVersionCompositionData data, IDataReader reader)
 		{
-			data.Key = EntityVersionCompositionData.CreateKey(kb, gxioSQL.DataReaderExtensions.GetInt32(reader, "ComponentEntityTypeId"), gxioSQL.DataReaderExtensions.GetInt32(reader, "ComponentEntityId"), gxioSQL.DataReaderExtensions.GetInt32(reader, "ComponentEntityVersionId"), gxioSQL.DataReaderExtensions.GetInt32(reader, "CompoundEntityTypeId"), gxioSQL.DataReaderExtensions.GetInt32(reader, "CompoundEntityId"), gxioSQL.DataReaderExtensions.GetInt32(reader, "CompoundEntityVersionId"));
+			data.Key = EntityVersionCompositionData.CreateKey(kb, gxioSQL.DataReaderExtensions.GetInt32(reader, "ComponentEntityId"), gxioSQL.DataReaderExtensions.GetInt32(reader, "ComponentEntityTypeId"), gxioSQL.DataReaderExtensions.GetInt32(reader, "ComponentEntityVersionId"), gxioSQL.DataReaderExtensions.GetInt32(reader, "CompoundEntityId"), gxioSQL.DataReaderExtensions.GetInt32(reader, "CompoundEntityTypeId"), gxioSQL.DataReaderExtensions.GetInt32(reader, "CompoundEntityVersionId"));
 		}
 
 		#endregion
