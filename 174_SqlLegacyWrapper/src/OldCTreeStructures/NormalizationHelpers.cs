@@ -451,8 +451,12 @@ namespace GenexusWrappers
             Module1.reset_tba_tbl();
             Module1.tbl_atri_cached(8, 0, null, null);
             Module1.obj_info_cached(8, 0, null, null);
+#if NATIVE_ENGINE
+            // The native engine's own caches (not on this machine): on rollback they failed over the error that
+            // caused it.
             Module1.on_change_model_class_len(-1);
             Module1.REDTBL_clear();
+#endif
         }
 
         public static void ClearAttSubtypeAndClassCache()
