@@ -228,10 +228,13 @@ CREATE TABLE IF NOT EXISTS `apptyperesource` (
 
 CREATE TABLE IF NOT EXISTS `authenticationtype` (
   `auttypetype` VARCHAR(254) NULL,
-  `repid` INT NULL,
-  `auttypename` VARCHAR(254) NULL,
-  `userauttypename` VARCHAR(60) NOT NULL,
-  PRIMARY KEY (`userauttypename`)
+  `repid` INT NOT NULL DEFAULT 0,
+  `auttypename` VARCHAR(254) NOT NULL DEFAULT '',
+  `userauttypename` VARCHAR(60) NOT NULL DEFAULT '',
+  `auttypefunc` VARCHAR(40) NULL,
+  `auttypeisena` BIT NULL,
+  `auttypedsc` VARCHAR(254) NULL,
+  PRIMARY KEY (`userauttypename`, `repid`, `auttypename`)
 ) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
 
 CREATE TABLE IF NOT EXISTS `literallocalization` (
@@ -353,6 +356,9 @@ CREATE TABLE IF NOT EXISTS `repositoryconnection` (
   `repconname` VARCHAR(120) NOT NULL,
   `repconkey` VARCHAR(254) NULL,
   `repconpwd` VARCHAR(254) NULL,
+  `repconlng` VARCHAR(3) NULL,
+  `repconchaexpire` INT NULL,
+  `repconsrvspecify` BIT NULL,
   PRIMARY KEY (`repid`, `repconname`)
 ) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
 
@@ -382,6 +388,7 @@ CREATE TABLE IF NOT EXISTS `role` (
   `roleupduser` VARCHAR(254) NULL,
   `rolecredate` DATETIME NULL,
   `roleupddate` DATETIME NULL,
+  `rolename` VARCHAR(254) NULL,
   PRIMARY KEY (`repid`, `roleid`)
 ) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
 
@@ -446,6 +453,8 @@ CREATE TABLE IF NOT EXISTS `securitypolicy` (
   `secpoldsc` VARCHAR(254) NULL,
   `secpolcreuser` VARCHAR(254) NULL,
   `secpolupduser` VARCHAR(254) NULL,
+  `secpolname` VARCHAR(254) NULL,
+  `secpoloauthtokenexpire` INT NULL,
   PRIMARY KEY (`repid`, `secpolid`)
 ) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
 
@@ -593,29 +602,29 @@ CREATE TABLE IF NOT EXISTS `usermemapprole` (
 CREATE TABLE IF NOT EXISTS `usermemrole` (
   `roleid` BIGINT NULL,
   `repid` INT NOT NULL,
-  `userid` BIGINT NOT NULL,
+  `userid` BIGINT NOT NULL DEFAULT 0,
   `usermemrolecreuser` VARCHAR(254) NULL,
   `usermemroleupduser` VARCHAR(254) NULL,
-  `userguid` VARCHAR(254) NULL,
+  `userguid` VARCHAR(254) NOT NULL DEFAULT '',
   `usermemroleroleid` INT NOT NULL,
   `usermemroleupddate` DATETIME NULL,
   `usermemrolecredate` DATETIME NULL,
-  PRIMARY KEY (`userid`, `repid`, `usermemroleroleid`)
+  PRIMARY KEY (`userid`, `userguid`, `repid`, `usermemroleroleid`)
 ) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
 
 CREATE TABLE IF NOT EXISTS `userrepository` (
   `repid` INT NOT NULL,
-  `userid` BIGINT NOT NULL,
+  `userid` BIGINT NOT NULL DEFAULT 0,
   `userrepcreuser` VARCHAR(254) NULL,
   `usersecpolid` INT NULL,
   `userroleid` INT NULL,
-  `userguid` VARCHAR(254) NULL,
+  `userguid` VARCHAR(254) NOT NULL DEFAULT '',
   `userrepmainroleid` BIGINT NULL,
   `userrepsecpolid` BIGINT NULL,
   `userrepupddate` DATETIME NULL,
   `userrepupduser` VARCHAR(254) NULL,
   `userrepcredate` DATETIME NULL,
-  PRIMARY KEY (`userid`, `repid`)
+  PRIMARY KEY (`userid`, `userguid`, `repid`)
 ) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
 
 -- Some cursors name the repository table Rep.

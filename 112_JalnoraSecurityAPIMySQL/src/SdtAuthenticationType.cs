@@ -4,7 +4,8 @@ using GeneXus.Application;
 using GeneXus.Utils;
 namespace Jalnora.Security.API.MySQL
 {
-	/// <summary>The record that SdtAuthenticationType_RESTInterface exposes, with the members it reads and writes.</summary>
+	/// <summary>The record that SdtAuthenticationType_RESTInterface exposes, with the members it reads and writes; loaded and saved
+	/// through its business component, authenticationtype_bc.</summary>
 	[XmlRoot(ElementName="AuthenticationType")]
 	[XmlType(TypeName="AuthenticationType", Namespace="jalnora.security")]
 	[Serializable]
@@ -18,6 +19,22 @@ namespace Jalnora.Security.API.MySQL
 		{
 			this.context = context;
 			constructorCallingAssembly = System.Reflection.Assembly.GetCallingAssembly();
+			IGxSilentTrn obj = (IGxSilentTrn)GeneXus.Metadata.ClassLoader.FindInstance( "authenticationtype", "Jalnora.Security.API.MySQL.authenticationtype_bc", new Object[] {context}, constructorCallingAssembly);
+			obj.initialize();
+			obj.SetSDT(this, 1);
+			setTransaction( obj) ;
+			obj.SetMode("INS");
+		}
+
+		public void Load( int AV1RepId ,
+		                  string AV3AutTypeName )
+		{
+			getTransaction().LoadKey(new Object[] {AV1RepId, AV3AutTypeName});
+		}
+
+		public override Object[][] GetBCKey( )
+		{
+			return new Object[][]{new Object[]{"RepId", typeof(int)}, new Object[]{"AutTypeName", typeof(string)}};
 		}
 
 		public override void ToJSON( bool includeState )

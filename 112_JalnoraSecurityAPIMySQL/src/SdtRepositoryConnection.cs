@@ -4,7 +4,8 @@ using GeneXus.Application;
 using GeneXus.Utils;
 namespace Jalnora.Security.API.MySQL
 {
-	/// <summary>The record that SdtRepositoryConnection_RESTInterface exposes, with the members it reads and writes.</summary>
+	/// <summary>The record that SdtRepositoryConnection_RESTInterface exposes, with the members it reads and writes; loaded and saved
+	/// through its business component, repositoryconnection_bc.</summary>
 	[XmlRoot(ElementName="RepositoryConnection")]
 	[XmlType(TypeName="RepositoryConnection", Namespace="jalnora.security")]
 	[Serializable]
@@ -18,6 +19,22 @@ namespace Jalnora.Security.API.MySQL
 		{
 			this.context = context;
 			constructorCallingAssembly = System.Reflection.Assembly.GetCallingAssembly();
+			IGxSilentTrn obj = (IGxSilentTrn)GeneXus.Metadata.ClassLoader.FindInstance( "repositoryconnection", "Jalnora.Security.API.MySQL.repositoryconnection_bc", new Object[] {context}, constructorCallingAssembly);
+			obj.initialize();
+			obj.SetSDT(this, 1);
+			setTransaction( obj) ;
+			obj.SetMode("INS");
+		}
+
+		public void Load( int AV1RepId ,
+		                  string AV261RepConName )
+		{
+			getTransaction().LoadKey(new Object[] {AV1RepId, AV261RepConName});
+		}
+
+		public override Object[][] GetBCKey( )
+		{
+			return new Object[][]{new Object[]{"RepId", typeof(int)}, new Object[]{"RepConName", typeof(string)}};
 		}
 
 		public override void ToJSON( bool includeState )

@@ -4,7 +4,8 @@ using GeneXus.Application;
 using GeneXus.Utils;
 namespace Jalnora.Security.API.MySQL
 {
-	/// <summary>The record that SdtUserMemRole_RESTInterface exposes, with the members it reads and writes.</summary>
+	/// <summary>The record that SdtUserMemRole_RESTInterface exposes, with the members it reads and writes; loaded and saved
+	/// through its business component, usermemrole_bc.</summary>
 	[XmlRoot(ElementName="UserMemRole")]
 	[XmlType(TypeName="UserMemRole", Namespace="jalnora.security")]
 	[Serializable]
@@ -18,6 +19,23 @@ namespace Jalnora.Security.API.MySQL
 		{
 			this.context = context;
 			constructorCallingAssembly = System.Reflection.Assembly.GetCallingAssembly();
+			IGxSilentTrn obj = (IGxSilentTrn)GeneXus.Metadata.ClassLoader.FindInstance( "usermemrole", "Jalnora.Security.API.MySQL.usermemrole_bc", new Object[] {context}, constructorCallingAssembly);
+			obj.initialize();
+			obj.SetSDT(this, 1);
+			setTransaction( obj) ;
+			obj.SetMode("INS");
+		}
+
+		public void Load( int AV1RepId ,
+		                  string AV286UserGUID ,
+		                  long AV2UserMemRoleRoleId )
+		{
+			getTransaction().LoadKey(new Object[] {AV1RepId, AV286UserGUID, AV2UserMemRoleRoleId});
+		}
+
+		public override Object[][] GetBCKey( )
+		{
+			return new Object[][]{new Object[]{"RepId", typeof(int)}, new Object[]{"UserGUID", typeof(string)}, new Object[]{"UserMemRoleRoleId", typeof(long)}};
 		}
 
 		public override void ToJSON( bool includeState )

@@ -58,8 +58,7 @@ namespace GAM.MySQL.Tests
 		{
 			// The 3.0.4 tables of the MySQL variant hold the creating and updating user as a login
 			// (namespace\type\name); the columns the GAM schema lacks are those of this variant.
-			Reset("ALTER TABLE role ADD rolename VARCHAR(254) NULL; ALTER TABLE securitypolicy ADD secpolname VARCHAR(254) NULL;" +
-				"ALTER TABLE repositoryconnection ADD repconcreuser VARCHAR(500) NULL, ADD repconupduser VARCHAR(500) NULL;" +
+			Reset("ALTER TABLE repositoryconnection ADD repconcreuser VARCHAR(500) NULL, ADD repconupduser VARCHAR(500) NULL;" +
 				"ALTER TABLE authenticationtype ADD auttypecreuser VARCHAR(500) NULL, ADD auttypeupduser VARCHAR(500) NULL;" +
 				"INSERT INTO user (userid, username, usernamespace, userauttypename, userguid, userisdlt) VALUES " +
 				"(1, 'admin', 'local', 'local', 'admin-guid', 0), (2, 'bob', 'local', 'local', 'bob-guid', 0);" +

@@ -5,7 +5,6 @@ using GeneXus.Data.NTier;
 using GeneXus.Http;
 using GeneXus.Utils;
 using gamgenerateguid = GAM.API.gamgenerateguid;
-using gamreturnidentificator = GAM.API.gamreturnidentificator;
 using usergetlogin = GAM.API.usergetlogin;
 namespace Jalnora.Security.API.MySQL
 {
@@ -212,7 +211,8 @@ namespace Jalnora.Security.API.MySQL
 			bcApplication.gxTpr_Appupduser = new usergetlogin(context).executeUdp( );
 			bcApplication.gxTpr_Appupddate = DateTimeUtil.ServerNow( context, "DEFAULT");
 			long id;
-			new gamreturnidentificator(context).execute( bcApplication.gxTpr_Repid, "Application", out id);
+			DateTime now = bcApplication.gxTpr_Appupddate;
+			new gamreturnidentificator(context).execute( bcApplication.gxTpr_Repid, "Application", ref now, out id);
 			bcApplication.gxTpr_Appid = id;
 			pr_default.execute(2, Values());
 			if ( pr_default.getStatus(2) == 1 )

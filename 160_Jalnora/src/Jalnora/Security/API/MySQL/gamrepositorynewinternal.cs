@@ -14,6 +14,11 @@ using GeneXus.Printer;
 using GeneXus.XML;
 using GeneXus.Web.Security;
 using Jalnora.Security.API.MySQL;
+using SdtConnection = GAM.API.SdtConnection;
+using gxdomaingamerrormessages = GAM.API.gxdomaingamerrormessages;
+using gamgenerateguid = GAM.API.gamgenerateguid;
+using gamreturnrepositorykey = GAM.API.gamreturnrepositorykey;
+using gamgeneraterepositoryversion = GAM.API.gamgeneraterepositoryversion;
 namespace Jalnora.Security.API.MySQL
 {
    public class gamrepositorynewinternal : GXProcedure
