@@ -88,6 +88,7 @@ namespace GAM.MySQL.Tests
 			create.gxTpr_Name = "First";
 			Assert.True(Create(create, out created, out errors));
 			string adminGuid = created.gxTpr_Adminuserguid;
+			string connectionFile = created.gxTpr_Connectionfile;
 
 			// A second repository of the namespace reuses the administrator of the right password, refuses another one.
 			var second = new SdtRepositoryCreateSDT(new GxContext());
@@ -108,6 +109,27 @@ namespace GAM.MySQL.Tests
 			third.gxTpr_Administratoruserpassword = "other";
 			Assert.False(Create(third, out created, out errors));
 			Assert.Equal(49L, ((SdtErrorSDT)errors.Item(1)).gxTpr_Code);
+
+			// Without leave to use it, a namespace in use is refused unless the connection file proves it (there is none here).
+			third.gxTpr_Allowuseexistingnamespace = false;
+			Assert.False(Create(third, out created, out errors));
+			Assert.Equal(170L, ((SdtErrorSDT)errors.Item(1)).gxTpr_Code);
+			Assert.Contains("Shop", ((SdtErrorSDT)errors.Item(1)).gxTpr_Message);
+
+			// The connection file of the namespace's first repository (its user and password) proves it.
+			string path = System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "connection.gam");
+			System.IO.File.WriteAllText(path, connectionFile);
+			var fourth = new SdtRepositoryCreateSDT(new GxContext());
+			fourth.gxTpr_Namespace = "Shop";
+			fourth.gxTpr_Name = "Fourth";
+			try
+			{
+				Assert.True(Create(fourth, out created, out errors));
+			}
+			finally
+			{
+				System.IO.File.Delete(path);
+			}
 		}
 	}
 }

@@ -5,7 +5,6 @@ using GeneXus.Data.NTier;
 using GeneXus.Data.NTier.ADO;
 using GeneXus.Procedure;
 using GeneXus.Utils;
-using gxdomaingamerrormessages = GAM.API.gxdomaingamerrormessages;
 namespace Jalnora.Security.API.MySQL
 {
    /// <summary>

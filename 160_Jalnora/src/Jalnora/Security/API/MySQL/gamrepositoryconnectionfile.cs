@@ -7,7 +7,6 @@ using GeneXus.Encryption;
 using GeneXus.Procedure;
 using GeneXus.Utils;
 using SdtConnection = GAM.API.SdtConnection;
-using gxdomaingamerrormessages = GAM.API.gxdomaingamerrormessages;
 namespace Jalnora.Security.API.MySQL
 {
    /// <summary>

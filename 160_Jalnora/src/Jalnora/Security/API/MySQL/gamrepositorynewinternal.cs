@@ -15,7 +15,6 @@ using GeneXus.XML;
 using GeneXus.Web.Security;
 using Jalnora.Security.API.MySQL;
 using SdtConnection = GAM.API.SdtConnection;
-using gxdomaingamerrormessages = GAM.API.gxdomaingamerrormessages;
 using gamgenerateguid = GAM.API.gamgenerateguid;
 using gamreturnrepositorykey = GAM.API.gamreturnrepositorykey;
 using gamgeneraterepositoryversion = GAM.API.gamgeneraterepositoryversion;
