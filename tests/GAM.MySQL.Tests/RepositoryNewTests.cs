@@ -47,6 +47,7 @@ namespace GAM.MySQL.Tests
 			Assert.Equal("sales", Run("SELECT repconuser FROM repositoryconnection WHERE repid = " + repId + " AND repconname = 'SalesRepo'"));
 			Assert.Equal("sales123", Crypto.Decrypt64((string)Run("SELECT repconpwd FROM repositoryconnection WHERE repid = " + repId), created.gxTpr_Encriptionkey));
 			Assert.Contains("<UserName>sales</UserName>", created.gxTpr_Connectionfile);
+			Assert.Equal("GAM Backend", Run("SELECT appname FROM application WHERE repid = " + repId));
 
 			// The administrator: its password hashed with its GUID, its Administrator role as main role and membership.
 			var context = new GxContext();
