@@ -38,6 +38,12 @@ namespace GeneXus.Programs
 			get { return ((CaldaTro.WebIdeProxy.GxEntityKey)ExternalInstance).IsEmpty ? 0 : ((CaldaTro.WebIdeProxy.GxEntityKey)ExternalInstance).Id; }
 		}
 
+		/// <summary>The key's type as a lower-case GUID; empty for an empty key.</summary>
+		public string gxTpr_Type
+		{
+			get { return ((CaldaTro.WebIdeProxy.GxEntityKey)ExternalInstance).IsEmpty ? "" : ((CaldaTro.WebIdeProxy.GxEntityKey)ExternalInstance).Type.ToString(); }
+		}
+
 		public string serialize( )
 		{
 			return ((CaldaTro.WebIdeProxy.GxEntityKey)ExternalInstance).Serialize();

@@ -38,6 +38,17 @@ namespace GeneXus.Programs
 			return ((CaldaTro.WebIdeProxy.Helpers.GxUtil)ExternalInstance).GetUniqueGuidStr();
 		}
 
+		public bool startswith( string gxTp_text ,
+		                        string gxTp_substr )
+		{
+			return CaldaTro.WebIdeProxy.Helpers.GxUtil.StartsWith(gxTp_text, gxTp_substr);
+		}
+
+		public void debugerror( string gxTp_message )
+		{
+			CaldaTro.WebIdeProxy.Helpers.GxUtil.DebugError(gxTp_message);
+		}
+
 		#region ExternalInstance
 		public object ExternalInstance
 		{

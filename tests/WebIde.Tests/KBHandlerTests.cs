@@ -98,5 +98,22 @@ namespace WebIde.Tests
 		{
 			Assert.Equal("Main# no documentation found.", kb.Site.Get("aeditabledocumentloader.aspx", AttributeType + "-99"));
 		}
-	}
+	
+		/// <summary>The theme style tree's first level: the "Classes" node of the theme named (its id leads to the theme's classes).</summary>
+		[Fact]
+		public void TheThemeStyleTreeStartsWithTheClassesOfTheTheme()
+		{
+			JArray root = JArray.Parse(kb.Site.Get("athemestyleloaderforsd.aspx", "Node=ROOT" + AttributeType + "-1"));
+			Assert.Equal("TSCLSS" + AttributeType + "-1", (string)Assert.Single(root)["id"]);
+			Assert.Equal("Classes", (string)root[0]["text"]);
+			Assert.False((bool)root[0]["leaf"]);
+		}
+
+		/// <summary>The web form service answers a picture of the form (here of a key that is no transaction: the picture of what failed).</summary>
+		[Fact]
+		public void TheWebFormServiceAnswersAPicture()
+		{
+			Assert.StartsWith("PNG", kb.Site.Get("agetwebformservice.aspx", AttributeType + "-1,").Substring(1));
+		}
+}
 }
