@@ -1,3 +1,5 @@
+using System;
+using Jalnora.Architecture.Common.Helpers;
 using Jalnora.Architecture.Common.Objects;
 
 namespace CaldaTro.WebIdeProxy
@@ -31,6 +33,61 @@ namespace CaldaTro.WebIdeProxy
         {
             get { return m_version.ModelVersion.GetDesignModel().GetPropertyValue<bool>(CaldaTro.Common.Properties.MODEL.ProtectedVersion); }
             set { m_version.ModelVersion.GetDesignModel().SetPropertyValue(CaldaTro.Common.Properties.MODEL.ProtectedVersion, value); }
+        }
+    
+        public bool IsFrozen
+        {
+            get { return m_version.IsFrozen; }
+        }
+
+        public int ParentId
+        {
+            get { return m_version.ParentId; }
+        }
+
+        /// <summary>
+        /// A new version branched from this one (a frozen version); false with the error's text when it fails.
+        /// </summary>
+        public bool CreateVersion(string name, string description, out string errorDescription, out int newVersionId)
+        {
+            return Run(() => KBVersionHelper.BranchModel(name, description, m_version), out errorDescription, out newVersionId);
+        }
+
+        /// <summary>
+        /// Freezes this version into a new frozen version; false with the error's text when it fails.
+        /// </summary>
+        public bool Freeze(string name, string description, out string errorDescription, out int newVersionId)
+        {
+            return Run(() => KBVersionHelper.FreezeModel(name, description, m_version), out errorDescription, out newVersionId);
+        }
+
+        public bool CanRemoveVersion()
+        {
+            return KBVersionHelper.CanRemoveVersion(m_version);
+        }
+
+        public void RemoveVersion()
+        {
+            KBVersionHelper.RemoveVersion(m_version);
+        }
+
+        private static bool Run(Func<KBVersion> operation, out string errorDescription, out int newVersionId)
+        {
+            errorDescription = string.Empty;
+            newVersionId = 0;
+            try
+            {
+                KBVersion version = operation();
+                if (version == null)
+                    return false;
+                newVersionId = version.Id;
+                return true;
+            }
+            catch (Exception ex)
+            {
+                errorDescription = ex.Message;
+                return false;
+            }
         }
     }
 }

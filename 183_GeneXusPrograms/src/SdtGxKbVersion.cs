@@ -48,6 +48,48 @@ namespace GeneXus.Programs
 			}
 		}
 
+		public bool gxTpr_Isfrozen
+		{
+			get { return ((CaldaTro.WebIdeProxy.GxKbVersion)ExternalInstance).IsFrozen; }
+		}
+
+		public int gxTpr_Parentid
+		{
+			get { return ((CaldaTro.WebIdeProxy.GxKbVersion)ExternalInstance).ParentId; }
+		}
+
+		public bool gxTpr_Protectedversion
+		{
+			get { return ((CaldaTro.WebIdeProxy.GxKbVersion)ExternalInstance).ProtectedVersion; }
+			set { ((CaldaTro.WebIdeProxy.GxKbVersion)ExternalInstance).ProtectedVersion = value; }
+		}
+
+		public bool createversion( string gxTp_name ,
+		                           string gxTp_description ,
+		                           out string gxTp_errorDescription ,
+		                           out int gxTp_newVersionId )
+		{
+			return ((CaldaTro.WebIdeProxy.GxKbVersion)ExternalInstance).CreateVersion(gxTp_name, gxTp_description, out gxTp_errorDescription, out gxTp_newVersionId);
+		}
+
+		public bool freeze( string gxTp_name ,
+		                    string gxTp_description ,
+		                    out string gxTp_errorDescription ,
+		                    out int gxTp_newVersionId )
+		{
+			return ((CaldaTro.WebIdeProxy.GxKbVersion)ExternalInstance).Freeze(gxTp_name, gxTp_description, out gxTp_errorDescription, out gxTp_newVersionId);
+		}
+
+		public bool canremoveversion( )
+		{
+			return ((CaldaTro.WebIdeProxy.GxKbVersion)ExternalInstance).CanRemoveVersion();
+		}
+
+		public void removeversion( )
+		{
+			((CaldaTro.WebIdeProxy.GxKbVersion)ExternalInstance).RemoveVersion();
+		}
+
 		#region ExternalInstance
 		public object ExternalInstance
 		{

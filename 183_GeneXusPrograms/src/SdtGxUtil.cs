@@ -38,6 +38,11 @@ namespace GeneXus.Programs
 			return ((CaldaTro.WebIdeProxy.Helpers.GxUtil)ExternalInstance).GetUniqueGuidStr();
 		}
 
+		public void invalidoperationexception( )
+		{
+			CaldaTro.WebIdeProxy.Helpers.GxUtil.InvalidOperationException();
+		}
+
 		public bool startswith( string gxTp_text ,
 		                        string gxTp_substr )
 		{

@@ -46,8 +46,9 @@ namespace WebIde.Tests
 			Assert.False((bool)root[0]["leaf"]);
 
 			JArray children = JArray.Parse(kb.Site.Get("amodeltreeloader.aspx", "Node=" + root[0]["id"]));
-			Assert.Equal(new[] { "CustomerId", "CustomerName" }, children.Select(node => (string)node["text"]));
-			Assert.All(children, node => Assert.StartsWith(AttributeType + "-", (string)node["id"]));
+			// The two attributes and the language (the KB's objects are all in its root module).
+			Assert.Equal(new[] { "CustomerId", "CustomerName", "Spanish" }, children.Select(node => (string)node["text"]));
+			Assert.All(children.Take(2), node => Assert.StartsWith(AttributeType + "-", (string)node["id"]));
 			Assert.All(children, node => Assert.True((bool)node["leaf"]));
 		}
 
@@ -114,6 +115,43 @@ namespace WebIde.Tests
 		public void TheWebFormServiceAnswersAPicture()
 		{
 			Assert.StartsWith("PNG", kb.Site.Get("agetwebformservice.aspx", AttributeType + "-1,").Substring(1));
+		}
+
+		/// <summary>The translations grid lists the KB's messages with their translation in the language, filtered by the query and to those without one.</summary>
+		[Fact]
+		public void TheTranslationsGridListsTheMessagesWithTheirTranslation()
+		{
+			System.Xml.Linq.XNamespace ns = "NormeTra_Manager";
+			var all = System.Xml.Linq.XElement.Parse(kb.Site.Post("atranslationsloader.aspx", kb.LanguageKey, "start=0&limit=10&query="));
+			Assert.Equal("2", (string)all.Element(ns + "Total"));
+			Assert.Equal(new[] { "Customer:Cliente", "Invoice:" }, all.Descendants(ns + "Item").Select(item => (string)item.Element(ns + "Msg") + ":" + (string)item.Element(ns + "Trn")).OrderBy(text => text));
+
+			var untranslated = System.Xml.Linq.XElement.Parse(kb.Site.Post("atranslationsloader.aspx", kb.LanguageKey, "start=0&limit=10&query=&OnlyWithoutTranslation=true"));
+			Assert.Equal(new[] { "Invoice" }, untranslated.Descendants(ns + "Msg").Select(msg => msg.Value));
+			// The query is a prefix of the message or of its translation, in any case.
+			Assert.Equal("1", (string)System.Xml.Linq.XElement.Parse(kb.Site.Post("atranslationsloader.aspx", kb.LanguageKey, "start=0&limit=10&query=cli")).Element(ns + "Total"));
+		}
+
+		/// <summary>
+		/// The version handler: the trunk can't be removed; a version that isn't frozen is frozen into a new version
+		/// (answered as frozen), which can be removed, answering its parent.
+		/// </summary>
+		[Fact]
+		public void TheVersionHandlerFreezesAndRemovesAVersion()
+		{
+			Assert.Equal("canremove=0 code=0 description=", Answer("method=canremove&versionid=1"));
+
+			string frozen = Answer("method=newversion&versionid=1&newversionname=Release1");
+			Assert.Matches("^newversionid=[0-9]+ code=0 description=$", frozen);
+			string id = frozen.Split(' ')[0].Split('=')[1];
+			Assert.Equal("protectedversion=2 code=0 description=", Answer("method=protectedversion&versionid=" + id));
+			Assert.Equal("canremove=1 code=0 description=", Answer("method=canremove&versionid=" + id));
+			Assert.Equal("parentid=1 code=0 description=", Answer("method=remove&versionid=" + id));
+		}
+
+		string Answer(string query)
+		{
+			return string.Join(" ", JArray.Parse(kb.Site.Get("aversionrequesthandler.aspx", query)).Select(item => (string)item["Key"] + "=" + (string)item["Value"]));
 		}
 }
 }
