@@ -133,20 +133,20 @@ namespace WebIde.Tests
 		}
 
 		/// <summary>
-		/// The version handler: the trunk can't be removed; a version that isn't frozen is frozen into a new version
-		/// (answered as frozen), which can be removed, answering its parent.
+		/// The version handler: the trunk (version 0) can't be removed; a version that isn't frozen is frozen into a
+		/// new version (answered as frozen), which can be removed, answering its parent, the trunk.
 		/// </summary>
 		[Fact]
 		public void TheVersionHandlerFreezesAndRemovesAVersion()
 		{
-			Assert.Equal("canremove=0 code=0 description=", Answer("method=canremove&versionid=1"));
+			Assert.Equal("canremove=0 code=0 description=", Answer("method=canremove&versionid=0"));
 
-			string frozen = Answer("method=newversion&versionid=1&newversionname=Release1");
+			string frozen = Answer("method=newversion&versionid=0&newversionname=Release1");
 			Assert.Matches("^newversionid=[0-9]+ code=0 description=$", frozen);
 			string id = frozen.Split(' ')[0].Split('=')[1];
 			Assert.Equal("protectedversion=2 code=0 description=", Answer("method=protectedversion&versionid=" + id));
 			Assert.Equal("canremove=1 code=0 description=", Answer("method=canremove&versionid=" + id));
-			Assert.Equal("parentid=1 code=0 description=", Answer("method=remove&versionid=" + id));
+			Assert.Equal("parentid=0 code=0 description=", Answer("method=remove&versionid=" + id));
 		}
 
 		string Answer(string query)
