@@ -1634,6 +1634,7 @@ namespace Jalnora.FrameworkDE
 		services.AddService(null, new ToolWindowsService(form, packages.Packages));
 		services.AddService(null, new ToolsOptionsService(form));
 		services.AddService(null, new ProductInfoService());
+		services.AddService(null, new KBService());
 		services.AddService(null, new Jalnora.FrameworkDE.ToolTipService());
 		services.AddService(null, new Jalnora.FrameworkDE.MenuService(form));
 		services.AddService(null, new Jalnora.Core.UI.Services.HelpService(System.IO.Path.Combine(Application.StartupPath, "Help")));

@@ -1,0 +1,95 @@
+using System;
+using Jalnora.Architecture.Common.Events;
+using Jalnora.Architecture.Common.Objects;
+using Jalnora.Architecture.Common.Services;
+using Jalnora.Architecture.UI.Framework.Services;
+using Microsoft.Practices.CompositeUI.EventBroker;
+
+namespace Jalnora.FrameworkDE
+{
+	/// <summary>
+	/// The IDE's knowledge base service (UIServices.KB), which the start registers: it follows the
+	/// knowledge base that is opened, created and closed (the knowledge base events) and tells the
+	/// packages of the current knowledge base and its design model.
+	/// </summary>
+	internal sealed class KBService : AbstractService, IKBService
+	{
+		private KnowledgeBase m_KB;
+		private KBModel m_Model;
+
+		public override Guid Id { get { return UIServicesGuid.SKBService; } }
+
+		public KnowledgeBase CurrentKB { get { return m_KB; } }
+		public KBModel CurrentModel { get { return m_Model; } }
+		public Module DefaultModule { get { return m_Model == null ? null : Module.GetRoot(m_Model); } }
+		public KBEnvironment WorkingEnvironment { get { return m_Model == null ? null : m_Model.Environment; } }
+
+		public void CopyModel(KBModel from, KBModel to)
+		{
+			from.KB.CopyModel(from, to);
+		}
+
+		public event KBEventHandler KBCreated;
+		public event KBEventHandler CurrentKBChanged;
+		public event KBEventHandler KBPropertiesChanged;
+		public event ModelEventHandler ModelCreated;
+		public event ModelEventHandler CurrentModelChanged;
+
+		[EventSubscription("event://KnowledgeBase/KBOpened")]
+		public void OnKBOpened(object sender, KBEventArgs e)
+		{
+			SetCurrent(e.KnowledgeBase, e.KnowledgeBase.DesignModel);
+		}
+
+		[EventSubscription("event://KnowledgeBase/AfterCloseKB")]
+		public void OnAfterCloseKB(object sender, EventArgs e)
+		{
+			if (sender == m_KB)
+				SetCurrent(null, null);
+		}
+
+		[EventSubscription("event://KnowledgeBase/AfterCreateKB")]
+		public void OnAfterCreateKB(object sender, KBEventArgs e)
+		{
+			if (KBCreated != null)
+				KBCreated(e.KnowledgeBase);
+		}
+
+		[EventSubscription("event://KnowledgeBase/AfterSaveKBProperties")]
+		public void OnAfterSaveKBProperties(object sender, KBEventArgs e)
+		{
+			if (KBPropertiesChanged != null)
+				KBPropertiesChanged(e.KnowledgeBase);
+		}
+
+		[EventSubscription("event://KnowledgeBase/CreatingModel")]
+		public void OnCreatingModel(object sender, KBModelEventArgs e)
+		{
+			if (ModelCreated != null)
+				ModelCreated(null, e.KBModel);
+		}
+
+		/// <summary>
+		/// Setting the active version makes another design model current.
+		/// </summary>
+		[EventSubscription("event://KnowledgeBase/AfterSetActiveVersion")]
+		public void OnAfterSetActiveVersion(object sender, KBVersionEventArgs e)
+		{
+			if (e.KnowledgeBase == m_KB)
+				SetCurrent(m_KB, m_KB.DesignModel);
+		}
+
+		private void SetCurrent(KnowledgeBase kb, KBModel model)
+		{
+			KnowledgeBase previousKB = m_KB;
+			KBModel previousModel = m_Model;
+			m_KB = kb;
+			m_Model = model;
+
+			if (previousKB != kb && CurrentKBChanged != null)
+				CurrentKBChanged(kb);
+			if (previousModel != model && CurrentModelChanged != null)
+				CurrentModelChanged(previousModel, model);
+		}
+	}
+}
