@@ -1635,6 +1635,7 @@ namespace Jalnora.FrameworkDE
 		services.AddService(null, new ToolsOptionsService(form));
 		services.AddService(null, new ProductInfoService());
 		services.AddService(null, new KBService());
+		services.AddService(null, new DocumentManagerService());
 		services.AddService(null, new Jalnora.FrameworkDE.ToolTipService());
 		services.AddService(null, new Jalnora.FrameworkDE.MenuService(form));
 		services.AddService(null, new Jalnora.Core.UI.Services.HelpService(System.IO.Path.Combine(Application.StartupPath, "Help")));
