@@ -1629,6 +1629,8 @@ namespace Jalnora.FrameworkDE
 
 		Jalnora.Layers.Framework.GeneralPackageManager packages = Jalnora.Layers.Framework.GeneralPackageManager.Manager;
 		Jalnora.Architecture.Common.Packages.PackageManager.Manager = packages;
+		// The core package (the module and category object types every KB holds), as the business layer's start adds it.
+		packages.AddPackage(Jalnora.Architecture.Common.CommonLayer.Package);
 		Jalnora.Architecture.Common.Packages.PackagesCatalog catalog = new Jalnora.Architecture.Common.Packages.PackagesCatalog();
 		packages.LoadPackages(true, ref catalog);
 		services.AddService(null, new ToolWindowsService(form, packages.Packages));
