@@ -17,8 +17,8 @@ using Xunit;
 namespace Jalnora.IDE.Tests
 {
 	/// <summary>
-	/// The IDE started as its Main starts it (MdiMainWindow.Start) over the IDE's own Packages/ folder
-	/// (034's build output, where the debugger's UI package 085 goes), and a KB of the KB store (the SQL
+	/// The IDE started as its Main starts it (MdiMainWindow.Start) beside its build output (034's) with the
+	/// debugger's packages of its Packages/ folder (085, where its build puts it, and 084), and a KB of the KB store (the SQL
 	/// Server stand-in, in-process) created and closed: the KB service follows it and the debugger
 	/// package, which the host initialised, follows the service.
 	/// </summary>
@@ -38,6 +38,21 @@ namespace Jalnora.IDE.Tests
 			return Path.Combine(root.FullName, "034_JalnoraFrameworkDE", "bin", configuration, bin.Name);
 		}
 
+		/// <summary>
+		/// A packages folder with the debugger's packages and libraries of the IDE's Packages/. The full-text search
+		/// package (088) there saves the KB user through UIServices.Objects when a KB opens, a service the IDE does not
+		/// register yet, so the whole folder is not used.
+		/// </summary>
+		static string DebuggerPackages(string ide)
+		{
+			string packages = Path.Combine(Path.GetTempPath(), "ide_debugger_packages");
+			Directory.CreateDirectory(packages);
+			foreach (string library in new[] { "Jalnora.Packages.Debugx.UI", "Jalnora.Packages.Debugx.BL", "Jalnora.Debugx.Common", "CaldaTro.Debugx.ObjectModel",
+				"CaldaTro.Debugx.SocketServer", "CaldaTro.Debugx.Specifier", "VisualHint.SmartPropertyGrid", "Jalnora.Packages.Patterns" })
+				File.Copy(Path.Combine(ide, "Packages", library + ".dll"), Path.Combine(packages, library + ".dll"), true);
+			return packages;
+		}
+
 		[Fact]
 		public void TheStartedIDEFollowsTheKBCreatedAndClosedAndTheDebuggerPackageFollowsIt()
 		{
@@ -53,7 +68,7 @@ namespace Jalnora.IDE.Tests
 			GxServiceManager previous = GxServiceManager.Services;
 			GxServiceManager.Services = new IdeServices();
 			PathHelper.StartupPath = ide;
-			GeneralPackageManager.Manager.PackagesDirectory = Path.Combine(ide, "Packages");
+			GeneralPackageManager.Manager.PackagesDirectory = DebuggerPackages(ide);
 			try
 			{
 				using (StandInServer server = new StandInServer())
