@@ -32,6 +32,46 @@ namespace Jalnora.Architecture.Tests
 			}
 		}
 
+		public class BaseSubscriber
+		{
+			public int Calls;
+
+			[EventSubscription("event://Tests/Ping")]
+			public virtual void OnPing(object sender, EventArgs e)
+			{
+				Calls++;
+			}
+		}
+
+		/// <summary>Overrides a subscribed method and marks it again, as packages override AbstractPackage.OnAfterOpenKB.</summary>
+		public class OverridingSubscriber : BaseSubscriber
+		{
+			[EventSubscription("event://Tests/Ping")]
+			public override void OnPing(object sender, EventArgs e)
+			{
+				base.OnPing(sender, e);
+			}
+		}
+
+		[Fact]
+		public void ASubscriberOverridingASubscribedMethodIsCalledOncePerEvent()
+		{
+			Publisher publisher = new Publisher();
+			OverridingSubscriber subscriber = new OverridingSubscriber();
+			EventsService.Events.Participate(publisher);
+			EventsService.Events.Participate(subscriber);
+			try
+			{
+				publisher.Raise();
+				Assert.Equal(1, subscriber.Calls);
+			}
+			finally
+			{
+				EventsService.Events.Revoke(subscriber);
+				EventsService.Events.Revoke(publisher);
+			}
+		}
+
 		[Fact]
 		public void APublishedEventReachesTheSubscribersUntilTheyLeave()
 		{

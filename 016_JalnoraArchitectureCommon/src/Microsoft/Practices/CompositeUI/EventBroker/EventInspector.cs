@@ -77,10 +77,15 @@ namespace Microsoft.Practices.CompositeUI.EventBroker
 
 		private static void ProcessSubscriptions(object item, WorkItem workItem, bool register)
 		{
+			// An override carries its base method's subscription (attributes read with inherit), so the base
+			// method it overrides is not subscribed again.
+			System.Collections.Generic.HashSet<RuntimeMethodHandle> visited = new System.Collections.Generic.HashSet<RuntimeMethodHandle>();
 			for (Type type = item.GetType(); type != null; type = type.BaseType)
 			{
 				foreach (MethodInfo method in type.GetMethods(Members | BindingFlags.DeclaredOnly))
 				{
+					if (!visited.Add(method.GetBaseDefinition().MethodHandle))
+						continue;
 					foreach (EventSubscriptionAttribute attr in method.GetCustomAttributes(typeof(EventSubscriptionAttribute), true))
 					{
 						EventTopic topic = GetTopic(workItem, attr.Topic);
