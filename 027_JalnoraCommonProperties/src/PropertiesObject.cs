@@ -21,6 +21,11 @@ namespace Jalnora.Common.Properties
         public event PropertyValueChangedHandler PropertyValueChanged;
 
         /// <summary>
+        /// Raised when a property change affects dependent properties (PropertyValueChangedArgs.PropertiesAffected).
+        /// </summary>
+        public event Jalnora.Common.Controls.Properties.PropertyHasDependant OnHasDependant;
+
+        /// <summary>
         /// Raised before each property read from XML is set; a handler may cancel it.
         /// </summary>
         public event EventHandler<PropertyEventArgs> BeforeDeserializeProperty;

@@ -43,5 +43,10 @@ namespace Jalnora.Common.Properties
         {
             get { return Value; }
         }
+
+        /// <summary>
+        /// The properties whose values depend on the changed one (PropertiesObject.OnHasDependant).
+        /// </summary>
+        public string[] PropertiesAffected { get; set; } = new string[0];
     }
 }

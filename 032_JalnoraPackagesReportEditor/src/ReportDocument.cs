@@ -129,7 +129,7 @@ namespace Jalnora.Packages.ReportEditor
                 {
                     if (rBand is ReportBand)
                     {
-                        Band band = Controls.ReportControlFactory.CreateBand((ReportBand)rBand);
+                        Band band = Jalnora.Packages.ReportEditor.Controls.ReportControlFactory.CreateBand((ReportBand)rBand);
                         if(band!=null)
                         {
                             this.Bands.Add(band);

@@ -23,7 +23,8 @@ using CaldaTro.Common.Parts.Layout;
 using CaldaTro.Common.Helpers;
 using Jalnora.FrameworkDE.Resources;
 using Jalnora.Editors.Common.Report;
-using Jalnora.Editors.Common.Report.Settings;
+using static Jalnora.Editors.Common.Report.Settings;
+using System.ComponentModel.Design.Serialization;
 using Jalnora.Packages.ReportEditor.Controls;
 using Jalnora.Packages.ReportEditor.Services;
 using Jalnora.Architecture.Common.Services;
@@ -337,7 +338,7 @@ namespace Jalnora.Packages.ReportEditor.Commands
 			{
 				dialogInfo.Object = kbObjectContextService.KBObject;
 			}
-			IList<object> objectList = Jalnora.Architecture.Common.Services.Services.GetService<ISelectAttributeVariableService>().SelectAttributeVariable(dialogInfo);
+			IList<object> objectList = Jalnora.Architecture.Common.Services.Services.GetService<CaldaTro.Common.Services.ISelectAttributeVariableService>().SelectAttributeVariable(dialogInfo);
 
 			// An empty result is taken as cancel, so the caller gets false and a null list.
 			if (objectList.Count == 0) //cancel.
@@ -407,8 +408,8 @@ namespace Jalnora.Packages.ReportEditor.Commands
 					DataObject data;
 					if ((data = toolItem.DragDataObject as DataObject) != null)
 					{
-						ToolboxItem item;
-						if ((item = data.GetData(typeof(ToolboxItem)) as ToolboxItem) != null)
+						System.Drawing.Design.ToolboxItem item;
+						if ((item = data.GetData(typeof(System.Drawing.Design.ToolboxItem)) as System.Drawing.Design.ToolboxItem) != null)
 						{
 							GroupBand targetBand = GetTargetBand();
 							if (targetBand != null)
@@ -417,9 +418,9 @@ namespace Jalnora.Packages.ReportEditor.Commands
 								{
 									// Only created components that are XRControls are added to the
 									// band; others are ignored.
-									IComponent[] ctrls = item.CreateComponents(designerHost);
+									System.ComponentModel.IComponent[] ctrls = item.CreateComponents(designerHost);
 
-									foreach (IComponent comp in ctrls)
+									foreach (System.ComponentModel.IComponent comp in ctrls)
 									{
 										if (comp is XRControl)
 										{
@@ -744,7 +745,7 @@ namespace Jalnora.Packages.ReportEditor.Commands
                         using (ScopedModelObjectCache scopedCache = new ScopedModelObjectCache())
                         {
                             ICollection<IStructureItem> selectedMembers;
-                            if (!Jalnora.Architecture.Common.Services.Services.GetService<ISelectAttributeVariableService>().SelectMembers(att, out selectedMembers))
+                            if (!Jalnora.Architecture.Common.Services.Services.GetService<CaldaTro.Common.Services.ISelectAttributeVariableService>().SelectMembers(att, out selectedMembers))
                                 continue;
 
                             IStructureItem structLevel = StructureHelper.GetAssociatedLevel(att);

@@ -66,13 +66,13 @@ namespace Jalnora.Packages.ReportEditor.Controls
         {
             switch (borderStyle)
             {
-                case (int)CaldaTro.Common.Properties.RPT_LINE.BorderStyle_Enum.Dash:
+                case (int)CaldaTro.Common.Properties.RPT_LINE.BorderStyle_Enum.Dotted:
                     return new float[] { 1, 2 };
-                case (int)CaldaTro.Common.Properties.RPT_LINE.BorderStyle_Enum.DashDot:
+                case (int)CaldaTro.Common.Properties.RPT_LINE.BorderStyle_Enum.Dashed:
                     return new float[] { 4, 2 };
-                case (int)CaldaTro.Common.Properties.RPT_LINE.BorderStyle_Enum.DashDotDot:
+                case (int)CaldaTro.Common.Properties.RPT_LINE.BorderStyle_Enum.LongDashed:
                     return new float[] { 6, 2 };
-                case (int)CaldaTro.Common.Properties.RPT_LINE.BorderStyle_Enum.L_Dash:
+                case (int)CaldaTro.Common.Properties.RPT_LINE.BorderStyle_Enum.LongDotDashed:
                     return new float[] { 6, 2, 1, 2 };
                 default:
                     return new float[] { 1 };

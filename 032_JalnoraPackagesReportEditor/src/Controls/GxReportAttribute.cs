@@ -189,7 +189,7 @@ namespace Jalnora.Packages.ReportEditor.Controls
 			info.Filter = TypedObjectKind.Attribute | TypedObjectKind.Variable;
 			info.MultiSelection = false;
 
-			IList<object> selectedObjects = GenexusUIServices.SelectAttributeVariable.SelectAttributeVariable(info);
+			IList<object> selectedObjects = ElderenUIServices.SelectAttributeVariable.SelectAttributeVariable(info);
 
 			if (selectedObjects.Count <= 0)
 				return false;
@@ -201,22 +201,22 @@ namespace Jalnora.Packages.ReportEditor.Controls
 			// The reference is kept even if member selection below is cancelled or yields nothing.
 			_component.AttributeReference = new AttributeVariableReference(typedObject);
 
-			if (typedObject.Type.IsStructuredType())
+			if (StructureHelper.IsStructuredType(typedObject.Type))
 			{
 				using (new ScopedModelObjectCache())
 				{
 					ICollection<IStructureItem> selectedMembers;
-					if (!Services.GetService<ISelectAttributeVariableService>().SelectMembers(typedObject, out selectedMembers))
+					if (!ElderenUIServices.SelectAttributeVariable.SelectMembers(typedObject, out selectedMembers))
 						return false;
 
-					IStructureItem assoctiedLevel = typedObject.GetAssociatedLevel();
+					IStructureItem assoctiedLevel = StructureHelper.GetAssociatedLevel(typedObject);
 					// Only the first leaf member with a qualified name is used. For example,
 					// reference S and member path A.B give the specifier "S.A.B".
 					foreach (IStructureItem selectedMember in selectedMembers)
 					{
 						if (selectedMember.IsLeafItem)
 						{
-							string qName = assoctiedLevel.GetFullMemberName(selectedMember);
+							string qName = StructureHelper.GetFullMemberName(assoctiedLevel, selectedMember);
 							if (!string.IsNullOrEmpty(qName))
 							{
 								_component.SdtFieldSpecifier = new SDTItemType(new ParseableString(document.Object, string.Format("{0}.{1}", _component.AttributeReference.Name, qName)));
@@ -281,7 +281,7 @@ namespace Jalnora.Packages.ReportEditor.Controls
 
 		#region IOutlinerItem Members
 
-		Image IOutlinerItem.Image
+		System.Drawing.Image IOutlinerItem.Image
 		{
 			get { return Jalnora.Common.Helpers.GDI.GdiHelper.ToBitmap(Images.Edit); }
 		}

@@ -27,7 +27,7 @@ using CaldaTro.Common.Types;
 using CaldaTro.Common.Objects.Reports;
 using CaldaTro.Common.Objects;
 using CaldaTro.Common.Objects.Visualizations;
-using CaldaTro.Common.Properties;
+using static CaldaTro.Common.Properties;
 using Jalnora.Udm.Framework;
 using CaldaTro.Common;
 using CaldaTro.UI.Resources;

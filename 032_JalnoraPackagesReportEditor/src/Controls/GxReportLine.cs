@@ -25,7 +25,7 @@ using CaldaTro.Common.Types;
 using CaldaTro.Common.Objects.Reports;
 using CaldaTro.Common.Objects;
 using CaldaTro.Common.Objects.Visualizations;
-using CaldaTro.Common.Properties;
+using static CaldaTro.Common.Properties;
 using Jalnora.Udm.Framework;
 using CaldaTro.Common;
 using CaldaTro.UI.Resources;
@@ -91,7 +91,7 @@ namespace Jalnora.Packages.ReportEditor.Controls
         {
             _component = reportLine;
             ReportControlHelper.UpdateFromReportComponent(this, reportLine);
-            this.BorderStyle = reportLine.BorderStyle;
+            this.BorderStyle = (RPT_LINE.BorderStyle_Enum)reportLine.BorderStyle;
             this.LineWidth = reportLine.LineWidth;
             // Direction is mapped by numeric value, so both enums must share numbers. A direction
             // converting to 2 becomes the LineDirection whose value is 2.
@@ -126,7 +126,7 @@ namespace Jalnora.Packages.ReportEditor.Controls
 
 		#region IOutlinerItem Members
 
-		Image IOutlinerItem.Image
+		System.Drawing.Image IOutlinerItem.Image
 		{
 			get { return Jalnora.Common.Helpers.GDI.GdiHelper.ToBitmap(Images.Line); }
 		}

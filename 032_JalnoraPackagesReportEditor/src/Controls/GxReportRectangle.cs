@@ -22,6 +22,7 @@ using DevExpress.XtraReports;
 using DevExpress.XtraReports.UI;
 using DevExpress.XtraPrinting;
 using XRSystem = DevExpress.XtraReports.UI;
+using BorderStyle = CaldaTro.Common.Properties.RPT_RECT.BorderStyleTop_Enum;
 
 using CaldaTro.Common.Parts.Layout;
 using Jalnora.Packages.ReportEditor.Controls;

@@ -109,7 +109,7 @@ namespace Jalnora.Packages.ReportEditor.Controls
 		private void AttachToComponentEvents()
 		{
 			m_Component.PropertyValueChanged += new PropertyValueChangedHandler(OnComponentPropertyChanged);
-			m_Component.OnHasDependant += new PropertyCauseDependantValidation(OnComponentHasDependant);
+			m_Component.OnHasDependant += new Jalnora.Common.Controls.Properties.PropertyHasDependant(OnComponentHasDependant);
 		}
 
 		/// <summary>

@@ -33,7 +33,7 @@ namespace Jalnora.Packages.ReportEditor.Controls
 			switch (e.Name)
 			{
 				case "RPT_STYLE_LINE":
-					m_LineControl.BorderStyle = m_LineComponent.BorderStyle;
+					m_LineControl.BorderStyle = (CaldaTro.Common.Properties.RPT_LINE.BorderStyle_Enum)m_LineComponent.BorderStyle;
 					FireControlChanged();
 					break;
 

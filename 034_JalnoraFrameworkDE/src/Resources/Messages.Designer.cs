@@ -125,6 +125,30 @@ namespace Jalnora.FrameworkDE.Resources {
             }
         }
         
+        public static string MMSelectAttributesAction {
+            get {
+                return ResourceManager.GetString("MMSelectAttributesAction", resourceCulture);
+            }
+        }
+
+        public static string MMSelectAttributesTitle {
+            get {
+                return ResourceManager.GetString("MMSelectAttributesTitle", resourceCulture);
+            }
+        }
+
+        public static string MMSelectVariablesAction {
+            get {
+                return ResourceManager.GetString("MMSelectVariablesAction", resourceCulture);
+            }
+        }
+
+        public static string MMSelectVariablesTitle {
+            get {
+                return ResourceManager.GetString("MMSelectVariablesTitle", resourceCulture);
+            }
+        }
+
         /// <summary>
         ///   Looks up a localized string similar to * Zero or more.
         /// </summary>

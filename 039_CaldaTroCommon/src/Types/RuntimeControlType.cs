@@ -76,6 +76,9 @@ namespace CaldaTro.Common.Types
 		// A radio button control of its own (no form element gives it).
 		GXRadioButton,
 		// A tab of a smart-device tab control.
-		SDTabItem
+		SDTabItem,
+		// The report bands the report editor adapts (page header and footer; report header, footer and detail).
+		PageHeader,
+		DetailBand
 	}
 }

@@ -14,5 +14,6 @@ namespace CaldaTro.Common.Parts.Layout
 		new IEnumerable<StringProperty> Properties { get; }
 		bool Visible { get; set; }
 		KBObject KBObject { get; }
+		string InternalName { get; set; }
 	}
 }

@@ -18,6 +18,11 @@ namespace CaldaTro.Common.Parts.Layout
 		public static readonly Size TextGridSize = new Size(8, 17);
 
 		/// <summary>
+		/// The grid of a graphic-mode layout when the user has stored none (report editor settings).
+		/// </summary>
+		public static readonly Size DefaultGridSize = new Size(8, 8);
+
+		/// <summary>
 		/// The font of a layout that takes none from its model: the report controls' default
 		/// font.
 		/// </summary>

@@ -34,5 +34,25 @@ namespace CaldaTro.Common.Parts.Layout
 		{
 			return height / TextGridSize.Height;
 		}
+
+		public static int ColumnToPixelX(int column)
+		{
+			return column * TextGridSize.Width;
+		}
+
+		public static int RowToPixelY(int row)
+		{
+			return row * TextGridSize.Height;
+		}
+
+		public static int ColumnsToPixelsWidth(int columns)
+		{
+			return columns * TextGridSize.Width;
+		}
+
+		public static int RowsToPixelsHeight(int rows)
+		{
+			return rows * TextGridSize.Height;
+		}
 	}
 }

@@ -26,7 +26,9 @@ namespace Jalnora.Common.Framework.Commands
 		// The target does not offer the command: disabled and hidden.
 		NotSupported = Unavailable,
 		// The state a command starts from before its targets are asked.
-		DefaultState = Undefined
+		DefaultState = Undefined,
+		// Offered only where the knowledge manager is available: disabled and hidden.
+		NotInGenexus = Unavailable
     }
 
     /// <summary>
