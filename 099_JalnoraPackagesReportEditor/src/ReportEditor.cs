@@ -209,7 +209,7 @@ namespace Jalnora.Packages.ReportEditor
 				componentChangeService.ComponentRename += new ComponentRenameEventHandler(OnComponentRenamed);
 				componentChangeService.ComponentRemoved += new ComponentEventHandler(OnComponentRemoved);
 			}
-			IToolboxService toolboxService = (IToolboxService)designPanel.GetService(typeof(IToolboxService));
+			System.Drawing.Design.IToolboxService toolboxService = (System.Drawing.Design.IToolboxService)designPanel.GetService(typeof(System.Drawing.Design.IToolboxService));
 			if (toolboxService != null)
 			{
 				toolboxService.AddToolboxItem(new System.Drawing.Design.ToolboxItem(typeof(Controls.GxReportLabel)), "");

@@ -166,14 +166,28 @@ namespace Jalnora.Architecture.UI.Framework.Editors
 			m_Commands.AddCommand(commandKey, executionHandler, queryHandler);
 		}
 
+		private Jalnora.Architecture.UI.Framework.Helper.CommandTargetChain m_CommandTargets;
+
+		/// <summary>
+		/// Adds a target that the editor asks after its own commands (the newest first).
+		/// </summary>
+		protected void AddCommandTarget(ICommandTarget commandTarget)
+		{
+			if (m_CommandTargets == null)
+				m_CommandTargets = new Jalnora.Architecture.UI.Framework.Helper.CommandTargetChain();
+			m_CommandTargets.AddCommandTarget(commandTarget);
+		}
+
 		public virtual bool Exec(CommandKey cmdKey, CommandData commandData)
 		{
-			return m_Commands != null && m_Commands.Exec(cmdKey, commandData);
+			return m_Commands != null && m_Commands.Exec(cmdKey, commandData)
+				|| m_CommandTargets != null && m_CommandTargets.Exec(cmdKey, commandData);
 		}
 
 		public virtual bool QueryState(CommandKey cmdKey, CommandData commandData, ref CommandStatus status)
 		{
-			return m_Commands != null && m_Commands.QueryState(cmdKey, commandData, ref status);
+			return m_Commands != null && m_Commands.QueryState(cmdKey, commandData, ref status)
+				|| m_CommandTargets != null && m_CommandTargets.QueryState(cmdKey, commandData, ref status);
 		}
 
 		#endregion

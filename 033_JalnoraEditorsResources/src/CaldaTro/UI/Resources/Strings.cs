@@ -1,13 +1,29 @@
 namespace CaldaTro.UI.Resources
 {
 	/// <summary>
-	/// The command texts the IDE's editors share.
+	/// The texts the IDE's editors share (Strings.resx): command texts, the toolbox's category and
+	/// item names.
 	/// </summary>
 	public static class Strings
 	{
-		public static string Cancel { get { return "Cancel"; } }
-		public static string Save { get { return "Save"; } }
-		public static string wrdOpenObject { get { return "Open object"; } }
-		public static string OpenSelectedObject { get { return "Open {0} '{1}'"; } }
+		private static System.Resources.ResourceManager resourceMan;
+
+		public static System.Resources.ResourceManager ResourceManager
+		{
+			get
+			{
+				if (resourceMan == null)
+					resourceMan = new System.Resources.ResourceManager("CaldaTro.UI.Resources.Strings", typeof(Strings).Assembly);
+				return resourceMan;
+			}
+		}
+
+		public static System.Globalization.CultureInfo Culture { get; set; }
+
+		public static string Cancel { get { return ResourceManager.GetString("Cancel", Culture); } }
+		public static string Save { get { return ResourceManager.GetString("Save", Culture); } }
+		public static string wrdOpenObject { get { return ResourceManager.GetString("wrdOpenObject", Culture); } }
+		public static string OpenSelectedObject { get { return ResourceManager.GetString("OpenSelectedObject", Culture); } }
+		public static string Controls { get { return ResourceManager.GetString("Controls", Culture); } }
 	}
 }
