@@ -14,7 +14,8 @@ namespace DevExpress.XtraReports.Design
 {
     internal class DesignerHost : IDesignerHost, IContainer, IComponentChangeService, ISelectionService, INameCreationService
     {
-        private readonly ServiceContainer services;
+        private readonly ServiceContainer services = new ServiceContainer();
+        private readonly IServiceProvider parent;
         private readonly List<IComponent> components = new List<IComponent>();
         private readonly Dictionary<IComponent, IDesigner> designers = new Dictionary<IComponent, IDesigner>();
         private readonly List<object> selection = new List<object>();
@@ -22,7 +23,7 @@ namespace DevExpress.XtraReports.Design
 
         public DesignerHost(IServiceProvider parent)
         {
-            services = new ServiceContainer(parent);
+            this.parent = parent;
             services.AddService(typeof(IDesignerHost), this);
             services.AddService(typeof(IContainer), this);
             services.AddService(typeof(IComponentChangeService), this);
@@ -159,7 +160,8 @@ namespace DevExpress.XtraReports.Design
         public void AddService(Type serviceType, ServiceCreatorCallback callback, bool promote) { services.AddService(serviceType, callback, promote); }
         public void RemoveService(Type serviceType) { services.RemoveService(serviceType); }
         public void RemoveService(Type serviceType, bool promote) { services.RemoveService(serviceType, promote); }
-        public object GetService(Type serviceType) { return services.GetService(serviceType); }
+        /// <summary>The host's own services, then those of the panel it was made for.</summary>
+        public object GetService(Type serviceType) { return services.GetService(serviceType) ?? parent.GetService(serviceType); }
         #endregion
 
         private class Transaction : DesignerTransaction

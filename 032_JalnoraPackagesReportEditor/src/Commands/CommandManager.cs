@@ -102,7 +102,7 @@ namespace Jalnora.Packages.ReportEditor.Commands
 			this.AddCommand(CommandKeys.Core.SendToBack, StandardCommands.SendToBack);
 			// This second Delete binding has no handler and only adds OnQueryDelete, so CanDelete
 			// decides whether Delete is offered.
-			this.AddCommand(CommandKeys.Core.Delete, null, OnQueryDelete);//Used to disable Delete command.
+			this.AddCommand(CommandKeys.Core.Delete, (ExecHandler)null, OnQueryDelete);//Used to disable Delete command.
 			this.AddCommand(CommandKeys.Core.ControlsAlignLeft, StandardCommands.AlignLeft);
 			this.AddCommand(CommandKeys.Core.ControlsAlignCenter, StandardCommands.AlignVerticalCenters);
 			this.AddCommand(CommandKeys.Core.ControlsAlignRight, StandardCommands.AlignRight);

@@ -130,7 +130,7 @@ namespace CaldaTro.Common.Parts.Layout
 		}
 
 		/// <summary>
-		/// The text in the knowledge base's language; the text itself when there is no object.
+		/// The text in the knowledge base's language; the text itself when there is no object or no translation.
 		/// </summary>
 		public string TranslatedText
 		{
@@ -139,7 +139,7 @@ namespace CaldaTro.Common.Parts.Layout
 				string text = Text;
 				if (KBObject == null || string.IsNullOrEmpty(text))
 					return text;
-				return TranslationCache.GetTranslationFor(KBObject.KB, text);
+				return TranslationCache.GetTranslationFor(KBObject.KB, text) ?? text;
 			}
 		}
 
