@@ -145,7 +145,6 @@ namespace DevExpress.XtraReports.Design
                     try
                     {
                         g.SetClip(info.Bounds);
-                        g.PageUnit = GraphicsUnit.Document;
                         float toDocument = GraphicsDpi.Document / g.DpiX;
                         RectangleF rect = new RectangleF(r.X * toDocument, r.Y * toDocument, r.Width * toDocument, r.Height * toDocument);
                         control.CreateBrickInternal().DrawOn(new GdiGraphics(g), rect, info.Bounds);
