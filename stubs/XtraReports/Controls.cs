@@ -455,7 +455,7 @@ namespace DevExpress.XtraReports.UI
     }
 
     /// <summary>A report: its bands, page width and margins, and the design events.</summary>
-    public class XtraReportBase : Band
+    public partial class XtraReportBase : Band
     {
         public static BandFactory bandFactory = new BandFactory();
 
@@ -529,7 +529,7 @@ namespace DevExpress.XtraReports.UI
         public XRControl Control { get; private set; }
     }
 
-    public class XtraReport : XtraReportBase
+    public partial class XtraReport : XtraReportBase
     {
     }
 }
