@@ -270,12 +270,14 @@ namespace DevExpress.XtraReports.UI
         public void Add(XRControl control)
         {
             if (control == null || list.Contains(control)) return;
+            XtraReportBase root = owner.RootReport;
+            // The report's designer may refuse the control (it throws): then the control is not added.
+            if (root != null) root.OnControlAdding(owner, control);
             if (control.Parent != null && control.Parent != owner)
                 control.Parent.Controls.Remove(control);
             list.Add(control);
             control.SetParentInternal(owner);
-            XtraReportBase root = owner.RootReport;
-            if (root != null) root.OnControlAdded(control);
+            if (root != null) root.RaiseInvalidated();
         }
 
         public void AddRange(XRControl[] controls)
@@ -509,17 +511,16 @@ namespace DevExpress.XtraReports.UI
         internal void RaiseBandHeightChanged(Band band) { OnBandHeightChanged(new BandEventArgs(band)); }
 
         internal event EventHandler Invalidated;
-        internal event EventHandler<XRControlEventArgs> ControlAdded;
+        internal event EventHandler<XRControlEventArgs> ControlAdding;
 
         internal void RaiseInvalidated()
         {
             if (Invalidated != null) Invalidated(this, EventArgs.Empty);
         }
 
-        internal void OnControlAdded(XRControl control)
+        internal void OnControlAdding(XRControl parent, XRControl control)
         {
-            if (ControlAdded != null) ControlAdded(this, new XRControlEventArgs(control));
-            RaiseInvalidated();
+            if (ControlAdding != null) ControlAdding(parent, new XRControlEventArgs(control));
         }
     }
 

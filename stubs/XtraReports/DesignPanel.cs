@@ -420,7 +420,7 @@ namespace DevExpress.XtraReports.UserDesigner
             host.Add(report, report.Name ?? report.GetType().Name);
             host.Loading = false;
             report.Invalidated += OnReportInvalidated;
-            report.ControlAdded += OnReportControlAdded;
+            report.ControlAdding += OnReportControlAdding;
             host.ComponentChanged += delegate { ReportState = ReportState.Changed; surface.Invalidate(); };
             host.ComponentAdded += delegate { if (!host.Loading) ReportState = ReportState.Changed; };
             host.ComponentRemoved += delegate { ReportState = ReportState.Changed; };
@@ -435,7 +435,7 @@ namespace DevExpress.XtraReports.UserDesigner
         {
             if (Report == null) return;
             Report.Invalidated -= OnReportInvalidated;
-            Report.ControlAdded -= OnReportControlAdded;
+            Report.ControlAdding -= OnReportControlAdding;
             host = null;
             Report = null;
             reportState = ReportState.None;
@@ -446,10 +446,12 @@ namespace DevExpress.XtraReports.UserDesigner
             surface.LayoutBands();
         }
 
-        /// <summary>A control added to a sited control joins the designer host.</summary>
-        private void OnReportControlAdded(object sender, XRControlEventArgs e)
+        /// <summary>A control being added to a sited control (the sender) joins the designer host first; a
+        /// ComponentAdding handler that throws keeps it out.</summary>
+        private void OnReportControlAdding(object sender, XRControlEventArgs e)
         {
-            if (host != null && e.Control.Site == null && e.Control.Parent != null && e.Control.Parent.Site != null)
+            XRControl parent = (XRControl)sender;
+            if (host != null && e.Control.Site == null && parent.Site != null)
                 host.Add(e.Control);
         }
 

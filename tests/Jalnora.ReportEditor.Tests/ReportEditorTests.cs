@@ -101,6 +101,27 @@ namespace Jalnora.ReportEditor.Tests
 		}
 
 		/// <summary>
+		/// Without the knowledge manager (none in the tests' host) the editor refuses a shown control added on the
+		/// panel: it stays out of the print block and of the layout.
+		/// </summary>
+		[Fact]
+		public void ATextBlockAddedOnThePanelWithoutTheKnowledgeManager_IsRefused()
+		{
+			LayoutPart part = LayoutWithTwoControls("OrderList");
+			Jalnora.Packages.ReportEditor.ReportEditor editor = Show(part);
+			XRDesignPanel panel = (XRDesignPanel)editor.Controls[0];
+			Band band = panel.Report.Bands.GetSortedBands().Single();
+
+			Jalnora.Packages.ReportEditor.Controls.GxReportLabel label = new Jalnora.Packages.ReportEditor.Controls.GxReportLabel();
+			Assert.Throws<System.Exception>(() => band.Controls.Add(label));
+
+			Assert.Equal(2, band.Controls.Count);
+			Assert.Null(label.Site);
+			Assert.Equal(2, ((ReportBand)part.Layout.ReportBands.Single()).Controls.Count());
+			part.DetachEditor(editor);
+		}
+
+		/// <summary>
 		/// A layout part takes one editor: a second one is refused and the first keeps the layout.
 		/// </summary>
 		[Fact]
