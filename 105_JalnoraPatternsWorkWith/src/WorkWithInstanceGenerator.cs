@@ -198,10 +198,10 @@ namespace Jalnora.Patterns.WorkWith
 			// An IMAGE description attribute cannot be searched, so it gets no filter attribute.
 			// The condition method below applies the same test, so the attribute and its condition
 			// always appear together.
-			if (level.DescriptionAttribute != null && level.DescriptionAttribute.Attribute.Type != eDBType.IMAGE)
+			if (level.DescriptionAttribute.Attribute != null && level.DescriptionAttribute.Attribute.Attribute.Type != eDBType.IMAGE)
 			{
 				AddFilterAttribute(filterElement, trn.Model,
-					level.DescriptionAttribute.Name, level.DescriptionAttribute.Attribute.ContextualTitleProperty,
+					level.DescriptionAttribute.Attribute.Name, level.DescriptionAttribute.Attribute.Attribute.ContextualTitleProperty,
 					null, string.Empty);
 			}
 		}
@@ -233,9 +233,9 @@ namespace Jalnora.Patterns.WorkWith
 		/// </summary>
 		private void AddGridFilterConditions(FilterElement filterElement, Transaction trn, TransactionLevel level)
 		{
-			if (level.DescriptionAttribute != null && level.DescriptionAttribute.Attribute.Type != eDBType.IMAGE)
+			if (level.DescriptionAttribute.Attribute != null && level.DescriptionAttribute.Attribute.Attribute.Type != eDBType.IMAGE)
 			{
-				AddFilterCondition(filterElement, level.DescriptionAttribute.Attribute);
+				AddFilterCondition(filterElement, level.DescriptionAttribute.Attribute.Attribute);
 			}
 		}
 
@@ -294,12 +294,12 @@ namespace Jalnora.Patterns.WorkWith
 			levelElement.View.MasterPage = "<default>";
 			// A MEMO or IMAGE description cannot serve as a caption expression, so the caption
 			// falls back to the transaction description as a quoted literal.
-			if (level.DescriptionAttribute != null && level.DescriptionAttribute.Attribute.Type != eDBType.MEMO &&
-				level.DescriptionAttribute.Attribute.Type != eDBType.IMAGE)
+			if (level.DescriptionAttribute.Attribute != null && level.DescriptionAttribute.Attribute.Attribute.Type != eDBType.MEMO &&
+				level.DescriptionAttribute.Attribute.Attribute.Type != eDBType.IMAGE)
 			{
 				// The caption is written as an expression text, e.g. "CustomerName.ToString()",
 				// and is not evaluated here.
-				levelElement.View.Caption = string.Format("{0}.ToString()", level.DescriptionAttribute.Name);
+				levelElement.View.Caption = string.Format("{0}.ToString()", level.DescriptionAttribute.Attribute.Name);
 			}
 			else
 			{
@@ -311,9 +311,9 @@ namespace Jalnora.Patterns.WorkWith
 
 			// The caller's fixed-data list is changed in place. The description attribute is added
 			// to whatever attributes the caller supplied.
-			if (level.DescriptionAttribute != null)
+			if (level.DescriptionAttribute.Attribute != null)
 			{
-				fixedAttris.Add(level.DescriptionAttribute);
+				fixedAttris.Add(level.DescriptionAttribute.Attribute);
 			}
 			levelElement.View.FixedData = new FixedDataElement();
 			AddFixedDataAttributes(levelElement.View.FixedData, level, fixedAttris);
@@ -501,7 +501,7 @@ namespace Jalnora.Patterns.WorkWith
 		/// <summary>
 		/// Adds the attributes of each sub-tab 
 		/// </summary>
-		private void AddGridTabAttributes(TabElement tabElement, Transaction trn, TransactionLevel level, IList<TransactionAttribute> atts)
+		private void AddGridTabAttributes(TabElement tabElement, Transaction trn, TransactionLevel level, IEnumerable<TransactionAttribute> atts)
 		{
 			tabElement.Attributes = new AttributesElement();
 			AddTransactionAttributes(tabElement.Attributes, level, atts, AttributeTitle.Default);

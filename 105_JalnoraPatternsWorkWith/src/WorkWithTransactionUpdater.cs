@@ -110,9 +110,9 @@ namespace Jalnora.Patterns.WorkWith
 		private static void AddBasedOnVariable(Transaction transaction, string name, TransactionAttribute baseAttribute)
 		{
 			var variable = AddVariable(transaction, name);
-			if (variable.AttributeBasedOn != baseAttribute)
+			if (variable.AttributeBasedOn != baseAttribute.Attribute)
 			{
-				variable.AttributeBasedOn = baseAttribute;
+				variable.AttributeBasedOn = baseAttribute.Attribute;
 			}
 		}
 

@@ -73,6 +73,14 @@ namespace CaldaTro.Common.Parts
 			get { return m_Content.Title; }
 		}
 
+		/// <summary>
+		/// The attribute's title of the given kind: its column title (Default) or its full title (Long).
+		/// </summary>
+		public string GetTitle(AttributeTitle title)
+		{
+			return title == AttributeTitle.Long ? m_Content.Title : m_Content.ColumnTitle;
+		}
+
 		public new TransactionLevel Parent
 		{
 			get { return base.Parent as TransactionLevel; }

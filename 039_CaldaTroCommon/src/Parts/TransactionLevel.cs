@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using Jalnora.Architecture.Common.Objects;
+using Jalnora.Common.Collections;
 using Jalnora.Common.Diagnostics;
 using Jalnora.Common.Helpers.Structure;
 using Jalnora.Common.Properties;
@@ -181,6 +182,14 @@ namespace CaldaTro.Common.Parts
 		public IList<TransactionAttribute> PrimaryKey
 		{
 			get { return Attributes.Where(att => att.IsKey).ToList(); }
+		}
+
+		/// <summary>
+		/// The level's attributes that refer to another table (TransactionAttribute.IsForeignKey).
+		/// </summary>
+		public IBaseCollection<TransactionAttribute> ForeignKeyAttributes
+		{
+			get { return new BaseCollection<TransactionAttribute>(Attributes.Where(att => att.IsForeignKey)); }
 		}
 
 		/// <summary>

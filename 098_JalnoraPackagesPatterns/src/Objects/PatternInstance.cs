@@ -782,6 +782,7 @@ namespace Jalnora.Packages.Patterns.Objects
 		{
 			Default = 0,
 			SkipUpdate = 1,
+			DoNotOpenObject = 2,
 		}
 
 		#endregion

@@ -30,7 +30,7 @@ namespace Jalnora.Patterns.WorkWith.Editor
 
 			dialogInfo.MultiSelection = true;
 
-			IList<Object> selected = GenexusUIServices.SelectAttributeVariable.SelectAttributeVariable(dialogInfo);
+			IList<Object> selected = ElderenUIServices.SelectAttributeVariable.SelectAttributeVariable(dialogInfo);
 
             if (selected != null && selected.Count > 0)
             {
