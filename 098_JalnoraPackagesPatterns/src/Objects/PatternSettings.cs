@@ -16,6 +16,8 @@ namespace Jalnora.Packages.Patterns.Objects
 	[ObjectPropertyDefinitionNoCache()]
 	[KBObjectComposition(true, typeof(PatternSettingsPart))]
 	[Guid("d97bba4e-446b-42fb-abf1-ee5a27f41555")]
+	[KBObjectDescriptor("7632A699-481B-41bb-971E-D296F55F84D0", "PatternSettings", "Pattern Settings", "Jalnora.Packages.Patterns.Resources.Icons, Settings",
+		Flags = Jalnora.Architecture.Common.ObjectTypeFlags.NoCreatable | Jalnora.Architecture.Common.ObjectTypeFlags.NoShow)]
 	public class PatternSettings : PatternBase
 	{
 		public PatternSettings(KBModel model, PatternDefinition definition)

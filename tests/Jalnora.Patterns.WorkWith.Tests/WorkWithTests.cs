@@ -1,0 +1,129 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Runtime.CompilerServices;
+using CaldaTro.Common.Objects;
+using CaldaTro.Common.Parts;
+using Jalnora.Architecture.Common.Descriptors;
+using Jalnora.Architecture.Common.Objects;
+using Jalnora.Architecture.Common.Packages;
+using Jalnora.KBStore.Tests;
+using Jalnora.Layers.Framework;
+using Jalnora.Packages.Patterns;
+using Jalnora.Packages.Patterns.Definition;
+using Jalnora.Packages.Patterns.Objects;
+using Jalnora.Udm.Layers.Common;
+using Xunit;
+using Attribute = CaldaTro.Common.Objects.Attribute;
+
+// The object types the tests save, declared as the package that holds them declares them (the
+// language package, part 092), with their parts.
+[assembly: KBObjectsDeclaration(typeof(Transaction), typeof(Attribute))]
+[assembly: KBObjectPartsDeclaration(typeof(StructurePart), typeof(WebFormPart), typeof(WinFormPart), typeof(RulesPart), typeof(EventsPart),
+	typeof(VariablesPart), typeof(HelpPart), typeof(DocumentationPart))]
+
+namespace Jalnora.Patterns.WorkWith.Tests
+{
+	/// <summary>
+	/// Starts the business layer as the build tasks do (Jalnora.Core.Connector), which loads the
+	/// packages of the packages folder beside the tests (the patterns package, which loads the WorkWith
+	/// pattern; the knowledge manager), and adds a package holding the Transaction and Attribute object types.
+	/// </summary>
+	public sealed class BusinessLayer
+	{
+		public BusinessLayer()
+		{
+			string directory = AppDomain.CurrentDomain.BaseDirectory;
+			Jalnora.Core.Connector.CustomStartBL(directory, Path.Combine(directory, "Packages"), false);
+			ObjectTypes types = new ObjectTypes();
+			GeneralPackageManager.Manager.AddPackage(types);
+			GeneralPackageManager.Manager.InitializePackage(types, GxServiceManager.Services);
+		}
+
+		[System.Runtime.InteropServices.Guid("8E3F1A57-2C64-4B09-A7D2-5F1E9C3B6D48")]
+		sealed class ObjectTypes : AbstractPackage
+		{
+			public ObjectTypes()
+			{
+				AddObjectType<Transaction>();
+				AddObjectType<Attribute>();
+				AddPart<StructurePart>();
+				AddPart<WebFormPart>();
+				AddPart<WinFormPart>();
+				AddPart<RulesPart>();
+				AddPart<EventsPart>();
+				AddPart<VariablesPart>();
+				AddPart<HelpPart>();
+				AddPart<DocumentationPart>();
+			}
+
+			public override string Name
+			{
+				get { return "WorkWith.Tests.ObjectTypes"; }
+			}
+		}
+	}
+
+	/// <summary>
+	/// The WorkWith pattern on a Customer transaction (CustomerId, its key, and CustomerName) of a
+	/// KB on the KB store.
+	/// </summary>
+	public class WorkWithTests : IClassFixture<StandInServer>, IClassFixture<BusinessLayer>
+	{
+		readonly StandInServer m_Server;
+
+		public WorkWithTests(StandInServer server, BusinessLayer businessLayer)
+		{
+			m_Server = server;
+		}
+
+		/// <summary>
+		/// The build process names each object the definition generates from the element the
+		/// definition selects for it (Objects/Object/@Element), through the instance read back from
+		/// those elements and the settings' name formats.
+		/// </summary>
+		[Fact]
+		public void EachObjectIsNamedFromTheInstanceElementTheDefinitionSelectsAndTheSettings()
+		{
+			KBConnectionInfo info = m_Server.NewKB("workwith_names");
+			KnowledgeBase kb = KnowledgeBase.Create(info, null, info.Location, false, DateTime.UtcNow);
+			try
+			{
+				CheckNames(kb.DesignModel);
+			}
+			finally
+			{
+				kb.Close();
+				m_Server.DropDatabase(info);
+			}
+		}
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		static void CheckNames(KBModel model)
+		{
+			WorkWithInstance workWith = new WorkWithInstance(model);
+			LevelElement level = workWith.AddLevel("customer");
+			level.Name = "Customer";
+			level.Selection = new SelectionElement { Description = "Work With Customers" };
+			level.View = new ViewElement();
+			level.View.Parameters.Add(new ParameterElement("CustomerId"));
+			level.View.AddTab("General").Wcname = "CustomerGeneral";
+			PatternInstance instance = new PatternInstance(model, WorkWithPattern.Id);
+			workWith.SaveTo(instance);
+
+			WorkWithInstance loaded = WorkWithInstance.Load(instance);
+			Func<PatternObject, PatternInstanceElement> Selected = patternObject => Assert.Single(instance.PatternPart.SelectElements(patternObject.QueryExpression));
+			SelectionElement selection = loaded.GetElement<SelectionElement>(Selected(WorkWithObject.Selection));
+			Assert.Equal("Work With Customers", selection.Description);
+			Assert.Equal("WorkWithCustomer", loaded.Settings.Objects.SelectionName(selection));
+			ViewElement view = loaded.GetElement<ViewElement>(Selected(WorkWithObject.View));
+			Assert.Equal("ViewCustomer", loaded.Settings.Objects.ViewName(view));
+			Assert.Equal("CustomerId", view.Parameters.List());
+			Assert.Equal("CustomerGeneral", Assert.Single(view.Tabs).ObjectName);
+			// The export procedure's element is the selection's; it has no Export action, so the
+			// build process generates none.
+			Assert.Null(loaded.GetElement<IGridObject>(Selected(WorkWithObject.ExportSelection)).Actions.Export);
+			Assert.Empty(instance.PatternPart.SelectElements(WorkWithObject.SelectionSD.QueryExpression));
+		}
+	}
+}
