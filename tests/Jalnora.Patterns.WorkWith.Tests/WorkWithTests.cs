@@ -12,6 +12,7 @@ using Jalnora.Layers.Framework;
 using Jalnora.Packages.Patterns;
 using Jalnora.Packages.Patterns.Definition;
 using Jalnora.Packages.Patterns.Objects;
+using Jalnora.Common.Diagnostics;
 using Jalnora.Udm.Layers.Common;
 using Xunit;
 using Attribute = CaldaTro.Common.Objects.Attribute;
@@ -124,6 +125,45 @@ namespace Jalnora.Patterns.WorkWith.Tests
 			// build process generates none.
 			Assert.Null(loaded.GetElement<IGridObject>(Selected(WorkWithObject.ExportSelection)).Actions.Export);
 			Assert.Empty(instance.PatternPart.SelectElements(WorkWithObject.SelectionSD.QueryExpression));
+		}
+
+		/// <summary>
+		/// An instance missing a name the pattern calls things by (here a view's parameter) is not
+		/// valid: the engine reports the attribute and the element before it applies anything.
+		/// </summary>
+		[Fact]
+		public void AParameterWithoutItsNameIsReportedWithItsAttribute()
+		{
+			KBConnectionInfo info = m_Server.NewKB("workwith_invalid");
+			KnowledgeBase kb = KnowledgeBase.Create(info, null, info.Location, false, DateTime.UtcNow);
+			try
+			{
+				CheckInvalid(kb.DesignModel);
+			}
+			finally
+			{
+				kb.Close();
+				m_Server.DropDatabase(info);
+			}
+		}
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		static void CheckInvalid(KBModel model)
+		{
+			WorkWithInstance workWith = new WorkWithInstance(model);
+			LevelElement level = workWith.AddLevel("customer");
+			level.Name = "Customer";
+			level.View = new ViewElement();
+			level.View.Parameters.Add(new ParameterElement("CustomerId"));
+			PatternInstance instance = new PatternInstance(model, WorkWithPattern.Id);
+			workWith.SaveTo(instance);
+			OutputMessages output = new OutputMessages();
+			Assert.True(instance.PatternPart.ValidateData(output));
+
+			level.View.Parameters.Add(new ParameterElement());
+			workWith.SaveTo(instance);
+			Assert.False(instance.PatternPart.ValidateData(output));
+			Assert.Equal("Invalid attribute value: Empty, Name, <parameter>", Assert.Single(output).Text);
 		}
 	}
 }
