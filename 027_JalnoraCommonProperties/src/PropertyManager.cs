@@ -154,6 +154,9 @@ namespace Jalnora.Common.Properties
                 return default(T);
             if (value is T)
                 return (T)value;
+            // An enumeration kept as its number (e.g. ControlType) is read as the enumeration.
+            if (typeof(T).IsEnum && !(value is string))
+                return (T)Enum.ToObject(typeof(T), value);
             return (T)Convert.ChangeType(value, typeof(T), CultureInfo.InvariantCulture);
         }
 
