@@ -1,69 +1,16 @@
-using Jalnora.Architecture.Common.Objects;
-using Jalnora.Packages.Patterns.Objects;
-using Attribute = CaldaTro.Common.Objects.Attribute;
-
 namespace Jalnora.Patterns.WorkWith
 {
 	/// <summary>
 	/// The attribute that describes a level's rows (element "descriptionAttribute").
 	/// </summary>
-	public class DescriptionAttributeElement : WorkWithElement
+	public class DescriptionAttributeElement : AttributeItemElement
 	{
-		private Attribute m_Attribute;
-		private KBObjectReference m_AttributeReference;
-		private bool m_IsAttributeDefault = true;
-		private string m_Description = "";
-		private bool m_IsDescriptionDefault = true;
-
 		protected override string ElementType { get { return "DescriptionAttribute"; } }
-
-		public Attribute Attribute
-		{
-			get
-			{
-				if (m_Attribute == null && m_AttributeReference != null)
-				{
-					m_Attribute = (Attribute)m_AttributeReference.GetKBObject(Instance.Model);
-				}
-				return m_Attribute;
-			}
-			set
-			{
-				m_Attribute = value;
-				m_AttributeReference = value != null ? new KBObjectReference(value) : null;
-				m_IsAttributeDefault = false;
-			}
-		}
-
-		public string Description
-		{
-			get { return m_Description; }
-			set { m_Description = value; m_IsDescriptionDefault = false; }
-		}
-
-		internal override void LoadFrom(PatternInstanceElement element)
-		{
-			m_Attribute = null;
-			BeginLoad(element);
-			m_AttributeReference = element.Attributes.GetPropertyValue<KBObjectReference>("attributeReference");
-			m_IsAttributeDefault = element.Attributes.IsPropertyDefault("attribute");
-			m_Description = element.Attributes.GetPropertyValue<string>("description");
-			m_IsDescriptionDefault = element.Attributes.IsPropertyDefault("description");
-		}
-
-		internal override void SaveTo(PatternInstanceElement element)
-		{
-			BeginSave(element);
-			SaveAttribute(element, "attributeReference", m_AttributeReference, m_IsAttributeDefault);
-			SaveAttribute(element, "description", m_Description, m_IsDescriptionDefault);
-			EndSave(element);
-		}
 
 		public override IWorkWithInstanceElement Clone()
 		{
 			DescriptionAttributeElement result = new DescriptionAttributeElement();
-			if (!m_IsAttributeDefault) result.Attribute = Attribute;
-			if (!m_IsDescriptionDefault) result.Description = m_Description;
+			CopyTo(result);
 			return result;
 		}
 	}

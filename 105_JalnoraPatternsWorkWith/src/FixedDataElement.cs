@@ -37,10 +37,7 @@ namespace Jalnora.Patterns.WorkWith
 		public override IWorkWithInstanceElement Clone()
 		{
 			FixedDataElement result = new FixedDataElement();
-			foreach (AttributeElement attribute in m_Attributes)
-			{
-				result.m_Attributes.Add((AttributeElement)attribute.Clone());
-			}
+			m_Attributes.CopyTo(result.m_Attributes);
 			return result;
 		}
 	}

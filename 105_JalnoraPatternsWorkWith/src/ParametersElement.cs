@@ -1,44 +1,13 @@
-using System;
 using System.Collections.Generic;
-using Jalnora.Common.Collections;
-using Jalnora.Packages.Patterns;
-using Jalnora.Packages.Patterns.Objects;
 
 namespace Jalnora.Patterns.WorkWith
 {
 	/// <summary>
 	/// The parameters of a generated object (element "parameters"), in call order.
 	/// </summary>
-	public class ParametersElement : BaseCollection<ParameterElement>
+	public class ParametersElement : WorkWithElementCollection<ParameterElement>
 	{
-		private IWorkWithInstanceElement m_Parent;
-
-		public ParametersElement()
-		{
-			this.ItemAdded += new EventHandler<CollectionItemEventArgs<ParameterElement>>(Collection_ItemAdded);
-		}
-
-		public IWorkWithInstanceElement Parent
-		{
-			get { return m_Parent; }
-			internal set
-			{
-				m_Parent = value;
-				foreach (ParameterElement parameter in this)
-				{
-					parameter.Parent = value;
-				}
-			}
-		}
-
-		private void Collection_ItemAdded(object sender, CollectionItemEventArgs<ParameterElement> e)
-		{
-			if (this.Parent == null)
-			{
-				throw new PatternInstanceException("Parent of ParametersElement must be set before adding elements.");
-			}
-			e.Data.Parent = this.Parent;
-		}
+		protected override string ChildName { get { return "parameter"; } }
 
 		/// <summary>
 		/// True when every parameter names an attribute (none is a variable), so the object can be
@@ -60,34 +29,6 @@ namespace Jalnora.Patterns.WorkWith
 				names.Add(parameter.Name);
 			}
 			return string.Join(", ", names.ToArray());
-		}
-
-		internal void LoadFrom(PatternInstanceElement element)
-		{
-			Clear();
-			foreach (PatternInstanceElement childElement in element.Children)
-			{
-				ParameterElement parameter = new ParameterElement();
-				Add(parameter);
-				parameter.LoadFrom(childElement);
-			}
-		}
-
-		internal void SaveTo(PatternInstanceElement element)
-		{
-			element.Initialize();
-			foreach (ParameterElement parameter in this)
-			{
-				parameter.SaveTo(element.Children.AddNewElement("parameter"));
-			}
-		}
-
-		internal void CopyTo(ParametersElement target)
-		{
-			foreach (ParameterElement parameter in this)
-			{
-				target.Add((ParameterElement)parameter.Clone());
-			}
 		}
 
 		public override string ToString()

@@ -143,10 +143,7 @@ namespace Jalnora.Patterns.WorkWith
 			SelectionElement result = new SelectionElement();
 			if (!m_IsDescriptionDefault) result.Description = m_Description;
 			if (!m_IsPageDefault) result.Page = m_Page;
-			foreach (AttributeElement attribute in m_Attributes)
-			{
-				result.m_Attributes.Add((AttributeElement)attribute.Clone());
-			}
+			m_Attributes.CopyTo(result.m_Attributes);
 			m_Orders.CopyTo(result.m_Orders);
 			if (m_Filter != null) result.Filter = (FilterElement)m_Filter.Clone();
 			foreach (ActionElement action in m_Actions)

@@ -1,27 +1,22 @@
-using System;
 using System.Collections.Generic;
-using Jalnora.Packages.Patterns;
 using Jalnora.Packages.Patterns.Objects;
 using CaldaTro.Common;
 using CaldaTro.Common.Types;
-using CaldaTro.Common.Parts;
+using Jalnora.Packages.Patterns;
 using Jalnora.Patterns.WorkWith.Resources;
 
 namespace Jalnora.Patterns.WorkWith
 {
 	/// <summary>
-	/// A variable every generated object and the transaction keep (element "ContextVariable" of the settings' Context): its name and type.
-	/// Each value is paired with an Is...Default flag; SaveTo writes only the values that were set.
+	/// A variable every generated object and the transaction keep (element "ContextVariable" of the settings' Context):
+	/// its name and type.
 	/// </summary>
-	public class SettingsContextVariableElement : IWorkWithSettingsElement
+	public class SettingsContextVariableElement : WorkWithSettingsElement
 	{
-		protected string m_ElementName;
 		private string m_Name;
 		private bool m_IsNameDefault;
 		private string m_Type;
 		private bool m_IsTypeDefault;
-		private WorkWithSettings m_Parent;
-		private string m_InternalPath;
 
 		public SettingsContextVariableElement()
 		{
@@ -34,34 +29,13 @@ namespace Jalnora.Patterns.WorkWith
 			Name = name;
 		}
 
-		public void Initialize()
+		public override void Initialize()
 		{
 			m_ElementName = "<Unknown>";
 			m_Name = null;
 			m_IsNameDefault = true;
 			m_Type = "Numeric(4.0)";
 			m_IsTypeDefault = true;
-		}
-
-		public WorkWithSettings Settings
-		{
-			get { return m_Parent; }
-		}
-
-		public WorkWithSettings Parent
-		{
-			get { return m_Parent; }
-			internal set { m_Parent = value; }
-		}
-
-		IWorkWithSettingsElement IWorkWithSettingsElement.Parent
-		{
-			get { return Parent; }
-		}
-
-		internal string ElementName
-		{
-			get { return m_ElementName; }
 		}
 
 		public string Name
@@ -96,47 +70,18 @@ namespace Jalnora.Patterns.WorkWith
 			return string.Format("&{0} : {1}", m_Name, m_Type);
 		}
 
-		public string InternalPath
+		protected override void LoadValues(PatternInstanceElement element)
 		{
-			get { return m_InternalPath; }
-			internal set { m_InternalPath = value; }
-		}
-
-		internal void LoadFrom(PatternInstanceElement element)
-		{
-			if (element == null)
-			{
-				throw new ArgumentNullException("element");
-			}
-			this.InternalPath = element.InternalPath;
-			Initialize();
-			m_ElementName = element.Name;
 			m_Name = element.Attributes.GetPropertyValue<string>("Name");
 			m_IsNameDefault = element.Attributes.IsPropertyDefault("Name");
 			m_Type = element.Attributes.GetPropertyValue<string>("Type");
 			m_IsTypeDefault = element.Attributes.IsPropertyDefault("Type");
 		}
 
-		internal void SaveTo(PatternInstanceElement element)
+		protected override void SaveValues(PatternInstanceElement element)
 		{
-			if (element == null)
-			{
-				throw new ArgumentNullException("element");
-			}
-			element.Initialize();
-			element.Attributes.SilentSetPropertyValue("PatternInstanceElementIsSerializing", true);
 			SaveAttribute(element, "Name", m_Name, m_IsNameDefault);
 			SaveAttribute(element, "Type", m_Type, m_IsTypeDefault);
-			this.InternalPath = element.InternalPath;
-			element.Attributes.SilentResetProperty("PatternInstanceElementIsSerializing");
-		}
-
-		private void SaveAttribute(PatternInstanceElement element, string attName, object attValue, bool isAttDefault)
-		{
-			if (!isAttDefault && attValue != null)
-			{
-				element.Attributes.SilentSetPropertyValue(attName, attValue);
-			}
 		}
 
 		public SettingsContextVariableElement Clone()
@@ -147,20 +92,9 @@ namespace Jalnora.Patterns.WorkWith
 			return result;
 		}
 
-		IWorkWithSettingsElement IWorkWithSettingsElement.Clone()
+		protected override IWorkWithSettingsElement CloneElement()
 		{
 			return Clone();
-		}
-
-		/// <summary>
-		/// This element is a leaf: an empty path returns this object, and any remaining part throws.
-		/// </summary>
-		internal object GetElement(List<string> path)
-		{
-			if (path.Count == 0)
-				return this;
-
-			throw new PatternInstanceException(string.Format("Child '{0}' not found in '{1}'.", path[0], GetType()));
 		}
 
 		public override string ToString()

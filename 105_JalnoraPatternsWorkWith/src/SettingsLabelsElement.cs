@@ -1,17 +1,13 @@
-using System;
 using System.Collections.Generic;
-using Jalnora.Packages.Patterns;
 using Jalnora.Packages.Patterns.Objects;
 
 namespace Jalnora.Patterns.WorkWith
 {
 	/// <summary>
 	/// The texts the generated objects show (element "Labels"); "&lt;Object&gt;" stands for the object's description.
-	/// Each value is paired with an Is...Default flag; SaveTo writes only the values that were set.
 	/// </summary>
-	public class SettingsLabelsElement : IWorkWithSettingsElement
+	public class SettingsLabelsElement : WorkWithSettingsElement
 	{
-		protected string m_ElementName;
 		private bool m_PluralizeObjectName;
 		private bool m_IsPluralizeObjectNameDefault;
 		private string m_WorkWithTitle;
@@ -20,15 +16,13 @@ namespace Jalnora.Patterns.WorkWith
 		private bool m_IsViewDescriptionDefault;
 		private string m_GeneralTab;
 		private bool m_IsGeneralTabDefault;
-		private WorkWithSettings m_Parent;
-		private string m_InternalPath;
 
 		public SettingsLabelsElement()
 		{
 			Initialize();
 		}
 
-		public void Initialize()
+		public override void Initialize()
 		{
 			m_ElementName = "<Unknown>";
 			m_PluralizeObjectName = true;
@@ -39,27 +33,6 @@ namespace Jalnora.Patterns.WorkWith
 			m_IsViewDescriptionDefault = true;
 			m_GeneralTab = "General";
 			m_IsGeneralTabDefault = true;
-		}
-
-		public WorkWithSettings Settings
-		{
-			get { return m_Parent; }
-		}
-
-		public WorkWithSettings Parent
-		{
-			get { return m_Parent; }
-			internal set { m_Parent = value; }
-		}
-
-		IWorkWithSettingsElement IWorkWithSettingsElement.Parent
-		{
-			get { return Parent; }
-		}
-
-		internal string ElementName
-		{
-			get { return m_ElementName; }
 		}
 
 		public bool PluralizeObjectName
@@ -86,21 +59,8 @@ namespace Jalnora.Patterns.WorkWith
 			set { m_GeneralTab = value; m_IsGeneralTabDefault = false; }
 		}
 
-		public string InternalPath
+		protected override void LoadValues(PatternInstanceElement element)
 		{
-			get { return m_InternalPath; }
-			internal set { m_InternalPath = value; }
-		}
-
-		internal void LoadFrom(PatternInstanceElement element)
-		{
-			if (element == null)
-			{
-				throw new ArgumentNullException("element");
-			}
-			this.InternalPath = element.InternalPath;
-			Initialize();
-			m_ElementName = element.Name;
 			m_PluralizeObjectName = element.Attributes.GetPropertyValue<bool>("PluralizeObjectName");
 			m_IsPluralizeObjectNameDefault = element.Attributes.IsPropertyDefault("PluralizeObjectName");
 			m_WorkWithTitle = element.Attributes.GetPropertyValue<string>("WorkWithTitle");
@@ -111,28 +71,12 @@ namespace Jalnora.Patterns.WorkWith
 			m_IsGeneralTabDefault = element.Attributes.IsPropertyDefault("GeneralTab");
 		}
 
-		internal void SaveTo(PatternInstanceElement element)
+		protected override void SaveValues(PatternInstanceElement element)
 		{
-			if (element == null)
-			{
-				throw new ArgumentNullException("element");
-			}
-			element.Initialize();
-			element.Attributes.SilentSetPropertyValue("PatternInstanceElementIsSerializing", true);
 			SaveAttribute(element, "PluralizeObjectName", m_PluralizeObjectName, m_IsPluralizeObjectNameDefault);
 			SaveAttribute(element, "WorkWithTitle", m_WorkWithTitle, m_IsWorkWithTitleDefault);
 			SaveAttribute(element, "ViewDescription", m_ViewDescription, m_IsViewDescriptionDefault);
 			SaveAttribute(element, "GeneralTab", m_GeneralTab, m_IsGeneralTabDefault);
-			this.InternalPath = element.InternalPath;
-			element.Attributes.SilentResetProperty("PatternInstanceElementIsSerializing");
-		}
-
-		private void SaveAttribute(PatternInstanceElement element, string attName, object attValue, bool isAttDefault)
-		{
-			if (!isAttDefault && attValue != null)
-			{
-				element.Attributes.SilentSetPropertyValue(attName, attValue);
-			}
 		}
 
 		public SettingsLabelsElement Clone()
@@ -145,20 +89,9 @@ namespace Jalnora.Patterns.WorkWith
 			return result;
 		}
 
-		IWorkWithSettingsElement IWorkWithSettingsElement.Clone()
+		protected override IWorkWithSettingsElement CloneElement()
 		{
 			return Clone();
-		}
-
-		/// <summary>
-		/// This element is a leaf: an empty path returns this object, and any remaining part throws.
-		/// </summary>
-		internal object GetElement(List<string> path)
-		{
-			if (path.Count == 0)
-				return this;
-
-			throw new PatternInstanceException(string.Format("Child '{0}' not found in '{1}'.", path[0], GetType()));
 		}
 
 		public override string ToString()

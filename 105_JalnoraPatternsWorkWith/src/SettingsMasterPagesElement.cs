@@ -1,6 +1,4 @@
-using System;
 using System.Collections.Generic;
-using Jalnora.Packages.Patterns;
 using Jalnora.Packages.Patterns.Objects;
 using Jalnora.Architecture.Common.Objects;
 using CaldaTro.Common.Objects;
@@ -8,13 +6,11 @@ using CaldaTro.Common.Objects;
 namespace Jalnora.Patterns.WorkWith
 {
 	/// <summary>
-	/// The master pages of the transaction and of the generated selections and views (element "MasterPages"); none set leaves each object's own.
-	/// Each value is paired with an Is...Default flag; SaveTo writes only the values that were set.
+	/// The master pages of the transaction and of the generated selections and views (element "MasterPages"); none set
+	/// leaves each object's own.
 	/// </summary>
-	public class SettingsMasterPagesElement : IWorkWithSettingsElement
+	public class SettingsMasterPagesElement : WorkWithSettingsElement
 	{
-		protected string m_ElementName;
-
 		private WebPanel m_Transaction;
 		private KBObjectReference m_TransactionReference;
 		private bool m_IsTransactionDefault;
@@ -24,15 +20,13 @@ namespace Jalnora.Patterns.WorkWith
 		private WebPanel m_View;
 		private KBObjectReference m_ViewReference;
 		private bool m_IsViewDefault;
-		private WorkWithSettings m_Parent;
-		private string m_InternalPath;
 
 		public SettingsMasterPagesElement()
 		{
 			Initialize();
 		}
 
-		public void Initialize()
+		public override void Initialize()
 		{
 			m_ElementName = "<Unknown>";
 			m_Transaction = null;
@@ -44,32 +38,11 @@ namespace Jalnora.Patterns.WorkWith
 			m_View = null;
 			m_ViewReference = null;
 			m_IsViewDefault = true;
-
 		}
 
-		public WorkWithSettings Settings
-		{
-			get { return m_Parent; }
-		}
-
-		public WorkWithSettings Parent
-		{
-			get { return m_Parent; }
-			internal set { m_Parent = value; }
-		}
-
-		IWorkWithSettingsElement IWorkWithSettingsElement.Parent
-		{
-			get { return Parent; }
-		}
-
-		internal string ElementName
-		{
-			get { return m_ElementName; }
-		}
-
-
-
+		/// <summary>
+		/// Resolved from the stored reference on the first read (Parent must be set by then).
+		/// </summary>
 		public WebPanel Transaction
 		{
 			get
@@ -88,6 +61,9 @@ namespace Jalnora.Patterns.WorkWith
 			}
 		}
 
+		/// <summary>
+		/// Resolved from the stored reference on the first read (Parent must be set by then).
+		/// </summary>
 		public WebPanel Selection
 		{
 			get
@@ -106,6 +82,9 @@ namespace Jalnora.Patterns.WorkWith
 			}
 		}
 
+		/// <summary>
+		/// Resolved from the stored reference on the first read (Parent must be set by then).
+		/// </summary>
 		public WebPanel View
 		{
 			get
@@ -124,52 +103,21 @@ namespace Jalnora.Patterns.WorkWith
 			}
 		}
 
-		public string InternalPath
+		protected override void LoadValues(PatternInstanceElement element)
 		{
-			get { return m_InternalPath; }
-			internal set { m_InternalPath = value; }
-		}
-
-		internal void LoadFrom(PatternInstanceElement element)
-		{
-			if (element == null)
-			{
-				throw new ArgumentNullException("element");
-			}
-			this.InternalPath = element.InternalPath;
-			Initialize();
-			m_ElementName = element.Name;
 			m_TransactionReference = element.Attributes.GetPropertyValue<KBObjectReference>("TransactionReference");
 			m_IsTransactionDefault = element.Attributes.IsPropertyDefault("Transaction");
 			m_SelectionReference = element.Attributes.GetPropertyValue<KBObjectReference>("SelectionReference");
 			m_IsSelectionDefault = element.Attributes.IsPropertyDefault("Selection");
 			m_ViewReference = element.Attributes.GetPropertyValue<KBObjectReference>("ViewReference");
 			m_IsViewDefault = element.Attributes.IsPropertyDefault("View");
-
 		}
 
-		internal void SaveTo(PatternInstanceElement element)
+		protected override void SaveValues(PatternInstanceElement element)
 		{
-			if (element == null)
-			{
-				throw new ArgumentNullException("element");
-			}
-			element.Initialize();
-			element.Attributes.SilentSetPropertyValue("PatternInstanceElementIsSerializing", true);
-
 			SaveAttribute(element, "TransactionReference", m_TransactionReference, m_IsTransactionDefault);
 			SaveAttribute(element, "SelectionReference", m_SelectionReference, m_IsSelectionDefault);
 			SaveAttribute(element, "ViewReference", m_ViewReference, m_IsViewDefault);
-			this.InternalPath = element.InternalPath;
-			element.Attributes.SilentResetProperty("PatternInstanceElementIsSerializing");
-		}
-
-		private void SaveAttribute(PatternInstanceElement element, string attName, object attValue, bool isAttDefault)
-		{
-			if (!isAttDefault && attValue != null)
-			{
-				element.Attributes.SilentSetPropertyValue(attName, attValue);
-			}
 		}
 
 		public SettingsMasterPagesElement Clone()
@@ -178,24 +126,12 @@ namespace Jalnora.Patterns.WorkWith
 			if (!m_IsTransactionDefault) result.Transaction = Transaction;
 			if (!m_IsSelectionDefault) result.Selection = Selection;
 			if (!m_IsViewDefault) result.View = View;
-
 			return result;
 		}
 
-		IWorkWithSettingsElement IWorkWithSettingsElement.Clone()
+		protected override IWorkWithSettingsElement CloneElement()
 		{
 			return Clone();
-		}
-
-		/// <summary>
-		/// This element is a leaf: an empty path returns this object, and any remaining part throws.
-		/// </summary>
-		internal object GetElement(List<string> path)
-		{
-			if (path.Count == 0)
-				return this;
-
-			throw new PatternInstanceException(string.Format("Child '{0}' not found in '{1}'.", path[0], GetType()));
 		}
 
 		public override string ToString()

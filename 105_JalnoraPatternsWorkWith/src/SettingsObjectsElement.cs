@@ -1,17 +1,14 @@
-using System;
 using System.Collections.Generic;
-using Jalnora.Packages.Patterns;
 using Jalnora.Packages.Patterns.Objects;
 
 namespace Jalnora.Patterns.WorkWith
 {
 	/// <summary>
-	/// The names of the objects the pattern generates (element "Objects"): formats in which "&lt;Object&gt;" stands for the level's (or the grid's) name.
-	/// Each value is paired with an Is...Default flag; SaveTo writes only the values that were set.
+	/// The names of the objects the pattern generates (element "Objects"): formats in which "&lt;Object&gt;" stands for
+	/// the level's (or the grid's) name.
 	/// </summary>
-	public class SettingsObjectsElement : IWorkWithSettingsElement
+	public class SettingsObjectsElement : WorkWithSettingsElement
 	{
-		protected string m_ElementName;
 		private string m_Selection;
 		private bool m_IsSelectionDefault;
 		private string m_View;
@@ -22,15 +19,13 @@ namespace Jalnora.Patterns.WorkWith
 		private bool m_IsExportProcedureDefault;
 		private string m_GridSdt;
 		private bool m_IsGridSdtDefault;
-		private WorkWithSettings m_Parent;
-		private string m_InternalPath;
 
 		public SettingsObjectsElement()
 		{
 			Initialize();
 		}
 
-		public void Initialize()
+		public override void Initialize()
 		{
 			m_ElementName = "<Unknown>";
 			m_Selection = "WorkWith<Object>";
@@ -43,27 +38,6 @@ namespace Jalnora.Patterns.WorkWith
 			m_IsExportProcedureDefault = true;
 			m_GridSdt = "<Object>GridSdt";
 			m_IsGridSdtDefault = true;
-		}
-
-		public WorkWithSettings Settings
-		{
-			get { return m_Parent; }
-		}
-
-		public WorkWithSettings Parent
-		{
-			get { return m_Parent; }
-			internal set { m_Parent = value; }
-		}
-
-		IWorkWithSettingsElement IWorkWithSettingsElement.Parent
-		{
-			get { return Parent; }
-		}
-
-		internal string ElementName
-		{
-			get { return m_ElementName; }
 		}
 
 		public string Selection
@@ -128,21 +102,8 @@ namespace Jalnora.Patterns.WorkWith
 			return ObjectName(GridSdt, gridObject.ObjectName);
 		}
 
-		public string InternalPath
+		protected override void LoadValues(PatternInstanceElement element)
 		{
-			get { return m_InternalPath; }
-			internal set { m_InternalPath = value; }
-		}
-
-		internal void LoadFrom(PatternInstanceElement element)
-		{
-			if (element == null)
-			{
-				throw new ArgumentNullException("element");
-			}
-			this.InternalPath = element.InternalPath;
-			Initialize();
-			m_ElementName = element.Name;
 			m_Selection = element.Attributes.GetPropertyValue<string>("Selection");
 			m_IsSelectionDefault = element.Attributes.IsPropertyDefault("Selection");
 			m_View = element.Attributes.GetPropertyValue<string>("View");
@@ -155,29 +116,13 @@ namespace Jalnora.Patterns.WorkWith
 			m_IsGridSdtDefault = element.Attributes.IsPropertyDefault("GridSdt");
 		}
 
-		internal void SaveTo(PatternInstanceElement element)
+		protected override void SaveValues(PatternInstanceElement element)
 		{
-			if (element == null)
-			{
-				throw new ArgumentNullException("element");
-			}
-			element.Initialize();
-			element.Attributes.SilentSetPropertyValue("PatternInstanceElementIsSerializing", true);
 			SaveAttribute(element, "Selection", m_Selection, m_IsSelectionDefault);
 			SaveAttribute(element, "View", m_View, m_IsViewDefault);
 			SaveAttribute(element, "Tabular", m_Tabular, m_IsTabularDefault);
 			SaveAttribute(element, "ExportProcedure", m_ExportProcedure, m_IsExportProcedureDefault);
 			SaveAttribute(element, "GridSdt", m_GridSdt, m_IsGridSdtDefault);
-			this.InternalPath = element.InternalPath;
-			element.Attributes.SilentResetProperty("PatternInstanceElementIsSerializing");
-		}
-
-		private void SaveAttribute(PatternInstanceElement element, string attName, object attValue, bool isAttDefault)
-		{
-			if (!isAttDefault && attValue != null)
-			{
-				element.Attributes.SilentSetPropertyValue(attName, attValue);
-			}
 		}
 
 		public SettingsObjectsElement Clone()
@@ -191,20 +136,9 @@ namespace Jalnora.Patterns.WorkWith
 			return result;
 		}
 
-		IWorkWithSettingsElement IWorkWithSettingsElement.Clone()
+		protected override IWorkWithSettingsElement CloneElement()
 		{
 			return Clone();
-		}
-
-		/// <summary>
-		/// This element is a leaf: an empty path returns this object, and any remaining part throws.
-		/// </summary>
-		internal object GetElement(List<string> path)
-		{
-			if (path.Count == 0)
-				return this;
-
-			throw new PatternInstanceException(string.Format("Child '{0}' not found in '{1}'.", path[0], GetType()));
 		}
 
 		public override string ToString()

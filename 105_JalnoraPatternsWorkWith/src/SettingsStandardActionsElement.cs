@@ -9,21 +9,18 @@ namespace Jalnora.Patterns.WorkWith
 	/// The standard actions' settings (element "StandardActions", one "Action" child each:
 	/// Insert, Update, Delete, Display, Export).
 	/// </summary>
-	public class SettingsStandardActionsElement : IWorkWithSettingsElement
+	public class SettingsStandardActionsElement : WorkWithSettingsElement
 	{
 		private static readonly string[] ms_ActionNames = { "Insert", "Update", "Delete", "Display", "Export" };
 
-		protected string m_ElementName;
 		private readonly Dictionary<string, SettingsActionElement> m_Actions = new Dictionary<string, SettingsActionElement>();
-		private WorkWithSettings m_Parent;
-		private string m_InternalPath;
 
 		public SettingsStandardActionsElement()
 		{
 			Initialize();
 		}
 
-		public void Initialize()
+		public override void Initialize()
 		{
 			m_ElementName = "<Unknown>";
 			m_Actions.Clear();
@@ -33,27 +30,6 @@ namespace Jalnora.Patterns.WorkWith
 				action.Parent = this;
 				m_Actions[name] = action;
 			}
-		}
-
-		public WorkWithSettings Settings
-		{
-			get { return m_Parent; }
-		}
-
-		public WorkWithSettings Parent
-		{
-			get { return m_Parent; }
-			internal set { m_Parent = value; }
-		}
-
-		IWorkWithSettingsElement IWorkWithSettingsElement.Parent
-		{
-			get { return Parent; }
-		}
-
-		internal string ElementName
-		{
-			get { return m_ElementName; }
 		}
 
 		public SettingsActionElement Insert { get { return m_Actions["Insert"]; } }
@@ -71,24 +47,11 @@ namespace Jalnora.Patterns.WorkWith
 			return action == Update || action == Delete || action == Display;
 		}
 
-		public string InternalPath
-		{
-			get { return m_InternalPath; }
-			internal set { m_InternalPath = value; }
-		}
-
 		/// <summary>
 		/// Children named after a standard action are read into it; others are ignored.
 		/// </summary>
-		internal void LoadFrom(PatternInstanceElement element)
+		protected override void LoadValues(PatternInstanceElement element)
 		{
-			if (element == null)
-			{
-				throw new ArgumentNullException("element");
-			}
-			this.InternalPath = element.InternalPath;
-			Initialize();
-			m_ElementName = element.Name;
 			foreach (PatternInstanceElement childElement in element.Children)
 			{
 				SettingsActionElement action;
@@ -99,13 +62,8 @@ namespace Jalnora.Patterns.WorkWith
 			}
 		}
 
-		internal void SaveTo(PatternInstanceElement element)
+		protected override void SaveValues(PatternInstanceElement element)
 		{
-			if (element == null)
-			{
-				throw new ArgumentNullException("element");
-			}
-			element.Initialize();
 			foreach (string name in ms_ActionNames)
 			{
 				PatternInstanceElement childElement = element.Children[name];
@@ -114,7 +72,6 @@ namespace Jalnora.Patterns.WorkWith
 					m_Actions[name].SaveTo(childElement);
 				}
 			}
-			this.InternalPath = element.InternalPath;
 		}
 
 		public SettingsStandardActionsElement Clone()
@@ -129,12 +86,12 @@ namespace Jalnora.Patterns.WorkWith
 			return result;
 		}
 
-		IWorkWithSettingsElement IWorkWithSettingsElement.Clone()
+		protected override IWorkWithSettingsElement CloneElement()
 		{
 			return Clone();
 		}
 
-		internal object GetElement(List<string> path)
+		internal override object GetElement(List<string> path)
 		{
 			if (path.Count == 0)
 				return this;

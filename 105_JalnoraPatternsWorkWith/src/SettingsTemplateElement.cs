@@ -1,32 +1,27 @@
-using System;
 using System.Collections.Generic;
-using Jalnora.Packages.Patterns;
 using Jalnora.Packages.Patterns.Objects;
 
 namespace Jalnora.Patterns.WorkWith
 {
 	/// <summary>
-	/// The template options of the settings (element "Template"): whether the selection is the main object, whether the transactions keep a transaction context, and whether a view gets tabs for the parallel transactions of its table.
-	/// Each value is paired with an Is...Default flag; SaveTo writes only the values that were set.
+	/// The template options of the settings (element "Template"): whether the selection is the main object, whether
+	/// the transactions keep a transaction context, and whether a view gets tabs for the parallel transactions of its table.
 	/// </summary>
-	public class SettingsTemplateElement : IWorkWithSettingsElement
+	public class SettingsTemplateElement : WorkWithSettingsElement
 	{
-		protected string m_ElementName;
 		private bool m_SelectionIsMain;
 		private bool m_IsSelectionIsMainDefault;
 		private bool m_UseTransactionContext;
 		private bool m_IsUseTransactionContextDefault;
 		private bool m_TabsForParallelTransactions;
 		private bool m_IsTabsForParallelTransactionsDefault;
-		private WorkWithSettings m_Parent;
-		private string m_InternalPath;
 
 		public SettingsTemplateElement()
 		{
 			Initialize();
 		}
 
-		public void Initialize()
+		public override void Initialize()
 		{
 			m_ElementName = "<Unknown>";
 			m_SelectionIsMain = false;
@@ -35,27 +30,6 @@ namespace Jalnora.Patterns.WorkWith
 			m_IsUseTransactionContextDefault = true;
 			m_TabsForParallelTransactions = true;
 			m_IsTabsForParallelTransactionsDefault = true;
-		}
-
-		public WorkWithSettings Settings
-		{
-			get { return m_Parent; }
-		}
-
-		public WorkWithSettings Parent
-		{
-			get { return m_Parent; }
-			internal set { m_Parent = value; }
-		}
-
-		IWorkWithSettingsElement IWorkWithSettingsElement.Parent
-		{
-			get { return Parent; }
-		}
-
-		internal string ElementName
-		{
-			get { return m_ElementName; }
 		}
 
 		public bool SelectionIsMain
@@ -76,21 +50,8 @@ namespace Jalnora.Patterns.WorkWith
 			set { m_TabsForParallelTransactions = value; m_IsTabsForParallelTransactionsDefault = false; }
 		}
 
-		public string InternalPath
+		protected override void LoadValues(PatternInstanceElement element)
 		{
-			get { return m_InternalPath; }
-			internal set { m_InternalPath = value; }
-		}
-
-		internal void LoadFrom(PatternInstanceElement element)
-		{
-			if (element == null)
-			{
-				throw new ArgumentNullException("element");
-			}
-			this.InternalPath = element.InternalPath;
-			Initialize();
-			m_ElementName = element.Name;
 			m_SelectionIsMain = element.Attributes.GetPropertyValue<bool>("SelectionIsMain");
 			m_IsSelectionIsMainDefault = element.Attributes.IsPropertyDefault("SelectionIsMain");
 			m_UseTransactionContext = element.Attributes.GetPropertyValue<bool>("UseTransactionContext");
@@ -99,27 +60,11 @@ namespace Jalnora.Patterns.WorkWith
 			m_IsTabsForParallelTransactionsDefault = element.Attributes.IsPropertyDefault("TabsForParallelTransactions");
 		}
 
-		internal void SaveTo(PatternInstanceElement element)
+		protected override void SaveValues(PatternInstanceElement element)
 		{
-			if (element == null)
-			{
-				throw new ArgumentNullException("element");
-			}
-			element.Initialize();
-			element.Attributes.SilentSetPropertyValue("PatternInstanceElementIsSerializing", true);
 			SaveAttribute(element, "SelectionIsMain", m_SelectionIsMain, m_IsSelectionIsMainDefault);
 			SaveAttribute(element, "UseTransactionContext", m_UseTransactionContext, m_IsUseTransactionContextDefault);
 			SaveAttribute(element, "TabsForParallelTransactions", m_TabsForParallelTransactions, m_IsTabsForParallelTransactionsDefault);
-			this.InternalPath = element.InternalPath;
-			element.Attributes.SilentResetProperty("PatternInstanceElementIsSerializing");
-		}
-
-		private void SaveAttribute(PatternInstanceElement element, string attName, object attValue, bool isAttDefault)
-		{
-			if (!isAttDefault && attValue != null)
-			{
-				element.Attributes.SilentSetPropertyValue(attName, attValue);
-			}
 		}
 
 		public SettingsTemplateElement Clone()
@@ -131,20 +76,9 @@ namespace Jalnora.Patterns.WorkWith
 			return result;
 		}
 
-		IWorkWithSettingsElement IWorkWithSettingsElement.Clone()
+		protected override IWorkWithSettingsElement CloneElement()
 		{
 			return Clone();
-		}
-
-		/// <summary>
-		/// This element is a leaf: an empty path returns this object, and any remaining part throws.
-		/// </summary>
-		internal object GetElement(List<string> path)
-		{
-			if (path.Count == 0)
-				return this;
-
-			throw new PatternInstanceException(string.Format("Child '{0}' not found in '{1}'.", path[0], GetType()));
 		}
 
 		public override string ToString()

@@ -235,7 +235,11 @@ namespace Jalnora.Patterns.WorkWith
 			result.Type = m_Type;
 			if (!m_IsPageDefault) result.Page = m_Page;
 			if (m_Transaction != null) result.Transaction = (TransactionElement)m_Transaction.Clone();
-			if (m_Attributes != null) result.Attributes = m_Attributes.CloneItems();
+			if (m_Attributes != null)
+			{
+				result.Attributes = new AttributesElement();
+				m_Attributes.CopyTo(result.Attributes);
+			}
 			if (m_Modes != null) result.Modes = new ModesElement();
 			if (m_Filter != null) result.Filter = (FilterElement)m_Filter.Clone();
 			m_Orders.CopyTo(result.m_Orders);
