@@ -10,6 +10,8 @@ namespace CaldaTro.Common.Commands
 	public enum BuildOptions : long
 	{
 		None = 0,
+		// 066's: the build only specifies and generates.
+		GenerateSpecifyOnly = 1L << 54,
 		Specify = 1L << 0,
 		Generate = 1L << 1,
 		Compile = 1L << 2,
@@ -62,6 +64,9 @@ namespace CaldaTro.Common.Commands
 		WriteNavigationDetails = 1L << 49,
 		BuildProcess = 1L << 50,
 		BuildRequested = 1L << 51,
+		// The names the query objects' package (062) reads.
+		RebuildOption = Rebuild,
+		CreateGeneratedObjectsCorrespondingToLastVersion = 1L << 52,
 		Build_ = Specify | Generate | Compile,
 	}
 }

@@ -17,6 +17,8 @@ using Jalnora.Aldanix.Common.Objects;
 using CaldaTro.Common.Helpers;
 using Jalnora.Architecture.Common.Cache;
 using Jalnora.Architecture.BL.Framework.Services;
+using KBObjectHelper = CaldaTro.Common.Helpers.KBObjectHelper;
+using KBModelHelper = Jalnora.Aldanix.Common.Helpers.KBModelHelper;
 
 namespace Jalnora.Aldanix.BL.CodeGen
 {
@@ -38,7 +40,7 @@ namespace Jalnora.Aldanix.BL.CodeGen
 
 			// Only the source is emptied; variables, properties and form of an existing panel are
 			// kept, and nothing happens when the panel is absent.
-			WebPanel objWebPanel = WebPanel.ResolveName(designModel.RootModule, WorkflowConstants.WFWebObjectsName);
+			WebPanel objWebPanel = WebPanel.ResolveName(designModel.RootModule, Jalnora.Aldanix.Utils.AldanixConstants.WF_MAK_OBJECT_NAME);
 			if (objWebPanel != null)
 			{
 				objWebPanel.Events.Source = "";
@@ -50,12 +52,12 @@ namespace Jalnora.Aldanix.BL.CodeGen
 		{
 			KBModel designModel = targetModel.GetDesignModel();
 			bool doSave = false;
-			WebPanel objWebPanel = WebPanel.ResolveName(designModel.RootModule, WorkflowConstants.WFWebObjectsName);
+			WebPanel objWebPanel = WebPanel.ResolveName(designModel.RootModule, Jalnora.Aldanix.Utils.AldanixConstants.WF_MAK_OBJECT_NAME);
 			if (objWebPanel == null)
 			{
 				doSave = true; 
 				objWebPanel = WebPanel.Create(designModel);
-				objWebPanel.Name = WorkflowConstants.WFWebObjectsName;
+				objWebPanel.Name = Jalnora.Aldanix.Utils.AldanixConstants.WF_MAK_OBJECT_NAME;
 			}
 
 			// With nothing to specify, existing events are left untouched; only a newly created
