@@ -1,34 +1,21 @@
 using System;
 using System.IO;
-using System.Linq;
 using System.Runtime.CompilerServices;
-using CaldaTro.Common.Objects;
-using CaldaTro.Common.Parts;
-using Jalnora.Architecture.Common.Descriptors;
 using Jalnora.Architecture.Common.Objects;
-using Jalnora.Architecture.Common.Packages;
 using Jalnora.KBStore.Tests;
-using Jalnora.Layers.Framework;
 using Jalnora.Packages.Patterns;
 using Jalnora.Packages.Patterns.Definition;
 using Jalnora.Packages.Patterns.Objects;
 using Jalnora.Common.Diagnostics;
 using Jalnora.Udm.Layers.Common;
 using Xunit;
-using Attribute = CaldaTro.Common.Objects.Attribute;
-
-// The object types the tests save, declared as the package that holds them declares them (the
-// language package, part 092), with their parts.
-[assembly: KBObjectsDeclaration(typeof(Transaction), typeof(Attribute))]
-[assembly: KBObjectPartsDeclaration(typeof(StructurePart), typeof(WebFormPart), typeof(WinFormPart), typeof(RulesPart), typeof(EventsPart),
-	typeof(VariablesPart), typeof(HelpPart), typeof(DocumentationPart))]
 
 namespace Jalnora.Patterns.WorkWith.Tests
 {
 	/// <summary>
 	/// Starts the business layer as the build tasks do (Jalnora.Core.Connector), which loads the
-	/// packages of the packages folder beside the tests (the patterns package, which loads the WorkWith
-	/// pattern; the knowledge manager), and adds a package holding the Transaction and Attribute object types.
+	/// packages of the packages folder beside the tests: the core objects (092), the language (158),
+	/// the knowledge manager (097) and the patterns package, which loads the WorkWith pattern.
 	/// </summary>
 	public sealed class BusinessLayer
 	{
@@ -36,38 +23,11 @@ namespace Jalnora.Patterns.WorkWith.Tests
 		{
 			string directory = AppDomain.CurrentDomain.BaseDirectory;
 			Jalnora.Core.Connector.CustomStartBL(directory, Path.Combine(directory, "Packages"), false);
-			ObjectTypes types = new ObjectTypes();
-			GeneralPackageManager.Manager.AddPackage(types);
-			GeneralPackageManager.Manager.InitializePackage(types, GxServiceManager.Services);
-		}
-
-		[System.Runtime.InteropServices.Guid("8E3F1A57-2C64-4B09-A7D2-5F1E9C3B6D48")]
-		sealed class ObjectTypes : AbstractPackage
-		{
-			public ObjectTypes()
-			{
-				AddObjectType<Transaction>();
-				AddObjectType<Attribute>();
-				AddPart<StructurePart>();
-				AddPart<WebFormPart>();
-				AddPart<WinFormPart>();
-				AddPart<RulesPart>();
-				AddPart<EventsPart>();
-				AddPart<VariablesPart>();
-				AddPart<HelpPart>();
-				AddPart<DocumentationPart>();
-			}
-
-			public override string Name
-			{
-				get { return "WorkWith.Tests.ObjectTypes"; }
-			}
 		}
 	}
 
 	/// <summary>
-	/// The WorkWith pattern on a Customer transaction (CustomerId, its key, and CustomerName) of a
-	/// KB on the KB store.
+	/// WorkWith instances in a KB on the KB store.
 	/// </summary>
 	public class WorkWithTests : IClassFixture<StandInServer>, IClassFixture<BusinessLayer>
 	{
