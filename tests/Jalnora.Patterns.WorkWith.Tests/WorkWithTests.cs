@@ -1,14 +1,19 @@
 using System;
 using System.IO;
+using System.Linq;
 using System.Runtime.CompilerServices;
+using CaldaTro.Common;
+using CaldaTro.Common.Objects;
 using Jalnora.Architecture.Common.Objects;
+using Jalnora.Common.Diagnostics;
 using Jalnora.KBStore.Tests;
 using Jalnora.Packages.Patterns;
+using Jalnora.Packages.Patterns.Custom;
 using Jalnora.Packages.Patterns.Definition;
 using Jalnora.Packages.Patterns.Objects;
-using Jalnora.Common.Diagnostics;
 using Jalnora.Udm.Layers.Common;
 using Xunit;
+using Attribute = CaldaTro.Common.Objects.Attribute;
 
 namespace Jalnora.Patterns.WorkWith.Tests
 {
@@ -27,7 +32,8 @@ namespace Jalnora.Patterns.WorkWith.Tests
 	}
 
 	/// <summary>
-	/// WorkWith instances in a KB on the KB store.
+	/// WorkWith instances in a KB on the KB store; the transaction is a Customer (CustomerId, its key, and
+	/// CustomerName).
 	/// </summary>
 	public class WorkWithTests : IClassFixture<StandInServer>, IClassFixture<BusinessLayer>
 	{
@@ -36,6 +42,72 @@ namespace Jalnora.Patterns.WorkWith.Tests
 		public WorkWithTests(StandInServer server, BusinessLayer businessLayer)
 		{
 			m_Server = server;
+		}
+
+		static Transaction Customer(KBModel model)
+		{
+			// The model's default environment, as tests/Jalnora.Packages.CalroRa.Tests makes it before saving a transaction.
+			new GeneratorCategory(model, "Default") { IsDefault = true }.Save();
+			Attribute id = new Attribute(model) { Name = "CustomerId", Description = "Customer Id" };
+			id.Save();
+			Attribute name = new Attribute(model) { Name = "CustomerName", Description = "Customer Name", Type = eDBType.VARCHAR, Length = 40 };
+			name.Save();
+			Transaction transaction = new Transaction(model) { Name = "Customer", Description = "Customer" };
+			transaction.Structure.Root.AddAttribute(id).IsKey = true;
+			transaction.Structure.Root.AddAttribute(name);
+			return transaction;
+		}
+
+		/// <summary>
+		/// The pattern's generator makes an instance's default from the transaction's structure: a
+		/// level with its description attribute, the selection (its attributes, the description
+		/// attribute's order and filter) and the view (key parameters, caption, the general tab with
+		/// its actions), named as the settings give.
+		/// </summary>
+		[Fact]
+		public void TheInstanceMadeFromATransactionHasItsLevelWithSelectionAndViewFromItsStructure()
+		{
+			KBConnectionInfo info = m_Server.NewKB("workwith_default");
+			KnowledgeBase kb = KnowledgeBase.Create(info, null, info.Location, false, DateTime.UtcNow);
+			try
+			{
+				CheckDefaultInstance(kb.DesignModel);
+			}
+			finally
+			{
+				kb.Close();
+				m_Server.DropDatabase(info);
+			}
+		}
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		static void CheckDefaultInstance(KBModel model)
+		{
+			Transaction transaction = Customer(model);
+			transaction.Save();
+			PatternInstance instance = new PatternInstance(model, WorkWithPattern.Id);
+			// As the engine makes an instance's default: the pattern's own generator on the parent.
+			DefaultInstanceGenerator generator = (DefaultInstanceGenerator)new WorkWithPattern().GetInstanceGenerator();
+			generator.Generate(transaction, instance);
+
+			WorkWithInstance workWith = WorkWithInstance.Load(instance);
+			LevelElement level = Assert.Single(workWith.Levels);
+			Assert.Equal("Customer", level.Name);
+			Assert.Equal("CustomerName", level.DescriptionAttribute.Attribute.Name);
+
+			SelectionElement selection = level.Selection;
+			Assert.Equal("Work With Customers", selection.Description);
+			Assert.Equal("WorkWithCustomer", selection.ObjectName);
+			Assert.Equal(new[] { "CustomerId", "CustomerName" }, selection.Attributes.Select(a => a.Attribute.Name));
+			Assert.Equal("CustomerName like &CustomerName when not &CustomerName.IsEmpty()", Assert.Single(selection.Filter.Conditions));
+
+			ViewElement view = level.View;
+			Assert.Equal("ViewCustomer", view.ObjectName);
+			Assert.Equal("CustomerName.ToString()", view.Caption);
+			Assert.Equal("CustomerId", view.Parameters.List());
+			TabElement general = Assert.Single(view.Tabs);
+			Assert.Equal("CustomerGeneral", general.Wcname);
+			Assert.Equal(new[] { "Update", "Delete" }, general.Actions.Select(a => a.Name));
 		}
 
 		/// <summary>
