@@ -10,6 +10,7 @@ using Jalnora.KBStore.Tests;
 using Jalnora.Packages.Patterns;
 using Jalnora.Packages.Patterns.Custom;
 using Jalnora.Packages.Patterns.Definition;
+using Jalnora.Packages.Patterns.Engine;
 using Jalnora.Packages.Patterns.Objects;
 using Jalnora.Udm.Layers.Common;
 using Xunit;
@@ -108,6 +109,50 @@ namespace Jalnora.Patterns.WorkWith.Tests
 			TabElement general = Assert.Single(view.Tabs);
 			Assert.Equal("CustomerGeneral", general.Wcname);
 			Assert.Equal(new[] { "Update", "Delete" }, general.Actions.Select(a => a.Name));
+		}
+
+		/// <summary>
+		/// Applying the instance saves it and the objects its definition lists for its elements,
+		/// named as the settings give; applied again after the settings name the selection
+		/// otherwise, the selection is renamed. The instance leaves the transaction's rules and
+		/// events alone ("Do not update").
+		/// </summary>
+		[Fact]
+		public void ApplyingTheInstanceSavesTheObjectsItGeneratesAndAgainAfterTheSettingsChangeRenamesThem()
+		{
+			KBConnectionInfo info = m_Server.NewKB("workwith_apply");
+			KnowledgeBase kb = KnowledgeBase.Create(info, null, info.Location, false, DateTime.UtcNow);
+			try
+			{
+				CheckApply(kb.DesignModel);
+			}
+			finally
+			{
+				kb.Close();
+				m_Server.DropDatabase(info);
+			}
+		}
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		static void CheckApply(KBModel model)
+		{
+			Transaction transaction = Customer(model);
+			transaction.Save();
+			PatternInstance instance = PatternVirtualPartItem.ItemsOf(transaction).Single(item => item.Pattern == WorkWithPattern.Definition).PatternInstance;
+			WorkWithInstance workWith = WorkWithInstance.Load(instance);
+			workWith.UpdateTransaction = "Do not update";
+			workWith.SaveTo(instance);
+
+			Assert.True(PatternEngine.ApplyPattern(instance, new ApplySettings()));
+			Assert.NotNull(WebPanel.Get(model, "WorkWithCustomer"));
+			Assert.NotNull(WebPanel.Get(model, "ViewCustomer"));
+
+			PatternSettings settings = PatternSettings.Get(model, WorkWithPattern.Definition);
+			settings.PatternPart.RootElement.Children["Objects"].Attributes.SetPropertyValue("Selection", "List<Object>");
+			settings.Save();
+			Assert.True(PatternEngine.ApplyPattern(instance, new ApplySettings()));
+			Assert.NotNull(WebPanel.Get(model, "ListCustomer"));
+			Assert.Null(WebPanel.Get(model, "WorkWithCustomer"));
 		}
 
 		/// <summary>

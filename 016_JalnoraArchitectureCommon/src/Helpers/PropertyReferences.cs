@@ -76,7 +76,8 @@ namespace Jalnora.Architecture.Common.Helpers
 					{
 						foreach (EntityReferenceTo to in ReferenceTypeHelper.Instance.GetCommonReferencesTo(fromKey, val))
 						{
-							EntityReference reference = new EntityReference(refType, to);
+							// The reference goes from the object (or element) whose properties they are, in its model.
+							EntityReference reference = new EntityReference(model, fromKey, to.To, to.LinkType, to.LinkTypeInfo, refType);
 							yield return reference;
 						}
 					}
