@@ -335,10 +335,13 @@ namespace Jalnora.Architecture.Language.Parser
         // The generated languages of a callable object's signature (066).
         CSharp = 0x400000,
         Java = 0x800000,
+        // The cloud-function environment of a callable object's signature (071).
+        AzureFunctions = 0x1000000,
         // No environment stated.
         Unknown = None,
         // Other names the callers give the same environments.
         Any = All,
+        Default = All,
         AllEnvs = All,
         Win32 = Win,
         Windows = Win,

@@ -30,6 +30,8 @@ namespace CaldaTro.Common.CustomTypes
 			// 066's names: a plain variable or a reference parameter is passed both ways.
 			Variable = PARM_INOUT,
 			Reference = PARM_INOUT,
+			// 071's name: a by-value parameter is passed in only.
+			Val = PARM_IN,
 		}
 
 		/// <summary>

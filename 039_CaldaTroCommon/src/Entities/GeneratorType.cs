@@ -71,5 +71,13 @@ namespace CaldaTro.Common.Entities
 		NGNetMobile = 128,
 		NGJav = 129,
 		NGJavMobile = 130,
+		// The workflow interop's (071) names: the web generators the workflow environment runs on, and two
+		// older workflow generators in declaration order.
+		NetJava = JavaWeb,
+		NetCSharp = CSharpWeb,
+		WorkflowJavaGeneXus12 = JavaWeb,
+		WorkflowNetGeneXus20 = CSharpWeb,
+		WorkflowJavaGeneXus11 = 131,
+		WorkflowNetGeneXus12 = 132,
 	}
 }

@@ -63,6 +63,14 @@ namespace CaldaTro.Common.Entities
 			}
 		}
 
+		/// <summary>
+		/// The data store's kind as the workflow deploy writes it (071): the name of its category.
+		/// </summary>
+		public string Type
+		{
+			get { return m_Category != null ? m_Category.Name : null; }
+		}
+
 		public Guid DataStoreCategoryGuid
 		{
 			get { return m_Category != null ? m_Category.Guid : Guid.Empty; }

@@ -17,5 +17,9 @@ namespace Jalnora.GXplorer.Common.Parts
 		/// Kept for reading values saved by older versions that had no value type.
 		/// </summary>
 		None_OldVersion = 5,
+		/// <summary>
+		/// A process's relevant datum (the workflow deploy's queries, 071).
+		/// </summary>
+		RelevantData = 6,
 	}
 }

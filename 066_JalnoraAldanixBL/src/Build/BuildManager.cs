@@ -244,7 +244,9 @@ namespace Jalnora.Aldanix.BL.Build
 			{
 				CompositeCommand cmd = new CompositeCommand(false);
 				cmd.AddCommand(new CompileWorkflowProgramsCommand(args.Model));
+#if UPDATE_VELRITIX // UpdateVelriTixCommand is left out of the build: the query key it re-encrypts with (TwoFishHelper.GetGXQueryKey, 075) is in no file
 				cmd.AddCommand(new UpdateVelriTixCommand(args.Model, m_CachedPlatformDescriptor));
+#endif
 				// The result is ignored, so a failed workflow compile or config update does not
 				// fail the build.
 				cmd.Do();

@@ -48,7 +48,9 @@ namespace Jalnora.Aldanix.Common.Properties
 			Batch,
 			SubBP,
 			// The names 066/074 read them under.
-			NONE_Task = None, USER_Task = User, Human = User, SCRIPT_TASK = Script, Batch_Task = Batch
+			NONE_Task = None, USER_Task = User, Human = User, SCRIPT_TASK = Script, Batch_Task = Batch,
+			// 071's name for the stored N.
+			Normal = None
 		}
 	}
 
@@ -62,7 +64,9 @@ namespace Jalnora.Aldanix.Common.Properties
 			Reusable,
 			Embedded,
 			// The names 074 reads them under.
-			ReusableSubProcess = Reusable, EMBEDDED = Embedded
+			ReusableSubProcess = Reusable, EMBEDDED = Embedded,
+			// 071's name for the reusable one.
+			CallActivity = Reusable
 		}
 	}
 }

@@ -2,7 +2,7 @@ namespace Jalnora.Aldanix.Interop.Deploy
 {
     using Jalnora.Architecture.Language.Parser;
     using CaldaTro.Common;
-    using CaldaTro.Common.CustomTypes.RuleDefinition;
+    using static CaldaTro.Common.CustomTypes.RuleDefinition;
     using CaldaTro.Common.Objects;
     using CaldaTro.Common.Parts;
     using Jalnora.Aldanix.Common.Interop;

@@ -26,6 +26,7 @@ using Jalnora.Aldanix.Common.Parts.BusinessProcessDiagram;
 using Jalnora.Packages.Patterns.Objects;
 using CaldaTro.Common.Helpers;
 using Attribute = CaldaTro.Common.Objects.Attribute;
+using KBModelHelper = Jalnora.Aldanix.Common.Helpers.KBModelHelper;
 
 namespace Jalnora.Aldanix.Interop.Deploy
 {
@@ -277,6 +278,7 @@ namespace Jalnora.Aldanix.Interop.Deploy
 							{
 								continue;
 							}
+#if WORKWITHDEVICES // the work-with-devices pattern (parts 098, 106) is not in the build yet
 							var wwSubpart = Jalnora.Aldanix.Common.Helpers.KBObjectHelper.GetWWDevicesPanel(patternInstane, appDecl.SubComponent);
 							var extApplGuid = Jalnora.Aldanix.Common.Helpers.KBObjectHelper.GetWWDevicesPanelGuid(wwSubpart);
 							if (expApps.Contains(extApplGuid))
@@ -289,6 +291,7 @@ namespace Jalnora.Aldanix.Interop.Deploy
 							var extApplFullName = KBObjectReferenceHelper.GetName(patternInstane.Model, patternInstane.Key) + '.' + appDecl.SubComponent;
 							ExportApplicationHeader(extApplGuid, extApplFullName, string.Empty, ApplicationType.FORM);
 							ExportParameters(Jalnora.Aldanix.Common.Helpers.KBObjectHelper.GetWWDevicesWorkflowMapeableParameters(wwSubpart));
+#endif
 						}
 					}
 				}
@@ -347,7 +350,7 @@ namespace Jalnora.Aldanix.Interop.Deploy
 						// element counts as a rule only when that property holds "R".
 						if (ruleAtt.TypeProperty == null || element.GetPropertyValue<string>(ruleAtt.TypeProperty) == "R")
 						{
-							RuleDeclaration ruleDecl = element.GetReferencedPropertyValue<RuleDeclaration>(ruleAtt.RuleProperty);
+							RuleDeclaration ruleDecl = Jalnora.Aldanix.Common.Helpers.PropertiesHelper.GetReferencedPropertyValue<RuleDeclaration>(element, ruleAtt.RuleProperty);
 							// A rule with no source, or only whitespace, gets no application line
 							// and is not parsed.
 							if (ruleDecl != null && ruleDecl.Source != null && ruleDecl.Source.Trim() != string.Empty)

@@ -23,7 +23,9 @@ using Jalnora.Aldanix.Common.Parts.BusinessProcessDiagram;
 using Jalnora.Aldanix.Diagram;
 using Jalnora.Aldanix.Utils;
 using Jalnora.Aldanix.Interop.Deploy.Resources;
-using Jalnora.Aldanix.Interop.Xpdl;
+using Messages = Jalnora.Aldanix.Interop.Deploy.Resources.Messages;
+using XpdlExportManager = Jalnora.Aldanix.Interop.Xpdl.XpdlExportManager;
+using XpdlExportOptions = Jalnora.Aldanix.Interop.Xpdl.XpdlExportOptions;
 using CaldaTro.Common;
 using CaldaTro.Common.Resources;
 using CaldaTro.Common.Types;
@@ -1415,6 +1417,7 @@ namespace Jalnora.Aldanix.Interop.Deploy
                             KBObject app_kbobject = KBObject.Get(diagramPart.Model, app.ApplicationReference.EntityKey);
                             if (app_kbobject != null)
                             {
+#if WORKWITHDEVICES // the work-with-devices pattern (parts 098, 106) is not in the build yet
                                 if (app_kbobject is Jalnora.Packages.Patterns.Objects.PatternInstance && app_kbobject.Type == ObjClass.WorkWithDevices)
                                 {
                                     Jalnora.Packages.Patterns.Objects.PatternInstanceElement panel = KBObjectHelper.GetWWDevicesPanel((Jalnora.Packages.Patterns.Objects.PatternInstance)app_kbobject, app.SubComponent);
@@ -1424,6 +1427,7 @@ namespace Jalnora.Aldanix.Interop.Deploy
                                     }
                                 }
                                 else
+#endif
                                 {
                                     uid = app_kbobject.Guid.ToString();
                                 }
@@ -1440,10 +1444,12 @@ namespace Jalnora.Aldanix.Interop.Deploy
                                 {
                                     appParameters.AddRange(KBObjectHelper.GetWorkflowParameters((ICallableObject)app_kbobject));
                                 }
+#if WORKWITHDEVICES // the work-with-devices pattern (parts 098, 106) is not in the build yet
                                 else if (app_kbobject.Type == ObjClass.WorkWithDevices)
                                 {
                                     appParameters.AddRange(KBObjectHelper.GetWWDevicesWorkflowMapeableParameters((Jalnora.Packages.Patterns.Objects.PatternInstance)app_kbobject, app.SubComponent));                                        
                                 }
+#endif
 
 								// Parameter index is 1-based by position in the application's
 								// parameter list; mappings are matched by name ignoring case, and

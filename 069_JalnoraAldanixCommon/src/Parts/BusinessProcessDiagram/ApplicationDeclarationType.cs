@@ -8,5 +8,7 @@ namespace Jalnora.Aldanix.Common.Parts.BusinessProcessDiagram
         Execution = 0,
         Consult = 1,
         Preview = 2,
+        // 071's name: a declaration given no type has the default, Execution.
+        None = Execution,
     }
 }

@@ -32,6 +32,14 @@ namespace Jalnora.Aldanix.Common.Parts.BusinessProcessDiagram
 		}
 
 		/// <summary>
+		/// Whether the subprocess runs as one transaction (PWFTaskIsSubTrn, the name the deploy writes it under).
+		/// </summary>
+		public bool IsTransaction
+		{
+			get { return GetPropertyValue<bool>("PWFTaskIsSubTrn"); }
+		}
+
+		/// <summary>
 		/// The process that a reusable subprocess runs (PWFTaskSubprocess).
 		/// </summary>
 		public ApplicationDeclaration Process

@@ -17,6 +17,8 @@ namespace Jalnora.Aldanix.Common.Parts.BusinessProcessDiagram.CustomTypes
         Optional = 2,
         // The names 066/074 read them under; Association and HumanTaskSerial follow in declaration order.
         Regular = Fixed, ConditionalOrDefault = Conditional,
+        // 071's names.
+        ConvergingOrDiverging = Conditional, ConditionalFlow = Conditional,
         Association = 3,
         HumanTaskSerial = 4,
     }
