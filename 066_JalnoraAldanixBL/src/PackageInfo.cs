@@ -11,3 +11,6 @@ using Jalnora.Aldanix.Common.Parts.BusinessProcessDiagram;
 // their descriptors.
 [assembly: KBObjectsDeclaration(typeof(BusinessProcessDiagramObject), typeof(RoleObject), typeof(DocumentObject), typeof(CalendarObject), typeof(NotificationTemplateObject))]
 [assembly: KBObjectPartsDeclaration(typeof(BusinessProcessDiagramPart), typeof(RelevantDataCollectionPart))]
+// The workflow's model entities (069), which the package's managers read and save (the workflow information, the
+// global and environment workflow properties).
+[assembly: KBEntitiesDeclaration(typeof(Jalnora.Aldanix.Common.Entities.GlobalWorkflowProperties), typeof(Jalnora.Aldanix.Common.Entities.AldanixInfo), typeof(Jalnora.Aldanix.Common.Entities.EnvironmentWorkflowProperties))]

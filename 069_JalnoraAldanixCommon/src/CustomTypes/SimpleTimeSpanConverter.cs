@@ -6,7 +6,7 @@ namespace Jalnora.Aldanix.Common.CustomTypes
 {
 	/// <summary>
 	/// Shows a SimpleTimeSpan as "days:hours:minutes" with its three parts expandable, and reads it
-	/// back from that text.
+	/// back from that text (or from "days,hours,minutes", the form the property definitions give their defaults in).
 	/// </summary>
 	public class SimpleTimeSpanConverter : ExpandableObjectConverter
 	{
@@ -26,7 +26,7 @@ namespace Jalnora.Aldanix.Common.CustomTypes
 			if (text == null)
 				return base.ConvertFrom(context, culture, value);
 
-			string[] parts = text.Split(':');
+			string[] parts = text.Split(':', ',');
 			if (parts.Length != 3)
 				throw new FormatException("A time span is written days:hours:minutes.");
 			return new SimpleTimeSpan(int.Parse(parts[0].Trim(), CultureInfo.InvariantCulture),

@@ -23,7 +23,7 @@ namespace Jalnora.Aldanix.Common.Objects
 		Namespace = "Business processes",
 		Flags = ObjectTypeFlags.ShowInTree | ObjectTypeFlags.AllowFavorite)]
 	[ObjectPropertyDefinition("BusinessProcessDiagram", DefinitionLoader = "CaldaTro.Resolvers.BusinessProcessDiagramDefinitionLoader, Jalnora.Aldanix.Resolvers")]
-	[KBObjectComposition(true, typeof(BusinessProcessDiagramPart), typeof(RelevantDataCollectionPart))]
+	[KBObjectComposition(true, typeof(BusinessProcessDiagramPart), typeof(RelevantDataCollectionPart), typeof(CaldaTro.Common.Parts.DocumentationPart))]
 	[Guid("0EBD2DDC-0E62-47B0-903A-9411433ECD16")]
 	public class BusinessProcessDiagramObject : KBObject
 	{
