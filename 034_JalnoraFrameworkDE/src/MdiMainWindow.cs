@@ -1637,6 +1637,7 @@ namespace Jalnora.FrameworkDE
 		services.AddService(null, new ToolsOptionsService(form));
 		services.AddService(null, new ProductInfoService());
 		services.AddService(null, new KBService());
+		services.AddService(null, new ObjectsService());
 		services.AddService(null, new DocumentManagerService());
 		services.AddService(null, new Jalnora.FrameworkDE.ToolTipService());
 		services.AddService(null, new Jalnora.FrameworkDE.MenuService(form));
