@@ -35,10 +35,19 @@ namespace Jalnora.FrameworkDE
 		public event ModelEventHandler ModelCreated;
 		public event ModelEventHandler CurrentModelChanged;
 
+		/// <summary>
+		/// The IDE's knowledge base opened (UIEvents.AfterOpenKB), once it is the current one, for the
+		/// packages and tool windows that follow it.
+		/// </summary>
+		[EventPublication("event://UI/AfterOpenKB")]
+		public event EventHandler<KBEventArgs> AfterOpenKB;
+
 		[EventSubscription("event://KnowledgeBase/KBOpened")]
 		public void OnKBOpened(object sender, KBEventArgs e)
 		{
 			SetCurrent(e.KnowledgeBase, e.KnowledgeBase.DesignModel);
+			if (AfterOpenKB != null)
+				AfterOpenKB(this, e);
 		}
 
 		[EventSubscription("event://KnowledgeBase/AfterCloseKB")]

@@ -1644,7 +1644,6 @@ namespace Jalnora.FrameworkDE
 		services.AddService(null, new Jalnora.Core.UI.Services.HelpService(System.IO.Path.Combine(Application.StartupPath, "Help")));
 		EnvironmentService environment = new EnvironmentService(form);
 		services.AddService(null, environment);
-		packages.InitializePackages(services);
 
 		PackageCommandTargetManager targets = new PackageCommandTargetManager(packages);
 		CommandManager commandManager = new CommandManager();
@@ -1661,6 +1660,8 @@ namespace Jalnora.FrameworkDE
 					new Jalnora.Architecture.UI.Framework.Helper.DefaultMenuResolver(package.Id, null, null));
 		}
 		menus.BuildMenus();
+		// The packages initialise once their menus and toolbars stand (they fill their lists in PostInitialize).
+		packages.InitializePackages(services);
 
 		form.RestoreWorkspace();
 		return commandManager;

@@ -297,11 +297,17 @@ namespace Jalnora.FrameworkDE
 				return objects == null ? Enumerable.Empty<IKBObject>() : objects.GetByNamePattern(namespaces, namePattern);
 			}
 
+			/// <summary>
+			/// Reads the changes since the last load; a refresh before the first load is done (which
+			/// it would cancel) loads the whole model again.
+			/// </summary>
 			public void Refresh()
 			{
 				BackgroundThreadCache objects = m_Objects;
-				if (objects != null)
+				if (objects != null && objects.IsAvailable)
 					objects.SmartReloadAsync();
+				else if (objects != null)
+					objects.FullReloadAsync();
 			}
 		}
 	}

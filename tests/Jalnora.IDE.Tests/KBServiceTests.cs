@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using Infragistics.Win;
+using Jalnora.Architecture.Common.Descriptors;
 using Jalnora.Architecture.Common.Objects;
 using Jalnora.Architecture.UI.Framework.Objects;
 using Jalnora.Architecture.UI.Framework.Services;
@@ -18,16 +19,17 @@ namespace Jalnora.IDE.Tests
 {
 	/// <summary>
 	/// The IDE started as its Main starts it (MdiMainWindow.Start) beside its build output (034's) with the
-	/// debugger's packages of its Packages/ folder (085, where its build puts it, and 084), and a KB of the KB store (the SQL
-	/// Server stand-in, in-process) created and closed: the KB service follows it and the debugger
-	/// package, which the host initialised, follows the service.
+	/// packages of its Packages/ folder (among them 085 and 088, where their builds put them), and a KB of the KB store
+	/// (the SQL Server stand-in, in-process) created and closed: the KB service follows it and the packages the host
+	/// initialised follow the service; the objects service works on the current KB's objects.
 	/// </summary>
-	public class KBServiceTests
+	public class KBServiceTests : IClassFixture<KBServiceTests.StartedIDE>
 	{
 		/// <summary>The IDE's start enables its services once, so it gets a registry of its own.</summary>
 		sealed class IdeServices : GxServiceManager { }
 
 		static readonly Guid DebuggerUIPackage = new Guid("846A649A-A5AB-462f-BF2D-248C830A6D39");
+		static readonly Guid FullTextSearchPackage = new Guid("EEEAE9EF-2624-43f8-85EF-2CF62CA7E20A");
 
 		/// <summary>034_JalnoraFrameworkDE/bin/&lt;configuration&gt;/net48, beside tests/Jalnora.IDE.Tests/bin/&lt;configuration&gt;/net48.</summary>
 		static string IdeDirectory()
@@ -39,70 +41,122 @@ namespace Jalnora.IDE.Tests
 		}
 
 		/// <summary>
-		/// A packages folder with the debugger's packages and libraries of the IDE's Packages/. The full-text search
-		/// package (088) there saves the KB user through UIServices.Objects when a KB opens, a service the IDE does not
-		/// register yet, so the whole folder is not used.
+		/// The IDE started once for these tests (its packages initialise once per process) by its start
+		/// (MdiMainWindow.Start) over its Packages/ folder, and the KB store running.
 		/// </summary>
-		static string DebuggerPackages(string ide)
+		public sealed class StartedIDE : IDisposable
 		{
-			string packages = Path.Combine(Path.GetTempPath(), "ide_debugger_packages");
-			Directory.CreateDirectory(packages);
-			foreach (string library in new[] { "Jalnora.Packages.Debugx.UI", "Jalnora.Packages.Debugx.BL", "Jalnora.Debugx.Common", "CaldaTro.Debugx.ObjectModel",
-				"CaldaTro.Debugx.SocketServer", "CaldaTro.Debugx.Specifier", "VisualHint.SmartPropertyGrid", "Jalnora.Packages.Patterns" })
-				File.Copy(Path.Combine(ide, "Packages", library + ".dll"), Path.Combine(packages, library + ".dll"), true);
-			return packages;
+			readonly ResolveEventHandler m_BesideTheExe;
+			readonly GxServiceManager m_Previous = GxServiceManager.Services;
+			readonly MdiMainWindow m_Form;
+			public readonly StandInServer Server;
+
+			public StartedIDE()
+			{
+				string ide = IdeDirectory();
+				Assert.True(File.Exists(Path.Combine(ide, "Packages", "Jalnora.Packages.Debugx.UI.dll")), "085 is built into " + ide);
+				Assert.True(File.Exists(Path.Combine(ide, "Packages", "Jalnora.Packages.FullTextSearch.dll")), "088 is built into " + ide);
+				// The libraries the IDE carries beside its exe (those the packages stand on) are found there, as the exe finds them.
+				m_BesideTheExe = (sender, e) =>
+				{
+					string library = Path.Combine(ide, new System.Reflection.AssemblyName(e.Name).Name + ".dll");
+					return File.Exists(library) ? System.Reflection.Assembly.LoadFrom(library) : null;
+				};
+				AppDomain.CurrentDomain.AssemblyResolve += m_BesideTheExe;
+				GxServiceManager.Services = new IdeServices();
+				PathHelper.StartupPath = ide;
+				GeneralPackageManager.Manager.PackagesDirectory = Path.Combine(ide, "Packages");
+				Server = new StandInServer();
+				m_Form = new MdiMainWindow();
+				MdiMainWindow.Start(m_Form);
+			}
+
+			public void Dispose()
+			{
+				m_Form.Dispose();
+				Server.Dispose();
+				AppDomain.CurrentDomain.AssemblyResolve -= m_BesideTheExe;
+				GxServiceManager.Services = m_Previous;
+				Jalnora.Architecture.Common.Services.Services.Provider = m_Previous;
+			}
+		}
+
+		readonly StandInServer m_Server;
+
+		static IEnumerable<object> SearchTargets()
+		{
+			return ((ComboList)UIServices.Menu.GetMenuItem(FullTextSearchPackage, "SearchTarget")).ValueList.ValueListItems.Cast<ValueListItem>().Select(item => item.DataValue).ToList();
+		}
+
+		public KBServiceTests(StartedIDE ide)
+		{
+			m_Server = ide.Server;
 		}
 
 		[Fact]
 		public void TheStartedIDEFollowsTheKBCreatedAndClosedAndTheDebuggerPackageFollowsIt()
 		{
-			string ide = IdeDirectory();
-			Assert.True(File.Exists(Path.Combine(ide, "Packages", "Jalnora.Packages.Debugx.UI.dll")), "085 is built into " + ide);
-			// The libraries the IDE carries beside its exe (those the packages stand on) are found there, as the exe finds them.
-			ResolveEventHandler besideTheExe = (sender, e) =>
-			{
-				string library = Path.Combine(ide, new System.Reflection.AssemblyName(e.Name).Name + ".dll");
-				return File.Exists(library) ? System.Reflection.Assembly.LoadFrom(library) : null;
-			};
-			AppDomain.CurrentDomain.AssemblyResolve += besideTheExe;
-			GxServiceManager previous = GxServiceManager.Services;
-			GxServiceManager.Services = new IdeServices();
-			PathHelper.StartupPath = ide;
-			GeneralPackageManager.Manager.PackagesDirectory = DebuggerPackages(ide);
+			Assert.Contains(GeneralPackageManager.Manager.Packages, package => package.Id == DebuggerUIPackage);
+			Assert.Contains(GeneralPackageManager.Manager.Packages, package => package.Id == FullTextSearchPackage);
+			List<KnowledgeBase> changes = new List<KnowledgeBase>();
+			UIServices.KB.CurrentKBChanged += kb => changes.Add(kb);
+
+			// The full-text search package's KB-opened handler saves the KB user through the objects service.
+			KBConnectionInfo info = m_Server.NewKB("ide");
+			KnowledgeBase created = KnowledgeBase.Create(info, null, info.Location, false, DateTime.UtcNow);
 			try
 			{
-				using (StandInServer server = new StandInServer())
-				using (MdiMainWindow form = new MdiMainWindow())
-				{
-					MdiMainWindow.Start(form);
-					Assert.Contains(GeneralPackageManager.Manager.Packages, package => package.Id == DebuggerUIPackage);
-					List<KnowledgeBase> changes = new List<KnowledgeBase>();
-					UIServices.KB.CurrentKBChanged += kb => changes.Add(kb);
-
-					KBConnectionInfo info = server.NewKB("ide");
-					KnowledgeBase created = KnowledgeBase.Create(info, null, info.Location, false, DateTime.UtcNow);
-					try
-					{
-						Assert.Same(created, UIServices.KB.CurrentKB);
-						Assert.Same(created.DesignModel, UIServices.KB.CurrentModel);
-						// The debugger package refilled its configuration list for the new current model.
-						ComboList configuration = (ComboList)UIServices.Menu.GetMenuItem(DebuggerUIPackage, "Configuration");
-						Assert.Equal(new[] { "Release", "Debug", "Performance Test" }, configuration.ValueList.ValueListItems.Cast<ValueListItem>().Select(item => item.DisplayText));
-					}
-					finally
-					{
-						created.Close();
-						server.DropDatabase(info);
-					}
-					Assert.Null(UIServices.KB.CurrentKB);
-					Assert.Equal(new[] { created, null }, changes);
-				}
+				Assert.Same(created, UIServices.KB.CurrentKB);
+				Assert.Same(created.DesignModel, UIServices.KB.CurrentModel);
+				// The debugger package refilled its configuration list for the new current model.
+				ComboList configuration = (ComboList)UIServices.Menu.GetMenuItem(DebuggerUIPackage, "Configuration");
+				Assert.Equal(new[] { "Release", "Debug", "Performance Test" }, configuration.ValueList.ValueListItems.Cast<ValueListItem>().Select(item => item.DisplayText));
+				// The full-text search package, told by the IDE's KB-opened event, offers the current KB among its targets.
+				Assert.Contains("[CurrentKB]", SearchTargets());
 			}
 			finally
 			{
-				AppDomain.CurrentDomain.AssemblyResolve -= besideTheExe;
-				GxServiceManager.Services = previous;
-				Jalnora.Architecture.Common.Services.Services.Provider = previous;
+				created.Close();
+				m_Server.DropDatabase(info);
+			}
+			Assert.Null(UIServices.KB.CurrentKB);
+			Assert.Equal(new[] { created, null }, changes);
+			Assert.DoesNotContain("[CurrentKB]", SearchTargets());
+		}
+
+		/// <summary>
+		/// The objects service creates an object of a type under its default name in the current model, saves it
+		/// (read back from the model and, once loaded, from its cache) and deletes it without asking.
+		/// </summary>
+		[Fact]
+		public void TheObjectsServiceCreatesSavesAndDeletesObjectsOfTheCurrentModelAndItsCacheListsThem()
+		{
+			KBConnectionInfo info = m_Server.NewKB("objects");
+			KnowledgeBase kb = KnowledgeBase.Create(info, null, info.Location, false, DateTime.UtcNow);
+			try
+			{
+				KBModel model = UIServices.KB.CurrentModel;
+				KBObject folder = UIServices.Objects.Create(new CreateObjectOptions { ObjectType = KBObjectDescriptor.Get<Folder>(), Parent = UIServices.KB.DefaultModule });
+				Assert.NotNull(folder);
+				Assert.False(string.IsNullOrEmpty(folder.Name));
+				Assert.Equal(folder.Name, KBObject.Get(model, folder.Key).Name);
+
+				folder.Description = "Sales";
+				Assert.True(UIServices.Objects.Save(folder));
+				Assert.Equal("Sales", Folder.Get(model, folder.Id).Description);
+				// The cache reads the model's changes in the background.
+				Assert.True(UIServices.Objects.Cache.WaitForAvailability(null));
+				for (int wait = 0; wait < 100 && !UIServices.Objects.Cache.GetAll(model, typeof(Folder).GUID).Any(obj => obj.Guid == folder.Guid); wait++)
+					System.Threading.Thread.Sleep(100);
+				Assert.Contains(UIServices.Objects.Cache.GetAll(model, typeof(Folder).GUID), obj => obj.Guid == folder.Guid);
+
+				Assert.True(UIServices.Objects.Delete(folder, false));
+				Assert.Null(KBObject.Get(model, folder.Key));
+			}
+			finally
+			{
+				kb.Close();
+				m_Server.DropDatabase(info);
 			}
 		}
 

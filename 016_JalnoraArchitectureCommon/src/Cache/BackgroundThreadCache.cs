@@ -269,9 +269,8 @@ namespace Jalnora.Architecture.Common.Cache
 			public IEnumerable<KBObjectSurrogate> GetAll(Guid type)
 			{
 				var startKey = BackgroundThreadCache.ObjectCollection.NameKey.StartAt(type);
-				// Math.Abs of a bitwise-complement miss result is one less than the insertion
-				// point; for example a miss at index 3 returns -4, giving 4, so the loop starts
-				// one entry past it. An exact hit is used as is.
+				// Math.Abs of a miss result is the insertion point, the first entry of the type;
+				// an exact hit is used as is.
 				for (int startPosition = Math.Abs(ListUtils.BinarySearch<NameKey, KBObjectSurrogate>(this.m_ObjectsByName, startKey)); 
                     startPosition < this.m_ObjectsByName.Count && this.m_ObjectsByName.Values[startPosition].Key.Type == type; 
                     startPosition++)

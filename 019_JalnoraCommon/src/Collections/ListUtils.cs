@@ -189,17 +189,14 @@ namespace Jalnora.Common.Collections
         /// <typeparam name="TKey">The type of the key in the sorted list</typeparam>
         /// <typeparam name="TValue">The type of the value in the sorted list</typeparam>
         /// <returns>The index in the sorted list if the value is found.
-        /// If the value is not present, and negative value is returned, corresponding to where
-        /// the value should be inserted to maintain the sorted order.  Each insertion point
-        /// x+1.  This can be seen by taking the bitwise complement (~)
-        /// of the result, and is guaranteed positive.  Also, each of these insertion points is 
-        /// different, so an insertion index has a 1:1 mapping.
+        /// If the value is not present, the negated index where the value should be inserted to
+        /// maintain the sorted order, so Math.Abs of the result is the position of the first key
+        /// equal or greater (its callers read it so).
         /// </returns>
         public static int BinarySearch<TKey,TValue>(SortedList<TKey, TValue> list, TKey key)
 		{
 			// Keys must already be ordered by list.Comparer. A missing key returns
-			// ~insertionIndex, which is always negative. For keys [10,20,30], key 25 gives ~2 =
-			// -3, and key 5 gives ~0 = -1.
+			// -insertionIndex. For keys [10,20,30], key 25 gives -2, and key 5 gives 0.
 			int lo = 0;
             int hi = list.Count - 1;
 			// If length == 0, hi == -1, and loop will not be entered
@@ -222,7 +219,7 @@ namespace Jalnora.Common.Collections
 			}
 
 			// lo is where the key would be inserted. It ranges from 0 to Count.
-			return ~lo;
+			return -lo;
 		}
 
         #region Stable sort
