@@ -2,9 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Linq;
-using System.Text.RegularExpressions;
 using System.Threading;
-using System.Windows.Forms;
 using Jalnora.Architecture.Common;
 using Jalnora.Architecture.Common.Cache;
 using Jalnora.Architecture.Common.Descriptors;
@@ -14,6 +12,7 @@ using Jalnora.Architecture.Common.Objects;
 using Jalnora.Architecture.Common.Packages;
 using Jalnora.Architecture.Common.Services;
 using Jalnora.Architecture.UI.Framework.Services;
+using Jalnora.Common.Controls.Basic;
 using Jalnora.Common.Exceptions;
 using Microsoft.Practices.CompositeUI.EventBroker;
 
@@ -115,7 +114,7 @@ namespace Jalnora.FrameworkDE
 		{
 			if (objects.Count == 0)
 				return false;
-			if (askConfirmation && MessageBox.Show(string.Format("Delete {0}?", string.Join(", ", objects.Select(obj => obj.Name).ToArray())), Application.ProductName, MessageBoxButtons.YesNo, MessageBoxIcon.Question) != DialogResult.Yes)
+			if (askConfirmation && !StandardMessageBox.Confirm(string.Format("Delete {0}?", string.Join(", ", objects.Select(obj => obj.Name).ToArray()))))
 				return false;
 
 			try

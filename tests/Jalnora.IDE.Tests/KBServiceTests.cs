@@ -126,7 +126,7 @@ namespace Jalnora.IDE.Tests
 
 		/// <summary>
 		/// The objects service creates an object of a type under its default name in the current model, saves it
-		/// (read back from the model and, once loaded, from its cache) and deletes it without asking.
+		/// (read back from the model and, once loaded, from its cache), copies it and deletes them without asking.
 		/// </summary>
 		[Fact]
 		public void TheObjectsServiceCreatesSavesAndDeletesObjectsOfTheCurrentModelAndItsCacheListsThem()
@@ -150,8 +150,14 @@ namespace Jalnora.IDE.Tests
 					System.Threading.Thread.Sleep(100);
 				Assert.Contains(UIServices.Objects.Cache.GetAll(model, typeof(Folder).GUID), obj => obj.Guid == folder.Guid);
 
-				Assert.True(UIServices.Objects.Delete(folder, false));
+				// A copy gets a name of its own and the object's properties.
+				KBObject copy = UIServices.Objects.Copy(folder);
+				Assert.NotEqual(folder.Name, copy.Name);
+				Assert.Equal("Sales", Folder.Get(model, copy.Id).Description);
+
+				Assert.True(UIServices.Objects.Delete(new[] { folder, copy }, false));
 				Assert.Null(KBObject.Get(model, folder.Key));
+				Assert.Null(KBObject.Get(model, copy.Key));
 			}
 			finally
 			{
