@@ -25,6 +25,7 @@ using Nevron.Diagram.Extensions;
 using Jalnora.Packages.Diagram.Layouts;
 using Jalnora.Packages.Diagram.Shapes;
 using Jalnora.Packages.Diagram.Shapes.Filters;
+using Graph = CaldaTro.Common.Parts.Diagram.Graph;
 
 namespace Jalnora.Packages.Diagram {
     [System.Serializable]
@@ -542,7 +543,7 @@ namespace Jalnora.Packages.Diagram {
                         continue;
                     }
 
-                    TKBObjectType obj = (TKBObjectType)KBObject.Model.Objects.Get(shape.ObjectId);
+                    TKBObjectType obj = (TKBObjectType)KBObject.Model.Objects.Get(shape.ObjectId.EntityKey);
                     if (obj != null)
                     {
                         yield return obj;
@@ -575,6 +576,23 @@ namespace Jalnora.Packages.Diagram {
             layer.AddChild(link);
             link.FromShape = fromShape;
             link.ToShape = toShape;
+        }
+
+        /// <summary>
+        /// A table relation is drawn as the transaction relation of the same cardinality: the related table
+        /// subordinated to the base one (one to many), superordinated to it (many to one), or both (one to one).
+        /// </summary>
+        private void CreateConnector(NLayer layer, NShape fromShape, NShape toShape, RelationType relationType)
+        {
+            RelationCardinality relationKind;
+            switch (relationType)
+            {
+                case RelationType.Subordination: relationKind = RelationCardinality.OneToMany; break;
+                case RelationType.Superordination: relationKind = RelationCardinality.ManyToOne; break;
+                case RelationType.SubAndSuper: relationKind = RelationCardinality.OneToOne; break;
+                default: relationKind = RelationCardinality.ManyToMany; break;
+            }
+            CreateConnector(layer, fromShape, toShape, relationKind);
         }
 
         private void CreateConnector(NLayer layer, NShape fromShape, NShape toShape, ReferenceChildKind kind)
@@ -771,7 +789,7 @@ namespace Jalnora.Packages.Diagram {
             {
                 foreach (Jalnora.Udm.Framework.References.EntityReference eRef in obj.GetReferences())
                 {
-                    if (eRef.To.Type != KBObjectClasses.Module)
+                    if (eRef.To.Type != Jalnora.Architecture.Common.KBObjectClasses.Module)
                     {
                         KBObject refObj = module.Model.Objects.Get(eRef.To);
                         if (refObj != null)

@@ -30,7 +30,6 @@ using Nevron.Diagram.WinForm;
 using Nevron.Dom;
 using Nevron.GraphicsCore;
 using Nevron.Utility;
-using CoreCommandKeys = Jalnora.Architecture.UI.Framework.Commands.CommandKeys.Core;
 
 
 namespace Jalnora.Packages.Diagram
@@ -38,6 +37,8 @@ namespace Jalnora.Packages.Diagram
 	public class DiagramEditor : BaseEditor, IDiagramEditor
 	{
 		#region Private Fields
+
+			static Jalnora.Architecture.UI.Framework.Commands.CommandKeys.CoreCommandKeys CoreCommandKeys { get { return Jalnora.Architecture.UI.Framework.Commands.CommandKeys.Core; } }
 
 			NDrawingView view;
 

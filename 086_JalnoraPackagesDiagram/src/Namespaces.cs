@@ -13,3 +13,9 @@ namespace Jalnora.Common.Helpers.Types { }
 namespace Jalnora.Packages.Diagram.Dialogs { }
 namespace Jalnora.Packages.Diagram.Docking { }
 namespace Jalnora.Packages.Diagram.KB { }
+namespace Nevron.Diagram.Rendering { }
+namespace Nevron.Diagram.Shapes { }
+namespace Nevron.Diagram.Serialization { }
+namespace Nevron.Diagram.Bundles { }
+namespace Nevron.Diagram.Layout { }
+namespace Nevron.UI.WinForm.Controls { }

@@ -159,7 +159,7 @@ namespace Jalnora.Architecture.UI.Framework.Editors
 		/// <summary>
 		/// Registers the handlers of a command this editor handles (through Exec and QueryState).
 		/// </summary>
-		protected void AddCommand(CommandKey commandKey, ExecHandler executionHandler, QueryHandler queryHandler)
+		protected void AddCommand(CommandKey commandKey, ExecHandler executionHandler, QueryHandler queryHandler = null)
 		{
 			if (m_Commands == null)
 				m_Commands = new Jalnora.Architecture.UI.Framework.Helper.CommandDelegator();

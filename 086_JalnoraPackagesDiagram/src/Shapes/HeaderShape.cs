@@ -2,6 +2,7 @@ using System;
 using System.Drawing;
 using System.ComponentModel;
 using Jalnora.Common.Helpers.Strings;
+using Jalnora.Common.Helpers.GDI;
 
 using Nevron.Dom;
 using Nevron.Utility;

@@ -42,7 +42,7 @@ namespace Jalnora.Packages.Diagram.Shapes
 		/// Rebuilds a connector from a saved edge, copying every point and reusing the edge id so
 		/// saved references still match.
 		/// </summary>
-		public ConnectorShape(Elderen.Common.Parts.Diagram.Edge edge)
+		public ConnectorShape(CaldaTro.Common.Parts.Diagram.Edge edge)
 			: this(new NPointF[0])
 		{
 			// Init points
@@ -57,9 +57,9 @@ namespace Jalnora.Packages.Diagram.Shapes
 		/// <summary>
 		/// Saves the route as plain points plus the ids of the attached shapes.
 		/// </summary>
-		public virtual Elderen.Common.Parts.Diagram.Edge CreateEdge()
+		public virtual CaldaTro.Common.Parts.Diagram.Edge CreateEdge()
 		{
-			Elderen.Common.Parts.Diagram.Edge edge = new Elderen.Common.Parts.Diagram.Edge(this.UniqueId);
+			CaldaTro.Common.Parts.Diagram.Edge edge = new CaldaTro.Common.Parts.Diagram.Edge(this.UniqueId);
 			int pointCount = this.Points.Length;
 			edge.Points = new System.Drawing.PointF[pointCount];
 			for (int i = 0; i < pointCount; i++)
@@ -127,7 +127,7 @@ namespace Jalnora.Packages.Diagram.Shapes
 
 	internal interface IConnectorShape
 	{
-		Elderen.Common.Parts.Diagram.Edge CreateEdge();
+		CaldaTro.Common.Parts.Diagram.Edge CreateEdge();
 	}
 
 	public enum ReferenceChildKind

@@ -33,7 +33,7 @@ namespace Jalnora.Packages.Diagram.Shapes
 		/// </summary>
 		public TransactionShape()
 		{
-            this.StyleSheetName = ShapeStyles.Transaction; 
+            this.StyleSheetName = NodeStyles.TransactionStyleName; 
 		}
 
 		/// <summary>
@@ -44,23 +44,23 @@ namespace Jalnora.Packages.Diagram.Shapes
 		public TransactionShape(TransactionNode transactionNode, KBModel model)
 			: base(transactionNode, model)
 		{
-            this.StyleSheetName = ShapeStyles.Transaction; 
+            this.StyleSheetName = NodeStyles.TransactionStyleName; 
 		}
 
 		/// <summary>
 		/// Initializes a new instance of the <see cref="TransactionShape"/> class.
 		/// </summary>
 		/// <param name="transaction">The transaction KB Object.</param>
-		public TransactionShape(Genexus.Common.Objects.Transaction transaction)
+		public TransactionShape(CaldaTro.Common.Objects.Transaction transaction)
 			: base(transaction)
 		{
-            this.StyleSheetName = ShapeStyles.Transaction; 
+            this.StyleSheetName = NodeStyles.TransactionStyleName; 
 		}
 
 		public TransactionShape(KBModel model, EntityKey entity)
 			: base(model, entity)
 		{
-            this.StyleSheetName = ShapeStyles.Transaction; 
+            this.StyleSheetName = NodeStyles.TransactionStyleName; 
 		}
 
 		/// <summary>
@@ -98,10 +98,10 @@ namespace Jalnora.Packages.Diagram.Shapes
 		/// Gets or sets the Transaction KB object.
 		/// </summary>
 		/// <value>The Transaction instance.</value>
-		public Genexus.Common.Objects.Transaction Transaction
+		public CaldaTro.Common.Objects.Transaction Transaction
 		{
 			// Yields null when the underlying object is not a transaction.
-			get { return this.Object as Genexus.Common.Objects.Transaction; }
+			get { return this.Object as CaldaTro.Common.Objects.Transaction; }
 			set { this.Object = value; }
 		}
 
@@ -177,7 +177,7 @@ namespace Jalnora.Packages.Diagram.Shapes
 		{
 			base.UpdateShapeFromKBObjectInfo();
 
-			Genexus.Common.Objects.Transaction transaction = this.Object as Genexus.Common.Objects.Transaction;
+			CaldaTro.Common.Objects.Transaction transaction = this.Object as CaldaTro.Common.Objects.Transaction;
 			// Existing detail lines are cleared before rebuilding so repeated updates do not
 			// duplicate them; if there is no transaction or root, the shape keeps no detail lines.
 			this.RemoveDetail();

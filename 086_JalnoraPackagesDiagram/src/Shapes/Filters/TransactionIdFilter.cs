@@ -11,7 +11,7 @@ namespace Jalnora.Packages.Diagram.Shapes.Filters
 	public class TransactionIdFilter : KbObjectIdFilter
 	{
 		public TransactionIdFilter(int transactionId)
-			: base(Genexus.Common.ObjClass.Transaction, transactionId)
+			: base(CaldaTro.Common.ObjClass.Transaction, transactionId)
 		{
     	}
 	}

@@ -42,6 +42,7 @@ namespace CaldaTro.UI.Resources
 		public static Icon AttributeSubtypeRedundant { get { return BlankIcon; } }
 		public static Icon Button { get { return BlankIcon; } }
 		public static Icon Collection { get { return BlankIcon; } }
+		public static Icon DiagramShowReferences { get { return BlankIcon; } }
 		public static Icon Edit { get { return BlankIcon; } }
 		public static Icon ErrorViewer { get { return BlankIcon; } }
 		public static Icon FreeStyleGrid { get { return BlankIcon; } }
