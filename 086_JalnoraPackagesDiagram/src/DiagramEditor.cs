@@ -956,6 +956,9 @@ namespace Jalnora.Packages.Diagram
 				DetachFromEvents();
 
 			view.Document = new DiagramDocument(part.KBObject);
+			// The viewed part comes both as the loaded document and as the viewed change; the editor takes its
+			// own earlier attachment back so the part sees one editor.
+			part.DetachEditor(this);
 			part.AttachEditor(this);
 			AttachToEvents();
 			// This runs after AttachToEvents. AdjustMinDocumentSize pauses event handling itself,

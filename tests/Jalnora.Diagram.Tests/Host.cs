@@ -1,0 +1,223 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Windows.Forms;
+using System.Windows.Forms.Design;
+using CaldaTro.Common;
+using CaldaTro.Common.Objects;
+using CaldaTro.Common.Parts;
+using CaldaTro.Common.Parts.Structure;
+using CaldaTro.Common.Services;
+using Jalnora.Architecture.Common.Descriptors;
+using Jalnora.Architecture.Common.Objects;
+using Jalnora.Architecture.Common.Packages;
+using Jalnora.Architecture.Common.Services;
+using Jalnora.Architecture.UI.Framework.Commands;
+using Jalnora.Architecture.UI.Framework.Objects;
+using Jalnora.Architecture.UI.Framework.Services;
+using Jalnora.KBStore.Tests;
+using Jalnora.Udm.Framework;
+using Jalnora.Layers.Framework;
+using Jalnora.Udm.Layers.Common;
+using Xunit;
+using Attribute = CaldaTro.Common.Objects.Attribute;
+
+// The object types the tests make, declared as the package that holds them declares them (the language
+// package, 092), with their parts.
+[assembly: KBObjectsDeclaration(typeof(Transaction), typeof(Attribute), typeof(CaldaTro.Common.Objects.Diagram), typeof(GeneratorCategory), typeof(DataStoreCategory))]
+[assembly: KBObjectPartsDeclaration(typeof(StructurePart), typeof(WebFormPart), typeof(WinFormPart), typeof(RulesPart), typeof(EventsPart),
+	typeof(VariablesPart), typeof(HelpPart), typeof(DocumentationPart), typeof(DiagramPart))]
+[assembly: KBEntitiesDeclaration(typeof(CaldaTro.Common.Parts.Form.FormClassEntity))]
+[assembly: KBModelPartsDeclaration(typeof(CaldaTro.Common.ModelParts.EnvironmentsPart), typeof(CaldaTro.Common.ModelParts.DataStoresPart))]
+
+namespace Jalnora.Diagram.Tests
+{
+	/// <summary>
+	/// The IDE as the diagram package needs it: the SQL Server stand-in for the KB, the IDE's environment (a
+	/// window of the tests) and its options service (034's, which the package's PostInitialize registers its
+	/// category with), then the business layer started with the Packages/ folder beside the tests (holding the
+	/// diagram package), a package with the Transaction and Diagram types and their parts, and the transaction
+	/// relations the language package (092) serves. One KB for all the tests.
+	/// </summary>
+	public sealed class Host : IDisposable
+	{
+		public const string Collection = "Diagram host";
+
+		public StandInServer Server { get; private set; }
+		public Form Window { get; private set; }
+		public KnowledgeBase KB { get; private set; }
+		public Jalnora.FrameworkDE.ToolsOptionsService ToolsOptions { get; private set; }
+		public TestTransactionRelations Relations { get; private set; }
+		readonly KBConnectionInfo m_Info;
+
+		public Host()
+		{
+			Server = new StandInServer();
+			Window = new Form { Width = 900, Height = 600, Text = "Diagram editor" };
+			GxServiceManager.Services.AddService(null, new TestEnvironment(Window));
+			ToolsOptions = new Jalnora.FrameworkDE.ToolsOptionsService(Window);
+			GxServiceManager.Services.AddService(null, ToolsOptions);
+			Relations = new TestTransactionRelations();
+			GxServiceManager.Services.AddService(null, Relations);
+			GxServiceManager.Services.AddService(null, new NoTableRelations());
+			string directory = AppDomain.CurrentDomain.BaseDirectory;
+			Jalnora.Core.Connector.CustomStartBL(directory, Path.Combine(directory, "Packages"), false);
+			ObjectTypes types = new ObjectTypes();
+			GeneralPackageManager.Manager.AddPackage(types);
+			GeneralPackageManager.Manager.InitializePackage(types, GxServiceManager.Services);
+
+			m_Info = Server.NewKB("diagram");
+			KB = KnowledgeBase.Create(m_Info, null, m_Info.Location, false, DateTime.UtcNow);
+			// A KB with no generator environment: the transactions' forms take the Windows form class.
+			KB.DesignModel.SetPropertyValue("DefaultEnvironment", new CaldaTro.Common.Entities.GxEnvironmentReference(0));
+		}
+
+		public void Dispose()
+		{
+			KB.Close();
+			Server.DropDatabase(m_Info);
+			Server.Dispose();
+		}
+
+		[System.Runtime.InteropServices.Guid("6B1E2C94-3F7A-4D05-9E81-C2A47D0B3F16")]
+		sealed class ObjectTypes : AbstractPackage, IModelFacadeProvider
+		{
+			public TFacade Get<TFacade>(KBModel model) where TFacade : class
+			{
+				return typeof(TFacade) == typeof(CaldaTro.Common.GxModel) ? new CaldaTro.Common.GxModel(model) as TFacade : null;
+			}
+
+			public bool Support(System.Guid facade)
+			{
+				return facade == typeof(CaldaTro.Common.GxModel).GUID;
+			}
+
+			public ObjectTypes()
+			{
+				AddObjectType<Transaction>();
+				AddObjectType<Attribute>();
+				AddObjectType<CaldaTro.Common.Objects.Diagram>();
+				AddPart<StructurePart>();
+				AddPart<WebFormPart>();
+				AddPart<WinFormPart>();
+				AddPart<RulesPart>();
+				AddPart<EventsPart>();
+				AddPart<VariablesPart>();
+				AddPart<HelpPart>();
+				AddPart<DocumentationPart>();
+				AddPart<DiagramPart>();
+				AddObjectType<GeneratorCategory>();
+				AddObjectType<DataStoreCategory>();
+				AddModelPart<CaldaTro.Common.ModelParts.EnvironmentsPart>();
+				AddModelPart<CaldaTro.Common.ModelParts.DataStoresPart>();
+			}
+
+			public override string Name
+			{
+				get { return "Diagram.Tests.ObjectTypes"; }
+			}
+		}
+	}
+
+	[CollectionDefinition(Host.Collection)]
+	public class HostCollection : ICollectionFixture<Host>
+	{
+	}
+
+	/// <summary>
+	/// The transaction relations the tests set: each one a relation from one transaction to another.
+	/// </summary>
+	public sealed class TestTransactionRelations : ITransactionRelationsService, IGxService
+	{
+		public readonly List<TransactionRelation> Relations = new List<TransactionRelation>();
+
+		public Guid Id { get { return CalroRaServicesGuid.STransactionRelationsService; } }
+		public event EventHandler Unload { add { } remove { } }
+		public void Initialize() { }
+		public void UnloadService() { }
+
+		public IEnumerable<TransactionRelation> GetRelations(KBModel model, IEnumerable<Transaction> transactions)
+		{
+			return GetRelations(model, transactions, 0);
+		}
+
+		/// <summary>
+		/// The relations among the transactions; with an id, only those of that transaction.
+		/// </summary>
+		public IEnumerable<TransactionRelation> GetRelations(KBModel model, IEnumerable<Transaction> transactions, int onlyThis)
+		{
+			List<int> ids = new List<int>();
+			foreach (Transaction transaction in transactions)
+				ids.Add(transaction.Id);
+			return Relations.FindAll(r => ids.Contains(r.FromTransaction.Id) && ids.Contains(r.ToTransaction.Id)
+				&& (onlyThis == 0 || r.FromTransaction.Id == onlyThis || r.ToTransaction.Id == onlyThis));
+		}
+
+		public IEnumerable<TransactionRelation> GetRelations(KBModel model, EntityKey trnKey)
+		{
+			return Relations.FindAll(r => r.FromTransaction == trnKey || r.ToTransaction == trnKey);
+		}
+
+		public IEnumerable<TransactionLevelRelation> GetLevelRelations(TransactionLevel trnLevel, RelationType type)
+		{
+			yield break;
+		}
+	}
+
+	/// <summary>
+	/// No table relations (the tests' diagrams hold transactions only).
+	/// </summary>
+	public sealed class NoTableRelations : ITableRelationsService, IGxService
+	{
+		public Guid Id { get { return CalroRaServicesGuid.STableRelationsService; } }
+		public event EventHandler Unload { add { } remove { } }
+		public void Initialize() { }
+		public void UnloadService() { }
+		public ICollection<TableRelation> GetRelations(Table table) { return new List<TableRelation>(); }
+		public ICollection<TableRelation> GetSubordinated(Table table) { return new List<TableRelation>(); }
+		public ICollection<TableRelation> GetSuperordinated(Table table) { return new List<TableRelation>(); }
+		public IEnumerable<TableRelation> GetRelations(KBModel model, IEnumerable<Table> tables) { yield break; }
+		public IEnumerable<TableRelation> GetRelations(KBModel model, IEnumerable<Table> tables, int onlyThis) { yield break; }
+	}
+
+	/// <summary>
+	/// The IDE's environment as the editor asks it: the tests' thread and window.
+	/// </summary>
+	internal sealed class TestEnvironment : IEnvironmentService, IGxService
+	{
+		readonly Form m_MainWindow;
+
+		public TestEnvironment(Form mainWindow)
+		{
+			m_MainWindow = mainWindow;
+		}
+
+		public Guid Id { get { return UIServicesGuid.SEnvironmentService; } }
+		public event EventHandler Unload;
+		public void Initialize() { }
+		public void UnloadService() { if (Unload != null) Unload(this, EventArgs.Empty); }
+
+		public IGxDocument ActiveDocument { get { return null; } }
+		public event EventHandler<DocumentEventArgs> ActiveDocumentChanged { add { } remove { } }
+		public IDocumentView ActiveView { get { return null; } }
+		public event EventHandler<DocumentViewEventArgs> ActiveViewChanged { add { } remove { } }
+		public IEnumerable<IDocumentView> DocumentViews { get { yield break; } }
+		public IWin32Window MainWindow { get { return m_MainWindow; } }
+		public ICommandManager CommandManager { get { return null; } }
+		public bool InvokeRequired { get { return false; } }
+		public object Invoke(Delegate method, params object[] args) { return method.DynamicInvoke(args); }
+		public void Invoke(Action action) { action(); }
+		public T Invoke<T>(Func<T> func) { return func(); }
+		public void BeginInvoke(Action action) { action(); }
+		public DialogResult ShowModalDialog(Form dialog) { return dialog.ShowDialog(m_MainWindow); }
+		public void DropDownControl(Control control, IWindowsFormsEditorService service) { }
+		public Guid StartFeedbackDialog(string text) { return Guid.NewGuid(); }
+		public Guid StartFeedbackDialog(string text, bool showDetails) { return Guid.NewGuid(); }
+		public Guid StartFeedbackDialog(string text, int totalSteps) { return Guid.NewGuid(); }
+		public Guid StartFeedbackDialog(string text, int totalSteps, bool showDetails) { return Guid.NewGuid(); }
+		public bool StepFeedbackDialog(Guid key) { return true; }
+		public bool EndFeedbackDialog(Guid key) { return true; }
+		public void DisableQueryState() { }
+		public void EnableQueryState() { }
+	}
+}
