@@ -119,7 +119,15 @@ namespace Jalnora.Diagram.Tests
 			{
 				string screenshot = Environment.GetEnvironmentVariable("DIAGRAM_SCREENSHOT");
 				if (!string.IsNullOrEmpty(screenshot))
+				{
 					drawing.Save(screenshot);
+					Application.DoEvents();
+					using (Bitmap window = new Bitmap(view.Width, view.Height))
+					{
+						view.DrawToBitmap(window, new Rectangle(0, 0, view.Width, view.Height));
+						window.Save(System.IO.Path.ChangeExtension(screenshot, ".editor.png"));
+					}
+				}
 				NRectangleF area = document.Bounds;
 				foreach (ModuleShape box in boxes)
 					Assert.True(HasInk(drawing, box.Bounds.X - area.X, box.Center.Y - area.Y));
