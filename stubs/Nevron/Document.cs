@@ -104,7 +104,7 @@ namespace Nevron.Diagram
 		public NArrowheadStyle ComposeEndArrowheadStyle() { return style.EndArrowheadStyle ?? new NArrowheadStyle(); }
 
 		/// <summary>A style of an element: its own, else its style sheet's, else its group's, else the document's.</summary>
-		public T ComposeStyle<T>(NDiagramElement element, Func<NStyle, T> pick) where T : class
+		internal T ComposeStyle<T>(NDiagramElement element, Func<NStyle, T> pick) where T : class
 		{
 			for (INNode node = element; node != null; node = node.ParentNode)
 			{
@@ -163,7 +163,7 @@ namespace Nevron.Diagram
 		}
 
 		/// <summary>Draws the layers' visible shapes; the document's top left corner goes to (0, 0).</summary>
-		public void Paint(Graphics g)
+		internal void Paint(Graphics g)
 		{
 			GraphicsState state = g.Save();
 			g.SmoothingMode = SmoothingMode.AntiAlias;
@@ -179,7 +179,7 @@ namespace Nevron.Diagram
 		}
 
 		/// <summary>The top shape of a layer at a document point.</summary>
-		public NShape HitTest(NPointF point)
+		internal NShape HitTest(NPointF point)
 		{
 			NShape hit = null;
 			foreach (NLayer layer in layers)

@@ -140,7 +140,6 @@ namespace Nevron.Dom
 	}
 
 	public delegate void NodeEventHandler(NNodeEventArgs args);
-	public delegate void ChildNodeEventHandler(NChildNodeEventArgs args);
 	public delegate void DocumentEventHandler(NDocumentEventArgs args);
 	public delegate void NodeMouseEventHandler(NNodeMouseEventArgs args);
 
@@ -175,7 +174,6 @@ namespace Nevron.Dom
 		private int paused;
 		public event DocumentEventHandler DocumentModified;
 		public event NodeMouseEventHandler NodeMouseWheel;
-		public event ChildNodeEventHandler NodeRemoved;
 		public void Pause() { paused++; }
 		public void Resume() { if (paused > 0) paused--; }
 		public bool Paused { get { return paused > 0; } }
@@ -185,12 +183,7 @@ namespace Nevron.Dom
 			if (!Paused && DocumentModified != null)
 				DocumentModified(new NDocumentEventArgs(document));
 		}
-		internal void RaiseNodeRemoved(INNode parent, INNode child)
-		{
-			if (!Paused && NodeRemoved != null)
-				NodeRemoved(new NChildNodeEventArgs(parent, child));
-		}
-		public void RaiseNodeMouseWheel(NNodeMouseEventArgs args)
+		internal void RaiseNodeMouseWheel(NNodeMouseEventArgs args)
 		{
 			if (!Paused && NodeMouseWheel != null)
 				NodeMouseWheel(args);
@@ -235,10 +228,6 @@ namespace Nevron.Dom
 		}
 
 		protected internal virtual void NotifyChildAdded(NNode parent, NNode child) { OnModified(); }
-		protected internal virtual void NotifyChildRemoved(NNode parent, NNode child)
-		{
-			eventSinkService.RaiseNodeRemoved(parent, child);
-			OnModified();
-		}
+		protected internal virtual void NotifyChildRemoved(NNode parent, NNode child) { OnModified(); }
 	}
 }

@@ -150,10 +150,7 @@ namespace Jalnora.Packages.Diagram.Shapes
 		public override void CheckSubscriptions()
 		{
 			if (header.GetExpandedEventTarget() != this)
-			{
-				if (header.SubscriptionCount == 0 || header.GetExpandedEventTarget() != null)
-					header.ExpandedChanged += Header_ExpandedChanged;
-			}
+				header.ExpandedChanged += Header_ExpandedChanged;
 		}
 
 		#endregion
