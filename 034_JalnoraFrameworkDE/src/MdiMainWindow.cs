@@ -1629,11 +1629,15 @@ namespace Jalnora.FrameworkDE
 
 		Jalnora.Layers.Framework.GeneralPackageManager packages = Jalnora.Layers.Framework.GeneralPackageManager.Manager;
 		Jalnora.Architecture.Common.Packages.PackageManager.Manager = packages;
+		// The core package (modules, categories) first, as the business layer's start adds it.
+		packages.AddPackage(Jalnora.Architecture.Common.CommonLayer.Package);
 		Jalnora.Architecture.Common.Packages.PackagesCatalog catalog = new Jalnora.Architecture.Common.Packages.PackagesCatalog();
 		packages.LoadPackages(true, ref catalog);
 		services.AddService(null, new ToolWindowsService(form, packages.Packages));
 		services.AddService(null, new ToolsOptionsService(form));
 		services.AddService(null, new ProductInfoService());
+		services.AddService(null, new KBService());
+		services.AddService(null, new DocumentManagerService());
 		services.AddService(null, new Jalnora.FrameworkDE.ToolTipService());
 		services.AddService(null, new Jalnora.FrameworkDE.MenuService(form));
 		services.AddService(null, new Jalnora.Core.UI.Services.HelpService(System.IO.Path.Combine(Application.StartupPath, "Help")));

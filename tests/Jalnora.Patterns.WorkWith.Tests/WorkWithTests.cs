@@ -1,0 +1,246 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Runtime.CompilerServices;
+using CaldaTro.Common;
+using CaldaTro.Common.Objects;
+using Jalnora.Architecture.Common.Objects;
+using Jalnora.Common.Diagnostics;
+using Jalnora.KBStore.Tests;
+using Jalnora.Packages.Patterns;
+using Jalnora.Packages.Patterns.Custom;
+using Jalnora.Packages.Patterns.Definition;
+using Jalnora.Packages.Patterns.Engine;
+using Jalnora.Packages.Patterns.Objects;
+using Jalnora.Udm.Layers.Common;
+using Xunit;
+using Attribute = CaldaTro.Common.Objects.Attribute;
+
+namespace Jalnora.Patterns.WorkWith.Tests
+{
+	/// <summary>
+	/// Starts the business layer as the build tasks do (Jalnora.Core.Connector), which loads the
+	/// packages of the packages folder beside the tests: the core objects (092), the language (158),
+	/// the knowledge manager (097) and the patterns package, which loads the WorkWith pattern.
+	/// </summary>
+	public sealed class BusinessLayer
+	{
+		public BusinessLayer()
+		{
+			string directory = AppDomain.CurrentDomain.BaseDirectory;
+			Jalnora.Core.Connector.CustomStartBL(directory, Path.Combine(directory, "Packages"), false);
+		}
+	}
+
+	/// <summary>
+	/// WorkWith instances in a KB on the KB store; the transaction is a Customer (CustomerId, its key, and
+	/// CustomerName).
+	/// </summary>
+	public class WorkWithTests : IClassFixture<StandInServer>, IClassFixture<BusinessLayer>
+	{
+		readonly StandInServer m_Server;
+
+		public WorkWithTests(StandInServer server, BusinessLayer businessLayer)
+		{
+			m_Server = server;
+		}
+
+		static Transaction Customer(KBModel model)
+		{
+			// The model's default environment, as tests/Jalnora.Packages.CalroRa.Tests makes it before saving a transaction.
+			new GeneratorCategory(model, "Default") { IsDefault = true }.Save();
+			Attribute id = new Attribute(model) { Name = "CustomerId", Description = "Customer Id" };
+			id.Save();
+			Attribute name = new Attribute(model) { Name = "CustomerName", Description = "Customer Name", Type = eDBType.VARCHAR, Length = 40 };
+			name.Save();
+			Transaction transaction = new Transaction(model) { Name = "Customer", Description = "Customer" };
+			transaction.Structure.Root.AddAttribute(id).IsKey = true;
+			transaction.Structure.Root.AddAttribute(name);
+			return transaction;
+		}
+
+		/// <summary>
+		/// The pattern's generator makes an instance's default from the transaction's structure: a
+		/// level with its description attribute, the selection (its attributes, the description
+		/// attribute's order and filter) and the view (key parameters, caption, the general tab with
+		/// its actions), named as the settings give.
+		/// </summary>
+		[Fact]
+		public void TheInstanceMadeFromATransactionHasItsLevelWithSelectionAndViewFromItsStructure()
+		{
+			KBConnectionInfo info = m_Server.NewKB("workwith_default");
+			KnowledgeBase kb = KnowledgeBase.Create(info, null, info.Location, false, DateTime.UtcNow);
+			try
+			{
+				CheckDefaultInstance(kb.DesignModel);
+			}
+			finally
+			{
+				kb.Close();
+				m_Server.DropDatabase(info);
+			}
+		}
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		static void CheckDefaultInstance(KBModel model)
+		{
+			Transaction transaction = Customer(model);
+			transaction.Save();
+			PatternInstance instance = new PatternInstance(model, WorkWithPattern.Id);
+			// As the engine makes an instance's default: the pattern's own generator on the parent.
+			DefaultInstanceGenerator generator = (DefaultInstanceGenerator)new WorkWithPattern().GetInstanceGenerator();
+			generator.Generate(transaction, instance);
+
+			WorkWithInstance workWith = WorkWithInstance.Load(instance);
+			LevelElement level = Assert.Single(workWith.Levels);
+			Assert.Equal("Customer", level.Name);
+			Assert.Equal("CustomerName", level.DescriptionAttribute.Attribute.Name);
+
+			SelectionElement selection = level.Selection;
+			Assert.Equal("Work With Customers", selection.Description);
+			Assert.Equal("WorkWithCustomer", selection.ObjectName);
+			Assert.Equal(new[] { "CustomerId", "CustomerName" }, selection.Attributes.Select(a => a.Attribute.Name));
+			Assert.Equal("CustomerName like &CustomerName when not &CustomerName.IsEmpty()", Assert.Single(selection.Filter.Conditions));
+
+			ViewElement view = level.View;
+			Assert.Equal("ViewCustomer", view.ObjectName);
+			Assert.Equal("CustomerName.ToString()", view.Caption);
+			Assert.Equal("CustomerId", view.Parameters.List());
+			TabElement general = Assert.Single(view.Tabs);
+			Assert.Equal("CustomerGeneral", general.Wcname);
+			Assert.Equal(new[] { "Update", "Delete" }, general.Actions.Select(a => a.Name));
+		}
+
+		/// <summary>
+		/// Applying the instance saves it and the objects its definition lists for its elements,
+		/// named as the settings give; applied again after the settings name the selection
+		/// otherwise, the selection is renamed. The instance leaves the transaction's rules and
+		/// events alone ("Do not update").
+		/// </summary>
+		[Fact]
+		public void ApplyingTheInstanceSavesTheObjectsItGeneratesAndAgainAfterTheSettingsChangeRenamesThem()
+		{
+			KBConnectionInfo info = m_Server.NewKB("workwith_apply");
+			KnowledgeBase kb = KnowledgeBase.Create(info, null, info.Location, false, DateTime.UtcNow);
+			try
+			{
+				CheckApply(kb.DesignModel);
+			}
+			finally
+			{
+				kb.Close();
+				m_Server.DropDatabase(info);
+			}
+		}
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		static void CheckApply(KBModel model)
+		{
+			Transaction transaction = Customer(model);
+			transaction.Save();
+			PatternInstance instance = PatternVirtualPartItem.ItemsOf(transaction).Single(item => item.Pattern == WorkWithPattern.Definition).PatternInstance;
+			WorkWithInstance workWith = WorkWithInstance.Load(instance);
+			workWith.UpdateTransaction = "Do not update";
+			workWith.SaveTo(instance);
+
+			Assert.True(PatternEngine.ApplyPattern(instance, new ApplySettings()));
+			Assert.NotNull(WebPanel.Get(model, "WorkWithCustomer"));
+			Assert.NotNull(WebPanel.Get(model, "ViewCustomer"));
+
+			PatternSettings settings = PatternSettings.Get(model, WorkWithPattern.Definition);
+			settings.PatternPart.RootElement.Children["Objects"].Attributes.SetPropertyValue("Selection", "List<Object>");
+			settings.Save();
+			Assert.True(PatternEngine.ApplyPattern(instance, new ApplySettings()));
+			Assert.NotNull(WebPanel.Get(model, "ListCustomer"));
+			Assert.Null(WebPanel.Get(model, "WorkWithCustomer"));
+		}
+
+		/// <summary>
+		/// The build process names each object the definition generates from the element the
+		/// definition selects for it (Objects/Object/@Element), through the instance read back from
+		/// those elements and the settings' name formats.
+		/// </summary>
+		[Fact]
+		public void EachObjectIsNamedFromTheInstanceElementTheDefinitionSelectsAndTheSettings()
+		{
+			KBConnectionInfo info = m_Server.NewKB("workwith_names");
+			KnowledgeBase kb = KnowledgeBase.Create(info, null, info.Location, false, DateTime.UtcNow);
+			try
+			{
+				CheckNames(kb.DesignModel);
+			}
+			finally
+			{
+				kb.Close();
+				m_Server.DropDatabase(info);
+			}
+		}
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		static void CheckNames(KBModel model)
+		{
+			WorkWithInstance workWith = new WorkWithInstance(model);
+			LevelElement level = workWith.AddLevel("customer");
+			level.Name = "Customer";
+			level.Selection = new SelectionElement { Description = "Work With Customers" };
+			level.View = new ViewElement();
+			level.View.Parameters.Add(new ParameterElement("CustomerId"));
+			level.View.AddTab("General").Wcname = "CustomerGeneral";
+			PatternInstance instance = new PatternInstance(model, WorkWithPattern.Id);
+			workWith.SaveTo(instance);
+
+			WorkWithInstance loaded = WorkWithInstance.Load(instance);
+			Func<PatternObject, PatternInstanceElement> Selected = patternObject => Assert.Single(instance.PatternPart.SelectElements(patternObject.QueryExpression));
+			SelectionElement selection = loaded.GetElement<SelectionElement>(Selected(WorkWithObject.Selection));
+			Assert.Equal("Work With Customers", selection.Description);
+			Assert.Equal("WorkWithCustomer", loaded.Settings.Objects.SelectionName(selection));
+			ViewElement view = loaded.GetElement<ViewElement>(Selected(WorkWithObject.View));
+			Assert.Equal("ViewCustomer", loaded.Settings.Objects.ViewName(view));
+			Assert.Equal("CustomerId", view.Parameters.List());
+			Assert.Equal("CustomerGeneral", Assert.Single(view.Tabs).ObjectName);
+			// The export procedure's element is the selection's; it has no Export action, so the
+			// build process generates none.
+			Assert.Null(loaded.GetElement<IGridObject>(Selected(WorkWithObject.ExportSelection)).Actions.Export);
+			Assert.Empty(instance.PatternPart.SelectElements(WorkWithObject.SelectionSD.QueryExpression));
+		}
+
+		/// <summary>
+		/// An instance missing a name the pattern calls things by (here a view's parameter) is not
+		/// valid: the engine reports the attribute and the element before it applies anything.
+		/// </summary>
+		[Fact]
+		public void AParameterWithoutItsNameIsReportedWithItsAttribute()
+		{
+			KBConnectionInfo info = m_Server.NewKB("workwith_invalid");
+			KnowledgeBase kb = KnowledgeBase.Create(info, null, info.Location, false, DateTime.UtcNow);
+			try
+			{
+				CheckInvalid(kb.DesignModel);
+			}
+			finally
+			{
+				kb.Close();
+				m_Server.DropDatabase(info);
+			}
+		}
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		static void CheckInvalid(KBModel model)
+		{
+			WorkWithInstance workWith = new WorkWithInstance(model);
+			LevelElement level = workWith.AddLevel("customer");
+			level.Name = "Customer";
+			level.View = new ViewElement();
+			level.View.Parameters.Add(new ParameterElement("CustomerId"));
+			PatternInstance instance = new PatternInstance(model, WorkWithPattern.Id);
+			workWith.SaveTo(instance);
+			OutputMessages output = new OutputMessages();
+			Assert.True(instance.PatternPart.ValidateData(output));
+
+			level.View.Parameters.Add(new ParameterElement());
+			workWith.SaveTo(instance);
+			Assert.False(instance.PatternPart.ValidateData(output));
+			Assert.Equal("Invalid attribute value: Empty, Name, <parameter>", Assert.Single(output).Text);
+		}
+	}
+}
