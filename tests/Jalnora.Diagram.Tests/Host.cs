@@ -36,8 +36,8 @@ namespace Jalnora.Diagram.Tests
 	/// The IDE as the diagram package needs it: the SQL Server stand-in for the KB, the IDE's environment (a
 	/// window of the tests) and its options service (034's, which the package's PostInitialize registers its
 	/// category with), then the business layer started with the Packages/ folder beside the tests (holding the
-	/// diagram package), a package with the Transaction and Diagram types and their parts, and the transaction
-	/// relations the language package (092) serves. One KB for all the tests.
+	/// diagram package), a package with the Transaction and Diagram types and their parts, and the (empty) relation
+	/// services the language package (092) serves in the IDE. One KB for all the tests.
 	/// </summary>
 	public sealed class Host : IDisposable
 	{
@@ -47,7 +47,6 @@ namespace Jalnora.Diagram.Tests
 		public Form Window { get; private set; }
 		public KnowledgeBase KB { get; private set; }
 		public Jalnora.FrameworkDE.ToolsOptionsService ToolsOptions { get; private set; }
-		public TestTransactionRelations Relations { get; private set; }
 		readonly KBConnectionInfo m_Info;
 
 		public Host()
@@ -57,8 +56,7 @@ namespace Jalnora.Diagram.Tests
 			GxServiceManager.Services.AddService(null, new TestEnvironment(Window));
 			ToolsOptions = new Jalnora.FrameworkDE.ToolsOptionsService(Window);
 			GxServiceManager.Services.AddService(null, ToolsOptions);
-			Relations = new TestTransactionRelations();
-			GxServiceManager.Services.AddService(null, Relations);
+			GxServiceManager.Services.AddService(null, new NoTransactionRelations());
 			GxServiceManager.Services.AddService(null, new NoTableRelations());
 			string directory = AppDomain.CurrentDomain.BaseDirectory;
 			Jalnora.Core.Connector.CustomStartBL(directory, Path.Combine(directory, "Packages"), false);
@@ -125,47 +123,23 @@ namespace Jalnora.Diagram.Tests
 	}
 
 	/// <summary>
-	/// The transaction relations the tests set: each one a relation from one transaction to another.
+	/// No transaction relations (the tests' diagrams hold modules; in the IDE the language package, 092, serves
+	/// them).
 	/// </summary>
-	public sealed class TestTransactionRelations : ITransactionRelationsService, IGxService
+	public sealed class NoTransactionRelations : ITransactionRelationsService, IGxService
 	{
-		public readonly List<TransactionRelation> Relations = new List<TransactionRelation>();
-
 		public Guid Id { get { return CalroRaServicesGuid.STransactionRelationsService; } }
 		public event EventHandler Unload { add { } remove { } }
 		public void Initialize() { }
 		public void UnloadService() { }
-
-		public IEnumerable<TransactionRelation> GetRelations(KBModel model, IEnumerable<Transaction> transactions)
-		{
-			return GetRelations(model, transactions, 0);
-		}
-
-		/// <summary>
-		/// The relations among the transactions; with an id, only those of that transaction.
-		/// </summary>
-		public IEnumerable<TransactionRelation> GetRelations(KBModel model, IEnumerable<Transaction> transactions, int onlyThis)
-		{
-			List<int> ids = new List<int>();
-			foreach (Transaction transaction in transactions)
-				ids.Add(transaction.Id);
-			return Relations.FindAll(r => ids.Contains(r.FromTransaction.Id) && ids.Contains(r.ToTransaction.Id)
-				&& (onlyThis == 0 || r.FromTransaction.Id == onlyThis || r.ToTransaction.Id == onlyThis));
-		}
-
-		public IEnumerable<TransactionRelation> GetRelations(KBModel model, EntityKey trnKey)
-		{
-			return Relations.FindAll(r => r.FromTransaction == trnKey || r.ToTransaction == trnKey);
-		}
-
-		public IEnumerable<TransactionLevelRelation> GetLevelRelations(TransactionLevel trnLevel, RelationType type)
-		{
-			yield break;
-		}
+		public IEnumerable<TransactionRelation> GetRelations(KBModel model, IEnumerable<Transaction> transactions) { yield break; }
+		public IEnumerable<TransactionRelation> GetRelations(KBModel model, IEnumerable<Transaction> transactions, int onlyThis) { yield break; }
+		public IEnumerable<TransactionRelation> GetRelations(KBModel model, EntityKey trnKey) { yield break; }
+		public IEnumerable<TransactionLevelRelation> GetLevelRelations(TransactionLevel trnLevel, RelationType type) { yield break; }
 	}
 
 	/// <summary>
-	/// No table relations (the tests' diagrams hold transactions only).
+	/// No table relations (the tests' diagrams hold modules; in the IDE the language package, 092, serves them).
 	/// </summary>
 	public sealed class NoTableRelations : ITableRelationsService, IGxService
 	{
