@@ -51,6 +51,11 @@ namespace CaldaTro.WebIdeProxy
             return model.Get(key);
         }
 
+        public GxKBObject Get(GxKBModel model, string type, string name)
+        {
+            return model.GetByTypeName(type, name);
+        }
+
         public GxKBObject GetVersion(GxKBModel model, GxEntityKey key, int versionId)
         {
             return model.GetVersion(key, versionId);

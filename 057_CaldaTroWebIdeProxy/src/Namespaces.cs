@@ -39,3 +39,5 @@ namespace Jalnora.GXplorer.Runtime { }
 namespace Jalnora.GXplorer.Runtime.Properties { }
 namespace Jalnora.WinEditor.DesignerControl { }
 namespace Jalnora.Patterns.WorkWithDevices.Objects { }
+namespace Jalnora.Patterns.WorkWithDevices.Model { }
+namespace Jalnora.GXplorer.Common.Comparers { }

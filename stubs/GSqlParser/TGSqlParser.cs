@@ -17,7 +17,12 @@ namespace gudusoft.gsqlparser
 		dbvoracle,
 		dbvmysql,
 		dbvdb2,
-		dbvaccess
+		dbvaccess,
+		// The same dialects under the names 057's SqlPrittyPrinter uses.
+		DbVMssql = dbvmssql,
+		DbVOracle = dbvoracle,
+		DbVMySQL = dbvmysql,
+		DbVDB2 = dbvdb2
 	}
 
 	/// <summary>
@@ -27,7 +32,9 @@ namespace gudusoft.gsqlparser
 	{
 		coUPPER,
 		coLOWER,
-		coNoChange
+		coNoChange,
+		// Names as written (057's SqlPrittyPrinter).
+		tcoKeepCase = coNoChange
 	}
 
 	public enum TTokenKind

@@ -109,10 +109,10 @@ namespace CaldaTro.WebIdeProxy.Internals
 			if (obj is CaldaTro.Common.Objects.Diagram)
 				return new GxDiagram(obj as CaldaTro.Common.Objects.Diagram);
 
-#if GXPLORER_AND_ALDANIX // the query objects (063) and business process diagrams (069) are not in the build
 			if (obj is Jalnora.GXplorer.Common.Objects.QueryObject)
 				return new GxQueryObject(obj as Jalnora.GXplorer.Common.Objects.QueryObject);
 
+#if GXPLORER_AND_ALDANIX // the business process diagrams (069) are not in the build
 			if (obj is Jalnora.Aldanix.Common.Objects.BusinessProcessDiagramObject)
 				return new GxBusinessProcessDiagramObject(obj as Jalnora.Aldanix.Common.Objects.BusinessProcessDiagramObject);
 #endif

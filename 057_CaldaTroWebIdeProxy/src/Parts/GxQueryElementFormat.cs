@@ -33,9 +33,9 @@ namespace CaldaTro.WebIdeProxy.Parts
 				// as "Hidden".
 				switch(m_queryElementFormat.Axis)
 				{
-                    case QueryElementAxis.Rows: return "Rows";
-                    case QueryElementAxis.Columns: return "Columns";
-                    case QueryElementAxis.Pages: return "Pages";
+                    case QueryElementAxis.Row: return "Rows";
+                    case QueryElementAxis.Column: return "Columns";
+                    case QueryElementAxis.Page: return "Pages";
                     case QueryElementAxis.Data: return "Data";
                     default: return "Hidden";
 				}
@@ -46,9 +46,9 @@ namespace CaldaTro.WebIdeProxy.Parts
 				// null value throws from ToUpper before anything changes.
 				switch(value.ToUpper())
 				{
-                    case "ROWS": m_queryElementFormat.Axis = QueryElementAxis.Rows; break;
-                    case "COLUMNS": m_queryElementFormat.Axis = QueryElementAxis.Columns; break;
-                    case "PAGES": m_queryElementFormat.Axis = QueryElementAxis.Pages; break;
+                    case "ROWS": m_queryElementFormat.Axis = QueryElementAxis.Row; break;
+                    case "COLUMNS": m_queryElementFormat.Axis = QueryElementAxis.Column; break;
+                    case "PAGES": m_queryElementFormat.Axis = QueryElementAxis.Page; break;
                     case "DATA": m_queryElementFormat.Axis = QueryElementAxis.Data; break;
                     default: m_queryElementFormat.Axis = QueryElementAxis.Hidden; break;
 				}

@@ -173,30 +173,30 @@ namespace CaldaTro.WebIdeProxy.Parts
         {
             get 
             {
-                EldeRenType datatype = m_element.DataType();
+                GeneXusType datatype = m_element.DataType();
                 switch (datatype)
                 {
-                    case EldeRenType.Integer:
+                    case GeneXusType.Integer:
                         {
                             return "I";
                         }
-                    case EldeRenType.Numeric:
+                    case GeneXusType.Numeric:
                         {
                             return "R";
                         }
-                    case EldeRenType.Date:
+                    case GeneXusType.Date:
                         {
                             return "D";
                         }
-                    case EldeRenType.DateTime:
+                    case GeneXusType.DateTime:
                         {
                             return "T";
                         }
-                    case EldeRenType.BinaryBlob:
+                    case GeneXusType.BinaryBlob:
                         {
                             return "B";
                         }
-                    case EldeRenType.Character:
+                    case GeneXusType.Character:
                         {
                             return "C";
                         }

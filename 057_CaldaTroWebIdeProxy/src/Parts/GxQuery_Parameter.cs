@@ -129,23 +129,23 @@ namespace CaldaTro.WebIdeProxy.Parts
             {
                 switch (m_parameter.DataType())
                 {
-                    case EldeRenType.Integer:
+                    case GeneXusType.Integer:
                         {
                             return "I";
                         }
-                    case EldeRenType.Numeric:
+                    case GeneXusType.Numeric:
                         {
                             return "R";
                         }
-                    case EldeRenType.Date:
+                    case GeneXusType.Date:
                         {
                             return "D";
                         }
-                    case EldeRenType.DateTime:
+                    case GeneXusType.DateTime:
                         {
                             return "T";
                         }
-                    case EldeRenType.BinaryBlob:
+                    case GeneXusType.BinaryBlob:
                         {
                             return "B";
                         }

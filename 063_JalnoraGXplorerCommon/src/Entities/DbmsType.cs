@@ -22,6 +22,17 @@ namespace CaldaTro.Common.Entities
 		SQLServerNet = 16,
 		OracleNet = 17,
 		MYSQL = 18,
-		MySql = 18
+		MySql = 18,
+		// The web IDE's names (057: Gx_DataStore by the Dbms number, SqlPrittyPrinter).
+		GXDbms_DB2400 = 4,
+		GXDbms_Oracle = 7,
+		GXDbms_DB2400Toolbox = 9,
+		GXDbms_SQL = 12,
+		GXDbms_MySql = 18,
+		GXDbms_Progress = 19,
+		GXDbms_SQLServerMobile = 20,
+		GXDbms_SQLServerCE = 21,
+		MSSql = 12,
+		Cosmos = 15
 	}
 }

@@ -14,5 +14,8 @@ namespace Jalnora.GXplorer.Common.Objects
 		DateTime,
 		Character,
 		Undefined,
+		// The web IDE's names (057): Numeric is Real; BinaryBlob no query element gives yet.
+		BinaryBlob,
+		Numeric = Real,
 	}
 }

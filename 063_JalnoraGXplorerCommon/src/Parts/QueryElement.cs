@@ -485,6 +485,24 @@ namespace Jalnora.GXplorer.Common.Parts
 		}
 		
 		/// <summary>
+		/// The element's calculation group (the web IDE's, 057).
+		/// </summary>
+		public string CalculationGroup
+		{
+			get { return GetPropertyValue<string>("QueryElementCalculationGroup"); }
+			set { SetPropertyValue("QueryElementCalculationGroup", value); }
+		}
+
+		/// <summary>
+		/// Whether the domain's descriptions are shown for the element's values (the web IDE's, 057).
+		/// </summary>
+		public bool ShowDomainDescriptions
+		{
+			get { return GetPropertyValue<bool>("QueryElementShowDomainDescriptions"); }
+			set { SetPropertyValue("QueryElementShowDomainDescriptions", value); }
+		}
+
+		/// <summary>
 		/// Indica si el queryelement es GXexpression
 		/// </summary>
 		public bool IsExpression

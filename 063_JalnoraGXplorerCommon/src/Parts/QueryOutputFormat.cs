@@ -139,7 +139,8 @@ namespace Jalnora.GXplorer.Common.Parts
         public enum XAxisLabelsPosition
         {
             Horizontally,
-            Vertically
+            Vertically,
+            Inclined
         }
 
         [KmwElement]

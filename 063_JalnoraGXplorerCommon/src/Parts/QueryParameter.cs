@@ -97,6 +97,24 @@ namespace Jalnora.GXplorer.Common.Parts
 			set { SetPropertyValue(Keys.Value, value); }
 		}
 
+		/// <summary>
+		/// The value of a collection parameter as its JSON text (the web IDE's, 057).
+		/// </summary>
+		public string ValueCollection
+		{
+			get { return GetPropertyValueString(Keys.CollectionValue); }
+			set { SetPropertyValueString(Keys.CollectionValue, value); }
+		}
+
+		/// <summary>
+		/// The value of a date or datetime parameter as its text (the web IDE's, 057).
+		/// </summary>
+		public string ValueDate
+		{
+			get { return GetPropertyValueString(Keys.DateValue); }
+			set { SetPropertyValueString(Keys.DateValue, value); }
+		}
+
 		public QueryParameterBasedOn BasedOn
 		{
 			get { return GetPropertyValue(Keys.BasedOn) as QueryParameterBasedOn; }
