@@ -55,7 +55,7 @@ namespace Jalnora.GXplorer.Tests
 		}
 	}
 
-	public class QueryObjectTests : IClassFixture<StandInServer>, IClassFixture<QueryBusinessLayer>
+	public partial class QueryObjectTests : IClassFixture<StandInServer>, IClassFixture<QueryBusinessLayer>
 	{
 		readonly StandInServer m_Server;
 
