@@ -50,6 +50,8 @@ using KMW = CaldaTro.Common.KMW;
 // Marks this assembly as the core objects' package, so the package manager's assembly scan finds it
 // and creates Jalnora.Packages.CalroRa.Package. It has no user interface of its own.
 [assembly: Package(typeof(Jalnora.Packages.CalroRa.Package), IsUIPackage = false, Description = "Core objects")]
+// The GAM package (089 + 090) builds 092's run helpers (DeployCloudHelper) instead of its own copies.
+[assembly: System.Runtime.CompilerServices.InternalsVisibleTo("Jalnora.Packages.GAM.UI")]
 
 // The types the package adds (Initialize: InitObjectTypes, InitCustomObjectTypes, InitModelParts; GetModelDescriptors
 // reads the model's), declared for the assembly as every package declares its types: the package manager reads their

@@ -171,8 +171,8 @@ namespace Jalnora.Packages.GAM
 
 			try
 			{
-				CommonServices.Output.Show(OutputWindowType.Build);
-				CommonServices.Output.SelectOutput(OutputWindowType.Build);
+				CommonServices.Output.Show("Build");
+				CommonServices.Output.SelectOutput("Build");
 				CommonServices.Output.StartSection(Jalnora.Packages.GAM.Resources.Messages.SectionGAMInitialization);
 
 				if (!reorgGAMDatabase)
@@ -490,7 +490,7 @@ namespace Jalnora.Packages.GAM
 					}
 					// For .NET Core the .gam files are also copied into a bin folder next to them,
 					// overwriting older copies.
-					if (gxEnvironmentModel.Environment.Generator == (int)GeneratorEnum.NETCORE && File.Exists(gamConnectionFile))
+					if (gxEnvironmentModel.Environment.Generator == (int)GeneratorType.NetCore && File.Exists(gamConnectionFile))
 					{
 
 						var pathName = Path.Combine(Path.GetDirectoryName(gamConnectionFile), "bin");
@@ -576,7 +576,7 @@ namespace Jalnora.Packages.GAM
 					{
 						// Crear BD en Cloud
 						string error = string.Empty;
-						RunServices.DeployCloudHelper.CreateDB(webPath, currentMdl.DataStore.Dbms, connData.DBName, connData.DBUserName, connData.DBUserPassword, ref error);
+						CalroRa.Services.RunServices.DeployCloudHelper.CreateDB(webPath, currentMdl.DataStore.Dbms, connData.DBName, connData.DBUserName, connData.DBUserPassword, ref error);
 					}
 				}
 				else
@@ -592,7 +592,7 @@ namespace Jalnora.Packages.GAM
 		private void CopyFileToAppWebDir(GxModel gxModel, string fullFileName, string fileName)
 		{
 			// Copy ".gam" files to the Java web application directory.
-			if (gxModel.Environment.Generator == (int)GeneratorEnum.Java)
+			if (gxModel.Environment.Generator == (int)GeneratorType.Java)
 			{
 				DirectoryType directory = gxModel.Environment.Properties.GetPropertyValue<DirectoryType>("SERVLET_DIR");
 				if (directory != null && !string.IsNullOrEmpty(directory.Location))
@@ -630,8 +630,8 @@ namespace Jalnora.Packages.GAM
 
 		public bool CreateTables(KBModel environmentMdl)
 		{
-			CommonServices.Output.Show(OutputWindowType.Build);
-			CommonServices.Output.SelectOutput(OutputWindowType.Build);
+			CommonServices.Output.Show("Build");
+			CommonServices.Output.SelectOutput("Build");
 			CommonServices.Output.StartSection(Jalnora.Packages.GAM.Resources.Messages.SectionGAMTablesCreation);
 
 			bool retValue = true;
@@ -712,8 +712,8 @@ namespace Jalnora.Packages.GAM
 
 		public bool InitializeMetadata(KBModel environmentMdl)
 		{
-			CommonServices.Output.Show(OutputWindowType.Build);
-			CommonServices.Output.SelectOutput(OutputWindowType.Build);
+			CommonServices.Output.Show("Build");
+			CommonServices.Output.SelectOutput("Build");
 			CommonServices.Output.StartSection(Jalnora.Packages.GAM.Resources.Messages.SectionGAMMetadataInitialization);
 
 			bool retValue = true;
@@ -1048,7 +1048,7 @@ namespace Jalnora.Packages.GAM
 
 			int generatorId, dbmsId;
 			this.GetCompatiblePlatform(environmentMdl, out generatorId, out dbmsId);
-			this.GetHelper(environmentMdl, dbmsId, retValue);
+			GetHelper(environmentMdl, dbmsId, retValue);
 			// Registration is forced and the config file is rebuilt, because this is run on
 			// demand.
 			retValue &= RegisterApplications(environmentMdl, true, true, null); //current gam - device common area for current kb
@@ -1057,8 +1057,8 @@ namespace Jalnora.Packages.GAM
 
 		private bool RegisterApplications(KBModel environmentMdl, bool forceRegistration, bool createConfig, EntityKey mainObjKey)
 		{
-			CommonServices.Output.Show(OutputWindowType.Build);
-			CommonServices.Output.SelectOutput(OutputWindowType.Build);
+			CommonServices.Output.Show("Build");
+			CommonServices.Output.SelectOutput("Build");
 			CommonServices.Output.StartSection(Jalnora.Packages.GAM.Resources.Messages.SectionGAMApplicationsRegistration);
 
 			bool retValue = true;
@@ -1106,12 +1106,12 @@ namespace Jalnora.Packages.GAM
 						// Any value other than "SecurityLow" or "SecurityHigh" counts as no
 						// security.
 						CaldaTro.Common.Properties.MODEL.IntegratedSecurityLevel_Enum modelLevel = modelLevelValue == "SecurityLow"
-							? CaldaTro.Common.Properties.MODEL.IntegratedSecurityLevel_Enum.SecurityLow
+							? CaldaTro.Common.Properties.MODEL.IntegratedSecurityLevel_Enum.Authentication
 							: modelLevelValue == "SecurityHigh"
-								? CaldaTro.Common.Properties.MODEL.IntegratedSecurityLevel_Enum.SecurityHigh
-								: CaldaTro.Common.Properties.MODEL.IntegratedSecurityLevel_Enum.SecurityNone;
+								? CaldaTro.Common.Properties.MODEL.IntegratedSecurityLevel_Enum.Authorization
+								: CaldaTro.Common.Properties.MODEL.IntegratedSecurityLevel_Enum.None;
 						// A warning is given when security is on but no web login object is set.
-						if (modelLevel != CaldaTro.Common.Properties.MODEL.IntegratedSecurityLevel_Enum.SecurityNone && loginWeb == null)
+						if (modelLevel != CaldaTro.Common.Properties.MODEL.IntegratedSecurityLevel_Enum.None && loginWeb == null)
 						{
 							CommonServices.Output.AddWarningLine(Jalnora.Packages.GAM.Resources.Messages.FormatWrnNoLoginObjectSetted(currentMdl.GetPropertyDefinition("IntegratedSecurityLevel").DisplayName, modelLevel, currentMdl.GetPropertyDefinition("IntegratedSecurityLoginWeb").DisplayName));
 						}
@@ -1168,7 +1168,7 @@ namespace Jalnora.Packages.GAM
 						Dictionary<string, AppInfo> appInfo = new Dictionary<string, AppInfo>();
 						string warningAnonymousUser = null;
 						string warningSD = null;
-						MessageLevel warningSDMessageLevel = MessageLevel.None;
+						MessageLevel warningSDMessageLevel = MessageLevel.Off;
 						object loginSD = currentMdl.GetPropertyValue(GAMConstants.Properties.Model.ObjectLoginSD);
 						foreach (KBObject kbObject in currentMdl.Objects.GetByPropertyValue(GAMConstants.Properties.Object.IsMain, true))
 						{
@@ -1735,7 +1735,7 @@ namespace Jalnora.Packages.GAM
 				value = string.Empty;
 			// Null is treated as empty. A 6-character checksum is added before the Base64
 			// encoding.
-			return Jalnora.Common.Security.Cryptography.Crypto.Encrypt64(Jalnora.Common.Security.Cryptography.Crypto.AddChecksum(value, 6));
+			return GeneXus.Encryption.Crypto.Encrypt64(value + GeneXus.Encryption.Crypto.CheckSum(value, 6), GeneXus.Encryption.Crypto.GetServerKey());
 		}
 
 		private bool GetCompatiblePlatform(KBModel environmentMdl, out int generatorId, out int dbmsId)
@@ -1748,7 +1748,7 @@ namespace Jalnora.Packages.GAM
 		{
 			// The defaults are .NET Core and SQL Server. The database system is switched only when
 			// the library supports the datastore's one, and the result is always true.
-			generatorId = (int)GeneratorEnum.NETCORE;
+			generatorId = (int)GeneratorType.NetCore;
 			dbmsId = (int)DbmsEnum.SQLServer;
 
 			GxDataStore dataStore = GetGAMDatastore(environmentMdl);
@@ -1963,7 +1963,7 @@ namespace Jalnora.Packages.GAM
 				options = new LibraryInstallationOptions();
 
 			var updateSampleOption = libraryInfo.GetPropertyValue<SecurityInfoEntity.UpdateSampleOptions>(GAMConstants.Properties.Object.UpdateSampleOptions);
-			if (updateSampleOption != SecurityInfoEntity.UpdateSampleOptions.Ignore)
+			if (updateSampleOption != SecurityInfoEntity.UpdateSampleOptions.Never)
 			{
 				options.PromptUserIfContinueWithImport = updateSampleOption == SecurityInfoEntity.UpdateSampleOptions.Prompt;
 
