@@ -30,7 +30,6 @@ using Nevron.Diagram.WinForm;
 using Nevron.Dom;
 using Nevron.GraphicsCore;
 using Nevron.Utility;
-using CoreCommandKeys = Jalnora.Architecture.UI.Framework.Commands.CommandKeys.Core;
 
 
 namespace Jalnora.Packages.Diagram
@@ -38,6 +37,8 @@ namespace Jalnora.Packages.Diagram
 	public class DiagramEditor : BaseEditor, IDiagramEditor
 	{
 		#region Private Fields
+
+			static Jalnora.Architecture.UI.Framework.Commands.CommandKeys.CoreCommandKeys CoreCommandKeys { get { return Jalnora.Architecture.UI.Framework.Commands.CommandKeys.Core; } }
 
 			NDrawingView view;
 
@@ -955,6 +956,9 @@ namespace Jalnora.Packages.Diagram
 				DetachFromEvents();
 
 			view.Document = new DiagramDocument(part.KBObject);
+			// The viewed part comes both as the loaded document and as the viewed change; the editor takes its
+			// own earlier attachment back so the part sees one editor.
+			part.DetachEditor(this);
 			part.AttachEditor(this);
 			AttachToEvents();
 			// This runs after AttachToEvents. AdjustMinDocumentSize pauses event handling itself,
