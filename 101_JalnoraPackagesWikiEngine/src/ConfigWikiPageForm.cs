@@ -6,6 +6,7 @@ using System.Threading;
 using System.Windows.Forms;
 using Jalnora.Wiki.Services;
 using Crownwood.Magic.Controls;
+using TabPage = Crownwood.Magic.Controls.TabPage;
 using CaldaTro.Common.Parts;
 using Jalnora.Architecture.Common.Objects;
 using Jalnora.Architecture.UI.Framework.Services;

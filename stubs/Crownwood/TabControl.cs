@@ -82,10 +82,23 @@ namespace Crownwood.Magic.Controls
             set { BackColor = value; }
         }
 
+        /// <summary>The page's properties whose change PropertyChanged tells.</summary>
+        public enum Property { Title }
+
+        public delegate void PropChangeHandler(TabPage page, Property prop, object oldValue);
+
+        public event PropChangeHandler PropertyChanged;
+
         public string Title
         {
             get { return Text; }
-            set { Text = value; }
+            set
+            {
+                string oldValue = Text;
+                Text = value;
+                if (PropertyChanged != null && oldValue != value)
+                    PropertyChanged(this, Property.Title, oldValue);
+            }
         }
 
         /// <summary>Whether the page is the one its tab control shows; setting it true shows it.</summary>

@@ -15,12 +15,14 @@ namespace Crownwood.Magic.Controls
     {
         public string SubTitle { get; set; }
         public string CaptionTitle { get; set; }
+        /// <summary>Whether the page takes the whole wizard (kept, no drawing).</summary>
+        public bool FullPage { get; set; }
     }
-
-    public delegate void WizardPageHandler(WizardPage wp, WizardControl wc);
 
     public class WizardControl : UserControl
     {
+        public delegate void WizardPageHandler(WizardPage wp, WizardControl wc);
+
         public enum Status
         {
             Default,
@@ -288,6 +290,12 @@ namespace Crownwood.Magic.Collections
 
     public class WizardPageCollection : Collection<WizardPage>
     {
+        public void AddRange(WizardPage[] pages)
+        {
+            foreach (WizardPage page in pages)
+                Add(page);
+        }
+
         internal event EventHandler Changed;
 
         protected override void InsertItem(int index, WizardPage item)

@@ -80,6 +80,7 @@ namespace CaldaTro.UI.Resources
 		public static Icon Mainbar { get { return BlankIcon; } }
 		public static Icon MainbarOption { get { return BlankIcon; } }
 		public static Icon Messages { get { return BlankIcon; } }
+		public static Icon ObjectDocumentation { get { return BlankIcon; } }
 		public static Icon Printblock { get { return BlankIcon; } }
 		public static Icon Rectangle { get { return BlankIcon; } }
 		public static Icon ReportHeader { get { return BlankIcon; } }
