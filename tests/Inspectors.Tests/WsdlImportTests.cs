@@ -15,8 +15,8 @@ namespace Inspectors.Tests
 {
 	/// <summary>
 	/// The WSDL inspector's objects in a KB of the KB store (on the SQL Server stand-in): the external
-	/// object with one method per operation and the SDT of the structure they use. (Saving them needs
-	/// the knowledge manager service, part 097, which is not in the build.)
+	/// object with one method per operation and the SDT of the structure they use, saved in the KB and
+	/// read back from it reopened.
 	/// </summary>
 	[Collection(BusinessLayer.Collection)]
 	public class WsdlImportTests
@@ -29,7 +29,7 @@ namespace Inspectors.Tests
 		}
 
 		[Fact]
-		public void TheServiceBecomesAnExternalObjectWithItsMethodsParametersAndTheStructureTheyUse()
+		public void TheServiceBecomesAnExternalObjectWithItsMethodsParametersAndTheStructureTheyUseSavedInTheKB()
 		{
 			string wsdl = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Data", "Orders.wsdl");
 			KBConnectionInfo info = m_Server.NewKB("wsdl");
@@ -47,6 +47,27 @@ namespace Inspectors.Tests
 				Assert.Equal("Orders", exo.Name);
 				Assert.Equal(2, exo.GetPropertyValue<int>("ExoType"));
 				Assert.Equal(wsdl, exo.GetPropertyValue<string>("ExoSourceURI"));
+				Assert.Equal(new[] { "GetPrice", "PlaceOrder" }, exo.EXOStructure.ExternalMethods.Select(m => m.Name));
+				ExternalObjectMethod order = exo.EXOStructure.ExternalMethods[1];
+				Assert.Equal(CaldaTro.Common.eDBType.NUMERIC, order.Type);
+				Assert.Equal(new[] { "Customer In VARCHAR", "Line In GX_SDT" }, order.Parameters.Select(p => p.Name + " " + p.InOut + " " + p.Type));
+				Assert.True(order.Parameters.Last().IsCollection);
+				foreach (KBObject obj in objects)
+					obj.Save();
+			}
+			finally
+			{
+				kb.Close();
+			}
+
+			kb = KnowledgeBase.Open(new KnowledgeBase.OpenOptions(info.Location));
+			try
+			{
+				KBModel model = kb.DesignModel;
+				SDT line = SDT.Get(model, "WsLine");
+				Assert.Equal(new[] { "Product", "Quantity" }, line.SDTStructure.Root.Items.Select(i => i.Name));
+				ExternalObject exo = ExternalObject.Get(model, "Orders");
+				Assert.Equal(2, exo.GetPropertyValue<int>("ExoType"));
 				Assert.Equal(new[] { "GetPrice", "PlaceOrder" }, exo.EXOStructure.ExternalMethods.Select(m => m.Name));
 				ExternalObjectMethod order = exo.EXOStructure.ExternalMethods[1];
 				Assert.Equal(CaldaTro.Common.eDBType.NUMERIC, order.Type);
