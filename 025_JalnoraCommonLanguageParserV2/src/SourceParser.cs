@@ -12,7 +12,7 @@ namespace Jalnora.Common.Language.ParserV2
 	/// <summary>
 	/// Reads a source into the parser's data nodes, by the kind of buffer:
 	/// <list type="bullet">
-	/// <item>rules: <c>name(arguments) [if condition] [on events];</c>, alone or under directives
+	/// <item>rules: <c>name(arguments) [if condition] [on events];</c> and <c>Attribute = expression [if condition];</c>, alone or under directives
 	/// (<c>[web] { ... }</c>);</item>
 	/// <item>events and procedure source: <c>Event name ... EndEvent</c>, <c>Sub 'name' ... EndSub</c>
 	/// and the commands inside them (assignments, also +=, -=, *= and /=, calls, if/else/endif, do while/enddo,
@@ -597,6 +597,8 @@ namespace Jalnora.Common.Language.ParserV2
 			SourceToken start = Current;
 			if (start.Kind != SourceTokenKind.Name)
 				throw Fail(start, Messages.FormatSRC0054_UnexpectedExpression(start.Text));
+			if (Next.IsSymbol("="))
+				return ParseAssignmentRule();
 			Rule rule = new Rule();
 			RuleName name = new RuleName();
 			FillWord(name, Take(), NoToken);
@@ -605,7 +607,33 @@ namespace Jalnora.Common.Language.ParserV2
 			rule.OpenParenthesis = Punctuation(Expect("("));
 			rule.Parameters = ParseArguments();
 			rule.CloseParenthesis = Punctuation(Expect(")"));
-			rule.Conditions = new ObjectBaseCollection();
+			rule.Conditions = ParseRuleConditions();
+			return Sentence(rule, Messages.SRC0056_MissedEndRule);
+		}
+
+		/// <summary>
+		/// An assignment rule: <c>Attribute = expression [if condition] [on events];</c>.
+		/// </summary>
+		ObjectBase ParseAssignmentRule()
+		{
+			SourceToken start = Current;
+			ConditionalAssignment assignment = new ConditionalAssignment();
+			SetPosition(assignment, start, NoTokenId);
+			assignment.Target = Word<AttributeName>(Take());
+			assignment.OperatorSymbol = Symbol(Take());
+			if (AtEndOfCommand())
+				Fail(Current, Messages.SRC0072_ExpectingExpressionForAssign);
+			assignment.Expression = ParseExpression();
+			assignment.Condition = ParseRuleConditions();
+			return Sentence(assignment, Messages.SRC0056_MissedEndRule);
+		}
+
+		/// <summary>
+		/// The conditions after a rule: <c>if condition</c>, <c>on events</c>, <c>level names</c>.
+		/// </summary>
+		ObjectBaseCollection ParseRuleConditions()
+		{
+			ObjectBaseCollection conditions = new ObjectBaseCollection();
 			while (Current.Is("if") || Current.Is("on") || Current.Is("level"))
 			{
 				RuleCondition condition = new RuleCondition();
@@ -614,9 +642,9 @@ namespace Jalnora.Common.Language.ParserV2
 				SetPosition(condition, word, NoTokenId);
 				condition.Expression = word.Is("if") ? ParseExpression() : ParseNameList();
 				condition.ExpressionType = word.Is("if") ? ExpressionType.LogicalExpression : ExpressionType.Event;
-				rule.Conditions.Add(condition);
+				conditions.Add(condition);
 			}
-			return Sentence(rule, Messages.SRC0056_MissedEndRule);
+			return conditions;
 		}
 
 		ObjectBase ParseExpressionSentence()
@@ -804,6 +832,14 @@ namespace Jalnora.Common.Language.ParserV2
 						parenthesis.CloseParenthesis = Punctuation(Expect(")"));
 						return parenthesis;
 					}
+					if (token.IsSymbol("!") && Next.Kind == SourceTokenKind.String)
+					{
+						// !"text": a string that is not translated.
+						Take();
+						StringConstantNoTranslatable constant = new StringConstantNoTranslatable();
+						FillWord(constant, Take(), (int)TokensIds.TEXT);
+						return constant;
+					}
 					break;
 				case SourceTokenKind.Invalid:
 					throw Fail(token, Messages.FormatSRC0053_InvalidCharacter(token.Text));
@@ -864,7 +900,9 @@ namespace Jalnora.Common.Language.ParserV2
 				SourceToken word = Take();
 				prefix.Name = Reserved<WordCommand>(word, TokensIds.PREFIX);
 				SetPosition(prefix, word, TokensIds.PREFIX);
-				prefix.Parameters = new ObjectBaseCollection { Punctuation(Take()), ParseExpression() };
+				// The prefix's name holds its colon (in:); its one parameter is the expression.
+				((Word)prefix.Name).Text += Take().Text;
+				prefix.Parameters = new ObjectBaseCollection { ParseExpression() };
 				return prefix;
 			}
 			return ParseExpression();
@@ -926,6 +964,9 @@ namespace Jalnora.Common.Language.ParserV2
 				Take();
 				name.Text += "." + Take().Text;
 			}
+			// So is an event of several words (After Trn).
+			while (Current.Kind == SourceTokenKind.Name)
+				name.Text += " " + Take().Text;
 			return name;
 		}
 

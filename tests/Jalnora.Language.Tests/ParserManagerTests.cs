@@ -28,6 +28,27 @@ namespace Jalnora.Language.Tests
 			Assert.False(parser.Output.HasErrors);
 		}
 
+		/// <summary>
+		/// The rules and events a pattern writes into a transaction (105's WorkWith): assignment rules with
+		/// their condition inside a [web] section, parm with in: prefixes, an untranslated string and an
+		/// event named by two words.
+		/// </summary>
+		[Fact]
+		public void RulesAndEventsThePatternWritesParse()
+		{
+			ParserManager rules = new ParserManager();
+			string ruleSource = "[web]\r\n{\r\nparm(in:&Mode, in:&CustomerId);\r\n\r\nCustomerId = &CustomerId if not &CustomerId.IsEmpty();\r\n"
+				+ "noaccept(CustomerId) if not &CustomerId.IsEmpty();\r\nnoprompt(CustomerId);\r\n}\r\n";
+			Assert.True(rules.ParseSource(new ParserInfo(ParserType.Rules), rules.GetStringBuffer(ruleSource)));
+			Assert.False(rules.Output.HasErrors);
+
+			ParserManager events = new ParserManager();
+			string eventSource = "Event Start\r\n\t&TrnContext.FromXml(&WebSession.Get(!\"TrnContext\"))\r\nEndEvent\r\n"
+				+ "Event After Trn\r\n\tIf (&Mode = TrnMode.Delete and not &TrnContext.CallerOnDelete)\r\n\t\tReturn\r\n\tEndIf\r\nEndEvent\r\n";
+			Assert.True(events.ParseSource(new ParserInfo(ParserType.Events), events.GetStringBuffer(eventSource)));
+			Assert.False(events.Output.HasErrors);
+		}
+
 		[Fact]
 		public void MalformedSourceReportsItsError()
 		{
