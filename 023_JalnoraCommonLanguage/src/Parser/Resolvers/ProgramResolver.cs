@@ -179,6 +179,10 @@ namespace Jalnora.Common.Language.Parser.Resolvers
 		{
 			bool result = false;
 
+			// The name is tried on a copy of the validation data, so the messages of a name that is
+			// no program stay out of the caller's output.
+			validationdata = new CaldaTro.Language.Parser.ValidationData(validationdata);
+
 			// Flags and context are saved and restored around validation so the caller's state is
 			// unchanged afterwards.
 			ParserDataFlags flags = validationdata.Flags;
