@@ -370,7 +370,7 @@ namespace Jalnora.ReverseEngineering.Core
 			
 			file.Close();
 			
-			int idx = fileToCompress.LastIndexOf("\\");
+			int idx = fileToCompress.LastIndexOf(Path.DirectorySeparatorChar);
 			
 			string name = "";
 			
