@@ -60,7 +60,7 @@ namespace Elderen.MsBuild.Tasks.Tests
 			Assert.True(Run(new CreateKnowledgeBase { Directory = Directory, DBName = "GX_KB_" + m_Name, ServerInstance = "127.0.0.1," + m_Port,
 				IntegratedSecurity = false, UserId = "sqlserver", Password = "sqlserver", Template = "Empty.kbtemplate", Overwrite = true }));
 			string module = Path.Combine(Directory, "sales.xml");
-			File.WriteAllText(module, "<ExportFile><Objects><Object guid=\"2300b8f4-922e-40ff-9b72-7229da1f671e\" name=\"Sales\" " +
+			File.WriteAllText(module, "<ExportFile><KMW><MajorVersion>3</MajorVersion><MinorVersion>3</MinorVersion></KMW><Objects><Object guid=\"2300b8f4-922e-40ff-9b72-7229da1f671e\" name=\"Sales\" " +
 				"type=\"c88fffcd-b6f8-0000-8fec-00b5497e2117\" description=\"Sales\"><Properties /></Object></Objects></ExportFile>");
 			Assert.True(Run(new Import { File = module, AutomaticBackup = false }));
 			Export export = new Export { File = Path.Combine(Directory, "export.xpz"), Objects = "Module:Sales" };

@@ -13,6 +13,7 @@ namespace Jalnora.Packages.KnowledgeManager.Services
 	using Jalnora.Architecture.Common.Services.KMW;
 	using Jalnora.Common.Diagnostics;
 	using Jalnora.Common.Helpers.Kmw;
+	using Jalnora.Packages.KnowledgeManager.Services.XpzToRocha;
 	using Jalnora.Common.Properties;
 	using Jalnora.Packages.KnowledgeManager.KmwActions;
 	using Jalnora.Packages.KnowledgeManager.Services.Export;
@@ -488,6 +489,12 @@ namespace Jalnora.Packages.KnowledgeManager.Services
 				new FastZip().ExtractZip(sFile, tempFolder, null);
 				xmlFile = Directory.GetFiles(tempFolder, "*.xml").First();
 			}
+			// A file of an earlier format (below 3.3) is read as its conversion to the current one.
+			string convertedFile;
+			KMFileInfo versionInfo;
+			bool convertedFrom90;
+			if (new XpzConverterHelper().ConvertToCurrentVersion(model, xmlFile, out convertedFile, out versionInfo, out convertedFrom90) && convertedFile.Length > 0)
+				xmlFile = convertedFile;
 
 			try
 			{

@@ -391,12 +391,17 @@ namespace GenexusWrappers
 
         public static void StartingNormalization()
         {
+#if NATIVE_ENGINE
+            // The native engine's normalization session (not on this machine: "Method has zero rva" at every import).
             Module1.bhf();
+#endif
         }
 
         public static void EndNormalization()
         {
+#if NATIVE_ENGINE
             Module1.bhg();
+#endif
         }
 
         public static bool IsOkToDeleteTables()
