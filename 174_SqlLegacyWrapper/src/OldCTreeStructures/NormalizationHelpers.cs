@@ -418,7 +418,11 @@ namespace GenexusWrappers
 
         public static void DefineAllIndexes(KBModel model, List<EntityKey> pAffectedObjects)
         {
+#if NATIVE_ENGINE
+            // The native engine's index definition (not on this machine); 092's normalization gives each table its
+            // indexes as the transactions are saved.
             Module1.biz(model, 0, pAffectedObjects);
+#endif
         }
 
         public static void DeleteAttribute(CaldaTro.Common.Objects.Attribute attribute)
