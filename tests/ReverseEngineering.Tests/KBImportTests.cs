@@ -123,8 +123,13 @@ namespace ReverseEngineering.Tests
 					try
 					{
 						KBModel model = kb.DesignModel;
-						Assert.NotNull(Transaction.Get(model, "customer"));
-						Assert.NotNull(Transaction.Get(model, "invoice"));
+						Transaction customer = Transaction.Get(model, "customer"), invoice = Transaction.Get(model, "invoice");
+						Assert.Equal(new[] { "CustomerId*", "CustomerName", "CustomerKind" }, customer.Structure.Root.GetAllItems<TransactionAttribute>()
+							.Select(att => att.Name + (att.IsKey ? "*" : "")));
+						Assert.Equal(new[] { "InvoiceId*", "InvoiceDate", "CustomerId", "InvoiceTotal" }, invoice.Structure.Root.GetAllItems<TransactionAttribute>()
+							.Select(att => att.Name + (att.IsKey ? "*" : "")));
+						// 092 normalized them on save: the invoice's table is under the customer's (it holds its key).
+						Assert.Equal("customer", Table.Get(model, "invoice").SuperordinatedTables.Single().RelatedTable.Name);
 						foreach (string name in new[] { "CustomerId", "CustomerName", "CustomerKind", "InvoiceId", "InvoiceDate", "InvoiceTotal" })
 							Assert.True(CaldaTro.Common.Objects.Attribute.Get(model, name) != null, name);
 					}

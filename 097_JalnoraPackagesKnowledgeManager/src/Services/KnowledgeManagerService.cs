@@ -628,6 +628,36 @@ namespace Jalnora.Packages.KnowledgeManager.Services
 			XPathNavigator properties = partNode.SelectSingleNode("Properties");
 			if (properties != null)
 				part.DeserializeFromXml<KMString>(properties, output);
+			// A transaction's structure: its levels with their attributes (by name, the key ones marked) and sub-levels.
+			CaldaTro.Common.Parts.StructurePart structure = part as CaldaTro.Common.Parts.StructurePart;
+			XPathNavigator level = partNode.SelectSingleNode("Level");
+			if (structure != null && level != null)
+			{
+				structure.Root.Items.Clear();
+				ReadLevel(structure.Root, level);
+			}
+		}
+
+		static void ReadLevel(CaldaTro.Common.Parts.TransactionLevel level, XPathNavigator node)
+		{
+			if (level.Parent != null)
+			{
+				level.Name = node.GetAttribute("Name", string.Empty);
+				level.Description = node.GetAttribute("Description", string.Empty);
+			}
+			foreach (XPathNavigator child in node.SelectChildren(XPathNodeType.Element))
+			{
+				if (child.Name == "Level")
+					ReadLevel(level.AddLevel(), child);
+				else if (child.Name == "Attribute")
+				{
+					CaldaTro.Common.Parts.TransactionAttribute attribute = level.AddAttribute(CaldaTro.Common.Objects.Attribute.Get(level.Structure.KBObject.Model, child.Value));
+					attribute.IsKey = child.GetAttribute("key", string.Empty) == "True";
+					CaldaTro.Common.Parts.TableAttribute.IsNullableValue nullable;
+					if (Enum.TryParse(child.GetAttribute("isNullable", string.Empty), out nullable))
+						attribute.IsNullable = nullable;
+				}
+			}
 		}
 
 		public void ImportInObject(string file, KBObject obj)
