@@ -142,7 +142,9 @@ namespace ReverseEngineering.Tests
 			}
 			finally
 			{
+				// The engine is one for the process: the other tests run it without the IDE's KB and wizard window.
 				engine.KBConnected = false;
+				engine.Listeners.Clear();
 				File.Delete(metadata);
 				File.Delete(xpz);
 				AppDomain.CurrentDomain.AssemblyResolve -= besideTheExe;
