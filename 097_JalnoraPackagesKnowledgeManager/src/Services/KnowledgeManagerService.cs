@@ -13,6 +13,7 @@ namespace Jalnora.Packages.KnowledgeManager.Services
 	using Jalnora.Architecture.Common.Services.KMW;
 	using Jalnora.Common.Diagnostics;
 	using Jalnora.Common.Helpers.Kmw;
+	using Jalnora.Packages.KnowledgeManager.Services.XpzToRocha;
 	using Jalnora.Common.Properties;
 	using Jalnora.Packages.KnowledgeManager.KmwActions;
 	using Jalnora.Packages.KnowledgeManager.Services.Export;
@@ -488,6 +489,12 @@ namespace Jalnora.Packages.KnowledgeManager.Services
 				new FastZip().ExtractZip(sFile, tempFolder, null);
 				xmlFile = Directory.GetFiles(tempFolder, "*.xml").First();
 			}
+			// A file of an earlier format (below 3.3) is read as its conversion to the current one.
+			string convertedFile;
+			KMFileInfo versionInfo;
+			bool convertedFrom90;
+			if (new XpzConverterHelper().ConvertToCurrentVersion(model, xmlFile, out convertedFile, out versionInfo, out convertedFrom90) && convertedFile.Length > 0)
+				xmlFile = convertedFile;
 
 			try
 			{
@@ -621,6 +628,36 @@ namespace Jalnora.Packages.KnowledgeManager.Services
 			XPathNavigator properties = partNode.SelectSingleNode("Properties");
 			if (properties != null)
 				part.DeserializeFromXml<KMString>(properties, output);
+			// A transaction's structure: its levels with their attributes (by name, the key ones marked) and sub-levels.
+			CaldaTro.Common.Parts.StructurePart structure = part as CaldaTro.Common.Parts.StructurePart;
+			XPathNavigator level = partNode.SelectSingleNode("Level");
+			if (structure != null && level != null)
+			{
+				structure.Root.Items.Clear();
+				ReadLevel(structure.Root, level);
+			}
+		}
+
+		static void ReadLevel(CaldaTro.Common.Parts.TransactionLevel level, XPathNavigator node)
+		{
+			if (level.Parent != null)
+			{
+				level.Name = node.GetAttribute("Name", string.Empty);
+				level.Description = node.GetAttribute("Description", string.Empty);
+			}
+			foreach (XPathNavigator child in node.SelectChildren(XPathNodeType.Element))
+			{
+				if (child.Name == "Level")
+					ReadLevel(level.AddLevel(), child);
+				else if (child.Name == "Attribute")
+				{
+					CaldaTro.Common.Parts.TransactionAttribute attribute = level.AddAttribute(CaldaTro.Common.Objects.Attribute.Get(level.Structure.KBObject.Model, child.Value));
+					attribute.IsKey = child.GetAttribute("key", string.Empty) == "True";
+					CaldaTro.Common.Parts.TableAttribute.IsNullableValue nullable;
+					if (Enum.TryParse(child.GetAttribute("isNullable", string.Empty), out nullable))
+						attribute.IsNullable = nullable;
+				}
+			}
 		}
 
 		public void ImportInObject(string file, KBObject obj)
