@@ -21,6 +21,7 @@ namespace Jalnora.Packages.Tests
 			Jalnora.Architecture.Common.Services.Services.Provider = GxServiceManager.Services;
 			GeneralPackageManager packages = GeneralPackageManager.Manager;
 			PackageManager.Manager = packages;
+			packages.AddPackage(Jalnora.Architecture.Common.CommonLayer.Package);
 			Catalog = new PackagesCatalog();
 			packages.LoadPackages(true, ref Catalog);
 			packages.InitializePackages(GxServiceManager.Services);
@@ -29,7 +30,7 @@ namespace Jalnora.Packages.Tests
 		public PackagesCatalog Catalog;
 	}
 
-	public class BusinessPackagesTests : IClassFixture<HostFixture>
+	public partial class BusinessPackagesTests : IClassFixture<HostFixture>
 	{
 		static readonly Guid CloudServiceId = new Guid("183BFD26-09AC-4B81-8E6E-933DBBEF0E04");
 		readonly HostFixture m_Host;
