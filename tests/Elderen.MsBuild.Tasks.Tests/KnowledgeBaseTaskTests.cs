@@ -25,6 +25,11 @@ namespace Elderen.MsBuild.Tasks.Tests
 			get { return Path.Combine(Path.GetTempPath(), m_Name); }
 		}
 
+		private string SecondDirectory
+		{
+			get { return Directory + "_2"; }
+		}
+
 		private static IBuildEngine NewBuildEngine()
 		{
 			return (IBuildEngine)Activator.CreateInstance(Assembly.Load("BuildDaemon").GetType("Elderen.MsBuild.Daemon.BuildEngine"), true);
@@ -75,6 +80,33 @@ namespace Elderen.MsBuild.Tasks.Tests
 			Assert.Contains("Sales", file.Root.Element("Objects").Elements().Select(o => (string)o.Attribute("name")));
 		}
 
+		[Fact]
+		public void AModuleExportedFromOneKBToAFileIsImportedIntoASecondKB()
+		{
+			Assert.True(Run(new CreateKnowledgeBase { Directory = Directory, DBName = "GX_KB_" + m_Name, ServerInstance = "127.0.0.1," + m_Port,
+				IntegratedSecurity = false, UserId = "sqlserver", Password = "sqlserver", Template = "Empty.kbtemplate", Overwrite = true }));
+			string module = Path.Combine(Directory, "sales.xml");
+			File.WriteAllText(module, "<ExportFile><KMW><MajorVersion>3</MajorVersion><MinorVersion>3</MinorVersion></KMW><Objects><Object guid=\"2300b8f4-922e-40ff-9b72-7229da1f671e\" name=\"Sales\" " +
+				"type=\"c88fffcd-b6f8-0000-8fec-00b5497e2117\" description=\"Sales\"><Properties /></Object></Objects></ExportFile>");
+			Assert.True(Run(new Import { File = module, AutomaticBackup = false }));
+			string exported = Path.Combine(Directory, "export.xpz");
+			Assert.True(Run(new Export { File = exported, Objects = "Module:Sales" }));
+			Assert.True(Run(new CloseKnowledgeBase()));
+
+			Assert.True(Run(new CreateKnowledgeBase { Directory = SecondDirectory, DBName = "GX_KB_" + m_Name + "_2", ServerInstance = "127.0.0.1," + m_Port,
+				IntegratedSecurity = false, UserId = "sqlserver", Password = "sqlserver", Template = "Empty.kbtemplate", Overwrite = true }));
+			Assert.True(Run(new Import { File = exported, AutomaticBackup = false }));
+			Export again = new Export { File = Path.Combine(SecondDirectory, "again.xpz"), Objects = "Module:Sales" };
+			Assert.True(Run(again));
+			Assert.True(Run(new CloseKnowledgeBase()));
+			XDocument file;
+			using (ZipArchive package = ZipFile.OpenRead(again.File))
+			using (Stream entry = package.Entries.Single().Open())
+				file = XDocument.Load(entry);
+			Assert.Equal(Path.GetFileName(SecondDirectory), file.Root.Element("Source").Element("UNCPath").Value.Split('/').Last());
+			Assert.Contains("Sales", file.Root.Element("Objects").Elements().Select(o => (string)o.Attribute("name")));
+		}
+
 		public void Dispose()
 		{
 			using (SqlConnection connection = new SqlConnection("Data Source=127.0.0.1," + m_Port + ";User ID=sqlserver;Password=sqlserver"))
@@ -82,11 +114,15 @@ namespace Elderen.MsBuild.Tasks.Tests
 				connection.Open();
 				using (SqlCommand command = new SqlCommand("DROP DATABASE IF EXISTS [GX_KB_" + m_Name + "]", connection))
 					command.ExecuteNonQuery();
+				using (SqlCommand command = new SqlCommand("DROP DATABASE IF EXISTS [GX_KB_" + m_Name + "_2]", connection))
+					command.ExecuteNonQuery();
 			}
 			TdsServer.StopCurrent();
 			SqlConnection.ClearAllPools();
 			if (System.IO.Directory.Exists(Directory))
 				System.IO.Directory.Delete(Directory, true);
+			if (System.IO.Directory.Exists(SecondDirectory))
+				System.IO.Directory.Delete(SecondDirectory, true);
 		}
 	}
 }
