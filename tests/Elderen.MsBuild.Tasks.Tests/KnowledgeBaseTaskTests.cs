@@ -107,6 +107,17 @@ namespace Elderen.MsBuild.Tasks.Tests
 			Assert.Contains("Sales", file.Root.Element("Objects").Elements().Select(o => (string)o.Attribute("name")));
 		}
 
+		[Fact]
+		public void AnImportOfAFileThatIsNoExportFileFails()
+		{
+			Assert.True(Run(new CreateKnowledgeBase { Directory = Directory, DBName = "GX_KB_" + m_Name, ServerInstance = "127.0.0.1," + m_Port,
+				IntegratedSecurity = false, UserId = "sqlserver", Password = "sqlserver", Template = "Empty.kbtemplate", Overwrite = true }));
+			string malformed = Path.Combine(Directory, "malformed.xml");
+			File.WriteAllText(malformed, "<ExportFile><Objects><Object name=\"Sales\">");
+			Assert.False(Run(new Import { File = malformed, AutomaticBackup = false }));
+			Assert.True(Run(new CloseKnowledgeBase()));
+		}
+
 		public void Dispose()
 		{
 			using (SqlConnection connection = new SqlConnection("Data Source=127.0.0.1," + m_Port + ";User ID=sqlserver;Password=sqlserver"))
