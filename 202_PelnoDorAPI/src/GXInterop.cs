@@ -2424,7 +2424,7 @@ namespace PelnoDor.API
 				throw new GXInterop.Exception(ex.Message);
 			}
 		}
-		internal void UserSetProperty( User user, String name, Object value )		
+		internal void UserSetProperty( User user, String name, object value )		
 		{
 			try
 			{
@@ -2991,7 +2991,7 @@ namespace PelnoDor.API
 				throw new GXInterop.Exception(ex.Message);
 			}
 		}
-		internal void ProcessInstanceSetProperty( ProcessInstance pi, String name, Object value )		
+		internal void ProcessInstanceSetProperty( ProcessInstance pi, String name, object value )		
 		{
 			try
 			{
@@ -3525,7 +3525,7 @@ namespace PelnoDor.API
 				throw new GXInterop.Exception(ex.Message);
 			}
 		}
-		internal void WorkitemSetProperty( Workitem workitem, String name, Object value )		
+		internal void WorkitemSetProperty( Workitem workitem, String name, object value )		
 		{
 			try
 			{

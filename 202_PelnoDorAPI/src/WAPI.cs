@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using System.Xml.Serialization;
 using GeneXus.Data;
 using GeneXus.Data.NTier;

@@ -26,6 +26,7 @@ namespace GeneXus.Application
 		GxFileIO FileIOInstance { get; }
 		IGxDataStore GetDataStore(string name);
 		void CommitDataStores(string name);
+		void CommitDataStores();
 		void RollbackDataStores(string name);
 		void CloseConnections();
 		void SetDefaultTheme(string theme);
@@ -39,6 +40,10 @@ namespace GeneXus.Application
 		byte[] FileToByteArray(string fileName);
 		string FileFromByteArray(byte[] bytes);
 		string FileFromBase64(string base64);
+		object GetContextProperty(string name);
+		void SetContextProperty(string name, object value);
+		string GetProperty(string name);
+		void SetProperty(string name, string value);
 	}
 
 	/// <summary>
@@ -89,6 +94,17 @@ namespace GeneXus.Application
 		}
 
 		public void CommitDataStores(string name) { foreach (var ds in dataStores.Values) ds.Commit(); }
+		public void CommitDataStores() { CommitDataStores(""); }
+
+		// Values that the programs of one context hand each other: objects by GetContextProperty,
+		// texts by GetProperty (the workflow API keeps the current process, instance and work item there).
+		readonly Dictionary<string, object> contextProperties = new Dictionary<string, object>();
+		readonly Dictionary<string, string> properties = new Dictionary<string, string>();
+
+		public object GetContextProperty(string name) { object v; return contextProperties.TryGetValue(name, out v) ? v : null; }
+		public void SetContextProperty(string name, object value) { contextProperties[name] = value; }
+		public string GetProperty(string name) { string v; return properties.TryGetValue(name, out v) ? v : null; }
+		public void SetProperty(string name, string value) { properties[name] = value; }
 		public void RollbackDataStores(string name) { foreach (var ds in dataStores.Values) ds.Rollback(); }
 
 		public void CloseConnections()

@@ -11,7 +11,8 @@ namespace GeneXus.Procedure
 {
 	public abstract partial class GXProcedure
 	{
-		protected IGxContext context;
+		// Public: the workflow API's objects take the context of the procedure object they hold.
+		public IGxContext context;
 		protected bool IsMain;
 		protected bool DisconnectAtCleanup;
 

@@ -286,6 +286,10 @@ namespace GeneXus.Utils
 			return includeHeader ? "<?xml version=\"1.0\" encoding=\"utf-8\"?>" + xml : xml;
 		}
 
+		public string ToXml(string name, string sNameSpace) { return ToXml(false, true, name, sNameSpace); }
+
+		public void FromXml(string s) { FromXml(s, ""); }
+
 		public virtual void FromXml(string s, string name)
 		{
 			if (string.IsNullOrWhiteSpace(s)) return;

@@ -1,0 +1,414 @@
+using System;
+using System.Collections.Generic;
+using System.Text;
+using GeneXus.Application;
+using GeneXus.Utils;
+using MySql.Data.MySqlClient;
+
+namespace PelnoDor.Programs.Common
+{
+	/// <summary>
+	/// What the workflow engine's programs share: their statements on the engine's tables (wf-schema.sql), run on
+	/// the context's Default data store so that they take part in its unit of work (CommitDataStores), the error
+	/// codes they answer with, the session check, and the rows read into the engine's structures.
+	/// </summary>
+	public static class WFData
+	{
+		// Error codes (pwfgeterrmsg gives their texts).
+		public const short Ok = 0;
+		public const short InvalidSession = 1;
+		public const short InvalidLogin = 2;
+		public const short UserBlocked = 3;
+		public const short NotFound = 4;
+		public const short InvalidState = 5;
+		public const short AlreadyExists = 6;
+		public const short NotSupported = 7;
+
+		// Process instance states: New, Running, Suspended, Completed, Aborted.
+		// Work item states: New (open), Completed, sKipped, Aborted, Suspended.
+		public const string StateNew = "N";
+		public const string StateRunning = "R";
+		public const string StateSuspended = "S";
+		public const string StateCompleted = "C";
+		public const string StateAborted = "A";
+		public const string StateSkipped = "K";
+
+		// Event types (GXInterop's EventCollection loader: 2 state change, 3 priority change, 4 assignment change, 5 data change).
+		public const short EventStateChange = 2;
+		public const short EventPriorityChange = 3;
+		public const short EventAssignmentChange = 4;
+		public const short EventDataChange = 5;
+
+		static MySqlCommand Command(IGxContext context, string sql, object[] values)
+		{
+			var cmd = new MySqlCommand(sql, context.GetDataStore("Default").Db.DbConnection);
+			for (int i = 0; i < values.Length; i++)
+				cmd.Parameters.AddWithValue("@p" + i, values[i] ?? DBNull.Value);
+			return cmd;
+		}
+
+		/// <summary>Runs a statement whose values are @p0, @p1 ... and gives the rows it changed.</summary>
+		public static int Execute(IGxContext context, string sql, params object[] values)
+		{
+			using (var cmd = Command(context, sql, values)) return cmd.ExecuteNonQuery();
+		}
+
+		/// <summary>Runs an insert and gives the key that the table's auto increment gave the row.</summary>
+		public static long Insert(IGxContext context, string sql, params object[] values)
+		{
+			using (var cmd = Command(context, sql, values))
+			{
+				cmd.ExecuteNonQuery();
+				return cmd.LastInsertedId;
+			}
+		}
+
+		/// <summary>The first column of the first row, or null when there is none.</summary>
+		public static object Scalar(IGxContext context, string sql, params object[] values)
+		{
+			using (var cmd = Command(context, sql, values))
+			{
+				object v = cmd.ExecuteScalar();
+				return v == DBNull.Value ? null : v;
+			}
+		}
+
+		public static List<object[]> Rows(IGxContext context, string sql, params object[] values)
+		{
+			var rows = new List<object[]>();
+			using (var cmd = Command(context, sql, values))
+			using (var r = cmd.ExecuteReader())
+				while (r.Read())
+				{
+					var row = new object[r.FieldCount];
+					r.GetValues(row);
+					rows.Add(row);
+				}
+			return rows;
+		}
+
+		public static bool Exists(IGxContext context, string sql, params object[] values)
+		{
+			return Scalar(context, sql, values) != null;
+		}
+
+		public static string Str(object v) { return v == null || v == DBNull.Value ? "" : Convert.ToString(v); }
+		public static short Short(object v) { return v == null || v == DBNull.Value ? (short)0 : Convert.ToInt16(v); }
+		public static int Int(object v) { return v == null || v == DBNull.Value ? 0 : Convert.ToInt32(v); }
+		public static long Long(object v) { return v == null || v == DBNull.Value ? 0L : Convert.ToInt64(v); }
+		public static DateTime Date(object v) { return v == null || v == DBNull.Value ? DateTime.MinValue : Convert.ToDateTime(v); }
+		/// <summary>An empty date of the programs (DateTime.MinValue) is stored as NULL.</summary>
+		public static object DbDate(DateTime d) { return d == DateTime.MinValue ? (object)null : d; }
+
+		/// <summary>
+		/// An empty session is a call from inside the engine (the API's objects pass ""), which is not checked;
+		/// another session must be one that pwfdtserconnect opened.
+		/// </summary>
+		public static short CheckSession(IGxContext context, string session, out string userId)
+		{
+			userId = "";
+			if (string.IsNullOrEmpty(session)) return Ok;
+			object user = Scalar(context, "SELECT userid FROM wfsession WHERE sessionid = @p0", session);
+			if (user == null) return InvalidSession;
+			userId = Str(user);
+			return Ok;
+		}
+
+		public static short CheckSession(IGxContext context, string session)
+		{
+			string userId;
+			return CheckSession(context, session, out userId);
+		}
+
+		/// <summary>An empty list of the structure named (e.g. "WFSDTUsers.WFSDTUser", class SdtWFSDTUsers_WFSDTUser).</summary>
+		public static GxObjectCollection NewCollection(IGxContext context, string itemName)
+		{
+			return new GxObjectCollection(context, itemName, "PelnoDor", "Sdt" + itemName.Replace('.', '_'), "PelnoDor.Programs");
+		}
+
+		/// <summary>
+		/// Adds to the WHERE text a condition on a column for each filter value that is set (a value that is not
+		/// empty, zero or the empty date), with the value as a parameter.
+		/// </summary>
+		public static void Condition(StringBuilder where, List<object> values, string column, string op, object value)
+		{
+			if (value == null) return;
+			if (value is string s && s.Length == 0) return;
+			if ((value is short || value is int || value is long) && Convert.ToInt64(value) == 0) return;
+			if (value is DateTime d && d == DateTime.MinValue) return;
+			where.Append(where.Length == 0 ? " WHERE " : " AND ").Append(column).Append(' ').Append(op).Append(" @p").Append(values.Count);
+			values.Add(op == "LIKE" ? "%" + value + "%" : value);
+		}
+
+		/// <summary>
+		/// The ORDER BY of a listing from the order name the API gives ("NAME_ASC", "CREATED_DESC" ...), through
+		/// the listing's own map of names to columns; a name the listing has no column for orders by its key.
+		/// </summary>
+		public static string OrderBy(string order, string keyColumn, IDictionary<string, string> columns)
+		{
+			if (!string.IsNullOrEmpty(order))
+			{
+				int cut = order.LastIndexOf('_');
+				string name = cut > 0 ? order.Substring(0, cut) : order;
+				string column;
+				if (columns.TryGetValue(name, out column))
+					return " ORDER BY " + column + (order.EndsWith("_DESC") ? " DESC" : "");
+			}
+			return " ORDER BY " + keyColumn;
+		}
+
+		/// <summary>A page of a listing: Start rows skipped, at most Limit rows (no limit when Limit is 0).</summary>
+		public static string Page(long start, long limit)
+		{
+			if (limit <= 0 && start <= 0) return "";
+			return " LIMIT " + (limit > 0 ? limit : long.MaxValue) + " OFFSET " + Math.Max(0, start);
+		}
+
+		public static void LogEvent(IGxContext context, short type, string source, short target, string arg, string user, string oldValue, string newValue)
+		{
+			Execute(context, "INSERT INTO wfevent (eventtimestamp, eventtype, source, target, arg, userid, oldvalue, newvalue) VALUES (@p0, @p1, @p2, @p3, @p4, @p5, @p6, @p7)",
+				DateTime.Now, type, source, target, arg, user, oldValue, newValue);
+		}
+
+		// Rows of the engine's tables read into its structures.
+
+		public const string ProcessDefinitionColumns = "prcdefid, prcdefname, prcdefdsc, prcdefversion, prcdefstate, created, updated, main, prcdefguid";
+
+		public static SdtWFSDTProcessDefinitions_WFSDTProcessDefinition ProcessDefinition(IGxContext context, object[] r)
+		{
+			var p = new SdtWFSDTProcessDefinitions_WFSDTProcessDefinition(context);
+			p.gxTpr_Id = Int(r[0]);
+			p.gxTpr_Name = Str(r[1]);
+			p.gxTpr_Description = Str(r[2]);
+			p.gxTpr_Version = Short(r[3]);
+			p.gxTpr_State = Str(r[4]);
+			p.gxTpr_Created = Date(r[5]);
+			p.gxTpr_Updated = Date(r[6]);
+			p.gxTpr_Main = Short(r[7]);
+			p.gxTpr_Guid = Str(r[8]);
+			return p;
+		}
+
+		public const string TaskColumns = "prcdefid, taskid, taskname, taskcls, initial, final, subprocess, application, previewapp, consultapp, cancollaborate, candelegate, workwithdocuments, adhoc, selectableforadhoc, taskguid, tasktype, eventtype, eventtarget, interrupts, timertype";
+
+		public static SdtWFSDTTasks_WFSDTTask Task(IGxContext context, object[] r)
+		{
+			var t = new SdtWFSDTTasks_WFSDTTask(context);
+			t.gxTpr_Processdefinitionid = Int(r[0]);
+			t.gxTpr_Id = Short(r[1]);
+			t.gxTpr_Name = Str(r[2]);
+			t.gxTpr_Cls = Short(r[3]);
+			t.gxTpr_Initial = Short(r[4]);
+			t.gxTpr_Final = Short(r[5]);
+			t.gxTpr_Subprocess = Int(r[6]);
+			t.gxTpr_Application = Str(r[7]);
+			t.gxTpr_Previewapp = Str(r[8]);
+			t.gxTpr_Consultapp = Str(r[9]);
+			t.gxTpr_Cancollaborate = Short(r[10]);
+			t.gxTpr_Candelegate = Short(r[11]);
+			t.gxTpr_Workwithdocuments = Short(r[12]);
+			t.gxTpr_Adhoc = Short(r[13]);
+			t.gxTpr_Selectableforadhoc = Short(r[14]);
+			t.gxTpr_Guid = Str(r[15]);
+			t.gxTpr_Type = Str(r[16]);
+			t.gxTpr_Businesseventtype = Str(r[17]);
+			t.gxTpr_Businesseventtarget = Short(r[18]);
+			t.gxTpr_Interrupts = Short(r[19]);
+			t.gxTpr_Timertype = Str(r[20]);
+			return t;
+		}
+
+		public const string ProcessInstanceColumns = "i.prcinstid, i.subject, i.created, i.ended, i.warningtime, i.deadlinetime, i.priority, i.prcinststate, i.prcdefid, i.calendarid, i.parent, i.parentworkitem, i.owner";
+
+		public static SdtWFSDTProcessInstances_WFSDTProcessInstance ProcessInstance(IGxContext context, object[] r)
+		{
+			var p = new SdtWFSDTProcessInstances_WFSDTProcessInstance(context);
+			p.gxTpr_Id = Long(r[0]);
+			p.gxTpr_Subject = Str(r[1]);
+			p.gxTpr_Created = Date(r[2]);
+			p.gxTpr_Ended = Date(r[3]);
+			p.gxTpr_Warningtime = Date(r[4]);
+			p.gxTpr_Deadlinetime = Date(r[5]);
+			p.gxTpr_Priority = Short(r[6]);
+			p.gxTpr_State = Str(r[7]);
+			p.gxTpr_Processdefinitionid = Int(r[8]);
+			p.gxTpr_Calendar = Short(r[9]);
+			p.gxTpr_Parent = Long(r[10]);
+			p.gxTpr_Subprocess = (short)(p.gxTpr_Parent != 0 ? 1 : 0);
+			p.gxTpr_Parentworkitem = Long(r[11]);
+			p.gxTpr_Owner = Str(r[12]);
+			p.gxTpr_Duration = (long)((p.gxTpr_Ended == DateTime.MinValue ? DateTime.Now : p.gxTpr_Ended) - p.gxTpr_Created).TotalSeconds;
+			return p;
+		}
+
+		public const string WorkitemColumns = "w.workitemid, w.created, w.ended, w.warningtime, w.deadlinetime, w.priority, w.workitemstate, w.prcdefid, w.taskid, w.prcinstid, w.participantid, w.workitemindex, w.subprocessid";
+
+		public static SdtWFSDTWorkitems_WFSDTWorkitem Workitem(IGxContext context, object[] r)
+		{
+			var w = new SdtWFSDTWorkitems_WFSDTWorkitem(context);
+			w.gxTpr_Id = Long(r[0]);
+			w.gxTpr_Created = Date(r[1]);
+			w.gxTpr_Ended = Date(r[2]);
+			w.gxTpr_Warningtime = Date(r[3]);
+			w.gxTpr_Deadlinetime = Date(r[4]);
+			w.gxTpr_Priority = Short(r[5]);
+			w.gxTpr_State = Str(r[6]);
+			w.gxTpr_Processdefinitionid = Int(r[7]);
+			w.gxTpr_Taskid = Short(r[8]);
+			w.gxTpr_Processinstanceid = Long(r[9]);
+			w.gxTpr_Participantid = Str(r[10]);
+			w.gxTpr_Index = Short(r[11]);
+			w.gxTpr_Subprocessid = Long(r[12]);
+			w.gxTpr_Active = (short)(w.gxTpr_State == StateNew ? 1 : 0);
+			w.gxTpr_Duration = (long)((w.gxTpr_Ended == DateTime.MinValue ? DateTime.Now : w.gxTpr_Ended) - w.gxTpr_Created).TotalSeconds;
+			return w;
+		}
+
+		public const string UserColumns = "u.userid, u.username, u.email, u.blocked, u.outofoffice, u.accesslevel, u.substitute";
+
+		public static SdtWFSDTUsers_WFSDTUser User(IGxContext context, object[] r)
+		{
+			var u = new SdtWFSDTUsers_WFSDTUser(context);
+			u.gxTpr_Id = Str(r[0]);
+			u.gxTpr_Name = Str(r[1]);
+			u.gxTpr_Email = Str(r[2]);
+			u.gxTpr_Blocked = Short(r[3]);
+			u.gxTpr_Outofoffice = Short(r[4]);
+			u.gxTpr_Accesslevel = Short(r[5]);
+			u.gxTpr_Substitute = Str(r[6]);
+			return u;
+		}
+
+		public static GxObjectCollection Users(IGxContext context, string sql, params object[] values)
+		{
+			GxObjectCollection users = NewCollection(context, "WFSDTUsers.WFSDTUser");
+			foreach (object[] r in Rows(context, sql, values)) users.Add(User(context, r));
+			return users;
+		}
+
+		public static GxObjectCollection Roles(IGxContext context, string sql, params object[] values)
+		{
+			GxObjectCollection roles = NewCollection(context, "WFSDTRoles.WFSDTRole");
+			foreach (object[] r in Rows(context, sql, values))
+			{
+				var role = new SdtWFSDTRoles_WFSDTRole(context);
+				role.gxTpr_Id = Int(r[0]);
+				role.gxTpr_Name = Str(r[1]);
+				roles.Add(role);
+			}
+			return roles;
+		}
+
+		public static GxObjectCollection Tasks(IGxContext context, string sql, params object[] values)
+		{
+			GxObjectCollection tasks = NewCollection(context, "WFSDTTasks.WFSDTTask");
+			foreach (object[] r in Rows(context, sql, values)) tasks.Add(Task(context, r));
+			return tasks;
+		}
+
+		public static GxObjectCollection Workitems(IGxContext context, string sql, params object[] values)
+		{
+			GxObjectCollection workitems = NewCollection(context, "WFSDTWorkitems.WFSDTWorkitem");
+			foreach (object[] r in Rows(context, sql, values)) workitems.Add(Workitem(context, r));
+			return workitems;
+		}
+
+		public static GxObjectCollection ProcessInstances(IGxContext context, string sql, params object[] values)
+		{
+			GxObjectCollection instances = NewCollection(context, "WFSDTProcessInstances.WFSDTProcessInstance");
+			foreach (object[] r in Rows(context, sql, values)) instances.Add(ProcessInstance(context, r));
+			return instances;
+		}
+
+		/// <summary>The extended attributes of an owner (wfattribute: kind and id, see wf-schema.sql).</summary>
+		public static GxObjectCollection Attributes(IGxContext context, string ownerKind, string ownerId)
+		{
+			GxObjectCollection atts = NewCollection(context, "WFSDTAttributes.WFSDTAttribute");
+			foreach (object[] r in Rows(context, "SELECT attname, attvalue FROM wfattribute WHERE ownerkind = @p0 AND ownerid = @p1 ORDER BY attname", ownerKind, ownerId))
+			{
+				var a = new SdtWFSDTAttributes_WFSDTAttribute(context);
+				a.gxTpr_Name = Str(r[0]);
+				a.gxTpr_Value = Str(r[1]);
+				atts.Add(a);
+			}
+			return atts;
+		}
+
+		public static SdtWFSDTAttributes_WFSDTAttribute Attribute(IGxContext context, string ownerKind, string ownerId, string name, out short errCode)
+		{
+			var a = new SdtWFSDTAttributes_WFSDTAttribute(context);
+			object value = Scalar(context, "SELECT attvalue FROM wfattribute WHERE ownerkind = @p0 AND ownerid = @p1 AND attname = @p2", ownerKind, ownerId, name);
+			errCode = value == null ? NotFound : Ok;
+			a.gxTpr_Name = name;
+			a.gxTpr_Value = Str(value);
+			return a;
+		}
+
+		public static short AddAttribute(IGxContext context, string ownerKind, string ownerId, SdtWFSDTAttributes_WFSDTAttribute attribute)
+		{
+			Execute(context, "REPLACE INTO wfattribute (ownerkind, ownerid, attname, attvalue) VALUES (@p0, @p1, @p2, @p3)", ownerKind, ownerId, attribute.gxTpr_Name, attribute.gxTpr_Value);
+			return Ok;
+		}
+
+		public static short RemoveAttribute(IGxContext context, string ownerKind, string ownerId, SdtWFSDTAttributes_WFSDTAttribute attribute)
+		{
+			int n = Execute(context, "DELETE FROM wfattribute WHERE ownerkind = @p0 AND ownerid = @p1 AND attname = @p2", ownerKind, ownerId, attribute.gxTpr_Name);
+			return n == 0 ? NotFound : Ok;
+		}
+
+		// The engine's routing.
+
+		/// <summary>
+		/// Opens a work item of an activity of an instance; it is offered to the activity's first role (every user
+		/// of that role sees it in the worklist) until someone is assigned.
+		/// </summary>
+		public static long CreateWorkitem(IGxContext context, long processInstanceId, int processDefinitionId, short taskId, long previousWorkitemId)
+		{
+			int roleId = Int(Scalar(context, "SELECT MIN(roleid) FROM wftaskrole WHERE prcdefid = @p0 AND taskid = @p1", processDefinitionId, taskId));
+			short index = (short)(Short(Scalar(context, "SELECT COUNT(*) FROM wfworkitem WHERE prcinstid = @p0 AND taskid = @p1", processInstanceId, taskId)) + 1);
+			long id = Insert(context, "INSERT INTO wfworkitem (prcinstid, prcdefid, taskid, created, priority, workitemstate, roleid, workitemindex, previousworkitemid) " +
+				"SELECT @p0, @p1, @p2, @p3, priority, @p4, @p5, @p6, @p7 FROM wfprocessinstance WHERE prcinstid = @p0",
+				processInstanceId, processDefinitionId, taskId, DateTime.Now, StateNew, roleId, index, previousWorkitemId);
+			LogEvent(context, EventStateChange, id.ToString(), 0, "", "", "", StateNew);
+			return id;
+		}
+
+		public static void SetWorkitemState(IGxContext context, long workitemId, string oldState, string state)
+		{
+			Execute(context, "UPDATE wfworkitem SET workitemstate = @p0, ended = @p1 WHERE workitemid = @p2",
+				state, state == StateNew ? null : (object)DateTime.Now, workitemId);
+			LogEvent(context, EventStateChange, workitemId.ToString(), 0, "", "", oldState, state);
+		}
+
+		public static void SetInstanceState(IGxContext context, long processInstanceId, string oldState, string state)
+		{
+			bool ends = state == StateCompleted || state == StateAborted;
+			Execute(context, "UPDATE wfprocessinstance SET prcinststate = @p0, ended = @p1 WHERE prcinstid = @p2",
+				state, ends ? (object)DateTime.Now : null, processInstanceId);
+			LogEvent(context, EventStateChange, processInstanceId.ToString(), 1, "", "", oldState, state);
+		}
+
+		/// <summary>
+		/// Ends an open work item and follows the routes of its activity: a work item is opened for the target of
+		/// each route that is always taken (N); when the activity is final, or nothing is left open in the
+		/// instance, the instance is completed.
+		/// </summary>
+		public static short Complete(IGxContext context, long workitemId, string endState)
+		{
+			List<object[]> rows = Rows(context, "SELECT w.prcinstid, w.prcdefid, w.taskid, w.workitemstate, i.prcinststate FROM wfworkitem w JOIN wfprocessinstance i ON i.prcinstid = w.prcinstid WHERE w.workitemid = @p0", workitemId);
+			if (rows.Count == 0) return NotFound;
+			long instanceId = Long(rows[0][0]);
+			int definitionId = Int(rows[0][1]);
+			short taskId = Short(rows[0][2]);
+			if (Str(rows[0][3]) != StateNew || Str(rows[0][4]) != StateRunning) return InvalidState;
+			SetWorkitemState(context, workitemId, StateNew, endState);
+			bool final = Short(Scalar(context, "SELECT final FROM wftask WHERE prcdefid = @p0 AND taskid = @p1", definitionId, taskId)) == 1;
+			if (!final)
+				foreach (object[] route in Rows(context, "SELECT totaskid FROM wftransition WHERE prcdefid = @p0 AND fromtaskid = @p1 AND routetype = 'N' ORDER BY totaskid", definitionId, taskId))
+					CreateWorkitem(context, instanceId, definitionId, Short(route[0]), workitemId);
+			if (final || !Exists(context, "SELECT 1 FROM wfworkitem WHERE prcinstid = @p0 AND workitemstate = @p1", instanceId, StateNew))
+				SetInstanceState(context, instanceId, StateRunning, StateCompleted);
+			return Ok;
+		}
+	}
+}

@@ -1,0 +1,76 @@
+using System;
+using System.Collections.Generic;
+using System.Text;
+using GeneXus.Application;
+using GeneXus.Data.NTier;
+using GeneXus.Procedure;
+using GeneXus.Utils;
+using PelnoDor.Programs.Common;
+namespace PelnoDor.Programs
+{
+   /// <summary>Not in this engine stand-in (see the README): answers NotSupported.</summary>
+   public class pwfaddrstval : GXProcedure
+   {
+      public pwfaddrstval( )
+      {
+         context = new GxContext( );
+         DataStoreUtil.LoadDataStores( context);
+         IsMain = true;
+      }
+
+      public pwfaddrstval( IGxContext context )
+      {
+         this.context = context;
+         IsMain = false;
+      }
+
+      public void execute( string aP0_Session ,
+                           string aP1_RstName ,
+                           string aP2_Value ,
+                           out short aP3_ErrCode )
+      {
+         this.AVSession = aP0_Session;
+         this.AVRstName = aP1_RstName;
+         this.AVValue = aP2_Value;
+         initialize();
+         executePrivate();
+         cleanup();
+         aP3_ErrCode=this.AVErrCode;
+      }
+
+      public short executeUdp( string aP0_Session ,
+                           string aP1_RstName ,
+                           string aP2_Value )
+      {
+         short aP3_ErrCode;
+         execute(aP0_Session, aP1_RstName, aP2_Value,  out aP3_ErrCode);
+         return aP3_ErrCode ;
+      }
+
+      void executePrivate( )
+      {
+         AVErrCode = WFData.NotSupported;
+      }
+
+      public override void cleanup( )
+      {
+         if ( IsMain )
+         {
+            context.CommitDataStores();
+            context.CloseConnections();
+         }
+         exitApplication();
+      }
+
+      public override void initialize( )
+      {
+         AVErrCode = 0;
+      }
+
+      private string AVSession ;
+      private string AVRstName ;
+      private string AVValue ;
+      private short AVErrCode ;
+   }
+
+}

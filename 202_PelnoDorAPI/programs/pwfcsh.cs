@@ -1,0 +1,73 @@
+using System;
+using System.Collections.Generic;
+using System.Text;
+using GeneXus.Application;
+using GeneXus.Data.NTier;
+using GeneXus.Procedure;
+using GeneXus.Utils;
+using PelnoDor.Programs.Common;
+namespace PelnoDor.Programs
+{
+   /// <summary>Not in this engine stand-in (see the README): answers NotSupported.</summary>
+   public class pwfcsh : GXProcedure
+   {
+      public pwfcsh( )
+      {
+         context = new GxContext( );
+         DataStoreUtil.LoadDataStores( context);
+         IsMain = true;
+      }
+
+      public pwfcsh( IGxContext context )
+      {
+         this.context = context;
+         IsMain = false;
+      }
+
+      public void execute( string aP0_Session ,
+                           out string aP1_User ,
+                           out short aP2_ErrCode )
+      {
+         this.AVSession = aP0_Session;
+         initialize();
+         executePrivate();
+         cleanup();
+         aP1_User=this.AVUser;
+         aP2_ErrCode=this.AVErrCode;
+      }
+
+      public short executeUdp( string aP0_Session ,
+                           out string aP1_User )
+      {
+         short aP2_ErrCode;
+         execute(aP0_Session, out aP1_User,  out aP2_ErrCode);
+         return aP2_ErrCode ;
+      }
+
+      void executePrivate( )
+      {
+         AVErrCode = WFData.NotSupported;
+      }
+
+      public override void cleanup( )
+      {
+         if ( IsMain )
+         {
+            context.CommitDataStores();
+            context.CloseConnections();
+         }
+         exitApplication();
+      }
+
+      public override void initialize( )
+      {
+         AVUser = "";
+         AVErrCode = 0;
+      }
+
+      private string AVSession ;
+      private string AVUser ;
+      private short AVErrCode ;
+   }
+
+}

@@ -1,0 +1,76 @@
+using System;
+using System.Collections.Generic;
+using System.Text;
+using GeneXus.Application;
+using GeneXus.Data.NTier;
+using GeneXus.Procedure;
+using GeneXus.Utils;
+using PelnoDor.Programs.Common;
+namespace PelnoDor.Programs
+{
+   /// <summary>Not in this engine stand-in (see the README): answers NotSupported.</summary>
+   public class pwfdelrstval : GXProcedure
+   {
+      public pwfdelrstval( )
+      {
+         context = new GxContext( );
+         DataStoreUtil.LoadDataStores( context);
+         IsMain = true;
+      }
+
+      public pwfdelrstval( IGxContext context )
+      {
+         this.context = context;
+         IsMain = false;
+      }
+
+      public void execute( string aP0_Session ,
+                           string aP1_Definition ,
+                           string aP2_Name ,
+                           out short aP3_ErrCode )
+      {
+         this.AVSession = aP0_Session;
+         this.AVDefinition = aP1_Definition;
+         this.AVName = aP2_Name;
+         initialize();
+         executePrivate();
+         cleanup();
+         aP3_ErrCode=this.AVErrCode;
+      }
+
+      public short executeUdp( string aP0_Session ,
+                           string aP1_Definition ,
+                           string aP2_Name )
+      {
+         short aP3_ErrCode;
+         execute(aP0_Session, aP1_Definition, aP2_Name,  out aP3_ErrCode);
+         return aP3_ErrCode ;
+      }
+
+      void executePrivate( )
+      {
+         AVErrCode = WFData.NotSupported;
+      }
+
+      public override void cleanup( )
+      {
+         if ( IsMain )
+         {
+            context.CommitDataStores();
+            context.CloseConnections();
+         }
+         exitApplication();
+      }
+
+      public override void initialize( )
+      {
+         AVErrCode = 0;
+      }
+
+      private string AVSession ;
+      private string AVDefinition ;
+      private string AVName ;
+      private short AVErrCode ;
+   }
+
+}

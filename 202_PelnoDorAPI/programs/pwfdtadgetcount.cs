@@ -1,0 +1,68 @@
+using System;
+using System.Collections.Generic;
+using System.Text;
+using GeneXus.Application;
+using GeneXus.Data.NTier;
+using GeneXus.Procedure;
+using GeneXus.Utils;
+using PelnoDor.Programs.Common;
+namespace PelnoDor.Programs
+{
+   /// <summary>Not in this engine stand-in (see the README): throws NotSupportedException.</summary>
+   public class pwfdtadgetcount : GXProcedure
+   {
+      public pwfdtadgetcount( )
+      {
+         context = new GxContext( );
+         DataStoreUtil.LoadDataStores( context);
+         IsMain = true;
+      }
+
+      public pwfdtadgetcount( IGxContext context )
+      {
+         this.context = context;
+         IsMain = false;
+      }
+
+      public void execute( string aP0_DataId ,
+                           out short aP1_Count )
+      {
+         this.AVDataId = aP0_DataId;
+         initialize();
+         executePrivate();
+         cleanup();
+         aP1_Count=this.AVCount;
+      }
+
+      public short executeUdp( string aP0_DataId )
+      {
+         short aP1_Count;
+         execute(aP0_DataId,  out aP1_Count);
+         return aP1_Count ;
+      }
+
+      void executePrivate( )
+      {
+         throw new NotSupportedException( "pwfdtadgetcount is not in the workflow engine's programs of this build." );
+      }
+
+      public override void cleanup( )
+      {
+         if ( IsMain )
+         {
+            context.CommitDataStores();
+            context.CloseConnections();
+         }
+         exitApplication();
+      }
+
+      public override void initialize( )
+      {
+         AVCount = 0;
+      }
+
+      private string AVDataId ;
+      private short AVCount ;
+   }
+
+}

@@ -1,0 +1,63 @@
+using System;
+using System.Collections.Generic;
+using System.Text;
+using GeneXus.Application;
+using GeneXus.Data.NTier;
+using GeneXus.Procedure;
+using GeneXus.Utils;
+using PelnoDor.Programs.Common;
+namespace PelnoDor.Programs
+{
+   /// <summary>Not in this engine stand-in (see the README): throws NotSupportedException.</summary>
+   public class pwfdtadsetvaluebyindex : GXProcedure
+   {
+      public pwfdtadsetvaluebyindex( )
+      {
+         context = new GxContext( );
+         DataStoreUtil.LoadDataStores( context);
+         IsMain = true;
+      }
+
+      public pwfdtadsetvaluebyindex( IGxContext context )
+      {
+         this.context = context;
+         IsMain = false;
+      }
+
+      public void execute( string aP0_DataId ,
+                           short aP1_Index ,
+                           string aP2_Value )
+      {
+         this.AVDataId = aP0_DataId;
+         this.AVIndex = aP1_Index;
+         this.AVValue = aP2_Value;
+         initialize();
+         executePrivate();
+         cleanup();
+      }
+
+      void executePrivate( )
+      {
+         throw new NotSupportedException( "pwfdtadsetvaluebyindex is not in the workflow engine's programs of this build." );
+      }
+
+      public override void cleanup( )
+      {
+         if ( IsMain )
+         {
+            context.CommitDataStores();
+            context.CloseConnections();
+         }
+         exitApplication();
+      }
+
+      public override void initialize( )
+      {
+      }
+
+      private string AVDataId ;
+      private short AVIndex ;
+      private string AVValue ;
+   }
+
+}

@@ -1,0 +1,72 @@
+using System;
+using System.Collections.Generic;
+using System.Text;
+using GeneXus.Application;
+using GeneXus.Data.NTier;
+using GeneXus.Procedure;
+using GeneXus.Utils;
+using PelnoDor.Programs.Common;
+namespace PelnoDor.Programs
+{
+   /// <summary>Not in this engine stand-in (see the README): answers NotSupported.</summary>
+   public class pwfdtcalisworkday : GXProcedure
+   {
+      public pwfdtcalisworkday( )
+      {
+         context = new GxContext( );
+         DataStoreUtil.LoadDataStores( context);
+         IsMain = true;
+      }
+
+      public pwfdtcalisworkday( IGxContext context )
+      {
+         this.context = context;
+         IsMain = false;
+      }
+
+      public void execute( short aP0_CalendarId ,
+                           DateTime aP1_Date ,
+                           out short aP2_ErrCode )
+      {
+         this.AVCalendarId = aP0_CalendarId;
+         this.AVDate = aP1_Date;
+         initialize();
+         executePrivate();
+         cleanup();
+         aP2_ErrCode=this.AVErrCode;
+      }
+
+      public short executeUdp( short aP0_CalendarId ,
+                           DateTime aP1_Date )
+      {
+         short aP2_ErrCode;
+         execute(aP0_CalendarId, aP1_Date,  out aP2_ErrCode);
+         return aP2_ErrCode ;
+      }
+
+      void executePrivate( )
+      {
+         AVErrCode = WFData.NotSupported;
+      }
+
+      public override void cleanup( )
+      {
+         if ( IsMain )
+         {
+            context.CommitDataStores();
+            context.CloseConnections();
+         }
+         exitApplication();
+      }
+
+      public override void initialize( )
+      {
+         AVErrCode = 0;
+      }
+
+      private short AVCalendarId ;
+      private DateTime AVDate ;
+      private short AVErrCode ;
+   }
+
+}

@@ -1,0 +1,76 @@
+using System;
+using System.Collections.Generic;
+using System.Text;
+using GeneXus.Application;
+using GeneXus.Data.NTier;
+using GeneXus.Procedure;
+using GeneXus.Utils;
+using PelnoDor.Programs.Common;
+namespace PelnoDor.Programs
+{
+   /// <summary>Not in this engine stand-in (see the README): throws NotSupportedException.</summary>
+   public class pwfdtcalworkday : GXProcedure
+   {
+      public pwfdtcalworkday( )
+      {
+         context = new GxContext( );
+         DataStoreUtil.LoadDataStores( context);
+         IsMain = true;
+      }
+
+      public pwfdtcalworkday( IGxContext context )
+      {
+         this.context = context;
+         IsMain = false;
+      }
+
+      public void execute( short aP0_CalendarId ,
+                           DateTime aP1_Date ,
+                           short aP2_Days ,
+                           out DateTime aP3_Newdate )
+      {
+         this.AVCalendarId = aP0_CalendarId;
+         this.AVDate = aP1_Date;
+         this.AVDays = aP2_Days;
+         initialize();
+         executePrivate();
+         cleanup();
+         aP3_Newdate=this.AVNewdate;
+      }
+
+      public DateTime executeUdp( short aP0_CalendarId ,
+                           DateTime aP1_Date ,
+                           short aP2_Days )
+      {
+         DateTime aP3_Newdate;
+         execute(aP0_CalendarId, aP1_Date, aP2_Days,  out aP3_Newdate);
+         return aP3_Newdate ;
+      }
+
+      void executePrivate( )
+      {
+         throw new NotSupportedException( "pwfdtcalworkday is not in the workflow engine's programs of this build." );
+      }
+
+      public override void cleanup( )
+      {
+         if ( IsMain )
+         {
+            context.CommitDataStores();
+            context.CloseConnections();
+         }
+         exitApplication();
+      }
+
+      public override void initialize( )
+      {
+         AVNewdate = (DateTime)(DateTime.MinValue);
+      }
+
+      private short AVCalendarId ;
+      private DateTime AVDate ;
+      private short AVDays ;
+      private DateTime AVNewdate ;
+   }
+
+}

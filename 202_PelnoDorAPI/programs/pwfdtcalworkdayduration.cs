@@ -1,0 +1,72 @@
+using System;
+using System.Collections.Generic;
+using System.Text;
+using GeneXus.Application;
+using GeneXus.Data.NTier;
+using GeneXus.Procedure;
+using GeneXus.Utils;
+using PelnoDor.Programs.Common;
+namespace PelnoDor.Programs
+{
+   /// <summary>Not in this engine stand-in (see the README): throws NotSupportedException.</summary>
+   public class pwfdtcalworkdayduration : GXProcedure
+   {
+      public pwfdtcalworkdayduration( )
+      {
+         context = new GxContext( );
+         DataStoreUtil.LoadDataStores( context);
+         IsMain = true;
+      }
+
+      public pwfdtcalworkdayduration( IGxContext context )
+      {
+         this.context = context;
+         IsMain = false;
+      }
+
+      public void execute( short aP0_CalendarId ,
+                           DateTime aP1_Date ,
+                           out long aP2_Seconds )
+      {
+         this.AVCalendarId = aP0_CalendarId;
+         this.AVDate = aP1_Date;
+         initialize();
+         executePrivate();
+         cleanup();
+         aP2_Seconds=this.AVSeconds;
+      }
+
+      public long executeUdp( short aP0_CalendarId ,
+                           DateTime aP1_Date )
+      {
+         long aP2_Seconds;
+         execute(aP0_CalendarId, aP1_Date,  out aP2_Seconds);
+         return aP2_Seconds ;
+      }
+
+      void executePrivate( )
+      {
+         throw new NotSupportedException( "pwfdtcalworkdayduration is not in the workflow engine's programs of this build." );
+      }
+
+      public override void cleanup( )
+      {
+         if ( IsMain )
+         {
+            context.CommitDataStores();
+            context.CloseConnections();
+         }
+         exitApplication();
+      }
+
+      public override void initialize( )
+      {
+         AVSeconds = 0;
+      }
+
+      private short AVCalendarId ;
+      private DateTime AVDate ;
+      private long AVSeconds ;
+   }
+
+}

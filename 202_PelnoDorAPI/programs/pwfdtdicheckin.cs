@@ -1,0 +1,80 @@
+using System;
+using System.Collections.Generic;
+using System.Text;
+using GeneXus.Application;
+using GeneXus.Data.NTier;
+using GeneXus.Procedure;
+using GeneXus.Utils;
+using PelnoDor.Programs.Common;
+namespace PelnoDor.Programs
+{
+   /// <summary>Not in this engine stand-in (see the README): answers NotSupported.</summary>
+   public class pwfdtdicheckin : GXProcedure
+   {
+      public pwfdtdicheckin( )
+      {
+         context = new GxContext( );
+         DataStoreUtil.LoadDataStores( context);
+         IsMain = true;
+      }
+
+      public pwfdtdicheckin( IGxContext context )
+      {
+         this.context = context;
+         IsMain = false;
+      }
+
+      public void execute( string aP0_Arg ,
+                           string aP1_UserId ,
+                           long aP2_WorkitemId ,
+                           string aP3_File ,
+                           out short aP4_ErrCode )
+      {
+         this.AVArg = aP0_Arg;
+         this.AVUserId = aP1_UserId;
+         this.AVWorkitemId = aP2_WorkitemId;
+         this.AVFile = aP3_File;
+         initialize();
+         executePrivate();
+         cleanup();
+         aP4_ErrCode=this.AVErrCode;
+      }
+
+      public short executeUdp( string aP0_Arg ,
+                           string aP1_UserId ,
+                           long aP2_WorkitemId ,
+                           string aP3_File )
+      {
+         short aP4_ErrCode;
+         execute(aP0_Arg, aP1_UserId, aP2_WorkitemId, aP3_File,  out aP4_ErrCode);
+         return aP4_ErrCode ;
+      }
+
+      void executePrivate( )
+      {
+         AVErrCode = WFData.NotSupported;
+      }
+
+      public override void cleanup( )
+      {
+         if ( IsMain )
+         {
+            context.CommitDataStores();
+            context.CloseConnections();
+         }
+         exitApplication();
+      }
+
+      public override void initialize( )
+      {
+         AVErrCode = 0;
+      }
+
+      private string AVArg ;
+      private string AVUserId ;
+      private long AVWorkitemId ;
+      private string AVFile ;
+      private short AVErrCode ;
+   }
+
+}

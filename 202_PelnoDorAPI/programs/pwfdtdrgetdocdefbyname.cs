@@ -1,0 +1,77 @@
+using System;
+using System.Collections.Generic;
+using System.Text;
+using GeneXus.Application;
+using GeneXus.Data.NTier;
+using GeneXus.Procedure;
+using GeneXus.Utils;
+using PelnoDor.Programs.Common;
+namespace PelnoDor.Programs
+{
+   /// <summary>Not in this engine stand-in (see the README): answers NotSupported.</summary>
+   public class pwfdtdrgetdocdefbyname : GXProcedure
+   {
+      public pwfdtdrgetdocdefbyname( )
+      {
+         context = new GxContext( );
+         DataStoreUtil.LoadDataStores( context);
+         IsMain = true;
+      }
+
+      public pwfdtdrgetdocdefbyname( IGxContext context )
+      {
+         this.context = context;
+         IsMain = false;
+      }
+
+      public void execute( string aP0_Session ,
+                           string aP1_Name ,
+                           out long aP2_DocumentId ,
+                           out short aP3_ErrCode )
+      {
+         this.AVSession = aP0_Session;
+         this.AVName = aP1_Name;
+         initialize();
+         executePrivate();
+         cleanup();
+         aP2_DocumentId=this.AVDocumentId;
+         aP3_ErrCode=this.AVErrCode;
+      }
+
+      public short executeUdp( string aP0_Session ,
+                           string aP1_Name ,
+                           out long aP2_DocumentId )
+      {
+         short aP3_ErrCode;
+         execute(aP0_Session, aP1_Name, out aP2_DocumentId,  out aP3_ErrCode);
+         return aP3_ErrCode ;
+      }
+
+      void executePrivate( )
+      {
+         AVErrCode = WFData.NotSupported;
+      }
+
+      public override void cleanup( )
+      {
+         if ( IsMain )
+         {
+            context.CommitDataStores();
+            context.CloseConnections();
+         }
+         exitApplication();
+      }
+
+      public override void initialize( )
+      {
+         AVDocumentId = 0;
+         AVErrCode = 0;
+      }
+
+      private string AVSession ;
+      private string AVName ;
+      private long AVDocumentId ;
+      private short AVErrCode ;
+   }
+
+}

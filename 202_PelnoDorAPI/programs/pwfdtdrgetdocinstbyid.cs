@@ -1,0 +1,81 @@
+using System;
+using System.Collections.Generic;
+using System.Text;
+using GeneXus.Application;
+using GeneXus.Data.NTier;
+using GeneXus.Procedure;
+using GeneXus.Utils;
+using PelnoDor.Programs.Common;
+namespace PelnoDor.Programs
+{
+   /// <summary>Not in this engine stand-in (see the README): answers NotSupported.</summary>
+   public class pwfdtdrgetdocinstbyid : GXProcedure
+   {
+      public pwfdtdrgetdocinstbyid( )
+      {
+         context = new GxContext( );
+         DataStoreUtil.LoadDataStores( context);
+         IsMain = true;
+      }
+
+      public pwfdtdrgetdocinstbyid( IGxContext context )
+      {
+         this.context = context;
+         IsMain = false;
+      }
+
+      public void execute( string aP0_Session ,
+                           long aP1_Id ,
+                           int aP2_Version ,
+                           out string aP3_Local ,
+                           out short aP4_ErrCode )
+      {
+         this.AVSession = aP0_Session;
+         this.AVId = aP1_Id;
+         this.AVVersion = aP2_Version;
+         initialize();
+         executePrivate();
+         cleanup();
+         aP3_Local=this.AVLocal;
+         aP4_ErrCode=this.AVErrCode;
+      }
+
+      public short executeUdp( string aP0_Session ,
+                           long aP1_Id ,
+                           int aP2_Version ,
+                           out string aP3_Local )
+      {
+         short aP4_ErrCode;
+         execute(aP0_Session, aP1_Id, aP2_Version, out aP3_Local,  out aP4_ErrCode);
+         return aP4_ErrCode ;
+      }
+
+      void executePrivate( )
+      {
+         AVErrCode = WFData.NotSupported;
+      }
+
+      public override void cleanup( )
+      {
+         if ( IsMain )
+         {
+            context.CommitDataStores();
+            context.CloseConnections();
+         }
+         exitApplication();
+      }
+
+      public override void initialize( )
+      {
+         AVLocal = "";
+         AVErrCode = 0;
+      }
+
+      private string AVSession ;
+      private long AVId ;
+      private int AVVersion ;
+      private string AVLocal ;
+      private short AVErrCode ;
+   }
+
+}

@@ -1,0 +1,85 @@
+using System;
+using System.Collections.Generic;
+using System.Text;
+using GeneXus.Application;
+using GeneXus.Data.NTier;
+using GeneXus.Procedure;
+using GeneXus.Utils;
+using PelnoDor.Programs.Common;
+namespace PelnoDor.Programs
+{
+   /// <summary>Not in this engine stand-in (see the README): answers NotSupported.</summary>
+   public class pwfdtomaddrst : GXProcedure
+   {
+      public pwfdtomaddrst( )
+      {
+         context = new GxContext( );
+         DataStoreUtil.LoadDataStores( context);
+         IsMain = true;
+      }
+
+      public pwfdtomaddrst( IGxContext context )
+      {
+         this.context = context;
+         IsMain = false;
+      }
+
+      public void execute( string aP0_Session ,
+                           string aP1_Definition ,
+                           string aP2_Name ,
+                           string aP3_Description ,
+                           out string aP4_RstId ,
+                           out short aP5_ErrCode )
+      {
+         this.AVSession = aP0_Session;
+         this.AVDefinition = aP1_Definition;
+         this.AVName = aP2_Name;
+         this.AVDescription = aP3_Description;
+         initialize();
+         executePrivate();
+         cleanup();
+         aP4_RstId=this.AVRstId;
+         aP5_ErrCode=this.AVErrCode;
+      }
+
+      public short executeUdp( string aP0_Session ,
+                           string aP1_Definition ,
+                           string aP2_Name ,
+                           string aP3_Description ,
+                           out string aP4_RstId )
+      {
+         short aP5_ErrCode;
+         execute(aP0_Session, aP1_Definition, aP2_Name, aP3_Description, out aP4_RstId,  out aP5_ErrCode);
+         return aP5_ErrCode ;
+      }
+
+      void executePrivate( )
+      {
+         AVErrCode = WFData.NotSupported;
+      }
+
+      public override void cleanup( )
+      {
+         if ( IsMain )
+         {
+            context.CommitDataStores();
+            context.CloseConnections();
+         }
+         exitApplication();
+      }
+
+      public override void initialize( )
+      {
+         AVRstId = "";
+         AVErrCode = 0;
+      }
+
+      private string AVSession ;
+      private string AVDefinition ;
+      private string AVName ;
+      private string AVDescription ;
+      private string AVRstId ;
+      private short AVErrCode ;
+   }
+
+}

@@ -1,0 +1,93 @@
+using System;
+using System.Collections.Generic;
+using System.Text;
+using GeneXus.Application;
+using GeneXus.Data.NTier;
+using GeneXus.Procedure;
+using GeneXus.Utils;
+using PelnoDor.Programs.Common;
+namespace PelnoDor.Programs
+{
+   /// <summary>Not in this engine stand-in (see the README): answers NotSupported.</summary>
+   public class pwfdtomadduser : GXProcedure
+   {
+      public pwfdtomadduser( )
+      {
+         context = new GxContext( );
+         DataStoreUtil.LoadDataStores( context);
+         IsMain = true;
+      }
+
+      public pwfdtomadduser( IGxContext context )
+      {
+         this.context = context;
+         IsMain = false;
+      }
+
+      public void execute( string aP0_Session ,
+                           string aP1_Id ,
+                           string aP2_Name ,
+                           string aP3_Email ,
+                           int aP4_AccessLevel ,
+                           string aP5_Password ,
+                           out string aP6_UserId ,
+                           out short aP7_ErrCode )
+      {
+         this.AVSession = aP0_Session;
+         this.AVId = aP1_Id;
+         this.AVName = aP2_Name;
+         this.AVEmail = aP3_Email;
+         this.AVAccessLevel = aP4_AccessLevel;
+         this.AVPassword = aP5_Password;
+         initialize();
+         executePrivate();
+         cleanup();
+         aP6_UserId=this.AVUserId;
+         aP7_ErrCode=this.AVErrCode;
+      }
+
+      public short executeUdp( string aP0_Session ,
+                           string aP1_Id ,
+                           string aP2_Name ,
+                           string aP3_Email ,
+                           int aP4_AccessLevel ,
+                           string aP5_Password ,
+                           out string aP6_UserId )
+      {
+         short aP7_ErrCode;
+         execute(aP0_Session, aP1_Id, aP2_Name, aP3_Email, aP4_AccessLevel, aP5_Password, out aP6_UserId,  out aP7_ErrCode);
+         return aP7_ErrCode ;
+      }
+
+      void executePrivate( )
+      {
+         AVErrCode = WFData.NotSupported;
+      }
+
+      public override void cleanup( )
+      {
+         if ( IsMain )
+         {
+            context.CommitDataStores();
+            context.CloseConnections();
+         }
+         exitApplication();
+      }
+
+      public override void initialize( )
+      {
+         AVUserId = "";
+         AVErrCode = 0;
+      }
+
+      private string AVSession ;
+      private string AVId ;
+      private string AVName ;
+      private string AVEmail ;
+      private int AVAccessLevel ;
+      private string AVPassword ;
+      private string AVUserId ;
+      private short AVErrCode ;
+   }
+
+}

@@ -1,0 +1,81 @@
+using System;
+using System.Collections.Generic;
+using System.Text;
+using GeneXus.Application;
+using GeneXus.Data.NTier;
+using GeneXus.Procedure;
+using GeneXus.Utils;
+using PelnoDor.Programs.Common;
+namespace PelnoDor.Programs
+{
+   /// <summary>Not in this engine stand-in (see the README): answers NotSupported.</summary>
+   public class pwfdtomgetrstbyname : GXProcedure
+   {
+      public pwfdtomgetrstbyname( )
+      {
+         context = new GxContext( );
+         DataStoreUtil.LoadDataStores( context);
+         IsMain = true;
+      }
+
+      public pwfdtomgetrstbyname( IGxContext context )
+      {
+         this.context = context;
+         IsMain = false;
+      }
+
+      public void execute( string aP0_Session ,
+                           string aP1_Definition ,
+                           string aP2_Name ,
+                           out string aP3_Rstlocal ,
+                           out short aP4_ErrCode )
+      {
+         this.AVSession = aP0_Session;
+         this.AVDefinition = aP1_Definition;
+         this.AVName = aP2_Name;
+         initialize();
+         executePrivate();
+         cleanup();
+         aP3_Rstlocal=this.AVRstlocal;
+         aP4_ErrCode=this.AVErrCode;
+      }
+
+      public short executeUdp( string aP0_Session ,
+                           string aP1_Definition ,
+                           string aP2_Name ,
+                           out string aP3_Rstlocal )
+      {
+         short aP4_ErrCode;
+         execute(aP0_Session, aP1_Definition, aP2_Name, out aP3_Rstlocal,  out aP4_ErrCode);
+         return aP4_ErrCode ;
+      }
+
+      void executePrivate( )
+      {
+         AVErrCode = WFData.NotSupported;
+      }
+
+      public override void cleanup( )
+      {
+         if ( IsMain )
+         {
+            context.CommitDataStores();
+            context.CloseConnections();
+         }
+         exitApplication();
+      }
+
+      public override void initialize( )
+      {
+         AVRstlocal = "";
+         AVErrCode = 0;
+      }
+
+      private string AVSession ;
+      private string AVDefinition ;
+      private string AVName ;
+      private string AVRstlocal ;
+      private short AVErrCode ;
+   }
+
+}

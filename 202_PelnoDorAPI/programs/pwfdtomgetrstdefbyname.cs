@@ -1,0 +1,77 @@
+using System;
+using System.Collections.Generic;
+using System.Text;
+using GeneXus.Application;
+using GeneXus.Data.NTier;
+using GeneXus.Procedure;
+using GeneXus.Utils;
+using PelnoDor.Programs.Common;
+namespace PelnoDor.Programs
+{
+   /// <summary>Not in this engine stand-in (see the README): answers NotSupported.</summary>
+   public class pwfdtomgetrstdefbyname : GXProcedure
+   {
+      public pwfdtomgetrstdefbyname( )
+      {
+         context = new GxContext( );
+         DataStoreUtil.LoadDataStores( context);
+         IsMain = true;
+      }
+
+      public pwfdtomgetrstdefbyname( IGxContext context )
+      {
+         this.context = context;
+         IsMain = false;
+      }
+
+      public void execute( string aP0_Session ,
+                           string aP1_Name ,
+                           out string aP2_RstId ,
+                           out short aP3_ErrCode )
+      {
+         this.AVSession = aP0_Session;
+         this.AVName = aP1_Name;
+         initialize();
+         executePrivate();
+         cleanup();
+         aP2_RstId=this.AVRstId;
+         aP3_ErrCode=this.AVErrCode;
+      }
+
+      public short executeUdp( string aP0_Session ,
+                           string aP1_Name ,
+                           out string aP2_RstId )
+      {
+         short aP3_ErrCode;
+         execute(aP0_Session, aP1_Name, out aP2_RstId,  out aP3_ErrCode);
+         return aP3_ErrCode ;
+      }
+
+      void executePrivate( )
+      {
+         AVErrCode = WFData.NotSupported;
+      }
+
+      public override void cleanup( )
+      {
+         if ( IsMain )
+         {
+            context.CommitDataStores();
+            context.CloseConnections();
+         }
+         exitApplication();
+      }
+
+      public override void initialize( )
+      {
+         AVRstId = "";
+         AVErrCode = 0;
+      }
+
+      private string AVSession ;
+      private string AVName ;
+      private string AVRstId ;
+      private short AVErrCode ;
+   }
+
+}

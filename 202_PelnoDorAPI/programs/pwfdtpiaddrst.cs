@@ -1,0 +1,76 @@
+using System;
+using System.Collections.Generic;
+using System.Text;
+using GeneXus.Application;
+using GeneXus.Data.NTier;
+using GeneXus.Procedure;
+using GeneXus.Utils;
+using PelnoDor.Programs.Common;
+namespace PelnoDor.Programs
+{
+   /// <summary>Not in this engine stand-in (see the README): answers NotSupported.</summary>
+   public class pwfdtpiaddrst : GXProcedure
+   {
+      public pwfdtpiaddrst( )
+      {
+         context = new GxContext( );
+         DataStoreUtil.LoadDataStores( context);
+         IsMain = true;
+      }
+
+      public pwfdtpiaddrst( IGxContext context )
+      {
+         this.context = context;
+         IsMain = false;
+      }
+
+      public void execute( long aP0_ProcessInstanceId ,
+                           string aP1_Rst ,
+                           short aP2_Rebuild ,
+                           out short aP3_ErrCode )
+      {
+         this.AVProcessInstanceId = aP0_ProcessInstanceId;
+         this.AVRst = aP1_Rst;
+         this.AVRebuild = aP2_Rebuild;
+         initialize();
+         executePrivate();
+         cleanup();
+         aP3_ErrCode=this.AVErrCode;
+      }
+
+      public short executeUdp( long aP0_ProcessInstanceId ,
+                           string aP1_Rst ,
+                           short aP2_Rebuild )
+      {
+         short aP3_ErrCode;
+         execute(aP0_ProcessInstanceId, aP1_Rst, aP2_Rebuild,  out aP3_ErrCode);
+         return aP3_ErrCode ;
+      }
+
+      void executePrivate( )
+      {
+         AVErrCode = WFData.NotSupported;
+      }
+
+      public override void cleanup( )
+      {
+         if ( IsMain )
+         {
+            context.CommitDataStores();
+            context.CloseConnections();
+         }
+         exitApplication();
+      }
+
+      public override void initialize( )
+      {
+         AVErrCode = 0;
+      }
+
+      private long AVProcessInstanceId ;
+      private string AVRst ;
+      private short AVRebuild ;
+      private short AVErrCode ;
+   }
+
+}

@@ -1,0 +1,76 @@
+using System;
+using System.Collections.Generic;
+using System.Text;
+using GeneXus.Application;
+using GeneXus.Data.NTier;
+using GeneXus.Procedure;
+using GeneXus.Utils;
+using PelnoDor.Programs.Common;
+namespace PelnoDor.Programs
+{
+   /// <summary>Not in this engine stand-in (see the README): answers NotSupported.</summary>
+   public class pwfdtpiassworkitem : GXProcedure
+   {
+      public pwfdtpiassworkitem( )
+      {
+         context = new GxContext( );
+         DataStoreUtil.LoadDataStores( context);
+         IsMain = true;
+      }
+
+      public pwfdtpiassworkitem( IGxContext context )
+      {
+         this.context = context;
+         IsMain = false;
+      }
+
+      public void execute( long aP0_ProcessInstanceId ,
+                           string aP1_ActivityId ,
+                           string aP2_UserId ,
+                           out short aP3_ErrCode )
+      {
+         this.AVProcessInstanceId = aP0_ProcessInstanceId;
+         this.AVActivityId = aP1_ActivityId;
+         this.AVUserId = aP2_UserId;
+         initialize();
+         executePrivate();
+         cleanup();
+         aP3_ErrCode=this.AVErrCode;
+      }
+
+      public short executeUdp( long aP0_ProcessInstanceId ,
+                           string aP1_ActivityId ,
+                           string aP2_UserId )
+      {
+         short aP3_ErrCode;
+         execute(aP0_ProcessInstanceId, aP1_ActivityId, aP2_UserId,  out aP3_ErrCode);
+         return aP3_ErrCode ;
+      }
+
+      void executePrivate( )
+      {
+         AVErrCode = WFData.NotSupported;
+      }
+
+      public override void cleanup( )
+      {
+         if ( IsMain )
+         {
+            context.CommitDataStores();
+            context.CloseConnections();
+         }
+         exitApplication();
+      }
+
+      public override void initialize( )
+      {
+         AVErrCode = 0;
+      }
+
+      private long AVProcessInstanceId ;
+      private string AVActivityId ;
+      private string AVUserId ;
+      private short AVErrCode ;
+   }
+
+}

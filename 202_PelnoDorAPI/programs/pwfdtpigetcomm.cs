@@ -1,0 +1,68 @@
+using System;
+using System.Collections.Generic;
+using System.Text;
+using GeneXus.Application;
+using GeneXus.Data.NTier;
+using GeneXus.Procedure;
+using GeneXus.Utils;
+using PelnoDor.Programs.Common;
+namespace PelnoDor.Programs
+{
+   /// <summary>Not in this engine stand-in (see the README): throws NotSupportedException.</summary>
+   public class pwfdtpigetcomm : GXProcedure
+   {
+      public pwfdtpigetcomm( )
+      {
+         context = new GxContext( );
+         DataStoreUtil.LoadDataStores( context);
+         IsMain = true;
+      }
+
+      public pwfdtpigetcomm( IGxContext context )
+      {
+         this.context = context;
+         IsMain = false;
+      }
+
+      public void execute( long aP0_ProcessInstanceId ,
+                           out string aP1_Comments )
+      {
+         this.AVProcessInstanceId = aP0_ProcessInstanceId;
+         initialize();
+         executePrivate();
+         cleanup();
+         aP1_Comments=this.AVComments;
+      }
+
+      public string executeUdp( long aP0_ProcessInstanceId )
+      {
+         string aP1_Comments;
+         execute(aP0_ProcessInstanceId,  out aP1_Comments);
+         return aP1_Comments ;
+      }
+
+      void executePrivate( )
+      {
+         throw new NotSupportedException( "pwfdtpigetcomm is not in the workflow engine's programs of this build." );
+      }
+
+      public override void cleanup( )
+      {
+         if ( IsMain )
+         {
+            context.CommitDataStores();
+            context.CloseConnections();
+         }
+         exitApplication();
+      }
+
+      public override void initialize( )
+      {
+         AVComments = "";
+      }
+
+      private long AVProcessInstanceId ;
+      private string AVComments ;
+   }
+
+}

@@ -1,0 +1,77 @@
+using System;
+using System.Collections.Generic;
+using System.Text;
+using GeneXus.Application;
+using GeneXus.Data.NTier;
+using GeneXus.Procedure;
+using GeneXus.Utils;
+using PelnoDor.Programs.Common;
+namespace PelnoDor.Programs
+{
+   /// <summary>Not in this engine stand-in (see the README): answers NotSupported.</summary>
+   public class pwfdtpigetworkitem : GXProcedure
+   {
+      public pwfdtpigetworkitem( )
+      {
+         context = new GxContext( );
+         DataStoreUtil.LoadDataStores( context);
+         IsMain = true;
+      }
+
+      public pwfdtpigetworkitem( IGxContext context )
+      {
+         this.context = context;
+         IsMain = false;
+      }
+
+      public void execute( long aP0_ProcessInstanceId ,
+                           string aP1_ActivityId ,
+                           out long aP2_WorkitemId ,
+                           out short aP3_ErrCode )
+      {
+         this.AVProcessInstanceId = aP0_ProcessInstanceId;
+         this.AVActivityId = aP1_ActivityId;
+         initialize();
+         executePrivate();
+         cleanup();
+         aP2_WorkitemId=this.AVWorkitemId;
+         aP3_ErrCode=this.AVErrCode;
+      }
+
+      public short executeUdp( long aP0_ProcessInstanceId ,
+                           string aP1_ActivityId ,
+                           out long aP2_WorkitemId )
+      {
+         short aP3_ErrCode;
+         execute(aP0_ProcessInstanceId, aP1_ActivityId, out aP2_WorkitemId,  out aP3_ErrCode);
+         return aP3_ErrCode ;
+      }
+
+      void executePrivate( )
+      {
+         AVErrCode = WFData.NotSupported;
+      }
+
+      public override void cleanup( )
+      {
+         if ( IsMain )
+         {
+            context.CommitDataStores();
+            context.CloseConnections();
+         }
+         exitApplication();
+      }
+
+      public override void initialize( )
+      {
+         AVWorkitemId = 0;
+         AVErrCode = 0;
+      }
+
+      private long AVProcessInstanceId ;
+      private string AVActivityId ;
+      private long AVWorkitemId ;
+      private short AVErrCode ;
+   }
+
+}

@@ -1,0 +1,60 @@
+using System;
+using System.Collections.Generic;
+using System.Text;
+using GeneXus.Application;
+using GeneXus.Data.NTier;
+using GeneXus.Procedure;
+using GeneXus.Utils;
+using PelnoDor.Programs.Common;
+namespace PelnoDor.Programs
+{
+   /// <summary>Not in this engine stand-in (see the README): throws NotSupportedException.</summary>
+   public class pwfdtpisetpty : GXProcedure
+   {
+      public pwfdtpisetpty( )
+      {
+         context = new GxContext( );
+         DataStoreUtil.LoadDataStores( context);
+         IsMain = true;
+      }
+
+      public pwfdtpisetpty( IGxContext context )
+      {
+         this.context = context;
+         IsMain = false;
+      }
+
+      public void execute( long aP0_ProcessInstanceId ,
+                           short aP1_Priority )
+      {
+         this.AVProcessInstanceId = aP0_ProcessInstanceId;
+         this.AVPriority = aP1_Priority;
+         initialize();
+         executePrivate();
+         cleanup();
+      }
+
+      void executePrivate( )
+      {
+         throw new NotSupportedException( "pwfdtpisetpty is not in the workflow engine's programs of this build." );
+      }
+
+      public override void cleanup( )
+      {
+         if ( IsMain )
+         {
+            context.CommitDataStores();
+            context.CloseConnections();
+         }
+         exitApplication();
+      }
+
+      public override void initialize( )
+      {
+      }
+
+      private long AVProcessInstanceId ;
+      private short AVPriority ;
+   }
+
+}

@@ -1,0 +1,72 @@
+using System;
+using System.Collections.Generic;
+using System.Text;
+using GeneXus.Application;
+using GeneXus.Data.NTier;
+using GeneXus.Procedure;
+using GeneXus.Utils;
+using PelnoDor.Programs.Common;
+namespace PelnoDor.Programs
+{
+   /// <summary>Not in this engine stand-in (see the README): answers NotSupported.</summary>
+   public class pwfdtprcchgstate : GXProcedure
+   {
+      public pwfdtprcchgstate( )
+      {
+         context = new GxContext( );
+         DataStoreUtil.LoadDataStores( context);
+         IsMain = true;
+      }
+
+      public pwfdtprcchgstate( IGxContext context )
+      {
+         this.context = context;
+         IsMain = false;
+      }
+
+      public void execute( int aP0_ProcessId ,
+                           string aP1_State ,
+                           out short aP2_ErrCode )
+      {
+         this.AVProcessId = aP0_ProcessId;
+         this.AVState = aP1_State;
+         initialize();
+         executePrivate();
+         cleanup();
+         aP2_ErrCode=this.AVErrCode;
+      }
+
+      public short executeUdp( int aP0_ProcessId ,
+                           string aP1_State )
+      {
+         short aP2_ErrCode;
+         execute(aP0_ProcessId, aP1_State,  out aP2_ErrCode);
+         return aP2_ErrCode ;
+      }
+
+      void executePrivate( )
+      {
+         AVErrCode = WFData.NotSupported;
+      }
+
+      public override void cleanup( )
+      {
+         if ( IsMain )
+         {
+            context.CommitDataStores();
+            context.CloseConnections();
+         }
+         exitApplication();
+      }
+
+      public override void initialize( )
+      {
+         AVErrCode = 0;
+      }
+
+      private int AVProcessId ;
+      private string AVState ;
+      private short AVErrCode ;
+   }
+
+}

@@ -1,0 +1,73 @@
+using System;
+using System.Collections.Generic;
+using System.Text;
+using GeneXus.Application;
+using GeneXus.Data.NTier;
+using GeneXus.Procedure;
+using GeneXus.Utils;
+using PelnoDor.Programs.Common;
+namespace PelnoDor.Programs
+{
+   /// <summary>Not in this engine stand-in (see the README): answers NotSupported.</summary>
+   public class pwfdtprccreateinstance : GXProcedure
+   {
+      public pwfdtprccreateinstance( )
+      {
+         context = new GxContext( );
+         DataStoreUtil.LoadDataStores( context);
+         IsMain = true;
+      }
+
+      public pwfdtprccreateinstance( IGxContext context )
+      {
+         this.context = context;
+         IsMain = false;
+      }
+
+      public void execute( int aP0_ProcessDefinitionId ,
+                           out long aP1_ProcessInstanceId ,
+                           out short aP2_ErrCode )
+      {
+         this.AVProcessDefinitionId = aP0_ProcessDefinitionId;
+         initialize();
+         executePrivate();
+         cleanup();
+         aP1_ProcessInstanceId=this.AVProcessInstanceId;
+         aP2_ErrCode=this.AVErrCode;
+      }
+
+      public short executeUdp( int aP0_ProcessDefinitionId ,
+                           out long aP1_ProcessInstanceId )
+      {
+         short aP2_ErrCode;
+         execute(aP0_ProcessDefinitionId, out aP1_ProcessInstanceId,  out aP2_ErrCode);
+         return aP2_ErrCode ;
+      }
+
+      void executePrivate( )
+      {
+         AVErrCode = WFData.NotSupported;
+      }
+
+      public override void cleanup( )
+      {
+         if ( IsMain )
+         {
+            context.CommitDataStores();
+            context.CloseConnections();
+         }
+         exitApplication();
+      }
+
+      public override void initialize( )
+      {
+         AVProcessInstanceId = 0;
+         AVErrCode = 0;
+      }
+
+      private int AVProcessDefinitionId ;
+      private long AVProcessInstanceId ;
+      private short AVErrCode ;
+   }
+
+}

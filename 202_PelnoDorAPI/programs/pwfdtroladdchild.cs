@@ -1,0 +1,72 @@
+using System;
+using System.Collections.Generic;
+using System.Text;
+using GeneXus.Application;
+using GeneXus.Data.NTier;
+using GeneXus.Procedure;
+using GeneXus.Utils;
+using PelnoDor.Programs.Common;
+namespace PelnoDor.Programs
+{
+   /// <summary>Not in this engine stand-in (see the README): answers NotSupported.</summary>
+   public class pwfdtroladdchild : GXProcedure
+   {
+      public pwfdtroladdchild( )
+      {
+         context = new GxContext( );
+         DataStoreUtil.LoadDataStores( context);
+         IsMain = true;
+      }
+
+      public pwfdtroladdchild( IGxContext context )
+      {
+         this.context = context;
+         IsMain = false;
+      }
+
+      public void execute( int aP0_RoleId ,
+                           int aP1_ChildId ,
+                           out short aP2_ErrCode )
+      {
+         this.AVRoleId = aP0_RoleId;
+         this.AVChildId = aP1_ChildId;
+         initialize();
+         executePrivate();
+         cleanup();
+         aP2_ErrCode=this.AVErrCode;
+      }
+
+      public short executeUdp( int aP0_RoleId ,
+                           int aP1_ChildId )
+      {
+         short aP2_ErrCode;
+         execute(aP0_RoleId, aP1_ChildId,  out aP2_ErrCode);
+         return aP2_ErrCode ;
+      }
+
+      void executePrivate( )
+      {
+         AVErrCode = WFData.NotSupported;
+      }
+
+      public override void cleanup( )
+      {
+         if ( IsMain )
+         {
+            context.CommitDataStores();
+            context.CloseConnections();
+         }
+         exitApplication();
+      }
+
+      public override void initialize( )
+      {
+         AVErrCode = 0;
+      }
+
+      private int AVRoleId ;
+      private int AVChildId ;
+      private short AVErrCode ;
+   }
+
+}

@@ -1,0 +1,77 @@
+using System;
+using System.Collections.Generic;
+using System.Text;
+using GeneXus.Application;
+using GeneXus.Data.NTier;
+using GeneXus.Procedure;
+using GeneXus.Utils;
+using PelnoDor.Programs.Common;
+namespace PelnoDor.Programs
+{
+   /// <summary>Not in this engine stand-in (see the README): answers NotSupported.</summary>
+   public class pwfdtsergetprcinstbysub : GXProcedure
+   {
+      public pwfdtsergetprcinstbysub( )
+      {
+         context = new GxContext( );
+         DataStoreUtil.LoadDataStores( context);
+         IsMain = true;
+      }
+
+      public pwfdtsergetprcinstbysub( IGxContext context )
+      {
+         this.context = context;
+         IsMain = false;
+      }
+
+      public void execute( string aP0_Session ,
+                           string aP1_Subject ,
+                           out long aP2_ProcessInstanceId ,
+                           out short aP3_ErrCode )
+      {
+         this.AVSession = aP0_Session;
+         this.AVSubject = aP1_Subject;
+         initialize();
+         executePrivate();
+         cleanup();
+         aP2_ProcessInstanceId=this.AVProcessInstanceId;
+         aP3_ErrCode=this.AVErrCode;
+      }
+
+      public short executeUdp( string aP0_Session ,
+                           string aP1_Subject ,
+                           out long aP2_ProcessInstanceId )
+      {
+         short aP3_ErrCode;
+         execute(aP0_Session, aP1_Subject, out aP2_ProcessInstanceId,  out aP3_ErrCode);
+         return aP3_ErrCode ;
+      }
+
+      void executePrivate( )
+      {
+         AVErrCode = WFData.NotSupported;
+      }
+
+      public override void cleanup( )
+      {
+         if ( IsMain )
+         {
+            context.CommitDataStores();
+            context.CloseConnections();
+         }
+         exitApplication();
+      }
+
+      public override void initialize( )
+      {
+         AVProcessInstanceId = 0;
+         AVErrCode = 0;
+      }
+
+      private string AVSession ;
+      private string AVSubject ;
+      private long AVProcessInstanceId ;
+      private short AVErrCode ;
+   }
+
+}

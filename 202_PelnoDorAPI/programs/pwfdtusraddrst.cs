@@ -1,0 +1,76 @@
+using System;
+using System.Collections.Generic;
+using System.Text;
+using GeneXus.Application;
+using GeneXus.Data.NTier;
+using GeneXus.Procedure;
+using GeneXus.Utils;
+using PelnoDor.Programs.Common;
+namespace PelnoDor.Programs
+{
+   /// <summary>Not in this engine stand-in (see the README): answers NotSupported.</summary>
+   public class pwfdtusraddrst : GXProcedure
+   {
+      public pwfdtusraddrst( )
+      {
+         context = new GxContext( );
+         DataStoreUtil.LoadDataStores( context);
+         IsMain = true;
+      }
+
+      public pwfdtusraddrst( IGxContext context )
+      {
+         this.context = context;
+         IsMain = false;
+      }
+
+      public void execute( string aP0_UserId ,
+                           string aP1_Rst ,
+                           int aP2_RoleId ,
+                           out short aP3_ErrCode )
+      {
+         this.AVUserId = aP0_UserId;
+         this.AVRst = aP1_Rst;
+         this.AVRoleId = aP2_RoleId;
+         initialize();
+         executePrivate();
+         cleanup();
+         aP3_ErrCode=this.AVErrCode;
+      }
+
+      public short executeUdp( string aP0_UserId ,
+                           string aP1_Rst ,
+                           int aP2_RoleId )
+      {
+         short aP3_ErrCode;
+         execute(aP0_UserId, aP1_Rst, aP2_RoleId,  out aP3_ErrCode);
+         return aP3_ErrCode ;
+      }
+
+      void executePrivate( )
+      {
+         AVErrCode = WFData.NotSupported;
+      }
+
+      public override void cleanup( )
+      {
+         if ( IsMain )
+         {
+            context.CommitDataStores();
+            context.CloseConnections();
+         }
+         exitApplication();
+      }
+
+      public override void initialize( )
+      {
+         AVErrCode = 0;
+      }
+
+      private string AVUserId ;
+      private string AVRst ;
+      private int AVRoleId ;
+      private short AVErrCode ;
+   }
+
+}

@@ -1,0 +1,68 @@
+using System;
+using System.Collections.Generic;
+using System.Text;
+using GeneXus.Application;
+using GeneXus.Data.NTier;
+using GeneXus.Procedure;
+using GeneXus.Utils;
+using PelnoDor.Programs.Common;
+namespace PelnoDor.Programs
+{
+   /// <summary>Not in this engine stand-in (see the README): answers NotSupported.</summary>
+   public class pwfdtusrrebuild : GXProcedure
+   {
+      public pwfdtusrrebuild( )
+      {
+         context = new GxContext( );
+         DataStoreUtil.LoadDataStores( context);
+         IsMain = true;
+      }
+
+      public pwfdtusrrebuild( IGxContext context )
+      {
+         this.context = context;
+         IsMain = false;
+      }
+
+      public void execute( string aP0_UserId ,
+                           out short aP1_ErrCode )
+      {
+         this.AVUserId = aP0_UserId;
+         initialize();
+         executePrivate();
+         cleanup();
+         aP1_ErrCode=this.AVErrCode;
+      }
+
+      public short executeUdp( string aP0_UserId )
+      {
+         short aP1_ErrCode;
+         execute(aP0_UserId,  out aP1_ErrCode);
+         return aP1_ErrCode ;
+      }
+
+      void executePrivate( )
+      {
+         AVErrCode = WFData.NotSupported;
+      }
+
+      public override void cleanup( )
+      {
+         if ( IsMain )
+         {
+            context.CommitDataStores();
+            context.CloseConnections();
+         }
+         exitApplication();
+      }
+
+      public override void initialize( )
+      {
+         AVErrCode = 0;
+      }
+
+      private string AVUserId ;
+      private short AVErrCode ;
+   }
+
+}

@@ -1,0 +1,76 @@
+using System;
+using System.Collections.Generic;
+using System.Text;
+using GeneXus.Application;
+using GeneXus.Data.NTier;
+using GeneXus.Procedure;
+using GeneXus.Utils;
+using PelnoDor.Programs.Common;
+namespace PelnoDor.Programs
+{
+   /// <summary>Not in this engine stand-in (see the README): answers NotSupported.</summary>
+   public class pwfdtwireassign : GXProcedure
+   {
+      public pwfdtwireassign( )
+      {
+         context = new GxContext( );
+         DataStoreUtil.LoadDataStores( context);
+         IsMain = true;
+      }
+
+      public pwfdtwireassign( IGxContext context )
+      {
+         this.context = context;
+         IsMain = false;
+      }
+
+      public void execute( long aP0_WorkitemId ,
+                           string aP1_SourceId ,
+                           string aP2_TargetId ,
+                           out short aP3_ErrCode )
+      {
+         this.AVWorkitemId = aP0_WorkitemId;
+         this.AVSourceId = aP1_SourceId;
+         this.AVTargetId = aP2_TargetId;
+         initialize();
+         executePrivate();
+         cleanup();
+         aP3_ErrCode=this.AVErrCode;
+      }
+
+      public short executeUdp( long aP0_WorkitemId ,
+                           string aP1_SourceId ,
+                           string aP2_TargetId )
+      {
+         short aP3_ErrCode;
+         execute(aP0_WorkitemId, aP1_SourceId, aP2_TargetId,  out aP3_ErrCode);
+         return aP3_ErrCode ;
+      }
+
+      void executePrivate( )
+      {
+         AVErrCode = WFData.NotSupported;
+      }
+
+      public override void cleanup( )
+      {
+         if ( IsMain )
+         {
+            context.CommitDataStores();
+            context.CloseConnections();
+         }
+         exitApplication();
+      }
+
+      public override void initialize( )
+      {
+         AVErrCode = 0;
+      }
+
+      private long AVWorkitemId ;
+      private string AVSourceId ;
+      private string AVTargetId ;
+      private short AVErrCode ;
+   }
+
+}

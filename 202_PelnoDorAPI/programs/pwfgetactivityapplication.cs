@@ -1,0 +1,89 @@
+using System;
+using System.Collections.Generic;
+using System.Text;
+using GeneXus.Application;
+using GeneXus.Data.NTier;
+using GeneXus.Procedure;
+using GeneXus.Utils;
+using PelnoDor.Programs.Common;
+namespace PelnoDor.Programs
+{
+   /// <summary>Not in this engine stand-in (see the README): answers NotSupported.</summary>
+   public class pwfgetactivityapplication : GXProcedure
+   {
+      public pwfgetactivityapplication( )
+      {
+         context = new GxContext( );
+         DataStoreUtil.LoadDataStores( context);
+         IsMain = true;
+      }
+
+      public pwfgetactivityapplication( IGxContext context )
+      {
+         this.context = context;
+         IsMain = false;
+      }
+
+      public void execute( string aP0_Session ,
+                           int aP1_ProcessDefinitionId ,
+                           short aP2_ActivityId ,
+                           string aP3_Platform ,
+                           string aP4_Type ,
+                           out SdtWFSDTActivityApplication aP5_App ,
+                           out short aP6_ErrCode )
+      {
+         this.AVSession = aP0_Session;
+         this.AVProcessDefinitionId = aP1_ProcessDefinitionId;
+         this.AVActivityId = aP2_ActivityId;
+         this.AVPlatform = aP3_Platform;
+         this.AVType = aP4_Type;
+         initialize();
+         executePrivate();
+         cleanup();
+         aP5_App=this.AVApp;
+         aP6_ErrCode=this.AVErrCode;
+      }
+
+      public short executeUdp( string aP0_Session ,
+                           int aP1_ProcessDefinitionId ,
+                           short aP2_ActivityId ,
+                           string aP3_Platform ,
+                           string aP4_Type ,
+                           out SdtWFSDTActivityApplication aP5_App )
+      {
+         short aP6_ErrCode;
+         execute(aP0_Session, aP1_ProcessDefinitionId, aP2_ActivityId, aP3_Platform, aP4_Type, out aP5_App,  out aP6_ErrCode);
+         return aP6_ErrCode ;
+      }
+
+      void executePrivate( )
+      {
+         AVErrCode = WFData.NotSupported;
+      }
+
+      public override void cleanup( )
+      {
+         if ( IsMain )
+         {
+            context.CommitDataStores();
+            context.CloseConnections();
+         }
+         exitApplication();
+      }
+
+      public override void initialize( )
+      {
+         AVApp = new SdtWFSDTActivityApplication(context);
+         AVErrCode = 0;
+      }
+
+      private string AVSession ;
+      private int AVProcessDefinitionId ;
+      private short AVActivityId ;
+      private string AVPlatform ;
+      private string AVType ;
+      private SdtWFSDTActivityApplication AVApp ;
+      private short AVErrCode ;
+   }
+
+}

@@ -1,0 +1,85 @@
+using System;
+using System.Collections.Generic;
+using System.Text;
+using GeneXus.Application;
+using GeneXus.Data.NTier;
+using GeneXus.Procedure;
+using GeneXus.Utils;
+using PelnoDor.Programs.Common;
+namespace PelnoDor.Programs
+{
+   /// <summary>Not in this engine stand-in (see the README): answers NotSupported.</summary>
+   public class pwfgetactivityapplicationbyname : GXProcedure
+   {
+      public pwfgetactivityapplicationbyname( )
+      {
+         context = new GxContext( );
+         DataStoreUtil.LoadDataStores( context);
+         IsMain = true;
+      }
+
+      public pwfgetactivityapplicationbyname( IGxContext context )
+      {
+         this.context = context;
+         IsMain = false;
+      }
+
+      public void execute( string aP0_Session ,
+                           int aP1_ProcessDefinitionId ,
+                           short aP2_ActivityId ,
+                           string aP3_Name ,
+                           out SdtWFSDTActivityApplication aP4_App ,
+                           out short aP5_ErrCode )
+      {
+         this.AVSession = aP0_Session;
+         this.AVProcessDefinitionId = aP1_ProcessDefinitionId;
+         this.AVActivityId = aP2_ActivityId;
+         this.AVName = aP3_Name;
+         initialize();
+         executePrivate();
+         cleanup();
+         aP4_App=this.AVApp;
+         aP5_ErrCode=this.AVErrCode;
+      }
+
+      public short executeUdp( string aP0_Session ,
+                           int aP1_ProcessDefinitionId ,
+                           short aP2_ActivityId ,
+                           string aP3_Name ,
+                           out SdtWFSDTActivityApplication aP4_App )
+      {
+         short aP5_ErrCode;
+         execute(aP0_Session, aP1_ProcessDefinitionId, aP2_ActivityId, aP3_Name, out aP4_App,  out aP5_ErrCode);
+         return aP5_ErrCode ;
+      }
+
+      void executePrivate( )
+      {
+         AVErrCode = WFData.NotSupported;
+      }
+
+      public override void cleanup( )
+      {
+         if ( IsMain )
+         {
+            context.CommitDataStores();
+            context.CloseConnections();
+         }
+         exitApplication();
+      }
+
+      public override void initialize( )
+      {
+         AVApp = new SdtWFSDTActivityApplication(context);
+         AVErrCode = 0;
+      }
+
+      private string AVSession ;
+      private int AVProcessDefinitionId ;
+      private short AVActivityId ;
+      private string AVName ;
+      private SdtWFSDTActivityApplication AVApp ;
+      private short AVErrCode ;
+   }
+
+}

@@ -1,0 +1,85 @@
+using System;
+using System.Collections.Generic;
+using System.Text;
+using GeneXus.Application;
+using GeneXus.Data.NTier;
+using GeneXus.Procedure;
+using GeneXus.Utils;
+using PelnoDor.Programs.Common;
+namespace PelnoDor.Programs
+{
+   /// <summary>Not in this engine stand-in (see the README): answers NotSupported.</summary>
+   public class pwfgetactivityapplicationparametermappings : GXProcedure
+   {
+      public pwfgetactivityapplicationparametermappings( )
+      {
+         context = new GxContext( );
+         DataStoreUtil.LoadDataStores( context);
+         IsMain = true;
+      }
+
+      public pwfgetactivityapplicationparametermappings( IGxContext context )
+      {
+         this.context = context;
+         IsMain = false;
+      }
+
+      public void execute( string aP0_Session ,
+                           int aP1_ProcessDefinitionId ,
+                           short aP2_ActivityId ,
+                           string aP3_ApplicationGuid ,
+                           out IGxCollection aP4_Maps ,
+                           out short aP5_ErrCode )
+      {
+         this.AVSession = aP0_Session;
+         this.AVProcessDefinitionId = aP1_ProcessDefinitionId;
+         this.AVActivityId = aP2_ActivityId;
+         this.AVApplicationGuid = aP3_ApplicationGuid;
+         initialize();
+         executePrivate();
+         cleanup();
+         aP4_Maps=this.AVMaps;
+         aP5_ErrCode=this.AVErrCode;
+      }
+
+      public short executeUdp( string aP0_Session ,
+                           int aP1_ProcessDefinitionId ,
+                           short aP2_ActivityId ,
+                           string aP3_ApplicationGuid ,
+                           out IGxCollection aP4_Maps )
+      {
+         short aP5_ErrCode;
+         execute(aP0_Session, aP1_ProcessDefinitionId, aP2_ActivityId, aP3_ApplicationGuid, out aP4_Maps,  out aP5_ErrCode);
+         return aP5_ErrCode ;
+      }
+
+      void executePrivate( )
+      {
+         AVErrCode = WFData.NotSupported;
+      }
+
+      public override void cleanup( )
+      {
+         if ( IsMain )
+         {
+            context.CommitDataStores();
+            context.CloseConnections();
+         }
+         exitApplication();
+      }
+
+      public override void initialize( )
+      {
+         AVMaps = new GxObjectCollection();
+         AVErrCode = 0;
+      }
+
+      private string AVSession ;
+      private int AVProcessDefinitionId ;
+      private short AVActivityId ;
+      private string AVApplicationGuid ;
+      private IGxCollection AVMaps ;
+      private short AVErrCode ;
+   }
+
+}

@@ -1,0 +1,78 @@
+using System;
+using System.Collections.Generic;
+using System.Text;
+using GeneXus.Application;
+using GeneXus.Data.NTier;
+using GeneXus.Procedure;
+using GeneXus.Utils;
+using PelnoDor.Programs.Common;
+namespace PelnoDor.Programs
+{
+   /// <summary>Not in this engine stand-in (see the README): answers NotSupported.</summary>
+   public class pwfgetactivitybyguid : GXProcedure
+   {
+      public pwfgetactivitybyguid( )
+      {
+         context = new GxContext( );
+         DataStoreUtil.LoadDataStores( context);
+         IsMain = true;
+      }
+
+      public pwfgetactivitybyguid( IGxContext context )
+      {
+         this.context = context;
+         IsMain = false;
+      }
+
+      public void execute( string aP0_Guid ,
+                           out int aP1_ActivityId ,
+                           out short aP2_ProcessDefinitionId ,
+                           out short aP3_ErrCode )
+      {
+         this.AVGuid = aP0_Guid;
+         initialize();
+         executePrivate();
+         cleanup();
+         aP1_ActivityId=this.AVActivityId;
+         aP2_ProcessDefinitionId=this.AVProcessDefinitionId;
+         aP3_ErrCode=this.AVErrCode;
+      }
+
+      public short executeUdp( string aP0_Guid ,
+                           out int aP1_ActivityId ,
+                           out short aP2_ProcessDefinitionId )
+      {
+         short aP3_ErrCode;
+         execute(aP0_Guid, out aP1_ActivityId, out aP2_ProcessDefinitionId,  out aP3_ErrCode);
+         return aP3_ErrCode ;
+      }
+
+      void executePrivate( )
+      {
+         AVErrCode = WFData.NotSupported;
+      }
+
+      public override void cleanup( )
+      {
+         if ( IsMain )
+         {
+            context.CommitDataStores();
+            context.CloseConnections();
+         }
+         exitApplication();
+      }
+
+      public override void initialize( )
+      {
+         AVActivityId = 0;
+         AVProcessDefinitionId = 0;
+         AVErrCode = 0;
+      }
+
+      private string AVGuid ;
+      private int AVActivityId ;
+      private short AVProcessDefinitionId ;
+      private short AVErrCode ;
+   }
+
+}

@@ -1,0 +1,82 @@
+using System;
+using System.Collections.Generic;
+using System.Text;
+using GeneXus.Application;
+using GeneXus.Data.NTier;
+using GeneXus.Procedure;
+using GeneXus.Utils;
+using PelnoDor.Programs.Common;
+namespace PelnoDor.Programs
+{
+   /// <summary>Not in this engine stand-in (see the README): answers NotSupported.</summary>
+   public class pwfgetactivitybyname : GXProcedure
+   {
+      public pwfgetactivitybyname( )
+      {
+         context = new GxContext( );
+         DataStoreUtil.LoadDataStores( context);
+         IsMain = true;
+      }
+
+      public pwfgetactivitybyname( IGxContext context )
+      {
+         this.context = context;
+         IsMain = false;
+      }
+
+      public void execute( string aP0_Session ,
+                           string aP1_Name ,
+                           out int aP2_ActivityId ,
+                           out short aP3_ProcessDefinitionId ,
+                           out short aP4_ErrCode )
+      {
+         this.AVSession = aP0_Session;
+         this.AVName = aP1_Name;
+         initialize();
+         executePrivate();
+         cleanup();
+         aP2_ActivityId=this.AVActivityId;
+         aP3_ProcessDefinitionId=this.AVProcessDefinitionId;
+         aP4_ErrCode=this.AVErrCode;
+      }
+
+      public short executeUdp( string aP0_Session ,
+                           string aP1_Name ,
+                           out int aP2_ActivityId ,
+                           out short aP3_ProcessDefinitionId )
+      {
+         short aP4_ErrCode;
+         execute(aP0_Session, aP1_Name, out aP2_ActivityId, out aP3_ProcessDefinitionId,  out aP4_ErrCode);
+         return aP4_ErrCode ;
+      }
+
+      void executePrivate( )
+      {
+         AVErrCode = WFData.NotSupported;
+      }
+
+      public override void cleanup( )
+      {
+         if ( IsMain )
+         {
+            context.CommitDataStores();
+            context.CloseConnections();
+         }
+         exitApplication();
+      }
+
+      public override void initialize( )
+      {
+         AVActivityId = 0;
+         AVProcessDefinitionId = 0;
+         AVErrCode = 0;
+      }
+
+      private string AVSession ;
+      private string AVName ;
+      private int AVActivityId ;
+      private short AVProcessDefinitionId ;
+      private short AVErrCode ;
+   }
+
+}

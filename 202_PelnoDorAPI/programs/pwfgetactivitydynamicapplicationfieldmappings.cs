@@ -1,0 +1,89 @@
+using System;
+using System.Collections.Generic;
+using System.Text;
+using GeneXus.Application;
+using GeneXus.Data.NTier;
+using GeneXus.Procedure;
+using GeneXus.Utils;
+using PelnoDor.Programs.Common;
+namespace PelnoDor.Programs
+{
+   /// <summary>Not in this engine stand-in (see the README): answers NotSupported.</summary>
+   public class pwfgetactivitydynamicapplicationfieldmappings : GXProcedure
+   {
+      public pwfgetactivitydynamicapplicationfieldmappings( )
+      {
+         context = new GxContext( );
+         DataStoreUtil.LoadDataStores( context);
+         IsMain = true;
+      }
+
+      public pwfgetactivitydynamicapplicationfieldmappings( IGxContext context )
+      {
+         this.context = context;
+         IsMain = false;
+      }
+
+      public void execute( string aP0_Session ,
+                           int aP1_ProcessDefinitionId ,
+                           short aP2_ActivityId ,
+                           string aP3_ApplicationGuid ,
+                           short aP4_ApplicationVersion ,
+                           out IGxCollection aP5_Maps ,
+                           out short aP6_ErrCode )
+      {
+         this.AVSession = aP0_Session;
+         this.AVProcessDefinitionId = aP1_ProcessDefinitionId;
+         this.AVActivityId = aP2_ActivityId;
+         this.AVApplicationGuid = aP3_ApplicationGuid;
+         this.AVApplicationVersion = aP4_ApplicationVersion;
+         initialize();
+         executePrivate();
+         cleanup();
+         aP5_Maps=this.AVMaps;
+         aP6_ErrCode=this.AVErrCode;
+      }
+
+      public short executeUdp( string aP0_Session ,
+                           int aP1_ProcessDefinitionId ,
+                           short aP2_ActivityId ,
+                           string aP3_ApplicationGuid ,
+                           short aP4_ApplicationVersion ,
+                           out IGxCollection aP5_Maps )
+      {
+         short aP6_ErrCode;
+         execute(aP0_Session, aP1_ProcessDefinitionId, aP2_ActivityId, aP3_ApplicationGuid, aP4_ApplicationVersion, out aP5_Maps,  out aP6_ErrCode);
+         return aP6_ErrCode ;
+      }
+
+      void executePrivate( )
+      {
+         AVErrCode = WFData.NotSupported;
+      }
+
+      public override void cleanup( )
+      {
+         if ( IsMain )
+         {
+            context.CommitDataStores();
+            context.CloseConnections();
+         }
+         exitApplication();
+      }
+
+      public override void initialize( )
+      {
+         AVMaps = new GxObjectCollection();
+         AVErrCode = 0;
+      }
+
+      private string AVSession ;
+      private int AVProcessDefinitionId ;
+      private short AVActivityId ;
+      private string AVApplicationGuid ;
+      private short AVApplicationVersion ;
+      private IGxCollection AVMaps ;
+      private short AVErrCode ;
+   }
+
+}

@@ -1,0 +1,77 @@
+using System;
+using System.Collections.Generic;
+using System.Text;
+using GeneXus.Application;
+using GeneXus.Data.NTier;
+using GeneXus.Procedure;
+using GeneXus.Utils;
+using PelnoDor.Programs.Common;
+namespace PelnoDor.Programs
+{
+   /// <summary>Not in this engine stand-in (see the README): answers NotSupported.</summary>
+   public class pwfgetapplication : GXProcedure
+   {
+      public pwfgetapplication( )
+      {
+         context = new GxContext( );
+         DataStoreUtil.LoadDataStores( context);
+         IsMain = true;
+      }
+
+      public pwfgetapplication( IGxContext context )
+      {
+         this.context = context;
+         IsMain = false;
+      }
+
+      public void execute( string aP0_Session ,
+                           string aP1_ApplicationGuid ,
+                           out SdtWFSDTApplication aP2_Application ,
+                           out short aP3_ErrCode )
+      {
+         this.AVSession = aP0_Session;
+         this.AVApplicationGuid = aP1_ApplicationGuid;
+         initialize();
+         executePrivate();
+         cleanup();
+         aP2_Application=this.AVApplication;
+         aP3_ErrCode=this.AVErrCode;
+      }
+
+      public short executeUdp( string aP0_Session ,
+                           string aP1_ApplicationGuid ,
+                           out SdtWFSDTApplication aP2_Application )
+      {
+         short aP3_ErrCode;
+         execute(aP0_Session, aP1_ApplicationGuid, out aP2_Application,  out aP3_ErrCode);
+         return aP3_ErrCode ;
+      }
+
+      void executePrivate( )
+      {
+         AVErrCode = WFData.NotSupported;
+      }
+
+      public override void cleanup( )
+      {
+         if ( IsMain )
+         {
+            context.CommitDataStores();
+            context.CloseConnections();
+         }
+         exitApplication();
+      }
+
+      public override void initialize( )
+      {
+         AVApplication = new SdtWFSDTApplication(context);
+         AVErrCode = 0;
+      }
+
+      private string AVSession ;
+      private string AVApplicationGuid ;
+      private SdtWFSDTApplication AVApplication ;
+      private short AVErrCode ;
+   }
+
+}

@@ -1,0 +1,81 @@
+using System;
+using System.Collections.Generic;
+using System.Text;
+using GeneXus.Application;
+using GeneXus.Data.NTier;
+using GeneXus.Procedure;
+using GeneXus.Utils;
+using PelnoDor.Programs.Common;
+namespace PelnoDor.Programs
+{
+   /// <summary>Not in this engine stand-in (see the README): answers NotSupported.</summary>
+   public class pwfgetapplicationdatadefinition : GXProcedure
+   {
+      public pwfgetapplicationdatadefinition( )
+      {
+         context = new GxContext( );
+         DataStoreUtil.LoadDataStores( context);
+         IsMain = true;
+      }
+
+      public pwfgetapplicationdatadefinition( IGxContext context )
+      {
+         this.context = context;
+         IsMain = false;
+      }
+
+      public void execute( string aP0_Session ,
+                           int aP1_ProcessDefinitionId ,
+                           string aP2_AppDataName ,
+                           out SdtWFSDTAppData_WFSDTAppDataItem aP3_AppData ,
+                           out short aP4_ErrCode )
+      {
+         this.AVSession = aP0_Session;
+         this.AVProcessDefinitionId = aP1_ProcessDefinitionId;
+         this.AVAppDataName = aP2_AppDataName;
+         initialize();
+         executePrivate();
+         cleanup();
+         aP3_AppData=this.AVAppData;
+         aP4_ErrCode=this.AVErrCode;
+      }
+
+      public short executeUdp( string aP0_Session ,
+                           int aP1_ProcessDefinitionId ,
+                           string aP2_AppDataName ,
+                           out SdtWFSDTAppData_WFSDTAppDataItem aP3_AppData )
+      {
+         short aP4_ErrCode;
+         execute(aP0_Session, aP1_ProcessDefinitionId, aP2_AppDataName, out aP3_AppData,  out aP4_ErrCode);
+         return aP4_ErrCode ;
+      }
+
+      void executePrivate( )
+      {
+         AVErrCode = WFData.NotSupported;
+      }
+
+      public override void cleanup( )
+      {
+         if ( IsMain )
+         {
+            context.CommitDataStores();
+            context.CloseConnections();
+         }
+         exitApplication();
+      }
+
+      public override void initialize( )
+      {
+         AVAppData = new SdtWFSDTAppData_WFSDTAppDataItem(context);
+         AVErrCode = 0;
+      }
+
+      private string AVSession ;
+      private int AVProcessDefinitionId ;
+      private string AVAppDataName ;
+      private SdtWFSDTAppData_WFSDTAppDataItem AVAppData ;
+      private short AVErrCode ;
+   }
+
+}

@@ -1,0 +1,77 @@
+using System;
+using System.Collections.Generic;
+using System.Text;
+using GeneXus.Application;
+using GeneXus.Data.NTier;
+using GeneXus.Procedure;
+using GeneXus.Utils;
+using PelnoDor.Programs.Common;
+namespace PelnoDor.Programs
+{
+   /// <summary>Not in this engine stand-in (see the README): answers NotSupported.</summary>
+   public class pwfgetdocumenttype : GXProcedure
+   {
+      public pwfgetdocumenttype( )
+      {
+         context = new GxContext( );
+         DataStoreUtil.LoadDataStores( context);
+         IsMain = true;
+      }
+
+      public pwfgetdocumenttype( IGxContext context )
+      {
+         this.context = context;
+         IsMain = false;
+      }
+
+      public void execute( string aP0_Session ,
+                           long aP1_DocumentId ,
+                           out SdtWFSDTDocumentTypes_WFSDTDocumentType aP2_Doc ,
+                           out short aP3_ErrCode )
+      {
+         this.AVSession = aP0_Session;
+         this.AVDocumentId = aP1_DocumentId;
+         initialize();
+         executePrivate();
+         cleanup();
+         aP2_Doc=this.AVDoc;
+         aP3_ErrCode=this.AVErrCode;
+      }
+
+      public short executeUdp( string aP0_Session ,
+                           long aP1_DocumentId ,
+                           out SdtWFSDTDocumentTypes_WFSDTDocumentType aP2_Doc )
+      {
+         short aP3_ErrCode;
+         execute(aP0_Session, aP1_DocumentId, out aP2_Doc,  out aP3_ErrCode);
+         return aP3_ErrCode ;
+      }
+
+      void executePrivate( )
+      {
+         AVErrCode = WFData.NotSupported;
+      }
+
+      public override void cleanup( )
+      {
+         if ( IsMain )
+         {
+            context.CommitDataStores();
+            context.CloseConnections();
+         }
+         exitApplication();
+      }
+
+      public override void initialize( )
+      {
+         AVDoc = new SdtWFSDTDocumentTypes_WFSDTDocumentType(context);
+         AVErrCode = 0;
+      }
+
+      private string AVSession ;
+      private long AVDocumentId ;
+      private SdtWFSDTDocumentTypes_WFSDTDocumentType AVDoc ;
+      private short AVErrCode ;
+   }
+
+}

@@ -1,0 +1,77 @@
+using System;
+using System.Collections.Generic;
+using System.Text;
+using GeneXus.Application;
+using GeneXus.Data.NTier;
+using GeneXus.Procedure;
+using GeneXus.Utils;
+using PelnoDor.Programs.Common;
+namespace PelnoDor.Programs
+{
+   /// <summary>Not in this engine stand-in (see the README): answers NotSupported.</summary>
+   public class pwfgeteventbyid : GXProcedure
+   {
+      public pwfgeteventbyid( )
+      {
+         context = new GxContext( );
+         DataStoreUtil.LoadDataStores( context);
+         IsMain = true;
+      }
+
+      public pwfgeteventbyid( IGxContext context )
+      {
+         this.context = context;
+         IsMain = false;
+      }
+
+      public void execute( string aP0_Session ,
+                           long aP1_EvntId ,
+                           out SdtWFSDTEvents_WFSDTEvent aP2_Event ,
+                           out short aP3_ErrCode )
+      {
+         this.AVSession = aP0_Session;
+         this.AVEvntId = aP1_EvntId;
+         initialize();
+         executePrivate();
+         cleanup();
+         aP2_Event=this.AVEvent;
+         aP3_ErrCode=this.AVErrCode;
+      }
+
+      public short executeUdp( string aP0_Session ,
+                           long aP1_EvntId ,
+                           out SdtWFSDTEvents_WFSDTEvent aP2_Event )
+      {
+         short aP3_ErrCode;
+         execute(aP0_Session, aP1_EvntId, out aP2_Event,  out aP3_ErrCode);
+         return aP3_ErrCode ;
+      }
+
+      void executePrivate( )
+      {
+         AVErrCode = WFData.NotSupported;
+      }
+
+      public override void cleanup( )
+      {
+         if ( IsMain )
+         {
+            context.CommitDataStores();
+            context.CloseConnections();
+         }
+         exitApplication();
+      }
+
+      public override void initialize( )
+      {
+         AVEvent = new SdtWFSDTEvents_WFSDTEvent(context);
+         AVErrCode = 0;
+      }
+
+      private string AVSession ;
+      private long AVEvntId ;
+      private SdtWFSDTEvents_WFSDTEvent AVEvent ;
+      private short AVErrCode ;
+   }
+
+}

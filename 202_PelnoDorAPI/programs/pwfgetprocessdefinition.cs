@@ -1,0 +1,77 @@
+using System;
+using System.Collections.Generic;
+using System.Text;
+using GeneXus.Application;
+using GeneXus.Data.NTier;
+using GeneXus.Procedure;
+using GeneXus.Utils;
+using PelnoDor.Programs.Common;
+namespace PelnoDor.Programs
+{
+   /// <summary>Not in this engine stand-in (see the README): answers NotSupported.</summary>
+   public class pwfgetprocessdefinition : GXProcedure
+   {
+      public pwfgetprocessdefinition( )
+      {
+         context = new GxContext( );
+         DataStoreUtil.LoadDataStores( context);
+         IsMain = true;
+      }
+
+      public pwfgetprocessdefinition( IGxContext context )
+      {
+         this.context = context;
+         IsMain = false;
+      }
+
+      public void execute( string aP0_Session ,
+                           int aP1_ProcessId ,
+                           out SdtWFSDTProcessDefinitions_WFSDTProcessDefinition aP2_ProcessDefinition ,
+                           out short aP3_ErrCode )
+      {
+         this.AVSession = aP0_Session;
+         this.AVProcessId = aP1_ProcessId;
+         initialize();
+         executePrivate();
+         cleanup();
+         aP2_ProcessDefinition=this.AVProcessDefinition;
+         aP3_ErrCode=this.AVErrCode;
+      }
+
+      public short executeUdp( string aP0_Session ,
+                           int aP1_ProcessId ,
+                           out SdtWFSDTProcessDefinitions_WFSDTProcessDefinition aP2_ProcessDefinition )
+      {
+         short aP3_ErrCode;
+         execute(aP0_Session, aP1_ProcessId, out aP2_ProcessDefinition,  out aP3_ErrCode);
+         return aP3_ErrCode ;
+      }
+
+      void executePrivate( )
+      {
+         AVErrCode = WFData.NotSupported;
+      }
+
+      public override void cleanup( )
+      {
+         if ( IsMain )
+         {
+            context.CommitDataStores();
+            context.CloseConnections();
+         }
+         exitApplication();
+      }
+
+      public override void initialize( )
+      {
+         AVProcessDefinition = new SdtWFSDTProcessDefinitions_WFSDTProcessDefinition(context);
+         AVErrCode = 0;
+      }
+
+      private string AVSession ;
+      private int AVProcessId ;
+      private SdtWFSDTProcessDefinitions_WFSDTProcessDefinition AVProcessDefinition ;
+      private short AVErrCode ;
+   }
+
+}

@@ -1,0 +1,81 @@
+using System;
+using System.Collections.Generic;
+using System.Text;
+using GeneXus.Application;
+using GeneXus.Data.NTier;
+using GeneXus.Procedure;
+using GeneXus.Utils;
+using PelnoDor.Programs.Common;
+namespace PelnoDor.Programs
+{
+   /// <summary>Not in this engine stand-in (see the README): answers NotSupported.</summary>
+   public class pwfgetrestriction : GXProcedure
+   {
+      public pwfgetrestriction( )
+      {
+         context = new GxContext( );
+         DataStoreUtil.LoadDataStores( context);
+         IsMain = true;
+      }
+
+      public pwfgetrestriction( IGxContext context )
+      {
+         this.context = context;
+         IsMain = false;
+      }
+
+      public void execute( string aP0_Session ,
+                           string aP1_OuOrganizationalUnitDefinitionName ,
+                           string aP2_OuName ,
+                           out SdtWFSDTRestrictions_WFSDTRestriction aP3_Rst ,
+                           out short aP4_ErrCode )
+      {
+         this.AVSession = aP0_Session;
+         this.AVOuOrganizationalUnitDefinitionName = aP1_OuOrganizationalUnitDefinitionName;
+         this.AVOuName = aP2_OuName;
+         initialize();
+         executePrivate();
+         cleanup();
+         aP3_Rst=this.AVRst;
+         aP4_ErrCode=this.AVErrCode;
+      }
+
+      public short executeUdp( string aP0_Session ,
+                           string aP1_OuOrganizationalUnitDefinitionName ,
+                           string aP2_OuName ,
+                           out SdtWFSDTRestrictions_WFSDTRestriction aP3_Rst )
+      {
+         short aP4_ErrCode;
+         execute(aP0_Session, aP1_OuOrganizationalUnitDefinitionName, aP2_OuName, out aP3_Rst,  out aP4_ErrCode);
+         return aP4_ErrCode ;
+      }
+
+      void executePrivate( )
+      {
+         AVErrCode = WFData.NotSupported;
+      }
+
+      public override void cleanup( )
+      {
+         if ( IsMain )
+         {
+            context.CommitDataStores();
+            context.CloseConnections();
+         }
+         exitApplication();
+      }
+
+      public override void initialize( )
+      {
+         AVRst = new SdtWFSDTRestrictions_WFSDTRestriction(context);
+         AVErrCode = 0;
+      }
+
+      private string AVSession ;
+      private string AVOuOrganizationalUnitDefinitionName ;
+      private string AVOuName ;
+      private SdtWFSDTRestrictions_WFSDTRestriction AVRst ;
+      private short AVErrCode ;
+   }
+
+}

@@ -1,0 +1,77 @@
+using System;
+using System.Collections.Generic;
+using System.Text;
+using GeneXus.Application;
+using GeneXus.Data.NTier;
+using GeneXus.Procedure;
+using GeneXus.Utils;
+using PelnoDor.Programs.Common;
+namespace PelnoDor.Programs
+{
+   /// <summary>Not in this engine stand-in (see the README): answers NotSupported.</summary>
+   public class pwfgetrestrictiondefinition : GXProcedure
+   {
+      public pwfgetrestrictiondefinition( )
+      {
+         context = new GxContext( );
+         DataStoreUtil.LoadDataStores( context);
+         IsMain = true;
+      }
+
+      public pwfgetrestrictiondefinition( IGxContext context )
+      {
+         this.context = context;
+         IsMain = false;
+      }
+
+      public void execute( string aP0_Session ,
+                           string aP1_RstName ,
+                           out SdtWFSDTRestrictionDefinitions_WFSDTRestrictionDefinition aP2_Rstdl ,
+                           out short aP3_ErrCode )
+      {
+         this.AVSession = aP0_Session;
+         this.AVRstName = aP1_RstName;
+         initialize();
+         executePrivate();
+         cleanup();
+         aP2_Rstdl=this.AVRstdl;
+         aP3_ErrCode=this.AVErrCode;
+      }
+
+      public short executeUdp( string aP0_Session ,
+                           string aP1_RstName ,
+                           out SdtWFSDTRestrictionDefinitions_WFSDTRestrictionDefinition aP2_Rstdl )
+      {
+         short aP3_ErrCode;
+         execute(aP0_Session, aP1_RstName, out aP2_Rstdl,  out aP3_ErrCode);
+         return aP3_ErrCode ;
+      }
+
+      void executePrivate( )
+      {
+         AVErrCode = WFData.NotSupported;
+      }
+
+      public override void cleanup( )
+      {
+         if ( IsMain )
+         {
+            context.CommitDataStores();
+            context.CloseConnections();
+         }
+         exitApplication();
+      }
+
+      public override void initialize( )
+      {
+         AVRstdl = new SdtWFSDTRestrictionDefinitions_WFSDTRestrictionDefinition(context);
+         AVErrCode = 0;
+      }
+
+      private string AVSession ;
+      private string AVRstName ;
+      private SdtWFSDTRestrictionDefinitions_WFSDTRestrictionDefinition AVRstdl ;
+      private short AVErrCode ;
+   }
+
+}

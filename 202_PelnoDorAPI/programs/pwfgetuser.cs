@@ -1,0 +1,77 @@
+using System;
+using System.Collections.Generic;
+using System.Text;
+using GeneXus.Application;
+using GeneXus.Data.NTier;
+using GeneXus.Procedure;
+using GeneXus.Utils;
+using PelnoDor.Programs.Common;
+namespace PelnoDor.Programs
+{
+   /// <summary>Not in this engine stand-in (see the README): answers NotSupported.</summary>
+   public class pwfgetuser : GXProcedure
+   {
+      public pwfgetuser( )
+      {
+         context = new GxContext( );
+         DataStoreUtil.LoadDataStores( context);
+         IsMain = true;
+      }
+
+      public pwfgetuser( IGxContext context )
+      {
+         this.context = context;
+         IsMain = false;
+      }
+
+      public void execute( string aP0_Session ,
+                           string aP1_UserId ,
+                           out SdtWFSDTUsers_WFSDTUser aP2_User ,
+                           out short aP3_ErrCode )
+      {
+         this.AVSession = aP0_Session;
+         this.AVUserId = aP1_UserId;
+         initialize();
+         executePrivate();
+         cleanup();
+         aP2_User=this.AVUser;
+         aP3_ErrCode=this.AVErrCode;
+      }
+
+      public short executeUdp( string aP0_Session ,
+                           string aP1_UserId ,
+                           out SdtWFSDTUsers_WFSDTUser aP2_User )
+      {
+         short aP3_ErrCode;
+         execute(aP0_Session, aP1_UserId, out aP2_User,  out aP3_ErrCode);
+         return aP3_ErrCode ;
+      }
+
+      void executePrivate( )
+      {
+         AVErrCode = WFData.NotSupported;
+      }
+
+      public override void cleanup( )
+      {
+         if ( IsMain )
+         {
+            context.CommitDataStores();
+            context.CloseConnections();
+         }
+         exitApplication();
+      }
+
+      public override void initialize( )
+      {
+         AVUser = new SdtWFSDTUsers_WFSDTUser(context);
+         AVErrCode = 0;
+      }
+
+      private string AVSession ;
+      private string AVUserId ;
+      private SdtWFSDTUsers_WFSDTUser AVUser ;
+      private short AVErrCode ;
+   }
+
+}

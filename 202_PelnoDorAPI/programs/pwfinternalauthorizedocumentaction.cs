@@ -1,0 +1,80 @@
+using System;
+using System.Collections.Generic;
+using System.Text;
+using GeneXus.Application;
+using GeneXus.Data.NTier;
+using GeneXus.Procedure;
+using GeneXus.Utils;
+using PelnoDor.Programs.Common;
+namespace PelnoDor.Programs
+{
+   /// <summary>Not in this engine stand-in (see the README): throws NotSupportedException.</summary>
+   public class pwfinternalauthorizedocumentaction : GXProcedure
+   {
+      public pwfinternalauthorizedocumentaction( )
+      {
+         context = new GxContext( );
+         DataStoreUtil.LoadDataStores( context);
+         IsMain = true;
+      }
+
+      public pwfinternalauthorizedocumentaction( IGxContext context )
+      {
+         this.context = context;
+         IsMain = false;
+      }
+
+      public void execute( string aP0_UserId ,
+                           long aP1_WorkitemId ,
+                           long aP2_DocumentId ,
+                           short aP3_Action ,
+                           out short aP4_Authorized )
+      {
+         this.AVUserId = aP0_UserId;
+         this.AVWorkitemId = aP1_WorkitemId;
+         this.AVDocumentId = aP2_DocumentId;
+         this.AVAction = aP3_Action;
+         initialize();
+         executePrivate();
+         cleanup();
+         aP4_Authorized=this.AVAuthorized;
+      }
+
+      public short executeUdp( string aP0_UserId ,
+                           long aP1_WorkitemId ,
+                           long aP2_DocumentId ,
+                           short aP3_Action )
+      {
+         short aP4_Authorized;
+         execute(aP0_UserId, aP1_WorkitemId, aP2_DocumentId, aP3_Action,  out aP4_Authorized);
+         return aP4_Authorized ;
+      }
+
+      void executePrivate( )
+      {
+         throw new NotSupportedException( "pwfinternalauthorizedocumentaction is not in the workflow engine's programs of this build." );
+      }
+
+      public override void cleanup( )
+      {
+         if ( IsMain )
+         {
+            context.CommitDataStores();
+            context.CloseConnections();
+         }
+         exitApplication();
+      }
+
+      public override void initialize( )
+      {
+         AVAuthorized = 0;
+      }
+
+      private string AVUserId ;
+      private long AVWorkitemId ;
+      private long AVDocumentId ;
+      private short AVAction ;
+      private short AVAuthorized ;
+   }
+
+}

@@ -1,0 +1,80 @@
+using System;
+using System.Collections.Generic;
+using System.Text;
+using GeneXus.Application;
+using GeneXus.Data.NTier;
+using GeneXus.Procedure;
+using GeneXus.Utils;
+using PelnoDor.Programs.Common;
+namespace PelnoDor.Programs
+{
+   /// <summary>Not in this engine stand-in (see the README): answers NotSupported.</summary>
+   public class pwfinternaldeletedocument : GXProcedure
+   {
+      public pwfinternaldeletedocument( )
+      {
+         context = new GxContext( );
+         DataStoreUtil.LoadDataStores( context);
+         IsMain = true;
+      }
+
+      public pwfinternaldeletedocument( IGxContext context )
+      {
+         this.context = context;
+         IsMain = false;
+      }
+
+      public void execute( string aP0_UserId ,
+                           int aP1_WorkitemId ,
+                           long aP2_DocumentInstanceId ,
+                           int aP3_DocumentInstanceVersion ,
+                           out short aP4_ErrCode )
+      {
+         this.AVUserId = aP0_UserId;
+         this.AVWorkitemId = aP1_WorkitemId;
+         this.AVDocumentInstanceId = aP2_DocumentInstanceId;
+         this.AVDocumentInstanceVersion = aP3_DocumentInstanceVersion;
+         initialize();
+         executePrivate();
+         cleanup();
+         aP4_ErrCode=this.AVErrCode;
+      }
+
+      public short executeUdp( string aP0_UserId ,
+                           int aP1_WorkitemId ,
+                           long aP2_DocumentInstanceId ,
+                           int aP3_DocumentInstanceVersion )
+      {
+         short aP4_ErrCode;
+         execute(aP0_UserId, aP1_WorkitemId, aP2_DocumentInstanceId, aP3_DocumentInstanceVersion,  out aP4_ErrCode);
+         return aP4_ErrCode ;
+      }
+
+      void executePrivate( )
+      {
+         AVErrCode = WFData.NotSupported;
+      }
+
+      public override void cleanup( )
+      {
+         if ( IsMain )
+         {
+            context.CommitDataStores();
+            context.CloseConnections();
+         }
+         exitApplication();
+      }
+
+      public override void initialize( )
+      {
+         AVErrCode = 0;
+      }
+
+      private string AVUserId ;
+      private int AVWorkitemId ;
+      private long AVDocumentInstanceId ;
+      private int AVDocumentInstanceVersion ;
+      private short AVErrCode ;
+   }
+
+}

@@ -1,0 +1,89 @@
+using System;
+using System.Collections.Generic;
+using System.Text;
+using GeneXus.Application;
+using GeneXus.Data.NTier;
+using GeneXus.Procedure;
+using GeneXus.Utils;
+using PelnoDor.Programs.Common;
+namespace PelnoDor.Programs
+{
+   /// <summary>Not in this engine stand-in (see the README): answers NotSupported.</summary>
+   public class pwflistdocumentallowedactions : GXProcedure
+   {
+      public pwflistdocumentallowedactions( )
+      {
+         context = new GxContext( );
+         DataStoreUtil.LoadDataStores( context);
+         IsMain = true;
+      }
+
+      public pwflistdocumentallowedactions( IGxContext context )
+      {
+         this.context = context;
+         IsMain = false;
+      }
+
+      public void execute( string aP0_Session ,
+                           int aP1_ProcessDefinitionId ,
+                           short aP2_ActivityId ,
+                           long aP3_DocumentId ,
+                           short aP4_Required ,
+                           out IGxCollection aP5_Actions ,
+                           out short aP6_ErrCode )
+      {
+         this.AVSession = aP0_Session;
+         this.AVProcessDefinitionId = aP1_ProcessDefinitionId;
+         this.AVActivityId = aP2_ActivityId;
+         this.AVDocumentId = aP3_DocumentId;
+         this.AVRequired = aP4_Required;
+         initialize();
+         executePrivate();
+         cleanup();
+         aP5_Actions=this.AVActions;
+         aP6_ErrCode=this.AVErrCode;
+      }
+
+      public short executeUdp( string aP0_Session ,
+                           int aP1_ProcessDefinitionId ,
+                           short aP2_ActivityId ,
+                           long aP3_DocumentId ,
+                           short aP4_Required ,
+                           out IGxCollection aP5_Actions )
+      {
+         short aP6_ErrCode;
+         execute(aP0_Session, aP1_ProcessDefinitionId, aP2_ActivityId, aP3_DocumentId, aP4_Required, out aP5_Actions,  out aP6_ErrCode);
+         return aP6_ErrCode ;
+      }
+
+      void executePrivate( )
+      {
+         AVErrCode = WFData.NotSupported;
+      }
+
+      public override void cleanup( )
+      {
+         if ( IsMain )
+         {
+            context.CommitDataStores();
+            context.CloseConnections();
+         }
+         exitApplication();
+      }
+
+      public override void initialize( )
+      {
+         AVActions = new GxObjectCollection();
+         AVErrCode = 0;
+      }
+
+      private string AVSession ;
+      private int AVProcessDefinitionId ;
+      private short AVActivityId ;
+      private long AVDocumentId ;
+      private short AVRequired ;
+      private IGxCollection AVActions ;
+      private short AVErrCode ;
+   }
+
+}

@@ -1,0 +1,77 @@
+using System;
+using System.Collections.Generic;
+using System.Text;
+using GeneXus.Application;
+using GeneXus.Data.NTier;
+using GeneXus.Procedure;
+using GeneXus.Utils;
+using PelnoDor.Programs.Common;
+namespace PelnoDor.Programs
+{
+   /// <summary>Not in this engine stand-in (see the README): answers NotSupported.</summary>
+   public class pwflistdocumenttypes : GXProcedure
+   {
+      public pwflistdocumenttypes( )
+      {
+         context = new GxContext( );
+         DataStoreUtil.LoadDataStores( context);
+         IsMain = true;
+      }
+
+      public pwflistdocumenttypes( IGxContext context )
+      {
+         this.context = context;
+         IsMain = false;
+      }
+
+      public void execute( string aP0_Session ,
+                           SdtWFSDTFilter aP1_Filter ,
+                           out IGxCollection aP2_Docs ,
+                           out short aP3_ErrCode )
+      {
+         this.AVSession = aP0_Session;
+         this.AVFilter = aP1_Filter;
+         initialize();
+         executePrivate();
+         cleanup();
+         aP2_Docs=this.AVDocs;
+         aP3_ErrCode=this.AVErrCode;
+      }
+
+      public short executeUdp( string aP0_Session ,
+                           SdtWFSDTFilter aP1_Filter ,
+                           out IGxCollection aP2_Docs )
+      {
+         short aP3_ErrCode;
+         execute(aP0_Session, aP1_Filter, out aP2_Docs,  out aP3_ErrCode);
+         return aP3_ErrCode ;
+      }
+
+      void executePrivate( )
+      {
+         AVErrCode = WFData.NotSupported;
+      }
+
+      public override void cleanup( )
+      {
+         if ( IsMain )
+         {
+            context.CommitDataStores();
+            context.CloseConnections();
+         }
+         exitApplication();
+      }
+
+      public override void initialize( )
+      {
+         AVDocs = new GxObjectCollection();
+         AVErrCode = 0;
+      }
+
+      private string AVSession ;
+      private SdtWFSDTFilter AVFilter ;
+      private IGxCollection AVDocs ;
+      private short AVErrCode ;
+   }
+
+}

@@ -1,0 +1,77 @@
+using System;
+using System.Collections.Generic;
+using System.Text;
+using GeneXus.Application;
+using GeneXus.Data.NTier;
+using GeneXus.Procedure;
+using GeneXus.Utils;
+using PelnoDor.Programs.Common;
+namespace PelnoDor.Programs
+{
+   /// <summary>Not in this engine stand-in (see the README): answers NotSupported.</summary>
+   public class pwflistprocessinstanceworkitems : GXProcedure
+   {
+      public pwflistprocessinstanceworkitems( )
+      {
+         context = new GxContext( );
+         DataStoreUtil.LoadDataStores( context);
+         IsMain = true;
+      }
+
+      public pwflistprocessinstanceworkitems( IGxContext context )
+      {
+         this.context = context;
+         IsMain = false;
+      }
+
+      public void execute( string aP0_Session ,
+                           long aP1_ProcessInstanceId ,
+                           out IGxCollection aP2_Ws ,
+                           out short aP3_ErrCode )
+      {
+         this.AVSession = aP0_Session;
+         this.AVProcessInstanceId = aP1_ProcessInstanceId;
+         initialize();
+         executePrivate();
+         cleanup();
+         aP2_Ws=this.AVWs;
+         aP3_ErrCode=this.AVErrCode;
+      }
+
+      public short executeUdp( string aP0_Session ,
+                           long aP1_ProcessInstanceId ,
+                           out IGxCollection aP2_Ws )
+      {
+         short aP3_ErrCode;
+         execute(aP0_Session, aP1_ProcessInstanceId, out aP2_Ws,  out aP3_ErrCode);
+         return aP3_ErrCode ;
+      }
+
+      void executePrivate( )
+      {
+         AVErrCode = WFData.NotSupported;
+      }
+
+      public override void cleanup( )
+      {
+         if ( IsMain )
+         {
+            context.CommitDataStores();
+            context.CloseConnections();
+         }
+         exitApplication();
+      }
+
+      public override void initialize( )
+      {
+         AVWs = new GxObjectCollection();
+         AVErrCode = 0;
+      }
+
+      private string AVSession ;
+      private long AVProcessInstanceId ;
+      private IGxCollection AVWs ;
+      private short AVErrCode ;
+   }
+
+}

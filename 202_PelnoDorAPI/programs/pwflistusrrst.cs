@@ -1,0 +1,77 @@
+using System;
+using System.Collections.Generic;
+using System.Text;
+using GeneXus.Application;
+using GeneXus.Data.NTier;
+using GeneXus.Procedure;
+using GeneXus.Utils;
+using PelnoDor.Programs.Common;
+namespace PelnoDor.Programs
+{
+   /// <summary>Not in this engine stand-in (see the README): answers NotSupported.</summary>
+   public class pwflistusrrst : GXProcedure
+   {
+      public pwflistusrrst( )
+      {
+         context = new GxContext( );
+         DataStoreUtil.LoadDataStores( context);
+         IsMain = true;
+      }
+
+      public pwflistusrrst( IGxContext context )
+      {
+         this.context = context;
+         IsMain = false;
+      }
+
+      public void execute( string aP0_Session ,
+                           string aP1_UserId ,
+                           out IGxCollection aP2_Rs ,
+                           out short aP3_ErrCode )
+      {
+         this.AVSession = aP0_Session;
+         this.AVUserId = aP1_UserId;
+         initialize();
+         executePrivate();
+         cleanup();
+         aP2_Rs=this.AVRs;
+         aP3_ErrCode=this.AVErrCode;
+      }
+
+      public short executeUdp( string aP0_Session ,
+                           string aP1_UserId ,
+                           out IGxCollection aP2_Rs )
+      {
+         short aP3_ErrCode;
+         execute(aP0_Session, aP1_UserId, out aP2_Rs,  out aP3_ErrCode);
+         return aP3_ErrCode ;
+      }
+
+      void executePrivate( )
+      {
+         AVErrCode = WFData.NotSupported;
+      }
+
+      public override void cleanup( )
+      {
+         if ( IsMain )
+         {
+            context.CommitDataStores();
+            context.CloseConnections();
+         }
+         exitApplication();
+      }
+
+      public override void initialize( )
+      {
+         AVRs = new GxObjectCollection();
+         AVErrCode = 0;
+      }
+
+      private string AVSession ;
+      private string AVUserId ;
+      private IGxCollection AVRs ;
+      private short AVErrCode ;
+   }
+
+}

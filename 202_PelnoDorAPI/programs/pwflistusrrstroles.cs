@@ -1,0 +1,85 @@
+using System;
+using System.Collections.Generic;
+using System.Text;
+using GeneXus.Application;
+using GeneXus.Data.NTier;
+using GeneXus.Procedure;
+using GeneXus.Utils;
+using PelnoDor.Programs.Common;
+namespace PelnoDor.Programs
+{
+   /// <summary>Not in this engine stand-in (see the README): answers NotSupported.</summary>
+   public class pwflistusrrstroles : GXProcedure
+   {
+      public pwflistusrrstroles( )
+      {
+         context = new GxContext( );
+         DataStoreUtil.LoadDataStores( context);
+         IsMain = true;
+      }
+
+      public pwflistusrrstroles( IGxContext context )
+      {
+         this.context = context;
+         IsMain = false;
+      }
+
+      public void execute( string aP0_Session ,
+                           string aP1_UserId ,
+                           string aP2_OrganizationalunitOrganizationalUnitDefinitionName ,
+                           string aP3_OrganizationalunitName ,
+                           out IGxCollection aP4_Rstrols ,
+                           out short aP5_ErrCode )
+      {
+         this.AVSession = aP0_Session;
+         this.AVUserId = aP1_UserId;
+         this.AVOrganizationalunitOrganizationalUnitDefinitionName = aP2_OrganizationalunitOrganizationalUnitDefinitionName;
+         this.AVOrganizationalunitName = aP3_OrganizationalunitName;
+         initialize();
+         executePrivate();
+         cleanup();
+         aP4_Rstrols=this.AVRstrols;
+         aP5_ErrCode=this.AVErrCode;
+      }
+
+      public short executeUdp( string aP0_Session ,
+                           string aP1_UserId ,
+                           string aP2_OrganizationalunitOrganizationalUnitDefinitionName ,
+                           string aP3_OrganizationalunitName ,
+                           out IGxCollection aP4_Rstrols )
+      {
+         short aP5_ErrCode;
+         execute(aP0_Session, aP1_UserId, aP2_OrganizationalunitOrganizationalUnitDefinitionName, aP3_OrganizationalunitName, out aP4_Rstrols,  out aP5_ErrCode);
+         return aP5_ErrCode ;
+      }
+
+      void executePrivate( )
+      {
+         AVErrCode = WFData.NotSupported;
+      }
+
+      public override void cleanup( )
+      {
+         if ( IsMain )
+         {
+            context.CommitDataStores();
+            context.CloseConnections();
+         }
+         exitApplication();
+      }
+
+      public override void initialize( )
+      {
+         AVRstrols = new GxObjectCollection();
+         AVErrCode = 0;
+      }
+
+      private string AVSession ;
+      private string AVUserId ;
+      private string AVOrganizationalunitOrganizationalUnitDefinitionName ;
+      private string AVOrganizationalunitName ;
+      private IGxCollection AVRstrols ;
+      private short AVErrCode ;
+   }
+
+}

@@ -1,0 +1,80 @@
+using System;
+using System.Collections.Generic;
+using System.Text;
+using GeneXus.Application;
+using GeneXus.Data.NTier;
+using GeneXus.Procedure;
+using GeneXus.Utils;
+using PelnoDor.Programs.Common;
+namespace PelnoDor.Programs
+{
+   /// <summary>Not in this engine stand-in (see the README): answers NotSupported.</summary>
+   public class pwfrenamedocument : GXProcedure
+   {
+      public pwfrenamedocument( )
+      {
+         context = new GxContext( );
+         DataStoreUtil.LoadDataStores( context);
+         IsMain = true;
+      }
+
+      public pwfrenamedocument( IGxContext context )
+      {
+         this.context = context;
+         IsMain = false;
+      }
+
+      public void execute( string aP0_Session ,
+                           long aP1_DocumentInstanceId ,
+                           int aP2_DocumentInstanceVersion ,
+                           string aP3_Name ,
+                           out short aP4_ErrCode )
+      {
+         this.AVSession = aP0_Session;
+         this.AVDocumentInstanceId = aP1_DocumentInstanceId;
+         this.AVDocumentInstanceVersion = aP2_DocumentInstanceVersion;
+         this.AVName = aP3_Name;
+         initialize();
+         executePrivate();
+         cleanup();
+         aP4_ErrCode=this.AVErrCode;
+      }
+
+      public short executeUdp( string aP0_Session ,
+                           long aP1_DocumentInstanceId ,
+                           int aP2_DocumentInstanceVersion ,
+                           string aP3_Name )
+      {
+         short aP4_ErrCode;
+         execute(aP0_Session, aP1_DocumentInstanceId, aP2_DocumentInstanceVersion, aP3_Name,  out aP4_ErrCode);
+         return aP4_ErrCode ;
+      }
+
+      void executePrivate( )
+      {
+         AVErrCode = WFData.NotSupported;
+      }
+
+      public override void cleanup( )
+      {
+         if ( IsMain )
+         {
+            context.CommitDataStores();
+            context.CloseConnections();
+         }
+         exitApplication();
+      }
+
+      public override void initialize( )
+      {
+         AVErrCode = 0;
+      }
+
+      private string AVSession ;
+      private long AVDocumentInstanceId ;
+      private int AVDocumentInstanceVersion ;
+      private string AVName ;
+      private short AVErrCode ;
+   }
+
+}

@@ -1,0 +1,77 @@
+using System;
+using System.Collections.Generic;
+using System.Text;
+using GeneXus.Application;
+using GeneXus.Data.NTier;
+using GeneXus.Procedure;
+using GeneXus.Utils;
+using PelnoDor.Programs.Common;
+namespace PelnoDor.Programs
+{
+   /// <summary>Not in this engine stand-in (see the README): answers NotSupported.</summary>
+   public class pwfworkitemgetattributebyname : GXProcedure
+   {
+      public pwfworkitemgetattributebyname( )
+      {
+         context = new GxContext( );
+         DataStoreUtil.LoadDataStores( context);
+         IsMain = true;
+      }
+
+      public pwfworkitemgetattributebyname( IGxContext context )
+      {
+         this.context = context;
+         IsMain = false;
+      }
+
+      public void execute( long aP0_WorkitemId ,
+                           string aP1_Name ,
+                           out SdtWFSDTAttributes_WFSDTAttribute aP2_Att ,
+                           out short aP3_ErrCode )
+      {
+         this.AVWorkitemId = aP0_WorkitemId;
+         this.AVName = aP1_Name;
+         initialize();
+         executePrivate();
+         cleanup();
+         aP2_Att=this.AVAtt;
+         aP3_ErrCode=this.AVErrCode;
+      }
+
+      public short executeUdp( long aP0_WorkitemId ,
+                           string aP1_Name ,
+                           out SdtWFSDTAttributes_WFSDTAttribute aP2_Att )
+      {
+         short aP3_ErrCode;
+         execute(aP0_WorkitemId, aP1_Name, out aP2_Att,  out aP3_ErrCode);
+         return aP3_ErrCode ;
+      }
+
+      void executePrivate( )
+      {
+         AVErrCode = WFData.NotSupported;
+      }
+
+      public override void cleanup( )
+      {
+         if ( IsMain )
+         {
+            context.CommitDataStores();
+            context.CloseConnections();
+         }
+         exitApplication();
+      }
+
+      public override void initialize( )
+      {
+         AVAtt = new SdtWFSDTAttributes_WFSDTAttribute(context);
+         AVErrCode = 0;
+      }
+
+      private long AVWorkitemId ;
+      private string AVName ;
+      private SdtWFSDTAttributes_WFSDTAttribute AVAtt ;
+      private short AVErrCode ;
+   }
+
+}
