@@ -8,7 +8,7 @@ using GeneXus.Utils;
 using PelnoDor.Programs.Common;
 namespace PelnoDor.Programs
 {
-   /// <summary>Not in this engine stand-in (see the README): answers NotSupported.</summary>
+   /// <summary>Offers an activity to a role.</summary>
    public class pwfactivityassignrole : GXProcedure
    {
       public pwfactivityassignrole( )
@@ -49,7 +49,8 @@ namespace PelnoDor.Programs
 
       void executePrivate( )
       {
-         AVErrCode = WFData.NotSupported;
+         WFData.Execute(context, "REPLACE INTO wftaskrole (prcdefid, taskid, roleid) VALUES (@p0, @p1, @p2)", AVProcessDefinitionId, AVActivityId, AVRoleId);
+         AVErrCode = WFData.Ok;
       }
 
       public override void cleanup( )

@@ -8,7 +8,7 @@ using GeneXus.Utils;
 using PelnoDor.Programs.Common;
 namespace PelnoDor.Programs
 {
-   /// <summary>Not in this engine stand-in (see the README): answers NotSupported.</summary>
+   /// <summary>Stops offering an activity to a role.</summary>
    public class pwfactivityunassignrole : GXProcedure
    {
       public pwfactivityunassignrole( )
@@ -49,7 +49,8 @@ namespace PelnoDor.Programs
 
       void executePrivate( )
       {
-         AVErrCode = WFData.NotSupported;
+         int n = WFData.Execute(context, "DELETE FROM wftaskrole WHERE prcdefid = @p0 AND taskid = @p1 AND roleid = @p2", AVProcessDefinitionId, AVActivityId, AVRoleId);
+         AVErrCode = n == 0 ? WFData.NotFound : WFData.Ok;
       }
 
       public override void cleanup( )

@@ -8,7 +8,7 @@ using GeneXus.Utils;
 using PelnoDor.Programs.Common;
 namespace PelnoDor.Programs
 {
-   /// <summary>Not in this engine stand-in (see the README): answers NotSupported.</summary>
+   /// <summary>Checks a session handle and gives the user who opened it.</summary>
    public class pwfcsh : GXProcedure
    {
       public pwfcsh( )
@@ -46,7 +46,9 @@ namespace PelnoDor.Programs
 
       void executePrivate( )
       {
-         AVErrCode = WFData.NotSupported;
+         object user = WFData.Scalar(context, "SELECT userid FROM wfsession WHERE sessionid = @p0", AVSession);
+         AVErrCode = user == null ? WFData.InvalidSession : WFData.Ok;
+         AVUser = WFData.Str(user);
       }
 
       public override void cleanup( )

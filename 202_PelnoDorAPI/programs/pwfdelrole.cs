@@ -8,7 +8,7 @@ using GeneXus.Utils;
 using PelnoDor.Programs.Common;
 namespace PelnoDor.Programs
 {
-   /// <summary>Not in this engine stand-in (see the README): answers NotSupported.</summary>
+   /// <summary>Removes a role from the organizational model, with its users' memberships and its activities' offers.</summary>
    public class pwfdelrole : GXProcedure
    {
       public pwfdelrole( )
@@ -46,7 +46,20 @@ namespace PelnoDor.Programs
 
       void executePrivate( )
       {
-         AVErrCode = WFData.NotSupported;
+         AVErrCode = WFData.CheckSession(context, AVSession);
+         if ( AVErrCode != WFData.Ok )
+         {
+            return;
+         }
+         int n = WFData.Execute(context, "DELETE FROM wfrole WHERE roleid = @p0", AVId);
+         if ( n == 0 )
+         {
+            AVErrCode = WFData.NotFound;
+            return;
+         }
+         WFData.Execute(context, "DELETE FROM wfuserrole WHERE roleid = @p0", AVId);
+         WFData.Execute(context, "DELETE FROM wftaskrole WHERE roleid = @p0", AVId);
+         WFData.Execute(context, "UPDATE wfrole SET parentroleid = 0 WHERE parentroleid = @p0", AVId);
       }
 
       public override void cleanup( )

@@ -8,7 +8,7 @@ using GeneXus.Utils;
 using PelnoDor.Programs.Common;
 namespace PelnoDor.Programs
 {
-   /// <summary>Not in this engine stand-in (see the README): throws NotSupportedException.</summary>
+   /// <summary>Sets the session's documentsenabled flag.</summary>
    public class pwfdtdrsetenbdocs : GXProcedure
    {
       public pwfdtdrsetenbdocs( )
@@ -36,7 +36,7 @@ namespace PelnoDor.Programs
 
       void executePrivate( )
       {
-         throw new NotSupportedException( "pwfdtdrsetenbdocs is not in the workflow engine's programs of this build." );
+         WFData.Execute(context, "UPDATE wfsession SET documentsenabled = @p0 WHERE sessionid = @p1", AVEnable, AVSession);
       }
 
       public override void cleanup( )

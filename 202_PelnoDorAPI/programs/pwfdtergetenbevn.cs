@@ -8,7 +8,7 @@ using GeneXus.Utils;
 using PelnoDor.Programs.Common;
 namespace PelnoDor.Programs
 {
-   /// <summary>Not in this engine stand-in (see the README): throws NotSupportedException.</summary>
+   /// <summary>Gives the session's eventsenabled flag.</summary>
    public class pwfdtergetenbevn : GXProcedure
    {
       public pwfdtergetenbevn( )
@@ -43,7 +43,7 @@ namespace PelnoDor.Programs
 
       void executePrivate( )
       {
-         throw new NotSupportedException( "pwfdtergetenbevn is not in the workflow engine's programs of this build." );
+         AVEn = WFData.Short(WFData.Scalar(context, "SELECT eventsenabled FROM wfsession WHERE sessionid = @p0", AVSession));
       }
 
       public override void cleanup( )

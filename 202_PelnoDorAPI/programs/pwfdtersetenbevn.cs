@@ -8,7 +8,7 @@ using GeneXus.Utils;
 using PelnoDor.Programs.Common;
 namespace PelnoDor.Programs
 {
-   /// <summary>Not in this engine stand-in (see the README): throws NotSupportedException.</summary>
+   /// <summary>Sets the session's eventsenabled flag.</summary>
    public class pwfdtersetenbevn : GXProcedure
    {
       public pwfdtersetenbevn( )
@@ -36,7 +36,7 @@ namespace PelnoDor.Programs
 
       void executePrivate( )
       {
-         throw new NotSupportedException( "pwfdtersetenbevn is not in the workflow engine's programs of this build." );
+         WFData.Execute(context, "UPDATE wfsession SET eventsenabled = @p0 WHERE sessionid = @p1", AVEnable, AVSession);
       }
 
       public override void cleanup( )

@@ -8,7 +8,7 @@ using GeneXus.Utils;
 using PelnoDor.Programs.Common;
 namespace PelnoDor.Programs
 {
-   /// <summary>Not in this engine stand-in (see the README): answers NotSupported.</summary>
+   /// <summary>Adds a role to the organizational model.</summary>
    public class pwfdtomaddrole : GXProcedure
    {
       public pwfdtomaddrole( )
@@ -49,7 +49,17 @@ namespace PelnoDor.Programs
 
       void executePrivate( )
       {
-         AVErrCode = WFData.NotSupported;
+         AVErrCode = WFData.CheckSession(context, AVSession);
+         if ( AVErrCode != WFData.Ok )
+         {
+            return;
+         }
+         if ( WFData.Exists(context, "SELECT 1 FROM wfrole WHERE rolename = @p0", AVName) )
+         {
+            AVErrCode = WFData.AlreadyExists;
+            return;
+         }
+         AVRoleId = (int)WFData.Insert(context, "INSERT INTO wfrole (rolename, roleguid) VALUES (@p0, @p1)", AVName, Guid.NewGuid().ToString());
       }
 
       public override void cleanup( )

@@ -8,7 +8,7 @@ using GeneXus.Utils;
 using PelnoDor.Programs.Common;
 namespace PelnoDor.Programs
 {
-   /// <summary>Not in this engine stand-in (see the README): answers NotSupported.</summary>
+   /// <summary>Adds a user to the organizational model.</summary>
    public class pwfdtomadduser : GXProcedure
    {
       public pwfdtomadduser( )
@@ -61,7 +61,18 @@ namespace PelnoDor.Programs
 
       void executePrivate( )
       {
-         AVErrCode = WFData.NotSupported;
+         AVErrCode = WFData.CheckSession(context, AVSession);
+         if ( AVErrCode != WFData.Ok )
+         {
+            return;
+         }
+         if ( WFData.Exists(context, "SELECT 1 FROM wfuser WHERE userid = @p0", AVId) )
+         {
+            AVErrCode = WFData.AlreadyExists;
+            return;
+         }
+         WFData.Execute(context, "INSERT INTO wfuser (userid, username, email, password, accesslevel) VALUES (@p0, @p1, @p2, @p3, @p4)", AVId, AVName, AVEmail, AVPassword, AVAccessLevel);
+         AVUserId = AVId;
       }
 
       public override void cleanup( )

@@ -8,7 +8,7 @@ using GeneXus.Utils;
 using PelnoDor.Programs.Common;
 namespace PelnoDor.Programs
 {
-   /// <summary>Not in this engine stand-in (see the README): answers NotSupported.</summary>
+   /// <summary>Finds a user by userid.</summary>
    public class pwfdtomgetusrbyid : GXProcedure
    {
       public pwfdtomgetusrbyid( )
@@ -49,7 +49,14 @@ namespace PelnoDor.Programs
 
       void executePrivate( )
       {
-         AVErrCode = WFData.NotSupported;
+         AVErrCode = WFData.CheckSession(context, AVSession);
+         if ( AVErrCode != WFData.Ok )
+         {
+            return;
+         }
+         object id = WFData.Scalar(context, "SELECT userid FROM wfuser WHERE userid = @p0", AVId);
+         AVErrCode = id == null ? WFData.NotFound : WFData.Ok;
+         AVUserId = WFData.Str(id);
       }
 
       public override void cleanup( )

@@ -8,7 +8,7 @@ using GeneXus.Utils;
 using PelnoDor.Programs.Common;
 namespace PelnoDor.Programs
 {
-   /// <summary>Not in this engine stand-in (see the README): answers NotSupported.</summary>
+   /// <summary>Removes a user from the organizational model, with the user's roles and sessions.</summary>
    public class pwfdtomremuser : GXProcedure
    {
       public pwfdtomremuser( )
@@ -46,7 +46,19 @@ namespace PelnoDor.Programs
 
       void executePrivate( )
       {
-         AVErrCode = WFData.NotSupported;
+         AVErrCode = WFData.CheckSession(context, AVSession);
+         if ( AVErrCode != WFData.Ok )
+         {
+            return;
+         }
+         int n = WFData.Execute(context, "DELETE FROM wfuser WHERE userid = @p0", AVId);
+         if ( n == 0 )
+         {
+            AVErrCode = WFData.NotFound;
+            return;
+         }
+         WFData.Execute(context, "DELETE FROM wfuserrole WHERE userid = @p0", AVId);
+         WFData.Execute(context, "DELETE FROM wfsession WHERE userid = @p0", AVId);
       }
 
       public override void cleanup( )

@@ -8,7 +8,7 @@ using GeneXus.Utils;
 using PelnoDor.Programs.Common;
 namespace PelnoDor.Programs
 {
-   /// <summary>Not in this engine stand-in (see the README): answers NotSupported.</summary>
+   /// <summary>Aborts a process instance that has not ended, and its open work items.</summary>
    public class pwfdtpiabort : GXProcedure
    {
       public pwfdtpiabort( )
@@ -43,7 +43,20 @@ namespace PelnoDor.Programs
 
       void executePrivate( )
       {
-         AVErrCode = WFData.NotSupported;
+         object state = WFData.Scalar(context, "SELECT prcinststate FROM wfprocessinstance WHERE prcinstid = @p0", AVProcessInstanceId);
+         if ( state == null )
+         {
+            AVErrCode = WFData.NotFound;
+            return;
+         }
+         if ( WFData.Str(state) == WFData.StateCompleted || WFData.Str(state) == WFData.StateAborted )
+         {
+            AVErrCode = WFData.InvalidState;
+            return;
+         }
+         WFData.SetInstanceState(context, AVProcessInstanceId, WFData.Str(state), WFData.StateAborted);
+         WFData.Execute(context, "UPDATE wfworkitem SET workitemstate = @p0, ended = @p1 WHERE prcinstid = @p2 AND workitemstate = @p3", WFData.StateAborted, DateTime.Now, AVProcessInstanceId, WFData.StateNew);
+         AVErrCode = WFData.Ok;
       }
 
       public override void cleanup( )

@@ -8,7 +8,7 @@ using GeneXus.Utils;
 using PelnoDor.Programs.Common;
 namespace PelnoDor.Programs
 {
-   /// <summary>Not in this engine stand-in (see the README): answers NotSupported.</summary>
+   /// <summary>Assigns the open work item of the activity given ("definition@activity") of a process instance to a user.</summary>
    public class pwfdtpiassworkitem : GXProcedure
    {
       public pwfdtpiassworkitem( )
@@ -49,7 +49,8 @@ namespace PelnoDor.Programs
 
       void executePrivate( )
       {
-         AVErrCode = WFData.NotSupported;
+         int n = WFData.Execute(context, "UPDATE wfworkitem SET participantid = @p0 WHERE prcinstid = @p1 AND taskid = @p2 AND workitemstate = @p3", AVUserId, AVProcessInstanceId, short.Parse(AVActivityId.Split('@')[1]), WFData.StateNew);
+         AVErrCode = n == 0 ? WFData.NotFound : WFData.Ok;
       }
 
       public override void cleanup( )

@@ -8,7 +8,7 @@ using GeneXus.Utils;
 using PelnoDor.Programs.Common;
 namespace PelnoDor.Programs
 {
-   /// <summary>Not in this engine stand-in (see the README): answers NotSupported.</summary>
+   /// <summary>Sets the state of a process instance.</summary>
    public class pwfdtpichgstate : GXProcedure
    {
       public pwfdtpichgstate( )
@@ -46,7 +46,19 @@ namespace PelnoDor.Programs
 
       void executePrivate( )
       {
-         AVErrCode = WFData.NotSupported;
+         object state = WFData.Scalar(context, "SELECT prcinststate FROM wfprocessinstance WHERE prcinstid = @p0", AVProcessInstanceId);
+         if ( state == null )
+         {
+            AVErrCode = WFData.NotFound;
+            return;
+         }
+         if ( false )
+         {
+            AVErrCode = WFData.InvalidState;
+            return;
+         }
+         WFData.SetInstanceState(context, AVProcessInstanceId, WFData.Str(state), AVState);
+         AVErrCode = WFData.Ok;
       }
 
       public override void cleanup( )

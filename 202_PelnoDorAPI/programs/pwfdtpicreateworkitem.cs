@@ -8,7 +8,7 @@ using GeneXus.Utils;
 using PelnoDor.Programs.Common;
 namespace PelnoDor.Programs
 {
-   /// <summary>Not in this engine stand-in (see the README): answers NotSupported.</summary>
+   /// <summary>Opens a work item of the activity given ("definition@activity") in a running process instance.</summary>
    public class pwfdtpicreateworkitem : GXProcedure
    {
       public pwfdtpicreateworkitem( )
@@ -49,7 +49,19 @@ namespace PelnoDor.Programs
 
       void executePrivate( )
       {
-         AVErrCode = WFData.NotSupported;
+         List<object[]> rows = WFData.Rows(context, "SELECT prcdefid, prcinststate FROM wfprocessinstance WHERE prcinstid = @p0", AVProcessInstanceId);
+         if ( rows.Count == 0 )
+         {
+            AVErrCode = WFData.NotFound;
+            return;
+         }
+         if ( WFData.Str(rows[0][1]) != WFData.StateRunning )
+         {
+            AVErrCode = WFData.InvalidState;
+            return;
+         }
+         AVWorkitemId = WFData.CreateWorkitem(context, AVProcessInstanceId, WFData.Int(rows[0][0]), short.Parse(AVActivityId.Split('@')[1]), 0);
+         AVErrCode = WFData.Ok;
       }
 
       public override void cleanup( )

@@ -8,7 +8,7 @@ using GeneXus.Utils;
 using PelnoDor.Programs.Common;
 namespace PelnoDor.Programs
 {
-   /// <summary>Not in this engine stand-in (see the README): answers NotSupported.</summary>
+   /// <summary>Gives the (first) value of a relevant datum of a process instance.</summary>
    public class pwfdtpigetappdatabyname : GXProcedure
    {
       public pwfdtpigetappdatabyname( )
@@ -49,7 +49,9 @@ namespace PelnoDor.Programs
 
       void executePrivate( )
       {
-         AVErrCode = WFData.NotSupported;
+         object value = WFData.Scalar(context, "SELECT appdatavalue FROM wfappdata WHERE prcinstid = @p0 AND appdataname = @p1 ORDER BY appdataindex LIMIT 1", AVProcessInstanceId, AVName);
+         AVErrCode = value == null ? WFData.NotFound : WFData.Ok;
+         AVVal = WFData.Str(value);
       }
 
       public override void cleanup( )

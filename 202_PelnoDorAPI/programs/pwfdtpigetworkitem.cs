@@ -8,7 +8,7 @@ using GeneXus.Utils;
 using PelnoDor.Programs.Common;
 namespace PelnoDor.Programs
 {
-   /// <summary>Not in this engine stand-in (see the README): answers NotSupported.</summary>
+   /// <summary>Gives the latest work item of the activity given ("definition@activity") in a process instance.</summary>
    public class pwfdtpigetworkitem : GXProcedure
    {
       public pwfdtpigetworkitem( )
@@ -49,7 +49,9 @@ namespace PelnoDor.Programs
 
       void executePrivate( )
       {
-         AVErrCode = WFData.NotSupported;
+         object id = WFData.Scalar(context, "SELECT MAX(workitemid) FROM wfworkitem WHERE prcinstid = @p0 AND taskid = @p1", AVProcessInstanceId, short.Parse(AVActivityId.Split('@')[1]));
+         AVErrCode = id == null ? WFData.NotFound : WFData.Ok;
+         AVWorkitemId = WFData.Long(id);
       }
 
       public override void cleanup( )

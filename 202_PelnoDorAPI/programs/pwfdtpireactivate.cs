@@ -8,7 +8,7 @@ using GeneXus.Utils;
 using PelnoDor.Programs.Common;
 namespace PelnoDor.Programs
 {
-   /// <summary>Not in this engine stand-in (see the README): answers NotSupported.</summary>
+   /// <summary>Runs an ended process instance again from the activity given ("definition@activity").</summary>
    public class pwfdtpireactivate : GXProcedure
    {
       public pwfdtpireactivate( )
@@ -46,7 +46,21 @@ namespace PelnoDor.Programs
 
       void executePrivate( )
       {
-         AVErrCode = WFData.NotSupported;
+         List<object[]> rows = WFData.Rows(context, "SELECT prcdefid, prcinststate FROM wfprocessinstance WHERE prcinstid = @p0", AVProcessInstanceId);
+         if ( rows.Count == 0 )
+         {
+            AVErrCode = WFData.NotFound;
+            return;
+         }
+         string state = WFData.Str(rows[0][1]);
+         if ( state != WFData.StateCompleted && state != WFData.StateAborted )
+         {
+            AVErrCode = WFData.InvalidState;
+            return;
+         }
+         WFData.SetInstanceState(context, AVProcessInstanceId, state, WFData.StateRunning);
+         WFData.CreateWorkitem(context, AVProcessInstanceId, WFData.Int(rows[0][0]), short.Parse(AVActivityId.Split('@')[1]), 0);
+         AVErrCode = WFData.Ok;
       }
 
       public override void cleanup( )

@@ -8,7 +8,7 @@ using GeneXus.Utils;
 using PelnoDor.Programs.Common;
 namespace PelnoDor.Programs
 {
-   /// <summary>Not in this engine stand-in (see the README): throws NotSupportedException.</summary>
+   /// <summary>Sets the calendarid of a process instance.</summary>
    public class pwfdtpisetcal : GXProcedure
    {
       public pwfdtpisetcal( )
@@ -36,7 +36,7 @@ namespace PelnoDor.Programs
 
       void executePrivate( )
       {
-         throw new NotSupportedException( "pwfdtpisetcal is not in the workflow engine's programs of this build." );
+         WFData.Execute(context, "UPDATE wfprocessinstance SET calendarid = @p0 WHERE prcinstid = @p1", AVCalendarId, AVProcessInstanceId);
       }
 
       public override void cleanup( )

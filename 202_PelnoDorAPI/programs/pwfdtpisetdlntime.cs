@@ -8,7 +8,7 @@ using GeneXus.Utils;
 using PelnoDor.Programs.Common;
 namespace PelnoDor.Programs
 {
-   /// <summary>Not in this engine stand-in (see the README): throws NotSupportedException.</summary>
+   /// <summary>Sets the deadlinetime of a process instance.</summary>
    public class pwfdtpisetdlntime : GXProcedure
    {
       public pwfdtpisetdlntime( )
@@ -36,7 +36,7 @@ namespace PelnoDor.Programs
 
       void executePrivate( )
       {
-         throw new NotSupportedException( "pwfdtpisetdlntime is not in the workflow engine's programs of this build." );
+         WFData.Execute(context, "UPDATE wfprocessinstance SET deadlinetime = @p0 WHERE prcinstid = @p1", WFData.DbDate(AVDeadline), AVProcessInstanceId);
       }
 
       public override void cleanup( )

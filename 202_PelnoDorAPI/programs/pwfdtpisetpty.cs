@@ -8,7 +8,7 @@ using GeneXus.Utils;
 using PelnoDor.Programs.Common;
 namespace PelnoDor.Programs
 {
-   /// <summary>Not in this engine stand-in (see the README): throws NotSupportedException.</summary>
+   /// <summary>Sets the priority of a process instance.</summary>
    public class pwfdtpisetpty : GXProcedure
    {
       public pwfdtpisetpty( )
@@ -36,7 +36,9 @@ namespace PelnoDor.Programs
 
       void executePrivate( )
       {
-         throw new NotSupportedException( "pwfdtpisetpty is not in the workflow engine's programs of this build." );
+         string old = WFData.Str(WFData.Scalar(context, "SELECT priority FROM wfprocessinstance WHERE prcinstid = @p0", AVProcessInstanceId));
+         WFData.Execute(context, "UPDATE wfprocessinstance SET priority = @p0 WHERE prcinstid = @p1", AVPriority, AVProcessInstanceId);
+         WFData.LogEvent(context, WFData.EventPriorityChange, AVProcessInstanceId.ToString(), 1, "", "", old, AVPriority.ToString());
       }
 
       public override void cleanup( )

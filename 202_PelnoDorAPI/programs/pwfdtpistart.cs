@@ -8,7 +8,7 @@ using GeneXus.Utils;
 using PelnoDor.Programs.Common;
 namespace PelnoDor.Programs
 {
-   /// <summary>Not in this engine stand-in (see the README): answers NotSupported.</summary>
+   /// <summary>Starts a new process instance: it runs, and a work item is opened for each initial activity of its process definition.</summary>
    public class pwfdtpistart : GXProcedure
    {
       public pwfdtpistart( )
@@ -43,7 +43,24 @@ namespace PelnoDor.Programs
 
       void executePrivate( )
       {
-         AVErrCode = WFData.NotSupported;
+         List<object[]> rows = WFData.Rows(context, "SELECT prcdefid, prcinststate FROM wfprocessinstance WHERE prcinstid = @p0", AVProcessInstanceId);
+         if ( rows.Count == 0 )
+         {
+            AVErrCode = WFData.NotFound;
+            return;
+         }
+         if ( WFData.Str(rows[0][1]) != WFData.StateNew )
+         {
+            AVErrCode = WFData.InvalidState;
+            return;
+         }
+         int definition = WFData.Int(rows[0][0]);
+         WFData.SetInstanceState(context, AVProcessInstanceId, WFData.StateNew, WFData.StateRunning);
+         foreach ( object[] task in WFData.Rows(context, "SELECT taskid FROM wftask WHERE prcdefid = @p0 AND initial = 1 ORDER BY taskid", definition) )
+         {
+            WFData.CreateWorkitem(context, AVProcessInstanceId, definition, WFData.Short(task[0]), 0);
+         }
+         AVErrCode = WFData.Ok;
       }
 
       public override void cleanup( )

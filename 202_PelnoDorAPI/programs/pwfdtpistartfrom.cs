@@ -8,7 +8,7 @@ using GeneXus.Utils;
 using PelnoDor.Programs.Common;
 namespace PelnoDor.Programs
 {
-   /// <summary>Not in this engine stand-in (see the README): answers NotSupported.</summary>
+   /// <summary>Starts a new process instance at the activity given ("definition@activity") instead of the initial ones.</summary>
    public class pwfdtpistartfrom : GXProcedure
    {
       public pwfdtpistartfrom( )
@@ -46,7 +46,21 @@ namespace PelnoDor.Programs
 
       void executePrivate( )
       {
-         AVErrCode = WFData.NotSupported;
+         List<object[]> rows = WFData.Rows(context, "SELECT prcdefid, prcinststate FROM wfprocessinstance WHERE prcinstid = @p0", AVProcessInstanceId);
+         if ( rows.Count == 0 )
+         {
+            AVErrCode = WFData.NotFound;
+            return;
+         }
+         if ( WFData.Str(rows[0][1]) != WFData.StateNew )
+         {
+            AVErrCode = WFData.InvalidState;
+            return;
+         }
+         short task = short.Parse(AVActivityId.Split('@')[1]);
+         WFData.SetInstanceState(context, AVProcessInstanceId, WFData.StateNew, WFData.StateRunning);
+         WFData.CreateWorkitem(context, AVProcessInstanceId, WFData.Int(rows[0][0]), task, 0);
+         AVErrCode = WFData.Ok;
       }
 
       public override void cleanup( )

@@ -8,7 +8,7 @@ using GeneXus.Utils;
 using PelnoDor.Programs.Common;
 namespace PelnoDor.Programs
 {
-   /// <summary>Not in this engine stand-in (see the README): answers NotSupported.</summary>
+   /// <summary>Suspends a running process instance (its work items leave the worklists).</summary>
    public class pwfdtpisuspend : GXProcedure
    {
       public pwfdtpisuspend( )
@@ -43,7 +43,19 @@ namespace PelnoDor.Programs
 
       void executePrivate( )
       {
-         AVErrCode = WFData.NotSupported;
+         object state = WFData.Scalar(context, "SELECT prcinststate FROM wfprocessinstance WHERE prcinstid = @p0", AVProcessInstanceId);
+         if ( state == null )
+         {
+            AVErrCode = WFData.NotFound;
+            return;
+         }
+         if ( WFData.Str(state) != WFData.StateRunning )
+         {
+            AVErrCode = WFData.InvalidState;
+            return;
+         }
+         WFData.SetInstanceState(context, AVProcessInstanceId, WFData.Str(state), WFData.StateSuspended);
+         AVErrCode = WFData.Ok;
       }
 
       public override void cleanup( )

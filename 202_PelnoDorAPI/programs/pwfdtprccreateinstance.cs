@@ -8,7 +8,7 @@ using GeneXus.Utils;
 using PelnoDor.Programs.Common;
 namespace PelnoDor.Programs
 {
-   /// <summary>Not in this engine stand-in (see the README): answers NotSupported.</summary>
+   /// <summary>Creates a new (not started) instance of an enabled process definition, with the definition's relevant data (constants with their value).</summary>
    public class pwfdtprccreateinstance : GXProcedure
    {
       public pwfdtprccreateinstance( )
@@ -46,7 +46,20 @@ namespace PelnoDor.Programs
 
       void executePrivate( )
       {
-         AVErrCode = WFData.NotSupported;
+         object state = WFData.Scalar(context, "SELECT prcdefstate FROM wfprocessdefinition WHERE prcdefid = @p0", AVProcessDefinitionId);
+         if ( state == null )
+         {
+            AVErrCode = WFData.NotFound;
+            return;
+         }
+         if ( WFData.Str(state) != "E" )
+         {
+            AVErrCode = WFData.InvalidState;
+            return;
+         }
+         AVProcessInstanceId = WFData.Insert(context, "INSERT INTO wfprocessinstance (prcdefid, created, prcinststate) VALUES (@p0, @p1, @p2)", AVProcessDefinitionId, DateTime.Now, WFData.StateNew);
+         WFData.Execute(context, "INSERT INTO wfappdata (prcinstid, appdataname, appdataindex, appdatavalue) SELECT @p0, appdataname, 0, constantvalue FROM wfappdatadef WHERE prcdefid = @p1", AVProcessInstanceId, AVProcessDefinitionId);
+         AVErrCode = WFData.Ok;
       }
 
       public override void cleanup( )

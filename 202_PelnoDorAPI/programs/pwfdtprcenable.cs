@@ -8,7 +8,7 @@ using GeneXus.Utils;
 using PelnoDor.Programs.Common;
 namespace PelnoDor.Programs
 {
-   /// <summary>Not in this engine stand-in (see the README): answers NotSupported.</summary>
+   /// <summary>Sets the state of a process definition (E enabled, D disabled).</summary>
    public class pwfdtprcenable : GXProcedure
    {
       public pwfdtprcenable( )
@@ -43,7 +43,8 @@ namespace PelnoDor.Programs
 
       void executePrivate( )
       {
-         AVErrCode = WFData.NotSupported;
+         int n = WFData.Execute(context, "UPDATE wfprocessdefinition SET prcdefstate = @p0, updated = @p1 WHERE prcdefid = @p2", "E", DateTime.Now, AVProcessId);
+         AVErrCode = n == 0 ? WFData.NotFound : WFData.Ok;
       }
 
       public override void cleanup( )

@@ -8,7 +8,7 @@ using GeneXus.Utils;
 using PelnoDor.Programs.Common;
 namespace PelnoDor.Programs
 {
-   /// <summary>Not in this engine stand-in (see the README): answers NotSupported.</summary>
+   /// <summary>Finds an activity of a process definition by its taskname; the activity goes back as "definition@activity".</summary>
    public class pwfdtprcgetactbyname : GXProcedure
    {
       public pwfdtprcgetactbyname( )
@@ -49,7 +49,9 @@ namespace PelnoDor.Programs
 
       void executePrivate( )
       {
-         AVErrCode = WFData.NotSupported;
+         object id = WFData.Scalar(context, "SELECT taskid FROM wftask WHERE prcdefid = @p0 AND taskname = @p1", AVProcessId, AVName);
+         AVErrCode = id == null ? WFData.NotFound : WFData.Ok;
+         AVActivity = id == null ? "" : AVProcessId.ToString() + "@" + WFData.Short(id).ToString();
       }
 
       public override void cleanup( )

@@ -8,7 +8,7 @@ using GeneXus.Utils;
 using PelnoDor.Programs.Common;
 namespace PelnoDor.Programs
 {
-   /// <summary>Not in this engine stand-in (see the README): throws NotSupportedException.</summary>
+   /// <summary>Gives the name of a role.</summary>
    public class pwfdtrolgetname : GXProcedure
    {
       public pwfdtrolgetname( )
@@ -43,7 +43,7 @@ namespace PelnoDor.Programs
 
       void executePrivate( )
       {
-         throw new NotSupportedException( "pwfdtrolgetname is not in the workflow engine's programs of this build." );
+         AVName = WFData.Str(WFData.Scalar(context, "SELECT rolename FROM wfrole WHERE roleid = @p0", AVRoleId));
       }
 
       public override void cleanup( )

@@ -8,7 +8,7 @@ using GeneXus.Utils;
 using PelnoDor.Programs.Common;
 namespace PelnoDor.Programs
 {
-   /// <summary>Not in this engine stand-in (see the README): throws NotSupportedException.</summary>
+   /// <summary>Gives the parent of a role (0 for none).</summary>
    public class pwfdtrolgetparent : GXProcedure
    {
       public pwfdtrolgetparent( )
@@ -43,7 +43,7 @@ namespace PelnoDor.Programs
 
       void executePrivate( )
       {
-         throw new NotSupportedException( "pwfdtrolgetparent is not in the workflow engine's programs of this build." );
+         AVParentRoleId = WFData.Int(WFData.Scalar(context, "SELECT parentroleid FROM wfrole WHERE roleid = @p0", AVRoleId));
       }
 
       public override void cleanup( )

@@ -8,7 +8,7 @@ using GeneXus.Utils;
 using PelnoDor.Programs.Common;
 namespace PelnoDor.Programs
 {
-   /// <summary>Not in this engine stand-in (see the README): throws NotSupportedException.</summary>
+   /// <summary>Tells whether a role has children.</summary>
    public class pwfdtrolhaschildren : GXProcedure
    {
       public pwfdtrolhaschildren( )
@@ -43,7 +43,7 @@ namespace PelnoDor.Programs
 
       void executePrivate( )
       {
-         throw new NotSupportedException( "pwfdtrolhaschildren is not in the workflow engine's programs of this build." );
+         AVResult = (short)(WFData.Exists(context, "SELECT 1 FROM wfrole WHERE parentroleid = @p0", AVRoleId) ? 1 : 0);
       }
 
       public override void cleanup( )

@@ -8,7 +8,7 @@ using GeneXus.Utils;
 using PelnoDor.Programs.Common;
 namespace PelnoDor.Programs
 {
-   /// <summary>Not in this engine stand-in (see the README): throws NotSupportedException.</summary>
+   /// <summary>Tells whether a role has a parent.</summary>
    public class pwfdtrolhasparent : GXProcedure
    {
       public pwfdtrolhasparent( )
@@ -43,7 +43,7 @@ namespace PelnoDor.Programs
 
       void executePrivate( )
       {
-         throw new NotSupportedException( "pwfdtrolhasparent is not in the workflow engine's programs of this build." );
+         AVResult = (short)(WFData.Int(WFData.Scalar(context, "SELECT parentroleid FROM wfrole WHERE roleid = @p0", AVRoleId)) != 0 ? 1 : 0);
       }
 
       public override void cleanup( )

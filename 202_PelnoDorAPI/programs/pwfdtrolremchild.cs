@@ -8,7 +8,7 @@ using GeneXus.Utils;
 using PelnoDor.Programs.Common;
 namespace PelnoDor.Programs
 {
-   /// <summary>Not in this engine stand-in (see the README): answers NotSupported.</summary>
+   /// <summary>Takes a child role from its parent.</summary>
    public class pwfdtrolremchild : GXProcedure
    {
       public pwfdtrolremchild( )
@@ -46,7 +46,8 @@ namespace PelnoDor.Programs
 
       void executePrivate( )
       {
-         AVErrCode = WFData.NotSupported;
+         int n = WFData.Execute(context, "UPDATE wfrole SET parentroleid = 0 WHERE roleid = @p0 AND parentroleid = @p1", AVChildId, AVRoleId);
+         AVErrCode = n == 0 ? WFData.NotFound : WFData.Ok;
       }
 
       public override void cleanup( )

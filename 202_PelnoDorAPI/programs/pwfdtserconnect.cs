@@ -8,7 +8,7 @@ using GeneXus.Utils;
 using PelnoDor.Programs.Common;
 namespace PelnoDor.Programs
 {
-   /// <summary>Not in this engine stand-in (see the README): answers NotSupported.</summary>
+   /// <summary>Opens a session for a user whose password matches and who is not blocked; the session id goes back in Session.</summary>
    public class pwfdtserconnect : GXProcedure
    {
       public pwfdtserconnect( )
@@ -50,7 +50,20 @@ namespace PelnoDor.Programs
 
       void executePrivate( )
       {
-         AVErrCode = WFData.NotSupported;
+         List<object[]> user = WFData.Rows(context, "SELECT password, blocked FROM wfuser WHERE userid = @p0", AVUser);
+         if ( user.Count == 0 || WFData.Str(user[0][0]) != AVPassword )
+         {
+            AVErrCode = WFData.InvalidLogin;
+            return;
+         }
+         if ( WFData.Short(user[0][1]) == 1 )
+         {
+            AVErrCode = WFData.UserBlocked;
+            return;
+         }
+         AVSession = Guid.NewGuid().ToString();
+         WFData.Execute(context, "INSERT INTO wfsession (sessionid, userid, created) VALUES (@p0, @p1, @p2)", AVSession, AVUser, DateTime.Now);
+         AVErrCode = WFData.Ok;
       }
 
       public override void cleanup( )

@@ -8,7 +8,7 @@ using GeneXus.Utils;
 using PelnoDor.Programs.Common;
 namespace PelnoDor.Programs
 {
-   /// <summary>Not in this engine stand-in (see the README): answers NotSupported.</summary>
+   /// <summary>Tells whether a calendar of that name exists.</summary>
    public class pwfdtsergetcalbyname : GXProcedure
    {
       public pwfdtsergetcalbyname( )
@@ -46,7 +46,12 @@ namespace PelnoDor.Programs
 
       void executePrivate( )
       {
-         AVErrCode = WFData.NotSupported;
+         AVErrCode = WFData.CheckSession(context, AVSession);
+         if ( AVErrCode != WFData.Ok )
+         {
+            return;
+         }
+         AVErrCode = WFData.Exists(context, "SELECT 1 FROM wfcalendar WHERE calendarname = @p0", AVName) ? WFData.Ok : WFData.NotFound;
       }
 
       public override void cleanup( )

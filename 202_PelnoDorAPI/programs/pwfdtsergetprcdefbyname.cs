@@ -8,7 +8,7 @@ using GeneXus.Utils;
 using PelnoDor.Programs.Common;
 namespace PelnoDor.Programs
 {
-   /// <summary>Not in this engine stand-in (see the README): answers NotSupported.</summary>
+   /// <summary>Finds a process definition by its prcdefname (the latest version).</summary>
    public class pwfdtsergetprcdefbyname : GXProcedure
    {
       public pwfdtsergetprcdefbyname( )
@@ -49,7 +49,14 @@ namespace PelnoDor.Programs
 
       void executePrivate( )
       {
-         AVErrCode = WFData.NotSupported;
+         AVErrCode = WFData.CheckSession(context, AVSession);
+         if ( AVErrCode != WFData.Ok )
+         {
+            return;
+         }
+         object id = WFData.Scalar(context, "SELECT prcdefid FROM wfprocessdefinition WHERE prcdefname = @p0 ORDER BY prcdefversion DESC, prcdefid DESC LIMIT 1", AVName);
+         AVErrCode = id == null ? WFData.NotFound : WFData.Ok;
+         AVProcessDefinitionId = WFData.Int(id);
       }
 
       public override void cleanup( )

@@ -8,7 +8,7 @@ using GeneXus.Utils;
 using PelnoDor.Programs.Common;
 namespace PelnoDor.Programs
 {
-   /// <summary>Not in this engine stand-in (see the README): answers NotSupported.</summary>
+   /// <summary>Finds a process instance by its subject (the latest one).</summary>
    public class pwfdtsergetprcinstbysub : GXProcedure
    {
       public pwfdtsergetprcinstbysub( )
@@ -49,7 +49,14 @@ namespace PelnoDor.Programs
 
       void executePrivate( )
       {
-         AVErrCode = WFData.NotSupported;
+         AVErrCode = WFData.CheckSession(context, AVSession);
+         if ( AVErrCode != WFData.Ok )
+         {
+            return;
+         }
+         object id = WFData.Scalar(context, "SELECT prcinstid FROM wfprocessinstance WHERE subject = @p0 ORDER BY prcinstid DESC LIMIT 1", AVSubject);
+         AVErrCode = id == null ? WFData.NotFound : WFData.Ok;
+         AVProcessInstanceId = WFData.Long(id);
       }
 
       public override void cleanup( )

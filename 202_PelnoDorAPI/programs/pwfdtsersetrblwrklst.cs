@@ -8,7 +8,7 @@ using GeneXus.Utils;
 using PelnoDor.Programs.Common;
 namespace PelnoDor.Programs
 {
-   /// <summary>Not in this engine stand-in (see the README): throws NotSupportedException.</summary>
+   /// <summary>Sets the session's autorebuild flag.</summary>
    public class pwfdtsersetrblwrklst : GXProcedure
    {
       public pwfdtsersetrblwrklst( )
@@ -36,7 +36,7 @@ namespace PelnoDor.Programs
 
       void executePrivate( )
       {
-         throw new NotSupportedException( "pwfdtsersetrblwrklst is not in the workflow engine's programs of this build." );
+         WFData.Execute(context, "UPDATE wfsession SET autorebuild = @p0 WHERE sessionid = @p1", AVAutorebuild, AVSession);
       }
 
       public override void cleanup( )

@@ -8,7 +8,7 @@ using GeneXus.Utils;
 using PelnoDor.Programs.Common;
 namespace PelnoDor.Programs
 {
-   /// <summary>Not in this engine stand-in (see the README): answers NotSupported.</summary>
+   /// <summary>Gives a user a role.</summary>
    public class pwfdtusraddrol : GXProcedure
    {
       public pwfdtusraddrol( )
@@ -46,7 +46,8 @@ namespace PelnoDor.Programs
 
       void executePrivate( )
       {
-         AVErrCode = WFData.NotSupported;
+         WFData.Execute(context, "REPLACE INTO wfuserrole (userid, roleid) VALUES (@p0, @p1)", AVUserId, AVRoleId);
+         AVErrCode = WFData.Ok;
       }
 
       public override void cleanup( )

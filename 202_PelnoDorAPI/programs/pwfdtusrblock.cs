@@ -8,7 +8,7 @@ using GeneXus.Utils;
 using PelnoDor.Programs.Common;
 namespace PelnoDor.Programs
 {
-   /// <summary>Not in this engine stand-in (see the README): answers NotSupported.</summary>
+   /// <summary>Blocks a user.</summary>
    public class pwfdtusrblock : GXProcedure
    {
       public pwfdtusrblock( )
@@ -43,7 +43,8 @@ namespace PelnoDor.Programs
 
       void executePrivate( )
       {
-         AVErrCode = WFData.NotSupported;
+         int n = WFData.Execute(context, "UPDATE wfuser SET blocked = 1 WHERE userid = @p0", AVUserId);
+         AVErrCode = n == 0 ? WFData.NotFound : WFData.Ok;
       }
 
       public override void cleanup( )

@@ -8,7 +8,7 @@ using GeneXus.Utils;
 using PelnoDor.Programs.Common;
 namespace PelnoDor.Programs
 {
-   /// <summary>Not in this engine stand-in (see the README): answers NotSupported.</summary>
+   /// <summary>Changes the password of a user who gives the current one.</summary>
    public class pwfdtusrchgpwd : GXProcedure
    {
       public pwfdtusrchgpwd( )
@@ -49,7 +49,14 @@ namespace PelnoDor.Programs
 
       void executePrivate( )
       {
-         AVErrCode = WFData.NotSupported;
+         object current = WFData.Scalar(context, "SELECT password FROM wfuser WHERE userid = @p0", AVUserId);
+         if ( current == null || WFData.Str(current) != AVCurrentPwd )
+         {
+            AVErrCode = WFData.InvalidLogin;
+            return;
+         }
+         WFData.Execute(context, "UPDATE wfuser SET password = @p0 WHERE userid = @p1", AVNewPwd, AVUserId);
+         AVErrCode = WFData.Ok;
       }
 
       public override void cleanup( )

@@ -8,7 +8,7 @@ using GeneXus.Utils;
 using PelnoDor.Programs.Common;
 namespace PelnoDor.Programs
 {
-   /// <summary>Not in this engine stand-in (see the README): throws NotSupportedException.</summary>
+   /// <summary>Gives the password of a user.</summary>
    public class pwfdtusrgetpassword : GXProcedure
    {
       public pwfdtusrgetpassword( )
@@ -43,7 +43,7 @@ namespace PelnoDor.Programs
 
       void executePrivate( )
       {
-         throw new NotSupportedException( "pwfdtusrgetpassword is not in the workflow engine's programs of this build." );
+         AVPassword = WFData.Str(WFData.Scalar(context, "SELECT password FROM wfuser WHERE userid = @p0", AVUserId));
       }
 
       public override void cleanup( )

@@ -8,7 +8,7 @@ using GeneXus.Utils;
 using PelnoDor.Programs.Common;
 namespace PelnoDor.Programs
 {
-   /// <summary>Not in this engine stand-in (see the README): throws NotSupportedException.</summary>
+   /// <summary>Gives the number of open work items assigned to a user.</summary>
    public class pwfdtusrgetwload : GXProcedure
    {
       public pwfdtusrgetwload( )
@@ -43,7 +43,7 @@ namespace PelnoDor.Programs
 
       void executePrivate( )
       {
-         throw new NotSupportedException( "pwfdtusrgetwload is not in the workflow engine's programs of this build." );
+         AVLoad = WFData.Long(WFData.Scalar(context, "SELECT COUNT(*) FROM wfworkitem WHERE participantid = @p0 AND workitemstate = @p1", AVUserId, WFData.StateNew));
       }
 
       public override void cleanup( )

@@ -8,7 +8,7 @@ using GeneXus.Utils;
 using PelnoDor.Programs.Common;
 namespace PelnoDor.Programs
 {
-   /// <summary>Not in this engine stand-in (see the README): throws NotSupportedException.</summary>
+   /// <summary>Tells whether a user has a session open.</summary>
    public class pwfdtusrisconnected : GXProcedure
    {
       public pwfdtusrisconnected( )
@@ -43,7 +43,7 @@ namespace PelnoDor.Programs
 
       void executePrivate( )
       {
-         throw new NotSupportedException( "pwfdtusrisconnected is not in the workflow engine's programs of this build." );
+         AVConnected = (short)(WFData.Exists(context, "SELECT 1 FROM wfsession WHERE userid = @p0", AVUserId) ? 1 : 0);
       }
 
       public override void cleanup( )

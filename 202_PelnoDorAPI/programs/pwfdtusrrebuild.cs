@@ -8,7 +8,7 @@ using GeneXus.Utils;
 using PelnoDor.Programs.Common;
 namespace PelnoDor.Programs
 {
-   /// <summary>Not in this engine stand-in (see the README): answers NotSupported.</summary>
+   /// <summary>Rebuilds the worklist of a user: worklists are read from the work items when asked (pwfgetworklist), so nothing is kept to rebuild; the user must exist.</summary>
    public class pwfdtusrrebuild : GXProcedure
    {
       public pwfdtusrrebuild( )
@@ -43,7 +43,7 @@ namespace PelnoDor.Programs
 
       void executePrivate( )
       {
-         AVErrCode = WFData.NotSupported;
+         AVErrCode = WFData.Exists(context, "SELECT 1 FROM wfuser WHERE userid = @p0", AVUserId) ? WFData.Ok : WFData.NotFound;
       }
 
       public override void cleanup( )

@@ -8,7 +8,7 @@ using GeneXus.Utils;
 using PelnoDor.Programs.Common;
 namespace PelnoDor.Programs
 {
-   /// <summary>Not in this engine stand-in (see the README): answers NotSupported.</summary>
+   /// <summary>Takes a role from a user.</summary>
    public class pwfdtusrremrol : GXProcedure
    {
       public pwfdtusrremrol( )
@@ -46,7 +46,8 @@ namespace PelnoDor.Programs
 
       void executePrivate( )
       {
-         AVErrCode = WFData.NotSupported;
+         int n = WFData.Execute(context, "DELETE FROM wfuserrole WHERE userid = @p0 AND roleid = @p1", AVUserId, AVRoleId);
+         AVErrCode = n == 0 ? WFData.NotFound : WFData.Ok;
       }
 
       public override void cleanup( )

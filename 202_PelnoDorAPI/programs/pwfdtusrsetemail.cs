@@ -8,7 +8,7 @@ using GeneXus.Utils;
 using PelnoDor.Programs.Common;
 namespace PelnoDor.Programs
 {
-   /// <summary>Not in this engine stand-in (see the README): throws NotSupportedException.</summary>
+   /// <summary>Sets the email of a user.</summary>
    public class pwfdtusrsetemail : GXProcedure
    {
       public pwfdtusrsetemail( )
@@ -36,7 +36,7 @@ namespace PelnoDor.Programs
 
       void executePrivate( )
       {
-         throw new NotSupportedException( "pwfdtusrsetemail is not in the workflow engine's programs of this build." );
+         WFData.Execute(context, "UPDATE wfuser SET email = @p0 WHERE userid = @p1", AVEmail, AVUserId);
       }
 
       public override void cleanup( )

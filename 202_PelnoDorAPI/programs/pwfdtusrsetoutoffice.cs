@@ -8,7 +8,7 @@ using GeneXus.Utils;
 using PelnoDor.Programs.Common;
 namespace PelnoDor.Programs
 {
-   /// <summary>Not in this engine stand-in (see the README): throws NotSupportedException.</summary>
+   /// <summary>Sets the outofoffice of a user.</summary>
    public class pwfdtusrsetoutoffice : GXProcedure
    {
       public pwfdtusrsetoutoffice( )
@@ -36,7 +36,7 @@ namespace PelnoDor.Programs
 
       void executePrivate( )
       {
-         throw new NotSupportedException( "pwfdtusrsetoutoffice is not in the workflow engine's programs of this build." );
+         WFData.Execute(context, "UPDATE wfuser SET outofoffice = @p0 WHERE userid = @p1", AVOutofoffice, AVUserId);
       }
 
       public override void cleanup( )

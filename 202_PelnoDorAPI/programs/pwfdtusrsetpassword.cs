@@ -8,7 +8,7 @@ using GeneXus.Utils;
 using PelnoDor.Programs.Common;
 namespace PelnoDor.Programs
 {
-   /// <summary>Not in this engine stand-in (see the README): throws NotSupportedException.</summary>
+   /// <summary>Sets the password of a user.</summary>
    public class pwfdtusrsetpassword : GXProcedure
    {
       public pwfdtusrsetpassword( )
@@ -36,7 +36,7 @@ namespace PelnoDor.Programs
 
       void executePrivate( )
       {
-         throw new NotSupportedException( "pwfdtusrsetpassword is not in the workflow engine's programs of this build." );
+         WFData.Execute(context, "UPDATE wfuser SET password = @p0 WHERE userid = @p1", AVPassword, AVUserId);
       }
 
       public override void cleanup( )

@@ -8,7 +8,7 @@ using GeneXus.Utils;
 using PelnoDor.Programs.Common;
 namespace PelnoDor.Programs
 {
-   /// <summary>Not in this engine stand-in (see the README): answers NotSupported.</summary>
+   /// <summary>Assigns an open work item to a user.</summary>
    public class pwfdtwiassign : GXProcedure
    {
       public pwfdtwiassign( )
@@ -46,7 +46,15 @@ namespace PelnoDor.Programs
 
       void executePrivate( )
       {
-         AVErrCode = WFData.NotSupported;
+         string old = WFData.Str(WFData.Scalar(context, "SELECT participantid FROM wfworkitem WHERE workitemid = @p0 AND workitemstate = @p1", AVWorkitemId, WFData.StateNew));
+         int n = WFData.Execute(context, "UPDATE wfworkitem SET participantid = @p0 WHERE workitemid = @p1 AND workitemstate = @p2", AVUserId, AVWorkitemId, WFData.StateNew);
+         if ( n == 0 )
+         {
+            AVErrCode = WFData.Exists(context, "SELECT 1 FROM wfworkitem WHERE workitemid = @p0", AVWorkitemId) ? WFData.InvalidState : WFData.NotFound;
+            return;
+         }
+         WFData.LogEvent(context, WFData.EventAssignmentChange, AVWorkitemId.ToString(), 0, "", "", old, AVUserId);
+         AVErrCode = WFData.Ok;
       }
 
       public override void cleanup( )

@@ -8,7 +8,7 @@ using GeneXus.Utils;
 using PelnoDor.Programs.Common;
 namespace PelnoDor.Programs
 {
-   /// <summary>Not in this engine stand-in (see the README): answers NotSupported.</summary>
+   /// <summary>Sets the state of a work item.</summary>
    public class pwfdtwichgstate : GXProcedure
    {
       public pwfdtwichgstate( )
@@ -46,7 +46,14 @@ namespace PelnoDor.Programs
 
       void executePrivate( )
       {
-         AVErrCode = WFData.NotSupported;
+         object state = WFData.Scalar(context, "SELECT workitemstate FROM wfworkitem WHERE workitemid = @p0", AVWorkitemId);
+         if ( state == null )
+         {
+            AVErrCode = WFData.NotFound;
+            return;
+         }
+         WFData.SetWorkitemState(context, AVWorkitemId, WFData.Str(state), AVState);
+         AVErrCode = WFData.Ok;
       }
 
       public override void cleanup( )

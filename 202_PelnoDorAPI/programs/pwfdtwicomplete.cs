@@ -8,7 +8,7 @@ using GeneXus.Utils;
 using PelnoDor.Programs.Common;
 namespace PelnoDor.Programs
 {
-   /// <summary>Not in this engine stand-in (see the README): answers NotSupported.</summary>
+   /// <summary>Completes an open work item of a running instance and routes the instance on (WFData.Complete).</summary>
    public class pwfdtwicomplete : GXProcedure
    {
       public pwfdtwicomplete( )
@@ -43,7 +43,7 @@ namespace PelnoDor.Programs
 
       void executePrivate( )
       {
-         AVErrCode = WFData.NotSupported;
+         AVErrCode = WFData.Complete(context, AVWorkitemId, WFData.StateCompleted);
       }
 
       public override void cleanup( )

@@ -8,7 +8,7 @@ using GeneXus.Utils;
 using PelnoDor.Programs.Common;
 namespace PelnoDor.Programs
 {
-   /// <summary>Not in this engine stand-in (see the README): throws NotSupportedException.</summary>
+   /// <summary>Gives the comments of a work item.</summary>
    public class pwfdtwigetcomm : GXProcedure
    {
       public pwfdtwigetcomm( )
@@ -43,7 +43,7 @@ namespace PelnoDor.Programs
 
       void executePrivate( )
       {
-         throw new NotSupportedException( "pwfdtwigetcomm is not in the workflow engine's programs of this build." );
+         AVComments = WFData.Str(WFData.Scalar(context, "SELECT comments FROM wfworkitem WHERE workitemid = @p0", AVWorkitemId));
       }
 
       public override void cleanup( )

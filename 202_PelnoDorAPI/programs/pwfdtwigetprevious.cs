@@ -8,7 +8,7 @@ using GeneXus.Utils;
 using PelnoDor.Programs.Common;
 namespace PelnoDor.Programs
 {
-   /// <summary>Not in this engine stand-in (see the README): throws NotSupportedException.</summary>
+   /// <summary>Gives the work item whose completion opened this one (0 for one that the instance's start opened).</summary>
    public class pwfdtwigetprevious : GXProcedure
    {
       public pwfdtwigetprevious( )
@@ -43,7 +43,7 @@ namespace PelnoDor.Programs
 
       void executePrivate( )
       {
-         throw new NotSupportedException( "pwfdtwigetprevious is not in the workflow engine's programs of this build." );
+         AVPreviousWorkitemId = WFData.Long(WFData.Scalar(context, "SELECT previousworkitemid FROM wfworkitem WHERE workitemid = @p0", AVWorkitemId));
       }
 
       public override void cleanup( )

@@ -8,7 +8,7 @@ using GeneXus.Utils;
 using PelnoDor.Programs.Common;
 namespace PelnoDor.Programs
 {
-   /// <summary>Not in this engine stand-in (see the README): throws NotSupportedException.</summary>
+   /// <summary>Gives the activity of the work item whose completion opened this one (0 for none).</summary>
    public class pwfdtwigetpreviousactivity : GXProcedure
    {
       public pwfdtwigetpreviousactivity( )
@@ -43,7 +43,7 @@ namespace PelnoDor.Programs
 
       void executePrivate( )
       {
-         throw new NotSupportedException( "pwfdtwigetpreviousactivity is not in the workflow engine's programs of this build." );
+         AVActivityId = WFData.Short(WFData.Scalar(context, "SELECT p.taskid FROM wfworkitem w JOIN wfworkitem p ON p.workitemid = w.previousworkitemid WHERE w.workitemid = @p0", AVWorkitemId));
       }
 
       public override void cleanup( )

@@ -8,7 +8,7 @@ using GeneXus.Utils;
 using PelnoDor.Programs.Common;
 namespace PelnoDor.Programs
 {
-   /// <summary>Not in this engine stand-in (see the README): throws NotSupportedException.</summary>
+   /// <summary>Records on a work item the message of its failed post-condition.</summary>
    public class pwfdtwipostcondfailed : GXProcedure
    {
       public pwfdtwipostcondfailed( )
@@ -36,7 +36,7 @@ namespace PelnoDor.Programs
 
       void executePrivate( )
       {
-         throw new NotSupportedException( "pwfdtwipostcondfailed is not in the workflow engine's programs of this build." );
+         WFData.Execute(context, "UPDATE wfworkitem SET errormessage = @p0 WHERE workitemid = @p1", AVMessage, AVWorkitemId);
       }
 
       public override void cleanup( )

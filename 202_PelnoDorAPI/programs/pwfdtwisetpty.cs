@@ -8,7 +8,7 @@ using GeneXus.Utils;
 using PelnoDor.Programs.Common;
 namespace PelnoDor.Programs
 {
-   /// <summary>Not in this engine stand-in (see the README): throws NotSupportedException.</summary>
+   /// <summary>Sets the priority of a work item.</summary>
    public class pwfdtwisetpty : GXProcedure
    {
       public pwfdtwisetpty( )
@@ -36,7 +36,9 @@ namespace PelnoDor.Programs
 
       void executePrivate( )
       {
-         throw new NotSupportedException( "pwfdtwisetpty is not in the workflow engine's programs of this build." );
+         string old = WFData.Str(WFData.Scalar(context, "SELECT priority FROM wfworkitem WHERE workitemid = @p0", AVWorkitemId));
+         WFData.Execute(context, "UPDATE wfworkitem SET priority = @p0 WHERE workitemid = @p1", AVPriority, AVWorkitemId);
+         WFData.LogEvent(context, WFData.EventPriorityChange, AVWorkitemId.ToString(), 0, "", "", old, AVPriority.ToString());
       }
 
       public override void cleanup( )

@@ -8,7 +8,7 @@ using GeneXus.Utils;
 using PelnoDor.Programs.Common;
 namespace PelnoDor.Programs
 {
-   /// <summary>Not in this engine stand-in (see the README): throws NotSupportedException.</summary>
+   /// <summary>Sets the warningtime of a work item.</summary>
    public class pwfdtwisetwrntime : GXProcedure
    {
       public pwfdtwisetwrntime( )
@@ -36,7 +36,7 @@ namespace PelnoDor.Programs
 
       void executePrivate( )
       {
-         throw new NotSupportedException( "pwfdtwisetwrntime is not in the workflow engine's programs of this build." );
+         WFData.Execute(context, "UPDATE wfworkitem SET warningtime = @p0 WHERE workitemid = @p1", WFData.DbDate(AVWarning), AVWorkitemId);
       }
 
       public override void cleanup( )

@@ -8,7 +8,7 @@ using GeneXus.Utils;
 using PelnoDor.Programs.Common;
 namespace PelnoDor.Programs
 {
-   /// <summary>Not in this engine stand-in (see the README): answers NotSupported.</summary>
+   /// <summary>Skips an open work item of a running instance: it ends as skipped and the instance is routed on as on completion.</summary>
    public class pwfdtwiskip : GXProcedure
    {
       public pwfdtwiskip( )
@@ -43,7 +43,7 @@ namespace PelnoDor.Programs
 
       void executePrivate( )
       {
-         AVErrCode = WFData.NotSupported;
+         AVErrCode = WFData.Complete(context, AVWorkitemId, WFData.StateSkipped);
       }
 
       public override void cleanup( )

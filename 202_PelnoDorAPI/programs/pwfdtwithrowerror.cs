@@ -8,7 +8,7 @@ using GeneXus.Utils;
 using PelnoDor.Programs.Common;
 namespace PelnoDor.Programs
 {
-   /// <summary>Not in this engine stand-in (see the README): answers NotSupported.</summary>
+   /// <summary>Records an error on a work item.</summary>
    public class pwfdtwithrowerror : GXProcedure
    {
       public pwfdtwithrowerror( )
@@ -46,7 +46,8 @@ namespace PelnoDor.Programs
 
       void executePrivate( )
       {
-         AVErrCode = WFData.NotSupported;
+         int n = WFData.Execute(context, "UPDATE wfworkitem SET errormessage = @p0 WHERE workitemid = @p1", AVStrError, AVWorkitemId);
+         AVErrCode = n == 0 ? WFData.NotFound : WFData.Ok;
       }
 
       public override void cleanup( )

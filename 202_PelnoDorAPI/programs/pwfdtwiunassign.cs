@@ -8,7 +8,7 @@ using GeneXus.Utils;
 using PelnoDor.Programs.Common;
 namespace PelnoDor.Programs
 {
-   /// <summary>Not in this engine stand-in (see the README): answers NotSupported.</summary>
+   /// <summary>Takes an open work item from its user: it is offered to its role again.</summary>
    public class pwfdtwiunassign : GXProcedure
    {
       public pwfdtwiunassign( )
@@ -43,7 +43,15 @@ namespace PelnoDor.Programs
 
       void executePrivate( )
       {
-         AVErrCode = WFData.NotSupported;
+         string old = WFData.Str(WFData.Scalar(context, "SELECT participantid FROM wfworkitem WHERE workitemid = @p0 AND workitemstate = @p1", AVWorkitemId, WFData.StateNew));
+         int n = WFData.Execute(context, "UPDATE wfworkitem SET participantid = '' WHERE workitemid = @p0 AND workitemstate = @p1", AVWorkitemId, WFData.StateNew);
+         if ( n == 0 )
+         {
+            AVErrCode = WFData.Exists(context, "SELECT 1 FROM wfworkitem WHERE workitemid = @p0", AVWorkitemId) ? WFData.InvalidState : WFData.NotFound;
+            return;
+         }
+         WFData.LogEvent(context, WFData.EventAssignmentChange, AVWorkitemId.ToString(), 0, "", "", old, "");
+         AVErrCode = WFData.Ok;
       }
 
       public override void cleanup( )

@@ -8,7 +8,7 @@ using GeneXus.Utils;
 using PelnoDor.Programs.Common;
 namespace PelnoDor.Programs
 {
-   /// <summary>Not in this engine stand-in (see the README): answers NotSupported.</summary>
+   /// <summary>Reads an activity of a process definition.</summary>
    public class pwfgetactivity : GXProcedure
    {
       public pwfgetactivity( )
@@ -52,7 +52,14 @@ namespace PelnoDor.Programs
 
       void executePrivate( )
       {
-         AVErrCode = WFData.NotSupported;
+         List<object[]> rows = WFData.Rows(context, "SELECT " + WFData.TaskColumns + " FROM wftask WHERE prcdefid = @p0 AND taskid = @p1", AVProcessDefinitionId, AVActivityId);
+         if ( rows.Count == 0 )
+         {
+            AVErrCode = WFData.NotFound;
+            return;
+         }
+         AVAct = WFData.Task(context, rows[0]);
+         AVErrCode = WFData.Ok;
       }
 
       public override void cleanup( )

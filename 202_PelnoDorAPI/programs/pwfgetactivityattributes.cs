@@ -8,7 +8,7 @@ using GeneXus.Utils;
 using PelnoDor.Programs.Common;
 namespace PelnoDor.Programs
 {
-   /// <summary>Not in this engine stand-in (see the README): answers NotSupported.</summary>
+   /// <summary>Lists the extended attributes of an activity.</summary>
    public class pwfgetactivityattributes : GXProcedure
    {
       public pwfgetactivityattributes( )
@@ -52,7 +52,8 @@ namespace PelnoDor.Programs
 
       void executePrivate( )
       {
-         AVErrCode = WFData.NotSupported;
+         AVAtts = WFData.Attributes(context, "A", AVProcessDefinitionId.ToString() + "@" + AVActivityId.ToString());
+         AVErrCode = WFData.Ok;
       }
 
       public override void cleanup( )

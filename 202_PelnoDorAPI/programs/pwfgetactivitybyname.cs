@@ -8,7 +8,7 @@ using GeneXus.Utils;
 using PelnoDor.Programs.Common;
 namespace PelnoDor.Programs
 {
-   /// <summary>Not in this engine stand-in (see the README): answers NotSupported.</summary>
+   /// <summary>Finds an activity by its taskname (in the latest process definition that has it).</summary>
    public class pwfgetactivitybyname : GXProcedure
    {
       public pwfgetactivitybyname( )
@@ -52,7 +52,15 @@ namespace PelnoDor.Programs
 
       void executePrivate( )
       {
-         AVErrCode = WFData.NotSupported;
+         List<object[]> rows = WFData.Rows(context, "SELECT taskid, prcdefid FROM wftask WHERE taskname = @p0 ORDER BY prcdefid DESC LIMIT 1", AVName);
+         if ( rows.Count == 0 )
+         {
+            AVErrCode = WFData.NotFound;
+            return;
+         }
+         AVActivityId = WFData.Int(rows[0][0]);
+         AVProcessDefinitionId = WFData.Short(rows[0][1]);
+         AVErrCode = WFData.Ok;
       }
 
       public override void cleanup( )

@@ -8,7 +8,7 @@ using GeneXus.Utils;
 using PelnoDor.Programs.Common;
 namespace PelnoDor.Programs
 {
-   /// <summary>Not in this engine stand-in (see the README): answers NotSupported.</summary>
+   /// <summary>Lists the roles an activity is offered to.</summary>
    public class pwfgetactivityroles : GXProcedure
    {
       public pwfgetactivityroles( )
@@ -52,7 +52,8 @@ namespace PelnoDor.Programs
 
       void executePrivate( )
       {
-         AVErrCode = WFData.NotSupported;
+         AVRoles = WFData.Roles(context, "SELECT r.roleid, r.rolename FROM wftaskrole t JOIN wfrole r ON r.roleid = t.roleid WHERE t.prcdefid = @p0 AND t.taskid = @p1 ORDER BY r.roleid", AVProcessDefinitionId, AVActivityId);
+         AVErrCode = WFData.Ok;
       }
 
       public override void cleanup( )

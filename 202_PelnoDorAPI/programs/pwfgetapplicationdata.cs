@@ -8,7 +8,7 @@ using GeneXus.Utils;
 using PelnoDor.Programs.Common;
 namespace PelnoDor.Programs
 {
-   /// <summary>Not in this engine stand-in (see the README): answers NotSupported.</summary>
+   /// <summary>Reads a relevant datum of a process instance, with its (first) value.</summary>
    public class pwfgetapplicationdata : GXProcedure
    {
       public pwfgetapplicationdata( )
@@ -52,7 +52,15 @@ namespace PelnoDor.Programs
 
       void executePrivate( )
       {
-         AVErrCode = WFData.NotSupported;
+         List<object[]> rows = WFData.Rows(context, "SELECT d.appdataname, d.appdatatype, d.appdatalength, d.appdatadimension, d.isconstant, d.constantvalue, i.prcdefid FROM wfprocessinstance i JOIN wfappdatadef d ON d.prcdefid = i.prcdefid WHERE i.prcinstid = @p0 AND d.appdataname = @p1", AVProcessInstanceId, AVAppDataName);
+         if ( rows.Count == 0 )
+         {
+            AVErrCode = WFData.NotFound;
+            return;
+         }
+         AVAppData = WFData.AppData(context, WFData.Int(rows[0][6]), AVProcessInstanceId, rows[0]);
+         AVAppData.gxTpr_Value = WFData.Str(WFData.Scalar(context, "SELECT appdatavalue FROM wfappdata WHERE prcinstid = @p0 AND appdataname = @p1 ORDER BY appdataindex LIMIT 1", AVProcessInstanceId, AVAppDataName));
+         AVErrCode = WFData.Ok;
       }
 
       public override void cleanup( )

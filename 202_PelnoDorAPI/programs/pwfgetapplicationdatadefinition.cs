@@ -8,7 +8,7 @@ using GeneXus.Utils;
 using PelnoDor.Programs.Common;
 namespace PelnoDor.Programs
 {
-   /// <summary>Not in this engine stand-in (see the README): answers NotSupported.</summary>
+   /// <summary>Reads a relevant datum that a process definition declares.</summary>
    public class pwfgetapplicationdatadefinition : GXProcedure
    {
       public pwfgetapplicationdatadefinition( )
@@ -52,7 +52,14 @@ namespace PelnoDor.Programs
 
       void executePrivate( )
       {
-         AVErrCode = WFData.NotSupported;
+         List<object[]> rows = WFData.Rows(context, "SELECT appdataname, appdatatype, appdatalength, appdatadimension, isconstant, constantvalue FROM wfappdatadef WHERE prcdefid = @p0 AND appdataname = @p1", AVProcessDefinitionId, AVAppDataName);
+         if ( rows.Count == 0 )
+         {
+            AVErrCode = WFData.NotFound;
+            return;
+         }
+         AVAppData = WFData.AppData(context, AVProcessDefinitionId, 0, rows[0]);
+         AVErrCode = WFData.Ok;
       }
 
       public override void cleanup( )

@@ -8,7 +8,7 @@ using GeneXus.Utils;
 using PelnoDor.Programs.Common;
 namespace PelnoDor.Programs
 {
-   /// <summary>Not in this engine stand-in (see the README): answers NotSupported.</summary>
+   /// <summary>Lists the relevant data that a process definition declares.</summary>
    public class pwfgetapplicationdatadefinitions : GXProcedure
    {
       public pwfgetapplicationdatadefinitions( )
@@ -49,7 +49,12 @@ namespace PelnoDor.Programs
 
       void executePrivate( )
       {
-         AVErrCode = WFData.NotSupported;
+         AVAppData = WFData.NewCollection(context, "WFSDTAppData.WFSDTAppDataItem");
+         foreach ( object[] r in WFData.Rows(context, "SELECT appdataname, appdatatype, appdatalength, appdatadimension, isconstant, constantvalue FROM wfappdatadef WHERE prcdefid = @p0 ORDER BY appdataname", AVProcessId) )
+         {
+            AVAppData.Add(WFData.AppData(context, AVProcessId, 0, r));
+         }
+         AVErrCode = WFData.Ok;
       }
 
       public override void cleanup( )

@@ -8,7 +8,7 @@ using GeneXus.Utils;
 using PelnoDor.Programs.Common;
 namespace PelnoDor.Programs
 {
-   /// <summary>Not in this engine stand-in (see the README): answers NotSupported.</summary>
+   /// <summary>Reads a relevant datum of a process instance as a date (stored as text: numbers invariant, dates yyyy-MM-dd, date-times yyyy-MM-dd HH:mm:ss).</summary>
    public class pwfgetdate : GXProcedure
    {
       public pwfgetdate( )
@@ -44,7 +44,15 @@ namespace PelnoDor.Programs
 
       void executePrivate( )
       {
-         AVErrCode = WFData.NotSupported;
+         object value = WFData.Scalar(context, "SELECT appdatavalue FROM wfappdata WHERE prcinstid = @p0 AND appdataname = @p1 ORDER BY appdataindex LIMIT 1", AVProcessInstanceId, AVName);
+         if ( value == null )
+         {
+            AVErrCode = WFData.NotFound;
+            return;
+         }
+         string text = WFData.Str(value).Trim();
+         AVValue = text.Length == 0 ? DateTime.MinValue : DateTime.ParseExact(text, "yyyy-MM-dd", System.Globalization.CultureInfo.InvariantCulture);
+         AVErrCode = WFData.Ok;
       }
 
       public override void cleanup( )

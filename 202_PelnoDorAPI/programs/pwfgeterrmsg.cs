@@ -8,7 +8,7 @@ using GeneXus.Utils;
 using PelnoDor.Programs.Common;
 namespace PelnoDor.Programs
 {
-   /// <summary>Not in this engine stand-in (see the README): throws NotSupportedException.</summary>
+   /// <summary>Gives the text of an error code of the engine's programs.</summary>
    public class pwfgeterrmsg : GXProcedure
    {
       public pwfgeterrmsg( )
@@ -46,7 +46,18 @@ namespace PelnoDor.Programs
 
       void executePrivate( )
       {
-         throw new NotSupportedException( "pwfgeterrmsg is not in the workflow engine's programs of this build." );
+         switch ( AVCode )
+         {
+            case WFData.Ok: AVMsg = ""; break;
+            case WFData.InvalidSession: AVMsg = "The session is not valid."; break;
+            case WFData.InvalidLogin: AVMsg = "The user or the password is not valid."; break;
+            case WFData.UserBlocked: AVMsg = "The user is blocked."; break;
+            case WFData.NotFound: AVMsg = "The object does not exist."; break;
+            case WFData.InvalidState: AVMsg = "The operation is not valid in the object's state."; break;
+            case WFData.AlreadyExists: AVMsg = "The object already exists."; break;
+            case WFData.NotSupported: AVMsg = "The operation is not supported by the workflow engine."; break;
+            default: AVMsg = "Error " + AVCode + "."; break;
+         }
       }
 
       public override void cleanup( )

@@ -8,7 +8,7 @@ using GeneXus.Utils;
 using PelnoDor.Programs.Common;
 namespace PelnoDor.Programs
 {
-   /// <summary>Not in this engine stand-in (see the README): answers NotSupported.</summary>
+   /// <summary>Reads an event.</summary>
    public class pwfgeteventbyid : GXProcedure
    {
       public pwfgeteventbyid( )
@@ -49,7 +49,14 @@ namespace PelnoDor.Programs
 
       void executePrivate( )
       {
-         AVErrCode = WFData.NotSupported;
+         List<object[]> rows = WFData.Rows(context, "SELECT " + WFData.EventColumns + " FROM wfevent WHERE eventid = @p0", AVEvntId);
+         if ( rows.Count == 0 )
+         {
+            AVErrCode = WFData.NotFound;
+            return;
+         }
+         AVEvent = WFData.Event(context, rows[0]);
+         AVErrCode = WFData.Ok;
       }
 
       public override void cleanup( )

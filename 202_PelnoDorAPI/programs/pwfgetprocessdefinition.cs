@@ -8,7 +8,7 @@ using GeneXus.Utils;
 using PelnoDor.Programs.Common;
 namespace PelnoDor.Programs
 {
-   /// <summary>Not in this engine stand-in (see the README): answers NotSupported.</summary>
+   /// <summary>Reads a process definition.</summary>
    public class pwfgetprocessdefinition : GXProcedure
    {
       public pwfgetprocessdefinition( )
@@ -49,7 +49,14 @@ namespace PelnoDor.Programs
 
       void executePrivate( )
       {
-         AVErrCode = WFData.NotSupported;
+         List<object[]> rows = WFData.Rows(context, "SELECT " + WFData.ProcessDefinitionColumns + " FROM wfprocessdefinition WHERE prcdefid = @p0", AVProcessId);
+         if ( rows.Count == 0 )
+         {
+            AVErrCode = WFData.NotFound;
+            return;
+         }
+         AVProcessDefinition = WFData.ProcessDefinition(context, rows[0]);
+         AVErrCode = WFData.Ok;
       }
 
       public override void cleanup( )

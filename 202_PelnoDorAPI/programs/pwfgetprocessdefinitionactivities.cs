@@ -8,7 +8,7 @@ using GeneXus.Utils;
 using PelnoDor.Programs.Common;
 namespace PelnoDor.Programs
 {
-   /// <summary>Not in this engine stand-in (see the README): answers NotSupported.</summary>
+   /// <summary>Lists the activities of a process definition (not its business events).</summary>
    public class pwfgetprocessdefinitionactivities : GXProcedure
    {
       public pwfgetprocessdefinitionactivities( )
@@ -49,7 +49,8 @@ namespace PelnoDor.Programs
 
       void executePrivate( )
       {
-         AVErrCode = WFData.NotSupported;
+         AVActs = WFData.Tasks(context, "SELECT " + WFData.TaskColumns + " FROM wftask WHERE prcdefid = @p0 AND activitycls <> 'E' ORDER BY taskid", AVProcessId);
+         AVErrCode = WFData.Ok;
       }
 
       public override void cleanup( )

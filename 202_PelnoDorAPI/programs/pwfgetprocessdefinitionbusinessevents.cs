@@ -8,7 +8,7 @@ using GeneXus.Utils;
 using PelnoDor.Programs.Common;
 namespace PelnoDor.Programs
 {
-   /// <summary>Not in this engine stand-in (see the README): answers NotSupported.</summary>
+   /// <summary>Lists the business events of a process definition.</summary>
    public class pwfgetprocessdefinitionbusinessevents : GXProcedure
    {
       public pwfgetprocessdefinitionbusinessevents( )
@@ -49,7 +49,8 @@ namespace PelnoDor.Programs
 
       void executePrivate( )
       {
-         AVErrCode = WFData.NotSupported;
+         AVActs = WFData.Tasks(context, "SELECT " + WFData.TaskColumns + " FROM wftask WHERE prcdefid = @p0 AND activitycls = 'E' ORDER BY taskid", AVProcessId);
+         AVErrCode = WFData.Ok;
       }
 
       public override void cleanup( )

@@ -8,7 +8,7 @@ using GeneXus.Utils;
 using PelnoDor.Programs.Common;
 namespace PelnoDor.Programs
 {
-   /// <summary>Not in this engine stand-in (see the README): answers NotSupported.</summary>
+   /// <summary>Reads a process instance.</summary>
    public class pwfgetprocessinstance : GXProcedure
    {
       public pwfgetprocessinstance( )
@@ -49,7 +49,14 @@ namespace PelnoDor.Programs
 
       void executePrivate( )
       {
-         AVErrCode = WFData.NotSupported;
+         List<object[]> rows = WFData.Rows(context, "SELECT " + WFData.ProcessInstanceColumns + " FROM wfprocessinstance i WHERE i.prcinstid = @p0", AVProcessInstanceId);
+         if ( rows.Count == 0 )
+         {
+            AVErrCode = WFData.NotFound;
+            return;
+         }
+         AVProcessInstance = WFData.ProcessInstance(context, rows[0]);
+         AVErrCode = WFData.Ok;
       }
 
       public override void cleanup( )

@@ -8,7 +8,7 @@ using GeneXus.Utils;
 using PelnoDor.Programs.Common;
 namespace PelnoDor.Programs
 {
-   /// <summary>Not in this engine stand-in (see the README): answers NotSupported.</summary>
+   /// <summary>Lists the subprocess instances that a process instance started.</summary>
    public class pwfgetprocessinstancechildren : GXProcedure
    {
       public pwfgetprocessinstancechildren( )
@@ -49,7 +49,8 @@ namespace PelnoDor.Programs
 
       void executePrivate( )
       {
-         AVErrCode = WFData.NotSupported;
+         AVPis = WFData.ProcessInstances(context, "SELECT " + WFData.ProcessInstanceColumns + " FROM wfprocessinstance i WHERE i.parent = @p0 ORDER BY i.prcinstid", AVProcessInstanceId);
+         AVErrCode = WFData.Ok;
       }
 
       public override void cleanup( )

@@ -8,7 +8,7 @@ using GeneXus.Utils;
 using PelnoDor.Programs.Common;
 namespace PelnoDor.Programs
 {
-   /// <summary>Not in this engine stand-in (see the README): answers NotSupported.</summary>
+   /// <summary>Lists the users assigned to work items of a process instance.</summary>
    public class pwfgetprocessinstanceparticipants : GXProcedure
    {
       public pwfgetprocessinstanceparticipants( )
@@ -49,7 +49,8 @@ namespace PelnoDor.Programs
 
       void executePrivate( )
       {
-         AVErrCode = WFData.NotSupported;
+         AVUsers = WFData.Users(context, "SELECT " + WFData.UserColumns + " FROM wfuser u WHERE u.userid IN (SELECT participantid FROM wfworkitem WHERE prcinstid = @p0) ORDER BY u.userid", AVProcessInstanceId);
+         AVErrCode = WFData.Ok;
       }
 
       public override void cleanup( )

@@ -8,7 +8,7 @@ using GeneXus.Utils;
 using PelnoDor.Programs.Common;
 namespace PelnoDor.Programs
 {
-   /// <summary>Not in this engine stand-in (see the README): answers NotSupported.</summary>
+   /// <summary>Lists the subprocess instances of a process instance, theirs, and so on.</summary>
    public class pwfgetprocessinstancerecursivechildren : GXProcedure
    {
       public pwfgetprocessinstancerecursivechildren( )
@@ -49,7 +49,19 @@ namespace PelnoDor.Programs
 
       void executePrivate( )
       {
-         AVErrCode = WFData.NotSupported;
+         AVPis = WFData.NewCollection(context, "WFSDTProcessInstances.WFSDTProcessInstance");
+         Queue<long> parents = new Queue<long>();
+         parents.Enqueue(AVProcessInstanceId);
+         while ( parents.Count > 0 )
+         {
+            foreach ( object[] r in WFData.Rows(context, "SELECT " + WFData.ProcessInstanceColumns + " FROM wfprocessinstance i WHERE i.parent = @p0 ORDER BY i.prcinstid", parents.Dequeue()) )
+            {
+               SdtWFSDTProcessInstances_WFSDTProcessInstance child = WFData.ProcessInstance(context, r);
+               AVPis.Add(child);
+               parents.Enqueue(child.gxTpr_Id);
+            }
+         }
+         AVErrCode = WFData.Ok;
       }
 
       public override void cleanup( )

@@ -8,7 +8,7 @@ using GeneXus.Utils;
 using PelnoDor.Programs.Common;
 namespace PelnoDor.Programs
 {
-   /// <summary>Not in this engine stand-in (see the README): throws NotSupportedException.</summary>
+   /// <summary>Gives the value of a server setting.</summary>
    public class pwfgetserverpreference : GXProcedure
    {
       public pwfgetserverpreference( )
@@ -46,7 +46,7 @@ namespace PelnoDor.Programs
 
       void executePrivate( )
       {
-         throw new NotSupportedException( "pwfgetserverpreference is not in the workflow engine's programs of this build." );
+         AVSetting = WFData.Str(WFData.Scalar(context, "SELECT prefvalue FROM wfpreference WHERE prefid = @p0", AVId));
       }
 
       public override void cleanup( )

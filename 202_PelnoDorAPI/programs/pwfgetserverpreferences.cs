@@ -8,7 +8,7 @@ using GeneXus.Utils;
 using PelnoDor.Programs.Common;
 namespace PelnoDor.Programs
 {
-   /// <summary>Not in this engine stand-in (see the README): throws NotSupportedException.</summary>
+   /// <summary>Lists the server's settings (wfpreference).</summary>
    public class pwfgetserverpreferences : GXProcedure
    {
       public pwfgetserverpreferences( )
@@ -41,7 +41,15 @@ namespace PelnoDor.Programs
 
       void executePrivate( )
       {
-         throw new NotSupportedException( "pwfgetserverpreferences is not in the workflow engine's programs of this build." );
+         AVSettings = WFData.NewCollection(context, "WFSDTPreferences.WFSDTPreference");
+         foreach ( object[] r in WFData.Rows(context, "SELECT prefid, prefname, prefvalue FROM wfpreference ORDER BY prefid") )
+         {
+            SdtWFSDTPreferences_WFSDTPreference preference = new SdtWFSDTPreferences_WFSDTPreference(context);
+            preference.gxTpr_Id = WFData.Short(r[0]);
+            preference.gxTpr_Name = WFData.Str(r[1]);
+            preference.gxTpr_Value = WFData.Str(r[2]);
+            AVSettings.Add(preference);
+         }
       }
 
       public override void cleanup( )

@@ -8,7 +8,7 @@ using GeneXus.Utils;
 using PelnoDor.Programs.Common;
 namespace PelnoDor.Programs
 {
-   /// <summary>Not in this engine stand-in (see the README): answers NotSupported.</summary>
+   /// <summary>Lists the activities that follow an activity: through the routes always taken ("") or the optional ones ("O").</summary>
    public class pwfgetsuccesiveactivities : GXProcedure
    {
       public pwfgetsuccesiveactivities( )
@@ -55,7 +55,8 @@ namespace PelnoDor.Programs
 
       void executePrivate( )
       {
-         AVErrCode = WFData.NotSupported;
+         AVActs = WFData.Tasks(context, "SELECT t." + WFData.TaskColumns.Replace(", ", ", t.") + " FROM wftransition r JOIN wftask t ON t.prcdefid = r.prcdefid AND t.taskid = r.totaskid WHERE r.prcdefid = @p0 AND r.fromtaskid = @p1 AND r.routetype = @p2 ORDER BY t.taskid", AVProcessDefinitionId, AVActivityId, AVRouteType == "" ? "N" : AVRouteType);
+         AVErrCode = WFData.Ok;
       }
 
       public override void cleanup( )

@@ -8,7 +8,7 @@ using GeneXus.Utils;
 using PelnoDor.Programs.Common;
 namespace PelnoDor.Programs
 {
-   /// <summary>Not in this engine stand-in (see the README): answers NotSupported.</summary>
+   /// <summary>Reads a user.</summary>
    public class pwfgetuser : GXProcedure
    {
       public pwfgetuser( )
@@ -49,7 +49,14 @@ namespace PelnoDor.Programs
 
       void executePrivate( )
       {
-         AVErrCode = WFData.NotSupported;
+         List<object[]> rows = WFData.Rows(context, "SELECT " + WFData.UserColumns + " FROM wfuser u WHERE u.userid = @p0", AVUserId);
+         if ( rows.Count == 0 )
+         {
+            AVErrCode = WFData.NotFound;
+            return;
+         }
+         AVUser = WFData.User(context, rows[0]);
+         AVErrCode = WFData.Ok;
       }
 
       public override void cleanup( )

@@ -8,7 +8,7 @@ using GeneXus.Utils;
 using PelnoDor.Programs.Common;
 namespace PelnoDor.Programs
 {
-   /// <summary>Not in this engine stand-in (see the README): answers NotSupported.</summary>
+   /// <summary>Reads a work item.</summary>
    public class pwfgetworkitem : GXProcedure
    {
       public pwfgetworkitem( )
@@ -49,7 +49,14 @@ namespace PelnoDor.Programs
 
       void executePrivate( )
       {
-         AVErrCode = WFData.NotSupported;
+         List<object[]> rows = WFData.Rows(context, "SELECT " + WFData.WorkitemColumns + " FROM wfworkitem w WHERE w.workitemid = @p0", AVWorkitemId);
+         if ( rows.Count == 0 )
+         {
+            AVErrCode = WFData.NotFound;
+            return;
+         }
+         AVWorkitem = WFData.Workitem(context, rows[0]);
+         AVErrCode = WFData.Ok;
       }
 
       public override void cleanup( )

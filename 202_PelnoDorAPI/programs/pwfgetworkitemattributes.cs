@@ -8,7 +8,7 @@ using GeneXus.Utils;
 using PelnoDor.Programs.Common;
 namespace PelnoDor.Programs
 {
-   /// <summary>Not in this engine stand-in (see the README): answers NotSupported.</summary>
+   /// <summary>Lists the extended attributes of a work item.</summary>
    public class pwfgetworkitemattributes : GXProcedure
    {
       public pwfgetworkitemattributes( )
@@ -49,7 +49,8 @@ namespace PelnoDor.Programs
 
       void executePrivate( )
       {
-         AVErrCode = WFData.NotSupported;
+         AVAtts = WFData.Attributes(context, "W", AVWorkitemId.ToString());
+         AVErrCode = WFData.Ok;
       }
 
       public override void cleanup( )

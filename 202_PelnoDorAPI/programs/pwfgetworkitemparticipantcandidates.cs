@@ -8,7 +8,7 @@ using GeneXus.Utils;
 using PelnoDor.Programs.Common;
 namespace PelnoDor.Programs
 {
-   /// <summary>Not in this engine stand-in (see the README): answers NotSupported.</summary>
+   /// <summary>Lists the users a work item may be assigned to: the users of its role (every user when it has none).</summary>
    public class pwfgetworkitemparticipantcandidates : GXProcedure
    {
       public pwfgetworkitemparticipantcandidates( )
@@ -49,7 +49,16 @@ namespace PelnoDor.Programs
 
       void executePrivate( )
       {
-         AVErrCode = WFData.NotSupported;
+         object role = WFData.Scalar(context, "SELECT roleid FROM wfworkitem WHERE workitemid = @p0", AVWorkitemId);
+         if ( role == null )
+         {
+            AVErrCode = WFData.NotFound;
+            return;
+         }
+         AVUsers = WFData.Int(role) == 0
+            ? WFData.Users(context, "SELECT " + WFData.UserColumns + " FROM wfuser u ORDER BY u.userid")
+            : WFData.Users(context, "SELECT " + WFData.UserColumns + " FROM wfuser u JOIN wfuserrole r ON r.userid = u.userid WHERE r.roleid = @p0 ORDER BY u.userid", WFData.Int(role));
+         AVErrCode = WFData.Ok;
       }
 
       public override void cleanup( )

@@ -8,7 +8,7 @@ using GeneXus.Utils;
 using PelnoDor.Programs.Common;
 namespace PelnoDor.Programs
 {
-   /// <summary>Not in this engine stand-in (see the README): answers NotSupported.</summary>
+   /// <summary>Lists the activities that the filter selects (Activitycls E: the business events).</summary>
    public class pwflistactivities : GXProcedure
    {
       public pwflistactivities( )
@@ -55,7 +55,23 @@ namespace PelnoDor.Programs
 
       void executePrivate( )
       {
-         AVErrCode = WFData.NotSupported;
+         AVErrCode = WFData.CheckSession(context, AVSession);
+         if ( AVErrCode != WFData.Ok )
+         {
+            return;
+         }
+         StringBuilder where = new StringBuilder();
+         List<object> values = new List<object>();
+         WFData.Condition(where, values, "prcdefid", "=", AVFilter.gxTpr_Processdefinitionid);
+         WFData.Condition(where, values, "taskid", "=", AVFilter.gxTpr_Activityid);
+         WFData.Condition(where, values, "taskname", "LIKE", AVFilter.gxTpr_Name);
+         WFData.Condition(where, values, "activitycls", "=", AVFilter.gxTpr_Activitycls);
+         AVCount = WFData.Long(WFData.Scalar(context, "SELECT COUNT(*) FROM wftask" + where, values.ToArray()));
+         AVActs = WFData.NewCollection(context, "WFSDTTasks.WFSDTTask");
+         foreach ( object[] r in WFData.Rows(context, "SELECT " + WFData.TaskColumns + " FROM wftask" + where + WFData.OrderBy(AVOrder, "prcdefid, taskid", Orders) + WFData.Page(AVFilter.gxTpr_Start, AVFilter.gxTpr_Limit), values.ToArray()) )
+         {
+            AVActs.Add(WFData.Task(context, r));
+         }
       }
 
       public override void cleanup( )
@@ -74,6 +90,8 @@ namespace PelnoDor.Programs
          AVCount = 0;
          AVErrCode = 0;
       }
+
+      static readonly Dictionary<string, string> Orders = new Dictionary<string, string> { { "ID", "taskid" }, { "NAME", "taskname" }, { "PROCESS_DEFINITION", "prcdefid" } };
 
       private string AVSession ;
       private SdtWFSDTFilter AVFilter ;

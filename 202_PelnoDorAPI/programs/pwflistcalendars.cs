@@ -8,7 +8,7 @@ using GeneXus.Utils;
 using PelnoDor.Programs.Common;
 namespace PelnoDor.Programs
 {
-   /// <summary>Not in this engine stand-in (see the README): answers NotSupported.</summary>
+   /// <summary>Lists the calendars that the filter selects.</summary>
    public class pwflistcalendars : GXProcedure
    {
       public pwflistcalendars( )
@@ -55,7 +55,20 @@ namespace PelnoDor.Programs
 
       void executePrivate( )
       {
-         AVErrCode = WFData.NotSupported;
+         AVErrCode = WFData.CheckSession(context, AVSession);
+         if ( AVErrCode != WFData.Ok )
+         {
+            return;
+         }
+         StringBuilder where = new StringBuilder();
+         List<object> values = new List<object>();
+         WFData.Condition(where, values, "calendarname", "LIKE", AVFilter.gxTpr_Name);
+         AVCount = WFData.Long(WFData.Scalar(context, "SELECT COUNT(*) FROM wfcalendar" + where, values.ToArray()));
+         AVCals = WFData.NewCollection(context, "WFSDTCalendar");
+         foreach ( object[] r in WFData.Rows(context, "SELECT " + "calendarid, calendarname, calendardsc" + " FROM wfcalendar" + where + WFData.OrderBy(AVOrder, "calendarid", Orders) + WFData.Page(AVFilter.gxTpr_Start, AVFilter.gxTpr_Limit), values.ToArray()) )
+         {
+            AVCals.Add(WFData.Calendar(context, r));
+         }
       }
 
       public override void cleanup( )
@@ -74,6 +87,8 @@ namespace PelnoDor.Programs
          AVCount = 0;
          AVErrCode = 0;
       }
+
+      static readonly Dictionary<string, string> Orders = new Dictionary<string, string> { { "ID", "calendarid" }, { "NAME", "calendarname" } };
 
       private string AVSession ;
       private SdtWFSDTFilter AVFilter ;

@@ -8,7 +8,7 @@ using GeneXus.Utils;
 using PelnoDor.Programs.Common;
 namespace PelnoDor.Programs
 {
-   /// <summary>Not in this engine stand-in (see the README): answers NotSupported.</summary>
+   /// <summary>Lists the children of a role.</summary>
    public class pwflistchildroles : GXProcedure
    {
       public pwflistchildroles( )
@@ -49,7 +49,8 @@ namespace PelnoDor.Programs
 
       void executePrivate( )
       {
-         AVErrCode = WFData.NotSupported;
+         AVRoles = WFData.Roles(context, "SELECT roleid, rolename FROM wfrole WHERE parentroleid = @p0 ORDER BY roleid", AVRoleId);
+         AVErrCode = WFData.Ok;
       }
 
       public override void cleanup( )

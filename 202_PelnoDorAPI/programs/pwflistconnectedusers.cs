@@ -8,7 +8,7 @@ using GeneXus.Utils;
 using PelnoDor.Programs.Common;
 namespace PelnoDor.Programs
 {
-   /// <summary>Not in this engine stand-in (see the README): answers NotSupported.</summary>
+   /// <summary>Lists the users that have a session open.</summary>
    public class pwflistconnectedusers : GXProcedure
    {
       public pwflistconnectedusers( )
@@ -55,7 +55,21 @@ namespace PelnoDor.Programs
 
       void executePrivate( )
       {
-         AVErrCode = WFData.NotSupported;
+         AVErrCode = WFData.CheckSession(context, AVSession);
+         if ( AVErrCode != WFData.Ok )
+         {
+            return;
+         }
+         StringBuilder where = new StringBuilder(" WHERE u.userid IN (SELECT userid FROM wfsession)");
+         List<object> values = new List<object>();
+         WFData.Condition(where, values, "u.userid", "=", AVFilter.gxTpr_Userid);
+         WFData.Condition(where, values, "u.username", "LIKE", AVFilter.gxTpr_Name);
+         AVCount = WFData.Long(WFData.Scalar(context, "SELECT COUNT(*) FROM wfuser u" + where, values.ToArray()));
+         AVUsers = WFData.NewCollection(context, "WFSDTUsers.WFSDTUser");
+         foreach ( object[] r in WFData.Rows(context, "SELECT " + WFData.UserColumns + " FROM wfuser u" + where + WFData.OrderBy(AVOrder, "u.userid", Orders) + WFData.Page(AVFilter.gxTpr_Start, AVFilter.gxTpr_Limit), values.ToArray()) )
+         {
+            AVUsers.Add(WFData.User(context, r));
+         }
       }
 
       public override void cleanup( )
@@ -74,6 +88,8 @@ namespace PelnoDor.Programs
          AVCount = 0;
          AVErrCode = 0;
       }
+
+      static readonly Dictionary<string, string> Orders = new Dictionary<string, string> { { "ID", "u.userid" }, { "NAME", "u.username" } };
 
       private string AVSession ;
       private SdtWFSDTFilter AVFilter ;

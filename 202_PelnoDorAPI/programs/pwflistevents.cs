@@ -8,7 +8,7 @@ using GeneXus.Utils;
 using PelnoDor.Programs.Common;
 namespace PelnoDor.Programs
 {
-   /// <summary>Not in this engine stand-in (see the README): answers NotSupported.</summary>
+   /// <summary>Lists the events that the filter selects.</summary>
    public class pwflistevents : GXProcedure
    {
       public pwflistevents( )
@@ -55,7 +55,23 @@ namespace PelnoDor.Programs
 
       void executePrivate( )
       {
-         AVErrCode = WFData.NotSupported;
+         AVErrCode = WFData.CheckSession(context, AVSession);
+         if ( AVErrCode != WFData.Ok )
+         {
+            return;
+         }
+         StringBuilder where = new StringBuilder();
+         List<object> values = new List<object>();
+         WFData.Condition(where, values, "eventtype", "=", AVFilter.gxTpr_Eventtype);
+         WFData.Condition(where, values, "userid", "=", AVFilter.gxTpr_Userid);
+         WFData.Condition(where, values, "eventtimestamp", ">=", AVFilter.gxTpr_From);
+         WFData.Condition(where, values, "eventtimestamp", "<=", AVFilter.gxTpr_To);
+         AVCount = WFData.Long(WFData.Scalar(context, "SELECT COUNT(*) FROM wfevent" + where, values.ToArray()));
+         AVEvents = WFData.NewCollection(context, "WFSDTEvents.WFSDTEvent");
+         foreach ( object[] r in WFData.Rows(context, "SELECT " + WFData.EventColumns + " FROM wfevent" + where + WFData.OrderBy(AVOrder, "eventid", Orders) + WFData.Page(AVFilter.gxTpr_Start, AVFilter.gxTpr_Limit), values.ToArray()) )
+         {
+            AVEvents.Add(WFData.Event(context, r));
+         }
       }
 
       public override void cleanup( )
@@ -74,6 +90,8 @@ namespace PelnoDor.Programs
          AVCount = 0;
          AVErrCode = 0;
       }
+
+      static readonly Dictionary<string, string> Orders = new Dictionary<string, string> { { "ID", "eventid" }, { "TYPE", "eventtype" }, { "TIMESTAMP", "eventtimestamp" }, { "USER", "userid" }, { "SOURCE", "source" }, { "TARGET", "target" } };
 
       private string AVSession ;
       private SdtWFSDTFilter AVFilter ;

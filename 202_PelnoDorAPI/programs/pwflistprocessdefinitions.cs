@@ -8,7 +8,7 @@ using GeneXus.Utils;
 using PelnoDor.Programs.Common;
 namespace PelnoDor.Programs
 {
-   /// <summary>Not in this engine stand-in (see the README): answers NotSupported.</summary>
+   /// <summary>Lists the process definitions that the filter selects, a page of them in the order asked.</summary>
    public class pwflistprocessdefinitions : GXProcedure
    {
       public pwflistprocessdefinitions( )
@@ -55,7 +55,24 @@ namespace PelnoDor.Programs
 
       void executePrivate( )
       {
-         AVErrCode = WFData.NotSupported;
+         AVErrCode = WFData.CheckSession(context, AVSession);
+         if ( AVErrCode != WFData.Ok )
+         {
+            return;
+         }
+         StringBuilder where = new StringBuilder();
+         List<object> values = new List<object>();
+         WFData.Condition(where, values, "prcdefid", "=", AVFilter.gxTpr_Processdefinitionid);
+         WFData.Condition(where, values, "prcdefname", "LIKE", AVFilter.gxTpr_Name);
+         WFData.Condition(where, values, "prcdefstate", "=", AVFilter.gxTpr_State);
+         WFData.Condition(where, values, "created", ">=", AVFilter.gxTpr_Createdfrom);
+         WFData.Condition(where, values, "created", "<=", AVFilter.gxTpr_Createdto);
+         AVCount = WFData.Long(WFData.Scalar(context, "SELECT COUNT(*) FROM wfprocessdefinition" + where, values.ToArray()));
+         AVPrcs = WFData.NewCollection(context, "WFSDTProcessDefinitions.WFSDTProcessDefinition");
+         foreach ( object[] r in WFData.Rows(context, "SELECT " + WFData.ProcessDefinitionColumns + " FROM wfprocessdefinition" + where + WFData.OrderBy(AVOrder, "prcdefid", Orders) + WFData.Page(AVFilter.gxTpr_Start, AVFilter.gxTpr_Limit), values.ToArray()) )
+         {
+            AVPrcs.Add(WFData.ProcessDefinition(context, r));
+         }
       }
 
       public override void cleanup( )
@@ -74,6 +91,8 @@ namespace PelnoDor.Programs
          AVCount = 0;
          AVErrCode = 0;
       }
+
+      static readonly Dictionary<string, string> Orders = new Dictionary<string, string> { { "ID", "prcdefid" }, { "NAME", "prcdefname" }, { "VERSION", "prcdefversion" }, { "STATE", "prcdefstate" }, { "CREATED", "created" }, { "UPDATED", "updated" } };
 
       private string AVSession ;
       private SdtWFSDTFilter AVFilter ;

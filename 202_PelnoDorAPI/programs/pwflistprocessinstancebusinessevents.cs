@@ -8,7 +8,7 @@ using GeneXus.Utils;
 using PelnoDor.Programs.Common;
 namespace PelnoDor.Programs
 {
-   /// <summary>Not in this engine stand-in (see the README): answers NotSupported.</summary>
+   /// <summary>Lists the work items of a process instance's business events.</summary>
    public class pwflistprocessinstancebusinessevents : GXProcedure
    {
       public pwflistprocessinstancebusinessevents( )
@@ -49,7 +49,8 @@ namespace PelnoDor.Programs
 
       void executePrivate( )
       {
-         AVErrCode = WFData.NotSupported;
+         AVWs = WFData.Workitems(context, "SELECT " + WFData.WorkitemColumns + " FROM wfworkitem w JOIN wftask t ON t.prcdefid = w.prcdefid AND t.taskid = w.taskid WHERE w.prcinstid = @p0 AND t.activitycls = 'E' ORDER BY w.workitemid", AVProcessInstanceId);
+         AVErrCode = WFData.Ok;
       }
 
       public override void cleanup( )

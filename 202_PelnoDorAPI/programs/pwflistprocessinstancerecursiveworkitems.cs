@@ -8,7 +8,7 @@ using GeneXus.Utils;
 using PelnoDor.Programs.Common;
 namespace PelnoDor.Programs
 {
-   /// <summary>Not in this engine stand-in (see the README): answers NotSupported.</summary>
+   /// <summary>Lists the work items of a process instance and of its subprocess instances, theirs, and so on.</summary>
    public class pwflistprocessinstancerecursiveworkitems : GXProcedure
    {
       public pwflistprocessinstancerecursiveworkitems( )
@@ -49,7 +49,22 @@ namespace PelnoDor.Programs
 
       void executePrivate( )
       {
-         AVErrCode = WFData.NotSupported;
+         AVWs = WFData.NewCollection(context, "WFSDTWorkitems.WFSDTWorkitem");
+         Queue<long> instances = new Queue<long>();
+         instances.Enqueue(AVProcessInstanceId);
+         while ( instances.Count > 0 )
+         {
+            long instance = instances.Dequeue();
+            foreach ( object[] r in WFData.Rows(context, "SELECT " + WFData.WorkitemColumns + " FROM wfworkitem w WHERE w.prcinstid = @p0 ORDER BY w.workitemid", instance) )
+            {
+               AVWs.Add(WFData.Workitem(context, r));
+            }
+            foreach ( object[] r in WFData.Rows(context, "SELECT prcinstid FROM wfprocessinstance WHERE parent = @p0", instance) )
+            {
+               instances.Enqueue(WFData.Long(r[0]));
+            }
+         }
+         AVErrCode = WFData.Ok;
       }
 
       public override void cleanup( )

@@ -8,7 +8,7 @@ using GeneXus.Utils;
 using PelnoDor.Programs.Common;
 namespace PelnoDor.Programs
 {
-   /// <summary>Not in this engine stand-in (see the README): answers NotSupported.</summary>
+   /// <summary>Lists the process instances that the filter selects, a page of them in the order asked.</summary>
    public class pwflistprocessinstances : GXProcedure
    {
       public pwflistprocessinstances( )
@@ -55,7 +55,29 @@ namespace PelnoDor.Programs
 
       void executePrivate( )
       {
-         AVErrCode = WFData.NotSupported;
+         AVErrCode = WFData.CheckSession(context, AVSession);
+         if ( AVErrCode != WFData.Ok )
+         {
+            return;
+         }
+         StringBuilder where = new StringBuilder();
+         List<object> values = new List<object>();
+         WFData.Condition(where, values, "i.prcdefid", "=", AVFilter.gxTpr_Processdefinitionid);
+         WFData.Condition(where, values, "i.prcinstid", "=", AVFilter.gxTpr_Processinstanceid);
+         WFData.Condition(where, values, "i.prcinststate", "=", AVFilter.gxTpr_State);
+         WFData.Condition(where, values, "i.subject", "LIKE", AVFilter.gxTpr_Subject);
+         WFData.Condition(where, values, "i.priority", "=", AVFilter.gxTpr_Priority);
+         WFData.Condition(where, values, "i.owner", "=", AVFilter.gxTpr_Author);
+         WFData.Condition(where, values, "i.created", ">=", AVFilter.gxTpr_Createdfrom);
+         WFData.Condition(where, values, "i.created", "<=", AVFilter.gxTpr_Createdto);
+         WFData.Condition(where, values, "i.ended", ">=", AVFilter.gxTpr_Endedfrom);
+         WFData.Condition(where, values, "i.ended", "<=", AVFilter.gxTpr_Endedto);
+         AVCount = WFData.Long(WFData.Scalar(context, "SELECT COUNT(*) FROM wfprocessinstance i" + where, values.ToArray()));
+         AVPis = WFData.NewCollection(context, "WFSDTProcessInstances.WFSDTProcessInstance");
+         foreach ( object[] r in WFData.Rows(context, "SELECT " + WFData.ProcessInstanceColumns + " FROM wfprocessinstance i" + where + WFData.OrderBy(AVOrder, "i.prcinstid", Orders) + WFData.Page(AVFilter.gxTpr_Start, AVFilter.gxTpr_Limit), values.ToArray()) )
+         {
+            AVPis.Add(WFData.ProcessInstance(context, r));
+         }
       }
 
       public override void cleanup( )
@@ -74,6 +96,8 @@ namespace PelnoDor.Programs
          AVCount = 0;
          AVErrCode = 0;
       }
+
+      static readonly Dictionary<string, string> Orders = new Dictionary<string, string> { { "ID", "i.prcinstid" }, { "SUBJECT", "i.subject" }, { "STATE", "i.prcinststate" }, { "CREATED", "i.created" }, { "ENDED", "i.ended" }, { "PRIORITY", "i.priority" }, { "PROCESS_DEFINITION", "i.prcdefid" } };
 
       private string AVSession ;
       private SdtWFSDTFilter AVFilter ;

@@ -8,7 +8,7 @@ using GeneXus.Utils;
 using PelnoDor.Programs.Common;
 namespace PelnoDor.Programs
 {
-   /// <summary>Not in this engine stand-in (see the README): answers NotSupported.</summary>
+   /// <summary>Lists the work items of a process instance.</summary>
    public class pwflistprocessinstanceworkitems : GXProcedure
    {
       public pwflistprocessinstanceworkitems( )
@@ -49,7 +49,8 @@ namespace PelnoDor.Programs
 
       void executePrivate( )
       {
-         AVErrCode = WFData.NotSupported;
+         AVWs = WFData.Workitems(context, "SELECT " + WFData.WorkitemColumns + " FROM wfworkitem w WHERE w.prcinstid = @p0 ORDER BY w.workitemid", AVProcessInstanceId);
+         AVErrCode = WFData.Ok;
       }
 
       public override void cleanup( )

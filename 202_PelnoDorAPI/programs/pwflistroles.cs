@@ -8,7 +8,7 @@ using GeneXus.Utils;
 using PelnoDor.Programs.Common;
 namespace PelnoDor.Programs
 {
-   /// <summary>Not in this engine stand-in (see the README): answers NotSupported.</summary>
+   /// <summary>Lists the roles that the filter selects.</summary>
    public class pwflistroles : GXProcedure
    {
       public pwflistroles( )
@@ -55,7 +55,21 @@ namespace PelnoDor.Programs
 
       void executePrivate( )
       {
-         AVErrCode = WFData.NotSupported;
+         AVErrCode = WFData.CheckSession(context, AVSession);
+         if ( AVErrCode != WFData.Ok )
+         {
+            return;
+         }
+         StringBuilder where = new StringBuilder();
+         List<object> values = new List<object>();
+         WFData.Condition(where, values, "roleid", "=", AVFilter.gxTpr_Roleid);
+         WFData.Condition(where, values, "rolename", "LIKE", AVFilter.gxTpr_Name);
+         AVCount = WFData.Long(WFData.Scalar(context, "SELECT COUNT(*) FROM wfrole" + where, values.ToArray()));
+         AVRoles = WFData.NewCollection(context, "WFSDTRoles.WFSDTRole");
+         foreach ( object[] r in WFData.Rows(context, "SELECT " + "roleid, rolename" + " FROM wfrole" + where + WFData.OrderBy(AVOrder, "roleid", Orders) + WFData.Page(AVFilter.gxTpr_Start, AVFilter.gxTpr_Limit), values.ToArray()) )
+         {
+            AVRoles.Add(WFData.Role(context, r));
+         }
       }
 
       public override void cleanup( )
@@ -74,6 +88,8 @@ namespace PelnoDor.Programs
          AVCount = 0;
          AVErrCode = 0;
       }
+
+      static readonly Dictionary<string, string> Orders = new Dictionary<string, string> { { "ID", "roleid" }, { "NAME", "rolename" } };
 
       private string AVSession ;
       private SdtWFSDTFilter AVFilter ;

@@ -8,7 +8,7 @@ using GeneXus.Utils;
 using PelnoDor.Programs.Common;
 namespace PelnoDor.Programs
 {
-   /// <summary>Not in this engine stand-in (see the README): answers NotSupported.</summary>
+   /// <summary>Lists the users of a role.</summary>
    public class pwflistroleusers : GXProcedure
    {
       public pwflistroleusers( )
@@ -49,7 +49,8 @@ namespace PelnoDor.Programs
 
       void executePrivate( )
       {
-         AVErrCode = WFData.NotSupported;
+         AVUsers = WFData.Users(context, "SELECT " + WFData.UserColumns + " FROM wfuser u JOIN wfuserrole r ON r.userid = u.userid WHERE r.roleid = @p0 ORDER BY u.userid", AVRoleId);
+         AVErrCode = WFData.Ok;
       }
 
       public override void cleanup( )

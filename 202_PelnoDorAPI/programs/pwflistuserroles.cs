@@ -8,7 +8,7 @@ using GeneXus.Utils;
 using PelnoDor.Programs.Common;
 namespace PelnoDor.Programs
 {
-   /// <summary>Not in this engine stand-in (see the README): answers NotSupported.</summary>
+   /// <summary>Lists the roles of a user.</summary>
    public class pwflistuserroles : GXProcedure
    {
       public pwflistuserroles( )
@@ -49,7 +49,8 @@ namespace PelnoDor.Programs
 
       void executePrivate( )
       {
-         AVErrCode = WFData.NotSupported;
+         AVRoles = WFData.Roles(context, "SELECT r.roleid, r.rolename FROM wfuserrole u JOIN wfrole r ON r.roleid = u.roleid WHERE u.userid = @p0 ORDER BY r.roleid", AVUserId);
+         AVErrCode = WFData.Ok;
       }
 
       public override void cleanup( )

@@ -8,7 +8,7 @@ using GeneXus.Utils;
 using PelnoDor.Programs.Common;
 namespace PelnoDor.Programs
 {
-   /// <summary>Not in this engine stand-in (see the README): throws NotSupportedException.</summary>
+   /// <summary>Reads a calendar.</summary>
    public class pwfloadcalendar : GXProcedure
    {
       public pwfloadcalendar( )
@@ -43,7 +43,11 @@ namespace PelnoDor.Programs
 
       void executePrivate( )
       {
-         throw new NotSupportedException( "pwfloadcalendar is not in the workflow engine's programs of this build." );
+         List<object[]> rows = WFData.Rows(context, "SELECT calendarid, calendarname, calendardsc FROM wfcalendar WHERE calendarid = @p0", AVCalendarId);
+         if ( rows.Count > 0 )
+         {
+            AVCal = WFData.Calendar(context, rows[0]);
+         }
       }
 
       public override void cleanup( )

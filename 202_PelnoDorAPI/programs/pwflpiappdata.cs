@@ -8,7 +8,7 @@ using GeneXus.Utils;
 using PelnoDor.Programs.Common;
 namespace PelnoDor.Programs
 {
-   /// <summary>Not in this engine stand-in (see the README): answers NotSupported.</summary>
+   /// <summary>Lists the relevant data of a process instance.</summary>
    public class pwflpiappdata : GXProcedure
    {
       public pwflpiappdata( )
@@ -49,7 +49,12 @@ namespace PelnoDor.Programs
 
       void executePrivate( )
       {
-         AVErrCode = WFData.NotSupported;
+         AVApps = WFData.NewCollection(context, "WFSDTAppData.WFSDTAppDataItem");
+         foreach ( object[] r in WFData.Rows(context, "SELECT d.appdataname, d.appdatatype, d.appdatalength, d.appdatadimension, d.isconstant, d.constantvalue, i.prcdefid FROM wfprocessinstance i JOIN wfappdatadef d ON d.prcdefid = i.prcdefid WHERE i.prcinstid = @p0 ORDER BY d.appdataname", AVProcessInstanceId) )
+         {
+            AVApps.Add(WFData.AppData(context, WFData.Int(r[6]), AVProcessInstanceId, r));
+         }
+         AVErrCode = WFData.Ok;
       }
 
       public override void cleanup( )

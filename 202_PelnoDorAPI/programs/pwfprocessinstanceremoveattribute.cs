@@ -8,7 +8,7 @@ using GeneXus.Utils;
 using PelnoDor.Programs.Common;
 namespace PelnoDor.Programs
 {
-   /// <summary>Not in this engine stand-in (see the README): answers NotSupported.</summary>
+   /// <summary>Removes an extended attribute of a process instance.</summary>
    public class pwfprocessinstanceremoveattribute : GXProcedure
    {
       public pwfprocessinstanceremoveattribute( )
@@ -49,7 +49,7 @@ namespace PelnoDor.Programs
 
       void executePrivate( )
       {
-         AVErrCode = WFData.NotSupported;
+         AVErrCode = WFData.RemoveAttribute(context, "I", AVProcessInstanceId.ToString(), AVAtt);
       }
 
       public override void cleanup( )

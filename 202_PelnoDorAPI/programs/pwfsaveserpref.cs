@@ -8,7 +8,7 @@ using GeneXus.Utils;
 using PelnoDor.Programs.Common;
 namespace PelnoDor.Programs
 {
-   /// <summary>Not in this engine stand-in (see the README): throws NotSupportedException.</summary>
+   /// <summary>Saves the value of a server setting.</summary>
    public class pwfsaveserpref : GXProcedure
    {
       public pwfsaveserpref( )
@@ -38,7 +38,7 @@ namespace PelnoDor.Programs
 
       void executePrivate( )
       {
-         throw new NotSupportedException( "pwfsaveserpref is not in the workflow engine's programs of this build." );
+         WFData.Execute(context, "UPDATE wfpreference SET prefvalue = @p0 WHERE prefid = @p1", AVValue, AVId);
       }
 
       public override void cleanup( )

@@ -8,7 +8,7 @@ using GeneXus.Utils;
 using PelnoDor.Programs.Common;
 namespace PelnoDor.Programs
 {
-   /// <summary>Not in this engine stand-in (see the README): throws NotSupportedException.</summary>
+   /// <summary>Rebuilds the worklists of a process instance's work items: the worklists are read from the work items when asked (pwfgetworklist), so nothing is kept to rebuild.</summary>
    public class pwfupdwrklstprcinst : GXProcedure
    {
       public pwfupdwrklstprcinst( )
@@ -34,7 +34,7 @@ namespace PelnoDor.Programs
 
       void executePrivate( )
       {
-         throw new NotSupportedException( "pwfupdwrklstprcinst is not in the workflow engine's programs of this build." );
+
       }
 
       public override void cleanup( )

@@ -8,7 +8,7 @@ using GeneXus.Utils;
 using PelnoDor.Programs.Common;
 namespace PelnoDor.Programs
 {
-   /// <summary>Not in this engine stand-in (see the README): answers NotSupported.</summary>
+   /// <summary>Tells whether a session is open (pwfdtserconnect).</summary>
    public class pwfvalidatesh : GXProcedure
    {
       public pwfvalidatesh( )
@@ -43,7 +43,7 @@ namespace PelnoDor.Programs
 
       void executePrivate( )
       {
-         AVErrCode = WFData.NotSupported;
+         AVErrCode = WFData.Exists(context, "SELECT 1 FROM wfsession WHERE sessionid = @p0", AVSession) ? WFData.Ok : WFData.InvalidSession;
       }
 
       public override void cleanup( )

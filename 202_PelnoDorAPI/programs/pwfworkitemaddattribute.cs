@@ -8,7 +8,7 @@ using GeneXus.Utils;
 using PelnoDor.Programs.Common;
 namespace PelnoDor.Programs
 {
-   /// <summary>Not in this engine stand-in (see the README): answers NotSupported.</summary>
+   /// <summary>Adds (or replaces) an extended attribute of a work item.</summary>
    public class pwfworkitemaddattribute : GXProcedure
    {
       public pwfworkitemaddattribute( )
@@ -49,7 +49,7 @@ namespace PelnoDor.Programs
 
       void executePrivate( )
       {
-         AVErrCode = WFData.NotSupported;
+         AVErrCode = WFData.AddAttribute(context, "W", AVWorkitemId.ToString(), AVAtt);
       }
 
       public override void cleanup( )

@@ -8,7 +8,7 @@ using GeneXus.Utils;
 using PelnoDor.Programs.Common;
 namespace PelnoDor.Programs
 {
-   /// <summary>Not in this engine stand-in (see the README): answers NotSupported.</summary>
+   /// <summary>Reads an extended attribute of a work item.</summary>
    public class pwfworkitemgetattributebyname : GXProcedure
    {
       public pwfworkitemgetattributebyname( )
@@ -49,7 +49,7 @@ namespace PelnoDor.Programs
 
       void executePrivate( )
       {
-         AVErrCode = WFData.NotSupported;
+         AVAtt = WFData.Attribute(context, "W", AVWorkitemId.ToString(), AVName, out AVErrCode);
       }
 
       public override void cleanup( )

@@ -286,17 +286,70 @@ namespace PelnoDor.Programs.Common
 			return users;
 		}
 
+		public static SdtWFSDTRoles_WFSDTRole Role(IGxContext context, object[] r)
+		{
+			var role = new SdtWFSDTRoles_WFSDTRole(context);
+			role.gxTpr_Id = Int(r[0]);
+			role.gxTpr_Name = Str(r[1]);
+			return role;
+		}
+
 		public static GxObjectCollection Roles(IGxContext context, string sql, params object[] values)
 		{
 			GxObjectCollection roles = NewCollection(context, "WFSDTRoles.WFSDTRole");
-			foreach (object[] r in Rows(context, sql, values))
-			{
-				var role = new SdtWFSDTRoles_WFSDTRole(context);
-				role.gxTpr_Id = Int(r[0]);
-				role.gxTpr_Name = Str(r[1]);
-				roles.Add(role);
-			}
+			foreach (object[] r in Rows(context, sql, values)) roles.Add(Role(context, r));
 			return roles;
+		}
+
+		public static SdtWFSDTCalendar Calendar(IGxContext context, object[] r)
+		{
+			var calendar = new SdtWFSDTCalendar(context);
+			calendar.gxTpr_Id = Short(r[0]);
+			calendar.gxTpr_Name = Str(r[1]);
+			calendar.gxTpr_Description = Str(r[2]);
+			return calendar;
+		}
+
+		/// <summary>
+		/// A relevant datum (wfappdatadef's appdataname, appdatatype, appdatalength, appdatadimension, isconstant,
+		/// constantvalue) of a process definition, or of an instance when the instance id is not 0.
+		/// </summary>
+		public static SdtWFSDTAppData_WFSDTAppDataItem AppData(IGxContext context, int processDefinitionId, long processInstanceId, object[] r)
+		{
+			var data = new SdtWFSDTAppData_WFSDTAppDataItem(context);
+			data.gxTpr_Processdefinitionid = processDefinitionId;
+			data.gxTpr_Processinstanceid = processInstanceId;
+			data.gxTpr_Name = Str(r[0]);
+			data.gxTpr_Type = Str(r[1]);
+			data.gxTpr_Length = Short(r[2]);
+			data.gxTpr_Dimension = Short(r[3]);
+			data.gxTpr_Isconstant = Short(r[4]);
+			data.gxTpr_Constantvalue = Str(r[5]);
+			return data;
+		}
+
+		public const string EventColumns = "eventid, eventtimestamp, eventtype, source, target, arg, userid, oldvalue, newvalue";
+
+		/// <summary>An event; its old and new values go to the members of its type (state, priority, assignment, data).</summary>
+		public static SdtWFSDTEvents_WFSDTEvent Event(IGxContext context, object[] r)
+		{
+			var e = new SdtWFSDTEvents_WFSDTEvent(context);
+			e.gxTpr_Id = Long(r[0]);
+			e.gxTpr_Timestamp = Date(r[1]);
+			e.gxTpr_Type = Short(r[2]);
+			e.gxTpr_Source = Str(r[3]);
+			e.gxTpr_Target = Short(r[4]);
+			e.gxTpr_Arg = Str(r[5]);
+			e.gxTpr_User = Str(r[6]);
+			string oldValue = Str(r[7]), newValue = Str(r[8]);
+			switch (e.gxTpr_Type)
+			{
+				case EventStateChange: e.gxTpr_Oldstate = oldValue; e.gxTpr_Newstate = newValue; break;
+				case EventPriorityChange: e.gxTpr_Oldpriority = Short(oldValue.Length == 0 ? null : oldValue); e.gxTpr_Newpriority = Short(newValue.Length == 0 ? null : newValue); break;
+				case EventAssignmentChange: e.gxTpr_Oldassignedentity = oldValue; e.gxTpr_Newassignedentity = newValue; break;
+				case EventDataChange: e.gxTpr_Data = e.gxTpr_Arg; e.gxTpr_Oldvalue = oldValue; e.gxTpr_Newvalue = newValue; break;
+			}
+			return e;
 		}
 
 		public static GxObjectCollection Tasks(IGxContext context, string sql, params object[] values)
