@@ -36,10 +36,18 @@ CREATE TABLE wfpreference (
   prefname VARCHAR(100) NOT NULL,
   prefvalue VARCHAR(1000) NOT NULL DEFAULT ''
 );
+-- A calendar's work days are Monday to Friday that are no holiday, worked from workstart to workend.
 CREATE TABLE wfcalendar (
   calendarid SMALLINT NOT NULL PRIMARY KEY,
   calendarname VARCHAR(100) NOT NULL,
-  calendardsc VARCHAR(200) NOT NULL DEFAULT ''
+  calendardsc VARCHAR(200) NOT NULL DEFAULT '',
+  workstart TIME NOT NULL DEFAULT '09:00:00',
+  workend TIME NOT NULL DEFAULT '18:00:00'
+);
+CREATE TABLE wfholiday (
+  calendarid SMALLINT NOT NULL,
+  holidaydate DATE NOT NULL,
+  PRIMARY KEY (calendarid, holidaydate)
 );
 CREATE TABLE wfprocessdefinition (
   prcdefid INT NOT NULL PRIMARY KEY,
@@ -164,4 +172,75 @@ CREATE TABLE wfevent (
   userid VARCHAR(40) NOT NULL DEFAULT '',
   oldvalue VARCHAR(1000) NOT NULL DEFAULT '',
   newvalue VARCHAR(1000) NOT NULL DEFAULT ''
+);
+-- Organizational units: a definition (restriction definition; type I, or N) and its units (values); the units
+-- of a user (for a role, or 0 for all) and of a process instance.
+CREATE TABLE wfrestrictiondef (
+  rstdefname VARCHAR(100) NOT NULL PRIMARY KEY,
+  rstdefdsc VARCHAR(200) NOT NULL DEFAULT '',
+  rstdeftype CHAR(1) NOT NULL DEFAULT 'N'
+);
+CREATE TABLE wfrestriction (
+  rstdefname VARCHAR(100) NOT NULL,
+  rstvalue VARCHAR(100) NOT NULL,
+  rstdsc VARCHAR(200) NOT NULL DEFAULT '',
+  PRIMARY KEY (rstdefname, rstvalue)
+);
+CREATE TABLE wfuserrestriction (
+  userid VARCHAR(40) NOT NULL,
+  rstdefname VARCHAR(100) NOT NULL,
+  rstvalue VARCHAR(100) NOT NULL,
+  roleid INT NOT NULL DEFAULT 0,
+  PRIMARY KEY (userid, rstdefname, rstvalue, roleid)
+);
+CREATE TABLE wfinstancerestriction (
+  prcinstid BIGINT NOT NULL,
+  rstdefname VARCHAR(100) NOT NULL,
+  rstvalue VARCHAR(100) NOT NULL,
+  PRIMARY KEY (prcinstid, rstdefname, rstvalue)
+);
+-- Applications (the programs an activity runs), their parameters, and per activity: the application on a platform,
+-- its parameters' relevant data and its dynamic form's fields' relevant data.
+CREATE TABLE wfapplication (
+  appguid VARCHAR(40) NOT NULL PRIMARY KEY,
+  appname VARCHAR(100) NOT NULL,
+  fullname VARCHAR(200) NOT NULL DEFAULT '',
+  filename VARCHAR(200) NOT NULL DEFAULT '',
+  isrule SMALLINT NOT NULL DEFAULT 0,
+  apptype VARCHAR(20) NOT NULL DEFAULT ''
+);
+CREATE TABLE wfapplicationparameter (
+  appguid VARCHAR(40) NOT NULL,
+  paramindex SMALLINT NOT NULL,
+  paramname VARCHAR(100) NOT NULL,
+  paramtype VARCHAR(20) NOT NULL DEFAULT '',
+  inout VARCHAR(10) NOT NULL DEFAULT 'in',
+  PRIMARY KEY (appguid, paramindex)
+);
+CREATE TABLE wftaskapplication (
+  prcdefid INT NOT NULL,
+  taskid SMALLINT NOT NULL,
+  appguid VARCHAR(40) NOT NULL,
+  platform VARCHAR(20) NOT NULL DEFAULT '',
+  apptype VARCHAR(20) NOT NULL DEFAULT '',
+  appversion SMALLINT NOT NULL DEFAULT 1,
+  PRIMARY KEY (prcdefid, taskid, appguid)
+);
+CREATE TABLE wftaskapplicationparameter (
+  prcdefid INT NOT NULL,
+  taskid SMALLINT NOT NULL,
+  appguid VARCHAR(40) NOT NULL,
+  paramindex SMALLINT NOT NULL,
+  appdataname VARCHAR(100) NOT NULL,
+  PRIMARY KEY (prcdefid, taskid, appguid, paramindex)
+);
+CREATE TABLE wftaskapplicationfield (
+  prcdefid INT NOT NULL,
+  taskid SMALLINT NOT NULL,
+  appguid VARCHAR(40) NOT NULL,
+  appversion SMALLINT NOT NULL,
+  fieldguid VARCHAR(40) NOT NULL,
+  fieldversion SMALLINT NOT NULL DEFAULT 1,
+  appdataname VARCHAR(100) NOT NULL,
+  PRIMARY KEY (prcdefid, taskid, appguid, appversion, fieldguid)
 );

@@ -8,7 +8,7 @@ using GeneXus.Utils;
 using PelnoDor.Programs.Common;
 namespace PelnoDor.Programs
 {
-   /// <summary>Not in this engine stand-in (see the README): answers NotSupported.</summary>
+   /// <summary>Adds a unit (a value) to an organizational unit definition.</summary>
    public class pwfaddrstval : GXProcedure
    {
       public pwfaddrstval( )
@@ -49,7 +49,17 @@ namespace PelnoDor.Programs
 
       void executePrivate( )
       {
-         AVErrCode = WFData.NotSupported;
+         AVErrCode = WFData.CheckSession(context, AVSession);
+         if ( AVErrCode != WFData.Ok )
+         {
+            return;
+         }
+         if ( ! WFData.Exists(context, "SELECT 1 FROM wfrestrictiondef WHERE rstdefname = @p0", AVRstName) )
+         {
+            AVErrCode = WFData.NotFound;
+            return;
+         }
+         WFData.Execute(context, "REPLACE INTO wfrestriction (rstdefname, rstvalue) VALUES (@p0, @p1)", AVRstName, AVValue);
       }
 
       public override void cleanup( )

@@ -8,7 +8,7 @@ using GeneXus.Utils;
 using PelnoDor.Programs.Common;
 namespace PelnoDor.Programs
 {
-   /// <summary>Not in this engine stand-in (see the README): answers NotSupported.</summary>
+   /// <summary>Removes an organizational unit definition with its units and their assignments.</summary>
    public class pwfdelrst : GXProcedure
    {
       public pwfdelrst( )
@@ -46,7 +46,20 @@ namespace PelnoDor.Programs
 
       void executePrivate( )
       {
-         AVErrCode = WFData.NotSupported;
+         AVErrCode = WFData.CheckSession(context, AVSession);
+         if ( AVErrCode != WFData.Ok )
+         {
+            return;
+         }
+         int n = WFData.Execute(context, "DELETE FROM wfrestrictiondef WHERE rstdefname = @p0", AVName);
+         if ( n == 0 )
+         {
+            AVErrCode = WFData.NotFound;
+            return;
+         }
+         WFData.Execute(context, "DELETE FROM wfrestriction WHERE rstdefname = @p0", AVName);
+         WFData.Execute(context, "DELETE FROM wfuserrestriction WHERE rstdefname = @p0", AVName);
+         WFData.Execute(context, "DELETE FROM wfinstancerestriction WHERE rstdefname = @p0", AVName);
       }
 
       public override void cleanup( )

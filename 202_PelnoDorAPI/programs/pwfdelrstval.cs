@@ -8,7 +8,7 @@ using GeneXus.Utils;
 using PelnoDor.Programs.Common;
 namespace PelnoDor.Programs
 {
-   /// <summary>Not in this engine stand-in (see the README): answers NotSupported.</summary>
+   /// <summary>Removes an organizational unit (a value of a definition) and its assignments.</summary>
    public class pwfdelrstval : GXProcedure
    {
       public pwfdelrstval( )
@@ -49,7 +49,19 @@ namespace PelnoDor.Programs
 
       void executePrivate( )
       {
-         AVErrCode = WFData.NotSupported;
+         AVErrCode = WFData.CheckSession(context, AVSession);
+         if ( AVErrCode != WFData.Ok )
+         {
+            return;
+         }
+         int n = WFData.Execute(context, "DELETE FROM wfrestriction WHERE rstdefname = @p0 AND rstvalue = @p1", AVDefinition, AVName);
+         if ( n == 0 )
+         {
+            AVErrCode = WFData.NotFound;
+            return;
+         }
+         WFData.Execute(context, "DELETE FROM wfuserrestriction WHERE rstdefname = @p0 AND rstvalue = @p1", AVDefinition, AVName);
+         WFData.Execute(context, "DELETE FROM wfinstancerestriction WHERE rstdefname = @p0 AND rstvalue = @p1", AVDefinition, AVName);
       }
 
       public override void cleanup( )

@@ -8,7 +8,7 @@ using GeneXus.Utils;
 using PelnoDor.Programs.Common;
 namespace PelnoDor.Programs
 {
-   /// <summary>Not in this engine stand-in (see the README): throws NotSupportedException.</summary>
+   /// <summary>Adds a value after the last of a dimensioned relevant datum ("instance@name").</summary>
    public class pwfdtadaddvalue : GXProcedure
    {
       public pwfdtadaddvalue( )
@@ -36,7 +36,11 @@ namespace PelnoDor.Programs
 
       void executePrivate( )
       {
-         throw new NotSupportedException( "pwfdtadaddvalue is not in the workflow engine's programs of this build." );
+         string[] data = AVDataId.Split('@');
+         long instance = long.Parse(data[0]);
+         string name = data[1];
+         short last = WFData.Short(WFData.Scalar(context, "SELECT MAX(appdataindex) FROM wfappdata WHERE prcinstid = @p0 AND appdataname = @p1", instance, name));
+         WFData.Execute(context, "INSERT INTO wfappdata (prcinstid, appdataname, appdataindex, appdatavalue) VALUES (@p0, @p1, @p2, @p3)", instance, name, (short)(last + 1), AVValue);
       }
 
       public override void cleanup( )

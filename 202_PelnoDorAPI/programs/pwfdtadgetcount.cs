@@ -8,7 +8,7 @@ using GeneXus.Utils;
 using PelnoDor.Programs.Common;
 namespace PelnoDor.Programs
 {
-   /// <summary>Not in this engine stand-in (see the README): throws NotSupportedException.</summary>
+   /// <summary>Gives the number of values of a dimensioned relevant datum ("instance@name").</summary>
    public class pwfdtadgetcount : GXProcedure
    {
       public pwfdtadgetcount( )
@@ -43,7 +43,10 @@ namespace PelnoDor.Programs
 
       void executePrivate( )
       {
-         throw new NotSupportedException( "pwfdtadgetcount is not in the workflow engine's programs of this build." );
+         string[] data = AVDataId.Split('@');
+         long instance = long.Parse(data[0]);
+         string name = data[1];
+         AVCount = WFData.Short(WFData.Scalar(context, "SELECT COUNT(*) FROM wfappdata WHERE prcinstid = @p0 AND appdataname = @p1 AND appdataindex > 0", instance, name));
       }
 
       public override void cleanup( )

@@ -8,7 +8,7 @@ using GeneXus.Utils;
 using PelnoDor.Programs.Common;
 namespace PelnoDor.Programs
 {
-   /// <summary>Not in this engine stand-in (see the README): throws NotSupportedException.</summary>
+   /// <summary>Gives the declared appdatalength of a relevant datum of an instance ("instance@name").</summary>
    public class pwfdtadgetlength : GXProcedure
    {
       public pwfdtadgetlength( )
@@ -43,7 +43,10 @@ namespace PelnoDor.Programs
 
       void executePrivate( )
       {
-         throw new NotSupportedException( "pwfdtadgetlength is not in the workflow engine's programs of this build." );
+         string[] data = AVDataId.Split('@');
+         long instance = long.Parse(data[0]);
+         string name = data[1];
+         AVLength = WFData.Short(WFData.Scalar(context, "SELECT d.appdatalength FROM wfprocessinstance i JOIN wfappdatadef d ON d.prcdefid = i.prcdefid WHERE i.prcinstid = @p0 AND d.appdataname = @p1", instance, name));
       }
 
       public override void cleanup( )

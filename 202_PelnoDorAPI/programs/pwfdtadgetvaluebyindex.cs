@@ -8,7 +8,7 @@ using GeneXus.Utils;
 using PelnoDor.Programs.Common;
 namespace PelnoDor.Programs
 {
-   /// <summary>Not in this engine stand-in (see the README): throws NotSupportedException.</summary>
+   /// <summary>Gives a value of a dimensioned relevant datum ("instance@name"; values 1 to n).</summary>
    public class pwfdtadgetvaluebyindex : GXProcedure
    {
       public pwfdtadgetvaluebyindex( )
@@ -46,7 +46,10 @@ namespace PelnoDor.Programs
 
       void executePrivate( )
       {
-         throw new NotSupportedException( "pwfdtadgetvaluebyindex is not in the workflow engine's programs of this build." );
+         string[] data = AVDataId.Split('@');
+         long instance = long.Parse(data[0]);
+         string name = data[1];
+         AVValue = WFData.Str(WFData.Scalar(context, "SELECT appdatavalue FROM wfappdata WHERE prcinstid = @p0 AND appdataname = @p1 AND appdataindex = @p2", instance, name, AVIndex));
       }
 
       public override void cleanup( )

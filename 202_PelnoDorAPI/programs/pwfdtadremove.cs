@@ -8,7 +8,7 @@ using GeneXus.Utils;
 using PelnoDor.Programs.Common;
 namespace PelnoDor.Programs
 {
-   /// <summary>Not in this engine stand-in (see the README): throws NotSupportedException.</summary>
+   /// <summary>Removes a value of a dimensioned relevant datum ("instance@name"); the values after it move up one.</summary>
    public class pwfdtadremove : GXProcedure
    {
       public pwfdtadremove( )
@@ -36,7 +36,11 @@ namespace PelnoDor.Programs
 
       void executePrivate( )
       {
-         throw new NotSupportedException( "pwfdtadremove is not in the workflow engine's programs of this build." );
+         string[] data = AVDataId.Split('@');
+         long instance = long.Parse(data[0]);
+         string name = data[1];
+         WFData.Execute(context, "DELETE FROM wfappdata WHERE prcinstid = @p0 AND appdataname = @p1 AND appdataindex = @p2", instance, name, AVIndex);
+         WFData.Execute(context, "UPDATE wfappdata SET appdataindex = appdataindex - 1 WHERE prcinstid = @p0 AND appdataname = @p1 AND appdataindex > @p2 ORDER BY appdataindex", instance, name, AVIndex);
       }
 
       public override void cleanup( )

@@ -8,7 +8,7 @@ using GeneXus.Utils;
 using PelnoDor.Programs.Common;
 namespace PelnoDor.Programs
 {
-   /// <summary>Not in this engine stand-in (see the README): throws NotSupportedException.</summary>
+   /// <summary>Sets a value of a dimensioned relevant datum ("instance@name"; values 1 to n).</summary>
    public class pwfdtadsetvaluebyindex : GXProcedure
    {
       public pwfdtadsetvaluebyindex( )
@@ -38,7 +38,10 @@ namespace PelnoDor.Programs
 
       void executePrivate( )
       {
-         throw new NotSupportedException( "pwfdtadsetvaluebyindex is not in the workflow engine's programs of this build." );
+         string[] data = AVDataId.Split('@');
+         long instance = long.Parse(data[0]);
+         string name = data[1];
+         WFData.Execute(context, "REPLACE INTO wfappdata (prcinstid, appdataname, appdataindex, appdatavalue) VALUES (@p0, @p1, @p2, @p3)", instance, name, AVIndex, AVValue);
       }
 
       public override void cleanup( )

@@ -8,7 +8,7 @@ using GeneXus.Utils;
 using PelnoDor.Programs.Common;
 namespace PelnoDor.Programs
 {
-   /// <summary>Not in this engine stand-in (see the README): answers NotSupported.</summary>
+   /// <summary>Tells (1) whether a date falls on a Saturday or Sunday.</summary>
    public class pwfdtcalisweekend : GXProcedure
    {
       public pwfdtcalisweekend( )
@@ -46,7 +46,7 @@ namespace PelnoDor.Programs
 
       void executePrivate( )
       {
-         AVErrCode = WFData.NotSupported;
+         AVErrCode = (short)(WFData.Calendars.IsWeekend(AVDate) ? 1 : 0);
       }
 
       public override void cleanup( )

@@ -8,7 +8,7 @@ using GeneXus.Utils;
 using PelnoDor.Programs.Common;
 namespace PelnoDor.Programs
 {
-   /// <summary>Not in this engine stand-in (see the README): answers NotSupported.</summary>
+   /// <summary>Tells (1) whether a date is a work day of a calendar (Monday to Friday, no holiday).</summary>
    public class pwfdtcalisworkday : GXProcedure
    {
       public pwfdtcalisworkday( )
@@ -46,7 +46,7 @@ namespace PelnoDor.Programs
 
       void executePrivate( )
       {
-         AVErrCode = WFData.NotSupported;
+         AVErrCode = (short)(WFData.Calendars.IsWorkday(context, AVCalendarId, AVDate) ? 1 : 0);
       }
 
       public override void cleanup( )

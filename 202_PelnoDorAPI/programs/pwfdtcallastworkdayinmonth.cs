@@ -8,7 +8,7 @@ using GeneXus.Utils;
 using PelnoDor.Programs.Common;
 namespace PelnoDor.Programs
 {
-   /// <summary>Not in this engine stand-in (see the README): throws NotSupportedException.</summary>
+   /// <summary>Gives the last work day of a calendar in a month.</summary>
    public class pwfdtcallastworkdayinmonth : GXProcedure
    {
       public pwfdtcallastworkdayinmonth( )
@@ -49,7 +49,8 @@ namespace PelnoDor.Programs
 
       void executePrivate( )
       {
-         throw new NotSupportedException( "pwfdtcallastworkdayinmonth is not in the workflow engine's programs of this build." );
+         DateTime day = new DateTime(AVYear, AVMonth, 1).AddMonths(1).AddDays(-1);
+         AVDate = WFData.Calendars.IsWorkday(context, AVCalendarId, day) ? day : WFData.Calendars.AddWorkdays(context, AVCalendarId, day, -1);
       }
 
       public override void cleanup( )

@@ -8,7 +8,7 @@ using GeneXus.Utils;
 using PelnoDor.Programs.Common;
 namespace PelnoDor.Programs
 {
-   /// <summary>Not in this engine stand-in (see the README): throws NotSupportedException.</summary>
+   /// <summary>Gives the first work day of a calendar after a date.</summary>
    public class pwfdtcalnextworkday : GXProcedure
    {
       public pwfdtcalnextworkday( )
@@ -46,7 +46,7 @@ namespace PelnoDor.Programs
 
       void executePrivate( )
       {
-         throw new NotSupportedException( "pwfdtcalnextworkday is not in the workflow engine's programs of this build." );
+         AVNextdate = WFData.Calendars.AddWorkdays(context, AVCalendarId, AVDate.Date, 1);
       }
 
       public override void cleanup( )

@@ -8,7 +8,7 @@ using GeneXus.Utils;
 using PelnoDor.Programs.Common;
 namespace PelnoDor.Programs
 {
-   /// <summary>Not in this engine stand-in (see the README): throws NotSupportedException.</summary>
+   /// <summary>Gives the date a number of work days of a calendar after (or before, when negative) a date.</summary>
    public class pwfdtcalworkday : GXProcedure
    {
       public pwfdtcalworkday( )
@@ -49,7 +49,7 @@ namespace PelnoDor.Programs
 
       void executePrivate( )
       {
-         throw new NotSupportedException( "pwfdtcalworkday is not in the workflow engine's programs of this build." );
+         AVNewdate = WFData.Calendars.AddWorkdays(context, AVCalendarId, AVDate.Date, AVDays);
       }
 
       public override void cleanup( )

@@ -8,7 +8,7 @@ using GeneXus.Utils;
 using PelnoDor.Programs.Common;
 namespace PelnoDor.Programs
 {
-   /// <summary>Not in this engine stand-in (see the README): throws NotSupportedException.</summary>
+   /// <summary>Gives the seconds worked on a date in a calendar (0 on a day that is no work day).</summary>
    public class pwfdtcalworkdayduration : GXProcedure
    {
       public pwfdtcalworkdayduration( )
@@ -46,7 +46,7 @@ namespace PelnoDor.Programs
 
       void executePrivate( )
       {
-         throw new NotSupportedException( "pwfdtcalworkdayduration is not in the workflow engine's programs of this build." );
+         AVSeconds = WFData.Calendars.IsWorkday(context, AVCalendarId, AVDate) ? (long)WFData.Calendars.WorkHours(context, AVCalendarId, out TimeSpan start).TotalSeconds : 0;
       }
 
       public override void cleanup( )

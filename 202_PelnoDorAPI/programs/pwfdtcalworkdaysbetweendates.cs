@@ -8,7 +8,7 @@ using GeneXus.Utils;
 using PelnoDor.Programs.Common;
 namespace PelnoDor.Programs
 {
-   /// <summary>Not in this engine stand-in (see the README): throws NotSupportedException.</summary>
+   /// <summary>Counts the work days of a calendar from one date up to (not counting) another.</summary>
    public class pwfdtcalworkdaysbetweendates : GXProcedure
    {
       public pwfdtcalworkdaysbetweendates( )
@@ -49,7 +49,15 @@ namespace PelnoDor.Programs
 
       void executePrivate( )
       {
-         throw new NotSupportedException( "pwfdtcalworkdaysbetweendates is not in the workflow engine's programs of this build." );
+         short days = 0;
+         for ( DateTime day = AVStart.Date ; day < AVEnd.Date ; day = day.AddDays(1) )
+         {
+            if ( WFData.Calendars.IsWorkday(context, AVCalendarId, day) )
+            {
+               days++;
+            }
+         }
+         AVDays = days;
       }
 
       public override void cleanup( )

@@ -8,7 +8,7 @@ using GeneXus.Utils;
 using PelnoDor.Programs.Common;
 namespace PelnoDor.Programs
 {
-   /// <summary>Not in this engine stand-in (see the README): throws NotSupportedException.</summary>
+   /// <summary>Gives the moment that a number of seconds of work time of a calendar after a start ends.</summary>
    public class pwfdtcalworktime : GXProcedure
    {
       public pwfdtcalworktime( )
@@ -49,7 +49,7 @@ namespace PelnoDor.Programs
 
       void executePrivate( )
       {
-         throw new NotSupportedException( "pwfdtcalworktime is not in the workflow engine's programs of this build." );
+         AVNewdate = WFData.Calendars.AddWorktime(context, AVCalendarId, AVStart, AVSeconds);
       }
 
       public override void cleanup( )

@@ -8,7 +8,7 @@ using GeneXus.Utils;
 using PelnoDor.Programs.Common;
 namespace PelnoDor.Programs
 {
-   /// <summary>Not in this engine stand-in (see the README): answers NotSupported.</summary>
+   /// <summary>Adds an organizational unit (a value) of a definition; its id is "definition@name".</summary>
    public class pwfdtomaddrst : GXProcedure
    {
       public pwfdtomaddrst( )
@@ -55,7 +55,23 @@ namespace PelnoDor.Programs
 
       void executePrivate( )
       {
-         AVErrCode = WFData.NotSupported;
+         AVErrCode = WFData.CheckSession(context, AVSession);
+         if ( AVErrCode != WFData.Ok )
+         {
+            return;
+         }
+         if ( ! WFData.Exists(context, "SELECT 1 FROM wfrestrictiondef WHERE rstdefname = @p0", AVDefinition) )
+         {
+            AVErrCode = WFData.NotFound;
+            return;
+         }
+         if ( WFData.Exists(context, "SELECT 1 FROM wfrestriction WHERE rstdefname = @p0 AND rstvalue = @p1", AVDefinition, AVName) )
+         {
+            AVErrCode = WFData.AlreadyExists;
+            return;
+         }
+         WFData.Execute(context, "INSERT INTO wfrestriction (rstdefname, rstvalue, rstdsc) VALUES (@p0, @p1, @p2)", AVDefinition, AVName, AVDescription);
+         AVRstId = AVDefinition + "@" + AVName;
       }
 
       public override void cleanup( )

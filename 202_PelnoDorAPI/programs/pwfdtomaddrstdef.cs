@@ -8,7 +8,7 @@ using GeneXus.Utils;
 using PelnoDor.Programs.Common;
 namespace PelnoDor.Programs
 {
-   /// <summary>Not in this engine stand-in (see the README): answers NotSupported.</summary>
+   /// <summary>Adds an organizational unit definition (type 1: I, else N); its id is its name.</summary>
    public class pwfdtomaddrstdef : GXProcedure
    {
       public pwfdtomaddrstdef( )
@@ -55,7 +55,18 @@ namespace PelnoDor.Programs
 
       void executePrivate( )
       {
-         AVErrCode = WFData.NotSupported;
+         AVErrCode = WFData.CheckSession(context, AVSession);
+         if ( AVErrCode != WFData.Ok )
+         {
+            return;
+         }
+         if ( WFData.Exists(context, "SELECT 1 FROM wfrestrictiondef WHERE rstdefname = @p0", AVName) )
+         {
+            AVErrCode = WFData.AlreadyExists;
+            return;
+         }
+         WFData.Execute(context, "INSERT INTO wfrestrictiondef (rstdefname, rstdefdsc, rstdeftype) VALUES (@p0, @p1, @p2)", AVName, AVDescription, ( AVType == 1 ? "I" : "N" ));
+         AVRstId = AVName;
       }
 
       public override void cleanup( )

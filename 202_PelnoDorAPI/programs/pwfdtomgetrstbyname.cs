@@ -8,7 +8,7 @@ using GeneXus.Utils;
 using PelnoDor.Programs.Common;
 namespace PelnoDor.Programs
 {
-   /// <summary>Not in this engine stand-in (see the README): answers NotSupported.</summary>
+   /// <summary>Finds an organizational unit by definition and name (its id is "definition@name").</summary>
    public class pwfdtomgetrstbyname : GXProcedure
    {
       public pwfdtomgetrstbyname( )
@@ -52,7 +52,13 @@ namespace PelnoDor.Programs
 
       void executePrivate( )
       {
-         AVErrCode = WFData.NotSupported;
+         AVErrCode = WFData.CheckSession(context, AVSession);
+         if ( AVErrCode != WFData.Ok )
+         {
+            return;
+         }
+         AVErrCode = WFData.Exists(context, "SELECT 1 FROM wfrestriction WHERE rstdefname = @p0 AND rstvalue = @p1", AVDefinition, AVName) ? WFData.Ok : WFData.NotFound;
+         AVRstlocal = AVErrCode == WFData.Ok ? AVDefinition + "@" + AVName : "";
       }
 
       public override void cleanup( )

@@ -8,7 +8,7 @@ using GeneXus.Utils;
 using PelnoDor.Programs.Common;
 namespace PelnoDor.Programs
 {
-   /// <summary>Not in this engine stand-in (see the README): answers NotSupported.</summary>
+   /// <summary>Finds an organizational unit definition by name (its id is its name).</summary>
    public class pwfdtomgetrstdefbyname : GXProcedure
    {
       public pwfdtomgetrstdefbyname( )
@@ -49,7 +49,13 @@ namespace PelnoDor.Programs
 
       void executePrivate( )
       {
-         AVErrCode = WFData.NotSupported;
+         AVErrCode = WFData.CheckSession(context, AVSession);
+         if ( AVErrCode != WFData.Ok )
+         {
+            return;
+         }
+         AVErrCode = WFData.Exists(context, "SELECT 1 FROM wfrestrictiondef WHERE rstdefname = @p0", AVName) ? WFData.Ok : WFData.NotFound;
+         AVRstId = AVErrCode == WFData.Ok ? AVName : "";
       }
 
       public override void cleanup( )

@@ -8,7 +8,7 @@ using GeneXus.Utils;
 using PelnoDor.Programs.Common;
 namespace PelnoDor.Programs
 {
-   /// <summary>Not in this engine stand-in (see the README): answers NotSupported.</summary>
+   /// <summary>Assigns an organizational unit ("definition@name") to a process instance (the worklists are read when asked, so there is nothing to rebuild).</summary>
    public class pwfdtpiaddrst : GXProcedure
    {
       public pwfdtpiaddrst( )
@@ -49,7 +49,14 @@ namespace PelnoDor.Programs
 
       void executePrivate( )
       {
-         AVErrCode = WFData.NotSupported;
+         string[] unit = AVRst.Split('@');
+         if ( unit.Length < 2 || ! WFData.Exists(context, "SELECT 1 FROM wfrestriction WHERE rstdefname = @p0 AND rstvalue = @p1", unit[0], unit[1]) )
+         {
+            AVErrCode = WFData.NotFound;
+            return;
+         }
+         WFData.Execute(context, "REPLACE INTO wfinstancerestriction (prcinstid, rstdefname, rstvalue) VALUES (@p0, @p1, @p2)", AVProcessInstanceId, unit[0], unit[1]);
+         AVErrCode = WFData.Ok;
       }
 
       public override void cleanup( )

@@ -8,7 +8,7 @@ using GeneXus.Utils;
 using PelnoDor.Programs.Common;
 namespace PelnoDor.Programs
 {
-   /// <summary>Not in this engine stand-in (see the README): answers NotSupported.</summary>
+   /// <summary>Takes an organizational unit ("definition@name") from a process instance.</summary>
    public class pwfdtpiremrst : GXProcedure
    {
       public pwfdtpiremrst( )
@@ -49,7 +49,9 @@ namespace PelnoDor.Programs
 
       void executePrivate( )
       {
-         AVErrCode = WFData.NotSupported;
+         string[] unit = AVRst.Split('@');
+         int n = unit.Length < 2 ? 0 : WFData.Execute(context, "DELETE FROM wfinstancerestriction WHERE prcinstid = @p0 AND rstdefname = @p1 AND rstvalue = @p2", AVProcessInstanceId, unit[0], unit[1]);
+         AVErrCode = n == 0 ? WFData.NotFound : WFData.Ok;
       }
 
       public override void cleanup( )

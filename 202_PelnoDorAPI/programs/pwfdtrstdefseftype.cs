@@ -8,7 +8,7 @@ using GeneXus.Utils;
 using PelnoDor.Programs.Common;
 namespace PelnoDor.Programs
 {
-   /// <summary>Not in this engine stand-in (see the README): throws NotSupportedException.</summary>
+   /// <summary>Sets the type of an organizational unit definition (1: I, else N).</summary>
    public class pwfdtrstdefseftype : GXProcedure
    {
       public pwfdtrstdefseftype( )
@@ -36,7 +36,7 @@ namespace PelnoDor.Programs
 
       void executePrivate( )
       {
-         throw new NotSupportedException( "pwfdtrstdefseftype is not in the workflow engine's programs of this build." );
+         WFData.Execute(context, "UPDATE wfrestrictiondef SET rstdeftype = @p0 WHERE rstdefname = @p1", ( AVValue == 1 ? "I" : "N" ), AVOuName);
       }
 
       public override void cleanup( )

@@ -8,7 +8,7 @@ using GeneXus.Utils;
 using PelnoDor.Programs.Common;
 namespace PelnoDor.Programs
 {
-   /// <summary>Not in this engine stand-in (see the README): throws NotSupportedException.</summary>
+   /// <summary>Sets the description of an organizational unit definition.</summary>
    public class pwfdtrstdefsetdsc : GXProcedure
    {
       public pwfdtrstdefsetdsc( )
@@ -36,7 +36,7 @@ namespace PelnoDor.Programs
 
       void executePrivate( )
       {
-         throw new NotSupportedException( "pwfdtrstdefsetdsc is not in the workflow engine's programs of this build." );
+         WFData.Execute(context, "UPDATE wfrestrictiondef SET rstdefdsc = @p0 WHERE rstdefname = @p1", AVDsc, AVOuName);
       }
 
       public override void cleanup( )

@@ -8,7 +8,7 @@ using GeneXus.Utils;
 using PelnoDor.Programs.Common;
 namespace PelnoDor.Programs
 {
-   /// <summary>Not in this engine stand-in (see the README): throws NotSupportedException.</summary>
+   /// <summary>Sets the description of an organizational unit.</summary>
    public class pwfdtrstsetdsc : GXProcedure
    {
       public pwfdtrstsetdsc( )
@@ -38,7 +38,7 @@ namespace PelnoDor.Programs
 
       void executePrivate( )
       {
-         throw new NotSupportedException( "pwfdtrstsetdsc is not in the workflow engine's programs of this build." );
+         WFData.Execute(context, "UPDATE wfrestriction SET rstdsc = @p0 WHERE rstdefname = @p1 AND rstvalue = @p2", AVDsc, AVOuOrganizationalUnitDefinitionName, AVOuName);
       }
 
       public override void cleanup( )

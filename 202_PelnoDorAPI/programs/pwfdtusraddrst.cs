@@ -8,7 +8,7 @@ using GeneXus.Utils;
 using PelnoDor.Programs.Common;
 namespace PelnoDor.Programs
 {
-   /// <summary>Not in this engine stand-in (see the README): answers NotSupported.</summary>
+   /// <summary>Assigns an organizational unit ("definition@name") to a user, for a role (0: for every role).</summary>
    public class pwfdtusraddrst : GXProcedure
    {
       public pwfdtusraddrst( )
@@ -49,7 +49,14 @@ namespace PelnoDor.Programs
 
       void executePrivate( )
       {
-         AVErrCode = WFData.NotSupported;
+         string[] unit = AVRst.Split('@');
+         if ( unit.Length < 2 || ! WFData.Exists(context, "SELECT 1 FROM wfrestriction WHERE rstdefname = @p0 AND rstvalue = @p1", unit[0], unit[1]) )
+         {
+            AVErrCode = WFData.NotFound;
+            return;
+         }
+         WFData.Execute(context, "REPLACE INTO wfuserrestriction (userid, rstdefname, rstvalue, roleid) VALUES (@p0, @p1, @p2, @p3)", AVUserId, unit[0], unit[1], AVRoleId);
+         AVErrCode = WFData.Ok;
       }
 
       public override void cleanup( )

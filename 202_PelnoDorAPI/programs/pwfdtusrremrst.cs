@@ -8,7 +8,7 @@ using GeneXus.Utils;
 using PelnoDor.Programs.Common;
 namespace PelnoDor.Programs
 {
-   /// <summary>Not in this engine stand-in (see the README): answers NotSupported.</summary>
+   /// <summary>Takes an organizational unit ("definition@name") from a user, for a role (0: for every role).</summary>
    public class pwfdtusrremrst : GXProcedure
    {
       public pwfdtusrremrst( )
@@ -49,7 +49,9 @@ namespace PelnoDor.Programs
 
       void executePrivate( )
       {
-         AVErrCode = WFData.NotSupported;
+         string[] unit = AVRst.Split('@');
+         int n = unit.Length < 2 ? 0 : WFData.Execute(context, "DELETE FROM wfuserrestriction WHERE userid = @p0 AND rstdefname = @p1 AND rstvalue = @p2 AND roleid = @p3", AVUserId, unit[0], unit[1], AVRoleId);
+         AVErrCode = n == 0 ? WFData.NotFound : WFData.Ok;
       }
 
       public override void cleanup( )

@@ -8,7 +8,7 @@ using GeneXus.Utils;
 using PelnoDor.Programs.Common;
 namespace PelnoDor.Programs
 {
-   /// <summary>Not in this engine stand-in (see the README): answers NotSupported.</summary>
+   /// <summary>Reads the application of an activity for a platform and type.</summary>
    public class pwfgetactivityapplication : GXProcedure
    {
       public pwfgetactivityapplication( )
@@ -58,7 +58,14 @@ namespace PelnoDor.Programs
 
       void executePrivate( )
       {
-         AVErrCode = WFData.NotSupported;
+         List<object[]> rows = WFData.Rows(context, "SELECT a.prcdefid, a.taskid, a.appguid, a.platform, a.apptype, a.appversion FROM wftaskapplication a JOIN wfapplication p ON p.appguid = a.appguid WHERE a.prcdefid = @p0 AND a.taskid = @p1 AND a.platform = @p2 AND a.apptype = @p3", AVProcessDefinitionId, AVActivityId, AVPlatform, AVType);
+         if ( rows.Count == 0 )
+         {
+            AVErrCode = WFData.NotFound;
+            return;
+         }
+         AVApp = WFData.ActivityApplication(context, rows[0]);
+         AVErrCode = WFData.Ok;
       }
 
       public override void cleanup( )

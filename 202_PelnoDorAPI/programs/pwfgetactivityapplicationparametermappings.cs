@@ -8,7 +8,7 @@ using GeneXus.Utils;
 using PelnoDor.Programs.Common;
 namespace PelnoDor.Programs
 {
-   /// <summary>Not in this engine stand-in (see the README): answers NotSupported.</summary>
+   /// <summary>Lists the relevant data that an activity passes to its application's parameters.</summary>
    public class pwfgetactivityapplicationparametermappings : GXProcedure
    {
       public pwfgetactivityapplicationparametermappings( )
@@ -55,7 +55,15 @@ namespace PelnoDor.Programs
 
       void executePrivate( )
       {
-         AVErrCode = WFData.NotSupported;
+         AVMaps = WFData.NewCollection(context, "WFSDTActivityApplication.Parameter");
+         foreach ( object[] r in WFData.Rows(context, "SELECT paramindex, appdataname FROM wftaskapplicationparameter WHERE prcdefid = @p0 AND taskid = @p1 AND appguid = @p2 ORDER BY paramindex", AVProcessDefinitionId, AVActivityId, AVApplicationGuid) )
+         {
+            SdtWFSDTActivityApplication_Parameter map = new SdtWFSDTActivityApplication_Parameter(context);
+            map.gxTpr_Index = WFData.Short(r[0]);
+            map.gxTpr_Attributeid = WFData.Str(r[1]);
+            AVMaps.Add(map);
+         }
+         AVErrCode = WFData.Ok;
       }
 
       public override void cleanup( )

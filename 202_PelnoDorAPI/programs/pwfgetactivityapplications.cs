@@ -8,7 +8,7 @@ using GeneXus.Utils;
 using PelnoDor.Programs.Common;
 namespace PelnoDor.Programs
 {
-   /// <summary>Not in this engine stand-in (see the README): answers NotSupported.</summary>
+   /// <summary>Lists the applications of an activity.</summary>
    public class pwfgetactivityapplications : GXProcedure
    {
       public pwfgetactivityapplications( )
@@ -52,7 +52,12 @@ namespace PelnoDor.Programs
 
       void executePrivate( )
       {
-         AVErrCode = WFData.NotSupported;
+         AVApps = WFData.NewCollection(context, "WFSDTActivityApplication");
+         foreach ( object[] r in WFData.Rows(context, "SELECT a.prcdefid, a.taskid, a.appguid, a.platform, a.apptype, a.appversion FROM wftaskapplication a WHERE a.prcdefid = @p0 AND a.taskid = @p1 ORDER BY a.platform, a.apptype", AVProcessDefinitionId, AVActivityId) )
+         {
+            AVApps.Add(WFData.ActivityApplication(context, r));
+         }
+         AVErrCode = WFData.Ok;
       }
 
       public override void cleanup( )

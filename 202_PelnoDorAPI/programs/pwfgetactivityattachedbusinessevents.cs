@@ -8,7 +8,7 @@ using GeneXus.Utils;
 using PelnoDor.Programs.Common;
 namespace PelnoDor.Programs
 {
-   /// <summary>Not in this engine stand-in (see the README): answers NotSupported.</summary>
+   /// <summary>Lists the business events attached to an activity (their target).</summary>
    public class pwfgetactivityattachedbusinessevents : GXProcedure
    {
       public pwfgetactivityattachedbusinessevents( )
@@ -52,7 +52,8 @@ namespace PelnoDor.Programs
 
       void executePrivate( )
       {
-         AVErrCode = WFData.NotSupported;
+         AVActs = WFData.Tasks(context, "SELECT " + WFData.TaskColumns + " FROM wftask WHERE prcdefid = @p0 AND activitycls = 'E' AND eventtarget = @p1 ORDER BY taskid", AVProcessDefinitionId, AVActivityId);
+         AVErrCode = WFData.Ok;
       }
 
       public override void cleanup( )

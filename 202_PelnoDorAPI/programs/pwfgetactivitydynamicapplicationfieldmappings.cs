@@ -8,7 +8,7 @@ using GeneXus.Utils;
 using PelnoDor.Programs.Common;
 namespace PelnoDor.Programs
 {
-   /// <summary>Not in this engine stand-in (see the README): answers NotSupported.</summary>
+   /// <summary>Lists the relevant data that the fields of an activity's dynamic form show.</summary>
    public class pwfgetactivitydynamicapplicationfieldmappings : GXProcedure
    {
       public pwfgetactivitydynamicapplicationfieldmappings( )
@@ -58,7 +58,16 @@ namespace PelnoDor.Programs
 
       void executePrivate( )
       {
-         AVErrCode = WFData.NotSupported;
+         AVMaps = WFData.NewCollection(context, "WFSDTActivityApplication.Field");
+         foreach ( object[] r in WFData.Rows(context, "SELECT fieldguid, fieldversion, appdataname FROM wftaskapplicationfield WHERE prcdefid = @p0 AND taskid = @p1 AND appguid = @p2 AND appversion = @p3 ORDER BY fieldguid", AVProcessDefinitionId, AVActivityId, AVApplicationGuid, AVApplicationVersion) )
+         {
+            SdtWFSDTActivityApplication_Field map = new SdtWFSDTActivityApplication_Field(context);
+            map.gxTpr_Guid = WFData.Str(r[0]);
+            map.gxTpr_Version = WFData.Short(r[1]);
+            map.gxTpr_Attributeid = WFData.Str(r[2]);
+            AVMaps.Add(map);
+         }
+         AVErrCode = WFData.Ok;
       }
 
       public override void cleanup( )

@@ -8,7 +8,7 @@ using GeneXus.Utils;
 using PelnoDor.Programs.Common;
 namespace PelnoDor.Programs
 {
-   /// <summary>Not in this engine stand-in (see the README): answers NotSupported.</summary>
+   /// <summary>Reads an application.</summary>
    public class pwfgetapplication : GXProcedure
    {
       public pwfgetapplication( )
@@ -49,7 +49,14 @@ namespace PelnoDor.Programs
 
       void executePrivate( )
       {
-         AVErrCode = WFData.NotSupported;
+         List<object[]> rows = WFData.Rows(context, "SELECT appguid, appname, fullname, filename, isrule, apptype FROM wfapplication WHERE appguid = @p0", AVApplicationGuid);
+         if ( rows.Count == 0 )
+         {
+            AVErrCode = WFData.NotFound;
+            return;
+         }
+         AVApplication = WFData.Application(context, rows[0]);
+         AVErrCode = WFData.Ok;
       }
 
       public override void cleanup( )

@@ -8,7 +8,7 @@ using GeneXus.Utils;
 using PelnoDor.Programs.Common;
 namespace PelnoDor.Programs
 {
-   /// <summary>Not in this engine stand-in (see the README): answers NotSupported.</summary>
+   /// <summary>Lists the parameters of an application.</summary>
    public class pwfgetapplicationparameters : GXProcedure
    {
       public pwfgetapplicationparameters( )
@@ -49,7 +49,17 @@ namespace PelnoDor.Programs
 
       void executePrivate( )
       {
-         AVErrCode = WFData.NotSupported;
+         AVParms = WFData.NewCollection(context, "WFSDTApplication.Parameter");
+         foreach ( object[] r in WFData.Rows(context, "SELECT paramindex, paramname, paramtype, inout FROM wfapplicationparameter WHERE appguid = @p0 ORDER BY paramindex", AVApplicationGuid) )
+         {
+            SdtWFSDTApplication_Parameter parameter = new SdtWFSDTApplication_Parameter(context);
+            parameter.gxTpr_Index = WFData.Short(r[0]);
+            parameter.gxTpr_Name = WFData.Str(r[1]);
+            parameter.gxTpr_Type = WFData.Str(r[2]);
+            parameter.gxTpr_Inout = WFData.Str(r[3]);
+            AVParms.Add(parameter);
+         }
+         AVErrCode = WFData.Ok;
       }
 
       public override void cleanup( )

@@ -8,7 +8,7 @@ using GeneXus.Utils;
 using PelnoDor.Programs.Common;
 namespace PelnoDor.Programs
 {
-   /// <summary>Not in this engine stand-in (see the README): answers NotSupported.</summary>
+   /// <summary>Reads an organizational unit.</summary>
    public class pwfgetrestriction : GXProcedure
    {
       public pwfgetrestriction( )
@@ -52,7 +52,14 @@ namespace PelnoDor.Programs
 
       void executePrivate( )
       {
-         AVErrCode = WFData.NotSupported;
+         List<object[]> rows = WFData.Rows(context, "SELECT rstdefname, rstvalue, rstdsc FROM wfrestriction WHERE rstdefname = @p0 AND rstvalue = @p1", AVOuOrganizationalUnitDefinitionName, AVOuName);
+         if ( rows.Count == 0 )
+         {
+            AVErrCode = WFData.NotFound;
+            return;
+         }
+         AVRst = WFData.Restriction(context, rows[0]);
+         AVErrCode = WFData.Ok;
       }
 
       public override void cleanup( )

@@ -8,7 +8,7 @@ using GeneXus.Utils;
 using PelnoDor.Programs.Common;
 namespace PelnoDor.Programs
 {
-   /// <summary>Not in this engine stand-in (see the README): answers NotSupported.</summary>
+   /// <summary>Reads an organizational unit definition.</summary>
    public class pwfgetrestrictiondefinition : GXProcedure
    {
       public pwfgetrestrictiondefinition( )
@@ -49,7 +49,14 @@ namespace PelnoDor.Programs
 
       void executePrivate( )
       {
-         AVErrCode = WFData.NotSupported;
+         List<object[]> rows = WFData.Rows(context, "SELECT rstdefname, rstdefdsc, rstdeftype FROM wfrestrictiondef WHERE rstdefname = @p0", AVRstName);
+         if ( rows.Count == 0 )
+         {
+            AVErrCode = WFData.NotFound;
+            return;
+         }
+         AVRstdl = WFData.RestrictionDefinition(context, rows[0]);
+         AVErrCode = WFData.Ok;
       }
 
       public override void cleanup( )

@@ -8,7 +8,7 @@ using GeneXus.Utils;
 using PelnoDor.Programs.Common;
 namespace PelnoDor.Programs
 {
-   /// <summary>Not in this engine stand-in (see the README): answers NotSupported.</summary>
+   /// <summary>Lists the applications that the filter selects.</summary>
    public class pwflistapplications : GXProcedure
    {
       public pwflistapplications( )
@@ -55,7 +55,20 @@ namespace PelnoDor.Programs
 
       void executePrivate( )
       {
-         AVErrCode = WFData.NotSupported;
+         AVErrCode = WFData.CheckSession(context, AVSession);
+         if ( AVErrCode != WFData.Ok )
+         {
+            return;
+         }
+         StringBuilder where = new StringBuilder();
+         List<object> values = new List<object>();
+         WFData.Condition(where, values, "appname", "LIKE", AVFilter.gxTpr_Name);
+         AVCount = WFData.Long(WFData.Scalar(context, "SELECT COUNT(*) FROM wfapplication" + where, values.ToArray()));
+         AVApps = WFData.NewCollection(context, "WFSDTApplication");
+         foreach ( object[] r in WFData.Rows(context, "SELECT appguid, appname, fullname, filename, isrule, apptype FROM wfapplication" + where + WFData.OrderBy(AVOrder, "appname", Orders) + WFData.Page(AVFilter.gxTpr_Start, AVFilter.gxTpr_Limit), values.ToArray()) )
+         {
+            AVApps.Add(WFData.Application(context, r));
+         }
       }
 
       public override void cleanup( )
@@ -74,6 +87,8 @@ namespace PelnoDor.Programs
          AVCount = 0;
          AVErrCode = 0;
       }
+
+      static readonly Dictionary<string, string> Orders = new Dictionary<string, string> { { "NAME", "appname" }, { "TYPE", "apptype" } };
 
       private string AVSession ;
       private SdtWFSDTFilter AVFilter ;

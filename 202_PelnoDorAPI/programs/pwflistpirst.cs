@@ -8,7 +8,7 @@ using GeneXus.Utils;
 using PelnoDor.Programs.Common;
 namespace PelnoDor.Programs
 {
-   /// <summary>Not in this engine stand-in (see the README): answers NotSupported.</summary>
+   /// <summary>Lists the organizational units of a process instance.</summary>
    public class pwflistpirst : GXProcedure
    {
       public pwflistpirst( )
@@ -49,7 +49,8 @@ namespace PelnoDor.Programs
 
       void executePrivate( )
       {
-         AVErrCode = WFData.NotSupported;
+         AVRsts = WFData.Restrictions(context, "SELECT r.rstdefname, r.rstvalue, r.rstdsc FROM wfinstancerestriction i JOIN wfrestriction r ON r.rstdefname = i.rstdefname AND r.rstvalue = i.rstvalue WHERE i.prcinstid = @p0 ORDER BY r.rstdefname, r.rstvalue", AVProcessInstanceId);
+         AVErrCode = WFData.Ok;
       }
 
       public override void cleanup( )

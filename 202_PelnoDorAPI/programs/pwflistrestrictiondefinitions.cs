@@ -8,7 +8,7 @@ using GeneXus.Utils;
 using PelnoDor.Programs.Common;
 namespace PelnoDor.Programs
 {
-   /// <summary>Not in this engine stand-in (see the README): answers NotSupported.</summary>
+   /// <summary>Lists the organizational unit definitions that the filter selects.</summary>
    public class pwflistrestrictiondefinitions : GXProcedure
    {
       public pwflistrestrictiondefinitions( )
@@ -55,7 +55,20 @@ namespace PelnoDor.Programs
 
       void executePrivate( )
       {
-         AVErrCode = WFData.NotSupported;
+         AVErrCode = WFData.CheckSession(context, AVSession);
+         if ( AVErrCode != WFData.Ok )
+         {
+            return;
+         }
+         StringBuilder where = new StringBuilder();
+         List<object> values = new List<object>();
+         WFData.Condition(where, values, "rstdefname", "LIKE", AVFilter.gxTpr_Name);
+         AVCount = WFData.Long(WFData.Scalar(context, "SELECT COUNT(*) FROM wfrestrictiondef" + where, values.ToArray()));
+         AVRs = WFData.NewCollection(context, "WFSDTRestrictionDefinitions.WFSDTRestrictionDefinition");
+         foreach ( object[] r in WFData.Rows(context, "SELECT " + "rstdefname, rstdefdsc, rstdeftype" + " FROM wfrestrictiondef" + where + WFData.OrderBy(AVOrder, "rstdefname", Orders) + WFData.Page(AVFilter.gxTpr_Start, AVFilter.gxTpr_Limit), values.ToArray()) )
+         {
+            AVRs.Add(WFData.RestrictionDefinition(context, r));
+         }
       }
 
       public override void cleanup( )
@@ -74,6 +87,8 @@ namespace PelnoDor.Programs
          AVCount = 0;
          AVErrCode = 0;
       }
+
+      static readonly Dictionary<string, string> Orders = new Dictionary<string, string> { { "NAME", "rstdefname" }, { "TYPE", "rstdeftype" } };
 
       private string AVSession ;
       private SdtWFSDTFilter AVFilter ;

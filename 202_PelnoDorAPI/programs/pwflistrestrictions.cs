@@ -8,7 +8,7 @@ using GeneXus.Utils;
 using PelnoDor.Programs.Common;
 namespace PelnoDor.Programs
 {
-   /// <summary>Not in this engine stand-in (see the README): answers NotSupported.</summary>
+   /// <summary>Lists the organizational units that the filter selects (Restrictionname: of that definition).</summary>
    public class pwflistrestrictions : GXProcedure
    {
       public pwflistrestrictions( )
@@ -55,7 +55,21 @@ namespace PelnoDor.Programs
 
       void executePrivate( )
       {
-         AVErrCode = WFData.NotSupported;
+         AVErrCode = WFData.CheckSession(context, AVSession);
+         if ( AVErrCode != WFData.Ok )
+         {
+            return;
+         }
+         StringBuilder where = new StringBuilder();
+         List<object> values = new List<object>();
+         WFData.Condition(where, values, "rstdefname", "=", AVFilter.gxTpr_Restrictionname);
+         WFData.Condition(where, values, "rstvalue", "LIKE", AVFilter.gxTpr_Name);
+         AVCount = WFData.Long(WFData.Scalar(context, "SELECT COUNT(*) FROM wfrestriction" + where, values.ToArray()));
+         AVRs = WFData.NewCollection(context, "WFSDTRestrictions.WFSDTRestriction");
+         foreach ( object[] r in WFData.Rows(context, "SELECT " + "rstdefname, rstvalue, rstdsc" + " FROM wfrestriction" + where + WFData.OrderBy(AVOrder, "rstdefname, rstvalue", Orders) + WFData.Page(AVFilter.gxTpr_Start, AVFilter.gxTpr_Limit), values.ToArray()) )
+         {
+            AVRs.Add(WFData.Restriction(context, r));
+         }
       }
 
       public override void cleanup( )
@@ -74,6 +88,8 @@ namespace PelnoDor.Programs
          AVCount = 0;
          AVErrCode = 0;
       }
+
+      static readonly Dictionary<string, string> Orders = new Dictionary<string, string> { { "NAME", "rstvalue" } };
 
       private string AVSession ;
       private SdtWFSDTFilter AVFilter ;

@@ -8,7 +8,7 @@ using GeneXus.Utils;
 using PelnoDor.Programs.Common;
 namespace PelnoDor.Programs
 {
-   /// <summary>Not in this engine stand-in (see the README): answers NotSupported.</summary>
+   /// <summary>Lists the users that have an organizational unit (Code: its definition, Value: its name).</summary>
    public class pwflistrstusers : GXProcedure
    {
       public pwflistrstusers( )
@@ -49,7 +49,8 @@ namespace PelnoDor.Programs
 
       void executePrivate( )
       {
-         AVErrCode = WFData.NotSupported;
+         AVUsers = WFData.Users(context, "SELECT " + WFData.UserColumns + " FROM wfuser u WHERE u.userid IN (SELECT userid FROM wfuserrestriction WHERE rstdefname = @p0 AND rstvalue = @p1) ORDER BY u.userid", AVRestriction.gxTpr_Code, AVRestriction.gxTpr_Value);
+         AVErrCode = WFData.Ok;
       }
 
       public override void cleanup( )

@@ -8,7 +8,7 @@ using GeneXus.Utils;
 using PelnoDor.Programs.Common;
 namespace PelnoDor.Programs
 {
-   /// <summary>Not in this engine stand-in (see the README): answers NotSupported.</summary>
+   /// <summary>Lists the organizational units of a user for a role.</summary>
    public class pwflistusrrolrst : GXProcedure
    {
       public pwflistusrrolrst( )
@@ -52,7 +52,8 @@ namespace PelnoDor.Programs
 
       void executePrivate( )
       {
-         AVErrCode = WFData.NotSupported;
+         AVRstd = WFData.Restrictions(context, "SELECT r.rstdefname, r.rstvalue, r.rstdsc FROM wfuserrestriction u JOIN wfrestriction r ON r.rstdefname = u.rstdefname AND r.rstvalue = u.rstvalue WHERE u.userid = @p0 AND u.roleid = @p1 ORDER BY r.rstdefname, r.rstvalue", AVUserId, AVRoleId);
+         AVErrCode = WFData.Ok;
       }
 
       public override void cleanup( )

@@ -8,7 +8,7 @@ using GeneXus.Utils;
 using PelnoDor.Programs.Common;
 namespace PelnoDor.Programs
 {
-   /// <summary>Not in this engine stand-in (see the README): answers NotSupported.</summary>
+   /// <summary>Lists the organizational units of a user.</summary>
    public class pwflistusrrst : GXProcedure
    {
       public pwflistusrrst( )
@@ -49,7 +49,8 @@ namespace PelnoDor.Programs
 
       void executePrivate( )
       {
-         AVErrCode = WFData.NotSupported;
+         AVRs = WFData.Restrictions(context, "SELECT DISTINCT r.rstdefname, r.rstvalue, r.rstdsc FROM wfuserrestriction u JOIN wfrestriction r ON r.rstdefname = u.rstdefname AND r.rstvalue = u.rstvalue WHERE u.userid = @p0 ORDER BY r.rstdefname, r.rstvalue", AVUserId);
+         AVErrCode = WFData.Ok;
       }
 
       public override void cleanup( )

@@ -8,7 +8,7 @@ using GeneXus.Utils;
 using PelnoDor.Programs.Common;
 namespace PelnoDor.Programs
 {
-   /// <summary>Not in this engine stand-in (see the README): answers NotSupported.</summary>
+   /// <summary>Lists the roles for which a user has an organizational unit.</summary>
    public class pwflistusrrstroles : GXProcedure
    {
       public pwflistusrrstroles( )
@@ -55,7 +55,8 @@ namespace PelnoDor.Programs
 
       void executePrivate( )
       {
-         AVErrCode = WFData.NotSupported;
+         AVRstrols = WFData.Roles(context, "SELECT r.roleid, r.rolename FROM wfuserrestriction u JOIN wfrole r ON r.roleid = u.roleid WHERE u.userid = @p0 AND u.rstdefname = @p1 AND u.rstvalue = @p2 ORDER BY r.roleid", AVUserId, AVOrganizationalunitOrganizationalUnitDefinitionName, AVOrganizationalunitName);
+         AVErrCode = WFData.Ok;
       }
 
       public override void cleanup( )

@@ -8,7 +8,7 @@ using GeneXus.Utils;
 using PelnoDor.Programs.Common;
 namespace PelnoDor.Programs
 {
-   /// <summary>Not in this engine stand-in (see the README): answers NotSupported.</summary>
+   /// <summary>Lists the units (values) of an organizational unit definition.</summary>
    public class pwflstrstval : GXProcedure
    {
       public pwflstrstval( )
@@ -49,7 +49,8 @@ namespace PelnoDor.Programs
 
       void executePrivate( )
       {
-         AVErrCode = WFData.NotSupported;
+         AVValues = WFData.Restrictions(context, "SELECT rstdefname, rstvalue, rstdsc FROM wfrestriction WHERE rstdefname = @p0 ORDER BY rstvalue", AVRstName);
+         AVErrCode = WFData.Ok;
       }
 
       public override void cleanup( )

@@ -328,6 +328,124 @@ namespace PelnoDor.Programs.Common
 			return data;
 		}
 
+		/// <summary>An organizational unit definition (rstdefname, rstdefdsc, rstdeftype).</summary>
+		public static SdtWFSDTRestrictionDefinitions_WFSDTRestrictionDefinition RestrictionDefinition(IGxContext context, object[] r)
+		{
+			var d = new SdtWFSDTRestrictionDefinitions_WFSDTRestrictionDefinition(context);
+			d.gxTpr_Code = Str(r[0]);
+			d.gxTpr_Description = Str(r[1]);
+			d.gxTpr_Type = Str(r[2]);
+			return d;
+		}
+
+		/// <summary>An organizational unit (rstdefname, rstvalue, rstdsc).</summary>
+		public static SdtWFSDTRestrictions_WFSDTRestriction Restriction(IGxContext context, object[] r)
+		{
+			var u = new SdtWFSDTRestrictions_WFSDTRestriction(context);
+			u.gxTpr_Code = Str(r[0]);
+			u.gxTpr_Value = Str(r[1]);
+			u.gxTpr_Description = Str(r[2]);
+			return u;
+		}
+
+		public static GxObjectCollection Restrictions(IGxContext context, string sql, params object[] values)
+		{
+			GxObjectCollection units = NewCollection(context, "WFSDTRestrictions.WFSDTRestriction");
+			foreach (object[] r in Rows(context, sql, values)) units.Add(Restriction(context, r));
+			return units;
+		}
+
+		/// <summary>An application (appguid, appname, fullname, filename, isrule, apptype).</summary>
+		public static SdtWFSDTApplication Application(IGxContext context, object[] r)
+		{
+			var a = new SdtWFSDTApplication(context);
+			a.gxTpr_Guid = Str(r[0]);
+			a.gxTpr_Name = Str(r[1]);
+			a.gxTpr_Fullname = Str(r[2]);
+			a.gxTpr_Filename = Str(r[3]);
+			a.gxTpr_Isrule = Short(r[4]);
+			a.gxTpr_Type = Str(r[5]);
+			return a;
+		}
+
+		/// <summary>The application of an activity (prcdefid, taskid, appguid, platform, apptype, appversion).</summary>
+		public static SdtWFSDTActivityApplication ActivityApplication(IGxContext context, object[] r)
+		{
+			var a = new SdtWFSDTActivityApplication(context);
+			a.gxTpr_Processdefinitionid = Int(r[0]);
+			a.gxTpr_Activityid = Short(r[1]);
+			a.gxTpr_Applicationguid = Str(r[2]);
+			a.gxTpr_Platform = Str(r[3]);
+			a.gxTpr_Type = Str(r[4]);
+			a.gxTpr_Version = Short(r[5]);
+			return a;
+		}
+
+		/// <summary>
+		/// A calendar's work days (Monday to Friday that are no holiday of wfholiday) and work hours (wfcalendar's
+		/// workstart to workend; 09:00 to 18:00, the table's defaults, for a calendar that is not in the table).
+		/// </summary>
+		public static class Calendars
+		{
+			public static bool IsWeekend(DateTime date)
+			{
+				return date.DayOfWeek == DayOfWeek.Saturday || date.DayOfWeek == DayOfWeek.Sunday;
+			}
+
+			public static bool IsHoliday(IGxContext context, short calendarId, DateTime date)
+			{
+				return Exists(context, "SELECT 1 FROM wfholiday WHERE calendarid = @p0 AND holidaydate = @p1", calendarId, date.Date);
+			}
+
+			public static bool IsWorkday(IGxContext context, short calendarId, DateTime date)
+			{
+				return !IsWeekend(date) && !IsHoliday(context, calendarId, date);
+			}
+
+			/// <summary>The day that many work days after (before, when negative) a day.</summary>
+			public static DateTime AddWorkdays(IGxContext context, short calendarId, DateTime day, int days)
+			{
+				int step = days < 0 ? -1 : 1;
+				for (int counted = 0; counted < Math.Abs(days);)
+				{
+					day = day.AddDays(step);
+					if (IsWorkday(context, calendarId, day)) counted++;
+				}
+				return day;
+			}
+
+			/// <summary>The length of a work day; start is when it begins.</summary>
+			public static TimeSpan WorkHours(IGxContext context, short calendarId, out TimeSpan start)
+			{
+				List<object[]> rows = Rows(context, "SELECT workstart, workend FROM wfcalendar WHERE calendarid = @p0", calendarId);
+				start = rows.Count > 0 ? (TimeSpan)rows[0][0] : new TimeSpan(9, 0, 0);
+				TimeSpan end = rows.Count > 0 ? (TimeSpan)rows[0][1] : new TimeSpan(18, 0, 0);
+				return end - start;
+			}
+
+			/// <summary>The moment that the given seconds of work time after a start end.</summary>
+			public static DateTime AddWorktime(IGxContext context, short calendarId, DateTime start, long seconds)
+			{
+				TimeSpan dayStart;
+				TimeSpan hours = WorkHours(context, calendarId, out dayStart);
+				DateTime moment = start;
+				TimeSpan left = TimeSpan.FromSeconds(seconds);
+				while (true)
+				{
+					DateTime from = moment.Date + dayStart, to = moment.Date + dayStart + hours;
+					if (!IsWorkday(context, calendarId, moment.Date) || moment >= to)
+					{
+						moment = moment.Date.AddDays(1) + dayStart;
+						continue;
+					}
+					if (moment < from) moment = from;
+					if (left <= to - moment) return moment + left;
+					left -= to - moment;
+					moment = moment.Date.AddDays(1) + dayStart;
+				}
+			}
+		}
+
 		public const string EventColumns = "eventid, eventtimestamp, eventtype, source, target, arg, userid, oldvalue, newvalue";
 
 		/// <summary>An event; its old and new values go to the members of its type (state, priority, assignment, data).</summary>
