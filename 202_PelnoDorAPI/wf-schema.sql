@@ -214,7 +214,7 @@ CREATE TABLE wfapplicationparameter (
   paramindex SMALLINT NOT NULL,
   paramname VARCHAR(100) NOT NULL,
   paramtype VARCHAR(20) NOT NULL DEFAULT '',
-  inout VARCHAR(10) NOT NULL DEFAULT 'in',
+  paraminout VARCHAR(10) NOT NULL DEFAULT 'in',
   PRIMARY KEY (appguid, paramindex)
 );
 CREATE TABLE wftaskapplication (

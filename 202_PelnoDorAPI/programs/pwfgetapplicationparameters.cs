@@ -50,7 +50,7 @@ namespace PelnoDor.Programs
       void executePrivate( )
       {
          AVParms = WFData.NewCollection(context, "WFSDTApplication.Parameter");
-         foreach ( object[] r in WFData.Rows(context, "SELECT paramindex, paramname, paramtype, inout FROM wfapplicationparameter WHERE appguid = @p0 ORDER BY paramindex", AVApplicationGuid) )
+         foreach ( object[] r in WFData.Rows(context, "SELECT paramindex, paramname, paramtype, paraminout FROM wfapplicationparameter WHERE appguid = @p0 ORDER BY paramindex", AVApplicationGuid) )
          {
             SdtWFSDTApplication_Parameter parameter = new SdtWFSDTApplication_Parameter(context);
             parameter.gxTpr_Index = WFData.Short(r[0]);
