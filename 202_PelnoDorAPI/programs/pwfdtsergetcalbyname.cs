@@ -8,7 +8,7 @@ using GeneXus.Utils;
 using PelnoDor.Programs.Common;
 namespace PelnoDor.Programs
 {
-   /// <summary>Tells whether a calendar of that name exists.</summary>
+   /// <summary>Finds a calendar by name: its id goes back in the only output (0 when there is none).</summary>
    public class pwfdtsergetcalbyname : GXProcedure
    {
       public pwfdtsergetcalbyname( )
@@ -46,12 +46,7 @@ namespace PelnoDor.Programs
 
       void executePrivate( )
       {
-         AVErrCode = WFData.CheckSession(context, AVSession);
-         if ( AVErrCode != WFData.Ok )
-         {
-            return;
-         }
-         AVErrCode = WFData.Exists(context, "SELECT 1 FROM wfcalendar WHERE calendarname = @p0", AVName) ? WFData.Ok : WFData.NotFound;
+         AVErrCode = WFData.Short(WFData.Scalar(context, "SELECT calendarid FROM wfcalendar WHERE calendarname = @p0", AVName));
       }
 
       public override void cleanup( )
