@@ -244,3 +244,41 @@ CREATE TABLE wftaskapplicationfield (
   appdataname VARCHAR(100) NOT NULL,
   PRIMARY KEY (prcdefid, taskid, appguid, appversion, fieldguid)
 );
+-- Documents: their types; each version of a document instance with its content (state A available, O checked out
+-- by checkoutuser); the process instances a document belongs to (made in one of its work items, or shared with
+-- it); the actions an activity allows on a document type (required: must be done in the activity's work items).
+CREATE TABLE wfdocumenttype (
+  doctypeid BIGINT NOT NULL PRIMARY KEY,
+  doctypename VARCHAR(100) NOT NULL,
+  extension VARCHAR(20) NOT NULL DEFAULT '',
+  mimetype VARCHAR(100) NOT NULL DEFAULT ''
+);
+CREATE TABLE wfdocument (
+  docid BIGINT NOT NULL,
+  docversion INT NOT NULL,
+  doctypeid BIGINT NOT NULL,
+  docname VARCHAR(200) NOT NULL,
+  docstate CHAR(1) NOT NULL DEFAULT 'A',
+  author VARCHAR(40) NOT NULL DEFAULT '',
+  created DATETIME NOT NULL,
+  updated DATETIME NOT NULL,
+  checkoutuser VARCHAR(40) NOT NULL DEFAULT '',
+  checkouttime DATETIME NULL,
+  comments VARCHAR(1000) NOT NULL DEFAULT '',
+  signature VARCHAR(1000) NOT NULL DEFAULT '',
+  content LONGBLOB NULL,
+  PRIMARY KEY (docid, docversion)
+);
+CREATE TABLE wfinstancedocument (
+  prcinstid BIGINT NOT NULL,
+  docid BIGINT NOT NULL,
+  PRIMARY KEY (prcinstid, docid)
+);
+CREATE TABLE wftaskdocumentaction (
+  prcdefid INT NOT NULL,
+  taskid SMALLINT NOT NULL,
+  doctypeid BIGINT NOT NULL,
+  docaction SMALLINT NOT NULL,
+  required SMALLINT NOT NULL DEFAULT 0,
+  PRIMARY KEY (prcdefid, taskid, doctypeid, docaction)
+);

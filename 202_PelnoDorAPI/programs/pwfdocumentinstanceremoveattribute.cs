@@ -8,7 +8,7 @@ using GeneXus.Utils;
 using PelnoDor.Programs.Common;
 namespace PelnoDor.Programs
 {
-   /// <summary>Not in this engine stand-in (see the README): answers NotSupported.</summary>
+   /// <summary>Removes an extended attribute of a version of a document instance.</summary>
    public class pwfdocumentinstanceremoveattribute : GXProcedure
    {
       public pwfdocumentinstanceremoveattribute( )
@@ -52,7 +52,7 @@ namespace PelnoDor.Programs
 
       void executePrivate( )
       {
-         AVErrCode = WFData.NotSupported;
+         AVErrCode = WFData.RemoveAttribute(context, "D", AVDocumentInstanceId + "@" + AVDocumentInstanceVersion, AVAtt);
       }
 
       public override void cleanup( )

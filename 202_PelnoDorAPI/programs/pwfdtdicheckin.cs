@@ -8,7 +8,7 @@ using GeneXus.Utils;
 using PelnoDor.Programs.Common;
 namespace PelnoDor.Programs
 {
-   /// <summary>Not in this engine stand-in (see the README): answers NotSupported.</summary>
+   /// <summary>Checks a file in as the next version of a document instance ("id@version") that the user has checked out; the version checked out is available again.</summary>
    public class pwfdtdicheckin : GXProcedure
    {
       public pwfdtdicheckin( )
@@ -52,7 +52,25 @@ namespace PelnoDor.Programs
 
       void executePrivate( )
       {
-         AVErrCode = WFData.NotSupported;
+         string[] doc = AVArg.Split('@');
+         long id = long.Parse(doc[0]);
+         int version = int.Parse(doc[1]);
+         List<object[]> rows = WFData.Rows(context, "SELECT d.docname, t.extension, d.content, d.docstate, d.checkoutuser FROM wfdocument d JOIN wfdocumenttype t ON t.doctypeid = d.doctypeid WHERE d.docid = @p0 AND d.docversion = @p1", id, version);
+         if ( rows.Count == 0 )
+         {
+            AVErrCode = WFData.NotFound;
+            return;
+         }
+         if ( WFData.Str(rows[0][3]) != "O" || WFData.Str(rows[0][4]) != AVUserId )
+         {
+            AVErrCode = WFData.InvalidState;
+            return;
+         }
+         int next = WFData.Int(WFData.Scalar(context, "SELECT MAX(docversion) FROM wfdocument WHERE docid = @p0", id)) + 1;
+         WFData.Execute(context, "INSERT INTO wfdocument (docid, docversion, doctypeid, docname, author, created, updated, comments, signature, content) SELECT docid, @p0, doctypeid, docname, @p1, @p2, @p2, comments, signature, @p3 FROM wfdocument WHERE docid = @p4 AND docversion = @p5",
+            next, AVUserId, DateTime.Now, System.IO.File.ReadAllBytes(AVFile), id, version);
+         WFData.Execute(context, "UPDATE wfdocument SET docstate = 'A', checkoutuser = '', checkouttime = NULL, updated = @p0 WHERE docid = @p1 AND docversion = @p2", DateTime.Now, id, version);
+         AVErrCode = WFData.Ok;
       }
 
       public override void cleanup( )

@@ -8,7 +8,7 @@ using GeneXus.Utils;
 using PelnoDor.Programs.Common;
 namespace PelnoDor.Programs
 {
-   /// <summary>Not in this engine stand-in (see the README): answers NotSupported.</summary>
+   /// <summary>Writes a version of a document instance ("id@version") to a file in a folder, named after the document; the file goes back.</summary>
    public class pwfdtdiread : GXProcedure
    {
       public pwfdtdiread( )
@@ -55,7 +55,19 @@ namespace PelnoDor.Programs
 
       void executePrivate( )
       {
-         AVErrCode = WFData.NotSupported;
+         string[] doc = AVArg.Split('@');
+         long id = long.Parse(doc[0]);
+         int version = int.Parse(doc[1]);
+         List<object[]> rows = WFData.Rows(context, "SELECT d.docname, t.extension, d.content, d.docstate, d.checkoutuser FROM wfdocument d JOIN wfdocumenttype t ON t.doctypeid = d.doctypeid WHERE d.docid = @p0 AND d.docversion = @p1", id, version);
+         if ( rows.Count == 0 )
+         {
+            AVErrCode = WFData.NotFound;
+            return;
+         }
+         string extension = WFData.Str(rows[0][1]);
+         AVFile = System.IO.Path.Combine(AVTargetDirectory, WFData.Str(rows[0][0]) + (extension.Length == 0 || extension.StartsWith(".") ? extension : "." + extension));
+         System.IO.File.WriteAllBytes(AVFile, rows[0][2] as byte[] ?? new byte[0]);
+         AVErrCode = WFData.Ok;
       }
 
       public override void cleanup( )

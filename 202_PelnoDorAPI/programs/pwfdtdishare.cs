@@ -8,7 +8,7 @@ using GeneXus.Utils;
 using PelnoDor.Programs.Common;
 namespace PelnoDor.Programs
 {
-   /// <summary>Not in this engine stand-in (see the README): answers NotSupported.</summary>
+   /// <summary>Shares a document instance ("id@version") with another process instance.</summary>
    public class pwfdtdishare : GXProcedure
    {
       public pwfdtdishare( )
@@ -46,7 +46,16 @@ namespace PelnoDor.Programs
 
       void executePrivate( )
       {
-         AVErrCode = WFData.NotSupported;
+         string[] doc = AVArg.Split('@');
+         long id = long.Parse(doc[0]);
+         int version = int.Parse(doc[1]);
+         if ( ! WFData.Exists(context, "SELECT 1 FROM wfdocument WHERE docid = @p0 AND docversion = @p1", id, version) )
+         {
+            AVErrCode = WFData.NotFound;
+            return;
+         }
+         WFData.Execute(context, "REPLACE INTO wfinstancedocument (prcinstid, docid) VALUES (@p0, @p1)", AVProcessInstanceId, id);
+         AVErrCode = WFData.Ok;
       }
 
       public override void cleanup( )

@@ -8,7 +8,7 @@ using GeneXus.Utils;
 using PelnoDor.Programs.Common;
 namespace PelnoDor.Programs
 {
-   /// <summary>Not in this engine stand-in (see the README): answers NotSupported.</summary>
+   /// <summary>Undoes the check-out of a version of a document instance ("id@version") by the user who checked it out.</summary>
    public class pwfdtdiundocheckout : GXProcedure
    {
       public pwfdtdiundocheckout( )
@@ -46,7 +46,11 @@ namespace PelnoDor.Programs
 
       void executePrivate( )
       {
-         AVErrCode = WFData.NotSupported;
+         string[] doc = AVArg.Split('@');
+         long id = long.Parse(doc[0]);
+         int version = int.Parse(doc[1]);
+         int n = WFData.Execute(context, "UPDATE wfdocument SET docstate = 'A', checkoutuser = '', checkouttime = NULL WHERE docid = @p0 AND docversion = @p1 AND docstate = 'O' AND checkoutuser = @p2", id, version, AVUserId);
+         AVErrCode = n == 0 ? WFData.InvalidState : WFData.Ok;
       }
 
       public override void cleanup( )

@@ -8,7 +8,7 @@ using GeneXus.Utils;
 using PelnoDor.Programs.Common;
 namespace PelnoDor.Programs
 {
-   /// <summary>Not in this engine stand-in (see the README): answers NotSupported.</summary>
+   /// <summary>Finds a document type by its doctypeid.</summary>
    public class pwfdtdrgetdocdefbyid : GXProcedure
    {
       public pwfdtdrgetdocdefbyid( )
@@ -49,7 +49,14 @@ namespace PelnoDor.Programs
 
       void executePrivate( )
       {
-         AVErrCode = WFData.NotSupported;
+         AVErrCode = WFData.CheckSession(context, AVSession);
+         if ( AVErrCode != WFData.Ok )
+         {
+            return;
+         }
+         object id = WFData.Scalar(context, "SELECT doctypeid FROM wfdocumenttype WHERE doctypeid = @p0", AVId);
+         AVErrCode = id == null ? WFData.NotFound : WFData.Ok;
+         AVDocumentId = WFData.Long(id);
       }
 
       public override void cleanup( )

@@ -8,7 +8,7 @@ using GeneXus.Utils;
 using PelnoDor.Programs.Common;
 namespace PelnoDor.Programs
 {
-   /// <summary>Not in this engine stand-in (see the README): answers NotSupported.</summary>
+   /// <summary>Finds a version of a document instance; it goes back as "id@version".</summary>
    public class pwfdtdrgetdocinstbyid : GXProcedure
    {
       public pwfdtdrgetdocinstbyid( )
@@ -52,7 +52,13 @@ namespace PelnoDor.Programs
 
       void executePrivate( )
       {
-         AVErrCode = WFData.NotSupported;
+         AVErrCode = WFData.CheckSession(context, AVSession);
+         if ( AVErrCode != WFData.Ok )
+         {
+            return;
+         }
+         AVErrCode = WFData.Exists(context, "SELECT 1 FROM wfdocument WHERE docid = @p0 AND docversion = @p1", AVId, AVVersion) ? WFData.Ok : WFData.NotFound;
+         AVLocal = AVErrCode == WFData.Ok ? AVId + "@" + AVVersion : "";
       }
 
       public override void cleanup( )

@@ -8,7 +8,7 @@ using GeneXus.Utils;
 using PelnoDor.Programs.Common;
 namespace PelnoDor.Programs
 {
-   /// <summary>Not in this engine stand-in (see the README): answers NotSupported.</summary>
+   /// <summary>Lists the extended attributes of a version of a document instance.</summary>
    public class pwfgetdocumentinstanceextendedattributes : GXProcedure
    {
       public pwfgetdocumentinstanceextendedattributes( )
@@ -52,7 +52,8 @@ namespace PelnoDor.Programs
 
       void executePrivate( )
       {
-         AVErrCode = WFData.NotSupported;
+         AVAtts = WFData.Attributes(context, "D", AVDocumentInstanceId + "@" + AVDocumentInstanceVersion);
+         AVErrCode = WFData.Ok;
       }
 
       public override void cleanup( )

@@ -8,7 +8,7 @@ using GeneXus.Utils;
 using PelnoDor.Programs.Common;
 namespace PelnoDor.Programs
 {
-   /// <summary>Not in this engine stand-in (see the README): answers NotSupported.</summary>
+   /// <summary>Reads a document type.</summary>
    public class pwfgetdocumenttype : GXProcedure
    {
       public pwfgetdocumenttype( )
@@ -49,7 +49,14 @@ namespace PelnoDor.Programs
 
       void executePrivate( )
       {
-         AVErrCode = WFData.NotSupported;
+         List<object[]> rows = WFData.Rows(context, "SELECT doctypeid, doctypename, extension, mimetype FROM wfdocumenttype WHERE doctypeid = @p0", AVDocumentId);
+         if ( rows.Count == 0 )
+         {
+            AVErrCode = WFData.NotFound;
+            return;
+         }
+         AVDoc = WFData.DocumentType(context, rows[0]);
+         AVErrCode = WFData.Ok;
       }
 
       public override void cleanup( )

@@ -8,7 +8,7 @@ using GeneXus.Utils;
 using PelnoDor.Programs.Common;
 namespace PelnoDor.Programs
 {
-   /// <summary>Not in this engine stand-in (see the README): throws NotSupportedException.</summary>
+   /// <summary>Tells (1) whether a work item's activity allows an action on a document type.</summary>
    public class pwfinternalauthorizedocumentaction : GXProcedure
    {
       public pwfinternalauthorizedocumentaction( )
@@ -52,7 +52,7 @@ namespace PelnoDor.Programs
 
       void executePrivate( )
       {
-         throw new NotSupportedException( "pwfinternalauthorizedocumentaction is not in the workflow engine's programs of this build." );
+         AVAuthorized = (short)(WFData.Exists(context, "SELECT 1 FROM wfworkitem w JOIN wftaskdocumentaction a ON a.prcdefid = w.prcdefid AND a.taskid = w.taskid WHERE w.workitemid = @p0 AND a.doctypeid = @p1 AND a.docaction = @p2", AVWorkitemId, AVDocumentId, AVAction) ? 1 : 0);
       }
 
       public override void cleanup( )

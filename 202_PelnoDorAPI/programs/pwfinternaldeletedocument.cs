@@ -8,7 +8,7 @@ using GeneXus.Utils;
 using PelnoDor.Programs.Common;
 namespace PelnoDor.Programs
 {
-   /// <summary>Not in this engine stand-in (see the README): answers NotSupported.</summary>
+   /// <summary>Removes a version of a document instance; one checked out by another user is refused.</summary>
    public class pwfinternaldeletedocument : GXProcedure
    {
       public pwfinternaldeletedocument( )
@@ -52,7 +52,20 @@ namespace PelnoDor.Programs
 
       void executePrivate( )
       {
-         AVErrCode = WFData.NotSupported;
+         object checkout = WFData.Scalar(context, "SELECT checkoutuser FROM wfdocument WHERE docid = @p0 AND docversion = @p1", AVDocumentInstanceId, AVDocumentInstanceVersion);
+         if ( checkout == null )
+         {
+            AVErrCode = WFData.NotFound;
+            return;
+         }
+         if ( WFData.Str(checkout).Length > 0 && WFData.Str(checkout) != AVUserId )
+         {
+            AVErrCode = WFData.InvalidState;
+            return;
+         }
+         WFData.Execute(context, "DELETE FROM wfdocument WHERE docid = @p0 AND docversion = @p1", AVDocumentInstanceId, AVDocumentInstanceVersion);
+         WFData.Execute(context, "DELETE FROM wfattribute WHERE ownerkind = 'D' AND ownerid = @p0", AVDocumentInstanceId + "@" + AVDocumentInstanceVersion);
+         AVErrCode = WFData.Ok;
       }
 
       public override void cleanup( )

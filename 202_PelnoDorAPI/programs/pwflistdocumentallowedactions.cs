@@ -8,7 +8,7 @@ using GeneXus.Utils;
 using PelnoDor.Programs.Common;
 namespace PelnoDor.Programs
 {
-   /// <summary>Not in this engine stand-in (see the README): answers NotSupported.</summary>
+   /// <summary>Lists the actions that an activity allows on a document type (only the required ones when Required is 1; activity 0: every activity of the process definition).</summary>
    public class pwflistdocumentallowedactions : GXProcedure
    {
       public pwflistdocumentallowedactions( )
@@ -58,7 +58,16 @@ namespace PelnoDor.Programs
 
       void executePrivate( )
       {
-         AVErrCode = WFData.NotSupported;
+         StringBuilder where = new StringBuilder(" WHERE prcdefid = @p0 AND doctypeid = @p1");
+         List<object> values = new List<object> { AVProcessDefinitionId, AVDocumentId };
+         WFData.Condition(where, values, "taskid", "=", AVActivityId);
+         WFData.Condition(where, values, "required", "=", AVRequired);
+         AVActions = new GxSimpleCollection();
+         foreach ( object[] r in WFData.Rows(context, "SELECT DISTINCT docaction FROM wftaskdocumentaction" + where + " ORDER BY docaction", values.ToArray()) )
+         {
+            AVActions.Add(WFData.Short(r[0]));
+         }
+         AVErrCode = WFData.Ok;
       }
 
       public override void cleanup( )

@@ -8,7 +8,7 @@ using GeneXus.Utils;
 using PelnoDor.Programs.Common;
 namespace PelnoDor.Programs
 {
-   /// <summary>Not in this engine stand-in (see the README): answers NotSupported.</summary>
+   /// <summary>Lists the document types that the filter selects.</summary>
    public class pwflistdocumenttypes : GXProcedure
    {
       public pwflistdocumenttypes( )
@@ -49,7 +49,20 @@ namespace PelnoDor.Programs
 
       void executePrivate( )
       {
-         AVErrCode = WFData.NotSupported;
+         AVErrCode = WFData.CheckSession(context, AVSession);
+         if ( AVErrCode != WFData.Ok )
+         {
+            return;
+         }
+         StringBuilder where = new StringBuilder();
+         List<object> values = new List<object>();
+         WFData.Condition(where, values, "doctypeid", "=", AVFilter.gxTpr_Documenttypeid);
+         WFData.Condition(where, values, "doctypename", "LIKE", AVFilter.gxTpr_Name);
+         AVDocs = WFData.NewCollection(context, "WFSDTDocumentTypes.WFSDTDocumentType");
+         foreach ( object[] r in WFData.Rows(context, "SELECT doctypeid, doctypename, extension, mimetype FROM wfdocumenttype" + where + " ORDER BY doctypeid", values.ToArray()) )
+         {
+            AVDocs.Add(WFData.DocumentType(context, r));
+         }
       }
 
       public override void cleanup( )

@@ -8,7 +8,7 @@ using GeneXus.Utils;
 using PelnoDor.Programs.Common;
 namespace PelnoDor.Programs
 {
-   /// <summary>Not in this engine stand-in (see the README): answers NotSupported.</summary>
+   /// <summary>Lists the versions of a document instance.</summary>
    public class pwflistdocumentversions : GXProcedure
    {
       public pwflistdocumentversions( )
@@ -49,7 +49,8 @@ namespace PelnoDor.Programs
 
       void executePrivate( )
       {
-         AVErrCode = WFData.NotSupported;
+         AVDocs = WFData.Documents(context, "SELECT d.docid, d.docversion, d.docname, d.docstate, d.author, d.created, d.updated, d.doctypeid, d.checkoutuser, d.checkouttime, d.comments, d.signature FROM wfdocument d WHERE d.docid = @p0 ORDER BY d.docversion", AVDocumentInstanceId);
+         AVErrCode = WFData.Ok;
       }
 
       public override void cleanup( )

@@ -8,7 +8,7 @@ using GeneXus.Utils;
 using PelnoDor.Programs.Common;
 namespace PelnoDor.Programs
 {
-   /// <summary>Not in this engine stand-in (see the README): answers NotSupported.</summary>
+   /// <summary>Lists the documents (their latest versions) of a process instance.</summary>
    public class pwflistprocessinstancedocuments : GXProcedure
    {
       public pwflistprocessinstancedocuments( )
@@ -49,7 +49,8 @@ namespace PelnoDor.Programs
 
       void executePrivate( )
       {
-         AVErrCode = WFData.NotSupported;
+         AVDocs = WFData.Documents(context, "SELECT d.docid, d.docversion, d.docname, d.docstate, d.author, d.created, d.updated, d.doctypeid, d.checkoutuser, d.checkouttime, d.comments, d.signature FROM wfdocument d JOIN wfinstancedocument i ON i.docid = d.docid WHERE i.prcinstid = @p0 AND d.docversion = (SELECT MAX(v.docversion) FROM wfdocument v WHERE v.docid = d.docid) ORDER BY d.docid", AVProcessInstanceId);
+         AVErrCode = WFData.Ok;
       }
 
       public override void cleanup( )

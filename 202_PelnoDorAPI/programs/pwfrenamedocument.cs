@@ -8,7 +8,7 @@ using GeneXus.Utils;
 using PelnoDor.Programs.Common;
 namespace PelnoDor.Programs
 {
-   /// <summary>Not in this engine stand-in (see the README): answers NotSupported.</summary>
+   /// <summary>Renames a version of a document instance.</summary>
    public class pwfrenamedocument : GXProcedure
    {
       public pwfrenamedocument( )
@@ -52,7 +52,8 @@ namespace PelnoDor.Programs
 
       void executePrivate( )
       {
-         AVErrCode = WFData.NotSupported;
+         int n = WFData.Execute(context, "UPDATE wfdocument SET docname = @p0, updated = @p1 WHERE docid = @p2 AND docversion = @p3", AVName, DateTime.Now, AVDocumentInstanceId, AVDocumentInstanceVersion);
+         AVErrCode = n == 0 ? WFData.NotFound : WFData.Ok;
       }
 
       public override void cleanup( )

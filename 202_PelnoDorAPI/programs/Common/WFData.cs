@@ -381,6 +381,46 @@ namespace PelnoDor.Programs.Common
 			return a;
 		}
 
+		/// <summary>A document type (doctypeid, doctypename, extension, mimetype).</summary>
+		public static SdtWFSDTDocumentTypes_WFSDTDocumentType DocumentType(IGxContext context, object[] r)
+		{
+			var t = new SdtWFSDTDocumentTypes_WFSDTDocumentType(context);
+			t.gxTpr_Id = Long(r[0]);
+			t.gxTpr_Name = Str(r[1]);
+			t.gxTpr_Applicationextension = Str(r[2]);
+			t.gxTpr_Mimetype = Str(r[3]);
+			return t;
+		}
+
+		/// <summary>
+		/// A version of a document instance (docid, docversion, docname, docstate, author, created, updated, doctypeid,
+		/// checkoutuser, checkouttime, comments, signature).
+		/// </summary>
+		public static SdtWFSDTDocuments_WFSDTDocument Document(IGxContext context, object[] r)
+		{
+			var d = new SdtWFSDTDocuments_WFSDTDocument(context);
+			d.gxTpr_Id = Long(r[0]);
+			d.gxTpr_Version = Int(r[1]);
+			d.gxTpr_Name = Str(r[2]);
+			d.gxTpr_State = Str(r[3]);
+			d.gxTpr_Author = Str(r[4]);
+			d.gxTpr_Created = Date(r[5]);
+			d.gxTpr_Updated = Date(r[6]);
+			d.gxTpr_Typeid = Long(r[7]);
+			d.gxTpr_Checkoutresponsable = Str(r[8]);
+			d.gxTpr_Checkouttime = Date(r[9]);
+			d.gxTpr_Comments = Str(r[10]);
+			d.gxTpr_Digitalsignature = Str(r[11]);
+			return d;
+		}
+
+		public static GxObjectCollection Documents(IGxContext context, string sql, params object[] values)
+		{
+			GxObjectCollection documents = NewCollection(context, "WFSDTDocuments.WFSDTDocument");
+			foreach (object[] r in Rows(context, sql, values)) documents.Add(Document(context, r));
+			return documents;
+		}
+
 		/// <summary>
 		/// A calendar's work days (Monday to Friday that are no holiday of wfholiday) and work hours (wfcalendar's
 		/// workstart to workend; 09:00 to 18:00, the table's defaults, for a calendar that is not in the table).
