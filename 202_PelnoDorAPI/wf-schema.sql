@@ -134,6 +134,7 @@ CREATE TABLE wfappdata (
   appdatavalue VARCHAR(1000) NOT NULL DEFAULT '',
   PRIMARY KEY (prcinstid, appdataname, appdataindex)
 );
+-- A work item of a collaboration (collaborationof: the work item asking for it) ends without routing the instance.
 CREATE TABLE wfworkitem (
   workitemid BIGINT NOT NULL AUTO_INCREMENT PRIMARY KEY,
   prcinstid BIGINT NOT NULL,
@@ -150,6 +151,7 @@ CREATE TABLE wfworkitem (
   workitemindex SMALLINT NOT NULL DEFAULT 1,
   subprocessid BIGINT NOT NULL DEFAULT 0,
   previousworkitemid BIGINT NOT NULL DEFAULT 0,
+  collaborationof BIGINT NOT NULL DEFAULT 0,
   comments VARCHAR(1000) NOT NULL DEFAULT '',
   errormessage VARCHAR(1000) NOT NULL DEFAULT ''
 );

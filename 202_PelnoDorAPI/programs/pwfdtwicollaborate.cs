@@ -8,7 +8,7 @@ using GeneXus.Utils;
 using PelnoDor.Programs.Common;
 namespace PelnoDor.Programs
 {
-   /// <summary>Not in this engine stand-in (see the README): answers NotSupported.</summary>
+   /// <summary>Asks a user to collaborate on an open work item of an activity that allows it: a work item of the activity is opened for the user beside it, and ends without routing the instance.</summary>
    public class pwfdtwicollaborate : GXProcedure
    {
       public pwfdtwicollaborate( )
@@ -49,7 +49,20 @@ namespace PelnoDor.Programs
 
       void executePrivate( )
       {
-         AVErrCode = WFData.NotSupported;
+         List<object[]> rows = WFData.Rows(context, "SELECT w.prcinstid, w.prcdefid, w.taskid, w.workitemstate, t.cancollaborate, w.participantid FROM wfworkitem w JOIN wftask t ON t.prcdefid = w.prcdefid AND t.taskid = w.taskid WHERE w.workitemid = @p0", AVWorkitemId);
+         if ( rows.Count == 0 )
+         {
+            AVErrCode = WFData.NotFound;
+            return;
+         }
+         if ( WFData.Str(rows[0][3]) != WFData.StateNew || WFData.Short(rows[0][4]) != 1 )
+         {
+            AVErrCode = WFData.InvalidState;
+            return;
+         }
+         AVNewworkitemId = WFData.CreateWorkitem(context, WFData.Long(rows[0][0]), WFData.Int(rows[0][1]), WFData.Short(rows[0][2]), AVWorkitemId);
+         WFData.Execute(context, "UPDATE wfworkitem SET participantid = @p0, collaborationof = @p1 WHERE workitemid = @p2", AVUserId, AVWorkitemId, AVNewworkitemId);
+         AVErrCode = WFData.Ok;
       }
 
       public override void cleanup( )

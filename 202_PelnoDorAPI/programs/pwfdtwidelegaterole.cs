@@ -8,7 +8,7 @@ using GeneXus.Utils;
 using PelnoDor.Programs.Common;
 namespace PelnoDor.Programs
 {
-   /// <summary>Not in this engine stand-in (see the README): answers NotSupported.</summary>
+   /// <summary>Delegates an open work item of an activity that allows it to a role: a new work item of the activity, offered to the role, takes its place (the old one ends as delegated).</summary>
    public class pwfdtwidelegaterole : GXProcedure
    {
       public pwfdtwidelegaterole( )
@@ -49,7 +49,21 @@ namespace PelnoDor.Programs
 
       void executePrivate( )
       {
-         AVErrCode = WFData.NotSupported;
+         List<object[]> rows = WFData.Rows(context, "SELECT w.prcinstid, w.prcdefid, w.taskid, w.workitemstate, t.candelegate, w.participantid FROM wfworkitem w JOIN wftask t ON t.prcdefid = w.prcdefid AND t.taskid = w.taskid WHERE w.workitemid = @p0", AVWorkitemId);
+         if ( rows.Count == 0 )
+         {
+            AVErrCode = WFData.NotFound;
+            return;
+         }
+         if ( WFData.Str(rows[0][3]) != WFData.StateNew || WFData.Short(rows[0][4]) != 1 )
+         {
+            AVErrCode = WFData.InvalidState;
+            return;
+         }
+         AVNewworkitemId = WFData.CreateWorkitem(context, WFData.Long(rows[0][0]), WFData.Int(rows[0][1]), WFData.Short(rows[0][2]), AVWorkitemId);
+         WFData.Execute(context, "UPDATE wfworkitem SET roleid = @p0 WHERE workitemid = @p1", AVRoleId, AVNewworkitemId);
+         WFData.SetWorkitemState(context, AVWorkitemId, WFData.StateNew, WFData.StateDelegated);
+         AVErrCode = WFData.Ok;
       }
 
       public override void cleanup( )

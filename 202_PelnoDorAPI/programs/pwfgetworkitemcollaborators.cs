@@ -8,7 +8,7 @@ using GeneXus.Utils;
 using PelnoDor.Programs.Common;
 namespace PelnoDor.Programs
 {
-   /// <summary>Not in this engine stand-in (see the README): answers NotSupported.</summary>
+   /// <summary>Lists the users asked to collaborate on a work item.</summary>
    public class pwfgetworkitemcollaborators : GXProcedure
    {
       public pwfgetworkitemcollaborators( )
@@ -49,7 +49,14 @@ namespace PelnoDor.Programs
 
       void executePrivate( )
       {
-         AVErrCode = WFData.NotSupported;
+         AVUsers = WFData.NewCollection(context, "WFSDTCollaborator");
+         foreach ( object[] r in WFData.Rows(context, "SELECT DISTINCT participantid FROM wfworkitem WHERE collaborationof = @p0 ORDER BY participantid", AVWorkitemId) )
+         {
+            SdtWFSDTCollaborator collaborator = new SdtWFSDTCollaborator(context);
+            collaborator.gxTpr_Userid = WFData.Str(r[0]);
+            AVUsers.Add(collaborator);
+         }
+         AVErrCode = WFData.Ok;
       }
 
       public override void cleanup( )

@@ -8,7 +8,7 @@ using GeneXus.Utils;
 using PelnoDor.Programs.Common;
 namespace PelnoDor.Programs
 {
-   /// <summary>Not in this engine stand-in (see the README): answers NotSupported.</summary>
+   /// <summary>Marks a user out of office with a substitute; with an active substitution the user's open work items go to the substitute.</summary>
    public class pwfoorprc : GXProcedure
    {
       public pwfoorprc( )
@@ -46,7 +46,21 @@ namespace PelnoDor.Programs
 
       void executePrivate( )
       {
-         AVErrCode = WFData.NotSupported;
+         AVErrCode = WFData.CheckSession(context, AVSession);
+         if ( AVErrCode != WFData.Ok )
+         {
+            return;
+         }
+         int n = WFData.Execute(context, "UPDATE wfuser SET outofoffice = 1, substitute = @p0 WHERE userid = @p1", AVOoaData.gxTpr_Personalsubstitute, AVOoaData.gxTpr_User);
+         if ( n == 0 )
+         {
+            AVErrCode = WFData.NotFound;
+            return;
+         }
+         if ( AVOoaData.gxTpr_Activesubstitution == 1 && AVOoaData.gxTpr_Personalsubstitute.Length > 0 )
+         {
+            WFData.Execute(context, "UPDATE wfworkitem SET participantid = @p0 WHERE participantid = @p1 AND workitemstate = @p2", AVOoaData.gxTpr_Personalsubstitute, AVOoaData.gxTpr_User, WFData.StateNew);
+         }
       }
 
       public override void cleanup( )

@@ -8,7 +8,7 @@ using GeneXus.Utils;
 using PelnoDor.Programs.Common;
 namespace PelnoDor.Programs
 {
-   /// <summary>Not in this engine stand-in (see the README): throws NotSupportedException.</summary>
+   /// <summary>Marks a user back in the office (no substitute).</summary>
    public class pwfuoorprc : GXProcedure
    {
       public pwfuoorprc( )
@@ -34,7 +34,7 @@ namespace PelnoDor.Programs
 
       void executePrivate( )
       {
-         throw new NotSupportedException( "pwfuoorprc is not in the workflow engine's programs of this build." );
+         WFData.Execute(context, "UPDATE wfuser SET outofoffice = 0, substitute = '' WHERE userid = @p0", AVUserId);
       }
 
       public override void cleanup( )

@@ -25,13 +25,14 @@ namespace PelnoDor.Programs.Common
 		public const short NotSupported = 7;
 
 		// Process instance states: New, Running, Suspended, Completed, Aborted.
-		// Work item states: New (open), Completed, sKipped, Aborted, Suspended.
+		// Work item states: New (open), Completed, sKipped, Aborted, Suspended, Delegated.
 		public const string StateNew = "N";
 		public const string StateRunning = "R";
 		public const string StateSuspended = "S";
 		public const string StateCompleted = "C";
 		public const string StateAborted = "A";
 		public const string StateSkipped = "K";
+		public const string StateDelegated = "D";
 
 		// Event types (GXInterop's EventCollection loader: 2 state change, 3 priority change, 4 assignment change, 5 data change).
 		public const short EventStateChange = 2;
@@ -602,17 +603,18 @@ namespace PelnoDor.Programs.Common
 		/// <summary>
 		/// Ends an open work item and follows the routes of its activity: a work item is opened for the target of
 		/// each route that is always taken (N); when the activity is final, or nothing is left open in the
-		/// instance, the instance is completed.
+		/// instance, the instance is completed. A collaboration's work item just ends.
 		/// </summary>
 		public static short Complete(IGxContext context, long workitemId, string endState)
 		{
-			List<object[]> rows = Rows(context, "SELECT w.prcinstid, w.prcdefid, w.taskid, w.workitemstate, i.prcinststate FROM wfworkitem w JOIN wfprocessinstance i ON i.prcinstid = w.prcinstid WHERE w.workitemid = @p0", workitemId);
+			List<object[]> rows = Rows(context, "SELECT w.prcinstid, w.prcdefid, w.taskid, w.workitemstate, i.prcinststate, w.collaborationof FROM wfworkitem w JOIN wfprocessinstance i ON i.prcinstid = w.prcinstid WHERE w.workitemid = @p0", workitemId);
 			if (rows.Count == 0) return NotFound;
 			long instanceId = Long(rows[0][0]);
 			int definitionId = Int(rows[0][1]);
 			short taskId = Short(rows[0][2]);
 			if (Str(rows[0][3]) != StateNew || Str(rows[0][4]) != StateRunning) return InvalidState;
 			SetWorkitemState(context, workitemId, StateNew, endState);
+			if (Long(rows[0][5]) != 0) return Ok;
 			bool final = Short(Scalar(context, "SELECT final FROM wftask WHERE prcdefid = @p0 AND taskid = @p1", definitionId, taskId)) == 1;
 			if (!final)
 				foreach (object[] route in Rows(context, "SELECT totaskid FROM wftransition WHERE prcdefid = @p0 AND fromtaskid = @p1 AND routetype = 'N' ORDER BY totaskid", definitionId, taskId))
