@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Text;
 using GeneXus.Application;
-using GeneXus.Data.NTier;
 using GeneXus.Procedure;
 using GeneXus.Utils;
 using PelnoDor.Programs.Common;
@@ -11,17 +10,9 @@ namespace PelnoDor.Programs
    /// <summary>Offers an activity to a role.</summary>
    public class pwfactivityassignrole : GXProcedure
    {
-      public pwfactivityassignrole( )
-      {
-         context = new GxContext( );
-         DataStoreUtil.LoadDataStores( context);
-         IsMain = true;
-      }
-
       public pwfactivityassignrole( IGxContext context )
       {
          this.context = context;
-         IsMain = false;
       }
 
       public void execute( int aP0_ProcessDefinitionId ,
@@ -34,33 +25,13 @@ namespace PelnoDor.Programs
          this.AVRoleId = aP2_RoleId;
          initialize();
          executePrivate();
-         cleanup();
          aP3_ErrCode=this.AVErrCode;
-      }
-
-      public short executeUdp( int aP0_ProcessDefinitionId ,
-                           short aP1_ActivityId ,
-                           int aP2_RoleId )
-      {
-         short aP3_ErrCode;
-         execute(aP0_ProcessDefinitionId, aP1_ActivityId, aP2_RoleId,  out aP3_ErrCode);
-         return aP3_ErrCode ;
       }
 
       void executePrivate( )
       {
          WFData.Execute(context, "REPLACE INTO wftaskrole (prcdefid, taskid, roleid) VALUES (@p0, @p1, @p2)", AVProcessDefinitionId, AVActivityId, AVRoleId);
          AVErrCode = WFData.Ok;
-      }
-
-      public override void cleanup( )
-      {
-         if ( IsMain )
-         {
-            context.CommitDataStores();
-            context.CloseConnections();
-         }
-         exitApplication();
       }
 
       public override void initialize( )

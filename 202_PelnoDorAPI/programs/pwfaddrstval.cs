@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Text;
 using GeneXus.Application;
-using GeneXus.Data.NTier;
 using GeneXus.Procedure;
 using GeneXus.Utils;
 using PelnoDor.Programs.Common;
@@ -11,17 +10,9 @@ namespace PelnoDor.Programs
    /// <summary>Adds a unit (a value) to an organizational unit definition.</summary>
    public class pwfaddrstval : GXProcedure
    {
-      public pwfaddrstval( )
-      {
-         context = new GxContext( );
-         DataStoreUtil.LoadDataStores( context);
-         IsMain = true;
-      }
-
       public pwfaddrstval( IGxContext context )
       {
          this.context = context;
-         IsMain = false;
       }
 
       public void execute( string aP0_Session ,
@@ -34,17 +25,7 @@ namespace PelnoDor.Programs
          this.AVValue = aP2_Value;
          initialize();
          executePrivate();
-         cleanup();
          aP3_ErrCode=this.AVErrCode;
-      }
-
-      public short executeUdp( string aP0_Session ,
-                           string aP1_RstName ,
-                           string aP2_Value )
-      {
-         short aP3_ErrCode;
-         execute(aP0_Session, aP1_RstName, aP2_Value,  out aP3_ErrCode);
-         return aP3_ErrCode ;
       }
 
       void executePrivate( )
@@ -60,16 +41,6 @@ namespace PelnoDor.Programs
             return;
          }
          WFData.Execute(context, "REPLACE INTO wfrestriction (rstdefname, rstvalue) VALUES (@p0, @p1)", AVRstName, AVValue);
-      }
-
-      public override void cleanup( )
-      {
-         if ( IsMain )
-         {
-            context.CommitDataStores();
-            context.CloseConnections();
-         }
-         exitApplication();
       }
 
       public override void initialize( )

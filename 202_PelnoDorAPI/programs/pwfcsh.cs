@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Text;
 using GeneXus.Application;
-using GeneXus.Data.NTier;
 using GeneXus.Procedure;
 using GeneXus.Utils;
 using PelnoDor.Programs.Common;
@@ -11,17 +10,9 @@ namespace PelnoDor.Programs
    /// <summary>Checks a session handle and gives the user who opened it.</summary>
    public class pwfcsh : GXProcedure
    {
-      public pwfcsh( )
-      {
-         context = new GxContext( );
-         DataStoreUtil.LoadDataStores( context);
-         IsMain = true;
-      }
-
       public pwfcsh( IGxContext context )
       {
          this.context = context;
-         IsMain = false;
       }
 
       public void execute( string aP0_Session ,
@@ -31,17 +22,8 @@ namespace PelnoDor.Programs
          this.AVSession = aP0_Session;
          initialize();
          executePrivate();
-         cleanup();
          aP1_User=this.AVUser;
          aP2_ErrCode=this.AVErrCode;
-      }
-
-      public short executeUdp( string aP0_Session ,
-                           out string aP1_User )
-      {
-         short aP2_ErrCode;
-         execute(aP0_Session, out aP1_User,  out aP2_ErrCode);
-         return aP2_ErrCode ;
       }
 
       void executePrivate( )
@@ -49,16 +31,6 @@ namespace PelnoDor.Programs
          object user = WFData.Scalar(context, "SELECT userid FROM wfsession WHERE sessionid = @p0", AVSession);
          AVErrCode = user == null ? WFData.InvalidSession : WFData.Ok;
          AVUser = WFData.Str(user);
-      }
-
-      public override void cleanup( )
-      {
-         if ( IsMain )
-         {
-            context.CommitDataStores();
-            context.CloseConnections();
-         }
-         exitApplication();
       }
 
       public override void initialize( )

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Text;
 using GeneXus.Application;
-using GeneXus.Data.NTier;
 using GeneXus.Procedure;
 using GeneXus.Utils;
 using PelnoDor.Programs.Common;
@@ -11,17 +10,9 @@ namespace PelnoDor.Programs
    /// <summary>Removes an organizational unit definition with its units and their assignments.</summary>
    public class pwfdelrst : GXProcedure
    {
-      public pwfdelrst( )
-      {
-         context = new GxContext( );
-         DataStoreUtil.LoadDataStores( context);
-         IsMain = true;
-      }
-
       public pwfdelrst( IGxContext context )
       {
          this.context = context;
-         IsMain = false;
       }
 
       public void execute( string aP0_Session ,
@@ -32,16 +23,7 @@ namespace PelnoDor.Programs
          this.AVName = aP1_Name;
          initialize();
          executePrivate();
-         cleanup();
          aP2_ErrCode=this.AVErrCode;
-      }
-
-      public short executeUdp( string aP0_Session ,
-                           string aP1_Name )
-      {
-         short aP2_ErrCode;
-         execute(aP0_Session, aP1_Name,  out aP2_ErrCode);
-         return aP2_ErrCode ;
       }
 
       void executePrivate( )
@@ -60,16 +42,6 @@ namespace PelnoDor.Programs
          WFData.Execute(context, "DELETE FROM wfrestriction WHERE rstdefname = @p0", AVName);
          WFData.Execute(context, "DELETE FROM wfuserrestriction WHERE rstdefname = @p0", AVName);
          WFData.Execute(context, "DELETE FROM wfinstancerestriction WHERE rstdefname = @p0", AVName);
-      }
-
-      public override void cleanup( )
-      {
-         if ( IsMain )
-         {
-            context.CommitDataStores();
-            context.CloseConnections();
-         }
-         exitApplication();
       }
 
       public override void initialize( )

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Text;
 using GeneXus.Application;
-using GeneXus.Data.NTier;
 using GeneXus.Procedure;
 using GeneXus.Utils;
 using PelnoDor.Programs.Common;
@@ -11,17 +10,9 @@ namespace PelnoDor.Programs
    /// <summary>Removes an organizational unit (a value of a definition) and its assignments.</summary>
    public class pwfdelrstval : GXProcedure
    {
-      public pwfdelrstval( )
-      {
-         context = new GxContext( );
-         DataStoreUtil.LoadDataStores( context);
-         IsMain = true;
-      }
-
       public pwfdelrstval( IGxContext context )
       {
          this.context = context;
-         IsMain = false;
       }
 
       public void execute( string aP0_Session ,
@@ -34,17 +25,7 @@ namespace PelnoDor.Programs
          this.AVName = aP2_Name;
          initialize();
          executePrivate();
-         cleanup();
          aP3_ErrCode=this.AVErrCode;
-      }
-
-      public short executeUdp( string aP0_Session ,
-                           string aP1_Definition ,
-                           string aP2_Name )
-      {
-         short aP3_ErrCode;
-         execute(aP0_Session, aP1_Definition, aP2_Name,  out aP3_ErrCode);
-         return aP3_ErrCode ;
       }
 
       void executePrivate( )
@@ -62,16 +43,6 @@ namespace PelnoDor.Programs
          }
          WFData.Execute(context, "DELETE FROM wfuserrestriction WHERE rstdefname = @p0 AND rstvalue = @p1", AVDefinition, AVName);
          WFData.Execute(context, "DELETE FROM wfinstancerestriction WHERE rstdefname = @p0 AND rstvalue = @p1", AVDefinition, AVName);
-      }
-
-      public override void cleanup( )
-      {
-         if ( IsMain )
-         {
-            context.CommitDataStores();
-            context.CloseConnections();
-         }
-         exitApplication();
       }
 
       public override void initialize( )

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Text;
 using GeneXus.Application;
-using GeneXus.Data.NTier;
 using GeneXus.Procedure;
 using GeneXus.Utils;
 using PelnoDor.Programs.Common;
@@ -11,17 +10,9 @@ namespace PelnoDor.Programs
    /// <summary>Removes an extended attribute of a version of a document instance.</summary>
    public class pwfdocumentinstanceremoveattribute : GXProcedure
    {
-      public pwfdocumentinstanceremoveattribute( )
-      {
-         context = new GxContext( );
-         DataStoreUtil.LoadDataStores( context);
-         IsMain = true;
-      }
-
       public pwfdocumentinstanceremoveattribute( IGxContext context )
       {
          this.context = context;
-         IsMain = false;
       }
 
       public void execute( string aP0_Session ,
@@ -36,33 +27,12 @@ namespace PelnoDor.Programs
          this.AVAtt = aP3_Att;
          initialize();
          executePrivate();
-         cleanup();
          aP4_ErrCode=this.AVErrCode;
-      }
-
-      public short executeUdp( string aP0_Session ,
-                           long aP1_DocumentInstanceId ,
-                           int aP2_DocumentInstanceVersion ,
-                           SdtWFSDTAttributes_WFSDTAttribute aP3_Att )
-      {
-         short aP4_ErrCode;
-         execute(aP0_Session, aP1_DocumentInstanceId, aP2_DocumentInstanceVersion, aP3_Att,  out aP4_ErrCode);
-         return aP4_ErrCode ;
       }
 
       void executePrivate( )
       {
          AVErrCode = WFData.RemoveAttribute(context, "D", AVDocumentInstanceId + "@" + AVDocumentInstanceVersion, AVAtt);
-      }
-
-      public override void cleanup( )
-      {
-         if ( IsMain )
-         {
-            context.CommitDataStores();
-            context.CloseConnections();
-         }
-         exitApplication();
       }
 
       public override void initialize( )

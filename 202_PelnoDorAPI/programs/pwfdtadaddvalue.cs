@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Text;
 using GeneXus.Application;
-using GeneXus.Data.NTier;
 using GeneXus.Procedure;
 using GeneXus.Utils;
 using PelnoDor.Programs.Common;
@@ -11,17 +10,9 @@ namespace PelnoDor.Programs
    /// <summary>Adds a value after the last of a dimensioned relevant datum ("instance@name").</summary>
    public class pwfdtadaddvalue : GXProcedure
    {
-      public pwfdtadaddvalue( )
-      {
-         context = new GxContext( );
-         DataStoreUtil.LoadDataStores( context);
-         IsMain = true;
-      }
-
       public pwfdtadaddvalue( IGxContext context )
       {
          this.context = context;
-         IsMain = false;
       }
 
       public void execute( string aP0_DataId ,
@@ -31,7 +22,6 @@ namespace PelnoDor.Programs
          this.AVValue = aP1_Value;
          initialize();
          executePrivate();
-         cleanup();
       }
 
       void executePrivate( )
@@ -41,16 +31,6 @@ namespace PelnoDor.Programs
          string name = data[1];
          short last = WFData.Short(WFData.Scalar(context, "SELECT MAX(appdataindex) FROM wfappdata WHERE prcinstid = @p0 AND appdataname = @p1", instance, name));
          WFData.Execute(context, "INSERT INTO wfappdata (prcinstid, appdataname, appdataindex, appdatavalue) VALUES (@p0, @p1, @p2, @p3)", instance, name, (short)(last + 1), AVValue);
-      }
-
-      public override void cleanup( )
-      {
-         if ( IsMain )
-         {
-            context.CommitDataStores();
-            context.CloseConnections();
-         }
-         exitApplication();
       }
 
       public override void initialize( )

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Text;
 using GeneXus.Application;
-using GeneXus.Data.NTier;
 using GeneXus.Procedure;
 using GeneXus.Utils;
 using PelnoDor.Programs.Common;
@@ -11,17 +10,9 @@ namespace PelnoDor.Programs
    /// <summary>Removes the values of a dimensioned relevant datum ("instance@name").</summary>
    public class pwfdtadclear : GXProcedure
    {
-      public pwfdtadclear( )
-      {
-         context = new GxContext( );
-         DataStoreUtil.LoadDataStores( context);
-         IsMain = true;
-      }
-
       public pwfdtadclear( IGxContext context )
       {
          this.context = context;
-         IsMain = false;
       }
 
       public void execute( string aP0_DataId )
@@ -29,7 +20,6 @@ namespace PelnoDor.Programs
          this.AVDataId = aP0_DataId;
          initialize();
          executePrivate();
-         cleanup();
       }
 
       void executePrivate( )
@@ -38,16 +28,6 @@ namespace PelnoDor.Programs
          long instance = long.Parse(data[0]);
          string name = data[1];
          WFData.Execute(context, "DELETE FROM wfappdata WHERE prcinstid = @p0 AND appdataname = @p1 AND appdataindex > 0", instance, name);
-      }
-
-      public override void cleanup( )
-      {
-         if ( IsMain )
-         {
-            context.CommitDataStores();
-            context.CloseConnections();
-         }
-         exitApplication();
       }
 
       public override void initialize( )

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Text;
 using GeneXus.Application;
-using GeneXus.Data.NTier;
 using GeneXus.Procedure;
 using GeneXus.Utils;
 using PelnoDor.Programs.Common;
@@ -11,17 +10,9 @@ namespace PelnoDor.Programs
    /// <summary>Gives the number of values of a dimensioned relevant datum ("instance@name").</summary>
    public class pwfdtadgetcount : GXProcedure
    {
-      public pwfdtadgetcount( )
-      {
-         context = new GxContext( );
-         DataStoreUtil.LoadDataStores( context);
-         IsMain = true;
-      }
-
       public pwfdtadgetcount( IGxContext context )
       {
          this.context = context;
-         IsMain = false;
       }
 
       public void execute( string aP0_DataId ,
@@ -30,15 +21,7 @@ namespace PelnoDor.Programs
          this.AVDataId = aP0_DataId;
          initialize();
          executePrivate();
-         cleanup();
          aP1_Count=this.AVCount;
-      }
-
-      public short executeUdp( string aP0_DataId )
-      {
-         short aP1_Count;
-         execute(aP0_DataId,  out aP1_Count);
-         return aP1_Count ;
       }
 
       void executePrivate( )
@@ -47,16 +30,6 @@ namespace PelnoDor.Programs
          long instance = long.Parse(data[0]);
          string name = data[1];
          AVCount = WFData.Short(WFData.Scalar(context, "SELECT COUNT(*) FROM wfappdata WHERE prcinstid = @p0 AND appdataname = @p1 AND appdataindex > 0", instance, name));
-      }
-
-      public override void cleanup( )
-      {
-         if ( IsMain )
-         {
-            context.CommitDataStores();
-            context.CloseConnections();
-         }
-         exitApplication();
       }
 
       public override void initialize( )

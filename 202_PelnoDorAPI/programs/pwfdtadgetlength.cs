@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Text;
 using GeneXus.Application;
-using GeneXus.Data.NTier;
 using GeneXus.Procedure;
 using GeneXus.Utils;
 using PelnoDor.Programs.Common;
@@ -11,17 +10,9 @@ namespace PelnoDor.Programs
    /// <summary>Gives the declared appdatalength of a relevant datum of an instance ("instance@name").</summary>
    public class pwfdtadgetlength : GXProcedure
    {
-      public pwfdtadgetlength( )
-      {
-         context = new GxContext( );
-         DataStoreUtil.LoadDataStores( context);
-         IsMain = true;
-      }
-
       public pwfdtadgetlength( IGxContext context )
       {
          this.context = context;
-         IsMain = false;
       }
 
       public void execute( string aP0_DataId ,
@@ -30,15 +21,7 @@ namespace PelnoDor.Programs
          this.AVDataId = aP0_DataId;
          initialize();
          executePrivate();
-         cleanup();
          aP1_Length=this.AVLength;
-      }
-
-      public short executeUdp( string aP0_DataId )
-      {
-         short aP1_Length;
-         execute(aP0_DataId,  out aP1_Length);
-         return aP1_Length ;
       }
 
       void executePrivate( )
@@ -47,16 +30,6 @@ namespace PelnoDor.Programs
          long instance = long.Parse(data[0]);
          string name = data[1];
          AVLength = WFData.Short(WFData.Scalar(context, "SELECT d.appdatalength FROM wfprocessinstance i JOIN wfappdatadef d ON d.prcdefid = i.prcdefid WHERE i.prcinstid = @p0 AND d.appdataname = @p1", instance, name));
-      }
-
-      public override void cleanup( )
-      {
-         if ( IsMain )
-         {
-            context.CommitDataStores();
-            context.CloseConnections();
-         }
-         exitApplication();
       }
 
       public override void initialize( )

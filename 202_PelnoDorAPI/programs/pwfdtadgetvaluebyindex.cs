@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Text;
 using GeneXus.Application;
-using GeneXus.Data.NTier;
 using GeneXus.Procedure;
 using GeneXus.Utils;
 using PelnoDor.Programs.Common;
@@ -11,17 +10,9 @@ namespace PelnoDor.Programs
    /// <summary>Gives a value of a dimensioned relevant datum ("instance@name"; values 1 to n).</summary>
    public class pwfdtadgetvaluebyindex : GXProcedure
    {
-      public pwfdtadgetvaluebyindex( )
-      {
-         context = new GxContext( );
-         DataStoreUtil.LoadDataStores( context);
-         IsMain = true;
-      }
-
       public pwfdtadgetvaluebyindex( IGxContext context )
       {
          this.context = context;
-         IsMain = false;
       }
 
       public void execute( string aP0_DataId ,
@@ -32,16 +23,7 @@ namespace PelnoDor.Programs
          this.AVIndex = aP1_Index;
          initialize();
          executePrivate();
-         cleanup();
          aP2_Value=this.AVValue;
-      }
-
-      public string executeUdp( string aP0_DataId ,
-                           short aP1_Index )
-      {
-         string aP2_Value;
-         execute(aP0_DataId, aP1_Index,  out aP2_Value);
-         return aP2_Value ;
       }
 
       void executePrivate( )
@@ -50,16 +32,6 @@ namespace PelnoDor.Programs
          long instance = long.Parse(data[0]);
          string name = data[1];
          AVValue = WFData.Str(WFData.Scalar(context, "SELECT appdatavalue FROM wfappdata WHERE prcinstid = @p0 AND appdataname = @p1 AND appdataindex = @p2", instance, name, AVIndex));
-      }
-
-      public override void cleanup( )
-      {
-         if ( IsMain )
-         {
-            context.CommitDataStores();
-            context.CloseConnections();
-         }
-         exitApplication();
       }
 
       public override void initialize( )

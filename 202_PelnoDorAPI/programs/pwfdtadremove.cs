@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Text;
 using GeneXus.Application;
-using GeneXus.Data.NTier;
 using GeneXus.Procedure;
 using GeneXus.Utils;
 using PelnoDor.Programs.Common;
@@ -11,17 +10,9 @@ namespace PelnoDor.Programs
    /// <summary>Removes a value of a dimensioned relevant datum ("instance@name"); the values after it move up one.</summary>
    public class pwfdtadremove : GXProcedure
    {
-      public pwfdtadremove( )
-      {
-         context = new GxContext( );
-         DataStoreUtil.LoadDataStores( context);
-         IsMain = true;
-      }
-
       public pwfdtadremove( IGxContext context )
       {
          this.context = context;
-         IsMain = false;
       }
 
       public void execute( string aP0_DataId ,
@@ -31,7 +22,6 @@ namespace PelnoDor.Programs
          this.AVIndex = aP1_Index;
          initialize();
          executePrivate();
-         cleanup();
       }
 
       void executePrivate( )
@@ -41,16 +31,6 @@ namespace PelnoDor.Programs
          string name = data[1];
          WFData.Execute(context, "DELETE FROM wfappdata WHERE prcinstid = @p0 AND appdataname = @p1 AND appdataindex = @p2", instance, name, AVIndex);
          WFData.Execute(context, "UPDATE wfappdata SET appdataindex = appdataindex - 1 WHERE prcinstid = @p0 AND appdataname = @p1 AND appdataindex > @p2 ORDER BY appdataindex", instance, name, AVIndex);
-      }
-
-      public override void cleanup( )
-      {
-         if ( IsMain )
-         {
-            context.CommitDataStores();
-            context.CloseConnections();
-         }
-         exitApplication();
       }
 
       public override void initialize( )

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Text;
 using GeneXus.Application;
-using GeneXus.Data.NTier;
 using GeneXus.Procedure;
 using GeneXus.Utils;
 using PelnoDor.Programs.Common;
@@ -11,17 +10,9 @@ namespace PelnoDor.Programs
    /// <summary>Sets a value of a dimensioned relevant datum ("instance@name"; values 1 to n).</summary>
    public class pwfdtadsetvaluebyindex : GXProcedure
    {
-      public pwfdtadsetvaluebyindex( )
-      {
-         context = new GxContext( );
-         DataStoreUtil.LoadDataStores( context);
-         IsMain = true;
-      }
-
       public pwfdtadsetvaluebyindex( IGxContext context )
       {
          this.context = context;
-         IsMain = false;
       }
 
       public void execute( string aP0_DataId ,
@@ -33,7 +24,6 @@ namespace PelnoDor.Programs
          this.AVValue = aP2_Value;
          initialize();
          executePrivate();
-         cleanup();
       }
 
       void executePrivate( )
@@ -42,16 +32,6 @@ namespace PelnoDor.Programs
          long instance = long.Parse(data[0]);
          string name = data[1];
          WFData.Execute(context, "REPLACE INTO wfappdata (prcinstid, appdataname, appdataindex, appdatavalue) VALUES (@p0, @p1, @p2, @p3)", instance, name, AVIndex, AVValue);
-      }
-
-      public override void cleanup( )
-      {
-         if ( IsMain )
-         {
-            context.CommitDataStores();
-            context.CloseConnections();
-         }
-         exitApplication();
       }
 
       public override void initialize( )

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Text;
 using GeneXus.Application;
-using GeneXus.Data.NTier;
 using GeneXus.Procedure;
 using GeneXus.Utils;
 using PelnoDor.Programs.Common;
@@ -11,17 +10,9 @@ namespace PelnoDor.Programs
    /// <summary>Gives the first work day of a calendar in a month.</summary>
    public class pwfdtcalfirstworkdayinmonth : GXProcedure
    {
-      public pwfdtcalfirstworkdayinmonth( )
-      {
-         context = new GxContext( );
-         DataStoreUtil.LoadDataStores( context);
-         IsMain = true;
-      }
-
       public pwfdtcalfirstworkdayinmonth( IGxContext context )
       {
          this.context = context;
-         IsMain = false;
       }
 
       public void execute( short aP0_CalendarId ,
@@ -34,33 +25,13 @@ namespace PelnoDor.Programs
          this.AVYear = aP2_Year;
          initialize();
          executePrivate();
-         cleanup();
          aP3_Date=this.AVDate;
-      }
-
-      public DateTime executeUdp( short aP0_CalendarId ,
-                           short aP1_Month ,
-                           short aP2_Year )
-      {
-         DateTime aP3_Date;
-         execute(aP0_CalendarId, aP1_Month, aP2_Year,  out aP3_Date);
-         return aP3_Date ;
       }
 
       void executePrivate( )
       {
          DateTime day = new DateTime(AVYear, AVMonth, 1);
          AVDate = WFData.Calendars.IsWorkday(context, AVCalendarId, day) ? day : WFData.Calendars.AddWorkdays(context, AVCalendarId, day, 1);
-      }
-
-      public override void cleanup( )
-      {
-         if ( IsMain )
-         {
-            context.CommitDataStores();
-            context.CloseConnections();
-         }
-         exitApplication();
       }
 
       public override void initialize( )

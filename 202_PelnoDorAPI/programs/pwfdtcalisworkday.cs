@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Text;
 using GeneXus.Application;
-using GeneXus.Data.NTier;
 using GeneXus.Procedure;
 using GeneXus.Utils;
 using PelnoDor.Programs.Common;
@@ -11,17 +10,9 @@ namespace PelnoDor.Programs
    /// <summary>Tells (1) whether a date is a work day of a calendar (Monday to Friday, no holiday).</summary>
    public class pwfdtcalisworkday : GXProcedure
    {
-      public pwfdtcalisworkday( )
-      {
-         context = new GxContext( );
-         DataStoreUtil.LoadDataStores( context);
-         IsMain = true;
-      }
-
       public pwfdtcalisworkday( IGxContext context )
       {
          this.context = context;
-         IsMain = false;
       }
 
       public void execute( short aP0_CalendarId ,
@@ -32,31 +23,12 @@ namespace PelnoDor.Programs
          this.AVDate = aP1_Date;
          initialize();
          executePrivate();
-         cleanup();
          aP2_ErrCode=this.AVErrCode;
-      }
-
-      public short executeUdp( short aP0_CalendarId ,
-                           DateTime aP1_Date )
-      {
-         short aP2_ErrCode;
-         execute(aP0_CalendarId, aP1_Date,  out aP2_ErrCode);
-         return aP2_ErrCode ;
       }
 
       void executePrivate( )
       {
          AVErrCode = (short)(WFData.Calendars.IsWorkday(context, AVCalendarId, AVDate) ? 1 : 0);
-      }
-
-      public override void cleanup( )
-      {
-         if ( IsMain )
-         {
-            context.CommitDataStores();
-            context.CloseConnections();
-         }
-         exitApplication();
       }
 
       public override void initialize( )

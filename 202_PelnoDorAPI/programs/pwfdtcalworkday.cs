@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Text;
 using GeneXus.Application;
-using GeneXus.Data.NTier;
 using GeneXus.Procedure;
 using GeneXus.Utils;
 using PelnoDor.Programs.Common;
@@ -11,17 +10,9 @@ namespace PelnoDor.Programs
    /// <summary>Gives the date a number of work days of a calendar after (or before, when negative) a date.</summary>
    public class pwfdtcalworkday : GXProcedure
    {
-      public pwfdtcalworkday( )
-      {
-         context = new GxContext( );
-         DataStoreUtil.LoadDataStores( context);
-         IsMain = true;
-      }
-
       public pwfdtcalworkday( IGxContext context )
       {
          this.context = context;
-         IsMain = false;
       }
 
       public void execute( short aP0_CalendarId ,
@@ -34,32 +25,12 @@ namespace PelnoDor.Programs
          this.AVDays = aP2_Days;
          initialize();
          executePrivate();
-         cleanup();
          aP3_Newdate=this.AVNewdate;
-      }
-
-      public DateTime executeUdp( short aP0_CalendarId ,
-                           DateTime aP1_Date ,
-                           short aP2_Days )
-      {
-         DateTime aP3_Newdate;
-         execute(aP0_CalendarId, aP1_Date, aP2_Days,  out aP3_Newdate);
-         return aP3_Newdate ;
       }
 
       void executePrivate( )
       {
          AVNewdate = WFData.Calendars.AddWorkdays(context, AVCalendarId, AVDate.Date, AVDays);
-      }
-
-      public override void cleanup( )
-      {
-         if ( IsMain )
-         {
-            context.CommitDataStores();
-            context.CloseConnections();
-         }
-         exitApplication();
       }
 
       public override void initialize( )

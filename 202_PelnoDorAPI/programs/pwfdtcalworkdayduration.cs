@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Text;
 using GeneXus.Application;
-using GeneXus.Data.NTier;
 using GeneXus.Procedure;
 using GeneXus.Utils;
 using PelnoDor.Programs.Common;
@@ -11,17 +10,9 @@ namespace PelnoDor.Programs
    /// <summary>Gives the seconds worked on a date in a calendar (0 on a day that is no work day).</summary>
    public class pwfdtcalworkdayduration : GXProcedure
    {
-      public pwfdtcalworkdayduration( )
-      {
-         context = new GxContext( );
-         DataStoreUtil.LoadDataStores( context);
-         IsMain = true;
-      }
-
       public pwfdtcalworkdayduration( IGxContext context )
       {
          this.context = context;
-         IsMain = false;
       }
 
       public void execute( short aP0_CalendarId ,
@@ -32,31 +23,12 @@ namespace PelnoDor.Programs
          this.AVDate = aP1_Date;
          initialize();
          executePrivate();
-         cleanup();
          aP2_Seconds=this.AVSeconds;
-      }
-
-      public long executeUdp( short aP0_CalendarId ,
-                           DateTime aP1_Date )
-      {
-         long aP2_Seconds;
-         execute(aP0_CalendarId, aP1_Date,  out aP2_Seconds);
-         return aP2_Seconds ;
       }
 
       void executePrivate( )
       {
          AVSeconds = WFData.Calendars.IsWorkday(context, AVCalendarId, AVDate) ? (long)WFData.Calendars.WorkHours(context, AVCalendarId, out TimeSpan start).TotalSeconds : 0;
-      }
-
-      public override void cleanup( )
-      {
-         if ( IsMain )
-         {
-            context.CommitDataStores();
-            context.CloseConnections();
-         }
-         exitApplication();
       }
 
       public override void initialize( )

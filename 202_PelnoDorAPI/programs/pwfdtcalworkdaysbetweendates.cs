@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Text;
 using GeneXus.Application;
-using GeneXus.Data.NTier;
 using GeneXus.Procedure;
 using GeneXus.Utils;
 using PelnoDor.Programs.Common;
@@ -11,17 +10,9 @@ namespace PelnoDor.Programs
    /// <summary>Counts the work days of a calendar from one date up to (not counting) another.</summary>
    public class pwfdtcalworkdaysbetweendates : GXProcedure
    {
-      public pwfdtcalworkdaysbetweendates( )
-      {
-         context = new GxContext( );
-         DataStoreUtil.LoadDataStores( context);
-         IsMain = true;
-      }
-
       public pwfdtcalworkdaysbetweendates( IGxContext context )
       {
          this.context = context;
-         IsMain = false;
       }
 
       public void execute( short aP0_CalendarId ,
@@ -34,17 +25,7 @@ namespace PelnoDor.Programs
          this.AVEnd = aP2_End;
          initialize();
          executePrivate();
-         cleanup();
          aP3_Days=this.AVDays;
-      }
-
-      public short executeUdp( short aP0_CalendarId ,
-                           DateTime aP1_Start ,
-                           DateTime aP2_End )
-      {
-         short aP3_Days;
-         execute(aP0_CalendarId, aP1_Start, aP2_End,  out aP3_Days);
-         return aP3_Days ;
       }
 
       void executePrivate( )
@@ -58,16 +39,6 @@ namespace PelnoDor.Programs
             }
          }
          AVDays = days;
-      }
-
-      public override void cleanup( )
-      {
-         if ( IsMain )
-         {
-            context.CommitDataStores();
-            context.CloseConnections();
-         }
-         exitApplication();
       }
 
       public override void initialize( )

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Text;
 using GeneXus.Application;
-using GeneXus.Data.NTier;
 using GeneXus.Procedure;
 using GeneXus.Utils;
 using PelnoDor.Programs.Common;
@@ -11,17 +10,9 @@ namespace PelnoDor.Programs
    /// <summary>Gives the moment that a number of seconds of work time of a calendar after a start ends.</summary>
    public class pwfdtcalworktime : GXProcedure
    {
-      public pwfdtcalworktime( )
-      {
-         context = new GxContext( );
-         DataStoreUtil.LoadDataStores( context);
-         IsMain = true;
-      }
-
       public pwfdtcalworktime( IGxContext context )
       {
          this.context = context;
-         IsMain = false;
       }
 
       public void execute( short aP0_CalendarId ,
@@ -34,32 +25,12 @@ namespace PelnoDor.Programs
          this.AVSeconds = aP2_Seconds;
          initialize();
          executePrivate();
-         cleanup();
          aP3_Newdate=this.AVNewdate;
-      }
-
-      public DateTime executeUdp( short aP0_CalendarId ,
-                           DateTime aP1_Start ,
-                           long aP2_Seconds )
-      {
-         DateTime aP3_Newdate;
-         execute(aP0_CalendarId, aP1_Start, aP2_Seconds,  out aP3_Newdate);
-         return aP3_Newdate ;
       }
 
       void executePrivate( )
       {
          AVNewdate = WFData.Calendars.AddWorktime(context, AVCalendarId, AVStart, AVSeconds);
-      }
-
-      public override void cleanup( )
-      {
-         if ( IsMain )
-         {
-            context.CommitDataStores();
-            context.CloseConnections();
-         }
-         exitApplication();
       }
 
       public override void initialize( )

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Text;
 using GeneXus.Application;
-using GeneXus.Data.NTier;
 using GeneXus.Procedure;
 using GeneXus.Utils;
 using PelnoDor.Programs.Common;
@@ -11,17 +10,9 @@ namespace PelnoDor.Programs
    /// <summary>Checks a file in as the next version of a document instance ("id@version") that the user has checked out; the version checked out is available again.</summary>
    public class pwfdtdicheckin : GXProcedure
    {
-      public pwfdtdicheckin( )
-      {
-         context = new GxContext( );
-         DataStoreUtil.LoadDataStores( context);
-         IsMain = true;
-      }
-
       public pwfdtdicheckin( IGxContext context )
       {
          this.context = context;
-         IsMain = false;
       }
 
       public void execute( string aP0_Arg ,
@@ -36,18 +27,7 @@ namespace PelnoDor.Programs
          this.AVFile = aP3_File;
          initialize();
          executePrivate();
-         cleanup();
          aP4_ErrCode=this.AVErrCode;
-      }
-
-      public short executeUdp( string aP0_Arg ,
-                           string aP1_UserId ,
-                           long aP2_WorkitemId ,
-                           string aP3_File )
-      {
-         short aP4_ErrCode;
-         execute(aP0_Arg, aP1_UserId, aP2_WorkitemId, aP3_File,  out aP4_ErrCode);
-         return aP4_ErrCode ;
       }
 
       void executePrivate( )
@@ -71,16 +51,6 @@ namespace PelnoDor.Programs
             next, AVUserId, DateTime.Now, System.IO.File.ReadAllBytes(AVFile), id, version);
          WFData.Execute(context, "UPDATE wfdocument SET docstate = 'A', checkoutuser = '', checkouttime = NULL, updated = @p0 WHERE docid = @p1 AND docversion = @p2", DateTime.Now, id, version);
          AVErrCode = WFData.Ok;
-      }
-
-      public override void cleanup( )
-      {
-         if ( IsMain )
-         {
-            context.CommitDataStores();
-            context.CloseConnections();
-         }
-         exitApplication();
       }
 
       public override void initialize( )

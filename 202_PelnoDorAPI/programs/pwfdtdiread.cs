@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Text;
 using GeneXus.Application;
-using GeneXus.Data.NTier;
 using GeneXus.Procedure;
 using GeneXus.Utils;
 using PelnoDor.Programs.Common;
@@ -11,17 +10,9 @@ namespace PelnoDor.Programs
    /// <summary>Writes a version of a document instance ("id@version") to a file in a folder, named after the document; the file goes back.</summary>
    public class pwfdtdiread : GXProcedure
    {
-      public pwfdtdiread( )
-      {
-         context = new GxContext( );
-         DataStoreUtil.LoadDataStores( context);
-         IsMain = true;
-      }
-
       public pwfdtdiread( IGxContext context )
       {
          this.context = context;
-         IsMain = false;
       }
 
       public void execute( string aP0_Arg ,
@@ -37,20 +28,8 @@ namespace PelnoDor.Programs
          this.AVTargetDirectory = aP3_TargetDirectory;
          initialize();
          executePrivate();
-         cleanup();
          aP4_File=this.AVFile;
          aP5_ErrCode=this.AVErrCode;
-      }
-
-      public short executeUdp( string aP0_Arg ,
-                           string aP1_UserId ,
-                           long aP2_WorkitemId ,
-                           string aP3_TargetDirectory ,
-                           out string aP4_File )
-      {
-         short aP5_ErrCode;
-         execute(aP0_Arg, aP1_UserId, aP2_WorkitemId, aP3_TargetDirectory, out aP4_File,  out aP5_ErrCode);
-         return aP5_ErrCode ;
       }
 
       void executePrivate( )
@@ -68,16 +47,6 @@ namespace PelnoDor.Programs
          AVFile = System.IO.Path.Combine(AVTargetDirectory, WFData.Str(rows[0][0]) + (extension.Length == 0 || extension.StartsWith(".") ? extension : "." + extension));
          System.IO.File.WriteAllBytes(AVFile, rows[0][2] as byte[] ?? new byte[0]);
          AVErrCode = WFData.Ok;
-      }
-
-      public override void cleanup( )
-      {
-         if ( IsMain )
-         {
-            context.CommitDataStores();
-            context.CloseConnections();
-         }
-         exitApplication();
       }
 
       public override void initialize( )

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Text;
 using GeneXus.Application;
-using GeneXus.Data.NTier;
 using GeneXus.Procedure;
 using GeneXus.Utils;
 using PelnoDor.Programs.Common;
@@ -11,17 +10,9 @@ namespace PelnoDor.Programs
    /// <summary>Creates an empty document of a type in a work item (version 1, authored by the work item's user, belonging to its process instance); it goes back as "id@version".</summary>
    public class pwfdtdoccreateinstance : GXProcedure
    {
-      public pwfdtdoccreateinstance( )
-      {
-         context = new GxContext( );
-         DataStoreUtil.LoadDataStores( context);
-         IsMain = true;
-      }
-
       public pwfdtdoccreateinstance( IGxContext context )
       {
          this.context = context;
-         IsMain = false;
       }
 
       public void execute( long aP0_DocumentId ,
@@ -35,19 +26,8 @@ namespace PelnoDor.Programs
          this.AVName = aP2_Name;
          initialize();
          executePrivate();
-         cleanup();
          aP3_Arg=this.AVArg;
          aP4_ErrCode=this.AVErrCode;
-      }
-
-      public short executeUdp( long aP0_DocumentId ,
-                           long aP1_WorkitemId ,
-                           string aP2_Name ,
-                           out string aP3_Arg )
-      {
-         short aP4_ErrCode;
-         execute(aP0_DocumentId, aP1_WorkitemId, aP2_Name, out aP3_Arg,  out aP4_ErrCode);
-         return aP4_ErrCode ;
       }
 
       void executePrivate( )
@@ -64,16 +44,6 @@ namespace PelnoDor.Programs
          WFData.Execute(context, "INSERT INTO wfinstancedocument (prcinstid, docid) VALUES (@p0, @p1)", WFData.Long(item[0][0]), id);
          AVArg = id + "@1";
          AVErrCode = WFData.Ok;
-      }
-
-      public override void cleanup( )
-      {
-         if ( IsMain )
-         {
-            context.CommitDataStores();
-            context.CloseConnections();
-         }
-         exitApplication();
       }
 
       public override void initialize( )

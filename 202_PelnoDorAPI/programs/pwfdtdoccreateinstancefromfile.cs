@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Text;
 using GeneXus.Application;
-using GeneXus.Data.NTier;
 using GeneXus.Procedure;
 using GeneXus.Utils;
 using PelnoDor.Programs.Common;
@@ -11,17 +10,9 @@ namespace PelnoDor.Programs
    /// <summary>Creates a document of a type in a work item from a file (version 1, as pwfdtdoccreateinstance); it goes back as "id@version".</summary>
    public class pwfdtdoccreateinstancefromfile : GXProcedure
    {
-      public pwfdtdoccreateinstancefromfile( )
-      {
-         context = new GxContext( );
-         DataStoreUtil.LoadDataStores( context);
-         IsMain = true;
-      }
-
       public pwfdtdoccreateinstancefromfile( IGxContext context )
       {
          this.context = context;
-         IsMain = false;
       }
 
       public void execute( long aP0_DocumentId ,
@@ -37,20 +28,8 @@ namespace PelnoDor.Programs
          this.AVFile = aP3_File;
          initialize();
          executePrivate();
-         cleanup();
          aP4_Arg=this.AVArg;
          aP5_ErrCode=this.AVErrCode;
-      }
-
-      public short executeUdp( long aP0_DocumentId ,
-                           long aP1_WorkitemId ,
-                           string aP2_Name ,
-                           string aP3_File ,
-                           out string aP4_Arg )
-      {
-         short aP5_ErrCode;
-         execute(aP0_DocumentId, aP1_WorkitemId, aP2_Name, aP3_File, out aP4_Arg,  out aP5_ErrCode);
-         return aP5_ErrCode ;
       }
 
       void executePrivate( )
@@ -67,16 +46,6 @@ namespace PelnoDor.Programs
          WFData.Execute(context, "INSERT INTO wfinstancedocument (prcinstid, docid) VALUES (@p0, @p1)", WFData.Long(item[0][0]), id);
          AVArg = id + "@1";
          AVErrCode = WFData.Ok;
-      }
-
-      public override void cleanup( )
-      {
-         if ( IsMain )
-         {
-            context.CommitDataStores();
-            context.CloseConnections();
-         }
-         exitApplication();
       }
 
       public override void initialize( )

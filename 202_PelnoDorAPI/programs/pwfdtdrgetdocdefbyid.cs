@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Text;
 using GeneXus.Application;
-using GeneXus.Data.NTier;
 using GeneXus.Procedure;
 using GeneXus.Utils;
 using PelnoDor.Programs.Common;
@@ -11,17 +10,9 @@ namespace PelnoDor.Programs
    /// <summary>Finds a document type by its doctypeid.</summary>
    public class pwfdtdrgetdocdefbyid : GXProcedure
    {
-      public pwfdtdrgetdocdefbyid( )
-      {
-         context = new GxContext( );
-         DataStoreUtil.LoadDataStores( context);
-         IsMain = true;
-      }
-
       public pwfdtdrgetdocdefbyid( IGxContext context )
       {
          this.context = context;
-         IsMain = false;
       }
 
       public void execute( string aP0_Session ,
@@ -33,18 +24,8 @@ namespace PelnoDor.Programs
          this.AVId = aP1_Id;
          initialize();
          executePrivate();
-         cleanup();
          aP2_DocumentId=this.AVDocumentId;
          aP3_ErrCode=this.AVErrCode;
-      }
-
-      public short executeUdp( string aP0_Session ,
-                           long aP1_Id ,
-                           out long aP2_DocumentId )
-      {
-         short aP3_ErrCode;
-         execute(aP0_Session, aP1_Id, out aP2_DocumentId,  out aP3_ErrCode);
-         return aP3_ErrCode ;
       }
 
       void executePrivate( )
@@ -57,16 +38,6 @@ namespace PelnoDor.Programs
          object id = WFData.Scalar(context, "SELECT doctypeid FROM wfdocumenttype WHERE doctypeid = @p0", AVId);
          AVErrCode = id == null ? WFData.NotFound : WFData.Ok;
          AVDocumentId = WFData.Long(id);
-      }
-
-      public override void cleanup( )
-      {
-         if ( IsMain )
-         {
-            context.CommitDataStores();
-            context.CloseConnections();
-         }
-         exitApplication();
       }
 
       public override void initialize( )

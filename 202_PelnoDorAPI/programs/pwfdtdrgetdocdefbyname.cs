@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Text;
 using GeneXus.Application;
-using GeneXus.Data.NTier;
 using GeneXus.Procedure;
 using GeneXus.Utils;
 using PelnoDor.Programs.Common;
@@ -11,17 +10,9 @@ namespace PelnoDor.Programs
    /// <summary>Finds a document type by its doctypename.</summary>
    public class pwfdtdrgetdocdefbyname : GXProcedure
    {
-      public pwfdtdrgetdocdefbyname( )
-      {
-         context = new GxContext( );
-         DataStoreUtil.LoadDataStores( context);
-         IsMain = true;
-      }
-
       public pwfdtdrgetdocdefbyname( IGxContext context )
       {
          this.context = context;
-         IsMain = false;
       }
 
       public void execute( string aP0_Session ,
@@ -33,18 +24,8 @@ namespace PelnoDor.Programs
          this.AVName = aP1_Name;
          initialize();
          executePrivate();
-         cleanup();
          aP2_DocumentId=this.AVDocumentId;
          aP3_ErrCode=this.AVErrCode;
-      }
-
-      public short executeUdp( string aP0_Session ,
-                           string aP1_Name ,
-                           out long aP2_DocumentId )
-      {
-         short aP3_ErrCode;
-         execute(aP0_Session, aP1_Name, out aP2_DocumentId,  out aP3_ErrCode);
-         return aP3_ErrCode ;
       }
 
       void executePrivate( )
@@ -57,16 +38,6 @@ namespace PelnoDor.Programs
          object id = WFData.Scalar(context, "SELECT doctypeid FROM wfdocumenttype WHERE doctypename = @p0", AVName);
          AVErrCode = id == null ? WFData.NotFound : WFData.Ok;
          AVDocumentId = WFData.Long(id);
-      }
-
-      public override void cleanup( )
-      {
-         if ( IsMain )
-         {
-            context.CommitDataStores();
-            context.CloseConnections();
-         }
-         exitApplication();
       }
 
       public override void initialize( )

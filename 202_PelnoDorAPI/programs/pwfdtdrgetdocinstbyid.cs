@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Text;
 using GeneXus.Application;
-using GeneXus.Data.NTier;
 using GeneXus.Procedure;
 using GeneXus.Utils;
 using PelnoDor.Programs.Common;
@@ -11,17 +10,9 @@ namespace PelnoDor.Programs
    /// <summary>Finds a version of a document instance; it goes back as "id@version".</summary>
    public class pwfdtdrgetdocinstbyid : GXProcedure
    {
-      public pwfdtdrgetdocinstbyid( )
-      {
-         context = new GxContext( );
-         DataStoreUtil.LoadDataStores( context);
-         IsMain = true;
-      }
-
       public pwfdtdrgetdocinstbyid( IGxContext context )
       {
          this.context = context;
-         IsMain = false;
       }
 
       public void execute( string aP0_Session ,
@@ -35,19 +26,8 @@ namespace PelnoDor.Programs
          this.AVVersion = aP2_Version;
          initialize();
          executePrivate();
-         cleanup();
          aP3_Local=this.AVLocal;
          aP4_ErrCode=this.AVErrCode;
-      }
-
-      public short executeUdp( string aP0_Session ,
-                           long aP1_Id ,
-                           int aP2_Version ,
-                           out string aP3_Local )
-      {
-         short aP4_ErrCode;
-         execute(aP0_Session, aP1_Id, aP2_Version, out aP3_Local,  out aP4_ErrCode);
-         return aP4_ErrCode ;
       }
 
       void executePrivate( )
@@ -59,16 +39,6 @@ namespace PelnoDor.Programs
          }
          AVErrCode = WFData.Exists(context, "SELECT 1 FROM wfdocument WHERE docid = @p0 AND docversion = @p1", AVId, AVVersion) ? WFData.Ok : WFData.NotFound;
          AVLocal = AVErrCode == WFData.Ok ? AVId + "@" + AVVersion : "";
-      }
-
-      public override void cleanup( )
-      {
-         if ( IsMain )
-         {
-            context.CommitDataStores();
-            context.CloseConnections();
-         }
-         exitApplication();
       }
 
       public override void initialize( )

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Text;
 using GeneXus.Application;
-using GeneXus.Data.NTier;
 using GeneXus.Procedure;
 using GeneXus.Utils;
 using PelnoDor.Programs.Common;
@@ -11,17 +10,9 @@ namespace PelnoDor.Programs
    /// <summary>Sets the session's documentsenabled flag.</summary>
    public class pwfdtdrsetenbdocs : GXProcedure
    {
-      public pwfdtdrsetenbdocs( )
-      {
-         context = new GxContext( );
-         DataStoreUtil.LoadDataStores( context);
-         IsMain = true;
-      }
-
       public pwfdtdrsetenbdocs( IGxContext context )
       {
          this.context = context;
-         IsMain = false;
       }
 
       public void execute( string aP0_Session ,
@@ -31,22 +22,11 @@ namespace PelnoDor.Programs
          this.AVEnable = aP1_Enable;
          initialize();
          executePrivate();
-         cleanup();
       }
 
       void executePrivate( )
       {
          WFData.Execute(context, "UPDATE wfsession SET documentsenabled = @p0 WHERE sessionid = @p1", AVEnable, AVSession);
-      }
-
-      public override void cleanup( )
-      {
-         if ( IsMain )
-         {
-            context.CommitDataStores();
-            context.CloseConnections();
-         }
-         exitApplication();
       }
 
       public override void initialize( )

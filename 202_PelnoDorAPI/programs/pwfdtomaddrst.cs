@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Text;
 using GeneXus.Application;
-using GeneXus.Data.NTier;
 using GeneXus.Procedure;
 using GeneXus.Utils;
 using PelnoDor.Programs.Common;
@@ -11,17 +10,9 @@ namespace PelnoDor.Programs
    /// <summary>Adds an organizational unit (a value) of a definition; its id is "definition@name".</summary>
    public class pwfdtomaddrst : GXProcedure
    {
-      public pwfdtomaddrst( )
-      {
-         context = new GxContext( );
-         DataStoreUtil.LoadDataStores( context);
-         IsMain = true;
-      }
-
       public pwfdtomaddrst( IGxContext context )
       {
          this.context = context;
-         IsMain = false;
       }
 
       public void execute( string aP0_Session ,
@@ -37,20 +28,8 @@ namespace PelnoDor.Programs
          this.AVDescription = aP3_Description;
          initialize();
          executePrivate();
-         cleanup();
          aP4_RstId=this.AVRstId;
          aP5_ErrCode=this.AVErrCode;
-      }
-
-      public short executeUdp( string aP0_Session ,
-                           string aP1_Definition ,
-                           string aP2_Name ,
-                           string aP3_Description ,
-                           out string aP4_RstId )
-      {
-         short aP5_ErrCode;
-         execute(aP0_Session, aP1_Definition, aP2_Name, aP3_Description, out aP4_RstId,  out aP5_ErrCode);
-         return aP5_ErrCode ;
       }
 
       void executePrivate( )
@@ -72,16 +51,6 @@ namespace PelnoDor.Programs
          }
          WFData.Execute(context, "INSERT INTO wfrestriction (rstdefname, rstvalue, rstdsc) VALUES (@p0, @p1, @p2)", AVDefinition, AVName, AVDescription);
          AVRstId = AVDefinition + "@" + AVName;
-      }
-
-      public override void cleanup( )
-      {
-         if ( IsMain )
-         {
-            context.CommitDataStores();
-            context.CloseConnections();
-         }
-         exitApplication();
       }
 
       public override void initialize( )

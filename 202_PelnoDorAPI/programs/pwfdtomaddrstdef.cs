@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Text;
 using GeneXus.Application;
-using GeneXus.Data.NTier;
 using GeneXus.Procedure;
 using GeneXus.Utils;
 using PelnoDor.Programs.Common;
@@ -11,17 +10,9 @@ namespace PelnoDor.Programs
    /// <summary>Adds an organizational unit definition (type 1: I, else N); its id is its name.</summary>
    public class pwfdtomaddrstdef : GXProcedure
    {
-      public pwfdtomaddrstdef( )
-      {
-         context = new GxContext( );
-         DataStoreUtil.LoadDataStores( context);
-         IsMain = true;
-      }
-
       public pwfdtomaddrstdef( IGxContext context )
       {
          this.context = context;
-         IsMain = false;
       }
 
       public void execute( string aP0_Session ,
@@ -37,20 +28,8 @@ namespace PelnoDor.Programs
          this.AVType = aP3_Type;
          initialize();
          executePrivate();
-         cleanup();
          aP4_RstId=this.AVRstId;
          aP5_ErrCode=this.AVErrCode;
-      }
-
-      public short executeUdp( string aP0_Session ,
-                           string aP1_Name ,
-                           string aP2_Description ,
-                           short aP3_Type ,
-                           out string aP4_RstId )
-      {
-         short aP5_ErrCode;
-         execute(aP0_Session, aP1_Name, aP2_Description, aP3_Type, out aP4_RstId,  out aP5_ErrCode);
-         return aP5_ErrCode ;
       }
 
       void executePrivate( )
@@ -67,16 +46,6 @@ namespace PelnoDor.Programs
          }
          WFData.Execute(context, "INSERT INTO wfrestrictiondef (rstdefname, rstdefdsc, rstdeftype) VALUES (@p0, @p1, @p2)", AVName, AVDescription, ( AVType == 1 ? "I" : "N" ));
          AVRstId = AVName;
-      }
-
-      public override void cleanup( )
-      {
-         if ( IsMain )
-         {
-            context.CommitDataStores();
-            context.CloseConnections();
-         }
-         exitApplication();
       }
 
       public override void initialize( )

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Text;
 using GeneXus.Application;
-using GeneXus.Data.NTier;
 using GeneXus.Procedure;
 using GeneXus.Utils;
 using PelnoDor.Programs.Common;
@@ -11,17 +10,9 @@ namespace PelnoDor.Programs
    /// <summary>Adds a user to the organizational model.</summary>
    public class pwfdtomadduser : GXProcedure
    {
-      public pwfdtomadduser( )
-      {
-         context = new GxContext( );
-         DataStoreUtil.LoadDataStores( context);
-         IsMain = true;
-      }
-
       public pwfdtomadduser( IGxContext context )
       {
          this.context = context;
-         IsMain = false;
       }
 
       public void execute( string aP0_Session ,
@@ -41,22 +32,8 @@ namespace PelnoDor.Programs
          this.AVPassword = aP5_Password;
          initialize();
          executePrivate();
-         cleanup();
          aP6_UserId=this.AVUserId;
          aP7_ErrCode=this.AVErrCode;
-      }
-
-      public short executeUdp( string aP0_Session ,
-                           string aP1_Id ,
-                           string aP2_Name ,
-                           string aP3_Email ,
-                           int aP4_AccessLevel ,
-                           string aP5_Password ,
-                           out string aP6_UserId )
-      {
-         short aP7_ErrCode;
-         execute(aP0_Session, aP1_Id, aP2_Name, aP3_Email, aP4_AccessLevel, aP5_Password, out aP6_UserId,  out aP7_ErrCode);
-         return aP7_ErrCode ;
       }
 
       void executePrivate( )
@@ -73,16 +50,6 @@ namespace PelnoDor.Programs
          }
          WFData.Execute(context, "INSERT INTO wfuser (userid, username, email, password, accesslevel) VALUES (@p0, @p1, @p2, @p3, @p4)", AVId, AVName, AVEmail, AVPassword, AVAccessLevel);
          AVUserId = AVId;
-      }
-
-      public override void cleanup( )
-      {
-         if ( IsMain )
-         {
-            context.CommitDataStores();
-            context.CloseConnections();
-         }
-         exitApplication();
       }
 
       public override void initialize( )

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Text;
 using GeneXus.Application;
-using GeneXus.Data.NTier;
 using GeneXus.Procedure;
 using GeneXus.Utils;
 using PelnoDor.Programs.Common;
@@ -11,17 +10,9 @@ namespace PelnoDor.Programs
    /// <summary>Finds a role by roleid.</summary>
    public class pwfdtomgetrolbyid : GXProcedure
    {
-      public pwfdtomgetrolbyid( )
-      {
-         context = new GxContext( );
-         DataStoreUtil.LoadDataStores( context);
-         IsMain = true;
-      }
-
       public pwfdtomgetrolbyid( IGxContext context )
       {
          this.context = context;
-         IsMain = false;
       }
 
       public void execute( string aP0_Session ,
@@ -33,18 +24,8 @@ namespace PelnoDor.Programs
          this.AVId = aP1_Id;
          initialize();
          executePrivate();
-         cleanup();
          aP2_RoleId=this.AVRoleId;
          aP3_ErrCode=this.AVErrCode;
-      }
-
-      public short executeUdp( string aP0_Session ,
-                           int aP1_Id ,
-                           out int aP2_RoleId )
-      {
-         short aP3_ErrCode;
-         execute(aP0_Session, aP1_Id, out aP2_RoleId,  out aP3_ErrCode);
-         return aP3_ErrCode ;
       }
 
       void executePrivate( )
@@ -57,16 +38,6 @@ namespace PelnoDor.Programs
          object id = WFData.Scalar(context, "SELECT roleid FROM wfrole WHERE roleid = @p0", AVId);
          AVErrCode = id == null ? WFData.NotFound : WFData.Ok;
          AVRoleId = WFData.Int(id);
-      }
-
-      public override void cleanup( )
-      {
-         if ( IsMain )
-         {
-            context.CommitDataStores();
-            context.CloseConnections();
-         }
-         exitApplication();
       }
 
       public override void initialize( )

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Text;
 using GeneXus.Application;
-using GeneXus.Data.NTier;
 using GeneXus.Procedure;
 using GeneXus.Utils;
 using PelnoDor.Programs.Common;
@@ -11,17 +10,9 @@ namespace PelnoDor.Programs
    /// <summary>Finds an organizational unit by definition and name (its id is "definition@name").</summary>
    public class pwfdtomgetrstbyname : GXProcedure
    {
-      public pwfdtomgetrstbyname( )
-      {
-         context = new GxContext( );
-         DataStoreUtil.LoadDataStores( context);
-         IsMain = true;
-      }
-
       public pwfdtomgetrstbyname( IGxContext context )
       {
          this.context = context;
-         IsMain = false;
       }
 
       public void execute( string aP0_Session ,
@@ -35,19 +26,8 @@ namespace PelnoDor.Programs
          this.AVName = aP2_Name;
          initialize();
          executePrivate();
-         cleanup();
          aP3_Rstlocal=this.AVRstlocal;
          aP4_ErrCode=this.AVErrCode;
-      }
-
-      public short executeUdp( string aP0_Session ,
-                           string aP1_Definition ,
-                           string aP2_Name ,
-                           out string aP3_Rstlocal )
-      {
-         short aP4_ErrCode;
-         execute(aP0_Session, aP1_Definition, aP2_Name, out aP3_Rstlocal,  out aP4_ErrCode);
-         return aP4_ErrCode ;
       }
 
       void executePrivate( )
@@ -59,16 +39,6 @@ namespace PelnoDor.Programs
          }
          AVErrCode = WFData.Exists(context, "SELECT 1 FROM wfrestriction WHERE rstdefname = @p0 AND rstvalue = @p1", AVDefinition, AVName) ? WFData.Ok : WFData.NotFound;
          AVRstlocal = AVErrCode == WFData.Ok ? AVDefinition + "@" + AVName : "";
-      }
-
-      public override void cleanup( )
-      {
-         if ( IsMain )
-         {
-            context.CommitDataStores();
-            context.CloseConnections();
-         }
-         exitApplication();
       }
 
       public override void initialize( )

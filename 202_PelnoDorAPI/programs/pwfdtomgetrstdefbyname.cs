@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Text;
 using GeneXus.Application;
-using GeneXus.Data.NTier;
 using GeneXus.Procedure;
 using GeneXus.Utils;
 using PelnoDor.Programs.Common;
@@ -11,17 +10,9 @@ namespace PelnoDor.Programs
    /// <summary>Finds an organizational unit definition by name (its id is its name).</summary>
    public class pwfdtomgetrstdefbyname : GXProcedure
    {
-      public pwfdtomgetrstdefbyname( )
-      {
-         context = new GxContext( );
-         DataStoreUtil.LoadDataStores( context);
-         IsMain = true;
-      }
-
       public pwfdtomgetrstdefbyname( IGxContext context )
       {
          this.context = context;
-         IsMain = false;
       }
 
       public void execute( string aP0_Session ,
@@ -33,18 +24,8 @@ namespace PelnoDor.Programs
          this.AVName = aP1_Name;
          initialize();
          executePrivate();
-         cleanup();
          aP2_RstId=this.AVRstId;
          aP3_ErrCode=this.AVErrCode;
-      }
-
-      public short executeUdp( string aP0_Session ,
-                           string aP1_Name ,
-                           out string aP2_RstId )
-      {
-         short aP3_ErrCode;
-         execute(aP0_Session, aP1_Name, out aP2_RstId,  out aP3_ErrCode);
-         return aP3_ErrCode ;
       }
 
       void executePrivate( )
@@ -56,16 +37,6 @@ namespace PelnoDor.Programs
          }
          AVErrCode = WFData.Exists(context, "SELECT 1 FROM wfrestrictiondef WHERE rstdefname = @p0", AVName) ? WFData.Ok : WFData.NotFound;
          AVRstId = AVErrCode == WFData.Ok ? AVName : "";
-      }
-
-      public override void cleanup( )
-      {
-         if ( IsMain )
-         {
-            context.CommitDataStores();
-            context.CloseConnections();
-         }
-         exitApplication();
       }
 
       public override void initialize( )

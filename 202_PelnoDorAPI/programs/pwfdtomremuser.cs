@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Text;
 using GeneXus.Application;
-using GeneXus.Data.NTier;
 using GeneXus.Procedure;
 using GeneXus.Utils;
 using PelnoDor.Programs.Common;
@@ -11,17 +10,9 @@ namespace PelnoDor.Programs
    /// <summary>Removes a user from the organizational model, with the user's roles and sessions.</summary>
    public class pwfdtomremuser : GXProcedure
    {
-      public pwfdtomremuser( )
-      {
-         context = new GxContext( );
-         DataStoreUtil.LoadDataStores( context);
-         IsMain = true;
-      }
-
       public pwfdtomremuser( IGxContext context )
       {
          this.context = context;
-         IsMain = false;
       }
 
       public void execute( string aP0_Session ,
@@ -32,16 +23,7 @@ namespace PelnoDor.Programs
          this.AVId = aP1_Id;
          initialize();
          executePrivate();
-         cleanup();
          aP2_ErrCode=this.AVErrCode;
-      }
-
-      public short executeUdp( string aP0_Session ,
-                           string aP1_Id )
-      {
-         short aP2_ErrCode;
-         execute(aP0_Session, aP1_Id,  out aP2_ErrCode);
-         return aP2_ErrCode ;
       }
 
       void executePrivate( )
@@ -59,16 +41,6 @@ namespace PelnoDor.Programs
          }
          WFData.Execute(context, "DELETE FROM wfuserrole WHERE userid = @p0", AVId);
          WFData.Execute(context, "DELETE FROM wfsession WHERE userid = @p0", AVId);
-      }
-
-      public override void cleanup( )
-      {
-         if ( IsMain )
-         {
-            context.CommitDataStores();
-            context.CloseConnections();
-         }
-         exitApplication();
       }
 
       public override void initialize( )

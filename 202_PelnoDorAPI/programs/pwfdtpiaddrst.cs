@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Text;
 using GeneXus.Application;
-using GeneXus.Data.NTier;
 using GeneXus.Procedure;
 using GeneXus.Utils;
 using PelnoDor.Programs.Common;
@@ -11,17 +10,9 @@ namespace PelnoDor.Programs
    /// <summary>Assigns an organizational unit ("definition@name") to a process instance (the worklists are read when asked, so there is nothing to rebuild).</summary>
    public class pwfdtpiaddrst : GXProcedure
    {
-      public pwfdtpiaddrst( )
-      {
-         context = new GxContext( );
-         DataStoreUtil.LoadDataStores( context);
-         IsMain = true;
-      }
-
       public pwfdtpiaddrst( IGxContext context )
       {
          this.context = context;
-         IsMain = false;
       }
 
       public void execute( long aP0_ProcessInstanceId ,
@@ -34,17 +25,7 @@ namespace PelnoDor.Programs
          this.AVRebuild = aP2_Rebuild;
          initialize();
          executePrivate();
-         cleanup();
          aP3_ErrCode=this.AVErrCode;
-      }
-
-      public short executeUdp( long aP0_ProcessInstanceId ,
-                           string aP1_Rst ,
-                           short aP2_Rebuild )
-      {
-         short aP3_ErrCode;
-         execute(aP0_ProcessInstanceId, aP1_Rst, aP2_Rebuild,  out aP3_ErrCode);
-         return aP3_ErrCode ;
       }
 
       void executePrivate( )
@@ -57,16 +38,6 @@ namespace PelnoDor.Programs
          }
          WFData.Execute(context, "REPLACE INTO wfinstancerestriction (prcinstid, rstdefname, rstvalue) VALUES (@p0, @p1, @p2)", AVProcessInstanceId, unit[0], unit[1]);
          AVErrCode = WFData.Ok;
-      }
-
-      public override void cleanup( )
-      {
-         if ( IsMain )
-         {
-            context.CommitDataStores();
-            context.CloseConnections();
-         }
-         exitApplication();
       }
 
       public override void initialize( )

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Text;
 using GeneXus.Application;
-using GeneXus.Data.NTier;
 using GeneXus.Procedure;
 using GeneXus.Utils;
 using PelnoDor.Programs.Common;
@@ -11,17 +10,9 @@ namespace PelnoDor.Programs
    /// <summary>Assigns the open work item of the activity given ("definition@activity") of a process instance to a user.</summary>
    public class pwfdtpiassworkitem : GXProcedure
    {
-      public pwfdtpiassworkitem( )
-      {
-         context = new GxContext( );
-         DataStoreUtil.LoadDataStores( context);
-         IsMain = true;
-      }
-
       public pwfdtpiassworkitem( IGxContext context )
       {
          this.context = context;
-         IsMain = false;
       }
 
       public void execute( long aP0_ProcessInstanceId ,
@@ -34,33 +25,13 @@ namespace PelnoDor.Programs
          this.AVUserId = aP2_UserId;
          initialize();
          executePrivate();
-         cleanup();
          aP3_ErrCode=this.AVErrCode;
-      }
-
-      public short executeUdp( long aP0_ProcessInstanceId ,
-                           string aP1_ActivityId ,
-                           string aP2_UserId )
-      {
-         short aP3_ErrCode;
-         execute(aP0_ProcessInstanceId, aP1_ActivityId, aP2_UserId,  out aP3_ErrCode);
-         return aP3_ErrCode ;
       }
 
       void executePrivate( )
       {
          int n = WFData.Execute(context, "UPDATE wfworkitem SET participantid = @p0 WHERE prcinstid = @p1 AND taskid = @p2 AND workitemstate = @p3", AVUserId, AVProcessInstanceId, short.Parse(AVActivityId.Split('@')[1]), WFData.StateNew);
          AVErrCode = n == 0 ? WFData.NotFound : WFData.Ok;
-      }
-
-      public override void cleanup( )
-      {
-         if ( IsMain )
-         {
-            context.CommitDataStores();
-            context.CloseConnections();
-         }
-         exitApplication();
       }
 
       public override void initialize( )

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Text;
 using GeneXus.Application;
-using GeneXus.Data.NTier;
 using GeneXus.Procedure;
 using GeneXus.Utils;
 using PelnoDor.Programs.Common;
@@ -11,17 +10,9 @@ namespace PelnoDor.Programs
    /// <summary>Gives the latest work item of the activity given ("definition@activity") in a process instance.</summary>
    public class pwfdtpigetworkitem : GXProcedure
    {
-      public pwfdtpigetworkitem( )
-      {
-         context = new GxContext( );
-         DataStoreUtil.LoadDataStores( context);
-         IsMain = true;
-      }
-
       public pwfdtpigetworkitem( IGxContext context )
       {
          this.context = context;
-         IsMain = false;
       }
 
       public void execute( long aP0_ProcessInstanceId ,
@@ -33,18 +24,8 @@ namespace PelnoDor.Programs
          this.AVActivityId = aP1_ActivityId;
          initialize();
          executePrivate();
-         cleanup();
          aP2_WorkitemId=this.AVWorkitemId;
          aP3_ErrCode=this.AVErrCode;
-      }
-
-      public short executeUdp( long aP0_ProcessInstanceId ,
-                           string aP1_ActivityId ,
-                           out long aP2_WorkitemId )
-      {
-         short aP3_ErrCode;
-         execute(aP0_ProcessInstanceId, aP1_ActivityId, out aP2_WorkitemId,  out aP3_ErrCode);
-         return aP3_ErrCode ;
       }
 
       void executePrivate( )
@@ -52,16 +33,6 @@ namespace PelnoDor.Programs
          object id = WFData.Scalar(context, "SELECT MAX(workitemid) FROM wfworkitem WHERE prcinstid = @p0 AND taskid = @p1", AVProcessInstanceId, short.Parse(AVActivityId.Split('@')[1]));
          AVErrCode = id == null ? WFData.NotFound : WFData.Ok;
          AVWorkitemId = WFData.Long(id);
-      }
-
-      public override void cleanup( )
-      {
-         if ( IsMain )
-         {
-            context.CommitDataStores();
-            context.CloseConnections();
-         }
-         exitApplication();
       }
 
       public override void initialize( )

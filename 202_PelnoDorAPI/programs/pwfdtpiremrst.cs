@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Text;
 using GeneXus.Application;
-using GeneXus.Data.NTier;
 using GeneXus.Procedure;
 using GeneXus.Utils;
 using PelnoDor.Programs.Common;
@@ -11,17 +10,9 @@ namespace PelnoDor.Programs
    /// <summary>Takes an organizational unit ("definition@name") from a process instance.</summary>
    public class pwfdtpiremrst : GXProcedure
    {
-      public pwfdtpiremrst( )
-      {
-         context = new GxContext( );
-         DataStoreUtil.LoadDataStores( context);
-         IsMain = true;
-      }
-
       public pwfdtpiremrst( IGxContext context )
       {
          this.context = context;
-         IsMain = false;
       }
 
       public void execute( long aP0_ProcessInstanceId ,
@@ -34,17 +25,7 @@ namespace PelnoDor.Programs
          this.AVRebuild = aP2_Rebuild;
          initialize();
          executePrivate();
-         cleanup();
          aP3_ErrCode=this.AVErrCode;
-      }
-
-      public short executeUdp( long aP0_ProcessInstanceId ,
-                           string aP1_Rst ,
-                           short aP2_Rebuild )
-      {
-         short aP3_ErrCode;
-         execute(aP0_ProcessInstanceId, aP1_Rst, aP2_Rebuild,  out aP3_ErrCode);
-         return aP3_ErrCode ;
       }
 
       void executePrivate( )
@@ -52,16 +33,6 @@ namespace PelnoDor.Programs
          string[] unit = AVRst.Split('@');
          int n = unit.Length < 2 ? 0 : WFData.Execute(context, "DELETE FROM wfinstancerestriction WHERE prcinstid = @p0 AND rstdefname = @p1 AND rstvalue = @p2", AVProcessInstanceId, unit[0], unit[1]);
          AVErrCode = n == 0 ? WFData.NotFound : WFData.Ok;
-      }
-
-      public override void cleanup( )
-      {
-         if ( IsMain )
-         {
-            context.CommitDataStores();
-            context.CloseConnections();
-         }
-         exitApplication();
       }
 
       public override void initialize( )

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Text;
 using GeneXus.Application;
-using GeneXus.Data.NTier;
 using GeneXus.Procedure;
 using GeneXus.Utils;
 using PelnoDor.Programs.Common;
@@ -11,17 +10,9 @@ namespace PelnoDor.Programs
    /// <summary>Resumes a suspended process instance.</summary>
    public class pwfdtpiresume : GXProcedure
    {
-      public pwfdtpiresume( )
-      {
-         context = new GxContext( );
-         DataStoreUtil.LoadDataStores( context);
-         IsMain = true;
-      }
-
       public pwfdtpiresume( IGxContext context )
       {
          this.context = context;
-         IsMain = false;
       }
 
       public void execute( long aP0_ProcessInstanceId ,
@@ -30,15 +21,7 @@ namespace PelnoDor.Programs
          this.AVProcessInstanceId = aP0_ProcessInstanceId;
          initialize();
          executePrivate();
-         cleanup();
          aP1_ErrCode=this.AVErrCode;
-      }
-
-      public short executeUdp( long aP0_ProcessInstanceId )
-      {
-         short aP1_ErrCode;
-         execute(aP0_ProcessInstanceId,  out aP1_ErrCode);
-         return aP1_ErrCode ;
       }
 
       void executePrivate( )
@@ -56,16 +39,6 @@ namespace PelnoDor.Programs
          }
          WFData.SetInstanceState(context, AVProcessInstanceId, WFData.Str(state), WFData.StateRunning);
          AVErrCode = WFData.Ok;
-      }
-
-      public override void cleanup( )
-      {
-         if ( IsMain )
-         {
-            context.CommitDataStores();
-            context.CloseConnections();
-         }
-         exitApplication();
       }
 
       public override void initialize( )

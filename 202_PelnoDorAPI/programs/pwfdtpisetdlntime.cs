@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Text;
 using GeneXus.Application;
-using GeneXus.Data.NTier;
 using GeneXus.Procedure;
 using GeneXus.Utils;
 using PelnoDor.Programs.Common;
@@ -11,17 +10,9 @@ namespace PelnoDor.Programs
    /// <summary>Sets the deadlinetime of a process instance.</summary>
    public class pwfdtpisetdlntime : GXProcedure
    {
-      public pwfdtpisetdlntime( )
-      {
-         context = new GxContext( );
-         DataStoreUtil.LoadDataStores( context);
-         IsMain = true;
-      }
-
       public pwfdtpisetdlntime( IGxContext context )
       {
          this.context = context;
-         IsMain = false;
       }
 
       public void execute( long aP0_ProcessInstanceId ,
@@ -31,22 +22,11 @@ namespace PelnoDor.Programs
          this.AVDeadline = aP1_Deadline;
          initialize();
          executePrivate();
-         cleanup();
       }
 
       void executePrivate( )
       {
          WFData.Execute(context, "UPDATE wfprocessinstance SET deadlinetime = @p0 WHERE prcinstid = @p1", WFData.DbDate(AVDeadline), AVProcessInstanceId);
-      }
-
-      public override void cleanup( )
-      {
-         if ( IsMain )
-         {
-            context.CommitDataStores();
-            context.CloseConnections();
-         }
-         exitApplication();
       }
 
       public override void initialize( )

@@ -2,26 +2,17 @@ using System;
 using System.Collections.Generic;
 using System.Text;
 using GeneXus.Application;
-using GeneXus.Data.NTier;
 using GeneXus.Procedure;
 using GeneXus.Utils;
 using PelnoDor.Programs.Common;
 namespace PelnoDor.Programs
 {
-   /// <summary>Not in this engine stand-in (see the README): answers NotSupported.</summary>
+   /// <summary>Not written yet (see the README, Left out of the build): answers error 7, NotSupported.</summary>
    public class pwfdtpithrowsignal : GXProcedure
    {
-      public pwfdtpithrowsignal( )
-      {
-         context = new GxContext( );
-         DataStoreUtil.LoadDataStores( context);
-         IsMain = true;
-      }
-
       public pwfdtpithrowsignal( IGxContext context )
       {
          this.context = context;
-         IsMain = false;
       }
 
       public void execute( long aP0_ProcessInstanceId ,
@@ -32,31 +23,12 @@ namespace PelnoDor.Programs
          this.AVSignal = aP1_Signal;
          initialize();
          executePrivate();
-         cleanup();
          aP2_ErrCode=this.AVErrCode;
-      }
-
-      public short executeUdp( long aP0_ProcessInstanceId ,
-                           string aP1_Signal )
-      {
-         short aP2_ErrCode;
-         execute(aP0_ProcessInstanceId, aP1_Signal,  out aP2_ErrCode);
-         return aP2_ErrCode ;
       }
 
       void executePrivate( )
       {
          AVErrCode = WFData.NotSupported;
-      }
-
-      public override void cleanup( )
-      {
-         if ( IsMain )
-         {
-            context.CommitDataStores();
-            context.CloseConnections();
-         }
-         exitApplication();
       }
 
       public override void initialize( )

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Text;
 using GeneXus.Application;
-using GeneXus.Data.NTier;
 using GeneXus.Procedure;
 using GeneXus.Utils;
 using PelnoDor.Programs.Common;
@@ -11,17 +10,9 @@ namespace PelnoDor.Programs
    /// <summary>Sets the state of a process definition (E enabled, D disabled).</summary>
    public class pwfdtprcchgstate : GXProcedure
    {
-      public pwfdtprcchgstate( )
-      {
-         context = new GxContext( );
-         DataStoreUtil.LoadDataStores( context);
-         IsMain = true;
-      }
-
       public pwfdtprcchgstate( IGxContext context )
       {
          this.context = context;
-         IsMain = false;
       }
 
       public void execute( int aP0_ProcessId ,
@@ -32,32 +23,13 @@ namespace PelnoDor.Programs
          this.AVState = aP1_State;
          initialize();
          executePrivate();
-         cleanup();
          aP2_ErrCode=this.AVErrCode;
-      }
-
-      public short executeUdp( int aP0_ProcessId ,
-                           string aP1_State )
-      {
-         short aP2_ErrCode;
-         execute(aP0_ProcessId, aP1_State,  out aP2_ErrCode);
-         return aP2_ErrCode ;
       }
 
       void executePrivate( )
       {
          int n = WFData.Execute(context, "UPDATE wfprocessdefinition SET prcdefstate = @p0, updated = @p1 WHERE prcdefid = @p2", AVState, DateTime.Now, AVProcessId);
          AVErrCode = n == 0 ? WFData.NotFound : WFData.Ok;
-      }
-
-      public override void cleanup( )
-      {
-         if ( IsMain )
-         {
-            context.CommitDataStores();
-            context.CloseConnections();
-         }
-         exitApplication();
       }
 
       public override void initialize( )

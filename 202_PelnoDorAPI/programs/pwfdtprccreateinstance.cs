@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Text;
 using GeneXus.Application;
-using GeneXus.Data.NTier;
 using GeneXus.Procedure;
 using GeneXus.Utils;
 using PelnoDor.Programs.Common;
@@ -11,17 +10,9 @@ namespace PelnoDor.Programs
    /// <summary>Creates a new (not started) instance of an enabled process definition, with the definition's relevant data (constants with their value).</summary>
    public class pwfdtprccreateinstance : GXProcedure
    {
-      public pwfdtprccreateinstance( )
-      {
-         context = new GxContext( );
-         DataStoreUtil.LoadDataStores( context);
-         IsMain = true;
-      }
-
       public pwfdtprccreateinstance( IGxContext context )
       {
          this.context = context;
-         IsMain = false;
       }
 
       public void execute( int aP0_ProcessDefinitionId ,
@@ -31,17 +22,8 @@ namespace PelnoDor.Programs
          this.AVProcessDefinitionId = aP0_ProcessDefinitionId;
          initialize();
          executePrivate();
-         cleanup();
          aP1_ProcessInstanceId=this.AVProcessInstanceId;
          aP2_ErrCode=this.AVErrCode;
-      }
-
-      public short executeUdp( int aP0_ProcessDefinitionId ,
-                           out long aP1_ProcessInstanceId )
-      {
-         short aP2_ErrCode;
-         execute(aP0_ProcessDefinitionId, out aP1_ProcessInstanceId,  out aP2_ErrCode);
-         return aP2_ErrCode ;
       }
 
       void executePrivate( )
@@ -60,16 +42,6 @@ namespace PelnoDor.Programs
          AVProcessInstanceId = WFData.Insert(context, "INSERT INTO wfprocessinstance (prcdefid, created, prcinststate) VALUES (@p0, @p1, @p2)", AVProcessDefinitionId, DateTime.Now, WFData.StateNew);
          WFData.Execute(context, "INSERT INTO wfappdata (prcinstid, appdataname, appdataindex, appdatavalue) SELECT @p0, appdataname, 0, constantvalue FROM wfappdatadef WHERE prcdefid = @p1", AVProcessInstanceId, AVProcessDefinitionId);
          AVErrCode = WFData.Ok;
-      }
-
-      public override void cleanup( )
-      {
-         if ( IsMain )
-         {
-            context.CommitDataStores();
-            context.CloseConnections();
-         }
-         exitApplication();
       }
 
       public override void initialize( )

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Text;
 using GeneXus.Application;
-using GeneXus.Data.NTier;
 using GeneXus.Procedure;
 using GeneXus.Utils;
 using PelnoDor.Programs.Common;
@@ -11,17 +10,9 @@ namespace PelnoDor.Programs
    /// <summary>Sets the state of a process definition (E enabled, D disabled).</summary>
    public class pwfdtprcenable : GXProcedure
    {
-      public pwfdtprcenable( )
-      {
-         context = new GxContext( );
-         DataStoreUtil.LoadDataStores( context);
-         IsMain = true;
-      }
-
       public pwfdtprcenable( IGxContext context )
       {
          this.context = context;
-         IsMain = false;
       }
 
       public void execute( int aP0_ProcessId ,
@@ -30,31 +21,13 @@ namespace PelnoDor.Programs
          this.AVProcessId = aP0_ProcessId;
          initialize();
          executePrivate();
-         cleanup();
          aP1_ErrCode=this.AVErrCode;
-      }
-
-      public short executeUdp( int aP0_ProcessId )
-      {
-         short aP1_ErrCode;
-         execute(aP0_ProcessId,  out aP1_ErrCode);
-         return aP1_ErrCode ;
       }
 
       void executePrivate( )
       {
          int n = WFData.Execute(context, "UPDATE wfprocessdefinition SET prcdefstate = @p0, updated = @p1 WHERE prcdefid = @p2", "E", DateTime.Now, AVProcessId);
          AVErrCode = n == 0 ? WFData.NotFound : WFData.Ok;
-      }
-
-      public override void cleanup( )
-      {
-         if ( IsMain )
-         {
-            context.CommitDataStores();
-            context.CloseConnections();
-         }
-         exitApplication();
       }
 
       public override void initialize( )

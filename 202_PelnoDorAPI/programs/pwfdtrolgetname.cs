@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Text;
 using GeneXus.Application;
-using GeneXus.Data.NTier;
 using GeneXus.Procedure;
 using GeneXus.Utils;
 using PelnoDor.Programs.Common;
@@ -11,17 +10,9 @@ namespace PelnoDor.Programs
    /// <summary>Gives the name of a role.</summary>
    public class pwfdtrolgetname : GXProcedure
    {
-      public pwfdtrolgetname( )
-      {
-         context = new GxContext( );
-         DataStoreUtil.LoadDataStores( context);
-         IsMain = true;
-      }
-
       public pwfdtrolgetname( IGxContext context )
       {
          this.context = context;
-         IsMain = false;
       }
 
       public void execute( int aP0_RoleId ,
@@ -30,30 +21,12 @@ namespace PelnoDor.Programs
          this.AVRoleId = aP0_RoleId;
          initialize();
          executePrivate();
-         cleanup();
          aP1_Name=this.AVName;
-      }
-
-      public string executeUdp( int aP0_RoleId )
-      {
-         string aP1_Name;
-         execute(aP0_RoleId,  out aP1_Name);
-         return aP1_Name ;
       }
 
       void executePrivate( )
       {
          AVName = WFData.Str(WFData.Scalar(context, "SELECT rolename FROM wfrole WHERE roleid = @p0", AVRoleId));
-      }
-
-      public override void cleanup( )
-      {
-         if ( IsMain )
-         {
-            context.CommitDataStores();
-            context.CloseConnections();
-         }
-         exitApplication();
       }
 
       public override void initialize( )

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Text;
 using GeneXus.Application;
-using GeneXus.Data.NTier;
 using GeneXus.Procedure;
 using GeneXus.Utils;
 using PelnoDor.Programs.Common;
@@ -11,17 +10,9 @@ namespace PelnoDor.Programs
    /// <summary>Takes a child role from its parent.</summary>
    public class pwfdtrolremchild : GXProcedure
    {
-      public pwfdtrolremchild( )
-      {
-         context = new GxContext( );
-         DataStoreUtil.LoadDataStores( context);
-         IsMain = true;
-      }
-
       public pwfdtrolremchild( IGxContext context )
       {
          this.context = context;
-         IsMain = false;
       }
 
       public void execute( int aP0_RoleId ,
@@ -32,32 +23,13 @@ namespace PelnoDor.Programs
          this.AVChildId = aP1_ChildId;
          initialize();
          executePrivate();
-         cleanup();
          aP2_ErrCode=this.AVErrCode;
-      }
-
-      public short executeUdp( int aP0_RoleId ,
-                           int aP1_ChildId )
-      {
-         short aP2_ErrCode;
-         execute(aP0_RoleId, aP1_ChildId,  out aP2_ErrCode);
-         return aP2_ErrCode ;
       }
 
       void executePrivate( )
       {
          int n = WFData.Execute(context, "UPDATE wfrole SET parentroleid = 0 WHERE roleid = @p0 AND parentroleid = @p1", AVChildId, AVRoleId);
          AVErrCode = n == 0 ? WFData.NotFound : WFData.Ok;
-      }
-
-      public override void cleanup( )
-      {
-         if ( IsMain )
-         {
-            context.CommitDataStores();
-            context.CloseConnections();
-         }
-         exitApplication();
       }
 
       public override void initialize( )

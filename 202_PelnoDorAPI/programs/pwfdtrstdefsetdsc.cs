@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Text;
 using GeneXus.Application;
-using GeneXus.Data.NTier;
 using GeneXus.Procedure;
 using GeneXus.Utils;
 using PelnoDor.Programs.Common;
@@ -11,17 +10,9 @@ namespace PelnoDor.Programs
    /// <summary>Sets the description of an organizational unit definition.</summary>
    public class pwfdtrstdefsetdsc : GXProcedure
    {
-      public pwfdtrstdefsetdsc( )
-      {
-         context = new GxContext( );
-         DataStoreUtil.LoadDataStores( context);
-         IsMain = true;
-      }
-
       public pwfdtrstdefsetdsc( IGxContext context )
       {
          this.context = context;
-         IsMain = false;
       }
 
       public void execute( string aP0_OuName ,
@@ -31,22 +22,11 @@ namespace PelnoDor.Programs
          this.AVDsc = aP1_Dsc;
          initialize();
          executePrivate();
-         cleanup();
       }
 
       void executePrivate( )
       {
          WFData.Execute(context, "UPDATE wfrestrictiondef SET rstdefdsc = @p0 WHERE rstdefname = @p1", AVDsc, AVOuName);
-      }
-
-      public override void cleanup( )
-      {
-         if ( IsMain )
-         {
-            context.CommitDataStores();
-            context.CloseConnections();
-         }
-         exitApplication();
       }
 
       public override void initialize( )

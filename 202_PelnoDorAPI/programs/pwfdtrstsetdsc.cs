@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Text;
 using GeneXus.Application;
-using GeneXus.Data.NTier;
 using GeneXus.Procedure;
 using GeneXus.Utils;
 using PelnoDor.Programs.Common;
@@ -11,17 +10,9 @@ namespace PelnoDor.Programs
    /// <summary>Sets the description of an organizational unit.</summary>
    public class pwfdtrstsetdsc : GXProcedure
    {
-      public pwfdtrstsetdsc( )
-      {
-         context = new GxContext( );
-         DataStoreUtil.LoadDataStores( context);
-         IsMain = true;
-      }
-
       public pwfdtrstsetdsc( IGxContext context )
       {
          this.context = context;
-         IsMain = false;
       }
 
       public void execute( string aP0_OuOrganizationalUnitDefinitionName ,
@@ -33,22 +24,11 @@ namespace PelnoDor.Programs
          this.AVDsc = aP2_Dsc;
          initialize();
          executePrivate();
-         cleanup();
       }
 
       void executePrivate( )
       {
          WFData.Execute(context, "UPDATE wfrestriction SET rstdsc = @p0 WHERE rstdefname = @p1 AND rstvalue = @p2", AVDsc, AVOuOrganizationalUnitDefinitionName, AVOuName);
-      }
-
-      public override void cleanup( )
-      {
-         if ( IsMain )
-         {
-            context.CommitDataStores();
-            context.CloseConnections();
-         }
-         exitApplication();
       }
 
       public override void initialize( )

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Text;
 using GeneXus.Application;
-using GeneXus.Data.NTier;
 using GeneXus.Procedure;
 using GeneXus.Utils;
 using PelnoDor.Programs.Common;
@@ -11,17 +10,9 @@ namespace PelnoDor.Programs
    /// <summary>Opens a session for a user whose password matches and who is not blocked; the session id goes back in Session.</summary>
    public class pwfdtserconnect : GXProcedure
    {
-      public pwfdtserconnect( )
-      {
-         context = new GxContext( );
-         DataStoreUtil.LoadDataStores( context);
-         IsMain = true;
-      }
-
       public pwfdtserconnect( IGxContext context )
       {
          this.context = context;
-         IsMain = false;
       }
 
       public void execute( ref string aP0_Session ,
@@ -34,18 +25,8 @@ namespace PelnoDor.Programs
          this.AVPassword = aP2_Password;
          initialize();
          executePrivate();
-         cleanup();
          aP0_Session=this.AVSession;
          aP3_ErrCode=this.AVErrCode;
-      }
-
-      public short executeUdp( ref string aP0_Session ,
-                           string aP1_User ,
-                           string aP2_Password )
-      {
-         short aP3_ErrCode;
-         execute(ref aP0_Session, aP1_User, aP2_Password,  out aP3_ErrCode);
-         return aP3_ErrCode ;
       }
 
       void executePrivate( )
@@ -64,16 +45,6 @@ namespace PelnoDor.Programs
          AVSession = Guid.NewGuid().ToString();
          WFData.Execute(context, "INSERT INTO wfsession (sessionid, userid, created) VALUES (@p0, @p1, @p2)", AVSession, AVUser, DateTime.Now);
          AVErrCode = WFData.Ok;
-      }
-
-      public override void cleanup( )
-      {
-         if ( IsMain )
-         {
-            context.CommitDataStores();
-            context.CloseConnections();
-         }
-         exitApplication();
       }
 
       public override void initialize( )

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Text;
 using GeneXus.Application;
-using GeneXus.Data.NTier;
 using GeneXus.Procedure;
 using GeneXus.Utils;
 using PelnoDor.Programs.Common;
@@ -11,17 +10,9 @@ namespace PelnoDor.Programs
    /// <summary>Finds a calendar by name: its id goes back in the only output (0 when there is none).</summary>
    public class pwfdtsergetcalbyname : GXProcedure
    {
-      public pwfdtsergetcalbyname( )
-      {
-         context = new GxContext( );
-         DataStoreUtil.LoadDataStores( context);
-         IsMain = true;
-      }
-
       public pwfdtsergetcalbyname( IGxContext context )
       {
          this.context = context;
-         IsMain = false;
       }
 
       public void execute( string aP0_Session ,
@@ -32,31 +23,12 @@ namespace PelnoDor.Programs
          this.AVName = aP1_Name;
          initialize();
          executePrivate();
-         cleanup();
          aP2_ErrCode=this.AVErrCode;
-      }
-
-      public short executeUdp( string aP0_Session ,
-                           string aP1_Name )
-      {
-         short aP2_ErrCode;
-         execute(aP0_Session, aP1_Name,  out aP2_ErrCode);
-         return aP2_ErrCode ;
       }
 
       void executePrivate( )
       {
          AVErrCode = WFData.Short(WFData.Scalar(context, "SELECT calendarid FROM wfcalendar WHERE calendarname = @p0", AVName));
-      }
-
-      public override void cleanup( )
-      {
-         if ( IsMain )
-         {
-            context.CommitDataStores();
-            context.CloseConnections();
-         }
-         exitApplication();
       }
 
       public override void initialize( )

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Text;
 using GeneXus.Application;
-using GeneXus.Data.NTier;
 using GeneXus.Procedure;
 using GeneXus.Utils;
 using PelnoDor.Programs.Common;
@@ -11,17 +10,9 @@ namespace PelnoDor.Programs
    /// <summary>Finds a process instance by its subject (the latest one).</summary>
    public class pwfdtsergetprcinstbysub : GXProcedure
    {
-      public pwfdtsergetprcinstbysub( )
-      {
-         context = new GxContext( );
-         DataStoreUtil.LoadDataStores( context);
-         IsMain = true;
-      }
-
       public pwfdtsergetprcinstbysub( IGxContext context )
       {
          this.context = context;
-         IsMain = false;
       }
 
       public void execute( string aP0_Session ,
@@ -33,18 +24,8 @@ namespace PelnoDor.Programs
          this.AVSubject = aP1_Subject;
          initialize();
          executePrivate();
-         cleanup();
          aP2_ProcessInstanceId=this.AVProcessInstanceId;
          aP3_ErrCode=this.AVErrCode;
-      }
-
-      public short executeUdp( string aP0_Session ,
-                           string aP1_Subject ,
-                           out long aP2_ProcessInstanceId )
-      {
-         short aP3_ErrCode;
-         execute(aP0_Session, aP1_Subject, out aP2_ProcessInstanceId,  out aP3_ErrCode);
-         return aP3_ErrCode ;
       }
 
       void executePrivate( )
@@ -57,16 +38,6 @@ namespace PelnoDor.Programs
          object id = WFData.Scalar(context, "SELECT prcinstid FROM wfprocessinstance WHERE subject = @p0 ORDER BY prcinstid DESC LIMIT 1", AVSubject);
          AVErrCode = id == null ? WFData.NotFound : WFData.Ok;
          AVProcessInstanceId = WFData.Long(id);
-      }
-
-      public override void cleanup( )
-      {
-         if ( IsMain )
-         {
-            context.CommitDataStores();
-            context.CloseConnections();
-         }
-         exitApplication();
       }
 
       public override void initialize( )

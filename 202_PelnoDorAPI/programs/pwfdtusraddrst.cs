@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Text;
 using GeneXus.Application;
-using GeneXus.Data.NTier;
 using GeneXus.Procedure;
 using GeneXus.Utils;
 using PelnoDor.Programs.Common;
@@ -11,17 +10,9 @@ namespace PelnoDor.Programs
    /// <summary>Assigns an organizational unit ("definition@name") to a user, for a role (0: for every role).</summary>
    public class pwfdtusraddrst : GXProcedure
    {
-      public pwfdtusraddrst( )
-      {
-         context = new GxContext( );
-         DataStoreUtil.LoadDataStores( context);
-         IsMain = true;
-      }
-
       public pwfdtusraddrst( IGxContext context )
       {
          this.context = context;
-         IsMain = false;
       }
 
       public void execute( string aP0_UserId ,
@@ -34,17 +25,7 @@ namespace PelnoDor.Programs
          this.AVRoleId = aP2_RoleId;
          initialize();
          executePrivate();
-         cleanup();
          aP3_ErrCode=this.AVErrCode;
-      }
-
-      public short executeUdp( string aP0_UserId ,
-                           string aP1_Rst ,
-                           int aP2_RoleId )
-      {
-         short aP3_ErrCode;
-         execute(aP0_UserId, aP1_Rst, aP2_RoleId,  out aP3_ErrCode);
-         return aP3_ErrCode ;
       }
 
       void executePrivate( )
@@ -57,16 +38,6 @@ namespace PelnoDor.Programs
          }
          WFData.Execute(context, "REPLACE INTO wfuserrestriction (userid, rstdefname, rstvalue, roleid) VALUES (@p0, @p1, @p2, @p3)", AVUserId, unit[0], unit[1], AVRoleId);
          AVErrCode = WFData.Ok;
-      }
-
-      public override void cleanup( )
-      {
-         if ( IsMain )
-         {
-            context.CommitDataStores();
-            context.CloseConnections();
-         }
-         exitApplication();
       }
 
       public override void initialize( )

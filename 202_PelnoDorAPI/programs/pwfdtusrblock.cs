@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Text;
 using GeneXus.Application;
-using GeneXus.Data.NTier;
 using GeneXus.Procedure;
 using GeneXus.Utils;
 using PelnoDor.Programs.Common;
@@ -11,17 +10,9 @@ namespace PelnoDor.Programs
    /// <summary>Blocks a user.</summary>
    public class pwfdtusrblock : GXProcedure
    {
-      public pwfdtusrblock( )
-      {
-         context = new GxContext( );
-         DataStoreUtil.LoadDataStores( context);
-         IsMain = true;
-      }
-
       public pwfdtusrblock( IGxContext context )
       {
          this.context = context;
-         IsMain = false;
       }
 
       public void execute( string aP0_UserId ,
@@ -30,31 +21,13 @@ namespace PelnoDor.Programs
          this.AVUserId = aP0_UserId;
          initialize();
          executePrivate();
-         cleanup();
          aP1_ErrCode=this.AVErrCode;
-      }
-
-      public short executeUdp( string aP0_UserId )
-      {
-         short aP1_ErrCode;
-         execute(aP0_UserId,  out aP1_ErrCode);
-         return aP1_ErrCode ;
       }
 
       void executePrivate( )
       {
          int n = WFData.Execute(context, "UPDATE wfuser SET blocked = 1 WHERE userid = @p0", AVUserId);
          AVErrCode = n == 0 ? WFData.NotFound : WFData.Ok;
-      }
-
-      public override void cleanup( )
-      {
-         if ( IsMain )
-         {
-            context.CommitDataStores();
-            context.CloseConnections();
-         }
-         exitApplication();
       }
 
       public override void initialize( )

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Text;
 using GeneXus.Application;
-using GeneXus.Data.NTier;
 using GeneXus.Procedure;
 using GeneXus.Utils;
 using PelnoDor.Programs.Common;
@@ -11,17 +10,9 @@ namespace PelnoDor.Programs
    /// <summary>Changes the password of a user who gives the current one.</summary>
    public class pwfdtusrchgpwd : GXProcedure
    {
-      public pwfdtusrchgpwd( )
-      {
-         context = new GxContext( );
-         DataStoreUtil.LoadDataStores( context);
-         IsMain = true;
-      }
-
       public pwfdtusrchgpwd( IGxContext context )
       {
          this.context = context;
-         IsMain = false;
       }
 
       public void execute( string aP0_UserId ,
@@ -34,17 +25,7 @@ namespace PelnoDor.Programs
          this.AVNewPwd = aP2_NewPwd;
          initialize();
          executePrivate();
-         cleanup();
          aP3_ErrCode=this.AVErrCode;
-      }
-
-      public short executeUdp( string aP0_UserId ,
-                           string aP1_CurrentPwd ,
-                           string aP2_NewPwd )
-      {
-         short aP3_ErrCode;
-         execute(aP0_UserId, aP1_CurrentPwd, aP2_NewPwd,  out aP3_ErrCode);
-         return aP3_ErrCode ;
       }
 
       void executePrivate( )
@@ -57,16 +38,6 @@ namespace PelnoDor.Programs
          }
          WFData.Execute(context, "UPDATE wfuser SET password = @p0 WHERE userid = @p1", AVNewPwd, AVUserId);
          AVErrCode = WFData.Ok;
-      }
-
-      public override void cleanup( )
-      {
-         if ( IsMain )
-         {
-            context.CommitDataStores();
-            context.CloseConnections();
-         }
-         exitApplication();
       }
 
       public override void initialize( )

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Text;
 using GeneXus.Application;
-using GeneXus.Data.NTier;
 using GeneXus.Procedure;
 using GeneXus.Utils;
 using PelnoDor.Programs.Common;
@@ -11,17 +10,9 @@ namespace PelnoDor.Programs
    /// <summary>Rebuilds the worklist of a user: worklists are read from the work items when asked (pwfgetworklist), so nothing is kept to rebuild; the user must exist.</summary>
    public class pwfdtusrrebuild : GXProcedure
    {
-      public pwfdtusrrebuild( )
-      {
-         context = new GxContext( );
-         DataStoreUtil.LoadDataStores( context);
-         IsMain = true;
-      }
-
       public pwfdtusrrebuild( IGxContext context )
       {
          this.context = context;
-         IsMain = false;
       }
 
       public void execute( string aP0_UserId ,
@@ -30,30 +21,12 @@ namespace PelnoDor.Programs
          this.AVUserId = aP0_UserId;
          initialize();
          executePrivate();
-         cleanup();
          aP1_ErrCode=this.AVErrCode;
-      }
-
-      public short executeUdp( string aP0_UserId )
-      {
-         short aP1_ErrCode;
-         execute(aP0_UserId,  out aP1_ErrCode);
-         return aP1_ErrCode ;
       }
 
       void executePrivate( )
       {
          AVErrCode = WFData.Exists(context, "SELECT 1 FROM wfuser WHERE userid = @p0", AVUserId) ? WFData.Ok : WFData.NotFound;
-      }
-
-      public override void cleanup( )
-      {
-         if ( IsMain )
-         {
-            context.CommitDataStores();
-            context.CloseConnections();
-         }
-         exitApplication();
       }
 
       public override void initialize( )

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Text;
 using GeneXus.Application;
-using GeneXus.Data.NTier;
 using GeneXus.Procedure;
 using GeneXus.Utils;
 using PelnoDor.Programs.Common;
@@ -11,17 +10,9 @@ namespace PelnoDor.Programs
    /// <summary>Takes an organizational unit ("definition@name") from a user, for a role (0: for every role).</summary>
    public class pwfdtusrremrst : GXProcedure
    {
-      public pwfdtusrremrst( )
-      {
-         context = new GxContext( );
-         DataStoreUtil.LoadDataStores( context);
-         IsMain = true;
-      }
-
       public pwfdtusrremrst( IGxContext context )
       {
          this.context = context;
-         IsMain = false;
       }
 
       public void execute( string aP0_UserId ,
@@ -34,17 +25,7 @@ namespace PelnoDor.Programs
          this.AVRoleId = aP2_RoleId;
          initialize();
          executePrivate();
-         cleanup();
          aP3_ErrCode=this.AVErrCode;
-      }
-
-      public short executeUdp( string aP0_UserId ,
-                           string aP1_Rst ,
-                           int aP2_RoleId )
-      {
-         short aP3_ErrCode;
-         execute(aP0_UserId, aP1_Rst, aP2_RoleId,  out aP3_ErrCode);
-         return aP3_ErrCode ;
       }
 
       void executePrivate( )
@@ -52,16 +33,6 @@ namespace PelnoDor.Programs
          string[] unit = AVRst.Split('@');
          int n = unit.Length < 2 ? 0 : WFData.Execute(context, "DELETE FROM wfuserrestriction WHERE userid = @p0 AND rstdefname = @p1 AND rstvalue = @p2 AND roleid = @p3", AVUserId, unit[0], unit[1], AVRoleId);
          AVErrCode = n == 0 ? WFData.NotFound : WFData.Ok;
-      }
-
-      public override void cleanup( )
-      {
-         if ( IsMain )
-         {
-            context.CommitDataStores();
-            context.CloseConnections();
-         }
-         exitApplication();
       }
 
       public override void initialize( )

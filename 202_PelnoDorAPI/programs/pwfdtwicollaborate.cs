@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Text;
 using GeneXus.Application;
-using GeneXus.Data.NTier;
 using GeneXus.Procedure;
 using GeneXus.Utils;
 using PelnoDor.Programs.Common;
@@ -11,17 +10,9 @@ namespace PelnoDor.Programs
    /// <summary>Asks a user to collaborate on an open work item of an activity that allows it: a work item of the activity is opened for the user beside it, and ends without routing the instance.</summary>
    public class pwfdtwicollaborate : GXProcedure
    {
-      public pwfdtwicollaborate( )
-      {
-         context = new GxContext( );
-         DataStoreUtil.LoadDataStores( context);
-         IsMain = true;
-      }
-
       public pwfdtwicollaborate( IGxContext context )
       {
          this.context = context;
-         IsMain = false;
       }
 
       public void execute( long aP0_WorkitemId ,
@@ -33,18 +24,8 @@ namespace PelnoDor.Programs
          this.AVUserId = aP1_UserId;
          initialize();
          executePrivate();
-         cleanup();
          aP2_NewworkitemId=this.AVNewworkitemId;
          aP3_ErrCode=this.AVErrCode;
-      }
-
-      public short executeUdp( long aP0_WorkitemId ,
-                           string aP1_UserId ,
-                           out long aP2_NewworkitemId )
-      {
-         short aP3_ErrCode;
-         execute(aP0_WorkitemId, aP1_UserId, out aP2_NewworkitemId,  out aP3_ErrCode);
-         return aP3_ErrCode ;
       }
 
       void executePrivate( )
@@ -63,16 +44,6 @@ namespace PelnoDor.Programs
          AVNewworkitemId = WFData.CreateWorkitem(context, WFData.Long(rows[0][0]), WFData.Int(rows[0][1]), WFData.Short(rows[0][2]), AVWorkitemId);
          WFData.Execute(context, "UPDATE wfworkitem SET participantid = @p0, collaborationof = @p1 WHERE workitemid = @p2", AVUserId, AVWorkitemId, AVNewworkitemId);
          AVErrCode = WFData.Ok;
-      }
-
-      public override void cleanup( )
-      {
-         if ( IsMain )
-         {
-            context.CommitDataStores();
-            context.CloseConnections();
-         }
-         exitApplication();
       }
 
       public override void initialize( )

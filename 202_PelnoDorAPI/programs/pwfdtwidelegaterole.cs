@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Text;
 using GeneXus.Application;
-using GeneXus.Data.NTier;
 using GeneXus.Procedure;
 using GeneXus.Utils;
 using PelnoDor.Programs.Common;
@@ -11,17 +10,9 @@ namespace PelnoDor.Programs
    /// <summary>Delegates an open work item of an activity that allows it to a role: a new work item of the activity, offered to the role, takes its place (the old one ends as delegated).</summary>
    public class pwfdtwidelegaterole : GXProcedure
    {
-      public pwfdtwidelegaterole( )
-      {
-         context = new GxContext( );
-         DataStoreUtil.LoadDataStores( context);
-         IsMain = true;
-      }
-
       public pwfdtwidelegaterole( IGxContext context )
       {
          this.context = context;
-         IsMain = false;
       }
 
       public void execute( long aP0_WorkitemId ,
@@ -33,18 +24,8 @@ namespace PelnoDor.Programs
          this.AVRoleId = aP1_RoleId;
          initialize();
          executePrivate();
-         cleanup();
          aP2_NewworkitemId=this.AVNewworkitemId;
          aP3_ErrCode=this.AVErrCode;
-      }
-
-      public short executeUdp( long aP0_WorkitemId ,
-                           int aP1_RoleId ,
-                           out long aP2_NewworkitemId )
-      {
-         short aP3_ErrCode;
-         execute(aP0_WorkitemId, aP1_RoleId, out aP2_NewworkitemId,  out aP3_ErrCode);
-         return aP3_ErrCode ;
       }
 
       void executePrivate( )
@@ -64,16 +45,6 @@ namespace PelnoDor.Programs
          WFData.Execute(context, "UPDATE wfworkitem SET roleid = @p0 WHERE workitemid = @p1", AVRoleId, AVNewworkitemId);
          WFData.SetWorkitemState(context, AVWorkitemId, WFData.StateNew, WFData.StateDelegated);
          AVErrCode = WFData.Ok;
-      }
-
-      public override void cleanup( )
-      {
-         if ( IsMain )
-         {
-            context.CommitDataStores();
-            context.CloseConnections();
-         }
-         exitApplication();
       }
 
       public override void initialize( )

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Text;
 using GeneXus.Application;
-using GeneXus.Data.NTier;
 using GeneXus.Procedure;
 using GeneXus.Utils;
 using PelnoDor.Programs.Common;
@@ -11,17 +10,9 @@ namespace PelnoDor.Programs
    /// <summary>Delegates an open work item of an activity that allows it to a user: a new work item of the activity, assigned to the user, takes its place (the old one ends as delegated).</summary>
    public class pwfdtwidelegateuser : GXProcedure
    {
-      public pwfdtwidelegateuser( )
-      {
-         context = new GxContext( );
-         DataStoreUtil.LoadDataStores( context);
-         IsMain = true;
-      }
-
       public pwfdtwidelegateuser( IGxContext context )
       {
          this.context = context;
-         IsMain = false;
       }
 
       public void execute( long aP0_WorkitemId ,
@@ -33,18 +24,8 @@ namespace PelnoDor.Programs
          this.AVUserId = aP1_UserId;
          initialize();
          executePrivate();
-         cleanup();
          aP2_NewworkitemId=this.AVNewworkitemId;
          aP3_ErrCode=this.AVErrCode;
-      }
-
-      public short executeUdp( long aP0_WorkitemId ,
-                           string aP1_UserId ,
-                           out long aP2_NewworkitemId )
-      {
-         short aP3_ErrCode;
-         execute(aP0_WorkitemId, aP1_UserId, out aP2_NewworkitemId,  out aP3_ErrCode);
-         return aP3_ErrCode ;
       }
 
       void executePrivate( )
@@ -65,16 +46,6 @@ namespace PelnoDor.Programs
          WFData.SetWorkitemState(context, AVWorkitemId, WFData.StateNew, WFData.StateDelegated);
          WFData.LogEvent(context, WFData.EventAssignmentChange, AVNewworkitemId.ToString(), 0, "", "", WFData.Str(rows[0][5]), AVUserId);
          AVErrCode = WFData.Ok;
-      }
-
-      public override void cleanup( )
-      {
-         if ( IsMain )
-         {
-            context.CommitDataStores();
-            context.CloseConnections();
-         }
-         exitApplication();
       }
 
       public override void initialize( )

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Text;
 using GeneXus.Application;
-using GeneXus.Data.NTier;
 using GeneXus.Procedure;
 using GeneXus.Utils;
 using PelnoDor.Programs.Common;
@@ -11,17 +10,9 @@ namespace PelnoDor.Programs
    /// <summary>Moves an open work item from one user to another.</summary>
    public class pwfdtwireassign : GXProcedure
    {
-      public pwfdtwireassign( )
-      {
-         context = new GxContext( );
-         DataStoreUtil.LoadDataStores( context);
-         IsMain = true;
-      }
-
       public pwfdtwireassign( IGxContext context )
       {
          this.context = context;
-         IsMain = false;
       }
 
       public void execute( long aP0_WorkitemId ,
@@ -34,17 +25,7 @@ namespace PelnoDor.Programs
          this.AVTargetId = aP2_TargetId;
          initialize();
          executePrivate();
-         cleanup();
          aP3_ErrCode=this.AVErrCode;
-      }
-
-      public short executeUdp( long aP0_WorkitemId ,
-                           string aP1_SourceId ,
-                           string aP2_TargetId )
-      {
-         short aP3_ErrCode;
-         execute(aP0_WorkitemId, aP1_SourceId, aP2_TargetId,  out aP3_ErrCode);
-         return aP3_ErrCode ;
       }
 
       void executePrivate( )
@@ -58,16 +39,6 @@ namespace PelnoDor.Programs
          }
          WFData.LogEvent(context, WFData.EventAssignmentChange, AVWorkitemId.ToString(), 0, "", "", old, AVTargetId);
          AVErrCode = WFData.Ok;
-      }
-
-      public override void cleanup( )
-      {
-         if ( IsMain )
-         {
-            context.CommitDataStores();
-            context.CloseConnections();
-         }
-         exitApplication();
       }
 
       public override void initialize( )

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Text;
 using GeneXus.Application;
-using GeneXus.Data.NTier;
 using GeneXus.Procedure;
 using GeneXus.Utils;
 using PelnoDor.Programs.Common;
@@ -11,17 +10,9 @@ namespace PelnoDor.Programs
    /// <summary>Opens a work item of an optional route's target ("definition@activity") from an open work item.</summary>
    public class pwfdtwiselopt : GXProcedure
    {
-      public pwfdtwiselopt( )
-      {
-         context = new GxContext( );
-         DataStoreUtil.LoadDataStores( context);
-         IsMain = true;
-      }
-
       public pwfdtwiselopt( IGxContext context )
       {
          this.context = context;
-         IsMain = false;
       }
 
       public void execute( long aP0_WorkitemId ,
@@ -32,16 +23,7 @@ namespace PelnoDor.Programs
          this.AVNextActivityId = aP1_NextActivityId;
          initialize();
          executePrivate();
-         cleanup();
          aP2_ErrCode=this.AVErrCode;
-      }
-
-      public short executeUdp( long aP0_WorkitemId ,
-                           string aP1_NextActivityId )
-      {
-         short aP2_ErrCode;
-         execute(aP0_WorkitemId, aP1_NextActivityId,  out aP2_ErrCode);
-         return aP2_ErrCode ;
       }
 
       void executePrivate( )
@@ -60,16 +42,6 @@ namespace PelnoDor.Programs
          }
          WFData.CreateWorkitem(context, WFData.Long(rows[0][0]), WFData.Int(rows[0][1]), next, AVWorkitemId);
          AVErrCode = WFData.Ok;
-      }
-
-      public override void cleanup( )
-      {
-         if ( IsMain )
-         {
-            context.CommitDataStores();
-            context.CloseConnections();
-         }
-         exitApplication();
       }
 
       public override void initialize( )

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Text;
 using GeneXus.Application;
-using GeneXus.Data.NTier;
 using GeneXus.Procedure;
 using GeneXus.Utils;
 using PelnoDor.Programs.Common;
@@ -11,17 +10,9 @@ namespace PelnoDor.Programs
    /// <summary>Sets the priority of a work item.</summary>
    public class pwfdtwisetpty : GXProcedure
    {
-      public pwfdtwisetpty( )
-      {
-         context = new GxContext( );
-         DataStoreUtil.LoadDataStores( context);
-         IsMain = true;
-      }
-
       public pwfdtwisetpty( IGxContext context )
       {
          this.context = context;
-         IsMain = false;
       }
 
       public void execute( long aP0_WorkitemId ,
@@ -31,7 +22,6 @@ namespace PelnoDor.Programs
          this.AVPriority = aP1_Priority;
          initialize();
          executePrivate();
-         cleanup();
       }
 
       void executePrivate( )
@@ -39,16 +29,6 @@ namespace PelnoDor.Programs
          string old = WFData.Str(WFData.Scalar(context, "SELECT priority FROM wfworkitem WHERE workitemid = @p0", AVWorkitemId));
          WFData.Execute(context, "UPDATE wfworkitem SET priority = @p0 WHERE workitemid = @p1", AVPriority, AVWorkitemId);
          WFData.LogEvent(context, WFData.EventPriorityChange, AVWorkitemId.ToString(), 0, "", "", old, AVPriority.ToString());
-      }
-
-      public override void cleanup( )
-      {
-         if ( IsMain )
-         {
-            context.CommitDataStores();
-            context.CloseConnections();
-         }
-         exitApplication();
       }
 
       public override void initialize( )

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Text;
 using GeneXus.Application;
-using GeneXus.Data.NTier;
 using GeneXus.Procedure;
 using GeneXus.Utils;
 using PelnoDor.Programs.Common;
@@ -11,17 +10,9 @@ namespace PelnoDor.Programs
    /// <summary>Sets the warningtime of a work item.</summary>
    public class pwfdtwisetwrntime : GXProcedure
    {
-      public pwfdtwisetwrntime( )
-      {
-         context = new GxContext( );
-         DataStoreUtil.LoadDataStores( context);
-         IsMain = true;
-      }
-
       public pwfdtwisetwrntime( IGxContext context )
       {
          this.context = context;
-         IsMain = false;
       }
 
       public void execute( long aP0_WorkitemId ,
@@ -31,22 +22,11 @@ namespace PelnoDor.Programs
          this.AVWarning = aP1_Warning;
          initialize();
          executePrivate();
-         cleanup();
       }
 
       void executePrivate( )
       {
          WFData.Execute(context, "UPDATE wfworkitem SET warningtime = @p0 WHERE workitemid = @p1", WFData.DbDate(AVWarning), AVWorkitemId);
-      }
-
-      public override void cleanup( )
-      {
-         if ( IsMain )
-         {
-            context.CommitDataStores();
-            context.CloseConnections();
-         }
-         exitApplication();
       }
 
       public override void initialize( )

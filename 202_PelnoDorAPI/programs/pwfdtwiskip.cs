@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Text;
 using GeneXus.Application;
-using GeneXus.Data.NTier;
 using GeneXus.Procedure;
 using GeneXus.Utils;
 using PelnoDor.Programs.Common;
@@ -11,17 +10,9 @@ namespace PelnoDor.Programs
    /// <summary>Skips an open work item of a running instance: it ends as skipped and the instance is routed on as on completion.</summary>
    public class pwfdtwiskip : GXProcedure
    {
-      public pwfdtwiskip( )
-      {
-         context = new GxContext( );
-         DataStoreUtil.LoadDataStores( context);
-         IsMain = true;
-      }
-
       public pwfdtwiskip( IGxContext context )
       {
          this.context = context;
-         IsMain = false;
       }
 
       public void execute( long aP0_WorkitemId ,
@@ -30,30 +21,12 @@ namespace PelnoDor.Programs
          this.AVWorkitemId = aP0_WorkitemId;
          initialize();
          executePrivate();
-         cleanup();
          aP1_ErrCode=this.AVErrCode;
-      }
-
-      public short executeUdp( long aP0_WorkitemId )
-      {
-         short aP1_ErrCode;
-         execute(aP0_WorkitemId,  out aP1_ErrCode);
-         return aP1_ErrCode ;
       }
 
       void executePrivate( )
       {
          AVErrCode = WFData.Complete(context, AVWorkitemId, WFData.StateSkipped);
-      }
-
-      public override void cleanup( )
-      {
-         if ( IsMain )
-         {
-            context.CommitDataStores();
-            context.CloseConnections();
-         }
-         exitApplication();
       }
 
       public override void initialize( )

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Text;
 using GeneXus.Application;
-using GeneXus.Data.NTier;
 using GeneXus.Procedure;
 using GeneXus.Utils;
 using PelnoDor.Programs.Common;
@@ -11,17 +10,9 @@ namespace PelnoDor.Programs
    /// <summary>Takes an open work item from its user: it is offered to its role again.</summary>
    public class pwfdtwiunassign : GXProcedure
    {
-      public pwfdtwiunassign( )
-      {
-         context = new GxContext( );
-         DataStoreUtil.LoadDataStores( context);
-         IsMain = true;
-      }
-
       public pwfdtwiunassign( IGxContext context )
       {
          this.context = context;
-         IsMain = false;
       }
 
       public void execute( long aP0_WorkitemId ,
@@ -30,15 +21,7 @@ namespace PelnoDor.Programs
          this.AVWorkitemId = aP0_WorkitemId;
          initialize();
          executePrivate();
-         cleanup();
          aP1_ErrCode=this.AVErrCode;
-      }
-
-      public short executeUdp( long aP0_WorkitemId )
-      {
-         short aP1_ErrCode;
-         execute(aP0_WorkitemId,  out aP1_ErrCode);
-         return aP1_ErrCode ;
       }
 
       void executePrivate( )
@@ -52,16 +35,6 @@ namespace PelnoDor.Programs
          }
          WFData.LogEvent(context, WFData.EventAssignmentChange, AVWorkitemId.ToString(), 0, "", "", old, "");
          AVErrCode = WFData.Ok;
-      }
-
-      public override void cleanup( )
-      {
-         if ( IsMain )
-         {
-            context.CommitDataStores();
-            context.CloseConnections();
-         }
-         exitApplication();
       }
 
       public override void initialize( )

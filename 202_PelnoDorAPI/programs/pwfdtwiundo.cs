@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Text;
 using GeneXus.Application;
-using GeneXus.Data.NTier;
 using GeneXus.Procedure;
 using GeneXus.Utils;
 using PelnoDor.Programs.Common;
@@ -11,17 +10,9 @@ namespace PelnoDor.Programs
    /// <summary>Undoes the completion of a work item while nothing it led to has been done: the work items its completion opened are aborted and it is open again (and its instance running).</summary>
    public class pwfdtwiundo : GXProcedure
    {
-      public pwfdtwiundo( )
-      {
-         context = new GxContext( );
-         DataStoreUtil.LoadDataStores( context);
-         IsMain = true;
-      }
-
       public pwfdtwiundo( IGxContext context )
       {
          this.context = context;
-         IsMain = false;
       }
 
       public void execute( long aP0_WorkitemId ,
@@ -30,15 +21,7 @@ namespace PelnoDor.Programs
          this.AVWorkitemId = aP0_WorkitemId;
          initialize();
          executePrivate();
-         cleanup();
          aP1_ErrCode=this.AVErrCode;
-      }
-
-      public short executeUdp( long aP0_WorkitemId )
-      {
-         short aP1_ErrCode;
-         execute(aP0_WorkitemId,  out aP1_ErrCode);
-         return aP1_ErrCode ;
       }
 
       void executePrivate( )
@@ -67,16 +50,6 @@ namespace PelnoDor.Programs
             WFData.SetInstanceState(context, instance, WFData.StateCompleted, WFData.StateRunning);
          }
          AVErrCode = WFData.Ok;
-      }
-
-      public override void cleanup( )
-      {
-         if ( IsMain )
-         {
-            context.CommitDataStores();
-            context.CloseConnections();
-         }
-         exitApplication();
       }
 
       public override void initialize( )

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Text;
 using GeneXus.Application;
-using GeneXus.Data.NTier;
 using GeneXus.Procedure;
 using GeneXus.Utils;
 using PelnoDor.Programs.Common;
@@ -11,17 +10,9 @@ namespace PelnoDor.Programs
    /// <summary>Reads an activity of a process definition.</summary>
    public class pwfgetactivity : GXProcedure
    {
-      public pwfgetactivity( )
-      {
-         context = new GxContext( );
-         DataStoreUtil.LoadDataStores( context);
-         IsMain = true;
-      }
-
       public pwfgetactivity( IGxContext context )
       {
          this.context = context;
-         IsMain = false;
       }
 
       public void execute( string aP0_Session ,
@@ -35,19 +26,8 @@ namespace PelnoDor.Programs
          this.AVActivityId = aP2_ActivityId;
          initialize();
          executePrivate();
-         cleanup();
          aP3_Act=this.AVAct;
          aP4_ErrCode=this.AVErrCode;
-      }
-
-      public short executeUdp( string aP0_Session ,
-                           int aP1_ProcessDefinitionId ,
-                           short aP2_ActivityId ,
-                           out SdtWFSDTTasks_WFSDTTask aP3_Act )
-      {
-         short aP4_ErrCode;
-         execute(aP0_Session, aP1_ProcessDefinitionId, aP2_ActivityId, out aP3_Act,  out aP4_ErrCode);
-         return aP4_ErrCode ;
       }
 
       void executePrivate( )
@@ -60,16 +40,6 @@ namespace PelnoDor.Programs
          }
          AVAct = WFData.Task(context, rows[0]);
          AVErrCode = WFData.Ok;
-      }
-
-      public override void cleanup( )
-      {
-         if ( IsMain )
-         {
-            context.CommitDataStores();
-            context.CloseConnections();
-         }
-         exitApplication();
       }
 
       public override void initialize( )

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Text;
 using GeneXus.Application;
-using GeneXus.Data.NTier;
 using GeneXus.Procedure;
 using GeneXus.Utils;
 using PelnoDor.Programs.Common;
@@ -11,17 +10,9 @@ namespace PelnoDor.Programs
    /// <summary>Reads the application of an activity for a platform and type.</summary>
    public class pwfgetactivityapplication : GXProcedure
    {
-      public pwfgetactivityapplication( )
-      {
-         context = new GxContext( );
-         DataStoreUtil.LoadDataStores( context);
-         IsMain = true;
-      }
-
       public pwfgetactivityapplication( IGxContext context )
       {
          this.context = context;
-         IsMain = false;
       }
 
       public void execute( string aP0_Session ,
@@ -39,21 +30,8 @@ namespace PelnoDor.Programs
          this.AVType = aP4_Type;
          initialize();
          executePrivate();
-         cleanup();
          aP5_App=this.AVApp;
          aP6_ErrCode=this.AVErrCode;
-      }
-
-      public short executeUdp( string aP0_Session ,
-                           int aP1_ProcessDefinitionId ,
-                           short aP2_ActivityId ,
-                           string aP3_Platform ,
-                           string aP4_Type ,
-                           out SdtWFSDTActivityApplication aP5_App )
-      {
-         short aP6_ErrCode;
-         execute(aP0_Session, aP1_ProcessDefinitionId, aP2_ActivityId, aP3_Platform, aP4_Type, out aP5_App,  out aP6_ErrCode);
-         return aP6_ErrCode ;
       }
 
       void executePrivate( )
@@ -66,16 +44,6 @@ namespace PelnoDor.Programs
          }
          AVApp = WFData.ActivityApplication(context, rows[0]);
          AVErrCode = WFData.Ok;
-      }
-
-      public override void cleanup( )
-      {
-         if ( IsMain )
-         {
-            context.CommitDataStores();
-            context.CloseConnections();
-         }
-         exitApplication();
       }
 
       public override void initialize( )

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Text;
 using GeneXus.Application;
-using GeneXus.Data.NTier;
 using GeneXus.Procedure;
 using GeneXus.Utils;
 using PelnoDor.Programs.Common;
@@ -11,17 +10,9 @@ namespace PelnoDor.Programs
    /// <summary>Reads the application of an activity by the application's name.</summary>
    public class pwfgetactivityapplicationbyname : GXProcedure
    {
-      public pwfgetactivityapplicationbyname( )
-      {
-         context = new GxContext( );
-         DataStoreUtil.LoadDataStores( context);
-         IsMain = true;
-      }
-
       public pwfgetactivityapplicationbyname( IGxContext context )
       {
          this.context = context;
-         IsMain = false;
       }
 
       public void execute( string aP0_Session ,
@@ -37,20 +28,8 @@ namespace PelnoDor.Programs
          this.AVName = aP3_Name;
          initialize();
          executePrivate();
-         cleanup();
          aP4_App=this.AVApp;
          aP5_ErrCode=this.AVErrCode;
-      }
-
-      public short executeUdp( string aP0_Session ,
-                           int aP1_ProcessDefinitionId ,
-                           short aP2_ActivityId ,
-                           string aP3_Name ,
-                           out SdtWFSDTActivityApplication aP4_App )
-      {
-         short aP5_ErrCode;
-         execute(aP0_Session, aP1_ProcessDefinitionId, aP2_ActivityId, aP3_Name, out aP4_App,  out aP5_ErrCode);
-         return aP5_ErrCode ;
       }
 
       void executePrivate( )
@@ -63,16 +42,6 @@ namespace PelnoDor.Programs
          }
          AVApp = WFData.ActivityApplication(context, rows[0]);
          AVErrCode = WFData.Ok;
-      }
-
-      public override void cleanup( )
-      {
-         if ( IsMain )
-         {
-            context.CommitDataStores();
-            context.CloseConnections();
-         }
-         exitApplication();
       }
 
       public override void initialize( )

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Text;
 using GeneXus.Application;
-using GeneXus.Data.NTier;
 using GeneXus.Procedure;
 using GeneXus.Utils;
 using PelnoDor.Programs.Common;
@@ -11,17 +10,9 @@ namespace PelnoDor.Programs
    /// <summary>Lists the relevant data that an activity passes to its application's parameters.</summary>
    public class pwfgetactivityapplicationparametermappings : GXProcedure
    {
-      public pwfgetactivityapplicationparametermappings( )
-      {
-         context = new GxContext( );
-         DataStoreUtil.LoadDataStores( context);
-         IsMain = true;
-      }
-
       public pwfgetactivityapplicationparametermappings( IGxContext context )
       {
          this.context = context;
-         IsMain = false;
       }
 
       public void execute( string aP0_Session ,
@@ -37,20 +28,8 @@ namespace PelnoDor.Programs
          this.AVApplicationGuid = aP3_ApplicationGuid;
          initialize();
          executePrivate();
-         cleanup();
          aP4_Maps=this.AVMaps;
          aP5_ErrCode=this.AVErrCode;
-      }
-
-      public short executeUdp( string aP0_Session ,
-                           int aP1_ProcessDefinitionId ,
-                           short aP2_ActivityId ,
-                           string aP3_ApplicationGuid ,
-                           out IGxCollection aP4_Maps )
-      {
-         short aP5_ErrCode;
-         execute(aP0_Session, aP1_ProcessDefinitionId, aP2_ActivityId, aP3_ApplicationGuid, out aP4_Maps,  out aP5_ErrCode);
-         return aP5_ErrCode ;
       }
 
       void executePrivate( )
@@ -64,16 +43,6 @@ namespace PelnoDor.Programs
             AVMaps.Add(map);
          }
          AVErrCode = WFData.Ok;
-      }
-
-      public override void cleanup( )
-      {
-         if ( IsMain )
-         {
-            context.CommitDataStores();
-            context.CloseConnections();
-         }
-         exitApplication();
       }
 
       public override void initialize( )

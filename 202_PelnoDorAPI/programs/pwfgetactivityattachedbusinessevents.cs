@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Text;
 using GeneXus.Application;
-using GeneXus.Data.NTier;
 using GeneXus.Procedure;
 using GeneXus.Utils;
 using PelnoDor.Programs.Common;
@@ -11,17 +10,9 @@ namespace PelnoDor.Programs
    /// <summary>Lists the business events attached to an activity (their target).</summary>
    public class pwfgetactivityattachedbusinessevents : GXProcedure
    {
-      public pwfgetactivityattachedbusinessevents( )
-      {
-         context = new GxContext( );
-         DataStoreUtil.LoadDataStores( context);
-         IsMain = true;
-      }
-
       public pwfgetactivityattachedbusinessevents( IGxContext context )
       {
          this.context = context;
-         IsMain = false;
       }
 
       public void execute( string aP0_Session ,
@@ -35,35 +26,14 @@ namespace PelnoDor.Programs
          this.AVActivityId = aP2_ActivityId;
          initialize();
          executePrivate();
-         cleanup();
          aP3_Acts=this.AVActs;
          aP4_ErrCode=this.AVErrCode;
-      }
-
-      public short executeUdp( string aP0_Session ,
-                           int aP1_ProcessDefinitionId ,
-                           short aP2_ActivityId ,
-                           out IGxCollection aP3_Acts )
-      {
-         short aP4_ErrCode;
-         execute(aP0_Session, aP1_ProcessDefinitionId, aP2_ActivityId, out aP3_Acts,  out aP4_ErrCode);
-         return aP4_ErrCode ;
       }
 
       void executePrivate( )
       {
          AVActs = WFData.Tasks(context, "SELECT " + WFData.TaskColumns + " FROM wftask WHERE prcdefid = @p0 AND activitycls = 'E' AND eventtarget = @p1 ORDER BY taskid", AVProcessDefinitionId, AVActivityId);
          AVErrCode = WFData.Ok;
-      }
-
-      public override void cleanup( )
-      {
-         if ( IsMain )
-         {
-            context.CommitDataStores();
-            context.CloseConnections();
-         }
-         exitApplication();
       }
 
       public override void initialize( )

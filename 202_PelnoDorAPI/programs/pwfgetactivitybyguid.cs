@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Text;
 using GeneXus.Application;
-using GeneXus.Data.NTier;
 using GeneXus.Procedure;
 using GeneXus.Utils;
 using PelnoDor.Programs.Common;
@@ -11,17 +10,9 @@ namespace PelnoDor.Programs
    /// <summary>Finds an activity by its taskguid (in the latest process definition that has it).</summary>
    public class pwfgetactivitybyguid : GXProcedure
    {
-      public pwfgetactivitybyguid( )
-      {
-         context = new GxContext( );
-         DataStoreUtil.LoadDataStores( context);
-         IsMain = true;
-      }
-
       public pwfgetactivitybyguid( IGxContext context )
       {
          this.context = context;
-         IsMain = false;
       }
 
       public void execute( string aP0_Guid ,
@@ -32,19 +23,9 @@ namespace PelnoDor.Programs
          this.AVGuid = aP0_Guid;
          initialize();
          executePrivate();
-         cleanup();
          aP1_ActivityId=this.AVActivityId;
          aP2_ProcessDefinitionId=this.AVProcessDefinitionId;
          aP3_ErrCode=this.AVErrCode;
-      }
-
-      public short executeUdp( string aP0_Guid ,
-                           out int aP1_ActivityId ,
-                           out short aP2_ProcessDefinitionId )
-      {
-         short aP3_ErrCode;
-         execute(aP0_Guid, out aP1_ActivityId, out aP2_ProcessDefinitionId,  out aP3_ErrCode);
-         return aP3_ErrCode ;
       }
 
       void executePrivate( )
@@ -58,16 +39,6 @@ namespace PelnoDor.Programs
          AVActivityId = WFData.Int(rows[0][0]);
          AVProcessDefinitionId = WFData.Short(rows[0][1]);
          AVErrCode = WFData.Ok;
-      }
-
-      public override void cleanup( )
-      {
-         if ( IsMain )
-         {
-            context.CommitDataStores();
-            context.CloseConnections();
-         }
-         exitApplication();
       }
 
       public override void initialize( )

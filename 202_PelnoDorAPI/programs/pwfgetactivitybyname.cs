@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Text;
 using GeneXus.Application;
-using GeneXus.Data.NTier;
 using GeneXus.Procedure;
 using GeneXus.Utils;
 using PelnoDor.Programs.Common;
@@ -11,17 +10,9 @@ namespace PelnoDor.Programs
    /// <summary>Finds an activity by its taskname (in the latest process definition that has it).</summary>
    public class pwfgetactivitybyname : GXProcedure
    {
-      public pwfgetactivitybyname( )
-      {
-         context = new GxContext( );
-         DataStoreUtil.LoadDataStores( context);
-         IsMain = true;
-      }
-
       public pwfgetactivitybyname( IGxContext context )
       {
          this.context = context;
-         IsMain = false;
       }
 
       public void execute( string aP0_Session ,
@@ -34,20 +25,9 @@ namespace PelnoDor.Programs
          this.AVName = aP1_Name;
          initialize();
          executePrivate();
-         cleanup();
          aP2_ActivityId=this.AVActivityId;
          aP3_ProcessDefinitionId=this.AVProcessDefinitionId;
          aP4_ErrCode=this.AVErrCode;
-      }
-
-      public short executeUdp( string aP0_Session ,
-                           string aP1_Name ,
-                           out int aP2_ActivityId ,
-                           out short aP3_ProcessDefinitionId )
-      {
-         short aP4_ErrCode;
-         execute(aP0_Session, aP1_Name, out aP2_ActivityId, out aP3_ProcessDefinitionId,  out aP4_ErrCode);
-         return aP4_ErrCode ;
       }
 
       void executePrivate( )
@@ -61,16 +41,6 @@ namespace PelnoDor.Programs
          AVActivityId = WFData.Int(rows[0][0]);
          AVProcessDefinitionId = WFData.Short(rows[0][1]);
          AVErrCode = WFData.Ok;
-      }
-
-      public override void cleanup( )
-      {
-         if ( IsMain )
-         {
-            context.CommitDataStores();
-            context.CloseConnections();
-         }
-         exitApplication();
       }
 
       public override void initialize( )

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Text;
 using GeneXus.Application;
-using GeneXus.Data.NTier;
 using GeneXus.Procedure;
 using GeneXus.Utils;
 using PelnoDor.Programs.Common;
@@ -11,17 +10,9 @@ namespace PelnoDor.Programs
    /// <summary>Lists the relevant data that the fields of an activity's dynamic form show.</summary>
    public class pwfgetactivitydynamicapplicationfieldmappings : GXProcedure
    {
-      public pwfgetactivitydynamicapplicationfieldmappings( )
-      {
-         context = new GxContext( );
-         DataStoreUtil.LoadDataStores( context);
-         IsMain = true;
-      }
-
       public pwfgetactivitydynamicapplicationfieldmappings( IGxContext context )
       {
          this.context = context;
-         IsMain = false;
       }
 
       public void execute( string aP0_Session ,
@@ -39,21 +30,8 @@ namespace PelnoDor.Programs
          this.AVApplicationVersion = aP4_ApplicationVersion;
          initialize();
          executePrivate();
-         cleanup();
          aP5_Maps=this.AVMaps;
          aP6_ErrCode=this.AVErrCode;
-      }
-
-      public short executeUdp( string aP0_Session ,
-                           int aP1_ProcessDefinitionId ,
-                           short aP2_ActivityId ,
-                           string aP3_ApplicationGuid ,
-                           short aP4_ApplicationVersion ,
-                           out IGxCollection aP5_Maps )
-      {
-         short aP6_ErrCode;
-         execute(aP0_Session, aP1_ProcessDefinitionId, aP2_ActivityId, aP3_ApplicationGuid, aP4_ApplicationVersion, out aP5_Maps,  out aP6_ErrCode);
-         return aP6_ErrCode ;
       }
 
       void executePrivate( )
@@ -68,16 +46,6 @@ namespace PelnoDor.Programs
             AVMaps.Add(map);
          }
          AVErrCode = WFData.Ok;
-      }
-
-      public override void cleanup( )
-      {
-         if ( IsMain )
-         {
-            context.CommitDataStores();
-            context.CloseConnections();
-         }
-         exitApplication();
       }
 
       public override void initialize( )

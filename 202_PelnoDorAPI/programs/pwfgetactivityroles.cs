@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Text;
 using GeneXus.Application;
-using GeneXus.Data.NTier;
 using GeneXus.Procedure;
 using GeneXus.Utils;
 using PelnoDor.Programs.Common;
@@ -11,17 +10,9 @@ namespace PelnoDor.Programs
    /// <summary>Lists the roles an activity is offered to.</summary>
    public class pwfgetactivityroles : GXProcedure
    {
-      public pwfgetactivityroles( )
-      {
-         context = new GxContext( );
-         DataStoreUtil.LoadDataStores( context);
-         IsMain = true;
-      }
-
       public pwfgetactivityroles( IGxContext context )
       {
          this.context = context;
-         IsMain = false;
       }
 
       public void execute( string aP0_Session ,
@@ -35,35 +26,14 @@ namespace PelnoDor.Programs
          this.AVActivityId = aP2_ActivityId;
          initialize();
          executePrivate();
-         cleanup();
          aP3_Roles=this.AVRoles;
          aP4_ErrCode=this.AVErrCode;
-      }
-
-      public short executeUdp( string aP0_Session ,
-                           int aP1_ProcessDefinitionId ,
-                           short aP2_ActivityId ,
-                           out IGxCollection aP3_Roles )
-      {
-         short aP4_ErrCode;
-         execute(aP0_Session, aP1_ProcessDefinitionId, aP2_ActivityId, out aP3_Roles,  out aP4_ErrCode);
-         return aP4_ErrCode ;
       }
 
       void executePrivate( )
       {
          AVRoles = WFData.Roles(context, "SELECT r.roleid, r.rolename FROM wftaskrole t JOIN wfrole r ON r.roleid = t.roleid WHERE t.prcdefid = @p0 AND t.taskid = @p1 ORDER BY r.roleid", AVProcessDefinitionId, AVActivityId);
          AVErrCode = WFData.Ok;
-      }
-
-      public override void cleanup( )
-      {
-         if ( IsMain )
-         {
-            context.CommitDataStores();
-            context.CloseConnections();
-         }
-         exitApplication();
       }
 
       public override void initialize( )

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Text;
 using GeneXus.Application;
-using GeneXus.Data.NTier;
 using GeneXus.Procedure;
 using GeneXus.Utils;
 using PelnoDor.Programs.Common;
@@ -11,17 +10,9 @@ namespace PelnoDor.Programs
    /// <summary>Reads a relevant datum of a process instance, with its (first) value.</summary>
    public class pwfgetapplicationdata : GXProcedure
    {
-      public pwfgetapplicationdata( )
-      {
-         context = new GxContext( );
-         DataStoreUtil.LoadDataStores( context);
-         IsMain = true;
-      }
-
       public pwfgetapplicationdata( IGxContext context )
       {
          this.context = context;
-         IsMain = false;
       }
 
       public void execute( string aP0_Session ,
@@ -35,19 +26,8 @@ namespace PelnoDor.Programs
          this.AVAppDataName = aP2_AppDataName;
          initialize();
          executePrivate();
-         cleanup();
          aP3_AppData=this.AVAppData;
          aP4_ErrCode=this.AVErrCode;
-      }
-
-      public short executeUdp( string aP0_Session ,
-                           long aP1_ProcessInstanceId ,
-                           string aP2_AppDataName ,
-                           out SdtWFSDTAppData_WFSDTAppDataItem aP3_AppData )
-      {
-         short aP4_ErrCode;
-         execute(aP0_Session, aP1_ProcessInstanceId, aP2_AppDataName, out aP3_AppData,  out aP4_ErrCode);
-         return aP4_ErrCode ;
       }
 
       void executePrivate( )
@@ -61,16 +41,6 @@ namespace PelnoDor.Programs
          AVAppData = WFData.AppData(context, WFData.Int(rows[0][6]), AVProcessInstanceId, rows[0]);
          AVAppData.gxTpr_Value = WFData.Str(WFData.Scalar(context, "SELECT appdatavalue FROM wfappdata WHERE prcinstid = @p0 AND appdataname = @p1 ORDER BY appdataindex LIMIT 1", AVProcessInstanceId, AVAppDataName));
          AVErrCode = WFData.Ok;
-      }
-
-      public override void cleanup( )
-      {
-         if ( IsMain )
-         {
-            context.CommitDataStores();
-            context.CloseConnections();
-         }
-         exitApplication();
       }
 
       public override void initialize( )

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Text;
 using GeneXus.Application;
-using GeneXus.Data.NTier;
 using GeneXus.Procedure;
 using GeneXus.Utils;
 using PelnoDor.Programs.Common;
@@ -11,17 +10,9 @@ namespace PelnoDor.Programs
    /// <summary>Lists the relevant data that a process definition declares.</summary>
    public class pwfgetapplicationdatadefinitions : GXProcedure
    {
-      public pwfgetapplicationdatadefinitions( )
-      {
-         context = new GxContext( );
-         DataStoreUtil.LoadDataStores( context);
-         IsMain = true;
-      }
-
       public pwfgetapplicationdatadefinitions( IGxContext context )
       {
          this.context = context;
-         IsMain = false;
       }
 
       public void execute( string aP0_Session ,
@@ -33,18 +24,8 @@ namespace PelnoDor.Programs
          this.AVProcessId = aP1_ProcessId;
          initialize();
          executePrivate();
-         cleanup();
          aP2_AppData=this.AVAppData;
          aP3_ErrCode=this.AVErrCode;
-      }
-
-      public short executeUdp( string aP0_Session ,
-                           int aP1_ProcessId ,
-                           out IGxCollection aP2_AppData )
-      {
-         short aP3_ErrCode;
-         execute(aP0_Session, aP1_ProcessId, out aP2_AppData,  out aP3_ErrCode);
-         return aP3_ErrCode ;
       }
 
       void executePrivate( )
@@ -55,16 +36,6 @@ namespace PelnoDor.Programs
             AVAppData.Add(WFData.AppData(context, AVProcessId, 0, r));
          }
          AVErrCode = WFData.Ok;
-      }
-
-      public override void cleanup( )
-      {
-         if ( IsMain )
-         {
-            context.CommitDataStores();
-            context.CloseConnections();
-         }
-         exitApplication();
       }
 
       public override void initialize( )

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Text;
 using GeneXus.Application;
-using GeneXus.Data.NTier;
 using GeneXus.Procedure;
 using GeneXus.Utils;
 using PelnoDor.Programs.Common;
@@ -11,17 +10,9 @@ namespace PelnoDor.Programs
    /// <summary>Lists the parameters of an application.</summary>
    public class pwfgetapplicationparameters : GXProcedure
    {
-      public pwfgetapplicationparameters( )
-      {
-         context = new GxContext( );
-         DataStoreUtil.LoadDataStores( context);
-         IsMain = true;
-      }
-
       public pwfgetapplicationparameters( IGxContext context )
       {
          this.context = context;
-         IsMain = false;
       }
 
       public void execute( string aP0_Session ,
@@ -33,18 +24,8 @@ namespace PelnoDor.Programs
          this.AVApplicationGuid = aP1_ApplicationGuid;
          initialize();
          executePrivate();
-         cleanup();
          aP2_Parms=this.AVParms;
          aP3_ErrCode=this.AVErrCode;
-      }
-
-      public short executeUdp( string aP0_Session ,
-                           string aP1_ApplicationGuid ,
-                           out IGxCollection aP2_Parms )
-      {
-         short aP3_ErrCode;
-         execute(aP0_Session, aP1_ApplicationGuid, out aP2_Parms,  out aP3_ErrCode);
-         return aP3_ErrCode ;
       }
 
       void executePrivate( )
@@ -60,16 +41,6 @@ namespace PelnoDor.Programs
             AVParms.Add(parameter);
          }
          AVErrCode = WFData.Ok;
-      }
-
-      public override void cleanup( )
-      {
-         if ( IsMain )
-         {
-            context.CommitDataStores();
-            context.CloseConnections();
-         }
-         exitApplication();
       }
 
       public override void initialize( )

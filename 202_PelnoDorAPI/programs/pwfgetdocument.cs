@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Text;
 using GeneXus.Application;
-using GeneXus.Data.NTier;
 using GeneXus.Procedure;
 using GeneXus.Utils;
 using PelnoDor.Programs.Common;
@@ -11,17 +10,9 @@ namespace PelnoDor.Programs
    /// <summary>Reads a version of a document instance.</summary>
    public class pwfgetdocument : GXProcedure
    {
-      public pwfgetdocument( )
-      {
-         context = new GxContext( );
-         DataStoreUtil.LoadDataStores( context);
-         IsMain = true;
-      }
-
       public pwfgetdocument( IGxContext context )
       {
          this.context = context;
-         IsMain = false;
       }
 
       public void execute( string aP0_Session ,
@@ -35,19 +26,8 @@ namespace PelnoDor.Programs
          this.AVDocumentVersion = aP2_DocumentVersion;
          initialize();
          executePrivate();
-         cleanup();
          aP3_Doc=this.AVDoc;
          aP4_ErrCode=this.AVErrCode;
-      }
-
-      public short executeUdp( string aP0_Session ,
-                           long aP1_DocumentId ,
-                           int aP2_DocumentVersion ,
-                           out SdtWFSDTDocuments_WFSDTDocument aP3_Doc )
-      {
-         short aP4_ErrCode;
-         execute(aP0_Session, aP1_DocumentId, aP2_DocumentVersion, out aP3_Doc,  out aP4_ErrCode);
-         return aP4_ErrCode ;
       }
 
       void executePrivate( )
@@ -60,16 +40,6 @@ namespace PelnoDor.Programs
          }
          AVDoc = WFData.Document(context, rows[0]);
          AVErrCode = WFData.Ok;
-      }
-
-      public override void cleanup( )
-      {
-         if ( IsMain )
-         {
-            context.CommitDataStores();
-            context.CloseConnections();
-         }
-         exitApplication();
       }
 
       public override void initialize( )

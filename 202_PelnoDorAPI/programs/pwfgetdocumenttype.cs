@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Text;
 using GeneXus.Application;
-using GeneXus.Data.NTier;
 using GeneXus.Procedure;
 using GeneXus.Utils;
 using PelnoDor.Programs.Common;
@@ -11,17 +10,9 @@ namespace PelnoDor.Programs
    /// <summary>Reads a document type.</summary>
    public class pwfgetdocumenttype : GXProcedure
    {
-      public pwfgetdocumenttype( )
-      {
-         context = new GxContext( );
-         DataStoreUtil.LoadDataStores( context);
-         IsMain = true;
-      }
-
       public pwfgetdocumenttype( IGxContext context )
       {
          this.context = context;
-         IsMain = false;
       }
 
       public void execute( string aP0_Session ,
@@ -33,18 +24,8 @@ namespace PelnoDor.Programs
          this.AVDocumentId = aP1_DocumentId;
          initialize();
          executePrivate();
-         cleanup();
          aP2_Doc=this.AVDoc;
          aP3_ErrCode=this.AVErrCode;
-      }
-
-      public short executeUdp( string aP0_Session ,
-                           long aP1_DocumentId ,
-                           out SdtWFSDTDocumentTypes_WFSDTDocumentType aP2_Doc )
-      {
-         short aP3_ErrCode;
-         execute(aP0_Session, aP1_DocumentId, out aP2_Doc,  out aP3_ErrCode);
-         return aP3_ErrCode ;
       }
 
       void executePrivate( )
@@ -57,16 +38,6 @@ namespace PelnoDor.Programs
          }
          AVDoc = WFData.DocumentType(context, rows[0]);
          AVErrCode = WFData.Ok;
-      }
-
-      public override void cleanup( )
-      {
-         if ( IsMain )
-         {
-            context.CommitDataStores();
-            context.CloseConnections();
-         }
-         exitApplication();
       }
 
       public override void initialize( )

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Text;
 using GeneXus.Application;
-using GeneXus.Data.NTier;
 using GeneXus.Procedure;
 using GeneXus.Utils;
 using PelnoDor.Programs.Common;
@@ -11,17 +10,9 @@ namespace PelnoDor.Programs
    /// <summary>Reads a relevant datum of a process instance as a date-time (stored as text: numbers invariant, dates yyyy-MM-dd, date-times yyyy-MM-dd HH:mm:ss).</summary>
    public class pwfgetdtime : GXProcedure
    {
-      public pwfgetdtime( )
-      {
-         context = new GxContext( );
-         DataStoreUtil.LoadDataStores( context);
-         IsMain = true;
-      }
-
       public pwfgetdtime( IGxContext context )
       {
          this.context = context;
-         IsMain = false;
       }
 
       public void execute( ref long aP0_ProcessInstanceId ,
@@ -35,7 +26,6 @@ namespace PelnoDor.Programs
          this.AVErrCode = aP3_ErrCode;
          initialize();
          executePrivate();
-         cleanup();
          aP0_ProcessInstanceId=this.AVProcessInstanceId;
          aP1_Name=this.AVName;
          aP2_Value=this.AVValue;
@@ -53,16 +43,6 @@ namespace PelnoDor.Programs
          string text = WFData.Str(value).Trim();
          AVValue = text.Length == 0 ? DateTime.MinValue : DateTime.ParseExact(text, "yyyy-MM-dd HH:mm:ss", System.Globalization.CultureInfo.InvariantCulture);
          AVErrCode = WFData.Ok;
-      }
-
-      public override void cleanup( )
-      {
-         if ( IsMain )
-         {
-            context.CommitDataStores();
-            context.CloseConnections();
-         }
-         exitApplication();
       }
 
       public override void initialize( )

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Text;
 using GeneXus.Application;
-using GeneXus.Data.NTier;
 using GeneXus.Procedure;
 using GeneXus.Utils;
 using PelnoDor.Programs.Common;
@@ -11,17 +10,9 @@ namespace PelnoDor.Programs
    /// <summary>Gives the text of an error code of the engine's programs.</summary>
    public class pwfgeterrmsg : GXProcedure
    {
-      public pwfgeterrmsg( )
-      {
-         context = new GxContext( );
-         DataStoreUtil.LoadDataStores( context);
-         IsMain = true;
-      }
-
       public pwfgeterrmsg( IGxContext context )
       {
          this.context = context;
-         IsMain = false;
       }
 
       public void execute( short aP0_Code ,
@@ -32,16 +23,7 @@ namespace PelnoDor.Programs
          this.AVLanguage = aP1_Language;
          initialize();
          executePrivate();
-         cleanup();
          aP2_Msg=this.AVMsg;
-      }
-
-      public string executeUdp( short aP0_Code ,
-                           string aP1_Language )
-      {
-         string aP2_Msg;
-         execute(aP0_Code, aP1_Language,  out aP2_Msg);
-         return aP2_Msg ;
       }
 
       void executePrivate( )
@@ -58,16 +40,6 @@ namespace PelnoDor.Programs
             case WFData.NotSupported: AVMsg = "The operation is not supported by the workflow engine."; break;
             default: AVMsg = "Error " + AVCode + "."; break;
          }
-      }
-
-      public override void cleanup( )
-      {
-         if ( IsMain )
-         {
-            context.CommitDataStores();
-            context.CloseConnections();
-         }
-         exitApplication();
       }
 
       public override void initialize( )

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Text;
 using GeneXus.Application;
-using GeneXus.Data.NTier;
 using GeneXus.Procedure;
 using GeneXus.Utils;
 using PelnoDor.Programs.Common;
@@ -11,17 +10,9 @@ namespace PelnoDor.Programs
    /// <summary>Lists the business events of a process definition.</summary>
    public class pwfgetprocessdefinitionbusinessevents : GXProcedure
    {
-      public pwfgetprocessdefinitionbusinessevents( )
-      {
-         context = new GxContext( );
-         DataStoreUtil.LoadDataStores( context);
-         IsMain = true;
-      }
-
       public pwfgetprocessdefinitionbusinessevents( IGxContext context )
       {
          this.context = context;
-         IsMain = false;
       }
 
       public void execute( string aP0_Session ,
@@ -33,34 +24,14 @@ namespace PelnoDor.Programs
          this.AVProcessId = aP1_ProcessId;
          initialize();
          executePrivate();
-         cleanup();
          aP2_Acts=this.AVActs;
          aP3_ErrCode=this.AVErrCode;
-      }
-
-      public short executeUdp( string aP0_Session ,
-                           int aP1_ProcessId ,
-                           out IGxCollection aP2_Acts )
-      {
-         short aP3_ErrCode;
-         execute(aP0_Session, aP1_ProcessId, out aP2_Acts,  out aP3_ErrCode);
-         return aP3_ErrCode ;
       }
 
       void executePrivate( )
       {
          AVActs = WFData.Tasks(context, "SELECT " + WFData.TaskColumns + " FROM wftask WHERE prcdefid = @p0 AND activitycls = 'E' ORDER BY taskid", AVProcessId);
          AVErrCode = WFData.Ok;
-      }
-
-      public override void cleanup( )
-      {
-         if ( IsMain )
-         {
-            context.CommitDataStores();
-            context.CloseConnections();
-         }
-         exitApplication();
       }
 
       public override void initialize( )

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Text;
 using GeneXus.Application;
-using GeneXus.Data.NTier;
 using GeneXus.Procedure;
 using GeneXus.Utils;
 using PelnoDor.Programs.Common;
@@ -11,17 +10,9 @@ namespace PelnoDor.Programs
    /// <summary>Reads an organizational unit.</summary>
    public class pwfgetrestriction : GXProcedure
    {
-      public pwfgetrestriction( )
-      {
-         context = new GxContext( );
-         DataStoreUtil.LoadDataStores( context);
-         IsMain = true;
-      }
-
       public pwfgetrestriction( IGxContext context )
       {
          this.context = context;
-         IsMain = false;
       }
 
       public void execute( string aP0_Session ,
@@ -35,19 +26,8 @@ namespace PelnoDor.Programs
          this.AVOuName = aP2_OuName;
          initialize();
          executePrivate();
-         cleanup();
          aP3_Rst=this.AVRst;
          aP4_ErrCode=this.AVErrCode;
-      }
-
-      public short executeUdp( string aP0_Session ,
-                           string aP1_OuOrganizationalUnitDefinitionName ,
-                           string aP2_OuName ,
-                           out SdtWFSDTRestrictions_WFSDTRestriction aP3_Rst )
-      {
-         short aP4_ErrCode;
-         execute(aP0_Session, aP1_OuOrganizationalUnitDefinitionName, aP2_OuName, out aP3_Rst,  out aP4_ErrCode);
-         return aP4_ErrCode ;
       }
 
       void executePrivate( )
@@ -60,16 +40,6 @@ namespace PelnoDor.Programs
          }
          AVRst = WFData.Restriction(context, rows[0]);
          AVErrCode = WFData.Ok;
-      }
-
-      public override void cleanup( )
-      {
-         if ( IsMain )
-         {
-            context.CommitDataStores();
-            context.CloseConnections();
-         }
-         exitApplication();
       }
 
       public override void initialize( )

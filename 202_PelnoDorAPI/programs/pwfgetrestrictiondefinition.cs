@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Text;
 using GeneXus.Application;
-using GeneXus.Data.NTier;
 using GeneXus.Procedure;
 using GeneXus.Utils;
 using PelnoDor.Programs.Common;
@@ -11,17 +10,9 @@ namespace PelnoDor.Programs
    /// <summary>Reads an organizational unit definition.</summary>
    public class pwfgetrestrictiondefinition : GXProcedure
    {
-      public pwfgetrestrictiondefinition( )
-      {
-         context = new GxContext( );
-         DataStoreUtil.LoadDataStores( context);
-         IsMain = true;
-      }
-
       public pwfgetrestrictiondefinition( IGxContext context )
       {
          this.context = context;
-         IsMain = false;
       }
 
       public void execute( string aP0_Session ,
@@ -33,18 +24,8 @@ namespace PelnoDor.Programs
          this.AVRstName = aP1_RstName;
          initialize();
          executePrivate();
-         cleanup();
          aP2_Rstdl=this.AVRstdl;
          aP3_ErrCode=this.AVErrCode;
-      }
-
-      public short executeUdp( string aP0_Session ,
-                           string aP1_RstName ,
-                           out SdtWFSDTRestrictionDefinitions_WFSDTRestrictionDefinition aP2_Rstdl )
-      {
-         short aP3_ErrCode;
-         execute(aP0_Session, aP1_RstName, out aP2_Rstdl,  out aP3_ErrCode);
-         return aP3_ErrCode ;
       }
 
       void executePrivate( )
@@ -57,16 +38,6 @@ namespace PelnoDor.Programs
          }
          AVRstdl = WFData.RestrictionDefinition(context, rows[0]);
          AVErrCode = WFData.Ok;
-      }
-
-      public override void cleanup( )
-      {
-         if ( IsMain )
-         {
-            context.CommitDataStores();
-            context.CloseConnections();
-         }
-         exitApplication();
       }
 
       public override void initialize( )

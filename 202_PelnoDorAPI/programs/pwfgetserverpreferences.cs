@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Text;
 using GeneXus.Application;
-using GeneXus.Data.NTier;
 using GeneXus.Procedure;
 using GeneXus.Utils;
 using PelnoDor.Programs.Common;
@@ -11,32 +10,16 @@ namespace PelnoDor.Programs
    /// <summary>Lists the server's settings (wfpreference).</summary>
    public class pwfgetserverpreferences : GXProcedure
    {
-      public pwfgetserverpreferences( )
-      {
-         context = new GxContext( );
-         DataStoreUtil.LoadDataStores( context);
-         IsMain = true;
-      }
-
       public pwfgetserverpreferences( IGxContext context )
       {
          this.context = context;
-         IsMain = false;
       }
 
       public void execute( out IGxCollection aP0_Settings )
       {
          initialize();
          executePrivate();
-         cleanup();
          aP0_Settings=this.AVSettings;
-      }
-
-      public IGxCollection executeUdp(  )
-      {
-         IGxCollection aP0_Settings;
-         execute( out aP0_Settings);
-         return aP0_Settings ;
       }
 
       void executePrivate( )
@@ -50,16 +33,6 @@ namespace PelnoDor.Programs
             preference.gxTpr_Value = WFData.Str(r[2]);
             AVSettings.Add(preference);
          }
-      }
-
-      public override void cleanup( )
-      {
-         if ( IsMain )
-         {
-            context.CommitDataStores();
-            context.CloseConnections();
-         }
-         exitApplication();
       }
 
       public override void initialize( )

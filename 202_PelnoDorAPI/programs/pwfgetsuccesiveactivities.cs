@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Text;
 using GeneXus.Application;
-using GeneXus.Data.NTier;
 using GeneXus.Procedure;
 using GeneXus.Utils;
 using PelnoDor.Programs.Common;
@@ -11,17 +10,9 @@ namespace PelnoDor.Programs
    /// <summary>Lists the activities that follow an activity: through the routes always taken ("") or the optional ones ("O").</summary>
    public class pwfgetsuccesiveactivities : GXProcedure
    {
-      public pwfgetsuccesiveactivities( )
-      {
-         context = new GxContext( );
-         DataStoreUtil.LoadDataStores( context);
-         IsMain = true;
-      }
-
       public pwfgetsuccesiveactivities( IGxContext context )
       {
          this.context = context;
-         IsMain = false;
       }
 
       public void execute( string aP0_Session ,
@@ -37,36 +28,14 @@ namespace PelnoDor.Programs
          this.AVRouteType = aP3_RouteType;
          initialize();
          executePrivate();
-         cleanup();
          aP4_Acts=this.AVActs;
          aP5_ErrCode=this.AVErrCode;
-      }
-
-      public short executeUdp( string aP0_Session ,
-                           int aP1_ProcessDefinitionId ,
-                           short aP2_ActivityId ,
-                           string aP3_RouteType ,
-                           out IGxCollection aP4_Acts )
-      {
-         short aP5_ErrCode;
-         execute(aP0_Session, aP1_ProcessDefinitionId, aP2_ActivityId, aP3_RouteType, out aP4_Acts,  out aP5_ErrCode);
-         return aP5_ErrCode ;
       }
 
       void executePrivate( )
       {
          AVActs = WFData.Tasks(context, "SELECT t." + WFData.TaskColumns.Replace(", ", ", t.") + " FROM wftransition r JOIN wftask t ON t.prcdefid = r.prcdefid AND t.taskid = r.totaskid WHERE r.prcdefid = @p0 AND r.fromtaskid = @p1 AND r.routetype = @p2 ORDER BY t.taskid", AVProcessDefinitionId, AVActivityId, AVRouteType == "" ? "N" : AVRouteType);
          AVErrCode = WFData.Ok;
-      }
-
-      public override void cleanup( )
-      {
-         if ( IsMain )
-         {
-            context.CommitDataStores();
-            context.CloseConnections();
-         }
-         exitApplication();
       }
 
       public override void initialize( )

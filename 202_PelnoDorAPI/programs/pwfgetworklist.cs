@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Text;
 using GeneXus.Application;
-using GeneXus.Data.NTier;
 using GeneXus.Procedure;
 using GeneXus.Utils;
 using PelnoDor.Programs.Common;
@@ -11,17 +10,9 @@ namespace PelnoDor.Programs
    /// <summary>The session user's worklist: the open work items of running instances assigned to the user, or offered to one of the user's roles (or to no role) and not assigned yet.</summary>
    public class pwfgetworklist : GXProcedure
    {
-      public pwfgetworklist( )
-      {
-         context = new GxContext( );
-         DataStoreUtil.LoadDataStores( context);
-         IsMain = true;
-      }
-
       public pwfgetworklist( IGxContext context )
       {
          this.context = context;
-         IsMain = false;
       }
 
       public void execute( string aP0_Session ,
@@ -36,21 +27,9 @@ namespace PelnoDor.Programs
          this.AVOrder = aP2_Order;
          initialize();
          executePrivate();
-         cleanup();
          aP3_Workitems=this.AVWorkitems;
          aP4_Count=this.AVCount;
          aP5_ErrCode=this.AVErrCode;
-      }
-
-      public short executeUdp( string aP0_Session ,
-                           SdtWFSDTFilter aP1_Filter ,
-                           string aP2_Order ,
-                           out IGxCollection aP3_Workitems ,
-                           out long aP4_Count )
-      {
-         short aP5_ErrCode;
-         execute(aP0_Session, aP1_Filter, aP2_Order, out aP3_Workitems, out aP4_Count,  out aP5_ErrCode);
-         return aP5_ErrCode ;
       }
 
       void executePrivate( )
@@ -69,16 +48,6 @@ namespace PelnoDor.Programs
          string from = " FROM wfworkitem w JOIN wftask t ON t.prcdefid = w.prcdefid AND t.taskid = w.taskid JOIN wfprocessinstance i ON i.prcinstid = w.prcinstid";
          AVCount = WFData.Long(WFData.Scalar(context, "SELECT COUNT(*)" + from + where, values.ToArray()));
          AVWorkitems = WFData.Workitems(context, "SELECT " + WFData.WorkitemColumns + from + where + WFData.OrderBy(AVOrder, "w.workitemid", Orders) + WFData.Page(AVFilter.gxTpr_Start, AVFilter.gxTpr_Limit), values.ToArray());
-      }
-
-      public override void cleanup( )
-      {
-         if ( IsMain )
-         {
-            context.CommitDataStores();
-            context.CloseConnections();
-         }
-         exitApplication();
       }
 
       public override void initialize( )

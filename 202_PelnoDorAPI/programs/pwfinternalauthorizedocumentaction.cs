@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Text;
 using GeneXus.Application;
-using GeneXus.Data.NTier;
 using GeneXus.Procedure;
 using GeneXus.Utils;
 using PelnoDor.Programs.Common;
@@ -11,17 +10,9 @@ namespace PelnoDor.Programs
    /// <summary>Tells (1) whether a work item's activity allows an action on a document type.</summary>
    public class pwfinternalauthorizedocumentaction : GXProcedure
    {
-      public pwfinternalauthorizedocumentaction( )
-      {
-         context = new GxContext( );
-         DataStoreUtil.LoadDataStores( context);
-         IsMain = true;
-      }
-
       public pwfinternalauthorizedocumentaction( IGxContext context )
       {
          this.context = context;
-         IsMain = false;
       }
 
       public void execute( string aP0_UserId ,
@@ -36,33 +27,12 @@ namespace PelnoDor.Programs
          this.AVAction = aP3_Action;
          initialize();
          executePrivate();
-         cleanup();
          aP4_Authorized=this.AVAuthorized;
-      }
-
-      public short executeUdp( string aP0_UserId ,
-                           long aP1_WorkitemId ,
-                           long aP2_DocumentId ,
-                           short aP3_Action )
-      {
-         short aP4_Authorized;
-         execute(aP0_UserId, aP1_WorkitemId, aP2_DocumentId, aP3_Action,  out aP4_Authorized);
-         return aP4_Authorized ;
       }
 
       void executePrivate( )
       {
          AVAuthorized = (short)(WFData.Exists(context, "SELECT 1 FROM wfworkitem w JOIN wftaskdocumentaction a ON a.prcdefid = w.prcdefid AND a.taskid = w.taskid WHERE w.workitemid = @p0 AND a.doctypeid = @p1 AND a.docaction = @p2", AVWorkitemId, AVDocumentId, AVAction) ? 1 : 0);
-      }
-
-      public override void cleanup( )
-      {
-         if ( IsMain )
-         {
-            context.CommitDataStores();
-            context.CloseConnections();
-         }
-         exitApplication();
       }
 
       public override void initialize( )

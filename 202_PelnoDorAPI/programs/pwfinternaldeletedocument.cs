@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Text;
 using GeneXus.Application;
-using GeneXus.Data.NTier;
 using GeneXus.Procedure;
 using GeneXus.Utils;
 using PelnoDor.Programs.Common;
@@ -11,17 +10,9 @@ namespace PelnoDor.Programs
    /// <summary>Removes a version of a document instance; one checked out by another user is refused.</summary>
    public class pwfinternaldeletedocument : GXProcedure
    {
-      public pwfinternaldeletedocument( )
-      {
-         context = new GxContext( );
-         DataStoreUtil.LoadDataStores( context);
-         IsMain = true;
-      }
-
       public pwfinternaldeletedocument( IGxContext context )
       {
          this.context = context;
-         IsMain = false;
       }
 
       public void execute( string aP0_UserId ,
@@ -36,18 +27,7 @@ namespace PelnoDor.Programs
          this.AVDocumentInstanceVersion = aP3_DocumentInstanceVersion;
          initialize();
          executePrivate();
-         cleanup();
          aP4_ErrCode=this.AVErrCode;
-      }
-
-      public short executeUdp( string aP0_UserId ,
-                           int aP1_WorkitemId ,
-                           long aP2_DocumentInstanceId ,
-                           int aP3_DocumentInstanceVersion )
-      {
-         short aP4_ErrCode;
-         execute(aP0_UserId, aP1_WorkitemId, aP2_DocumentInstanceId, aP3_DocumentInstanceVersion,  out aP4_ErrCode);
-         return aP4_ErrCode ;
       }
 
       void executePrivate( )
@@ -66,16 +46,6 @@ namespace PelnoDor.Programs
          WFData.Execute(context, "DELETE FROM wfdocument WHERE docid = @p0 AND docversion = @p1", AVDocumentInstanceId, AVDocumentInstanceVersion);
          WFData.Execute(context, "DELETE FROM wfattribute WHERE ownerkind = 'D' AND ownerid = @p0", AVDocumentInstanceId + "@" + AVDocumentInstanceVersion);
          AVErrCode = WFData.Ok;
-      }
-
-      public override void cleanup( )
-      {
-         if ( IsMain )
-         {
-            context.CommitDataStores();
-            context.CloseConnections();
-         }
-         exitApplication();
       }
 
       public override void initialize( )

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Text;
 using GeneXus.Application;
-using GeneXus.Data.NTier;
 using GeneXus.Procedure;
 using GeneXus.Utils;
 using PelnoDor.Programs.Common;
@@ -11,17 +10,9 @@ namespace PelnoDor.Programs
    /// <summary>Lists the actions that an activity allows on a document type (only the required ones when Required is 1; activity 0: every activity of the process definition).</summary>
    public class pwflistdocumentallowedactions : GXProcedure
    {
-      public pwflistdocumentallowedactions( )
-      {
-         context = new GxContext( );
-         DataStoreUtil.LoadDataStores( context);
-         IsMain = true;
-      }
-
       public pwflistdocumentallowedactions( IGxContext context )
       {
          this.context = context;
-         IsMain = false;
       }
 
       public void execute( string aP0_Session ,
@@ -39,21 +30,8 @@ namespace PelnoDor.Programs
          this.AVRequired = aP4_Required;
          initialize();
          executePrivate();
-         cleanup();
          aP5_Actions=this.AVActions;
          aP6_ErrCode=this.AVErrCode;
-      }
-
-      public short executeUdp( string aP0_Session ,
-                           int aP1_ProcessDefinitionId ,
-                           short aP2_ActivityId ,
-                           long aP3_DocumentId ,
-                           short aP4_Required ,
-                           out IGxCollection aP5_Actions )
-      {
-         short aP6_ErrCode;
-         execute(aP0_Session, aP1_ProcessDefinitionId, aP2_ActivityId, aP3_DocumentId, aP4_Required, out aP5_Actions,  out aP6_ErrCode);
-         return aP6_ErrCode ;
       }
 
       void executePrivate( )
@@ -68,16 +46,6 @@ namespace PelnoDor.Programs
             AVActions.Add(WFData.Short(r[0]));
          }
          AVErrCode = WFData.Ok;
-      }
-
-      public override void cleanup( )
-      {
-         if ( IsMain )
-         {
-            context.CommitDataStores();
-            context.CloseConnections();
-         }
-         exitApplication();
       }
 
       public override void initialize( )

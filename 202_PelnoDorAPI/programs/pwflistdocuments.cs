@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Text;
 using GeneXus.Application;
-using GeneXus.Data.NTier;
 using GeneXus.Procedure;
 using GeneXus.Utils;
 using PelnoDor.Programs.Common;
@@ -11,17 +10,9 @@ namespace PelnoDor.Programs
    /// <summary>Lists the documents (their latest versions) that the filter selects, a page of them in the order asked.</summary>
    public class pwflistdocuments : GXProcedure
    {
-      public pwflistdocuments( )
-      {
-         context = new GxContext( );
-         DataStoreUtil.LoadDataStores( context);
-         IsMain = true;
-      }
-
       public pwflistdocuments( IGxContext context )
       {
          this.context = context;
-         IsMain = false;
       }
 
       public void execute( string aP0_Session ,
@@ -36,21 +27,9 @@ namespace PelnoDor.Programs
          this.AVOrder = aP2_Order;
          initialize();
          executePrivate();
-         cleanup();
          aP3_Docs=this.AVDocs;
          aP4_Count=this.AVCount;
          aP5_ErrCode=this.AVErrCode;
-      }
-
-      public short executeUdp( string aP0_Session ,
-                           SdtWFSDTFilter aP1_Filter ,
-                           string aP2_Order ,
-                           out IGxCollection aP3_Docs ,
-                           out long aP4_Count )
-      {
-         short aP5_ErrCode;
-         execute(aP0_Session, aP1_Filter, aP2_Order, out aP3_Docs, out aP4_Count,  out aP5_ErrCode);
-         return aP5_ErrCode ;
       }
 
       void executePrivate( )
@@ -75,16 +54,6 @@ namespace PelnoDor.Programs
          }
          AVCount = WFData.Long(WFData.Scalar(context, "SELECT COUNT(*) FROM wfdocument d" + where, values.ToArray()));
          AVDocs = WFData.Documents(context, "SELECT d.docid, d.docversion, d.docname, d.docstate, d.author, d.created, d.updated, d.doctypeid, d.checkoutuser, d.checkouttime, d.comments, d.signature FROM wfdocument d" + where + WFData.OrderBy(AVOrder, "d.docid", Orders) + WFData.Page(AVFilter.gxTpr_Start, AVFilter.gxTpr_Limit), values.ToArray());
-      }
-
-      public override void cleanup( )
-      {
-         if ( IsMain )
-         {
-            context.CommitDataStores();
-            context.CloseConnections();
-         }
-         exitApplication();
       }
 
       public override void initialize( )

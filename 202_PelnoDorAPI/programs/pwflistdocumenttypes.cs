@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Text;
 using GeneXus.Application;
-using GeneXus.Data.NTier;
 using GeneXus.Procedure;
 using GeneXus.Utils;
 using PelnoDor.Programs.Common;
@@ -11,17 +10,9 @@ namespace PelnoDor.Programs
    /// <summary>Lists the document types that the filter selects.</summary>
    public class pwflistdocumenttypes : GXProcedure
    {
-      public pwflistdocumenttypes( )
-      {
-         context = new GxContext( );
-         DataStoreUtil.LoadDataStores( context);
-         IsMain = true;
-      }
-
       public pwflistdocumenttypes( IGxContext context )
       {
          this.context = context;
-         IsMain = false;
       }
 
       public void execute( string aP0_Session ,
@@ -33,18 +24,8 @@ namespace PelnoDor.Programs
          this.AVFilter = aP1_Filter;
          initialize();
          executePrivate();
-         cleanup();
          aP2_Docs=this.AVDocs;
          aP3_ErrCode=this.AVErrCode;
-      }
-
-      public short executeUdp( string aP0_Session ,
-                           SdtWFSDTFilter aP1_Filter ,
-                           out IGxCollection aP2_Docs )
-      {
-         short aP3_ErrCode;
-         execute(aP0_Session, aP1_Filter, out aP2_Docs,  out aP3_ErrCode);
-         return aP3_ErrCode ;
       }
 
       void executePrivate( )
@@ -63,16 +44,6 @@ namespace PelnoDor.Programs
          {
             AVDocs.Add(WFData.DocumentType(context, r));
          }
-      }
-
-      public override void cleanup( )
-      {
-         if ( IsMain )
-         {
-            context.CommitDataStores();
-            context.CloseConnections();
-         }
-         exitApplication();
       }
 
       public override void initialize( )

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Text;
 using GeneXus.Application;
-using GeneXus.Data.NTier;
 using GeneXus.Procedure;
 using GeneXus.Utils;
 using PelnoDor.Programs.Common;
@@ -11,17 +10,9 @@ namespace PelnoDor.Programs
    /// <summary>Lists the versions of a document instance.</summary>
    public class pwflistdocumentversions : GXProcedure
    {
-      public pwflistdocumentversions( )
-      {
-         context = new GxContext( );
-         DataStoreUtil.LoadDataStores( context);
-         IsMain = true;
-      }
-
       public pwflistdocumentversions( IGxContext context )
       {
          this.context = context;
-         IsMain = false;
       }
 
       public void execute( string aP0_Session ,
@@ -33,34 +24,14 @@ namespace PelnoDor.Programs
          this.AVDocumentInstanceId = aP1_DocumentInstanceId;
          initialize();
          executePrivate();
-         cleanup();
          aP2_Docs=this.AVDocs;
          aP3_ErrCode=this.AVErrCode;
-      }
-
-      public short executeUdp( string aP0_Session ,
-                           long aP1_DocumentInstanceId ,
-                           out IGxCollection aP2_Docs )
-      {
-         short aP3_ErrCode;
-         execute(aP0_Session, aP1_DocumentInstanceId, out aP2_Docs,  out aP3_ErrCode);
-         return aP3_ErrCode ;
       }
 
       void executePrivate( )
       {
          AVDocs = WFData.Documents(context, "SELECT d.docid, d.docversion, d.docname, d.docstate, d.author, d.created, d.updated, d.doctypeid, d.checkoutuser, d.checkouttime, d.comments, d.signature FROM wfdocument d WHERE d.docid = @p0 ORDER BY d.docversion", AVDocumentInstanceId);
          AVErrCode = WFData.Ok;
-      }
-
-      public override void cleanup( )
-      {
-         if ( IsMain )
-         {
-            context.CommitDataStores();
-            context.CloseConnections();
-         }
-         exitApplication();
       }
 
       public override void initialize( )

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Text;
 using GeneXus.Application;
-using GeneXus.Data.NTier;
 using GeneXus.Procedure;
 using GeneXus.Utils;
 using PelnoDor.Programs.Common;
@@ -11,17 +10,9 @@ namespace PelnoDor.Programs
    /// <summary>Lists the organizational units of a process instance.</summary>
    public class pwflistpirst : GXProcedure
    {
-      public pwflistpirst( )
-      {
-         context = new GxContext( );
-         DataStoreUtil.LoadDataStores( context);
-         IsMain = true;
-      }
-
       public pwflistpirst( IGxContext context )
       {
          this.context = context;
-         IsMain = false;
       }
 
       public void execute( string aP0_Session ,
@@ -33,34 +24,14 @@ namespace PelnoDor.Programs
          this.AVProcessInstanceId = aP1_ProcessInstanceId;
          initialize();
          executePrivate();
-         cleanup();
          aP2_Rsts=this.AVRsts;
          aP3_ErrCode=this.AVErrCode;
-      }
-
-      public short executeUdp( string aP0_Session ,
-                           long aP1_ProcessInstanceId ,
-                           out IGxCollection aP2_Rsts )
-      {
-         short aP3_ErrCode;
-         execute(aP0_Session, aP1_ProcessInstanceId, out aP2_Rsts,  out aP3_ErrCode);
-         return aP3_ErrCode ;
       }
 
       void executePrivate( )
       {
          AVRsts = WFData.Restrictions(context, "SELECT r.rstdefname, r.rstvalue, r.rstdsc FROM wfinstancerestriction i JOIN wfrestriction r ON r.rstdefname = i.rstdefname AND r.rstvalue = i.rstvalue WHERE i.prcinstid = @p0 ORDER BY r.rstdefname, r.rstvalue", AVProcessInstanceId);
          AVErrCode = WFData.Ok;
-      }
-
-      public override void cleanup( )
-      {
-         if ( IsMain )
-         {
-            context.CommitDataStores();
-            context.CloseConnections();
-         }
-         exitApplication();
       }
 
       public override void initialize( )

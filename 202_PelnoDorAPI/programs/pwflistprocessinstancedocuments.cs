@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Text;
 using GeneXus.Application;
-using GeneXus.Data.NTier;
 using GeneXus.Procedure;
 using GeneXus.Utils;
 using PelnoDor.Programs.Common;
@@ -11,17 +10,9 @@ namespace PelnoDor.Programs
    /// <summary>Lists the documents (their latest versions) of a process instance.</summary>
    public class pwflistprocessinstancedocuments : GXProcedure
    {
-      public pwflistprocessinstancedocuments( )
-      {
-         context = new GxContext( );
-         DataStoreUtil.LoadDataStores( context);
-         IsMain = true;
-      }
-
       public pwflistprocessinstancedocuments( IGxContext context )
       {
          this.context = context;
-         IsMain = false;
       }
 
       public void execute( string aP0_Session ,
@@ -33,34 +24,14 @@ namespace PelnoDor.Programs
          this.AVProcessInstanceId = aP1_ProcessInstanceId;
          initialize();
          executePrivate();
-         cleanup();
          aP2_Docs=this.AVDocs;
          aP3_ErrCode=this.AVErrCode;
-      }
-
-      public short executeUdp( string aP0_Session ,
-                           long aP1_ProcessInstanceId ,
-                           out IGxCollection aP2_Docs )
-      {
-         short aP3_ErrCode;
-         execute(aP0_Session, aP1_ProcessInstanceId, out aP2_Docs,  out aP3_ErrCode);
-         return aP3_ErrCode ;
       }
 
       void executePrivate( )
       {
          AVDocs = WFData.Documents(context, "SELECT d.docid, d.docversion, d.docname, d.docstate, d.author, d.created, d.updated, d.doctypeid, d.checkoutuser, d.checkouttime, d.comments, d.signature FROM wfdocument d JOIN wfinstancedocument i ON i.docid = d.docid WHERE i.prcinstid = @p0 AND d.docversion = (SELECT MAX(v.docversion) FROM wfdocument v WHERE v.docid = d.docid) ORDER BY d.docid", AVProcessInstanceId);
          AVErrCode = WFData.Ok;
-      }
-
-      public override void cleanup( )
-      {
-         if ( IsMain )
-         {
-            context.CommitDataStores();
-            context.CloseConnections();
-         }
-         exitApplication();
       }
 
       public override void initialize( )

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Text;
 using GeneXus.Application;
-using GeneXus.Data.NTier;
 using GeneXus.Procedure;
 using GeneXus.Utils;
 using PelnoDor.Programs.Common;
@@ -11,17 +10,9 @@ namespace PelnoDor.Programs
    /// <summary>Lists the work items of a process instance.</summary>
    public class pwflistprocessinstanceworkitems : GXProcedure
    {
-      public pwflistprocessinstanceworkitems( )
-      {
-         context = new GxContext( );
-         DataStoreUtil.LoadDataStores( context);
-         IsMain = true;
-      }
-
       public pwflistprocessinstanceworkitems( IGxContext context )
       {
          this.context = context;
-         IsMain = false;
       }
 
       public void execute( string aP0_Session ,
@@ -33,34 +24,14 @@ namespace PelnoDor.Programs
          this.AVProcessInstanceId = aP1_ProcessInstanceId;
          initialize();
          executePrivate();
-         cleanup();
          aP2_Ws=this.AVWs;
          aP3_ErrCode=this.AVErrCode;
-      }
-
-      public short executeUdp( string aP0_Session ,
-                           long aP1_ProcessInstanceId ,
-                           out IGxCollection aP2_Ws )
-      {
-         short aP3_ErrCode;
-         execute(aP0_Session, aP1_ProcessInstanceId, out aP2_Ws,  out aP3_ErrCode);
-         return aP3_ErrCode ;
       }
 
       void executePrivate( )
       {
          AVWs = WFData.Workitems(context, "SELECT " + WFData.WorkitemColumns + " FROM wfworkitem w WHERE w.prcinstid = @p0 ORDER BY w.workitemid", AVProcessInstanceId);
          AVErrCode = WFData.Ok;
-      }
-
-      public override void cleanup( )
-      {
-         if ( IsMain )
-         {
-            context.CommitDataStores();
-            context.CloseConnections();
-         }
-         exitApplication();
       }
 
       public override void initialize( )

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Text;
 using GeneXus.Application;
-using GeneXus.Data.NTier;
 using GeneXus.Procedure;
 using GeneXus.Utils;
 using PelnoDor.Programs.Common;
@@ -11,17 +10,9 @@ namespace PelnoDor.Programs
    /// <summary>Lists the organizational unit definitions that the filter selects.</summary>
    public class pwflistrestrictiondefinitions : GXProcedure
    {
-      public pwflistrestrictiondefinitions( )
-      {
-         context = new GxContext( );
-         DataStoreUtil.LoadDataStores( context);
-         IsMain = true;
-      }
-
       public pwflistrestrictiondefinitions( IGxContext context )
       {
          this.context = context;
-         IsMain = false;
       }
 
       public void execute( string aP0_Session ,
@@ -36,21 +27,9 @@ namespace PelnoDor.Programs
          this.AVOrder = aP2_Order;
          initialize();
          executePrivate();
-         cleanup();
          aP3_Rs=this.AVRs;
          aP4_Count=this.AVCount;
          aP5_ErrCode=this.AVErrCode;
-      }
-
-      public short executeUdp( string aP0_Session ,
-                           SdtWFSDTFilter aP1_Filter ,
-                           string aP2_Order ,
-                           out IGxCollection aP3_Rs ,
-                           out long aP4_Count )
-      {
-         short aP5_ErrCode;
-         execute(aP0_Session, aP1_Filter, aP2_Order, out aP3_Rs, out aP4_Count,  out aP5_ErrCode);
-         return aP5_ErrCode ;
       }
 
       void executePrivate( )
@@ -69,16 +48,6 @@ namespace PelnoDor.Programs
          {
             AVRs.Add(WFData.RestrictionDefinition(context, r));
          }
-      }
-
-      public override void cleanup( )
-      {
-         if ( IsMain )
-         {
-            context.CommitDataStores();
-            context.CloseConnections();
-         }
-         exitApplication();
       }
 
       public override void initialize( )

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Text;
 using GeneXus.Application;
-using GeneXus.Data.NTier;
 using GeneXus.Procedure;
 using GeneXus.Utils;
 using PelnoDor.Programs.Common;
@@ -11,17 +10,9 @@ namespace PelnoDor.Programs
    /// <summary>Lists the users of a role.</summary>
    public class pwflistroleusers : GXProcedure
    {
-      public pwflistroleusers( )
-      {
-         context = new GxContext( );
-         DataStoreUtil.LoadDataStores( context);
-         IsMain = true;
-      }
-
       public pwflistroleusers( IGxContext context )
       {
          this.context = context;
-         IsMain = false;
       }
 
       public void execute( string aP0_Session ,
@@ -33,34 +24,14 @@ namespace PelnoDor.Programs
          this.AVRoleId = aP1_RoleId;
          initialize();
          executePrivate();
-         cleanup();
          aP2_Users=this.AVUsers;
          aP3_ErrCode=this.AVErrCode;
-      }
-
-      public short executeUdp( string aP0_Session ,
-                           int aP1_RoleId ,
-                           out IGxCollection aP2_Users )
-      {
-         short aP3_ErrCode;
-         execute(aP0_Session, aP1_RoleId, out aP2_Users,  out aP3_ErrCode);
-         return aP3_ErrCode ;
       }
 
       void executePrivate( )
       {
          AVUsers = WFData.Users(context, "SELECT " + WFData.UserColumns + " FROM wfuser u JOIN wfuserrole r ON r.userid = u.userid WHERE r.roleid = @p0 ORDER BY u.userid", AVRoleId);
          AVErrCode = WFData.Ok;
-      }
-
-      public override void cleanup( )
-      {
-         if ( IsMain )
-         {
-            context.CommitDataStores();
-            context.CloseConnections();
-         }
-         exitApplication();
       }
 
       public override void initialize( )

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Text;
 using GeneXus.Application;
-using GeneXus.Data.NTier;
 using GeneXus.Procedure;
 using GeneXus.Utils;
 using PelnoDor.Programs.Common;
@@ -11,17 +10,9 @@ namespace PelnoDor.Programs
    /// <summary>Lists the users that have an organizational unit (Code: its definition, Value: its name).</summary>
    public class pwflistrstusers : GXProcedure
    {
-      public pwflistrstusers( )
-      {
-         context = new GxContext( );
-         DataStoreUtil.LoadDataStores( context);
-         IsMain = true;
-      }
-
       public pwflistrstusers( IGxContext context )
       {
          this.context = context;
-         IsMain = false;
       }
 
       public void execute( string aP0_Session ,
@@ -33,34 +24,14 @@ namespace PelnoDor.Programs
          this.AVRestriction = aP1_Restriction;
          initialize();
          executePrivate();
-         cleanup();
          aP2_Users=this.AVUsers;
          aP3_ErrCode=this.AVErrCode;
-      }
-
-      public short executeUdp( string aP0_Session ,
-                           SdtWFSDTRestrictions_WFSDTRestriction aP1_Restriction ,
-                           out IGxCollection aP2_Users )
-      {
-         short aP3_ErrCode;
-         execute(aP0_Session, aP1_Restriction, out aP2_Users,  out aP3_ErrCode);
-         return aP3_ErrCode ;
       }
 
       void executePrivate( )
       {
          AVUsers = WFData.Users(context, "SELECT " + WFData.UserColumns + " FROM wfuser u WHERE u.userid IN (SELECT userid FROM wfuserrestriction WHERE rstdefname = @p0 AND rstvalue = @p1) ORDER BY u.userid", AVRestriction.gxTpr_Code, AVRestriction.gxTpr_Value);
          AVErrCode = WFData.Ok;
-      }
-
-      public override void cleanup( )
-      {
-         if ( IsMain )
-         {
-            context.CommitDataStores();
-            context.CloseConnections();
-         }
-         exitApplication();
       }
 
       public override void initialize( )

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Text;
 using GeneXus.Application;
-using GeneXus.Data.NTier;
 using GeneXus.Procedure;
 using GeneXus.Utils;
 using PelnoDor.Programs.Common;
@@ -11,17 +10,9 @@ namespace PelnoDor.Programs
    /// <summary>The enabled process definitions whose initial activities the user may take (a role of the user, or no role).</summary>
    public class pwflistusercreatableprocessdefinitions : GXProcedure
    {
-      public pwflistusercreatableprocessdefinitions( )
-      {
-         context = new GxContext( );
-         DataStoreUtil.LoadDataStores( context);
-         IsMain = true;
-      }
-
       public pwflistusercreatableprocessdefinitions( IGxContext context )
       {
          this.context = context;
-         IsMain = false;
       }
 
       public void execute( string aP0_UserId ,
@@ -35,19 +26,8 @@ namespace PelnoDor.Programs
          this.AVOrder = aP2_Order;
          initialize();
          executePrivate();
-         cleanup();
          aP3_Prcs=this.AVPrcs;
          aP4_ErrCode=this.AVErrCode;
-      }
-
-      public short executeUdp( string aP0_UserId ,
-                           SdtWFSDTFilter aP1_Filter ,
-                           string aP2_Order ,
-                           out IGxCollection aP3_Prcs )
-      {
-         short aP4_ErrCode;
-         execute(aP0_UserId, aP1_Filter, aP2_Order, out aP3_Prcs,  out aP4_ErrCode);
-         return aP4_ErrCode ;
       }
 
       void executePrivate( )
@@ -61,16 +41,6 @@ namespace PelnoDor.Programs
          {
             AVPrcs.Add(WFData.ProcessDefinition(context, r));
          }
-      }
-
-      public override void cleanup( )
-      {
-         if ( IsMain )
-         {
-            context.CommitDataStores();
-            context.CloseConnections();
-         }
-         exitApplication();
       }
 
       public override void initialize( )

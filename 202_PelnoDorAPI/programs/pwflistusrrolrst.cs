@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Text;
 using GeneXus.Application;
-using GeneXus.Data.NTier;
 using GeneXus.Procedure;
 using GeneXus.Utils;
 using PelnoDor.Programs.Common;
@@ -11,17 +10,9 @@ namespace PelnoDor.Programs
    /// <summary>Lists the organizational units of a user for a role.</summary>
    public class pwflistusrrolrst : GXProcedure
    {
-      public pwflistusrrolrst( )
-      {
-         context = new GxContext( );
-         DataStoreUtil.LoadDataStores( context);
-         IsMain = true;
-      }
-
       public pwflistusrrolrst( IGxContext context )
       {
          this.context = context;
-         IsMain = false;
       }
 
       public void execute( string aP0_Session ,
@@ -35,35 +26,14 @@ namespace PelnoDor.Programs
          this.AVRoleId = aP2_RoleId;
          initialize();
          executePrivate();
-         cleanup();
          aP3_Rstd=this.AVRstd;
          aP4_ErrCode=this.AVErrCode;
-      }
-
-      public short executeUdp( string aP0_Session ,
-                           string aP1_UserId ,
-                           int aP2_RoleId ,
-                           out IGxCollection aP3_Rstd )
-      {
-         short aP4_ErrCode;
-         execute(aP0_Session, aP1_UserId, aP2_RoleId, out aP3_Rstd,  out aP4_ErrCode);
-         return aP4_ErrCode ;
       }
 
       void executePrivate( )
       {
          AVRstd = WFData.Restrictions(context, "SELECT r.rstdefname, r.rstvalue, r.rstdsc FROM wfuserrestriction u JOIN wfrestriction r ON r.rstdefname = u.rstdefname AND r.rstvalue = u.rstvalue WHERE u.userid = @p0 AND u.roleid = @p1 ORDER BY r.rstdefname, r.rstvalue", AVUserId, AVRoleId);
          AVErrCode = WFData.Ok;
-      }
-
-      public override void cleanup( )
-      {
-         if ( IsMain )
-         {
-            context.CommitDataStores();
-            context.CloseConnections();
-         }
-         exitApplication();
       }
 
       public override void initialize( )

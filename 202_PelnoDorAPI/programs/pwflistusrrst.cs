@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Text;
 using GeneXus.Application;
-using GeneXus.Data.NTier;
 using GeneXus.Procedure;
 using GeneXus.Utils;
 using PelnoDor.Programs.Common;
@@ -11,17 +10,9 @@ namespace PelnoDor.Programs
    /// <summary>Lists the organizational units of a user.</summary>
    public class pwflistusrrst : GXProcedure
    {
-      public pwflistusrrst( )
-      {
-         context = new GxContext( );
-         DataStoreUtil.LoadDataStores( context);
-         IsMain = true;
-      }
-
       public pwflistusrrst( IGxContext context )
       {
          this.context = context;
-         IsMain = false;
       }
 
       public void execute( string aP0_Session ,
@@ -33,34 +24,14 @@ namespace PelnoDor.Programs
          this.AVUserId = aP1_UserId;
          initialize();
          executePrivate();
-         cleanup();
          aP2_Rs=this.AVRs;
          aP3_ErrCode=this.AVErrCode;
-      }
-
-      public short executeUdp( string aP0_Session ,
-                           string aP1_UserId ,
-                           out IGxCollection aP2_Rs )
-      {
-         short aP3_ErrCode;
-         execute(aP0_Session, aP1_UserId, out aP2_Rs,  out aP3_ErrCode);
-         return aP3_ErrCode ;
       }
 
       void executePrivate( )
       {
          AVRs = WFData.Restrictions(context, "SELECT DISTINCT r.rstdefname, r.rstvalue, r.rstdsc FROM wfuserrestriction u JOIN wfrestriction r ON r.rstdefname = u.rstdefname AND r.rstvalue = u.rstvalue WHERE u.userid = @p0 ORDER BY r.rstdefname, r.rstvalue", AVUserId);
          AVErrCode = WFData.Ok;
-      }
-
-      public override void cleanup( )
-      {
-         if ( IsMain )
-         {
-            context.CommitDataStores();
-            context.CloseConnections();
-         }
-         exitApplication();
       }
 
       public override void initialize( )

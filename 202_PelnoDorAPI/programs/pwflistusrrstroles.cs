@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Text;
 using GeneXus.Application;
-using GeneXus.Data.NTier;
 using GeneXus.Procedure;
 using GeneXus.Utils;
 using PelnoDor.Programs.Common;
@@ -11,17 +10,9 @@ namespace PelnoDor.Programs
    /// <summary>Lists the roles for which a user has an organizational unit.</summary>
    public class pwflistusrrstroles : GXProcedure
    {
-      public pwflistusrrstroles( )
-      {
-         context = new GxContext( );
-         DataStoreUtil.LoadDataStores( context);
-         IsMain = true;
-      }
-
       public pwflistusrrstroles( IGxContext context )
       {
          this.context = context;
-         IsMain = false;
       }
 
       public void execute( string aP0_Session ,
@@ -37,36 +28,14 @@ namespace PelnoDor.Programs
          this.AVOrganizationalunitName = aP3_OrganizationalunitName;
          initialize();
          executePrivate();
-         cleanup();
          aP4_Rstrols=this.AVRstrols;
          aP5_ErrCode=this.AVErrCode;
-      }
-
-      public short executeUdp( string aP0_Session ,
-                           string aP1_UserId ,
-                           string aP2_OrganizationalunitOrganizationalUnitDefinitionName ,
-                           string aP3_OrganizationalunitName ,
-                           out IGxCollection aP4_Rstrols )
-      {
-         short aP5_ErrCode;
-         execute(aP0_Session, aP1_UserId, aP2_OrganizationalunitOrganizationalUnitDefinitionName, aP3_OrganizationalunitName, out aP4_Rstrols,  out aP5_ErrCode);
-         return aP5_ErrCode ;
       }
 
       void executePrivate( )
       {
          AVRstrols = WFData.Roles(context, "SELECT r.roleid, r.rolename FROM wfuserrestriction u JOIN wfrole r ON r.roleid = u.roleid WHERE u.userid = @p0 AND u.rstdefname = @p1 AND u.rstvalue = @p2 ORDER BY r.roleid", AVUserId, AVOrganizationalunitOrganizationalUnitDefinitionName, AVOrganizationalunitName);
          AVErrCode = WFData.Ok;
-      }
-
-      public override void cleanup( )
-      {
-         if ( IsMain )
-         {
-            context.CommitDataStores();
-            context.CloseConnections();
-         }
-         exitApplication();
       }
 
       public override void initialize( )

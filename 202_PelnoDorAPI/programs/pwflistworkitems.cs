@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Text;
 using GeneXus.Application;
-using GeneXus.Data.NTier;
 using GeneXus.Procedure;
 using GeneXus.Utils;
 using PelnoDor.Programs.Common;
@@ -11,17 +10,9 @@ namespace PelnoDor.Programs
    /// <summary>Lists the work items that the filter selects (Activitycls E: those of business events), a page of them in the order asked.</summary>
    public class pwflistworkitems : GXProcedure
    {
-      public pwflistworkitems( )
-      {
-         context = new GxContext( );
-         DataStoreUtil.LoadDataStores( context);
-         IsMain = true;
-      }
-
       public pwflistworkitems( IGxContext context )
       {
          this.context = context;
-         IsMain = false;
       }
 
       public void execute( string aP0_Session ,
@@ -36,21 +27,9 @@ namespace PelnoDor.Programs
          this.AVOrder = aP2_Order;
          initialize();
          executePrivate();
-         cleanup();
          aP3_Workitems=this.AVWorkitems;
          aP4_Count=this.AVCount;
          aP5_ErrCode=this.AVErrCode;
-      }
-
-      public short executeUdp( string aP0_Session ,
-                           SdtWFSDTFilter aP1_Filter ,
-                           string aP2_Order ,
-                           out IGxCollection aP3_Workitems ,
-                           out long aP4_Count )
-      {
-         short aP5_ErrCode;
-         execute(aP0_Session, aP1_Filter, aP2_Order, out aP3_Workitems, out aP4_Count,  out aP5_ErrCode);
-         return aP5_ErrCode ;
       }
 
       void executePrivate( )
@@ -82,16 +61,6 @@ namespace PelnoDor.Programs
          {
             AVWorkitems.Add(WFData.Workitem(context, r));
          }
-      }
-
-      public override void cleanup( )
-      {
-         if ( IsMain )
-         {
-            context.CommitDataStores();
-            context.CloseConnections();
-         }
-         exitApplication();
       }
 
       public override void initialize( )

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Text;
 using GeneXus.Application;
-using GeneXus.Data.NTier;
 using GeneXus.Procedure;
 using GeneXus.Utils;
 using PelnoDor.Programs.Common;
@@ -11,17 +10,9 @@ namespace PelnoDor.Programs
    /// <summary>Reads a calendar.</summary>
    public class pwfloadcalendar : GXProcedure
    {
-      public pwfloadcalendar( )
-      {
-         context = new GxContext( );
-         DataStoreUtil.LoadDataStores( context);
-         IsMain = true;
-      }
-
       public pwfloadcalendar( IGxContext context )
       {
          this.context = context;
-         IsMain = false;
       }
 
       public void execute( short aP0_CalendarId ,
@@ -30,15 +21,7 @@ namespace PelnoDor.Programs
          this.AVCalendarId = aP0_CalendarId;
          initialize();
          executePrivate();
-         cleanup();
          aP1_Cal=this.AVCal;
-      }
-
-      public SdtWFSDTCalendar executeUdp( short aP0_CalendarId )
-      {
-         SdtWFSDTCalendar aP1_Cal;
-         execute(aP0_CalendarId,  out aP1_Cal);
-         return aP1_Cal ;
       }
 
       void executePrivate( )
@@ -48,16 +31,6 @@ namespace PelnoDor.Programs
          {
             AVCal = WFData.Calendar(context, rows[0]);
          }
-      }
-
-      public override void cleanup( )
-      {
-         if ( IsMain )
-         {
-            context.CommitDataStores();
-            context.CloseConnections();
-         }
-         exitApplication();
       }
 
       public override void initialize( )

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Text;
 using GeneXus.Application;
-using GeneXus.Data.NTier;
 using GeneXus.Procedure;
 using GeneXus.Utils;
 using PelnoDor.Programs.Common;
@@ -11,17 +10,9 @@ namespace PelnoDor.Programs
    /// <summary>Marks a user out of office with a substitute; with an active substitution the user's open work items go to the substitute.</summary>
    public class pwfoorprc : GXProcedure
    {
-      public pwfoorprc( )
-      {
-         context = new GxContext( );
-         DataStoreUtil.LoadDataStores( context);
-         IsMain = true;
-      }
-
       public pwfoorprc( IGxContext context )
       {
          this.context = context;
-         IsMain = false;
       }
 
       public void execute( string aP0_Session ,
@@ -32,16 +23,7 @@ namespace PelnoDor.Programs
          this.AVOoaData = aP1_OoaData;
          initialize();
          executePrivate();
-         cleanup();
          aP2_ErrCode=this.AVErrCode;
-      }
-
-      public short executeUdp( string aP0_Session ,
-                           SdtWFSDTOOAData aP1_OoaData )
-      {
-         short aP2_ErrCode;
-         execute(aP0_Session, aP1_OoaData,  out aP2_ErrCode);
-         return aP2_ErrCode ;
       }
 
       void executePrivate( )
@@ -61,16 +43,6 @@ namespace PelnoDor.Programs
          {
             WFData.Execute(context, "UPDATE wfworkitem SET participantid = @p0 WHERE participantid = @p1 AND workitemstate = @p2", AVOoaData.gxTpr_Personalsubstitute, AVOoaData.gxTpr_User, WFData.StateNew);
          }
-      }
-
-      public override void cleanup( )
-      {
-         if ( IsMain )
-         {
-            context.CommitDataStores();
-            context.CloseConnections();
-         }
-         exitApplication();
       }
 
       public override void initialize( )

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Text;
 using GeneXus.Application;
-using GeneXus.Data.NTier;
 using GeneXus.Procedure;
 using GeneXus.Utils;
 using PelnoDor.Programs.Common;
@@ -11,17 +10,9 @@ namespace PelnoDor.Programs
    /// <summary>Renames a version of a document instance.</summary>
    public class pwfrenamedocument : GXProcedure
    {
-      public pwfrenamedocument( )
-      {
-         context = new GxContext( );
-         DataStoreUtil.LoadDataStores( context);
-         IsMain = true;
-      }
-
       public pwfrenamedocument( IGxContext context )
       {
          this.context = context;
-         IsMain = false;
       }
 
       public void execute( string aP0_Session ,
@@ -36,34 +27,13 @@ namespace PelnoDor.Programs
          this.AVName = aP3_Name;
          initialize();
          executePrivate();
-         cleanup();
          aP4_ErrCode=this.AVErrCode;
-      }
-
-      public short executeUdp( string aP0_Session ,
-                           long aP1_DocumentInstanceId ,
-                           int aP2_DocumentInstanceVersion ,
-                           string aP3_Name )
-      {
-         short aP4_ErrCode;
-         execute(aP0_Session, aP1_DocumentInstanceId, aP2_DocumentInstanceVersion, aP3_Name,  out aP4_ErrCode);
-         return aP4_ErrCode ;
       }
 
       void executePrivate( )
       {
          int n = WFData.Execute(context, "UPDATE wfdocument SET docname = @p0, updated = @p1 WHERE docid = @p2 AND docversion = @p3", AVName, DateTime.Now, AVDocumentInstanceId, AVDocumentInstanceVersion);
          AVErrCode = n == 0 ? WFData.NotFound : WFData.Ok;
-      }
-
-      public override void cleanup( )
-      {
-         if ( IsMain )
-         {
-            context.CommitDataStores();
-            context.CloseConnections();
-         }
-         exitApplication();
       }
 
       public override void initialize( )

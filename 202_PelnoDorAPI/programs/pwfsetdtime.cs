@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Text;
 using GeneXus.Application;
-using GeneXus.Data.NTier;
 using GeneXus.Procedure;
 using GeneXus.Utils;
 using PelnoDor.Programs.Common;
@@ -11,17 +10,9 @@ namespace PelnoDor.Programs
    /// <summary>Writes a relevant datum of a process instance from a date-time (stored as text, as the pwfget* programs read it); the datum must be declared by the instance's process definition.</summary>
    public class pwfsetdtime : GXProcedure
    {
-      public pwfsetdtime( )
-      {
-         context = new GxContext( );
-         DataStoreUtil.LoadDataStores( context);
-         IsMain = true;
-      }
-
       public pwfsetdtime( IGxContext context )
       {
          this.context = context;
-         IsMain = false;
       }
 
       public void execute( ref long aP0_ProcessInstanceId ,
@@ -35,7 +26,6 @@ namespace PelnoDor.Programs
          this.AVErrCode = aP3_ErrCode;
          initialize();
          executePrivate();
-         cleanup();
          aP0_ProcessInstanceId=this.AVProcessInstanceId;
          aP1_Name=this.AVName;
          aP2_Value=this.AVValue;
@@ -54,16 +44,6 @@ namespace PelnoDor.Programs
          WFData.Execute(context, "REPLACE INTO wfappdata (prcinstid, appdataname, appdataindex, appdatavalue) VALUES (@p0, @p1, 0, @p2)", AVProcessInstanceId, AVName, text);
          WFData.LogEvent(context, WFData.EventDataChange, AVProcessInstanceId.ToString(), 1, AVName, "", old, text);
          AVErrCode = WFData.Ok;
-      }
-
-      public override void cleanup( )
-      {
-         if ( IsMain )
-         {
-            context.CommitDataStores();
-            context.CloseConnections();
-         }
-         exitApplication();
       }
 
       public override void initialize( )

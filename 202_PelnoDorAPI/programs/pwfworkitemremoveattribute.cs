@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Text;
 using GeneXus.Application;
-using GeneXus.Data.NTier;
 using GeneXus.Procedure;
 using GeneXus.Utils;
 using PelnoDor.Programs.Common;
@@ -11,17 +10,9 @@ namespace PelnoDor.Programs
    /// <summary>Removes an extended attribute of a work item.</summary>
    public class pwfworkitemremoveattribute : GXProcedure
    {
-      public pwfworkitemremoveattribute( )
-      {
-         context = new GxContext( );
-         DataStoreUtil.LoadDataStores( context);
-         IsMain = true;
-      }
-
       public pwfworkitemremoveattribute( IGxContext context )
       {
          this.context = context;
-         IsMain = false;
       }
 
       public void execute( string aP0_Session ,
@@ -34,32 +25,12 @@ namespace PelnoDor.Programs
          this.AVAtt = aP2_Att;
          initialize();
          executePrivate();
-         cleanup();
          aP3_ErrCode=this.AVErrCode;
-      }
-
-      public short executeUdp( string aP0_Session ,
-                           long aP1_WorkitemId ,
-                           SdtWFSDTAttributes_WFSDTAttribute aP2_Att )
-      {
-         short aP3_ErrCode;
-         execute(aP0_Session, aP1_WorkitemId, aP2_Att,  out aP3_ErrCode);
-         return aP3_ErrCode ;
       }
 
       void executePrivate( )
       {
          AVErrCode = WFData.RemoveAttribute(context, "W", AVWorkitemId.ToString(), AVAtt);
-      }
-
-      public override void cleanup( )
-      {
-         if ( IsMain )
-         {
-            context.CommitDataStores();
-            context.CloseConnections();
-         }
-         exitApplication();
       }
 
       public override void initialize( )
