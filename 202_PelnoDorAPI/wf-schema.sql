@@ -60,6 +60,8 @@ CREATE TABLE wfprocessdefinition (
   main SMALLINT NOT NULL DEFAULT 1,
   prcdefguid VARCHAR(40) NOT NULL DEFAULT ''
 );
+-- activitycls: T an activity (task), E a business event (the API lists those with class E; eventtarget: the
+-- activity a business event is attached to).
 CREATE TABLE wftask (
   prcdefid INT NOT NULL,
   taskid SMALLINT NOT NULL,
@@ -85,8 +87,7 @@ CREATE TABLE wftask (
   timertype VARCHAR(20) NOT NULL DEFAULT '',
   PRIMARY KEY (prcdefid, taskid)
 );
--- activitycls: T an activity (task), E a business event (the API lists those with class E).
--- routetype: N a route always taken, O an optional route the user selects (SelectOption).
+-- routetype: N a route always taken, O an optional route the user selects (Workitem.SelectSuccessiveActivity).
 CREATE TABLE wftransition (
   prcdefid INT NOT NULL,
   fromtaskid SMALLINT NOT NULL,
