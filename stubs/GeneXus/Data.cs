@@ -94,6 +94,12 @@ namespace GeneXus.Data
 						continue;
 					}
 				}
+				if (c == '.' && EndsWithWord(sb, "gam") && i + 1 < sql.Length && char.IsLetter(sql[i + 1]))
+				{
+					sb.Length -= 3; // the same schema before an unquoted table name (gam.Repository)
+					i++;
+					continue;
+				}
 				if (c == '?')
 				{
 					order.Add(positional++);

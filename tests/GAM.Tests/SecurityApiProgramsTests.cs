@@ -169,6 +169,26 @@ namespace GAM.Tests
 		}
 
 		[Fact]
+		public void AConnectionUserNameIsDecryptedWithItsRepositoryKey()
+		{
+			LoginTests.ImportAndConnect();
+			string repKey;
+			new GAM.API.gamreturnrepositorykey(new GxContext()).execute("", GamDatabase.LocalRepVer, "", GamDatabase.LocalRepUpg, out repKey);
+			var context = new GxContext();
+			var connection = new Jalnora.Security.API.SdtConnection(context);
+			connection.gxTpr_Repository = "local-rep";
+			connection.gxTpr_Username = GeneXus.Encryption.Crypto.Encrypt64("ide" + GeneXus.Encryption.Crypto.CheckSum("ide", 6), repKey);
+			new GeneXus.Security.API.gamrepconnectiondecrypt(context).execute(ref connection);
+			Assert.Equal("ide", connection.gxTpr_Username);
+
+			// Encrypted with another key, the checksum does not match: the name stays as it was.
+			string other = GeneXus.Encryption.Crypto.Encrypt64("ide" + GeneXus.Encryption.Crypto.CheckSum("ide", 6), "0123456789ABCDEF0123456789ABCDEF");
+			connection.gxTpr_Username = other;
+			new GeneXus.Security.API.gamrepconnectiondecrypt(new GxContext()).execute(ref connection);
+			Assert.Equal(other, connection.gxTpr_Username);
+		}
+
+		[Fact]
 		public void TheGuidMakerGivesANewGuidEachTime()
 		{
 			string first, second;

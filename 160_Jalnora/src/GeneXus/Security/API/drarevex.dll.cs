@@ -14,6 +14,8 @@ using GeneXus.Utils;
 using GeneXus.XML;
 using GeneXus.Resources;
 using GeneXus.Mail;
+using SdtConnection = Jalnora.Security.API.SdtConnection;
+using gamreturnrepositorykey = GAM.API.gamreturnrepositorykey;
 namespace GeneXus.Security.API
 {
 	public class createappgam__gam : GeneXus.Data.NTier.DataStoreHelperBase, IDataStoreHelper
@@ -198,7 +200,7 @@ dsDefault = context.GetDataStore("Default");
 				// The key comes from the repository's version and upgrade values, so the same
 				// encrypted name decrypts differently if either changes.
 				new gamreturnrepositorykey(context ).execute( "", A200RepVer, "", A201RepUpg, out  AV14Repkey);
-				AV12TxtToDecrypt = Decrypt64( AV9Connection.gxTpr_Username, AV14Repkey) ;
+				AV12TxtToDecrypt = Crypto.Decrypt64( AV9Connection.gxTpr_Username, AV14Repkey) ;
 				AV12TxtToDecrypt = StringUtil.Trim( AV12TxtToDecrypt);
 				// The decrypted text is the user name followed by a 6-character checksum, so
 				// anything of 6 characters or fewer has no name part and the field is left as it
