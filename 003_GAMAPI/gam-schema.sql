@@ -185,6 +185,12 @@ CREATE TABLE IF NOT EXISTS `apptype` (
   `apptypeid` BIGINT NOT NULL,
   `repid` INT NOT NULL,
   `apptypename` VARCHAR(254) NULL,
+  `apptypecredate` DATETIME NULL,
+  `apptypecreuser` VARCHAR(254) NULL,
+  `apptypedsc` VARCHAR(254) NULL,
+  `apptypeguid` VARCHAR(40) NULL,
+  `apptypeupddate` DATETIME NULL,
+  `apptypeupduser` VARCHAR(254) NULL,
   PRIMARY KEY (`repid`, `apptypeid`)
 ) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
 
@@ -235,6 +241,20 @@ CREATE TABLE IF NOT EXISTS `authenticationtype` (
   `auttypeisena` BIT NULL,
   `auttypedsc` VARCHAR(254) NULL,
   PRIMARY KEY (`userauttypename`, `repid`, `auttypename`)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
+CREATE TABLE IF NOT EXISTS `browser` (
+  `brwid` SMALLINT NOT NULL,
+  `brwdsc` VARCHAR(254) NULL,
+  `brwver` VARCHAR(40) NULL,
+  PRIMARY KEY (`brwid`)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
+CREATE TABLE IF NOT EXISTS `language` (
+  `languageid` VARCHAR(40) NOT NULL,
+  `languageiso` VARCHAR(40) NULL,
+  `languagename` VARCHAR(254) NULL,
+  PRIMARY KEY (`languageid`)
 ) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
 
 CREATE TABLE IF NOT EXISTS `literallocalization` (
@@ -455,6 +475,8 @@ CREATE TABLE IF NOT EXISTS `securitypolicy` (
   `secpolupduser` VARCHAR(254) NULL,
   `secpolname` VARCHAR(254) NULL,
   `secpoloauthtokenexpire` INT NULL,
+  `secpolcredate` DATETIME NULL,
+  `secpolupddate` DATETIME NULL,
   PRIMARY KEY (`repid`, `secpolid`)
 ) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
 
@@ -582,6 +604,7 @@ CREATE TABLE IF NOT EXISTS `useratt` (
 CREATE TABLE IF NOT EXISTS `userhispwd` (
   `userid` BIGINT NOT NULL,
   `userhispwddate` DATETIME NOT NULL,
+  `userhispwdpwd` VARCHAR(254) NULL,
   PRIMARY KEY (`userid`, `userhispwddate`)
 ) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
 

@@ -7,12 +7,12 @@ namespace GAM.API
 {
 	/// <summary>
 	/// The Browser structure:
-	/// the fields its callers use, their JSON form.
+	/// the fields its callers use, their JSON form, bound to its business component browser_bc.
 	/// </summary>
 	[XmlRoot(ElementName="Browser")]
 	[XmlType(TypeName="Browser", Namespace="GAM")]
 	[Serializable]
-	public class SdtBrowser : GxUserType
+	public class SdtBrowser : GxSilentTrnSdt
 	{
 		public SdtBrowser( )
 		{
@@ -79,6 +79,11 @@ namespace GAM.API
 
 		public void initialize( )
 		{
+			IGxSilentTrn obj = (IGxSilentTrn)ClassLoader.FindInstance( "browser", "GAM.API.browser_bc", new Object[] {context}, constructorCallingAssembly);
+			obj.initialize();
+			obj.SetSDT(this, 1);
+			setTransaction(obj);
+			obj.SetMode("INS");
 		}
 	}
 }

@@ -7,12 +7,12 @@ namespace GAM.API
 {
 	/// <summary>
 	/// The LiteralLocalization structure:
-	/// the fields its callers use, their JSON form.
+	/// the fields its callers use, their JSON form, bound to its business component literallocalization_bc.
 	/// </summary>
 	[XmlRoot(ElementName="LiteralLocalization")]
 	[XmlType(TypeName="LiteralLocalization", Namespace="GAM")]
 	[Serializable]
-	public class SdtLiteralLocalization : GxUserType
+	public class SdtLiteralLocalization : GxSilentTrnSdt
 	{
 		public SdtLiteralLocalization( )
 		{
@@ -57,8 +57,16 @@ namespace GAM.API
 		[XmlElement(ElementName="LiteralLocalizationUpdUser")]
 		public string gxTpr_Literallocalizationupduser { get; set; } = "";
 
+		[XmlElement(ElementName="Mode")]
+		public string gxTpr_Mode { get; set; } = "";
+
 		public void initialize( )
 		{
+			IGxSilentTrn obj = (IGxSilentTrn)ClassLoader.FindInstance( "literallocalization", "GAM.API.literallocalization_bc", new Object[] {context}, constructorCallingAssembly);
+			obj.initialize();
+			obj.SetSDT(this, 1);
+			setTransaction(obj);
+			obj.SetMode("INS");
 		}
 	}
 }

@@ -7,12 +7,12 @@ namespace GAM.API
 {
 	/// <summary>
 	/// The UserHisPwd structure:
-	/// the fields its callers use, their JSON form.
+	/// the fields its callers use, their JSON form, bound to its business component userhispwd_bc.
 	/// </summary>
 	[XmlRoot(ElementName="UserHisPwd")]
 	[XmlType(TypeName="UserHisPwd", Namespace="GAM")]
 	[Serializable]
-	public class SdtUserHisPwd : GxUserType
+	public class SdtUserHisPwd : GxSilentTrnSdt
 	{
 		public SdtUserHisPwd( )
 		{
@@ -41,8 +41,16 @@ namespace GAM.API
 		[XmlElement(ElementName="UserHisPwdPwd")]
 		public string gxTpr_Userhispwdpwd { get; set; } = "";
 
+		[XmlElement(ElementName="Mode")]
+		public string gxTpr_Mode { get; set; } = "";
+
 		public void initialize( )
 		{
+			IGxSilentTrn obj = (IGxSilentTrn)ClassLoader.FindInstance( "userhispwd", "GAM.API.userhispwd_bc", new Object[] {context}, constructorCallingAssembly);
+			obj.initialize();
+			obj.SetSDT(this, 1);
+			setTransaction(obj);
+			obj.SetMode("INS");
 		}
 	}
 }

@@ -57,6 +57,9 @@ namespace GeneXus.Data
 		public static string ToMySql(string sql, IList<string> parameterNames, out List<int> order)
 		{
 			order = new List<int>();
+			// CONVERT(type, constant[, style]) of a constant: MariaDB's CAST (the style of a date literal is its plain form).
+			sql = System.Text.RegularExpressions.Regex.Replace(sql, @"\bconvert\(\s*(int|datetime|varbinary\(\d+\))\s*,\s*('[^']*'|-?[0-9]+)\s*(,\s*[0-9]+\s*)?\)",
+				m => "CAST(" + m.Groups[2].Value + (m.Groups[1].Value.ToLowerInvariant() == "int" ? " AS SIGNED)" : m.Groups[1].Value.ToLowerInvariant() == "datetime" ? " AS DATETIME)" : " AS BINARY)"), System.Text.RegularExpressions.RegexOptions.IgnoreCase);
 			var sb = new StringBuilder(sql.Length + 16);
 			bool forUpdate = false;
 			int top = -1;

@@ -1,0 +1,214 @@
+using System;
+using GeneXus.Application;
+using GeneXus.Data;
+using GeneXus.Data.NTier;
+using GeneXus.Http;
+using GeneXus.Utils;
+namespace GAM.API
+{
+	/// <summary>
+	/// The business component of a user's password history entry ([UserHisPwd]), keyed by the user and the date of the password: loads a row by key into its SDT and saves the SDT
+	/// back by its mode (INS, UPD, DLT).
+	/// </summary>
+	public class userhispwd_bc : GXHttpHandler, IGxSilentTrn
+	{
+		public userhispwd_bc( )
+		{
+			context = new GxContext( );
+			DataStoreUtil.LoadDataStores( context);
+			IsMain = true;
+		}
+
+		public userhispwd_bc( IGxContext context )
+		{
+			this.context = context;
+			IsMain = false;
+		}
+
+		public override void initialize( )
+		{
+			LclMsgLst = new msglist();
+			buf0 = new long[] {0};
+			buf1 = new DateTime[] {DateTime.MinValue};
+			buf2 = new string[] {""};
+			pr_default = new DataStoreProvider(context, new userhispwd_bc__default(), new Object[][] {new Object[] {buf0, buf1, buf2}, new Object[] {buf0, buf1, buf2}, new Object[] {}, new Object[] {}, new Object[] {}});
+		}
+
+		public void SetSDT( GxSilentTrnSdt sdt ,
+		                    short sdtToBc )
+		{
+			bcUserHisPwd = (SdtUserHisPwd)sdt;
+			if ( String.IsNullOrEmpty(bcUserHisPwd.gxTpr_Mode) )
+			{
+				bcUserHisPwd.gxTpr_Mode = "INS";
+			}
+		}
+
+		public void SetMode( string lMode )
+		{
+			bcUserHisPwd.gxTpr_Mode = lMode;
+		}
+
+		public string GetMode( )
+		{
+			return bcUserHisPwd.gxTpr_Mode ;
+		}
+
+		Object[] Key( )
+		{
+			return new Object[] {bcUserHisPwd.gxTpr_Userid, bcUserHisPwd.gxTpr_Userhispwddate};
+		}
+
+		/// <summary>Reads the row of the key (into the SDT when fill is set); true when it is there.</summary>
+		bool Read( int cursor , Object[] key , bool fill = true )
+		{
+			pr_default.execute(cursor, key);
+			bool found = pr_default.getStatus(cursor) != 101;
+			if ( pr_default.getStatus(cursor) == 103 )
+			{
+				LclMsgLst.addItem(context.GetMessage( "GXM_lock", new object[] {"UserHisPwd"}), "RecordIsLocked", 1, "");
+				AnyError = 1;
+				found = false;
+			}
+			if ( found && fill )
+			{
+				bcUserHisPwd.gxTpr_Userid = buf0[0];
+				bcUserHisPwd.gxTpr_Userhispwddate = buf1[0];
+				bcUserHisPwd.gxTpr_Userhispwdpwd = buf2[0];
+			}
+			pr_default.close(cursor);
+			return found ;
+		}
+
+		public void LoadKey( Object[] obj )
+		{
+			AnyError = 0;
+			LclMsgLst.removeAllItems();
+			bcUserHisPwd.gxTpr_Userid = (long)obj[0];
+			bcUserHisPwd.gxTpr_Userhispwddate = (DateTime)obj[1];
+			if ( Read(0, Key()) )
+			{
+				SetMode("UPD");
+			}
+			else
+			{
+				SetMode("INS");
+				LclMsgLst.addItem(context.GetMessage( "GXM_keynfound", ""), "PrimaryKeyNotFound", 1, "");
+				AnyError = 1;
+			}
+		}
+
+		public void Load( )
+		{
+			LoadKey(Key());
+		}
+
+		public void ReloadFromSDT( )
+		{
+		}
+
+		public void Save( )
+		{
+			AnyError = 0;
+			LclMsgLst.removeAllItems();
+			string mode = GetMode();
+			if ( StringUtil.StrCmp(mode, "INS") == 0 )
+			{
+				Insert();
+			}
+			else if ( StringUtil.StrCmp(mode, "DLT") == 0 )
+			{
+				pr_default.execute(4, Key());
+				pr_default.close(4);
+				dsDefault.SmartCacheProvider.SetUpdated("UserHisPwd");
+			}
+			else
+			{
+				if ( ! Read(1, Key(), false) )
+				{
+					if ( AnyError == 0 )
+					{
+						LclMsgLst.addItem(context.GetMessage( "GXM_recdeleted", ""), 1, "");
+						AnyError = 1;
+					}
+					return;
+				}
+				pr_default.execute(3, new Object[] {bcUserHisPwd.gxTpr_Userhispwdpwd, bcUserHisPwd.gxTpr_Userid, bcUserHisPwd.gxTpr_Userhispwddate});
+				pr_default.close(3);
+				dsDefault.SmartCacheProvider.SetUpdated("UserHisPwd");
+			}
+		}
+
+		void Insert( )
+		{
+			pr_default.execute(2, new Object[] {bcUserHisPwd.gxTpr_Userid, bcUserHisPwd.gxTpr_Userhispwddate, bcUserHisPwd.gxTpr_Userhispwdpwd});
+			if ( pr_default.getStatus(2) == 1 )
+			{
+				LclMsgLst.addItem(context.GetMessage( "GXM_noupdate", ""), "DuplicatePrimaryKey", 1, "");
+				AnyError = 1;
+			}
+			else
+			{
+				SetMode("UPD");
+				dsDefault.SmartCacheProvider.SetUpdated("UserHisPwd");
+			}
+			pr_default.close(2);
+		}
+
+		/// <summary>Checks the key like Save does, then rolls back: nothing is kept.</summary>
+		public void Check( )
+		{
+			AnyError = 0;
+			LclMsgLst.removeAllItems();
+			bool found = Read(0, Key(), false);
+			if ( found && StringUtil.StrCmp(GetMode(), "INS") == 0 )
+			{
+				LclMsgLst.addItem(context.GetMessage( "GXM_noupdate", ""), "DuplicatePrimaryKey", 1, "");
+				AnyError = 1;
+			}
+			else if ( ! found && StringUtil.StrCmp(GetMode(), "INS") != 0 )
+			{
+				LclMsgLst.addItem(context.GetMessage( "GXM_recdeleted", ""), 1, "");
+				AnyError = 1;
+			}
+			context.RollbackDataStores("userhispwd_bc");
+		}
+
+		public int Errors( )
+		{
+			return AnyError == 0 ? 0 : 1 ;
+		}
+
+		public msglist GetMessages( )
+		{
+			return LclMsgLst ;
+		}
+
+		public GxContentInfo GetContentInfo( )
+		{
+			return null;
+		}
+
+		public bool Reindex( )
+		{
+			return true ;
+		}
+
+		public override void cleanup( )
+		{
+			if ( IsMain )
+			{
+				context.CloseConnections();
+			}
+		}
+
+		GeneXus.Data.IGxDataStore dsDefault => context.GetDataStore("Default");
+		private int AnyError ;
+		private msglist LclMsgLst ;
+		private SdtUserHisPwd bcUserHisPwd ;
+		private IDataStoreProvider pr_default ;
+		private long[] buf0 ;
+		private DateTime[] buf1 ;
+		private string[] buf2 ;
+	}
+}

@@ -1,0 +1,34 @@
+using GeneXus.Application;
+using Xunit;
+
+namespace GAM.Tests
+{
+	/// <summary>
+	/// The GAM store's first set-up (initgam) and the full-text reindexer, which run through the
+	/// business components of every GAM transaction.
+	/// </summary>
+	[Collection("GAM database")]
+	public class InitGamTests
+	{
+		[Fact]
+		public void TheFirstSetUpStoresTheLanguageParametersRepositoryAndApplication()
+		{
+			GamDatabase.Reset();
+			// A new store: none of the rows the other tests start from.
+			GamDatabase.Execute("DELETE FROM repository; DELETE FROM apptype; DELETE FROM apptyperesource; DELETE FROM authenticationtype;");
+			string error;
+			new GAM.API.initgam(new GxContext()).execute(out error);
+			Assert.True(error == "", error);
+			Assert.Equal("English", GamDatabase.Scalar("SELECT languagename FROM language WHERE languageid = 'en'"));
+			Assert.Equal("3.0", GamDatabase.Scalar("SELECT sysparval FROM syspar WHERE sysparid = 'GAMSysParVer'"));
+			Assert.Equal("GAM", GamDatabase.Scalar("SELECT repnamespace FROM repository WHERE repguid = '92b783a2-2a50-4261-8ba7-684fb780967d'"));
+			Assert.Equal("GAM", GamDatabase.Scalar("SELECT appname FROM application WHERE appguid = '8d9934db-05db-4d64-adba-5e0466c3a56f'"));
+		}
+
+		[Fact]
+		public void TheReindexerRunsThroughEveryTransaction()
+		{
+			Assert.Equal(1, GAM.API.GxFullTextSearchReindexer.Reindex(new GxContext()));
+		}
+	}
+}
