@@ -229,6 +229,12 @@ CREATE TABLE IF NOT EXISTS `apptyperesource` (
   `apptypeid` BIGINT NOT NULL,
   `apptyperesid` BIGINT NOT NULL,
   `apptyperesname` VARCHAR(254) NULL,
+  `apptyperescredate` DATETIME NULL,
+  `apptyperescreuser` VARCHAR(254) NULL,
+  `apptyperesdsc` VARCHAR(254) NULL,
+  `apptyperesguid` VARCHAR(40) NULL,
+  `apptyperesupddate` DATETIME NULL,
+  `apptyperesupduser` VARCHAR(254) NULL,
   PRIMARY KEY (`repid`, `apptypeid`, `apptyperesid`)
 ) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
 
