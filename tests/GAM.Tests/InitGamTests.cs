@@ -29,7 +29,12 @@ namespace GAM.Tests
 			Assert.Equal("3.0", GamDatabase.Scalar("SELECT sysparval FROM syspar WHERE sysparid = 'GAMSysParVer'"));
 			Assert.Equal("GAM", GamDatabase.Scalar("SELECT repnamespace FROM repository WHERE repguid = '92b783a2-2a50-4261-8ba7-684fb780967d'"));
 			Assert.Equal("GAM", GamDatabase.Scalar("SELECT appname FROM application WHERE appguid = '8d9934db-05db-4d64-adba-5e0466c3a56f'"));
-			Assert.True(Convert.ToInt32(GamDatabase.Scalar("SELECT COUNT(*) FROM apptypepermission")) > 0);
+			// The team server's repository with its application types, roles and grants, and its connection file.
+			Assert.Equal(2L, Convert.ToInt64(GamDatabase.Scalar("SELECT COUNT(*) FROM apptype WHERE apptypename IN ('GxServer', 'KB')")));
+			Assert.Equal(1L, Convert.ToInt64(GamDatabase.Scalar("SELECT COUNT(*) FROM role WHERE roledsc = 'KBAdmin'")));
+			Assert.True(Convert.ToInt64(GamDatabase.Scalar("SELECT COUNT(*) FROM roleapptypeprm")) > 0);
+			string repositoryGuid = ((string)GamDatabase.Scalar("SELECT repguid FROM repository WHERE repnamespace = 'Jalnora'")).Trim();
+			Assert.Contains(repositoryGuid, File.ReadAllText(Path.Combine(dir, "connection.gam")));
 		}
 
 		[Fact]
