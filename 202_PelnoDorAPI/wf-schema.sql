@@ -61,7 +61,8 @@ CREATE TABLE wfprocessdefinition (
   prcdefguid VARCHAR(40) NOT NULL DEFAULT ''
 );
 -- activitycls: T an activity (task), E a business event (the API lists those with class E; eventtarget: the
--- activity a business event is attached to).
+-- activity a business event is attached to). completeapp: the rule (wfapplicationrule) that sets the instance's
+-- subject when a work item of the activity is completed (the deploy package's PWFTaskCmpApp, the subject rule's GUID).
 CREATE TABLE wftask (
   prcdefid INT NOT NULL,
   taskid SMALLINT NOT NULL,
@@ -85,14 +86,21 @@ CREATE TABLE wftask (
   eventtarget SMALLINT NOT NULL DEFAULT 0,
   interrupts SMALLINT NOT NULL DEFAULT 0,
   timertype VARCHAR(20) NOT NULL DEFAULT '',
+  completeapp VARCHAR(40) NOT NULL DEFAULT '',
   PRIMARY KEY (prcdefid, taskid)
 );
--- routetype: N a route always taken, O an optional route the user selects (Workitem.SelectSuccessiveActivity).
+-- routetype: N a route always taken, O an optional route the user selects (Workitem.SelectSuccessiveActivity),
+-- C a conditional route (the deploy package's type C): taken when its condition, the rule conditionapp
+-- (wfapplicationrule; the package's PWFNSCndPrg, the rule's GUID), is true on the instance's data; a conditional
+-- route that is the default one (isdefault, the package's PWFNSDefault) is taken when no other conditional route
+-- of the activity is.
 CREATE TABLE wftransition (
   prcdefid INT NOT NULL,
   fromtaskid SMALLINT NOT NULL,
   totaskid SMALLINT NOT NULL,
   routetype CHAR(1) NOT NULL DEFAULT 'N',
+  conditionapp VARCHAR(40) NOT NULL DEFAULT '',
+  isdefault SMALLINT NOT NULL DEFAULT 0,
   PRIMARY KEY (prcdefid, fromtaskid, totaskid)
 );
 CREATE TABLE wftaskrole (
@@ -211,6 +219,13 @@ CREATE TABLE wfapplication (
   filename VARCHAR(200) NOT NULL DEFAULT '',
   isrule SMALLINT NOT NULL DEFAULT 0,
   apptype VARCHAR(20) NOT NULL DEFAULT ''
+);
+-- A rule of a process (an application with isrule 1): its XML as the deploy package's ApplicationRule line holds
+-- it (PWFRuleUID, PWFRulePrcUID, PWFRuleCode), evaluated by the engine's rules (140's RuleEvaluator).
+CREATE TABLE wfapplicationrule (
+  appguid VARCHAR(40) NOT NULL PRIMARY KEY,
+  prcdefguid VARCHAR(40) NOT NULL DEFAULT '',
+  rulecode TEXT NOT NULL
 );
 CREATE TABLE wfapplicationparameter (
   appguid VARCHAR(40) NOT NULL,

@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using GeneXus.Application;
 using PelnoDor.Programs.Rules;
 using Xunit;
@@ -34,6 +35,41 @@ namespace PelnoDor.API.Tests
 				rules.EvalAfterCompleteRule(1, instance.Id, 0, "<Rule><Type>String</Type>" + RelevantData + "<Strings><String>Order of </String></Strings><Expression>bop:+ str:0 var:Amount</Expression></Rule>");
 				instance.Refresh();
 				Assert.Equal("Order of 250", instance.Subject);
+			}
+			finally
+			{
+				context.CloseConnections();
+			}
+		}
+
+		[Fact]
+		public void AConditionalRouteIsTakenWhenItsRuleIsTrueOnTheInstancesDataAndTheDefaultRouteOtherwise()
+		{
+			// Request routes to Approve when &Amount > 100 and else to Order (the default route); its subject rule
+			// names the instance after the amount.
+			WorkflowDatabase.Reset(WorkflowDatabase.Purchase +
+				"INSERT INTO wftask (prcdefid, taskid, taskname, initial, final) VALUES (1, 3, 'Order', 0, 1);" +
+				"UPDATE wftask SET completeapp = 'r-subject' WHERE taskid = 1;" +
+				"UPDATE wftransition SET routetype = 'C', conditionapp = 'r-amount' WHERE totaskid = 2;" +
+				"INSERT INTO wftransition (prcdefid, fromtaskid, totaskid, routetype, isdefault) VALUES (1, 1, 3, 'C', 1);" +
+				"INSERT INTO wfapplicationrule (appguid, prcdefguid, rulecode) VALUES " +
+				"('r-amount', 'p-guid', '<Rule><Type>Condition</Type>" + RelevantData + "<Expression>bop:&gt; var:Amount nbr:100</Expression></Rule>'), " +
+				"('r-subject', 'p-guid', '<Rule><Type>String</Type>" + RelevantData + "<Strings><String>Order of </String></Strings><Expression>bop:+ str:0 var:Amount</Expression></Rule>');");
+			var context = new GxContext();
+			try
+			{
+				var server = new Server(context);
+				server.Connect("ann", "secret");
+				foreach (var amount in new[] { new { Value = 250, Next = "Approve" }, new { Value = 50, Next = "Order" } })
+				{
+					ProcessInstance instance = server.GetProcessDefinitionByName("Purchase").CreateInstance();
+					instance.GetApplicationDataByName("Amount").NumericValue = amount.Value;
+					instance.Start();
+					instance.Workitems.Single().Complete();
+					instance.Refresh();
+					Assert.Equal("Order of " + amount.Value, instance.Subject);
+					Assert.Equal(amount.Next, instance.ActiveWorkitems.Single().Activity.Name);
+				}
 			}
 			finally
 			{

@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Text;
 using GeneXus.Application;
+using GeneXus.Metadata;
 using GeneXus.Utils;
 using MySql.Data.MySqlClient;
 
@@ -585,6 +586,16 @@ namespace PelnoDor.Programs.Common
 			return id;
 		}
 
+		/// <summary>
+		/// Evaluates a rule's XML on an instance with the engine's rules (RuleEvaluator of PelnoDor.Programs.Rules,
+		/// which is over this API, so it is found by name as the generated programs find another assembly's class).
+		/// </summary>
+		static object EvalRule(IGxContext context, string method, int processDefinitionId, long processInstanceId, long workitemId, string ruleCode)
+		{
+			return ClassLoader.Execute("PelnoDor.Programs.Rules", "PelnoDor.Programs.Rules.RuleEvaluator", new object[] { context }, method,
+				new object[] { processDefinitionId, processInstanceId, workitemId, ruleCode });
+		}
+
 		public static void SetWorkitemState(IGxContext context, long workitemId, string oldState, string state)
 		{
 			Execute(context, "UPDATE wfworkitem SET workitemstate = @p0, ended = @p1 WHERE workitemid = @p2",
@@ -601,9 +612,11 @@ namespace PelnoDor.Programs.Common
 		}
 
 		/// <summary>
-		/// Ends an open work item and follows the routes of its activity: a work item is opened for the target of
-		/// each route that is always taken (N); when the activity is final, or nothing is left open in the
-		/// instance, the instance is completed. A collaboration's work item just ends.
+		/// Ends an open work item and follows the routes of its activity: the activity's subject rule (completeapp)
+		/// sets the instance's subject; a work item is opened for the target of each route that is always taken (N)
+		/// and of each conditional route (C) whose rule is true, or, when none is, of the default conditional
+		/// routes; when the activity is final, or nothing is left open in the instance, the instance is completed.
+		/// A collaboration's work item just ends.
 		/// </summary>
 		public static short Complete(IGxContext context, long workitemId, string endState)
 		{
@@ -616,9 +629,32 @@ namespace PelnoDor.Programs.Common
 			SetWorkitemState(context, workitemId, StateNew, endState);
 			if (Long(rows[0][5]) != 0) return Ok;
 			bool final = Short(Scalar(context, "SELECT final FROM wftask WHERE prcdefid = @p0 AND taskid = @p1", definitionId, taskId)) == 1;
+			object subjectRule = Scalar(context, "SELECT r.rulecode FROM wftask t JOIN wfapplicationrule r ON r.appguid = t.completeapp WHERE t.prcdefid = @p0 AND t.taskid = @p1", definitionId, taskId);
+			if (subjectRule != null)
+				EvalRule(context, "EvalAfterCompleteRule", definitionId, instanceId, workitemId, Str(subjectRule));
 			if (!final)
-				foreach (object[] route in Rows(context, "SELECT totaskid FROM wftransition WHERE prcdefid = @p0 AND fromtaskid = @p1 AND routetype = 'N' ORDER BY totaskid", definitionId, taskId))
+			{
+				bool conditionTaken = false;
+				var defaults = new List<short>();
+				foreach (object[] route in Rows(context, "SELECT t.totaskid, t.routetype, t.isdefault, r.rulecode FROM wftransition t LEFT JOIN wfapplicationrule r ON r.appguid = t.conditionapp WHERE t.prcdefid = @p0 AND t.fromtaskid = @p1 AND t.routetype IN ('N', 'C') ORDER BY t.totaskid", definitionId, taskId))
+				{
+					if (Str(route[1]) == "C")
+					{
+						if (Short(route[2]) == 1)
+						{
+							defaults.Add(Short(route[0]));
+							continue;
+						}
+						if (route[3] == DBNull.Value || !(bool)EvalRule(context, "EvalCondition", definitionId, instanceId, workitemId, Str(route[3])))
+							continue;
+						conditionTaken = true;
+					}
 					CreateWorkitem(context, instanceId, definitionId, Short(route[0]), workitemId);
+				}
+				if (!conditionTaken)
+					foreach (short target in defaults)
+						CreateWorkitem(context, instanceId, definitionId, target, workitemId);
+			}
 			if (final || !Exists(context, "SELECT 1 FROM wfworkitem WHERE prcinstid = @p0 AND workitemstate = @p1", instanceId, StateNew))
 				SetInstanceState(context, instanceId, StateRunning, StateCompleted);
 			return Ok;
