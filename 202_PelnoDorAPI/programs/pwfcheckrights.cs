@@ -7,7 +7,10 @@ using GeneXus.Utils;
 using PelnoDor.Programs.Common;
 namespace PelnoDor.Programs
 {
-   /// <summary>Not written yet (see the README, Left out of the build): throws NotSupportedException.</summary>
+   /// <summary>
+   /// Checks the work item an application runs for (Context.CheckRights): the error code is 0 when the work item is
+   /// open in a running instance, NotFound when there is no such work item, InvalidState otherwise.
+   /// </summary>
    public class pwfcheckrights : GXProcedure
    {
       public pwfcheckrights( IGxContext context )
@@ -26,7 +29,13 @@ namespace PelnoDor.Programs
 
       void executePrivate( )
       {
-         throw new NotSupportedException( "pwfcheckrights is not in the workflow engine's programs of this build." );
+         List<object[]> rows = WFData.Rows(context, "SELECT w.workitemstate, i.prcinststate FROM wfworkitem w JOIN wfprocessinstance i ON i.prcinstid = w.prcinstid WHERE w.workitemid = @p0", AVWorkitemId);
+         if ( rows.Count == 0 )
+         {
+            AVAccess = WFData.NotFound;
+            return;
+         }
+         AVAccess = ( WFData.Str(rows[0][0]) == WFData.StateNew && WFData.Str(rows[0][1]) == WFData.StateRunning ) ? WFData.Ok : WFData.InvalidState;
       }
 
       public override void initialize( )

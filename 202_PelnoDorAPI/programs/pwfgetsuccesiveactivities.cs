@@ -7,7 +7,7 @@ using GeneXus.Utils;
 using PelnoDor.Programs.Common;
 namespace PelnoDor.Programs
 {
-   /// <summary>Lists the activities that follow an activity: through the routes always taken ("") or the optional ones ("O").</summary>
+   /// <summary>Lists the activities that follow an activity: through the routes that are not optional ("": always taken or conditional) or the optional ones ("O").</summary>
    public class pwfgetsuccesiveactivities : GXProcedure
    {
       public pwfgetsuccesiveactivities( IGxContext context )
@@ -34,7 +34,7 @@ namespace PelnoDor.Programs
 
       void executePrivate( )
       {
-         AVActs = WFData.Tasks(context, "SELECT t." + WFData.TaskColumns.Replace(", ", ", t.") + " FROM wftransition r JOIN wftask t ON t.prcdefid = r.prcdefid AND t.taskid = r.totaskid WHERE r.prcdefid = @p0 AND r.fromtaskid = @p1 AND r.routetype = @p2 ORDER BY t.taskid", AVProcessDefinitionId, AVActivityId, AVRouteType == "" ? "N" : AVRouteType);
+         AVActs = WFData.Tasks(context, "SELECT t." + WFData.TaskColumns.Replace(", ", ", t.") + " FROM wftransition r JOIN wftask t ON t.prcdefid = r.prcdefid AND t.taskid = r.totaskid WHERE r.prcdefid = @p0 AND r.fromtaskid = @p1 AND r.routetype " + (AVRouteType == "" ? "<> 'O'" : "= @p2") + " ORDER BY t.taskid", AVProcessDefinitionId, AVActivityId, AVRouteType);
          AVErrCode = WFData.Ok;
       }
 

@@ -7,7 +7,10 @@ using GeneXus.Utils;
 using PelnoDor.Programs.Common;
 namespace PelnoDor.Programs
 {
-   /// <summary>Not written yet (see the README, Left out of the build): throws NotSupportedException.</summary>
+   /// <summary>
+   /// Tells (1) whether a work item's activity requires an action on a document type (wftaskdocumentaction.required);
+   /// document type 0 and action 0 ask whether it requires any.
+   /// </summary>
    public class pwfinternalpendingdocumentactions : GXProcedure
    {
       public pwfinternalpendingdocumentactions( IGxContext context )
@@ -30,7 +33,11 @@ namespace PelnoDor.Programs
 
       void executePrivate( )
       {
-         throw new NotSupportedException( "pwfinternalpendingdocumentactions is not in the workflow engine's programs of this build." );
+         StringBuilder where = new StringBuilder(" WHERE w.workitemid = @p0 AND a.required = 1");
+         List<object> values = new List<object> { AVWorkitemId };
+         WFData.Condition(where, values, "a.doctypeid", "=", AVDocumentId);
+         WFData.Condition(where, values, "a.docaction", "=", AVAction);
+         AVRequired = (short)(WFData.Exists(context, "SELECT 1 FROM wfworkitem w JOIN wftaskdocumentaction a ON a.prcdefid = w.prcdefid AND a.taskid = w.taskid" + where, values.ToArray()) ? 1 : 0);
       }
 
       public override void initialize( )

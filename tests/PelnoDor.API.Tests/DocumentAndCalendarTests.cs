@@ -13,7 +13,8 @@ namespace PelnoDor.API.Tests
 		[Fact]
 		public void ADocumentIsCheckedOutAndInAsItsNextVersionWhileOthersAreRefused()
 		{
-			WorkflowDatabase.Reset(WorkflowDatabase.Purchase + "INSERT INTO wfdocumenttype (doctypeid, doctypename, extension) VALUES (7, 'Invoice', 'txt');");
+			WorkflowDatabase.Reset(WorkflowDatabase.Purchase + "INSERT INTO wfdocumenttype (doctypeid, doctypename, extension) VALUES (7, 'Invoice', 'txt');" +
+				"INSERT INTO wftaskdocumentaction (prcdefid, taskid, doctypeid, docaction, required) VALUES (1, 1, 7, 1, 1), (1, 1, 7, 2, 0);");
 			string folder = Path.Combine(Path.GetTempPath(), "s4202-documents");
 			Directory.CreateDirectory(folder);
 			File.WriteAllText(Path.Combine(folder, "in.txt"), "first");
@@ -26,7 +27,10 @@ namespace PelnoDor.API.Tests
 				instance.Start();
 				Workitem request = instance.Workitems.Single();
 				DocumentRepository documents = server.GetDocumentRepository();
-				DocumentInstance invoice = documents.GetDocumentDefinitionById(7).CreateInstanceFromFile(request, "invoice", Path.Combine(folder, "in.txt"));
+				DocumentDefinition invoiceType = documents.GetDocumentDefinitionById(7);
+				Assert.True(request.IsDocumentActionRequired(invoiceType, 1));
+				Assert.False(request.IsDocumentActionRequired(invoiceType, 2));
+				DocumentInstance invoice = invoiceType.CreateInstanceFromFile(request, "invoice", Path.Combine(folder, "in.txt"));
 				User ann = server.ConnectedUser;
 				User bob = server.GetOrganizationalModel().GetUserById("bob");
 

@@ -72,10 +72,15 @@ namespace PelnoDor.API.Tests
 				ProcessInstance instance = server.GetProcessDefinitionByName("Purchase").CreateInstance();
 				instance.Start();
 				Workitem request = instance.Workitems.Single();
+				// An application run for the work item (the context loaded with it) checks it while it is open.
+				var running = new Context(context);
+				running.Load(1, instance.Id, request.Id);
+				Assert.Equal(0, running.CheckRights().Code);
 				request.Complete();
 				Assert.Empty(server.ConnectedUser.GetWorklist(null));
 				request.Complete();
 				Assert.Equal(5, request.Error.Code);
+				Assert.Equal(5, running.CheckRights().Code);
 				Assert.Equal("The operation is not valid in the object's state.", request.Error.Message);
 				instance.Start();
 				Assert.Equal(5, instance.Error.Code);
