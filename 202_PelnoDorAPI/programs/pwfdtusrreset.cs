@@ -7,7 +7,10 @@ using GeneXus.Utils;
 using PelnoDor.Programs.Common;
 namespace PelnoDor.Programs
 {
-   /// <summary>Not written yet (see the README, Left out of the build): answers error 7, NotSupported.</summary>
+   /// <summary>
+   /// Resets a user's password: it is replaced by a new one made at random, which the caller reads back through
+   /// User.Password (pwfdtusrgetpassword) to hand on; NotFound when there is no such user.
+   /// </summary>
    public class pwfdtusrreset : GXProcedure
    {
       public pwfdtusrreset( IGxContext context )
@@ -26,7 +29,8 @@ namespace PelnoDor.Programs
 
       void executePrivate( )
       {
-         AVErrCode = WFData.NotSupported;
+         int changed = WFData.Execute(context, "UPDATE wfuser SET password = @p0 WHERE userid = @p1", Guid.NewGuid().ToString("N").Substring(0, 8), AVUserId);
+         AVErrCode = changed == 0 ? WFData.NotFound : WFData.Ok;
       }
 
       public override void initialize( )

@@ -84,6 +84,15 @@ namespace PelnoDor.API.Tests
 				Assert.Equal("The operation is not valid in the object's state.", request.Error.Message);
 				instance.Start();
 				Assert.Equal(5, instance.Error.Code);
+
+				// A reset password replaces the old one, which is then refused; the new one (read back) lets in.
+				User bob = server.GetOrganizationalModel().GetUserById("bob");
+				bob.ResetPassword();
+				Assert.Equal(0, bob.Error.Code);
+				server.Connect("bob", "pw");
+				Assert.Equal(2, server.Error.Code);
+				server.Connect("bob", bob.Password);
+				Assert.Equal(0, server.Error.Code);
 			}
 			finally
 			{
