@@ -54,9 +54,26 @@ namespace Jalnora.Common.Properties
         {
             ObjectPropertyDefinitionAttribute definition = (ObjectPropertyDefinitionAttribute)Attribute.GetCustomAttribute(GetType(), typeof(ObjectPropertyDefinitionAttribute));
             if (definition != null && !string.IsNullOrEmpty(definition.DefinitionLoader))
-                SetDefinition(PropertiesDefinition.GetDefinition(definition.ObjectClass, definition.DefinitionLoader));
+                SetDefinition(GetLoaderDefinition(definition.ObjectClass, definition.DefinitionLoader));
             else
                 SetDefinition(GetExtendedDefinition());
+        }
+
+        private static readonly HashSet<Type> s_ExtendedLoaderDefinitions = new HashSet<Type>();
+
+        /// <summary>
+        /// The definitions the loader declares for an object class, extended once per type (by its first object) by
+        /// the type's ExtendObjectPropertyDefinition, which adds the definitions the packages add for the type.
+        /// </summary>
+        private PropertiesDefinition GetLoaderDefinition(string objectClass, string loader)
+        {
+            PropertiesDefinition definition = PropertiesDefinition.GetDefinition(objectClass, loader);
+            lock (s_ExtendedLoaderDefinitions)
+            {
+                if (s_ExtendedLoaderDefinitions.Add(GetType()))
+                    ExtendObjectPropertyDefinition(definition);
+            }
+            return definition;
         }
 
         private static readonly Dictionary<Type, PropertiesDefinition> s_ExtendedDefinitions = new Dictionary<Type, PropertiesDefinition>();

@@ -34,9 +34,10 @@ namespace Polar.Zip
 		}
 
 		/// <summary>
-		/// Zips the files of folder (and its subfolders) whose names match pattern into zipFileName.
+		/// Zips the files of folder (and its subfolders) whose names match pattern into zipFileName (the order its
+		/// caller, 071's deploy export, gives them).
 		/// </summary>
-		public static void QuickZip(string folder, string zipFileName, string pattern)
+		public static void QuickZip(string zipFileName, string folder, string pattern)
 		{
 			if (File.Exists(zipFileName))
 				File.Delete(zipFileName);

@@ -29,7 +29,17 @@ namespace Aldanix.BL.Tests
 		}
 	}
 
-	public class ProcessObjectTests : IClassFixture<StandInServer>, IClassFixture<WorkflowBusinessLayer>
+	/// <summary>
+	/// The test classes share one start of the business layer (it starts once per process) and of the stand-in server.
+	/// </summary>
+	[CollectionDefinition(Collection)]
+	public class WorkflowBusinessLayerCollection : ICollectionFixture<StandInServer>, ICollectionFixture<WorkflowBusinessLayer>
+	{
+		public const string Collection = "Workflow business layer";
+	}
+
+	[Collection(WorkflowBusinessLayerCollection.Collection)]
+	public class ProcessObjectTests
 	{
 		readonly StandInServer m_Server;
 

@@ -1,0 +1,198 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.IO.Compression;
+using System.Linq;
+using System.Text;
+using System.Xml.Linq;
+using CaldaTro.Common;
+using CaldaTro.Common.Entities;
+using CaldaTro.Common.Objects;
+using Jalnora.Aldanix.Common.Helpers;
+using Jalnora.Aldanix.Common.Objects;
+using Jalnora.Aldanix.Common.Parts.BusinessProcessDiagram;
+using Jalnora.Aldanix.Diagram;
+using Jalnora.Aldanix.Interop.Deploy;
+using Jalnora.Architecture.Common.Objects;
+using Jalnora.Architecture.Common.Services;
+using Jalnora.Architecture.Common.Templates.Definition;
+using Jalnora.Common.Diagnostics;
+using Jalnora.KBStore.Tests;
+using Jalnora.Udm.Layers.Common;
+using Xunit;
+using Task = Jalnora.Aldanix.Common.Parts.BusinessProcessDiagram.Task;
+using StartEvent = Jalnora.Aldanix.Common.Parts.BusinessProcessDiagram.StartEvent;
+using EndEvent = Jalnora.Aldanix.Common.Parts.BusinessProcessDiagram.EndEvent;
+
+namespace Aldanix.BL.Tests
+{
+	/// <summary>
+	/// A process deployed as the workflow package does it: exported by the interop's deploy export (071) into a full
+	/// deploy package, then deployed by BPDeployer.exe in batch mode (172 over 068).
+	/// </summary>
+	[Collection(WorkflowBusinessLayerCollection.Collection)]
+	public class DeployTests
+	{
+		readonly StandInServer m_Server;
+
+		public DeployTests(StandInServer server, WorkflowBusinessLayer businessLayer)
+		{
+			m_Server = server;
+		}
+
+		/// <summary>
+		/// A new KB's default generator and data store categories (as the core objects' package inserts them in a
+		/// version model) and a .NET environment model, as a KB template gives it (KnowledgeBase.AddModel with the
+		/// template's model: its type and generator).
+		/// </summary>
+		static KBModel AddNetEnvironment(KnowledgeBase kb)
+		{
+			new GeneratorCategory(kb.DesignModel, "Default") { IsDefault = true }.Save();
+			new DataStoreCategory(kb.DesignModel, "Default") { IsDefault = true }.Save();
+			ModelTemplate model = new ModelTemplate
+			{
+				Name = "NETModel",
+				RelativePath = "CSharpModel",
+				Properties = new[]
+				{
+					new PropertiesProperty { Name = "ModelType", Value = "MainKBModel" },
+					new PropertiesProperty { Name = "Generator", Value = ((int)GeneratorType.CSharpWeb).ToString() },
+				},
+				Environments = new Jalnora.Architecture.Common.Templates.Definition.Environment[0],
+			};
+			kb.AddModel(model, new KbTemplate { Models = new[] { model } });
+			return kb.GetModel("NETModel");
+		}
+
+		static BusinessProcessDiagramObject NewProcess(KBModel designModel)
+		{
+			BusinessProcessDiagramObject process = BusinessProcessDiagramObject.Create(designModel);
+			process.Name = "Purchase";
+			BusinessProcessDiagramDocument document = process.DiagramPart.BPDiagramDocument;
+			StartEvent start = new StartEvent();
+			Task task = new Task();
+			EndEvent end = new EndEvent();
+			document.Add(start);
+			document.Add(task);
+			document.Add(end);
+			task.ElementName = "Approve";
+			task.TaskType = Jalnora.Aldanix.Common.Properties.Task.Type_Enum.User;
+			foreach (BasicNode[] pair in new[] { new BasicNode[] { start, task }, new BasicNode[] { task, end } })
+			{
+				Connector connector = new Connector();
+				document.Add(connector);
+				connector.FromPort = pair[0].MiddleRightPort;
+				connector.ToPort = pair[1].MiddleLeftPort;
+			}
+			process.DiagramPart.Dirty = true;
+			process.Save();
+			return process;
+		}
+
+		static int RunBPDeployer(out string output, params string[] args)
+		{
+			TextWriter console = Console.Out;
+			StringWriter writer = new StringWriter();
+			Console.SetOut(writer);
+			try
+			{
+				return (int)System.Reflection.Assembly.Load("BPDeployer").EntryPoint.Invoke(null, new object[] { args });
+			}
+			finally
+			{
+				Console.SetOut(console);
+				output = writer.ToString();
+			}
+		}
+
+		/// <summary>
+		/// The KB's .NET environment is its workflow generator, so the deploy export writes a full package (the
+		/// platform's files, Platform.info naming the .NET generator and the workflow data store's DBMS, BPDeploy.xml
+		/// with the process); BPDeployer reads the package's platform, connects the .NET deployer to the engine's
+		/// database (MariaDB on this machine) and runs the platform's programs from the first step: this platform
+		/// holds none of the engine's programs, so the runtime version step fails and the batch deploy answers 5.
+		/// </summary>
+		[Fact]
+		public void AProcessExportedToADeployPackageIsDeployedByBPDeployerInBatchMode()
+		{
+			KBConnectionInfo info = m_Server.NewKB("deploy");
+			KnowledgeBase kb = KnowledgeBase.Create(info, null, info.Location, false, DateTime.UtcNow);
+			string folder = Path.Combine(Path.GetTempPath(), "s4-22dep-deploy-" + Guid.NewGuid().ToString("N"));
+			string platform = Path.Combine(folder, "platform");
+			Directory.CreateDirectory(platform);
+			try
+			{
+				KBModel target = AddNetEnvironment(kb);
+				Assert.Equal(GeneratorType.CSharpWeb, KBModelHelper.GetWorkflowEnvironmentType(target));
+				// The workflow's data store (the environment's default one) on MySQL, the engine's database here.
+				GxDataStore dataStore = KBModelHelper.GetWorkflowDataStore(target);
+				dataStore.Dbms = (int)Jalnora.Aldanix.Common.Helpers.DbmsType.MySQL;
+				dataStore.Properties.SetPropertyValue("MYSQL_VERSION", "5");
+				BusinessProcessDiagramObject process = NewProcess(kb.DesignModel);
+
+				// The workflow platform's files the deploy reads: its reorganizations' descriptor and the template of
+				// its programs' configuration.
+				File.WriteAllText(Path.Combine(platform, "ReorgsDescriptor.xml"), "<ReorgsDescriptor/>");
+				File.WriteAllText(Path.Combine(platform, "template.config"), "<configuration><datastores/><appSettings/></configuration>");
+				string package = Path.Combine(folder, "Purchase.zip");
+				OutputLines output = new OutputLines();
+				Assert.True(new DeployExportManager().Export(package, target, new[] { process },
+					new DeployExportOptions { CreateFullDeployFile = true, PlatformDirectory = platform }, output), output.ToString());
+
+				using (ZipArchive zip = ZipFile.OpenRead(package))
+				{
+					Assert.Equal(new[] { "generator=15", "dbms=18", "dbmsversion=5" }, ReadLines(zip.GetEntry("Platform.info")));
+					Assert.NotNull(zip.GetEntry("ReorgsDescriptor.xml"));
+					Assert.NotNull(zip.GetEntry("Templates/word.dot"));
+					XDocument deploy;
+					using (Stream stream = zip.GetEntry("BPDeploy.xml").Open())
+						deploy = XDocument.Load(stream);
+					Assert.Equal(new[] { "Purchase" }, deploy.Descendants("project-process").Select(p => (string)p.Element("Process").Element("Name")));
+				}
+
+				string printed;
+				Assert.Equal(5, RunBPDeployer(out printed, "-nogui", "-noask", "-h", "127.0.0.1", "-d", "s4_22dep_wf", "-userid", "root", package));
+				Assert.Contains("========== Retrieve WFRuntime Version DB Started. ==========", printed);
+				Assert.Contains("apwfgetversion.exe", printed);
+				Assert.Contains("Retrieve WFRuntime Version DB FAILED", printed);
+			}
+			finally
+			{
+				kb.Close();
+				Directory.Delete(folder, true);
+				m_Server.DropDatabase(info);
+			}
+		}
+
+		static string[] ReadLines(ZipArchiveEntry entry)
+		{
+			using (StreamReader reader = new StreamReader(entry.Open()))
+				return reader.ReadToEnd().Split(new[] { "\r\n", "\n" }, StringSplitOptions.RemoveEmptyEntries);
+		}
+
+		/// <summary>
+		/// The lines the export writes to its output, kept to be shown when it fails.
+		/// </summary>
+		sealed class OutputLines : IOutputTargetPlus
+		{
+			readonly StringBuilder m_Lines = new StringBuilder();
+
+			public override string ToString() { return m_Lines.ToString(); }
+			public void StartSection(string sectionName) { m_Lines.AppendLine("== " + sectionName); }
+			public void StartSection(string sectionId, string sectionName) { StartSection(sectionName); }
+			public void StartSection(string sectionName, bool reuseSection) { StartSection(sectionName); }
+			public void StartSection(string sectionId, string sectionName, bool reuseSection) { StartSection(sectionName); }
+			public void EndSection(string sectionName, bool success) { m_Lines.AppendLine("== " + sectionName + " " + success); }
+			public void EndSection(string sectionId, string sectionName, bool success) { EndSection(sectionName, success); }
+			public void Clear() { m_Lines.Clear(); }
+			public void Add(OutputError value) { m_Lines.AppendLine(value.ToString()); }
+			public void AddText(string value) { m_Lines.Append(value); }
+			public void AddLine(string value) { m_Lines.AppendLine(value); }
+			public void AddWarningLine(string value) { m_Lines.AppendLine("warning: " + value); }
+			public void AddErrorLine(string value) { m_Lines.AppendLine("error: " + value); }
+			public void AddAll(IOutputMessages output, bool textOnly) { m_Lines.AppendLine(output.ToString()); }
+			public void Show() { }
+			public void AddErrorLine(Exception ex) { m_Lines.AppendLine("error: " + ex); }
+		}
+	}
+}
