@@ -1,0 +1,71 @@
+using System;
+using System.Collections.Generic;
+using System.Text;
+using GeneXus.Application;
+using GeneXus.Procedure;
+using GeneXus.Utils;
+using PelnoDor.Programs.Common;
+namespace PelnoDor.Programs
+{
+   /// <summary>Lists the roles that the filter selects.</summary>
+   public class pwflistroles : GXProcedure
+   {
+      public pwflistroles( IGxContext context )
+      {
+         this.context = context;
+      }
+
+      public void execute( string aP0_Session ,
+                           SdtWFSDTFilter aP1_Filter ,
+                           string aP2_Order ,
+                           out IGxCollection aP3_Roles ,
+                           out long aP4_Count ,
+                           out short aP5_ErrCode )
+      {
+         this.AVSession = aP0_Session;
+         this.AVFilter = aP1_Filter;
+         this.AVOrder = aP2_Order;
+         initialize();
+         executePrivate();
+         aP3_Roles=this.AVRoles;
+         aP4_Count=this.AVCount;
+         aP5_ErrCode=this.AVErrCode;
+      }
+
+      void executePrivate( )
+      {
+         AVErrCode = WFData.CheckSession(context, AVSession);
+         if ( AVErrCode != WFData.Ok )
+         {
+            return;
+         }
+         StringBuilder where = new StringBuilder();
+         List<object> values = new List<object>();
+         WFData.Condition(where, values, "roleid", "=", AVFilter.gxTpr_Roleid);
+         WFData.Condition(where, values, "rolename", "LIKE", AVFilter.gxTpr_Name);
+         AVCount = WFData.Long(WFData.Scalar(context, "SELECT COUNT(*) FROM wfrole" + where, values.ToArray()));
+         AVRoles = WFData.NewCollection(context, "WFSDTRoles.WFSDTRole");
+         foreach ( object[] r in WFData.Rows(context, "SELECT " + "roleid, rolename" + " FROM wfrole" + where + WFData.OrderBy(AVOrder, "roleid", Orders) + WFData.Page(AVFilter.gxTpr_Start, AVFilter.gxTpr_Limit), values.ToArray()) )
+         {
+            AVRoles.Add(WFData.Role(context, r));
+         }
+      }
+
+      public override void initialize( )
+      {
+         AVRoles = new GxObjectCollection();
+         AVCount = 0;
+         AVErrCode = 0;
+      }
+
+      static readonly Dictionary<string, string> Orders = new Dictionary<string, string> { { "ID", "roleid" }, { "NAME", "rolename" } };
+
+      private string AVSession ;
+      private SdtWFSDTFilter AVFilter ;
+      private string AVOrder ;
+      private IGxCollection AVRoles ;
+      private long AVCount ;
+      private short AVErrCode ;
+   }
+
+}

@@ -1,0 +1,47 @@
+using System;
+using System.Collections.Generic;
+using System.Text;
+using GeneXus.Application;
+using GeneXus.Procedure;
+using GeneXus.Utils;
+using PelnoDor.Programs.Common;
+namespace PelnoDor.Programs
+{
+   /// <summary>Adds (or replaces) an extended attribute of a work item.</summary>
+   public class pwfworkitemaddattribute : GXProcedure
+   {
+      public pwfworkitemaddattribute( IGxContext context )
+      {
+         this.context = context;
+      }
+
+      public void execute( string aP0_Session ,
+                           long aP1_WorkitemId ,
+                           SdtWFSDTAttributes_WFSDTAttribute aP2_Att ,
+                           out short aP3_ErrCode )
+      {
+         this.AVSession = aP0_Session;
+         this.AVWorkitemId = aP1_WorkitemId;
+         this.AVAtt = aP2_Att;
+         initialize();
+         executePrivate();
+         aP3_ErrCode=this.AVErrCode;
+      }
+
+      void executePrivate( )
+      {
+         AVErrCode = WFData.AddAttribute(context, "W", AVWorkitemId.ToString(), AVAtt);
+      }
+
+      public override void initialize( )
+      {
+         AVErrCode = 0;
+      }
+
+      private string AVSession ;
+      private long AVWorkitemId ;
+      private SdtWFSDTAttributes_WFSDTAttribute AVAtt ;
+      private short AVErrCode ;
+   }
+
+}
