@@ -300,3 +300,8 @@ CREATE TABLE wftaskdocumentaction (
   required SMALLINT NOT NULL DEFAULT 0,
   PRIMARY KEY (prcdefid, taskid, doctypeid, docaction)
 );
+-- The version of the engine's tables: the version of the platform's reorganization (ReorgsDescriptor.xml) that Reor
+-- made them at, which apwfgetversion answers to the deployer.
+CREATE TABLE wfversion (
+  version VARCHAR(20) NOT NULL
+);

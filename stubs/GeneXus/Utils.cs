@@ -263,8 +263,19 @@ namespace GeneXus.Configuration
 			set { fileName = value; fileSettings = null; }
 		}
 
+		// Settings a program works out for itself (the workflow's programs: their connection from the
+		// Connection-NAME-* keys of their configuration); they come before the file's.
+		static readonly Dictionary<string, string> values = new Dictionary<string, string>(StringComparer.OrdinalIgnoreCase);
+
+		public static void SetValue(string key, string value)
+		{
+			values[key] = value;
+		}
+
 		public static string GetValue(string key)
 		{
+			string set;
+			if (values.TryGetValue(key, out set)) return set;
 			if (!string.IsNullOrEmpty(fileName))
 			{
 				if (fileSettings == null) fileSettings = Read(fileName);

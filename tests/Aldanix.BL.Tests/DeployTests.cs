@@ -109,17 +109,20 @@ namespace Aldanix.BL.Tests
 		/// The KB's .NET environment is its workflow generator, so the deploy export writes a full package (the
 		/// platform's files, Platform.info naming the .NET generator and the workflow data store's DBMS, BPDeploy.xml
 		/// with the process); BPDeployer reads the package's platform, connects the .NET deployer to the engine's
-		/// database (MariaDB on this machine) and runs the platform's programs from the first step: this platform
-		/// holds none of the engine's programs, so the runtime version step fails and the batch deploy answers 5.
+		/// database (MariaDB on this machine) and runs the platform's programs: the engine's tables are made in the new
+		/// database, its static data loaded and the process imported, and the batch deploy answers 0. The workflow
+		/// engine's API then finds the process by its name and starts an instance of it.
 		/// </summary>
 		[Fact]
 		public void AProcessExportedToADeployPackageIsDeployedByBPDeployerInBatchMode()
 		{
 			KBConnectionInfo info = m_Server.NewKB("deploy");
 			KnowledgeBase kb = KnowledgeBase.Create(info, null, info.Location, false, DateTime.UtcNow);
-			string folder = Path.Combine(Path.GetTempPath(), "s4-22dep-deploy-" + Guid.NewGuid().ToString("N"));
-			string platform = Path.Combine(folder, "platform");
-			Directory.CreateDirectory(platform);
+			string folder = Path.Combine(Path.GetTempPath(), "s4-22eng-deploy-" + Guid.NewGuid().ToString("N"));
+			// The workflow platform's folder as the workflow package has it: the engine's deploy programs, the
+			// reorganizations' descriptor, the template of the programs' configuration, the engine's tables and data.
+			string platform = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Packages", "ALDANIX", "Platforms", "NET");
+			Directory.CreateDirectory(folder);
 			try
 			{
 				KBModel target = AddNetEnvironment(kb);
@@ -130,10 +133,6 @@ namespace Aldanix.BL.Tests
 				dataStore.Properties.SetPropertyValue("MYSQL_VERSION", "5");
 				BusinessProcessDiagramObject process = NewProcess(kb.DesignModel);
 
-				// The workflow platform's files the deploy reads: its reorganizations' descriptor and the template of
-				// its programs' configuration.
-				File.WriteAllText(Path.Combine(platform, "ReorgsDescriptor.xml"), "<ReorgsDescriptor/>");
-				File.WriteAllText(Path.Combine(platform, "template.config"), "<configuration><datastores/><appSettings/></configuration>");
 				string package = Path.Combine(folder, "Purchase.zip");
 				OutputLines output = new OutputLines();
 				Assert.True(new DeployExportManager().Export(package, target, new[] { process },
@@ -143,6 +142,7 @@ namespace Aldanix.BL.Tests
 				{
 					Assert.Equal(new[] { "generator=15", "dbms=18", "dbmsversion=5" }, ReadLines(zip.GetEntry("Platform.info")));
 					Assert.NotNull(zip.GetEntry("ReorgsDescriptor.xml"));
+					Assert.NotNull(zip.GetEntry("apwfimpact.exe"));
 					Assert.NotNull(zip.GetEntry("Templates/word.dot"));
 					XDocument deploy;
 					using (Stream stream = zip.GetEntry("BPDeploy.xml").Open())
@@ -150,17 +150,52 @@ namespace Aldanix.BL.Tests
 					Assert.Equal(new[] { "Purchase" }, deploy.Descendants("project-process").Select(p => (string)p.Element("Process").Element("Name")));
 				}
 
+				WorkflowDatabase("DROP DATABASE IF EXISTS " + Database);
 				string printed;
-				Assert.Equal(5, RunBPDeployer(out printed, "-nogui", "-noask", "-h", "127.0.0.1", "-d", "s4_22dep_wf", "-userid", "root", package));
-				Assert.Contains("========== Retrieve WFRuntime Version DB Started. ==========", printed);
-				Assert.Contains("apwfgetversion.exe", printed);
-				Assert.Contains("Retrieve WFRuntime Version DB FAILED", printed);
+				Assert.Equal(0, RunBPDeployer(out printed, "-nogui", "-noask", "-h", "127.0.0.1", "-d", Database, "-userid", "wf", "-userpwd", "wf", package));
+				Assert.Contains("Data Base Does Not Exist", printed);
+				Assert.Contains("Create WFTables Success", printed);
+				Assert.Contains("Process Purchase deployed (version 1): 3 activities, 2 routes.", printed);
+				Assert.Contains("Business Processes Deployment Success", printed);
+
+				// The engine's API on the deployed definition (a user of the role the activities are offered to).
+				WorkflowDatabase("INSERT INTO " + Database + ".wfuser (userid, username, password) VALUES ('ann', 'Ann', 'secret'); INSERT INTO " + Database + ".wfuserrole (userid, roleid) VALUES ('ann', 9995)");
+				string config = Path.Combine(folder, "wf.config");
+				File.WriteAllText(config, "<configuration><appSettings><add key=\"Connection-Default\" value=\"" + ConnectionString + ";Database=" + Database + "\" /></appSettings></configuration>");
+				GeneXus.Configuration.Config.ConfigFileName = config;
+				GeneXus.Application.GxContext context = new GeneXus.Application.GxContext();
+				try
+				{
+					PelnoDor.API.Server server = new PelnoDor.API.Server(context);
+					server.Connect("ann", "secret");
+					PelnoDor.API.ProcessInstance instance = server.GetProcessDefinitionByName("Purchase").CreateInstance();
+					instance.Start();
+					Assert.Equal("R", instance.State);
+				}
+				finally
+				{
+					context.CloseConnections();
+				}
 			}
 			finally
 			{
 				kb.Close();
 				Directory.Delete(folder, true);
 				m_Server.DropDatabase(info);
+			}
+		}
+
+		const string Database = "s4_22eng_wf";
+		const string ConnectionString = "Server=127.0.0.1;Uid=wf;Pwd=wf;SslMode=None;Pooling=false";
+
+		/// <summary>Runs statements on MariaDB as the engine's user (wf, granted the engine's database).</summary>
+		static void WorkflowDatabase(string sql)
+		{
+			using (var connection = new MySql.Data.MySqlClient.MySqlConnection(ConnectionString))
+			{
+				connection.Open();
+				using (var command = new MySql.Data.MySqlClient.MySqlCommand(sql, connection))
+					command.ExecuteNonQuery();
 			}
 		}
 
