@@ -110,8 +110,9 @@ namespace Aldanix.BL.Tests
 		/// platform's files, Platform.info naming the .NET generator and the workflow data store's DBMS, BPDeploy.xml
 		/// with the process); BPDeployer reads the package's platform, connects the .NET deployer to the engine's
 		/// database (MariaDB on this machine) and runs the platform's programs: the engine's tables are made in the new
-		/// database, its static data loaded and the process imported, and the batch deploy answers 0. The workflow
-		/// engine's API then finds the process by its name and starts an instance of it.
+		/// database, its static data loaded and the process imported, and the batch deploy answers 0; a second deploy
+		/// finds the tables at the platform's version and deploys the process's next version. The workflow engine's
+		/// API then finds the process by its name and starts an instance of it.
 		/// </summary>
 		[Fact]
 		public void AProcessExportedToADeployPackageIsDeployedByBPDeployerInBatchMode()
@@ -157,6 +158,12 @@ namespace Aldanix.BL.Tests
 				Assert.Contains("Create WFTables Success", printed);
 				Assert.Contains("Process Purchase deployed (version 1): 3 activities, 2 routes.", printed);
 				Assert.Contains("Business Processes Deployment Success", printed);
+				// Deployed again: the tables are there at the platform's version, so they stay, and the process is
+				// replaced by its next version.
+				Assert.Equal(0, RunBPDeployer(out printed, "-nogui", "-noask", "-h", "127.0.0.1", "-d", Database, "-userid", "wf", "-userpwd", "wf", package));
+				Assert.Contains("Current WFRuntime Version: 1.0", printed);
+				Assert.DoesNotContain("Create WFTables", printed);
+				Assert.Contains("Process Purchase deployed (version 2): 3 activities, 2 routes.", printed);
 
 				// The engine's API on the deployed definition (a user of the role the activities are offered to).
 				WorkflowDatabase("INSERT INTO " + Database + ".wfuser (userid, username, password) VALUES ('ann', 'Ann', 'secret'); INSERT INTO " + Database + ".wfuserrole (userid, roleid) VALUES ('ann', 9995)");
