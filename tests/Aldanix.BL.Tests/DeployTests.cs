@@ -192,6 +192,82 @@ namespace Aldanix.BL.Tests
 			}
 		}
 
+		/// <summary>
+		/// A package's conditional routes (connector type C, 071's data lines) as the engine's routing takes them: the
+		/// route whose condition rule (an application of type R and its ApplicationRule XML) is true on the instance's
+		/// relevant data, else the default route. The package (BPDeploy.xml with the lines the export writes, beside
+		/// the platform's files) is deployed by BPDeployer; then instances are started through 202's API.
+		/// </summary>
+		[Fact]
+		public void AConditionalRouteAndItsRuleAreDeployedAsTheEngineTakesThem()
+		{
+			string folder = Path.Combine(Path.GetTempPath(), "s4-22eng-routes-" + Guid.NewGuid().ToString("N"));
+			string platform = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Packages", "ALDANIX", "Platforms", "NET");
+			try
+			{
+				foreach (string file in Directory.GetFiles(platform, "*", SearchOption.AllDirectories))
+				{
+					string target = Path.Combine(folder, file.Substring(platform.Length + 1));
+					Directory.CreateDirectory(Path.GetDirectoryName(target));
+					File.Copy(file, target);
+				}
+				File.WriteAllText(Path.Combine(folder, "Platform.info"), "generator=15\ndbms=18\ndbmsversion=5\n");
+				const string Rule = "<Rule><Type>Condition</Type><RelevantDataCollection><RelevantData><Name>Amount</Name><Type>N</Type></RelevantData></RelevantDataCollection><Expression>bop:&gt; var:Amount nbr:100</Expression></Rule>";
+				new XElement("aldanix-impact",
+					new XElement("project-processes", new XElement("project-process", new XElement("Process", new XElement("Data",
+						Line("Process", "PWFPrcId", "7", "PWFPrcName", "Order", "PWFPrcEnb", "Y", "PWFPrcUID", "p-order"),
+						Line("Activity", "PWFPrcId", "7", "PWFTaskCod", "1", "PWFTaskName", "Request", "PWFTaskType", "F", "PWFTaskCls", "N"),
+						Line("Activity", "PWFPrcId", "7", "PWFTaskCod", "2", "PWFTaskName", "Approve", "PWFTaskType", "L", "PWFTaskCls", "N"),
+						Line("Activity", "PWFPrcId", "7", "PWFTaskCod", "3", "PWFTaskName", "Ship", "PWFTaskType", "L", "PWFTaskCls", "N"),
+						Line("ProcessNet1", "PWFNetPrcId", "7", "PWFNetTaskCod", "1", "PWFNSTaskCod", "2", "PWFNSPty", "C", "PWFNSCndPrg", "r-amount", "PWFNSDefault", "0"),
+						Line("ProcessNet1", "PWFNetPrcId", "7", "PWFNetTaskCod", "1", "PWFNSTaskCod", "3", "PWFNSPty", "C", "PWFNSCndPrg", "", "PWFNSDefault", "1"),
+						Line("RelevantData", "PWFPrcId", "7", "PWFAttId", "AMOUNT", "PWFAttLen", "10", "PWFAttDType", "N", "PWFAttDim", "0"))))),
+					new XElement("Applications",
+						Line("Application", "PWFAppUID", "r-amount", "PWFAppType", "R"),
+						Line("ApplicationRule", "PWFRuleUID", "r-amount", "PWFRulePrcUID", "p-order", "PWFRuleCode", Rule))).Save(Path.Combine(folder, "BPDeploy.xml"));
+
+				WorkflowDatabase("DROP DATABASE IF EXISTS " + Database);
+				string printed;
+				Assert.Equal(0, RunBPDeployer(out printed, "-nogui", "-noask", "-h", "127.0.0.1", "-d", Database, "-userid", "wf", "-userpwd", "wf", folder));
+				Assert.Contains("Process Order deployed (version 1): 3 activities, 2 routes.", printed);
+
+				WorkflowDatabase("INSERT INTO " + Database + ".wfuser (userid, username, password) VALUES ('ann', 'Ann', 'secret')");
+				string config = Path.Combine(folder, "wf.config");
+				File.WriteAllText(config, "<configuration><appSettings><add key=\"Connection-Default\" value=\"" + ConnectionString + ";Database=" + Database + "\" /></appSettings></configuration>");
+				GeneXus.Configuration.Config.ConfigFileName = config;
+				GeneXus.Application.GxContext context = new GeneXus.Application.GxContext();
+				try
+				{
+					PelnoDor.API.Server server = new PelnoDor.API.Server(context);
+					server.Connect("ann", "secret");
+					foreach (var amount in new[] { new { Value = 250, Next = "Approve" }, new { Value = 50, Next = "Ship" } })
+					{
+						PelnoDor.API.ProcessInstance instance = server.GetProcessDefinitionByName("Order").CreateInstance();
+						instance.GetApplicationDataByName("Amount").NumericValue = amount.Value;
+						instance.Start();
+						instance.Workitems.Single().Complete();
+						instance.Refresh();
+						Assert.Equal(amount.Next, instance.ActiveWorkitems.Single().Activity.Name);
+					}
+				}
+				finally
+				{
+					context.CloseConnections();
+				}
+			}
+			finally
+			{
+				Directory.Delete(folder, true);
+			}
+		}
+
+		/// <summary>A data line of a deploy package (071's DataLines): its type and its properties, name and value in turn.</summary>
+		static XElement Line(string type, params string[] properties)
+		{
+			return new XElement("DataLines", new XElement("Type", type), new XElement("PropertiesValues", new XElement("Properties",
+				Enumerable.Range(0, properties.Length / 2).Select(i => new XElement("Property", new XAttribute("Name", properties[2 * i]), new XAttribute("Value", properties[2 * i + 1]))))));
+		}
+
 		const string Database = "s4_22eng_wf";
 		const string ConnectionString = "Server=127.0.0.1;Uid=wf;Pwd=wf;SslMode=None;Pooling=false";
 
