@@ -78,9 +78,12 @@ namespace Jalnora.Architecture.Language
 		ValidStringConstant = 0x400000000L,
 		UserDefinedConstant = 0x800000000L,
 		ENUMERATIONSTRINGVALUE = 0x1000000000L,
-		Id = 0x2000000000L,
+		// A variable's name resolves to Id (BLVariableName), whose class PEMResolver gives for Variable.
+		Id = Variable,
 		Name = 0x4000000000L,
-		RootName = 0x8000000000L,
+		// A program's name resolves to RootName (BLAttributeName), whose class PEMResolver gives, and
+		// whose call BLObjectPEM types, as Procedure.
+		RootName = Procedure,
 		RootObject = 0x10000000000L,
 		ObjectName = 0x20000000000L,
 		Object = 0x40000000000L,

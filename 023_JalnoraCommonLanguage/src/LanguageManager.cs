@@ -244,10 +244,11 @@ namespace Jalnora.Common.Language
 
 		public IEnumerable<TypedObjectResolver> GetTypedObjectResolvers(ParserType type)
 		{
-			// For the listed types, registered resolvers are skipped.
+			// For the listed types, registered resolvers are skipped; a type nothing registered for
+			// has none (the provider gives null).
 			if (!IsTypedObjectResolverOverwritable(type))
 			{
-				foreach (TypedObjectResolver resolver in DataTypeProvider.GetTypedObjectResolvers(type))
+				foreach (TypedObjectResolver resolver in DataTypeProvider.GetTypedObjectResolvers(type) ?? new TypedObjectResolver[0])
 				{
 					yield return resolver;
 				}

@@ -41,6 +41,11 @@ namespace Jalnora.Common.Language.ParserV2
 		public int Offset { get; private set; }
 
 		/// <summary>
+		/// The blanks, line ends and comments after the word, up to the next one; null for none.
+		/// </summary>
+		public string Trailing { get; set; }
+
+		/// <summary>
 		/// A name that is this keyword, ignoring case.
 		/// </summary>
 		public bool Is(string keyword)
@@ -61,7 +66,9 @@ namespace Jalnora.Common.Language.ParserV2
 
 	/// <summary>
 	/// Splits the lines of a buffer into words. Comments (// to the end of the line, /* ... */)
-	/// and blanks are dropped; every line end is kept, since a command ends with its line.
+	/// and blanks are no words: each word keeps those after it as its Trailing text (those before
+	/// the first word are Leading), so the source can be written back as it was; every line end
+	/// is kept, since a command ends with its line.
 	/// Names may hold dots between their parts only as separate symbols; strings are quoted with
 	/// ' or " and keep their quotes.
 	/// </summary>
@@ -78,6 +85,27 @@ namespace Jalnora.Common.Language.ParserV2
 
 		public IList<SourceToken> Tokens { get { return m_Tokens; } }
 
+		/// <summary>
+		/// The blanks, line ends and comments before the first word; null for none.
+		/// </summary>
+		public string Leading { get; private set; }
+
+		readonly StringBuilder m_Blanks = new StringBuilder();
+		SourceToken m_LastWord;
+
+		/// <summary>
+		/// Hands the blanks read since the last word to it (or to Leading).
+		/// </summary>
+		void EndBlanks()
+		{
+			string blanks = m_Blanks.Length > 0 ? m_Blanks.ToString() : null;
+			m_Blanks.Length = 0;
+			if (m_LastWord != null)
+				m_LastWord.Trailing = blanks;
+			else
+				Leading = blanks;
+		}
+
 		void Read(IEnumerable<string> lines)
 		{
 			int row = 0;
@@ -85,6 +113,8 @@ namespace Jalnora.Common.Language.ParserV2
 			bool inComment = false;
 			foreach (string rawLine in lines)
 			{
+				if (row > 0)
+					m_Blanks.Append("\r\n");
 				row++;
 				string line = rawLine.TrimEnd('\r', '\n');
 				int i = 0;
@@ -94,14 +124,15 @@ namespace Jalnora.Common.Language.ParserV2
 					if (inComment)
 					{
 						int end = line.IndexOf("*/", i, StringComparison.Ordinal);
-						if (end < 0) { i = line.Length; break; }
+						if (end < 0) { m_Blanks.Append(line, i, line.Length - i); i = line.Length; break; }
+						m_Blanks.Append(line, i, end + 2 - i);
 						i = end + 2;
 						inComment = false;
 						continue;
 					}
-					if (char.IsWhiteSpace(c)) { i++; continue; }
-					if (c == '/' && i + 1 < line.Length && line[i + 1] == '/') break;
-					if (c == '/' && i + 1 < line.Length && line[i + 1] == '*') { inComment = true; i += 2; continue; }
+					if (char.IsWhiteSpace(c)) { m_Blanks.Append(c); i++; continue; }
+					if (c == '/' && i + 1 < line.Length && line[i + 1] == '/') { m_Blanks.Append(line, i, line.Length - i); break; }
+					if (c == '/' && i + 1 < line.Length && line[i + 1] == '*') { m_Blanks.Append("/*"); inComment = true; i += 2; continue; }
 
 					int start = i;
 					if (char.IsLetter(c) || c == '_')
@@ -158,12 +189,15 @@ namespace Jalnora.Common.Language.ParserV2
 				// The buffer ends every line with "\r\n".
 				offset += line.Length + 2;
 			}
+			EndBlanks();
 			m_Tokens.Add(new SourceToken(SourceTokenKind.EndOfSource, string.Empty, row + 1, 1, offset));
 		}
 
 		void Add(SourceTokenKind kind, string line, int start, int end, int row, int offset)
 		{
-			m_Tokens.Add(new SourceToken(kind, line.Substring(start, end - start), row, start + 1, offset + start));
+			EndBlanks();
+			m_LastWord = new SourceToken(kind, line.Substring(start, end - start), row, start + 1, offset + start);
+			m_Tokens.Add(m_LastWord);
 		}
 	}
 }

@@ -31,6 +31,7 @@ namespace Jalnora.Common.Language.ParserV2
 		const int NoToken = -1;
 
 		readonly IList<SourceToken> m_Tokens;
+		readonly string m_Leading;
 		readonly ParserType m_Type;
 		readonly OutputMessages m_Messages;
 		readonly Func<int, string, string> m_Restore;
@@ -43,7 +44,9 @@ namespace Jalnora.Common.Language.ParserV2
 
 		public SourceParser(IEnumerable<string> lines, ParserType type, OutputMessages messages, Func<int, string, string> restore)
 		{
-			m_Tokens = new SourceLexer(lines).Tokens;
+			SourceLexer lexer = new SourceLexer(lines);
+			m_Tokens = lexer.Tokens;
+			m_Leading = lexer.Leading;
 			m_Type = type;
 			m_Messages = messages;
 			m_Restore = restore;
@@ -54,9 +57,19 @@ namespace Jalnora.Common.Language.ParserV2
 		SourceToken Next { get { return m_Tokens[Math.Min(m_Position + 1, m_Tokens.Count - 1)]; } }
 
 		/// <summary>
-		/// The nodes of the source; null when the buffer type has no grammar here.
+		/// The nodes of the source; null when the buffer type has no grammar here. The blanks and
+		/// comments before the first word are a Blank node first in the list; those after a word
+		/// are its Blanks.
 		/// </summary>
 		public ObjectBaseCollection Parse()
+		{
+			ObjectBaseCollection nodes = ParseNodes();
+			if (nodes != null && m_Leading != null)
+				nodes.Insert(0, new Blank { Text = m_Leading, Row = 1, CharPosition = 1, Token = (int)TokensIds.BLANK });
+			return nodes;
+		}
+
+		ObjectBaseCollection ParseNodes()
 		{
 			switch (m_Type)
 			{
@@ -570,10 +583,11 @@ namespace Jalnora.Common.Language.ParserV2
 				if (Current.Kind != SourceTokenKind.Name || !Next.IsSymbol("]"))
 					throw Fail(Current, Messages.FormatSRC0054_UnexpectedExpression(Current.Text));
 				SourceToken name = Take();
-				Take();
+				SourceToken close = Take();
 				Directive directive = new Directive();
 				FillWord(directive, open, NoToken);
 				directive.Text = "[" + name.Text + "]";
+				directive.Blanks = Blanks(close);
 				block.Directives.Add(directive);
 				SkipLineEnds();
 			}
@@ -779,7 +793,8 @@ namespace Jalnora.Common.Language.ParserV2
 		}
 
 		/// <summary>
-		/// Members after a dot: target.Property or target.Method(arguments).
+		/// Members after a dot: target.Property or target.Method(arguments), a method being a function
+		/// node that the validation resolves on its target's class.
 		/// </summary>
 		ObjectBase ParseMember(ObjectBase target)
 		{
@@ -794,7 +809,7 @@ namespace Jalnora.Common.Language.ParserV2
 					throw Fail(Current, Messages.SRC0069_ExpectingPEMAfterDot);
 				SourceToken name = Take();
 				if (Current.IsSymbol("("))
-					pem.PEMExpression = Call(new Method(), name);
+					pem.PEMExpression = Call(new Function(), name);
 				else
 					pem.PEMExpression = Word<Property>(name);
 				target = pem;
@@ -834,10 +849,12 @@ namespace Jalnora.Common.Language.ParserV2
 					}
 					if (token.IsSymbol("!") && Next.Kind == SourceTokenKind.String)
 					{
-						// !"text": a string that is not translated.
+						// !"text": a string that is not translated; its text holds the ! too.
 						Take();
 						StringConstantNoTranslatable constant = new StringConstantNoTranslatable();
 						FillWord(constant, Take(), (int)TokensIds.TEXT);
+						constant.Text = token.Text + constant.Text;
+						constant.CharPosition = token.Char;
 						return constant;
 					}
 					break;
@@ -901,7 +918,9 @@ namespace Jalnora.Common.Language.ParserV2
 				prefix.Name = Reserved<WordCommand>(word, TokensIds.PREFIX);
 				SetPosition(prefix, word, TokensIds.PREFIX);
 				// The prefix's name holds its colon (in:); its one parameter is the expression.
-				((Word)prefix.Name).Text += Take().Text;
+				SourceToken colon = Take();
+				((WordCommand)prefix.Name).Text += colon.Text;
+				((WordCommand)prefix.Name).Blanks = Blanks(colon);
 				prefix.Parameters = new ObjectBaseCollection { ParseExpression() };
 				return prefix;
 			}
@@ -938,6 +957,19 @@ namespace Jalnora.Common.Language.ParserV2
 			word.Row = token.Row;
 			word.CharPosition = token.Char;
 			word.Token = id;
+			if (word is WordWithBlanks)
+				((WordWithBlanks)word).Blanks = Blanks(token);
+		}
+
+		/// <summary>
+		/// The blanks, line ends and comments after a word, as the Blank node its Blanks hold;
+		/// null for none.
+		/// </summary>
+		static Blank Blanks(SourceToken token)
+		{
+			if (token.Trailing == null)
+				return null;
+			return new Blank { Text = token.Trailing, Row = token.Row, CharPosition = token.Char + token.Text.Length, Token = (int)TokensIds.BLANK };
 		}
 
 		T Word<T>(SourceToken token) where T : Word, new()
@@ -958,15 +990,21 @@ namespace Jalnora.Common.Language.ParserV2
 		{
 			EventName name = new EventName();
 			FillWord(name, first, NoToken);
+			SourceToken last = first;
 			// A control's event (Button1.Click) is one name.
 			while (Current.IsSymbol(".") && Next.Kind == SourceTokenKind.Name)
 			{
 				Take();
-				name.Text += "." + Take().Text;
+				last = Take();
+				name.Text += "." + last.Text;
 			}
 			// So is an event of several words (After Trn).
 			while (Current.Kind == SourceTokenKind.Name)
-				name.Text += " " + Take().Text;
+			{
+				last = Take();
+				name.Text += " " + last.Text;
+			}
+			name.Blanks = Blanks(last);
 			return name;
 		}
 
@@ -997,6 +1035,7 @@ namespace Jalnora.Common.Language.ParserV2
 			symbol.Text = token.Text;
 			symbol.Row = token.Row;
 			symbol.CharPosition = token.Char;
+			symbol.Blanks = Blanks(token);
 			return symbol;
 		}
 

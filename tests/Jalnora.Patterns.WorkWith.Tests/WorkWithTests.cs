@@ -112,10 +112,13 @@ namespace Jalnora.Patterns.WorkWith.Tests
 		}
 
 		/// <summary>
-		/// Applying the instance saves it and the objects its definition lists for its elements,
-		/// named as the settings give; applied again after the settings name the selection
-		/// otherwise, the selection is renamed. The instance leaves the transaction's rules and
-		/// events alone ("Do not update").
+		/// Applying the instance with its default ("Apply WW Style") saves it, the objects its
+		/// definition lists for its elements, named as the settings give, and the transaction with
+		/// the rules and events the pattern writes into it (validated by the language); applied
+		/// again after the settings name the selection otherwise, the selection is renamed and so is
+		/// its call in the transaction's events, the generated blocks being found again by their
+		/// markers in the source read back. An event calling a mode the language does not have is
+		/// still refused.
 		/// </summary>
 		[Fact]
 		public void ApplyingTheInstanceSavesTheObjectsItGeneratesAndAgainAfterTheSettingsChangeRenamesThem()
@@ -138,14 +141,17 @@ namespace Jalnora.Patterns.WorkWith.Tests
 		{
 			Transaction transaction = Customer(model);
 			transaction.Save();
+			TransactionContext(model);
 			PatternInstance instance = PatternVirtualPartItem.ItemsOf(transaction).Single(item => item.Pattern == WorkWithPattern.Definition).PatternInstance;
-			WorkWithInstance workWith = WorkWithInstance.Load(instance);
-			workWith.UpdateTransaction = "Do not update";
-			workWith.SaveTo(instance);
 
 			Assert.True(PatternEngine.ApplyPattern(instance, new ApplySettings()));
 			Assert.NotNull(WebPanel.Get(model, "WorkWithCustomer"));
 			Assert.NotNull(WebPanel.Get(model, "ViewCustomer"));
+			transaction = Transaction.Get(model, "Customer");
+			Assert.Contains("parm(in:&Mode, in:&CustomerId);", transaction.Rules.Source);
+			Assert.Contains("If (&Mode = TrnMode.Insert)", transaction.Events.Source);
+			Assert.Contains("ViewCustomer.Call(CustomerId, \"\")", transaction.Events.Source);
+			Assert.Contains("WorkWithCustomer.Call()", transaction.Events.Source);
 
 			PatternSettings settings = PatternSettings.Get(model, WorkWithPattern.Definition);
 			settings.PatternPart.RootElement.Children["Objects"].Attributes.SetPropertyValue("Selection", "List<Object>");
@@ -153,6 +159,32 @@ namespace Jalnora.Patterns.WorkWith.Tests
 			Assert.True(PatternEngine.ApplyPattern(instance, new ApplySettings()));
 			Assert.NotNull(WebPanel.Get(model, "ListCustomer"));
 			Assert.Null(WebPanel.Get(model, "WorkWithCustomer"));
+			transaction = Transaction.Get(model, "Customer");
+			Assert.Contains("ListCustomer.Call()", transaction.Events.Source);
+			Assert.DoesNotContain("WorkWithCustomer", transaction.Events.Source);
+			Assert.Equal(1, CountOf("parm(", transaction.Rules.Source));
+
+			transaction.Events.Source = transaction.Events.Source.Replace("TrnMode.Insert", "TrnMode.Nothing");
+			OutputMessages output = new OutputMessages();
+			Assert.False(transaction.Events.ValidateData(output));
+			Assert.Contains(output, message => message.Text.Contains("SRC0216") && message.Text.Contains("Nothing"));
+		}
+
+		static int CountOf(string text, string source)
+		{
+			return (source.Length - source.Replace(text, string.Empty).Length) / text.Length;
+		}
+
+		/// <summary>
+		/// The structured type the pattern's transaction context variable is of (&amp;TrnContext), which the
+		/// pattern's resources would bring into the KB (the tree has none).
+		/// </summary>
+		static void TransactionContext(KBModel model)
+		{
+			SDT context = new SDT(model) { Name = "TransactionContext", Description = "Transaction Context" };
+			context.SDTStructure.Root.AddItem("TransactionName", eDBType.VARCHAR, 128);
+			context.SDTStructure.Root.AddItem("CallerOnDelete", eDBType.BOOLEAN);
+			context.Save();
 		}
 
 		/// <summary>

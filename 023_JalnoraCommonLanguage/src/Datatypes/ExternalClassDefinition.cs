@@ -132,21 +132,22 @@ namespace Jalnora.Common.Language.Datatypes
 		}
 
 		/// <summary>
-		/// The class's own members of the kind asked for, then its base class's. Static asks for
-		/// the members with the "static" modifier, InstanceMember for the others; any other
-		/// modifier takes both.
+		/// The class's own members of the kind asked for (None and All ask for every kind), then its
+		/// base class's. Static asks for the members with the "static" modifier, InstanceMember for
+		/// the others; any other modifier takes both.
 		/// </summary>
 		public override IEnumerable<IMemberInfo> GetPEMsByType(PEMType type, PEMModifier modifier, PEMFlags flags)
 		{
-			if (type == PEMType.Property || type == PEMType.All)
+			bool every = type == PEMType.None || type == PEMType.All;
+			if (type == PEMType.Property || every)
 				foreach (ExternalPropertyDefinition property in InternalProperties ?? new ExternalPropertyDefinition[0])
 					if (Fits(property.Modifiers, modifier))
 						yield return property;
-			if (type == PEMType.Method || type == PEMType.All)
+			if (type == PEMType.Method || every)
 				foreach (ExternalMethodDefinition method in InternalMethods ?? new ExternalMethodDefinition[0])
 					if (Fits(method.Modifiers, modifier))
 						yield return method;
-			if (type == PEMType.Event || type == PEMType.All)
+			if (type == PEMType.Event || every)
 				foreach (ExternalEventDefinition ev in InternalEvents ?? new ExternalEventDefinition[0])
 					if (Fits(ev.Modifiers, modifier))
 						yield return ev;

@@ -14,8 +14,8 @@ namespace Jalnora.Common.Language.Parser
 		ImageMarker = TokensIds.Item,
 		/// <summary>An external object name, preceded by its object class.</summary>
 		ExtObjRootNameMarker = TokensIds.ItemName,
-		/// <summary>A datatype name.</summary>
-		DomainMarker = TokensIds.StructureTypeReference,
+		/// <summary>A datatype name, kept as the word it is (no object it refers to is stored).</summary>
+		DomainMarker = TokensIds.WORD,
 		/// <summary>A form control name; an identifier that the IsAttribute context turns into an
 		/// attribute identifier.</summary>
 		ControlNameMarker = TokensIds.IDE

@@ -69,8 +69,11 @@ namespace Jalnora.Common.Helpers.Generics
 
         public static T DeserializeFromString(System.Xml.Serialization.XmlSerializer serializer, string xml)
         {
+            // Read by an XmlReader that keeps an element's text even when it is only blanks (a
+            // source's blank tokens), which the serializer's own text reader drops.
             using (StringReader reader = new StringReader(xml))
-                return (T)serializer.Deserialize(reader);
+            using (XmlReader xmlReader = XmlReader.Create(reader))
+                return (T)serializer.Deserialize(xmlReader);
         }
 
         public static void Serialize(T value, string path)
