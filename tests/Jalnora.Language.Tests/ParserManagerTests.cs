@@ -49,6 +49,35 @@ namespace Jalnora.Language.Tests
 			Assert.False(events.Output.HasErrors);
 		}
 
+		/// <summary>
+		/// A source is kept as tokens; their texts give the source back as it was written, with its
+		/// blanks, line ends and comments (a pattern finds its generated blocks again by comment
+		/// markers), a member call and an untranslated string.
+		/// </summary>
+		[Fact]
+		public void TokensGiveTheSourceBackWithItsBlanksAndComments()
+		{
+			string source = "/* Generated [Start] */\r\nEvent Start\r\n\t// the context\r\n\t&TrnContext.FromXml(&WebSession.Get(!\"TrnContext\"))\r\n\r\n"
+				+ "\tIf (&Mode = TrnMode.Insert)\r\n\t\tViewCustomer.Call(CustomerId, \"\")\r\n\tEndif\r\nEndEvent";
+			TextTokens tokens = new TextTokens();
+
+			Assert.True(new ParserManager().Tokenize(tokens, false, new ParserInfo(ParserType.Events), source));
+			Assert.Equal(source, tokens.Text.ToString());
+		}
+
+		class TextTokens : IParserTokenizer
+		{
+			public readonly System.Text.StringBuilder Text = new System.Text.StringBuilder();
+			public void SetContextProperty(string name, object value) { }
+			public bool NormalizeText { get { return false; } }
+			public bool SupportsRedundancy { get { return false; } }
+			public bool SetToken(int nToken, int nRow, int nCol, string sText = null, int nId = 0)
+			{
+				Text.Append(sText);
+				return true;
+			}
+		}
+
 		[Fact]
 		public void MalformedSourceReportsItsError()
 		{
