@@ -85,12 +85,9 @@ namespace GeneXus.Programs
          cleanup();
       }
 
-      public override bool UseBigStack
+      public override bool UseBigStack( )
       {
-         get {
-            return true ;
-         }
-
+         return true ;
       }
 
       /// <summary>

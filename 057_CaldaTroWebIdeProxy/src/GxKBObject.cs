@@ -1,3 +1,4 @@
+using System;
 using System.Collections.Generic;
 using Jalnora.Architecture.Common.Objects;
 using CaldaTro.WebIdeProxy.GxProperties;
@@ -59,6 +60,84 @@ namespace CaldaTro.WebIdeProxy
         public GxKBObject GetVersion(GxKBModel model, GxEntityKey key, int versionId)
         {
             return model.GetVersion(key, versionId);
+        }
+
+        public int Id
+        {
+            get { return m_kbo == null ? 0 : m_kbo.Id; }
+        }
+
+        /// <summary>
+        /// The version of the object this one is (as the history lists them).
+        /// </summary>
+        public int VersionId
+        {
+            get { return m_kbo == null ? 0 : m_kbo.VersionId; }
+        }
+
+        /// <summary>
+        /// When this version of the object was stored.
+        /// </summary>
+        public DateTime Modified
+        {
+            get { return m_kbo == null ? DateTime.MinValue : m_kbo.Timestamp; }
+        }
+
+        /// <summary>
+        /// The user who stored this version of the object.
+        /// </summary>
+        public string User
+        {
+            get { return m_kbo == null ? string.Empty : m_kbo.UserName; }
+        }
+
+        /// <summary>
+        /// The name of the KB version in whose model this version of the object was made.
+        /// </summary>
+        public string CreatedIn
+        {
+            get
+            {
+                if (m_kbo == null)
+                    return string.Empty;
+                foreach (Jalnora.Udm.Framework.Entity version in m_kbo.KB.GetEntitiesByTypeId(m_kbo.Key.Type, m_kbo.Id))
+                {
+                    KBModel model = version.Model as KBModel;
+                    if (version.VersionId == m_kbo.VersionId && model != null && model.KBVersion != null)
+                        return model.KBVersion.Name ?? string.Empty;
+                }
+                return string.Empty;
+            }
+        }
+
+        /// <summary>
+        /// The names of the KB versions whose design model holds this version of the object as its current one
+        /// (a version with no name, as the trunk of a KB made here, is not listed).
+        /// </summary>
+        public string CurrentIn
+        {
+            get
+            {
+                List<string> names = new List<string>();
+                if (m_kbo != null)
+                {
+                    foreach (KBVersion version in KBVersion.GetAll(m_kbo.KB, true))
+                    {
+                        KBObject current = version.ModelVersion.GetDesignModel().Objects.Get(m_kbo.Key);
+                        if (current != null && current.VersionId == m_kbo.VersionId && !string.IsNullOrEmpty(version.Name))
+                            names.Add(version.Name);
+                    }
+                }
+                return string.Join(", ", names);
+            }
+        }
+
+        /// <summary>
+        /// Every stored version of the object, in its model.
+        /// </summary>
+        public List<GxKBObject> GetVersions()
+        {
+            return new GxKBModel(m_kbo.Model).GetVersions(this);
         }
 
         public List<GxKBObjectPart> Parts

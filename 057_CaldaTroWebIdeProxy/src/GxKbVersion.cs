@@ -1,4 +1,6 @@
 using System;
+using System.Collections.Generic;
+using System.Linq;
 using Jalnora.Architecture.Common.Helpers;
 using Jalnora.Architecture.Common.Objects;
 
@@ -38,6 +40,29 @@ namespace CaldaTro.WebIdeProxy
         public bool IsFrozen
         {
             get { return m_version.IsFrozen; }
+        }
+
+        public string Name
+        {
+            get { return m_version.Name; }
+        }
+
+        public bool IsBranch
+        {
+            get { return m_version.IsBranch; }
+        }
+
+        public bool IsBackup
+        {
+            get { return m_version.IsBackup; }
+        }
+
+        /// <summary>
+        /// The versions nested in this one.
+        /// </summary>
+        public List<GxKbVersion> Children
+        {
+            get { return m_version.NestedVersions.Select(v => new GxKbVersion(v)).ToList(); }
         }
 
         public int ParentId

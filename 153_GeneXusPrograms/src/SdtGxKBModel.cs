@@ -77,6 +77,13 @@ namespace GeneXus.Programs
 			return returncollection ;
 		}
 
+		public IGxCollection getenvironmentobjects( )
+		{
+			GxExternalCollection returncollection = new GxExternalCollection( context, "SdtGxEnvironment", "GeneXus.Programs");
+			returncollection.ExternalInstance = ((CaldaTro.WebIdeProxy.GxKBModel)ExternalInstance).GetEnvironmentObjects();
+			return returncollection ;
+		}
+
 		public IGxCollection getallcategories( string gxTp_type )
 		{
 			GxExternalCollection returncollection = new GxExternalCollection( context, "SdtGxKBObject", "GeneXus.Programs");

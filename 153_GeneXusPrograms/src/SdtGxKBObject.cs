@@ -76,6 +76,43 @@ namespace GeneXus.Programs
 			get { return ((CaldaTro.WebIdeProxy.GxKBObject)ExternalInstance).IsNull; }
 		}
 
+		public int gxTpr_Id
+		{
+			get { return ((CaldaTro.WebIdeProxy.GxKBObject)ExternalInstance).Id; }
+		}
+
+		public int gxTpr_Versionid
+		{
+			get { return ((CaldaTro.WebIdeProxy.GxKBObject)ExternalInstance).VersionId; }
+		}
+
+		public DateTime gxTpr_Modified
+		{
+			get { return ((CaldaTro.WebIdeProxy.GxKBObject)ExternalInstance).Modified; }
+		}
+
+		public string gxTpr_User
+		{
+			get { return ((CaldaTro.WebIdeProxy.GxKBObject)ExternalInstance).User; }
+		}
+
+		public string gxTpr_Createdin
+		{
+			get { return ((CaldaTro.WebIdeProxy.GxKBObject)ExternalInstance).CreatedIn; }
+		}
+
+		public string gxTpr_Currentin
+		{
+			get { return ((CaldaTro.WebIdeProxy.GxKBObject)ExternalInstance).CurrentIn; }
+		}
+
+		public IGxCollection getversions( )
+		{
+			GxExternalCollection returncollection = new GxExternalCollection( context, "SdtGxKBObject", "GeneXus.Programs");
+			returncollection.ExternalInstance = ((CaldaTro.WebIdeProxy.GxKBObject)ExternalInstance).GetVersions();
+			return returncollection ;
+		}
+
 		public SdtGxKBObject get( SdtGxKBModel gxTp_model ,
 		                          SdtGxEntityKey gxTp_key )
 		{

@@ -48,6 +48,32 @@ namespace GeneXus.Programs
 			}
 		}
 
+		public string gxTpr_Name
+		{
+			get { return ((CaldaTro.WebIdeProxy.GxKbVersion)ExternalInstance).Name; }
+		}
+
+		public bool gxTpr_Isbranch
+		{
+			get { return ((CaldaTro.WebIdeProxy.GxKbVersion)ExternalInstance).IsBranch; }
+		}
+
+		public bool gxTpr_Isbackup
+		{
+			get { return ((CaldaTro.WebIdeProxy.GxKbVersion)ExternalInstance).IsBackup; }
+		}
+
+		[ObjectCollection(ItemType=typeof( SdtGxKbVersion ))]
+		public IGxCollection gxTpr_Children
+		{
+			get
+			{
+				GxExternalCollection returncollection = new GxExternalCollection( context, "SdtGxKbVersion", "GeneXus.Programs");
+				returncollection.ExternalInstance = ((CaldaTro.WebIdeProxy.GxKbVersion)ExternalInstance).Children;
+				return returncollection ;
+			}
+		}
+
 		public bool gxTpr_Isfrozen
 		{
 			get { return ((CaldaTro.WebIdeProxy.GxKbVersion)ExternalInstance).IsFrozen; }

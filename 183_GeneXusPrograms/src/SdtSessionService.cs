@@ -38,6 +38,13 @@ namespace GeneXus.Programs
 			((CaldaTro.WebIdeProxy.Services.SessionService)ExternalInstance).RegisterSession((CaldaTro.WebIdeProxy.GxContext)gxTp_context.ExternalInstance);
 		}
 
+		public SdtGxContext getcontext1( string gxTp_sessionId )
+		{
+			SdtGxContext returngetcontext1 = new SdtGxContext(context);
+			returngetcontext1.ExternalInstance = ((CaldaTro.WebIdeProxy.Services.SessionService)ExternalInstance).GetContext(gxTp_sessionId);
+			return returngetcontext1 ;
+		}
+
 		#region ExternalInstance
 		public object ExternalInstance
 		{

@@ -110,6 +110,44 @@ namespace CaldaTro.WebIdeProxy.Helpers
             }
         }
 
+
+        /// <summary>
+        /// Sube archivos al server, a la carpeta path junto a la aplicacion (como ..\Uploads);
+        /// los que sube la pagina de licencias (caller "AuthorizeFromFile") son la licencia y se
+        /// entregan a su autorizacion.
+        /// </summary>
+        public void ProcessRequest(HttpRequest request, string path, string caller)
+        {
+            if (request.Files.Count > 0)
+            {
+                string uploadsDir = Path.Combine(Path.Combine(request.PhysicalApplicationPath, ".."), path);
+                if (!Directory.Exists(uploadsDir))
+                {
+                    Directory.CreateDirectory(uploadsDir);
+                }
+                for (int i = 0; i < request.Files.Count; i++)
+                {
+                    HttpPostedFile postedFile = request.Files[i];
+                    if (postedFile.ContentLength > 0)
+                    {
+                        string postedName = Path.GetFileName(postedFile.FileName);
+
+                        FilesUpload file = new FilesUpload();
+                        file.filename = postedName.ToLower();
+                        file.path = uploadsDir;
+                        _uploadedfiles.Add(file);
+
+                        string fileWithPath = Path.Combine(uploadsDir, postedName);
+                        postedFile.SaveAs(fileWithPath);
+
+                        if (caller == "AuthorizeFromFile")
+                        {
+                            ProtectionHelper.AuthorizeFromFile(File.ReadAllText(fileWithPath));
+                        }
+                    }
+                }
+            }
+        }
         
         /// <summary>
         /// Baja el servidor

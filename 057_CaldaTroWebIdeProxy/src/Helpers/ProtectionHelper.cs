@@ -58,6 +58,15 @@ namespace CaldaTro.WebIdeProxy.Helpers
             return BLManager.Instance.Authorize(key);
 		}
 
+		/// <summary>
+		/// Authorizes with the licence data of a licence file (uploaded through the licence page):
+		/// the data is handed to Authorize as its key; the answer is Authorize's error code.
+		/// </summary>
+		public static int AuthorizeFromFile(string licenseData)
+		{
+			return Authorize(licenseData);
+		}
+
 		public static string GetErrorText(int errCode)
 		{
             return BLManager.Instance.GetErrorText(errCode);
