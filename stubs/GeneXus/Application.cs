@@ -184,7 +184,7 @@ namespace GeneXus.Application
 	}
 
 	/// <summary>The messages a program or business component collected.</summary>
-	public class msglist : IEnumerable
+	public partial class msglist : IEnumerable
 	{
 		readonly List<msgitem> items = new List<msgitem>();
 
@@ -207,7 +207,7 @@ namespace GeneXus.Application
 	}
 
 	/// <summary>Date and time building and formatting in the local format.</summary>
-	public class LocalUtil
+	public partial class LocalUtil
 	{
 		public DateTime YMDHMSToT(int year, int month, int day, int hour, int minute, int second)
 		{

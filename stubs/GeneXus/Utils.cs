@@ -297,7 +297,7 @@ namespace GeneXus.Metadata
 	using System.Reflection;
 
 	/// <summary>Finds a class by name: in the named assembly (beside the program) or among those loaded.</summary>
-	public static class ClassLoader
+	public static partial class ClassLoader
 	{
 		public static Type FindType(string assemblyName, string className)
 		{

@@ -191,7 +191,7 @@ namespace GeneXus.Http
 	/// The values a program assigns for the page's script in an ajax request: each SDT assigned under its name,
 	/// in its JSON form (the last assignment of a name wins).
 	/// </summary>
-	public class HttpAjaxContext
+	public partial class HttpAjaxContext
 	{
 		readonly System.Collections.Generic.Dictionary<string, string> values = new System.Collections.Generic.Dictionary<string, string>();
 
