@@ -38,6 +38,16 @@ namespace GeneXus.Programs
 			get { return global::Jalnora.Common.GAMInterop.GAMInterop.IsSecureServer; }
 		}
 
+		public string gxTpr_Localauthname
+		{
+			get { return global::Jalnora.Common.GAMInterop.GAMInterop.LocalAuthName; }
+		}
+
+		public bool hasrssenabled( )
+		{
+			return global::Jalnora.Common.GAMInterop.GAMInterop.HasRssEnabled();
+		}
+
 		#region ExternalInstance
 		public object ExternalInstance
 		{

@@ -40,6 +40,13 @@ namespace GeneXus.Programs
 			return global::Jalnora.Common.GAMInterop.GAMUserInterop.UserHasPermission(gxTp_userLogin, gxTp_appName, gxTp_permissionName);
 		}
 
+		public SdtGAMUser getuserbyname2( string gxTp_UserName )
+		{
+			SdtGAMUser user = new SdtGAMUser(context);
+			user.ExternalInstance = global::Jalnora.Common.GAMInterop.GAMUserInterop.GetUserByName2(gxTp_UserName);
+			return user;
+		}
+
 		#region ExternalInstance
 		public object ExternalInstance
 		{

@@ -43,6 +43,26 @@ namespace GeneXus.Programs
 			get { return global::Jalnora.Common.Security.GXPermissions.KnowledgeBaseEditDocumentation; }
 		}
 
+		public string gxTpr_Servermanagesecurity
+		{
+			get { return global::Jalnora.Common.Security.GXPermissions.ServerManageSecurity; }
+		}
+
+		public string gxTpr_Knowledgebasemanagesecurity
+		{
+			get { return global::Jalnora.Common.Security.GXPermissions.KnowledgeBaseManageSecurity; }
+		}
+
+		public string gxTpr_Knowledgebaseviewdocumentation
+		{
+			get { return global::Jalnora.Common.Security.GXPermissions.KnowledgeBaseViewDocumentation; }
+		}
+
+		public string gxTpr_Knowledgebasemanagelocks
+		{
+			get { return global::Jalnora.Common.Security.GXPermissions.KnowledgeBaseManageLocks; }
+		}
+
 		#region ExternalInstance
 		public object ExternalInstance
 		{

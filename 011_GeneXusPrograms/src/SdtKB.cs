@@ -66,6 +66,11 @@ namespace GeneXus.Programs
 			return returngetversion ;
 		}
 
+		public string getcollaborationmodel( )
+		{
+			return ((CaldaTro.WebIdeProxy.KB)ExternalInstance).GetCollaborationModel();
+		}
+
 		#region ExternalInstance
 		public object ExternalInstance
 		{

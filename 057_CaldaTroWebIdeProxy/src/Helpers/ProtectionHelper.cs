@@ -83,6 +83,64 @@ namespace CaldaTro.WebIdeProxy.Helpers
             get { return BLManager.Instance.GetAllLicenseInformation.Select((info) => { return new ProtectionInfo(info); }); }
         }
 
+        /// <summary>
+        /// The licence of an earlier version of the product (one the upgrade replaces); not authorized when
+        /// there is none.
+        /// </summary>
+        public static ProtectionInfo GetLegacyLicenseInformation
+        {
+            get { return new ProtectionInfo(LegacyLicense() ?? new LicenseInfo()); }
+        }
+
+        /// <summary>Authorizes each key of a licence file (GXAuthorize ... License elements); the first failure's code, else 0.</summary>
+        public static int AuthorizeFromFile(string xmlData)
+        {
+            XmlDocument doc = new XmlDocument();
+            doc.LoadXml(xmlData);
+            int result = -1;
+            foreach (XmlNode key in doc.SelectNodes("//License"))
+            {
+                result = Authorize(key.InnerText.Trim());
+                if (result != 0)
+                    break;
+            }
+            return result;
+        }
+
+        /// <summary>Authorizes from the newest licence file uploaded to the site's License folder (-1 when there is none).</summary>
+        public static int AuthorizeFromFile2()
+        {
+            DirectoryInfo folder = new DirectoryInfo(Path.Combine(PathHelper.WebStartupPath, "..\\License"));
+            FileInfo file = folder.Exists ? folder.GetFiles().OrderByDescending(f => f.LastWriteTimeUtc).FirstOrDefault() : null;
+            return file == null ? -1 : AuthorizeFromFile(File.ReadAllText(file.FullName));
+        }
+
+        /// <summary>The upgrade code of the earlier version's licence: 0 with the code, -1 when there is no such licence.</summary>
+        public static int RegisterUpgrades(out string upgradeCode)
+        {
+            LicenseInfo info = LegacyLicense();
+            upgradeCode = info == null ? "" : info.UpgradeCode ?? "";
+            return info == null ? -1 : 0;
+        }
+
+        /// <summary>The upgrade request for the licence site: the user, password and the earlier licence's product with its upgrade code.</summary>
+        public static string GetXmlData(string user, string password, string upgradeCode)
+        {
+            LicenseInfo info = LegacyLicense() ?? new LicenseInfo();
+            info.UpgradeCode = upgradeCode;
+            return AuthorizationHelper.GetXmlData("GXAuthorize", null, (xw) =>
+            {
+                xw.WriteElementString("User", user);
+                xw.WriteElementString("Password", password);
+                AuthorizationHelper.AddProductToXml(xw, info, AddProduct.SiteCode | AddProduct.UpgradeCode);
+            });
+        }
+
+        private static LicenseInfo LegacyLicense()
+        {
+            return BLManager.Instance.GetAllLicenseInformation.FirstOrDefault(info => info.IsLegacy);
+        }
+
         public static int Uninstall(out string uninstallCode)
         {
             return MainUninstall(1, 0, out uninstallCode);
