@@ -252,7 +252,7 @@ namespace Jalnora.Common.Helpers.IO
                     // CodeBase is a file URI; stripping the scheme and the last two segments gives
                     // the folder above the one holding this assembly.
                     string webLocation = Assembly.GetExecutingAssembly().CodeBase;
-                    webLocation = webLocation.Replace("file:///", "");
+                    webLocation = webLocation.Replace("file:///", Path.DirectorySeparatorChar == '/' ? "/" : "");
 
                     //remove assembly name
                     int last = webLocation.LastIndexOf("/");
