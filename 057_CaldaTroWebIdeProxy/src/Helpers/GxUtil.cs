@@ -112,9 +112,9 @@ namespace CaldaTro.WebIdeProxy.Helpers
 
 
         /// <summary>
-        /// Sube archivos al server, a la carpeta path junto a la aplicacion (como ..\Uploads);
-        /// los que sube la pagina de licencias (caller "AuthorizeFromFile") son la licencia y se
-        /// entregan a su autorizacion.
+        /// Sube archivos al server, a la carpeta path junto a la aplicacion (como ..\Uploads).
+        /// La pagina de licencias (caller "AuthorizeFromFile", carpeta License) autoriza despues
+        /// con el archivo subido (ProtectionHelper.AuthorizeFromFile2).
         /// </summary>
         public void ProcessRequest(HttpRequest request, string path, string caller)
         {
@@ -139,11 +139,6 @@ namespace CaldaTro.WebIdeProxy.Helpers
 
                         string fileWithPath = Path.Combine(uploadsDir, postedName);
                         postedFile.SaveAs(fileWithPath);
-
-                        if (caller == "AuthorizeFromFile")
-                        {
-                            ProtectionHelper.AuthorizeFromFile(File.ReadAllText(fileWithPath));
-                        }
                     }
                 }
             }
