@@ -48,14 +48,24 @@ namespace GeneXus.Programs
 			get { return global::Jalnora.Common.Security.GXPermissions.ServerManageSecurity; }
 		}
 
-		public string gxTpr_Knowledgebasemanagesecurity
+		public string gxTpr_Servermanageusercontrols
 		{
-			get { return global::Jalnora.Common.Security.GXPermissions.KnowledgeBaseManageSecurity; }
+			get { return global::Jalnora.Common.Security.GXPermissions.ServerManageUserControls; }
+		}
+
+		public string gxTpr_Servermanagepatterns
+		{
+			get { return global::Jalnora.Common.Security.GXPermissions.ServerManagePatterns; }
 		}
 
 		public string gxTpr_Knowledgebaseviewdocumentation
 		{
 			get { return global::Jalnora.Common.Security.GXPermissions.KnowledgeBaseViewDocumentation; }
+		}
+
+		public string gxTpr_Knowledgebasemanagesecurity
+		{
+			get { return global::Jalnora.Common.Security.GXPermissions.KnowledgeBaseManageSecurity; }
 		}
 
 		public string gxTpr_Knowledgebasemanagelocks
