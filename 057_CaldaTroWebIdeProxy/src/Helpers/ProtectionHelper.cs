@@ -58,6 +58,15 @@ namespace CaldaTro.WebIdeProxy.Helpers
             return BLManager.Instance.Authorize(key);
 		}
 
+		/// <summary>
+		/// Authorizes with the licence data of a licence file (uploaded through the licence page):
+		/// the data is handed to Authorize as its key; the answer is Authorize's error code.
+		/// </summary>
+		public static int AuthorizeFromFile(string licenseData)
+		{
+			return Authorize(licenseData);
+		}
+
 		public static string GetErrorText(int errCode)
 		{
             return BLManager.Instance.GetErrorText(errCode);
@@ -90,21 +99,6 @@ namespace CaldaTro.WebIdeProxy.Helpers
         public static ProtectionInfo GetLegacyLicenseInformation
         {
             get { return new ProtectionInfo(LegacyLicense() ?? new LicenseInfo()); }
-        }
-
-        /// <summary>Authorizes each key of a licence file (GXAuthorize ... License elements); the first failure's code, else 0.</summary>
-        public static int AuthorizeFromFile(string xmlData)
-        {
-            XmlDocument doc = new XmlDocument();
-            doc.LoadXml(xmlData);
-            int result = -1;
-            foreach (XmlNode key in doc.SelectNodes("//License"))
-            {
-                result = Authorize(key.InnerText.Trim());
-                if (result != 0)
-                    break;
-            }
-            return result;
         }
 
         /// <summary>Authorizes from the newest licence file uploaded to the site's License folder (-1 when there is none).</summary>
