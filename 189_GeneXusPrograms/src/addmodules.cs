@@ -5,8 +5,10 @@ using GeneXus.Procedure;
 using GeneXus.Utils;
 namespace GeneXus.Programs {
    /// <summary>
-   /// Lets the modules of the server add their tabs to the master page's tab bar (the tabs are handed by
-   /// reference). No module of the web IDE is in any file of this build, so the tabs stay as they are.
+   /// Adds the tabs of the server's modules (the KB facade's ModulesManager, Modules.xml beside the site) to the
+   /// master page's tab bar, handed by reference: each enabled module that shows a tab panel gets a tab with
+   /// its text, linked to the module component page with the module's id, which is also the tab's code (the
+   /// master page takes the module component's query string as the current program when it picks the tab).
    /// </summary>
    public class addmodules : GXProcedure
    {
@@ -38,6 +40,17 @@ namespace GeneXus.Programs {
 
       private void executePrivate( )
       {
+         foreach ( CaldaTro.WebIdeProxy.Services.ServerModule module in CaldaTro.WebIdeProxy.Services.ModulesManager.ServerModules.Modules )
+         {
+            if ( module.Enabled && module.ShowTabPanel )
+            {
+               AV9tab = new SdtTabData_TabDataItem(context);
+               AV9tab.gxTpr_Code = module.Id.ToString();
+               AV9tab.gxTpr_Description = module.TabPanelText;
+               AV9tab.gxTpr_Link = context.convertURL("modulecomponent.aspx") + "?" + module.Id.ToString();
+               AV8tabs.Add(AV9tab, 0);
+            }
+         }
          cleanup();
       }
 
@@ -58,6 +71,7 @@ namespace GeneXus.Programs {
 
       [ObjectCollection(ItemType=typeof( SdtTabData_TabDataItem ))]
       private IGxCollection AV8tabs ;
+      private SdtTabData_TabDataItem AV9tab ;
    }
 
 }
