@@ -25,10 +25,10 @@ namespace GeneXus.Application
 
 	public partial class GxContext
 	{
-		/// <summary>Whether the request was sent by a page's script (header X-Requested-With: XMLHttpRequest).</summary>
+		/// <summary>Whether the request was sent by a page's script (header X-Requested-With: XMLHttpRequest, or an event of its script).</summary>
 		public bool isAjaxRequest()
 		{
-			return Web != null && string.Equals(Web.Request.Headers["X-Requested-With"], "XMLHttpRequest", StringComparison.OrdinalIgnoreCase);
+			return Web != null && (string.Equals(Web.Request.Headers["X-Requested-With"], "XMLHttpRequest", StringComparison.OrdinalIgnoreCase) || IsAjaxEventRequest);
 		}
 	}
 }

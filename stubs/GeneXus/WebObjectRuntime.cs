@@ -22,7 +22,6 @@ namespace GeneXus.Http
 	public abstract partial class GXHttpHandler
 	{
 		bool ajaxCallMode;
-		bool ajaxEventMode;
 		bool jsOutputEnabled = true;
 		protected bool isStatic;
 
@@ -73,9 +72,8 @@ namespace GeneXus.Http
 		public bool isAjaxCallMode() { return ajaxCallMode; }
 		public void setAjaxCallMode() { ajaxCallMode = true; }
 
-		/// <summary>The request is an event sent by the page's script (gxajaxEvt): answered as an ajax call.</summary>
-		public void setAjaxEventMode() { ajaxEventMode = true; }
-		public bool isAjaxEventMode() { return ajaxEventMode; }
+		/// <summary>The request is an event sent by the page's script (gxajaxEvt): it is answered as an ajax request.</summary>
+		public void setAjaxEventMode() { context.SetAjaxEventRequest(); }
 
 		public void enableOutput() { context.SetOutputEnabled(true); }
 		public void disableOutput() { context.SetOutputEnabled(false); }
@@ -223,12 +221,10 @@ namespace GeneXus.Http
 	/// </summary>
 	public abstract class GXWebComponent : GXHttpHandler
 	{
-		bool justCreated;
+		/// <summary>Whether the component was created in this request (drawn whole rather than updated).</summary>
+		protected bool justCreated;
 
 		public string Name { get; set; } = "";
-
-		/// <summary>Whether the component was created in this request (drawn whole rather than updated).</summary>
-		public bool isJustCreated() { return justCreated; }
 
 		public virtual void ComponentInit()
 		{
@@ -517,6 +513,7 @@ namespace GeneXus.Application
 		short wbHandled { get; set; }
 		short wbGlbDoneStart { get; set; }
 		void SetOutputEnabled(bool enabled);
+		void SetAjaxEventRequest();
 		void WriteHtmlText(string text);
 		void WriteHtmlTextNl(string text);
 		void SendWebValue(string text);
@@ -551,6 +548,7 @@ namespace GeneXus.Application
 		{
 			public bool Enabled = true;
 			public bool Wrapped;
+			public bool AjaxEvent;
 			public readonly HashSet<string> Sources = new HashSet<string>(StringComparer.OrdinalIgnoreCase);
 		}
 
@@ -590,6 +588,11 @@ namespace GeneXus.Application
 		}
 
 		public void SetOutputEnabled(bool enabled) { Output.Enabled = enabled; }
+
+		/// <summary>Marks the request as an event of the page's script (isAjaxRequest).</summary>
+		public void SetAjaxEventRequest() { Output.AjaxEvent = true; }
+
+		bool IsAjaxEventRequest => Output.AjaxEvent;
 
 		/// <summary>Writes HTML to the request's response (nothing while output is disabled).</summary>
 		public void WriteHtmlText(string text)
