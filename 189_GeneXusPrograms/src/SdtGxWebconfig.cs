@@ -24,7 +24,7 @@ namespace GeneXus.Programs
 		/// <summary>The setting's value; "" when the site has none.</summary>
 		public string getproperty( string gxTp_name )
 		{
-			return GeneXus.Configuration.Config.GetValue(gxTp_name) ?? "";
+			return System.Configuration.ConfigurationManager.AppSettings[gxTp_name] ?? "";
 		}
 
 		/// <summary>Whether the setting is "true".</summary>
