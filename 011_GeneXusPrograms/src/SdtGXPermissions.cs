@@ -58,14 +58,14 @@ namespace GeneXus.Programs
 			get { return global::Jalnora.Common.Security.GXPermissions.ServerManagePatterns; }
 		}
 
-		public string gxTpr_Knowledgebaseviewdocumentation
-		{
-			get { return global::Jalnora.Common.Security.GXPermissions.KnowledgeBaseViewDocumentation; }
-		}
-
 		public string gxTpr_Knowledgebasemanagesecurity
 		{
 			get { return global::Jalnora.Common.Security.GXPermissions.KnowledgeBaseManageSecurity; }
+		}
+
+		public string gxTpr_Knowledgebaseviewdocumentation
+		{
+			get { return global::Jalnora.Common.Security.GXPermissions.KnowledgeBaseViewDocumentation; }
 		}
 
 		public string gxTpr_Knowledgebasemanagelocks

@@ -31,7 +31,7 @@ namespace WebIde.Tests
 			}
 		}
 
-		/// <summary>The licence page's upload: the licence file is saved in the folder named, beside the site, and handed to the licence's authorization.</summary>
+		/// <summary>The licence page's upload: the licence file is saved in the folder named, beside the site, where the page then authorizes from it.</summary>
 		[Fact]
 		public void TheLicencePagesUploadIsSavedInItsFolder()
 		{
