@@ -1,6 +1,6 @@
 // Stand-in for the generated programs' runtime: the web-object runtime of the web IDE's pages (data areas,
 // master pages, web components, the web form and its controls). Written from what the pages call
-// (home, licensemanager, mainframemasterpage, mainwindow): a page writes its HTML through the context to
+// (licensemanager, mainframemasterpage, mainwindow; home too, which stays out of the build): a page writes its HTML through the context to
 // the request's response (headers, form, hidden fields, controls), a master page draws itself around the
 // data area of the request and web components are drawn in place where the page puts them; the request
 // cycle (start event, events posted in _EventName, ajax call mode as a plain flag) is the pages' own code,
@@ -141,7 +141,7 @@ namespace GeneXus.Http
 			GxWebStd.gx_hidden_field(context, "GX_CMP_OBJS", context.httpAjaxContext.ComponentsJson());
 		}
 
-		/// <summary>The commands for the page's script (hidden field GX_RES_PROVIDER... as JSON in GX_SRV_COMMANDS).</summary>
+		/// <summary>The commands for the page's script, as JSON (hidden field GX_SRV_COMMANDS).</summary>
 		protected void SendServerCommands()
 		{
 			GxWebStd.gx_hidden_field(context, "GX_SRV_COMMANDS", context.httpAjaxContext.CommandsJson());
