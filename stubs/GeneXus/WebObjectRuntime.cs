@@ -1,11 +1,11 @@
 // Stand-in for the generated programs' runtime: the web-object runtime of the web IDE's pages (data areas,
 // master pages, web components, the web form and its controls). Written from what the pages call
-// (licensemanager, mainframemasterpage, mainwindow; home too, which stays out of the build): a page writes its HTML through the context to
-// the request's response (headers, form, hidden fields, controls), a master page draws itself around the
-// data area of the request and web components are drawn in place where the page puts them; the request
-// cycle (start event, events posted in _EventName, ajax call mode as a plain flag) is the pages' own code,
-// this file holds what they call of it. Ajax answers are the values, properties and commands the program
-// assigned, as JSON.
+// (licensemanager, mainframemasterpage, mainwindow; home too, which stays out of the build): a page writes
+// its HTML through the context to the request's response (headers, form, hidden fields, controls), a master
+// page draws itself around the data area of the request and web components are drawn in place where the
+// page puts them; the request cycle (start event, events posted in _EventName, ajax call mode as a plain
+// flag) is the pages' own code, this file holds what they call of it. Ajax answers are the values,
+// properties and commands the program assigned, as JSON.
 using System;
 using System.Collections.Generic;
 using System.Globalization;
