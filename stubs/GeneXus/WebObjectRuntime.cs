@@ -1,11 +1,11 @@
 // Stand-in for the generated programs' runtime: the web-object runtime of the web IDE's pages (data areas,
 // master pages, web components, the web form and its controls). Written from what the pages call
-// (home, licensemanager, mainframemasterpage, mainwindow): a page writes its HTML through the context to
-// the request's response (headers, form, hidden fields, controls), a master page draws itself around the
-// data area of the request and web components are drawn in place where the page puts them; the request
-// cycle (start event, events posted in _EventName, ajax call mode as a plain flag) is the pages' own code,
-// this file holds what they call of it. Ajax answers are the values, properties and commands the program
-// assigned, as JSON.
+// (licensemanager, mainframemasterpage, mainwindow; home too, which stays out of the build): a page writes
+// its HTML through the context to the request's response (headers, form, hidden fields, controls), a master
+// page draws itself around the data area of the request and web components are drawn in place where the
+// page puts them; the request cycle (start event, events posted in _EventName, ajax call mode as a plain
+// flag) is the pages' own code, this file holds what they call of it. Ajax answers are the values,
+// properties and commands the program assigned, as JSON.
 using System;
 using System.Collections.Generic;
 using System.Globalization;
@@ -22,7 +22,6 @@ namespace GeneXus.Http
 	public abstract partial class GXHttpHandler
 	{
 		bool ajaxCallMode;
-		bool ajaxEventMode;
 		bool jsOutputEnabled = true;
 		protected bool isStatic;
 
@@ -73,9 +72,8 @@ namespace GeneXus.Http
 		public bool isAjaxCallMode() { return ajaxCallMode; }
 		public void setAjaxCallMode() { ajaxCallMode = true; }
 
-		/// <summary>The request is an event sent by the page's script (gxajaxEvt): answered as an ajax call.</summary>
-		public void setAjaxEventMode() { ajaxEventMode = true; }
-		public bool isAjaxEventMode() { return ajaxEventMode; }
+		/// <summary>The request is an event sent by the page's script (gxajaxEvt): it is answered as an ajax request.</summary>
+		public void setAjaxEventMode() { context.SetAjaxEventRequest(); }
 
 		public void enableOutput() { context.SetOutputEnabled(true); }
 		public void disableOutput() { context.SetOutputEnabled(false); }
@@ -143,7 +141,7 @@ namespace GeneXus.Http
 			GxWebStd.gx_hidden_field(context, "GX_CMP_OBJS", context.httpAjaxContext.ComponentsJson());
 		}
 
-		/// <summary>The commands for the page's script (hidden field GX_RES_PROVIDER... as JSON in GX_SRV_COMMANDS).</summary>
+		/// <summary>The commands for the page's script, as JSON (hidden field GX_SRV_COMMANDS).</summary>
 		protected void SendServerCommands()
 		{
 			GxWebStd.gx_hidden_field(context, "GX_SRV_COMMANDS", context.httpAjaxContext.CommandsJson());
@@ -223,12 +221,10 @@ namespace GeneXus.Http
 	/// </summary>
 	public abstract class GXWebComponent : GXHttpHandler
 	{
-		bool justCreated;
+		/// <summary>Whether the component was created in this request (drawn whole rather than updated).</summary>
+		protected bool justCreated;
 
 		public string Name { get; set; } = "";
-
-		/// <summary>Whether the component was created in this request (drawn whole rather than updated).</summary>
-		public bool isJustCreated() { return justCreated; }
 
 		public virtual void ComponentInit()
 		{
@@ -517,6 +513,7 @@ namespace GeneXus.Application
 		short wbHandled { get; set; }
 		short wbGlbDoneStart { get; set; }
 		void SetOutputEnabled(bool enabled);
+		void SetAjaxEventRequest();
 		void WriteHtmlText(string text);
 		void WriteHtmlTextNl(string text);
 		void SendWebValue(string text);
@@ -551,6 +548,7 @@ namespace GeneXus.Application
 		{
 			public bool Enabled = true;
 			public bool Wrapped;
+			public bool AjaxEvent;
 			public readonly HashSet<string> Sources = new HashSet<string>(StringComparer.OrdinalIgnoreCase);
 		}
 
@@ -590,6 +588,11 @@ namespace GeneXus.Application
 		}
 
 		public void SetOutputEnabled(bool enabled) { Output.Enabled = enabled; }
+
+		/// <summary>Marks the request as an event of the page's script (isAjaxRequest).</summary>
+		public void SetAjaxEventRequest() { Output.AjaxEvent = true; }
+
+		bool IsAjaxEventRequest => Output.AjaxEvent;
 
 		/// <summary>Writes HTML to the request's response (nothing while output is disabled).</summary>
 		public void WriteHtmlText(string text)
