@@ -1071,6 +1071,7 @@ namespace Infragistics.Win.UltraWinToolbars
 		}
 
 		bool m_RebuildPending;
+		bool m_MenuActive;
 
 		/// <summary>Rebuilds the strips when the area is on screen; many changes in a row rebuild once.</summary>
 		internal void RequestRebuild()
@@ -1092,6 +1093,20 @@ namespace Infragistics.Win.UltraWinToolbars
 			m_RebuildPending = false;
 			if (m_Manager == null)
 				return;
+			// A menu's BeforeToolDropdown asks for a refresh: while a menu of the strips is open or the menu bar is
+			// active, the strips stay (the open menu needs its owner item); they are rebuilt once it is closed.
+			ToolStripDropDown open = OpenDropDown();
+			if (m_MenuActive || open != null)
+			{
+				m_RebuildPending = true;
+				if (open != null)
+				{
+					ToolStripDropDownClosedEventHandler closed = null;
+					closed = (s, e) => { open.Closed -= closed; BeginInvoke(new MethodInvoker(Rebuild)); };
+					open.Closed += closed;
+				}
+				return;
+			}
 			SuspendLayout();
 			foreach (Control c in new ArrayList(Controls))
 				c.Dispose();
@@ -1107,6 +1122,17 @@ namespace Infragistics.Win.UltraWinToolbars
 			{
 				UltraToolbar toolbar = toolbars[i];
 				ToolStrip strip = toolbar.IsMainMenuBar ? new MenuStrip() : new ToolStrip();
+				MenuStrip menuStrip = strip as MenuStrip;
+				if (menuStrip != null)
+				{
+					menuStrip.MenuActivate += (s, e) => m_MenuActive = true;
+					menuStrip.MenuDeactivate += (s, e) =>
+					{
+						m_MenuActive = false;
+						if (m_RebuildPending)
+							BeginInvoke(new MethodInvoker(Rebuild));
+					};
+				}
 				strip.Name = toolbar.Key;
 				strip.Text = toolbar.Text;
 				strip.Tag = toolbar;
@@ -1127,6 +1153,23 @@ namespace Infragistics.Win.UltraWinToolbars
 				Controls.Add(strip);
 			}
 			ResumeLayout(true);
+		}
+
+		ToolStripDropDown OpenDropDown()
+		{
+			foreach (Control control in Controls)
+			{
+				ToolStrip strip = control as ToolStrip;
+				if (strip == null)
+					continue;
+				foreach (ToolStripItem item in strip.Items)
+				{
+					ToolStripDropDownItem dropDownItem = item as ToolStripDropDownItem;
+					if (dropDownItem != null && dropDownItem.HasDropDownItems && dropDownItem.DropDown.Visible)
+						return dropDownItem.DropDown;
+				}
+			}
+			return null;
 		}
 	}
 }
