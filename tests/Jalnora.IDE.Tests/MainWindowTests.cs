@@ -58,6 +58,8 @@ namespace Jalnora.IDE.Tests
 			MenuStrip bar = form.Controls.OfType<Control>().SelectMany(c => c.Controls.OfType<MenuStrip>()).Single();
 			ToolStripMenuItem file = (ToolStripMenuItem)bar.Items[0];
 			file.ShowDropDown();
+			// The refresh the menu's opening queues (its commands queried) runs, as in the running IDE.
+			Application.DoEvents();
 			return file;
 		}
 
@@ -72,6 +74,9 @@ namespace Jalnora.IDE.Tests
 
 				Assert.Equal("&File", file.Text);
 				Assert.Equal("&OpenKB", file.DropDownItems[0].Text);
+				// The open menu keeps its item on the menu bar (a rebuilt bar left it without one).
+				Assert.True(file.DropDown.Visible);
+				Assert.NotNull(file.GetCurrentParent());
 			}
 		}
 
