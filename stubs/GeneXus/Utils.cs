@@ -263,8 +263,19 @@ namespace GeneXus.Configuration
 			set { fileName = value; fileSettings = null; }
 		}
 
+		// Settings a program works out for itself (the workflow's programs: their connection from the
+		// Connection-NAME-* keys of their configuration); they come before the file's.
+		static readonly Dictionary<string, string> values = new Dictionary<string, string>(StringComparer.OrdinalIgnoreCase);
+
+		public static void SetValue(string key, string value)
+		{
+			values[key] = value;
+		}
+
 		public static string GetValue(string key)
 		{
+			string set;
+			if (values.TryGetValue(key, out set)) return set;
 			if (!string.IsNullOrEmpty(fileName))
 			{
 				if (fileSettings == null) fileSettings = Read(fileName);
@@ -297,7 +308,7 @@ namespace GeneXus.Metadata
 	using System.Reflection;
 
 	/// <summary>Finds a class by name: in the named assembly (beside the program) or among those loaded.</summary>
-	public static class ClassLoader
+	public static partial class ClassLoader
 	{
 		public static Type FindType(string assemblyName, string className)
 		{

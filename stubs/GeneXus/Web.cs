@@ -25,10 +25,10 @@ namespace GeneXus.Application
 
 	public partial class GxContext
 	{
-		/// <summary>Whether the request was sent by a page's script (header X-Requested-With: XMLHttpRequest).</summary>
+		/// <summary>Whether the request was sent by a page's script (header X-Requested-With: XMLHttpRequest, or an event of its script).</summary>
 		public bool isAjaxRequest()
 		{
-			return Web != null && string.Equals(Web.Request.Headers["X-Requested-With"], "XMLHttpRequest", StringComparison.OrdinalIgnoreCase);
+			return Web != null && (string.Equals(Web.Request.Headers["X-Requested-With"], "XMLHttpRequest", StringComparison.OrdinalIgnoreCase) || IsAjaxEventRequest);
 		}
 	}
 }
@@ -191,7 +191,7 @@ namespace GeneXus.Http
 	/// The values a program assigns for the page's script in an ajax request: each SDT assigned under its name,
 	/// in its JSON form (the last assignment of a name wins).
 	/// </summary>
-	public class HttpAjaxContext
+	public partial class HttpAjaxContext
 	{
 		readonly System.Collections.Generic.Dictionary<string, string> values = new System.Collections.Generic.Dictionary<string, string>();
 

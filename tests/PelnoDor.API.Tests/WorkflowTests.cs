@@ -72,13 +72,27 @@ namespace PelnoDor.API.Tests
 				ProcessInstance instance = server.GetProcessDefinitionByName("Purchase").CreateInstance();
 				instance.Start();
 				Workitem request = instance.Workitems.Single();
+				// An application run for the work item (the context loaded with it) checks it while it is open.
+				var running = new Context(context);
+				running.Load(1, instance.Id, request.Id);
+				Assert.Equal(0, running.CheckRights().Code);
 				request.Complete();
 				Assert.Empty(server.ConnectedUser.GetWorklist(null));
 				request.Complete();
 				Assert.Equal(5, request.Error.Code);
+				Assert.Equal(5, running.CheckRights().Code);
 				Assert.Equal("The operation is not valid in the object's state.", request.Error.Message);
 				instance.Start();
 				Assert.Equal(5, instance.Error.Code);
+
+				// A reset password replaces the old one, which is then refused; the new one (read back) lets in.
+				User bob = server.GetOrganizationalModel().GetUserById("bob");
+				bob.ResetPassword();
+				Assert.Equal(0, bob.Error.Code);
+				server.Connect("bob", "pw");
+				Assert.Equal(2, server.Error.Code);
+				server.Connect("bob", bob.Password);
+				Assert.Equal(0, server.Error.Code);
 			}
 			finally
 			{
