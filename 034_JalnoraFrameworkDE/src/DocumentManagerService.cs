@@ -6,6 +6,7 @@ using Jalnora.Architecture.Common.Objects;
 using Jalnora.Architecture.Common.Services;
 using Jalnora.Architecture.UI.Framework.Objects;
 using Jalnora.Architecture.UI.Framework.Services;
+using Jalnora.Core.UI.Documents;
 using Jalnora.Udm.Framework;
 
 namespace Jalnora.FrameworkDE
@@ -13,11 +14,14 @@ namespace Jalnora.FrameworkDE
 	/// <summary>
 	/// The IDE's document manager (UIServices.DocumentManager), which the start registers: it hands
 	/// each call on to the document manager the packages registered for the object's type (the
-	/// package host adds them once the services are enabled) and passes their events on.
+	/// package host adds them once the services are enabled) and passes their events on. An object
+	/// of another type it opens itself: a document window in the tabbed document area with the
+	/// editors the packages register for its parts (UIServices.EditorManager).
 	/// </summary>
 	internal sealed class DocumentManagerService : IDocumentManagerService, IGxService
 	{
 		private readonly Dictionary<Guid, IDocumentManagerService> m_Managers = new Dictionary<Guid, IDocumentManagerService>();
+		private readonly Dictionary<EntityKey, DocumentWindow> m_Windows = new Dictionary<EntityKey, DocumentWindow>();
 
 		public Guid Id { get { return UIServicesGuid.SDocumentManagerService; } }
 		public event EventHandler Unload;
@@ -47,12 +51,40 @@ namespace Jalnora.FrameworkDE
 		}
 
 		/// <summary>
-		/// False when no package opens objects of that type.
+		/// False when no package opens objects of that type and no package edits any of its parts.
 		/// </summary>
 		public bool OpenDocument(KBObject kbObject, OpenDocumentOptions options)
 		{
 			IDocumentManagerService manager = ManagerOf(kbObject.Type);
-			return manager != null && manager.OpenDocument(kbObject, options);
+			if (manager != null)
+				return manager.OpenDocument(kbObject, options);
+
+			DocumentWindow window;
+			if (!m_Windows.TryGetValue(kbObject.Key, out window))
+			{
+				GxDocument document = new GxDocument(kbObject);
+				DocumentCancelEventArgs opening = new DocumentCancelEventArgs(document);
+				if (BeforeOpenDocument != null)
+					BeforeOpenDocument(this, opening);
+				if (opening.Cancel)
+					return false;
+				List<KeyValuePair<IGxDocumentPart, IGxView>> views = document.GetDocumentParts()
+					.Select(part => new KeyValuePair<IGxDocumentPart, IGxView>(part, UIServices.EditorManager.GetEditor(part.Type)))
+					.Where(view => view.Value != null).ToList();
+				if (views.Count == 0)
+					return false;
+				window = new DocumentWindow(document, views);
+				m_Windows[kbObject.Key] = window;
+				window.FormClosed += (sender, e) => m_Windows.Remove(kbObject.Key);
+				MdiMainWindow.Environment.AddWindow(window, true);
+				if (AfterOpenDocument != null)
+					AfterOpenDocument(this, new DocumentEventArgs(document));
+			}
+			else
+				window.Activate();
+			if (options != null && options.Part != Guid.Empty)
+				window.ShowPart(options.Part);
+			return true;
 		}
 
 		public bool SaveAll(bool showUI)
@@ -60,6 +92,8 @@ namespace Jalnora.FrameworkDE
 			bool saved = true;
 			foreach (IDocumentManagerService manager in Managers.ToList())
 				saved &= manager.SaveAll(showUI);
+			foreach (DocumentWindow window in m_Windows.Values.ToList())
+				saved &= window.Document.Save();
 			return saved;
 		}
 
@@ -74,6 +108,9 @@ namespace Jalnora.FrameworkDE
 		public bool Save(bool showUI, KBObject kbObject)
 		{
 			IDocumentManagerService manager = ManagerOf(kbObject.Type);
+			DocumentWindow window;
+			if (manager == null && m_Windows.TryGetValue(kbObject.Key, out window))
+				return window.Document.Save();
 			return manager == null || manager.Save(showUI, kbObject);
 		}
 
@@ -82,6 +119,8 @@ namespace Jalnora.FrameworkDE
 			bool closed = true;
 			foreach (IDocumentManagerService manager in Managers.ToList())
 				closed &= manager.CloseAll();
+			foreach (DocumentWindow window in m_Windows.Values.ToList())
+				closed &= window.Close();
 			return closed;
 		}
 
@@ -95,7 +134,10 @@ namespace Jalnora.FrameworkDE
 		{
 			documentInfo = null;
 			IDocumentManagerService manager = ManagerOf(obj.Type);
-			return manager != null && manager.IsOpenDocument(obj, out documentInfo);
+			DocumentWindow window;
+			if (manager == null && m_Windows.TryGetValue(obj.Key, out window))
+				documentInfo = window.Document;
+			return documentInfo != null || manager != null && manager.IsOpenDocument(obj, out documentInfo);
 		}
 
 		public bool IsOpenDocument(KBObject obj)
@@ -106,7 +148,7 @@ namespace Jalnora.FrameworkDE
 
 		public IEnumerable<KBObject> OpenedDocuments()
 		{
-			return Managers.SelectMany(manager => manager.OpenedDocuments()).ToList();
+			return Managers.SelectMany(manager => manager.OpenedDocuments()).Concat(m_Windows.Values.Select(window => window.Document.Object)).ToList();
 		}
 
 		public IEnumerable<IRecentKBObject> RecentOpenedDocuments()
@@ -117,12 +159,18 @@ namespace Jalnora.FrameworkDE
 		public bool CloseDocument(KBObject obj)
 		{
 			IDocumentManagerService manager = ManagerOf(obj.Type);
+			DocumentWindow window;
+			if (manager == null && m_Windows.TryGetValue(obj.Key, out window))
+				return window.Close();
 			return manager == null || manager.CloseDocument(obj);
 		}
 
 		public bool CloseDocument(KBObject obj, bool discardChanges)
 		{
 			IDocumentManagerService manager = ManagerOf(obj.Type);
+			DocumentWindow window;
+			if (manager == null && m_Windows.TryGetValue(obj.Key, out window))
+				return window.Close();
 			return manager == null || manager.CloseDocument(obj, discardChanges);
 		}
 

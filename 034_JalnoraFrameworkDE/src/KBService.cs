@@ -2,7 +2,9 @@ using System;
 using Jalnora.Architecture.Common.Events;
 using Jalnora.Architecture.Common.Objects;
 using Jalnora.Architecture.Common.Services;
+using Jalnora.Architecture.UI.Framework.Commands;
 using Jalnora.Architecture.UI.Framework.Services;
+using Jalnora.Common.Framework.Commands;
 using Microsoft.Practices.CompositeUI.EventBroker;
 
 namespace Jalnora.FrameworkDE
@@ -10,9 +12,10 @@ namespace Jalnora.FrameworkDE
 	/// <summary>
 	/// The IDE's knowledge base service (UIServices.KB), which the start registers: it follows the
 	/// knowledge base that is opened, created and closed (the knowledge base events) and tells the
-	/// packages of the current knowledge base and its design model.
+	/// packages of the current knowledge base and its design model. It runs the core command that
+	/// opens a knowledge base (Commands.Core.OpenKnowledgeBase(uri), CommandKeys.Core.OpenKnowledgeBase).
 	/// </summary>
-	internal sealed class KBService : AbstractService, IKBService
+	internal sealed class KBService : AbstractService, IKBService, ICommandTarget
 	{
 		private KnowledgeBase m_KB;
 		private KBModel m_Model;
@@ -86,6 +89,28 @@ namespace Jalnora.FrameworkDE
 		{
 			if (e.KnowledgeBase == m_KB)
 				SetCurrent(m_KB, m_KB.DesignModel);
+		}
+
+		public bool QueryState(CommandKey cmdKey, CommandData cmdData, ref CommandStatus status)
+		{
+			if (cmdKey != CommandKeys.Core.OpenKnowledgeBase)
+				return false;
+			status.Enable();
+			return true;
+		}
+
+		/// <summary>
+		/// Opens the knowledge base of the folder the command's uri names (the folder of its
+		/// knowledgebase.connection) in place of the current one; once opened it is the current one.
+		/// </summary>
+		public bool Exec(CommandKey cmdKey, CommandData cmdData)
+		{
+			if (cmdKey != CommandKeys.Core.OpenKnowledgeBase)
+				return false;
+			if (m_KB != null)
+				m_KB.Close();
+			KnowledgeBase.Open(new KnowledgeBase.OpenOptions((string)cmdData.Parameters[0]));
+			return true;
 		}
 
 		private void SetCurrent(KnowledgeBase kb, KBModel model)

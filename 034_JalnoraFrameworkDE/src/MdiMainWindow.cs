@@ -1636,9 +1636,11 @@ namespace Jalnora.FrameworkDE
 		services.AddService(null, new ToolWindowsService(form, packages.Packages));
 		services.AddService(null, new ToolsOptionsService(form));
 		services.AddService(null, new ProductInfoService());
-		services.AddService(null, new KBService());
+		KBService kbService = new KBService();
+		services.AddService(null, kbService);
 		services.AddService(null, new ObjectsService());
 		services.AddService(null, new DocumentManagerService());
+		services.AddService(null, new EditorManagerService(packages));
 		services.AddService(null, new Jalnora.FrameworkDE.ToolTipService());
 		services.AddService(null, new Jalnora.FrameworkDE.MenuService(form));
 		services.AddService(null, new Jalnora.Core.UI.Services.HelpService(System.IO.Path.Combine(Application.StartupPath, "Help")));
@@ -1649,6 +1651,9 @@ namespace Jalnora.FrameworkDE
 		CommandManager commandManager = new CommandManager();
 		commandManager.TargetManager = targets;
 		environment.CommandManager = commandManager;
+		// The core command that opens a knowledge base is the KB service's.
+		targets.AfterPackageTargets.Add(kbService);
+		services.AddService(null, new CommandDispatcherService(form, commandManager));
 		form.Menu.DynamicMenuUpdaters = targets;
 
 		MenuBuilder menus = new MenuBuilder(form.Menu, commandManager);

@@ -1,0 +1,68 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Windows.Forms;
+using Jalnora.Architecture.UI.Framework.Objects;
+using Jalnora.Architecture.UI.Framework.Services;
+using Jalnora.FrameworkDE.Controls;
+
+namespace Jalnora.FrameworkDE
+{
+	/// <summary>
+	/// The window of a KB object's document that the IDE's document manager opens in the tabbed
+	/// document area: one page per part a package edits, holding that package's editor of the part.
+	/// Closing the window releases its editors.
+	/// </summary>
+	internal sealed class DocumentWindow : MultipleViews, IDocumentView
+	{
+		private readonly IGxDocument m_Document;
+		private readonly List<IGxView> m_Views = new List<IGxView>();
+
+		public DocumentWindow(IGxDocument document, IEnumerable<KeyValuePair<IGxDocumentPart, IGxView>> views)
+		{
+			m_Document = document;
+			this.Text = document.Title;
+			foreach (KeyValuePair<IGxDocumentPart, IGxView> view in views)
+			{
+				GxTabPage page = new GxTabPage();
+				page.Title = view.Key.Name;
+				page.Tag = view.Key.Type;
+				Control editor = (Control)view.Value;
+				editor.Dock = DockStyle.Fill;
+				page.Controls.Add(editor);
+				AddPage(page);
+				// As the part's view is given its document part once it stands in the window.
+				view.Value.Viewed = view.Key;
+				m_Views.Add(view.Value);
+			}
+			this.FormClosed += (sender, e) => m_Views.ForEach(view => view.Release());
+		}
+
+		public IGxDocument Document { get { return m_Document; } }
+
+		public IGxView ActiveView { get { return ActiveChildControl as IGxView; } }
+
+		/// <summary>
+		/// The page of the part type given, when the document has one.
+		/// </summary>
+		public void ShowPart(Guid partType)
+		{
+			Crownwood.Magic.Controls.TabPage page = Views.FirstOrDefault(view => partType.Equals(view.Tag));
+			if (page != null)
+				ActiveTab = page;
+		}
+
+		public void ActivateView()
+		{
+			IGxView view = ActiveView;
+			if (view != null)
+				view.Activate();
+		}
+
+		public new bool Close()
+		{
+			base.Close();
+			return IsDisposed;
+		}
+	}
+}
