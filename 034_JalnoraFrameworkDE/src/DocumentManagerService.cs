@@ -75,7 +75,7 @@ namespace Jalnora.FrameworkDE
 					return false;
 				window = new DocumentWindow(document, views);
 				m_Windows[kbObject.Key] = window;
-				window.FormClosed += (sender, e) => m_Windows.Remove(kbObject.Key);
+				window.Disposed += (sender, e) => m_Windows.Remove(kbObject.Key);
 				MdiMainWindow.Environment.AddWindow(window, true);
 				if (AfterOpenDocument != null)
 					AfterOpenDocument(this, new DocumentEventArgs(document));

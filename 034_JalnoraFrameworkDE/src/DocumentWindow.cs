@@ -11,7 +11,7 @@ namespace Jalnora.FrameworkDE
 	/// <summary>
 	/// The window of a KB object's document that the IDE's document manager opens in the tabbed
 	/// document area: one page per part a package edits, holding that package's editor of the part.
-	/// Closing the window releases its editors.
+	/// Closing the window disposes it and then releases its editors.
 	/// </summary>
 	internal sealed class DocumentWindow : MultipleViews, IDocumentView
 	{
@@ -31,11 +31,12 @@ namespace Jalnora.FrameworkDE
 				editor.Dock = DockStyle.Fill;
 				page.Controls.Add(editor);
 				AddPage(page);
-				// As the part's view is given its document part once it stands in the window.
+				// The view is initialised, then given its document part once it stands in the window.
+				view.Value.Initialize(new OpenInformation(false));
 				view.Value.Viewed = view.Key;
 				m_Views.Add(view.Value);
 			}
-			this.FormClosed += (sender, e) => m_Views.ForEach(view => view.Release());
+			this.Disposed += (sender, e) => m_Views.ForEach(view => view.Release());
 		}
 
 		public IGxDocument Document { get { return m_Document; } }

@@ -1641,6 +1641,8 @@ namespace Jalnora.FrameworkDE
 		services.AddService(null, new ObjectsService());
 		services.AddService(null, new DocumentManagerService());
 		services.AddService(null, new EditorManagerService(packages));
+		services.AddService(null, new TrackSelectionService());
+		services.AddService(null, new ToolboxService());
 		services.AddService(null, new Jalnora.FrameworkDE.ToolTipService());
 		services.AddService(null, new Jalnora.FrameworkDE.MenuService(form));
 		services.AddService(null, new Jalnora.Core.UI.Services.HelpService(System.IO.Path.Combine(Application.StartupPath, "Help")));

@@ -167,6 +167,49 @@ namespace Jalnora.IDE.Tests
 		}
 
 		/// <summary>
+		/// The IDE's open path: the core command that opens a KB (Commands.Core.OpenKnowledgeBase, sent through the
+		/// IDE's command dispatcher) opens a KB of the KB store by its folder and makes it current; an object of it
+		/// opened through the objects service stands as a document window showing the part asked for in the editor a
+		/// package registers for it (the report editor's, for a procedure's layout), and closes.
+		/// </summary>
+		[Fact]
+		public void TheOpenKBCommandOpensAKBAndAnObjectOpensAsADocumentInItsPartsEditor()
+		{
+			KBConnectionInfo info = m_Server.NewKB("open");
+			KnowledgeBase made = KnowledgeBase.Create(info, null, info.Location, false, DateTime.UtcNow);
+			CaldaTro.Common.Objects.Procedure procedure = new CaldaTro.Common.Objects.Procedure(made.DesignModel);
+			procedure.Name = "CustomerList";
+			procedure.Save();
+			made.Close();
+
+			Jalnora.Architecture.UI.Framework.Commands.Commands.Core.OpenKnowledgeBase(info.Location);
+			KnowledgeBase kb = UIServices.KB.CurrentKB;
+			try
+			{
+				Assert.NotNull(kb);
+				Assert.NotSame(made, kb);
+				Assert.Equal(info.Location, kb.Location);
+				KBObject opened = KBObject.Get(kb.DesignModel, procedure.Key);
+
+				Assert.True(UIServices.Objects.Open(opened, OpenDocumentOptions.CurrentVersionPart(typeof(CaldaTro.Common.Parts.LayoutPart).GUID, null)));
+				IGxDocument document;
+				Assert.True(UIServices.DocumentManager.IsOpenDocument(opened, out document));
+				IDocumentView window = Assert.Single(UIServices.Environment.DocumentViews, view => view.Document == document);
+				Assert.Equal("ReportEditor", window.ActiveView.GetType().Name);
+				Assert.Same(opened, ((KBObjectPart)window.ActiveView.Viewed.GetData()).KBObject);
+
+				Assert.True(UIServices.DocumentManager.CloseDocument(opened));
+				Assert.False(UIServices.DocumentManager.IsOpenDocument(opened));
+			}
+			finally
+			{
+				if (kb != null)
+					kb.Close();
+				m_Server.DropDatabase(info);
+			}
+		}
+
+		/// <summary>
 		/// The IDE's document manager hands a save on to the manager a package registered for the objects'
 		/// type (only its keys) and passes that manager's editor-created event on to the IDE's listeners.
 		/// </summary>

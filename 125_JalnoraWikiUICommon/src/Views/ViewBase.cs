@@ -46,13 +46,18 @@ namespace Jalnora.Wiki.UI.Common.Views
 		/// <summary>The documentation's page (null without a documentation).</summary>
 		protected static IWikiPage GetPageFromDocumentation(IDocumentation doc)
 		{
-			return doc == null ? null : doc.Page;
+			if (doc == null)
+				return null;
+			// A documentation not written yet shows its object's default (empty) page.
+			if (doc.Page == null && doc.Part != null && doc.Part.KBObject != null)
+				return CaldaTro.Common.Wiki.WikiPageProvider.GetDefault(doc.Part.KBObject);
+			return doc.Page;
 		}
 
 		/// <summary>The documentation's page, converting its content with the converter given.</summary>
 		protected static IWikiPage GetPageFromDocumentation(IDocumentation doc, ContentConverter converter)
 		{
-			WikiPage page = doc == null ? null : doc.Page;
+			WikiPage page = (WikiPage)GetPageFromDocumentation(doc);
 			if (page != null && converter != null)
 				page.Converter = converter;
 			return page;
