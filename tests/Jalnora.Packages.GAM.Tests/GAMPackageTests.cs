@@ -91,5 +91,66 @@ namespace Jalnora.Packages.GAM.Tests
 				m_Server.DropDatabase(info);
 			}
 		}
+
+		const string GamDatabase = "Server=127.0.0.1;Port=3306;Database=gam_package_test;Uid=gam;Pwd=gam;SslMode=None;AllowPublicKeyRetrieval=true;CharSet=utf8mb4";
+
+		static object RunOnGamDatabase(string sql)
+		{
+			using (var connection = new MySql.Data.MySqlClient.MySqlConnection(GamDatabase + ";Pooling=false"))
+			{
+				connection.Open();
+				using (var command = new MySql.Data.MySqlClient.MySqlCommand(sql, connection))
+					return command.ExecuteScalar();
+			}
+		}
+
+		static object Member(object target, string name)
+		{
+			return target.GetType().GetProperty(name).GetValue(target);
+		}
+
+		/// <summary>
+		/// The GAM deploy's repository creation for a MySQL environment (089's MySQLExecutionHelper) runs the MySQL GAM
+		/// API (gamrepositorynewinternal) on the GAM data store: the repository of the environment's id gets the
+		/// administrator and connection users given and its connection file; the same repository again is refused with
+		/// the API's error.
+		/// </summary>
+		[Fact]
+		public void TheMySQLRepositoryCreationRunsTheMySQLGAMAPIOnTheGAMDatabase()
+		{
+			string config = Path.Combine(Path.GetTempPath(), "gam-package-tests.config");
+			File.WriteAllText(config, "<configuration><appSettings>" +
+				"<add key=\"Connection-Default\" value=\"" + GamDatabase + "\" />" +
+				"<add key=\"Connection-GAM\" value=\"" + GamDatabase + "\" /></appSettings></configuration>");
+			GeneXus.Configuration.Config.ConfigFileName = config;
+			var drop = new System.Text.StringBuilder("SET FOREIGN_KEY_CHECKS=0;");
+			using (var connection = new MySql.Data.MySqlClient.MySqlConnection(GamDatabase + ";Pooling=false"))
+			{
+				connection.Open();
+				using (var query = new MySql.Data.MySqlClient.MySqlCommand("SELECT table_name, table_type FROM information_schema.tables WHERE table_schema = 'gam_package_test'", connection))
+				using (var tables = query.ExecuteReader())
+					while (tables.Read())
+						drop.Append(tables.GetString(1) == "VIEW" ? "DROP VIEW `" : "DROP TABLE `").Append(tables.GetString(0)).Append("`;");
+			}
+			RunOnGamDatabase(drop + File.ReadAllText(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "gam-schema.sql")));
+
+			Type helperType = GeneralPackageManager.Manager.Packages.First(package => package.GetType().FullName == "Jalnora.Packages.GAM.UI.Package")
+				.GetType().Assembly.GetType("Jalnora.Packages.GAM.Interop.MySQLExecutionHelper", true);
+			object helper = Activator.CreateInstance(helperType, new object[] { null });
+			System.Reflection.MethodInfo create = helperType.GetMethod("ExecuteRepositoryCreation");
+			object[] arguments = { "Sales", "Sales", "Sales KB", "admin", "secret1", "salesconn", "conn123", null, null };
+
+			Assert.True((bool)create.Invoke(helper, arguments));
+			object repository = arguments[7];
+			Assert.Equal("admin", Member(repository, "AdministratorUserName"));
+			Assert.Equal("salesconn", Member(repository, "ConnectionUserName"));
+			Assert.Contains("<UserName>salesconn</UserName>", (string)Member(repository, "ConnectionFileContent"));
+			Assert.Equal("Sales KB", RunOnGamDatabase("SELECT repdsc FROM repository WHERE repnamespace = 'Sales'"));
+
+			object[] again = { "Sales", "Sales", "Sales KB", "admin", "secret1", "salesconn", "conn123", null, null };
+			Assert.False((bool)create.Invoke(helper, again));
+			Assert.Null(again[7]);
+			Assert.NotEmpty(((System.Collections.IEnumerable)again[8]).Cast<object>());
+		}
 	}
 }

@@ -1,7 +1,8 @@
 // Stand-in: the GAM database programs (the GAM API generated for each DBMS, which initialise the GAM metadata,
-// create repositories, register applications and permissions on the GAM database) are not on this machine.
-// Each helper names its DBMS; every operation answers that the GAM program for it is missing, so the
-// integrated security service reports the step as failed (as it does when the program fails).
+// create repositories, register applications and permissions on the GAM database) are not on this machine,
+// except the MySQL variant's repository creation (112/160's gamrepositorynewinternal), which the MySQL helper
+// runs. Each other operation answers that the GAM program for its DBMS is missing, so the integrated security
+// service reports the step as failed (as it does when the program fails).
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -79,7 +80,7 @@ namespace Jalnora.Packages.GAM.Interop
 			errors = MissingProgram(InteropServices.ProgramNames.InitGamData);
 		}
 
-		public bool ExecuteRepositoryCreation(string repositoryId, string name, string description, string adminUserName, string adminUserPassword,
+		public virtual bool ExecuteRepositoryCreation(string repositoryId, string name, string description, string adminUserName, string adminUserPassword,
 			string connectionUserName, string connectionUserPassword, out IGAMSdtRepositoryCreateNewSDT repository, out IGxCollection errors)
 		{
 			repository = null;
@@ -144,6 +145,54 @@ namespace Jalnora.Packages.GAM.Interop
 	internal class MySQLExecutionHelper : DbmsHelper
 	{
 		public MySQLExecutionHelper(KBModel environmentModel) : base(environmentModel, DbmsEnum.MySql) { }
+
+		/// <summary>The repository as the MySQL GAM API created it: the users it was given or took by default, and its connection file.</summary>
+		private sealed class CreatedRepository : IGAMSdtRepositoryCreateNewSDT
+		{
+			private readonly Jalnora.Security.API.MySQL.SdtRepositoryCreateSDT m_Create;
+			private readonly Jalnora.Security.API.MySQL.SdtRepositoryCreateNewSDT m_Created;
+
+			public CreatedRepository(Jalnora.Security.API.MySQL.SdtRepositoryCreateSDT create, Jalnora.Security.API.MySQL.SdtRepositoryCreateNewSDT created)
+			{
+				m_Create = create;
+				m_Created = created;
+			}
+
+			public string AdministratorUserName { get { return m_Create.gxTpr_Administratorusername; } }
+			public string AdministratorUserPassword { get { return m_Create.gxTpr_Administratoruserpassword; } }
+			public string ConnectionUserName { get { return m_Create.gxTpr_Connectionusername; } }
+			public string ConnectionUserPassword { get { return m_Create.gxTpr_Connectionuserpassword; } }
+			public string ConnectionFileContent { get { return m_Created.gxTpr_Connectionfile; } }
+		}
+
+		/// <summary>
+		/// The MySQL GAM API's repository creation (gamrepositorynewinternal, with roles and security policies) on the GAM
+		/// database its data store names: the repository's namespace is the environment's repository id.
+		/// </summary>
+		public override bool ExecuteRepositoryCreation(string repositoryId, string name, string description, string adminUserName, string adminUserPassword,
+			string connectionUserName, string connectionUserPassword, out IGAMSdtRepositoryCreateNewSDT repository, out IGxCollection errors)
+		{
+			Jalnora.Security.API.MySQL.SdtRepositoryCreateSDT create = new Jalnora.Security.API.MySQL.SdtRepositoryCreateSDT(new GeneXus.Application.GxContext());
+			create.gxTpr_Namespace = repositoryId;
+			create.gxTpr_Name = name;
+			create.gxTpr_Description = description;
+			create.gxTpr_Administratorusername = adminUserName;
+			create.gxTpr_Administratoruserpassword = adminUserPassword;
+			create.gxTpr_Connectionusername = connectionUserName;
+			create.gxTpr_Connectionuserpassword = connectionUserPassword;
+
+			Jalnora.Security.API.MySQL.SdtRepositoryCreateNewSDT created;
+			bool isOK;
+			GXBaseCollection<Jalnora.Security.API.MySQL.SdtErrorSDT> messages;
+			new Jalnora.Security.API.MySQL.gamrepositorynewinternal().execute(create, true, true, out created, out isOK, out messages);
+
+			GxSimpleCollection errorMessages = new GxSimpleCollection();
+			foreach (Jalnora.Security.API.MySQL.SdtErrorSDT message in messages)
+				errorMessages.Add(message.gxTpr_Message);
+			errors = errorMessages;
+			repository = isOK ? new CreatedRepository(create, created) : null;
+			return isOK;
+		}
 	}
 
 	internal class Db2ISeriesExecutionHelper : DbmsHelper
