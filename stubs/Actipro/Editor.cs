@@ -45,7 +45,7 @@ namespace ActiproSoftware.SyntaxEditor
 			set
 			{
 				int end = EndOffset;
-				m_Editor.Box.Select(m_Editor.ToBox(value), Math.Max(0, m_Editor.ToBox(end) - m_Editor.ToBox(value)));
+				m_Editor.Select(m_Editor.ToBox(value), Math.Max(0, m_Editor.ToBox(end) - m_Editor.ToBox(value)));
 			}
 		}
 
@@ -55,7 +55,7 @@ namespace ActiproSoftware.SyntaxEditor
 			set
 			{
 				int start = m_Editor.Box.SelectionStart;
-				m_Editor.Box.Select(start, Math.Max(0, m_Editor.ToBox(value) - start));
+				m_Editor.Select(start, Math.Max(0, m_Editor.ToBox(value) - start));
 			}
 		}
 
@@ -81,7 +81,7 @@ namespace ActiproSoftware.SyntaxEditor
 		public int Offset
 		{
 			get { return m_Editor.ToDocument(m_Editor.Box.SelectionStart + m_Editor.Box.SelectionLength); }
-			set { m_Editor.Box.Select(m_Editor.ToBox(value), 0); }
+			set { m_Editor.Select(m_Editor.ToBox(value), 0); }
 		}
 
 		public DocumentPosition DocumentPosition
@@ -119,12 +119,21 @@ namespace ActiproSoftware.SyntaxEditor
 				RichTextBox box = m_Editor.Box;
 				int line = Math.Max(0, Math.Min(value, box.Lines.Length - 1));
 				int keepStart = box.SelectionStart, keepLength = box.SelectionLength;
-				// Scrolling to the end first makes the caret's line the top one.
-				box.Select(box.TextLength, 0);
-				box.ScrollToCaret();
-				box.Select(Math.Max(0, box.GetFirstCharIndexFromLine(line)), 0);
-				box.ScrollToCaret();
-				box.Select(keepStart, keepLength);
+				// Scrolling to the end first makes the caret's line the top one. The box's caret moves only to
+				// scroll: the editor's selection is kept and raises no change (a handler that scrolls would recurse).
+				m_Editor.MovingCaret = true;
+				try
+				{
+					box.Select(box.TextLength, 0);
+					box.ScrollToCaret();
+					box.Select(Math.Max(0, box.GetFirstCharIndexFromLine(line)), 0);
+					box.ScrollToCaret();
+					box.Select(keepStart, keepLength);
+				}
+				finally
+				{
+					m_Editor.MovingCaret = false;
+				}
 			}
 		}
 
@@ -196,9 +205,17 @@ namespace ActiproSoftware.SyntaxEditor
 				int charWidth = Math.Max(1, TextRenderer.MeasureText("x", box.Font).Width);
 				int length = line < box.Lines.Length ? box.Lines[line].Length : 0;
 				int keepStart = box.SelectionStart, keepLength = box.SelectionLength;
-				box.Select(first + Math.Min(length, Math.Max(0, value) / charWidth), 0);
-				box.ScrollToCaret();
-				box.Select(keepStart, keepLength);
+				m_Editor.MovingCaret = true;
+				try
+				{
+					box.Select(first + Math.Min(length, Math.Max(0, value) / charWidth), 0);
+					box.ScrollToCaret();
+					box.Select(keepStart, keepLength);
+				}
+				finally
+				{
+					m_Editor.MovingCaret = false;
+				}
 			}
 		}
 	}
@@ -302,7 +319,7 @@ namespace ActiproSoftware.SyntaxEditor
 			m_Box.DetectUrls = false;
 			m_Box.BorderStyle = System.Windows.Forms.BorderStyle.None;
 			m_Box.TextChanged += Box_TextChanged;
-			m_Box.SelectionChanged += (s, e) => OnSelectionChanged(new SelectionEventArgs(m_View.Selection));
+			m_Box.SelectionChanged += (s, e) => { if (!MovingCaret) OnSelectionChanged(new SelectionEventArgs(m_View.Selection)); };
 			m_Box.VScroll += (s, e) => { m_Margin.Invalidate(); OnViewVerticalScroll(new EditorViewEventArgs(m_View)); };
 			m_Box.HScroll += (s, e) => { if (ViewHorizontalScroll != null) ViewHorizontalScroll(this, new EditorViewEventArgs(m_View)); };
 			m_Margin.Dock = DockStyle.Left;
@@ -315,6 +332,27 @@ namespace ActiproSoftware.SyntaxEditor
 		}
 
 		internal RichTextBox Box { get { return m_Box; } }
+
+		/// <summary>
+		/// True while the box's caret is moved in steps (to scroll the view, or to place the caret, where the box tells of
+		/// the new start before the old selection length is gone): the editor's selection change is not raised meanwhile.
+		/// </summary>
+		internal bool MovingCaret { get; set; }
+
+		/// <summary>Selects in the box, then tells of the new selection once.</summary>
+		internal void Select(int start, int length)
+		{
+			MovingCaret = true;
+			try
+			{
+				m_Box.Select(start, length);
+			}
+			finally
+			{
+				MovingCaret = false;
+			}
+			OnSelectionChanged(new SelectionEventArgs(m_View.Selection));
+		}
 
 		public event EditorViewEventHandler ViewVerticalScroll;
 		public event EditorViewEventHandler ViewHorizontalScroll;
@@ -575,6 +613,9 @@ namespace ActiproSoftware.SyntaxEditor
 				return;
 			int keepStart = m_Box.SelectionStart, keepLength = m_Box.SelectionLength;
 			m_Syncing = true;
+			// The box's selection only marks the ranges to colour and is given back: no selection change.
+			bool moving = MovingCaret;
+			MovingCaret = true;
 			try
 			{
 				m_Box.SelectAll();
@@ -604,6 +645,7 @@ namespace ActiproSoftware.SyntaxEditor
 			finally
 			{
 				m_Syncing = false;
+				MovingCaret = moving;
 			}
 		}
 
