@@ -1,0 +1,55 @@
+using System;
+using System.Collections.Generic;
+using System.Text;
+using GeneXus.Application;
+using GeneXus.Procedure;
+using GeneXus.Utils;
+using PelnoDor.Programs.Common;
+namespace PelnoDor.Programs
+{
+   /// <summary>Finds a user by username.</summary>
+   public class pwfdtomgetusrbyname : GXProcedure
+   {
+      public pwfdtomgetusrbyname( IGxContext context )
+      {
+         this.context = context;
+      }
+
+      public void execute( string aP0_Session ,
+                           string aP1_Name ,
+                           out string aP2_UserId ,
+                           out short aP3_ErrCode )
+      {
+         this.AVSession = aP0_Session;
+         this.AVName = aP1_Name;
+         initialize();
+         executePrivate();
+         aP2_UserId=this.AVUserId;
+         aP3_ErrCode=this.AVErrCode;
+      }
+
+      void executePrivate( )
+      {
+         AVErrCode = WFData.CheckSession(context, AVSession);
+         if ( AVErrCode != WFData.Ok )
+         {
+            return;
+         }
+         object id = WFData.Scalar(context, "SELECT userid FROM wfuser WHERE username = @p0", AVName);
+         AVErrCode = id == null ? WFData.NotFound : WFData.Ok;
+         AVUserId = WFData.Str(id);
+      }
+
+      public override void initialize( )
+      {
+         AVUserId = "";
+         AVErrCode = 0;
+      }
+
+      private string AVSession ;
+      private string AVName ;
+      private string AVUserId ;
+      private short AVErrCode ;
+   }
+
+}

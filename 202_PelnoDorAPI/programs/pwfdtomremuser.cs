@@ -1,0 +1,56 @@
+using System;
+using System.Collections.Generic;
+using System.Text;
+using GeneXus.Application;
+using GeneXus.Procedure;
+using GeneXus.Utils;
+using PelnoDor.Programs.Common;
+namespace PelnoDor.Programs
+{
+   /// <summary>Removes a user from the organizational model, with the user's roles and sessions.</summary>
+   public class pwfdtomremuser : GXProcedure
+   {
+      public pwfdtomremuser( IGxContext context )
+      {
+         this.context = context;
+      }
+
+      public void execute( string aP0_Session ,
+                           string aP1_Id ,
+                           out short aP2_ErrCode )
+      {
+         this.AVSession = aP0_Session;
+         this.AVId = aP1_Id;
+         initialize();
+         executePrivate();
+         aP2_ErrCode=this.AVErrCode;
+      }
+
+      void executePrivate( )
+      {
+         AVErrCode = WFData.CheckSession(context, AVSession);
+         if ( AVErrCode != WFData.Ok )
+         {
+            return;
+         }
+         int n = WFData.Execute(context, "DELETE FROM wfuser WHERE userid = @p0", AVId);
+         if ( n == 0 )
+         {
+            AVErrCode = WFData.NotFound;
+            return;
+         }
+         WFData.Execute(context, "DELETE FROM wfuserrole WHERE userid = @p0", AVId);
+         WFData.Execute(context, "DELETE FROM wfsession WHERE userid = @p0", AVId);
+      }
+
+      public override void initialize( )
+      {
+         AVErrCode = 0;
+      }
+
+      private string AVSession ;
+      private string AVId ;
+      private short AVErrCode ;
+   }
+
+}
