@@ -168,5 +168,21 @@ namespace Jalnora.Diagram.Tests
 			Assert.Throws<Jalnora.Common.Diagnostics.GxException>(() => diagram.DiagramPart.AttachEditor(new DiagramEditor()));
 			diagram.DiagramPart.DetachEditor(editor);
 		}
+
+		/// <summary>
+		/// An editor disposed (as its closed window disposes it) leaves the diagram: the next editor shown takes it.
+		/// </summary>
+		[Fact]
+		public void ADisposedEditor_LeavesTheDiagramToTheNextOne()
+		{
+			CaldaTro.Common.Objects.Diagram diagram = new CaldaTro.Common.Objects.Diagram(m_Host.KB.DesignModel);
+			diagram.Name = "Closed";
+			DiagramEditor editor = Show(diagram.DiagramPart);
+			m_Host.Window.Controls.Clear();
+			editor.Dispose();
+
+			DiagramEditor next = Show(diagram.DiagramPart);
+			diagram.DiagramPart.DetachEditor(next);
+		}
 	}
 }

@@ -86,6 +86,7 @@ namespace CaldaTro.Common.Parts
 			{
 				if (Editor.IsDirty)
 					SetModeModified(Jalnora.Udm.Framework.Entity.Modification.Modified, null);
+				Editor.AfterCloseEditor -= new EventHandler<EventArgs>(AfterCloseEditor);
 				Editor = null;
 			}
 		}
