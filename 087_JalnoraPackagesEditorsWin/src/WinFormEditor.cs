@@ -94,6 +94,15 @@ namespace Jalnora.Packages.Editors.Win
 			get { return m_FormClass; }
 		}
 
+		/// <summary>
+		/// A design surface of the part's form of the form class, apart from the editor's own (the
+		/// web IDE draws it as a picture).
+		/// </summary>
+		public HostControl GetRootControl(WinFormPart part, FormClass formClass)
+		{
+			return EditorFactory.CreateEditor(this, part.MyDocument, formClass);
+		}
+
 		public void LoadFromDocument(FormDocument document)
 		{
 			m_FormDocument = document;

@@ -490,6 +490,7 @@ namespace DevExpress.XtraReports.UI
         public PaperKind PaperKind { get; set; }
         public int PageWidth { get; set; }
         public int PageHeight { get; set; }
+        public Size PageSize { get { return new Size(PageWidth, PageHeight); } }
         public Margins Margins { get; set; }
 
         public event DesignerLoadedEventHandler DesignerLoaded;

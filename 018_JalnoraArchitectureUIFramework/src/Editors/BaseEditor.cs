@@ -57,10 +57,16 @@ namespace Jalnora.Architecture.UI.Framework.Editors
 			set { m_DocumentPart = value; }
 		}
 
+		/// <summary>
+		/// The viewed document's object; an editor given no document (the web IDE draws a form of
+		/// an object as a picture) holds the object set here.
+		/// </summary>
 		public KBObject Object
 		{
-			get { return m_Document != null ? m_Document.Object : null; }
+			get { return m_Document != null ? m_Document.Object : m_Object; }
+			set { m_Object = value; }
 		}
+		private KBObject m_Object;
 
 		/// <summary>
 		/// The part the editor shows; null for an editor of the whole object.

@@ -112,10 +112,8 @@ namespace CaldaTro.WebIdeProxy.Internals
 			if (obj is Jalnora.GXplorer.Common.Objects.QueryObject)
 				return new GxQueryObject(obj as Jalnora.GXplorer.Common.Objects.QueryObject);
 
-#if GXPLORER_AND_ALDANIX // the business process diagrams (069) are not in the build
 			if (obj is Jalnora.Aldanix.Common.Objects.BusinessProcessDiagramObject)
 				return new GxBusinessProcessDiagramObject(obj as Jalnora.Aldanix.Common.Objects.BusinessProcessDiagramObject);
-#endif
 
 			if (obj is Jalnora.Packages.Patterns.Objects.PatternInstance)
 				return new GxPatternInstance(obj as Jalnora.Packages.Patterns.Objects.PatternInstance);

@@ -7,11 +7,11 @@ namespace CaldaTro.WebIdeProxy.Parts
     /// </summary>
     public class GxProcedureLayoutPart : GxKBObjectPart
     {
-        private LayoutPart m_part;
+        internal LayoutPart m_layout;
 
         internal GxProcedureLayoutPart(LayoutPart part) : base(part)
         {
-            m_part = part;
+            m_layout = part;
         }
     }
 }
