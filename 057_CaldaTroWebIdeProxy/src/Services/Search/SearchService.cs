@@ -4,8 +4,9 @@ using Lucene.Net.Analysis;
 using Lucene.Net.Analysis.Standard;
 using Lucene.Net.Documents;
 using Lucene.Net.Index;
-using Lucene.Net.QueryParsers;
+using Lucene.Net.QueryParsers.Classic;
 using Lucene.Net.Search;
+using Lucene.Net.Util;
 
 using Jalnora.Architecture.Common.Services;
 using CaldaTro.Common.Objects;
@@ -68,7 +69,7 @@ namespace CaldaTro.WebIdeProxy.Services.Search
 		string m_location;
 
 		IndexSearcher m_searcher = null;
-		Analyzer m_analizer = new StandardAnalyzer();
+		Analyzer m_analizer = new StandardAnalyzer(LuceneVersion.LUCENE_48);
 		object m_sync = new object();
 		/// <summary>
 		/// Opens the FTIndex folder under the knowledge base once; later index changes are not seen
@@ -78,7 +79,7 @@ namespace CaldaTro.WebIdeProxy.Services.Search
 		{
 			m_location = location;
 			string ftindex = Path.Combine(m_location, "FTIndex");
-			m_searcher = new IndexSearcher(ftindex);
+			m_searcher = new IndexSearcher(DirectoryReader.Open(Lucene.Net.Store.FSDirectory.Open(new DirectoryInfo(ftindex))));
 		}
 
         internal SearchResultSet Search(string query, KBModel model)
@@ -111,60 +112,60 @@ namespace CaldaTro.WebIdeProxy.Services.Search
 						BooleanQuery contentQuery = new BooleanQuery();
 						if(allBranches == false)
 						{
-                            QueryParser queryParser = new QueryParser("model", m_analizer);
+                            QueryParser queryParser = new QueryParser(LuceneVersion.LUCENE_48, "model", m_analizer);
 							Query pQuery = queryParser.Parse(mod.Id.ToString());
-							mainQuery.Add(pQuery, true, false); //MUST : &
+							mainQuery.Add(pQuery, Occur.MUST); //MUST : &
 						}
                         if (query.Length > 0)
                         {
-                            QueryParser queryParserName = new QueryParser("name", m_analizer);
-                            queryParserName.SetOperator(QueryParser.DEFAULT_OPERATOR_AND);
+                            QueryParser queryParserName = new QueryParser(LuceneVersion.LUCENE_48, "name", m_analizer);
+                            queryParserName.DefaultOperator = QueryParserBase.AND_OPERATOR;
                             Query qParserName = queryParserName.Parse(query);
-                            QueryParser queryParserContent = new QueryParser("content", m_analizer);
-                            queryParserContent.SetOperator(QueryParser.DEFAULT_OPERATOR_AND);
+                            QueryParser queryParserContent = new QueryParser(LuceneVersion.LUCENE_48, "content", m_analizer);
+                            queryParserContent.DefaultOperator = QueryParserBase.AND_OPERATOR;
                             Query qParserContent = queryParserContent.Parse(query);
                             // Prefix match on the whole lower-cased query against names, so "cust"
                             // finds "customer".
                             PrefixQuery qParserNamePrefix = new PrefixQuery(new Term("name", query));
-                            contentQuery.Add(qParserNamePrefix, false, false);
-                            if (!onlyNames) contentQuery.Add(qParserContent, false, false);
-                            mainQuery.Add(contentQuery, true, false);
+                            contentQuery.Add(qParserNamePrefix, Occur.SHOULD);
+                            if (!onlyNames) contentQuery.Add(qParserContent, Occur.SHOULD);
+                            mainQuery.Add(contentQuery, Occur.MUST);
                         }
                         
                         if (tags.Length > 0)
 						{
-							QueryParser queryParser1 = new QueryParser("tag", m_analizer);
-							queryParser1.SetOperator(QueryParser.DEFAULT_OPERATOR_AND);
+							QueryParser queryParser1 = new QueryParser(LuceneVersion.LUCENE_48, "tag", m_analizer);
+							queryParser1.DefaultOperator = QueryParserBase.AND_OPERATOR;
 							Query qParser1 = queryParser1.Parse(tags);
-							specialQuery.Add(qParser1, true, false);
-							mainQuery.Add(specialQuery, true, false); //MUST : &
+							specialQuery.Add(qParser1, Occur.MUST);
+							mainQuery.Add(specialQuery, Occur.MUST); //MUST : &
 						}
 						//Now search in index DB
 
 
-                        Hits hits = searcher.Search(mainQuery);
+                        TopDocs hits = searcher.Search(mainQuery, maxResults + from);
 						
 						
-						var hitLength = hits.Length();
+						var hitLength = hits.ScoreDocs.Length;
 						// Pages through hits: from 20 with maxResults 10 reads hits 20 to 29,
 						// stopping early at the end of the hits.
 						for (int i = from; i < hitLength && i < maxResults + from; i++)
 						{
-							Document doc = hits.Doc(i);
+							Document doc = searcher.Doc(hits.ScoreDocs[i].Doc);
 							SearchResultItemEx res = new SearchResultItemEx();
-							res.ObjectName = doc.GetField("name").StringValue();
-							string content = doc.GetField("content").StringValue();
+							res.ObjectName = doc.GetField("name").GetStringValue();
+							string content = doc.GetField("content").GetStringValue();
                             res.content = content;
                             // Preview keeps the first 100 characters plus "..." for longer
                             // content.
                             content = (content.Length > 100 ? content.Substring(0, 100) + "..." : content);
                             res.Preview = content;
-							res.Uri = doc.GetField("uri").StringValue();
-                            res.ObjUri = doc.GetField("objuri").StringValue();
-                            res.Score = hits.Score(i);
-							res.Tag = doc.GetField("tag").StringValue();
-                            res.ObjectTypeName = doc.GetField("typeName").StringValue();
-                            res.PartName = doc.GetField("partname").StringValue();
+							res.Uri = doc.GetField("uri").GetStringValue();
+                            res.ObjUri = doc.GetField("objuri").GetStringValue();
+                            res.Score = hits.ScoreDocs[i].Score;
+							res.Tag = doc.GetField("tag").GetStringValue();
+                            res.ObjectTypeName = doc.GetField("typeName").GetStringValue();
+                            res.PartName = doc.GetField("partname").GetStringValue();
 							IKBModelObjects ModelObjects = mod.Objects;
                             // objuri is split on commas as "model,guid,version"; hits whose object
                             // no longer exists in the model are dropped.
