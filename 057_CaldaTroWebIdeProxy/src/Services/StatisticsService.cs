@@ -5,7 +5,6 @@ using Jalnora.Udm.Framework;
 using Jalnora.Architecture.Common.Objects;
 using CaldaTro.WebIdeProxy.Objects;
 using CaldaTro.WebIdeProxy.Architecture;
-using Connector;
 using NormeTra.Common;
 using Jalnora.Common.Tracing;
 

@@ -1,9 +1,13 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
+using System.Linq;
 using System.Xml.Serialization;
 using Jalnora.Architecture.Common.Objects;
 using Jalnora.Architecture.Common.Services;
 using NormeTra.EFDataLayer.Helpers;
+using NormeTra.Common.Catalog;
+using NormeTra.Common.Helpers;
 
 namespace NormeTra.Common
 {
@@ -117,6 +121,107 @@ namespace NormeTra.Common
 		public static void RegisterStealLock(string kbAlias, KBModel model, string user, Guid clientInstance, string additionalInfo)
 		{
 			RegisterLock(kbAlias, model, user, clientInstance, additionalInfo, DateTime.Now);
+		}
+
+		/// <summary>
+		/// The name the catalogue holds the model's knowledge base under: the activity log is kept by it.
+		/// </summary>
+		private static string GetKBAlias(KBModel model)
+		{
+			return KBCatalogService.GetName(model.KB.Location);
+		}
+
+		/// <summary>
+		/// The days (newest first, at most count) on which the activity was logged for the model, each as an
+		/// operation event of that date whose Value is the number logged that day.
+		/// </summary>
+		private static IEnumerable<OperationEvent> GetByDay(KBModel model, ActivityData.Activity activity, int count)
+		{
+			return ToEvents(model, ActivityHelper.Isntance.GetOperationsByDate(GetKBAlias(model), model.Id, activity).Take(count));
+		}
+
+		private static IEnumerable<OperationEvent> GetByDate(KBModel model, ActivityData.Activity activity, DateTime from, DateTime to)
+		{
+			return ToEvents(model, ActivityHelper.Isntance.GetOperationsByDateTime(GetKBAlias(model), model.Id, activity, from, to));
+		}
+
+		private static IEnumerable<OperationEvent> ToEvents(KBModel model, IEnumerable<DateAgregator> days)
+		{
+			return days.Select(day => new OperationEvent(model) { Date = new DateTime(day.Year, day.Month, day.Day), Value = day.Count }).ToList();
+		}
+
+		public static IEnumerable<OperationEvent> GetCommitsByDay(KBModel model, int count)
+		{
+			return GetByDay(model, ActivityData.Activity.Commit, count);
+		}
+
+		public static IEnumerable<OperationEvent> GetCommitsByDate(KBModel model, DateTime from, DateTime to)
+		{
+			return GetByDate(model, ActivityData.Activity.Commit, from, to);
+		}
+
+		public static IEnumerable<OperationEvent> GetUpdatesByDay(KBModel model, int count)
+		{
+			return GetByDay(model, ActivityData.Activity.Update, count);
+		}
+
+		public static IEnumerable<OperationEvent> GetUpdatesByDate(KBModel model, DateTime from, DateTime to)
+		{
+			return GetByDate(model, ActivityData.Activity.Update, from, to);
+		}
+
+		public static IEnumerable<OperationEvent> GetCheckoutsByDay(KBModel model, int count)
+		{
+			return GetByDay(model, ActivityData.Activity.Checkout, count);
+		}
+
+		public static IEnumerable<OperationEvent> GetCheckoutsByDate(KBModel model, DateTime from, DateTime to)
+		{
+			return GetByDate(model, ActivityData.Activity.Checkout, from, to);
+		}
+
+		/// <summary>
+		/// The commits, updates and checkouts of each user on the model.
+		/// </summary>
+		public static IEnumerable<UserActivityData> GetUserActivity(KBModel model)
+		{
+			return ActivityHelper.Isntance.GetUserStatistics(GetKBAlias(model), model.Id).Select(user => new UserActivityData()
+			{
+				UserName = user.UserName,
+				Commits = user.Commits,
+				Updates = user.Updates,
+				Checkouts = user.Checkouts
+			}).ToList();
+		}
+
+		/// <summary>
+		/// The active knowledge bases with the most commits in the period, busiest first, at most count. The
+		/// activity log keeps no query by user: every user's commits are counted.
+		/// </summary>
+		public static IEnumerable<StatisticsData> GetTopCommits(string userId, DateTime from, DateTime to, int count)
+		{
+			return ActivityHelper.Isntance.GetTopActivities(from, to, ActivityData.Activity.Commit).Take(count).Select(kb => new StatisticsData()
+			{
+				KBAlias = kb.KBAlias,
+				DataCount = kb.Count
+			}).ToList();
+		}
+
+		/// <summary>
+		/// Everything logged for the model, newest first. A commit's revision is named by the client
+		/// instance it was registered with (see RegisterCommit's callers); its text is "&lt;revision id&gt;-comment".
+		/// </summary>
+		public static IEnumerable<ActivityInfo> GetAllActivities(KBModel model)
+		{
+			return ActivityHelper.Isntance.GetAllLogActivities(GetKBAlias(model), model.Id).Select(log => new ActivityInfo()
+			{
+				UserName = log.User,
+				Date = log.Timestamp,
+				Data = log.AdditionalInfo,
+				IsCommit = log.Activity == (int)ActivityData.Activity.Commit,
+				IsLockOperation = log.Activity == (int)ActivityData.Activity.Lock,
+				RevisionName = log.ClientInstance.ToString()
+			}).ToList();
 		}
 	}
 }

@@ -57,4 +57,18 @@ namespace NormeTra.Common.Helpers
 			get { return Commits + Checkouts + Updates; }
 		}
 	}
+
+	/// <summary>
+	/// One entry of a model's activity log (StatisticsManager.GetAllActivities): who did it and when, its text,
+	/// whether it was a commit (and of which revision) or a lock operation.
+	/// </summary>
+	public class ActivityInfo
+	{
+		public string UserName { get; set; }
+		public System.DateTime Date { get; set; }
+		public string Data { get; set; }
+		public bool IsCommit { get; set; }
+		public string RevisionName { get; set; }
+		public bool IsLockOperation { get; set; }
+	}
 }
