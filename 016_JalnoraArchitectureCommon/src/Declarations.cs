@@ -5,3 +5,5 @@ using Jalnora.Architecture.Common.Descriptors;
 using Jalnora.Architecture.Common.Objects;
 
 [assembly: KBObjectsDeclaration(typeof(Module), typeof(KBCategory), typeof(MissingKBObject))]
+// Its entity type: the operation events the team server saves and its statistics read.
+[assembly: KBEntitiesDeclaration(typeof(OperationEvent))]

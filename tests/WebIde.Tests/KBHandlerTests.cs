@@ -8,7 +8,7 @@ using Xunit;
 namespace WebIde.Tests
 {
 	/// <summary>The KB handlers over the KB facade (057), answering for the hosted KB "Sales".</summary>
-	public class KBHandlerTests : IClassFixture<HostedKB>
+	public partial class KBHandlerTests : IClassFixture<HostedKB>
 	{
 		const string AttributeType = "adbb33c9-0906-4971-833c-998de27e0676";
 		readonly HostedKB kb;
