@@ -61,6 +61,16 @@ namespace Jalnora.WinEditor.Tests
 			KB.DesignModel.SetPropertyValue("DefaultEnvironment", new CaldaTro.Common.Entities.GxEnvironmentReference(0));
 		}
 
+		/// <summary>
+		/// Closes the KB and opens it again from its store.
+		/// </summary>
+		public void Reopen()
+		{
+			KB.Close();
+			KB = KnowledgeBase.Open(new KnowledgeBase.OpenOptions(m_Info.Location));
+			KB.DesignModel.SetPropertyValue("DefaultEnvironment", new CaldaTro.Common.Entities.GxEnvironmentReference(0));
+		}
+
 		public void Dispose()
 		{
 			KB.Close();

@@ -99,6 +99,22 @@ namespace Jalnora.WinEditor.Tests
 		}
 
 		/// <summary>
+		/// A Transaction saved with its form of two controls reads its form back with both after the KB is
+		/// reopened.
+		/// </summary>
+		[Fact]
+		public void AFormOfTwoControlsSavedWithItsTransaction_IsReadBackAfterTheKBIsReopened()
+		{
+			// Saved unchecked: a Transaction with no structure doesn't pass its checks.
+			FormWithTwoControls("Supplier").KBObject.Save(new Jalnora.Architecture.Common.Objects.KBObjectSavePreferences { SkipValidation = true });
+			m_Host.Reopen();
+
+			WinFormPart part = Transaction.Get(m_Host.KB.DesignModel, "Supplier").Parts.Get<WinFormPart>();
+			CanvasElement canvas = (CanvasElement)part.MyDocument.DefaultForm;
+			Assert.Equal(new[] { "CustomerLabel", "Confirm" }, canvas.Elements.Select(e => e.GetPropertyValue<string>("Name")));
+		}
+
+		/// <summary>
 		/// A form part takes one editor: a second one is refused and the first keeps the form.
 		/// </summary>
 		[Fact]

@@ -71,7 +71,7 @@ namespace CaldaTro.Common.Parts.Form.DOM
         {
             // The element name is the control type's name; ReadFromXml parses it back through
             // GetChildTypeForSerialization, so both must use the same names.
-            xtw.WriteStartElement(Type.ToString());
+            xtw.WriteStartElement(SerializationName(Type));
             base.SerializeToXml<TProperty>(xtw);
             // Empty containers write no Controls node; reading simply finds no children.
             if (m_Elements.Count > 0)

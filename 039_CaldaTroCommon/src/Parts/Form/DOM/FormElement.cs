@@ -85,9 +85,18 @@ namespace CaldaTro.Common.Parts.Form.DOM
 			visitor.LeaveVisitor(this);
 		}
 
+		/// <summary>
+		/// The name an element of the type is written under: the type's first declared name (CTRL_...), which the
+		/// readers look for; the type's ToString may give one of the other names the enum declares for the value.
+		/// </summary>
+		internal static string SerializationName(RuntimeControlType type)
+		{
+			return typeof(RuntimeControlType).GetFields(System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.Static).First(field => type.Equals(field.GetValue(null))).Name;
+		}
+
 		public virtual void WriteToXml<TProperty>(XmlTextWriter xtw, object context) where TProperty : IStringInitialize, new()
 		{
-			xtw.WriteStartElement(Type.ToString());
+			xtw.WriteStartElement(SerializationName(Type));
 			SerializeToXml<TProperty>(xtw);
 			xtw.WriteEndElement();
 		}
