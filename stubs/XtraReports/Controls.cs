@@ -153,6 +153,7 @@ namespace DevExpress.XtraReports.UI
             Rectangle old = bounds;
             if (old == value) return;
             bounds = value;
+            if (parent is Band) ((Band)parent).FitControls();
             if (old.Location != value.Location && LocationChanged != null)
                 LocationChanged(this, new ChangeEventArgs("Location", (PointF)old.Location, (PointF)value.Location));
             if (old.Size != value.Size)
@@ -173,6 +174,7 @@ namespace DevExpress.XtraReports.UI
         {
             XRControl old = parent;
             parent = value;
+            if (value is Band) ((Band)value).FitControls();
             if (old != value && ParentChanged != null)
                 ParentChanged(this, new ChangeEventArgs("Parent", old, value));
         }
@@ -328,11 +330,24 @@ namespace DevExpress.XtraReports.UI
         protected override VisualBrick CreateBrick(VisualBrick[] childrenBricks) { return new ImageBrick(this); }
     }
 
-    /// <summary>A horizontal strip of the report holding controls; its height is its only size.</summary>
+    /// <summary>A horizontal strip of the report holding controls; its height is its only size, and it is at least
+    /// as tall as its controls reach (it grows when one is added or moved below its bottom).</summary>
     public abstract class Band : XRControl
     {
         protected Band() { Height = 100; }
         public abstract BandKind BandKind { get; }
+
+        protected override int GetMinimumHeight()
+        {
+            int height = base.GetMinimumHeight();
+            foreach (XRControl control in Controls) height = Math.Max(height, control.Bottom);
+            return height;
+        }
+
+        internal void FitControls()
+        {
+            if (Height < GetMinimumHeight()) Height = GetMinimumHeight();
+        }
 
         protected override void OnSizeChanged(Size oldSize)
         {

@@ -76,8 +76,9 @@ namespace Jalnora.ReportEditor.Tests
 		}
 
 		/// <summary>
-		/// The print block and its two controls stand on the design panel; the text block moved there, the
-		/// layout the part takes back holds it at its new place.
+		/// The print block and its two controls stand on the design panel, the band (a new print block, of no
+		/// height) as tall as its controls reach; the text block moved there, the layout the part takes back
+		/// holds it at its new place.
 		/// </summary>
 		[Fact]
 		public void ALayoutOfTwoControls_IsShownOnThePanelAndGivenBackWithAMove()
@@ -88,6 +89,7 @@ namespace Jalnora.ReportEditor.Tests
 			XRDesignPanel panel = (XRDesignPanel)editor.Controls[0];
 			Band band = panel.Report.Bands.GetSortedBands().Single();
 			Assert.Equal(new[] { "Title", "Underline" }, band.Controls.Cast<XRControl>().Select(c => c.Name));
+			Assert.All(band.Controls.Cast<XRControl>(), control => Assert.InRange(control.Bottom, 0, band.Height));
 			XRControl title = band.Controls[0];
 			Assert.Equal("Customers", title.Text);
 
