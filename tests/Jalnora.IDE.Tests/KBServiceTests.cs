@@ -170,7 +170,8 @@ namespace Jalnora.IDE.Tests
 		/// The IDE's open path: the core command that opens a KB (Commands.Core.OpenKnowledgeBase, sent through the
 		/// IDE's command dispatcher) opens a KB of the KB store by its folder and makes it current; an object of it
 		/// opened through the objects service stands as a document window showing the part asked for in the editor a
-		/// package registers for it (the report editor's, for a procedure's layout), and closes.
+		/// package registers for it (the report editor's, for a procedure's layout; the WinForms editor's, for a
+		/// transaction's form), and closes.
 		/// </summary>
 		[Fact]
 		public void TheOpenKBCommandOpensAKBAndAnObjectOpensAsADocumentInItsPartsEditor()
@@ -180,6 +181,12 @@ namespace Jalnora.IDE.Tests
 			CaldaTro.Common.Objects.Procedure procedure = new CaldaTro.Common.Objects.Procedure(made.DesignModel);
 			procedure.Name = "CustomerList";
 			procedure.Save();
+			// A KB with no generator environment: its forms take the Windows form class (set again once opened: the
+			// property is not read back). Saved unchecked: a Transaction with no structure doesn't pass its checks.
+			made.DesignModel.SetPropertyValue("DefaultEnvironment", new CaldaTro.Common.Entities.GxEnvironmentReference(0));
+			CaldaTro.Common.Objects.Transaction transaction = new CaldaTro.Common.Objects.Transaction(made.DesignModel);
+			transaction.Name = "Customer";
+			transaction.Save(new KBObjectSavePreferences { SkipValidation = true });
 			made.Close();
 
 			Jalnora.Architecture.UI.Framework.Commands.Commands.Core.OpenKnowledgeBase(info.Location);
@@ -200,6 +207,15 @@ namespace Jalnora.IDE.Tests
 
 				Assert.True(UIServices.DocumentManager.CloseDocument(opened));
 				Assert.False(UIServices.DocumentManager.IsOpenDocument(opened));
+
+				// A Transaction's form stands in the WinForms editor; its window closes with the editor's design surface.
+				kb.DesignModel.SetPropertyValue("DefaultEnvironment", new CaldaTro.Common.Entities.GxEnvironmentReference(0));
+				KBObject customer = KBObject.Get(kb.DesignModel, transaction.Key);
+				Assert.True(UIServices.Objects.Open(customer, OpenDocumentOptions.CurrentVersionPart(typeof(CaldaTro.Common.Parts.WinFormPart).GUID, null)));
+				Assert.True(UIServices.DocumentManager.IsOpenDocument(customer, out document));
+				Assert.Equal("WinFormEditor", Assert.Single(UIServices.Environment.DocumentViews, view => view.Document == document).ActiveView.GetType().Name);
+				Assert.True(UIServices.DocumentManager.CloseDocument(customer));
+				Assert.False(UIServices.DocumentManager.IsOpenDocument(customer));
 			}
 			finally
 			{

@@ -21,7 +21,9 @@ namespace Jalnora.WinEditor.DesignerControl
 		{
 			ServiceContainer.AddService(typeof(INameCreationService), new NameCreationService());
 			ServiceContainer.AddService(typeof(IEventBindingService), new EventServices(this));
-			ServiceContainer.AddService(typeof(IMenuCommandService), new MenuCommandService(this));
+			// Given the container, as the surface's own services are: the container holds the surface too
+			// and disposes it midway through its services, after which the surface answers no service.
+			ServiceContainer.AddService(typeof(IMenuCommandService), new MenuCommandService(ServiceContainer));
 			ServiceContainer.AddService(typeof(DesignerOptionService), m_OptionService);
 		}
 
