@@ -4,6 +4,7 @@ using System.Linq;
 using System.Runtime.CompilerServices;
 using CaldaTro.Common;
 using CaldaTro.Common.Objects;
+using CaldaTro.Common.Parts.SDT;
 using Jalnora.Architecture.Common.Objects;
 using Jalnora.Common.Diagnostics;
 using Jalnora.KBStore.Tests;
@@ -112,7 +113,8 @@ namespace Jalnora.Patterns.WorkWith.Tests
 		}
 
 		/// <summary>
-		/// Applying the instance with its default ("Apply WW Style") saves it, the objects its
+		/// Applying the instance with its default ("Apply WW Style") imports the pattern's resource
+		/// (the structured type TransactionContext) and saves the instance, the objects its
 		/// definition lists for its elements, named as the settings give, and the transaction with
 		/// the rules and events the pattern writes into it (validated by the language); applied
 		/// again after the settings name the selection otherwise, the selection is renamed and so is
@@ -141,12 +143,16 @@ namespace Jalnora.Patterns.WorkWith.Tests
 		{
 			Transaction transaction = Customer(model);
 			transaction.Save();
-			TransactionContext(model);
 			PatternInstance instance = PatternVirtualPartItem.ItemsOf(transaction).Single(item => item.Pattern == WorkWithPattern.Definition).PatternInstance;
 
 			Assert.True(PatternEngine.ApplyPattern(instance, new ApplySettings()));
 			Assert.NotNull(WebPanel.Get(model, "WorkWithCustomer"));
 			Assert.NotNull(WebPanel.Get(model, "ViewCustomer"));
+			// The pattern's resource, imported as it was applied: the type of the transaction's &TrnContext.
+			SDT context = SDT.Get(model, "TransactionContext");
+			Assert.Equal(new[] { "TransactionName", "CallerOnDelete", "Attributes" }, context.SDTStructure.Root.Items.Select(item => item.Name));
+			Assert.Equal(eDBType.BOOLEAN, ((SDTItem)context.SDTStructure.Root.GetItem("CallerOnDelete")).Type);
+			Assert.Equal("Attribute", ((SDTLevel)context.SDTStructure.Root.GetItem("Attributes")).CollectionItemName);
 			transaction = Transaction.Get(model, "Customer");
 			Assert.Contains("parm(in:&Mode, in:&CustomerId);", transaction.Rules.Source);
 			Assert.Contains("If (&Mode = TrnMode.Insert)", transaction.Events.Source);
@@ -173,18 +179,6 @@ namespace Jalnora.Patterns.WorkWith.Tests
 		static int CountOf(string text, string source)
 		{
 			return (source.Length - source.Replace(text, string.Empty).Length) / text.Length;
-		}
-
-		/// <summary>
-		/// The structured type the pattern's transaction context variable is of (&amp;TrnContext), which the
-		/// pattern's resources would bring into the KB (the tree has none).
-		/// </summary>
-		static void TransactionContext(KBModel model)
-		{
-			SDT context = new SDT(model) { Name = "TransactionContext", Description = "Transaction Context" };
-			context.SDTStructure.Root.AddItem("TransactionName", eDBType.VARCHAR, 128);
-			context.SDTStructure.Root.AddItem("CallerOnDelete", eDBType.BOOLEAN);
-			context.Save();
 		}
 
 		/// <summary>

@@ -636,6 +636,40 @@ namespace Jalnora.Packages.KnowledgeManager.Services
 				structure.Root.Items.Clear();
 				ReadLevel(structure.Root, level);
 			}
+			// A structured type's structure: its levels (LevelInfo) and items (SDTItem/Item), each with its name, description and properties.
+			CaldaTro.Common.Parts.SDTStructurePart sdtStructure = part as CaldaTro.Common.Parts.SDTStructurePart;
+			if (sdtStructure != null && level != null)
+			{
+				sdtStructure.Root.Items.Clear();
+				ReadSDTLevel(sdtStructure.Root, level, output);
+			}
+		}
+
+		static void ReadSDTLevel(CaldaTro.Common.Parts.SDT.SDTLevel level, XPathNavigator node, OutputMessages output)
+		{
+			ReadSDTEntity(level.ItemEntity, node.SelectSingleNode("LevelInfo"), output);
+			foreach (XPathNavigator child in node.SelectChildren(XPathNodeType.Element))
+			{
+				if (child.Name == "Level")
+					ReadSDTLevel(level.AddLevel(child.GetAttribute("Name", string.Empty)), child, output);
+				else if (child.Name == "SDTItem")
+				{
+					CaldaTro.Common.Parts.SDT.SDTItem item = new CaldaTro.Common.Parts.SDT.SDTItem(level.SDTStructure);
+					level.AddItem(item);
+					ReadSDTEntity(item.ItemEntity, child.SelectSingleNode("Item"), output);
+				}
+			}
+		}
+
+		static void ReadSDTEntity(CaldaTro.Common.Parts.SDT.SDTEntity entity, XPathNavigator node, OutputMessages output)
+		{
+			if (node == null)
+				return;
+			entity.Name = node.GetAttribute("name", string.Empty);
+			entity.Description = node.GetAttribute("description", string.Empty);
+			XPathNavigator properties = node.SelectSingleNode("Properties");
+			if (properties != null)
+				entity.DeserializeFromXml<KMString>(properties, output);
 		}
 
 		static void ReadLevel(CaldaTro.Common.Parts.TransactionLevel level, XPathNavigator node)
