@@ -181,9 +181,10 @@ namespace Jalnora.IDE.Tests
 			CaldaTro.Common.Objects.Procedure procedure = new CaldaTro.Common.Objects.Procedure(made.DesignModel);
 			procedure.Name = "CustomerList";
 			procedure.Save();
-			// A KB with no generator environment: its forms take the Windows form class (set again once opened: the
-			// property is not read back). Saved unchecked: a Transaction with no structure doesn't pass its checks.
+			// A KB with no generator environment: its forms take the Windows form class (kept by the model's save).
+			// Saved unchecked: a Transaction with no structure doesn't pass its checks.
 			made.DesignModel.SetPropertyValue("DefaultEnvironment", new CaldaTro.Common.Entities.GxEnvironmentReference(0));
+			made.DesignModel.Save();
 			CaldaTro.Common.Objects.Transaction transaction = new CaldaTro.Common.Objects.Transaction(made.DesignModel);
 			transaction.Name = "Customer";
 			transaction.Save(new KBObjectSavePreferences { SkipValidation = true });
@@ -209,7 +210,6 @@ namespace Jalnora.IDE.Tests
 				Assert.False(UIServices.DocumentManager.IsOpenDocument(opened));
 
 				// A Transaction's form stands in the WinForms editor; its window closes with the editor's design surface.
-				kb.DesignModel.SetPropertyValue("DefaultEnvironment", new CaldaTro.Common.Entities.GxEnvironmentReference(0));
 				KBObject customer = KBObject.Get(kb.DesignModel, transaction.Key);
 				Assert.True(UIServices.Objects.Open(customer, OpenDocumentOptions.CurrentVersionPart(typeof(CaldaTro.Common.Parts.WinFormPart).GUID, null)));
 				Assert.True(UIServices.DocumentManager.IsOpenDocument(customer, out document));

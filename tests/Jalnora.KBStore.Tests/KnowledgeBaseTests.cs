@@ -2,6 +2,7 @@ using System;
 using System.Data.SqlClient;
 using System.IO;
 using System.Linq;
+using CaldaTro.Common.Entities;
 using CaldaTro.Common.Wiki;
 using Jalnora.Architecture.Common.Objects;
 using Jalnora.Common;
@@ -85,6 +86,39 @@ namespace Jalnora.KBStore.Tests
 			{
 				Attribute id = Attribute.Get(kb.DesignModel, "CustomerId");
 				Assert.Equal("The customer's number in the sales ledger.", id.Documentation.Page.StorableContent);
+			}
+			finally
+			{
+				kb.Close();
+				m_Server.DropDatabase(info);
+			}
+		}
+
+		/// <summary>
+		/// A model's property (the design model's DefaultEnvironment, as the editors' tests set it) is kept by the
+		/// model's save (KBModel.Save, through the model manager to the store) and read back on open.
+		/// </summary>
+		[Fact]
+		public void AModelPropertySavedWithTheModelIsReadBackAfterTheKBIsReopened()
+		{
+			KBConnectionInfo info = m_Server.NewKB("modelprops");
+			KnowledgeBase kb = KnowledgeBase.Create(info, null, info.Location, false, DateTime.UtcNow);
+			try
+			{
+				kb.DesignModel.SetPropertyValue("DefaultEnvironment", new GxEnvironmentReference(0));
+				kb.DesignModel.Save();
+			}
+			finally
+			{
+				kb.Close();
+			}
+
+			kb = Open(info);
+			try
+			{
+				GxEnvironmentReference environment = kb.DesignModel.GetPropertyValue<GxEnvironmentReference>("DefaultEnvironment");
+				Assert.NotNull(environment);
+				Assert.Equal(0, environment.Id);
 			}
 			finally
 			{

@@ -59,6 +59,7 @@ namespace Jalnora.WinEditor.Tests
 			KB = KnowledgeBase.Create(m_Info, null, m_Info.Location, false, DateTime.UtcNow);
 			// A KB with no generator environment: its forms take the Windows form class.
 			KB.DesignModel.SetPropertyValue("DefaultEnvironment", new CaldaTro.Common.Entities.GxEnvironmentReference(0));
+			KB.DesignModel.Save();
 		}
 
 		/// <summary>
@@ -68,7 +69,6 @@ namespace Jalnora.WinEditor.Tests
 		{
 			KB.Close();
 			KB = KnowledgeBase.Open(new KnowledgeBase.OpenOptions(m_Info.Location));
-			KB.DesignModel.SetPropertyValue("DefaultEnvironment", new CaldaTro.Common.Entities.GxEnvironmentReference(0));
 		}
 
 		public void Dispose()
