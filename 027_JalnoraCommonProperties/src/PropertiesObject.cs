@@ -542,10 +542,11 @@ namespace Jalnora.Common.Properties
 
         /// <summary>
         /// Lets the visitor visit each property, in definition order, for values in the given
-        /// stored form.
+        /// stored form, once the object's stored values are read (OnBeforePropertyAccess).
         /// </summary>
         public void Accept(IPropertiesVisitor visitor, Type storageType)
         {
+            OnBeforePropertyAccess();
             foreach (PropDefinition definition in m_Manager.Definitions)
             {
                 PropertyManager.PropertySpecDescriptor descriptor = m_Manager.GetPropertyDescriptor(definition.Name);

@@ -231,6 +231,51 @@ namespace Jalnora.Patterns.WorkWith.Tests
 		}
 
 		/// <summary>
+		/// A structured type exported by the knowledge manager from one KB and imported into a second
+		/// keeps its items' types and lengths and its collection level.
+		/// </summary>
+		[Fact]
+		public void AStructuredTypeExportedAndImportedIntoASecondKBKeepsItsItemsTypesAndLengths()
+		{
+			KBConnectionInfo info = m_Server.NewKB("workwith_sdt_export");
+			KBConnectionInfo second = m_Server.NewKB("workwith_sdt_import");
+			string file = Path.Combine(Path.GetTempPath(), "workwith_sdt_" + Guid.NewGuid().ToString("N") + ".xpz");
+			KnowledgeBase kb = KnowledgeBase.Create(info, null, info.Location, false, DateTime.UtcNow);
+			try
+			{
+				SDT customer = new SDT(kb.DesignModel) { Name = "Customer", Description = "Customer" };
+				customer.SDTStructure.Root.AddItem("CustomerName", eDBType.VARCHAR, 40);
+				customer.SDTStructure.Root.AddLevel("Phones", "Phone").AddItem("PhoneNumber", eDBType.VARCHAR, 20);
+				customer.Save();
+				Assert.True(Jalnora.Architecture.BL.Framework.Services.BLServices.KnowledgeManager.Export(kb.DesignModel, new KBObject[] { customer }, file,
+					new Jalnora.Architecture.Common.Services.ExportOptions()));
+			}
+			finally
+			{
+				kb.Close();
+				m_Server.DropDatabase(info);
+			}
+			KnowledgeBase imported = KnowledgeBase.Create(second, null, second.Location, false, DateTime.UtcNow);
+			try
+			{
+				Assert.True(Jalnora.Architecture.BL.Framework.Services.BLServices.KnowledgeManager.ImportFile(file, imported.DesignModel,
+					new Jalnora.Architecture.Common.Services.ImportOptions()));
+				SDTLevel root = SDT.Get(imported.DesignModel, new QualifiedName("Customer")).SDTStructure.Root;
+				SDTItem name = (SDTItem)root.GetItem("CustomerName");
+				SDTLevel phones = (SDTLevel)root.GetItem("Phones");
+				SDTItem number = (SDTItem)phones.GetItem("PhoneNumber");
+				Assert.Equal(new object[] { eDBType.VARCHAR, 40, true, "Phone", eDBType.VARCHAR, 20 },
+					new object[] { name.Type, name.Length, phones.IsCollection, phones.CollectionItemName, number.Type, number.Length });
+			}
+			finally
+			{
+				imported.Close();
+				m_Server.DropDatabase(second);
+				File.Delete(file);
+			}
+		}
+
+		/// <summary>
 		/// An instance missing a name the pattern calls things by (here a view's parameter) is not
 		/// valid: the engine reports the attribute and the element before it applies anything.
 		/// </summary>
