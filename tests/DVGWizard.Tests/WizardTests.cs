@@ -23,5 +23,17 @@ namespace DVGWizard.Tests
 				Assert.IsType<FirstPage>(wizard.CurrentWizardPage);
 			}
 		}
+
+		[Fact]
+		public void ResetOutsideTheIdeGoesBackToTheFirstPageWithoutTheIdesToolWindows()
+		{
+			string metadata = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Data", "shop.metadata.xml");
+			using (Jalnora.ReverseEngineering.DVGWizard wizard = new Jalnora.ReverseEngineering.DVGWizard("", metadata))
+			{
+				wizard.SetActivePage(1);
+				wizard.Reset();
+				Assert.IsType<FirstPage>(wizard.CurrentWizardPage);
+			}
+		}
 	}
 }

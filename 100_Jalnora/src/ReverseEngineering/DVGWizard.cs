@@ -779,7 +779,10 @@ namespace Jalnora.ReverseEngineering
         {
        
             ResetWizardState();
-		    UIServices.ToolWindows.CloseToolWindow(Id);
+            // Only the IDE's reverse engineering package sets the interop class, and only the IDE
+            // shows the wizard as a tool window; the wizard run on its own has no IDE services.
+            if (Jalnora.ReverseEngineering.Core.GX.Rocha.GXKnowledgeBaseLoaderRocha.Instance.InteropClass != null)
+                UIServices.ToolWindows.CloseToolWindow(Id);
         }
 
         public bool ShowInViewMenu
