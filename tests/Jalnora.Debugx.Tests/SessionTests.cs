@@ -41,6 +41,12 @@ namespace Jalnora.Debugx.Tests
 			Session.Instance.TcpPort = Port;
 			Session.Instance.CurrentSessionType = Session.SessionType.Debug;
 			Session.Instance.StartSesion();
+			// The server's own thread binds the port after StartSesion returns: wait until it accepts.
+			for (int tries = 0; ; tries++)
+			{
+				try { using (new TcpClient("127.0.0.1", Port)) break; }
+				catch (SocketException) { if (tries == 100) throw; Thread.Sleep(100); }
+			}
 		}
 
 		public void Dispose()
