@@ -43,5 +43,13 @@ namespace Jalnora.Patterns.WorkWithDevices.Custom {
 		/// <param name="e">Event arguments.</param>
 		public void OnAfterResetValueHandler(IPropertyBag properties, PropertyValueChangedArgs e) {
 		}
+	
+		/// <summary>
+		/// The resolver depends on no other property.
+		/// </summary>
+		public string[] GetDependencies()
+		{
+			return new string[0];
+		}
 	}
 }

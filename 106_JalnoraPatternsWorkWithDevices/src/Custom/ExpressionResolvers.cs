@@ -113,6 +113,14 @@ namespace Jalnora.Patterns.WorkWithDevices.Custom
 
 		#endregion
 
+	
+		/// <summary>
+		/// The resolver depends on no other property.
+		/// </summary>
+		public string[] GetDependencies()
+		{
+			return new string[0];
+		}
 	}
 
 }

@@ -2,7 +2,7 @@ using System;
 using Jalnora.Architecture.Common.Objects;
 using Jalnora.Common.Helpers;
 using Jalnora.Packages.Patterns.Objects;
-using IDataSource = Jalnora.Packages.Patterns.Constructor.IDataSource;
+using IDataSource = Jalnora.Patterns.WorkWithDevices.IDataSource;
 using CaldaTro.Common.Helpers;
 using Resources = Jalnora.Patterns.WorkWithDevices.Resources;
 

@@ -120,7 +120,7 @@ namespace Jalnora.Patterns.WorkWithDevices.Helpers
             "SwipeDown",
             };
 
-        private class SDControl : PEMClassDefinition, IGxControl
+        private class SDControl : PEMClassDefinition, IGxControl, Jalnora.Common.Properties.IExtendsPropertiesObject, Jalnora.Common.Properties.IExtendsProperties
         {
             protected PatternInstanceElement m_ControlElement;
             private IGxControl m_IGxControlParent;
@@ -437,7 +437,7 @@ namespace Jalnora.Patterns.WorkWithDevices.Helpers
         /// Stands for the screen itself and is always named "Form". Its only member is a Caption
         /// property, offered for the Default and Property kinds.
         /// </summary>
-        private class FormSDControl : PEMClassDefinition, IGxControl
+        private class FormSDControl : PEMClassDefinition, IGxControl, Jalnora.Common.Properties.IExtendsPropertiesObject, Jalnora.Common.Properties.IExtendsProperties
         {
             private PatternInstanceElement m_PanelElement;
             private IMemberInfo m_CaptionProperty;

@@ -5,6 +5,7 @@ using Jalnora.Architecture.UI.Framework.Objects;
 using Jalnora.Udm.Framework;
 using CaldaTro.Common;
 using System.Drawing;
+using Jalnora.Architecture.Common.Objects;
 
 namespace Jalnora.Patterns.WorkWithDevices.Helpers
 {
@@ -36,6 +37,11 @@ namespace Jalnora.Patterns.WorkWithDevices.Helpers
 		public string Name
 		{
 			get { return "VarSDGxDoc"; }
+		}
+
+		public QualifiedName QualifiedName
+		{
+			get { return new QualifiedName(Name); }
 		}
 
 		public string Title

@@ -23,7 +23,7 @@ namespace Jalnora.Patterns.WorkWithDevices.Helpers
 	/// </summary>
 	internal class WebControlFactory
 	{
-		private class WebControl : PEMClassDefinition, IGxControl
+		private class WebControl : PEMClassDefinition, IGxControl, Jalnora.Common.Properties.IExtendsPropertiesObject, Jalnora.Common.Properties.IExtendsProperties
 		{
 			protected PatternInstanceElement m_ControlElement;
 			private IGxControl m_IGxControlParent;

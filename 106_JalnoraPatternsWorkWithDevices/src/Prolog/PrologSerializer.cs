@@ -5,7 +5,7 @@ using Jalnora.Architecture.Language.Parser;
 using Jalnora.Common;
 using Jalnora.Udm.Framework;
 using Jalnora.Common.Properties;
-using Jalnora.Common.Properties.PropertyManager;
+using static Jalnora.Common.Properties.PropertyManager;
 using CaldaTro.Common;
 using CaldaTro.Common.CustomTypes;
 using CaldaTro.Common.Helpers;
