@@ -468,6 +468,23 @@ namespace Jalnora.Architecture.Language.Parser
         ParserGX,
         DotNET,
         GxCustomForm,
+        // The parsers of the smart-device panels' code (106): a panel's, its parameters' and a
+        // pattern's web panel's sources, the panel's events and rules on the device, the events
+        // and rules shown for it, event macros, conversion formats, an URL object, a data
+        // selector's parameter, a plain condition.
+        WorkWithDevicesPanel,
+        SDPanel,
+        WorkWithDevicesParm,
+        WorkWithForWeb,
+        EventOnSDPage,
+        RulesOnSDPage,
+        DisplayEvents,
+        DisplayRules,
+        EventMacro,
+        ConvertionFormats,
+        UrlObject,
+        DataSelectorParameter,
+        Normal,
         // The upper-case names some callers use.
         RULE = Rule,
         CONDITION = Condition,

@@ -11,5 +11,19 @@ namespace CaldaTro.Common.CustomTypes
 		Points,
 		Pixels,
 		Dip,
+		// A row's or column's share of the remaining space, a percentage of the screen, and plain
+		// units (106's layout tables).
+		Weight,
+		ScreenPercentage,
+		Units,
+		// Other names the callers give the same units.
+		Default = PlatformDefault,
+		PlatformDependent = PlatformDefault,
+		Percentage = Percent,
+		Pct = Percent,
+		PERCENT = Percent,
+		Pixel = Pixels,
+		Pixeles = Pixels,
+		DIP = Dip,
 	}
 }

@@ -79,6 +79,32 @@ namespace CaldaTro.Common.Types
 		SDTabItem,
 		// The report bands the report editor adapts (page header and footer; report header, footer and detail).
 		PageHeader,
-		DetailBand
+		DetailBand,
+		// The names the smart-device panels give their controls (106's control factories).
+		Unknown = CTRL_UNKNOWN,
+		Form = CTRL_LAYOUT,
+		Table = CTRL_TABLE,
+		TableRow = CTRL_TABLE_ROW,
+		TableCell = CTRL_TABLE_CELL,
+		Tabs = CTRL_TAB,
+		TabsPage = CTRL_TAB_PAGE,
+		GroupBox = CTRL_GROUP,
+		ContentPage = CTRL_CONTHOLD,
+		Search = CTRL_SEARCH,
+		Action = CTRL_BUTTON,
+		Command = CTRL_APPBAR,
+		ImageViewer = CTRL_IMAGE,
+		Textblock = CTRL_TEXT,
+		StaticText = CTRL_TEXT,
+		CustomControl = CTRL_USER_CONTROL,
+		UserControl = CTRL_USER_CONTROL,
+		Component = CTRL_WEBCOMP,
+		ErrorView = CTRL_ERRVIEWER,
+		Panel = CTRL_EMBPAGE,
+		Edit = CTRL_EDIT,
+		DataItem = CTRL_ATTOVAR,
+		// A smart-device panel's section and a numeric spinner edit (no form control gives them).
+		Section = DetailBand + 1,
+		Spinner
 	}
 }

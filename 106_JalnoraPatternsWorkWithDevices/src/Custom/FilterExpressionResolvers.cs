@@ -46,7 +46,7 @@ namespace Jalnora.Patterns.WorkWithDevices.Custom
 				}
 				else
 				{
-					Elderen.Common.Objects.Attribute a = attType as Elderen.Common.Objects.Attribute;
+					CaldaTro.Common.Objects.Attribute a = attType as CaldaTro.Common.Objects.Attribute;
 					if (attType.Type == eDBType.BLOB_BITMAP || (a != null && a.Class == AttributeClass.BLOBAttribute))
 					{
 						op = "=";

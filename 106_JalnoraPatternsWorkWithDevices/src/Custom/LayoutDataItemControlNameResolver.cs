@@ -253,7 +253,7 @@ namespace Jalnora.Patterns.WorkWithDevices.Custom
 				{
 					string propertyName = control.Type == "LayoutUCItem" ? "controlType" : "gxControlType";
 					// Unknown control ids fall back to "UserControl".
-					Elderen.Common.Services.ControlDefinition ucDef = Elderen.Common.Services.CalroRaServices.UserControlsManager.GetControlInfoById(control.Attributes.GetPropertyValue<int>(propertyName));
+					CaldaTro.Common.Services.ControlDefinition ucDef = CaldaTro.Common.Services.CalroRaServices.UserControlsManager.GetControlInfoById(control.Attributes.GetPropertyValue<int>(propertyName));
 					return ucDef != null ? ucDef.Name : "UserControl";
 				}
 

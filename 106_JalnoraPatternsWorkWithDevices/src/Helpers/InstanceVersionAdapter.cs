@@ -902,7 +902,7 @@ namespace Jalnora.Patterns.WorkWithDevices.Helpers
 			AttributeVariableReference attVarRef = new AttributeVariableReference(typedObj);
 			// Object-node instances store references by name, and other formats store the
 			// serialized object data.
-			return instance.SerializationFormat == SerializationFormat.ObjectNode ? attVarRef.Name : attVarRef.ObjData;
+			return instance.SerializationFormat == SerializationFormat.ImportExport ? attVarRef.Name : attVarRef.ObjData;
 		}
 
 		private static void SaveControlProperties(XmlElement element, IDictionary<string, string> attributes, IDictionary<string, string> descriptions, IDictionary<string, string> classes, IDictionary<string, string> autolinks)
@@ -1004,7 +1004,7 @@ namespace Jalnora.Patterns.WorkWithDevices.Helpers
 			VariablesPart variablesPart = new VariablesPart(instance.Object);
 			if (!string.IsNullOrEmpty(varsData))
 			{
-				if (instance.SerializationFormat == SerializationFormat.ObjectNode)
+				if (instance.SerializationFormat == SerializationFormat.ImportExport)
 					VariableTransformation.Deserialize<KMString>(varsData, variablesPart);
 				else
 					VariableTransformation.Deserialize(varsData, variablesPart);
@@ -1020,7 +1020,7 @@ namespace Jalnora.Patterns.WorkWithDevices.Helpers
 		private static void SaveVariables(PatternBaseData instance, XmlElement element, VariablesPart varPart)
 		{
 			string varsData;
-			if (instance.SerializationFormat == SerializationFormat.ObjectNode)
+			if (instance.SerializationFormat == SerializationFormat.ImportExport)
 				varsData = VariableTransformation.ToXml<KMString>(varPart);
 			else
 				varsData = VariableTransformation.ToXml(varPart);
@@ -1538,7 +1538,7 @@ namespace Jalnora.Patterns.WorkWithDevices.Helpers
 				Attribute orderAttrGroupBy = Attribute.Get(instance.Model, orderAttrGroupByRef);
 				if (orderAttrGroupBy != null)
 				{
-					if (instance.SerializationFormat != SerializationFormat.ObjectNode)
+					if (instance.SerializationFormat != SerializationFormat.ImportExport)
 					{
 						KBObjectReference kbObjRef = new KBObjectReference(orderAttrGroupBy);
 						xmlOrderElement.SetAttribute(propName, kbObjRef.KeyString);
@@ -1886,7 +1886,7 @@ namespace Jalnora.Patterns.WorkWithDevices.Helpers
 
 							// In object-node format the rules are plain text. Otherwise they are a
 							// token list, and the new tokens must go inside its closing tag.
-							if (instance.SerializationFormat == SerializationFormat.ObjectNode)
+							if (instance.SerializationFormat == SerializationFormat.ImportExport)
 							{
 								rules += sb.ToString();
 							}
@@ -1916,7 +1916,7 @@ namespace Jalnora.Patterns.WorkWithDevices.Helpers
 		{
 			// In object-node format only the word text is written. Otherwise each token is
 			// serialized with its id and, for object references, the attribute id.
-			if (instance.SerializationFormat == SerializationFormat.ObjectNode)
+			if (instance.SerializationFormat == SerializationFormat.ImportExport)
 				sb.Append(word);
 			else
 				sb.AppendFormat("<TokenData><Token>{0}</Token><Word>{1}</Word><Id>{2}</Id></TokenData>", (int)token, word, id);

@@ -25,7 +25,7 @@ using Jalnora.Udm.Framework;
 
 namespace Jalnora.Patterns.WorkWithDevices.Helpers
 {
-	internal static class LayoutReferenceHelper
+	internal static partial class LayoutReferenceHelper
 	{
 		/// <summary>
 		/// Looks up gridData by exact name; the name is put into the query unescaped, so a quote in
@@ -156,7 +156,7 @@ namespace Jalnora.Patterns.WorkWithDevices.Helpers
 		/// </summary>
 		public static ITypedObject GetDataTypeFromName(PatternInstanceElement panelElement, string dataName)
 		{
-			Elderen.Common.Objects.Attribute att = CaldaTro.Common.Objects.Attribute.Get(panelElement.Instance.Model, dataName);
+			CaldaTro.Common.Objects.Attribute att = CaldaTro.Common.Objects.Attribute.Get(panelElement.Instance.Model, dataName);
 			if (att != null)
 				return att;
 

@@ -593,7 +593,7 @@ namespace Jalnora.Patterns.WorkWithDevices.Helpers
                     // A data item whose control type is registered as a user control is reported
                     // as a custom control; every other data item is reported as a DataItem.
                     int ctrlType = m_ControlElement.Attributes.GetPropertyValue<int>(DataItemProperty.ControlType);
-                    if (Elderen.Common.Services.CalroRaServices.UserControlsManager.IsUserControlType(ctrlType))
+                    if (CaldaTro.Common.Services.CalroRaServices.UserControlsManager.IsUserControlType(ctrlType))
                         return RuntimeControlType.CustomControl;
                     return RuntimeControlType.DataItem;
                 }

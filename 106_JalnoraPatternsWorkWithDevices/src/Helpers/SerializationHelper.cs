@@ -128,6 +128,15 @@ namespace Jalnora.Patterns.WorkWithDevices.Helpers
 			get { return m_Success; }
 		}
 
+		// The metadata's element and attribute names (the XML written from the instance).
+		const string ELEM_LAYOUT = "layout";
+		const string ELEM_DATA = "data";
+		const string ELEM_ACTION = LayoutReferenceHelper.ELEM_ACTION;
+		const string ELEM_EXTERNAL_OBJECT = "externalObject";
+		const string ATTR_NAME = "name";
+		const string ATTR_ACTION_TYPE = "actionType";
+		const string ATTR_DATAPROVIDER = "dataProvider";
+
 		const string TABLE_FIXED_WIDTH_SUM_DIP_ATTRIBUTE = "FixedWidthSum";
 		const string TABLE_FIXED_HEIGHT_SUM_DIP_ATTRIBUTE = "FixedHeightSum";
 
