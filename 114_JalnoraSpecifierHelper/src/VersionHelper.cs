@@ -6,7 +6,7 @@ namespace Jalnora.Specifier.Helper
 	/// Compares dotted version texts ("7.1", "8.0.2") part by part as numbers; a missing part
 	/// counts as 0 and a part that is no number compares as text.
 	/// </summary>
-	internal static class VersionHelper
+	public static class VersionHelper
 	{
 		public static int Compare(string version1, string version2)
 		{

@@ -119,7 +119,7 @@ namespace Jalnora.Patterns.WorkWithDevices.Helpers
 			ITypedObject dataType = GetDataType(controlElement);
 			if (dataType != null)
 			{
-				if (dataType.IsCollection || dataType.Type.IsStructuredType())
+				if (dataType.IsCollection || CaldaTro.Common.Helpers.StructureHelper.IsStructuredType(dataType.Type))
 				{
 					// Grids read their selection flag's specifier; other controls read the regular
 					// one.
@@ -196,13 +196,13 @@ namespace Jalnora.Patterns.WorkWithDevices.Helpers
 		public static bool IsVariableStructuredOrCollection(PatternInstanceElement layoutItem)
 		{
 			Variable variable = GetDataType(layoutItem) as Variable;
-			return variable != null && (variable.IsCollection || variable.Type.IsStructuredType());
+			return variable != null && (variable.IsCollection || CaldaTro.Common.Helpers.StructureHelper.IsStructuredType(variable.Type));
 		}
 
 		public static bool IsVariableStructured(PatternInstanceElement layoutItem)
 		{
 			Variable variable = GetDataType(layoutItem) as Variable;
-			return variable != null && variable.Type.IsStructuredType();
+			return variable != null && CaldaTro.Common.Helpers.StructureHelper.IsStructuredType(variable.Type);
 		}
 
 		public static PatternInstanceElement GetLayoutElement(PatternInstanceElement element)
@@ -560,7 +560,7 @@ namespace Jalnora.Patterns.WorkWithDevices.Helpers
 				ITypedObject dataType = attributeOrVariable == null ? null : attributeOrVariable.TypedObject;
 				if (dataType != null)
 				{
-					if (dataType.Type.IsStructuredType())
+					if (CaldaTro.Common.Helpers.StructureHelper.IsStructuredType(dataType.Type))
 					{
 						string fieldSpecifier = element.Attributes.GetPropertyValueString("fieldSpecifier");
 						if (!string.IsNullOrEmpty(fieldSpecifier))

@@ -528,7 +528,7 @@ namespace Jalnora.Patterns.WorkWithDevices.Prolog
                     }
                     else
                     {
-                        yield return string.Format("datasource_dataselector_i({0}, {1}, [])", panelid, Common.Helpers.PrologFormat.ToProlog(dataSelector.Name.QualifiedNameForProlog()));
+                        yield return string.Format("datasource_dataselector_i({0}, {1}, [])", panelid, Common.Helpers.PrologFormat.ToProlog(CaldaTro.Common.Helpers.KBObjectHelper.QualifiedNameForProlog(dataSelector.Name)));
                     }
                 }
             }

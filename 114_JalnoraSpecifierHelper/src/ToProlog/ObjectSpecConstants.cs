@@ -7,7 +7,7 @@ namespace Jalnora.Specifier.Helper.ToProlog
 	/// <summary>
 	/// Maps object permission definitions to the keywords used in specification facts.
 	/// </summary>
-	internal class ObjectSpecConstants
+	public class ObjectSpecConstants
 	{
 		/// <summary>
 		/// Contiene los valores que puede tener la Propiedad permission

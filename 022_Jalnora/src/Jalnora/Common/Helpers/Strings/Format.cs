@@ -85,5 +85,15 @@ namespace Jalnora.Common.Helpers.Strings
                 inlineDefinition = value.Substring(separator + 1).Trim();
             }
         }
+
+        /// <summary>
+        /// The name in the one case the generators write it (lower case, invariant culture), so
+        /// that control, variable and action names typed in different cases compare equal; null
+        /// stays null.
+        /// </summary>
+        public static string NormalizeCase(this string name)
+        {
+            return name == null ? null : name.ToLowerInvariant();
+        }
     }
 }
