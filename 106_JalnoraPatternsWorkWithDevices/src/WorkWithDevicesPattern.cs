@@ -44,7 +44,7 @@ using Jalnora.FrameworkDE.Comparer;
 
 namespace Jalnora.Patterns.WorkWithDevices
 {
-    public class WorkWithDevicesPattern : PatternImplementation
+    public partial class WorkWithDevicesPattern : PatternImplementation
     {
         private WorkWithDevicesPackage m_ExtensionPackage;
 

@@ -22,7 +22,7 @@ using EventDefinition = CaldaTro.Common.Services.ControlDefinition.EventDefiniti
 
 namespace Jalnora.Patterns.WorkWithDevices.Helpers
 {
-	class SDControlFactory
+	partial class SDControlFactory
 	{
         public static IGxControl Create(PatternInstanceElement controlElement)
         {

@@ -643,7 +643,7 @@ namespace Jalnora.Patterns.WorkWithDevices.Prolog
                 foreach (IList<TokenData> eventName in WorkWithDevicesSources.GetEventNameTokens(name, parserInfo))
                 {
                     // Only events whose first token is a name or a variable are considered.
-                    if (eventName.Count <= 0 || eventName[0].Token != (int)TokenId.NAME && eventName[0].Token != (int)TokenId.GX_VARIABLE)
+                    if (eventName.Count <= 0 || eventName[0].Token != (int)TokensIds.IDENTIFIER && eventName[0].Token != (int)TokensIds.VARIABLE)
                     {
                         continue;
                     }
@@ -676,17 +676,17 @@ namespace Jalnora.Patterns.WorkWithDevices.Prolog
                     // Comma tokens are dropped, so each argument becomes t(id-or-name, token
                     // kind). Names are written by id, and GX variables are written with the
                     // VARIABLE token kind.
-                    string[] args = new string[eventName.Count(token => token.Token != (int)TokenId.COMMA)];
+                    string[] args = new string[eventName.Count(token => token.Token != (int)TokensIds.COMMA)];
                     int i = 0;
                     foreach (TokenData token in eventName)
                     {
-                        if (token.Token == (int)TokenId.COMMA)
+                        if (token.Token == (int)TokensIds.COMMA)
                         {
                             continue;
                         }
 
                         string type = "t";
-                        args[i] = String.Format("{0}({1},{2})", type, token.Token == (int)TokenId.NAME ? token.Id.ToString() : Common.Helpers.PrologFormat.ToString(PrologSerializer.StringProper(token.Word)), token.Token == (int)TokenId.GX_VARIABLE ? (int)TokenId.VARIABLE : token.Token);
+                        args[i] = String.Format("{0}({1},{2})", type, token.Token == (int)TokensIds.IDENTIFIER ? token.Id.ToString() : Common.Helpers.PrologFormat.ToString(PrologSerializer.StringProper(token.Word)), token.Token == (int)TokensIds.VARIABLE ? (int)TokensIds.VARIABLE : token.Token);
 
                         i++;
                     }
@@ -777,7 +777,7 @@ namespace Jalnora.Patterns.WorkWithDevices.Prolog
             {
                 // Only VARIABLE tokens that start with '&' are recorded. The name is stored
                 // without the '&', normalized and quoted.
-                if (token.Token == (int)Jalnora.Architecture.Language.TokenId.VARIABLE)
+                if (token.Token == (int)Jalnora.Architecture.Language.TokensIds.VARIABLE)
                 {
                     if (token.Word.StartsWith("&"))
                     {

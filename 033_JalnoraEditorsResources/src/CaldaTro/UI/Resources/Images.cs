@@ -100,5 +100,14 @@ namespace CaldaTro.UI.Resources
 		public static Icon TextBlock { get { return BlankIcon; } }
 		public static Icon Toolbar { get { return BlankIcon; } }
 		public static Icon WinFormPart { get { return BlankIcon; } }
+		// The smart-device platforms (the work-with-devices pattern's platforms node) and its canvas.
+		public static Icon MobilePlatforms { get { return BlankIcon; } }
+		public static Icon Platform_Android { get { return BlankIcon; } }
+		public static Icon Platform_BlackBerry { get { return BlankIcon; } }
+		public static Icon Platform_iOS { get { return BlankIcon; } }
+		public static Icon Platform_W8 { get { return BlankIcon; } }
+		public static Icon Platform_WinPhone { get { return BlankIcon; } }
+		public static Icon Platform_Unknown { get { return BlankIcon; } }
+		public static Icon Canvas { get { return BlankIcon; } }
 	}
 }
