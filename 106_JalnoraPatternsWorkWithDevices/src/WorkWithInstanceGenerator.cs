@@ -169,16 +169,16 @@ namespace Jalnora.Patterns.WorkWithDevices
 			tableCell.Grid = grid;
 			grid.Tables.Add(namedTable);
 
-			if (level != null && level.ImageAttribute != null)
+			if (level != null && level.ImageAttribute.Attribute != null)
 			{
-				AddAttributeTableCell(namedTable.Rows[0], level.ImageAttribute.Attribute, null);
+				AddAttributeTableCell(namedTable.Rows[0], level.ImageAttribute.Attribute.Attribute, null);
 			}
 			// Skips the description when it is the same attribute as the image, so that attribute
 			// gets one cell, not two.
-			if (level != null && level.DescriptionAttribute != null &&
-				level.DescriptionAttribute != level.ImageAttribute)
+			if (level != null && level.DescriptionAttribute.Attribute != null &&
+				level.DescriptionAttribute.Attribute != level.ImageAttribute.Attribute)
 			{
-				LayoutTableCellElement cell = AddAttributeTableCell(namedTable.Rows[0], level.DescriptionAttribute.Attribute, null);
+				LayoutTableCellElement cell = AddAttributeTableCell(namedTable.Rows[0], level.DescriptionAttribute.Attribute.Attribute, null);
 				cell.VAlign = "Middle";
 				if (level.Transaction != null && level.Transaction.Model != null)
 					cell.Data.Class = "AttributeTitle";
@@ -198,7 +198,7 @@ namespace Jalnora.Patterns.WorkWithDevices
 			}
 
 			//if none of the above dimension is displayed (i.e. all implicit keys), show at least the first non-key
-			if (namedTable.Rows[0].Cells.Count == 0 && level.Attributes.Count > 0)
+			if (namedTable.Rows[0].Cells.Count == 0 && level.Attributes.Count() > 0)
 				AddAttributeTableCell(namedTable.Rows[0], level.Attributes.First().Attribute, null);
 
 			return grid;
@@ -381,9 +381,9 @@ namespace Jalnora.Patterns.WorkWithDevices
 			AddTabs(instanceLevel.Detail, trnLevel);
 		}
 
-		private string GetParmRule(IBaseCollection<TransactionAttribute> attList)
+		private string GetParmRule(IEnumerable<TransactionAttribute> attList)
 		{
-			if (attList.Count == 0)
+			if (!attList.Any())
 				return string.Empty;
 
 			return string.Format("parm({0});", String.Join(",", attList.Select(p => p.Attribute.Name).ToArray()));
@@ -506,7 +506,7 @@ namespace Jalnora.Patterns.WorkWithDevices
 
 		private void AddSuborTabTrnLevel(DetailElement detailElement, TransactionLevel subLevel)
 		{
-			SectionElement sectionElement = detailElement.AddSection(((LeafItem<TransactionLevel>)subLevel).Name);
+			SectionElement sectionElement = detailElement.AddSection(subLevel.Name);
 			sectionElement.Caption = subLevel.Description;
 			sectionElement.Rules = GetParmRule(subLevel.Parent.FullLevelKey);
 			AddGridLayout(sectionElement, "View", subLevel);
@@ -550,9 +550,9 @@ namespace Jalnora.Patterns.WorkWithDevices
 			}
 		}
 
-		private string GetParmRule(IBaseCollection<AttRel> attList)
+		private string GetParmRule(IEnumerable<AttRel> attList)
 		{
-			if (attList.Count == 0)
+			if (!attList.Any())
 				return string.Empty;
 
 			return string.Format("parm({0});", String.Join(",", attList.Select(p => p.Related.Name).ToArray()));
@@ -568,11 +568,11 @@ namespace Jalnora.Patterns.WorkWithDevices
 		{
 			int counter = 0;
 			bool suffixAdded = false;
-			string tabId = ((LeafItem<TransactionLevel>)subord.RelatedLevel).Name;
+			string tabId = subord.RelatedLevel.Name;
 			while (detailElement.FindSection(tabId) != null)
 			{
 				if (suffixAdded)
-					tabId = tabId.Substring(0, ((LeafItem<TransactionLevel>)subord.RelatedLevel).Name.Length);
+					tabId = tabId.Substring(0, subord.RelatedLevel.Name.Length);
 
 				counter++;
 				tabId += counter.ToString();
@@ -650,7 +650,7 @@ namespace Jalnora.Patterns.WorkWithDevices
 			if (element != null && element.DefaultMode)
 			{
 				string instanceName = dataView.Instance.Name;
-				string levelName = ((LeafItem<TransactionLevel>)trnLevel).Name;
+				string levelName = trnLevel.Name;
 
 				//Insert receives the keys of the parent level
 				if (actionName == "Insert")
