@@ -17,6 +17,7 @@ using Jalnora.Common.Framework.Resources;
 using Jalnora.FrameworkDE;
 using CaldaTro.Common.Collections;
 using CaldaTro.Common;
+using CaldaTro.Common.Commands;
 using CaldaTro.Common.Controls;
 using CaldaTro.Common.Objects.Properties;
 using CaldaTro.Common.Parts;

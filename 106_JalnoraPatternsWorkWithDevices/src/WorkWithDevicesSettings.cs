@@ -73,7 +73,7 @@ namespace Jalnora.Patterns.WorkWithDevices
         /// <summary>
         /// Chains to the model constructor, so Initialize runs before LoadFrom fills the object.
         /// </summary>
-        public WorkWithDevicesSettings(Packages.Patterns.Objects.PatternSettings settings): this(settings.KBObject.Model)
+        public WorkWithDevicesSettings(Packages.Patterns.Objects.PatternSettings settings): this(settings.Model)
         {
             LoadFrom(settings);
         }

@@ -783,6 +783,9 @@ namespace Jalnora.Packages.Patterns.Objects
 			Default = 0,
 			SkipUpdate = 1,
 			DoNotOpenObject = 2,
+			// The instance's panels are not needed (106 reads its instances' list this way); the
+			// instance is opened as with Default.
+			NoLoadPanels = 4,
 		}
 
 		#endregion

@@ -193,7 +193,7 @@ namespace Jalnora.Patterns.WorkWithDevices.Custom
 					return false;
 				}
 				CaldaTro.Common.Objects.Transaction kBObject;
-				if ((object)(kBObject = element.Instance.KBObject as CaldaTro.Common.Objects.Transaction) == null || kBObject.Structure == null)
+				if ((object)(kBObject = (element.Instance as PatternInstance)?.KBObject as CaldaTro.Common.Objects.Transaction) == null || kBObject.Structure == null)
 				{
 					return false;
 				}

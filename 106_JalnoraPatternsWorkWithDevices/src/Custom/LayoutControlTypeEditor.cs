@@ -43,7 +43,7 @@ namespace Jalnora.Patterns.WorkWithDevices.Custom
 		public static bool HasValues(PatternInstanceElement element)
 		{
 			string controlType = LayoutControlTypeEditor.GetControlType(element);
-			using (List<ControlDefinition>.Enumerator enumerator = CalroRaServices.UserControlsManager.ControlDefinitionCollection.GetEnumerator())
+			using (IEnumerator<ControlDefinition> enumerator = CalroRaServices.UserControlsManager.ControlDefinitionCollection.GetEnumerator())
 			{
 				while (enumerator.MoveNext())
 				{
@@ -62,7 +62,7 @@ namespace Jalnora.Patterns.WorkWithDevices.Custom
 			// The empty entry comes first so the user can clear the choice.
 			values.Add(new StringValue(string.Empty));
 			string controlType = LayoutControlTypeEditor.GetControlType(element);
-			using (List<ControlDefinition>.Enumerator enumerator = CalroRaServices.UserControlsManager.ControlDefinitionCollection.GetEnumerator())
+			using (IEnumerator<ControlDefinition> enumerator = CalroRaServices.UserControlsManager.ControlDefinitionCollection.GetEnumerator())
 			{
 				while (enumerator.MoveNext())
 				{

@@ -92,7 +92,7 @@ namespace Jalnora.Patterns.WorkWithDevices.Helpers
 		{
 			if (attribute.Specification == WorkWithDevicesPattern.Definition.InstanceSpecification)
 			{
-				if(element.Type == LayoutTypes.LayoutDataItem)
+				if(element.Type == InstanceElements.LayoutDataItem)
 				{
 						int controlType = element.Attributes.GetPropertyValue<int>(WorkWithDevicesPattern.PropertyName.ControlType);
 						// A user control's own base theme class wins over the data type checks; an
@@ -124,7 +124,7 @@ namespace Jalnora.Patterns.WorkWithDevices.Helpers
 
 				// Only the form class property of a table maps to Form; other table properties
 				// reach the switch and get Table.
-				if (element.Type == LayoutTypes.LayoutTable)
+				if (element.Type == InstanceElements.LayoutTable)
 				{
 					if (attribute.Name == WorkWithDevicesPattern.PropertyName.FormClass)
 						return BaseClass.Form;
@@ -185,7 +185,7 @@ namespace Jalnora.Patterns.WorkWithDevices.Helpers
 						// A cell is styled as Table only in a web layout whose grandparent table
 						// is tabular; any other cell, including one with no grandparent, is a
 						// Section.
-						if (element.Parent != null && element.Parent.Parent != null && element.Parent.Parent.Attributes.GetPropertyValue<string>(WorkWithDevicesPattern.PropertyName.TableType) == TableType.Tabular && WebLayoutHandler.IsWebLayout(element))
+						if (element.Parent != null && element.Parent.Parent != null && element.Parent.Parent.Attributes.GetPropertyValue<string>(WorkWithDevicesPattern.PropertyName.TableType) == LayoutTableElement.TableTypeValue.Tabular && WebLayoutHandler.IsWebLayout(element))
 							return BaseClass.Table;
 				        return BaseClass.Section;
 					case "LayoutHyperLink":

@@ -57,7 +57,7 @@ namespace Jalnora.Patterns.WorkWithDevices.Prolog
 
 			// panel_info_i
             string pattern = "none";
-            var entityKey = panel.Instance.KBObjectKey;
+            var entityKey = ((PatternInstance)panel.Instance).KBObjectKey;
             if (entityKey != null)
             {
                 foreach (var layoutElement in panel.SelectElements("layout"))

@@ -86,7 +86,7 @@ namespace Jalnora.Architecture.UI.Framework.Services.Comparer
 			return m_Icons.TryGetValue(key, out image) ? image : null;
 		}
 
-		protected void SetExtendedInfo(StructNode node, PropertiesObject properties)
+		protected static void SetExtendedInfo(StructNode node, PropertiesObject properties)
 		{
 			SetExtendedInfo(node, properties, null);
 		}
@@ -95,7 +95,7 @@ namespace Jalnora.Architecture.UI.Framework.Services.Comparer
 		/// Gives the node the "name = value" lines of the properties, leaving out those the filter
 		/// excludes.
 		/// </summary>
-		protected void SetExtendedInfo(StructNode node, PropertiesObject properties, Predicate<PropertyDescriptor> exclude)
+		protected static void SetExtendedInfo(StructNode node, PropertiesObject properties, Predicate<PropertyDescriptor> exclude)
 		{
 			var info = new List<KeyValuePair<string, string>>();
 			if (properties != null)

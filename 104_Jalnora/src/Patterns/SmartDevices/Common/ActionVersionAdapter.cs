@@ -20,7 +20,7 @@ namespace Jalnora.Patterns.SmartDevices.Common
 		/// every element is an action; otherwise only the items without a Link are (the others are
 		/// links).
 		/// </summary>
-		public static void ConvertActionToCodeBefore(PatternBaseData instance, XmlNodeList actionNodes, List<string> codeList, VariablesPart variablesPart, bool allNodesAreActions)
+		public static void ConvertActionToCodeBefore(PatternBaseData instance, XmlNodeList actionNodes, IList<string> codeList, VariablesPart variablesPart, bool allNodesAreActions)
 		{
 			foreach (XmlElement action in actionNodes.OfType<XmlElement>())
 			{
