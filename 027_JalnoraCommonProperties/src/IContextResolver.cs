@@ -14,5 +14,10 @@ namespace Jalnora.Common.Properties
     /// </summary>
     public interface IContext : IPropertyBag
     {
+        /// <summary>
+        /// Compares the context's value of the property with the value (0 when equal); the bag gives
+        /// the object whose model the context reads its values from.
+        /// </summary>
+        int Compare(IPropertyBag properties, string propName, object value);
     }
 }

@@ -84,6 +84,19 @@ namespace Jalnora.Common.Properties
                     m_PreviousValues[propName] = oldValue;
         }
 
+        /// <summary>
+        /// The context the definitions' resolvers read (their context resolver's), or null.
+        /// </summary>
+        public IContext Context
+        {
+            get { return m_Definitions.ContextResolver != null ? m_Definitions.ContextResolver.Context : null; }
+        }
+
+        /// <summary>
+        /// Values the resolvers keep for this bag (a dictionary by name).
+        /// </summary>
+        public object Tag { get; set; } = new Dictionary<string, object>();
+
         public PropDefinitionCollection Definitions
         {
             get { return m_Definitions; }

@@ -18,8 +18,8 @@ namespace Jalnora.Patterns.WorkWithDevices
 	/// </summary>
 	public enum DataItemControlType
 	{
-		Image = ControlType.Image,
-		Form = ControlType.List + 1,
+		Image = (int)ControlType.Image,
+		Form = (int)CaldaTro.Common.Services.UserControlType.AttributeSuggest + 1,
 	}
 
 	/// <summary>

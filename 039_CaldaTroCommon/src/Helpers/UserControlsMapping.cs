@@ -4,6 +4,11 @@ namespace CaldaTro.Common.Helpers
 {
 	public class UserControlsMapping
 	{
+		/// <summary>
+		/// The platform of a mapping that holds for every platform.
+		/// </summary>
+		public const string AllPlatforms = "All";
+
 		public string UserControlName { get; set; }
 		public string Platform { get; set; }
 

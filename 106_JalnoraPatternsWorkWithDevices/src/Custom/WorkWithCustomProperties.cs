@@ -124,7 +124,7 @@ namespace Jalnora.Patterns.WorkWithDevices.Custom
 					{
 						// Inserted at position 0 so it is consulted before any resolver already on
 						// the property.
-						prop.Resolvers.Insert(new BaseControlResolver(prop.Name), 0);
+						prop.Resolvers.Insert((IResolver)new BaseControlResolver(prop.Name), 0);
 					}
 				}
 				foreach (SpecificationAttribute attribute in type.Attributes)
@@ -285,7 +285,7 @@ namespace Jalnora.Patterns.WorkWithDevices.Custom
 			{
 				if (prop.Name == "ControlType")
 				{
-					prop.Resolvers.Insert(new ControlInfoBaseProperties.DataItemControlTypeResolvers(), 0);
+					prop.Resolvers.Insert((IResolver)new ControlInfoBaseProperties.DataItemControlTypeResolvers(), 0);
 					properties.Properties.Add(prop);
 					// AutoGrow goes into the same category as ControlType and exists only for data
 					// items.
@@ -314,7 +314,7 @@ namespace Jalnora.Patterns.WorkWithDevices.Custom
 		private static void AddAutoGrowProperty(PropDefinitionCollection properties, string category)
 		{
 			PropDefinition autoGrow = new PropDefinition("AutoGrow", typeof(bool), category);
-			autoGrow.Resolvers.Add(new AutoGrowApplyResolver());
+			autoGrow.Resolvers.Add((IResolver)new AutoGrowApplyResolver());
 			properties.Add(autoGrow);
 		}
 

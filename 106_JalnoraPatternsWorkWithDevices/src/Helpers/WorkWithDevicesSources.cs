@@ -33,7 +33,7 @@ using Jalnora.Common.Languages.Helpers;
 
 namespace Jalnora.Patterns.WorkWithDevices.Helpers
 {
-	public class WorkWithDevicesSources : PatternSources
+	public partial class WorkWithDevicesSources : PatternSources
 	{
 		private const int TOKEN_NEWLINE = 25;
 		private const int TOKEN_SUB = 143;
