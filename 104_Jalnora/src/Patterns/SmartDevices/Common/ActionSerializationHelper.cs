@@ -21,7 +21,7 @@ namespace Jalnora.Patterns.SmartDevices.Common
 	/// becomes a call action; a statement that is not a call cannot be an action and is kept as an
 	/// error action at its line.
 	/// </summary>
-	public static class ActionSerializationHelper
+	public static partial class ActionSerializationHelper
 	{
 		private const string KEYWORD_EVENT = "event";
 		private const string KEYWORD_ENDEVENT = "endevent";
@@ -36,6 +36,7 @@ namespace Jalnora.Patterns.SmartDevices.Common
 		{
 			EventsData data = new EventsData();
 			EventData current = null;
+			EventData currentSub = null;
 			bool inSub = false;
 			string[] lines = (source ?? string.Empty).Split(new[] { "\r\n", "\n" }, StringSplitOptions.None);
 			for (int i = 0; i < lines.Length; i++)
@@ -49,13 +50,18 @@ namespace Jalnora.Patterns.SmartDevices.Common
 				{
 					if (keyword == KEYWORD_ENDSUB)
 						inSub = false;
+					else
+						currentSub.Actions.Add(ReadAction(info, part, line.TrimEnd(';'), i + 1));
 				}
 				else if (current == null)
 				{
 					if (keyword == KEYWORD_EVENT)
 						current = data.Add(line.Substring(keyword.Length).Trim());
 					else if (keyword == KEYWORD_SUB)
+					{
 						inSub = true;
+						currentSub = data.AddSubroutine(line.Substring(keyword.Length).Trim());
+					}
 					else
 						return null;
 				}
@@ -213,7 +219,7 @@ namespace Jalnora.Patterns.SmartDevices.Common
 			return line.Substring(0, end);
 		}
 
-		private static string RemoveQuotes(string name)
+		public static string RemoveQuotes(string name)
 		{
 			name = name.Trim();
 			if (name.Length >= 2 && (name[0] == '\'' || name[0] == '"') && name[name.Length - 1] == name[0])
@@ -226,11 +232,27 @@ namespace Jalnora.Patterns.SmartDevices.Common
 		private class EventsData
 		{
 			public readonly List<EventData> Events = new List<EventData>();
+			public readonly List<EventData> Subroutines = new List<EventData>();
+
+			public EventData AddSubroutine(string header)
+			{
+				EventData data = Read(header);
+				Subroutines.Add(data);
+				return data;
+			}
+
+			public EventData Add(string header)
+			{
+				EventData data = Read(header);
+				Events.Add(data);
+				return data;
+			}
 
 			/// <summary>
-			/// Reads the event's header: its name, quoted or not, and its parameters in parentheses.
+			/// Reads an event's or subroutine's header: its name, quoted or not, and its parameters
+			/// in parentheses.
 			/// </summary>
-			public EventData Add(string header)
+			private static EventData Read(string header)
 			{
 				EventData data = new EventData();
 				int open = header.IndexOf('(');
@@ -240,7 +262,6 @@ namespace Jalnora.Patterns.SmartDevices.Common
 					header = header.Substring(0, open);
 				}
 				data.Name = RemoveQuotes(header);
-				Events.Add(data);
 				return data;
 			}
 
