@@ -224,7 +224,7 @@ namespace Jalnora.Patterns.WorkWithDevices
 			IGxControl panel = SDControlFactory.Create(element);
 
 			Dictionary<string, string> events = new Dictionary<string, string>();
-			foreach (Jalnora.Architecture.Datatypes.IMemberInfo pem in panel.GetPEMsByType(Jalnora.Architecture.Datatypes.PEMType.Event))
+			foreach (Jalnora.Architecture.Datatypes.IMemberInfo pem in panel.GetPEMsByType(Jalnora.Architecture.Datatypes.PEMType.Event, Jalnora.Architecture.Datatypes.PEMModifier.None))
 				events.Add(pem.Name.ToLower(), pem.Name);
 
 			HashSet<string> listEvents = new HashSet<string>();

@@ -979,7 +979,7 @@ namespace Jalnora.Patterns.WorkWithDevices.Helpers
 				foreach (TransactionAttribute att in bcLevel.FullLevelKey)
 				{
 					// Each key attribute of the level becomes an inout parameter.
-					rule.AddParameter(att, RuleDefinition.ParameterAccess.Inout, false);
+					rule.AddParameter(att.Attribute, RuleDefinition.ParameterAccess.Inout, false);
 				}
 			}
 

@@ -225,8 +225,9 @@ namespace Jalnora.Patterns.SmartDevices.Common
         protected enum SQLiteType
         {
             /// <summary>
-            /// Values start at 1, so a default zero never matches a valid member.
+            /// No type (the default zero); the valid members start at 1.
             /// </summary>
+            Unknown = 0,
             Character = 1,
             Integer,
             Float,
