@@ -12,6 +12,8 @@ namespace Jalnora.Packages.Patterns.Custom
 		EditableComboBoxEditor,
 		List,
 		TreeView,
-		ModalForm
+		ModalForm,
+		// Edited by the value type's own editor (106's attribute/variable references, pattern trees).
+		Custom
 	}
 }

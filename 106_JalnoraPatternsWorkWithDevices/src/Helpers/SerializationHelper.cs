@@ -338,12 +338,12 @@ namespace Jalnora.Patterns.WorkWithDevices.Helpers
 						originalAction.SetAttribute("position", settingValue);
 						// Priority applies only to the Default position, and the alignments only
 						// to Custom. Other positions carry just "position".
-						if (settingValue == LayoutActionGroupItemPositionTypeConverter.Default)
+						if (settingValue == Custom.LayoutActionGroupItemPositionTypeConverter.Default)
 						{
 							settingValue = itemIntoItem.GetAttribute("priority");
 							originalAction.SetAttribute("priority", settingValue);
 						}
-						else if (settingValue == LayoutActionGroupItemPositionTypeConverter.Custom)
+						else if (settingValue == Custom.LayoutActionGroupItemPositionTypeConverter.Custom)
 						{
 							settingValue = itemIntoItem.GetAttribute("hAlign");
 							originalAction.SetAttribute("hAlign", settingValue);
