@@ -734,6 +734,15 @@ namespace Jalnora.Packages.Patterns.Objects
 		#endregion
 
 	#region ICallableInfo
+		/// <summary>
+		/// Sets each of the values (property name, value) on the instance.
+		/// </summary>
+		public void SetPropertyValues(IEnumerable<KeyValuePair<string, object>> values)
+		{
+			foreach (KeyValuePair<string, object> value in values)
+				SetPropertyValue(value.Key, value.Value);
+		}
+
 		public KBObject GetPatternInstance()
 		{
 			return this;

@@ -25,5 +25,9 @@ namespace CaldaTro.UI.Resources
 		public static string wrdOpenObject { get { return ResourceManager.GetString("wrdOpenObject", Culture); } }
 		public static string OpenSelectedObject { get { return ResourceManager.GetString("OpenSelectedObject", Culture); } }
 		public static string Controls { get { return ResourceManager.GetString("Controls", Culture); } }
+		public static string Row { get { return ResourceManager.GetString("Row", Culture); } }
+		public static string Column { get { return ResourceManager.GetString("Column", Culture); } }
+		public static string Height { get { return ResourceManager.GetString("Height", Culture); } }
+		public static string Width { get { return ResourceManager.GetString("Width", Culture); } }
 	}
 }
