@@ -372,6 +372,27 @@ namespace CaldaTro.Common.Parts
 		}
 
 		/// <summary>
+		/// The rule definitions of the parm rules a rules text declares (read with the parser
+		/// information given), added to the list. The tokens are read as they come, so it always
+		/// succeeds, and there is nothing to report (showErrors).
+		/// </summary>
+		public static bool LoadSignature(ParserInfo info, string rules, bool showErrors, IList<RuleDefinition> ruleDefinitions)
+		{
+			List<TokenData> tokens = SignificantTokens(info, rules);
+			for (int i = 0; i + 1 < tokens.Count; i++)
+			{
+				if (string.Equals(tokens[i].Word, "parm", StringComparison.InvariantCultureIgnoreCase) && tokens[i + 1].Word == "("
+					&& (i == 0 || tokens[i - 1].Word == ";"))
+				{
+					RuleDefinition definition = new RuleDefinition("parm");
+					ReadParameters(info.Model, tokens, i + 1, definition);
+					ruleDefinitions.Add(definition);
+				}
+			}
+			return true;
+		}
+
+		/// <summary>
 		/// Reads the parameter list that opens at tokens[open] ("("): parameters are separated by
 		/// commas, each an optional access (in:, out:, inout:) and a variable (&amp;name) or an
 		/// attribute name.
