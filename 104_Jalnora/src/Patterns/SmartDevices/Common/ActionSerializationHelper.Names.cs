@@ -4,6 +4,7 @@ using System.Linq;
 using System.Xml;
 using Jalnora.Architecture.Common.Objects;
 using Jalnora.Common.Helpers.Strings;
+using CaldaTro.Common.AST;
 
 namespace Jalnora.Patterns.SmartDevices.Common
 {
@@ -101,10 +102,43 @@ namespace Jalnora.Patterns.SmartDevices.Common
 		}
 
 		/// <summary>
+		/// A parameter expression as the metadata writes it: a variable or an attribute as
+		/// BaseAction.GetAttributeVariableName gives it (normalized, the variable noted among the
+		/// context's used variables), any other expression as its text.
+		/// </summary>
+		public static string GetNormalizedParameter(AbstractNode parameterNode, WriteActionContext context)
+		{
+			return BaseAction.GetAttributeVariableName(parameterNode, true, context);
+		}
+
+		/// <summary>
 		/// The texts of the actions' expressions: a literal is a text between double quotes.
 		/// </summary>
 		public static class BaseAction
 		{
+			/// <summary>
+			/// The name of the variable (&amp;Name) or attribute the expression is, else its text.
+			/// With normalize, a variable's name is normalized and noted among the context's used
+			/// variables, and an attribute is named as the model declares it.
+			/// </summary>
+			public static string GetAttributeVariableName(AbstractNode expression, bool normalize, WriteActionContext context)
+			{
+				if (expression == null)
+					return null;
+
+				string name;
+				if (expression is VariableNameNode)
+					name = "&" + ((VariableNameNode)expression).VarName;
+				else if (expression is AttributeNameNode)
+					name = ((AttributeNameNode)expression).Attribute != null ? ((AttributeNameNode)expression).Attribute.Name : expression.Text;
+				else
+					return expression.Text;
+
+				if (!normalize)
+					return name;
+				return NormalizeParameterName(name, context == null || context.ParserInfo == null ? null : context.ParserInfo.Model, context == null ? null : context.UsedVariables);
+			}
+
 			/// <summary>
 			/// The text as a literal: between double quotes, or between single quotes when it holds
 			/// a double quote.
