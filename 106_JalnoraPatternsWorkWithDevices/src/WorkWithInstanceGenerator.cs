@@ -191,7 +191,7 @@ namespace Jalnora.Patterns.WorkWithDevices
 				namedTable.ColumnsStyle = new TableStyleCollection();
 				namedTable.ColumnsStyle.Styles.Add(new ElementStyle()
 				{
-					Unit = ElementStyleUnit.Pixel,
+					Unit = ElementStyleUnit.Pixels,
 					Value = 64
 				});
 				namedTable.ColumnsStyle.Styles.Add(ElementStyle.Style100Percent);

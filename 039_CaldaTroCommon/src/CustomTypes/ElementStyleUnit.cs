@@ -16,14 +16,5 @@ namespace CaldaTro.Common.CustomTypes
 		Weight,
 		ScreenPercentage,
 		Units,
-		// Other names the callers give the same units.
-		Default = PlatformDefault,
-		PlatformDependent = PlatformDefault,
-		Percentage = Percent,
-		Pct = Percent,
-		PERCENT = Percent,
-		Pixel = Pixels,
-		Pixeles = Pixels,
-		DIP = Dip,
 	}
 }

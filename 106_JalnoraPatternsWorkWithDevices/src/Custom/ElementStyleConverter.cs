@@ -52,7 +52,7 @@ namespace Jalnora.Patterns.WorkWithDevices.Custom
 				// A null style shows as "?"; parsing "?" gives 0 dip.
 				return "?";
 			}
-			if (element.Unit == ElementStyleUnit.PlatformDependent)
+			if (element.Unit == ElementStyleUnit.PlatformDefault)
 			{
 				return "pd";
 			}
@@ -67,7 +67,7 @@ namespace Jalnora.Patterns.WorkWithDevices.Custom
 			// "pd" is matched ignoring case and surrounding spaces; its value is always 0.
 			if (string.Equals(value.Trim().ToLower(), "pd"))
 			{
-				elementStyle.Unit = ElementStyleUnit.PlatformDependent;
+				elementStyle.Unit = ElementStyleUnit.PlatformDefault;
 				elementStyle.Value = 0m;
 				return elementStyle;
 			}

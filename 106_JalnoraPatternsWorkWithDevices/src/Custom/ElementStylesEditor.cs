@@ -75,13 +75,13 @@ namespace Jalnora.Patterns.WorkWithDevices.Custom
 
 		private void radioButtonPercentage_CheckedChanged(object sender, EventArgs e)
 		{
-			ChangeUnit(ElementStyleUnit.Percentage);
+			ChangeUnit(ElementStyleUnit.Percent);
 			UpdateValueEnable();
 		}
 
 		private void radioButtonDIP_CheckedChanged(object sender, EventArgs e)
 		{
-			ChangeUnit(ElementStyleUnit.DIP);
+			ChangeUnit(ElementStyleUnit.Dip);
 			UpdateValueEnable();
 		}
 
@@ -150,8 +150,8 @@ namespace Jalnora.Patterns.WorkWithDevices.Custom
 				// style.
 				textBoxValue.Text = elementStyle.Value.ToString();
 
-				radioButtonPercentage.Checked = elementStyle.Unit == ElementStyleUnit.Percentage;
-				radioButtonDIP.Checked = elementStyle.Unit == ElementStyleUnit.DIP;
+				radioButtonPercentage.Checked = elementStyle.Unit == ElementStyleUnit.Percent;
+				radioButtonDIP.Checked = elementStyle.Unit == ElementStyleUnit.Dip;
 				radioButtonPD.Checked = elementStyle.Unit == ElementStyleUnit.PlatformDefault;
 
 				UpdateValueEnable();

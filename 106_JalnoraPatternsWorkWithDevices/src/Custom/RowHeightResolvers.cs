@@ -38,7 +38,7 @@ namespace Jalnora.Patterns.WorkWithDevices.Custom
 			{
 				// Rows in a grid share the height evenly by integer division, e.g. 3 rows give 33
 				// percent each, leaving 1 percent unassigned.
-				value = new ElementStyle() { Unit = ElementStyleUnit.Percentage, Value = 100 / GetRowCount(properties) };
+				value = new ElementStyle() { Unit = ElementStyleUnit.Percent, Value = 100 / GetRowCount(properties) };
 			}
 			else if (ContainsSectionContent(element))
 			{
@@ -55,7 +55,7 @@ namespace Jalnora.Patterns.WorkWithDevices.Custom
 				}
 				else
 				{
-					value = new ElementStyle() { Unit = ElementStyleUnit.Percentage, Value = 100 / GetRowCount(properties) };
+					value = new ElementStyle() { Unit = ElementStyleUnit.Percent, Value = 100 / GetRowCount(properties) };
 				}
 			}
 			return true;
@@ -128,7 +128,7 @@ namespace Jalnora.Patterns.WorkWithDevices.Custom
 			foreach (PatternInstanceElement r in innerelements)
 			{
 				ElementStyle elemStyle = r.Attributes.GetPropertyValue<ElementStyle>("height");
-				if (elemStyle.Unit == ElementStyleUnit.Pixel && elemStyle.Value > maxInnerRowElements)
+				if (elemStyle.Unit == ElementStyleUnit.Pixels && elemStyle.Value > maxInnerRowElements)
 				{
 					maxInnerRowElements = elemStyle.Value;
 				}
@@ -141,7 +141,7 @@ namespace Jalnora.Patterns.WorkWithDevices.Custom
 			}
 			else
 			{
-				return new ElementStyle() { Unit = ElementStyleUnit.Pixel, Value = maxInnerRowElements };
+				return new ElementStyle() { Unit = ElementStyleUnit.Pixels, Value = maxInnerRowElements };
 			}
 		}
 

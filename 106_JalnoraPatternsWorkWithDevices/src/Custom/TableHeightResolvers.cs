@@ -45,7 +45,7 @@ namespace Jalnora.Patterns.WorkWithDevices.Custom
 			foreach (var row in rowHeights)
 			{
 				if (row.Unit == ElementStyleUnit.PlatformDefault
-					|| (noPercentages && row.Unit == ElementStyleUnit.Percentage))
+					|| (noPercentages && row.Unit == ElementStyleUnit.Percent))
 				{
 					if (heightPlatformDefaults == null || index >= heightPlatformDefaults.Length || heightPlatformDefaults[index] == 0)
 					{
@@ -56,7 +56,7 @@ namespace Jalnora.Patterns.WorkWithDevices.Custom
 						height += heightPlatformDefaults[index];
 					}
 				}
-				else if (row.Unit == ElementStyleUnit.Pixel)
+				else if (row.Unit == ElementStyleUnit.Pixels)
 				{
 					height += row.Value;
 				}
@@ -77,7 +77,7 @@ namespace Jalnora.Patterns.WorkWithDevices.Custom
 			}
 			else
 			{
-				return new ElementStyle() { Unit = ElementStyleUnit.Pixel, Value = height };
+				return new ElementStyle() { Unit = ElementStyleUnit.Pixels, Value = height };
 			}
 		}
 
@@ -110,7 +110,7 @@ namespace Jalnora.Patterns.WorkWithDevices.Custom
 			if (value is ElementStyle)
 			{
 				ElementStyle height = (ElementStyle)value;
-				if(height.Unit == ElementStyleUnit.Percentage || height.Unit == ElementStyleUnit.PlatformDefault)
+				if(height.Unit == ElementStyleUnit.Percent || height.Unit == ElementStyleUnit.PlatformDefault)
 					return true;
 
 			
@@ -118,7 +118,7 @@ namespace Jalnora.Patterns.WorkWithDevices.Custom
 				bool isThereAnyPctRow = false;
 				foreach (ElementStyle row in RowStyleResolvers.GetRowHeights(propertyBag))
 				{
-					if (row.Unit == ElementStyleUnit.Pixel)
+					if (row.Unit == ElementStyleUnit.Pixels)
 					{
 						PixelsTotal += row.Value;
 					}

@@ -16,7 +16,7 @@ namespace Jalnora.Patterns.WorkWithDevices.Custom
 		{
 			// A new style is returned each call, so callers can change it without affecting other
 			// tables.
-			value = new ElementStyle() { Unit = ElementStyleUnit.Percentage, Value = 100};
+			value = new ElementStyle() { Unit = ElementStyleUnit.Percent, Value = 100};
 			return true;
 		}
 

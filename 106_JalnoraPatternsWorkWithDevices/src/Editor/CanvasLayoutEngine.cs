@@ -80,18 +80,18 @@ namespace Jalnora.Patterns.WorkWithDevices.Editor
 		private static int GetPositionValue(PatternInstanceElement elem, string nameMain, string nameOther1, string nameOther2, decimal total)
 		{
 			ElementStyle elemStyleMain = elem.Attributes.GetPropertyValue<ElementStyle>(nameMain);
-			if (elemStyleMain.Unit == ElementStyleUnit.Pixeles)
+			if (elemStyleMain.Unit == ElementStyleUnit.Pixels)
 				return (int)Math.Round(elemStyleMain.Value);
 
-			if (elemStyleMain.Unit == ElementStyleUnit.Percentage)
+			if (elemStyleMain.Unit == ElementStyleUnit.Percent)
 			{
 				ElementStyle elemStyle1 = elem.Attributes.GetPropertyValue<ElementStyle>(nameOther1);
 				ElementStyle elemStyle2 = elem.Attributes.GetPropertyValue<ElementStyle>(nameOther2);
 
-				if (elemStyle1.Unit == ElementStyleUnit.Pixeles)
+				if (elemStyle1.Unit == ElementStyleUnit.Pixels)
 					total = total - elemStyle1.Value;
 
-				if (elemStyle2.Unit == ElementStyleUnit.Pixeles)
+				if (elemStyle2.Unit == ElementStyleUnit.Pixels)
 					total = total - elemStyle2.Value;
 
 				return (int)Math.Round(total * elemStyleMain.Value / 100);
@@ -139,9 +139,9 @@ namespace Jalnora.Patterns.WorkWithDevices.Editor
 			ElementStyle width = elem.Attributes.GetPropertyValue<ElementStyle>(propWidth);
 			if (width != null)
 			{
-				if (width.Unit == ElementStyleUnit.Percentage)
+				if (width.Unit == ElementStyleUnit.Percent)
 					result = (int)((controlWidth * 100) / width.Value);
-				else if (width.Unit == ElementStyleUnit.Pixeles)
+				else if (width.Unit == ElementStyleUnit.Pixels)
 				{
 					if (width.Value > controlWidth)
 						result = (int)width.Value;
@@ -149,11 +149,11 @@ namespace Jalnora.Patterns.WorkWithDevices.Editor
 			}
 
 			ElementStyle left = elem.Attributes.GetPropertyValue<ElementStyle>(propLeft);
-			if ((left != null) && (left.Unit == ElementStyleUnit.Pixeles))
+			if ((left != null) && (left.Unit == ElementStyleUnit.Pixels))
 				result += (int)left.Value;
 
 			ElementStyle right = elem.Attributes.GetPropertyValue<ElementStyle>(propRight);
-			if ((right != null) && (right.Unit == ElementStyleUnit.Pixeles))
+			if ((right != null) && (right.Unit == ElementStyleUnit.Pixels))
 				result += (int)right.Value;
 
 			return result;

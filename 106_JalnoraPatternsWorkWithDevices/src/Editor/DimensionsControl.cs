@@ -75,13 +75,13 @@ namespace Jalnora.Patterns.WorkWithDevices.Editor
 		{
 			switch (unit)
 			{
-				case ElementStyleUnit.DIP:
-					return ElementStyleUnit.PERCENT;
-				case ElementStyleUnit.PERCENT:
-					return ElementStyleUnit.DIP;
+				case ElementStyleUnit.Dip:
+					return ElementStyleUnit.Percent;
+				case ElementStyleUnit.Percent:
+					return ElementStyleUnit.Dip;
 			}
 			// Any unit other than DIP or PERCENT becomes PERCENT.
-			return ElementStyleUnit.PERCENT;
+			return ElementStyleUnit.Percent;
 		}
 
 		/// <summary>
@@ -435,7 +435,7 @@ namespace Jalnora.Patterns.WorkWithDevices.Editor
 						diff = MaxLength - sum;
 					m_Lengths[m_MovingColumn] += diff;
 					sum += diff;
-					int factor = m_Total.Unit == ElementStyleUnit.PERCENT ? 100 : m_ControlDip;
+					int factor = m_Total.Unit == ElementStyleUnit.Percent ? 100 : m_ControlDip;
 					// Example: sum 120 px of a 240 px control in percent gives 120 * 100 / 240 =
 					// 50.
 					m_Total.Value = (decimal)(sum * factor) / MaxLength;
@@ -559,7 +559,7 @@ namespace Jalnora.Patterns.WorkWithDevices.Editor
 			int i;
 			for (i = 0; i < m_Lengths.Length; i++)
 			{
-				if (m_TableStyles.Styles[i].Unit == ElementStyleUnit.PERCENT)
+				if (m_TableStyles.Styles[i].Unit == ElementStyleUnit.Percent)
 				{
 					sum += m_Lengths[i];
 					last = i;
@@ -575,7 +575,7 @@ namespace Jalnora.Patterns.WorkWithDevices.Editor
 
 			for (int j = 0; j < m_Lengths.Length; j++)
 			{
-				if (m_TableStyles.Styles[j].Unit == ElementStyleUnit.DIP)
+				if (m_TableStyles.Styles[j].Unit == ElementStyleUnit.Dip)
 				{
 					m_TableStyles.Styles[j].Value = m_Lengths[j] * dipFactor;
 				}

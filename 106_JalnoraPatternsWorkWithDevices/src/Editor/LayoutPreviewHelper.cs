@@ -490,7 +490,7 @@ namespace Jalnora.Patterns.WorkWithDevices.Editor
 
             // For example, 50% of a 240-pixel width gives 120. A width of 100 dip at 1.5 pixels
             // per dip gives 150.
-            if (width.Unit == ElementStyleUnit.Pct)
+            if (width.Unit == ElementStyleUnit.Percent)
             {
                 tableControl.Width = (int)((size.Width * width.Value) / 100);
             }
@@ -518,7 +518,7 @@ namespace Jalnora.Patterns.WorkWithDevices.Editor
                 height = TableHeightResolvers.GetTableHeight(rowHeights, platformDefaultRowSizes, layoutConfiguration.Config_NoPercentages(element));
             }
 
-            if (height.Unit == ElementStyleUnit.Pct)
+            if (height.Unit == ElementStyleUnit.Percent)
             {
                 tableControl.Height = (int)((size.Height * height.Value) / 100);
             }
@@ -565,7 +565,7 @@ namespace Jalnora.Patterns.WorkWithDevices.Editor
             {
                 for (int i = 0; i < styles.Count; i++)
                 {
-                    if (styles[i].Unit == ElementStyleUnit.Pct)
+                    if (styles[i].Unit == ElementStyleUnit.Percent)
                     {
                         result[i] = (int)Math.Round((styles[i].Value * remaining) / 100);
                     }

@@ -276,8 +276,8 @@ namespace Jalnora.Patterns.WorkWithDevices.Editor
 				PatternInstanceElement cell = factory.AddNewElement(tableElement, "cell");
 				// On a canvas the column and row of the position are pixel coordinates, not grid
 				// indices.
-				cell.Attributes.SetPropertyValue("userLeft", new ElementStyle { Unit = ElementStyleUnit.Pixel, Value = pos.Column });
-				cell.Attributes.SetPropertyValue("userTop", new ElementStyle { Unit = ElementStyleUnit.Pixel, Value = pos.Row });
+				cell.Attributes.SetPropertyValue("userLeft", new ElementStyle { Unit = ElementStyleUnit.Pixels, Value = pos.Column });
+				cell.Attributes.SetPropertyValue("userTop", new ElementStyle { Unit = ElementStyleUnit.Pixels, Value = pos.Row });
 				return cell;
 			}
 

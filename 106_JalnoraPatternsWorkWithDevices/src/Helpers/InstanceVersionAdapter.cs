@@ -2262,11 +2262,11 @@ namespace Jalnora.Patterns.WorkWithDevices.Helpers
 					// value wins as a percentage.
 					if (rn == 0)
 					{
-						style = new ElementStyle() { Unit = ElementStyleUnit.Pixel, Value = n };
+						style = new ElementStyle() { Unit = ElementStyleUnit.Pixels, Value = n };
 					}
 					else
 					{
-						style = new ElementStyle() { Unit = ElementStyleUnit.Percentage, Value = rn };
+						style = new ElementStyle() { Unit = ElementStyleUnit.Percent, Value = rn };
 					}
 					cellElement.Attributes.SilentSetPropertyValue(name, style);
 
@@ -2286,7 +2286,7 @@ namespace Jalnora.Patterns.WorkWithDevices.Helpers
 			// values are reset only when their relative counterpart was zero.
 			if (nRX + nRWidth != 100)
 			{
-				ElementStyle rightStyle = new ElementStyle() { Unit = ElementStyleUnit.Percentage, Value = (100 - nRX - nRWidth) };
+				ElementStyle rightStyle = new ElementStyle() { Unit = ElementStyleUnit.Percent, Value = (100 - nRX - nRWidth) };
 				cellElement.Attributes.SilentSetPropertyValue(rightName, rightStyle);
 				if (nRX == 0)
 				{
@@ -2302,7 +2302,7 @@ namespace Jalnora.Patterns.WorkWithDevices.Helpers
 				// Relative parts summing to exactly 100 mean the control is fully proportional.
 				// The right value becomes the negated pixel offsets, for example x=5 and width=15
 				// give -20 px, and the absolute values are dropped.
-				ElementStyle rightStyle = new ElementStyle() { Unit = ElementStyleUnit.Pixel, Value = (-nX - nWidth) };
+				ElementStyle rightStyle = new ElementStyle() { Unit = ElementStyleUnit.Pixels, Value = (-nX - nWidth) };
 				cellElement.Attributes.SilentSetPropertyValue(rightName, rightStyle);
 				cellElement.Attributes.SilentResetProperty(xName);
 				cellElement.Attributes.SilentResetProperty(wName);

@@ -377,7 +377,7 @@ namespace Jalnora.Patterns.WorkWithDevices.Helpers
 
             public int Id { get { return 0; } }
             public int AttributeId { get { return 0; } }
-            public RuntimeControlType Type { get { return RuntimeControlType.Unknown; } }
+            public RuntimeControlType Type { get { return RuntimeControlType.CTRL_UNKNOWN; } }
             /// <summary>
             /// Each read returns a new empty PropertiesObject, so changes made through it are not
             /// kept.
@@ -452,7 +452,7 @@ namespace Jalnora.Patterns.WorkWithDevices.Helpers
 
             public int Id { get { return 0; } }
             public int AttributeId { get { return 0; } }
-            public RuntimeControlType Type { get { return RuntimeControlType.Form; } }
+            public RuntimeControlType Type { get { return RuntimeControlType.CTRL_LAYOUT; } }
             public PropertiesObject Properties { get { return m_PanelElement.Attributes; } }
             public IGxControl IGxControlParent { get { return null; } }
 
@@ -594,8 +594,8 @@ namespace Jalnora.Patterns.WorkWithDevices.Helpers
                     // as a custom control; every other data item is reported as a DataItem.
                     int ctrlType = m_ControlElement.Attributes.GetPropertyValue<int>(DataItemProperty.ControlType);
                     if (CaldaTro.Common.Services.CalroRaServices.UserControlsManager.IsUserControlType(ctrlType))
-                        return RuntimeControlType.CustomControl;
-                    return RuntimeControlType.DataItem;
+                        return RuntimeControlType.CTRL_USER_CONTROL;
+                    return RuntimeControlType.CTRL_ATTOVAR;
                 }
             }
 
@@ -705,40 +705,40 @@ namespace Jalnora.Patterns.WorkWithDevices.Helpers
             if (s_ControlType.TryGetValue(controlType, out result))
                 return result;
 
-            return RuntimeControlType.Unknown;
+            return RuntimeControlType.CTRL_UNKNOWN;
         }
 
         private static readonly IDictionary<string, RuntimeControlType> s_ControlType =
             new Dictionary<string, RuntimeControlType>
             {
-                { LayoutObjectType.Table       , RuntimeControlType.Table },
-                { "LayoutNamedTable"           , RuntimeControlType.Table },
-                { LayoutObjectType.Cell        , RuntimeControlType.TableCell },
-                { LayoutObjectType.Row         , RuntimeControlType.TableRow },
-                { LayoutObjectType.Tab         , RuntimeControlType.Tabs },
-                { LayoutObjectType.TabItem     , RuntimeControlType.TabsPage },
+                { LayoutObjectType.Table       , RuntimeControlType.CTRL_TABLE },
+                { "LayoutNamedTable"           , RuntimeControlType.CTRL_TABLE },
+                { LayoutObjectType.Cell        , RuntimeControlType.CTRL_TABLE_CELL },
+                { LayoutObjectType.Row         , RuntimeControlType.CTRL_TABLE_ROW },
+                { LayoutObjectType.Tab         , RuntimeControlType.CTRL_TAB },
+                { LayoutObjectType.TabItem     , RuntimeControlType.CTRL_TAB_PAGE },
                 { LayoutObjectType.Grid        , RuntimeControlType.Grid },
-                { LayoutObjectType.ActionGroup , RuntimeControlType.GroupBox },
-                { LayoutObjectType.Group       , RuntimeControlType.GroupBox },
-                { LayoutObjectType.OneContent  , RuntimeControlType.ContentPage },
-                { LayoutObjectType.AllContent  , RuntimeControlType.ContentPage },
-                { LayoutObjectType.Search      , RuntimeControlType.Search },
-                { LayoutObjectType.ActionItem  , RuntimeControlType.Action },
-                { LayoutObjectType.Image       , RuntimeControlType.ImageViewer },
-                { LayoutObjectType.Textblock   , RuntimeControlType.Textblock },
-                { LayoutObjectType.UserControl , RuntimeControlType.CustomControl },
-                { LayoutObjectType.UserControlWeb , RuntimeControlType.CustomControl },
-                { LayoutObjectType.Component   , RuntimeControlType.Component },
-                { LayoutObjectType.ActionBar   , RuntimeControlType.Command },
-                { LayoutObjectType.Html        , RuntimeControlType.Unknown },
-                { LayoutObjectType.ActionGroupBlock, RuntimeControlType.Unknown },
+                { LayoutObjectType.ActionGroup , RuntimeControlType.CTRL_GROUP },
+                { LayoutObjectType.Group       , RuntimeControlType.CTRL_GROUP },
+                { LayoutObjectType.OneContent  , RuntimeControlType.CTRL_CONTHOLD },
+                { LayoutObjectType.AllContent  , RuntimeControlType.CTRL_CONTHOLD },
+                { LayoutObjectType.Search      , RuntimeControlType.CTRL_SEARCH },
+                { LayoutObjectType.ActionItem  , RuntimeControlType.CTRL_BUTTON },
+                { LayoutObjectType.Image       , RuntimeControlType.CTRL_IMAGE },
+                { LayoutObjectType.Textblock   , RuntimeControlType.CTRL_TEXT },
+                { LayoutObjectType.UserControl , RuntimeControlType.CTRL_USER_CONTROL },
+                { LayoutObjectType.UserControlWeb , RuntimeControlType.CTRL_USER_CONTROL },
+                { LayoutObjectType.Component   , RuntimeControlType.CTRL_WEBCOMP },
+                { LayoutObjectType.ActionBar   , RuntimeControlType.CTRL_APPBAR },
+                { LayoutObjectType.Html        , RuntimeControlType.CTRL_UNKNOWN },
+                { LayoutObjectType.ActionGroupBlock, RuntimeControlType.CTRL_UNKNOWN },
                 { LayoutObjectType.SimpleGrid  , RuntimeControlType.Grid },
-                { LayoutObjectType.SimpleGridItem, RuntimeControlType.StaticText },
-	            { LayoutObjectType.ErrorViewer, RuntimeControlType.ErrorView },
-                { LayoutObjectType.ContentPlaceHolder, RuntimeControlType.ContentPage },
-                { LayoutObjectType.EmbeddedPage, RuntimeControlType.Panel },
-                { LayoutObjectType.HorizontalRule, RuntimeControlType.Unknown },
-                { LayoutObjectType.Hyperlink, RuntimeControlType.Unknown },
+                { LayoutObjectType.SimpleGridItem, RuntimeControlType.CTRL_TEXT },
+	            { LayoutObjectType.ErrorViewer, RuntimeControlType.CTRL_ERRVIEWER },
+                { LayoutObjectType.ContentPlaceHolder, RuntimeControlType.CTRL_CONTHOLD },
+                { LayoutObjectType.EmbeddedPage, RuntimeControlType.CTRL_EMBPAGE },
+                { LayoutObjectType.HorizontalRule, RuntimeControlType.CTRL_UNKNOWN },
+                { LayoutObjectType.Hyperlink, RuntimeControlType.CTRL_UNKNOWN },
                 { LayoutObjectType.Section, RuntimeControlType.Section }
             };
 	}

@@ -278,7 +278,7 @@ namespace Jalnora.Patterns.WorkWithDevices.Helpers
 				{
 					ret += styles.Styles[j].Value;
 				}
-				else if (styles.Styles[j].Unit == ElementStyleUnit.Default && platformDefaults != null && j < platformDefaults.Length)
+				else if (styles.Styles[j].Unit == ElementStyleUnit.PlatformDefault && platformDefaults != null && j < platformDefaults.Length)
 				{
 					ret += platformDefaults[j];
 				}
@@ -442,7 +442,7 @@ namespace Jalnora.Patterns.WorkWithDevices.Helpers
 					{
 						m_hSum += style.Value;
 					}
-					else if (style.Unit == ElementStyleUnit.Default && m_RowHeightPlatformDefaults != null && i < m_RowHeightPlatformDefaults.Length)
+					else if (style.Unit == ElementStyleUnit.PlatformDefault && m_RowHeightPlatformDefaults != null && i < m_RowHeightPlatformDefaults.Length)
 					{
 						m_hSum += m_RowHeightPlatformDefaults[i];
 					}

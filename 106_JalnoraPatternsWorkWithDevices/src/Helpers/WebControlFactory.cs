@@ -155,7 +155,7 @@ namespace Jalnora.Patterns.WorkWithDevices.Helpers
 
 			public override RuntimeControlType Type
 			{
-				get { return RuntimeControlType.Form; }
+				get { return RuntimeControlType.CTRL_LAYOUT; }
 			}
 		}
 
@@ -195,7 +195,7 @@ namespace Jalnora.Patterns.WorkWithDevices.Helpers
 					RuntimeControlType ct = m_ControlElement.Attributes.GetPropertyValue<RuntimeControlType>("ControlType");
 
 					if (ct == RuntimeControlType.Spinner)
-						ct = RuntimeControlType.Edit;
+						ct = RuntimeControlType.CTRL_EDIT;
 
 					return ct;
 				}
@@ -240,7 +240,7 @@ namespace Jalnora.Patterns.WorkWithDevices.Helpers
 
 			public override RuntimeControlType Type
 			{
-				get { return RuntimeControlType.UserControl; }
+				get { return RuntimeControlType.CTRL_USER_CONTROL; }
 			}
 
 			public override int AttributeId
