@@ -3,6 +3,8 @@ using Jalnora.Common.Location;
 using Jalnora.Packages.Patterns.Custom;
 using Jalnora.Packages.Patterns.Objects;
 using Crownwood.Magic.Controls;
+using TabControl = Crownwood.Magic.Controls.TabControl;
+using TabPage = Crownwood.Magic.Controls.TabPage;
 using System;
 using System.ComponentModel;
 using System.Drawing;

@@ -25,7 +25,7 @@ using Jalnora.Patterns.WorkWithDevices.Helpers;
 namespace Jalnora.Patterns.WorkWithDevices.Editor
 {
 	public class ControlProperties :
-		IExtendsPropertiesMultiple, IModelable, IVariablesPartProvider, IFormPreviewControl, IUserControlFilter
+		IExtendsPropertiesMultiple, IModelable, IVariablesPartProvider, IFormPreviewControl, IUserControlFilter, IDescriptive
 	{
 		protected Control m_Control;
 		private string m_TypeName;

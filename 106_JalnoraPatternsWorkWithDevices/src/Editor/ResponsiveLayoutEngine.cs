@@ -1,5 +1,6 @@
 using System;
 using System.Windows.Forms;
+using System.Windows.Forms.Layout;
 using System.Collections.Generic;
 using Jalnora.Common.Helpers;
 using System.Drawing;

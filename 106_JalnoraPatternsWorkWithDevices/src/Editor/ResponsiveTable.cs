@@ -1,4 +1,5 @@
 using System.Windows.Forms;
+using System.Windows.Forms.Layout;
 using System.Drawing;
 using System.ComponentModel;
 using System.ComponentModel.Design;

@@ -3,6 +3,7 @@ using System.ComponentModel;
 using System.ComponentModel.Design;
 using System.ComponentModel.Design.Serialization;
 using System.Windows.Forms;
+using System.Windows.Forms.Layout;
 using System.Drawing;
 using System.Windows.Forms.Design;
 using System.Drawing.Design;

@@ -1,5 +1,6 @@
 using System;
 using System.Windows.Forms;
+using System.Windows.Forms.Layout;
 using System.Drawing;
 using System.ComponentModel;
 using System.ComponentModel.Design;
