@@ -102,6 +102,31 @@ namespace Jalnora.Patterns.SmartDevices.Common
 		}
 
 		/// <summary>
+		/// Gives the components of a name inside the object (e.g. the level and panel of a prompt
+		/// "Instance.Level.List") the case of the identifier of the object's panel they name; left
+		/// as they are when the object has no such panel.
+		/// </summary>
+		public static void FixCase(KBObject obj, List<string> nameComponents)
+		{
+			CaldaTro.Common.Parser.IMultiSourceObject multiSource = obj as CaldaTro.Common.Parser.IMultiSourceObject;
+			if (multiSource == null)
+				return;
+
+			foreach (object panel in multiSource.GetPanels())
+			{
+				string[] identifier = multiSource.GetIdentifier(panel);
+				if (identifier == null || identifier.Length < nameComponents.Count)
+					continue;
+				if (Enumerable.Range(0, nameComponents.Count).All(i => string.Equals(identifier[i], nameComponents[i], StringComparison.OrdinalIgnoreCase)))
+				{
+					for (int i = 0; i < nameComponents.Count; i++)
+						nameComponents[i] = identifier[i];
+					return;
+				}
+			}
+		}
+
+		/// <summary>
 		/// A parameter expression as the metadata writes it: a variable or an attribute as
 		/// BaseAction.GetAttributeVariableName gives it (normalized, the variable noted among the
 		/// context's used variables), any other expression as its text.
