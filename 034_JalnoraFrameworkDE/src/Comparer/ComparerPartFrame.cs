@@ -97,6 +97,9 @@ namespace Jalnora.FrameworkDE.Comparer
 
 		public bool HasDifferences()
 		{
+			IHasDifferencesProviderOverride differencesOverride = m_View as IHasDifferencesProviderOverride;
+			if (differencesOverride != null)
+				return differencesOverride.HasDifferences();
 			return m_HasDifferences != null && m_HasDifferences();
 		}
 
