@@ -48,6 +48,17 @@ namespace Jalnora.Patterns.WorkWithDevices.Editor
 			return m_Editor.UpdateControl() && m_Actions.UpdateControl();
 		}
 
+		/// <summary>
+		/// Nothing to defer while the fragment loads.
+		/// </summary>
+		public void OnStartLoading()
+		{
+		}
+
+		public void OnEndLoading()
+		{
+		}
+
 		public void Load(PatternInstanceElement elem, IPatternElementFactory factory)
 		{
 			// Load must run before any other member, since every other member dereferences

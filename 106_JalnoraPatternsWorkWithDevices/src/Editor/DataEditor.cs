@@ -71,6 +71,17 @@ namespace Jalnora.Patterns.WorkWithDevices.Editor
 			}
 		}
 
+		/// <summary>
+		/// Nothing to defer while the fragment loads.
+		/// </summary>
+		public void OnStartLoading()
+		{
+		}
+
+		public void OnEndLoading()
+		{
+		}
+
 		public void Load(PatternInstanceElement elem, Jalnora.Packages.Patterns.Custom.IPatternElementFactory factory)
 		{
 			m_RootElem = elem;

@@ -41,6 +41,17 @@ namespace Jalnora.Patterns.WorkWithDevices.Editor
 		#region IPatternFragmentLoader Members
 
 		/// <summary>
+		/// Nothing to defer while the fragment loads.
+		/// </summary>
+		public void OnStartLoading()
+		{
+		}
+
+		public void OnEndLoading()
+		{
+		}
+
+		/// <summary>
 		/// Both inner editors must be created before UpdateControl or CurrentPosition is used,
 		/// because those members dereference them without checks.
 		/// </summary>
@@ -149,6 +160,11 @@ namespace Jalnora.Patterns.WorkWithDevices.Editor
 			public string TreeRootChildName
 			{
 				get { return null; }
+			}
+
+			public bool ReadOnly
+			{
+				get { return false; }
 			}
 
 			public string GetCaption(Jalnora.Packages.Patterns.Objects.PatternInstanceElement elem)

@@ -60,7 +60,7 @@ namespace Jalnora.Patterns.WorkWithDevices.Editor
 	/// Embedded event-code editor for a panel. Its text is kept in sync with a source property on
 	/// the panel element, named by the subclass.
 	/// </summary>
-	public abstract class SourceEditor : SimpleBaseEditor, IEditorWithState, PatternsCustom.IPatternFragmentLoader, DesignerEditor.IEditorDelegator, DesignerEditor.IEditorDelegatorChild
+	public abstract class SourceEditor : SimpleBaseEditor, IEditorWithState, IPatternFragmentLoader, DesignerEditor.IEditorDelegator, DesignerEditor.IEditorDelegatorChild
 	{
 		private readonly BaseEditor m_Site;
 		protected WWDTextEditor m_Editor;

@@ -171,6 +171,17 @@ namespace Jalnora.Patterns.WorkWithDevices.Editor
             return true;
         }
 
+        /// <summary>
+        /// Nothing to defer while the fragment loads.
+        /// </summary>
+        public void OnStartLoading()
+        {
+        }
+
+        public void OnEndLoading()
+        {
+        }
+
         public void Load(PatternInstanceElement elem, Jalnora.Packages.Patterns.Custom.IPatternElementFactory factory)
         {
             m_LayoutRoot = elem;
