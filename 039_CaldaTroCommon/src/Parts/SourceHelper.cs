@@ -358,17 +358,8 @@ namespace CaldaTro.Common.Parts
 		/// </summary>
 		public static void LoadSignature(RulesPart part, BaseCollection<Signature> signatures)
 		{
-			List<TokenData> tokens = SignificantTokens(GetParserInfo(part), part.Source);
-			for (int i = 0; i + 1 < tokens.Count; i++)
-			{
-				if (string.Equals(tokens[i].Word, "parm", StringComparison.InvariantCultureIgnoreCase) && tokens[i + 1].Word == "("
-					&& (i == 0 || tokens[i - 1].Word == ";"))
-				{
-					RuleDefinition definition = new RuleDefinition("parm");
-					ReadParameters(part.Model, tokens, i + 1, definition);
-					signatures.Add(new Signature(part.KBObject, definition));
-				}
-			}
+			foreach (RuleDefinition definition in ParmRules(GetParserInfo(part), part.Model, part.Source))
+				signatures.Add(new Signature(part.KBObject, definition));
 		}
 
 		/// <summary>
@@ -378,6 +369,16 @@ namespace CaldaTro.Common.Parts
 		/// </summary>
 		public static bool LoadSignature(ParserInfo info, string rules, bool showErrors, IList<RuleDefinition> ruleDefinitions)
 		{
+			foreach (RuleDefinition definition in ParmRules(info, info.Model, rules))
+				ruleDefinitions.Add(definition);
+			return true;
+		}
+
+		/// <summary>
+		/// The parm rules of a rules source, each a rule definition with its parameters.
+		/// </summary>
+		private static IEnumerable<RuleDefinition> ParmRules(ParserInfo info, KBModel model, string rules)
+		{
 			List<TokenData> tokens = SignificantTokens(info, rules);
 			for (int i = 0; i + 1 < tokens.Count; i++)
 			{
@@ -385,11 +386,10 @@ namespace CaldaTro.Common.Parts
 					&& (i == 0 || tokens[i - 1].Word == ";"))
 				{
 					RuleDefinition definition = new RuleDefinition("parm");
-					ReadParameters(info.Model, tokens, i + 1, definition);
-					ruleDefinitions.Add(definition);
+					ReadParameters(model, tokens, i + 1, definition);
+					yield return definition;
 				}
 			}
-			return true;
 		}
 
 		/// <summary>
