@@ -1,0 +1,45 @@
+using System;
+using System.Collections.Generic;
+using System.Text;
+using GeneXus.Application;
+using GeneXus.Procedure;
+using GeneXus.Utils;
+using PelnoDor.Programs.Common;
+namespace PelnoDor.Programs
+{
+   /// <summary>Takes a role from a user.</summary>
+   public class pwfdtusrremrol : GXProcedure
+   {
+      public pwfdtusrremrol( IGxContext context )
+      {
+         this.context = context;
+      }
+
+      public void execute( string aP0_UserId ,
+                           int aP1_RoleId ,
+                           out short aP2_ErrCode )
+      {
+         this.AVUserId = aP0_UserId;
+         this.AVRoleId = aP1_RoleId;
+         initialize();
+         executePrivate();
+         aP2_ErrCode=this.AVErrCode;
+      }
+
+      void executePrivate( )
+      {
+         int n = WFData.Execute(context, "DELETE FROM wfuserrole WHERE userid = @p0 AND roleid = @p1", AVUserId, AVRoleId);
+         AVErrCode = n == 0 ? WFData.NotFound : WFData.Ok;
+      }
+
+      public override void initialize( )
+      {
+         AVErrCode = 0;
+      }
+
+      private string AVUserId ;
+      private int AVRoleId ;
+      private short AVErrCode ;
+   }
+
+}
