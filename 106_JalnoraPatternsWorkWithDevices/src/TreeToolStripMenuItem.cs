@@ -6,7 +6,7 @@ using Jalnora.Patterns.WorkWithDevices.Helpers;
 using Jalnora.Patterns.WorkWithDevices.Resources;
 using Jalnora.Common.Helpers.GDI;
 using Jalnora.Packages.Patterns.Objects;
-using Jalnora.Patterns.WorkWithDevices.Helpers.LayoutConfiguration;
+using Node = Jalnora.Common.Controls.ToolStrip.Tree<Jalnora.Patterns.WorkWithDevices.Helpers.LayoutConfiguration>;
 using Jalnora.Patterns.WorkWithDevices.Editor;
 
 namespace Jalnora.Patterns.WorkWithDevices

@@ -15,7 +15,7 @@ using CaldaTro.Common.CustomTypes;
 using CaldaTro.Common.Parts.WebForm;
 using Jalnora.Packages.Patterns.Objects;
 using Jalnora.Packages.Patterns.Specification;
-using Jalnora.Patterns.WorkWithDevices.Editor.AttributeControlProperties;
+using static Jalnora.Patterns.WorkWithDevices.Editor.AttributeControlProperties;
 using CaldaTro.Common.Services;
 
 namespace Jalnora.Patterns.WorkWithDevices
