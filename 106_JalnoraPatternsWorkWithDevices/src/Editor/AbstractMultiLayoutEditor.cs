@@ -1,3 +1,4 @@
+using Strings = Jalnora.Patterns.WorkWithDevices.Resources.Strings;
 using System;
 using System.Drawing;
 using System.Reflection;

@@ -1,3 +1,4 @@
+using GDI = Jalnora.Common.Helpers.GDI;
 using System;
 using System.Collections.Generic;
 using System.Windows.Forms;

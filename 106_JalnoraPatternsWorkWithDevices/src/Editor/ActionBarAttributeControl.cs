@@ -1,3 +1,4 @@
+using Jalnora.Common.Helpers.GDI;
 using System;
 using System.ComponentModel;
 using System.Drawing;

@@ -1,3 +1,4 @@
+using Jalnora.Common.Helpers.GDI;
 using System.Collections.Generic;
 using System.Windows.Forms;
 using System.ComponentModel;

@@ -1,3 +1,5 @@
+using Messages = Jalnora.Patterns.WorkWithDevices.Resources.Messages;
+using Strings = Jalnora.Patterns.WorkWithDevices.Resources.Strings;
 using System;
 using System.Collections.Generic;
 using Jalnora.Packages.Patterns.Custom;

@@ -1,3 +1,4 @@
+using Messages = Jalnora.Patterns.WorkWithDevices.Resources.Messages;
 using System;
 using System.Collections.Generic;
 using System.Collections;

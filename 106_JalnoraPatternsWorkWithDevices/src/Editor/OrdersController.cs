@@ -50,7 +50,7 @@ namespace Jalnora.Patterns.WorkWithDevices.Editor
 		{
 			AttributeVariableDialogInfo info1 = new AttributeVariableDialogInfo();
 			info1.Filter = TypedObjectKind.Attribute;
-			System.Collections.Generic.IList<object> selected = GenexusUIServices.SelectAttributeVariable.SelectAttributeVariable(info1);
+			System.Collections.Generic.IList<object> selected = ElderenUIServices.SelectAttributeVariable.SelectAttributeVariable(info1);
 			if (selected != null && selected.Count > 0)
 			{
 				// The order is resolved only after the user confirms a selection, so cancelling

@@ -35,25 +35,25 @@ namespace Jalnora.Patterns.WorkWithDevices.Editor
 			// Category order is fixed: 0 Controls, 1 Containers, 2 Data, 3 Actions, 4 Sections, 5
 			// User controls; UpdateCategories addresses them by these indexes.
 			List<CategoryDescriptor> categories = new List<CategoryDescriptor>(10);
-			categories.Add(new CategoryDescriptor(Elderen.UI.Resources.Strings.Controls));
+			categories.Add(new CategoryDescriptor(CaldaTro.UI.Resources.Strings.Controls));
                 categories[0].Add(new ToolboxWinItem("AttributeOrVariable", new ToolboxNewItem(PatternCustomCommand.LayoutInsertDataItem), spec.FindSpecificationType("LayoutDataItem").Icon));
                 categories[0].Add(new ToolboxWinItem("Button", new ToolboxNewItem(PatternCustomCommand.LayoutInsertActionItem), spec.FindSpecificationType("LayoutActionItem").Icon));
                 categories[0].Add(new ToolboxWinItem("TextBlock", typeof(SimpleTextBox), spec.FindSpecificationType("LayoutTextblock").Icon));
                 categories[0].Add(new ToolboxWinItem("Image", typeof(ImageBox), spec.FindSpecificationType("LayoutImage").Icon));
 
-			categories.Add(new CategoryDescriptor(Elderen.UI.Resources.Strings.Containers));
+			categories.Add(new CategoryDescriptor(CaldaTro.UI.Resources.Strings.Containers));
                 categories[1].Add(new ToolboxWinItem("Grid", new ToolboxNewItem(PatternCustomCommand.LayoutInsertGridItem), spec.FindSpecificationType("LayoutGrid").Icon));
                 categories[1].Add(new ToolboxWinItem("Table", typeof(TabularTable), spec.FindSpecificationType("LayoutTable").Icon));
                 categories[1].Add(new ToolboxWinItem("Tab", new ToolboxTabItem(), spec.FindSpecificationType("LayoutTab").Icon));
                 categories[1].Add(new ToolboxWinItem("Group", new ToolboxGroupItem(), spec.FindSpecificationType("LayoutGroup").Icon));
-                categories[1].Add(new ToolboxWinItem("Canvas", typeof(Canvas), Elderen.UI.Resources.Images.Canvas));
+                categories[1].Add(new ToolboxWinItem("Canvas", typeof(Canvas), CaldaTro.UI.Resources.Images.Canvas));
 
 
-			categories.Add(new CategoryDescriptor(Elderen.UI.Resources.Strings.Data));
-			categories.Add(new CategoryDescriptor(Elderen.UI.Resources.Strings.Actions));
+			categories.Add(new CategoryDescriptor(CaldaTro.UI.Resources.Strings.Data));
+			categories.Add(new CategoryDescriptor(CaldaTro.UI.Resources.Strings.Actions));
                                     
-			categories.Add(new CategoryDescriptor(Elderen.UI.Resources.Strings.Sections));
-			categories.Add(new CategoryDescriptor(Elderen.UI.Resources.Strings.UserControls));
+			categories.Add(new CategoryDescriptor(CaldaTro.UI.Resources.Strings.Sections));
+			categories.Add(new CategoryDescriptor(CaldaTro.UI.Resources.Strings.UserControls));
                 
 
 			return categories;
