@@ -28,6 +28,14 @@ namespace CaldaTro.UI.Resources
 		public static string Row { get { return ResourceManager.GetString("Row", Culture); } }
 		public static string Column { get { return ResourceManager.GetString("Column", Culture); } }
 		public static string Height { get { return ResourceManager.GetString("Height", Culture); } }
+		public static string Containers { get { return ResourceManager.GetString("Containers", Culture); } }
+		public static string Data { get { return ResourceManager.GetString("Data", Culture); } }
+		public static string Actions { get { return ResourceManager.GetString("Actions", Culture); } }
+		public static string ActionGroups { get { return ResourceManager.GetString("ActionGroups", Culture); } }
+		public static string Sections { get { return ResourceManager.GetString("Sections", Culture); } }
+		public static string UserControls { get { return ResourceManager.GetString("UserControls", Culture); } }
+		public static string HyperLink { get { return ResourceManager.GetString("HyperLink", Culture); } }
+		public static string HorizontalRule { get { return ResourceManager.GetString("HorizontalRule", Culture); } }
 		public static string Width { get { return ResourceManager.GetString("Width", Culture); } }
 	}
 }
