@@ -26,7 +26,7 @@ namespace Jalnora.Patterns.WorkWithDevices
     using Jalnora.Packages.Patterns.Objects;
     using Jalnora.Packages.Patterns.Specification;
     using Jalnora.Patterns.WorkWithDevices.Data;
-    using Jalnora.Patterns.WorkWithDevices.Icons;
+    using static Jalnora.Patterns.WorkWithDevices.Resources.Icons;
     using Jalnora.Patterns.WorkWithDevices.ObjectsModel;
     
     using Stringtemplate = Antlr4.StringTemplate;

@@ -250,7 +250,6 @@ namespace Jalnora.Patterns.WorkWithDevices.Editor.ReorderHelpers { }
 namespace Jalnora.Patterns.WorkWithDevices.Editor.ToolBox.Custom { }
 namespace Jalnora.Patterns.WorkWithDevices.External { }
 namespace Jalnora.Patterns.WorkWithDevices.IDataDescription { }
-namespace Jalnora.Patterns.WorkWithDevices.Icons { }
 namespace Jalnora.Patterns.WorkWithDevices.Layout { }
 namespace Jalnora.Patterns.WorkWithDevices.Misc { }
 namespace Jalnora.Patterns.WorkWithDevices.ModelInformation { }
