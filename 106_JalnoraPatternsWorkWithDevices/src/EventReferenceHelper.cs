@@ -21,7 +21,7 @@ namespace Jalnora.Patterns.WorkWithDevices
 	/// Reads and extends the event code of a screen, deferring to the owner object's events part
 	/// whenever it has one.
 	/// </summary>
-	public class EventReferenceHelper
+	public static class EventReferenceHelper
 	{
         /// <summary>
         /// Event names come from tokenizing the panel's "events" code; an empty enumeration is
@@ -67,7 +67,7 @@ namespace Jalnora.Patterns.WorkWithDevices
         /// Objects with an events part use the converter's event list; otherwise only the quoted
         /// user events in the panel code count.
         /// </summary>
-        internal static IEnumerable<string> GetValidEventNames(PatternInstanceElement element)
+        internal static IEnumerable<string> GetValidEventNames(this PatternInstanceElement element)
         {
             KBObject obj = element.Instance.OwnerObject;
             if (obj != null && obj.Parts.Get<EventsPart>() != null)
@@ -84,7 +84,7 @@ namespace Jalnora.Patterns.WorkWithDevices
             return GetEventNames_SD(element).Where(name => (name.Length > 0 && (name[0] == '\'' || name[0] == '"')));
         }
 
-        internal static void AddUserEvent(PatternInstanceElement element, string eventName)
+        internal static void AddUserEvent(this PatternInstanceElement element, string eventName)
         {
             if (element.Instance.OwnerObject.Parts.Get<EventsPart>() != null)
             {
@@ -135,7 +135,7 @@ namespace Jalnora.Patterns.WorkWithDevices
         /// Without an events part the context stays null and the converter works without an owner
         /// object.
         /// </summary>
-        internal static string AddQuotesIfNeeded( PatternInstanceElement elem, string name )
+        internal static string AddQuotesIfNeeded(this PatternInstanceElement elem, string name )
         {
             ITypeDescriptorContext context = null;
             KBObject obj = elem.Instance.OwnerObject;
