@@ -81,7 +81,7 @@ namespace Jalnora.Patterns.WorkWithDevices.Editor
 		private int TextWidth
 		{
 			// Caption width plus a margin on each side, in pixels.
-			get { return 2 * TEXT_MARGIN + Jalnora.Common.Helpers.Strings.FontMetrics.MeasureString(Font, Text).Width; }
+			get { return 2 * TEXT_MARGIN + Jalnora.Common.Helpers.GDI.FontMetrics.MeasureString(Font, Text).Width; }
 		}
 
 		public void EnsureInsertPoint()

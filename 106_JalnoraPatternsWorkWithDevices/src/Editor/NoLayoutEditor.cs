@@ -1,3 +1,4 @@
+using Jalnora.Specifier.Helper;
 using Messages = Jalnora.Patterns.WorkWithDevices.Resources.Messages;
 using System;
 using System.Collections.Generic;
