@@ -12,7 +12,7 @@ namespace Jalnora.Packages.Comparer.UI
 	/// A structure part of both sides as two trees side by side: the part's helper gives each side's
 	/// nodes, the comparer marks them, and a node only one side has faces an empty line on the other.
 	/// </summary>
-	internal class StructDiffView : ComparerView
+	public class StructDiffView : ComparerView
 	{
 		private KBObjectPart m_Left;
 		private KBObjectPart m_Right;

@@ -1,3 +1,4 @@
+using Jalnora.Packages.Comparer.UI;
 using System;
 using Jalnora.Architecture.BL.Framework.Services;
 using Jalnora.Architecture.Common.Objects;
