@@ -62,7 +62,7 @@ namespace Jalnora.Patterns.WorkWithDevices.Editor
 			this.RegisterInnerEditor(m_Editor);
 
 			m_Filters = new PatternTreeEditor();
-			m_Filters.LoadTree(m_Site, factory, new FilterTreeDescriptor(elem));
+			m_Filters.LoadTree(factory, new FilterTreeDescriptor(elem));
 			this.RegisterInnerEditor(m_Filters);
 
 			// The tree goes on one side of the split and the conditions editor on the other; the
@@ -325,7 +325,7 @@ namespace Jalnora.Patterns.WorkWithDevices.Editor
 			{
 				IEnumerable atts;
 
-				if (LayoutReferenceHelper.SelectAttVarDomDialog(
+				if (AttributeVariableHelper.SelectAttVarDomDialog(
 					m_RootElement, 
 					title, 
 					GetAttDialogAction(parent, childName),

@@ -1,8 +1,9 @@
+using Jalnora.Architecture.UI.Framework.Editors;
 using Jalnora.Common.Location;
 
 namespace Jalnora.Patterns.WorkWithDevices.Editor
 {
-	public interface IPositionableCheck
+	public interface IPositionableCheck : IPositionable
 	{
 		/// <summary>
 		/// Lets an editor reject a position before navigating to it.

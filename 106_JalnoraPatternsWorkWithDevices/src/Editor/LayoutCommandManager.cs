@@ -1,3 +1,4 @@
+using ToolboxItem = System.Drawing.Design.ToolboxItem;
 using System;
 using System.Collections;
 using System.Collections.Generic;

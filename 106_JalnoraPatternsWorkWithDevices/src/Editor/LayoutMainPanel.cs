@@ -1,3 +1,4 @@
+using Image = System.Drawing.Image;
 using System;
 using Jalnora.Common.Framework.Commands;
 using Jalnora.Common.Framework.Selection;

@@ -1,3 +1,4 @@
+using PropertyManager = Jalnora.Common.Properties.PropertyManager;
 using System;
 using System.Collections.Generic;
 using System.Linq;

@@ -511,7 +511,7 @@ namespace Jalnora.Patterns.WorkWithDevices.Editor
 			if (elementToSelect != null)
 			{
 				TreeNode nodeToSelect = GetNodeWithElement(layoutTree.Nodes, elementToSelect);
-				if (!Object.Equals(layoutTree.SelectedNode, nodeToSelect))
+				if (!object.Equals(layoutTree.SelectedNode, nodeToSelect))
 				{
 					layoutTree.SelectedNode = nodeToSelect;
 				}
