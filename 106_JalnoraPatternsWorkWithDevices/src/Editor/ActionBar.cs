@@ -21,7 +21,7 @@ using Jalnora.Common.Helpers.GDI;
 using CaldaTro.Common;
 using Jalnora.Packages.Patterns.Specification;
 using Jalnora.Architecture.UI.Framework.Helper;
-using ToolboxItem = Jalnora.Architecture.UI.Framework.Helper.ToolboxItem;
+using ToolboxItem = System.Drawing.Design.ToolboxItem;
 using Jalnora.Architecture.UI.Framework.Controls;
 using Jalnora.Architecture.UI.Framework.Packages;
 using Jalnora.Architecture.Common.Location;

@@ -32,9 +32,9 @@ namespace Jalnora.Patterns.WorkWithDevices.Editor
 
 		protected override ICodeDocument CreateCodeDocument(PatternInstanceElement panelElement)
 		{
-			// Uses the WorkWithDevicesCondition parser, so the text is checked as conditions
+			// Uses the Conditions parser, so the text is checked as conditions
 			// rather than as general source.
-			return new SourceSDCodeDocument( panelElement, Jalnora.Architecture.Language.Parser.ParserType.WorkWithDevicesCondition, false);
+			return new SourceSDCodeDocument( panelElement, Jalnora.Architecture.Language.Parser.ParserType.Conditions, false);
 		}
 
 		public IPosition CurrentPosition
