@@ -61,7 +61,7 @@ namespace Jalnora.Patterns.WorkWithDevices.Editor
                 }
                 if (m_TabControl.TabPages.Count > 0)
                 {
-                    return m_TabControl.TabPages[0];
+                    return (TabPage)m_TabControl.TabPages[0];
                 }
                 return null;
 			}

@@ -218,7 +218,7 @@ namespace Jalnora.Patterns.WorkWithDevices.Editor
 			{
 				IPatternEditor editor = this.ActiveEditor as IPatternEditor;
 				if (editor != null)
-					editor.RefreshView();
+					editor.RefreshView(null);
 			}
 			return true;
 		}

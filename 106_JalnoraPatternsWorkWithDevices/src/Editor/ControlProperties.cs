@@ -504,17 +504,17 @@ namespace Jalnora.Patterns.WorkWithDevices.Editor
 
 			string IDescriptive.Type
 			{
-				get { return m_elemAtt.Type; }
+				get { return ((IDescriptive)m_elemAtt).Type; }
 			}
 
 			string IDescriptive.Description
 			{
-				get { return m_elemAtt.Description; }
+				get { return ((IDescriptive)m_elemAtt).Description; }
 			}
 
 			bool IDescriptive.IsReadOnly
 			{
-				get { return m_elemAtt.IsReadOnly; }
+				get { return ((IDescriptive)m_elemAtt).IsReadOnly; }
 			}
 		}
 

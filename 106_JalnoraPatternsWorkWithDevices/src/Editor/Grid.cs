@@ -275,7 +275,7 @@ namespace Jalnora.Patterns.WorkWithDevices.Editor
 					PatternInstanceElement elem = this.Tag as PatternInstanceElement;
 					if (elem != null)
 					{
-						IDictionary<string, PatternInstanceElement> namedLayoutElems = PatternTableHelper.GetGridNamedTables(elem);
+						IEnumerable<KeyValuePair<string, PatternInstanceElement>> namedLayoutElems = PatternTableHelper.GetGridNamedTables(elem);
 						foreach (KeyValuePair<string, PatternInstanceElement> kp in namedLayoutElems)
 						{
 							if (SelectedNamedLayout.Equals(kp.Key))
