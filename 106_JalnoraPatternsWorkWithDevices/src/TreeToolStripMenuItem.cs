@@ -55,7 +55,7 @@ namespace Jalnora.Patterns.WorkWithDevices
 					previousName = layoutName;
 				}
 
-				TreeToolStripMenuItem menuItem = NoLayoutEditor.AddToolStripMenuWithType<TreeToolStripMenuItem>(dropDownButton, layoutName, node.Root.Icon, -1);
+				TreeToolStripMenuItem menuItem = Jalnora.Common.Controls.ToolStrip.ToolStripHelper.AddToolStripMenuWithType<TreeToolStripMenuItem>(dropDownButton, layoutName, node.Root.Icon, -1);
 				menuItem.Click += onClick;
 				menuItem.Tag = node.Root;
 

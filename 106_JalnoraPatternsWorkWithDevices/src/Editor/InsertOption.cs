@@ -11,5 +11,6 @@ namespace Jalnora.Patterns.WorkWithDevices.Editor
 		AddColumn,
 		AddRow,
 		IncreaseColumn,
+		Swap,
 	}
 }

@@ -259,7 +259,7 @@ namespace Jalnora.Patterns.WorkWithDevices.Editor
 
         private static Control CreateUserControlControl(PatternInstanceElement element)
         {
-            UserControlBox tb = new UserControlBox();
+            UserControlBox tb = new SDUserControlBox();
             tb.LoadItem(element);
             return tb;
         }
@@ -279,7 +279,7 @@ namespace Jalnora.Patterns.WorkWithDevices.Editor
 
             if (typedImage != null && typedImage.DefaultImageReference.Image != null)
             {
-                System.Drawing.Image image = typedImage.DefaultImageReference.Image.GetImage();
+                System.Drawing.Image image = typedImage.DefaultImageReference.Image.GetImage().Image;
                 PictureBox pictureBox = new PictureBox();
                 pictureBox.Image = image;
                 pictureBox.SizeMode = PictureBoxSizeMode.Zoom;
@@ -344,7 +344,7 @@ namespace Jalnora.Patterns.WorkWithDevices.Editor
                         CaldaTro.Common.Objects.Image typedChildActionImage = _childActionImage as CaldaTro.Common.Objects.Image;
                         if (typedChildActionImage != null && typedChildActionImage.DefaultImageReference.Image != null)
                         {
-                            System.Drawing.Image image = typedChildActionImage.DefaultImageReference.Image.GetImage();
+                            System.Drawing.Image image = typedChildActionImage.DefaultImageReference.Image.GetImage().Image;
                             PictureBox pictureBox = new PictureBox();
                             pictureBox.Image = image;
                             pictureBox.SizeMode = PictureBoxSizeMode.Zoom;

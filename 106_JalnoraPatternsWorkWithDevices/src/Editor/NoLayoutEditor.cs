@@ -145,7 +145,7 @@ namespace Jalnora.Patterns.WorkWithDevices.Editor
 				// all exist drops out of the cascade.
 				if (item.HasUndefinedLayouts())
 				{
-					ToolStripMenuItem toolstrip = dropDownButton.AddToolStripMenu(item.Text, item.Icon, -1);
+					ToolStripMenuItem toolstrip = ToolStripHelper.AddToolStripMenu(dropDownButton, item.Text, item.Icon, -1);
 					toolstrip.Click += new EventHandler(toolStripMenuItem_Click);
 					toolstrip.Tag = item;
 					if (toolstrip.Text == lastSelectedText)
