@@ -253,6 +253,19 @@ namespace Infragistics.Win.UltraWinTabControl
 		public string ForceApplyResources { get; set; }
 		/// <summary>Position among its control's tabs.</summary>
 		public int Index { get; internal set; }
+
+		internal UltraTabControl Owner { get; set; }
+
+		/// <summary>Whether the tab is its control's selected one; setting it selects the tab.</summary>
+		public bool Selected
+		{
+			get { return Owner != null && Owner.SelectedTab == this; }
+			set
+			{
+				if (value && Owner != null)
+					Owner.SelectedTab = this;
+			}
+		}
 	}
 
 	public enum ViewStyle { Default, Standard, Office2007 }
@@ -293,11 +306,15 @@ namespace Infragistics.Win.UltraWinTabControl
 		public void AddRange(UltraTab[] tabs)
 		{
 			foreach (UltraTab tab in tabs)
-			{
-				tab.Index = m_Tabs.Count;
-				m_Tabs.Add(tab);
-				m_Owner.ShowTab(tab);
-			}
+				Add(tab);
+		}
+
+		public void Add(UltraTab tab)
+		{
+			tab.Index = m_Tabs.Count;
+			tab.Owner = m_Owner;
+			m_Tabs.Add(tab);
+			m_Owner.ShowTab(tab);
 		}
 
 		public IEnumerator<UltraTab> GetEnumerator() { return m_Tabs.GetEnumerator(); }
@@ -332,8 +349,28 @@ namespace Infragistics.Win.UltraWinTabControl
 		public event ActiveTabChangedEventHandler ActiveTabChanged;
 		public event SelectedTabChangedEventHandler SelectedTabChanged;
 
-		/// <summary>The selected tab (the active one).</summary>
-		public UltraTab SelectedTab { get { return ActiveTab; } }
+		/// <summary>The selected tab (the active one); setting it selects the tab's page.</summary>
+		public UltraTab SelectedTab
+		{
+			get { return ActiveTab; }
+			set
+			{
+				if (value != null && value.Index < m_Tabs.TabCount)
+					m_Tabs.SelectedIndex = value.Index;
+			}
+		}
+
+		/// <summary>The tab whose header holds the point (in this control's coordinates); null when none.</summary>
+		public UltraTab TabFromPoint(System.Drawing.Point point)
+		{
+			System.Drawing.Point inTabs = m_Tabs.PointToClient(PointToScreen(point));
+			for (int i = 0; i < m_Tabs.TabCount && i < m_TabsCollection.Count; i++)
+			{
+				if (m_Tabs.GetTabRect(i).Contains(inTabs))
+					return m_TabsCollection[i];
+			}
+			return null;
+		}
 		public DefaultableBoolean ShowTabListButton { get; set; }
 		public ViewStyle ViewStyle { get; set; }
 

@@ -109,5 +109,8 @@ namespace CaldaTro.UI.Resources
 		public static Icon Platform_WinPhone { get { return BlankIcon; } }
 		public static Icon Platform_Unknown { get { return BlankIcon; } }
 		public static Icon Canvas { get { return BlankIcon; } }
+		// The add and delete buttons of a collection's toolbar (the devices layout editor's layouts).
+		public static Bitmap CollectionItem_Add { get { return BlankIcon.ToBitmap(); } }
+		public static Bitmap CollectionItem_Delete { get { return BlankIcon.ToBitmap(); } }
 	}
 }
