@@ -327,7 +327,7 @@ namespace Jalnora.Patterns.WorkWithDevices.Editor
         {
             // The tab is identified by its title and the editor it hosts.
             get { return TabPositionHelper.Get(CurrentTab, m_TabControl.TabPages, (tab) => tab.Title, (tab) => tab.Controls[0]); }
-            set { TabPositionHelper.Set(value, m_TabControl.TabPages, (tab) => tab.Title, (tab) => tab.Controls[0], (tab) => m_TabControl.SelectedTab = tab); }
+            set { TabPositionHelper.Set<TabPage>(value, m_TabControl.TabPages, (tab) => tab.Title, (tab) => tab.Controls[0], (tab) => m_TabControl.SelectedTab = tab); }
         }
 
         #endregion
