@@ -167,6 +167,65 @@ namespace Jalnora.IDE.Tests
 		}
 
 		/// <summary>
+		/// The IDE's open path: the core command that opens a KB (Commands.Core.OpenKnowledgeBase, sent through the
+		/// IDE's command dispatcher) opens a KB of the KB store by its folder and makes it current; an object of it
+		/// opened through the objects service stands as a document window showing the part asked for in the editor a
+		/// package registers for it (the report editor's, for a procedure's layout; the WinForms editor's, for a
+		/// transaction's form), and closes.
+		/// </summary>
+		[Fact]
+		public void TheOpenKBCommandOpensAKBAndAnObjectOpensAsADocumentInItsPartsEditor()
+		{
+			KBConnectionInfo info = m_Server.NewKB("open");
+			KnowledgeBase made = KnowledgeBase.Create(info, null, info.Location, false, DateTime.UtcNow);
+			CaldaTro.Common.Objects.Procedure procedure = new CaldaTro.Common.Objects.Procedure(made.DesignModel);
+			procedure.Name = "CustomerList";
+			procedure.Save();
+			// A KB with no generator environment: its forms take the Windows form class (kept by the model's save).
+			// Saved unchecked: a Transaction with no structure doesn't pass its checks.
+			made.DesignModel.SetPropertyValue("DefaultEnvironment", new CaldaTro.Common.Entities.GxEnvironmentReference(0));
+			made.DesignModel.Save();
+			CaldaTro.Common.Objects.Transaction transaction = new CaldaTro.Common.Objects.Transaction(made.DesignModel);
+			transaction.Name = "Customer";
+			transaction.Save(new KBObjectSavePreferences { SkipValidation = true });
+			made.Close();
+
+			Jalnora.Architecture.UI.Framework.Commands.Commands.Core.OpenKnowledgeBase(info.Location);
+			KnowledgeBase kb = UIServices.KB.CurrentKB;
+			try
+			{
+				Assert.NotNull(kb);
+				Assert.NotSame(made, kb);
+				Assert.Equal(info.Location, kb.Location);
+				KBObject opened = KBObject.Get(kb.DesignModel, procedure.Key);
+
+				Assert.True(UIServices.Objects.Open(opened, OpenDocumentOptions.CurrentVersionPart(typeof(CaldaTro.Common.Parts.LayoutPart).GUID, null)));
+				IGxDocument document;
+				Assert.True(UIServices.DocumentManager.IsOpenDocument(opened, out document));
+				IDocumentView window = Assert.Single(UIServices.Environment.DocumentViews, view => view.Document == document);
+				Assert.Equal("ReportEditor", window.ActiveView.GetType().Name);
+				Assert.Same(opened, ((KBObjectPart)window.ActiveView.Viewed.GetData()).KBObject);
+
+				Assert.True(UIServices.DocumentManager.CloseDocument(opened));
+				Assert.False(UIServices.DocumentManager.IsOpenDocument(opened));
+
+				// A Transaction's form stands in the WinForms editor; its window closes with the editor's design surface.
+				KBObject customer = KBObject.Get(kb.DesignModel, transaction.Key);
+				Assert.True(UIServices.Objects.Open(customer, OpenDocumentOptions.CurrentVersionPart(typeof(CaldaTro.Common.Parts.WinFormPart).GUID, null)));
+				Assert.True(UIServices.DocumentManager.IsOpenDocument(customer, out document));
+				Assert.Equal("WinFormEditor", Assert.Single(UIServices.Environment.DocumentViews, view => view.Document == document).ActiveView.GetType().Name);
+				Assert.True(UIServices.DocumentManager.CloseDocument(customer));
+				Assert.False(UIServices.DocumentManager.IsOpenDocument(customer));
+			}
+			finally
+			{
+				if (kb != null)
+					kb.Close();
+				m_Server.DropDatabase(info);
+			}
+		}
+
+		/// <summary>
 		/// The IDE's document manager hands a save on to the manager a package registered for the objects'
 		/// type (only its keys) and passes that manager's editor-created event on to the IDE's listeners.
 		/// </summary>

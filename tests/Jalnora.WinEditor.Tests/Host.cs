@@ -59,6 +59,16 @@ namespace Jalnora.WinEditor.Tests
 			KB = KnowledgeBase.Create(m_Info, null, m_Info.Location, false, DateTime.UtcNow);
 			// A KB with no generator environment: its forms take the Windows form class.
 			KB.DesignModel.SetPropertyValue("DefaultEnvironment", new CaldaTro.Common.Entities.GxEnvironmentReference(0));
+			KB.DesignModel.Save();
+		}
+
+		/// <summary>
+		/// Closes the KB and opens it again from its store.
+		/// </summary>
+		public void Reopen()
+		{
+			KB.Close();
+			KB = KnowledgeBase.Open(new KnowledgeBase.OpenOptions(m_Info.Location));
 		}
 
 		public void Dispose()
