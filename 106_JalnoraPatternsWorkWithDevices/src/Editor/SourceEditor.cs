@@ -31,7 +31,6 @@ using DesignerDialogs = Jalnora.Architecture.UI.Framework.Dialogs;
 
 using GxCommonParts = CaldaTro.Common.Parts;
 using GxPartProviders = CaldaTro.Common.Parts.Providers;
-using GxMenu = CaldaTro.UI.Common.Menu;
 using GxBL = CaldaTro.Common;
 using GxCommonServices = CaldaTro.Common.Services;
 using GxUIControls = CaldaTro.Common.Controls;
