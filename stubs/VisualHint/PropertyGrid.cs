@@ -125,6 +125,7 @@ namespace VisualHint.SmartPropertyGrid
 		public int PropertyVerticalMargin { get; set; }
 		public ReadOnlyVisuals ReadOnlyVisual { get; set; }
 		public Color SelectedBkgColor { get; set; }
+		public string SelectedPropertyName { get; set; }
 		public ToolTipModes ToolTipMode { get; set; }
 
 		private void Grid_PropertyValueChanged(object sender, PropertyValueChangedEventArgs e)

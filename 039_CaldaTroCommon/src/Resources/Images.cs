@@ -51,6 +51,7 @@ namespace CaldaTro.Common.Resources
 		public static Icon RulesPart { get { return BlankIcon; } }
 		public static Icon VariablesPart { get { return BlankIcon; } }
 		public static Icon SDT { get { return BlankIcon; } }
+		public static Icon SmartDevices { get { return BlankIcon; } }
 		public static Icon Transaction { get { return BlankIcon; } }
 		public static Icon MasterPage { get { return BlankIcon; } }
 		public static Icon WebComponent { get { return BlankIcon; } }

@@ -44,6 +44,7 @@ using Jalnora.Patterns.WorkWithDevices.External;
 using Jalnora.Patterns.WorkWithDevices.Resources;
 using Newtonsoft.Json;
 using PP = Jalnora.Packages.Patterns;
+using Jalnora.WinEditor.DesignerControl.Services;
 
 namespace Jalnora.Patterns.WorkWithDevices.Editor
 {
@@ -1324,7 +1325,7 @@ namespace Jalnora.Patterns.WorkWithDevices.Editor
 				Application_Idle_EnsureInsertPoint(this, EventArgs.Empty);
 				// Painting is suspended while the view, breadcrumb and action bar are added, and
 				// resumed after auto scroll is set up.
-				CaldaTro.Common.Utils.StopPainting(this);
+				Utils.StopPainting(this);
 
 				Control innerControl = (Control)m_Context.Surface.View;
 				innerControl.Dock = DockStyle.Fill;
@@ -1356,7 +1357,7 @@ namespace Jalnora.Patterns.WorkWithDevices.Editor
 				}
 
 				Initialize_DragDropAutoScroll();
-				CaldaTro.Common.Utils.ContinuePainting(this);
+				Utils.ContinuePainting(this);
 			}
 			finally
 			{
@@ -1970,6 +1971,53 @@ namespace Jalnora.Patterns.WorkWithDevices.Editor
 			m_CancelAddControl = null;
 		}
 
+		/// <summary>
+		/// Runs once after a control was dropped from the toolbox: the temporary control is taken
+		/// out of its table, and the element it stands for is made at the drop position (a new
+		/// item box asks its insert command, other layout controls get an element of their cell
+		/// child name, initialized by the control); the layout is then rebuilt from the elements.
+		/// </summary>
+		void Application_Idle_PostAddControl(object sender, EventArgs e)
+		{
+			Application.Idle -= new EventHandler(Application_Idle_PostAddControl);
+			Control added = m_PostAddControl;
+			if (added == null)
+				return;
+
+			InsertPosition pos;
+			PatternInstanceElement table = RemovePostAddControl(out pos);
+			m_PostAddControl = null;
+			if (added.Site != null)
+			{
+				// The temporary control is no user edit.
+				m_Context.IgnoreChanges++;
+				try
+				{
+					m_Context.Host.DestroyComponent(added);
+				}
+				finally
+				{
+					m_Context.IgnoreChanges--;
+				}
+			}
+			if (table == null)
+				return;
+
+			NewItemBox newItem = added as NewItemBox;
+			if (newItem != null)
+			{
+				DispatchCustomCommand(newItem.InsertCommand, table, pos, newItem.Factory);
+				return;
+			}
+
+			ILayoutControl layoutControl = added as ILayoutControl;
+			if (layoutControl != null && layoutControl.CellChildName != null)
+			{
+				PatternInstanceElement cell = PatternTableHelper.GetFreePatternCell(m_Context.Factory, table, pos);
+				m_Context.Factory.AddNewElement(cell, layoutControl.CellChildName, layoutControl.Initialize);
+			}
+		}
+
 		void componentChange_ComponentRemoving(object sender, ComponentEventArgs e)
 		{
 
@@ -2263,7 +2311,7 @@ namespace Jalnora.Patterns.WorkWithDevices.Editor
 			// The host's menu command service is replaced with one that only knows the
 			// select-parent command.
 			m_Context.Host.RemoveService(typeof(IMenuCommandService));
-			m_MenuService = new MenuCommandService();
+			m_MenuService = new MenuCommandService(m_Context.Host);
 			m_MenuService.AddCommand(new MenuCommand(SelectParentControl, FormCommands.KeySelectParent));
 			AddService(typeof(IMenuCommandService), m_MenuService);
 			AddService(typeof(DesignerOptionService), new MyDesignerOptionService());

@@ -482,7 +482,7 @@ namespace Jalnora.Patterns.WorkWithDevices.Editor
 			if (elem == null || elem.Parent == null || !elem.CanBeDeleted() || elem.Index < 0)
 				status.State = CommandState.Invisible;
 			else
-				status.State = CommandState.ReadyToUse;
+				status.State = CommandState.Supported;
 			return true;
 		}
 

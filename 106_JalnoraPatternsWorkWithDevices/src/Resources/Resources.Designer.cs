@@ -36,6 +36,13 @@ namespace Jalnora.Patterns.WorkWithDevices.Resources {
             }
         }
         
+        public static System.Drawing.Icon Platforms {
+            get {
+                object obj = ResourceManager.GetObject("Platforms", resourceCulture);
+                return ((System.Drawing.Icon)(obj));
+            }
+        }
+        
         public static System.Drawing.Bitmap ToggleIn {
             get {
                 object obj = ResourceManager.GetObject("ToggleIn", resourceCulture);

@@ -12,6 +12,8 @@ namespace CaldaTro.Common.Parts.Providers
 	{
 		VariablesPart GetPart();
 		VariablesPart GetPartToSelect();
+		// Told after a variables part was used (variables added through it), to keep it.
+		void AfterPartUsed(VariablesPart part);
 		ParserInfo GetParserInfo(ParserType type);
 	}
 }

@@ -5,7 +5,7 @@ using System.ComponentModel;
 
 namespace Jalnora.WinEditor.DesignerControl.Services
 {
-	internal class NameCreationService : INameCreationService
+	public class NameCreationService : INameCreationService
 	{
 		public string CreateName(IContainer container, Type dataType)
 		{
