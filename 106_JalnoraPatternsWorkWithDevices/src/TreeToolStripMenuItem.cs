@@ -6,7 +6,7 @@ using Jalnora.Patterns.WorkWithDevices.Helpers;
 using Jalnora.Patterns.WorkWithDevices.Resources;
 using Jalnora.Common.Helpers.GDI;
 using Jalnora.Packages.Patterns.Objects;
-using Jalnora.Patterns.WorkWithDevices.Helpers.LayoutConfiguration;
+using Node = Jalnora.Common.Controls.ToolStrip.Tree<Jalnora.Patterns.WorkWithDevices.Helpers.LayoutConfiguration>;
 using Jalnora.Patterns.WorkWithDevices.Editor;
 
 namespace Jalnora.Patterns.WorkWithDevices
@@ -55,7 +55,7 @@ namespace Jalnora.Patterns.WorkWithDevices
 					previousName = layoutName;
 				}
 
-				TreeToolStripMenuItem menuItem = NoLayoutEditor.AddToolStripMenuWithType<TreeToolStripMenuItem>(dropDownButton, layoutName, node.Root.Icon, -1);
+				TreeToolStripMenuItem menuItem = Jalnora.Common.Controls.ToolStrip.ToolStripHelper.AddToolStripMenuWithType<TreeToolStripMenuItem>(dropDownButton, layoutName, node.Root.Icon, -1);
 				menuItem.Click += onClick;
 				menuItem.Tag = node.Root;
 

@@ -1,3 +1,4 @@
+using Messages = Jalnora.Patterns.WorkWithDevices.Resources.Messages;
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -16,6 +17,7 @@ using Jalnora.Common.Framework.Resources;
 using Jalnora.FrameworkDE;
 using CaldaTro.Common.Collections;
 using CaldaTro.Common;
+using CaldaTro.Common.Commands;
 using CaldaTro.Common.Controls;
 using CaldaTro.Common.Objects.Properties;
 using CaldaTro.Common.Parts;
@@ -222,7 +224,7 @@ namespace Jalnora.Patterns.WorkWithDevices
 			IGxControl panel = SDControlFactory.Create(element);
 
 			Dictionary<string, string> events = new Dictionary<string, string>();
-			foreach (Jalnora.Architecture.Datatypes.IMemberInfo pem in panel.GetPEMsByType(Jalnora.Architecture.Datatypes.PEMType.Event))
+			foreach (Jalnora.Architecture.Datatypes.IMemberInfo pem in panel.GetPEMsByType(Jalnora.Architecture.Datatypes.PEMType.Event, Jalnora.Architecture.Datatypes.PEMModifier.None))
 				events.Add(pem.Name.ToLower(), pem.Name);
 
 			HashSet<string> listEvents = new HashSet<string>();

@@ -11,5 +11,10 @@ namespace CaldaTro.Common.CustomTypes
 		Points,
 		Pixels,
 		Dip,
+		// A row's or column's share of the remaining space, a percentage of the screen, and plain
+		// units (106's layout tables).
+		Weight,
+		ScreenPercentage,
+		Units,
 	}
 }

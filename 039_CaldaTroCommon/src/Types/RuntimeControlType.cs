@@ -79,6 +79,9 @@ namespace CaldaTro.Common.Types
 		SDTabItem,
 		// The report bands the report editor adapts (page header and footer; report header, footer and detail).
 		PageHeader,
-		DetailBand
+		DetailBand,
+		// A smart-device panel's section and a numeric spinner edit (no form control gives them).
+		Section = DetailBand + 1,
+		Spinner
 	}
 }

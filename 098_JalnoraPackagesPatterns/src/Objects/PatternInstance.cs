@@ -734,6 +734,15 @@ namespace Jalnora.Packages.Patterns.Objects
 		#endregion
 
 	#region ICallableInfo
+		/// <summary>
+		/// Sets each of the values (property name, value) on the instance.
+		/// </summary>
+		public void SetPropertyValues(IEnumerable<KeyValuePair<string, object>> values)
+		{
+			foreach (KeyValuePair<string, object> value in values)
+				SetPropertyValue(value.Key, value.Value);
+		}
+
 		public KBObject GetPatternInstance()
 		{
 			return this;
@@ -783,6 +792,9 @@ namespace Jalnora.Packages.Patterns.Objects
 			Default = 0,
 			SkipUpdate = 1,
 			DoNotOpenObject = 2,
+			// The instance's panels are not needed (106 reads its instances' list this way); the
+			// instance is opened as with Default.
+			NoLoadPanels = 4,
 		}
 
 		#endregion

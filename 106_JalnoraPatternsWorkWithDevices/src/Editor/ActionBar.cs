@@ -1,3 +1,4 @@
+using GDI = Jalnora.Common.Helpers.GDI;
 using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
@@ -20,6 +21,7 @@ using Jalnora.Common.Helpers.GDI;
 using CaldaTro.Common;
 using Jalnora.Packages.Patterns.Specification;
 using Jalnora.Architecture.UI.Framework.Helper;
+using ToolboxItem = System.Drawing.Design.ToolboxItem;
 using Jalnora.Architecture.UI.Framework.Controls;
 using Jalnora.Architecture.UI.Framework.Packages;
 using Jalnora.Architecture.Common.Location;

@@ -3,6 +3,8 @@ using Jalnora.Common.Location;
 using Jalnora.Packages.Patterns.Custom;
 using Jalnora.Packages.Patterns.Objects;
 using Crownwood.Magic.Controls;
+using TabControl = Crownwood.Magic.Controls.TabControl;
+using TabPage = Crownwood.Magic.Controls.TabPage;
 using System;
 using System.ComponentModel;
 using System.Drawing;
@@ -59,7 +61,7 @@ namespace Jalnora.Patterns.WorkWithDevices.Editor
                 }
                 if (m_TabControl.TabPages.Count > 0)
                 {
-                    return m_TabControl.TabPages[0];
+                    return (TabPage)m_TabControl.TabPages[0];
                 }
                 return null;
 			}
@@ -325,7 +327,7 @@ namespace Jalnora.Patterns.WorkWithDevices.Editor
         {
             // The tab is identified by its title and the editor it hosts.
             get { return TabPositionHelper.Get(CurrentTab, m_TabControl.TabPages, (tab) => tab.Title, (tab) => tab.Controls[0]); }
-            set { TabPositionHelper.Set(value, m_TabControl.TabPages, (tab) => tab.Title, (tab) => tab.Controls[0], (tab) => m_TabControl.SelectedTab = tab); }
+            set { TabPositionHelper.Set<TabPage>(value, m_TabControl.TabPages, (tab) => tab.Title, (tab) => tab.Controls[0], (tab) => m_TabControl.SelectedTab = tab); }
         }
 
         #endregion

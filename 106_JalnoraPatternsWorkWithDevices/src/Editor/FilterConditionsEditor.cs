@@ -41,6 +41,17 @@ namespace Jalnora.Patterns.WorkWithDevices.Editor
 		#region IPatternFragmentLoader Members
 
 		/// <summary>
+		/// Nothing to defer while the fragment loads.
+		/// </summary>
+		public void OnStartLoading()
+		{
+		}
+
+		public void OnEndLoading()
+		{
+		}
+
+		/// <summary>
 		/// Both inner editors must be created before UpdateControl or CurrentPosition is used,
 		/// because those members dereference them without checks.
 		/// </summary>
@@ -51,7 +62,7 @@ namespace Jalnora.Patterns.WorkWithDevices.Editor
 			this.RegisterInnerEditor(m_Editor);
 
 			m_Filters = new PatternTreeEditor();
-			m_Filters.LoadTree(m_Site, factory, new FilterTreeDescriptor(elem));
+			m_Filters.LoadTree(factory, new FilterTreeDescriptor(elem));
 			this.RegisterInnerEditor(m_Filters);
 
 			// The tree goes on one side of the split and the conditions editor on the other; the
@@ -149,6 +160,11 @@ namespace Jalnora.Patterns.WorkWithDevices.Editor
 			public string TreeRootChildName
 			{
 				get { return null; }
+			}
+
+			public bool ReadOnly
+			{
+				get { return false; }
 			}
 
 			public string GetCaption(Jalnora.Packages.Patterns.Objects.PatternInstanceElement elem)
@@ -309,7 +325,7 @@ namespace Jalnora.Patterns.WorkWithDevices.Editor
 			{
 				IEnumerable atts;
 
-				if (LayoutReferenceHelper.SelectAttVarDomDialog(
+				if (AttributeVariableHelper.SelectAttVarDomDialog(
 					m_RootElement, 
 					title, 
 					GetAttDialogAction(parent, childName),

@@ -259,7 +259,7 @@ namespace Jalnora.Patterns.WorkWithDevices.Editor
 
         private static Control CreateUserControlControl(PatternInstanceElement element)
         {
-            UserControlBox tb = new UserControlBox();
+            UserControlBox tb = new SDUserControlBox();
             tb.LoadItem(element);
             return tb;
         }
@@ -279,7 +279,7 @@ namespace Jalnora.Patterns.WorkWithDevices.Editor
 
             if (typedImage != null && typedImage.DefaultImageReference.Image != null)
             {
-                System.Drawing.Image image = typedImage.DefaultImageReference.Image.GetImage();
+                System.Drawing.Image image = typedImage.DefaultImageReference.Image.GetImage().Image;
                 PictureBox pictureBox = new PictureBox();
                 pictureBox.Image = image;
                 pictureBox.SizeMode = PictureBoxSizeMode.Zoom;
@@ -344,7 +344,7 @@ namespace Jalnora.Patterns.WorkWithDevices.Editor
                         CaldaTro.Common.Objects.Image typedChildActionImage = _childActionImage as CaldaTro.Common.Objects.Image;
                         if (typedChildActionImage != null && typedChildActionImage.DefaultImageReference.Image != null)
                         {
-                            System.Drawing.Image image = typedChildActionImage.DefaultImageReference.Image.GetImage();
+                            System.Drawing.Image image = typedChildActionImage.DefaultImageReference.Image.GetImage().Image;
                             PictureBox pictureBox = new PictureBox();
                             pictureBox.Image = image;
                             pictureBox.SizeMode = PictureBoxSizeMode.Zoom;
@@ -490,7 +490,7 @@ namespace Jalnora.Patterns.WorkWithDevices.Editor
 
             // For example, 50% of a 240-pixel width gives 120. A width of 100 dip at 1.5 pixels
             // per dip gives 150.
-            if (width.Unit == ElementStyleUnit.Pct)
+            if (width.Unit == ElementStyleUnit.Percent)
             {
                 tableControl.Width = (int)((size.Width * width.Value) / 100);
             }
@@ -518,7 +518,7 @@ namespace Jalnora.Patterns.WorkWithDevices.Editor
                 height = TableHeightResolvers.GetTableHeight(rowHeights, platformDefaultRowSizes, layoutConfiguration.Config_NoPercentages(element));
             }
 
-            if (height.Unit == ElementStyleUnit.Pct)
+            if (height.Unit == ElementStyleUnit.Percent)
             {
                 tableControl.Height = (int)((size.Height * height.Value) / 100);
             }
@@ -565,7 +565,7 @@ namespace Jalnora.Patterns.WorkWithDevices.Editor
             {
                 for (int i = 0; i < styles.Count; i++)
                 {
-                    if (styles[i].Unit == ElementStyleUnit.Pct)
+                    if (styles[i].Unit == ElementStyleUnit.Percent)
                     {
                         result[i] = (int)Math.Round((styles[i].Value * remaining) / 100);
                     }

@@ -482,7 +482,7 @@ namespace Jalnora.Patterns.WorkWithDevices.Editor
 			if (elem == null || elem.Parent == null || !elem.CanBeDeleted() || elem.Index < 0)
 				status.State = CommandState.Invisible;
 			else
-				status.State = CommandState.ReadyToUse;
+				status.State = CommandState.Supported;
 			return true;
 		}
 
@@ -511,7 +511,7 @@ namespace Jalnora.Patterns.WorkWithDevices.Editor
 			if (elementToSelect != null)
 			{
 				TreeNode nodeToSelect = GetNodeWithElement(layoutTree.Nodes, elementToSelect);
-				if (!Object.Equals(layoutTree.SelectedNode, nodeToSelect))
+				if (!object.Equals(layoutTree.SelectedNode, nodeToSelect))
 				{
 					layoutTree.SelectedNode = nodeToSelect;
 				}

@@ -1,3 +1,5 @@
+using Jalnora.Specifier.Helper;
+using Messages = Jalnora.Patterns.WorkWithDevices.Resources.Messages;
 using System;
 using System.Collections.Generic;
 using Jalnora.Common.Helpers;

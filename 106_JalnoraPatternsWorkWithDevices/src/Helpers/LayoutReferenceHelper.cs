@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Drawing;
+using Image = System.Drawing.Image;
 using System.Linq;
 using Jalnora.Architecture.Common.Objects;
 using Jalnora.Architecture.Language.Parser;
@@ -24,7 +25,7 @@ using Jalnora.Udm.Framework;
 
 namespace Jalnora.Patterns.WorkWithDevices.Helpers
 {
-	internal static class LayoutReferenceHelper
+	internal static partial class LayoutReferenceHelper
 	{
 		/// <summary>
 		/// Looks up gridData by exact name; the name is put into the query unescaped, so a quote in
@@ -118,7 +119,7 @@ namespace Jalnora.Patterns.WorkWithDevices.Helpers
 			ITypedObject dataType = GetDataType(controlElement);
 			if (dataType != null)
 			{
-				if (dataType.IsCollection || dataType.Type.IsStructuredType())
+				if (dataType.IsCollection || CaldaTro.Common.Helpers.StructureHelper.IsStructuredType(dataType.Type))
 				{
 					// Grids read their selection flag's specifier; other controls read the regular
 					// one.
@@ -155,7 +156,7 @@ namespace Jalnora.Patterns.WorkWithDevices.Helpers
 		/// </summary>
 		public static ITypedObject GetDataTypeFromName(PatternInstanceElement panelElement, string dataName)
 		{
-			Elderen.Common.Objects.Attribute att = CaldaTro.Common.Objects.Attribute.Get(panelElement.Instance.Model, dataName);
+			CaldaTro.Common.Objects.Attribute att = CaldaTro.Common.Objects.Attribute.Get(panelElement.Instance.Model, dataName);
 			if (att != null)
 				return att;
 
@@ -195,13 +196,13 @@ namespace Jalnora.Patterns.WorkWithDevices.Helpers
 		public static bool IsVariableStructuredOrCollection(PatternInstanceElement layoutItem)
 		{
 			Variable variable = GetDataType(layoutItem) as Variable;
-			return variable != null && (variable.IsCollection || variable.Type.IsStructuredType());
+			return variable != null && (variable.IsCollection || CaldaTro.Common.Helpers.StructureHelper.IsStructuredType(variable.Type));
 		}
 
 		public static bool IsVariableStructured(PatternInstanceElement layoutItem)
 		{
 			Variable variable = GetDataType(layoutItem) as Variable;
-			return variable != null && variable.Type.IsStructuredType();
+			return variable != null && CaldaTro.Common.Helpers.StructureHelper.IsStructuredType(variable.Type);
 		}
 
 		public static PatternInstanceElement GetLayoutElement(PatternInstanceElement element)
@@ -559,7 +560,7 @@ namespace Jalnora.Patterns.WorkWithDevices.Helpers
 				ITypedObject dataType = attributeOrVariable == null ? null : attributeOrVariable.TypedObject;
 				if (dataType != null)
 				{
-					if (dataType.Type.IsStructuredType())
+					if (CaldaTro.Common.Helpers.StructureHelper.IsStructuredType(dataType.Type))
 					{
 						string fieldSpecifier = element.Attributes.GetPropertyValueString("fieldSpecifier");
 						if (!string.IsNullOrEmpty(fieldSpecifier))

@@ -23,7 +23,7 @@ namespace Jalnora.Patterns.WorkWithDevices.Helpers
 	/// </summary>
 	internal class WebControlFactory
 	{
-		private class WebControl : PEMClassDefinition, IGxControl
+		private class WebControl : PEMClassDefinition, IGxControl, Jalnora.Common.Properties.IExtendsPropertiesObject, Jalnora.Common.Properties.IExtendsProperties
 		{
 			protected PatternInstanceElement m_ControlElement;
 			private IGxControl m_IGxControlParent;
@@ -155,7 +155,7 @@ namespace Jalnora.Patterns.WorkWithDevices.Helpers
 
 			public override RuntimeControlType Type
 			{
-				get { return RuntimeControlType.Form; }
+				get { return RuntimeControlType.CTRL_LAYOUT; }
 			}
 		}
 
@@ -195,7 +195,7 @@ namespace Jalnora.Patterns.WorkWithDevices.Helpers
 					RuntimeControlType ct = m_ControlElement.Attributes.GetPropertyValue<RuntimeControlType>("ControlType");
 
 					if (ct == RuntimeControlType.Spinner)
-						ct = RuntimeControlType.Edit;
+						ct = RuntimeControlType.CTRL_EDIT;
 
 					return ct;
 				}
@@ -240,7 +240,7 @@ namespace Jalnora.Patterns.WorkWithDevices.Helpers
 
 			public override RuntimeControlType Type
 			{
-				get { return RuntimeControlType.UserControl; }
+				get { return RuntimeControlType.CTRL_USER_CONTROL; }
 			}
 
 			public override int AttributeId

@@ -33,7 +33,7 @@ using Jalnora.Common.Languages.Helpers;
 
 namespace Jalnora.Patterns.WorkWithDevices.Helpers
 {
-	public class WorkWithDevicesSources : PatternSources
+	public partial class WorkWithDevicesSources : PatternSources
 	{
 		private const int TOKEN_NEWLINE = 25;
 		private const int TOKEN_SUB = 143;
@@ -979,7 +979,7 @@ namespace Jalnora.Patterns.WorkWithDevices.Helpers
 				foreach (TransactionAttribute att in bcLevel.FullLevelKey)
 				{
 					// Each key attribute of the level becomes an inout parameter.
-					rule.AddParameter(att, RuleDefinition.ParameterAccess.Inout, false);
+					rule.AddParameter(att.Attribute, RuleDefinition.ParameterAccess.Inout, false);
 				}
 			}
 

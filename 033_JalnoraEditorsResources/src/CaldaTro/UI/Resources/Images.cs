@@ -100,5 +100,17 @@ namespace CaldaTro.UI.Resources
 		public static Icon TextBlock { get { return BlankIcon; } }
 		public static Icon Toolbar { get { return BlankIcon; } }
 		public static Icon WinFormPart { get { return BlankIcon; } }
+		// The smart-device platforms (the work-with-devices pattern's platforms node) and its canvas.
+		public static Icon MobilePlatforms { get { return BlankIcon; } }
+		public static Icon Platform_Android { get { return BlankIcon; } }
+		public static Icon Platform_BlackBerry { get { return BlankIcon; } }
+		public static Icon Platform_iOS { get { return BlankIcon; } }
+		public static Icon Platform_W8 { get { return BlankIcon; } }
+		public static Icon Platform_WinPhone { get { return BlankIcon; } }
+		public static Icon Platform_Unknown { get { return BlankIcon; } }
+		public static Icon Canvas { get { return BlankIcon; } }
+		// The add and delete buttons of a collection's toolbar (the devices layout editor's layouts).
+		public static Bitmap CollectionItem_Add { get { return BlankIcon.ToBitmap(); } }
+		public static Bitmap CollectionItem_Delete { get { return BlankIcon.ToBitmap(); } }
 	}
 }
