@@ -276,6 +276,35 @@ namespace Jalnora.Patterns.WorkWith.Tests
 		}
 
 		/// <summary>
+		/// An export to an .xml file in the temp folder, where the intermediate file is written
+		/// under the same name, leaves the file once the export's temporary files are collected.
+		/// </summary>
+		[Fact]
+		public void AnExportToAnXmlFileInTheTempFolderLeavesTheFile()
+		{
+			KBConnectionInfo info = m_Server.NewKB("workwith_sdt_export_xml");
+			string file = Path.Combine(Path.GetTempPath(), "workwith_sdt_" + Guid.NewGuid().ToString("N") + ".xml");
+			KnowledgeBase kb = KnowledgeBase.Create(info, null, info.Location, false, DateTime.UtcNow);
+			try
+			{
+				SDT customer = new SDT(kb.DesignModel) { Name = "Customer", Description = "Customer" };
+				customer.SDTStructure.Root.AddItem("CustomerName", eDBType.VARCHAR, 40);
+				customer.Save();
+				Assert.True(Jalnora.Architecture.BL.Framework.Services.BLServices.KnowledgeManager.Export(kb.DesignModel, new KBObject[] { customer }, file,
+					new Jalnora.Architecture.Common.Services.ExportOptions()));
+				GC.Collect();
+				GC.WaitForPendingFinalizers();
+				Assert.True(File.Exists(file));
+			}
+			finally
+			{
+				kb.Close();
+				m_Server.DropDatabase(info);
+				File.Delete(file);
+			}
+		}
+
+		/// <summary>
 		/// An instance missing a name the pattern calls things by (here a view's parameter) is not
 		/// valid: the engine reports the attribute and the element before it applies anything.
 		/// </summary>

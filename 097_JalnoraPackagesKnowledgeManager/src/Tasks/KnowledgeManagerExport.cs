@@ -211,7 +211,8 @@ namespace Jalnora.Packages.KnowledgeManager.Tasks
 			// "App.xml" in the temp folder.
 			filename = Path.GetFileNameWithoutExtension(file) + ".xml";
 			fullfilename = Path.Combine(tempFile.TempDir, filename);
-			tempFile.AddFile(fullfilename, false);
+			// Kept when it is the destination itself, e.g. an .xml export into the temp folder.
+			tempFile.AddFile(fullfilename, fullfilename.Equals(file, StringComparison.InvariantCultureIgnoreCase));
 		}
 	}
 }
