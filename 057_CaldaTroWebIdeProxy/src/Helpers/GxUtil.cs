@@ -86,27 +86,7 @@ namespace CaldaTro.WebIdeProxy.Helpers
                     Directory.CreateDirectory(uploadsDir);
                 }
                 //Loop through the collection of File objects
-                for (int i = 0; i < request.Files.Count; i++)
-                {
-                    HttpPostedFile postedFile = request.Files[i];
-                    //Check if the file is valid
-                    if (postedFile.ContentLength > 0)
-                    {
-
-                        string postedName = Path.GetFileName(postedFile.FileName);
-
-                        FilesUpload file = new FilesUpload();
-                        file.filename = postedName.ToLower();
-                        file.path = uploadsDir;
-                        _uploadedfiles.Add(file);
-
-                        //execution path
-                        string serverDir = String.Format("{0}{1}", rootPath, uploadsDir + "\\");
-                        //File with complete path to save file
-                        string fileWithPath = Path.Combine(serverDir, postedName);
-                        postedFile.SaveAs(fileWithPath);
-                    }
-                }
+                SaveFiles(request, uploadsDir, String.Format("{0}{1}", rootPath, uploadsDir + "\\"));
             }
         }
 
@@ -125,21 +105,30 @@ namespace CaldaTro.WebIdeProxy.Helpers
                 {
                     Directory.CreateDirectory(uploadsDir);
                 }
-                for (int i = 0; i < request.Files.Count; i++)
+                SaveFiles(request, uploadsDir, uploadsDir);
+            }
+        }
+
+        /// <summary>
+        /// Guarda los archivos subidos en serverDir y los anota en la lista de archivos subidos con la carpeta uploadsDir.
+        /// </summary>
+        void SaveFiles(HttpRequest request, string uploadsDir, string serverDir)
+        {
+            for (int i = 0; i < request.Files.Count; i++)
+            {
+                HttpPostedFile postedFile = request.Files[i];
+                //Check if the file is valid
+                if (postedFile.ContentLength > 0)
                 {
-                    HttpPostedFile postedFile = request.Files[i];
-                    if (postedFile.ContentLength > 0)
-                    {
-                        string postedName = Path.GetFileName(postedFile.FileName);
+                    string postedName = Path.GetFileName(postedFile.FileName);
 
-                        FilesUpload file = new FilesUpload();
-                        file.filename = postedName.ToLower();
-                        file.path = uploadsDir;
-                        _uploadedfiles.Add(file);
+                    FilesUpload file = new FilesUpload();
+                    file.filename = postedName.ToLower();
+                    file.path = uploadsDir;
+                    _uploadedfiles.Add(file);
 
-                        string fileWithPath = Path.Combine(uploadsDir, postedName);
-                        postedFile.SaveAs(fileWithPath);
-                    }
+                    //File with complete path to save file
+                    postedFile.SaveAs(Path.Combine(serverDir, postedName));
                 }
             }
         }
