@@ -9,3 +9,5 @@ using Jalnora.Architecture.Common.Packages;
 [assembly: KBObjectPartsDeclaration(typeof(Jalnora.Packages.Patterns.Objects.PatternInstancePart),
 	typeof(Jalnora.Packages.Patterns.Objects.PatternSettingsPart), typeof(Jalnora.Packages.Patterns.Objects.PatternVirtualPart))]
 [assembly: KBObjectsDeclaration(typeof(Jalnora.Packages.Patterns.Objects.PatternSettings))]
+// The pattern tasks (165) import instances through the engine's internal import (ImportPatternInstance).
+[assembly: System.Runtime.CompilerServices.InternalsVisibleTo("Elderen.MsBuild.Tasks.Patterns")]

@@ -20,16 +20,16 @@ using Attribute = CaldaTro.Common.Objects.Attribute;
 namespace Jalnora.Patterns.WorkWith.Tests
 {
 	/// <summary>
-	/// Starts the business layer as the build tasks do (Jalnora.Core.Connector), which loads the
-	/// packages of the packages folder beside the tests: the core objects (092), the language (158),
-	/// the knowledge manager (097) and the patterns package, which loads the WorkWith pattern.
+	/// Starts the business layer as the build tasks do (their first use starts it through Jalnora.Core.Connector
+	/// from the folder beside them), which loads the packages of the packages folder beside the tests: the core
+	/// objects (092), the language (158), the knowledge manager (097) and the patterns package, which loads the
+	/// WorkWith pattern.
 	/// </summary>
 	public sealed class BusinessLayer
 	{
 		public BusinessLayer()
 		{
-			string directory = AppDomain.CurrentDomain.BaseDirectory;
-			Jalnora.Core.Connector.CustomStartBL(directory, Path.Combine(directory, "Packages"), false);
+			RuntimeHelpers.RunClassConstructor(typeof(Jalnora.MsBuild.Common.JalnoraTask).TypeHandle);
 		}
 	}
 

@@ -1,6 +1,8 @@
 using System.Collections.Generic;
 using Jalnora.Architecture.Common.Objects;
 using Jalnora.Architecture.Common.Services;
+using Jalnora.Common.Properties;
+using Jalnora.Packages.Patterns.Custom;
 using Jalnora.Packages.Patterns.Objects;
 using Jalnora.Udm.Framework;
 
@@ -19,6 +21,18 @@ namespace Jalnora.Packages.Patterns.Engine
 		{
 			lock (ms_Lock)
 				ms_Queue.Clear();
+		}
+
+		/// <summary>
+		/// The parameters an instance import of the helper's pattern takes, with their defaults; true when the
+		/// helper asks for parameters of its own.
+		/// </summary>
+		public static bool RequiresParameters(KBModel model, IPatternImportHelper helper, out ImportParameters parameters)
+		{
+			PropDefinitionCollection definitions = null;
+			bool requires = helper != null && helper.RequiresParameters(out definitions) && definitions != null;
+			parameters = new ImportParameters(model, requires ? definitions : null);
+			return requires;
 		}
 
 		public static void QueueObject(KBObject kbObject)
