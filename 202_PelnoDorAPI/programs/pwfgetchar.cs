@@ -7,7 +7,7 @@ using GeneXus.Utils;
 using PelnoDor.Programs.Common;
 namespace PelnoDor.Programs
 {
-   /// <summary>Reads a relevant datum of a process instance as a text (stored as text: numbers invariant, dates yyyy-MM-dd, date-times yyyy-MM-dd HH:mm:ss).</summary>
+   /// <summary>Reads a relevant datum of a process instance as a text (its stored text: WFData.GetAppData).</summary>
    public class pwfgetchar : GXProcedure
    {
       public pwfgetchar( IGxContext context )
@@ -34,15 +34,12 @@ namespace PelnoDor.Programs
 
       void executePrivate( )
       {
-         object value = WFData.Scalar(context, "SELECT appdatavalue FROM wfappdata WHERE prcinstid = @p0 AND appdataname = @p1 ORDER BY appdataindex LIMIT 1", AVProcessInstanceId, AVName);
-         if ( value == null )
+         string text;
+         AVErrCode = WFData.GetAppData(context, AVProcessInstanceId, AVName, out text);
+         if ( AVErrCode == WFData.Ok )
          {
-            AVErrCode = WFData.NotFound;
-            return;
+            AVValue = text;
          }
-         string text = WFData.Str(value).Trim();
-         AVValue = text;
-         AVErrCode = WFData.Ok;
       }
 
       public override void initialize( )

@@ -7,7 +7,7 @@ using GeneXus.Utils;
 using PelnoDor.Programs.Common;
 namespace PelnoDor.Programs
 {
-   /// <summary>Writes a relevant datum of a process instance from a date (stored as text, as the pwfget* programs read it); the datum must be declared by the instance's process definition.</summary>
+   /// <summary>Writes a relevant datum of a process instance from a date (stored as text: WFData.SetAppData).</summary>
    public class pwfsetdate : GXProcedure
    {
       public pwfsetdate( IGxContext context )
@@ -34,16 +34,7 @@ namespace PelnoDor.Programs
 
       void executePrivate( )
       {
-         if ( ! WFData.Exists(context, "SELECT 1 FROM wfprocessinstance i JOIN wfappdatadef d ON d.prcdefid = i.prcdefid WHERE i.prcinstid = @p0 AND d.appdataname = @p1", AVProcessInstanceId, AVName) )
-         {
-            AVErrCode = WFData.NotFound;
-            return;
-         }
-         string old = WFData.Str(WFData.Scalar(context, "SELECT appdatavalue FROM wfappdata WHERE prcinstid = @p0 AND appdataname = @p1 AND appdataindex = 0", AVProcessInstanceId, AVName));
-         string text = AVValue.ToString("yyyy-MM-dd", System.Globalization.CultureInfo.InvariantCulture);
-         WFData.Execute(context, "REPLACE INTO wfappdata (prcinstid, appdataname, appdataindex, appdatavalue) VALUES (@p0, @p1, 0, @p2)", AVProcessInstanceId, AVName, text);
-         WFData.LogEvent(context, WFData.EventDataChange, AVProcessInstanceId.ToString(), 1, AVName, "", old, text);
-         AVErrCode = WFData.Ok;
+         AVErrCode = WFData.SetAppData(context, AVProcessInstanceId, AVName, AVValue.ToString(WFData.DateFormat, System.Globalization.CultureInfo.InvariantCulture));
       }
 
       public override void initialize( )

@@ -172,6 +172,33 @@ namespace PelnoDor.Programs.Common
 				DateTime.Now, type, source, target, arg, user, oldValue, newValue);
 		}
 
+		// A relevant datum of a process instance is stored as text (wfappdata): numbers invariant, dates and
+		// date-times in these formats; the pwfget*/pwfset* programs of each type read and write it here.
+		public const string DateFormat = "yyyy-MM-dd";
+		public const string DateTimeFormat = "yyyy-MM-dd HH:mm:ss";
+
+		/// <summary>The text of a relevant datum of an instance (its first value, trimmed); NotFound when the instance has none.</summary>
+		public static short GetAppData(IGxContext context, long processInstanceId, string name, out string text)
+		{
+			object value = Scalar(context, "SELECT appdatavalue FROM wfappdata WHERE prcinstid = @p0 AND appdataname = @p1 ORDER BY appdataindex LIMIT 1", processInstanceId, name);
+			text = Str(value).Trim();
+			return value == null ? NotFound : Ok;
+		}
+
+		/// <summary>
+		/// Writes the text of a relevant datum of an instance (its value 0) with a data change event; the datum must
+		/// be declared by the instance's process definition (NotFound otherwise).
+		/// </summary>
+		public static short SetAppData(IGxContext context, long processInstanceId, string name, string text)
+		{
+			if (!Exists(context, "SELECT 1 FROM wfprocessinstance i JOIN wfappdatadef d ON d.prcdefid = i.prcdefid WHERE i.prcinstid = @p0 AND d.appdataname = @p1", processInstanceId, name))
+				return NotFound;
+			string old = Str(Scalar(context, "SELECT appdatavalue FROM wfappdata WHERE prcinstid = @p0 AND appdataname = @p1 AND appdataindex = 0", processInstanceId, name));
+			Execute(context, "REPLACE INTO wfappdata (prcinstid, appdataname, appdataindex, appdatavalue) VALUES (@p0, @p1, 0, @p2)", processInstanceId, name, text);
+			LogEvent(context, EventDataChange, processInstanceId.ToString(), 1, name, "", old, text);
+			return Ok;
+		}
+
 		// Rows of the engine's tables read into its structures.
 
 		public const string ProcessDefinitionColumns = "prcdefid, prcdefname, prcdefdsc, prcdefversion, prcdefstate, created, updated, main, prcdefguid";
