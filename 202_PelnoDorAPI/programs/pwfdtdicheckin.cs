@@ -32,16 +32,15 @@ namespace PelnoDor.Programs
 
       void executePrivate( )
       {
-         string[] doc = AVArg.Split('@');
-         long id = long.Parse(doc[0]);
-         int version = int.Parse(doc[1]);
-         List<object[]> rows = WFData.Rows(context, "SELECT d.docname, t.extension, d.content, d.docstate, d.checkoutuser FROM wfdocument d JOIN wfdocumenttype t ON t.doctypeid = d.doctypeid WHERE d.docid = @p0 AND d.docversion = @p1", id, version);
-         if ( rows.Count == 0 )
+         long id;
+         int version;
+         object[] doc = WFData.DocumentVersion(context, AVArg, out id, out version);
+         if ( doc == null )
          {
             AVErrCode = WFData.NotFound;
             return;
          }
-         if ( WFData.Str(rows[0][3]) != "O" || WFData.Str(rows[0][4]) != AVUserId )
+         if ( WFData.Str(doc[3]) != "O" || WFData.Str(doc[4]) != AVUserId )
          {
             AVErrCode = WFData.InvalidState;
             return;

@@ -34,25 +34,7 @@ namespace PelnoDor.Programs
 
       void executePrivate( )
       {
-         string[] doc = AVArg.Split('@');
-         long id = long.Parse(doc[0]);
-         int version = int.Parse(doc[1]);
-         List<object[]> rows = WFData.Rows(context, "SELECT d.docname, t.extension, d.content, d.docstate, d.checkoutuser FROM wfdocument d JOIN wfdocumenttype t ON t.doctypeid = d.doctypeid WHERE d.docid = @p0 AND d.docversion = @p1", id, version);
-         if ( rows.Count == 0 )
-         {
-            AVErrCode = WFData.NotFound;
-            return;
-         }
-         if ( WFData.Str(rows[0][3]) == "O" && WFData.Str(rows[0][4]) != AVUserId )
-         {
-            AVErrCode = WFData.InvalidState;
-            return;
-         }
-         string extension = WFData.Str(rows[0][1]);
-         AVFile = System.IO.Path.Combine(AVTargetDirectory, WFData.Str(rows[0][0]) + (extension.Length == 0 || extension.StartsWith(".") ? extension : "." + extension));
-         System.IO.File.WriteAllBytes(AVFile, rows[0][2] as byte[] ?? new byte[0]);
-         WFData.Execute(context, "UPDATE wfdocument SET docstate = 'O', checkoutuser = @p0, checkouttime = @p1 WHERE docid = @p2 AND docversion = @p3", AVUserId, DateTime.Now, id, version);
-         AVErrCode = WFData.Ok;
+         AVErrCode = WFData.DocumentToFile(context, AVArg, AVTargetDirectory, AVUserId, out AVFile);
       }
 
       public override void initialize( )

@@ -32,18 +32,7 @@ namespace PelnoDor.Programs
 
       void executePrivate( )
       {
-         List<object[]> item = WFData.Rows(context, "SELECT prcinstid, participantid FROM wfworkitem WHERE workitemid = @p0", AVWorkitemId);
-         if ( item.Count == 0 || ! WFData.Exists(context, "SELECT 1 FROM wfdocumenttype WHERE doctypeid = @p0", AVDocumentId) )
-         {
-            AVErrCode = WFData.NotFound;
-            return;
-         }
-         long id = WFData.Long(WFData.Scalar(context, "SELECT COALESCE(MAX(docid), 0) + 1 FROM wfdocument"));
-         WFData.Execute(context, "INSERT INTO wfdocument (docid, docversion, doctypeid, docname, author, created, updated, content) VALUES (@p0, 1, @p1, @p2, @p3, @p4, @p4, @p5)",
-            id, AVDocumentId, AVName, WFData.Str(item[0][1]), DateTime.Now, new byte[0]);
-         WFData.Execute(context, "INSERT INTO wfinstancedocument (prcinstid, docid) VALUES (@p0, @p1)", WFData.Long(item[0][0]), id);
-         AVArg = id + "@1";
-         AVErrCode = WFData.Ok;
+         AVErrCode = WFData.CreateDocument(context, AVDocumentId, AVWorkitemId, AVName, null, out AVArg);
       }
 
       public override void initialize( )

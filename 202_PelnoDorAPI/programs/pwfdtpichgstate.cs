@@ -28,19 +28,7 @@ namespace PelnoDor.Programs
 
       void executePrivate( )
       {
-         object state = WFData.Scalar(context, "SELECT prcinststate FROM wfprocessinstance WHERE prcinstid = @p0", AVProcessInstanceId);
-         if ( state == null )
-         {
-            AVErrCode = WFData.NotFound;
-            return;
-         }
-         if ( false )
-         {
-            AVErrCode = WFData.InvalidState;
-            return;
-         }
-         WFData.SetInstanceState(context, AVProcessInstanceId, WFData.Str(state), AVState);
-         AVErrCode = WFData.Ok;
+         AVErrCode = WFData.ChangeInstanceState(context, AVProcessInstanceId, AVState);
       }
 
       public override void initialize( )

@@ -28,21 +28,15 @@ namespace PelnoDor.Programs
 
       void executePrivate( )
       {
-         List<object[]> rows = WFData.Rows(context, "SELECT prcdefid, prcinststate FROM wfprocessinstance WHERE prcinstid = @p0", AVProcessInstanceId);
-         if ( rows.Count == 0 )
+         string state;
+         int definition;
+         AVErrCode = WFData.InstanceState(context, AVProcessInstanceId, out state, out definition, WFData.StateCompleted, WFData.StateAborted);
+         if ( AVErrCode != WFData.Ok )
          {
-            AVErrCode = WFData.NotFound;
-            return;
-         }
-         string state = WFData.Str(rows[0][1]);
-         if ( state != WFData.StateCompleted && state != WFData.StateAborted )
-         {
-            AVErrCode = WFData.InvalidState;
             return;
          }
          WFData.SetInstanceState(context, AVProcessInstanceId, state, WFData.StateRunning);
-         WFData.CreateWorkitem(context, AVProcessInstanceId, WFData.Int(rows[0][0]), short.Parse(AVActivityId.Split('@')[1]), 0);
-         AVErrCode = WFData.Ok;
+         WFData.CreateWorkitem(context, AVProcessInstanceId, definition, short.Parse(AVActivityId.Split('@')[1]), 0);
       }
 
       public override void initialize( )

@@ -26,19 +26,7 @@ namespace PelnoDor.Programs
 
       void executePrivate( )
       {
-         object state = WFData.Scalar(context, "SELECT prcinststate FROM wfprocessinstance WHERE prcinstid = @p0", AVProcessInstanceId);
-         if ( state == null )
-         {
-            AVErrCode = WFData.NotFound;
-            return;
-         }
-         if ( WFData.Str(state) != WFData.StateSuspended )
-         {
-            AVErrCode = WFData.InvalidState;
-            return;
-         }
-         WFData.SetInstanceState(context, AVProcessInstanceId, WFData.Str(state), WFData.StateRunning);
-         AVErrCode = WFData.Ok;
+         AVErrCode = WFData.ChangeInstanceState(context, AVProcessInstanceId, WFData.StateRunning, WFData.StateSuspended);
       }
 
       public override void initialize( )

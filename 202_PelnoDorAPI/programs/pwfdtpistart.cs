@@ -26,24 +26,18 @@ namespace PelnoDor.Programs
 
       void executePrivate( )
       {
-         List<object[]> rows = WFData.Rows(context, "SELECT prcdefid, prcinststate FROM wfprocessinstance WHERE prcinstid = @p0", AVProcessInstanceId);
-         if ( rows.Count == 0 )
+         string state;
+         int definition;
+         AVErrCode = WFData.InstanceState(context, AVProcessInstanceId, out state, out definition, WFData.StateNew);
+         if ( AVErrCode != WFData.Ok )
          {
-            AVErrCode = WFData.NotFound;
             return;
          }
-         if ( WFData.Str(rows[0][1]) != WFData.StateNew )
-         {
-            AVErrCode = WFData.InvalidState;
-            return;
-         }
-         int definition = WFData.Int(rows[0][0]);
          WFData.SetInstanceState(context, AVProcessInstanceId, WFData.StateNew, WFData.StateRunning);
          foreach ( object[] task in WFData.Rows(context, "SELECT taskid FROM wftask WHERE prcdefid = @p0 AND initial = 1 ORDER BY taskid", definition) )
          {
             WFData.CreateWorkitem(context, AVProcessInstanceId, definition, WFData.Short(task[0]), 0);
          }
-         AVErrCode = WFData.Ok;
       }
 
       public override void initialize( )

@@ -28,21 +28,16 @@ namespace PelnoDor.Programs
 
       void executePrivate( )
       {
-         List<object[]> rows = WFData.Rows(context, "SELECT prcdefid, prcinststate FROM wfprocessinstance WHERE prcinstid = @p0", AVProcessInstanceId);
-         if ( rows.Count == 0 )
+         string state;
+         int definition;
+         AVErrCode = WFData.InstanceState(context, AVProcessInstanceId, out state, out definition, WFData.StateNew);
+         if ( AVErrCode != WFData.Ok )
          {
-            AVErrCode = WFData.NotFound;
-            return;
-         }
-         if ( WFData.Str(rows[0][1]) != WFData.StateNew )
-         {
-            AVErrCode = WFData.InvalidState;
             return;
          }
          short task = short.Parse(AVActivityId.Split('@')[1]);
          WFData.SetInstanceState(context, AVProcessInstanceId, WFData.StateNew, WFData.StateRunning);
-         WFData.CreateWorkitem(context, AVProcessInstanceId, WFData.Int(rows[0][0]), task, 0);
-         AVErrCode = WFData.Ok;
+         WFData.CreateWorkitem(context, AVProcessInstanceId, definition, task, 0);
       }
 
       public override void initialize( )

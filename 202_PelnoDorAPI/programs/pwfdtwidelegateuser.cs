@@ -30,22 +30,15 @@ namespace PelnoDor.Programs
 
       void executePrivate( )
       {
-         List<object[]> rows = WFData.Rows(context, "SELECT w.prcinstid, w.prcdefid, w.taskid, w.workitemstate, t.candelegate, w.participantid FROM wfworkitem w JOIN wftask t ON t.prcdefid = w.prcdefid AND t.taskid = w.taskid WHERE w.workitemid = @p0", AVWorkitemId);
-         if ( rows.Count == 0 )
+         string participant;
+         AVErrCode = WFData.CreateWorkitemFrom(context, AVWorkitemId, "candelegate", out AVNewworkitemId, out participant);
+         if ( AVErrCode != WFData.Ok )
          {
-            AVErrCode = WFData.NotFound;
             return;
          }
-         if ( WFData.Str(rows[0][3]) != WFData.StateNew || WFData.Short(rows[0][4]) != 1 )
-         {
-            AVErrCode = WFData.InvalidState;
-            return;
-         }
-         AVNewworkitemId = WFData.CreateWorkitem(context, WFData.Long(rows[0][0]), WFData.Int(rows[0][1]), WFData.Short(rows[0][2]), AVWorkitemId);
          WFData.Execute(context, "UPDATE wfworkitem SET participantid = @p0 WHERE workitemid = @p1", AVUserId, AVNewworkitemId);
          WFData.SetWorkitemState(context, AVWorkitemId, WFData.StateNew, WFData.StateDelegated);
-         WFData.LogEvent(context, WFData.EventAssignmentChange, AVNewworkitemId.ToString(), 0, "", "", WFData.Str(rows[0][5]), AVUserId);
-         AVErrCode = WFData.Ok;
+         WFData.LogEvent(context, WFData.EventAssignmentChange, AVNewworkitemId.ToString(), 0, "", "", participant, AVUserId);
       }
 
       public override void initialize( )

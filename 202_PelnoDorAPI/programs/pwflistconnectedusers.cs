@@ -39,16 +39,7 @@ namespace PelnoDor.Programs
          {
             return;
          }
-         StringBuilder where = new StringBuilder(" WHERE u.userid IN (SELECT userid FROM wfsession)");
-         List<object> values = new List<object>();
-         WFData.Condition(where, values, "u.userid", "=", AVFilter.gxTpr_Userid);
-         WFData.Condition(where, values, "u.username", "LIKE", AVFilter.gxTpr_Name);
-         AVCount = WFData.Long(WFData.Scalar(context, "SELECT COUNT(*) FROM wfuser u" + where, values.ToArray()));
-         AVUsers = WFData.NewCollection(context, "WFSDTUsers.WFSDTUser");
-         foreach ( object[] r in WFData.Rows(context, "SELECT " + WFData.UserColumns + " FROM wfuser u" + where + WFData.OrderBy(AVOrder, "u.userid", Orders) + WFData.Page(AVFilter.gxTpr_Start, AVFilter.gxTpr_Limit), values.ToArray()) )
-         {
-            AVUsers.Add(WFData.User(context, r));
-         }
+         AVUsers = WFData.ListUsers(context, " WHERE u.userid IN (SELECT userid FROM wfsession)", AVFilter, AVOrder, out AVCount);
       }
 
       public override void initialize( )
@@ -57,8 +48,6 @@ namespace PelnoDor.Programs
          AVCount = 0;
          AVErrCode = 0;
       }
-
-      static readonly Dictionary<string, string> Orders = new Dictionary<string, string> { { "ID", "u.userid" }, { "NAME", "u.username" } };
 
       private string AVSession ;
       private SdtWFSDTFilter AVFilter ;

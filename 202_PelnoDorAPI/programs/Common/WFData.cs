@@ -315,6 +315,22 @@ namespace PelnoDor.Programs.Common
 			return users;
 		}
 
+		static readonly Dictionary<string, string> UserOrders = new Dictionary<string, string> { { "ID", "u.userid" }, { "NAME", "u.username" } };
+
+		/// <summary>
+		/// A listing of users (pwflistusers, pwflistconnectedusers): those that the WHERE text given ("" for all) and
+		/// the filter select, in the order named, a page of them; count is how many there are.
+		/// </summary>
+		public static GxObjectCollection ListUsers(IGxContext context, string where, SdtWFSDTFilter filter, string order, out long count)
+		{
+			var condition = new StringBuilder(where);
+			var values = new List<object>();
+			Condition(condition, values, "u.userid", "=", filter.gxTpr_Userid);
+			Condition(condition, values, "u.username", "LIKE", filter.gxTpr_Name);
+			count = Long(Scalar(context, "SELECT COUNT(*) FROM wfuser u" + condition, values.ToArray()));
+			return Users(context, "SELECT " + UserColumns + " FROM wfuser u" + condition + OrderBy(order, "u.userid", UserOrders) + Page(filter.gxTpr_Start, filter.gxTpr_Limit), values.ToArray());
+		}
+
 		public static SdtWFSDTRoles_WFSDTRole Role(IGxContext context, object[] r)
 		{
 			var role = new SdtWFSDTRoles_WFSDTRole(context);
@@ -448,6 +464,57 @@ namespace PelnoDor.Programs.Common
 			GxObjectCollection documents = NewCollection(context, "WFSDTDocuments.WFSDTDocument");
 			foreach (object[] r in Rows(context, sql, values)) documents.Add(Document(context, r));
 			return documents;
+		}
+
+		/// <summary>
+		/// Adds a document instance (version 1) of a document type to the process instance of a work item, by the
+		/// work item's participant, with the content of a file (none when no file is given); arg is "id@1".
+		/// </summary>
+		public static short CreateDocument(IGxContext context, long documentTypeId, long workitemId, string name, string file, out string arg)
+		{
+			arg = "";
+			List<object[]> item = Rows(context, "SELECT prcinstid, participantid FROM wfworkitem WHERE workitemid = @p0", workitemId);
+			if (item.Count == 0 || !Exists(context, "SELECT 1 FROM wfdocumenttype WHERE doctypeid = @p0", documentTypeId))
+				return NotFound;
+			long id = Long(Scalar(context, "SELECT COALESCE(MAX(docid), 0) + 1 FROM wfdocument"));
+			Execute(context, "INSERT INTO wfdocument (docid, docversion, doctypeid, docname, author, created, updated, content) VALUES (@p0, 1, @p1, @p2, @p3, @p4, @p4, @p5)",
+				id, documentTypeId, name, Str(item[0][1]), DateTime.Now, file == null ? new byte[0] : System.IO.File.ReadAllBytes(file));
+			Execute(context, "INSERT INTO wfinstancedocument (prcinstid, docid) VALUES (@p0, @p1)", Long(item[0][0]), id);
+			arg = id + "@1";
+			return Ok;
+		}
+
+		/// <summary>
+		/// A version of a document instance ("id@version" in arg): its name, type's extension, content, state and
+		/// check-out user, or null when there is none.
+		/// </summary>
+		public static object[] DocumentVersion(IGxContext context, string arg, out long id, out int version)
+		{
+			string[] doc = arg.Split('@');
+			id = long.Parse(doc[0]);
+			version = int.Parse(doc[1]);
+			List<object[]> rows = Rows(context, "SELECT d.docname, t.extension, d.content, d.docstate, d.checkoutuser FROM wfdocument d JOIN wfdocumenttype t ON t.doctypeid = d.doctypeid WHERE d.docid = @p0 AND d.docversion = @p1", id, version);
+			return rows.Count == 0 ? null : rows[0];
+		}
+
+		/// <summary>
+		/// Writes a version of a document instance ("id@version") to a file in a folder, named after the document;
+		/// when a user is given, it is checked out to him too (InvalidState while another user has it checked out).
+		/// </summary>
+		public static short DocumentToFile(IGxContext context, string arg, string folder, string checkOutUser, out string file)
+		{
+			file = "";
+			long id;
+			int version;
+			object[] doc = DocumentVersion(context, arg, out id, out version);
+			if (doc == null) return NotFound;
+			if (checkOutUser != null && Str(doc[3]) == "O" && Str(doc[4]) != checkOutUser) return InvalidState;
+			string extension = Str(doc[1]);
+			file = System.IO.Path.Combine(folder, Str(doc[0]) + (extension.Length == 0 || extension.StartsWith(".") ? extension : "." + extension));
+			System.IO.File.WriteAllBytes(file, doc[2] as byte[] ?? new byte[0]);
+			if (checkOutUser != null)
+				Execute(context, "UPDATE wfdocument SET docstate = 'O', checkoutuser = @p0, checkouttime = @p1 WHERE docid = @p2 AND docversion = @p3", checkOutUser, DateTime.Now, id, version);
+			return Ok;
 		}
 
 		/// <summary>
@@ -614,6 +681,23 @@ namespace PelnoDor.Programs.Common
 		}
 
 		/// <summary>
+		/// Opens a work item of the activity of an open work item, after it (a collaboration on it or a delegation
+		/// of it), where the activity allows that (its wftask flag column given: cancollaborate, candelegate); gives
+		/// the new work item and the open one's participant.
+		/// </summary>
+		public static short CreateWorkitemFrom(IGxContext context, long workitemId, string allowedBy, out long newWorkitemId, out string participant)
+		{
+			newWorkitemId = 0;
+			participant = "";
+			List<object[]> rows = Rows(context, "SELECT w.prcinstid, w.prcdefid, w.taskid, w.workitemstate, t." + allowedBy + ", w.participantid FROM wfworkitem w JOIN wftask t ON t.prcdefid = w.prcdefid AND t.taskid = w.taskid WHERE w.workitemid = @p0", workitemId);
+			if (rows.Count == 0) return NotFound;
+			if (Str(rows[0][3]) != StateNew || Short(rows[0][4]) != 1) return InvalidState;
+			participant = Str(rows[0][5]);
+			newWorkitemId = CreateWorkitem(context, Long(rows[0][0]), Int(rows[0][1]), Short(rows[0][2]), workitemId);
+			return Ok;
+		}
+
+		/// <summary>
 		/// Evaluates a rule's XML on an instance with the engine's rules (RuleEvaluator of PelnoDor.Programs.Rules,
 		/// which is over this API, so it is found by name as the generated programs find another assembly's class).
 		/// </summary>
@@ -636,6 +720,29 @@ namespace PelnoDor.Programs.Common
 			Execute(context, "UPDATE wfprocessinstance SET prcinststate = @p0, ended = @p1 WHERE prcinstid = @p2",
 				state, ends ? (object)DateTime.Now : null, processInstanceId);
 			LogEvent(context, EventStateChange, processInstanceId.ToString(), 1, "", "", oldState, state);
+		}
+
+		/// <summary>
+		/// An instance's state and process definition: NotFound when there is no such instance, InvalidState when it
+		/// is in none of the states given (any state will do when none is given).
+		/// </summary>
+		public static short InstanceState(IGxContext context, long processInstanceId, out string state, out int processDefinitionId, params string[] states)
+		{
+			List<object[]> rows = Rows(context, "SELECT prcdefid, prcinststate FROM wfprocessinstance WHERE prcinstid = @p0", processInstanceId);
+			state = rows.Count == 0 ? "" : Str(rows[0][1]);
+			processDefinitionId = rows.Count == 0 ? 0 : Int(rows[0][0]);
+			if (rows.Count == 0) return NotFound;
+			return states.Length == 0 || Array.IndexOf(states, state) >= 0 ? Ok : InvalidState;
+		}
+
+		/// <summary>Moves an instance to a new state from one of the states given (from any, when none is given).</summary>
+		public static short ChangeInstanceState(IGxContext context, long processInstanceId, string newState, params string[] states)
+		{
+			string state;
+			int processDefinitionId;
+			short errCode = InstanceState(context, processInstanceId, out state, out processDefinitionId, states);
+			if (errCode == Ok) SetInstanceState(context, processInstanceId, state, newState);
+			return errCode;
 		}
 
 		/// <summary>
