@@ -30,13 +30,8 @@ namespace PelnoDor.Programs
 
       void executePrivate( )
       {
-         AVErrCode = WFData.CheckSession(context, AVSession);
-         if ( AVErrCode != WFData.Ok )
-         {
-            return;
-         }
-         object id = WFData.Scalar(context, "SELECT doctypeid FROM wfdocumenttype WHERE doctypename = @p0", AVName);
-         AVErrCode = id == null ? WFData.NotFound : WFData.Ok;
+         object id;
+         AVErrCode = WFData.Find(context, AVSession, out id, "SELECT doctypeid FROM wfdocumenttype WHERE doctypename = @p0", AVName);
          AVDocumentId = WFData.Long(id);
       }
 

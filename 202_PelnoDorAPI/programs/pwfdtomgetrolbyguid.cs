@@ -30,13 +30,8 @@ namespace PelnoDor.Programs
 
       void executePrivate( )
       {
-         AVErrCode = WFData.CheckSession(context, AVSession);
-         if ( AVErrCode != WFData.Ok )
-         {
-            return;
-         }
-         object id = WFData.Scalar(context, "SELECT roleid FROM wfrole WHERE roleguid = @p0", AVGuid);
-         AVErrCode = id == null ? WFData.NotFound : WFData.Ok;
+         object id;
+         AVErrCode = WFData.Find(context, AVSession, out id, "SELECT roleid FROM wfrole WHERE roleguid = @p0", AVGuid);
          AVRoleId = WFData.Int(id);
       }
 

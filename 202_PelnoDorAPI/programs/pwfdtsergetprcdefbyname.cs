@@ -30,13 +30,8 @@ namespace PelnoDor.Programs
 
       void executePrivate( )
       {
-         AVErrCode = WFData.CheckSession(context, AVSession);
-         if ( AVErrCode != WFData.Ok )
-         {
-            return;
-         }
-         object id = WFData.Scalar(context, "SELECT prcdefid FROM wfprocessdefinition WHERE prcdefname = @p0 ORDER BY prcdefversion DESC, prcdefid DESC LIMIT 1", AVName);
-         AVErrCode = id == null ? WFData.NotFound : WFData.Ok;
+         object id;
+         AVErrCode = WFData.Find(context, AVSession, out id, "SELECT prcdefid FROM wfprocessdefinition WHERE prcdefname = @p0 ORDER BY prcdefversion DESC, prcdefid DESC LIMIT 1", AVName);
          AVProcessDefinitionId = WFData.Int(id);
       }
 

@@ -30,13 +30,8 @@ namespace PelnoDor.Programs
 
       void executePrivate( )
       {
-         AVErrCode = WFData.CheckSession(context, AVSession);
-         if ( AVErrCode != WFData.Ok )
-         {
-            return;
-         }
-         object id = WFData.Scalar(context, "SELECT prcinstid FROM wfprocessinstance WHERE subject = @p0 ORDER BY prcinstid DESC LIMIT 1", AVSubject);
-         AVErrCode = id == null ? WFData.NotFound : WFData.Ok;
+         object id;
+         AVErrCode = WFData.Find(context, AVSession, out id, "SELECT prcinstid FROM wfprocessinstance WHERE subject = @p0 ORDER BY prcinstid DESC LIMIT 1", AVSubject);
          AVProcessInstanceId = WFData.Long(id);
       }
 

@@ -122,6 +122,16 @@ namespace PelnoDor.Programs.Common
 			return CheckSession(context, session, out userId);
 		}
 
+		/// <summary>For a valid session, the key that a statement finds (its first column); NotFound when it finds none.</summary>
+		public static short Find(IGxContext context, string session, out object key, string sql, params object[] values)
+		{
+			key = null;
+			short errCode = CheckSession(context, session);
+			if (errCode != Ok) return errCode;
+			key = Scalar(context, sql, values);
+			return key == null ? NotFound : Ok;
+		}
+
 		/// <summary>An empty list of the structure named (e.g. "WFSDTUsers.WFSDTUser", class SdtWFSDTUsers_WFSDTUser).</summary>
 		public static GxObjectCollection NewCollection(IGxContext context, string itemName)
 		{
