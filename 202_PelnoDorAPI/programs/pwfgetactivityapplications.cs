@@ -32,11 +32,7 @@ namespace PelnoDor.Programs
 
       void executePrivate( )
       {
-         AVApps = WFData.NewCollection(context, "WFSDTActivityApplication");
-         foreach ( object[] r in WFData.Rows(context, "SELECT a.prcdefid, a.taskid, a.appguid, a.platform, a.apptype, a.appversion FROM wftaskapplication a WHERE a.prcdefid = @p0 AND a.taskid = @p1 ORDER BY a.platform, a.apptype", AVProcessDefinitionId, AVActivityId) )
-         {
-            AVApps.Add(WFData.ActivityApplication(context, r));
-         }
+         AVApps = WFData.Collection(context, "WFSDTActivityApplication", WFData.ActivityApplication, "SELECT a.prcdefid, a.taskid, a.appguid, a.platform, a.apptype, a.appversion FROM wftaskapplication a WHERE a.prcdefid = @p0 AND a.taskid = @p1 ORDER BY a.platform, a.apptype", AVProcessDefinitionId, AVActivityId);
          AVErrCode = WFData.Ok;
       }
 

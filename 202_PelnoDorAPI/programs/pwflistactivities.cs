@@ -46,11 +46,7 @@ namespace PelnoDor.Programs
          WFData.Condition(where, values, "taskname", "LIKE", AVFilter.gxTpr_Name);
          WFData.Condition(where, values, "activitycls", "=", AVFilter.gxTpr_Activitycls);
          AVCount = WFData.Long(WFData.Scalar(context, "SELECT COUNT(*) FROM wftask" + where, values.ToArray()));
-         AVActs = WFData.NewCollection(context, "WFSDTTasks.WFSDTTask");
-         foreach ( object[] r in WFData.Rows(context, "SELECT " + WFData.TaskColumns + " FROM wftask" + where + WFData.OrderBy(AVOrder, "prcdefid, taskid", Orders) + WFData.Page(AVFilter.gxTpr_Start, AVFilter.gxTpr_Limit), values.ToArray()) )
-         {
-            AVActs.Add(WFData.Task(context, r));
-         }
+         AVActs = WFData.Tasks(context, "SELECT " + WFData.TaskColumns + " FROM wftask" + where + WFData.OrderBy(AVOrder, "prcdefid, taskid", Orders) + WFData.Page(AVFilter.gxTpr_Start, AVFilter.gxTpr_Limit), values.ToArray());
       }
 
       public override void initialize( )

@@ -43,11 +43,7 @@ namespace PelnoDor.Programs
          List<object> values = new List<object>();
          WFData.Condition(where, values, "appname", "LIKE", AVFilter.gxTpr_Name);
          AVCount = WFData.Long(WFData.Scalar(context, "SELECT COUNT(*) FROM wfapplication" + where, values.ToArray()));
-         AVApps = WFData.NewCollection(context, "WFSDTApplication");
-         foreach ( object[] r in WFData.Rows(context, "SELECT appguid, appname, fullname, filename, isrule, apptype FROM wfapplication" + where + WFData.OrderBy(AVOrder, "appname", Orders) + WFData.Page(AVFilter.gxTpr_Start, AVFilter.gxTpr_Limit), values.ToArray()) )
-         {
-            AVApps.Add(WFData.Application(context, r));
-         }
+         AVApps = WFData.Collection(context, "WFSDTApplication", WFData.Application, "SELECT appguid, appname, fullname, filename, isrule, apptype FROM wfapplication" + where + WFData.OrderBy(AVOrder, "appname", Orders) + WFData.Page(AVFilter.gxTpr_Start, AVFilter.gxTpr_Limit), values.ToArray());
       }
 
       public override void initialize( )

@@ -43,11 +43,7 @@ namespace PelnoDor.Programs
          List<object> values = new List<object>();
          WFData.Condition(where, values, "calendarname", "LIKE", AVFilter.gxTpr_Name);
          AVCount = WFData.Long(WFData.Scalar(context, "SELECT COUNT(*) FROM wfcalendar" + where, values.ToArray()));
-         AVCals = WFData.NewCollection(context, "WFSDTCalendar");
-         foreach ( object[] r in WFData.Rows(context, "SELECT " + "calendarid, calendarname, calendardsc" + " FROM wfcalendar" + where + WFData.OrderBy(AVOrder, "calendarid", Orders) + WFData.Page(AVFilter.gxTpr_Start, AVFilter.gxTpr_Limit), values.ToArray()) )
-         {
-            AVCals.Add(WFData.Calendar(context, r));
-         }
+         AVCals = WFData.Collection(context, "WFSDTCalendar", WFData.Calendar, "SELECT " + "calendarid, calendarname, calendardsc" + " FROM wfcalendar" + where + WFData.OrderBy(AVOrder, "calendarid", Orders) + WFData.Page(AVFilter.gxTpr_Start, AVFilter.gxTpr_Limit), values.ToArray());
       }
 
       public override void initialize( )

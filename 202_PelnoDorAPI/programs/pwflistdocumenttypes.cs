@@ -39,11 +39,7 @@ namespace PelnoDor.Programs
          List<object> values = new List<object>();
          WFData.Condition(where, values, "doctypeid", "=", AVFilter.gxTpr_Documenttypeid);
          WFData.Condition(where, values, "doctypename", "LIKE", AVFilter.gxTpr_Name);
-         AVDocs = WFData.NewCollection(context, "WFSDTDocumentTypes.WFSDTDocumentType");
-         foreach ( object[] r in WFData.Rows(context, "SELECT doctypeid, doctypename, extension, mimetype FROM wfdocumenttype" + where + " ORDER BY doctypeid", values.ToArray()) )
-         {
-            AVDocs.Add(WFData.DocumentType(context, r));
-         }
+         AVDocs = WFData.Collection(context, "WFSDTDocumentTypes.WFSDTDocumentType", WFData.DocumentType, "SELECT doctypeid, doctypename, extension, mimetype FROM wfdocumenttype" + where + " ORDER BY doctypeid", values.ToArray());
       }
 
       public override void initialize( )

@@ -46,11 +46,7 @@ namespace PelnoDor.Programs
          WFData.Condition(where, values, "eventtimestamp", ">=", AVFilter.gxTpr_From);
          WFData.Condition(where, values, "eventtimestamp", "<=", AVFilter.gxTpr_To);
          AVCount = WFData.Long(WFData.Scalar(context, "SELECT COUNT(*) FROM wfevent" + where, values.ToArray()));
-         AVEvents = WFData.NewCollection(context, "WFSDTEvents.WFSDTEvent");
-         foreach ( object[] r in WFData.Rows(context, "SELECT " + WFData.EventColumns + " FROM wfevent" + where + WFData.OrderBy(AVOrder, "eventid", Orders) + WFData.Page(AVFilter.gxTpr_Start, AVFilter.gxTpr_Limit), values.ToArray()) )
-         {
-            AVEvents.Add(WFData.Event(context, r));
-         }
+         AVEvents = WFData.Collection(context, "WFSDTEvents.WFSDTEvent", WFData.Event, "SELECT " + WFData.EventColumns + " FROM wfevent" + where + WFData.OrderBy(AVOrder, "eventid", Orders) + WFData.Page(AVFilter.gxTpr_Start, AVFilter.gxTpr_Limit), values.ToArray());
       }
 
       public override void initialize( )

@@ -47,11 +47,7 @@ namespace PelnoDor.Programs
          WFData.Condition(where, values, "created", ">=", AVFilter.gxTpr_Createdfrom);
          WFData.Condition(where, values, "created", "<=", AVFilter.gxTpr_Createdto);
          AVCount = WFData.Long(WFData.Scalar(context, "SELECT COUNT(*) FROM wfprocessdefinition" + where, values.ToArray()));
-         AVPrcs = WFData.NewCollection(context, "WFSDTProcessDefinitions.WFSDTProcessDefinition");
-         foreach ( object[] r in WFData.Rows(context, "SELECT " + WFData.ProcessDefinitionColumns + " FROM wfprocessdefinition" + where + WFData.OrderBy(AVOrder, "prcdefid", Orders) + WFData.Page(AVFilter.gxTpr_Start, AVFilter.gxTpr_Limit), values.ToArray()) )
-         {
-            AVPrcs.Add(WFData.ProcessDefinition(context, r));
-         }
+         AVPrcs = WFData.Collection(context, "WFSDTProcessDefinitions.WFSDTProcessDefinition", WFData.ProcessDefinition, "SELECT " + WFData.ProcessDefinitionColumns + " FROM wfprocessdefinition" + where + WFData.OrderBy(AVOrder, "prcdefid", Orders) + WFData.Page(AVFilter.gxTpr_Start, AVFilter.gxTpr_Limit), values.ToArray());
       }
 
       public override void initialize( )

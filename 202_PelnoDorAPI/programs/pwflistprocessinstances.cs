@@ -52,11 +52,7 @@ namespace PelnoDor.Programs
          WFData.Condition(where, values, "i.ended", ">=", AVFilter.gxTpr_Endedfrom);
          WFData.Condition(where, values, "i.ended", "<=", AVFilter.gxTpr_Endedto);
          AVCount = WFData.Long(WFData.Scalar(context, "SELECT COUNT(*) FROM wfprocessinstance i" + where, values.ToArray()));
-         AVPis = WFData.NewCollection(context, "WFSDTProcessInstances.WFSDTProcessInstance");
-         foreach ( object[] r in WFData.Rows(context, "SELECT " + WFData.ProcessInstanceColumns + " FROM wfprocessinstance i" + where + WFData.OrderBy(AVOrder, "i.prcinstid", Orders) + WFData.Page(AVFilter.gxTpr_Start, AVFilter.gxTpr_Limit), values.ToArray()) )
-         {
-            AVPis.Add(WFData.ProcessInstance(context, r));
-         }
+         AVPis = WFData.ProcessInstances(context, "SELECT " + WFData.ProcessInstanceColumns + " FROM wfprocessinstance i" + where + WFData.OrderBy(AVOrder, "i.prcinstid", Orders) + WFData.Page(AVFilter.gxTpr_Start, AVFilter.gxTpr_Limit), values.ToArray());
       }
 
       public override void initialize( )

@@ -43,11 +43,7 @@ namespace PelnoDor.Programs
          List<object> values = new List<object>();
          WFData.Condition(where, values, "rstdefname", "LIKE", AVFilter.gxTpr_Name);
          AVCount = WFData.Long(WFData.Scalar(context, "SELECT COUNT(*) FROM wfrestrictiondef" + where, values.ToArray()));
-         AVRs = WFData.NewCollection(context, "WFSDTRestrictionDefinitions.WFSDTRestrictionDefinition");
-         foreach ( object[] r in WFData.Rows(context, "SELECT " + "rstdefname, rstdefdsc, rstdeftype" + " FROM wfrestrictiondef" + where + WFData.OrderBy(AVOrder, "rstdefname", Orders) + WFData.Page(AVFilter.gxTpr_Start, AVFilter.gxTpr_Limit), values.ToArray()) )
-         {
-            AVRs.Add(WFData.RestrictionDefinition(context, r));
-         }
+         AVRs = WFData.Collection(context, "WFSDTRestrictionDefinitions.WFSDTRestrictionDefinition", WFData.RestrictionDefinition, "SELECT " + "rstdefname, rstdefdsc, rstdeftype" + " FROM wfrestrictiondef" + where + WFData.OrderBy(AVOrder, "rstdefname", Orders) + WFData.Page(AVFilter.gxTpr_Start, AVFilter.gxTpr_Limit), values.ToArray());
       }
 
       public override void initialize( )

@@ -44,11 +44,7 @@ namespace PelnoDor.Programs
          WFData.Condition(where, values, "rstdefname", "=", AVFilter.gxTpr_Restrictionname);
          WFData.Condition(where, values, "rstvalue", "LIKE", AVFilter.gxTpr_Name);
          AVCount = WFData.Long(WFData.Scalar(context, "SELECT COUNT(*) FROM wfrestriction" + where, values.ToArray()));
-         AVRs = WFData.NewCollection(context, "WFSDTRestrictions.WFSDTRestriction");
-         foreach ( object[] r in WFData.Rows(context, "SELECT " + "rstdefname, rstvalue, rstdsc" + " FROM wfrestriction" + where + WFData.OrderBy(AVOrder, "rstdefname, rstvalue", Orders) + WFData.Page(AVFilter.gxTpr_Start, AVFilter.gxTpr_Limit), values.ToArray()) )
-         {
-            AVRs.Add(WFData.Restriction(context, r));
-         }
+         AVRs = WFData.Restrictions(context, "SELECT " + "rstdefname, rstvalue, rstdsc" + " FROM wfrestriction" + where + WFData.OrderBy(AVOrder, "rstdefname, rstvalue", Orders) + WFData.Page(AVFilter.gxTpr_Start, AVFilter.gxTpr_Limit), values.ToArray());
       }
 
       public override void initialize( )

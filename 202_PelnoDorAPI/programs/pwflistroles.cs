@@ -44,11 +44,7 @@ namespace PelnoDor.Programs
          WFData.Condition(where, values, "roleid", "=", AVFilter.gxTpr_Roleid);
          WFData.Condition(where, values, "rolename", "LIKE", AVFilter.gxTpr_Name);
          AVCount = WFData.Long(WFData.Scalar(context, "SELECT COUNT(*) FROM wfrole" + where, values.ToArray()));
-         AVRoles = WFData.NewCollection(context, "WFSDTRoles.WFSDTRole");
-         foreach ( object[] r in WFData.Rows(context, "SELECT " + "roleid, rolename" + " FROM wfrole" + where + WFData.OrderBy(AVOrder, "roleid", Orders) + WFData.Page(AVFilter.gxTpr_Start, AVFilter.gxTpr_Limit), values.ToArray()) )
-         {
-            AVRoles.Add(WFData.Role(context, r));
-         }
+         AVRoles = WFData.Roles(context, "SELECT " + "roleid, rolename" + " FROM wfrole" + where + WFData.OrderBy(AVOrder, "roleid", Orders) + WFData.Page(AVFilter.gxTpr_Start, AVFilter.gxTpr_Limit), values.ToArray());
       }
 
       public override void initialize( )

@@ -36,11 +36,7 @@ namespace PelnoDor.Programs
          StringBuilder where = new StringBuilder(" WHERE d.prcdefstate = 'E' AND EXISTS (SELECT 1 FROM wftask t WHERE t.prcdefid = d.prcdefid AND t.initial = 1 AND (NOT EXISTS (SELECT 1 FROM wftaskrole r WHERE r.prcdefid = t.prcdefid AND r.taskid = t.taskid) OR EXISTS (SELECT 1 FROM wftaskrole r JOIN wfuserrole u ON u.roleid = r.roleid WHERE r.prcdefid = t.prcdefid AND r.taskid = t.taskid AND u.userid = @p0)))");
          List<object> values = new List<object> { AVUserId };
          WFData.Condition(where, values, "d.prcdefname", "LIKE", AVFilter.gxTpr_Name);
-         AVPrcs = WFData.NewCollection(context, "WFSDTProcessDefinitions.WFSDTProcessDefinition");
-         foreach ( object[] r in WFData.Rows(context, "SELECT d." + WFData.ProcessDefinitionColumns.Replace(", ", ", d.") + " FROM wfprocessdefinition d" + where + " ORDER BY d.prcdefid", values.ToArray()) )
-         {
-            AVPrcs.Add(WFData.ProcessDefinition(context, r));
-         }
+         AVPrcs = WFData.Collection(context, "WFSDTProcessDefinitions.WFSDTProcessDefinition", WFData.ProcessDefinition, "SELECT d." + WFData.ProcessDefinitionColumns.Replace(", ", ", d.") + " FROM wfprocessdefinition d" + where + " ORDER BY d.prcdefid", values.ToArray());
       }
 
       public override void initialize( )

@@ -56,11 +56,7 @@ namespace PelnoDor.Programs
          WFData.Condition(where, values, "w.ended", ">=", AVFilter.gxTpr_Endedfrom);
          WFData.Condition(where, values, "w.ended", "<=", AVFilter.gxTpr_Endedto);
          AVCount = WFData.Long(WFData.Scalar(context, "SELECT COUNT(*) FROM wfworkitem w JOIN wftask t ON t.prcdefid = w.prcdefid AND t.taskid = w.taskid JOIN wfprocessinstance i ON i.prcinstid = w.prcinstid" + where, values.ToArray()));
-         AVWorkitems = WFData.NewCollection(context, "WFSDTWorkitems.WFSDTWorkitem");
-         foreach ( object[] r in WFData.Rows(context, "SELECT " + WFData.WorkitemColumns + " FROM wfworkitem w JOIN wftask t ON t.prcdefid = w.prcdefid AND t.taskid = w.taskid JOIN wfprocessinstance i ON i.prcinstid = w.prcinstid" + where + WFData.OrderBy(AVOrder, "w.workitemid", Orders) + WFData.Page(AVFilter.gxTpr_Start, AVFilter.gxTpr_Limit), values.ToArray()) )
-         {
-            AVWorkitems.Add(WFData.Workitem(context, r));
-         }
+         AVWorkitems = WFData.Workitems(context, "SELECT " + WFData.WorkitemColumns + " FROM wfworkitem w JOIN wftask t ON t.prcdefid = w.prcdefid AND t.taskid = w.taskid JOIN wfprocessinstance i ON i.prcinstid = w.prcinstid" + where + WFData.OrderBy(AVOrder, "w.workitemid", Orders) + WFData.Page(AVFilter.gxTpr_Start, AVFilter.gxTpr_Limit), values.ToArray());
       }
 
       public override void initialize( )

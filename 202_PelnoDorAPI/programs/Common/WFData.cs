@@ -138,6 +138,14 @@ namespace PelnoDor.Programs.Common
 			return new GxObjectCollection(context, itemName, "PelnoDor", "Sdt" + itemName.Replace('.', '_'), "PelnoDor.Programs");
 		}
 
+		/// <summary>A list of the structure named, an item made of each row that a statement reads.</summary>
+		public static GxObjectCollection Collection(IGxContext context, string itemName, Func<IGxContext, object[], object> item, string sql, params object[] values)
+		{
+			GxObjectCollection items = NewCollection(context, itemName);
+			foreach (object[] r in Rows(context, sql, values)) items.Add(item(context, r));
+			return items;
+		}
+
 		/// <summary>
 		/// Adds to the WHERE text a condition on a column for each filter value that is set (a value that is not
 		/// empty, zero or the empty date), with the value as a parameter.
@@ -320,9 +328,7 @@ namespace PelnoDor.Programs.Common
 
 		public static GxObjectCollection Users(IGxContext context, string sql, params object[] values)
 		{
-			GxObjectCollection users = NewCollection(context, "WFSDTUsers.WFSDTUser");
-			foreach (object[] r in Rows(context, sql, values)) users.Add(User(context, r));
-			return users;
+			return Collection(context, "WFSDTUsers.WFSDTUser", User, sql, values);
 		}
 
 		static readonly Dictionary<string, string> UserOrders = new Dictionary<string, string> { { "ID", "u.userid" }, { "NAME", "u.username" } };
@@ -351,9 +357,7 @@ namespace PelnoDor.Programs.Common
 
 		public static GxObjectCollection Roles(IGxContext context, string sql, params object[] values)
 		{
-			GxObjectCollection roles = NewCollection(context, "WFSDTRoles.WFSDTRole");
-			foreach (object[] r in Rows(context, sql, values)) roles.Add(Role(context, r));
-			return roles;
+			return Collection(context, "WFSDTRoles.WFSDTRole", Role, sql, values);
 		}
 
 		public static SdtWFSDTCalendar Calendar(IGxContext context, object[] r)
@@ -405,9 +409,7 @@ namespace PelnoDor.Programs.Common
 
 		public static GxObjectCollection Restrictions(IGxContext context, string sql, params object[] values)
 		{
-			GxObjectCollection units = NewCollection(context, "WFSDTRestrictions.WFSDTRestriction");
-			foreach (object[] r in Rows(context, sql, values)) units.Add(Restriction(context, r));
-			return units;
+			return Collection(context, "WFSDTRestrictions.WFSDTRestriction", Restriction, sql, values);
 		}
 
 		/// <summary>An application (appguid, appname, fullname, filename, isrule, apptype).</summary>
@@ -471,9 +473,7 @@ namespace PelnoDor.Programs.Common
 
 		public static GxObjectCollection Documents(IGxContext context, string sql, params object[] values)
 		{
-			GxObjectCollection documents = NewCollection(context, "WFSDTDocuments.WFSDTDocument");
-			foreach (object[] r in Rows(context, sql, values)) documents.Add(Document(context, r));
-			return documents;
+			return Collection(context, "WFSDTDocuments.WFSDTDocument", Document, sql, values);
 		}
 
 		/// <summary>
@@ -618,23 +618,17 @@ namespace PelnoDor.Programs.Common
 
 		public static GxObjectCollection Tasks(IGxContext context, string sql, params object[] values)
 		{
-			GxObjectCollection tasks = NewCollection(context, "WFSDTTasks.WFSDTTask");
-			foreach (object[] r in Rows(context, sql, values)) tasks.Add(Task(context, r));
-			return tasks;
+			return Collection(context, "WFSDTTasks.WFSDTTask", Task, sql, values);
 		}
 
 		public static GxObjectCollection Workitems(IGxContext context, string sql, params object[] values)
 		{
-			GxObjectCollection workitems = NewCollection(context, "WFSDTWorkitems.WFSDTWorkitem");
-			foreach (object[] r in Rows(context, sql, values)) workitems.Add(Workitem(context, r));
-			return workitems;
+			return Collection(context, "WFSDTWorkitems.WFSDTWorkitem", Workitem, sql, values);
 		}
 
 		public static GxObjectCollection ProcessInstances(IGxContext context, string sql, params object[] values)
 		{
-			GxObjectCollection instances = NewCollection(context, "WFSDTProcessInstances.WFSDTProcessInstance");
-			foreach (object[] r in Rows(context, sql, values)) instances.Add(ProcessInstance(context, r));
-			return instances;
+			return Collection(context, "WFSDTProcessInstances.WFSDTProcessInstance", ProcessInstance, sql, values);
 		}
 
 		/// <summary>The extended attributes of an owner (wfattribute: kind and id, see wf-schema.sql).</summary>
