@@ -7,7 +7,7 @@ using GeneXus.Utils;
 using PelnoDor.Programs.Common;
 namespace PelnoDor.Programs
 {
-   /// <summary>Gives a user a role.</summary>
+   /// <summary>Gives a user a role (as pwfdtroladduser).</summary>
    public class pwfdtusraddrol : GXProcedure
    {
       public pwfdtusraddrol( IGxContext context )
@@ -28,8 +28,7 @@ namespace PelnoDor.Programs
 
       void executePrivate( )
       {
-         WFData.Execute(context, "REPLACE INTO wfuserrole (userid, roleid) VALUES (@p0, @p1)", AVUserId, AVRoleId);
-         AVErrCode = WFData.Ok;
+         new pwfdtroladduser(context).execute(AVRoleId, AVUserId, out AVErrCode);
       }
 
       public override void initialize( )

@@ -7,7 +7,7 @@ using GeneXus.Utils;
 using PelnoDor.Programs.Common;
 namespace PelnoDor.Programs
 {
-   /// <summary>Takes a role from a user.</summary>
+   /// <summary>Takes a role from a user (as pwfdtrolremuser).</summary>
    public class pwfdtusrremrol : GXProcedure
    {
       public pwfdtusrremrol( IGxContext context )
@@ -28,8 +28,7 @@ namespace PelnoDor.Programs
 
       void executePrivate( )
       {
-         int n = WFData.Execute(context, "DELETE FROM wfuserrole WHERE userid = @p0 AND roleid = @p1", AVUserId, AVRoleId);
-         AVErrCode = n == 0 ? WFData.NotFound : WFData.Ok;
+         new pwfdtrolremuser(context).execute(AVRoleId, AVUserId, out AVErrCode);
       }
 
       public override void initialize( )
