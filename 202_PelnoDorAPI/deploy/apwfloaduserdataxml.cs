@@ -1,6 +1,3 @@
-using System;
-using System.IO;
-using GeneXus.Application;
 using PelnoDor.Programs.Common;
 
 namespace PelnoDor.Programs
@@ -13,23 +10,7 @@ namespace PelnoDor.Programs
 	{
 		public static int Main(string[] args)
 		{
-			return WFDeploy.Run(() =>
-			{
-				string database = WFDeploy.Connect(args);
-				var context = new GxContext();
-				try
-				{
-					int rows = WFDeploy.LoadDataXml(context, database, args[0]);
-					context.CommitDataStores();
-					Console.WriteLine(rows + " rows loaded from " + Path.GetFileName(args[0]) + ".");
-					Console.WriteLine(WFDeploy.Success);
-				}
-				finally
-				{
-					context.CloseConnections();
-				}
-				return 0;
-			});
+			return WFDeploy.LoadDataXmlProgram(args, true);
 		}
 	}
 }

@@ -128,6 +128,32 @@ namespace PelnoDor.Programs.Common
 			return rows;
 		}
 
+		/// <summary>
+		/// What apwfwinloaddataxml and apwfloaduserdataxml do: load the data file they are given (LoadDataXml) and say
+		/// how many rows it held; the runtime data's loader says &gt;&gt;SUCCESS after.
+		/// </summary>
+		public static int LoadDataXmlProgram(string[] args, bool saySuccess)
+		{
+			return Run(() =>
+			{
+				string database = Connect(args);
+				var context = new GxContext();
+				try
+				{
+					int rows = LoadDataXml(context, database, args[0]);
+					context.CommitDataStores();
+					Console.WriteLine(rows + " rows loaded from " + Path.GetFileName(args[0]) + ".");
+					if (saySuccess)
+						Console.WriteLine(Success);
+				}
+				finally
+				{
+					context.CloseConnections();
+				}
+				return 0;
+			});
+		}
+
 		/// <summary>Runs a program's work and answers its exit code: 0, or 1 after printing the error.</summary>
 		public static int Run(Func<int> work)
 		{
