@@ -28,15 +28,7 @@ namespace PelnoDor.Programs
 
       void executePrivate( )
       {
-         string old = WFData.Str(WFData.Scalar(context, "SELECT participantid FROM wfworkitem WHERE workitemid = @p0 AND workitemstate = @p1", AVWorkitemId, WFData.StateNew));
-         int n = WFData.Execute(context, "UPDATE wfworkitem SET participantid = @p0 WHERE workitemid = @p1 AND workitemstate = @p2", AVUserId, AVWorkitemId, WFData.StateNew);
-         if ( n == 0 )
-         {
-            AVErrCode = WFData.Exists(context, "SELECT 1 FROM wfworkitem WHERE workitemid = @p0", AVWorkitemId) ? WFData.InvalidState : WFData.NotFound;
-            return;
-         }
-         WFData.LogEvent(context, WFData.EventAssignmentChange, AVWorkitemId.ToString(), 0, "", "", old, AVUserId);
-         AVErrCode = WFData.Ok;
+         AVErrCode = WFData.ChangeAssignment(context, AVWorkitemId, AVUserId, "UPDATE wfworkitem SET participantid = @p0 WHERE workitemid = @p1 AND workitemstate = @p2", AVUserId, AVWorkitemId, WFData.StateNew);
       }
 
       public override void initialize( )

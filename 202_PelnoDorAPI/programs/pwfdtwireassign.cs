@@ -30,15 +30,7 @@ namespace PelnoDor.Programs
 
       void executePrivate( )
       {
-         string old = WFData.Str(WFData.Scalar(context, "SELECT participantid FROM wfworkitem WHERE workitemid = @p0 AND workitemstate = @p1", AVWorkitemId, WFData.StateNew));
-         int n = WFData.Execute(context, "UPDATE wfworkitem SET participantid = @p0 WHERE workitemid = @p1 AND workitemstate = @p2 AND participantid = @p3", AVTargetId, AVWorkitemId, WFData.StateNew, AVSourceId);
-         if ( n == 0 )
-         {
-            AVErrCode = WFData.Exists(context, "SELECT 1 FROM wfworkitem WHERE workitemid = @p0", AVWorkitemId) ? WFData.InvalidState : WFData.NotFound;
-            return;
-         }
-         WFData.LogEvent(context, WFData.EventAssignmentChange, AVWorkitemId.ToString(), 0, "", "", old, AVTargetId);
-         AVErrCode = WFData.Ok;
+         AVErrCode = WFData.ChangeAssignment(context, AVWorkitemId, AVTargetId, "UPDATE wfworkitem SET participantid = @p0 WHERE workitemid = @p1 AND workitemstate = @p2 AND participantid = @p3", AVTargetId, AVWorkitemId, WFData.StateNew, AVSourceId);
       }
 
       public override void initialize( )

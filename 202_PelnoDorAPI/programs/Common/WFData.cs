@@ -718,6 +718,20 @@ namespace PelnoDor.Programs.Common
 			LogEvent(context, EventStateChange, workitemId.ToString(), 0, "", "", oldState, state);
 		}
 
+		/// <summary>
+		/// Changes whom an open work item is assigned to by an UPDATE of it (its values given) and writes the
+		/// assignment change event, from its participant to the one given; InvalidState when the update changes
+		/// nothing (the work item is not open, or not as the update asks), NotFound when there is no such work item.
+		/// </summary>
+		public static short ChangeAssignment(IGxContext context, long workitemId, string participant, string update, params object[] values)
+		{
+			string old = Str(Scalar(context, "SELECT participantid FROM wfworkitem WHERE workitemid = @p0 AND workitemstate = @p1", workitemId, StateNew));
+			if (Execute(context, update, values) == 0)
+				return Exists(context, "SELECT 1 FROM wfworkitem WHERE workitemid = @p0", workitemId) ? InvalidState : NotFound;
+			LogEvent(context, EventAssignmentChange, workitemId.ToString(), 0, "", "", old, participant);
+			return Ok;
+		}
+
 		public static void SetInstanceState(IGxContext context, long processInstanceId, string oldState, string state)
 		{
 			bool ends = state == StateCompleted || state == StateAborted;
