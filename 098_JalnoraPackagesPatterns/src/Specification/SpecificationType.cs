@@ -60,7 +60,7 @@ namespace Jalnora.Packages.Patterns.Specification
 		}
 
 		[XmlAttribute("Icon")]
-		public string IconFileName
+		public string IconFilename
 		{
 			get { return m_IconFilename; }
 			set { m_IconFilename = value ?? ""; }
