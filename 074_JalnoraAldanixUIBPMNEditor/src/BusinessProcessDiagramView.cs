@@ -140,7 +140,7 @@ namespace Jalnora.Aldanix.UI.BPMNEditor
 						// For a WorkWithDevices instance, the default panel is recorded as the
 						// sub-component when one exists. Otherwise the reference stays at the
 						// whole object.
-#if WORKWITHDEVICES // the work-with-devices pattern (parts 098, 106) is not in the build yet
+#if WORKWITHDEVICES // defined in the project
 						if (obj.Type == ObjClass.WorkWithDevices)
 						{
 							PatternInstanceElement wwDevicesPanel = KBObjectHelper.GetDefaultWWDevicesPanel

@@ -4,22 +4,20 @@ using CaldaTro.Common;
 using CaldaTro.Common.Objects;
 using Jalnora.Architecture.Common.Objects;
 using CaldaTro.Common.Parts;
-#if WORKWITHDEVICES // the work-with-devices pattern (parts 098, 106) is not in the build yet
 using Jalnora.Packages.Patterns.Objects;
-#endif
 using Jalnora.Architecture.Language.Parser;
 
 using Jalnora.Common.Properties;
 using Jalnora.Common.Collections;
 using System;
 using CaldaTro.Common.CustomTypes;
-#if WORKWITHDEVICES // the work-with-devices pattern (parts 098, 106) is not in the build yet
+#if WORKWITHDEVICES // 106 is not referenced here: 106 -> 034 -> 073 -> 069 would be a cycle (README, Left out)
 using Jalnora.Patterns.WorkWithDevices.Objects;
 #endif
 using Jalnora.Aldanix.Common.Objects;
 using Jalnora.Aldanix.Common.Parts.RelevantDataCollection;
 using System.Text.RegularExpressions;
-#if WORKWITHDEVICES // the work-with-devices pattern (parts 098, 106) is not in the build yet
+#if WORKWITHDEVICES // 106 is not referenced here: 106 -> 034 -> 073 -> 069 would be a cycle (README, Left out)
 using Jalnora.Patterns.WorkWithDevices.Helpers;
 #endif
 using Jalnora.Common.Helpers.Guids;
@@ -55,7 +53,7 @@ namespace Jalnora.Aldanix.Common.Helpers
 
 		public static IEnumerable<Parameter> GetWorkflowParameters(ICallableObject callable)
 		{
-#if WORKWITHDEVICES // the work-with-devices pattern (parts 098, 106) is not in the build yet
+#if WORKWITHDEVICES // 106 is not referenced here: 106 -> 034 -> 073 -> 069 would be a cycle (README, Left out)
 			if (callable is SDPanel)	// WW Devices
 			{
 				foreach (Parameter param in GetWWDevicesWorkflowMapeableParameters(((SDPanel)callable).PatternPart.PanelElement))
@@ -101,7 +99,7 @@ namespace Jalnora.Aldanix.Common.Helpers
 			}
 		}		
 
-#if WORKWITHDEVICES // the work-with-devices pattern (parts 098, 106) is not in the build yet
+#if WORKWITHDEVICES // 106 is not referenced here: 106 -> 034 -> 073 -> 069 would be a cycle (README, Left out)
 		public static IEnumerable<Parameter> GetWWDevicesWorkflowMapeableParameters(this PatternInstanceElement panel)
 		{
 			VariablesPart variablesPart = WorkWithDevicesSources.GetVariablesPartForPanel(panel);
@@ -156,6 +154,7 @@ namespace Jalnora.Aldanix.Common.Helpers
 					yield return param;
 			}		
 		}
+#endif
 
 		public static IEnumerable<string> GetWWDevicesLevelsNames(this PatternInstance instance)
 		{
@@ -294,8 +293,6 @@ namespace Jalnora.Aldanix.Common.Helpers
 			}
 			return panel;			
 		}
-
-#endif
 
 		private static Signature GetWorflowSignature(ICallableObject callable)
 		{

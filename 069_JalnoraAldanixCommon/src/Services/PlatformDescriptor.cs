@@ -13,7 +13,7 @@ using System.Xml;
 using Jalnora.Common.Properties;
 using Jalnora.Architecture.Common.Objects;
 using CaldaTro.Common.Entities;
-#if WORKWITHDEVICES // the work-with-devices pattern (parts 098, 106) is not in the build yet
+#if WORKWITHDEVICES // 106 is not referenced here: 106 -> 034 -> 073 -> 069 would be a cycle (README, Left out)
 using Jalnora.Patterns.WorkWithDevices;
 #endif
 using Jalnora.Aldanix.Common.Helpers;

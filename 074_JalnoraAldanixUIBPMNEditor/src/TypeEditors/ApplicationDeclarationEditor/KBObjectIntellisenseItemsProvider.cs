@@ -109,7 +109,7 @@ namespace Jalnora.Aldanix.UI.BPMNEditor.TypeEditors.ApplicationDeclarationEditor
                                 }
                             }
                         }
-#if WORKWITHDEVICES // the work-with-devices pattern (parts 098, 106) is not in the build yet
+#if WORKWITHDEVICES // defined in the project
                         else if (kbObject is PatternInstance && kbObject.Type == ObjClass.WorkWithDevices)
                         {
                             // If last character is '.', we remove it, because we will check the levels

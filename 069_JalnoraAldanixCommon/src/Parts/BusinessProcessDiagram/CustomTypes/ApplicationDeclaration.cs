@@ -5,10 +5,10 @@ using System.ComponentModel;
 using Jalnora.Architecture.Common.Objects;
 using CaldaTro.Common.Objects;
 using Jalnora.Udm.Framework;
-#if WORKWITHDEVICES // the work-with-devices pattern (parts 098, 106) is not in the build yet
+#if WORKWITHDEVICES // 106 is not referenced here: 106 -> 034 -> 073 -> 069 would be a cycle (README, Left out)
 using Jalnora.Packages.Patterns.Helpers;
 #endif
-#if WORKWITHDEVICES // the work-with-devices pattern (parts 098, 106) is not in the build yet
+#if WORKWITHDEVICES // 106 is not referenced here: 106 -> 034 -> 073 -> 069 would be a cycle (README, Left out)
 using Jalnora.Packages.Patterns.Objects;
 #endif
 using CaldaTro.Common.Helpers;
@@ -202,7 +202,7 @@ namespace Jalnora.Aldanix.Common.Parts.BusinessProcessDiagram.CustomTypes
                     {
                         m_Parameters.AddRange(Jalnora.Aldanix.Common.Helpers.KBObjectHelper.GetWorkflowParameters((BusinessProcessDiagramObject)m_KBObject));
                     }
-#if WORKWITHDEVICES // the work-with-devices pattern (parts 098, 106) is not in the build yet
+#if WORKWITHDEVICES // 106 is not referenced here: 106 -> 034 -> 073 -> 069 would be a cycle (README, Left out)
                     else if (m_KBObject.Type == ObjClass.WorkWithDevices)
                     {
                         m_Parameters.AddRange(Jalnora.Aldanix.Common.Helpers.KBObjectHelper.GetWWDevicesWorkflowMapeableParameters((PatternInstance)m_KBObject, this.SubComponent));
