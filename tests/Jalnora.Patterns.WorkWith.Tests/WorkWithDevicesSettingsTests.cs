@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.Linq;
 using System.Runtime.CompilerServices;
+using System.Xml;
 using CaldaTro.Common;
 using CaldaTro.Common.Objects;
 using Jalnora.Architecture.Common.Objects;
@@ -79,6 +80,43 @@ namespace Jalnora.Patterns.WorkWith.Tests
 
 			Assert.Same(iPadLayout, LayoutConfiguration.GetBestMatch(layouts.Values, "iOS", "", new Rectangle(768, 1024, 0, 0), "View", "Portrait", true, false));
 			Assert.Same(anyView, LayoutConfiguration.GetBestMatch(layouts.Values, "Android", "", new Rectangle(360, 640, 0, 0), "View", "Portrait", true, false));
+		}
+
+		/// <summary>
+		/// Settings of an older version (0.8: a "General" platform, an Insert action without caption) are brought to
+		/// the current one as they are read: "General" becomes "Any Platform" for any OS, the platforms added since
+		/// are there with their bounds, and the standard action gets its caption back.
+		/// </summary>
+		[Fact]
+		public void SettingsOfAnOlderVersionAreAdaptedAsTheyAreRead()
+		{
+			KBConnectionInfo info = m_Server.NewKB("s5_106set_adapted");
+			KnowledgeBase kb = KnowledgeBase.Create(info, null, info.Location, false, DateTime.UtcNow);
+			try
+			{
+				CheckAdapted(kb.DesignModel);
+			}
+			finally
+			{
+				kb.Close();
+				m_Server.DropDatabase(info);
+			}
+		}
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		static void CheckAdapted(KBModel model)
+		{
+			PatternSettings settings = PatternSettings.Get(model, WorkWithDevicesPattern.Definition);
+			XmlDocument old = new XmlDocument();
+			old.LoadXml("<Config><Platforms><Platform Name=\"General\" OS=\"Android\" Size=\"Small\" /></Platforms><StandardActions><Insert /></StandardActions></Config>");
+			PatternBasePart.ReadFrom(settings.PatternPart, old, new Version(0, 8), SerializationFormat.ImportExport);
+			settings.Save();
+
+			WorkWithDevicesSettings devices = WorkWithDevicesSettings.Get(model);
+			Assert.Null(devices.FindPlatform("General"));
+			Assert.Equal("All", devices.FindPlatform("Any Platform").OS);
+			Assert.Equal(720, devices.FindPlatform("Android Tablet 10\"").MinimumShortestBound);
+			Assert.Equal("GXM_insert", devices.StandardActions.FindAction("Insert").Caption);
 		}
 	}
 }
