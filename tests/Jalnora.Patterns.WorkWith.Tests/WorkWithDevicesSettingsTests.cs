@@ -23,7 +23,8 @@ namespace Jalnora.Patterns.WorkWith.Tests
 	/// The WorkWith for devices settings of a KB: the defaults the pattern's files give a model, as the layouts of
 	/// a devices instance read them.
 	/// </summary>
-	public class WorkWithDevicesSettingsTests : IClassFixture<StandInServer>, IClassFixture<BusinessLayer>
+	[Collection(BusinessLayerCollection.Collection)]
+	public class WorkWithDevicesSettingsTests
 	{
 		readonly StandInServer m_Server;
 

@@ -34,10 +34,20 @@ namespace Jalnora.Patterns.WorkWith.Tests
 	}
 
 	/// <summary>
+	/// The test classes share one start of the business layer (it starts once per process) and of the stand-in server.
+	/// </summary>
+	[CollectionDefinition(Collection)]
+	public class BusinessLayerCollection : ICollectionFixture<StandInServer>, ICollectionFixture<BusinessLayer>
+	{
+		public const string Collection = "Business layer";
+	}
+
+	/// <summary>
 	/// WorkWith instances in a KB on the KB store; the transaction is a Customer (CustomerId, its key, and
 	/// CustomerName).
 	/// </summary>
-	public class WorkWithTests : IClassFixture<StandInServer>, IClassFixture<BusinessLayer>
+	[Collection(BusinessLayerCollection.Collection)]
+	public class WorkWithTests
 	{
 		readonly StandInServer m_Server;
 
