@@ -23,8 +23,7 @@ namespace Jalnora.Patterns.WorkWith.Tests
 	/// The WorkWith for devices settings of a KB: the defaults the pattern's files give a model, as the layouts of
 	/// a devices instance read them.
 	/// </summary>
-	[Collection(BusinessLayerCollection.Collection)]
-	public class WorkWithDevicesSettingsTests
+	public class WorkWithDevicesSettingsTests : IClassFixture<StandInServer>, IClassFixture<BusinessLayer>
 	{
 		readonly StandInServer m_Server;
 

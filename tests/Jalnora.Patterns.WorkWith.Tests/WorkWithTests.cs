@@ -34,20 +34,10 @@ namespace Jalnora.Patterns.WorkWith.Tests
 	}
 
 	/// <summary>
-	/// The test classes share one start of the business layer (it starts once per process) and of the stand-in server.
-	/// </summary>
-	[CollectionDefinition(Collection)]
-	public class BusinessLayerCollection : ICollectionFixture<StandInServer>, ICollectionFixture<BusinessLayer>
-	{
-		public const string Collection = "Business layer";
-	}
-
-	/// <summary>
 	/// WorkWith instances in a KB on the KB store; the transaction is a Customer (CustomerId, its key, and
 	/// CustomerName).
 	/// </summary>
-	[Collection(BusinessLayerCollection.Collection)]
-	public class WorkWithTests
+	public class WorkWithTests : IClassFixture<StandInServer>, IClassFixture<BusinessLayer>
 	{
 		readonly StandInServer m_Server;
 
