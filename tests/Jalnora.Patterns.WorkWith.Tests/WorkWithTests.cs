@@ -22,14 +22,21 @@ namespace Jalnora.Patterns.WorkWith.Tests
 	/// <summary>
 	/// Starts the business layer as the build tasks do (Jalnora.Core.Connector), which loads the
 	/// packages of the packages folder beside the tests: the core objects (092), the language (158),
-	/// the knowledge manager (097) and the patterns package, which loads the WorkWith pattern.
+	/// the knowledge manager (097) and the patterns package, which loads the WorkWith pattern. Once for
+	/// all the test classes (the start enables the services, which cannot be enabled twice).
 	/// </summary>
 	public sealed class BusinessLayer
 	{
-		public BusinessLayer()
+		static readonly Lazy<bool> s_Started = new Lazy<bool>(() =>
 		{
 			string directory = AppDomain.CurrentDomain.BaseDirectory;
 			Jalnora.Core.Connector.CustomStartBL(directory, Path.Combine(directory, "Packages"), false);
+			return true;
+		});
+
+		public BusinessLayer()
+		{
+			_ = s_Started.Value;
 		}
 	}
 
