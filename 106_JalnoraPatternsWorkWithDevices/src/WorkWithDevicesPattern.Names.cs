@@ -15,7 +15,7 @@ namespace Jalnora.Patterns.WorkWithDevices
 		public static class PropertyName
 		{
 			public const string Attribute = "attribute";
-			public const string ControlType = "controlType";
+			public const string ControlType = "ControlType";
 			public const string FormClass = "formClass";
 			public const string EmptyDataSetBackgroundClass = "emptyDataSetBackgroundClass";
 			public const string TableType = "tableType";

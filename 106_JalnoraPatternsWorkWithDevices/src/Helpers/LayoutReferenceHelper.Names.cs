@@ -29,7 +29,7 @@ namespace Jalnora.Patterns.WorkWithDevices.Helpers
 		public const string PROP_NAME = "name";
 		public const string PROP_ATTRIBUTE = "attribute";
 		public const string PROP_CONTROL_NAME = "controlName";
-		public const string PROP_CONTROL_TYPE = "controlType";
+		public const string PROP_CONTROL_TYPE = "ControlType";
 		public const string PROP_CLASS = "class";
 		public const string PROP_FORM_CLASS = "formClass";
 		public const string PROP_VISIBLE = "visible";
