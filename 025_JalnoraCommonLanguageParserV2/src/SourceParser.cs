@@ -82,6 +82,8 @@ namespace Jalnora.Common.Language.ParserV2
 				case ParserType.EventsSD:
 				case ParserType.EventsParser:
 				case ParserType.TransactionEventsParser:
+				// the devices pattern tokenizes a panel's events with it to find their names
+				case ParserType.UrlObject:
 					return ParseSource(false);
 				case ParserType.Source:
 				case ParserType.SourceParser:

@@ -4,9 +4,10 @@ using Jalnora.Architecture.Language.Parser;
 namespace Jalnora.Architecture.Language.ComponentModel
 {
 	/// <summary>
-	/// Reports each event declared in a source (the name after Sub) and each subroutine (the name
-	/// after Subroutine). A quoted name is a ProcessEvent, a dotted one (Control.Event) a Control
-	/// event, any other a System event.
+	/// Reports each event declared in a source (the name after Sub, or after the Event keyword
+	/// DTEVT as the source parser gives it, blanks between them skipped) and each subroutine (the
+	/// name after Subroutine). A quoted name (String or TEXT) is a ProcessEvent, a dotted one
+	/// (Control.Event) a Control event, any other a System event.
 	/// </summary>
 	public class SubscriberTokenizer : IParserTokenizer
 	{
@@ -45,12 +46,12 @@ namespace Jalnora.Architecture.Language.ComponentModel
 		public bool SetToken(int token, int row, int col, string text, int id)
 		{
 			TokensIds parserToken = (TokensIds)token;
-			if (parserToken == TokensIds.Comment)
+			if (parserToken == TokensIds.Comment || parserToken == TokensIds.BLANK)
 				return true;
 
-			if (m_LastToken == TokensIds.Sub)
+			if (m_LastToken == TokensIds.Sub || m_LastToken == TokensIds.DTEVT)
 			{
-				m_Quoted = parserToken == TokensIds.String && text.Length > 0 && (text[0] == '"' || text[0] == '\'');
+				m_Quoted = (parserToken == TokensIds.String || parserToken == TokensIds.TEXT) && text.Length > 0 && (text[0] == '"' || text[0] == '\'');
 				m_EventName = text;
 				m_EventLine = row;
 				m_EventColumn = m_LastTokenColumn;

@@ -27,6 +27,9 @@ namespace Jalnora.Patterns.SmartDevices.Common
 		private const string KEYWORD_ENDEVENT = "endevent";
 		private const string KEYWORD_SUB = "sub";
 		private const string KEYWORD_ENDSUB = "endsub";
+		private const string KEYWORD_COMPOSITE = "composite";
+		private const string KEYWORD_ENDCOMPOSITE = "endcomposite";
+		private const string KEYWORD_RETURN = "return";
 
 		/// <summary>
 		/// Reads the events source; null when it cannot be read (an Event or Sub left open, or a
@@ -46,6 +49,9 @@ namespace Jalnora.Patterns.SmartDevices.Common
 					continue;
 
 				string keyword = FirstWord(line).ToLower();
+				// A composite block's statements are the event's (or subroutine's) actions in their order.
+				if ((inSub || current != null) && (keyword == KEYWORD_COMPOSITE || keyword == KEYWORD_ENDCOMPOSITE))
+					continue;
 				if (inSub)
 				{
 					if (keyword == KEYWORD_ENDSUB)
@@ -123,15 +129,19 @@ namespace Jalnora.Patterns.SmartDevices.Common
 		}
 
 		/// <summary>
-		/// The first statement that cannot be converted to an action, or null when all can.
+		/// The first statement that cannot be converted to an action, or null when all can; the
+		/// server events run on the server and are not converted.
 		/// </summary>
 		public static IErrorAction ValidateEventsCanBeConvertedToActions(object eventsData, OutputMessages output)
 		{
-			return ((EventsData)eventsData).Events.SelectMany(e => e.Actions).OfType<IErrorAction>().FirstOrDefault();
+			return ((EventsData)eventsData).Events.Where(e => !IsServerEvent(e.Name)).SelectMany(e => e.Actions).OfType<IErrorAction>().FirstOrDefault();
 		}
 
 		private static IAction ReadAction(ParserInfo info, KBObjectPart part, string statement, int line)
 		{
+			// Return leaves the screen: a call of "return" with no parameters.
+			if (string.Equals(statement, KEYWORD_RETURN, StringComparison.OrdinalIgnoreCase))
+				return new CallAction(KEYWORD_RETURN, null, new List<string>());
 			int open = statement.IndexOf('(');
 			string target = open < 0 ? string.Empty : statement.Substring(0, open).Trim();
 			bool isCall = target.Length > 0 && target.All(c => char.IsLetterOrDigit(c) || c == '_' || c == '.') && statement.EndsWith(")");
