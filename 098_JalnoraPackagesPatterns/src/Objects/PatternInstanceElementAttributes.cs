@@ -478,7 +478,9 @@ namespace Jalnora.Packages.Patterns.Objects
                 {
                     if (specAtt.Exportable)
                     {
-                        string value = kmprop.Value;
+                        // A custom type's value is written by the converter its definition names (the
+                        // pattern's), as it is read back.
+                        string value = specAtt.IsCustomType() ? ConvertPropertyValueToString(null, typeof(TSerialization), new CustomTypeConverter(), new TypeDescriptorContext(GetPropertyDescriptor(kmprop.Name), this), GetPropertyValue(kmprop.Name)) : kmprop.Value;
                         helper.VisitAttribute(Element, specAtt, ref value);
                         XmlNode xmlAtt = AttributeToXml(element.OwnerDocument, specAtt, value);
                         if (xmlAtt != null)
@@ -612,6 +614,11 @@ namespace Jalnora.Packages.Patterns.Objects
 
             try
             {
+                if (specAtt.IsCustomType())
+                {
+                    SetPropertyValue(propName, ConvertPropertyValueFromString<TSerialization>(specAtt.GetImplementationType(), new CustomTypeConverter(), new TypeDescriptorContext(GetPropertyDescriptor(propName), this), propName, xmlText));
+                    return true;
+                }
                 return SetPropertyValueString<TSerialization>(propName, xmlText);
             }
             catch (FormatException fe)
