@@ -479,8 +479,8 @@ namespace Jalnora.Packages.Patterns.Objects
                     if (specAtt.Exportable)
                     {
                         // A custom type's value is written by the converter its definition names (the
-                        // pattern's), as it is read back.
-                        string value = specAtt.IsCustomType() ? ConvertPropertyValueToString(null, typeof(TSerialization), new CustomTypeConverter(), new TypeDescriptorContext(GetPropertyDescriptor(kmprop.Name), this), GetPropertyValue(kmprop.Name)) : kmprop.Value;
+                        // pattern's), as it is read back; one it gives no text for, by its type's.
+                        string value = (specAtt.IsCustomType() ? ConvertPropertyValueToString(null, typeof(TSerialization), new CustomTypeConverter(), new TypeDescriptorContext(GetPropertyDescriptor(kmprop.Name), this), GetPropertyValue(kmprop.Name)) : null) ?? kmprop.Value;
                         helper.VisitAttribute(Element, specAtt, ref value);
                         XmlNode xmlAtt = AttributeToXml(element.OwnerDocument, specAtt, value);
                         if (xmlAtt != null)
@@ -614,9 +614,10 @@ namespace Jalnora.Packages.Patterns.Objects
 
             try
             {
-                if (specAtt.IsCustomType())
+                object customValue = specAtt.IsCustomType() ? ConvertPropertyValueFromString<TSerialization>(specAtt.GetImplementationType(), new CustomTypeConverter(), new TypeDescriptorContext(GetPropertyDescriptor(propName), this), propName, xmlText) : null;
+                if (customValue != null)
                 {
-                    SetPropertyValue(propName, ConvertPropertyValueFromString<TSerialization>(specAtt.GetImplementationType(), new CustomTypeConverter(), new TypeDescriptorContext(GetPropertyDescriptor(propName), this), propName, xmlText));
+                    SetPropertyValue(propName, customValue);
                     return true;
                 }
                 return SetPropertyValueString<TSerialization>(propName, xmlText);

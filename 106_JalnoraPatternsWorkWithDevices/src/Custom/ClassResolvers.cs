@@ -35,11 +35,11 @@ namespace Jalnora.Patterns.WorkWithDevices.Custom {
 				KBModel model = element.Instance.Model;
 				VariablesPart variables = AttributeVariableHelper.GetVariablesPart(element);
 				CaldaTro.Common.Parts.StructurePart structure = AttributeVariableHelper.GetStructurePart(element);
-				// Instance and Mapping resolve by name, while Code resolves by the stored object
-				// data that ToString writes for Code. Any other source falls through to null.
+				// Instance and Mapping resolve by name, while Code and Storage resolve by the stored
+				// object data that ToString writes for them. Any other source falls through to null.
 				if (source == CustomTypeConversion.Instance || source == CustomTypeConversion.Mapping) {
 					return ControlAttVarReference.FromAttributeVariableReference(AttributeVariableConverter.GetAttVarByName(strValue, model, variables, structure));
-				} else if (source == CustomTypeConversion.Code) {
+				} else if (source == CustomTypeConversion.Code || source == CustomTypeConversion.Storage) {
 					return ControlAttVarReference.FromAttributeVariableReference(AttributeVariableConverter.ConvertFromAttID(strValue, model, variables, structure));
 				}
 			}
@@ -63,7 +63,7 @@ namespace Jalnora.Patterns.WorkWithDevices.Custom {
 			}
 			if (target == CustomTypeConversion.Instance || target == CustomTypeConversion.Mapping) {
 				return attVar.Name;
-			} else if (target == CustomTypeConversion.Code) {
+			} else if (target == CustomTypeConversion.Code || target == CustomTypeConversion.Storage) {
 				return attVar.ObjData;
 			}
 			return null;
