@@ -1,0 +1,126 @@
+using System;
+using System.Linq;
+using System.Runtime.CompilerServices;
+using CaldaTro.Common;
+using CaldaTro.Common.Objects;
+using Jalnora.Architecture.Common.Objects;
+using Jalnora.Common.Diagnostics;
+using Jalnora.KBStore.Tests;
+using Jalnora.Packages.Patterns;
+using Jalnora.Packages.Patterns.Engine;
+using Jalnora.Packages.Patterns.Objects;
+using Jalnora.Patterns.WorkWith.Tests;
+using Jalnora.Udm.Layers.Common;
+using Xunit;
+using Attribute = CaldaTro.Common.Objects.Attribute;
+
+namespace Jalnora.Patterns.WorkWithDevices.Tests
+{
+	/// <summary>
+	/// WorkWith for devices instances in a KB on the KB store, beside the WorkWith ones; the transaction is a
+	/// Customer (CustomerId, its key, and CustomerName).
+	/// </summary>
+	public class WorkWithDevicesTests : IClassFixture<StandInServer>, IClassFixture<BusinessLayer>
+	{
+		readonly StandInServer m_Server;
+
+		public WorkWithDevicesTests(StandInServer server, BusinessLayer businessLayer)
+		{
+			m_Server = server;
+		}
+
+		static Transaction Customer(KBModel model)
+		{
+			new GeneratorCategory(model, "Default") { IsDefault = true }.Save();
+			Attribute id = new Attribute(model) { Name = "CustomerId", Description = "Customer Id" };
+			id.Save();
+			Attribute name = new Attribute(model) { Name = "CustomerName", Description = "Customer Name", Type = eDBType.VARCHAR, Length = 40 };
+			name.Save();
+			Transaction transaction = new Transaction(model) { Name = "Customer", Description = "Customer" };
+			transaction.Structure.Root.AddAttribute(id).IsKey = true;
+			transaction.Structure.Root.AddAttribute(name);
+			transaction.Save();
+			return transaction;
+		}
+
+		/// <summary>
+		/// Applying the devices pattern to a transaction saves the instance its generator makes (a level with
+		/// its List, whose layout holds the grid with its order, and its Detail with the General section's View
+		/// and Edit layouts), read back from the KB, and the data providers its definition lists, named by the
+		/// build process.
+		/// </summary>
+		[Fact]
+		public void ApplyingThePatternToATransactionSavesItsInstanceAndTheObjectsItGenerates()
+		{
+			KBConnectionInfo info = m_Server.NewKB("s5_106def_apply");
+			KnowledgeBase kb = KnowledgeBase.Create(info, null, info.Location, false, DateTime.UtcNow);
+			try
+			{
+				CheckApply(kb.DesignModel);
+			}
+			finally
+			{
+				kb.Close();
+				m_Server.DropDatabase(info);
+			}
+		}
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		static void CheckApply(KBModel model)
+		{
+			Transaction transaction = Customer(model);
+			PatternInstance instance = PatternVirtualPartItem.ItemsOf(transaction).Single(item => item.Pattern == WorkWithDevicesPattern.Definition).PatternInstance;
+			Assert.True(PatternEngine.ApplyPattern(instance, new ApplySettings()));
+
+			PatternInstance saved = PatternInstance.Get(transaction, ObjClass.WorkWithDevices);
+			Assert.Equal("WorkWithDevicesCustomer", saved.Name);
+			WorkWithDevicesInstance devices = WorkWithDevicesInstance.Load(saved);
+			LevelElement level = Assert.Single(devices.Levels);
+			Assert.Equal("Customer", level.Name);
+			Assert.Equal("Work With Customer", level.List.Caption);
+			GridDataElement grid = Assert.Single(level.List.GridDatas);
+			Assert.Equal("Grid1", grid.Name);
+			Assert.Equal("CustomerName", Assert.Single(Assert.Single(grid.Orders).Attributes).Attribute.Name);
+			SectionElement general = Assert.Single(level.Detail.Sections);
+			Assert.Equal(new[] { "View", "Edit" }, general.Layouts.Select(layout => layout.Type));
+			Assert.Equal("parm(CustomerId);", general.Rules);
+			foreach (string name in new[] { "List", "Detail", "Section_General", "List_Grid1" })
+				Assert.NotNull(DataProvider.Get(model, new QualifiedName("WorkWithDevicesCustomer_Customer_" + name)));
+		}
+
+		/// <summary>
+		/// An action whose click event the panel's events do not declare makes the instance invalid: the
+		/// validation reports the event and the action's control.
+		/// </summary>
+		[Fact]
+		public void AnActionWhoseEventThePanelDoesNotDeclareIsReported()
+		{
+			KBConnectionInfo info = m_Server.NewKB("s5_106def_invalid");
+			KnowledgeBase kb = KnowledgeBase.Create(info, null, info.Location, false, DateTime.UtcNow);
+			try
+			{
+				CheckInvalid(kb.DesignModel);
+			}
+			finally
+			{
+				kb.Close();
+				m_Server.DropDatabase(info);
+			}
+		}
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		static void CheckInvalid(KBModel model)
+		{
+			// The engine's default instance of the transaction, made by the pattern's generator.
+			PatternInstance instance = PatternVirtualPartItem.ItemsOf(Customer(model)).Single(item => item.Pattern == WorkWithDevicesPattern.Definition).PatternInstance;
+			OutputMessages output = new OutputMessages();
+			Assert.True(instance.PatternPart.ValidateData(output));
+
+			WorkWithDevicesInstance devices = WorkWithDevicesInstance.Load(instance);
+			devices.Levels[0].List.Events = string.Empty;
+			devices.SaveTo(instance);
+			Assert.False(instance.PatternPart.ValidateData(output));
+			Assert.Equal("The event ''Insert'' of control 'ButtonInsert' is not found", Assert.Single(output).Text);
+		}
+	}
+}
