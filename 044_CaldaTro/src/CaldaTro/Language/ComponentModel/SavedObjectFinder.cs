@@ -95,6 +95,7 @@ namespace CaldaTro.Language.ComponentModel
 		{
 			if (Info.Type == ParserType.CommandLineParser ||
 				Info.Type == ParserType.EventsParser ||
+				Info.Type == ParserType.Events ||
 				Info.Type == ParserType.SourceParser)
 			{
 				return SDActionsProgramTypes;
