@@ -7,7 +7,6 @@ using Jalnora.Architecture.Common.Objects;
 using Jalnora.KBStore.Tests;
 using Jalnora.Packages.Patterns;
 using Jalnora.Packages.Patterns.Objects;
-using Jalnora.Udm.Layers.Common;
 using Xunit;
 using Attribute = CaldaTro.Common.Objects.Attribute;
 
@@ -35,17 +34,7 @@ namespace Jalnora.Patterns.WorkWith.Tests
 		[Fact]
 		public void ApplyingThePatternToATransactionSavesItsInstanceAndTheCategoryTransactions()
 		{
-			KBConnectionInfo info = m_Server.NewKB("category_apply");
-			KnowledgeBase kb = KnowledgeBase.Create(info, null, info.Location, false, DateTime.UtcNow);
-			try
-			{
-				CheckApply(kb.DesignModel);
-			}
-			finally
-			{
-				kb.Close();
-				m_Server.DropDatabase(info);
-			}
+			m_Server.InNewKB("category_apply", CheckApply);
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]

@@ -9,7 +9,6 @@ using Jalnora.Architecture.Common.Objects;
 using Jalnora.Common.Diagnostics;
 using Jalnora.KBStore.Tests;
 using Jalnora.Patterns.WorkWith.Tests;
-using Jalnora.Udm.Layers.Common;
 using Xunit;
 
 namespace Jalnora.Patterns.WorkWithDevices.Tests
@@ -37,17 +36,7 @@ namespace Jalnora.Patterns.WorkWithDevices.Tests
 		[Fact]
 		public void AWebPanelsLayoutFormIsADevicesPanelKeptThroughSaveExportAndImport()
 		{
-			KBConnectionInfo info = m_Server.NewKB("s5_106wl_layout");
-			KnowledgeBase kb = KnowledgeBase.Create(info, null, info.Location, false, DateTime.UtcNow);
-			try
-			{
-				CheckLayoutForm(kb.DesignModel);
-			}
-			finally
-			{
-				kb.Close();
-				m_Server.DropDatabase(info);
-			}
+			m_Server.InNewKB("s5_106wl_layout", CheckLayoutForm);
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]

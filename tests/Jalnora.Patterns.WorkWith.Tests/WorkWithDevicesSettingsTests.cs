@@ -13,7 +13,6 @@ using Jalnora.Packages.Patterns.Custom;
 using Jalnora.Packages.Patterns.Objects;
 using Jalnora.Patterns.WorkWithDevices;
 using Jalnora.Patterns.WorkWithDevices.Helpers;
-using Jalnora.Udm.Layers.Common;
 using Xunit;
 using Attribute = CaldaTro.Common.Objects.Attribute;
 
@@ -40,17 +39,7 @@ namespace Jalnora.Patterns.WorkWith.Tests
 		[Fact]
 		public void ALayoutTakesTheOSAndBoundsOfItsPlatformFromTheDefaultSettings()
 		{
-			KBConnectionInfo info = m_Server.NewKB("s5_106set_layouts");
-			KnowledgeBase kb = KnowledgeBase.Create(info, null, info.Location, false, DateTime.UtcNow);
-			try
-			{
-				CheckLayouts(kb.DesignModel);
-			}
-			finally
-			{
-				kb.Close();
-				m_Server.DropDatabase(info);
-			}
+			m_Server.InNewKB("s5_106set_layouts", CheckLayouts);
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
@@ -90,17 +79,7 @@ namespace Jalnora.Patterns.WorkWith.Tests
 		[Fact]
 		public void SettingsOfAnOlderVersionAreAdaptedAsTheyAreRead()
 		{
-			KBConnectionInfo info = m_Server.NewKB("s5_106set_adapted");
-			KnowledgeBase kb = KnowledgeBase.Create(info, null, info.Location, false, DateTime.UtcNow);
-			try
-			{
-				CheckAdapted(kb.DesignModel);
-			}
-			finally
-			{
-				kb.Close();
-				m_Server.DropDatabase(info);
-			}
+			m_Server.InNewKB("s5_106set_adapted", CheckAdapted);
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]

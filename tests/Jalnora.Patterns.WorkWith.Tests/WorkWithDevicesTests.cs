@@ -10,7 +10,6 @@ using Jalnora.Packages.Patterns;
 using Jalnora.Packages.Patterns.Engine;
 using Jalnora.Packages.Patterns.Objects;
 using Jalnora.Patterns.WorkWith.Tests;
-using Jalnora.Udm.Layers.Common;
 using Xunit;
 using Attribute = CaldaTro.Common.Objects.Attribute;
 
@@ -31,14 +30,7 @@ namespace Jalnora.Patterns.WorkWithDevices.Tests
 
 		static Transaction Customer(KBModel model)
 		{
-			new GeneratorCategory(model, "Default") { IsDefault = true }.Save();
-			Attribute id = new Attribute(model) { Name = "CustomerId", Description = "Customer Id" };
-			id.Save();
-			Attribute name = new Attribute(model) { Name = "CustomerName", Description = "Customer Name", Type = eDBType.VARCHAR, Length = 40 };
-			name.Save();
-			Transaction transaction = new Transaction(model) { Name = "Customer", Description = "Customer" };
-			transaction.Structure.Root.AddAttribute(id).IsKey = true;
-			transaction.Structure.Root.AddAttribute(name);
+			Transaction transaction = WorkWithTests.Customer(model);
 			transaction.Save();
 			return transaction;
 		}
@@ -52,17 +44,7 @@ namespace Jalnora.Patterns.WorkWithDevices.Tests
 		[Fact]
 		public void ApplyingThePatternToATransactionSavesItsInstanceAndTheObjectsItGenerates()
 		{
-			KBConnectionInfo info = m_Server.NewKB("s5_106def_apply");
-			KnowledgeBase kb = KnowledgeBase.Create(info, null, info.Location, false, DateTime.UtcNow);
-			try
-			{
-				CheckApply(kb.DesignModel);
-			}
-			finally
-			{
-				kb.Close();
-				m_Server.DropDatabase(info);
-			}
+			m_Server.InNewKB("s5_106def_apply", CheckApply);
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
@@ -95,17 +77,7 @@ namespace Jalnora.Patterns.WorkWithDevices.Tests
 		[Fact]
 		public void AnActionWhoseEventThePanelDoesNotDeclareIsReported()
 		{
-			KBConnectionInfo info = m_Server.NewKB("s5_106def_invalid");
-			KnowledgeBase kb = KnowledgeBase.Create(info, null, info.Location, false, DateTime.UtcNow);
-			try
-			{
-				CheckInvalid(kb.DesignModel);
-			}
-			finally
-			{
-				kb.Close();
-				m_Server.DropDatabase(info);
-			}
+			m_Server.InNewKB("s5_106def_invalid", CheckInvalid);
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]

@@ -33,6 +33,27 @@ namespace Jalnora.Patterns.WorkWith.Tests
 		}
 	}
 
+	static class KnowledgeBases
+	{
+		/// <summary>
+		/// A new KB on the KB store for a check of its design model, closed and dropped after.
+		/// </summary>
+		public static void InNewKB(this StandInServer server, string name, Action<KBModel> check)
+		{
+			KBConnectionInfo info = server.NewKB(name);
+			KnowledgeBase kb = KnowledgeBase.Create(info, null, info.Location, false, DateTime.UtcNow);
+			try
+			{
+				check(kb.DesignModel);
+			}
+			finally
+			{
+				kb.Close();
+				server.DropDatabase(info);
+			}
+		}
+	}
+
 	/// <summary>
 	/// WorkWith instances in a KB on the KB store; the transaction is a Customer (CustomerId, its key, and
 	/// CustomerName).
@@ -46,7 +67,7 @@ namespace Jalnora.Patterns.WorkWith.Tests
 			m_Server = server;
 		}
 
-		static Transaction Customer(KBModel model)
+		internal static Transaction Customer(KBModel model)
 		{
 			// The model's default environment, as tests/Jalnora.Packages.CalroRa.Tests makes it before saving a transaction.
 			new GeneratorCategory(model, "Default") { IsDefault = true }.Save();
@@ -69,17 +90,7 @@ namespace Jalnora.Patterns.WorkWith.Tests
 		[Fact]
 		public void TheInstanceMadeFromATransactionHasItsLevelWithSelectionAndViewFromItsStructure()
 		{
-			KBConnectionInfo info = m_Server.NewKB("workwith_default");
-			KnowledgeBase kb = KnowledgeBase.Create(info, null, info.Location, false, DateTime.UtcNow);
-			try
-			{
-				CheckDefaultInstance(kb.DesignModel);
-			}
-			finally
-			{
-				kb.Close();
-				m_Server.DropDatabase(info);
-			}
+			m_Server.InNewKB("workwith_default", CheckDefaultInstance);
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
@@ -125,17 +136,7 @@ namespace Jalnora.Patterns.WorkWith.Tests
 		[Fact]
 		public void ApplyingTheInstanceSavesTheObjectsItGeneratesAndAgainAfterTheSettingsChangeRenamesThem()
 		{
-			KBConnectionInfo info = m_Server.NewKB("workwith_apply");
-			KnowledgeBase kb = KnowledgeBase.Create(info, null, info.Location, false, DateTime.UtcNow);
-			try
-			{
-				CheckApply(kb.DesignModel);
-			}
-			finally
-			{
-				kb.Close();
-				m_Server.DropDatabase(info);
-			}
+			m_Server.InNewKB("workwith_apply", CheckApply);
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
@@ -189,17 +190,7 @@ namespace Jalnora.Patterns.WorkWith.Tests
 		[Fact]
 		public void EachObjectIsNamedFromTheInstanceElementTheDefinitionSelectsAndTheSettings()
 		{
-			KBConnectionInfo info = m_Server.NewKB("workwith_names");
-			KnowledgeBase kb = KnowledgeBase.Create(info, null, info.Location, false, DateTime.UtcNow);
-			try
-			{
-				CheckNames(kb.DesignModel);
-			}
-			finally
-			{
-				kb.Close();
-				m_Server.DropDatabase(info);
-			}
+			m_Server.InNewKB("workwith_names", CheckNames);
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
@@ -311,17 +302,7 @@ namespace Jalnora.Patterns.WorkWith.Tests
 		[Fact]
 		public void AParameterWithoutItsNameIsReportedWithItsAttribute()
 		{
-			KBConnectionInfo info = m_Server.NewKB("workwith_invalid");
-			KnowledgeBase kb = KnowledgeBase.Create(info, null, info.Location, false, DateTime.UtcNow);
-			try
-			{
-				CheckInvalid(kb.DesignModel);
-			}
-			finally
-			{
-				kb.Close();
-				m_Server.DropDatabase(info);
-			}
+			m_Server.InNewKB("workwith_invalid", CheckInvalid);
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
