@@ -263,12 +263,17 @@ namespace Jalnora.MsBuild.Common
 	    }
 
         //Event handler
-        private static System.Reflection.Assembly CurrentDomain_AssemblyResolve(object sender, ResolveEventArgs args)
+        private static class TasksFolder
         {
             // The host (MSBuild) probes its own folder: an assembly the tasks need that it can't bind
-            // (e.g. another version than the one referenced) is taken from the tasks' folder.
-            string file = Path.Combine(Jalnora.Common.Helpers.Assemblies.AssemblyHelper.GetAssemblyDirectory(), new System.Reflection.AssemblyName(args.Name).Name + ".dll");
-            return File.Exists(file) ? System.Reflection.Assembly.LoadFrom(file) : null;
+            // (e.g. another version than the one referenced) is taken from the tasks' folder. It is
+            // called from the package loader's threads while JalnoraTask's start still runs, so it
+            // lives outside JalnoraTask (a call into JalnoraTask there would wait for its start).
+            internal static System.Reflection.Assembly CurrentDomain_AssemblyResolve(object sender, ResolveEventArgs args)
+            {
+                string file = Path.Combine(Jalnora.Common.Helpers.Assemblies.AssemblyHelper.GetAssemblyDirectory(), new System.Reflection.AssemblyName(args.Name).Name + ".dll");
+                return File.Exists(file) ? System.Reflection.Assembly.LoadFrom(file) : null;
+            }
         }
 
         /// <summary>
@@ -453,7 +458,7 @@ namespace Jalnora.MsBuild.Common
             Elderen.Win.UserInterface.InfoHelper.SetAssemblyInfo();
 
             // Before the business layer starts: its packages read resources through assemblies the host can't bind.
-            System.AppDomain.CurrentDomain.AssemblyResolve += new ResolveEventHandler(CurrentDomain_AssemblyResolve);
+            System.AppDomain.CurrentDomain.AssemblyResolve += new ResolveEventHandler(TasksFolder.CurrentDomain_AssemblyResolve);
             #region Connector
             if (IsVallevan)
             { 

@@ -57,7 +57,7 @@ namespace Elderen.MsBuild.Tasks
                             Assembly assembly = Assembly.LoadFrom(PathHelper.StartupPath + "\\inspectors\\WSDLInspector.dll");
 
                             // 2 - create an instance
-                            object o = assembly.CreateInstance("Jalnora.GeneXus.Inspectors.WSDLInspector");
+                            object o = assembly.CreateInstance("Jalnora.EldeRen.Inspectors.WSDL.WsdlInspector");
 
                             // 3 - load the method 
                             MethodInfo mInfo = o.GetType().GetMethod("InspectBatch");

@@ -47,6 +47,12 @@ namespace CaldaTro.Common.Entities
 			}
 		}
 
+		/// <summary>
+		/// The user interface the environment is made for; no file sets another, so every
+		/// environment is an MsBuild one.
+		/// </summary>
+		public UIType UIType { get; set; }
+
 		public GeneratorType GeneratorType
 		{
 			get { return (GeneratorType)m_Generator; }

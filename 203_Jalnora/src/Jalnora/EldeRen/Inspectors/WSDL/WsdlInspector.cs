@@ -87,6 +87,20 @@ namespace Jalnora.EldeRen.Inspectors.WSDL
 		}
 
 		/// <summary>
+		/// The batch import (the build tasks' ImportExternalObject): reads the description at the
+		/// location without asking, makes its objects in the root module, with no prefix, and saves
+		/// them.
+		/// </summary>
+		public void InspectBatch(string location, KBModel model, string name, string description)
+		{
+			SoapProxy proxy = Read(location, null);
+			foreach (KBObject obj in Build(model, name, description, "", model.RootModule, location, proxy))
+			{
+				obj.Save();
+			}
+		}
+
+		/// <summary>
 		/// Reads the description at the location (a file path or an address), the descriptions it
 		/// imports (wsdl:import) and, through GxSchemaDescription, the schemas their types import.
 		/// </summary>
