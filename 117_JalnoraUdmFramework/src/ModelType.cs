@@ -55,7 +55,7 @@ namespace Jalnora.Udm.Framework
 		UserDefined = 1032,
 		UserDefinedModel = UserDefined,
 		UserModel = 1033,
-		Version = 1034,
+		Version = Design,
 		VersionModel = 1035,
 		Web = 1036,
 		Default = 1037,

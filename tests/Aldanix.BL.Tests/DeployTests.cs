@@ -47,8 +47,6 @@ namespace Aldanix.BL.Tests
 		/// </summary>
 		static KBModel AddNetEnvironment(KnowledgeBase kb)
 		{
-			new GeneratorCategory(kb.DesignModel, "Default") { IsDefault = true }.Save();
-			new DataStoreCategory(kb.DesignModel, "Default") { IsDefault = true }.Save();
 			ModelTemplate model = new ModelTemplate
 			{
 				Name = "NETModel",

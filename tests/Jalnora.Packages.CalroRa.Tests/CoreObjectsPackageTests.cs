@@ -76,8 +76,6 @@ namespace Jalnora.Packages.CalroRa.Tests
 			try
 			{
 				KBModel model = kb.DesignModel;
-				// The default generator, which a KB template's environment gives (a Transaction's form is made for it).
-				new GeneratorCategory(model, "Default") { IsDefault = true }.Save();
 				Attribute invoiceId = NewAttribute(model, "InvoiceId"), date = NewAttribute(model, "InvoiceDate");
 				Attribute lineId = NewAttribute(model, "InvoiceLineId"), amount = NewAttribute(model, "InvoiceLineAmount");
 				Transaction invoice = new Transaction(model) { Name = "Invoice", Description = "Invoice" };

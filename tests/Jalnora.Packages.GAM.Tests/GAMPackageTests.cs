@@ -69,7 +69,6 @@ namespace Jalnora.Packages.GAM.Tests
 			try
 			{
 				KBModel model = kb.DesignModel;
-				new GeneratorCategory(model, "Default") { IsDefault = true }.Save();
 				Attribute customerId = new Attribute(model) { Name = "CustomerId", Description = "CustomerId" };
 				customerId.Save();
 				Transaction customer = new Transaction(model) { Name = "Customer", Description = "Customer" };

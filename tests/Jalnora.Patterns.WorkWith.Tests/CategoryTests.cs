@@ -40,7 +40,6 @@ namespace Jalnora.Patterns.WorkWith.Tests
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		static void CheckApply(KBModel model)
 		{
-			new GeneratorCategory(model, "Default") { IsDefault = true }.Save();
 			Attribute id = new Attribute(model) { Name = "ProductId", Description = "Product Id" };
 			id.Save();
 			Attribute name = new Attribute(model) { Name = "ProductName", Description = "Product Name", Type = eDBType.VARCHAR, Length = 40 };

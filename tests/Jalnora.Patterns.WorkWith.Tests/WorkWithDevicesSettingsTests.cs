@@ -45,7 +45,6 @@ namespace Jalnora.Patterns.WorkWith.Tests
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		static void CheckLayouts(KBModel model)
 		{
-			new GeneratorCategory(model, "Default") { IsDefault = true }.Save();
 			Attribute id = new Attribute(model) { Name = "CustomerId", Description = "Customer Id" };
 			id.Save();
 			Transaction transaction = new Transaction(model) { Name = "Customer", Description = "Customer" };

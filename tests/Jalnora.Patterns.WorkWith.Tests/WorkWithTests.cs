@@ -69,8 +69,6 @@ namespace Jalnora.Patterns.WorkWith.Tests
 
 		internal static Transaction Customer(KBModel model)
 		{
-			// The model's default environment, as tests/Jalnora.Packages.CalroRa.Tests makes it before saving a transaction.
-			new GeneratorCategory(model, "Default") { IsDefault = true }.Save();
 			Attribute id = new Attribute(model) { Name = "CustomerId", Description = "Customer Id" };
 			id.Save();
 			Attribute name = new Attribute(model) { Name = "CustomerName", Description = "Customer Name", Type = eDBType.VARCHAR, Length = 40 };

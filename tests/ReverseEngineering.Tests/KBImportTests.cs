@@ -91,8 +91,6 @@ namespace ReverseEngineering.Tests
 					try
 					{
 						Assert.Same(kb, UIServices.KB.CurrentKB);
-						// The default generator, which a KB template's environment gives (a Transaction's form is made for it).
-						new GeneratorCategory(kb.DesignModel, "Default") { IsDefault = true }.Save();
 
 						// The IDE's command: the package sets the engine's KB interop class and shows the wizard.
 						IGxPackage package = GeneralPackageManager.Manager.Packages.Single(p => p.GetType().FullName == "Jalnora.Packages.ReverseEngineering.Package");
