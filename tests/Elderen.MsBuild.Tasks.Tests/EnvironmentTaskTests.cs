@@ -1,0 +1,120 @@
+using System;
+using System.Data.SqlClient;
+using System.IO;
+using System.IO.Compression;
+using System.Linq;
+using System.Reflection;
+using System.Xml.Linq;
+using Microsoft.Build.Framework;
+using SqlServerStandIn;
+using Xunit;
+
+namespace Elderen.MsBuild.Tasks.Tests
+{
+	/// <summary>
+	/// The KB tasks that stand on what the tasks' folder holds beside them (the core objects package, the
+	/// environment template, the WSDL inspector in Inspectors/), through BuildDaemon's BuildEngine on the SQL
+	/// Server stand-in.
+	/// </summary>
+	public class EnvironmentTaskTests : IDisposable
+	{
+		private readonly int m_Port = TdsServer.Start(0, TdsServer.DefaultMySql).Port;
+		private readonly string m_Name = "msbuild_" + Guid.NewGuid().ToString("N").Substring(0, 8);
+
+		private string Directory
+		{
+			get { return Path.Combine(Path.GetTempPath(), m_Name); }
+		}
+
+		private static bool Run(ITask task, StringWriter output = null)
+		{
+			task.BuildEngine = (IBuildEngine)Activator.CreateInstance(Assembly.Load("BuildDaemon").GetType("Elderen.MsBuild.Daemon.BuildEngine"), true);
+			TextWriter console = Console.Out;
+			if (output != null)
+				Console.SetOut(output);
+			try
+			{
+				return task.Execute();
+			}
+			finally
+			{
+				Console.SetOut(console);
+			}
+		}
+
+		private void CreateKB()
+		{
+			Assert.True(Run(new CreateKnowledgeBase { Directory = Directory, DBName = "GX_KB_" + m_Name, ServerInstance = "127.0.0.1," + m_Port,
+				IntegratedSecurity = false, UserId = "sqlserver", Password = "sqlserver", Template = "Empty.kbtemplate", Overwrite = true }));
+		}
+
+		[Fact]
+		public void AKBGivenItsEnvironmentCompilesInTheGeneratorsFolderOfTheEnvironmentModel()
+		{
+			CreateKB();
+			Assert.True(Run(new CreateEnvironment { Name = "CSharpWeb", Template = "CSharpWeb.kbtemplate" }));
+			GetEnvironmentProperty generator = new GetEnvironmentProperty { Name = "Generator" };
+			Assert.True(Run(generator));
+			StringWriter output = new StringWriter();
+			// No generated sources: the compile step stops on the C# web generator's folder of the model's target path.
+			Assert.False(Run(new Aldanix.MSBuild.Tasks.CompileSourceFilesTask(), output));
+			Assert.True(Run(new CloseKnowledgeBase()));
+
+			Assert.Equal("15", generator.PropertyValue);
+			Assert.Contains(Path.Combine(Directory, "CSharpModel"), output.ToString().Replace('\\', '/'));
+			Assert.DoesNotContain("Object reference", output.ToString());
+		}
+
+		[Fact]
+		public void AnEnvironmentTemplateWithoutOneModelIsRefused()
+		{
+			CreateKB();
+			StringWriter output = new StringWriter();
+			Assert.False(Run(new CreateEnvironment { Name = "Env", Template = "Empty.kbtemplate" }, output));
+			Assert.True(Run(new CloseKnowledgeBase()));
+			Assert.Contains("More than one Environment found in template", output.ToString());
+		}
+
+		[Fact]
+		public void AWsdlImportedAsAnExternalObjectIsInTheKB()
+		{
+			CreateKB();
+			Assert.True(Run(new ImportExternalObject { Type = "WSDL", URL = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Data", "Orders.wsdl"), Name = "Orders" }));
+			Export export = new Export { File = Path.Combine(Directory, "export.xpz"), Objects = "ExternalObject:Orders" };
+			Assert.True(Run(export));
+			Assert.True(Run(new CloseKnowledgeBase()));
+			XDocument file;
+			using (ZipArchive package = ZipFile.OpenRead(export.File))
+			using (Stream entry = package.Entries.Single().Open())
+				file = XDocument.Load(entry);
+			Assert.Contains("Orders", file.Root.Element("Objects").Elements().Select(o => (string)o.Attribute("name")));
+		}
+
+		[Fact]
+		public void EveryTaskOfTheTaskSetsIsDeclaredInItsTargetsFile()
+		{
+			foreach (Type task in new[] { typeof(CreateKnowledgeBase), typeof(Elderen.MsBuild.Tasks.Patterns.ApplyPattern), typeof(NormeTra.MsBuild.Tasks.Commit),
+				typeof(Aldanix.MSBuild.Tasks.CompileSourceFilesTask), typeof(Jalnora.GxCloud.MSBuild.Tasks.Authorization) })
+			{
+				string targets = Path.ChangeExtension(task.Assembly.Location, ".targets");
+				var declared = XDocument.Load(targets).Root.Elements().Select(e => (string)e.Attribute("TaskName"));
+				var tasks = task.Assembly.GetTypes().Where(t => typeof(ITask).IsAssignableFrom(t) && t.IsPublic && !t.IsAbstract).Select(t => t.FullName);
+				Assert.Empty(tasks.Except(declared));
+			}
+		}
+
+		public void Dispose()
+		{
+			using (SqlConnection connection = new SqlConnection("Data Source=127.0.0.1," + m_Port + ";User ID=sqlserver;Password=sqlserver"))
+			{
+				connection.Open();
+				using (SqlCommand command = new SqlCommand("DROP DATABASE IF EXISTS [GX_KB_" + m_Name + "]", connection))
+					command.ExecuteNonQuery();
+			}
+			TdsServer.StopCurrent();
+			SqlConnection.ClearAllPools();
+			if (System.IO.Directory.Exists(Directory))
+				System.IO.Directory.Delete(Directory, true);
+		}
+	}
+}
