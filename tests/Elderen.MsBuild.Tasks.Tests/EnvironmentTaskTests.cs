@@ -66,11 +66,13 @@ namespace Elderen.MsBuild.Tasks.Tests
 		}
 
 		[Fact]
-		public void AnEnvironmentTemplateWithoutOneModelIsRefused()
+		public void AnEnvironmentTemplateOfMoreThanOneModelIsRefused()
 		{
 			CreateKB();
+			string template = Path.Combine(Directory, "Two.kbtemplate");
+			File.WriteAllText(template, "<KbTemplate><Name>Two</Name><Models><ModelTemplate><Name>A</Name></ModelTemplate><ModelTemplate><Name>B</Name></ModelTemplate></Models></KbTemplate>");
 			StringWriter output = new StringWriter();
-			Assert.False(Run(new CreateEnvironment { Name = "Env", Template = "Empty.kbtemplate" }, output));
+			Assert.False(Run(new CreateEnvironment { Name = "Env", Template = template }, output));
 			Assert.True(Run(new CloseKnowledgeBase()));
 			Assert.Contains("More than one Environment found in template", output.ToString());
 		}
@@ -85,7 +87,7 @@ namespace Elderen.MsBuild.Tasks.Tests
 			Assert.True(Run(new CloseKnowledgeBase()));
 			XDocument file;
 			using (ZipArchive package = ZipFile.OpenRead(export.File))
-			using (Stream entry = package.Entries.Single().Open())
+			using (Stream entry = package.GetEntry("export.xml").Open())
 				file = XDocument.Load(entry);
 			Assert.Contains("Orders", file.Root.Element("Objects").Elements().Select(o => (string)o.Attribute("name")));
 		}
