@@ -300,7 +300,8 @@ namespace EldeRen.Server.Services
 			try
 			{
 				DateTime now = DateTime.Now;
-				FileTransfer response = SendFile(BLServices.GXserver.GetUpdateFile(GetUpdateData(request)));
+				ServerUpdateData data = GetUpdateData(request);
+				FileTransfer response = SendFile(BLServices.GXserver.GetUpdateFile(data));
 				response.Properties.Add(new DateTimeProp(TransferProp.SERVER_NOW_DATE, now));
 				return response;
 			}
@@ -323,7 +324,8 @@ namespace EldeRen.Server.Services
 			try
 			{
 				DateTime now = DateTime.Now;
-				FileTransfer response = SendFile(BLServices.GXserver.GetPartialUpdateFile(GetUpdateData(request), SaveFile(request)));
+				ServerUpdateData data = GetUpdateData(request);
+				FileTransfer response = SendFile(BLServices.GXserver.GetPartialUpdateFile(data, SaveFile(request)));
 				response.Properties.Add(new DateTimeProp(TransferProp.SERVER_NOW_DATE, now));
 				return response;
 			}
@@ -337,7 +339,8 @@ namespace EldeRen.Server.Services
 		{
 			try
 			{
-				return SendFile(BLServices.GXserver.Lock(GetLockData(request)).FilePath);
+				ServerLockData data = GetLockData(request);
+				return SendFile(BLServices.GXserver.Lock(data).FilePath);
 			}
 			catch (Exception e)
 			{
@@ -349,7 +352,8 @@ namespace EldeRen.Server.Services
 		{
 			try
 			{
-				return SendFile(BLServices.GXserver.StealLock(GetLockData(request)).FilePath);
+				ServerLockData data = GetLockData(request);
+				return SendFile(BLServices.GXserver.StealLock(data).FilePath);
 			}
 			catch (Exception e)
 			{
@@ -361,7 +365,8 @@ namespace EldeRen.Server.Services
 		{
 			try
 			{
-				if (!BLServices.GXserver.Unlock(GetLockData(request)))
+				ServerLockData data = GetLockData(request);
+				if (!BLServices.GXserver.Unlock(data))
 					throw MessageManager.GXserverException(ErrorCode.CouldNotReleaseLock, GetString(request, TransferProp.SERVER_KB_NAME));
 				return new SimpleTransfer();
 			}
@@ -375,7 +380,8 @@ namespace EldeRen.Server.Services
 		{
 			try
 			{
-				return SendFile(BLServices.GXserver.Resynchronize(GetLockData(request)).FilePath);
+				ServerLockData data = GetLockData(request);
+				return SendFile(BLServices.GXserver.Resynchronize(data).FilePath);
 			}
 			catch (Exception e)
 			{
