@@ -13,6 +13,10 @@ using Jalnora.Architecture.Common.Objects;
 using Jalnora.Common.Diagnostics;
 using Jalnora.Udm.Framework;
 using NormeTra.Common;
+using NormeTra.Common.Catalog;
+using System.Xml;
+using Jalnora.Architecture.Common.Services;
+using Jalnora.Udm.Layers.Common;
 
 namespace EldeRen.Server.Services
 {
@@ -21,9 +25,9 @@ namespace EldeRen.Server.Services
 	/// TransferProp). The knowledge base and version lists, version creation and deletion, a client's operation
 	/// messages and cancellation are answered here; commit, update, locks and commit files are handed to the
 	/// business layer's team service (BLServices.GXserver, the team package's GXserverService) with the client's
-	/// file. The operations no part of the tree tells the properties of (CheckOut, PublishKB, GetServerVersion,
-	/// WasCommitOk, GetCurrentVersionObject, the revision queries) are refused as TeamWorkService's obsolete
-	/// operations are.
+	/// file. A client publishes a knowledge base (PublishKB: the server creates and catalogues it from the client's
+	/// export file), checks a version out (CheckOut: the version's export file), reads the revisions of a version
+	/// or of an object (an XML file of revisions and their actions) and the changes of revisions.
 	/// </summary>
 	[AspNetCompatibilityRequirements(RequirementsMode = AspNetCompatibilityRequirementsMode.Allowed)]
 	[ServiceBehavior(InstanceContextMode = InstanceContextMode.Single, ConcurrencyMode = ConcurrencyMode.Multiple)]
@@ -299,7 +303,7 @@ namespace EldeRen.Server.Services
 		{
 			try
 			{
-				DateTime now = DateTime.Now;
+				DateTime now = DateTime.UtcNow;
 				ServerUpdateData data = GetUpdateData(request);
 				FileTransfer response = SendFile(BLServices.GXserver.GetUpdateFile(data));
 				response.Properties.Add(new DateTimeProp(TransferProp.SERVER_NOW_DATE, now));
@@ -323,7 +327,7 @@ namespace EldeRen.Server.Services
 		{
 			try
 			{
-				DateTime now = DateTime.Now;
+				DateTime now = DateTime.UtcNow;
 				ServerUpdateData data = GetUpdateData(request);
 				FileTransfer response = SendFile(BLServices.GXserver.GetPartialUpdateFile(data, SaveFile(request)));
 				response.Properties.Add(new DateTimeProp(TransferProp.SERVER_NOW_DATE, now));
@@ -423,13 +427,248 @@ namespace EldeRen.Server.Services
 			}
 		}
 
-		public FileTransfer CheckOut(SimpleTransfer request) { return NotValid(); }
-		public SimpleTransfer PublishKB(FileTransfer request) { return NotValid(); }
-		public FileTransfer GetServerVersion(SimpleTransfer request) { return NotValid(); }
-		public SimpleTransfer WasCommitOk(SimpleTransfer request) { return NotValid(); }
-		public FileTransfer GetCurrentVersionObject(FileTransfer request) { return NotValid(); }
-		public FileTransfer GetRevisions(SimpleTransfer request) { return NotValid(); }
-		public FileTransfer GetRevisionChanges(SimpleTransfer request) { return NotValid(); }
-		public FileTransfer GetObjectRevisions(FileTransfer request) { return NotValid(); }
+		/// <summary>
+		/// The export file of the version ServerVersionName of ServerKBName (the trunk when not given), with the
+		/// knowledge base's guid, the version's name and id and the server's time (ServerNowDate), from which the
+		/// client's later updates start.
+		/// </summary>
+		public FileTransfer CheckOut(SimpleTransfer request)
+		{
+			try
+			{
+				GXserverData data = GetData<GXserverData>(request);
+				DateTime now = DateTime.UtcNow;
+				string path = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".xpz");
+				if (!BLServices.KnowledgeManager.Export(data.Model, path, ExportOptions.Default))
+					throw MessageManager.GXserverException(ErrorCode.CheckoutFailed);
+				StatisticsManager.RegisterCheckout(data.KBAlias, data.Model, data.ClientUser, data.ClientInstance, now);
+
+				FileTransfer response = SendFile(path);
+				response.Properties.Add(new GuidProp(TransferProp.SERVER_KB_GUID, data.Model.KB.Guid));
+				response.Properties.Add(new StringProp(TransferProp.SERVER_VERSION_NAME, data.Model.KBVersion.Name));
+				response.Properties.Add(new IntProp(TransferProp.SERVER_VERSION_ID, data.Model.KBVersion.Id));
+				response.Properties.Add(new DateTimeProp(TransferProp.SERVER_NOW_DATE, now));
+				return response;
+			}
+			catch (Exception e)
+			{
+				throw FaultManager.Throw(e);
+			}
+		}
+
+		/// <summary>
+		/// Hosts the client's knowledge base under the name ServerKBName: creates it where the server keeps its
+		/// knowledge bases (KBDefaults), imports the client's export file into its trunk as the first revision and
+		/// adds it to the catalogue. A name already catalogued is refused.
+		/// </summary>
+		public SimpleTransfer PublishKB(FileTransfer request)
+		{
+			try
+			{
+				CheckBLStarted();
+				string kbName = GetString(request, TransferProp.SERVER_KB_NAME);
+				if (string.IsNullOrEmpty(kbName) || KBCatalogService.ContainsName(kbName))
+					throw MessageManager.GXserverException(ErrorCode.KBHosted, kbName);
+				string user = GetString(request, TransferProp.CLIENT_USER);
+				// The client's export package (.xpz), kept under the extension the import reads packages by.
+				string file = SaveFile(request);
+				File.Move(file, file += ".xpz");
+
+				KBConnectionInfo info = new KBConnectionInfo();
+				KBDefaults.SetDefaults(info, kbName);
+				Directory.CreateDirectory(info.Directory);
+				KnowledgeBase kb = KnowledgeBase.Create(info, null, info.Directory, false, DateTime.MinValue);
+				kb.Properties.Name = kbName;
+				kb.Properties.SetPropertyValue("HostedKB", true);
+				kb.Properties.Save();
+				KBManager.Instance.Add(kb);
+
+				IKnowledgeManagerImport import = BLServices.KnowledgeManager.PrepareImport(file, kb.DesignModel, ImportOptions.NoBackup);
+				if (!import.Import())
+					throw MessageManager.GXserverException(ErrorCode.InvalidKB, kbName);
+				KBVersionRevision revision = GXServicesHelper.CreateRevision(kb.DesignModel, import.LastImportDateTime, GetGuid(request, TransferProp.CLIENT_INSTANCE).ToString(),
+					Resources.Messages.CreatingFirstRevision, import.ImportSourceInfo == null ? Guid.Empty : import.ImportSourceInfo.KBGuid, user, import.Items);
+				KBCatalogService.Add(new KBCatalogEntry(kbName, kb.Location, null));
+
+				KBVersion trunk = KBVersion.GetTrunk(kb);
+				SimpleTransfer response = new SimpleTransfer();
+				response.Properties.Add(new GuidProp(TransferProp.SERVER_KB_GUID, kb.Guid));
+				response.Properties.Add(new StringProp(TransferProp.SERVER_VERSION_NAME, trunk.Name));
+				response.Properties.Add(new IntProp(TransferProp.SERVER_VERSION_ID, trunk.Id));
+				response.Properties.Add(new DateTimeProp(TransferProp.SERVER_NOW_DATE, DateTime.UtcNow));
+				if (revision != null)
+					response.Properties.Add(new GuidProp(TransferProp.SERVER_REVISION_GUID, revision.Guid));
+				return response;
+			}
+			catch (Exception e)
+			{
+				throw FaultManager.Throw(e);
+			}
+		}
+
+		/// <summary>
+		/// The server's version (ServerGxVersion), whether it is secure (ServerSecure) and its time (ServerNowDate).
+		/// </summary>
+		public FileTransfer GetServerVersion(SimpleTransfer request)
+		{
+			try
+			{
+				FileTransfer response = NoFile();
+				response.Properties.Add(new StringProp(TransferProp.SERVER_GXVERSION, ServerConfig.FullVersion));
+				response.Properties.Add(new BoolProp(TransferProp.SERVER_AVAILABLE, BLManager.IsBLStarted));
+				response.Properties.Add(new BoolProp(TransferProp.SERVER_SECURE, GXServicesHelper.SecureServer));
+				response.Properties.Add(new DateTimeProp(TransferProp.SERVER_NOW_DATE, DateTime.UtcNow));
+				return response;
+			}
+			catch (Exception e)
+			{
+				throw FaultManager.Throw(e);
+			}
+		}
+
+		/// <summary>
+		/// Whether the commit of the client instance ClientInstance reached the version: its revision's date
+		/// (ServerCommitDate) and guid (ServerRevisionGuid) when it did, no properties when it did not.
+		/// </summary>
+		public SimpleTransfer WasCommitOk(SimpleTransfer request)
+		{
+			try
+			{
+				GXserverData data = GetData<GXserverData>(request);
+				string instance = data.ClientInstance.ToString();
+				SimpleTransfer response = new SimpleTransfer();
+				KBVersionRevision revision = KBVersionRevision.GetAll(data.Model).FirstOrDefault(rev => rev.Name == instance);
+				if (revision != null)
+				{
+					response.Properties.Add(new DateTimeProp(TransferProp.SERVER_COMMIT_DATE, revision.CommitDate.ToUniversalTime()));
+					response.Properties.Add(new GuidProp(TransferProp.SERVER_REVISION_GUID, revision.Guid));
+				}
+				return response;
+			}
+			catch (Exception e)
+			{
+				throw FaultManager.Throw(e);
+			}
+		}
+
+		/// <summary>
+		/// The version's current objects named by the client's file, as an export file.
+		/// </summary>
+		public FileTransfer GetCurrentVersionObject(FileTransfer request)
+		{
+			try
+			{
+				ServerUpdateData data = GetUpdateData(request);
+				return SendFile(BLServices.GXserver.GetPartialUpdateFile(data, SaveFile(request)));
+			}
+			catch (Exception e)
+			{
+				throw FaultManager.Throw(e);
+			}
+		}
+
+		private const int RevisionsPageSize = 50;
+
+		/// <summary>
+		/// A page (ServerRevisionsPage, from 1) of the version's revisions that match the query ServerRevisionsQuery
+		/// (the revision search syntax: user:, comment:, object:, operation:, after:, #id ...), as a revisions file.
+		/// </summary>
+		public FileTransfer GetRevisions(SimpleTransfer request)
+		{
+			try
+			{
+				GXserverData data = GetData<GXserverData>(request);
+				IntProp page = request.GetProperty(TransferProp.SERVER_REVISIONS_PAGE) as IntProp;
+				return SendRevisions(KBVersionRevision.GetBySearchPattern(data.Model, GetString(request, TransferProp.SERVER_REVISIONS_QUERY), RevisionsPageSize, page == null ? 1 : page.Value));
+			}
+			catch (Exception e)
+			{
+				throw FaultManager.Throw(e);
+			}
+		}
+
+		/// <summary>
+		/// The changes of the revisions ServerRevisionsGuid (one property each) as the business layer exports them:
+		/// a zip of the objects before the first and after the last; with ObjectRevisionChanges only that object's.
+		/// </summary>
+		public FileTransfer GetRevisionChanges(SimpleTransfer request)
+		{
+			try
+			{
+				GXserverData data = GetData<GXserverData>(request);
+				HashSet<Guid> guids = new HashSet<Guid>(request.Properties.Where(prop => prop.Name == TransferProp.SERVER_REVISIONS_GUID).OfType<GuidProp>().Select(prop => prop.Value));
+				List<KBVersionRevision> all = KBVersionRevision.GetAll(data.Model).OrderBy(rev => rev.CommitDate).ToList();
+				List<KBVersionRevision> revisions = all.Where(rev => guids.Contains(rev.Guid)).ToList();
+				if (revisions.Count == 0)
+					throw MessageManager.GXserverException(ErrorCode.RevisionNotFound, string.Join(",", guids), data.Model.KBVersion.Name, data.KBAlias);
+				KBVersionRevision previous = all.TakeWhile(rev => rev != revisions[0]).LastOrDefault();
+				DateTime previousTimestamp = previous == null ? DateTime.MinValue : previous.CommitDate;
+				return SendFile(BLServices.GXserver.GetRevisionChanges(revisions, previousTimestamp, GetGuid(request, TransferProp.OBJECT_REVISION_CHANGES), false,
+					GetBool(request, TransferProp.EXPORT_REFERNCES_AND_DEPENDENCIES)));
+			}
+			catch (Exception e)
+			{
+				throw FaultManager.Throw(e);
+			}
+		}
+
+		/// <summary>
+		/// A page (ServerRevisionsPage) of the revisions of the version that hold the object the client's file
+		/// names, as a revisions file.
+		/// </summary>
+		public FileTransfer GetObjectRevisions(FileTransfer request)
+		{
+			try
+			{
+				GXserverData data = GetData<GXserverData>(request);
+				IntProp page = request.GetProperty(TransferProp.SERVER_REVISIONS_PAGE) as IntProp;
+				KBObject obj = BLServices.KnowledgeManager.GetPartialUpdateObjects(data.Model, SaveFile(request)).FirstOrDefault();
+				if (obj == null)
+					return SendRevisions(Enumerable.Empty<KBVersionRevision>());
+				return SendRevisions(KBVersionRevision.GetObjectRevisions(data.Model, obj.Key, RevisionsPageSize, page == null ? 1 : page.Value, null));
+			}
+			catch (Exception e)
+			{
+				throw FaultManager.Throw(e);
+			}
+		}
+
+		/// <summary>
+		/// Revisions as an XML file: a Revision element per revision (Guid, Id, Operation, User, Date, Comment) with
+		/// an Action element per object it touched (Guid, Key, Name, Type, Operation, User, Date).
+		/// </summary>
+		private static FileTransfer SendRevisions(IEnumerable<KBVersionRevision> revisions)
+		{
+			string path = Path.GetTempFileName();
+			using (XmlWriter writer = XmlWriter.Create(path))
+			{
+				writer.WriteStartElement("Revisions");
+				foreach (IKBVersionRevision revision in revisions)
+				{
+					writer.WriteStartElement("Revision");
+					writer.WriteAttributeString("Guid", revision.Guid.ToString());
+					writer.WriteAttributeString("Id", revision.RevisionId.ToString());
+					writer.WriteAttributeString("Operation", revision.Operation.ToString());
+					writer.WriteAttributeString("User", revision.UserName ?? string.Empty);
+					writer.WriteAttributeString("Date", XmlConvert.ToString(revision.CommitDate, XmlDateTimeSerializationMode.Utc));
+					writer.WriteAttributeString("Comment", revision.Comment ?? string.Empty);
+					foreach (IRevisionAction action in revision.Actions ?? Enumerable.Empty<IRevisionAction>())
+					{
+						writer.WriteStartElement("Action");
+						writer.WriteAttributeString("Guid", action.Guid.ToString());
+						writer.WriteAttributeString("Key", action.Key.ToString());
+						writer.WriteAttributeString("Name", action.Name ?? string.Empty);
+						writer.WriteAttributeString("Type", action.Type ?? string.Empty);
+						writer.WriteAttributeString("Operation", action.Operation.ToString());
+						writer.WriteAttributeString("User", action.UserName ?? string.Empty);
+						writer.WriteAttributeString("Date", XmlConvert.ToString(action.Timestamp, XmlDateTimeSerializationMode.Utc));
+						writer.WriteEndElement();
+					}
+					writer.WriteEndElement();
+				}
+				writer.WriteEndElement();
+			}
+			return SendFile(path);
+		}
 	}
 }

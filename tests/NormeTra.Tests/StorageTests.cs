@@ -50,6 +50,11 @@ namespace NormeTra.Tests
 			get { return Path.GetDirectoryName(typeof(ServerStorage).Assembly.Location); }
 		}
 
+		public int Port
+		{
+			get { return m_Server.Port; }
+		}
+
 		public string Master
 		{
 			get { return string.Format("Data Source=127.0.0.1,{0};User Id=sqlserver;Password=sqlserver", m_Server.Port); }
@@ -87,7 +92,16 @@ namespace NormeTra.Tests
 		}
 	}
 
-	public class StorageTests : IClassFixture<ServerStorage>
+	/// <summary>
+	/// The tests on the storage share one (its database has one name).
+	/// </summary>
+	[CollectionDefinition("Server storage")]
+	public class ServerStorageCollection : ICollectionFixture<ServerStorage>
+	{
+	}
+
+	[Collection("Server storage")]
+	public class StorageTests
 	{
 		private readonly ServerStorage m_Storage;
 

@@ -24,6 +24,9 @@ namespace NormeTra.Tests
 				string packages = Path.Combine(Path.GetTempPath(), "normetra_tests_packages");
 				Directory.CreateDirectory(packages);
 				File.Copy(typeof(GXserverService).Assembly.Location, Path.Combine(packages, "Jalnora.Packages.NormeTra.dll"), true);
+				// The knowledge manager (export, import), with which the server exchanges objects with its clients.
+				foreach (string library in new[] { "Jalnora.Packages.KnowledgeManager.dll", "GotDotNet.XPathReader.dll" })
+					File.Copy(Path.Combine(ServerStorage.Folder, library), Path.Combine(packages, library), true);
 				Connector.CustomStartBL(ServerStorage.Folder, packages, false);
 			}
 		}

@@ -153,7 +153,7 @@ namespace Jalnora.Packages.NormeTra.Services
 								// The revision id is also used in the statistics text, e.g.
 								// "<12>-fix totals", so the revision must exist before
 								// RegisterCommit runs.
-								data.Revision = GXServicesHelper.CreateRevision(mgr.Model, mgr.LastImportDateTime, data.ClientInstance.ToString(), data.Comments, mgr.ImportSourceInfo.KBGuid, data.ClientUser, mgr.Items);
+								data.Revision = GXServicesHelper.CreateRevision(mgr.Model, mgr.LastImportDateTime, data.ClientInstance.ToString(), data.Comments, mgr.ImportSourceInfo == null ? Guid.Empty : mgr.ImportSourceInfo.KBGuid, data.ClientUser, mgr.Items);
 								StatisticsManager.RegisterCommit(data.KBAlias, data.Model, data.ClientUser, data.ClientInstance,
 										"<" + data.Revision.RevisionId + ">" + "-" + data.Comments);
 							}

@@ -273,9 +273,12 @@ namespace NormeTra.Common
 					throw new ArgumentNullException("location");
 				}
                 string key = GetKey(location);
-				// An entry that has been closed is reopened and replaced, not returned.
+				// An entry that has been closed is reopened and replaced, not returned. The KB store keeps the
+				// current KB per thread, and the services answer on threads of their own: the cached base is
+				// made the calling thread's.
 				if (m_kbs.ContainsKey(key) && m_kbs[key].IsOpen)
 				{
+					Jalnora.Udm.Layers.Data.SQL.GxConnectionProvider.SetCurrentConnection(m_kbs[key].ConnectionInfo.Location);
 					return m_kbs[key];
 				}
 				bool ret = false;

@@ -573,10 +573,14 @@ namespace Jalnora.Udm.Framework.SQL
 				kbName = kbName.Substring(0, kbName.Length - 1);
 			}
 
-			//The DB name cannot contain "\" so only the kb name itself is used to compose the DB name:
+			//The DB name cannot contain "\" (nor "/", the separator of paths on Linux) so only the kb name itself is used to compose the DB name:
 			if (kbName.IndexOf("\\") > 0)
 			{
 				kbName = kbName.Substring(kbName.LastIndexOf("\\") + 1);
+			}
+			if (kbName.IndexOf("/") >= 0)
+			{
+				kbName = kbName.Substring(kbName.LastIndexOf("/") + 1);
 			}
 
 			return String.Format("GX_KB_{0}", kbName);
