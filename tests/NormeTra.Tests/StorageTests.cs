@@ -129,5 +129,28 @@ namespace NormeTra.Tests
 				Assert.True(KBCatalogService.ContainsLocation("/tmp/demo"));
 			});
 		}
+
+		/// <summary>
+		/// The migration of the catalogued knowledge bases starts the business layer behind the licence check, which
+		/// refuses: it stops with the licence's error.
+		/// </summary>
+		[Fact]
+		public void TheMigrationStopsAtTheLicence()
+		{
+			string catalog = Path.GetFullPath(Path.Combine(ServerStorage.Folder, "../../KBCatalog.xml"));
+			File.WriteAllText(catalog, "<knowledgebases><knowledgebase><name>Sales</name><location>/tmp/part42_sales</location></knowledgebase></knowledgebases>");
+			try
+			{
+				string output;
+				ToolsTests.Run("valsavia.exe", "", out output);
+
+				Assert.Contains("Starting BL...", output);
+				Assert.Contains("Error:The protection library is not available", output);
+			}
+			finally
+			{
+				File.Delete(catalog);
+			}
+		}
 	}
 }

@@ -110,9 +110,15 @@ namespace Jalnora.Core
 			get { return License.IsAuthorized; }
 		}
 
+		/// <summary>
+		/// The server's start for callers that go on with the business layer (StorageMigrator): a start that fails,
+		/// the licence's refusal included, throws its error.
+		/// </summary>
 		public static void StartBL(string installDirectory, string packagesDirectory, bool interactive, IPackageChooser chooser)
 		{
 			CustomStartBL(installDirectory, packagesDirectory, interactive, chooser);
+			if (StartError != null)
+				throw new Jalnora.Common.Diagnostics.GxException(StartError);
 		}
 
 		/// <summary>
