@@ -94,12 +94,18 @@ namespace EldeRen.Server.Services
 		}
 
 		/// <summary>
-		/// The client's file, kept in a temporary file for the business layer.
+		/// The client's file, kept in a temporary file for the business layer; an export package (a zip) under the
+		/// extension the import reads packages by (.xpz).
 		/// </summary>
 		private static string SaveFile(FileTransfer request)
 		{
 			string path = Path.GetTempFileName();
 			ServiceHelper.WriteStream(request.FileByteStream, path);
+			byte[] header = new byte[2];
+			using (FileStream file = File.OpenRead(path))
+				file.Read(header, 0, 2);
+			if (header[0] == 'P' && header[1] == 'K')
+				File.Move(path, path += ".xpz");
 			return path;
 		}
 
@@ -470,9 +476,7 @@ namespace EldeRen.Server.Services
 				if (string.IsNullOrEmpty(kbName) || KBCatalogService.ContainsName(kbName))
 					throw MessageManager.GXserverException(ErrorCode.KBHosted, kbName);
 				string user = GetString(request, TransferProp.CLIENT_USER);
-				// The client's export package (.xpz), kept under the extension the import reads packages by.
 				string file = SaveFile(request);
-				File.Move(file, file += ".xpz");
 
 				KBConnectionInfo info = new KBConnectionInfo();
 				KBDefaults.SetDefaults(info, kbName);
