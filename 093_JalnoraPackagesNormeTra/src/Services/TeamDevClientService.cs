@@ -262,6 +262,20 @@ namespace Jalnora.Packages.NormeTra.Services
 			return revisions;
 		}
 
+		/// <summary>
+		/// The changes of the version's revisions (the objects before and after them), to be merged into the
+		/// model, or reverted.
+		/// </summary>
+		public ITeamDevClientBringChanges GetRevisionChanges(TeamDevelopmentData data, IKBVersion version, List<IKBVersionRevision> revision, bool revertOperation)
+		{
+			SimpleTransfer request = Request<SimpleTransfer>(data, data.KnowledgeBase, version.Name);
+			foreach (IKBVersionRevision item in revision)
+				request.Properties.Add(new GuidProp(TransferProp.SERVER_REVISIONS_GUID, item.Guid));
+			string folder = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString());
+			Zipper.ExtractZip(Save(Call(data.Url, service => service.GetRevisionChanges(request))), folder);
+			return new TeamDevClientBringChanges(data.Model, version, revision, revertOperation, folder);
+		}
+
 		public void GetCommitFile(GetCommitFileData data)
 		{
 			SimpleTransfer request = Request<SimpleTransfer>(data, data.KnowledgeBase, data.VersionName);
@@ -480,7 +494,6 @@ namespace Jalnora.Packages.NormeTra.Services
 		public bool CheckConectivitySecure(TeamDevelopmentData data) { throw NotSupported(); }
 		public List<IKBVersionRevision> GetObjectRevisions(ServerObjectData data, int remoteVersionId, string remoteVersionName, int pageNumber) { throw NotSupported(); }
 		public bool RemoveBringChangesMark(TeamDevelopmentData data, IEnumerable<Guid> revisionsGuid) { throw NotSupported(); }
-		public ITeamDevClientBringChanges GetRevisionChanges(TeamDevelopmentData data, IKBVersion version, List<IKBVersionRevision> revision, bool revertOperation) { throw NotSupported(); }
 		public ITeamDevClientBringChanges GetRevisionChanges(TeamDevelopmentData data, IKBVersion version, List<IKBVersionRevision> revision, DateTime? sinceDate) { throw NotSupported(); }
 		public ITeamDevClientBringChanges GetRevisionChanges(TeamDevelopmentData data, IKBVersion version, List<IKBVersionRevision> revision, int revisionId) { throw NotSupported(); }
 		public ITeamDevClientBringChanges GetObjecRevisionChanges(TeamDevelopmentData data, IKBVersion version, List<IKBVersionRevision> revision, Guid objectGuid) { throw NotSupported(); }
