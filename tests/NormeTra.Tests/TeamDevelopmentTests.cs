@@ -40,11 +40,11 @@ namespace NormeTra.Tests
 		/// The tasks' folder as a user has it: the KB tasks (163) with their packages and definitions, the team tasks
 		/// (169) beside them and the team package (093) in Packages/.
 		/// </summary>
-		private static string TasksFolder()
+		private static string TasksFolder(string parent)
 		{
 			string configuration = Path.GetFileName(Path.GetDirectoryName(ServerStorage.Folder));
 			string root = Path.GetFullPath(Path.Combine(ServerStorage.Folder, "../../../../.."));
-			string folder = Path.Combine(Path.GetTempPath(), "part42_team_tasks");
+			string folder = Path.Combine(parent, "tasks");
 			foreach (string part in new[] { "163_ElderenMsBuildTasks", "169_NormeTraMsBuildTasks" })
 			{
 				string source = Path.Combine(root, part, "bin", configuration, "net48");
@@ -88,7 +88,7 @@ namespace NormeTra.Tests
 		public void TheTeamTasksPublishAKnowledgeBaseCreateASecondFromTheServerCommitFromOneAndUpdateTheOther()
 		{
 			BusinessLayer.Start();
-			string name = "part42_" + Guid.NewGuid().ToString("N").Substring(0, 6);
+			string name = "teamdev_" + Guid.NewGuid().ToString("N").Substring(0, 6);
 			string folder = Path.Combine(Path.GetTempPath(), name);
 			Directory.CreateDirectory(folder);
 			KBDefaults.ServerInstance = "127.0.0.1," + m_Storage.Port;
@@ -131,7 +131,7 @@ namespace NormeTra.Tests
   </Target>
 </Project>");
 				string output = Xbuild(Path.Combine(folder, "team.msbuild"), string.Format("/p:TasksDir={0} /p:KBPath={1} /p:Server={2} /p:Port={3} /p:Name={4}",
-					TasksFolder(), folder, server, m_Storage.Port, name));
+					TasksFolder(folder), folder, server, m_Storage.Port, name));
 
 				Assert.Contains("Knowledge base '" + name + "' published to " + server, output);
 				Assert.Contains("Knowledge base '" + name + "' created from " + server, output);
