@@ -112,7 +112,7 @@ namespace CaldaTro.WebIdeProxy
 
         /// <summary>
         /// The names of the KB versions whose design model holds this version of the object as its current one
-        /// (a version with no name, as the trunk of a KB made here, is not listed).
+        /// (a version with no name is not listed).
         /// </summary>
         public string CurrentIn
         {

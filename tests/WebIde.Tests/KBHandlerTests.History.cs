@@ -9,8 +9,8 @@ namespace WebIde.Tests
 	public partial class KBHandlerTests
 	{
 		/// <summary>
-		/// The history grid of an object saved twice: its two versions; a version frozen from the trunk then holds
-		/// the latest as its current one.
+		/// The history grid of an object saved twice: its two versions; the trunk (named as its KB) and a version
+		/// frozen from it then hold the latest as their current one.
 		/// </summary>
 		[Fact]
 		public void TheHistoryGridListsTheVersionsOfAnObject()
@@ -23,7 +23,7 @@ namespace WebIde.Tests
 				XNamespace ns = "NormeTra_Manager";
 				var history = XElement.Parse(kb.Site.Post("ahistorygridloader.aspx", key, "start=0&limit=10"));
 				Assert.Equal("2", (string)history.Element(ns + "Total"));
-				Assert.Equal(new[] { "CustomerId:1:", "CustomerId:2:History1" }, history.Descendants(ns + "Item").Select(row => (string)row.Element(ns + "Nam") + ":" + (string)row.Element(ns + "Rev") + ":" + (string)row.Element(ns + "Crr")));
+				Assert.Equal(new[] { "CustomerId:1:", "CustomerId:2:" + Path.GetFileName(kb.Location) + ", History1" }, history.Descendants(ns + "Item").Select(row => (string)row.Element(ns + "Nam") + ":" + (string)row.Element(ns + "Rev") + ":" + (string)row.Element(ns + "Crr")));
 			}
 			finally
 			{
