@@ -53,11 +53,6 @@ namespace EldeRen.Server.Services
 				throw new GxException(BLManager.BLError);
 		}
 
-		private static FileTransfer NotValid()
-		{
-			throw FaultManager.Throw(MessageManager.GXserverException(ErrorCode.NotValidRequest));
-		}
-
 		private static FileTransfer NoFile()
 		{
 			return new FileTransfer() { FileByteStream = new MemoryStream() };
