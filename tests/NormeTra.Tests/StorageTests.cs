@@ -50,6 +50,11 @@ namespace NormeTra.Tests
 			get { return Path.GetDirectoryName(typeof(ServerStorage).Assembly.Location); }
 		}
 
+		public int Port
+		{
+			get { return m_Server.Port; }
+		}
+
 		public string Master
 		{
 			get { return string.Format("Data Source=127.0.0.1,{0};User Id=sqlserver;Password=sqlserver", m_Server.Port); }
@@ -87,7 +92,16 @@ namespace NormeTra.Tests
 		}
 	}
 
-	public class StorageTests : IClassFixture<ServerStorage>
+	/// <summary>
+	/// The tests on the storage share one (its database has one name).
+	/// </summary>
+	[CollectionDefinition("Server storage")]
+	public class ServerStorageCollection : ICollectionFixture<ServerStorage>
+	{
+	}
+
+	[Collection("Server storage")]
+	public class StorageTests
 	{
 		private readonly ServerStorage m_Storage;
 
@@ -114,6 +128,29 @@ namespace NormeTra.Tests
 				Assert.False(KBCatalogService.ContainsName("Other"));
 				Assert.True(KBCatalogService.ContainsLocation("/tmp/demo"));
 			});
+		}
+
+		/// <summary>
+		/// The migration of the catalogued knowledge bases starts the business layer behind the licence check, which
+		/// refuses: it stops with the licence's error.
+		/// </summary>
+		[Fact]
+		public void TheMigrationStopsAtTheLicence()
+		{
+			string catalog = Path.GetFullPath(Path.Combine(ServerStorage.Folder, "../../KBCatalog.xml"));
+			File.WriteAllText(catalog, "<knowledgebases><knowledgebase><name>Sales</name><location>/tmp/part42_sales</location></knowledgebase></knowledgebases>");
+			try
+			{
+				string output;
+				ToolsTests.Run("valsavia.exe", "", out output);
+
+				Assert.Contains("Starting BL...", output);
+				Assert.Contains("Error:The protection library is not available", output);
+			}
+			finally
+			{
+				File.Delete(catalog);
+			}
 		}
 	}
 }
