@@ -108,23 +108,28 @@ namespace GAM.API
 		                           IFieldSetter stmt ,
 		                           Object[] parms )
 		{
-			int sIdx = 0;
-			// The values of the filters that the statement leaves out are not bound.
-			for ( int i = 0 ; i < parms.Length ; i++ )
+			short sIdx = 0;
+			// parms[0..3] flag the filters that the statement leaves out (1), parms[4..7] are the
+			// values: only the used ones are bound, in order.
+			if ( (short)parms[0] == 0 )
 			{
 				sIdx = (short)(sIdx+1);
-				if ( parms[i] is string )
-				{
-					stmt.SetParameter(sIdx, (string)parms[i]);
-				}
-				else if ( parms[i] is int )
-				{
-					stmt.SetParameter(sIdx, (int)parms[i]);
-				}
-				else
-				{
-					stmt.SetParameter(sIdx, Convert.ToInt64(parms[i]));
-				}
+				stmt.SetParameter(sIdx, (int)parms[4]);
+			}
+			if ( (short)parms[1] == 0 )
+			{
+				sIdx = (short)(sIdx+1);
+				stmt.SetParameter(sIdx, (long)parms[5]);
+			}
+			if ( (short)parms[2] == 0 )
+			{
+				sIdx = (short)(sIdx+1);
+				stmt.SetParameter(sIdx, (long)parms[6]);
+			}
+			if ( (short)parms[3] == 0 )
+			{
+				sIdx = (short)(sIdx+1);
+				stmt.SetParameter(sIdx, (string)parms[7]);
 			}
 		}
 	}

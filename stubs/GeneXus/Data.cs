@@ -369,6 +369,14 @@ namespace GeneXus.Data.NTier
 			if (parms == null) return;
 			var setter = (FieldSetter)stmt;
 			Object[] defs = setter.Definitions;
+			if (setter.Used != null)
+			{
+				// A dynamic statement's flags come first: bind the values of the used parameters.
+				var values = new List<Object>();
+				for (int k = 0; k < setter.Used.Length && setter.Used.Length + k < parms.Length; k++)
+					if (setter.Used[k] == 0) values.Add(parms[setter.Used.Length + k]);
+				parms = values.ToArray();
+			}
 			int p = 0;
 			for (int i = 1; p < parms.Length; i++)
 			{
@@ -447,24 +455,27 @@ namespace GeneXus.Data.NTier
 			var store = context.GetDataStore(DataStoreName).Db;
 			string sql = c.Def.Sql;
 			Object[] paramDefs = c.Def.Parameters;
+			short[] usedFlags = null;
 			if (dynConstraints[cursor] != null)
 			{
 				var b = helper as DataStoreHelperBase;
 				Object[] dyn = b.getDynamicStatement(cursor, context, (Object[])dynConstraints[cursor][0]);
 				sql = (string)dyn[0];
-				// The second element tells which of the cursor's parameters the text uses.
+				// The second element tells which of the cursor's parameters the text uses (0 used,
+				// 1 left out); the helper's setParameters reads these flags first, then the values,
+				// and binds only the used ones, in order.
 				if (dyn.Length > 1 && dyn[1] is short[] used)
 				{
 					var kept = new List<Object>();
-					var keptValues = new List<Object>();
 					for (int k = 0; k < used.Length; k++)
 						if (used[k] == 0 && paramDefs != null && k < paramDefs.Length)
-						{
 							kept.Add(paramDefs[k]);
-							if (parms != null && k < parms.Length) keptValues.Add(parms[k]);
-						}
 					paramDefs = kept.ToArray();
-					parms = keptValues.ToArray();
+					var flagged = new List<Object>();
+					foreach (short u in used) flagged.Add(u);
+					if (parms != null) flagged.AddRange(parms);
+					parms = flagged.ToArray();
+					usedFlags = used;
 				}
 			}
 			var names = new List<string>();
@@ -472,7 +483,7 @@ namespace GeneXus.Data.NTier
 				foreach (var p in paramDefs) names.Add(ParDef.NameOf(p));
 			List<int> order;
 			string mysql = SqlDialect.ToMySql(sql, names, out order);
-			var setter = new FieldSetter { Definitions = paramDefs };
+			var setter = new FieldSetter { Definitions = paramDefs, Used = usedFlags };
 			if (parms != null && parms.Length > 0) helper.setParameters(cursor, setter, parms);
 			using (var cmd = new MySqlCommand(mysql, store.DbConnection))
 			{
@@ -504,6 +515,9 @@ namespace GeneXus.Data.NTier
 
 		/// <summary>The parameter definitions of the cursor being bound.</summary>
 		public Object[] Definitions { get; set; }
+
+		/// <summary>A dynamic statement's flags (0 used, 1 left out) that come before the values.</summary>
+		public short[] Used { get; set; }
 
 		public object Get(int i) { object v; return values.TryGetValue(i, out v) ? v : DBNull.Value; }
 

@@ -117,6 +117,16 @@ namespace GAM.Tests
 	
 
 		[Fact]
+		public void GetAllRolesListsTheRepositorysRoles()
+		{
+			ImportAndConnect();
+			// GAMInterop reads its settings from gam.client.exe.config beside the program.
+			File.Copy(GeneXus.Configuration.Config.ConfigFileName, Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "gam.client.exe.config"), true);
+			var roles = Jalnora.Common.GAMInterop.GAMRoleInterop.GetAllRoles();
+			Assert.Equal(new[] { "Editors", "Readers" }, roles.ConvertAll(r => r.RoleName.Trim()).ToArray());
+		}
+
+		[Fact]
 		public void AUserAddedThroughTheUserApiLogsIn()
 		{
 			ImportAndConnect();
