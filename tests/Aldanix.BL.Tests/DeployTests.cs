@@ -112,7 +112,8 @@ namespace Aldanix.BL.Tests
 		/// database (MariaDB on this machine) and runs the platform's programs: the engine's tables are made in the new
 		/// database, its static data loaded and the process imported, and the batch deploy answers 0; a second deploy
 		/// finds the tables at the platform's version and deploys the process's next version. The workflow engine's
-		/// API then finds the process by its name and starts an instance of it.
+		/// API then finds the process by its name and starts an instance of it: its first task is in the worklist, and
+		/// the instance ends when that task is completed (the start and end events are passed through).
 		/// </summary>
 		[Fact]
 		public void AProcessExportedToADeployPackageIsDeployedByBPDeployerInBatchMode()
@@ -178,6 +179,14 @@ namespace Aldanix.BL.Tests
 					PelnoDor.API.ProcessInstance instance = server.GetProcessDefinitionByName("Purchase").CreateInstance();
 					instance.Start();
 					Assert.Equal("R", instance.State);
+					// The start event is passed through: the worklist holds the first task; completing it passes the
+					// end event and ends the instance.
+					PelnoDor.API.Workitem approve = server.ConnectedUser.GetWorklist(null).Single();
+					Assert.Equal("Approve", approve.Activity.Name);
+					approve.Complete();
+					instance.Refresh();
+					Assert.Equal("C", instance.State);
+					Assert.Empty(server.ConnectedUser.GetWorklist(null));
 				}
 				finally
 				{

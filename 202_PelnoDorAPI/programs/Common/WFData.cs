@@ -671,9 +671,18 @@ namespace PelnoDor.Programs.Common
 
 		/// <summary>
 		/// Opens a work item of an activity of an instance; it is offered to the activity's first role (every user
-		/// of that role sees it in the worklist) until someone is assigned.
+		/// of that role sees it in the worklist) until someone is assigned. An event (activitycls E: the start and
+		/// end events …) is no user's work: its work item is completed at once and the engine follows its routes.
 		/// </summary>
 		public static long CreateWorkitem(IGxContext context, long processInstanceId, int processDefinitionId, short taskId, long previousWorkitemId)
+		{
+			long id = OpenWorkitem(context, processInstanceId, processDefinitionId, taskId, previousWorkitemId);
+			if (Str(Scalar(context, "SELECT activitycls FROM wftask WHERE prcdefid = @p0 AND taskid = @p1", processDefinitionId, taskId)) == "E")
+				Complete(context, id, StateCompleted);
+			return id;
+		}
+
+		static long OpenWorkitem(IGxContext context, long processInstanceId, int processDefinitionId, short taskId, long previousWorkitemId)
 		{
 			int roleId = Int(Scalar(context, "SELECT MIN(roleid) FROM wftaskrole WHERE prcdefid = @p0 AND taskid = @p1", processDefinitionId, taskId));
 			short index = (short)(Short(Scalar(context, "SELECT COUNT(*) FROM wfworkitem WHERE prcinstid = @p0 AND taskid = @p1", processInstanceId, taskId)) + 1);
