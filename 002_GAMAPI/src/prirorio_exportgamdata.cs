@@ -23,6 +23,11 @@ namespace GAM.API
    {
       public static int Main( string[] args )
       {
+         bool flag;
+         if ( args.Length >= 6 && bool.TryParse( args[3], out flag) )
+         {
+            return ExportPackage( args);
+         }
          try
          {
             List<string> argsList = new List<string>();
@@ -49,6 +54,51 @@ namespace GAM.API
             GXUtil.SaveToEventLog("GeneXus X Evolution 3 U15 - Tr", e);
             Console.WriteLine( e.ToString() );
             return 1 ;
+         }
+      }
+
+      /// <summary>
+      /// The packager's form (037's PackageServices, from the GAM platform's folder with the model's
+      /// client.exe.config and connection.gam in the working folder): the administrator's user and
+      /// password, the target folder, whether users and all roles go, the repository id, the chosen
+      /// applications' GUIDs (comma separated, none for all) and the chosen roles (JSON). Once
+      /// connected as the administrator it exports the repository (the one application chosen, or
+      /// all) and says ">>> Success"; a failure is a ">>> Error" line.
+      /// </summary>
+      static int ExportPackage( string[] args )
+      {
+         var context = new GxContext( ) ;
+         try
+         {
+            string[] a = GamPlatform.Connect( context, args);
+            SdtCacheRepository repository;
+            SdtErrorSDT error = GamPlatform.ConnectAsAdministrator( context, a[0], a[1], out repository);
+            if ( error.gxTpr_Code != 0 )
+            {
+               Console.WriteLine( ">>> Error: " + error.gxTpr_Message + " (GAM" + error.gxTpr_Code + ")");
+               return 1 ;
+            }
+            string[] apps = ( a.Length > 6 && !a[6].StartsWith("[") ) ? a[6].Split(new char[] {','}, StringSplitOptions.RemoveEmptyEntries) : new string[0];
+            string appName = "";
+            if ( apps.Length == 1 )
+            {
+               foreach ( object[] row in GamPlatform.Rows( context, "SELECT appname FROM application WHERE repid = @p0 AND appguid = @p1", int.Parse( a[5]), apps[0]) )
+               {
+                  appName = Convert.ToString( row[0]).Trim();
+               }
+            }
+            new prirorio_exportgamdata( context).execute( a[2], int.Parse( a[5]), appName);
+            Console.WriteLine( ">>> Success");
+            return 0 ;
+         }
+         catch ( Exception e )
+         {
+            Console.WriteLine( ">>> Error: " + e.Message);
+            return 1 ;
+         }
+         finally
+         {
+            context.CloseConnections();
          }
       }
 
