@@ -91,8 +91,9 @@ namespace Jalnora.Gam.Interop
 
             // The resource root depends on the host process. When the entry assembly's full name
             // contains "GamDeployTool", the path is relative, so it resolves against the current
-            // directory at the moment files are opened, not against the startup path.
-            if (Assembly.GetEntryAssembly().GetName().FullName.Contains("GamDeployTool"))
+            // directory at the moment files are opened, not against the startup path; a host without
+            // an entry assembly (a test runner) takes the library folder.
+            if (Assembly.GetEntryAssembly()?.GetName().FullName.Contains("GamDeployTool") == true)
             {
                 // resources are retrieved from current directory - available when calling from .msi installation - provides backward compatibility for Jalnora.Gam.GamDeployTool
                 PLATFORMS_DIR = "Resources\\Platforms"; // this path is external to the assembly

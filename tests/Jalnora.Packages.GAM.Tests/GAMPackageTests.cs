@@ -1,11 +1,18 @@
 using System;
 using System.IO;
 using System.Linq;
+using CaldaTro.Common;
+using CaldaTro.Common.Entities;
 using CaldaTro.Common.Objects;
 using CaldaTro.Common.Parts;
 using Jalnora.Architecture.BL.Framework.Services;
 using Jalnora.Architecture.Common.Objects;
 using Jalnora.Architecture.Common.Services;
+using Jalnora.Architecture.Common.Templates.Definition;
+using Jalnora.Gam.Common;
+using Jalnora.Gam.Helpers;
+using Jalnora.Gam.Interop;
+using Jalnora.Gam.Packager.BL.Services;
 using Jalnora.KBStore.Tests;
 using Jalnora.Layers.Framework;
 using Jalnora.Udm.Layers.Common;
@@ -104,6 +111,21 @@ namespace Jalnora.Packages.GAM.Tests
 			}
 		}
 
+		/// <summary>The GAM database emptied and made anew from the shipped schema.</summary>
+		static void ResetGamDatabase()
+		{
+			var drop = new System.Text.StringBuilder("SET FOREIGN_KEY_CHECKS=0;");
+			using (var connection = new MySql.Data.MySqlClient.MySqlConnection(GamDatabase + ";Pooling=false"))
+			{
+				connection.Open();
+				using (var query = new MySql.Data.MySqlClient.MySqlCommand("SELECT table_name, table_type FROM information_schema.tables WHERE table_schema = 'gam_package_test'", connection))
+				using (var tables = query.ExecuteReader())
+					while (tables.Read())
+						drop.Append(tables.GetString(1) == "VIEW" ? "DROP VIEW `" : "DROP TABLE `").Append(tables.GetString(0)).Append("`;");
+			}
+			RunOnGamDatabase(drop + File.ReadAllText(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "gam-schema.sql")));
+		}
+
 		static object Member(object target, string name)
 		{
 			return target.GetType().GetProperty(name).GetValue(target);
@@ -123,16 +145,7 @@ namespace Jalnora.Packages.GAM.Tests
 				"<add key=\"Connection-Default\" value=\"" + GamDatabase + "\" />" +
 				"<add key=\"Connection-GAM\" value=\"" + GamDatabase + "\" /></appSettings></configuration>");
 			GeneXus.Configuration.Config.ConfigFileName = config;
-			var drop = new System.Text.StringBuilder("SET FOREIGN_KEY_CHECKS=0;");
-			using (var connection = new MySql.Data.MySqlClient.MySqlConnection(GamDatabase + ";Pooling=false"))
-			{
-				connection.Open();
-				using (var query = new MySql.Data.MySqlClient.MySqlCommand("SELECT table_name, table_type FROM information_schema.tables WHERE table_schema = 'gam_package_test'", connection))
-				using (var tables = query.ExecuteReader())
-					while (tables.Read())
-						drop.Append(tables.GetString(1) == "VIEW" ? "DROP VIEW `" : "DROP TABLE `").Append(tables.GetString(0)).Append("`;");
-			}
-			RunOnGamDatabase(drop + File.ReadAllText(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "gam-schema.sql")));
+			ResetGamDatabase();
 
 			Type helperType = GeneralPackageManager.Manager.Packages.First(package => package.GetType().FullName == "Jalnora.Packages.GAM.UI.Package")
 				.GetType().Assembly.GetType("Jalnora.Packages.GAM.Interop.MySQLExecutionHelper", true);
@@ -151,6 +164,65 @@ namespace Jalnora.Packages.GAM.Tests
 			Assert.False((bool)create.Invoke(helper, again));
 			Assert.Null(again[7]);
 			Assert.NotEmpty(((System.Collections.IEnumerable)again[8]).Cast<object>());
+		}
+
+		/// <summary>
+		/// The GAM packager's credentials step (038's ManagerUI) through 037's KBServices, on a KB whose environment's
+		/// data store is the MariaDB GAM database: KBServices runs the GAM platform programs (beside the tests as beside
+		/// the IDE) in the model's bin folder, where the store's set-up left its connection file: the store's version
+		/// and repository (prirorio_getgamversion), the repository's administrator connected with its password, and
+		/// the GAM error for a wrong one (prirorio_connectasadministrator).
+		/// </summary>
+		[Fact]
+		public void ThePackagerConnectsAsTheRepositoryAdministratorOnlyWithItsPassword()
+		{
+			ResetGamDatabase();
+			KBConnectionInfo info = m_Server.NewKB("gampackager");
+			KnowledgeBase kb = KnowledgeBase.Create(info, null, info.Location, false, DateTime.UtcNow);
+			KBServices services = KBServices.Instance;
+			try
+			{
+				new GeneratorCategory(kb.DesignModel, "Default") { IsDefault = true }.Save();
+				new DataStoreCategory(kb.DesignModel, "Default") { IsDefault = true }.Save();
+				ModelTemplate model = new ModelTemplate
+				{
+					Name = "NETModel",
+					RelativePath = "CSharpModel",
+					Properties = new[] { new PropertiesProperty { Name = "ModelType", Value = "MainKBModel" }, new PropertiesProperty { Name = "Generator", Value = "15" } },
+					Environments = new Jalnora.Architecture.Common.Templates.Definition.Environment[0],
+				};
+				kb.AddModel(model, new KbTemplate { Models = new[] { model } });
+				GxDataStore dataStore = kb.DesignModel.Environment.TargetModel.GetAs<GxModel>().DataStore;
+				dataStore.Dbms = 18;
+				foreach (string[] property in new[] { new[] { "CS_SERVER", "127.0.0.1" }, new[] { "DBMS_PORT", "3306" }, new[] { "CS_DBNAME", "gam_package_test" }, new[] { "USER_ID", "gam" }, new[] { "USER_PASSWORD", "gam" } })
+					dataStore.Properties.SetPropertyValue(property[0], property[1]);
+				services.SetKB(kb);
+				services.ReleaseKbInfo();
+
+				// No GAM store yet; then one set up by the platform's program in the model's bin folder (it writes the
+				// team server repository's connection file there). The anonymous user's role is made an application
+				// role, which the repository connection asks for and the set-up leaves out.
+				Assert.Equal(KBServices.UtilityProcResult.Error, services.UpdateKbInfo());
+				KBInfo kbInfo = services.GetKBInfo();
+				Assert.True(new ExecHelper().ExecuteGamNetUtilityProc(Path.Combine(InteropServices.PLATFORMS_DIR, "NetMySql"), kbInfo.ModelBinDir, kbInfo.DBConnections, true,
+					InteropServices.TEMPLATE_CONFIG_FILE_NAME, "prirorio_initializegamdata.exe", ""));
+				RunOnGamDatabase("INSERT INTO approle (repid, approleid) SELECT m.repid, m.usermemroleroleid FROM usermemrole m JOIN repository r ON r.repid = m.repid AND r.repanouserid = m.userid");
+
+				Assert.Equal(KBServices.UtilityProcResult.Success, services.UpdateKbInfo());
+				Assert.Equal("3.0", services.GetKBInfo().GamVersion);
+				Assert.Equal("gxserver", services.GetKBInfo().GamAdminName);
+				Assert.Equal(ExternalProcResult.OperationResult.Success, services.ValidateAdministratorCredentials("gxserver", "gxserver").Result);
+				ExternalProcResult wrong = services.ValidateAdministratorCredentials("gxserver", "wrong");
+				Assert.Equal(ExternalProcResult.OperationResult.Error, wrong.Result);
+				Assert.Equal("33", wrong.Errors.Single().Code);
+			}
+			finally
+			{
+				services.SetKB(null);
+				services.ReleaseKbInfo();
+				kb.Close();
+				m_Server.DropDatabase(info);
+			}
 		}
 	}
 }

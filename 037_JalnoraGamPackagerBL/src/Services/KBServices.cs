@@ -149,8 +149,10 @@ namespace Jalnora.Gam.Packager.BL.Services
                 DbmsType = dataStore.Dbms,
                 DbmsVersion = info.DbmsVersion,
                 ServerHost = dataStore.Properties.GetPropertyValue<string>("CS_SERVER"),
-                ServerPort = dataStore.Properties.GetPropertyValue<string>("CS_PORT"),
+                ServerPort = dataStore.Properties.GetPropertyValue<string>("DBMS_PORT"),
                 DBName = dataStore.Properties.GetPropertyValue<string>("CS_DBNAME"),
+                UserId = dataStore.Properties.GetPropertyValue<string>("USER_ID"),
+                UserPassword = dataStore.Properties.GetPropertyValue<string>("USER_PASSWORD"),
             });
             _KBInfo = info;
 
