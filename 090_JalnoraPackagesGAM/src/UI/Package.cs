@@ -87,6 +87,7 @@ namespace Jalnora.Packages.GAM.UI
 		{
 			base.OnAfterOpenKB(sender, e);
             _KnowledgeBase = e.KnowledgeBase;
+            CheckGamInstalled(_KnowledgeBase);
 		}
 
         internal void AddCommand(CommandKey commandKey, ExecHandler executionHandler, QueryHandler queryHandler)
