@@ -29,11 +29,12 @@ namespace Jalnora.Gam.Helpers
             WARNING_MESSAGE = "WNG";
             INFO_MESSAGE = "INF";
             _LoggerInstance = null;
-            // If "temp" is unset or empty, the root of the system drive is used instead.
+            // If "temp" is unset or empty, the root of the system drive is used instead (where
+            // there is no system folder, as on Mono under Linux, the system's temporary folder).
             string tempDirPath = Environment.GetEnvironmentVariable("temp");
             if (string.IsNullOrEmpty(tempDirPath))
             {
-                tempDirPath = Path.GetPathRoot(Environment.SystemDirectory);
+                tempDirPath = string.IsNullOrEmpty(Environment.SystemDirectory) ? Path.GetTempPath() : Path.GetPathRoot(Environment.SystemDirectory);
             }
             
             Guid id = Guid.NewGuid();

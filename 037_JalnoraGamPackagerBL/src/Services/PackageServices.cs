@@ -286,9 +286,9 @@ namespace Jalnora.Gam.Packager.BL.Services
             // Un directorio temporal (c:\tmp).
             // Otro temporal dentro del anterior que ponemos el GUID del proceso.
             string exportDataPath = Path.GetDirectoryName(_PackageParameters.ExportFilePath);
-            // The temp root comes from the TMP variable. If TMP is unset, Path.Combine receives
-            // null and throws. A fresh GUID subfolder keeps concurrent runs apart.
-            string tempPath = Environment.GetEnvironmentVariable("TMP");
+            // The temp root comes from the TMP variable, else the system's temporary folder (TMP is
+            // not set on Linux). A fresh GUID subfolder keeps concurrent runs apart.
+            string tempPath = Environment.GetEnvironmentVariable("TMP") ?? Path.GetTempPath();
             string tempDataDir = Path.Combine(tempPath, Guid.NewGuid().ToString());
             // The export folder is created when missing so the zip can be written there.
             if (!Directory.Exists(exportDataPath))
