@@ -22,7 +22,8 @@ namespace CaldaTro.Common.Commands
 		Reorganize = 1L << 7,
 		ForceRebuild = 1L << 8,
 		Rebuild = 1L << 9,
-		BuildAll = 1L << 10,
+		// The build the BuildAll and BuildOne tasks ask for: specify and generate (compile only when CompileMains is added).
+		BuildAll = Specify | Generate,
 		BuildCalled = 1L << 11,
 		CheckSpecification = 1L << 12,
 		DetailedNavigation = 1L << 13,

@@ -99,13 +99,23 @@ namespace GenexusWrappers
 {
     public partial class ModelFunctions
     {
+        /// <summary>
+        /// The model's date nDateId (1 its last reorganization, 2 its last table change, 3 its last object change). The
+        /// native engine's record is not on this machine: without NATIVE_ENGINE it is the model's own date 1600/nDateId
+        /// (where ReorganizeCommand saves the reorganization's), MinValue when none was saved.
+        /// </summary>
         public static System.DateTime GetDate(Jalnora.Architecture.Common.Objects.KBModel model, int nDateId)
         {
+#if NATIVE_ENGINE
             // The current KB is set before the native call so the date is read from this model's
             // KB.
             KBContext.SetCurrentKB(model.KB);
             // The date id is cut to a byte, so 256 reads the same date as 0.
             return Module1.DateTime_from_gxdate(Module1.get_objtm(model.Id, 9, 0, (byte)nDateId));
+#else
+            System.DateTime date;
+            return model.LoadVersionIndependentDate(1600, nDateId, out date) ? date : System.DateTime.MinValue;
+#endif
         }
         /// <summary>
         /// Writes the model's record (its name, target path and attribute name length) in the KB at kbLocation,
@@ -153,9 +163,15 @@ namespace GenexusWrappers
         {
             Module1.del_mdl(model, 1);
         }
+        /// <summary>
+        /// Copies the native engine's records of a model to another; without NATIVE_ENGINE (no engine on this
+        /// machine) there are none, and it copies nothing.
+        /// </summary>
         public static void CopyModel(int fromModel, int toModel)
         {
+#if NATIVE_ENGINE
             Module1.CopyModel(fromModel, toModel);
+#endif
         }
     }
 }
