@@ -1,6 +1,7 @@
 // Stand-in for the query specifier (GXplorerBLServices.SpecifierService; its engine is not in this tree). It reads
 // the query set that QueryStructurePart.toPrologStructure writes and makes each query's SQL sentence from its
-// elements: each element's attribute is taken from a table the normalization gave it (a table already chosen when
+// elements, on the tables of the model it reads from (the design model while that one has none, before a build):
+// each element's attribute is taken from a table the normalization gave it (a table already chosen when
 // one holds it, else the table where it is a key, else the first that holds it), the tables are joined on the
 // attributes they share, and aggregated elements group by the others. Filters, parameters and orders are not
 // translated.
@@ -67,7 +68,7 @@ namespace Jalnora.Packages.Specifier
 			foreach (string querySet in SplitQuerySets(queries))
 			{
 				string error;
-				sentenceList.Add(MakeSentence(modelInfo, RootQuery(querySet), out error));
+				sentenceList.Add(MakeSentence(Table.GetAll(modelInfo).Any() ? modelInfo : model, RootQuery(querySet), out error));
 				errorList.Add(error);
 			}
 			sqlSentences = string.Join("\r", sentenceList);
