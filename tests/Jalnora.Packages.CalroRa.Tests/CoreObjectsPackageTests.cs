@@ -17,12 +17,17 @@ namespace Jalnora.Packages.CalroRa.Tests
 {
 	/// <summary>
 	/// Starts the business layer as the build tasks do (Jalnora.Core.Connector) over the Packages folder beside the
-	/// tests, which holds 092.
+	/// tests, which holds 092; once for the test classes that use it.
 	/// </summary>
 	public sealed class BusinessLayer
 	{
+		static bool s_Started;
+
 		public BusinessLayer()
 		{
+			if (s_Started)
+				return;
+			s_Started = true;
 			string directory = AppDomain.CurrentDomain.BaseDirectory;
 			Jalnora.Core.Connector.CustomStartBL(directory, Path.Combine(directory, "Packages"), false);
 		}
