@@ -7,15 +7,17 @@ namespace Jalnora.Common.Helpers.SharedMemory
 {
     /// <summary>
     /// A queue of serializable messages kept in a shared memory segment, so one process enqueues
-    /// and another dequeues. The queue inspector can freeze either end by holding its mutex.
+    /// and another dequeues (the segment's lock keeps them apart, its named mutex the threads of one
+    /// process; a taker looks for messages every few milliseconds). The queue inspector can freeze
+    /// either end by holding its mutex.
     /// </summary>
     public class SHMQueue : IDisposable
     {
         private const int DefaultSize = 1024 * 1024;
+        private const int PollInterval = 10;
         private readonly string m_Name;
         private readonly Segment m_Segment;
         private readonly IdentitylessMutex m_Access;
-        private readonly Semaphore m_Items;
 
         public SHMQueue(string name)
             : this(name, DefaultSize)
@@ -37,7 +39,6 @@ namespace Jalnora.Common.Helpers.SharedMemory
             {
                 m_Access.ReleaseMutex();
             }
-            m_Items = new Semaphore(0, int.MaxValue, name + ".Items");
         }
 
         /// <summary>
@@ -74,7 +75,7 @@ namespace Jalnora.Common.Helpers.SharedMemory
         public void Enqueue(object message)
         {
             WaitInspector(".InspectorEnqueue");
-            m_Access.WaitOne();
+            Take();
             try
             {
                 Queue queue = ReadQueue();
@@ -83,9 +84,8 @@ namespace Jalnora.Common.Helpers.SharedMemory
             }
             finally
             {
-                m_Access.ReleaseMutex();
+                Give();
             }
-            m_Items.Release();
         }
 
         /// <summary>
@@ -95,38 +95,41 @@ namespace Jalnora.Common.Helpers.SharedMemory
         public bool TryDequeue(int millisecondsTimeout, out object message)
         {
             message = null;
-            if (!m_Items.WaitOne(millisecondsTimeout))
-                return false;
-            WaitInspector(".InspectorDequeue");
-            m_Access.WaitOne();
-            try
+            System.Diagnostics.Stopwatch watch = System.Diagnostics.Stopwatch.StartNew();
+            while (true)
             {
-                Queue queue = ReadQueue();
-                if (queue.Count == 0)
+                WaitInspector(".InspectorDequeue");
+                Take();
+                try
+                {
+                    Queue queue = ReadQueue();
+                    if (queue.Count > 0)
+                    {
+                        message = queue.Dequeue();
+                        m_Segment.SetData(queue);
+                        return true;
+                    }
+                }
+                finally
+                {
+                    Give();
+                }
+                if (millisecondsTimeout != Timeout.Infinite && watch.ElapsedMilliseconds >= millisecondsTimeout)
                     return false;
-                message = queue.Dequeue();
-                m_Segment.SetData(queue);
-                return true;
-            }
-            finally
-            {
-                m_Access.ReleaseMutex();
+                Thread.Sleep(PollInterval);
             }
         }
 
         public void Clear()
         {
-            m_Access.WaitOne();
+            Take();
             try
             {
                 m_Segment.SetData(new Queue());
-                while (m_Items.WaitOne(0))
-                {
-                }
             }
             finally
             {
-                m_Access.ReleaseMutex();
+                Give();
             }
         }
 
@@ -135,15 +138,30 @@ namespace Jalnora.Common.Helpers.SharedMemory
         /// </summary>
         public Queue InternalGetQueue()
         {
-            m_Access.WaitOne();
+            Take();
             try
             {
                 return ReadQueue();
             }
             finally
             {
-                m_Access.ReleaseMutex();
+                Give();
             }
+        }
+
+        /// <summary>
+        /// The queue's lock: its named mutex among this process's threads, the segment's lock among processes.
+        /// </summary>
+        private void Take()
+        {
+            m_Access.WaitOne();
+            m_Segment.Lock();
+        }
+
+        private void Give()
+        {
+            m_Segment.Unlock();
+            m_Access.ReleaseMutex();
         }
 
         /// <summary>
@@ -172,7 +190,6 @@ namespace Jalnora.Common.Helpers.SharedMemory
         {
             m_Segment.Dispose();
             m_Access.Dispose();
-            m_Items.Close();
         }
     }
 }

@@ -6,11 +6,15 @@ using System.Runtime.Serialization.Formatters.Binary;
 namespace Jalnora.Common.Helpers.SharedMemory
 {
     /// <summary>
-    /// A named block of memory shared between processes that holds one serializable object.
-    /// Callers serialize access with a named mutex of their own.
+    /// A named block of memory shared between processes that holds one serializable object. It is a file of the temp
+    /// folder mapped into memory (a named map alone is kept inside one process by Mono), so any process that opens the
+    /// same name shares it. Callers serialize access with a named mutex of their own and, between processes, with
+    /// Lock/Unlock.
     /// </summary>
     public class Segment : IDisposable
     {
+        private const int LockRetryInterval = 5;
+        private readonly FileStream m_File;
         private readonly MemoryMappedFile m_Map;
         private readonly int m_Size;
         private readonly SharedMemoryCreationFlag m_ActualCreationFlag;
@@ -18,36 +22,18 @@ namespace Jalnora.Common.Helpers.SharedMemory
         public Segment(string name, SharedMemoryCreationFlag creationFlag, int size)
         {
             m_Size = size;
-            switch (creationFlag)
+            string path = Path.Combine(Path.GetTempPath(), "shm." + name.Replace('\\', '_').Replace('/', '_'));
+            bool exists = File.Exists(path) && new FileInfo(path).Length >= size;
+            if (creationFlag == SharedMemoryCreationFlag.Attach && !exists)
+                throw new SharedMemoryException("Shared memory '" + name + "' does not exist.");
+            m_ActualCreationFlag = (creationFlag == SharedMemoryCreationFlag.Create || !exists) ? SharedMemoryCreationFlag.Create : SharedMemoryCreationFlag.Attach;
+            m_File = new FileStream(path, FileMode.OpenOrCreate, FileAccess.ReadWrite, FileShare.ReadWrite | FileShare.Delete);
+            if (m_ActualCreationFlag == SharedMemoryCreationFlag.Create)
             {
-                case SharedMemoryCreationFlag.Create:
-                    m_Map = MemoryMappedFile.CreateNew(name, size);
-                    m_ActualCreationFlag = SharedMemoryCreationFlag.Create;
-                    break;
-                case SharedMemoryCreationFlag.Attach:
-                    try
-                    {
-                        m_Map = MemoryMappedFile.OpenExisting(name);
-                    }
-                    catch (FileNotFoundException)
-                    {
-                        throw new SharedMemoryException("Shared memory '" + name + "' does not exist.");
-                    }
-                    m_ActualCreationFlag = SharedMemoryCreationFlag.Attach;
-                    break;
-                default:
-                    try
-                    {
-                        m_Map = MemoryMappedFile.OpenExisting(name);
-                        m_ActualCreationFlag = SharedMemoryCreationFlag.Attach;
-                    }
-                    catch (FileNotFoundException)
-                    {
-                        m_Map = MemoryMappedFile.CreateNew(name, size);
-                        m_ActualCreationFlag = SharedMemoryCreationFlag.Create;
-                    }
-                    break;
+                m_File.SetLength(0);
+                m_File.SetLength(size);
             }
+            m_Map = MemoryMappedFile.CreateFromFile(m_File, null, size, MemoryMappedFileAccess.ReadWrite, null, HandleInheritability.None, true);
         }
 
         /// <summary>
@@ -56,6 +42,30 @@ namespace Jalnora.Common.Helpers.SharedMemory
         public SharedMemoryCreationFlag ActualCreationFlag
         {
             get { return m_ActualCreationFlag; }
+        }
+
+        /// <summary>
+        /// Takes the segment's lock between processes (waiting while another process holds it).
+        /// </summary>
+        public void Lock()
+        {
+            while (true)
+            {
+                try
+                {
+                    m_File.Lock(0, 1);
+                    return;
+                }
+                catch (IOException)
+                {
+                    System.Threading.Thread.Sleep(LockRetryInterval);
+                }
+            }
+        }
+
+        public void Unlock()
+        {
+            m_File.Unlock(0, 1);
         }
 
         /// <summary>
@@ -98,6 +108,7 @@ namespace Jalnora.Common.Helpers.SharedMemory
         public void Dispose()
         {
             m_Map.Dispose();
+            m_File.Dispose();
         }
     }
 }
