@@ -14,6 +14,7 @@ namespace Jalnora.Common.Helpers.SharedMemory
     public class Segment : IDisposable
     {
         private const int LockRetryInterval = 5;
+        private readonly string m_Path;
         private readonly FileStream m_File;
         private readonly MemoryMappedFile m_Map;
         private readonly int m_Size;
@@ -22,7 +23,7 @@ namespace Jalnora.Common.Helpers.SharedMemory
         public Segment(string name, SharedMemoryCreationFlag creationFlag, int size)
         {
             m_Size = size;
-            string path = Path.Combine(Path.GetTempPath(), "shm." + name.Replace('\\', '_').Replace('/', '_'));
+            string path = m_Path = Path.Combine(Path.GetTempPath(), "shm." + name.Replace('\\', '_').Replace('/', '_'));
             bool exists = File.Exists(path) && new FileInfo(path).Length >= size;
             if (creationFlag == SharedMemoryCreationFlag.Attach && !exists)
                 throw new SharedMemoryException("Shared memory '" + name + "' does not exist.");
@@ -105,10 +106,23 @@ namespace Jalnora.Common.Helpers.SharedMemory
             }
         }
 
+        /// <summary>
+        /// The side that made the segment removes its file (a process that still maps it keeps its view).
+        /// </summary>
         public void Dispose()
         {
             m_Map.Dispose();
             m_File.Dispose();
+            if (m_ActualCreationFlag == SharedMemoryCreationFlag.Create)
+            {
+                try
+                {
+                    File.Delete(m_Path);
+                }
+                catch (IOException)
+                {
+                }
+            }
         }
     }
 }
