@@ -4,6 +4,7 @@ using System.Linq;
 using System.Runtime.CompilerServices;
 using CaldaTro.Common;
 using CaldaTro.Common.Objects;
+using CaldaTro.Common.Parts;
 using CaldaTro.Common.Parts.SDT;
 using Jalnora.Architecture.Common.Objects;
 using Jalnora.Common.Diagnostics;
@@ -175,6 +176,61 @@ namespace Jalnora.Patterns.WorkWith.Tests
 			OutputMessages output = new OutputMessages();
 			Assert.False(transaction.Events.ValidateData(output));
 			Assert.Contains(output, message => message.Text.Contains("SRC0216") && message.Text.Contains("Nothing"));
+		}
+
+		/// <summary>
+		/// Applied to two transactions, the pattern's templates fill each selection and view web panel's
+		/// parts from its element: the selection's web form lists the level's attributes in its grid with the
+		/// row actions, the Insert button and the filter's field, its events call the transaction in each
+		/// action's mode; the view's web form shows the record's attributes in its tab with the tab's
+		/// buttons, its rules take the key. The parts validate. The pattern is refused on a web panel.
+		/// </summary>
+		[Fact]
+		public void AppliedToTwoTransactionsTheSelectionAndViewPanelsHoldTheirAttributesAndActions()
+		{
+			m_Server.InNewKB("workwith_parts", CheckParts);
+		}
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		static void CheckParts(KBModel model)
+		{
+			Customer(model).Save();
+			Attribute id = new Attribute(model) { Name = "ProductId", Description = "Product Id" };
+			id.Save();
+			Attribute name = new Attribute(model) { Name = "ProductName", Description = "Product Name", Type = eDBType.VARCHAR, Length = 40 };
+			name.Save();
+			Transaction product = new Transaction(model) { Name = "Product", Description = "Product" };
+			product.Structure.Root.AddAttribute(id).IsKey = true;
+			product.Structure.Root.AddAttribute(name);
+			product.Save();
+			foreach (string transaction in new[] { "Customer", "Product" })
+				Assert.NotNull(PatternEngine.ApplyPattern(Transaction.Get(model, transaction), WorkWithPattern.Definition));
+			// A web panel is no object the pattern takes.
+			Assert.Throws<PatternApplicationException>(() => PatternEngine.ApplyPattern(WebPanel.Get(model, "WorkWithCustomer"), WorkWithPattern.Definition));
+
+			foreach (string transaction in new[] { "Customer", "Product" })
+			{
+				WebPanel selection = WebPanel.Get(model, "WorkWith" + transaction);
+				string form = selection.WebForm.Document.OuterXml;
+				Assert.Contains("attribute=\"" + transaction + "Id\"", form);
+				Assert.Contains("attribute=\"" + transaction + "Name\"", form);
+				Assert.Contains("attribute=\"&amp;" + transaction + "Name\"", form);
+				Assert.Contains("onClickEvent=\"'DoInsert'\"", form);
+				// The sources come through the part's XML import, with their lines ended as XML reads them.
+				Assert.Contains("Event 'DoUpdate'\n\t&" + transaction + "Id = " + transaction + "Id\n\t" + transaction + ".Call(TrnMode.Update, &" + transaction + "Id)", selection.Events.Source);
+
+				WebPanel view = WebPanel.Get(model, "View" + transaction);
+				form = view.WebForm.Document.OuterXml;
+				Assert.Contains("attribute=\"" + transaction + "Name\"", form);
+				Assert.Contains("onClickEvent=\"'DoDelete'\"", form);
+				Assert.Contains("parm(" + transaction + "Id, in:&TabCode);", view.Rules.Source);
+				Assert.Contains(transaction + ".Call(TrnMode.Delete, &" + transaction + "Id)", view.Events.Source);
+				foreach (KBObjectPart part in new KBObjectPart[] { selection.WebForm, selection.Rules, selection.Events, view.WebForm, view.Rules, view.Events })
+				{
+					OutputMessages output = new OutputMessages();
+					Assert.True(part.ValidateData(output), part.Name + ": " + string.Join(" ", output.Select(message => message.Text)));
+				}
+			}
 		}
 
 		static int CountOf(string text, string source)

@@ -625,6 +625,13 @@ namespace Jalnora.Packages.KnowledgeManager.Services
 			XPathNavigator sourceNode = partNode.SelectSingleNode("Source");
 			if (source != null && sourceNode != null)
 				source.Source = sourceNode.Value;
+			// A web form's Source is its editable content (WebFormPart.EditableContent), stored as the part reads it.
+			CaldaTro.Common.Parts.WebFormPart webForm = part as CaldaTro.Common.Parts.WebFormPart;
+			if (webForm != null && sourceNode != null)
+			{
+				webForm.EditableContent = sourceNode.Value;
+				webForm.EditableToStored(output);
+			}
 			XPathNavigator properties = partNode.SelectSingleNode("Properties");
 			if (properties != null)
 				part.DeserializeFromXml<KMString>(properties, output);

@@ -1,4 +1,5 @@
 using Jalnora.Architecture.BL.Management;
+using Jalnora.Architecture.Common.Defaults;
 using Jalnora.Architecture.Common.Objects;
 using Jalnora.Common.Collections;
 using Jalnora.Common.Diagnostics;
@@ -146,16 +147,22 @@ namespace Jalnora.Packages.Patterns.Engine
 				genObject.SetPropertyValue("IsObjectComponent", true);
 			}
 
+			List<KBObjectPart> templateParts = new List<KBObjectPart>();
 			foreach (PatternObjectPart part in patternObject.Parts)
 			{
 				// Parts with an empty type Guid, or not present on the object, are skipped.
-				if (part.Type != Guid.Empty && genObject.Parts.ContainsKey(part.Type))
+				KBObjectPart objectPart;
+				if (part.Type != Guid.Empty && genObject.Parts.TryGetValue(part.Type, out objectPart))
 				{
+					// The part's default state (IsDefault, its providers' data) is kept in properties it must define.
+					EntityDefault.AddPropertyDefinition(objectPart);
 					genObject.Parts.SetDefaultProviderData(part.Type, patternObject.Definition.Name, part.Template);
-					if (settings.ForceDefault)
+					// A new object's parts start in their default state, so their templates fill them.
+					if (settings.ForceDefault || existingObject == null)
 					{
 						genObject.Parts.SetIsDefault(part.Type, true);
 					}
+					templateParts.Add(objectPart);
 				}
 			}
 
@@ -163,6 +170,13 @@ namespace Jalnora.Packages.Patterns.Engine
 			if (!PatternMode.IsDynamic(patternModel.Model, patternObject.Definition))
 			{
 				genObject.Parts.RecalculateDefaults();
+				// The parts still in their default state are calculated now, from their templates (in dynamic mode they
+				// are when read).
+				foreach (IApplyDefaultTarget target in templateParts)
+				{
+					if (target.CanCalculateDefault())
+						target.CalculateDefault();
+				}
 			}
 
 			instanceObject.GeneratedObject = genObject;
