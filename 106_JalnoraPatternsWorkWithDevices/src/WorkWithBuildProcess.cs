@@ -48,9 +48,37 @@ namespace Jalnora.Patterns.WorkWithDevices
 			if (instanceObject.Type == ObjClass.DataProvider)
 				instanceObject.Name = Helpers.ObjectNames.DataProvider(instanceObject.Element);
 			else if (instanceObject.Type == ObjClass.SDT)
+			{
 				instanceObject.Name = Helpers.ObjectNames.Sdt(instanceObject.Element);
+				// A structure holds at least one item: a panel that shows no attribute of its own returns none.
+				instanceObject.Generate = Helpers.DataProviderTemplate.Attributes(instanceObject.Element).Count > 0;
+			}
 			else
 				throw new ArgumentOutOfRangeException("instanceObject.Type");
+		}
+
+		/// <summary>
+		/// Each data provider returns the structured type generated for its element (a collection for
+		/// a list and a grid).
+		/// </summary>
+		public override void BeforeSaveObjects(PatternInstance instance, InstanceObjects instanceObjects)
+		{
+			base.BeforeSaveObjects(instance, instanceObjects);
+			Dictionary<string, KBObject> structures = new Dictionary<string, KBObject>();
+			foreach (InstanceObject structure in instanceObjects)
+			{
+				if (structure.Type == ObjClass.SDT && structure.GeneratedObject != null)
+					structures[structure.Element.Path] = structure.GeneratedObject;
+			}
+			foreach (InstanceObject dataProvider in instanceObjects)
+			{
+				KBObject structure;
+				if (dataProvider.Type == ObjClass.DataProvider && dataProvider.GeneratedObject != null && structures.TryGetValue(dataProvider.Element.Path, out structure))
+				{
+					BuildHelper.SetPropertyValue(dataProvider.GeneratedObject, "OutputSDT", new CaldaTro.Common.CustomTypes.DataProviderOutputReference(structure));
+					BuildHelper.SetPropertyValue(dataProvider.GeneratedObject, "OutputCollection", Helpers.DataProviderTemplate.IsCollection(dataProvider.Element));
+				}
+			}
 		}
 
 		public override void AfterSaveObjects(PatternInstance instance, InstanceObjects instanceObjects)

@@ -39,7 +39,8 @@ namespace Jalnora.Patterns.WorkWithDevices.Tests
 		/// Applying the devices pattern to a transaction saves the instance its generator makes (a level with
 		/// its List, whose layout holds the grid with its order, and its Detail with the General section's View
 		/// and Edit layouts), read back from the KB, and the data providers its definition lists, named by the
-		/// build process.
+		/// build process, each returning the structured type generated beside it with the attributes its panel
+		/// or grid shows, and taking its panel's parameters.
 		/// </summary>
 		[Fact]
 		public void ApplyingThePatternToATransactionSavesItsInstanceAndTheObjectsItGenerates()
@@ -68,6 +69,18 @@ namespace Jalnora.Patterns.WorkWithDevices.Tests
 			Assert.Equal("parm(CustomerId);", general.Rules);
 			foreach (string name in new[] { "List", "Detail", "Section_General", "List_Grid1" })
 				Assert.NotNull(DataProvider.Get(model, new QualifiedName("WorkWithDevicesCustomer_Customer_" + name)));
+			// The data providers return what their panel or grid shows: the grid the collection of its rows'
+			// attributes, the General section the record's, taking the key its panel takes.
+			DataProvider rows = DataProvider.Get(model, new QualifiedName("WorkWithDevicesCustomer_Customer_List_Grid1"));
+			Assert.True(rows.GetPropertyValue<bool>("OutputCollection"));
+			SDT rowsType = (SDT)rows.GetPropertyValue<KBObjectReference>("OutputSDT").GetKBObject(model);
+			Assert.Equal("WorkWithDevicesCustomer_Customer_List_Grid1Sdt", rowsType.Name);
+			Assert.True(rowsType.SDTStructure.Root.IsCollection);
+			Assert.Equal(new[] { "CustomerName" }, rowsType.SDTStructure.Root.Items.Select(item => item.Name));
+			DataProvider record = DataProvider.Get(model, new QualifiedName("WorkWithDevicesCustomer_Customer_Section_General"));
+			SDT recordType = (SDT)record.GetPropertyValue<KBObjectReference>("OutputSDT").GetKBObject(model);
+			Assert.Equal(new[] { "CustomerId", "CustomerName" }, recordType.SDTStructure.Root.Items.Select(item => item.Name));
+			Assert.Equal("parm(CustomerId);", record.Rules.Source);
 		}
 
 		/// <summary>
