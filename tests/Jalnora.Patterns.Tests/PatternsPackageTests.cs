@@ -83,7 +83,7 @@ namespace Jalnora.Patterns.Tests
 
 			SpecificationType items = dashboard.InstanceSpecification.FindSpecificationType("Items");
 			Assert.NotNull(items);
-			Assert.True(dashboard.InstanceSpecification.FindSpecificationType("Link").FindAttribute("ImageReference").IsReferenceType());
+			Assert.True(dashboard.InstanceSpecification.FindSpecificationType("Link").FindAttribute("Image").IsReferenceType());
 		}
 
 		[Fact]
