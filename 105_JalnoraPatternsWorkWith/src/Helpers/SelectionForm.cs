@@ -14,8 +14,8 @@ namespace Jalnora.Patterns.WorkWith.Helpers
 	/// What Templates/Selection.dkt writes into the parts of a selection web panel, read from the
 	/// selection element: its web form (an abstract layout over GridAbstractForm's main table: the
 	/// title with the buttons, the filter's fields, the grid of the level's attributes with the row
-	/// actions), its rules (the parm of its parameters) and its events
-	/// (one per action, calling the transaction).
+	/// actions), its rules (the parm of its parameters), its events (one per action, calling the
+	/// transaction) and the variables they name.
 	/// </summary>
 	public static class SelectionForm
 	{
@@ -32,8 +32,8 @@ namespace Jalnora.Patterns.WorkWith.Helpers
 		}
 
 		/// <summary>
-		/// The source of the part given: the web form's editable content, or the rules, conditions or
-		/// events.
+		/// The source of the part given: the web form's editable content, or the rules or events; the
+		/// variables part gets the variables the others name.
 		/// </summary>
 		public static string Source(PatternInstance instance, PatternInstanceElement element, KBObjectPart part)
 		{
@@ -47,13 +47,19 @@ namespace Jalnora.Patterns.WorkWith.Helpers
 				return MarkerStart + Events(string.Empty, selection.Transaction, actions);
 			if (part is VariablesPart)
 			{
+				VariablesPart variables = (VariablesPart)part;
 				List<string> names = new List<string>();
 				if (selection.Filter != null)
 				{
 					foreach (FilterAttributeElement filter in selection.Filter.Attributes)
+					{
 						names.Add(filter.Name);
+						// A filter that names no attribute takes its domain.
+						if (Attribute.Get(part.Model, filter.Name) == null && filter.Domain != null && variables.GetVariable(filter.Name) == null)
+							variables.Add(filter.Name).DomainBasedOn = filter.Domain;
+					}
 				}
-				DefineVariables((VariablesPart)part, names, selection.Transaction);
+				DefineVariables(variables, names, selection.Transaction);
 			}
 			return string.Empty;
 		}
