@@ -39,8 +39,6 @@ namespace Jalnora.Packages.CalroRa.Tests
 			KnowledgeBase kb = KnowledgeBase.Create(info, null, info.Location, false, DateTime.UtcNow);
 			try
 			{
-				new GeneratorCategory(kb.DesignModel, "Default") { IsDefault = true }.Save();
-				new DataStoreCategory(kb.DesignModel, "Default") { IsDefault = true }.Save();
 				ModelTemplate model = new ModelTemplate { Name = "NETModel", RelativePath = "CSharpModel", Environments = new Jalnora.Architecture.Common.Templates.Definition.Environment[0],
 					Properties = new[] { new PropertiesProperty { Name = "ModelType", Value = "MainKBModel" }, new PropertiesProperty { Name = "Generator", Value = "15" } } };
 				kb.AddModel(model, new KbTemplate { Models = new[] { model } });

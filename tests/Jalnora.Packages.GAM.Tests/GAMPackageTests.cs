@@ -181,8 +181,6 @@ namespace Jalnora.Packages.GAM.Tests
 			KBServices services = KBServices.Instance;
 			try
 			{
-				new GeneratorCategory(kb.DesignModel, "Default") { IsDefault = true }.Save();
-				new DataStoreCategory(kb.DesignModel, "Default") { IsDefault = true }.Save();
 				ModelTemplate model = new ModelTemplate
 				{
 					Name = "NETModel",

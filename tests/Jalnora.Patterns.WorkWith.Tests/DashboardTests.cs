@@ -39,8 +39,6 @@ namespace Jalnora.Patterns.WorkWith.Tests
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		static void CheckApply(KBModel model)
 		{
-			// The model's default environment, as the other tests make it.
-			new GeneratorCategory(model, "Default") { IsDefault = true }.Save();
 			foreach (string name in new[] { "ListCustomers", "ListProducts" })
 				new Procedure(model) { Name = name, Description = name }.Save();
 			PatternInstance instance = new PatternInstance(model, DashboardPattern.Id) { Name = "MainMenu", Description = "Main menu" };
