@@ -1,9 +1,11 @@
 using System;
+using System.Windows.Forms;
 using Jalnora.Architecture.Common.Events;
 using Jalnora.Architecture.Common.Objects;
 using Jalnora.Architecture.Common.Services;
 using Jalnora.Architecture.UI.Framework.Commands;
 using Jalnora.Architecture.UI.Framework.Services;
+using Jalnora.Common.Controls.Basic;
 using Jalnora.Common.Framework.Commands;
 using Microsoft.Practices.CompositeUI.EventBroker;
 
@@ -100,17 +102,49 @@ namespace Jalnora.FrameworkDE
 		}
 
 		/// <summary>
+		/// The KB folder the user picks when the command names none (run from the menu); null when
+		/// the choice is cancelled.
+		/// </summary>
+		internal Func<string> ChooseFolder = () =>
+		{
+			using (FolderBrowserDialog dialog = new FolderBrowserDialog())
+				return dialog.ShowDialog() == DialogResult.OK ? dialog.SelectedPath : null;
+		};
+
+		/// <summary>
 		/// Opens the knowledge base of the folder the command's uri names (the folder of its
 		/// knowledgebase.connection) in place of the current one; once opened it is the current one.
+		/// With no uri (the menu's command) the user picks the folder, and a folder that can't be
+		/// opened is reported to the user.
 		/// </summary>
 		public bool Exec(CommandKey cmdKey, CommandData cmdData)
 		{
 			if (cmdKey != CommandKeys.Core.OpenKnowledgeBase)
 				return false;
+			if (cmdData.Parameters.Length > 0)
+			{
+				Open((string)cmdData.Parameters[0]);
+				return true;
+			}
+			string folder = ChooseFolder();
+			if (folder == null)
+				return true;
+			try
+			{
+				Open(folder);
+			}
+			catch (Exception ex)
+			{
+				StandardMessageBox.Error(ex);
+			}
+			return true;
+		}
+
+		private void Open(string folder)
+		{
 			if (m_KB != null)
 				m_KB.Close();
-			KnowledgeBase.Open(new KnowledgeBase.OpenOptions((string)cmdData.Parameters[0]));
-			return true;
+			KnowledgeBase.Open(new KnowledgeBase.OpenOptions(folder));
 		}
 
 		private void SetCurrent(KnowledgeBase kb, KBModel model)

@@ -1649,6 +1649,14 @@ namespace Jalnora.FrameworkDE
 		EnvironmentService environment = new EnvironmentService(form);
 		services.AddService(null, environment);
 
+		// The KB explorer: the model tree service's tool window, docked on the left.
+		KBExplorer explorer = new KBExplorer();
+		services.AddService(null, new ModelTreeService(explorer));
+		form.AddToolWindow(explorer, ToolDockedLocation.DockedLeft);
+		// The KB store (120) as the UDM connection manager, as the build tasks' start (Connector) sets it.
+		if (Jalnora.Udm.Architecture.Common.UdmConnectionManager.Connection == null)
+			Jalnora.Udm.Architecture.Common.UdmConnectionManager.Connection = Jalnora.Udm.Layers.Data.SQL.SQLConnectionManager.Instance;
+
 		PackageCommandTargetManager targets = new PackageCommandTargetManager(packages);
 		CommandManager commandManager = new CommandManager();
 		commandManager.TargetManager = targets;
@@ -1664,7 +1672,7 @@ namespace Jalnora.FrameworkDE
 			Jalnora.Packages.Definition.Package declarations = package.GetPackageDeclarations();
 			if (declarations != null)
 				menus.AddMenus(declarations.Menus, declarations.Commands, declarations.Groups,
-					new Jalnora.Architecture.UI.Framework.Helper.DefaultMenuResolver(package.Id, null, null));
+					new Jalnora.Architecture.UI.Framework.Helper.DefaultMenuResolver(package.Id, null, StringResources(package)));
 		}
 		menus.BuildMenus();
 		// The packages initialise once their menus and toolbars stand (they fill their lists in PostInitialize).
@@ -1672,6 +1680,19 @@ namespace Jalnora.FrameworkDE
 
 		form.RestoreWorkspace();
 		return commandManager;
+	}
+
+	/// <summary>
+	/// The string resources of a package's assembly, where its menus' and commands' captions are.
+	/// </summary>
+	private static IEnumerable<Jalnora.Architecture.Common.GxResourceManager> StringResources(Jalnora.Architecture.Common.Packages.IGxPackage package)
+	{
+		System.Reflection.Assembly assembly = package.GetType().Assembly;
+		foreach (string resource in assembly.GetManifestResourceNames())
+		{
+			if (resource.EndsWith(".resources"))
+				yield return new Jalnora.Architecture.Common.GxResourceManager(new System.Resources.ResourceManager(resource.Substring(0, resource.Length - ".resources".Length), assembly), null);
+		}
 	}
 #endregion
 

@@ -203,8 +203,9 @@ namespace Infragistics.Win.UltraWinTabbedMdi
 				m_Strip.TabPages.Clear();
 				foreach (Form child in children)
 				{
-					// Each child fills the MDI area; the tabs switch between them.
-					if (child.WindowState != FormWindowState.Maximized)
+					// Each child fills the MDI area; the tabs switch between them. The active one is maximized
+					// (the others follow as they are activated): maximizing another would activate it instead.
+					if (child == m_Parent.ActiveMdiChild && child.WindowState != FormWindowState.Maximized)
 						child.WindowState = FormWindowState.Maximized;
 					TabPage page = new TabPage(child.Text);
 					page.Tag = TabOf(child);

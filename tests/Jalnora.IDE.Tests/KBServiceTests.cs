@@ -226,6 +226,84 @@ namespace Jalnora.IDE.Tests
 		}
 
 		/// <summary>
+		/// The core command in the main menu (File, Open Knowledge Base…, the core package's declaration, captions from
+		/// the packages' resources) asks for the KB's folder when clicked and opens the KB of the folder picked.
+		/// </summary>
+		[Fact]
+		public void TheMenusOpenKnowledgeBaseAsksForTheFolderAndOpensItsKB()
+		{
+			KBConnectionInfo info = m_Server.NewKB("menu");
+			KnowledgeBase.Create(info, null, info.Location, false, DateTime.UtcNow).Close();
+			KBService service = (KBService)UIServices.KB;
+			Func<string> chooseFolder = service.ChooseFolder;
+			service.ChooseFolder = () => info.Location;
+			try
+			{
+				MenuButton open = (MenuButton)UIServices.Menu.GetMenuItem(Jalnora.Architecture.UI.Framework.Packages.UIPackageGuid.Core, "OpenKnowledgeBase");
+				Assert.Equal("&Open Knowledge Base...", open.SharedProps.Caption);
+				Assert.Equal("&Continue", ((MenuButton)UIServices.Menu.GetMenuItem(DebuggerUIPackage, "Continue")).SharedProps.Caption);
+
+				open.OnClick();
+				Assert.Equal(info.Location, UIServices.KB.CurrentKB.Location);
+			}
+			finally
+			{
+				service.ChooseFolder = chooseFolder;
+				if (UIServices.KB.CurrentKB != null)
+					UIServices.KB.CurrentKB.Close();
+				m_Server.DropDatabase(info);
+			}
+		}
+
+		/// <summary>
+		/// The KB explorer lists the open KB's modules and objects as the model explorer's nodes; an object's node opened
+		/// (its default action, as a double click runs it) stands as a document window in its part's editor, and opened
+		/// again once another object's window is in front, it comes forward.
+		/// </summary>
+		[Fact]
+		public void TheExplorerListsTheKBsObjectsAndOpensOneInItsEditorBringingItForwardWhenOpenedAgain()
+		{
+			KBConnectionInfo info = m_Server.NewKB("explorer");
+			KnowledgeBase made = KnowledgeBase.Create(info, null, info.Location, false, DateTime.UtcNow);
+			made.DesignModel.SetPropertyValue("DefaultEnvironment", new CaldaTro.Common.Entities.GxEnvironmentReference(0));
+			made.DesignModel.Save();
+			Module sales = new Module(made.DesignModel) { Name = "Sales", Parent = Module.GetRoot(made.DesignModel) };
+			sales.Save();
+			foreach (string name in new[] { "Customer", "Invoice" })
+				new CaldaTro.Common.Objects.Transaction(made.DesignModel) { Name = name, Parent = sales }.Save(new KBObjectSavePreferences { SkipValidation = true });
+			made.Close();
+
+			// The window stands, as the running IDE's does, so that one of its documents is the active one.
+			MdiMainWindow.Environment.Show();
+			Jalnora.Architecture.UI.Framework.Commands.Commands.Core.OpenKnowledgeBase(info.Location);
+			try
+			{
+				Jalnora.Architecture.UI.Framework.Controls.IModelTree tree = UIServices.ModelTree.GetModelTree();
+				Assert.Equal(info.Location, UIServices.KB.CurrentKB.Location);
+				Jalnora.Architecture.UI.Framework.Controls.IModelTreeNode rootModule = Assert.Single(tree.RootNode.Nodes, node => node.Text == "Root Module");
+				Jalnora.Architecture.UI.Framework.Controls.IModelTreeNode salesNode = Assert.Single(rootModule.Nodes, node => node.Text == "Sales");
+				Assert.Equal(new[] { "Customer", "Invoice" }, salesNode.Nodes.Select(node => node.Text));
+
+				salesNode.Nodes[0].DoDefaultAction();
+				IDocumentView customer = UIServices.Environment.ActiveView;
+				Assert.Equal("Customer", customer.Document.Object.Name);
+				Assert.Equal("WinFormEditor", customer.ActiveView.GetType().Name);
+				salesNode.Nodes[1].DoDefaultAction();
+				Assert.Equal("Invoice", UIServices.Environment.ActiveView.Document.Object.Name);
+
+				salesNode.Nodes[0].DoDefaultAction();
+				Assert.Same(customer, UIServices.Environment.ActiveView);
+				Assert.Equal(2, UIServices.Environment.DocumentViews.Count());
+			}
+			finally
+			{
+				UIServices.DocumentManager.CloseAll();
+				UIServices.KB.CurrentKB.Close();
+				m_Server.DropDatabase(info);
+			}
+		}
+
+		/// <summary>
 		/// The IDE's document manager hands a save on to the manager a package registered for the objects'
 		/// type (only its keys) and passes that manager's editor-created event on to the IDE's listeners.
 		/// </summary>

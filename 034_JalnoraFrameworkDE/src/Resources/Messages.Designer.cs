@@ -45,6 +45,15 @@ namespace Jalnora.FrameworkDE.Resources {
         }
         
         /// <summary>
+        ///   Looks up a localized string similar to KB Explorer.
+        /// </summary>
+        public static string KBExplorer {
+            get {
+                return ResourceManager.GetString("KBExplorer", resourceCulture);
+            }
+        }
+        
+        /// <summary>
         ///   Looks up a localized string similar to Col {0}.
         /// </summary>
         public static string Column {

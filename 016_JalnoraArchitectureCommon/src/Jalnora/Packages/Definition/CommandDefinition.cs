@@ -18,6 +18,13 @@ namespace Jalnora.Packages.Definition
 		[XmlAttribute]
 		public string resourceId;
 
+		/// <summary>
+		/// The package whose command key the command takes (as a menu item's package); empty for the
+		/// declaring package.
+		/// </summary>
+		[XmlAttribute]
+		public string package { get; set; }
+
 		[XmlAttribute]
 		public string shortcut;
 

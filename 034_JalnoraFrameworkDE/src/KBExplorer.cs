@@ -1,0 +1,228 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Runtime.InteropServices;
+using System.Windows.Forms;
+using Jalnora.Architecture.Common.Objects;
+using Jalnora.Architecture.UI.Framework.Controls;
+using Jalnora.Architecture.UI.Framework.ModelExplorer.Nodes;
+using Jalnora.Architecture.UI.Framework.Packages;
+using Jalnora.Architecture.UI.Framework.Services;
+
+namespace Jalnora.FrameworkDE
+{
+	/// <summary>
+	/// The KB explorer: the IDE's tool window of the model tree (UIServices.ModelTree's tree). It
+	/// shows the model explorer's nodes of the current KB as its resolver lays them out (the model,
+	/// its modules, folders and objects), loading a node's children when it is expanded; a double
+	/// click or Enter on a node runs its default action (an object node opens its object in its
+	/// parts' editors through the document manager). It is emptied when the KB closes.
+	/// </summary>
+	[Guid("6A0F3C52-8E1D-4B7A-9C35-2D4E7F1B8A60")]
+	internal sealed class KBExplorer : AbstractToolWindow, IModelTree
+	{
+		private readonly TreeView m_Tree = new TreeView();
+
+		public KBExplorer()
+		{
+			ToolName = Resources.Messages.KBExplorer;
+			m_Tree.Dock = DockStyle.Fill;
+			m_Tree.HideSelection = false;
+			m_Tree.BeforeExpand += (sender, e) => LoadChildren(e.Node);
+			m_Tree.AfterSelect += (sender, e) => { SetSelection(ModelNode(e.Node).Data, ModelNode(e.Node).Data); ModelNode(e.Node).OnSelected(); };
+			m_Tree.NodeMouseDoubleClick += (sender, e) => RunDefaultAction(e.Node);
+			m_Tree.KeyDown += (sender, e) => { if (e.KeyCode == Keys.Enter && m_Tree.SelectedNode != null) RunDefaultAction(m_Tree.SelectedNode); };
+			m_Tree.AfterLabelEdit += Tree_AfterLabelEdit;
+			Controls.Add(m_Tree);
+			UIServices.KB.CurrentKBChanged += kb =>
+			{
+				if (kb == null)
+					Clear();
+				else
+				{
+					Reload();
+					UIServices.ToolWindows.ShowToolWindow(Id);
+				}
+			};
+		}
+
+		private static IModelTreeNode ModelNode(TreeNode node)
+		{
+			return (IModelTreeNode)node.Tag;
+		}
+
+		private static TreeNode NewTreeNode(IModelTreeNode node)
+		{
+			TreeNode treeNode = new TreeNode(node.Text) { Tag = node };
+			// A node with children shows its expander; they are loaded when it opens.
+			if (node.HasChildren)
+				treeNode.Nodes.Add(new TreeNode());
+			return treeNode;
+		}
+
+		private void LoadChildren(TreeNode treeNode)
+		{
+			IModelTreeNode node = ModelNode(treeNode);
+			treeNode.Nodes.Clear();
+			foreach (IModelTreeNode child in node.Nodes.Concat(GetExtensionsFor(node)).Where(child => child.Visible))
+				treeNode.Nodes.Add(NewTreeNode(child));
+		}
+
+		private void RunDefaultAction(TreeNode treeNode)
+		{
+			IModelTreeNode node = ModelNode(treeNode);
+			node.DoDefaultAction();
+			if (DoDefaultAction != null)
+				DoDefaultAction(this, new TreeNodeEventArgs(node));
+		}
+
+		/// <summary>
+		/// The tree nodes shown (loaded), depth first.
+		/// </summary>
+		private IEnumerable<TreeNode> TreeNodes(TreeNodeCollection nodes)
+		{
+			foreach (TreeNode treeNode in nodes)
+			{
+				if (treeNode.Tag == null)
+					continue;
+				yield return treeNode;
+				foreach (TreeNode child in TreeNodes(treeNode.Nodes))
+					yield return child;
+			}
+		}
+
+		internal IEnumerable<IModelTreeNode> ShownNodes()
+		{
+			return TreeNodes(m_Tree.Nodes).Select(ModelNode);
+		}
+
+		private TreeNode TreeNodeOf(Guid objectGuid)
+		{
+			return TreeNodes(m_Tree.Nodes).FirstOrDefault(treeNode => treeNode.Tag is ObjectNode && ((ObjectNode)treeNode.Tag).ObjectGuid == objectGuid);
+		}
+
+		#region IModelTree Members
+
+		public IModelTreeNode RootNode
+		{
+			get { return m_Tree.Nodes.Count == 0 ? null : ModelNode(m_Tree.Nodes[0]); }
+		}
+
+		public IModelTreeNode SelectedNode
+		{
+			get { return m_Tree.SelectedNode == null ? null : ModelNode(m_Tree.SelectedNode); }
+		}
+
+		/// <summary>
+		/// The tree of the current KB anew: its root node, opened.
+		/// </summary>
+		public void Reload()
+		{
+			Clear();
+			TreeNode root = NewTreeNode(UIServices.ModelTree.Resolver.GetRootNode());
+			m_Tree.Nodes.Add(root);
+			root.Expand();
+		}
+
+		public void Clear()
+		{
+			m_Tree.Nodes.Clear();
+		}
+
+		/// <summary>
+		/// A node that changed is shown anew: its text, and its children when they are loaded.
+		/// </summary>
+		public void OnTreeNodeChanged(object sender, TreeNodeChangedEventArgs eventArgs)
+		{
+			foreach (TreeNode treeNode in TreeNodes(m_Tree.Nodes).Where(treeNode => treeNode.Tag == eventArgs.Node).ToList())
+			{
+				treeNode.Text = eventArgs.Node.Text;
+				eventArgs.Node.ShouldReload = true;
+				if (treeNode.IsExpanded)
+					LoadChildren(treeNode);
+			}
+		}
+
+		public event EventHandler<TreeNodeEventArgs> DoDefaultAction;
+
+		/// <summary>
+		/// The node of the object (a folder's, a module's) has its name edited; the new name is saved.
+		/// </summary>
+		public void StartLabelEditing(Guid folderNode)
+		{
+			TreeNode treeNode = TreeNodeOf(folderNode);
+			if (treeNode == null)
+				return;
+			m_Tree.LabelEdit = true;
+			m_Tree.SelectedNode = treeNode;
+			treeNode.BeginEdit();
+		}
+
+		private void Tree_AfterLabelEdit(object sender, NodeLabelEditEventArgs e)
+		{
+			m_Tree.LabelEdit = false;
+			ObjectNode node = e.Node.Tag as ObjectNode;
+			if (e.Label == null || node == null)
+				return;
+			KBObject obj = node.Object;
+			obj.Name = e.Label;
+			e.CancelEdit = !UIServices.Objects.Save(obj);
+		}
+
+		/// <summary>
+		/// The node of the object, when shown, has its children reloaded and shown.
+		/// </summary>
+		public void EnsureExpanded(Guid folderNode)
+		{
+			TreeNode treeNode = TreeNodeOf(folderNode);
+			if (treeNode == null)
+				return;
+			ModelNode(treeNode).ShouldReload = true;
+			LoadChildren(treeNode);
+			treeNode.Expand();
+		}
+
+		/// <summary>
+		/// The nodes the UI packages add under the node.
+		/// </summary>
+		public IEnumerable<IModelTreeNode> GetExtensionsFor(IModelTreeNode node)
+		{
+			return Jalnora.Architecture.Common.Packages.PackageManager.Manager.Packages.OfType<AbstractPackageUI>().SelectMany(package => package.GetModelTreeNodes(node)).ToList();
+		}
+
+		public bool SelectNodes(KBObject[] objectsToSelect, bool cleanPreviousSelection, bool focus)
+		{
+			TreeNode treeNode = objectsToSelect.Select(obj => TreeNodeOf(obj.Guid)).FirstOrDefault(node => node != null);
+			if (treeNode == null)
+				return false;
+			m_Tree.SelectedNode = treeNode;
+			if (focus)
+				m_Tree.Focus();
+			return true;
+		}
+
+		/// <summary>
+		/// The parents on the path are opened first, so that the node is shown.
+		/// </summary>
+		public bool SelectNode(IModelTreeNode node, bool cleanPreviousSelection, bool focus, bool expand, IModelTreeNode[] parentsPath)
+		{
+			foreach (IModelTreeNode parent in parentsPath ?? new IModelTreeNode[0])
+			{
+				TreeNode parentNode = TreeNodes(m_Tree.Nodes).FirstOrDefault(treeNode => treeNode.Tag == parent);
+				if (parentNode != null)
+					parentNode.Expand();
+			}
+			TreeNode shown = TreeNodes(m_Tree.Nodes).FirstOrDefault(treeNode => treeNode.Tag == node);
+			if (shown == null)
+				return false;
+			m_Tree.SelectedNode = shown;
+			if (expand)
+				shown.Expand();
+			if (focus)
+				m_Tree.Focus();
+			return true;
+		}
+
+		#endregion
+	}
+}
