@@ -1696,8 +1696,13 @@ namespace Jalnora.FrameworkDE
 	}
 #endregion
 
+    /// <summary>
+    /// A toolbar list's value runs its command through the command manager, as a click does.
+    /// </summary>
     public virtual void DispatchCommand(CommandKey cmdKey, CommandData commandData)
-    { }
+    {
+        ((CommandManager)((EnvironmentService)UIServices.Environment).CommandManager).Execute(cmdKey, commandData);
+    }
 
     private void toolBarManager_ToolValueChanged(object sender, ToolEventArgs e)
     {
