@@ -1626,6 +1626,8 @@ namespace Jalnora.FrameworkDE
 		Jalnora.Layers.Framework.GxServiceManager services = Jalnora.Layers.Framework.GxServiceManager.Services;
 		Jalnora.Architecture.Common.Services.Services.Provider = services;
 		Environment = form;
+		// The window's thread is the UI thread that events of other threads (a debugged program's steps) are sent to.
+		Microsoft.Practices.CompositeUI.EventBroker.SubscriptionContext.UIThread = System.Threading.Thread.CurrentThread;
 
 		Jalnora.Layers.Framework.GeneralPackageManager packages = Jalnora.Layers.Framework.GeneralPackageManager.Manager;
 		Jalnora.Architecture.Common.Packages.PackageManager.Manager = packages;
