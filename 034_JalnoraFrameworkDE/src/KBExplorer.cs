@@ -16,7 +16,8 @@ namespace Jalnora.FrameworkDE
 	/// shows the model explorer's nodes of the current KB as its resolver lays them out (the model,
 	/// its modules, folders and objects), loading a node's children when it is expanded; a double
 	/// click or Enter on a node runs its default action (an object node opens its object in its
-	/// parts' editors through the document manager). It is emptied when the KB closes.
+	/// parts' editors through the document manager), and an object's node can be renamed. It is shown
+	/// when a KB opens and emptied when the KB closes.
 	/// </summary>
 	[Guid("6A0F3C52-8E1D-4B7A-9C35-2D4E7F1B8A60")]
 	internal sealed class KBExplorer : AbstractToolWindow, IModelTree
@@ -32,6 +33,9 @@ namespace Jalnora.FrameworkDE
 			m_Tree.AfterSelect += (sender, e) => { SetSelection(ModelNode(e.Node).Data, ModelNode(e.Node).Data); ModelNode(e.Node).OnSelected(); };
 			m_Tree.NodeMouseDoubleClick += (sender, e) => RunDefaultAction(e.Node);
 			m_Tree.KeyDown += (sender, e) => { if (e.KeyCode == Keys.Enter && m_Tree.SelectedNode != null) RunDefaultAction(m_Tree.SelectedNode); };
+			// A node's name is edited (F2, or a click on the selected node) where the node allows it.
+			m_Tree.LabelEdit = true;
+			m_Tree.BeforeLabelEdit += (sender, e) => e.CancelEdit = !ModelNode(e.Node).CanRename();
 			m_Tree.AfterLabelEdit += Tree_AfterLabelEdit;
 			Controls.Add(m_Tree);
 			UIServices.KB.CurrentKBChanged += kb =>
@@ -153,14 +157,15 @@ namespace Jalnora.FrameworkDE
 			TreeNode treeNode = TreeNodeOf(folderNode);
 			if (treeNode == null)
 				return;
-			m_Tree.LabelEdit = true;
 			m_Tree.SelectedNode = treeNode;
 			treeNode.BeginEdit();
 		}
 
+		/// <summary>
+		/// An object's new name is saved; a name the save refuses is given up.
+		/// </summary>
 		private void Tree_AfterLabelEdit(object sender, NodeLabelEditEventArgs e)
 		{
-			m_Tree.LabelEdit = false;
 			ObjectNode node = e.Node.Tag as ObjectNode;
 			if (e.Label == null || node == null)
 				return;
