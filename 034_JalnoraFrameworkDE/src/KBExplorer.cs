@@ -171,7 +171,8 @@ namespace Jalnora.FrameworkDE
 				return;
 			KBObject obj = node.Object;
 			obj.Name = e.Label;
-			e.CancelEdit = !UIServices.Objects.Save(obj);
+			if (!UIServices.Objects.Save(obj))
+				e.CancelEdit = true;
 		}
 
 		/// <summary>

@@ -294,6 +294,14 @@ namespace Jalnora.IDE.Tests
 				salesNode.Nodes[0].DoDefaultAction();
 				Assert.Same(customer, UIServices.Environment.ActiveView);
 				Assert.Equal(2, UIServices.Environment.DocumentViews.Count());
+
+				// An object's node renamed in the tree (its label's edit ended) saves the object under the new name.
+				tree.EnsureExpanded(Module.GetRoot(UIServices.KB.CurrentModel).Guid);
+				System.Windows.Forms.TreeView treeView = ((System.Windows.Forms.Control)tree).Controls.OfType<System.Windows.Forms.TreeView>().Single();
+				System.Windows.Forms.TreeNode salesTreeNode = treeView.Nodes[0].Nodes[0].Nodes.Cast<System.Windows.Forms.TreeNode>().Single(node => node.Text == "Sales");
+				typeof(System.Windows.Forms.TreeView).GetMethod("OnAfterLabelEdit", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
+					.Invoke(treeView, new object[] { new System.Windows.Forms.NodeLabelEditEventArgs(salesTreeNode, "Billing") });
+				Assert.Equal("Billing", KBObject.Get(UIServices.KB.CurrentModel, sales.Key).Name);
 			}
 			finally
 			{
