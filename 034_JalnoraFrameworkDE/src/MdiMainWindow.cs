@@ -1667,6 +1667,9 @@ namespace Jalnora.FrameworkDE
 					new Jalnora.Architecture.UI.Framework.Helper.DefaultMenuResolver(package.Id, null, null));
 		}
 		menus.BuildMenus();
+		// The start page (UIServices.StartPage) and the preferences window with the packages' preferences nodes.
+		services.AddService(null, new StartPageService());
+		form.AddToolWindow(new PreferencesToolWindow(), ToolDockedLocation.DockedLeft);
 		// The packages initialise once their menus and toolbars stand (they fill their lists in PostInitialize).
 		packages.InitializePackages(services);
 

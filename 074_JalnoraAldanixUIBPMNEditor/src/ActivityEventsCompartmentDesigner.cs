@@ -129,6 +129,22 @@ namespace Jalnora.Aldanix.UI.BPMNEditor
 			}
 		}
 
+		/// <summary>
+		/// The name shown on the shape: the background's text, drawn by its label (as Pen and Brush are the
+		/// background's).
+		/// </summary>
+		public override string Text
+		{
+			get { return this.Background != null ? this.Background.Text : null; }
+			set
+			{
+				if (this.Background != null)
+				{
+					this.Background.Text = value;
+				}
+			}
+		}
+
 		public RectangleF RealBounds
 		{
 			get { return this.Background != null ? this.Background.Bounds : this.Bounds; }
@@ -301,8 +317,16 @@ namespace Jalnora.Aldanix.UI.BPMNEditor
 											: null;
 		}
 
+		/// <summary>
+		/// Shows the activity's name (its ElementName); a null name keeps the text already shown.
+		/// </summary>
 		internal virtual void UpdateText()
-		{ }
+		{
+			ActivityDesigner ad = this.ParentActivityDesigner;
+			INamedDiagramElement element = ad == null ? null : ad.Element as INamedDiagramElement;
+			if (element != null && element.ElementName != null)
+				this.Text = element.ElementName;
+		}
 
 		protected virtual GoImage CreateTopLeftImage()
 		{

@@ -1,5 +1,5 @@
 // Stand-in for AxSHDocVw.AxWebBrowser (the web browser ActiveX control, which neither a registry nor Mono has): a
-// plain read-only view of the page it is sent to (the page's text, tags left out), whose document takes an MSHTML
+// plain read-only view of the page it is sent to (a file or a web page: its text, tags left out), whose document takes an MSHTML
 // UI handler as the real one does. Links and scripts of the page do not run.
 using System;
 using System.ComponentModel;
@@ -36,6 +36,19 @@ namespace AxSHDocVw
 			LocationURL = url;
 			string path = url.StartsWith("file://", StringComparison.OrdinalIgnoreCase) ? new Uri(url).LocalPath : url;
 			string html = File.Exists(path) ? File.ReadAllText(path) : "";
+			// A web page is read as the server sends it (the page's own links and scripts still do not run).
+			if (url.StartsWith("http://", StringComparison.OrdinalIgnoreCase) || url.StartsWith("https://", StringComparison.OrdinalIgnoreCase))
+			{
+				try
+				{
+					using (System.Net.WebClient client = new System.Net.WebClient { Encoding = System.Text.Encoding.UTF8 })
+						html = client.DownloadString(url);
+				}
+				catch (System.Net.WebException ex)
+				{
+					html = ex.Message;
+				}
+			}
 			html = Regex.Replace(html, @"<(script|style)[^>]*>.*?</\1>", "", RegexOptions.Singleline | RegexOptions.IgnoreCase);
 			string text = Regex.Replace(html, @"<br\s*/?>|</(p|div|tr|h\d|li)>", "\r\n", RegexOptions.IgnoreCase);
 			text = System.Net.WebUtility.HtmlDecode(Regex.Replace(text, "<[^>]*>", ""));

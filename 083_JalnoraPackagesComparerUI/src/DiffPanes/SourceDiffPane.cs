@@ -204,7 +204,19 @@ namespace Jalnora.Packages.Comparer.UI.DiffPanes
 												 this.syntaxEditor.Document.Lines[lastLineIndex].CustomLineNumber = string.Empty;
 										 };
 
-			this.syntaxEditor.BeginInvoke(updateSource);
+			this.RunOnEditor(updateSource);
+		}
+
+		/// <summary>
+		/// Queues the work on the editor's message loop once the editor has a window; a pane not shown yet (no
+		/// handle, where BeginInvoke throws) runs it at once, so the order of the calls is kept either way.
+		/// </summary>
+		private void RunOnEditor(Delegate work, params object[] args)
+		{
+			if (this.syntaxEditor.IsHandleCreated)
+				this.syntaxEditor.BeginInvoke(work, args);
+			else
+				work.DynamicInvoke(args);
 		}
 
 		public int LinesCount
@@ -528,7 +540,7 @@ namespace Jalnora.Packages.Comparer.UI.DiffPanes
 					this.m_Indicators.Clear("Diff");
 			};
 
-			this.syntaxEditor.BeginInvoke(clearIndicators);
+			this.RunOnEditor(clearIndicators);
 
 			if (this.m_Lines == null) return;
 
@@ -577,7 +589,7 @@ namespace Jalnora.Packages.Comparer.UI.DiffPanes
 					};
 				}
 				
-				this.syntaxEditor.BeginInvoke(handler, index);
+				this.RunOnEditor(handler, index);
 			}
 		}
 
@@ -751,11 +763,8 @@ namespace Jalnora.Packages.Comparer.UI.DiffPanes
 		{
 			using (new DocumentUpdatingLanguage(this.syntaxEditor.Document))
 			{
-				// The old font is disposed once the new one is assigned.
-				using (this.syntaxEditor.Font)
-				{
-					this.syntaxEditor.Font = config.Font;
-				}
+				// The old font is not disposed: it may be the shared default font that other controls still paint with.
+				this.syntaxEditor.Font = config.Font;
 			}
 		}
 

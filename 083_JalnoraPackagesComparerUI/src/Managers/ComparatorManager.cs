@@ -113,9 +113,10 @@ namespace Jalnora.Packages.Comparer.UI.Managers
 			if (!ComparatorManager.CanCompareObjects(left.DefaultItem.Object, right.DefaultItem.Object, true))
 				return;
 
+			// The window is shown first, so its panes have their windows when the comparison fills them.
 			var comparerWindow = new ComparatorToolWindow();
-			comparerWindow.Compare(left, right, (l, r) => GetDefaultComparerFrames(l as ComparerItem, r as ComparerItem));
             UIServices.ToolWindows.AddMdiToolWindow(comparerWindow);
+			comparerWindow.Compare(left, right, (l, r) => GetDefaultComparerFrames(l as ComparerItem, r as ComparerItem));
 
 			// The stored sides are cleared once a comparison window opens, so the next comparison
 			// starts with nothing selected.

@@ -19,6 +19,13 @@ namespace Jalnora.Packages.Definition
 		[XmlAttribute]
 		public MenuType type;
 
+		/// <summary>
+		/// The package whose menu of this id the items join (a Guid, '#'-name or empty for the declaring package), as
+		/// the menu builder reads it; a property, since the builder reads properties.
+		/// </summary>
+		[XmlAttribute]
+		public string package { get; set; }
+
 		[XmlAttribute]
 		public int row;
 
