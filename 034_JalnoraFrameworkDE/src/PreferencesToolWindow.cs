@@ -14,7 +14,7 @@ namespace Jalnora.FrameworkDE
 	/// <summary>
 	/// The preferences window (ToolWindowsGuid.EnvironmentInformationView, the model viewer the cloud package looks
 	/// up after a deploy): a tree of the nodes the UI packages give (AbstractPackageUI.GetPreferencesNodes), filled
-	/// when a KB is opened; a node's children are read when it is expanded, and a right click shows the node's
+	/// when a KB is opened; a node's children are read when it is expanded, and a right click on a node shows its
 	/// context menu (GetContextMenu) through the menu service with the node's data as the commands' context.
 	/// </summary>
 	public class PreferencesToolWindow : AbstractToolWindow, IModelViewer
@@ -26,7 +26,9 @@ namespace Jalnora.FrameworkDE
 			ToolName = "Preferences";
 			m_Tree.Dock = DockStyle.Fill;
 			m_Tree.BeforeExpand += TreeBeforeExpand;
-			m_Tree.NodeMouseClick += TreeNodeMouseClick;
+			// The tree's own (empty) menu takes the right click, so the docking area's menu does not open over the node's.
+			m_Tree.ContextMenuStrip = new ContextMenuStrip();
+			m_Tree.ContextMenuStrip.Opening += TreeContextMenuOpening;
 			Controls.Add(m_Tree);
 		}
 
@@ -81,16 +83,19 @@ namespace Jalnora.FrameworkDE
 			}
 		}
 
-		private void TreeNodeMouseClick(object sender, TreeNodeMouseClickEventArgs e)
+		private void TreeContextMenuOpening(object sender, System.ComponentModel.CancelEventArgs e)
 		{
-			IModelTreeNode node = e.Node.Tag as IModelTreeNode;
-			if (e.Button != MouseButtons.Right || node == null)
+			e.Cancel = true;
+			Point point = m_Tree.PointToClient(Cursor.Position);
+			TreeNode treeNode = m_Tree.GetNodeAt(point);
+			IModelTreeNode node = treeNode == null ? null : treeNode.Tag as IModelTreeNode;
+			if (node == null)
 				return;
-			m_Tree.SelectedNode = e.Node;
+			m_Tree.SelectedNode = treeNode;
 			Guid package;
 			string menu;
 			if (node.GetContextMenu(out package, out menu))
-				UIServices.Menu.ShowContextMenu(package, menu, m_Tree.PointToScreen(e.Location), node.Data);
+				UIServices.Menu.ShowContextMenu(package, menu, m_Tree.PointToScreen(point), node.Data);
 		}
 
 		#region IModelViewer Members
