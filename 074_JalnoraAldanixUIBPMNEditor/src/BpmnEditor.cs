@@ -71,15 +71,29 @@ namespace Jalnora.Aldanix.UI.BPMNEditor
 
 			BusinessProcessDiagramViewDocument document = new BusinessProcessDiagramViewDocument();
 			View.Document = document;
+			LoadDiagram();
+		}
 
+		/// <summary>
+		/// The IDE gives the editor its part after Initialize (the view's Viewed), so the diagram loads then too.
+		/// </summary>
+		public override void OnViewedChanged()
+		{
+			base.OnViewedChanged();
+			LoadDiagram();
+		}
+
+		private void LoadDiagram()
+		{
+			BusinessProcessDiagramViewDocument document = View.Document as BusinessProcessDiagramViewDocument;
 			// With no diagram part, the view keeps an empty document and no change tracking is set
-			// up.
-			if (DiagramPart != null)
+			// up; a diagram already shown is not loaded again.
+			if (document != null && DiagramPart != null && document.ModelDocument != DiagramPart.Document)
 			{
 				Jalnora.Architecture.Common.Objects.KBObject obj = DiagramPart.KBObject;
 				// Any property change on the knowledge base object marks the editor document as
 				// dirty, so that property edits alone still prompt a save. The handler is attached
-				// once for each Initialize call.
+				// once for each diagram loaded.
 				obj.PropertyValueChanged += delegate(object sender, Jalnora.Common.Properties.PropertyValueChangedArgs args)
 				{
 					if(!this.Document.Dirty)
