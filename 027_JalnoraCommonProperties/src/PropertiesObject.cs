@@ -416,14 +416,15 @@ namespace Jalnora.Common.Properties
         }
 
         /// <summary>
-        /// Reports as an error each applicable property whose value its validator refuses (an import checks the
-        /// values it has read so).
+        /// Reports as an error each applicable property set to a value its validator refuses (an import checks the
+        /// values it has read so); a property at its default is not a value set (a validator such as the
+        /// attribute's HAS_DOMAIN one refuses every value set).
         /// </summary>
         public void ValidateState(OutputMessages output)
         {
             foreach (PropertyManager.PropertySpecDescriptor descriptor in GetPropertiesDescriptors())
             {
-                if (descriptor.IsApplicable && !descriptor.HasValidValue)
+                if (descriptor.IsApplicable && !descriptor.IsDefaultValue && !descriptor.HasValidValue)
                     output.Add(new OutputError(string.Format(CultureInfo.CurrentCulture, "The value of property '{0}' is not valid", descriptor.Name), MessageLevel.Error));
             }
         }

@@ -28,7 +28,7 @@ namespace Jalnora.Packages.CalroRa.Tests
 		}
 	}
 
-	public class CoreObjectsPackageTests : IClassFixture<StandInServer>, IClassFixture<BusinessLayer>
+	public partial class CoreObjectsPackageTests : IClassFixture<StandInServer>, IClassFixture<BusinessLayer>
 	{
 		readonly StandInServer m_Server;
 

@@ -1,4 +1,5 @@
 using Jalnora.Architecture.Common.Objects;
+using Jalnora.Common.Helpers.Kmw;
 using Jalnora.Common.Helpers.Structure;
 using Jalnora.Common.Properties;
 using Jalnora.Udm.Framework;
@@ -9,8 +10,11 @@ namespace CaldaTro.Common.Parts
 	/// <summary>
 	/// An attribute placed in a level of a transaction's structure: whether it is part of the
 	/// level's key, its nullability and redundancy, and its properties in the structure. How it
-	/// relates to the level's table (local, foreign key, inferred) is read from that table.
+	/// relates to the level's table (local, foreign key, inferred) is read from that table. It is exported as an
+	/// Attribute element whose text is the attribute's name (guid, key, isNullable and isRedundant as attributes),
+	/// its properties in its level's AttributeProperties, as the knowledge manager's import reads it.
 	/// </summary>
+	[KmwElement("Attribute")]
 	public class TransactionAttribute : LeafItem<CaldaTro.Common.Objects.Attribute>
 	{
 		readonly StructurePart m_Structure;
@@ -42,6 +46,7 @@ namespace CaldaTro.Common.Parts
 		/// <summary>
 		/// The attribute's name; the attribute itself is renamed elsewhere, so setting is ignored.
 		/// </summary>
+		[KmwElement(Type = KmwElementType.Content)]
 		public override string Name
 		{
 			get { return m_Content != null ? m_Content.Name : null; }
@@ -58,6 +63,7 @@ namespace CaldaTro.Common.Parts
 			get { return m_Content.Key; }
 		}
 
+		[KmwElement(Name = "guid", Type = KmwElementType.Attribute)]
 		public System.Guid Guid
 		{
 			get { return m_Content.Guid; }
@@ -112,6 +118,7 @@ namespace CaldaTro.Common.Parts
 			return m_Properties.GetPropertyValue<T>(propName);
 		}
 
+		[KmwElement(Name = "key", Type = KmwElementType.Attribute)]
 		public bool IsKey
 		{
 			get { return m_IsKey; }
@@ -124,6 +131,7 @@ namespace CaldaTro.Common.Parts
 			}
 		}
 
+		[KmwElement(Name = "isRedundant", Type = KmwElementType.Attribute)]
 		public bool IsRedundant
 		{
 			get { return m_IsRedundant; }
@@ -136,6 +144,7 @@ namespace CaldaTro.Common.Parts
 			}
 		}
 
+		[KmwElement(Name = "isNullable", Type = KmwElementType.Attribute)]
 		public TableAttribute.IsNullableValue IsNullable
 		{
 			get { return m_IsNullable; }

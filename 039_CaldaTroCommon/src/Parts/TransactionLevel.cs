@@ -4,6 +4,7 @@ using System.Linq;
 using Jalnora.Architecture.Common.Objects;
 using Jalnora.Common.Collections;
 using Jalnora.Common.Diagnostics;
+using Jalnora.Common.Helpers.Kmw;
 using Jalnora.Common.Helpers.Structure;
 using Jalnora.Common.Properties;
 using CaldaTro.Common.Parts.Structure;
@@ -15,8 +16,11 @@ namespace CaldaTro.Common.Parts
 	/// <summary>
 	/// A level of a transaction's structure: its attributes (the key ones make its primary key) and
 	/// nested levels, its name and type, the description and image attributes that present it, and
-	/// its properties. The table that stores it comes from normalization.
+	/// its properties. The table that stores it comes from normalization. It is exported as a Level element (its
+	/// name, type, description and guid as attributes, then its attributes and levels, its description and image
+	/// attributes, and its properties), as the knowledge manager's import reads it (KMW.Transaction).
 	/// </summary>
+	[KmwElement("Level")]
 	public class TransactionLevel : StructureItem<TransactionLevelProperties>
 	{
 		const string DESCRIPTION_ATTRIBUTE = "DescriptionAttribute";
@@ -62,6 +66,7 @@ namespace CaldaTro.Common.Parts
 			set { m_Id = value; }
 		}
 
+		[KmwElement(Type = KmwElementType.Attribute)]
 		public override string Name
 		{
 			get { return m_Name; }
@@ -74,6 +79,7 @@ namespace CaldaTro.Common.Parts
 			}
 		}
 
+		[KmwElement(Type = KmwElementType.Attribute)]
 		public string Description
 		{
 			get { return m_Description; }
@@ -89,6 +95,7 @@ namespace CaldaTro.Common.Parts
 		/// <summary>
 		/// The level's type name; a level with none takes its name.
 		/// </summary>
+		[KmwElement(Type = KmwElementType.Attribute)]
 		public string Type
 		{
 			get { return string.IsNullOrEmpty(m_Type) ? m_Name : m_Type; }
@@ -109,6 +116,7 @@ namespace CaldaTro.Common.Parts
 			get { return Parent == null ? Type : Parent.FullType + "." + Type; }
 		}
 
+		[KmwElement(Type = KmwElementType.Attribute)]
 		public Guid Guid
 		{
 			get { return m_Guid; }
@@ -148,6 +156,7 @@ namespace CaldaTro.Common.Parts
 			get { return m_Structure.Model; }
 		}
 
+		[KmwElement(CustomSerializerType = typeof(PropertiesKmwSerializer))]
 		public PropertiesObject Properties
 		{
 			get { return m_Content; }
@@ -251,15 +260,50 @@ namespace CaldaTro.Common.Parts
 			return CalroRaServices.TransactionRelations.GetLevelRelations(this, RelationType.Subordination);
 		}
 
+		/// <summary>
+		/// The properties of the level's attributes that are not at their default, exported after the level's
+		/// attributes (an Attribute element's text is its name alone).
+		/// </summary>
+		[KmwCollection(UseRoot = false)]
+		IEnumerable<AttributePropertiesElement> AttributeProperties
+		{
+			get { return Attributes.Where(att => att.Properties.SerializedProperties().Any()).Select(att => new AttributePropertiesElement(att)); }
+		}
+
+		[KmwElement("AttributeProperties")]
+		sealed class AttributePropertiesElement
+		{
+			readonly TransactionAttribute m_Attribute;
+
+			public AttributePropertiesElement(TransactionAttribute attribute)
+			{
+				m_Attribute = attribute;
+			}
+
+			[KmwElement(Type = KmwElementType.Attribute)]
+			public string Attribute
+			{
+				get { return m_Attribute.Name; }
+			}
+
+			[KmwElement(CustomSerializerType = typeof(PropertiesKmwSerializer))]
+			public PropertiesObject Properties
+			{
+				get { return m_Attribute.Properties; }
+			}
+		}
+
 		#endregion
 
 		#region description and image
 
+		[KmwElement(CustomSerializerType = typeof(KmwSpecialAttributeSerializer))]
 		public SpecialAttribute DescriptionAttribute
 		{
 			get { return m_DescriptionAttribute; }
 		}
 
+		[KmwElement(CustomSerializerType = typeof(KmwSpecialAttributeSerializer))]
 		public SpecialAttribute ImageAttribute
 		{
 			get { return m_ImageAttribute; }

@@ -596,10 +596,11 @@ namespace Jalnora.Packages.KnowledgeManager.Services
 		}
 
 		/// <summary>
-		/// Reads an object's properties and parts from its exported element.
+		/// Reads an object's description (its element's attribute), properties and parts from its exported element.
 		/// </summary>
 		internal void ReadObject(KBObject obj, XPathNavigator navigator, List<Guid> parts, ImportOptions options, IReferenceResolver resolver, OutputMessages output)
 		{
+			KBObject_KMFuncs.ReadDescriptionAndUserProperties(navigator, obj);
 			XPathNavigator properties = navigator.SelectSingleNode("Properties");
 			if (properties != null)
 				obj.DeserializeFromXml<KMString>(properties, output);

@@ -9,6 +9,7 @@ using Jalnora.Common.Properties;
 
 namespace CaldaTro.Common.Parts.Form.DOM
 {
+    [Jalnora.Common.Helpers.Kmw.KmwElement]
     public class FormDefinition : PropertiesObject, IApplyDefaultTarget
     {
         private readonly WinFormPart m_Part;

@@ -16,8 +16,10 @@ namespace CaldaTro.Common.Parts.Form.DOM
 {
     /// <summary>
     /// Holds one form definition per form class of a part, keyed by the form class id, and reads
-    /// and writes them as a single FormDocument XML element.
+    /// and writes them as a single FormDocument XML element (exported as an object: its forms under the part's
+    /// Document element).
     /// </summary>
+    [KmwElement]
     public class FormDocument
 	{
         readonly WinFormPart m_Part;

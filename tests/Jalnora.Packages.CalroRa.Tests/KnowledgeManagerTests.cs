@@ -1,0 +1,153 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using CaldaTro.Common;
+using CaldaTro.Common.Objects;
+using CaldaTro.Common.Parts;
+using Jalnora.Architecture.BL.Framework.Services;
+using Jalnora.Architecture.Common.Objects;
+using Jalnora.Architecture.Common.Services;
+using Jalnora.Common.Diagnostics;
+using Jalnora.KBStore.Tests;
+using Jalnora.Udm.Layers.Common;
+using Xunit;
+using Attribute = CaldaTro.Common.Objects.Attribute;
+
+namespace Jalnora.Packages.CalroRa.Tests
+{
+	/// <summary>
+	/// The knowledge manager (097) over KBs of the KB store with the core objects' package (092) loaded (in the
+	/// same class: the business layer starts once per process): export and import of Transactions and Attributes.
+	/// </summary>
+	public partial class CoreObjectsPackageTests
+	{
+		/// <summary>
+		/// Customer and Order (which refers to the customer) with their attributes, exported from one KB and
+		/// imported into a second, read back with their levels, keys and attribute properties.
+		/// </summary>
+		[Fact]
+		public void TransactionsAndAttributesExportedAndImportedIntoASecondKBKeepTheirLevelsKeysAndProperties()
+		{
+			KBConnectionInfo info = m_Server.NewKB("p39_trn_export"), second = m_Server.NewKB("p39_trn_import");
+			string file = Path.Combine(Path.GetTempPath(), "p39_trn_" + Guid.NewGuid().ToString("N") + ".xml");
+			KnowledgeBase kb = KnowledgeBase.Create(info, null, info.Location, false, DateTime.UtcNow);
+			try
+			{
+				KBModel model = kb.DesignModel;
+				new GeneratorCategory(model, "Default") { IsDefault = true }.Save();
+				Transaction customer = NewTransaction(model, "Customer", "CustomerId", "CustomerName");
+				Transaction order = NewTransaction(model, "Order", "OrderId", "OrderDate", "CustomerId");
+				Assert.True(BLServices.KnowledgeManager.Export(model, new KBObject[] { customer, order }.Concat(Attribute.GetAll(model)).ToArray(), file, new ExportOptions()));
+			}
+			finally
+			{
+				kb.Close();
+				m_Server.DropDatabase(info);
+			}
+			KnowledgeBase imported = KnowledgeBase.Create(second, null, second.Location, false, DateTime.UtcNow);
+			try
+			{
+				KBModel model = imported.DesignModel;
+				new GeneratorCategory(model, "Default") { IsDefault = true }.Save();
+				Output output = new Output();
+				CommonServices.Output.AddListener(output);
+				try
+				{
+					Assert.True(BLServices.KnowledgeManager.ImportFile(file, model, new ImportOptions()), string.Join("\n", output.Lines));
+				}
+				finally
+				{
+					CommonServices.Output.RemoveListener(output);
+				}
+				Transaction order = Transaction.Get(model, "Order");
+				Assert.Equal(new[] { "OrderId:True", "OrderDate:False", "CustomerId:False" },
+					order.Structure.Root.Attributes.Select(att => att.Name + ":" + att.IsKey));
+				Attribute name = Attribute.Get(model, "CustomerName");
+				Assert.Equal(new object[] { eDBType.VARCHAR, 40, "CustomerName description" }, new object[] { name.Type, name.Length, name.Description });
+				Assert.Equal("CustomerId", Transaction.Get(model, "Customer").Structure.Root.PrimaryKey.Single().Name);
+			}
+			finally
+			{
+				imported.Close();
+				m_Server.DropDatabase(second);
+				File.Delete(file);
+			}
+		}
+
+		/// <summary>
+		/// A module whose description an export file gives only as its element's attribute (as an Import task's
+		/// file may) is imported with that description.
+		/// </summary>
+		[Fact]
+		public void AModuleImportedFromAFileKeepsTheDescriptionOfItsElement()
+		{
+			KBConnectionInfo info = m_Server.NewKB("p39_module");
+			string file = Path.Combine(Path.GetTempPath(), "p39_module_" + Guid.NewGuid().ToString("N") + ".xml");
+			File.WriteAllText(file, "<ExportFile><KMW><MajorVersion>3</MajorVersion><MinorVersion>3</MinorVersion></KMW><Objects><Object " +
+				"guid=\"2300b8f4-922e-40ff-9b72-7229da1f671e\" name=\"Billing\" type=\"c88fffcd-b6f8-0000-8fec-00b5497e2117\" " +
+				"description=\"Billing module\"><Properties /></Object></Objects></ExportFile>");
+			KnowledgeBase kb = KnowledgeBase.Create(info, null, info.Location, false, DateTime.UtcNow);
+			try
+			{
+				Assert.True(BLServices.KnowledgeManager.ImportFile(file, kb.DesignModel, new ImportOptions()));
+				Assert.Equal("Billing module", Module.Get(kb.DesignModel, new QualifiedName("Billing")).Description);
+			}
+			finally
+			{
+				kb.Close();
+				m_Server.DropDatabase(info);
+				File.Delete(file);
+			}
+		}
+
+		/// <summary>
+		/// The lines of the output (the import's messages), kept for an assertion's message.
+		/// </summary>
+		sealed class Output : IOutputTarget
+		{
+			public readonly List<string> Lines = new List<string>();
+
+			public void Add(OutputError value) { Lines.Add(value.Text); }
+			public void StartSection(string sectionName) { }
+			public void StartSection(string sectionId, string sectionName) { }
+			public void StartSection(string sectionName, bool reuseSection) { }
+			public void StartSection(string sectionId, string sectionName, bool reuseSection) { }
+			public void EndSection(string sectionName, bool success) { }
+			public void EndSection(string sectionId, string sectionName, bool success) { }
+			public void Clear() { }
+			public void AddText(string value) { Lines.Add(value); }
+			public void AddLine(string value) { Lines.Add(value); }
+			public void AddWarningLine(string value) { Lines.Add(value); }
+			public void AddErrorLine(string value) { Lines.Add(value); }
+			public void AddAll(IOutputMessages output, bool textOnly) { Lines.AddRange(output.Select(message => message.Text)); }
+			public void Show() { }
+		}
+
+		/// <summary>
+		/// A transaction of one level: the first attribute its key; attributes the model has not are made
+		/// (numeric ids, the rest VarChar(40)).
+		/// </summary>
+		static Transaction NewTransaction(KBModel model, string name, params string[] attributes)
+		{
+			Transaction transaction = new Transaction(model) { Name = name, Description = name + " transaction" };
+			foreach (string attName in attributes)
+			{
+				Attribute attribute = Attribute.Get(model, attName);
+				if (attribute == null)
+				{
+					attribute = new Attribute(model) { Name = attName, Description = attName + " description" };
+					if (!attName.EndsWith("Id"))
+					{
+						attribute.Type = eDBType.VARCHAR;
+						attribute.Length = 40;
+					}
+					attribute.Save();
+				}
+				transaction.Structure.Root.AddAttribute(attribute).IsKey = attName == attributes[0];
+			}
+			transaction.Save();
+			return transaction;
+		}
+	}
+}
