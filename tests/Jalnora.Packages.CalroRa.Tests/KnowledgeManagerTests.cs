@@ -76,6 +76,33 @@ namespace Jalnora.Packages.CalroRa.Tests
 		}
 
 		/// <summary>
+		/// Order holds CustomerId outside its key: 092 normalizes its first save into the table Order under Customer,
+		/// with the foreign key's index beside the primary key's.
+		/// </summary>
+		[Fact]
+		public void AForeignKeyOutsideTheKeyHasItsIndexAfterTheTablesFirstSave()
+		{
+			KBConnectionInfo info = m_Server.NewKB("p39_fk_index");
+			KnowledgeBase kb = KnowledgeBase.Create(info, null, info.Location, false, DateTime.UtcNow);
+			try
+			{
+				KBModel model = kb.DesignModel;
+				new GeneratorCategory(model, "Default") { IsDefault = true }.Save();
+				NewTransaction(model, "Customer", "CustomerId", "CustomerName");
+				NewTransaction(model, "Order", "OrderId", "OrderDate", "CustomerId");
+				Table order = Table.Get(model, "Order");
+				Assert.Equal("Customer", order.SuperordinatedTables.Single().RelatedTable.Name);
+				Assert.Equal(new[] { "Unique:OrderId", "Duplicate:CustomerId" }, order.TableIndexes.Indexes
+					.Select(index => index.Index.IndexType + ":" + string.Join(",", index.Index.IndexStructure.Members.Select(member => member.Name))));
+			}
+			finally
+			{
+				kb.Close();
+				m_Server.DropDatabase(info);
+			}
+		}
+
+		/// <summary>
 		/// A module whose description an export file gives only as its element's attribute (as an Import task's
 		/// file may) is imported with that description.
 		/// </summary>

@@ -259,6 +259,7 @@ namespace GenexusWrappers
 		/// </summary>
 		public static void LoadTableStructure(KBModel model, int tableId, TableStructurePart structure)
 		{
+			s_Loaded = structure.Table;
 			List<int> key = TableComposition.TableKey(structure.Table);
 			BaseCollection<TableAttribute> attributes = new BaseCollection<TableAttribute>();
 			foreach (KeyValuePair<int, bool> stored in TableComposition.StoredAttributes(model, key))
@@ -277,9 +278,25 @@ namespace GenexusWrappers
 			structure.Attributes = attributes;
 		}
 
+		/// <summary>
+		/// The table whose structure LoadTableStructure last loaded (on this thread): its indexes are read next, from
+		/// that structure, before the table is saved.
+		/// </summary>
+		[ThreadStatic]
+		static Table s_Loaded;
+
+		/// <summary>
+		/// The table as LoadTableStructure left it in memory, else as the model stores it.
+		/// </summary>
+		internal static Table LoadedTable(KBModel model, int tableId)
+		{
+			Table loaded = s_Loaded;
+			return loaded != null && loaded.Model == model && loaded.Id == tableId ? loaded : Table.Get(model, tableId);
+		}
+
 		public static IEnumerable<int> GetAllIndexes(KBModel model, int tableId, bool isSubtypeIndex)
 		{
-			Table table = Table.Get(model, tableId);
+			Table table = LoadedTable(model, tableId);
 			if (table == null || isSubtypeIndex)
 				return new int[0];
 			return System.Linq.Enumerable.Range(1, 1 + TableComposition.Superordinated(table).Count());
@@ -366,7 +383,7 @@ namespace GenexusWrappers
 		/// </summary>
 		public static Index GetIndex(KBModel model, int tableId, int indexId, bool isSubtypeIndex)
 		{
-			Table table = Table.Get(model, tableId);
+			Table table = TableFunctions.LoadedTable(model, tableId);
 			if (table == null || isSubtypeIndex || TableComposition.IndexMembers(table, indexId) == null)
 				return null;
 			Index index = new Index(model);
@@ -378,7 +395,7 @@ namespace GenexusWrappers
 
 		public static void LoadIndexPart(KBModel model, int tableId, int indexId, IndexStructurePart indexStructure)
 		{
-			Table table = Table.Get(model, tableId);
+			Table table = TableFunctions.LoadedTable(model, tableId);
 			indexStructure.Members.Clear();
 			foreach (int id in TableComposition.IndexMembers(table, indexId) ?? new List<int>())
 				indexStructure.Members.Add(new IndexMember(indexStructure) { AttributeKey = EntityKey.CreateKey<CaldaTro.Common.Objects.Attribute>(id), Order = IndexOrder.Ascending });
