@@ -103,6 +103,114 @@ namespace Jalnora.Packages.CalroRa.Tests
 		}
 
 		/// <summary>
+		/// The change defender's propagation: PropagateVersion freezes the trunk as V1 and exports its objects;
+		/// after a change and an addition, PropagateChanges since V1 freezes V2 and exports only those two, and the
+		/// file carries them into a second KB.
+		/// </summary>
+		[Fact]
+		public void PropagateVersionAndPropagateChangesExportTheFrozenVersionAndWhatChangedSinceTheReference()
+		{
+			KBConnectionInfo info = m_Server.NewKB("p39_propagate"), second = m_Server.NewKB("p39_propagate_import");
+			string all = Path.Combine(info.Directory, "version.xml"), changes = Path.Combine(info.Directory, "changes.xml");
+			KnowledgeBase kb = KnowledgeBase.Create(info, null, info.Location, false, DateTime.UtcNow);
+			KnowledgeBase imported = null;
+			try
+			{
+				KBModel model = kb.DesignModel;
+				NewAttribute(model, "CustomerId");
+				Attribute name = NewAttribute(model, "CustomerName");
+				ChangeDefenderOptions first = new ChangeDefenderOptions("V1", "First delivery");
+				Assert.True(BLServices.KnowledgeManager.PropagateVersion(model.KBVersion, all, first));
+				Assert.Equal(new[] { "V1", "First delivery" }, new[] { first.FreezedVersion.Name, first.FreezedVersion.Description });
+				Assert.Equal(new[] { "CustomerId", "CustomerName" }, ExportedAttributes(all));
+
+				name.Description = "Name of the customer";
+				name.Save();
+				NewAttribute(model, "CustomerPhone");
+				ChangeDefenderOptions next = new ChangeDefenderOptions("V2", null);
+				Assert.True(BLServices.KnowledgeManager.PropagateChanges(model.KBVersion, first.FreezedVersion, changes, next));
+				Assert.Equal("V2", next.FreezedVersion.Name);
+				Assert.Equal(new[] { "CustomerName", "CustomerPhone" }, ExportedAttributes(changes));
+
+				imported = KnowledgeBase.Create(second, null, second.Location, false, DateTime.UtcNow);
+				Assert.True(BLServices.KnowledgeManager.ImportFile(changes, imported.DesignModel, new ImportOptions()));
+				Assert.Equal("Name of the customer", Attribute.Get(imported.DesignModel, "CustomerName").Description);
+				Assert.NotNull(Attribute.Get(imported.DesignModel, "CustomerPhone"));
+			}
+			finally
+			{
+				kb.Close();
+				m_Server.DropDatabase(info);
+				if (imported != null)
+				{
+					imported.Close();
+					m_Server.DropDatabase(second);
+				}
+			}
+		}
+
+		static string[] ExportedAttributes(string file)
+		{
+			return System.Xml.Linq.XDocument.Load(file).Root.Element("Attributes").Elements("Attribute")
+				.Select(attribute => (string)attribute.Attribute("name")).OrderBy(name => name).ToArray();
+		}
+
+		/// <summary>
+		/// The bulk copy's model map: the design model's version with its environments' models; with fullKB every
+		/// version of the KB (here the trunk and a frozen V1).
+		/// </summary>
+		[Fact]
+		public void GetBulkModelsMapsEachVersionsModelToItsEnvironmentsModels()
+		{
+			KBConnectionInfo info = m_Server.NewKB("p39_bulk");
+			KnowledgeBase kb = KnowledgeBase.Create(info, null, info.Location, false, DateTime.UtcNow);
+			try
+			{
+				KBModel model = kb.DesignModel;
+				KBModel frozen = Jalnora.Architecture.Common.Helpers.KBVersionHelper.FreezeModel("V1", "V1", model.KBVersion).ModelVersion;
+				Dictionary<int, List<int>> design = BLServices.KnowledgeManager.GetBulkModels(model, false, new List<int>());
+				Assert.Equal(new[] { model.Id }, design.Keys);
+				Assert.Equal(model.Environment.Models.Select(environment => environment.Id), design[model.Id]);
+				Assert.Equal(new[] { model.Id, frozen.Id }, BLServices.KnowledgeManager.GetBulkModels(model, true, new List<int>()).Keys.OrderBy(id => id));
+			}
+			finally
+			{
+				kb.Close();
+				m_Server.DropDatabase(info);
+			}
+		}
+
+		/// <summary>
+		/// A revision set as active (as the comparer's HistoryManager asks) is the object's current one, saved as a new
+		/// revision; a frozen version's model refuses it.
+		/// </summary>
+		[Fact]
+		public void ARevisionSetAsActiveIsTheObjectsCurrentOneAsANewRevision()
+		{
+			KBConnectionInfo info = m_Server.NewKB("p39_active");
+			KnowledgeBase kb = KnowledgeBase.Create(info, null, info.Location, false, DateTime.UtcNow);
+			try
+			{
+				KBModel model = kb.DesignModel;
+				Attribute name = NewAttribute(model, "CustomerName");
+				name.Description = "Name of the customer";
+				name.Save();
+				KBObject first = model.Objects.GetVersions(name.Key).OrderBy(revision => revision.VersionId).First();
+				Assert.True(BLServices.KnowledgeManager.SetAsActive(model, first));
+				Assert.Equal("CustomerName", Attribute.Get(model, "CustomerName").Description);
+				Assert.Equal(3, model.Objects.GetVersions(name.Key).Count());
+
+				KBModel frozen = Jalnora.Architecture.Common.Helpers.KBVersionHelper.FreezeModel("V1", "V1", model.KBVersion).ModelVersion;
+				Assert.False(BLServices.KnowledgeManager.SetAsActive(frozen, first));
+			}
+			finally
+			{
+				kb.Close();
+				m_Server.DropDatabase(info);
+			}
+		}
+
+		/// <summary>
 		/// A module whose description an export file gives only as its element's attribute (as an Import task's
 		/// file may) is imported with that description.
 		/// </summary>

@@ -15,7 +15,7 @@ namespace Jalnora.Architecture.Common.Resolvers
 			KBVersion version = ResolverHelper.GetObject<KBVersion>(properties);
 			if (version == null)
 				return false;
-			value = version.LastUpdate;
+			value = version.Timestamp;
 			return true;
 		}
 		#endregion

@@ -865,26 +865,89 @@ namespace Jalnora.Packages.KnowledgeManager.Services
 			}
 		}
 
-		// Not written (task 23c ran out of time): the version propagation of the change defender, the bulk copy's
-		// model map and the activation of a revision need the KB version store's calls, which no file of 097 shows.
+		/// <summary>
+		/// The change defender's propagation of a version: the version is frozen (a version named FreezeName under
+		/// it, a copy of its model; options.FreezedVersion) and the whole frozen model exported to the file, whose
+		/// source names the frozen version (another KB's change-defender import takes it into a version of its
+		/// own). Without a FreezeName the version itself is exported.
+		/// </summary>
 		public bool PropagateVersion(KBVersion target, string file, ChangeDefenderOptions options)
 		{
-			throw new NotSupportedException("PropagateVersion");
+			KBVersion source = Freeze(target, options);
+			return Export(source.ModelVersion, file, new ExportOptions());
 		}
 
+		/// <summary>
+		/// As PropagateVersion, exporting only what changed in the (frozen) version since the reference version:
+		/// the objects the reference's model does not hold or holds at another revision, and a delete action for
+		/// each object of the reference's model that the version no longer holds.
+		/// </summary>
 		public bool PropagateChanges(KBVersion target, KBVersion reference, string file, ChangeDefenderOptions options)
 		{
-			throw new NotSupportedException("PropagateChanges");
+			KBVersion source = Freeze(target, options);
+			KBModel model = source.ModelVersion, referenceModel = reference.ModelVersion;
+			List<EntityKey> changed = new List<EntityKey>();
+			foreach (KBObject obj in model.Objects.GetAll().Where(obj => obj.IsExportableObject() && !obj.IsComponent))
+			{
+				KBObject previous = referenceModel.Objects.Get(obj.Guid);
+				if (previous == null || previous.VersionId != obj.VersionId)
+					changed.Add(obj.Key);
+			}
+			List<ExportAction> deleted = referenceModel.Objects.GetAll()
+				.Where(obj => obj.IsExportableObject() && !obj.IsComponent && model.Objects.Get(obj.Guid) == null)
+				.Select(obj => GetDeleteAction(obj.Type, obj.Guid)).ToList();
+			return Export(model, changed, deleted, file, new ExportOptions());
 		}
 
+		static KBVersion Freeze(KBVersion target, ChangeDefenderOptions options)
+		{
+			if (string.IsNullOrEmpty(options.FreezeName))
+				return target;
+			options.FreezedVersion = Jalnora.Architecture.Common.Helpers.KBVersionHelper.FreezeModel(options.FreezeName, options.FreezeDescription ?? options.FreezeName, target);
+			return options.FreezedVersion;
+		}
+
+		/// <summary>
+		/// The models whose rows the bulk copy takes: each version's model id with the ids of its environments'
+		/// models; the model's own version and the versions whose ids are given, every version of the KB when
+		/// fullKB.
+		/// </summary>
 		public Dictionary<int, List<int>> GetBulkModels(KBModel model, bool fullKB, List<int> versions)
 		{
-			throw new NotSupportedException("GetBulkModels");
+			IEnumerable<KBVersion> selected = fullKB ? KBVersion.GetAll(model.KB, true)
+				: new[] { model.KBVersion }.Concat(versions.Select(id => KBVersion.Get(model.KB, id)).Where(version => version != null));
+			Dictionary<int, List<int>> result = new Dictionary<int, List<int>>();
+			foreach (KBVersion version in selected)
+			{
+				KBModel versionModel = version.ModelVersion;
+				if (!result.ContainsKey(versionModel.Id))
+					result.Add(versionModel.Id, versionModel.Environment.Models.Select(environment => environment.Id).ToList());
+			}
+			return result;
 		}
 
+		/// <summary>
+		/// Makes a revision (of the model's object, or of the same object in another version) the object's current
+		/// one in the model: its content is copied into the current object, which is saved as a new revision. False
+		/// when refused: a model that cannot be saved, an object the model does not hold, or a save that fails
+		/// (its message in the output).
+		/// </summary>
 		public bool SetAsActive(KBModel model, KBObject obj)
 		{
-			throw new NotSupportedException("SetAsActive");
+			KBObject current = model.AllowSave && !model.IsReadOnly ? model.Objects.Get(obj.Guid) : null;
+			if (current == null)
+				return false;
+			try
+			{
+				CopyKBObject(obj, current);
+				current.Save();
+				return true;
+			}
+			catch (Exception ex) when (ex is GxException || ex is InvalidOperationException)
+			{
+				CommonServices.Output.AddErrorLine(ex.Message);
+				return false;
+			}
 		}
 
 		#endregion

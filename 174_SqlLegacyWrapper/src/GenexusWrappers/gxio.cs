@@ -153,9 +153,12 @@ namespace GenexusWrappers
         {
             Module1.del_mdl(model, 1);
         }
+        /// <summary>
+        /// The native engine's records of a model (not on this machine) are not kept: normalization works from the
+        /// KB's own objects (Normalization.cs), which the KB store's model copy carries; nothing more to copy.
+        /// </summary>
         public static void CopyModel(int fromModel, int toModel)
         {
-            Module1.CopyModel(fromModel, toModel);
         }
     }
 }
