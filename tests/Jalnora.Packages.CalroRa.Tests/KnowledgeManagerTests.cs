@@ -122,7 +122,7 @@ namespace Jalnora.Packages.CalroRa.Tests
 				ChangeDefenderOptions first = new ChangeDefenderOptions("V1", "First delivery");
 				Assert.True(BLServices.KnowledgeManager.PropagateVersion(model.KBVersion, all, first));
 				Assert.Equal(new[] { "V1", "First delivery" }, new[] { first.FreezedVersion.Name, first.FreezedVersion.Description });
-				Assert.Equal(new[] { "CustomerId", "CustomerName" }, ExportedAttributes(all));
+				Assert.Equal(new[] { "CustomerId", "CustomerName" }, ExportedNames(all));
 
 				name.Description = "Name of the customer";
 				name.Save();
@@ -130,7 +130,7 @@ namespace Jalnora.Packages.CalroRa.Tests
 				ChangeDefenderOptions next = new ChangeDefenderOptions("V2", null);
 				Assert.True(BLServices.KnowledgeManager.PropagateChanges(model.KBVersion, first.FreezedVersion, changes, next));
 				Assert.Equal("V2", next.FreezedVersion.Name);
-				Assert.Equal(new[] { "CustomerName", "CustomerPhone" }, ExportedAttributes(changes));
+				Assert.Equal(new[] { "CustomerName", "CustomerPhone" }, ExportedNames(changes));
 
 				imported = KnowledgeBase.Create(second, null, second.Location, false, DateTime.UtcNow);
 				Assert.True(BLServices.KnowledgeManager.ImportFile(changes, imported.DesignModel, new ImportOptions()));
@@ -149,10 +149,14 @@ namespace Jalnora.Packages.CalroRa.Tests
 			}
 		}
 
-		static string[] ExportedAttributes(string file)
+		/// <summary>
+		/// The names of the objects and attributes an export file holds (the KB's own objects of a new KB left out).
+		/// </summary>
+		static string[] ExportedNames(string file)
 		{
-			return System.Xml.Linq.XDocument.Load(file).Root.Element("Attributes").Elements("Attribute")
-				.Select(attribute => (string)attribute.Attribute("name")).OrderBy(name => name).ToArray();
+			System.Xml.Linq.XElement root = System.Xml.Linq.XDocument.Load(file).Root;
+			return root.Element("Objects").Elements().Concat(root.Element("Attributes").Elements())
+				.Select(element => (string)element.Attribute("name")).Where(name => name != "ToBeDefined").OrderBy(name => name).ToArray();
 		}
 
 		/// <summary>

@@ -67,15 +67,17 @@ namespace Jalnora.Architecture.Common.Objects
 		}
 
 		/// <summary>
-		/// Whether the object can go into an export file: every type but the internal ones
-		/// (neither creatable nor shown).
+		/// Whether the object can go into an export file's objects: every type but the internal ones
+		/// (neither creatable nor shown), and as the object helper rules (attributes, written in their own
+		/// section, indexes, predefined theme classes and the system's prompts are not).
 		/// </summary>
 		public static bool IsExportableObject(this KBObject obj)
 		{
 			if (ReferenceEquals(obj, null))
 				return false;
 			KBObjectDescriptor descriptor = KBObjectDescriptor.Get(obj.Type);
-			return descriptor == null || (descriptor.Flags & ObjectTypeFlags.Internal) != ObjectTypeFlags.Internal;
+			return (descriptor == null || (descriptor.Flags & ObjectTypeFlags.Internal) != ObjectTypeFlags.Internal)
+				&& CaldaTro.Common.Helpers.KBObjectHelper.IsExportableObject(obj);
 		}
 	}
 }

@@ -886,15 +886,15 @@ namespace Jalnora.Packages.KnowledgeManager.Services
 		{
 			KBVersion source = Freeze(target, options);
 			KBModel model = source.ModelVersion, referenceModel = reference.ModelVersion;
+			Func<KBObject, bool> exportable = obj => (obj.Type == ObjClass.Attribute || obj.IsExportableObject()) && !obj.IsComponent;
 			List<EntityKey> changed = new List<EntityKey>();
-			foreach (KBObject obj in model.Objects.GetAll().Where(obj => obj.IsExportableObject() && !obj.IsComponent))
+			foreach (KBObject obj in model.Objects.GetAll().Where(exportable))
 			{
 				KBObject previous = referenceModel.Objects.Get(obj.Guid);
 				if (previous == null || previous.VersionId != obj.VersionId)
 					changed.Add(obj.Key);
 			}
-			List<ExportAction> deleted = referenceModel.Objects.GetAll()
-				.Where(obj => obj.IsExportableObject() && !obj.IsComponent && model.Objects.Get(obj.Guid) == null)
+			List<ExportAction> deleted = referenceModel.Objects.GetAll().Where(obj => exportable(obj) && model.Objects.Get(obj.Guid) == null)
 				.Select(obj => GetDeleteAction(obj.Type, obj.Guid)).ToList();
 			return Export(model, changed, deleted, file, new ExportOptions());
 		}
