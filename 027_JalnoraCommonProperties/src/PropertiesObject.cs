@@ -120,7 +120,8 @@ namespace Jalnora.Common.Properties
         }
 
         /// <summary>
-        /// The bag of obj: obj itself when it is one, else a PropertiesObject around it.
+        /// The bag of obj: obj itself when it is one, the bag it extends or whose properties it shows, else a
+        /// PropertiesObject around it.
         /// </summary>
         public static PropertiesObject GetFrom(object obj)
         {
@@ -130,6 +131,10 @@ namespace Jalnora.Common.Properties
             IExtendsPropertiesObject extends = obj as IExtendsPropertiesObject;
             if (extends != null)
                 return extends.GetPropertiesObject();
+            // An object whose properties are those of its content (a structured type's item or level).
+            IExtendsProperties extender = obj as IExtendsProperties;
+            if (extender != null && extender.GetPropertiesExtender() is PropertiesObject)
+                return (PropertiesObject)extender.GetPropertiesExtender();
             return new PropertiesObject(obj, null);
         }
 
