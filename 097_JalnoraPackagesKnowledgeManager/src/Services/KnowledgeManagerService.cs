@@ -615,14 +615,7 @@ namespace Jalnora.Packages.KnowledgeManager.Services
 				if (parts != null && !parts.Contains(type))
 					continue;
 				KBObjectPart part = obj.Parts.Cast<KBObjectPart>().FirstOrDefault(p => p.Type == type);
-				if (part == null)
-					continue;
-				// The package that declares the part reads it (its ReadPart: structures, forms, data views ...);
-				// a package that reads no parts leaves them to the plain reading below.
-				ISupportKnowledgeManager package = part.TypeDescriptor != null ? part.TypeDescriptor.Provider as ISupportKnowledgeManager : null;
-				if (parts == null && package != null && package.GetType().GetMethod("ReadPart", new[] { typeof(KBObjectPart), typeof(XPathNavigator), typeof(ImportOptions), typeof(IReferenceResolver), typeof(OutputMessages) }).DeclaringType != typeof(Jalnora.Architecture.Common.Packages.AbstractPackage))
-					package.ReadPart(part, partNode.Clone(), options ?? new ImportOptions(), resolver, output);
-				else
+				if (part != null)
 					ReadPart(part, partNode, output);
 			}
 		}

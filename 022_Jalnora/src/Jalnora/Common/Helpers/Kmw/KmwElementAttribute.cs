@@ -46,14 +46,10 @@ namespace Jalnora.Common.Helpers.Kmw
 
         /// <summary>
         /// Takes from the object type's own marker what these options leave unset: the name, the
-        /// markup form, the reference form, the ignored elements, the serializer and the filter; an
-        /// object whose type is written without its own root element or properties (e.g. a structured
-        /// type's item, whose entity makes the element) is written so wherever it stands.
+        /// markup form, the reference form, the ignored elements, the serializer and the filter.
         /// </summary>
         public void LoadDefaultsFrom(KmwElementAttribute defaults)
         {
-            UseElementRoot &= defaults.UseElementRoot;
-            SerializeProperties &= defaults.SerializeProperties;
             if (string.IsNullOrEmpty(Name))
                 Name = defaults.Name;
             if (Type == KmwElementType.Default)
