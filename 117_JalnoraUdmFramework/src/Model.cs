@@ -206,7 +206,8 @@ namespace Jalnora.Udm.Framework
 			{
 				internalPropertyId = KB.GetPropertyId(prop.Name, true);
 				entityProperty = EntityPropertyFactory.CreateEntityProperty(m_Model.Key, udmEntityKey, internalPropertyId);
-				entityProperty.PropertyValue = prop.Value;
+				// A property set to no value is kept as an empty text (the table takes no null value).
+				entityProperty.PropertyValue = prop.Value ?? string.Empty;
 				list.Add(entityProperty);
 			}
 			EntityPropertyManager.Insert(list);

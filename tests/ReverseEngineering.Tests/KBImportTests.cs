@@ -132,6 +132,11 @@ namespace ReverseEngineering.Tests
 						Assert.Equal("customer", Table.Get(model, "invoice").SuperordinatedTables.Single().RelatedTable.Name);
 						foreach (string name in new[] { "CustomerId", "CustomerName", "CustomerKind", "InvoiceId", "InvoiceDate", "InvoiceTotal" })
 							Assert.True(CaldaTro.Common.Objects.Attribute.Get(model, name) != null, name);
+						// The data views of the tables, with their attributes (the database's names) and indexes.
+						DataView invoiceView = DataView.Get(model, new QualifiedName("invoice"));
+						Assert.Equal(new[] { "InvoiceId", "InvoiceDate", "CustomerId", "InvoiceTotal" }, invoiceView.DataViewStructure.Attributes.Select(att => att.ExternalName));
+						Assert.Equal(2, invoiceView.DataViewIndexes.Indexes.Count);
+						Assert.NotNull(DataView.Get(model, new QualifiedName("customer")));
 					}
 					finally
 					{

@@ -615,7 +615,16 @@ namespace Jalnora.Packages.KnowledgeManager.Services
 				if (parts != null && !parts.Contains(type))
 					continue;
 				KBObjectPart part = obj.Parts.Cast<KBObjectPart>().FirstOrDefault(p => p.Type == type);
-				if (part != null)
+				if (part == null)
+					continue;
+				// The package that declares the part reads it (its ReadPart: forms, data views, indexes ...); the
+				// structures of transactions and structured types, as the export writes them, and the parts of a
+				// package that reads none, are read below.
+				ISupportKnowledgeManager package = part.TypeDescriptor != null ? part.TypeDescriptor.Provider as ISupportKnowledgeManager : null;
+				if (parts == null && package != null && !(part is CaldaTro.Common.Parts.StructurePart || part is CaldaTro.Common.Parts.SDTStructurePart)
+					&& package.GetType().GetMethod("ReadPart", new[] { typeof(KBObjectPart), typeof(XPathNavigator), typeof(ImportOptions), typeof(IReferenceResolver), typeof(OutputMessages) }).DeclaringType != typeof(Jalnora.Architecture.Common.Packages.AbstractPackage))
+					package.ReadPart(part, partNode.Clone(), options ?? new ImportOptions(), resolver, output);
+				else
 					ReadPart(part, partNode, output);
 			}
 		}
