@@ -18,7 +18,8 @@ namespace Jalnora.Packages.CalroRa.Tests
 {
 	/// <summary>
 	/// The knowledge manager (097) over KBs of the KB store with the core objects' package (092) loaded (in the
-	/// same class: the business layer starts once per process): export and import of Transactions and Attributes.
+	/// same class: the business layer starts once per process): export and import of Transactions and Attributes, the
+	/// version operations, and normalization's index of a foreign key.
 	/// </summary>
 	public partial class CoreObjectsPackageTests
 	{
