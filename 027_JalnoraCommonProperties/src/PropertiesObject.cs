@@ -120,7 +120,8 @@ namespace Jalnora.Common.Properties
         }
 
         /// <summary>
-        /// The bag of obj: obj itself when it is one, else a PropertiesObject around it.
+        /// The bag of obj: obj itself when it is one, the bag it extends or whose properties it shows, else a
+        /// PropertiesObject around it.
         /// </summary>
         public static PropertiesObject GetFrom(object obj)
         {
@@ -130,6 +131,10 @@ namespace Jalnora.Common.Properties
             IExtendsPropertiesObject extends = obj as IExtendsPropertiesObject;
             if (extends != null)
                 return extends.GetPropertiesObject();
+            // An object whose properties are those of its content (a structured type's item or level).
+            IExtendsProperties extender = obj as IExtendsProperties;
+            if (extender != null && extender.GetPropertiesExtender() is PropertiesObject)
+                return (PropertiesObject)extender.GetPropertiesExtender();
             return new PropertiesObject(obj, null);
         }
 
@@ -416,14 +421,15 @@ namespace Jalnora.Common.Properties
         }
 
         /// <summary>
-        /// Reports as an error each applicable property whose value its validator refuses (an import checks the
-        /// values it has read so).
+        /// Reports as an error each applicable property set to a value its validator refuses (an import checks the
+        /// values it has read so); a property at its default is not a value set (a validator such as the
+        /// attribute's HAS_DOMAIN one refuses every value set).
         /// </summary>
         public void ValidateState(OutputMessages output)
         {
             foreach (PropertyManager.PropertySpecDescriptor descriptor in GetPropertiesDescriptors())
             {
-                if (descriptor.IsApplicable && !descriptor.HasValidValue)
+                if (descriptor.IsApplicable && !descriptor.IsDefaultValue && !descriptor.HasValidValue)
                     output.Add(new OutputError(string.Format(CultureInfo.CurrentCulture, "The value of property '{0}' is not valid", descriptor.Name), MessageLevel.Error));
             }
         }
