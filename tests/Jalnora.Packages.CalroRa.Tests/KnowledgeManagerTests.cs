@@ -36,7 +36,6 @@ namespace Jalnora.Packages.CalroRa.Tests
 			try
 			{
 				KBModel model = kb.DesignModel;
-				new GeneratorCategory(model, "Default") { IsDefault = true }.Save();
 				Transaction customer = NewTransaction(model, "Customer", "CustomerId", "CustomerName");
 				Transaction order = NewTransaction(model, "Order", "OrderId", "OrderDate", "CustomerId");
 				Assert.True(BLServices.KnowledgeManager.Export(model, new KBObject[] { customer, order }.Concat(Attribute.GetAll(model)).ToArray(), file, new ExportOptions()));
@@ -50,7 +49,6 @@ namespace Jalnora.Packages.CalroRa.Tests
 			try
 			{
 				KBModel model = imported.DesignModel;
-				new GeneratorCategory(model, "Default") { IsDefault = true }.Save();
 				Output output = new Output();
 				CommonServices.Output.AddListener(output);
 				try
@@ -88,7 +86,6 @@ namespace Jalnora.Packages.CalroRa.Tests
 			try
 			{
 				KBModel model = kb.DesignModel;
-				new GeneratorCategory(model, "Default") { IsDefault = true }.Save();
 				NewTransaction(model, "Customer", "CustomerId", "CustomerName");
 				NewTransaction(model, "Order", "OrderId", "OrderDate", "CustomerId");
 				Table order = Table.Get(model, "Order");
