@@ -154,7 +154,7 @@ namespace Jalnora.Packages.CalroRa.Tests
 		{
 			System.Xml.Linq.XElement root = System.Xml.Linq.XDocument.Load(file).Root;
 			return root.Element("Objects").Elements().Concat(root.Element("Attributes").Elements())
-				.Select(element => (string)element.Attribute("name")).Where(name => name != "ToBeDefined").OrderBy(name => name).ToArray();
+				.Select(element => (string)element.Attribute("name")).Where(name => name != "ToBeDefined" && name != "Default").OrderBy(name => name).ToArray();
 		}
 
 		/// <summary>
