@@ -1655,6 +1655,8 @@ namespace Jalnora.FrameworkDE
 		environment.CommandManager = commandManager;
 		// The core command that opens a knowledge base is the KB service's.
 		targets.AfterPackageTargets.Add(kbService);
+		// The active document window's editor answers first (its own commands).
+		targets.BeforePackageTargets.Add(new ActiveWindowCommandTarget(form));
 		services.AddService(null, new CommandDispatcherService(form, commandManager));
 		form.Menu.DynamicMenuUpdaters = targets;
 
