@@ -22,7 +22,10 @@ namespace gxioSQL
 			{
 				IDbDataParameter parameter = command.CreateParameter();
 				parameter.ParameterName = "@p" + i++;
-				parameter.Value = value ?? DBNull.Value;
+				// A date before the store's first day (DateTime.MinValue: no date yet, e.g. a model never committed) is
+				// that first day, the earliest the store holds.
+				bool beforeFirstDay = value is DateTime && (DateTime)value < System.Data.SqlTypes.SqlDateTime.MinValue.Value;
+				parameter.Value = beforeFirstDay ? System.Data.SqlTypes.SqlDateTime.MinValue.Value : value ?? DBNull.Value;
 				command.Parameters.Add(parameter);
 			}
 			return command;
