@@ -66,6 +66,20 @@ namespace Elderen.MsBuild.Tasks.Tests
 		}
 
 		[Fact]
+		public void AFrozenVersionOfAKBWithItsEnvironmentIsSetActiveAndTheTeamTasksListItsPendingObjects()
+		{
+			CreateKB();
+			Assert.True(Run(new CreateEnvironment { Name = "CSharpWeb", Template = "CSharpWeb.kbtemplate" }));
+			Assert.True(Run(new CreateVersion { VersionName = "Release1", VersionDescription = "First release" }));
+			StringWriter output = new StringWriter();
+			// The freeze keeps the version's model its design copy, so setting it active reads it back.
+			Assert.True(Run(new SetActiveVersion { VersionName = "Release1" }, output), output.ToString());
+			// A KB never sent to a team server: its changes since no commit at all.
+			Assert.True(Run(new NormeTra.MsBuild.Tasks.PendingCommitObjectsTask(), output), output.ToString());
+			Assert.True(Run(new CloseKnowledgeBase()));
+		}
+
+		[Fact]
 		public void AnEnvironmentTemplateOfMoreThanOneModelIsRefused()
 		{
 			CreateKB();
