@@ -40,7 +40,7 @@ namespace Jalnora.Patterns.WorkWithDevices.Tests
 		/// its List, whose layout holds the grid with its order, and its Detail with the General section's View
 		/// and Edit layouts), read back from the KB, and the data providers its definition lists, named by the
 		/// build process, each returning the structured type generated beside it with the attributes its panel
-		/// or grid shows, and taking its panel's parameters.
+		/// or grid shows (its source a group of them), and taking its panel's parameters.
 		/// </summary>
 		[Fact]
 		public void ApplyingThePatternToATransactionSavesItsInstanceAndTheObjectsItGenerates()
@@ -81,6 +81,31 @@ namespace Jalnora.Patterns.WorkWithDevices.Tests
 			SDT recordType = (SDT)record.GetPropertyValue<KBObjectReference>("OutputSDT").GetKBObject(model);
 			Assert.Equal(new[] { "CustomerId", "CustomerName" }, recordType.SDTStructure.Root.Items.Select(item => item.Name));
 			Assert.Equal("parm(CustomerId);", record.Rules.Source);
+			Assert.Equal("WorkWithDevicesCustomer_Customer_Section_GeneralSdt\n{\n\tCustomerId = CustomerId\n\tCustomerName = CustomerName\n}",
+				record.DataProviderSource.Source);
+			Assert.Equal("WorkWithDevicesCustomer_Customer_List_Grid1Sdt\n{\n\tItem\n\t{\n\t\tCustomerName = CustomerName\n\t}\n}",
+				rows.DataProviderSource.Source);
+		}
+
+		/// <summary>
+		/// A data provider written by hand, a group with an element named by an attribute and one given a
+		/// name, saves its source as tokens and gives it back from them.
+		/// </summary>
+		[Fact]
+		public void AHandMadeDataProviderSavesItsSourceAndReadsItBack()
+		{
+			m_Server.InNewKB("p41b_dpsource", CheckHandMadeSource);
+		}
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		static void CheckHandMadeSource(KBModel model)
+		{
+			Customer(model);
+			DataProvider provider = new DataProvider(model) { Name = "CustomerData" };
+			string source = "Customers\n{\n\tCustomerId = CustomerId\n\tTitle = CustomerName\n}";
+			provider.DataProviderSource.Source = source;
+			provider.Save();
+			Assert.Equal(source, DataProvider.Get(model, new QualifiedName("CustomerData")).DataProviderSource.Source);
 		}
 
 		/// <summary>

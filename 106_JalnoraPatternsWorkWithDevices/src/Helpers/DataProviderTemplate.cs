@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using System.Text;
 using CaldaTro.Common.CustomTypes;
 using CaldaTro.Common.Parts;
 using CaldaTro.Common.Parts.SDT;
@@ -14,9 +15,7 @@ namespace Jalnora.Patterns.WorkWithDevices.Helpers
 	/// item or, for a list and a grid, a collection of Item; the build process makes it the data
 	/// provider's output), read from its element: the structure has an item per attribute its data
 	/// items show (a panel's outside its grids and sections, a grid's in its rows), the rules are
-	/// its panel's (the parm of the level's key). The data provider's source is not written: the
-	/// language validates a saved data provider's groups and elements as attributes (SRC0265), so a
-	/// source returning them cannot be saved.
+	/// its panel's (the parm of the level's key), the source returns the structure's items.
 	/// </summary>
 	public static class DataProviderTemplate
 	{
@@ -26,7 +25,26 @@ namespace Jalnora.Patterns.WorkWithDevices.Helpers
 				return Panel(element).Attributes.GetPropertyValueString("rules");
 			if (part is SDTStructurePart)
 				DefineStructure((SDTStructurePart)part, Attributes(element), IsCollection(element));
+			if (part is DataProviderSourcePart)
+				return DataProviderSource(ObjectNames.Sdt(element), Attributes(element), IsCollection(element));
 			return string.Empty;
+		}
+
+		/// <summary>
+		/// The data provider's source: a group named by the structured type it returns with an element
+		/// per attribute (named by it, given its value), inside an Item group for a collection.
+		/// </summary>
+		static string DataProviderSource(string sdtName, List<string> attributes, bool isCollection)
+		{
+			string indent = isCollection ? "\t\t" : "\t";
+			StringBuilder source = new StringBuilder(sdtName + "\n{\n");
+			if (isCollection)
+				source.Append("\t" + ObjectNames.SdtItem(null) + "\n\t{\n");
+			foreach (string name in attributes)
+				source.Append(indent + name + " = " + name + "\n");
+			if (isCollection)
+				source.Append("\t}\n");
+			return source.Append("}").ToString();
 		}
 
 		/// <summary>

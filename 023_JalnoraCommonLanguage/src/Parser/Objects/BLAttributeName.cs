@@ -546,7 +546,9 @@ namespace Jalnora.Common.Language.Parser.Objects
 				objExpectedType |= ExpressionType.Datatype;
 			}
 
-			if ((objExpectedType & ExpressionType.Attribute) == 0 && (expectedtype & ExpressionType.ClassMemberDefinition) != 0
+			// A data provider's group or element names a member of what it returns (an element written
+			// with a value is validated as a variable name, a group's name with the free-style bits).
+			if ((objExpectedType & ExpressionType.Attribute) == 0 && ((expectedtype & ExpressionType.ClassMemberDefinition) != 0 || Parent is IParserElementName)
 				&& validationdata.Info.CurrentObject != null && validationdata.Info.CurrentObject.Type == ObjClass.DataProvider)
 			{
 				objExpectedType |= ExpressionType.ClassMemberDefinition;
