@@ -2,8 +2,10 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
+using Jalnora.Architecture.UI.Framework.Commands;
 using Jalnora.Architecture.UI.Framework.Objects;
 using Jalnora.Architecture.UI.Framework.Services;
+using Jalnora.Common.Framework.Commands;
 using Jalnora.FrameworkDE.Controls;
 
 namespace Jalnora.FrameworkDE
@@ -11,9 +13,10 @@ namespace Jalnora.FrameworkDE
 	/// <summary>
 	/// The window of a KB object's document that the IDE's document manager opens in the tabbed
 	/// document area: one page per part a package edits, holding that package's editor of the part.
-	/// Closing the window disposes it and then releases its editors.
+	/// Closing the window disposes it and then releases its editors. A command goes to the active
+	/// editor; the core Save (enabled once the document is dirty) and SaveAll the window runs itself.
 	/// </summary>
-	internal sealed class DocumentWindow : MultipleViews, IDocumentView
+	internal sealed class DocumentWindow : MultipleViews, IDocumentView, ICommandTarget
 	{
 		private readonly IGxDocument m_Document;
 		private readonly List<IGxView> m_Views = new List<IGxView>();
@@ -58,6 +61,29 @@ namespace Jalnora.FrameworkDE
 			IGxView view = ActiveView;
 			if (view != null)
 				view.Activate();
+		}
+
+		public new bool QueryState(CommandKey cmdKey, CommandData commandData, ref CommandStatus status)
+		{
+			if (base.QueryState(cmdKey, commandData, ref status))
+				return true;
+			if (cmdKey != CommandKeys.Core.Save && cmdKey != CommandKeys.Core.SaveAll)
+				return false;
+			if (m_Document.Dirty || cmdKey == CommandKeys.Core.SaveAll)
+				status.Enable();
+			return true;
+		}
+
+		public new bool Exec(CommandKey cmdKey, CommandData commandData)
+		{
+			if (base.Exec(cmdKey, commandData))
+				return true;
+			if (cmdKey == CommandKeys.Core.SaveAll)
+				return UIServices.DocumentManager.SaveAll(true);
+			if (cmdKey != CommandKeys.Core.Save)
+				return false;
+			m_Views.ForEach(view => view.BeforeSaveDocument());
+			return m_Document.Save();
 		}
 
 		public new bool Close()

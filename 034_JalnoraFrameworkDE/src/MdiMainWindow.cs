@@ -1665,6 +1665,13 @@ namespace Jalnora.FrameworkDE
 		environment.CommandManager = commandManager;
 		// The core command that opens a knowledge base is the KB service's.
 		targets.AfterPackageTargets.Add(kbService);
+		// The active document window (its active editor first) is asked before the packages.
+		form.MdiChildActivate += (sender, e) =>
+		{
+			targets.BeforePackageTargets.Clear();
+			if (form.ActiveMdiChild is ICommandTarget)
+				targets.BeforePackageTargets.Add((ICommandTarget)form.ActiveMdiChild);
+		};
 		services.AddService(null, new CommandDispatcherService(form, commandManager));
 		form.Menu.DynamicMenuUpdaters = targets;
 
