@@ -1665,12 +1665,16 @@ namespace Jalnora.FrameworkDE
 		environment.CommandManager = commandManager;
 		// The core command that opens a knowledge base is the KB service's.
 		targets.AfterPackageTargets.Add(kbService);
-		// The active document window (its active editor first) is asked before the packages.
+		// The active document window (its active editor first) is asked before the packages, until it closes.
 		form.MdiChildActivate += (sender, e) =>
 		{
 			targets.BeforePackageTargets.Clear();
-			if (form.ActiveMdiChild is ICommandTarget)
-				targets.BeforePackageTargets.Add((ICommandTarget)form.ActiveMdiChild);
+			ICommandTarget active = form.ActiveMdiChild as ICommandTarget;
+			if (active != null)
+			{
+				targets.BeforePackageTargets.Add(active);
+				form.ActiveMdiChild.Disposed += (window, args) => targets.BeforePackageTargets.Remove(active);
+			}
 		};
 		services.AddService(null, new CommandDispatcherService(form, commandManager));
 		form.Menu.DynamicMenuUpdaters = targets;

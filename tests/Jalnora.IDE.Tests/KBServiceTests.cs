@@ -312,6 +312,57 @@ namespace Jalnora.IDE.Tests
 		}
 
 		/// <summary>
+		/// File → Save (the core package's declaration) reaches the active document window: the width of a Transaction's
+		/// form canvas (the WinForms editor's selection) changed marks the document dirty, the menu's Save saves it, and the KB opened again
+		/// holds the form's new width.
+		/// </summary>
+		[Fact]
+		public void TheFileMenusSaveSavesTheChangeMadeInTheActiveDocumentsEditor()
+		{
+			KBConnectionInfo info = m_Server.NewKB("save");
+			KnowledgeBase made = KnowledgeBase.Create(info, null, info.Location, false, DateTime.UtcNow);
+			made.DesignModel.SetPropertyValue("DefaultEnvironment", new CaldaTro.Common.Entities.GxEnvironmentReference(0));
+			made.DesignModel.Save();
+			CaldaTro.Common.Objects.Attribute id = new CaldaTro.Common.Objects.Attribute(made.DesignModel) { Name = "CustomerId" };
+			id.Save();
+			CaldaTro.Common.Objects.Transaction transaction = new CaldaTro.Common.Objects.Transaction(made.DesignModel) { Name = "Customer" };
+			transaction.Structure.Root.AddAttribute(id).IsKey = true;
+			transaction.Save();
+			made.Close();
+
+			MdiMainWindow.Environment.Show();
+			Jalnora.Architecture.UI.Framework.Commands.Commands.Core.OpenKnowledgeBase(info.Location);
+			try
+			{
+				Assert.True(UIServices.Objects.Open(KBObject.Get(UIServices.KB.CurrentModel, transaction.Key), OpenDocumentOptions.CurrentVersionPart(typeof(CaldaTro.Common.Parts.WinFormPart).GUID, null)));
+				IDocumentView window = UIServices.Environment.ActiveView;
+				// The form canvas's width set in its properties, as in the properties window.
+				object host = window.ActiveView.GetType().GetProperty("HostControl").GetValue(window.ActiveView);
+				System.Windows.Forms.Control canvasControl = ((System.Windows.Forms.Control)host.GetType().GetProperty("RootControl").GetValue(host)).Controls[0];
+				Jalnora.Common.Properties.PropertiesObject canvas = (Jalnora.Common.Properties.PropertiesObject)canvasControl.GetType().GetProperty("Properties").GetValue(canvasControl);
+				int width = 480;
+				canvas.SetPropertyValue("Width", width);
+				Assert.True(window.Document.Dirty);
+
+				MenuButton save = (MenuButton)UIServices.Menu.GetMenuItem(Jalnora.Architecture.UI.Framework.Packages.UIPackageGuid.Core, "Save");
+				Assert.Equal("&Save", save.SharedProps.Caption);
+				save.OnClick();
+				Assert.False(window.Document.Dirty);
+
+				UIServices.DocumentManager.CloseAll();
+				Jalnora.Architecture.UI.Framework.Commands.Commands.Core.OpenKnowledgeBase(info.Location);
+				KBObject saved = KBObject.Get(UIServices.KB.CurrentModel, transaction.Key);
+				Assert.Equal(width, saved.Parts.Get<CaldaTro.Common.Parts.WinFormPart>().MyDocument.DefaultForm.GetPropertyValue<int>("Width"));
+			}
+			finally
+			{
+				UIServices.DocumentManager.CloseAll();
+				UIServices.KB.CurrentKB.Close();
+				m_Server.DropDatabase(info);
+			}
+		}
+
+		/// <summary>
 		/// The IDE's document manager hands a save on to the manager a package registered for the objects'
 		/// type (only its keys) and passes that manager's editor-created event on to the IDE's listeners.
 		/// </summary>

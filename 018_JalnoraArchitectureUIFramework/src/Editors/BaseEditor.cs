@@ -94,11 +94,13 @@ namespace Jalnora.Architecture.UI.Framework.Editors
 		}
 
 		/// <summary>
-		/// Tells the document that the editor changed its data.
+		/// Tells the document (through the part shown, when there is one) that the editor changed its data.
 		/// </summary>
 		public void DocumentChanged(object data)
 		{
-			if (m_Document != null)
+			if (m_DocumentPart != null)
+				m_DocumentPart.Dirty = true;
+			else if (m_Document != null)
 				m_Document.Dirty = true;
 
 			if (DocumentDataChanged != null)

@@ -53,6 +53,8 @@ namespace Jalnora.WinEditor.DesignerControl
 		{
 			if (m_UndoEngine == null)
 			{
+				// The undo engine keeps each component change through the serialization service.
+				ServiceContainer.AddService(typeof(ComponentSerializationService), new CodeDomComponentSerializationService(ServiceContainer));
 				m_UndoEngine = new HostUndoEngine(this);
 				ServiceContainer.AddService(typeof(UndoEngine), m_UndoEngine);
 			}

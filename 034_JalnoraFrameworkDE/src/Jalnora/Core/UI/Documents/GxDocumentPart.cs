@@ -41,6 +41,7 @@ namespace Jalnora.Core.UI.Documents
 				m_Dirty = value;
 				if (value)
 				{
+					m_Part.Dirty = true;
 					m_Document.Dirty = true;
 					if (PartStatusChanged != null)
 						PartStatusChanged(DocumentStatus.Dirty, this);
