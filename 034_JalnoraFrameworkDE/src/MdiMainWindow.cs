@@ -1665,7 +1665,7 @@ namespace Jalnora.FrameworkDE
 		environment.CommandManager = commandManager;
 		// The core command that opens a knowledge base is the KB service's.
 		targets.AfterPackageTargets.Add(kbService);
-		// The active document window's editor answers first (its own commands).
+		// The active document window answers first (its editor's own commands, then Save and Save All).
 		targets.BeforePackageTargets.Add(new ActiveWindowCommandTarget(form));
 		services.AddService(null, new CommandDispatcherService(form, commandManager));
 		form.Menu.DynamicMenuUpdaters = targets;
