@@ -24,8 +24,9 @@ namespace NormeTra.Tests
 				string packages = Path.Combine(Path.GetTempPath(), "normetra_tests_packages");
 				Directory.CreateDirectory(packages);
 				File.Copy(typeof(GXserverService).Assembly.Location, Path.Combine(packages, "Jalnora.Packages.NormeTra.dll"), true);
-				// The knowledge manager (export, import), with which the server exchanges objects with its clients.
-				foreach (string library in new[] { "Jalnora.Packages.KnowledgeManager.dll", "GotDotNet.XPathReader.dll" })
+				// The knowledge manager (export, import), with which the server exchanges objects with its clients, and the
+				// core objects package (092) that declares the generator and data store categories every client KB holds.
+				foreach (string library in new[] { "Jalnora.Packages.KnowledgeManager.dll", "GotDotNet.XPathReader.dll", "Jalnora.Packages.CalroRa.dll" })
 					File.Copy(Path.Combine(ServerStorage.Folder, library), Path.Combine(packages, library), true);
 				Connector.CustomStartBL(ServerStorage.Folder, packages, false);
 			}
