@@ -617,11 +617,11 @@ namespace Jalnora.Packages.KnowledgeManager.Services
 				KBObjectPart part = obj.Parts.Cast<KBObjectPart>().FirstOrDefault(p => p.Type == type);
 				if (part == null)
 					continue;
-				// The package that declares the part reads it (its ReadPart: forms, data views, indexes ...); the
-				// structures of transactions and structured types, as the export writes them, and the parts of a
+				// The package that declares the part reads it (its ReadPart: a transaction's structure, forms, data
+				// views, indexes ...); a structured type's structure, as the export writes it, and the parts of a
 				// package that reads none, are read below.
 				ISupportKnowledgeManager package = part.TypeDescriptor != null ? part.TypeDescriptor.Provider as ISupportKnowledgeManager : null;
-				if (parts == null && package != null && !(part is CaldaTro.Common.Parts.StructurePart || part is CaldaTro.Common.Parts.SDTStructurePart)
+				if (parts == null && package != null && !(part is CaldaTro.Common.Parts.SDTStructurePart)
 					&& package.GetType().GetMethod("ReadPart", new[] { typeof(KBObjectPart), typeof(XPathNavigator), typeof(ImportOptions), typeof(IReferenceResolver), typeof(OutputMessages) }).DeclaringType != typeof(Jalnora.Architecture.Common.Packages.AbstractPackage))
 					package.ReadPart(part, partNode.Clone(), options ?? new ImportOptions(), resolver, output);
 				else
