@@ -23,7 +23,8 @@ namespace Jalnora.IDE.Tests
 	/// (the SQL Server stand-in, in-process) created and closed: the KB service follows it and the packages the host
 	/// initialised follow the service; the objects service works on the current KB's objects.
 	/// </summary>
-	public class KBServiceTests : IClassFixture<KBServiceTests.StartedIDE>
+	[Collection("IDE")]
+	public class KBServiceTests
 	{
 		/// <summary>The IDE's start enables its services once, so it gets a registry of its own.</summary>
 		sealed class IdeServices : GxServiceManager { }
@@ -44,6 +45,10 @@ namespace Jalnora.IDE.Tests
 		/// The IDE started once for these tests (its packages initialise once per process) by its start
 		/// (MdiMainWindow.Start) over its Packages/ folder, and the KB store running.
 		/// </summary>
+		/// <summary>The IDE started once, before any test of the collection (the package menus' tests load packages too).</summary>
+		[CollectionDefinition("IDE")]
+		public sealed class IDECollection : ICollectionFixture<StartedIDE> { }
+
 		public sealed class StartedIDE : IDisposable
 		{
 			readonly ResolveEventHandler m_BesideTheExe;

@@ -19,6 +19,7 @@ namespace Jalnora.IDE.Tests
 	/// declaration's menus built into the main window): every command a package's code registers stands in the menu
 	/// its declaration names, and the package answers that menu entry's command.
 	/// </summary>
+	[Collection("IDE")]
 	public class PackageMenusTests
 	{
 		static readonly Guid Core = new Guid("98121D96-A7D8-468b-9310-B1F468F812AE");
