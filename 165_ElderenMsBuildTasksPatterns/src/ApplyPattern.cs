@@ -39,8 +39,8 @@ namespace Elderen.MsBuild.Tasks.Patterns
 			{
 				// Apply all instances
 				IEnumerable<PatternInstance> instances = PatternInstance.GetInstances(this.KB.DesignModel, pattern);
-				// This branch returns true even when the model holds no instances of the pattern.
-				PatternEngine.RefreshApplyInstances(instances, settings, null);
+				// True when the model holds no instances of the pattern; false when an apply failed.
+				return PatternEngine.RefreshApplyInstances(instances, settings, null);
 			}
 			else
 			{
@@ -49,15 +49,12 @@ namespace Elderen.MsBuild.Tasks.Patterns
 				PatternInstance instance = (PatternInstance)PatternHelper.GetObject(this.KB.DesignModel, pattern.Id, this.InstanceName);
 				if (instance != null)
 				{
-					PatternEngine.ApplyPattern(instance, settings);
-					return true;
+					return PatternEngine.ApplyPattern(instance, settings);
 				}
 
 				// A missing instance has already been reported by the helper; the task just fails.
 				return false;
 			}
-
-			return true;
 		}
 
 		protected override string Name

@@ -81,9 +81,8 @@ namespace Elderen.MsBuild.Tasks.Patterns
 					return false;
 				}
 
-				PatternEngine.ApplyPattern(parent, pattern);
-				
-				return true;
+				// No instance comes back when its apply failed (reported in the output).
+				return PatternEngine.ApplyPattern(parent, pattern) != null;
 			}
 			finally
 			{

@@ -5,15 +5,21 @@ using System.IO.Compression;
 using System.Linq;
 using System.Reflection;
 using System.Xml.Linq;
+using CaldaTro.Common;
+using CaldaTro.Common.Objects;
+using Elderen.MsBuild.Tasks.Patterns;
+using Jalnora.Architecture.Common.Objects;
+using Jalnora.MsBuild.Common;
 using Microsoft.Build.Framework;
 using SqlServerStandIn;
 using Xunit;
+using Attribute = CaldaTro.Common.Objects.Attribute;
 
 namespace Elderen.MsBuild.Tasks.Tests
 {
 	/// <summary>
 	/// The KB tasks that stand on what the tasks' folder holds beside them (the core objects package, the
-	/// environment template, the WSDL inspector in Inspectors/), through BuildDaemon's BuildEngine on the SQL
+	/// environment template, the patterns, the WSDL inspector in Inspectors/), through BuildDaemon's BuildEngine on the SQL
 	/// Server stand-in.
 	/// </summary>
 	public class EnvironmentTaskTests : IDisposable
@@ -77,6 +83,52 @@ namespace Elderen.MsBuild.Tasks.Tests
 			// A KB never sent to a team server: its changes since no commit at all.
 			Assert.True(Run(new NormeTra.MsBuild.Tasks.PendingCommitObjectsTask(), output), output.ToString());
 			Assert.True(Run(new CloseKnowledgeBase()));
+		}
+
+		/// <summary>
+		/// A KB given its environment and a Transaction Customer (saved in the open KB, as an import saves it).
+		/// </summary>
+		private KBModel CreateKBWithCustomer()
+		{
+			CreateKB();
+			Assert.True(Run(new CreateEnvironment { Name = "CSharpWeb", Template = "CSharpWeb.kbtemplate" }));
+			KBModel model = new CloseKnowledgeBase().KB.DesignModel;
+			Attribute id = new Attribute(model) { Name = "CustomerId", Description = "Customer Id" };
+			id.Save();
+			Attribute name = new Attribute(model) { Name = "CustomerName", Description = "Customer Name", Type = eDBType.VARCHAR, Length = 40 };
+			name.Save();
+			Transaction customer = new Transaction(model) { Name = "Customer", Description = "Customer" };
+			customer.Structure.Root.AddAttribute(id).IsKey = true;
+			customer.Structure.Root.AddAttribute(name);
+			customer.Save();
+			return model;
+		}
+
+		[Fact]
+		public void WorkWithAppliedByThePatternTasksSavesTheTransactionsWebPanels()
+		{
+			KBModel model = CreateKBWithCustomer();
+			StringWriter output = new StringWriter();
+			Assert.True(Run(new ApplyPatternOnParent { Pattern = "WorkWith", ParentType = "Transaction", ParentName = "Customer" }, output), output.ToString());
+			// Applied again by the pattern's name: every instance, regenerated.
+			Assert.True(Run(new ApplyPattern { Pattern = "WorkWith", ForceApply = true }, output), output.ToString());
+			Assert.NotNull(ObjectHelper.Get(model, ObjClass.WebPanel, "WorkWithCustomer"));
+			Assert.NotNull(ObjectHelper.Get(model, ObjClass.WebPanel, "ViewCustomer"));
+			Assert.True(Run(new CloseKnowledgeBase()));
+		}
+
+		[Fact]
+		public void APatternWhoseObjectsFailToSaveFailsItsTasks()
+		{
+			KBModel model = CreateKBWithCustomer();
+			// The selection web panel's name is taken by another object: its save fails.
+			new Procedure(model) { Name = "WorkWithCustomer", Description = "Taken" }.Save();
+			StringWriter output = new StringWriter();
+			Assert.False(Run(new ApplyPatternOnParent { Pattern = "WorkWith", ParentType = "Transaction", ParentName = "Customer" }, output), output.ToString());
+			Assert.False(Run(new ApplyPattern { Pattern = "WorkWith", ForceApply = true }, output), output.ToString());
+			Assert.False(Run(new ApplyPattern { Pattern = "WorkWith", InstanceName = "WorkWithCustomer" }, output), output.ToString());
+			Assert.True(Run(new CloseKnowledgeBase()));
+			Assert.Contains("Generation failed", output.ToString());
 		}
 
 		[Fact]
