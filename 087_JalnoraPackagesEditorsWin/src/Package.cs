@@ -29,6 +29,7 @@ namespace Jalnora.Packages.Editors.Win
 			// registration.
 			base.Initialize(services);
 			AddEditor<WinFormEditor>(PartType.WinForm);
+			AddEditor<TransactionStructureEditor>(PartType.Structure);
 			UIServices.ToolTip.AddContentProvider(new Services.ToolTipContentProvider());
 		}
 

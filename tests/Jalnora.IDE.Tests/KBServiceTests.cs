@@ -292,7 +292,7 @@ namespace Jalnora.IDE.Tests
 				salesNode.Nodes[0].DoDefaultAction();
 				IDocumentView customer = UIServices.Environment.ActiveView;
 				Assert.Equal("Customer", customer.Document.Object.Name);
-				Assert.Equal("WinFormEditor", customer.ActiveView.GetType().Name);
+				Assert.Equal("TransactionStructureEditor", customer.ActiveView.GetType().Name);
 				salesNode.Nodes[1].DoDefaultAction();
 				Assert.Equal("Invoice", UIServices.Environment.ActiveView.Document.Object.Name);
 
@@ -358,6 +358,69 @@ namespace Jalnora.IDE.Tests
 				Jalnora.Architecture.UI.Framework.Commands.Commands.Core.OpenKnowledgeBase(info.Location);
 				KBObject saved = KBObject.Get(UIServices.KB.CurrentModel, transaction.Key);
 				Assert.Equal(width, saved.Parts.Get<CaldaTro.Common.Parts.WinFormPart>().MyDocument.DefaultForm.GetPropertyValue<int>("Width"));
+			}
+			finally
+			{
+				UIServices.DocumentManager.CloseAll();
+				UIServices.KB.CurrentKB.Close();
+				m_Server.DropDatabase(info);
+			}
+		}
+
+		/// <summary>
+		/// A Transaction opened from the KB explorer shows its structure editor first (087's, for the Structure part);
+		/// its context menu's commands make an attribute a key and insert another one, named in its node's label; File →
+		/// Save saves them and the KB opened again holds the changed structure.
+		/// </summary>
+		[Fact]
+		public void ATransactionOpensInItsStructureEditorWhoseCommandsChangeTheStructureThatFileSaveSaves()
+		{
+			KBConnectionInfo info = m_Server.NewKB("structure");
+			KnowledgeBase made = KnowledgeBase.Create(info, null, info.Location, false, DateTime.UtcNow);
+			made.DesignModel.SetPropertyValue("DefaultEnvironment", new CaldaTro.Common.Entities.GxEnvironmentReference(0));
+			made.DesignModel.Save();
+			CaldaTro.Common.Objects.Transaction transaction = new CaldaTro.Common.Objects.Transaction(made.DesignModel) { Name = "Customer" };
+			foreach (string name in new[] { "CustomerId", "CustomerName" })
+			{
+				CaldaTro.Common.Objects.Attribute attribute = new CaldaTro.Common.Objects.Attribute(made.DesignModel) { Name = name };
+				attribute.Save();
+				transaction.Structure.Root.AddAttribute(attribute).IsKey = name == "CustomerId";
+			}
+			transaction.Save();
+			made.Close();
+
+			MdiMainWindow.Environment.Show();
+			Jalnora.Architecture.UI.Framework.Commands.Commands.Core.OpenKnowledgeBase(info.Location);
+			try
+			{
+				Jalnora.Architecture.UI.Framework.Controls.IModelTreeNode rootModule = UIServices.ModelTree.GetModelTree().RootNode.Nodes.Single(node => node.Text == "Root Module");
+				rootModule.Nodes.Single(node => node.Text == "Customer" && node.Data is CaldaTro.Common.Objects.Transaction).DoDefaultAction();
+				IDocumentView window = UIServices.Environment.ActiveView;
+				Assert.Equal("TransactionStructureEditor", window.ActiveView.GetType().Name);
+				System.Windows.Forms.TreeView structure = ((System.Windows.Forms.Control)window.ActiveView).Controls.OfType<System.Windows.Forms.TreeView>().Single();
+				System.Windows.Forms.TreeNode root = structure.Nodes[0];
+				Assert.StartsWith("* CustomerId", root.Nodes[0].Text);
+				Assert.StartsWith("CustomerName", root.Nodes[1].Text);
+
+				Guid transactionEditor = Jalnora.Architecture.UI.Framework.Packages.UIPackageGuid.TransactionEditor;
+				structure.SelectedNode = root.Nodes[1];
+				MenuButton toggleKey = (MenuButton)UIServices.Menu.GetMenuItem(transactionEditor, "ToggleKey");
+				Assert.Equal("&Toggle Key", toggleKey.SharedProps.Caption);
+				toggleKey.OnClick();
+				structure.SelectedNode = root;
+				((MenuButton)UIServices.Menu.GetMenuItem(transactionEditor, "InsertAttribute")).OnClick();
+				// The new node's label given, as the user types it.
+				typeof(System.Windows.Forms.TreeView).GetMethod("OnAfterLabelEdit", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
+					.Invoke(structure, new object[] { new System.Windows.Forms.NodeLabelEditEventArgs(root.Nodes[2], "CustomerEmail") });
+				Assert.True(window.Document.Dirty);
+				((MenuButton)UIServices.Menu.GetMenuItem(Jalnora.Architecture.UI.Framework.Packages.UIPackageGuid.Core, "Save")).OnClick();
+				Assert.False(window.Document.Dirty);
+
+				UIServices.DocumentManager.CloseAll();
+				Jalnora.Architecture.UI.Framework.Commands.Commands.Core.OpenKnowledgeBase(info.Location);
+				CaldaTro.Common.Objects.Transaction saved = (CaldaTro.Common.Objects.Transaction)KBObject.Get(UIServices.KB.CurrentModel, transaction.Key);
+				Assert.Equal(new[] { "CustomerId", "CustomerName", "CustomerEmail" }, saved.Structure.Root.Attributes.Select(attribute => attribute.Name));
+				Assert.Equal(new[] { true, true, false }, saved.Structure.Root.Attributes.Select(attribute => attribute.IsKey));
 			}
 			finally
 			{
