@@ -397,6 +397,8 @@ namespace Jalnora.IDE.Tests
 				rootModule.Nodes.Single(node => node.Text == "Customer" && node.Data is CaldaTro.Common.Objects.Transaction).DoDefaultAction();
 				IDocumentView window = UIServices.Environment.ActiveView;
 				Assert.Equal("TransactionStructureEditor", window.ActiveView.GetType().Name);
+				// Opened, its form laid out, the Transaction is not changed.
+				Assert.False(window.Document.Dirty);
 				System.Windows.Forms.TreeView structure = ((System.Windows.Forms.Control)window.ActiveView).Controls.OfType<System.Windows.Forms.TreeView>().Single();
 				System.Windows.Forms.TreeNode root = structure.Nodes[0];
 				Assert.StartsWith("* CustomerId", root.Nodes[0].Text);

@@ -152,7 +152,8 @@ namespace Jalnora.WinEditor.Controls.Windows
 
 		private void Properties_PropertyValueChanged(object sender, PropertyValueChangedArgs e)
 		{
-			if (m_Updating)
+			// A property set to the value it has (a control named as its element on loading) changes nothing.
+			if (m_Updating || object.Equals(e.OldValue, e.Value))
 				return;
 			UpdateControl();
 			OnPropertyChanged();

@@ -31,7 +31,8 @@ namespace Jalnora.WinEditor.DesignerControl.Loaders
 		protected override void PerformLoad(IDesignerSerializationManager serializationManager)
 		{
 			IDesignerHost host = LoaderHost;
-			UserControl root = (UserControl)host.CreateComponent(typeof(UserControl), "Form");
+			// The root takes the host's name for it, so the form's canvas keeps its stored name ("Form").
+			UserControl root = (UserControl)host.CreateComponent(typeof(UserControl));
 			root.AutoScroll = true;
 
 			IDesignControl canvas = m_Factory.CreateControl(host, m_Canvas);
