@@ -79,12 +79,24 @@ namespace Jalnora.FrameworkDE
 
 		public bool ShowToolWindow(Guid id)
 		{
+			AddIfUnknown(id);
 			return m_Window.ShowToolWindow(id, false);
 		}
 
 		public void FocusToolWindow(Guid id)
 		{
+			AddIfUnknown(id);
 			m_Window.ShowToolWindow(id, true);
+		}
+
+		/// <summary>
+		/// A window that nothing added yet is made by the package that knows its id and joins the document area.
+		/// </summary>
+		private void AddIfUnknown(Guid id)
+		{
+			IToolWindow window;
+			if (!TryGet(id, out window) && (window = CreateToolWindow(id)) != null)
+				m_Window.AddMdiToolWindow(window);
 		}
 
 		public void SelectToolWindow(Guid id)

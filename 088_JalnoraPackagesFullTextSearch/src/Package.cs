@@ -285,9 +285,8 @@ namespace Jalnora.Packages.FullTextSearch
 
 		private void LoadCommandTargets()
 		{
-			// toolWindow may still be null here, because it is only created when CreateToolWindow
-			// is first asked for the search window.
-			m_commandManager = new CommandManager(toolWindow);
+			// The search window the command manager shows its results in: the one CreateToolWindow hands out.
+			m_commandManager = new CommandManager((SearchToolWindow)CreateToolWindow(typeof(SearchToolWindow).GUID));
 			AddCommandTarget(m_commandManager);
 		}
 

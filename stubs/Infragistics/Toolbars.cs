@@ -275,7 +275,7 @@ namespace Infragistics.Win.UltraWinToolbars
 		}
 	}
 
-	/// <summary>A text box tool; its text is shared by all its instances.</summary>
+	/// <summary>A text box tool; its text is shared by all its instances, and Enter in its box clicks it.</summary>
 	public class TextBoxTool : ToolBase
 	{
 		class TextState { public string Text = string.Empty; public TextBox Editor; }
@@ -965,7 +965,18 @@ namespace Infragistics.Win.UltraWinToolbars
 			{
 				ToolStripTextBox box = new ToolStripTextBox();
 				box.Text = textBox.Text;
+				// Mono sizes the box to its text whatever its Width: the box keeps the tool's width as its minimum.
+				box.TextBox.MinimumSize = new Size(textBox.SharedProps.Width > 0 ? textBox.SharedProps.Width : 100, 0);
 				textBox.Editor = box.TextBox;
+				box.TextChanged += (s, e) => textBox.Text = box.Text;
+				// Enter in the box clicks the tool (ToolClick), as the library's text box tool does.
+				box.KeyDown += (s, e) =>
+				{
+					if (e.KeyCode != Keys.Enter)
+						return;
+					e.SuppressKeyPress = true;
+					textBox.PerformClick();
+				};
 				item = box;
 			}
 			else if (combo != null)
@@ -1012,7 +1023,9 @@ namespace Infragistics.Win.UltraWinToolbars
 
 			item.Name = tool.Key;
 			item.Tag = tool;
-			item.Text = tool.SharedProps.Caption;
+			// A text box keeps the text typed in it.
+			if (textBox == null)
+				item.Text = tool.SharedProps.Caption;
 			item.ToolTipText = tool.SharedProps.ToolTipText;
 			item.Enabled = tool.SharedProps.Enabled;
 			item.Image = GetImage(tool);
@@ -1094,9 +1107,11 @@ namespace Infragistics.Win.UltraWinToolbars
 			if (m_Manager == null)
 				return;
 			// A menu's BeforeToolDropdown asks for a refresh: while a menu of the strips is open or the menu bar is
-			// active, the strips stay (the open menu needs its owner item); they are rebuilt once it is closed.
+			// active, the strips stay (the open menu needs its owner item); they are rebuilt once it is closed. So
+			// do they while a text box of the strips has the focus (the user types in it), until it loses it.
 			ToolStripDropDown open = OpenDropDown();
-			if (m_MenuActive || open != null)
+			TextBox editing = FocusedTextBox();
+			if (m_MenuActive || open != null || editing != null)
 			{
 				m_RebuildPending = true;
 				if (open != null)
@@ -1104,6 +1119,12 @@ namespace Infragistics.Win.UltraWinToolbars
 					ToolStripDropDownClosedEventHandler closed = null;
 					closed = (s, e) => { open.Closed -= closed; BeginInvoke(new MethodInvoker(Rebuild)); };
 					open.Closed += closed;
+				}
+				else if (editing != null)
+				{
+					EventHandler left = null;
+					left = (s, e) => { editing.LostFocus -= left; BeginInvoke(new MethodInvoker(Rebuild)); };
+					editing.LostFocus += left;
 				}
 				return;
 			}
@@ -1153,6 +1174,23 @@ namespace Infragistics.Win.UltraWinToolbars
 				Controls.Add(strip);
 			}
 			ResumeLayout(true);
+		}
+
+		TextBox FocusedTextBox()
+		{
+			foreach (Control control in Controls)
+			{
+				ToolStrip strip = control as ToolStrip;
+				if (strip == null)
+					continue;
+				foreach (ToolStripItem item in strip.Items)
+				{
+					ToolStripTextBox box = item as ToolStripTextBox;
+					if (box != null && box.Focused)
+						return box.TextBox;
+				}
+			}
+			return null;
 		}
 
 		ToolStripDropDown OpenDropDown()

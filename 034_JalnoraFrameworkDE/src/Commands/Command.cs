@@ -48,8 +48,17 @@ namespace Jalnora.FrameworkDE.Commands
 		{
 			Invoker entry = new Invoker { Target = invoker, Method = method, OwnerTarget = ownerTarget, Adapter = new BasicCommandAdapter() };
 			entry.Adapter.AddInvoker(invoker, method);
-			entry.Adapter.ExecuteCommand += (sender, e) => OnExecuteAction(new CommandEventArgs(CommandData.Empty, entry.OwnerTarget));
+			entry.Adapter.ExecuteCommand += (sender, e) => OnExecuteAction(new CommandEventArgs(InvokerData(sender), entry.OwnerTarget));
 			m_Invokers.Add(entry);
+		}
+
+		/// <summary>
+		/// A tool that holds a value (a text box's text) sends it as the command's parameter.
+		/// </summary>
+		private static CommandData InvokerData(object invoker)
+		{
+			IGxTool tool = invoker as IGxTool;
+			return tool == null ? CommandData.Empty : new CommandData(new object[] { tool.Value });
 		}
 
 		public void RemoveInvoker(object invoker, string method)
