@@ -29,9 +29,9 @@ namespace Jalnora.FrameworkDE
 		public void OpenPage(string url, string title)
 		{
 			IToolWindow shown;
+			m_Window.ToolName = title;
 			if (!UIServices.ToolWindows.TryGet(m_Window.Id, out shown))
 				UIServices.ToolWindows.AddMdiToolWindow(m_Window);
-			m_Window.ToolName = title;
 			m_Window.Browser.Navigate(url);
 		}
 

@@ -317,6 +317,48 @@ namespace Jalnora.IDE.Tests
 		}
 
 		/// <summary>
+		/// The Search toolbar's box (088's declaration, as the IDE builds it): a word typed and Enter search the current
+		/// KB's full-text index (written from its objects once it opens), and the search window lists the object.
+		/// </summary>
+		[Fact]
+		public void EnterInTheSearchToolbarsBoxListsTheCurrentKBsObjectsOfTheWord()
+		{
+			KBConnectionInfo info = m_Server.NewKB("search");
+			KnowledgeBase made = KnowledgeBase.Create(info, null, info.Location, false, DateTime.UtcNow);
+			new CaldaTro.Common.Objects.Procedure(made.DesignModel) { Name = "CustomerList" }.Save();
+			made.Close();
+
+			MdiMainWindow.Environment.Show();
+			Jalnora.Architecture.UI.Framework.Commands.Commands.Core.OpenKnowledgeBase(info.Location);
+			try
+			{
+				TextButton search = (TextButton)UIServices.Menu.GetMenuItem(FullTextSearchPackage, "Search");
+				Func<IEnumerable<string>> found = () =>
+				{
+					Jalnora.Architecture.UI.Framework.Controls.IToolWindow window;
+					if (!UIServices.ToolWindows.TryGet(new Guid("4E6AF1B2-57C2-4B63-9F2D-3A1C9E0B7D55"), out window))
+						return new string[0];
+					return window.Control.Controls.OfType<System.Windows.Forms.ListView>().Single().Items.Cast<System.Windows.Forms.ListViewItem>().Select(item => item.Text);
+				};
+				// The indexer writes the index in the background: Enter again until it holds the object.
+				for (int wait = 0; wait < 120 && !found().Any(name => name.StartsWith("CustomerList")); wait++)
+				{
+					System.Windows.Forms.Application.DoEvents();
+					search.Editor.Text = "CustomerList";
+					typeof(System.Windows.Forms.Control).GetMethod("OnKeyDown", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
+						.Invoke(search.Editor, new object[] { new System.Windows.Forms.KeyEventArgs(System.Windows.Forms.Keys.Enter) });
+					System.Threading.Thread.Sleep(500);
+				}
+				Assert.Contains(found(), name => name.StartsWith("CustomerList"));
+			}
+			finally
+			{
+				UIServices.KB.CurrentKB.Close();
+				m_Server.DropDatabase(info);
+			}
+		}
+
+		/// <summary>
 		/// File → Save (the core package's declaration) reaches the active document window: the width of a Transaction's
 		/// form canvas (the WinForms editor's selection) changed marks the document dirty, the menu's Save saves it, and the KB opened again
 		/// holds the form's new width.
