@@ -283,6 +283,9 @@ namespace Jalnora.Layers.Framework
 				// This subscribes again on every call, so repeated loads add the same handler more
 				// than once.
 				AppDomain.CurrentDomain.AssemblyResolve += CurrentDomain_AssemblyResolve;
+				// Types that property definitions name with their assembly (a resolver's handlers in a library of
+				// the packages, such as 072's) are found in the packages' folder.
+				TypeLoader.AddAssemblies(PackagesDirectory);
 				catalog = thePackages;
 			}
 		}
