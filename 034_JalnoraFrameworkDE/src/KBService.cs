@@ -144,7 +144,17 @@ namespace Jalnora.FrameworkDE
 		{
 			if (m_KB != null)
 				m_KB.Close();
-			KnowledgeBase.Open(new KnowledgeBase.OpenOptions(folder));
+			try
+			{
+				KnowledgeBase.Open(new KnowledgeBase.OpenOptions(folder));
+			}
+			catch
+			{
+				// A KB that failed after its open was announced is closed again (KnowledgeBase.Open closes its
+				// connection, not the KB): it is no longer the current one.
+				SetCurrent(null, null);
+				throw;
+			}
 		}
 
 		private void SetCurrent(KnowledgeBase kb, KBModel model)
