@@ -37,6 +37,9 @@ namespace Jalnora.FrameworkDE
 			m_Tree.LabelEdit = true;
 			m_Tree.BeforeLabelEdit += (sender, e) => e.CancelEdit = !ModelNode(e.Node).CanRename();
 			m_Tree.AfterLabelEdit += Tree_AfterLabelEdit;
+			// A right click on a node selects it and shows its context menu (the tree's own, empty, menu takes the click).
+			m_Tree.ContextMenuStrip = new ContextMenuStrip();
+			m_Tree.ContextMenuStrip.Opening += TreeContextMenuOpening;
 			Controls.Add(m_Tree);
 			UIServices.KB.CurrentKBChanged += kb =>
 			{
@@ -70,6 +73,23 @@ namespace Jalnora.FrameworkDE
 			treeNode.Nodes.Clear();
 			foreach (IModelTreeNode child in node.Nodes.Concat(GetExtensionsFor(node)).Where(child => child.Visible))
 				treeNode.Nodes.Add(NewTreeNode(child));
+		}
+
+		/// <summary>
+		/// The node's context menu (GetContextMenu) through the menu service, the node's data the commands' context.
+		/// </summary>
+		private void TreeContextMenuOpening(object sender, System.ComponentModel.CancelEventArgs e)
+		{
+			e.Cancel = true;
+			System.Drawing.Point point = m_Tree.PointToClient(Cursor.Position);
+			TreeNode treeNode = m_Tree.GetNodeAt(point);
+			if (treeNode == null || treeNode.Tag == null)
+				return;
+			m_Tree.SelectedNode = treeNode;
+			Guid package;
+			string menu;
+			if (ModelNode(treeNode).GetContextMenu(out package, out menu))
+				UIServices.Menu.ShowContextMenu(package, menu, m_Tree.PointToScreen(point), ModelNode(treeNode).Data);
 		}
 
 		private void RunDefaultAction(TreeNode treeNode)

@@ -51,18 +51,21 @@ namespace Jalnora.Architecture.UI.Framework.Services.Comparer
 			get { return m_Object.Name; }
 		}
 
+		/// <summary>
+		/// The text given for the item; null when none was given (the comparer then shows the revision's number and date).
+		/// </summary>
 		public string DisplayText
 		{
-			get { return m_DisplayText ?? m_Object.Name; }
+			get { return m_DisplayText; }
 		}
 
 		/// <summary>
-		/// The versions of the object to compare with; only the object itself when no source of
+		/// The versions of the object to compare with; its stored revisions when no source of
 		/// versions was given.
 		/// </summary>
 		public IEnumerable<KBObject> GetVersions()
 		{
-			return m_GetVersions != null ? m_GetVersions(m_Object) : Enumerable.Repeat(m_Object, 1);
+			return m_GetVersions != null ? m_GetVersions(m_Object) : m_Object.GetVersions();
 		}
 
 		/// <summary>
@@ -75,7 +78,7 @@ namespace Jalnora.Architecture.UI.Framework.Services.Comparer
 
 		public override string ToString()
 		{
-			return DisplayText;
+			return DisplayText ?? m_Object.Name;
 		}
 	}
 }
