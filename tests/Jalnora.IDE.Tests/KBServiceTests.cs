@@ -368,6 +368,72 @@ namespace Jalnora.IDE.Tests
 		}
 
 		/// <summary>
+		/// The comparer's "Compare with current revision" from the KB explorer's object context menu (the core's
+		/// TreeContext, shown with the object as its context) on a Transaction saved twice: the comparer window lists
+		/// both revisions, each by its number, and marks no part while both sides show the current one; the first picked
+		/// on the left is compared with the current one on the thread pool, and the Properties tab is marked changed
+		/// (the description saved anew).
+		/// </summary>
+		[Fact]
+		public void TheComparerFromTheObjectsContextMenuComparesTwoRevisionsOfATransactionSavedTwice()
+		{
+			KBConnectionInfo info = m_Server.NewKB("revisions");
+			KnowledgeBase made = KnowledgeBase.Create(info, null, info.Location, false, DateTime.UtcNow);
+			made.DesignModel.SetPropertyValue("DefaultEnvironment", new CaldaTro.Common.Entities.GxEnvironmentReference(0));
+			made.DesignModel.Save();
+			CaldaTro.Common.Objects.Attribute id = new CaldaTro.Common.Objects.Attribute(made.DesignModel) { Name = "CustomerId" };
+			id.Save();
+			CaldaTro.Common.Objects.Transaction transaction = new CaldaTro.Common.Objects.Transaction(made.DesignModel) { Name = "Customer", Description = "Customer" };
+			transaction.Structure.Root.AddAttribute(id).IsKey = true;
+			transaction.Save();
+			transaction.Description = "Our customers";
+			transaction.Save();
+			made.Close();
+
+			MdiMainWindow.Environment.Show();
+			Jalnora.Architecture.UI.Framework.Commands.Commands.Core.OpenKnowledgeBase(info.Location);
+			List<Jalnora.Architecture.UI.Framework.Controls.IToolWindow> added = new List<Jalnora.Architecture.UI.Framework.Controls.IToolWindow>();
+			ToolWindowEventHandler onAdded = window => added.Add(window);
+			MdiMainWindow.Environment.ToolWindowAdded += onAdded;
+			try
+			{
+				UIServices.Menu.ShowContextMenu(Jalnora.Architecture.UI.Framework.Packages.UIPackageGuid.Core, "TreeContext", System.Drawing.Point.Empty, KBObject.Get(UIServices.KB.CurrentModel, transaction.Key));
+				((MenuButton)UIServices.Menu.GetMenuItem(new Guid("3866e46e-27ce-4aed-abdd-60dd176ce3d7"), "CompareWithCurrentRevision")).OnClick();
+
+				System.Windows.Forms.Control comparer = (System.Windows.Forms.Control)added.Single(window => window.GetType().Name == "ComparatorToolWindow");
+				DevExpress.XtraEditors.ComboBoxEdit left = Descendants(comparer).OfType<DevExpress.XtraEditors.ComboBoxEdit>().First();
+				Assert.Equal(new[] { "Revision of '1'", "Revision of '2'" }, left.Properties.Items.Cast<object>().Select(text => text.ToString().Substring(0, 15)));
+				// The current revision on both sides: no part marked.
+				Assert.DoesNotContain(Descendants(comparer).OfType<Jalnora.FrameworkDE.Comparer.ComparerPartFrame>(), frame => frame.IsMarkedDifferent);
+
+				left.SelectedIndex = 0;
+				Func<Jalnora.FrameworkDE.Comparer.ComparerPartFrame> properties = () => Descendants(comparer).OfType<Jalnora.FrameworkDE.Comparer.ComparerPartFrame>().Single(frame => frame.Title.StartsWith("Properties"));
+				for (DateTime until = DateTime.Now.AddSeconds(30); !properties().IsMarkedDifferent && DateTime.Now < until; System.Threading.Thread.Sleep(100))
+					System.Windows.Forms.Application.DoEvents();
+				Assert.True(properties().IsMarkedDifferent);
+			}
+			finally
+			{
+				MdiMainWindow.Environment.ToolWindowAdded -= onAdded;
+				foreach (System.Windows.Forms.Control window in added.OfType<System.Windows.Forms.Control>())
+					window.Dispose();
+				UIServices.DocumentManager.CloseAll();
+				UIServices.KB.CurrentKB.Close();
+				m_Server.DropDatabase(info);
+			}
+		}
+
+		static IEnumerable<System.Windows.Forms.Control> Descendants(System.Windows.Forms.Control control)
+		{
+			foreach (System.Windows.Forms.Control child in control.Controls)
+			{
+				yield return child;
+				foreach (System.Windows.Forms.Control descendant in Descendants(child))
+					yield return descendant;
+			}
+		}
+
+		/// <summary>
 		/// The IDE's document manager hands a save on to the manager a package registered for the objects'
 		/// type (only its keys) and passes that manager's editor-created event on to the IDE's listeners.
 		/// </summary>

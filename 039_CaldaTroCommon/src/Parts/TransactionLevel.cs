@@ -116,10 +116,14 @@ namespace CaldaTro.Common.Parts
 			get { return Parent == null ? Type : Parent.FullType + "." + Type; }
 		}
 
+		/// <summary>
+		/// The root level's is its transaction's guid (as the import tells the nested levels from it), so each load of a
+		/// revision gives the same; a nested level keeps its own.
+		/// </summary>
 		[KmwElement(Type = KmwElementType.Attribute)]
 		public Guid Guid
 		{
-			get { return m_Guid; }
+			get { return Parent == null && Transaction != null ? Transaction.Guid : m_Guid; }
 			set { m_Guid = value; }
 		}
 
