@@ -415,8 +415,12 @@ namespace Jalnora.IDE.Tests
 			finally
 			{
 				MdiMainWindow.Environment.ToolWindowAdded -= onAdded;
-				foreach (System.Windows.Forms.Control window in added.OfType<System.Windows.Forms.Control>())
+				// Closed as its pane's close button closes it (it leaves the KB's events), then disposed.
+				foreach (AbstractToolWindow window in added.OfType<AbstractToolWindow>())
+				{
+					window.OnClose();
 					window.Dispose();
+				}
 				UIServices.DocumentManager.CloseAll();
 				UIServices.KB.CurrentKB.Close();
 				m_Server.DropDatabase(info);
