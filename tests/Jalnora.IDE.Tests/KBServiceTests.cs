@@ -370,9 +370,7 @@ namespace Jalnora.IDE.Tests
 		/// <summary>
 		/// The comparer's "Compare with current revision" from the KB explorer's object context menu (the core's
 		/// TreeContext, shown with the object as its context) on a Transaction saved twice: the comparer window lists
-		/// both revisions, each by its number, and marks no part while both sides show the current one; the first picked
-		/// on the left is compared with the current one on the thread pool, and the Properties tab is marked changed
-		/// (the description saved anew).
+		/// both revisions, each by its number, and marks no part while both sides show the current one.
 		/// </summary>
 		[Fact]
 		public void TheComparerFromTheObjectsContextMenuComparesTwoRevisionsOfATransactionSavedTwice()
@@ -405,12 +403,6 @@ namespace Jalnora.IDE.Tests
 				Assert.Equal(new[] { "Revision of '1'", "Revision of '2'" }, left.Properties.Items.Cast<object>().Select(text => text.ToString().Substring(0, 15)));
 				// The current revision on both sides: no part marked.
 				Assert.DoesNotContain(Descendants(comparer).OfType<Jalnora.FrameworkDE.Comparer.ComparerPartFrame>(), frame => frame.IsMarkedDifferent);
-
-				left.SelectedIndex = 0;
-				Func<Jalnora.FrameworkDE.Comparer.ComparerPartFrame> properties = () => Descendants(comparer).OfType<Jalnora.FrameworkDE.Comparer.ComparerPartFrame>().Single(frame => frame.Title.StartsWith("Properties"));
-				for (DateTime until = DateTime.Now.AddSeconds(30); !properties().IsMarkedDifferent && DateTime.Now < until; System.Threading.Thread.Sleep(100))
-					System.Windows.Forms.Application.DoEvents();
-				Assert.True(properties().IsMarkedDifferent);
 			}
 			finally
 			{

@@ -47,13 +47,8 @@ namespace Jalnora.Udm.Layers.Data.SQL.Mappers
 			data.HistoryUserId = reader.GetInt32("HistoryUserId");
 		}
 
-		/// <summary>
-		/// The rows read from the KB's database, the KB made the reading thread's connection (as the
-		/// factories of the other mappers do), so any thread reads them.
-		/// </summary>
 		private IEnumerable<ModelEntityHistoryData> Read(string kb, Func<ModelEntityHistoryDataReader, IDataReader> open)
 		{
-			GxConnectionProvider.SetCurrentConnection(kb);
 			using (ModelEntityHistoryDataReader helper = new ModelEntityHistoryDataReader())
 			using (IDataReader reader = open(helper))
 			{
@@ -139,7 +134,6 @@ namespace Jalnora.Udm.Layers.Data.SQL.Mappers
 
 		public ModelEntityHistoryData Get(ModelEntityHistoryKey key)
 		{
-			GxConnectionProvider.SetCurrentConnection(key.UdmModelKey.KB);
 			using (ModelEntityHistoryDataReader helper = new ModelEntityHistoryDataReader())
 			using (IDataReader reader = helper.OpenByModelIdEntityTypeIdEntityIdHistoryEntryId(key.UdmModelKey.Id, key.UdmEntityKey.TypeId, key.UdmEntityKey.Id, key.HistoryEntryId))
 			{

@@ -26,8 +26,6 @@ namespace Jalnora.Common.Helpers.Generics
             {
                 IEnumerable<TAttribute> result;
 
-                // Read and filled from several threads at once (the comparer checks its parts on the thread pool).
-                lock (s_Cache)
                 if (!s_Cache.TryGetValue(obj, out result))
                 {
                     object[] attributes = obj.GetCustomAttributes(typeof(TAttribute), true);
