@@ -17,6 +17,17 @@ namespace Crownwood.Magic.Controls
         public string CaptionTitle { get; set; }
         /// <summary>Whether the page takes the whole wizard (kept, no drawing).</summary>
         public bool FullPage { get; set; }
+
+        /// <summary>
+        /// A page whose window was made before it had a parent (its editors measured their text on it) is made again
+        /// under the wizard's tab control: Mono leaves such a window where it was made, and the page showed nothing.
+        /// </summary>
+        protected override void OnParentChanged(EventArgs e)
+        {
+            base.OnParentChanged(e);
+            if (IsHandleCreated && Parent != null && !Parent.IsHandleCreated)
+                DestroyHandle();
+        }
     }
 
     public class WizardControl : UserControl
