@@ -1679,9 +1679,11 @@ namespace Jalnora.FrameworkDE
 					new Jalnora.Architecture.UI.Framework.Helper.DefaultMenuResolver(package.Id, null, StringResources(package)));
 		}
 		menus.BuildMenus();
-		// The start page (UIServices.StartPage) and the preferences window with the packages' preferences nodes.
+		// The start page (UIServices.StartPage), the preferences window with the packages' preferences nodes, and the
+		// properties window of what the KB explorer selects.
 		services.AddService(null, new StartPageService());
 		form.AddToolWindow(new PreferencesToolWindow(), ToolDockedLocation.DockedLeft);
+		form.AddToolWindow(new PropertiesToolWindow(), ToolDockedLocation.DockedRight);
 		// The packages initialise once their menus and toolbars stand (they fill their lists in PostInitialize).
 		packages.InitializePackages(services);
 

@@ -39,7 +39,8 @@ namespace Jalnora.Udm.Framework
 		Local = 1016,
 		MDD = 1017,
 		MODEL = 1018,
-		Main = 1019,
+		// The KB's main model is its design model: Enable Integrated Security applies to a Design model only and is editable on the Main one only.
+		Main = Design,
 		MainKBModel = 1020,
 		ModelOfModels = 1021,
 		OpenKnowledgeBase = 1022,

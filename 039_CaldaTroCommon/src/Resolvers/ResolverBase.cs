@@ -82,7 +82,8 @@ namespace CaldaTro.Common.Resolvers
 		#region Compare
 
 		/// <summary>
-		/// Compares the bag's property as text (case ignored) with the given value.
+		/// Compares the bag's property as text (case ignored) with the given value; an enum property by its value (a
+		/// number may stand under several names, ModelType.Design as Base, and its text is any one of them).
 		/// </summary>
 		protected int Compare(IPropertyBag propertyBag, string propName, object value)
 		{
@@ -183,7 +184,7 @@ namespace CaldaTro.Common.Resolvers
 			if (compareTo == null)
 				return 1;
 
-			if (typed)
+			if (typed || value is Enum)
 			{
 				object converted;
 				if (TryConvert(compareTo, value.GetType(), out converted))
