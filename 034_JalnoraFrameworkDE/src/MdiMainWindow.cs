@@ -1645,6 +1645,7 @@ namespace Jalnora.FrameworkDE
 		services.AddService(null, new EditorManagerService(packages));
 		services.AddService(null, new TrackSelectionService());
 		services.AddService(null, new ToolboxService());
+		services.AddService(null, new BuildService());
 		services.AddService(null, new Jalnora.FrameworkDE.ToolTipService());
 		services.AddService(null, new Jalnora.FrameworkDE.MenuService(form));
 		services.AddService(null, new Jalnora.Core.UI.Services.HelpService(System.IO.Path.Combine(Application.StartupPath, "Help")));
