@@ -55,6 +55,27 @@ namespace Jalnora.Packages.GAM.Tests
 		}
 
 		/// <summary>
+		/// Enable Integrated Security, the setting the GAM commands ask for, is a property of the KB's version (its design
+		/// model) that applies to a Design model and may be changed on the Main one: a new KB's design model is both.
+		/// </summary>
+		[Fact]
+		public void EnableIntegratedSecurityAppliesToAndIsEditableOnTheKBsDesignModel()
+		{
+			KBConnectionInfo info = m_Server.NewKB("gamsecurity");
+			KnowledgeBase kb = KnowledgeBase.Create(info, null, info.Location, false, DateTime.UtcNow);
+			try
+			{
+				var property = (Jalnora.Common.Properties.PropertyManager.PropertySpecDescriptor)kb.DesignModel.GetPropertyDescriptor("EnableIntegratedSecurity");
+				Assert.True(property.IsApplicable);
+				Assert.False(property.IsReadOnly);
+			}
+			finally
+			{
+				kb.Close();
+			}
+		}
+
+		/// <summary>
 		/// The data store of the GAM tables is the one named GAM, in any letter case.
 		/// </summary>
 		[Fact]
