@@ -26,9 +26,10 @@ namespace Jalnora.FrameworkDE
 			m_Grid.Dock = DockStyle.Fill;
 			m_Grid.PropertyValueChanged += Grid_PropertyValueChanged;
 			Controls.Add(m_Grid);
-			ISelectionContainer tree = UIServices.ModelTree.GetModelTree() as ISelectionContainer;
-			if (tree != null)
-				tree.SelectionChanged += (sender, e) => m_Grid.SelectedObject = tree.SelectedObject;
+			IModelTree tree = UIServices.ModelTree.GetModelTree();
+			ISelectionContainer selection = tree as ISelectionContainer;
+			if (selection != null)
+				selection.SelectionChanged += (sender, e) => m_Grid.SelectedObject = tree.SelectedNode == null ? null : tree.SelectedNode.Data;
 		}
 
 		public override Guid Id
