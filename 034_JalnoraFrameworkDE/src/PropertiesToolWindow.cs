@@ -19,6 +19,8 @@ namespace Jalnora.FrameworkDE
 	public class PropertiesToolWindow : AbstractToolWindow, IPropertyInspector
 	{
 		private readonly PropertyGrid m_Grid = new PropertyGrid();
+		/// <summary>The object shown (the grid answers the property owner it reads, a model's property manager).</summary>
+		private object m_Selected;
 
 		public PropertiesToolWindow()
 		{
@@ -29,7 +31,13 @@ namespace Jalnora.FrameworkDE
 			IModelTree tree = UIServices.ModelTree.GetModelTree();
 			ISelectionContainer selection = tree as ISelectionContainer;
 			if (selection != null)
-				selection.SelectionChanged += (sender, e) => m_Grid.SelectedObject = tree.SelectedNode == null ? null : tree.SelectedNode.Data;
+				selection.SelectionChanged += (sender, e) => Selected = tree.SelectedNode == null ? null : tree.SelectedNode.Data;
+		}
+
+		private object Selected
+		{
+			get { return m_Selected; }
+			set { m_Grid.SelectedObject = m_Selected = value; }
 		}
 
 		public override Guid Id
@@ -40,7 +48,7 @@ namespace Jalnora.FrameworkDE
 		private void Grid_PropertyValueChanged(object sender, PropertyValueChangedEventArgs e)
 		{
 			Jalnora.Common.Properties.PropertyManager.PropertySpecDescriptor descriptor = e.ChangedItem.PropertyDescriptor as Jalnora.Common.Properties.PropertyManager.PropertySpecDescriptor;
-			object instance = m_Grid.SelectedObject;
+			object instance = Selected;
 			string validatorType;
 			if (descriptor != null && descriptor.HasFlag("UIValidResolver", out validatorType))
 			{
@@ -60,8 +68,8 @@ namespace Jalnora.FrameworkDE
 
 		object IPropertyInspector.SelectedObject
 		{
-			get { return m_Grid.SelectedObject; }
-			set { m_Grid.SelectedObject = value; }
+			get { return Selected; }
+			set { Selected = value; }
 		}
 
 		object[] IPropertyInspector.SelectedObjects
@@ -74,7 +82,7 @@ namespace Jalnora.FrameworkDE
 
 		public void Clear()
 		{
-			m_Grid.SelectedObject = null;
+			Selected = null;
 		}
 
 		public void WriteError(string message)
