@@ -11,8 +11,8 @@ using Jalnora.Common.Properties;
 namespace Jalnora.FrameworkDE
 {
 	/// <summary>
-	/// The properties window (ToolWindowsGuid.PropertiesView, IPropertyInspector): a property grid over what is selected
-	/// in the KB explorer (an object, or on the KB's node its design model, the version). A value set there is first
+	/// The properties window (ToolWindowsGuid.PropertiesView, IPropertyInspector): a property grid over the model selected
+	/// in the KB explorer (on the KB's node its design model, the version). A value set there is first
 	/// put to the property's UIValidResolver, when its definition names one (the GAM package's confirmation of Enable
 	/// Integrated Security), and given back when that refuses it; a model's change is saved.
 	/// </summary>
@@ -31,7 +31,7 @@ namespace Jalnora.FrameworkDE
 			IModelTree tree = UIServices.ModelTree.GetModelTree();
 			ISelectionContainer selection = tree as ISelectionContainer;
 			if (selection != null)
-				selection.SelectionChanged += (sender, e) => Selected = tree.SelectedNode == null ? null : tree.SelectedNode.Data;
+				selection.SelectionChanged += (sender, e) => Selected = tree.SelectedNode == null ? null : tree.SelectedNode.Data as KBModel;
 		}
 
 		private object Selected
