@@ -4,6 +4,7 @@ using System.IO;
 using System.Linq;
 using System.Runtime.InteropServices;
 using System.ServiceModel;
+using System.Threading;
 using System.Xml;
 using EldeRen.Server.Contracts;
 using Jalnora.Architecture.BL.Framework.Services;
@@ -50,6 +51,10 @@ namespace Jalnora.Packages.NormeTra.Services
 				throw new ArgumentNullException("url");
 			BasicHttpBinding binding = new BasicHttpBinding() { MaxReceivedMessageSize = int.MaxValue, SendTimeout = TimeSpan.FromMinutes(30), ReceiveTimeout = TimeSpan.FromMinutes(30) };
 			ChannelFactory<ITeamWorkService2> factory = new ChannelFactory<ITeamWorkService2>(binding, new EndpointAddress(url.TrimEnd('/') + ServiceFile));
+			// Mono's channel may post the end of the reply to the caller's context; a WinForms one (installed on the
+			// thread by the first control it creates) never runs it while that thread waits here for the reply.
+			SynchronizationContext context = SynchronizationContext.Current;
+			SynchronizationContext.SetSynchronizationContext(null);
 			try
 			{
 				return call(factory.CreateChannel());
@@ -61,6 +66,7 @@ namespace Jalnora.Packages.NormeTra.Services
 			finally
 			{
 				factory.Abort();
+				SynchronizationContext.SetSynchronizationContext(context);
 			}
 		}
 
