@@ -15,7 +15,8 @@ namespace Jalnora.Common.Helpers.Generics
 
         /// <summary>
         /// One cache per attribute type, filled lazily per provider including inherited attributes.
-        /// The dictionary is not synchronized, so concurrent first lookups can conflict.
+        /// The dictionary is read and filled under its lock (the comparer checks parts on the thread
+        /// pool); the attributes themselves are read outside it.
         /// </summary>
         private static class InfoCache<TAttribute>
             where TAttribute : Attribute
@@ -26,7 +27,11 @@ namespace Jalnora.Common.Helpers.Generics
             {
                 IEnumerable<TAttribute> result;
 
-                if (!s_Cache.TryGetValue(obj, out result))
+                bool found;
+                lock (s_Cache)
+                    found = s_Cache.TryGetValue(obj, out result);
+
+                if (!found)
                 {
                     object[] attributes = obj.GetCustomAttributes(typeof(TAttribute), true);
 
@@ -43,7 +48,8 @@ namespace Jalnora.Common.Helpers.Generics
                         result = Enumerable.Empty<TAttribute>();
                     }
 
-                    s_Cache[obj] = result;
+                    lock (s_Cache)
+                        s_Cache[obj] = result;
                 }
 
                 return result;
