@@ -476,8 +476,9 @@ namespace Jalnora.IDE.Tests
 
 		/// <summary>
 		/// The comparer's "Compare with current revision" from the KB explorer's object context menu (the core's
-		/// TreeContext, shown with the object as its context) on a Transaction saved twice: the comparer window lists
-		/// both revisions, each by its number, and marks no part while both sides show the current one.
+		/// TreeContext, shown with the object as its context) on a Transaction saved twice (the second time with one more
+		/// attribute): the comparer window lists both revisions, each by its number, marks no part while both sides show
+		/// the current one and marks a differing part once the older one is picked on one side.
 		/// </summary>
 		[Fact]
 		public void TheComparerFromTheObjectsContextMenuComparesTwoRevisionsOfATransactionSavedTwice()
@@ -491,7 +492,9 @@ namespace Jalnora.IDE.Tests
 			CaldaTro.Common.Objects.Transaction transaction = new CaldaTro.Common.Objects.Transaction(made.DesignModel) { Name = "Customer", Description = "Customer" };
 			transaction.Structure.Root.AddAttribute(id).IsKey = true;
 			transaction.Save();
-			transaction.Description = "Our customers";
+			CaldaTro.Common.Objects.Attribute name = new CaldaTro.Common.Objects.Attribute(made.DesignModel) { Name = "CustomerName" };
+			name.Save();
+			transaction.Structure.Root.AddAttribute(name);
 			transaction.Save();
 			made.Close();
 
@@ -510,6 +513,16 @@ namespace Jalnora.IDE.Tests
 				Assert.Equal(new[] { "Revision of '1'", "Revision of '2'" }, left.Properties.Items.Cast<object>().Select(text => text.ToString().Substring(0, 15)));
 				// The current revision on both sides: no part marked.
 				Assert.DoesNotContain(Descendants(comparer).OfType<Jalnora.FrameworkDE.Comparer.ComparerPartFrame>(), frame => frame.IsMarkedDifferent);
+				// The older revision picked on the left, as the user picks it: the parts are checked on the thread pool
+				// and the one that differs is marked.
+				left.SelectedIndex = 0;
+				DateTime until = DateTime.UtcNow.AddSeconds(20);
+				while (!Descendants(comparer).OfType<Jalnora.FrameworkDE.Comparer.ComparerPartFrame>().Any(frame => frame.IsMarkedDifferent) && DateTime.UtcNow < until)
+				{
+					System.Windows.Forms.Application.DoEvents();
+					System.Threading.Thread.Sleep(50);
+				}
+				Assert.Contains(Descendants(comparer).OfType<Jalnora.FrameworkDE.Comparer.ComparerPartFrame>(), frame => frame.IsMarkedDifferent);
 			}
 			finally
 			{

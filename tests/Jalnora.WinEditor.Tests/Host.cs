@@ -68,7 +68,19 @@ namespace Jalnora.WinEditor.Tests
 		public void Reopen()
 		{
 			KB.Close();
-			KB = KnowledgeBase.Open(new KnowledgeBase.OpenOptions(m_Info.Location));
+			// Opened outside the test's synchronization context: the KB's remote changes agent (a
+			// BackgroundWorker) is an operation of the context it starts under until the KB closes, and xunit's
+			// test context waits for its operations to end before the test does.
+			System.Threading.SynchronizationContext test = System.Threading.SynchronizationContext.Current;
+			System.Threading.SynchronizationContext.SetSynchronizationContext(null);
+			try
+			{
+				KB = KnowledgeBase.Open(new KnowledgeBase.OpenOptions(m_Info.Location));
+			}
+			finally
+			{
+				System.Threading.SynchronizationContext.SetSynchronizationContext(test);
+			}
 		}
 
 		public void Dispose()

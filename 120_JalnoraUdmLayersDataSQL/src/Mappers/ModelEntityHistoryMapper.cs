@@ -49,6 +49,7 @@ namespace Jalnora.Udm.Layers.Data.SQL.Mappers
 
 		private IEnumerable<ModelEntityHistoryData> Read(string kb, Func<ModelEntityHistoryDataReader, IDataReader> open)
 		{
+			GxConnectionProvider.SetCurrentConnection(kb);
 			using (ModelEntityHistoryDataReader helper = new ModelEntityHistoryDataReader())
 			using (IDataReader reader = open(helper))
 			{
@@ -134,6 +135,7 @@ namespace Jalnora.Udm.Layers.Data.SQL.Mappers
 
 		public ModelEntityHistoryData Get(ModelEntityHistoryKey key)
 		{
+			GxConnectionProvider.SetCurrentConnection(key.KB);
 			using (ModelEntityHistoryDataReader helper = new ModelEntityHistoryDataReader())
 			using (IDataReader reader = helper.OpenByModelIdEntityTypeIdEntityIdHistoryEntryId(key.UdmModelKey.Id, key.UdmEntityKey.TypeId, key.UdmEntityKey.Id, key.HistoryEntryId))
 			{

@@ -135,6 +135,7 @@ namespace Jalnora.Udm.Layers.Data.SQL.Mappers
 
 		public UdmEntityData Get(UdmEntityKey key)
 		{
+			GxConnectionProvider.SetCurrentConnection(key.KB);
 			using (EntityDataReader helper = new EntityDataReader())
 			using (IDataReader reader = helper.OpenByEntityTypeIdEntityId(key.TypeId, key.Id))
 			{
@@ -146,6 +147,7 @@ namespace Jalnora.Udm.Layers.Data.SQL.Mappers
 
 		public IEnumerable<UdmEntityData> GetByType(EntityTypeKey type)
 		{
+			GxConnectionProvider.SetCurrentConnection(type.KB);
 			using (EntityDataReader helper = new EntityDataReader())
 			using (IDataReader reader = helper.OpenByEntityTypeId(type.Id))
 			{
@@ -156,6 +158,7 @@ namespace Jalnora.Udm.Layers.Data.SQL.Mappers
 
 		public UdmEntityData GetByStartEntity(UdmEntityKey startEntity)
 		{
+			GxConnectionProvider.SetCurrentConnection(startEntity.KB);
 			using (EntityDataReader helper = new EntityDataReader())
 			using (IDataReader reader = helper.OpenByStartEntityTypeIdEntityId(startEntity.TypeId, startEntity.Id))
 			{
@@ -167,6 +170,7 @@ namespace Jalnora.Udm.Layers.Data.SQL.Mappers
 
 		public UdmEntityData GetByKB_EntityGuid(string kB, string entityGuid)
 		{
+			GxConnectionProvider.SetCurrentConnection(kB);
 			using (EntityDataReader helper = new EntityDataReader())
 			using (IDataReader reader = helper.OpenByEntityGuid(entityGuid))
 			{
@@ -178,6 +182,7 @@ namespace Jalnora.Udm.Layers.Data.SQL.Mappers
 
 		public IEnumerable<UdmEntityData> GetByKB(string kB)
 		{
+			GxConnectionProvider.SetCurrentConnection(kB);
 			using (EntityDataReader helper = new EntityDataReader())
 			using (IDataReader reader = helper.Open())
 			{
