@@ -7,7 +7,7 @@ namespace GAM.API
 	/// <summary>
 	/// prirorio_gettreeroles.exe (no arguments): the roles of the repository of connection.gam
 	/// (getallroles) as a tree: Roles [{Id, Name, Roles [...]}], a role under each role it is a
-	/// member of (RoleMemRole), the others at the top.
+	/// member of (the repository's RoleMemRole), the others at the top.
 	/// </summary>
 	public static class prirorio_gettreeroles
 	{
@@ -28,8 +28,11 @@ namespace GAM.API
 					SdtRoleSDT role = (SdtRoleSDT)roles.Item(i);
 					nodes[role.gxTpr_Id] = new Dictionary<string, object> { { "Id", role.gxTpr_Id.ToString() }, { "Name", role.gxTpr_Description.Trim() }, { "Roles", new List<object>() } };
 				}
+				SdtCacheRepository repository;
+				SdtCacheConnectionCli connection;
+				new gamgetrepositoryconnection(context).execute(out repository, out connection, out error);
 				var children = new HashSet<long>();
-				foreach (object[] row in GamPlatform.Rows(context, "SELECT rolememroleparroleid, rolememrolechlroleid FROM rolememrole ORDER BY rolememrolechlroleid"))
+				foreach (object[] row in GamPlatform.Rows(context, "SELECT rolememroleparroleid, rolememrolechlroleid FROM rolememrole WHERE repid = @p0 ORDER BY rolememrolechlroleid", repository.gxTpr_Id))
 				{
 					long parent = Convert.ToInt64(row[0]), child = Convert.ToInt64(row[1]);
 					if (nodes.ContainsKey(parent) && nodes.ContainsKey(child))
