@@ -612,8 +612,8 @@ namespace EldeRen.Server.Services
 		}
 
 		/// <summary>
-		/// A page (ServerRevisionsPage) of the revisions of the version that hold the object the client's file
-		/// names, as a revisions file.
+		/// A page (ServerRevisionsPage) of the commit revisions of the version that hold the object the client's
+		/// file names, as a revisions file.
 		/// </summary>
 		public FileTransfer GetObjectRevisions(FileTransfer request)
 		{
@@ -624,7 +624,7 @@ namespace EldeRen.Server.Services
 				KBObject obj = BLServices.KnowledgeManager.GetPartialUpdateObjects(data.Model, SaveFile(request)).FirstOrDefault();
 				if (obj == null)
 					return SendRevisions(Enumerable.Empty<KBVersionRevision>());
-				return SendRevisions(KBVersionRevision.GetObjectRevisions(data.Model, obj.Key, RevisionsPageSize, page == null ? 1 : page.Value, null));
+				return SendRevisions(KBVersionRevision.GetObjectRevisions(data.Model, obj.Key, RevisionsPageSize, page == null ? 1 : page.Value, new[] { ServerOperations.CommitOperation }));
 			}
 			catch (Exception e)
 			{

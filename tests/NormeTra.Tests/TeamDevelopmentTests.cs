@@ -6,6 +6,7 @@ using System.IO.Compression;
 using System.Net;
 using System.Net.Sockets;
 using System.ServiceModel;
+using EldeRen.Server.Contracts;
 using EldeRen.Server.Services;
 using NormeTra.Common;
 using Xunit;
@@ -84,8 +85,12 @@ namespace NormeTra.Tests
 				return entry.ReadToEnd();
 		}
 
-		[Fact]
-		public void TheTeamTasksPublishAKnowledgeBaseCreateASecondFromTheServerCommitFromOneAndUpdateTheOther()
+		/// <summary>
+		/// Runs the target body by xbuild against TeamWorkService2 hosted on 127.0.0.1 (the server's KBs where KBDefaults
+		/// put them, on the SQL Server stand-in), with sales.xml and change.xml in its folder; check gets the folder, the
+		/// KB's name, the server's URL and what xbuild printed. The KBs are dropped at the end.
+		/// </summary>
+		private void RunTasks(string target, Action<string, string, string, string> check)
 		{
 			BusinessLayer.Start();
 			string name = "teamdev_" + Guid.NewGuid().ToString("N").Substring(0, 6);
@@ -115,32 +120,12 @@ namespace NormeTra.Tests
     <CreateKnowledgeBase Directory=""$(KBPath)/KB1"" DBName=""GX_KB_$(Name)_1"" ServerInstance=""127.0.0.1,$(Port)"" IntegratedSecurity=""false"" UserId=""sqlserver"" Password=""sqlserver"" Template=""Empty.kbtemplate"" Overwrite=""true"" />
     <Import File=""$(KBPath)/sales.xml"" AutomaticBackup=""false"" />
     <SendKnowledgeBaseToServer ServerUri=""$(Server)"" ServerKBAlias=""$(Name)"" ServerUserName=""ana"" />
-    <HostedKBs ServerUri=""$(Server)"" />
-    <CreateKnowledgeBaseFromServer ServerUri=""$(Server)"" ServerKBAlias=""$(Name)"" Directory=""$(KBPath)/KB2"" DBName=""GX_KB_$(Name)_2"" ServerInstance=""127.0.0.1,$(Port)"" IntegratedSecurity=""false"" UserId=""sqlserver"" Password=""sqlserver"" Overwrite=""true"" ServerUserName=""ben"" />
-    <Export File=""$(KBPath)/kb2.xpz"" />
-    <Import File=""$(KBPath)/change.xml"" AutomaticBackup=""false"" />
-    <Commit Comments=""Sales takes returns"" ServerUserName=""ben"" />
-    <GetLastCommitNumber VersionName=""$(Name)"" ServerUserName=""ben"">
-      <Output TaskParameter=""CommitNumber"" PropertyName=""CommitNumber"" />
-    </GetLastCommitNumber>
-    <Message Text=""Last commit: $(CommitNumber)"" Importance=""high"" />
-    <OpenKnowledgeBase Directory=""$(KBPath)/KB1"" />
-    <UpdateFromServer ServerUserName=""ana"" />
-    <Export File=""$(KBPath)/kb1.xpz"" Objects=""Module:Sales"" />
-    <CreateKnowledgeBaseFromServer ServerUri=""$(Server)"" ServerKBAlias=""$(Name)_none"" Directory=""$(KBPath)/KB3"" ContinueOnError=""true"" />
+" + target + @"
   </Target>
 </Project>");
 				string output = Xbuild(Path.Combine(folder, "team.msbuild"), string.Format("/p:TasksDir={0} /p:KBPath={1} /p:Server={2} /p:Port={3} /p:Name={4}",
 					TasksFolder(folder), folder, server, m_Storage.Port, name));
-
-				Assert.Contains("Knowledge base '" + name + "' published to " + server, output);
-				Assert.Contains("Knowledge base '" + name + "' created from " + server, output);
-				Assert.Contains("Committed 1 object(s) to '" + name + "'", output);
-				Assert.Contains("Last commit: 2", output);
-				Assert.Contains("Module:Sales", output);
-				Assert.Contains("KB \"" + name + "_none\" not found", output);
-				Assert.Contains("name=\"Purchases\"", Package(Path.Combine(folder, "kb2.xpz")));
-				Assert.Contains("description=\"Sales and returns\"", Package(Path.Combine(folder, "kb1.xpz")));
+				check(folder, name, server, output);
 			}
 			finally
 			{
@@ -156,6 +141,81 @@ namespace NormeTra.Tests
 				});
 				Directory.Delete(folder, true);
 			}
+		}
+
+		[Fact]
+		public void TheTeamTasksPublishAKnowledgeBaseCreateASecondFromTheServerCommitFromOneAndUpdateTheOther()
+		{
+			RunTasks(@"    <HostedKBs ServerUri=""$(Server)"" />
+    <CreateKnowledgeBaseFromServer ServerUri=""$(Server)"" ServerKBAlias=""$(Name)"" Directory=""$(KBPath)/KB2"" DBName=""GX_KB_$(Name)_2"" ServerInstance=""127.0.0.1,$(Port)"" IntegratedSecurity=""false"" UserId=""sqlserver"" Password=""sqlserver"" Overwrite=""true"" ServerUserName=""ben"" />
+    <Export File=""$(KBPath)/kb2.xpz"" />
+    <Import File=""$(KBPath)/change.xml"" AutomaticBackup=""false"" />
+    <Commit Comments=""Sales takes returns"" ServerUserName=""ben"" />
+    <GetLastCommitNumber VersionName=""$(Name)"" ServerUserName=""ben"">
+      <Output TaskParameter=""CommitNumber"" PropertyName=""CommitNumber"" />
+    </GetLastCommitNumber>
+    <Message Text=""Last commit: $(CommitNumber)"" Importance=""high"" />
+    <OpenKnowledgeBase Directory=""$(KBPath)/KB1"" />
+    <UpdateFromServer ServerUserName=""ana"" />
+    <Export File=""$(KBPath)/kb1.xpz"" Objects=""Module:Sales"" />
+    <CreateKnowledgeBaseFromServer ServerUri=""$(Server)"" ServerKBAlias=""$(Name)_none"" Directory=""$(KBPath)/KB3"" ContinueOnError=""true"" />",
+				(folder, name, server, output) =>
+				{
+					Assert.Contains("Knowledge base '" + name + "' published to " + server, output);
+					Assert.Contains("Knowledge base '" + name + "' created from " + server, output);
+					Assert.Contains("Committed 1 object(s) to '" + name + "'", output);
+					Assert.Contains("Last commit: 2", output);
+					Assert.Contains("Module:Sales", output);
+					Assert.Contains("KB \"" + name + "_none\" not found", output);
+					Assert.Contains("name=\"Purchases\"", Package(Path.Combine(folder, "kb2.xpz")));
+					Assert.Contains("description=\"Sales and returns\"", Package(Path.Combine(folder, "kb1.xpz")));
+				});
+		}
+
+		/// <summary>
+		/// Revert brings the server's current object over a local change (GetCurrentVersionObject answers the
+		/// server model's object the client's file names).
+		/// </summary>
+		[Fact]
+		public void RevertBringsBackTheServersObject()
+		{
+			RunTasks(@"    <Import File=""$(KBPath)/change.xml"" AutomaticBackup=""false"" />
+    <Revert ServerUserName=""ana"" />
+    <Export File=""$(KBPath)/kb1.xpz"" Objects=""Module:Sales"" />",
+				(folder, name, server, output) =>
+				{
+					Assert.Contains("description=\"Sales\"", Package(Path.Combine(folder, "kb1.xpz")));
+				});
+		}
+
+		/// <summary>
+		/// After two commits of an object, the server's GetObjectRevisions (asked with the object's export file, as
+		/// the client asks) lists both.
+		/// </summary>
+		[Fact]
+		public void TheObjectsRevisionsNameBothCommits()
+		{
+			RunTasks(@"    <Import File=""$(KBPath)/change.xml"" AutomaticBackup=""false"" />
+    <Commit Comments=""Sales takes returns"" ServerUserName=""ana"" />
+    <Import File=""$(KBPath)/sales.xml"" AutomaticBackup=""false"" />
+    <Commit Comments=""Sales again"" ServerUserName=""ana"" />",
+				(folder, name, server, output) =>
+				{
+					ChannelFactory<ITeamWorkService2> factory = new ChannelFactory<ITeamWorkService2>(new BasicHttpBinding(), new EndpointAddress(server + "/TeamWorkService2.svc"));
+					try
+					{
+						FileTransfer request = new FileTransfer { FileByteStream = File.OpenRead(Path.Combine(folder, "sales.xml")) };
+						request.Properties.Add(new StringProp(TransferProp.SERVER_KB_NAME, name));
+						request.Properties.Add(new GuidProp(TransferProp.CLIENT_INSTANCE, Guid.NewGuid()));
+						string revisions = new StreamReader(factory.CreateChannel().GetObjectRevisions(request).FileByteStream).ReadToEnd();
+						Assert.Contains("Comment=\"Sales takes returns\"", revisions);
+						Assert.Contains("Comment=\"Sales again\"", revisions);
+					}
+					finally
+					{
+						factory.Abort();
+					}
+				});
 		}
 	}
 }

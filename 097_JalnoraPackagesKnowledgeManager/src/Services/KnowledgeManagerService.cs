@@ -834,20 +834,12 @@ namespace Jalnora.Packages.KnowledgeManager.Services
 				ImportInObject(reader, destination);
 		}
 
+		/// <summary>
+		/// The model's objects that the file names (by guid), as GetModelCorrspondingObjects finds them.
+		/// </summary>
 		public List<KBObject> GetPartialUpdateObjects(KBModel model, string filePath)
 		{
-			IList<IExportItem> items;
-			IList<ExportAction> actions;
-			IList<IdentityMapItem> idMap;
-			ExploreExport(filePath, model, new ExploreExportOptions(new ImportOptions()), out items, out actions, out idMap);
-			List<KBObject> result = new List<KBObject>();
-			foreach (ExportItem item in items.OfType<ExportItem>())
-			{
-				KBObject obj = KBObject.Create(model, item.Type);
-				ReadObject(obj, item.Navigator, null, new ImportOptions(), ReferenceResolver.ImportResolver, new OutputMessages());
-				result.Add(obj);
-			}
-			return result;
+			return GetModelCorrspondingObjects(model, filePath).Values.ToList();
 		}
 
 		public IDictionary<Guid, KBObject> GetModelCorrspondingObjects(KBModel model, string filePath)
