@@ -370,7 +370,7 @@ namespace Jalnora.ReverseEngineering.Core
 			
 			file.Close();
 			
-			int idx = fileToCompress.LastIndexOf(Path.DirectorySeparatorChar);
+			int idx = fileToCompress.LastIndexOfAny(new char[] { Path.DirectorySeparatorChar, '\\' });
 			
 			string name = "";
 			
