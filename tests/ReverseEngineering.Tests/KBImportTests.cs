@@ -15,6 +15,8 @@ using Jalnora.Layers.Framework;
 using Jalnora.ReverseEngineering.Core;
 using Jalnora.ReverseEngineering.Core.DB;
 using Jalnora.ReverseEngineering.Data;
+using Jalnora.ReverseEngineering.Wizard;
+using Jalnora.Architecture.UI.Framework.Controls;
 using Jalnora.Udm.Framework;
 using Jalnora.Udm.Layers.Common;
 using Xunit;
@@ -27,7 +29,7 @@ namespace ReverseEngineering.Tests
 	/// engineering package 100, the core objects' package 092, the knowledge manager 097, the language package 158),
 	/// a KB of the KB store (SQL Server stand-in, in-process) current, the package's ReverseEngineering command, then
 	/// the engine's steps as the wizard's pages run them on the database re_shop (MariaDB through the DSN re_shop that
-	/// .ci/run makes).
+	/// .ci/run makes), and the wizard's Finish.
 	/// </summary>
 	public class KBImportTests
 	{
@@ -77,7 +79,6 @@ namespace ReverseEngineering.Tests
 			PathHelper.StartupPath = ide;
 			GeneralPackageManager.Manager.PackagesDirectory = ReverseEngineeringPackages(ide);
 			string metadata = Path.Combine(Path.GetTempPath(), "re-kb-" + Guid.NewGuid().ToString("N") + ".xml");
-			string xpz = Path.ChangeExtension(metadata, ".xpz");
 			DVGSystemClass engine = DVGSystemClass.Instance;
 			try
 			{
@@ -109,8 +110,13 @@ namespace ReverseEngineering.Tests
 							engine.SelectedObjects.Add(table);
 						engine.Analyze();
 						engine.ConvertMetadata();
-						engine.GenerateXPZ(xpz);
-						engine.ConsolidateXPZ(xpz);
+						// The wizard's Finish (its last page's step; the page is not shown, its report would look for its XSLT
+						// beside the test host): with the KB connected it asks for no file, writes the export file to the KB's
+						// folder and imports it.
+						IToolWindow window;
+						Assert.True(UIServices.ToolWindows.TryGet(new Guid("78C0A9AE-621C-42fe-A2A9-C6CB6CCBD9B2"), out window));
+						Wizard wizard = (Wizard)window;
+						wizard.Pages[wizard.Pages.Count - 1].FinishStep();
 					}
 					finally
 					{
@@ -149,7 +155,6 @@ namespace ReverseEngineering.Tests
 				engine.KBConnected = false;
 				engine.Listeners.Clear();
 				File.Delete(metadata);
-				File.Delete(xpz);
 				AppDomain.CurrentDomain.AssemblyResolve -= besideTheExe;
 				GxServiceManager.Services = previous;
 				Jalnora.Architecture.Common.Services.Services.Provider = previous;
