@@ -1614,6 +1614,8 @@ namespace Jalnora.FrameworkDE
 		MdiMainWindow form = new MdiMainWindow();
 		Start(form);
 		Application.Run(form);
+		// The window closed: the packages close (the debugger's ends its session and its socket server's thread).
+		Jalnora.Layers.Framework.GeneralPackageManager.Manager.UnloadPackages();
 	}
 
 	/// <summary>
