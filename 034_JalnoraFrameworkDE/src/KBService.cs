@@ -55,6 +55,16 @@ namespace Jalnora.FrameworkDE
 				AfterOpenKB(this, e);
 		}
 
+		/// <summary>
+		/// The current KB's open documents close before it does.
+		/// </summary>
+		[EventSubscription("event://KnowledgeBase/BeforeCloseKB")]
+		public void OnBeforeCloseKB(object sender, KBEventArgs e)
+		{
+			if (e.KnowledgeBase == m_KB)
+				UIServices.DocumentManager.CloseAll();
+		}
+
 		[EventSubscription("event://KnowledgeBase/AfterCloseKB")]
 		public void OnAfterCloseKB(object sender, EventArgs e)
 		{
