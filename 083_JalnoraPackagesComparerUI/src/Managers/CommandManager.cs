@@ -244,10 +244,9 @@ namespace Jalnora.Packages.Comparer.UI.Managers
 		{
 			KBObject leftSide = ComparatorManager.LeftSide;
 			KBObject rightSide = KBObjectSelectionHelper.TryGetOnlyOneKBObjectFrom(cmdData.Context);
-			// The caption lambda runs only when the comparison is allowed, so it may read the
-			// stored left side without a null check.
+			// The caption is formatted whether or not the comparison is allowed; with no left side stored it names none.
 			QueryCompareObjects(leftSide, rightSide, status, 
-							   () => Messages.FormatMMCompareWithOtherSelected(Core.UI.Resources.Messages.FormatRevision(leftSide.Name, leftSide.VersionId)));
+							   () => Messages.FormatMMCompareWithOtherSelected(leftSide == null ? string.Empty : Core.UI.Resources.Messages.FormatRevision(leftSide.Name, leftSide.VersionId)));
 			return true;
 		}
 
@@ -357,13 +356,13 @@ namespace Jalnora.Packages.Comparer.UI.Managers
 		}
 
 		/// <summary>
-		/// The caption is set only when the comparison is allowed, so a disabled command keeps its
-		/// default text. A null setText leaves the caption unchanged.
+		/// The caption is set whether or not the comparison is allowed, so a disabled command shows it formatted
+		/// too. A null setText leaves the caption unchanged.
 		/// </summary>
 		private static void QueryCompareObjects(KBObject left, KBObject right, CommandStatus status, Func<string> setText)
 		{
 			bool can = ComparatorManager.CanCompareObjects(left, right);
-			if (can && setText != null)
+			if (setText != null)
 			{
 				status.Text = setText();
 			}
@@ -371,7 +370,7 @@ namespace Jalnora.Packages.Comparer.UI.Managers
 		}
 
 		/// <summary>
-		/// Same rule as QueryCompareObjects, using the version comparability check.
+		/// As QueryCompareObjects, using the version comparability check; the caption is set only when allowed.
 		/// </summary>
 		private static void QueryCompareVersions(KBVersion left, KBVersion right, CommandStatus status, Func<string> setText)
 		{
