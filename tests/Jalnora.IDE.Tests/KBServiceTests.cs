@@ -33,7 +33,7 @@ namespace Jalnora.IDE.Tests
 		static readonly Guid FullTextSearchPackage = new Guid("EEEAE9EF-2624-43f8-85EF-2CF62CA7E20A");
 
 		/// <summary>034_JalnoraFrameworkDE/bin/&lt;configuration&gt;/net48, beside tests/Jalnora.IDE.Tests/bin/&lt;configuration&gt;/net48.</summary>
-		static string IdeDirectory()
+		internal static string IdeDirectory()
 		{
 			DirectoryInfo bin = new DirectoryInfo(AppDomain.CurrentDomain.BaseDirectory.TrimEnd(Path.DirectorySeparatorChar));
 			string configuration = bin.Parent.Name;
@@ -226,6 +226,45 @@ namespace Jalnora.IDE.Tests
 			{
 				if (kb != null)
 					kb.Close();
+				m_Server.DropDatabase(info);
+			}
+		}
+
+		/// <summary>
+		/// Another KB opened (the same folder again, then a folder that holds none) closes the current one first, and
+		/// its open documents with it, also when the new open fails.
+		/// </summary>
+		[Fact]
+		public void OpeningAnotherKBClosesTheCurrentKBsDocuments()
+		{
+			KBConnectionInfo info = m_Server.NewKB("documents");
+			KnowledgeBase made = KnowledgeBase.Create(info, null, info.Location, false, DateTime.UtcNow);
+			made.DesignModel.SetPropertyValue("DefaultEnvironment", new CaldaTro.Common.Entities.GxEnvironmentReference(0));
+			made.DesignModel.Save();
+			CaldaTro.Common.Objects.Transaction transaction = new CaldaTro.Common.Objects.Transaction(made.DesignModel) { Name = "Customer" };
+			transaction.Save(new KBObjectSavePreferences { SkipValidation = true });
+			made.Close();
+			try
+			{
+				Action openDocument = () =>
+				{
+					Assert.True(UIServices.Objects.Open(KBObject.Get(UIServices.KB.CurrentModel, transaction.Key), OpenDocumentOptions.CurrentVersionPart(typeof(CaldaTro.Common.Parts.StructurePart).GUID, null)));
+					Assert.Single(UIServices.Environment.DocumentViews);
+				};
+				Jalnora.Architecture.UI.Framework.Commands.Commands.Core.OpenKnowledgeBase(info.Location);
+				openDocument();
+				Jalnora.Architecture.UI.Framework.Commands.Commands.Core.OpenKnowledgeBase(info.Location);
+				Assert.Empty(UIServices.Environment.DocumentViews);
+				openDocument();
+				string empty = Directory.CreateDirectory(Path.Combine(info.Location, "NoKB")).FullName;
+				Assert.ThrowsAny<Exception>(() => Jalnora.Architecture.UI.Framework.Commands.Commands.Core.OpenKnowledgeBase(empty));
+				Assert.Null(UIServices.KB.CurrentKB);
+				Assert.Empty(UIServices.Environment.DocumentViews);
+			}
+			finally
+			{
+				if (UIServices.KB.CurrentKB != null)
+					UIServices.KB.CurrentKB.Close();
 				m_Server.DropDatabase(info);
 			}
 		}
@@ -506,6 +545,10 @@ namespace Jalnora.IDE.Tests
 			try
 			{
 				UIServices.Menu.ShowContextMenu(Jalnora.Architecture.UI.Framework.Packages.UIPackageGuid.Core, "TreeContext", System.Drawing.Point.Empty, KBObject.Get(UIServices.KB.CurrentModel, transaction.Key));
+				// No left side chosen: Compare with is disabled, its caption formatted (naming none).
+				MenuButton withOther = (MenuButton)UIServices.Menu.GetMenuItem(new Guid("3866e46e-27ce-4aed-abdd-60dd176ce3d7"), "CompareWithOtherSelected");
+				Assert.False(withOther.SharedProps.Enabled);
+				Assert.Equal("Compare with ''.", withOther.SharedProps.Caption);
 				((MenuButton)UIServices.Menu.GetMenuItem(new Guid("3866e46e-27ce-4aed-abdd-60dd176ce3d7"), "CompareWithCurrentRevision")).OnClick();
 
 				System.Windows.Forms.Control comparer = (System.Windows.Forms.Control)added.Single(window => window.GetType().Name == "ComparatorToolWindow");

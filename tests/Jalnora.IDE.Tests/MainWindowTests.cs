@@ -2,6 +2,7 @@ using System;
 using System.IO;
 using System.Linq;
 using System.Reflection;
+using System.Runtime.InteropServices;
 using System.Windows.Forms;
 using System.Xml;
 using Jalnora.Architecture.Common.Packages;
@@ -119,6 +120,104 @@ namespace Jalnora.IDE.Tests
 				OpenFileMenu(form).DropDownItems[0].PerformClick();
 
 				Assert.Equal(new CommandKey(PackageId, "OpenKB"), target.Executed);
+			}
+		}
+
+		/// <summary>
+		/// The IDE started from its exe ends once its window is closed (WM_DELETE_WINDOW, as a window manager's close
+		/// button sends it): its packages close, the debugger's with its socket server's thread.
+		/// </summary>
+		[Fact]
+		public void TheIDEStartedFromItsExeEndsWhenItsWindowIsClosed()
+		{
+			IntPtr display = X11.XOpenDisplay(null);
+			IntPtr[] before = X11.TopWindows(display, "Jalnora");
+			string settings = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), "ide-close-" + Guid.NewGuid().ToString("N"))).FullName;
+			System.Diagnostics.ProcessStartInfo start = new System.Diagnostics.ProcessStartInfo("mono", "Jalnora.FrameworkDE.exe") { WorkingDirectory = KBServiceTests.IdeDirectory(), UseShellExecute = false };
+			// A settings folder of its own: the workspace it writes on close is not the user's.
+			start.EnvironmentVariables["XDG_CONFIG_HOME"] = settings;
+			start.EnvironmentVariables["MONO_IOMAP"] = "all";
+			using (System.Diagnostics.Process ide = System.Diagnostics.Process.Start(start))
+			try
+			{
+				IntPtr window = IntPtr.Zero;
+				for (DateTime until = DateTime.UtcNow.AddSeconds(120); window == IntPtr.Zero && !ide.HasExited && DateTime.UtcNow < until; System.Threading.Thread.Sleep(500))
+					window = X11.TopWindows(display, "Jalnora").Except(before).FirstOrDefault();
+				Assert.NotEqual(IntPtr.Zero, window);
+
+				X11.Close(display, window);
+				Assert.True(ide.WaitForExit(60000), "the IDE's process ends once its window is closed");
+			}
+			finally
+			{
+				if (!ide.HasExited)
+					ide.Kill();
+				X11.XCloseDisplay(display);
+				Directory.Delete(settings, true);
+			}
+		}
+
+		/// <summary>
+		/// The X calls a window manager makes to find a top-level window by its name and ask it to close; X errors (a
+		/// window gone meanwhile) are ignored while they run.
+		/// </summary>
+		static class X11
+		{
+			const string Lib = "libX11.so.6";
+			delegate int ErrorHandler(IntPtr display, IntPtr error);
+			static readonly ErrorHandler Ignore = (display, error) => 0;
+			[DllImport(Lib)] public static extern IntPtr XOpenDisplay(string name);
+			[DllImport(Lib)] public static extern int XCloseDisplay(IntPtr display);
+			[DllImport(Lib)] static extern IntPtr XSetErrorHandler(IntPtr handler);
+			[DllImport(Lib)] static extern IntPtr XDefaultRootWindow(IntPtr display);
+			[DllImport(Lib)] static extern int XQueryTree(IntPtr display, IntPtr window, out IntPtr root, out IntPtr parent, out IntPtr children, out int count);
+			[DllImport(Lib)] static extern int XFetchName(IntPtr display, IntPtr window, out IntPtr name);
+			[DllImport(Lib)] static extern int XFree(IntPtr data);
+			[DllImport(Lib)] static extern IntPtr XInternAtom(IntPtr display, string name, bool onlyIfExists);
+			[DllImport(Lib)] static extern int XSendEvent(IntPtr display, IntPtr window, bool propagate, IntPtr mask, ref ClientMessage message);
+			[DllImport(Lib)] static extern int XSync(IntPtr display, bool discard);
+
+			/// <summary>An XClientMessageEvent in the XEvent's size.</summary>
+			[StructLayout(LayoutKind.Sequential, Size = 192)]
+			struct ClientMessage { public int Type; public IntPtr Serial; public int SendEvent; public IntPtr Display; public IntPtr Window; public IntPtr MessageType; public int Format; public IntPtr Protocol, Time; }
+
+			static T Guarded<T>(IntPtr display, Func<T> call)
+			{
+				IntPtr previous = XSetErrorHandler(Marshal.GetFunctionPointerForDelegate(Ignore));
+				try { T result = call(); XSync(display, false); return result; }
+				finally { XSetErrorHandler(previous); }
+			}
+
+			public static IntPtr[] TopWindows(IntPtr display, string name)
+			{
+				return Guarded(display, () =>
+				{
+					IntPtr root, parent, children;
+					int count;
+					if (XQueryTree(display, XDefaultRootWindow(display), out root, out parent, out children, out count) == 0)
+						return new IntPtr[0];
+					IntPtr[] windows = new IntPtr[count];
+					if (count > 0)
+					{
+						Marshal.Copy(children, windows, 0, count);
+						XFree(children);
+					}
+					return windows.Where(window =>
+					{
+						IntPtr text;
+						if (XFetchName(display, window, out text) == 0 || text == IntPtr.Zero)
+							return false;
+						string fetched = Marshal.PtrToStringAnsi(text);
+						XFree(text);
+						return fetched == name;
+					}).ToArray();
+				});
+			}
+
+			public static void Close(IntPtr display, IntPtr window)
+			{
+				ClientMessage message = new ClientMessage { Type = 33, Window = window, Format = 32, MessageType = XInternAtom(display, "WM_PROTOCOLS", false), Protocol = XInternAtom(display, "WM_DELETE_WINDOW", false) };
+				Guarded(display, () => XSendEvent(display, window, false, IntPtr.Zero, ref message));
 			}
 		}
 
