@@ -1194,9 +1194,9 @@ namespace Jalnora.Packages.CalroRa
 				}
 			}
 
-			// Only Dependency-type references to attributes, domains and SDTs are followed here.
-			// Every other kind of reference is left to the type-specific branches above.
-			if (options.References == DependenciesTypes.Dependencies)
+			// Only Dependency-type references to attributes, domains and SDTs are followed here (with the
+			// defaults and with All); every other kind of reference is left to the type-specific branches above.
+			if (options.References == DependenciesTypes.Dependencies || options.References == DependenciesTypes.RecursiveHard)
 			{
 				foreach (Jalnora.Udm.Framework.References.EntityReference reference in obj.Instance.GetReferences())
 				{

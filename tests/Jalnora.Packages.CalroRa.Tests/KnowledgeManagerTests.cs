@@ -75,6 +75,74 @@ namespace Jalnora.Packages.CalroRa.Tests
 		}
 
 		/// <summary>
+		/// Invoice (two levels, rules), Customer and a procedure with source, exported with the references the Export
+		/// task's ReferenceType All asks for, imported into an empty KB and exported again: both files hold the same
+		/// objects with their attributes, parts' source, levels and table indexes.
+		/// </summary>
+		[Fact]
+		public void ARoundTripWithAllReferencesKeepsTheObjectsSourceStructuresAndIndexes()
+		{
+			KBConnectionInfo info = m_Server.NewKB("p48_trip"), second = m_Server.NewKB("p48_trip_again");
+			string first = Path.Combine(info.Directory, "trip.xml"), again = Path.Combine(info.Directory, "again.xml");
+			KnowledgeBase kb = KnowledgeBase.Create(info, null, info.Location, false, DateTime.UtcNow), imported = null;
+			try
+			{
+				KBModel model = kb.DesignModel;
+				NewTransaction(model, "Customer", "CustomerId", "CustomerName");
+				Transaction invoice = NewTransaction(model, "Invoice", "InvoiceId", "InvoiceDate", "CustomerId");
+				TransactionLevel line = invoice.Structure.Root.AddLevel();
+				line.Name = "Line";
+				line.AddAttribute(NewAttribute(model, "InvoiceLineId")).IsKey = true;
+				line.AddAttribute(NewAttribute(model, "InvoiceLineAmount"));
+				invoice.Rules.Source = "noaccept(InvoiceDate);";
+				invoice.Save();
+				Procedure greet = new Procedure(model) { Name = "Greet", Description = "Greet" };
+				greet.ProcedurePart.Source = "// Greets";
+				greet.Save();
+				Assert.Contains("InvoiceLineAmount", ExportedNames(ExportAll(model, first)));
+
+				imported = KnowledgeBase.Create(second, null, second.Location, false, DateTime.UtcNow);
+				Assert.True(BLServices.KnowledgeManager.ImportFile(first, imported.DesignModel, new ImportOptions()));
+				Assert.Equal(new[] { "noaccept(InvoiceDate);", "// Greets" }, new[] { Transaction.Get(imported.DesignModel, "Invoice").Rules.Source,
+					Procedure.Get(imported.DesignModel, new QualifiedName("Greet")).ProcedurePart.Source });
+				Assert.Contains("<Member Order=\"Ascending\">InvoiceLineId</Member>", File.ReadAllText(first));
+				Assert.Equal(Content(first), Content(ExportAll(imported.DesignModel, again)));
+			}
+			finally
+			{
+				kb.Close();
+				m_Server.DropDatabase(info);
+				if (imported != null)
+				{
+					imported.Close();
+					m_Server.DropDatabase(second);
+				}
+			}
+		}
+
+		static string ExportAll(KBModel model, string file)
+		{
+			ExportOptions options = new ExportOptions { References = DependenciesTypes.RecursiveHard };
+			var keys = new List<Jalnora.Udm.Framework.EntityKey> { Transaction.Get(model, "Customer").Key, Transaction.Get(model, "Invoice").Key, Procedure.Get(model, new QualifiedName("Greet")).Key };
+			Assert.True(BLServices.KnowledgeManager.Export(model, BLServices.KnowledgeManager.GetExportObjectSet(model, keys, options), file, options));
+			return file;
+		}
+
+		/// <summary>
+		/// An export file's objects and attributes, without what the importing KB makes its own: the guids of the tables
+		/// and indexes its normalization makes again (objects' and indexes' guids) and its forms' class.
+		/// </summary>
+		static string Content(string file)
+		{
+			System.Xml.Linq.XElement root = System.Xml.Linq.XDocument.Load(file).Root;
+			var elements = root.Element("Objects").Elements().Concat(root.Element("Attributes").Elements()).ToList();
+			elements.SelectMany(element => element.DescendantsAndSelf()).Where(element => element.Name == "Object" || element.Name == "Index")
+				.Select(element => element.Attribute("guid")).ToList().ForEach(guid => guid.Remove());
+			elements.SelectMany(element => element.Descendants("ClassGuid")).ToList().ForEach(classGuid => classGuid.Remove());
+			return string.Join("\n", elements.Select(element => element.ToString()).OrderBy(text => text));
+		}
+
+		/// <summary>
 		/// Order holds CustomerId outside its key: 092 normalizes its first save into the table Order under Customer,
 		/// with the foreign key's index beside the primary key's.
 		/// </summary>

@@ -5,6 +5,7 @@ using Jalnora.Architecture.Common.Descriptors;
 using Jalnora.Architecture.Common.Objects;
 using Jalnora.Common.Helpers.Structure;
 using CaldaTro.Common.Parts.ExternalObject;
+using Jalnora.Common.Helpers.Kmw;
 
 namespace CaldaTro.Common.Parts
 {
@@ -25,16 +26,19 @@ namespace CaldaTro.Common.Parts
 		{
 		}
 
+		[KmwCollection]
 		public List<ExternalObjectProperty> ExternalProperties
 		{
 			get { return m_Properties; }
 		}
 
+		[KmwCollection]
 		public List<ExternalObjectMethod> ExternalMethods
 		{
 			get { return m_Methods; }
 		}
 
+		[KmwCollection]
 		public List<ExternalObjectEvent> ExternalEvents
 		{
 			get { return m_Events; }

@@ -240,7 +240,8 @@ namespace Jalnora.Packages.KnowledgeManager.Services
 			foreach (EntityKey key in objects)
 				if ((excludeObjects == null || !excludeObjects.Contains(key)) && !result.Contains(key))
 					result.Add(key);
-			return result;
+			// The references and dependencies the options ask for, the packages' among them (092: a transaction's tables, the attributes it uses).
+			return (manager ?? new ExportManager()).ModifyList(model, result, excludeObjects, options);
 		}
 
 		public bool GetIsExporting(KnowledgeBase kb)

@@ -310,8 +310,11 @@ namespace Jalnora.Packages.KnowledgeManager.Services.Export
                     writer.WriteAttributeString(name, strValue);
                     break;
                 case KmwElementType.Content:
+                case KmwElementType.Value:
                     writer.WriteString(strValue);
                     break;
+                case KmwElementType.Transient:
+                case KmwElementType.HTML:
                 case KmwElementType.XmlCData:
                     // With no name the CDATA section goes directly into the current element
                     // instead of a wrapper.
