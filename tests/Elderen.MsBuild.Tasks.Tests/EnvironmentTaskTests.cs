@@ -144,7 +144,7 @@ namespace Elderen.MsBuild.Tasks.Tests
 		}
 
 		[Fact]
-		public void AWsdlImportedAsAnExternalObjectIsInTheKB()
+		public void AWsdlImportedAsAnExternalObjectIsInTheKBAndExportedWithItsMethods()
 		{
 			CreateKB();
 			Assert.True(Run(new ImportExternalObject { Type = "WSDL", URL = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Data", "Orders.wsdl"), Name = "Orders" }));
@@ -156,6 +156,9 @@ namespace Elderen.MsBuild.Tasks.Tests
 			using (Stream entry = package.GetEntry("export.xml").Open())
 				file = XDocument.Load(entry);
 			Assert.Contains("Orders", file.Root.Element("Objects").Elements().Select(o => (string)o.Attribute("name")));
+			// Its structure as the import reads it: the operations as external methods, by their properties.
+			Assert.Equal(new[] { "GetPrice", "PlaceOrder" }, file.Descendants("ExternalMethod").Select(method => method.Element("Properties").Elements()
+				.Where(property => (string)property.Element("Name") == "IntName").Select(property => (string)property.Element("Value")).Single()));
 		}
 
 		[Fact]
