@@ -1531,6 +1531,9 @@ namespace Jalnora.Packages.CalroRa
 
 		private void ResetDataStore(bool localCreation, GxDataStore store)
 		{
+			// A data store whose DBMS the model definitions do not know (none chosen yet) has no properties to reset.
+			if (store.Properties == null)
+				return;
 			// Server and URL settings are kept only when the version is created from a local KB;
 			// the credential and library settings are always reset.
 			if (!localCreation)

@@ -9,7 +9,8 @@ namespace Jalnora.Udm.Framework
         Prototype = 1,
         Production = 2,
         Backup = 3,
-        KBVersion = 4,
+        // A version's model (frozen or development) is a design model: saved in, named "Design model of version …", the KB's design model once active.
+        KBVersion = Design,
         Branch = 5,
         Linked = 6,
         Development = 7,
