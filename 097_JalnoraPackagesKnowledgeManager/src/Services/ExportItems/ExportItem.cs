@@ -101,6 +101,11 @@ namespace Jalnora.Packages.KnowledgeManager.Services.ExportItems
 				{
 					StringQualifiedName = att;
 				}
+				// Without a qualified name, a module given as the object's parent qualifies its name.
+				else if (ReadAttribute(reader, "parent", out att, false) && new Guid(reader.GetAttribute("parentType") ?? KBObjectClasses.Module.ToString()) == KBObjectClasses.Module)
+				{
+					StringQualifiedName = att + "." + ObjectName;
+				}
 
 				if (ReadAttribute(reader, "guid", out att, false))
 				{
@@ -914,8 +919,8 @@ namespace Jalnora.Packages.KnowledgeManager.Services.ExportItems
 
 		private bool MustPreserveParent()
 		{
-			return ImportFileInfo.IsCardalOrPrevious() &&
-				!IsNew &&
+			// A new object keeps the module its header took from the file's qualified name.
+			return (IsNew || ImportFileInfo.IsCardalOrPrevious()) &&
 				m_Obj != null &&
 				m_Obj.Parent != null &&
 				(m_Obj.Parent.Type == KBObjectClasses.Folder || m_Obj.Parent.Type == KBObjectClasses.Module) &&
