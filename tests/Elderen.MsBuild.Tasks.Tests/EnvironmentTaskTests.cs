@@ -85,6 +85,40 @@ namespace Elderen.MsBuild.Tasks.Tests
 			Assert.True(Run(new CloseKnowledgeBase()));
 		}
 
+		[Fact]
+		public void AVersionCreatedFromAFrozenVersionIsSetActiveAsTheKBsDesignModel()
+		{
+			CreateKB();
+			Assert.True(Run(new CreateEnvironment { Name = "CSharpWeb", Template = "CSharpWeb.kbtemplate" }));
+			Assert.True(Run(new CreateVersion { VersionName = "Drop1", VersionDescription = "First drop" }));
+			StringWriter output = new StringWriter();
+			// From a frozen version: a development version, its environment's data store reset (it has no DBMS chosen).
+			Assert.True(Run(new CreateVersion { VersionName = "FixDrop1", Parent = "Drop1" }, output), output.ToString());
+			Assert.True(Run(new SetActiveVersion { VersionName = "FixDrop1" }, output), output.ToString());
+			KBModel model = new CloseKnowledgeBase().KB.DesignModel;
+			Assert.Equal(new object[] { "FixDrop1", false }, new object[] { model.KBVersion.Name, model.IsReadOnly });
+			Assert.True(Run(new CloseKnowledgeBase()));
+		}
+
+		[Fact]
+		public void ObjectsImportedIntoAModuleOfTheKBAreInThatModule()
+		{
+			CreateKB();
+			string file = Path.Combine(Directory, "billing.xml");
+			File.WriteAllText(file, "<ExportFile><KMW><MajorVersion>3</MajorVersion><MinorVersion>3</MinorVersion></KMW><Objects><Object name=\"Billing\" " +
+				"type=\"c88fffcd-b6f8-0000-8fec-00b5497e2117\" description=\"Billing\"><Properties /></Object></Objects></ExportFile>");
+			Assert.True(Run(new Import { File = file, AutomaticBackup = false }));
+			// Named in the module by its qualified name, and by its parent.
+			File.WriteAllText(file, "<ExportFile><KMW><MajorVersion>3</MajorVersion><MinorVersion>3</MinorVersion></KMW><Objects>" +
+				"<Object name=\"PrintInvoice\" fullyQualifiedName=\"Billing.PrintInvoice\" type=\"84a12160-f59b-4ad7-a683-ea4481ac23e9\" description=\"Print\"><Properties /></Object>" +
+				"<Object name=\"MailInvoice\" parent=\"Billing\" type=\"84a12160-f59b-4ad7-a683-ea4481ac23e9\" description=\"Mail\"><Properties /></Object></Objects></ExportFile>");
+			StringWriter output = new StringWriter();
+			Assert.True(Run(new Import { File = file, AutomaticBackup = false }, output), output.ToString());
+			KBModel model = new CloseKnowledgeBase().KB.DesignModel;
+			Assert.Equal(new[] { "Billing", "Billing" }, new[] { "PrintInvoice", "MailInvoice" }.Select(name => ObjectHelper.Get(model, ObjClass.Procedure, name).Module.Name));
+			Assert.True(Run(new CloseKnowledgeBase()));
+		}
+
 		/// <summary>
 		/// A KB given its environment and a Transaction Customer (saved in the open KB, as an import saves it).
 		/// </summary>
