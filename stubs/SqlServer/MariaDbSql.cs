@@ -33,6 +33,8 @@ namespace SqlServerStandIn
 		private readonly Dictionary<int, List<TSqlFragment>> m_starts = new Dictionary<int, List<TSqlFragment>>();
 		private readonly HashSet<TSqlFragment> m_aliases = new HashSet<TSqlFragment>();
 		private readonly HashSet<TSqlFragment> m_active = new HashSet<TSqlFragment>();
+		/// <summary>'True'/'False' compared with a column: written as the bit they convert to.</summary>
+		private readonly HashSet<StringLiteral> m_bitLiterals = new HashSet<StringLiteral>();
 		/// <summary>Table qualifiers written under another name (lowercased alias → name).</summary>
 		private readonly Dictionary<string, string> m_renames = new Dictionary<string, string>();
 		/// <summary>Qualifier given to one-part column names (MERGE into a CTE), none when null.</summary>
@@ -79,6 +81,14 @@ namespace SqlServerStandIn
 				MergeSpecification merge = node as MergeSpecification;
 				if (merge != null && merge.TableAlias != null)
 					m_owner.m_aliases.Add(merge.TableAlias);
+				BooleanComparisonExpression comparison = node as BooleanComparisonExpression;
+				if (comparison != null && comparison.FirstExpression is ColumnReferenceExpression)
+				{
+					// SQL Server converts 'True'/'False' compared with a bit column to 1/0; MariaDB would compare the text as 0.
+					StringLiteral bit = comparison.SecondExpression as StringLiteral;
+					if (bit != null && (bit.Value.Equals("True", StringComparison.OrdinalIgnoreCase) || bit.Value.Equals("False", StringComparison.OrdinalIgnoreCase)))
+						m_owner.m_bitLiterals.Add(bit);
+				}
 				if (!IsSpecial(node))
 					return;
 				List<TSqlFragment> list;
@@ -619,7 +629,8 @@ namespace SqlServerStandIn
 			}
 			if (f is StringLiteral)
 			{
-				Emit(Literal(((StringLiteral)f).Value));
+				StringLiteral text = (StringLiteral)f;
+				Emit(m_bitLiterals.Contains(text) ? (text.Value.Equals("True", StringComparison.OrdinalIgnoreCase) ? "1" : "0") : Literal(text.Value));
 				return true;
 			}
 			if (f is NamedTableReference)

@@ -95,6 +95,8 @@ namespace Elderen.MsBuild.Tasks.Tests
 			// From a frozen version: a development version, its environment's data store reset (it has no DBMS chosen).
 			Assert.True(Run(new CreateVersion { VersionName = "FixDrop1", Parent = "Drop1" }, output), output.ToString());
 			Assert.True(Run(new SetActiveVersion { VersionName = "FixDrop1" }, output), output.ToString());
+			// The KB's state read with the version active (its model lock among the state rows).
+			Assert.True(Run(new Export { File = Path.Combine(Directory, "fix.xml"), Objects = "Module:Root Module" }, output), output.ToString());
 			KBModel model = new CloseKnowledgeBase().KB.DesignModel;
 			Assert.Equal(new object[] { "FixDrop1", false }, new object[] { model.KBVersion.Name, model.IsReadOnly });
 			Assert.True(Run(new CloseKnowledgeBase()));
