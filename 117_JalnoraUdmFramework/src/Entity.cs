@@ -843,7 +843,7 @@ namespace Jalnora.Udm.Framework
 				}
 				catch (Exception ex)
 				{
-					UdmException rex = new UdmException(Jalnora.Udm.Framework.Resources.Messages.UnabletoDeserializeData, ex);
+					UdmException rex = new UdmException(string.Format(Jalnora.Udm.Framework.Resources.Messages.UnabletoDeserializeData, UdmType != null ? UdmType.Name : Type.ToString(), Id, Name), ex);
 					ExceptionManager.LogException(rex);
 					throw rex;
 				}

@@ -17,7 +17,8 @@ namespace Jalnora.Udm.Framework
         Generic = 9,
         // Names the code also uses for the kinds above.
         DesignModel = Design,
-        Target = Prototype,
+        // An environment (target) model is a Branch under the design model (KnowledgeBase.GetModel, KBVersion.CreateModelForVersion).
+        Target = Branch,
         TargetSpecificModel = Prototype,
 		// Names the callers also use (values of their own).
 		Client = 1000,

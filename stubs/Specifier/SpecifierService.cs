@@ -41,9 +41,10 @@ namespace Jalnora.Packages.Specifier
 			m_InitializedSpecifier = CreateNewSpecifierInstance();
 		}
 
+		// The objects are the design model's: an environment model (the tasks' model 0) holds none of its own.
 		public bool SpecifyAll(KBModel model, BuildOptions options)
 		{
-			IEnumerable<EntityKey> keys = KBObjectHelper.SpecifiableTypes.SelectMany(type => model.Objects.GetAll(type)).Select(obj => obj.Key).ToList();
+			IEnumerable<EntityKey> keys = KBObjectHelper.SpecifiableTypes.SelectMany(type => model.GetDesignModel().Objects.GetAll(type)).Select(obj => obj.Key).ToList();
 			return SpecifyObjects(model, model, keys, options);
 		}
 
