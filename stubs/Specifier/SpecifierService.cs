@@ -44,8 +44,9 @@ namespace Jalnora.Packages.Specifier
 		// The objects are the design model's: an environment model (the tasks' model 0) holds none of its own.
 		public bool SpecifyAll(KBModel model, BuildOptions options)
 		{
-			IEnumerable<EntityKey> keys = KBObjectHelper.SpecifiableTypes.SelectMany(type => model.GetDesignModel().Objects.GetAll(type)).Select(obj => obj.Key).ToList();
-			return SpecifyObjects(model, model, keys, options);
+			KBModel designModel = model.GetDesignModel();
+			IEnumerable<EntityKey> keys = KBObjectHelper.SpecifiableTypes.SelectMany(type => designModel.Objects.GetAll(type)).Select(obj => obj.Key).ToList();
+			return SpecifyObjects(model, designModel, keys, options);
 		}
 
 		public bool SpecifyObjects(KBModel model, IEnumerable<EntityKey> objects, BuildOptions options)

@@ -118,6 +118,54 @@ namespace Elderen.MsBuild.Tasks.Tests
 		}
 
 		[Fact]
+		public void BuildAllSpecifiesAndGeneratesTheKBsObjects()
+		{
+			CreateKBWithCustomer();
+			StringWriter output = new StringWriter();
+			// The build asks for the integrated security service, which the GAM package beside the tasks declares.
+			Assert.True(Run(new BuildAll(), output), output.ToString());
+			Assert.True(Run(new CloseKnowledgeBase()));
+			Assert.Contains("Specifying Transaction Customer", output.ToString());
+			Assert.Contains("Generating Transaction Customer", output.ToString());
+		}
+
+		[Fact]
+		public void SpecifyAllOnlyAndGenerateOnlyNameTheKBsObjects()
+		{
+			CreateKBWithCustomer();
+			StringWriter output = new StringWriter();
+			// Model 0 is the environment model; its objects are the design model's.
+			Assert.True(Run(new SpecifyAllOnly(), output), output.ToString());
+			Assert.True(Run(new GenerateOnly(), output), output.ToString());
+			Assert.True(Run(new CloseKnowledgeBase()));
+			Assert.Contains("Specifying Transaction Customer", output.ToString());
+			Assert.Contains("Generating Transaction Customer", output.ToString());
+		}
+
+		[Fact]
+		public void TheEnvironmentCreateEnvironmentMakesIsSetActive()
+		{
+			CreateKB();
+			Assert.True(Run(new CreateEnvironment { Name = "CSharpWeb", Template = "CSharpWeb.kbtemplate" }));
+			StringWriter output = new StringWriter();
+			Assert.True(Run(new SetActiveEnvironment { EnvironmentName = "CSharpWeb" }, output), output.ToString());
+			GetEnvironmentProperty generator = new GetEnvironmentProperty { Name = "Generator" };
+			Assert.True(Run(generator));
+			Assert.True(Run(new CloseKnowledgeBase()));
+			Assert.Equal("15", generator.PropertyValue);
+		}
+
+		[Fact]
+		public void TheDashboardPatternIsFoundBesideTheTasks()
+		{
+			CreateKB();
+			StringWriter output = new StringWriter();
+			// A KB with no Dashboard instance: its definition is found and nothing is applied.
+			Assert.True(Run(new ApplyPattern { Pattern = "Dashboard", ForceApply = true }, output), output.ToString());
+			Assert.True(Run(new CloseKnowledgeBase()));
+		}
+
+		[Fact]
 		public void APatternWhoseObjectsFailToSaveFailsItsTasks()
 		{
 			KBModel model = CreateKBWithCustomer();

@@ -11,6 +11,7 @@ using BuildServer;
 using BuildServer.Data;
 using Contracts;
 using Jalnora.Architecture.Common.Objects;
+using Template = Jalnora.Architecture.Common.Templates.Definition;
 using Jalnora.Udm.Layers.Common;
 using QClient;
 using QueueServer;
@@ -84,35 +85,47 @@ namespace Jalnora.Tests
 		}
 
 		[Fact]
-		public void AnItemNamingATargetOfItsKBIsBuiltAgainstThatKBAndEndsWithExitCodeZero()
+		public void AnItemNamingTheBuildallTargetOfItsKBSpecifiesAndGeneratesItsObjectsAndEndsWithExitCodeZero()
 		{
-			// A KB on the SQL Server stand-in, created as the build tasks create one; the item names its database and
-			// the agent's DB server is the stand-in. Open is the target of BuildServer.msbuild that runs here (the
-			// build targets need the specifier and generators, not in the build).
+			// A KB on the SQL Server stand-in, created as the build tasks create one, with an environment and a
+			// Transaction; the item names its database and the agent's DB server is the stand-in. The agent's folder
+			// holds the tasks' install and the specifier and generators' stand-in.
 			int port = TdsServer.Start(0, TdsServer.DefaultMySql).Port;
 			string name = "bskb_" + Guid.NewGuid().ToString("N").Substring(0, 8);
 			string folder = Path.Combine(Path.GetTempPath(), name);
 			try
 			{
 				Directory.CreateDirectory(Path.Combine(folder, "Packages"));
-				Jalnora.Core.Connector.CustomStartBL(AppDomain.CurrentDomain.BaseDirectory, Path.Combine(folder, "Packages"), false);
+				Jalnora.Core.Connector.CustomStartBL(AppDomain.CurrentDomain.BaseDirectory, Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Packages"), false);
 				var info = new KBConnectionInfo { ServerInstance = "127.0.0.1," + port, IntegratedSecurity = false, UserId = "sqlserver", Password = "sqlserver",
 					DBName = "GX_KB_" + name, HostName = Environment.MachineName, DataFile = "", LogFile = "", Location = Path.Combine(folder, "KB"), Directory = Path.Combine(folder, "KB") };
 				Directory.CreateDirectory(info.Location);
 				// Outside the ambient transaction this test process has (the stand-in serves no distributed transactions).
 				using (new TransactionScope(TransactionScopeOption.Suppress))
-					KnowledgeBase.Create(info, null, info.Location, false, DateTime.UtcNow).Close();
+				{
+					KnowledgeBase kb = KnowledgeBase.Create(info, null, info.Location, false, DateTime.UtcNow);
+					Template.ModelTemplate model = new Template.ModelTemplate { Name = "CSharpWeb", RelativePath = "CSharpModel", Environments = new Template.Environment[0],
+						Properties = new[] { new Template.PropertiesProperty { Name = "ModelType", Value = "Branch" }, new Template.PropertiesProperty { Name = "Generator", Value = "15" } } };
+					kb.AddModel(model, new Template.KbTemplate { Models = new[] { model } });
+					var id = new CaldaTro.Common.Objects.Attribute(kb.DesignModel) { Name = "CustomerId", Description = "CustomerId" };
+					id.Save();
+					var customer = new CaldaTro.Common.Objects.Transaction(kb.DesignModel) { Name = "Customer", Description = "Customer" };
+					customer.Structure.Root.AddAttribute(id).IsKey = true;
+					customer.Save();
+					kb.Close();
+				}
 
 				// The agent's DB server and the credentials it forces on every item.
 				BuildServerConfig.Instance.DBServerAddress = "127.0.0.1," + port;
 				BuildServerConfig.Instance.ForceCredentials = true;
 				BuildServerConfig.Instance.DBUser = "sqlserver";
 				BuildServerConfig.Instance.DBPassword = "sqlserver";
-				var start = new StartBuildMessage { SessionId = "session-3", Target = "Open", Parameters = "", ConnectionInfo = new RemoteConnectionInfo { DBName = info.DBName } };
+				var start = new StartBuildMessage { SessionId = "session-3", Target = "Buildall", Parameters = "", ConnectionInfo = new RemoteConnectionInfo { DBName = info.DBName } };
 				QClientService.PutSync(start.Serialize());
 				StartListener();
 
-				Assert.NotNull(WaitFor(OutputMessage.KEY, i => BuildMessage.Create<OutputMessage>(i).Message.Contains("The section 'Open Knowledge Base task:' completed")));
+				Assert.NotNull(WaitFor(OutputMessage.KEY, i => BuildMessage.Create<OutputMessage>(i).Message.Contains("Specifying Transaction Customer")));
+				Assert.NotNull(WaitFor(OutputMessage.KEY, i => BuildMessage.Create<OutputMessage>(i).Message.Contains("Generating Transaction Customer")));
 				Assert.NotNull(WaitFor(EndedBuildMessage.KEY, i => true));
 				// The first end is the runner's, with the exit code of the build process (the worker's own follows it).
 				EndedBuildMessage ended = BuildMessage.Create<EndedBuildMessage>(QClientService.PeekAll(new QueueFilter(new FilterItem { Key = EndedBuildMessage.KEY })).First());
