@@ -96,6 +96,9 @@ namespace Jalnora.Tests
 			try
 			{
 				Directory.CreateDirectory(Path.Combine(folder, "Packages"));
+				// The packages' start makes WinForms objects, which put their synchronization context on this thread: the
+				// queue client's calls below would wait on it, so the test's own is put back.
+				SynchronizationContext context = SynchronizationContext.Current;
 				Jalnora.Core.Connector.CustomStartBL(AppDomain.CurrentDomain.BaseDirectory, Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Packages"), false);
 				var info = new KBConnectionInfo { ServerInstance = "127.0.0.1," + port, IntegratedSecurity = false, UserId = "sqlserver", Password = "sqlserver",
 					DBName = "GX_KB_" + name, HostName = Environment.MachineName, DataFile = "", LogFile = "", Location = Path.Combine(folder, "KB"), Directory = Path.Combine(folder, "KB") };
@@ -114,6 +117,7 @@ namespace Jalnora.Tests
 					customer.Save();
 					kb.Close();
 				}
+				SynchronizationContext.SetSynchronizationContext(context);
 
 				// The agent's DB server and the credentials it forces on every item.
 				BuildServerConfig.Instance.DBServerAddress = "127.0.0.1," + port;
