@@ -4,10 +4,12 @@ using System.Linq;
 using System.Runtime.InteropServices;
 using System.Windows.Forms;
 using Jalnora.Architecture.Common.Objects;
+using Jalnora.Architecture.UI.Framework.Commands;
 using Jalnora.Architecture.UI.Framework.Controls;
 using Jalnora.Architecture.UI.Framework.ModelExplorer.Nodes;
 using Jalnora.Architecture.UI.Framework.Packages;
 using Jalnora.Architecture.UI.Framework.Services;
+using Jalnora.Common.Framework.Commands;
 
 namespace Jalnora.FrameworkDE
 {
@@ -90,6 +92,32 @@ namespace Jalnora.FrameworkDE
 			string menu;
 			if (ModelNode(treeNode).GetContextMenu(out package, out menu))
 				UIServices.Menu.ShowContextMenu(package, menu, m_Tree.PointToScreen(point), ModelNode(treeNode).Data);
+		}
+
+		/// <summary>
+		/// The selected node answers the commands (its context menu's); a node whose Delete is enabled and that does not
+		/// delete itself has its object deleted (CanRemove). What the command changed is shown: the node's children, or
+		/// its parent's when it was deleted.
+		/// </summary>
+		public override bool QueryState(CommandKey cmdKey, CommandData commandData, ref CommandStatus status)
+		{
+			return SelectedNode != null && SelectedNode.QueryState(cmdKey, commandData, ref status);
+		}
+
+		public override bool Exec(CommandKey cmdKey, CommandData commandData)
+		{
+			TreeNode treeNode = m_Tree.SelectedNode;
+			if (treeNode == null)
+				return false;
+			IModelTreeNode node = ModelNode(treeNode);
+			bool delete = cmdKey == CommandKeys.Core.Delete;
+			if (!node.Exec(cmdKey, commandData) && !(delete && node is ObjectNode && node.CanRemove() && UIServices.Objects.Delete(((ObjectNode)node).Object)))
+				return false;
+			TreeNode changed = delete && treeNode.Parent != null ? treeNode.Parent : treeNode;
+			ModelNode(changed).ShouldReload = true;
+			LoadChildren(changed);
+			changed.Expand();
+			return true;
 		}
 
 		private void RunDefaultAction(TreeNode treeNode)
