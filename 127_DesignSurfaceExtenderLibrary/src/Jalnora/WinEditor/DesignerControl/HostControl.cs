@@ -1,6 +1,7 @@
 using System;
 using System.ComponentModel.Design;
 using System.Windows.Forms;
+using System.Windows.Forms.Design;
 using CaldaTro.Common.Parts.Form;
 
 namespace Jalnora.WinEditor.DesignerControl
@@ -9,7 +10,7 @@ namespace Jalnora.WinEditor.DesignerControl
 	/// The control that shows a form's design surface in the editor: the surface's view filling it,
 	/// with the surface's designer host, menu command service, selection and options at hand.
 	/// </summary>
-	public class HostControl : UserControl
+	public class HostControl : UserControl, IMessageFilter
 	{
 		private readonly HostSurface m_Surface;
 		private readonly FormType m_FormType;
@@ -23,6 +24,20 @@ namespace Jalnora.WinEditor.DesignerControl
 			view.Dock = DockStyle.Fill;
 			Controls.Add(view);
 			m_Surface.EnableUndo();
+			Application.AddMessageFilter(this);
+		}
+
+		/// <summary>
+		/// A right click released on the surface shows its context menu (the menu command service's), as the
+		/// designers do on WM_CONTEXTMENU, which Mono's designers never get: they take the mouse messages themselves.
+		/// </summary>
+		public bool PreFilterMessage(ref Message m)
+		{
+			const int WM_RBUTTONUP = 0x205;
+			Control target = m.Msg == WM_RBUTTONUP ? Control.FromChildHandle(m.HWnd) : null;
+			if (target != null && Contains(target))
+				MenuService.ShowContextMenu(MenuCommands.SelectionMenu, Cursor.Position.X, Cursor.Position.Y);
+			return false;
 		}
 
 		public HostSurface Services
@@ -75,7 +90,10 @@ namespace Jalnora.WinEditor.DesignerControl
 		protected override void Dispose(bool disposing)
 		{
 			if (disposing)
+			{
+				Application.RemoveMessageFilter(this);
 				m_Surface.Dispose();
+			}
 			base.Dispose(disposing);
 		}
 	}
