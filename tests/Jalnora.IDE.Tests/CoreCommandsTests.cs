@@ -60,7 +60,7 @@ namespace Jalnora.IDE.Tests
 		}
 
 		[Fact]
-		public void TheWinFormEditorsContextMenuDeleteRemovesTheSelectedControlAndFileSaveSavesTheForm()
+		public void TheWinFormEditorsContextMenuDeleteRemovesTheSelectedControlUndoBringsItBackAndFileSaveSavesTheForm()
 		{
 			CaldaTro.Common.Objects.Transaction transaction;
 			Module sales;
@@ -83,6 +83,12 @@ namespace Jalnora.IDE.Tests
 					.Single(item => item.CommandKey == new CommandKey(UIPackageGuid.Core, "Delete"));
 				delete.OnClick();
 				Assert.Equal(controls - 1, canvas.Controls.Count);
+				// Undo (Ctrl+Z) brings it back, in its place; deleted again, the form is saved without it.
+				((MenuButton)UIServices.Menu.GetMenuItem(UIPackageGuid.Core, "Undo")).OnClick();
+				Assert.Equal(controls, canvas.Controls.Count);
+				Assert.Equal(selected.Name, canvas.Controls[0].Name);
+				((ISelectionService)host.GetType().GetProperty("SelectionService").GetValue(host)).SetSelectedComponents(new object[] { canvas.Controls[0] });
+				delete.OnClick();
 				((MenuButton)UIServices.Menu.GetMenuItem(UIPackageGuid.Core, "Save")).OnClick();
 				Assert.False(window.Document.Dirty);
 				UIServices.DocumentManager.CloseAll();

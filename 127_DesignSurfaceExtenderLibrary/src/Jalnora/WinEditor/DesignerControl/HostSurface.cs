@@ -54,7 +54,7 @@ namespace Jalnora.WinEditor.DesignerControl
 			if (m_UndoEngine == null)
 			{
 				// The undo engine keeps each component change through the serialization service.
-				ServiceContainer.AddService(typeof(ComponentSerializationService), new CodeDomComponentSerializationService(ServiceContainer));
+				ServiceContainer.AddService(typeof(ComponentSerializationService), new HostSerializationService(ServiceContainer));
 				m_UndoEngine = new HostUndoEngine(this);
 				ServiceContainer.AddService(typeof(UndoEngine), m_UndoEngine);
 			}
