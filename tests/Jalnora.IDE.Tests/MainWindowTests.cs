@@ -77,6 +77,9 @@ namespace Jalnora.IDE.Tests
 				// The open menu keeps its item on the menu bar (a rebuilt bar left it without one).
 				Assert.True(file.DropDown.Visible);
 				Assert.NotNull(file.GetCurrentParent());
+				// Closed before the window goes: left open, Mono's next paint of it (its bar disposed) throws and closes
+				// the thread's windows, the IDE's of KBServiceTests among them.
+				file.HideDropDown();
 			}
 		}
 
