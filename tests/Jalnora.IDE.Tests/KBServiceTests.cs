@@ -98,6 +98,18 @@ namespace Jalnora.IDE.Tests
 			m_Server = ide.Server;
 		}
 
+		/// <summary>
+		/// A new KB of the store; the rest of the test runs outside xunit's test synchronization context. A KB opened
+		/// in that context starts 016 RemoteChangesAgent's BackgroundWorker as an operation of it, whose end xunit
+		/// awaits after the test and then goes on with the next tests on another thread: there the IDE's window, made
+		/// on the first, answers no Invoke (KBExplorer's ShowToolWindow waited for ever).
+		/// </summary>
+		KBConnectionInfo NewKB(string name)
+		{
+			System.Threading.SynchronizationContext.SetSynchronizationContext(null);
+			return m_Server.NewKB(name);
+		}
+
 		[Fact]
 		public void TheStartedIDEFollowsTheKBCreatedAndClosedAndTheDebuggerPackageFollowsIt()
 		{
@@ -107,7 +119,7 @@ namespace Jalnora.IDE.Tests
 			UIServices.KB.CurrentKBChanged += kb => changes.Add(kb);
 
 			// The full-text search package's KB-opened handler saves the KB user through the objects service.
-			KBConnectionInfo info = m_Server.NewKB("ide");
+			KBConnectionInfo info = NewKB("ide");
 			KnowledgeBase created = KnowledgeBase.Create(info, null, info.Location, false, DateTime.UtcNow);
 			try
 			{
@@ -136,7 +148,7 @@ namespace Jalnora.IDE.Tests
 		[Fact]
 		public void TheObjectsServiceCreatesSavesAndDeletesObjectsOfTheCurrentModelAndItsCacheListsThem()
 		{
-			KBConnectionInfo info = m_Server.NewKB("objects");
+			KBConnectionInfo info = NewKB("objects");
 			KnowledgeBase kb = KnowledgeBase.Create(info, null, info.Location, false, DateTime.UtcNow);
 			try
 			{
@@ -181,7 +193,7 @@ namespace Jalnora.IDE.Tests
 		[Fact]
 		public void TheOpenKBCommandOpensAKBAndAnObjectOpensAsADocumentInItsPartsEditor()
 		{
-			KBConnectionInfo info = m_Server.NewKB("open");
+			KBConnectionInfo info = NewKB("open");
 			KnowledgeBase made = KnowledgeBase.Create(info, null, info.Location, false, DateTime.UtcNow);
 			CaldaTro.Common.Objects.Procedure procedure = new CaldaTro.Common.Objects.Procedure(made.DesignModel);
 			procedure.Name = "CustomerList";
@@ -237,7 +249,7 @@ namespace Jalnora.IDE.Tests
 		[Fact]
 		public void TheMenusOpenKnowledgeBaseAsksForTheFolderAndOpensItsKB()
 		{
-			KBConnectionInfo info = m_Server.NewKB("menu");
+			KBConnectionInfo info = NewKB("menu");
 			KnowledgeBase.Create(info, null, info.Location, false, DateTime.UtcNow).Close();
 			KBService service = (KBService)UIServices.KB;
 			Func<string> chooseFolder = service.ChooseFolder;
@@ -268,7 +280,7 @@ namespace Jalnora.IDE.Tests
 		[Fact]
 		public void TheExplorerListsTheKBsObjectsAndOpensOneInItsEditorBringingItForwardWhenOpenedAgain()
 		{
-			KBConnectionInfo info = m_Server.NewKB("explorer");
+			KBConnectionInfo info = NewKB("explorer");
 			KnowledgeBase made = KnowledgeBase.Create(info, null, info.Location, false, DateTime.UtcNow);
 			made.DesignModel.SetPropertyValue("DefaultEnvironment", new CaldaTro.Common.Entities.GxEnvironmentReference(0));
 			made.DesignModel.Save();
@@ -323,7 +335,7 @@ namespace Jalnora.IDE.Tests
 		[Fact]
 		public void EnterInTheSearchToolbarsBoxListsTheCurrentKBsObjectsOfTheWord()
 		{
-			KBConnectionInfo info = m_Server.NewKB("search");
+			KBConnectionInfo info = NewKB("search");
 			KnowledgeBase made = KnowledgeBase.Create(info, null, info.Location, false, DateTime.UtcNow);
 			new CaldaTro.Common.Objects.Procedure(made.DesignModel) { Name = "CustomerList" }.Save();
 			made.Close();
@@ -366,7 +378,7 @@ namespace Jalnora.IDE.Tests
 		[Fact]
 		public void TheFileMenusSaveSavesTheChangeMadeInTheActiveDocumentsEditor()
 		{
-			KBConnectionInfo info = m_Server.NewKB("save");
+			KBConnectionInfo info = NewKB("save");
 			KnowledgeBase made = KnowledgeBase.Create(info, null, info.Location, false, DateTime.UtcNow);
 			made.DesignModel.SetPropertyValue("DefaultEnvironment", new CaldaTro.Common.Entities.GxEnvironmentReference(0));
 			made.DesignModel.Save();
@@ -417,7 +429,7 @@ namespace Jalnora.IDE.Tests
 		[Fact]
 		public void ATransactionOpensInItsStructureEditorWhoseCommandsChangeTheStructureThatFileSaveSaves()
 		{
-			KBConnectionInfo info = m_Server.NewKB("structure");
+			KBConnectionInfo info = NewKB("structure");
 			KnowledgeBase made = KnowledgeBase.Create(info, null, info.Location, false, DateTime.UtcNow);
 			made.DesignModel.SetPropertyValue("DefaultEnvironment", new CaldaTro.Common.Entities.GxEnvironmentReference(0));
 			made.DesignModel.Save();
@@ -483,7 +495,7 @@ namespace Jalnora.IDE.Tests
 		[Fact]
 		public void TheComparerFromTheObjectsContextMenuComparesTwoRevisionsOfATransactionSavedTwice()
 		{
-			KBConnectionInfo info = m_Server.NewKB("revisions");
+			KBConnectionInfo info = NewKB("revisions");
 			KnowledgeBase made = KnowledgeBase.Create(info, null, info.Location, false, DateTime.UtcNow);
 			made.DesignModel.SetPropertyValue("DefaultEnvironment", new CaldaTro.Common.Entities.GxEnvironmentReference(0));
 			made.DesignModel.Save();

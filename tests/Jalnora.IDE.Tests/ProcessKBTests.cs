@@ -31,6 +31,8 @@ namespace Jalnora.IDE.Tests
 		[Fact]
 		public void AKBWhoseOpenFailsInAKBOpenedHandlerIsNotLeftTheCurrentOne()
 		{
+			// Outside xunit's test synchronization context, as KBServiceTests.NewKB.
+			System.Threading.SynchronizationContext.SetSynchronizationContext(null);
 			KBConnectionInfo info = m_Server.NewKB("process");
 			KnowledgeBase made = KnowledgeBase.Create(info, null, info.Location, false, DateTime.UtcNow);
 			BusinessProcessDiagramObject process = BusinessProcessDiagramObject.Create(made.DesignModel);
