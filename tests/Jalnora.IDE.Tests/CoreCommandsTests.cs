@@ -39,6 +39,8 @@ namespace Jalnora.IDE.Tests
 
 		static KBConnectionInfo MakeKB(StandInServer server, string name, out CaldaTro.Common.Objects.Transaction transaction, out Module sales)
 		{
+			// Outside xunit's test synchronization context, as KBServiceTests.NewKB.
+			System.Threading.SynchronizationContext.SetSynchronizationContext(null);
 			KBConnectionInfo info = server.NewKB(name);
 			KnowledgeBase made = KnowledgeBase.Create(info, null, info.Location, false, DateTime.UtcNow);
 			made.DesignModel.SetPropertyValue("DefaultEnvironment", new CaldaTro.Common.Entities.GxEnvironmentReference(0));

@@ -249,7 +249,7 @@ namespace Jalnora.IDE.Tests
 		[Fact]
 		public void OpeningAnotherKBClosesTheCurrentKBsDocuments()
 		{
-			KBConnectionInfo info = m_Server.NewKB("documents");
+			KBConnectionInfo info = NewKB("documents");
 			KnowledgeBase made = KnowledgeBase.Create(info, null, info.Location, false, DateTime.UtcNow);
 			made.DesignModel.SetPropertyValue("DefaultEnvironment", new CaldaTro.Common.Entities.GxEnvironmentReference(0));
 			made.DesignModel.Save();
