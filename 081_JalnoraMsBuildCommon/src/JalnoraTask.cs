@@ -272,6 +272,7 @@ namespace Jalnora.MsBuild.Common
             internal static System.Reflection.Assembly CurrentDomain_AssemblyResolve(object sender, ResolveEventArgs args)
             {
                 string file = Path.Combine(Jalnora.Common.Helpers.Assemblies.AssemblyHelper.GetAssemblyDirectory(), new System.Reflection.AssemblyName(args.Name).Name + ".dll");
+                if (!File.Exists(file)) file = Path.ChangeExtension(file, ".exe");
                 return File.Exists(file) ? System.Reflection.Assembly.LoadFrom(file) : null;
             }
         }
