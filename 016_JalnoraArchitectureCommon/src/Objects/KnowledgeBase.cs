@@ -1323,6 +1323,7 @@ namespace Jalnora.Architecture.Common.Objects
             }
 
             KnowledgeBase kb = m_KBFactory.New();
+            bool announced = false;
 
             // This must be set before InternalOpen, which then overwrites it from the connection
             // info.
@@ -1366,6 +1367,7 @@ namespace Jalnora.Architecture.Common.Objects
 
                 kb.InitializeModels();
                 kb.CheckBeforeOpen(options);
+                announced = true;
                 kb.OnOpenKB(options.AvoidIndexing, info.AvoidStartupUpdate, false);
 
                 return kb;
@@ -1375,6 +1377,18 @@ namespace Jalnora.Architecture.Common.Objects
                 if (!(ex is CancelOpenException))
                 {
                     ExceptionManager.LogException(ex);
+                }
+
+                try
+                {
+                    // Those told of the open (the indexer reading the KB among them) are told of its close
+                    // before its connections go, as Close does.
+                    if (announced)
+                        kb.OnBeforeCloseKB();
+                }
+                catch (Exception ex2)
+                {
+                    ExceptionManager.LogException(ex2);
                 }
 
                 try
