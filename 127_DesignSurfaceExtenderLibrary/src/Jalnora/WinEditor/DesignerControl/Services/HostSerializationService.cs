@@ -15,7 +15,7 @@ namespace Jalnora.WinEditor.DesignerControl.Services
 	/// <summary>
 	/// The serialization the surface's undo engine keeps components with: a design control is kept as the element the
 	/// form loader's item factory makes of it (with its container and place there) and made again from it as the loader
-	/// makes it, since Mono's CodeDom serialization gives no design control back (a deleted control was not restored);
+	/// makes it, since Mono's CodeDom serialization gives no design control back;
 	/// members and other components go through the CodeDom serialization.
 	/// </summary>
 	public class HostSerializationService : ComponentSerializationService
