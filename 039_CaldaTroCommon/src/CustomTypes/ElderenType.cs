@@ -296,6 +296,14 @@ namespace CaldaTro.Common.CustomTypes
 				StructureTypeReference key = StructureTypeReference.Deserialize(this);
 				if (key != null)
 					return key.Key;
+				// A type still named by its object (as an importer makes it) resolves by that name.
+				string name = Content as string;
+				if (model != null && name != null && StructureTypeReference.ValidDBType(DataType) && TypeCategory != null)
+				{
+					AttCustomType type = DataTypeProvider.GetProvider(model).GetTypeByCategory_Name(TypeCategory.BaseType, name, model);
+					if (type != null)
+						return AttCustomType.GetEntityKey(model, type);
+				}
 			}
 			catch(Exception ex)
 			{
@@ -310,6 +318,8 @@ namespace CaldaTro.Common.CustomTypes
 		public IEnumerable<EntityReferenceTo> GetReferences(System.ComponentModel.ITypeDescriptorContext context)
 		{
 			KBModel model = PropertyContextHelper.GetModel(context);
+			if (model == null && m_PropertyObject != null)
+				model = PropertyContextHelper.GetModel(m_PropertyObject);
 			EntityKey keyRef = this.GetEntityKey(model);
 			if (keyRef != null)
 				yield return new EntityReferenceTo(keyRef, 1, ReferenceType.WeakExternal);

@@ -6,6 +6,7 @@ using Jalnora.Architecture.Common.Objects;
 using Jalnora.Common.Helpers.Structure;
 using CaldaTro.Common.Parts.ExternalObject;
 using Jalnora.Common.Helpers.Kmw;
+using Jalnora.Udm.Framework.References;
 
 namespace CaldaTro.Common.Parts
 {
@@ -78,6 +79,12 @@ namespace CaldaTro.Common.Parts
 			{
 				get { return m_Content.ExternalProperties.Cast<IStructureItem>().ToList(); }
 			}
+		}
+
+		public override IEnumerable<EntityReference> GetPartReferences()
+		{
+			// The types its items and their parameters use (as an SDT's items report theirs).
+			return Items.Concat(m_Methods.Concat(m_Events).SelectMany(method => method.Parameters)).SelectMany(item => KBObject.GetPropertiesReferences(Model, Key, item));
 		}
 
 		protected override byte[] SerializeData()

@@ -429,8 +429,12 @@ namespace CaldaTro.Common.Parts
         {
             foreach (Variable v in this.Variables)
             {
+                // Its data type (an SDT, a domain...) as well, which its properties do not report.
+                AttCustomType type = v.GetPropertyValue<AttCustomType>("ATTCUSTOMTYPE");
+                EntityKey typeKey = type != null && CaldaTro.Common.Types.StructureTypeReference.ValidSerializatedData(type.Guid) ? AttCustomType.GetEntityKey(Model, type) : null;
+                IEnumerable<EntityReference> typeReference = typeKey == null ? new EntityReference[0] : new[] { new EntityReference(Model, this.Key, typeKey, 1, ReferenceType.Reference) };
 
-                foreach (EntityReference varProperties in KBObject.GetPropertiesReferences(Model, this.Key, v))
+                foreach (EntityReference varProperties in KBObject.GetPropertiesReferences(Model, this.Key, v).Concat(typeReference))
                 {
                     // A reference to an SDT level yields a weight-1 reference to its parent SDT,
                     // when one is found, plus the level itself as an embedded part with weight 4.
