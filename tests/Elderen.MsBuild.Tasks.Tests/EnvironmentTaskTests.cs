@@ -246,6 +246,23 @@ namespace Elderen.MsBuild.Tasks.Tests
 		}
 
 		[Fact]
+		public void AWsdlObjectExportedWithAllItsReferencesTakesTheStructuredTypeOfItsMethodsIntoAnEmptyKB()
+		{
+			CreateKB();
+			Assert.True(Run(new ImportExternalObject { Type = "WSDL", URL = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Data", "Orders.wsdl"), Name = "Orders" }));
+			Export export = new Export { File = Path.Combine(Directory, "orders.xml"), Objects = "ExternalObject:Orders", ReferenceType = "All" };
+			Assert.True(Run(export));
+			Assert.True(Run(new CloseKnowledgeBase()));
+			// PlaceOrder's parameter Line is of the SDT Line: without it the empty KB cannot read the method.
+			Assert.Contains("Line", XDocument.Load(export.File).Root.Element("Objects").Elements().Select(o => (string)o.Attribute("name")));
+			Assert.True(Run(new CreateKnowledgeBase { Directory = Path.Combine(Directory, "Empty"), DBName = "GX_KB_" + m_Name + "_empty", ServerInstance = "127.0.0.1," + m_Port,
+				IntegratedSecurity = false, UserId = "sqlserver", Password = "sqlserver", Template = "Empty.kbtemplate", Overwrite = true }));
+			StringWriter output = new StringWriter();
+			Assert.True(Run(new Import { File = export.File, AutomaticBackup = false }, output), output.ToString());
+			Assert.True(Run(new CloseKnowledgeBase()));
+		}
+
+		[Fact]
 		public void EveryTaskOfTheTaskSetsIsDeclaredInItsTargetsFile()
 		{
 			foreach (Type task in new[] { typeof(CreateKnowledgeBase), typeof(Elderen.MsBuild.Tasks.Patterns.ApplyPattern), typeof(NormeTra.MsBuild.Tasks.Commit),
@@ -264,6 +281,8 @@ namespace Elderen.MsBuild.Tasks.Tests
 			{
 				connection.Open();
 				using (SqlCommand command = new SqlCommand("DROP DATABASE IF EXISTS [GX_KB_" + m_Name + "]", connection))
+					command.ExecuteNonQuery();
+				using (SqlCommand command = new SqlCommand("DROP DATABASE IF EXISTS [GX_KB_" + m_Name + "_empty]", connection))
 					command.ExecuteNonQuery();
 			}
 			TdsServer.StopCurrent();
