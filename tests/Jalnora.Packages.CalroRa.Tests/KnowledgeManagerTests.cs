@@ -307,6 +307,36 @@ namespace Jalnora.Packages.CalroRa.Tests
 		}
 
 		/// <summary>
+		/// A procedure's variable of an SDT: the export with all references (as the Export task's ReferenceType All)
+		/// takes the SDT along.
+		/// </summary>
+		[Fact]
+		public void AVariableOfAStructuredTypeTakesItAlongInAnExportWithAllReferences()
+		{
+			KBConnectionInfo info = m_Server.NewKB("p48_var_sdt");
+			KnowledgeBase kb = KnowledgeBase.Create(info, null, info.Location, false, DateTime.UtcNow);
+			try
+			{
+				KBModel model = kb.DesignModel;
+				SDT point = new SDT(model) { Name = "Point", Description = "Point" };
+				point.SDTStructure.Root.AddItem("X", eDBType.NUMERIC, 4);
+				point.Save();
+				Procedure draw = new Procedure(model) { Name = "Draw", Description = "Draw" };
+				Variable at = new Variable(draw.Variables) { Name = "At" };
+				Assert.True(CaldaTro.Common.Types.DataType.ParseInto(model, "Point", at));
+				draw.Variables.Variables.Add(at);
+				draw.Save();
+				ExportOptions options = new ExportOptions { References = DependenciesTypes.RecursiveHard };
+				Assert.Contains(point.Key, BLServices.KnowledgeManager.GetExportObjectSet(model, new List<Jalnora.Udm.Framework.EntityKey> { draw.Key }, options));
+			}
+			finally
+			{
+				kb.Close();
+				m_Server.DropDatabase(info);
+			}
+		}
+
+		/// <summary>
 		/// The lines of the output (the import's messages), kept for an assertion's message.
 		/// </summary>
 		sealed class Output : IOutputTarget
