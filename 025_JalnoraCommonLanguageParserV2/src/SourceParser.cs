@@ -324,6 +324,12 @@ namespace Jalnora.Common.Language.ParserV2
 		}
 
 		/// <summary>
+		/// The commands written as a function call, by name: their command token, by which the language finds their
+		/// definition (Commands.psx).
+		/// </summary>
+		static readonly Dictionary<string, TokensIds> s_FunctionCommands = new Dictionary<string, TokensIds>(StringComparer.OrdinalIgnoreCase) { { "msg", TokensIds.DTMSG } };
+
+		/// <summary>
 		/// A call standing alone: a function call becomes a function command, anything else (a
 		/// method call, a word command) stays as read.
 		/// </summary>
@@ -339,7 +345,8 @@ namespace Jalnora.Common.Language.ParserV2
 			command.CloseParenthesis = function.CloseParenthesis;
 			command.Row = function.Row;
 			command.CharPosition = function.CharPosition;
-			command.Token = function.Token;
+			TokensIds id;
+			command.Token = s_FunctionCommands.TryGetValue(((Word)function.Name).Text, out id) ? (int)id : function.Token;
 			return command;
 		}
 
