@@ -115,10 +115,10 @@ namespace Jalnora.Architecture.Language
 		Exception = 0x1000000000000000L,
 		MultiContent = 0x2000000000000000L,
 		NotSupported = 0x4000000000000000L,
-		UnDefined = unchecked((long)0x8000000000000000UL),
+		UnDefined = None,
 		Undefined = UnDefined,
 		NOTDEFINED = UnDefined,
-		ToBeDefined = UnDefined,
+		ToBeDefined = unchecked((long)0x8000000000000000UL),
 		VALID_ASSIGNMENT_TARGETS = Attribute | Variable | Property | Array | Control,
 		Any = ~None,
 	}

@@ -240,6 +240,22 @@ namespace Jalnora.Common.Language.ParserV2
 		/// </summary>
 		static readonly string[] s_ForEachClauses = { "where", "order", "defined", "unique", "using", "skip", "count", "blocking" };
 
+		/// <summary>
+		/// The ids of a for each's words (a command word of no id is invalid to the language).
+		/// </summary>
+		static readonly Dictionary<string, TokensIds> s_ForEachWords = new Dictionary<string, TokensIds>(StringComparer.OrdinalIgnoreCase)
+		{
+			{ "each", TokensIds.FOR_EACH }, { "where", TokensIds.TWHERE }, { "order", TokensIds.ORDER }, { "by", TokensIds.TBY },
+			{ "defined", TokensIds.TDEFINEDBY }, { "using", TokensIds.TUSING }, { "blocking", TokensIds.BLOCKING },
+			{ "count", TokensIds.TNCNT }, { "unique", TokensIds.KEYWORD }, { "skip", TokensIds.KEYWORD },
+		};
+
+		WordCommand ForEachWord(SourceToken token)
+		{
+			TokensIds id;
+			return Reserved<WordCommand>(token, s_ForEachWords.TryGetValue(token.Text, out id) ? id : NoTokenId);
+		}
+
 		ObjectBase ParseCommand()
 		{
 			SourceToken start = Current;
@@ -439,17 +455,17 @@ namespace Jalnora.Common.Language.ParserV2
 				parameters.Add(ParseExpression());
 				if (!Current.Is("to"))
 					Fail(Current, Messages.SRC0074_ExpectingToClauseInFor);
-				parameters.Add(Reserved<WordCommand>(Take(), NoTokenId));
+				parameters.Add(Reserved<WordCommand>(Take(), TokensIds.DTTO));
 				parameters.Add(ParseExpression());
 				if (Current.Is("step"))
 				{
-					parameters.Add(Reserved<WordCommand>(Take(), NoTokenId));
+					parameters.Add(Reserved<WordCommand>(Take(), TokensIds.DTSTP));
 					parameters.Add(ParseExpression());
 				}
 			}
 			else if (Current.Is("in"))
 			{
-				parameters.Add(Reserved<WordCommand>(Take(), NoTokenId));
+				parameters.Add(Reserved<WordCommand>(Take(), TokensIds.DTIN));
 				parameters.Add(ParseExpression());
 			}
 			else
@@ -470,14 +486,14 @@ namespace Jalnora.Common.Language.ParserV2
 			SourceToken start = Take();
 			block.Name = Reserved<WordCommand>(start, TokensIds.FOR_EACH);
 			SetPosition(block, start, TokensIds.FOR_EACH);
-			ObjectBaseCollection parameters = new ObjectBaseCollection { Reserved<WordCommand>(Take(), NoTokenId) };
+			ObjectBaseCollection parameters = new ObjectBaseCollection { ForEachWord(Take()) };
 			while (!AtEndOfCommand())
 				parameters.Add(ParseExpression());
 			EndOfCommand();
 			while (SkipLineEnds() && IsForEachClause(Current))
 			{
 				while (!AtEndOfCommand())
-					parameters.Add(IsForEachClause(Current) || Current.Is("by") ? Reserved<WordCommand>(Take(), NoTokenId) : ParseExpression());
+					parameters.Add(IsForEachClause(Current) || Current.Is("by") ? ForEachWord(Take()) : ParseExpression());
 				EndOfCommand();
 			}
 			block.Parameters = parameters;
