@@ -1,6 +1,8 @@
 using System;
 using Jalnora.Udm.Framework;
 using System.Collections.Generic;
+using System.Linq;
+using Jalnora.Packages.KnowledgeManager.Services.ExportItems;
 
 using Jalnora.Architecture.Common.Objects;
 using Jalnora.Architecture.Common.Services;
@@ -15,13 +17,15 @@ using Attribute = CaldaTro.Common.Objects.Attribute;
 namespace Jalnora.Packages.KnowledgeManager.Services
 {
 	/// <summary>
-	/// Resolves names directly against the model; the items passed to the constructor are not kept.
+	/// Resolves names against the model, then against the items of the file being imported.
 	/// </summary>
 	public class ItemResolver : IReferenceResolver
 	{
+		private readonly IEnumerable<IExportItem> m_Items;
+
 		public ItemResolver(IEnumerable<IExportItem> items)
 		{
-
+			m_Items = items;
 		}
 
 
@@ -36,7 +40,9 @@ namespace Jalnora.Packages.KnowledgeManager.Services
 
 		public KBObject GetKBObject(KBModel model, Module fromModule, Guid objType, string objName)
 		{
-			return KBObject.ResolveName(fromModule, objType, objName);
+			// An object of the file not saved yet (one that an object before it calls) answers with its header.
+			return KBObject.ResolveName(fromModule, objType, objName) ?? m_Items.Where(item => !(item is DeleteObjectItem) && (objType == Guid.Empty || item.Type == objType)
+				&& string.Equals(item.QualifiedName.ToString(), objName, StringComparison.OrdinalIgnoreCase)).Select(item => item.Object).FirstOrDefault(obj => obj != null);
 		}
 
 		public KBObject GetAttribute(KBModel model, string attName)

@@ -357,6 +357,13 @@ namespace Jalnora.Packages.KnowledgeManager.Tasks
 						// The previous resolver is restored in the finally block, so nested
 						// imports, such as language templates, get back their caller's resolver.
 						ReferenceResolver.ImportResolver = new ItemResolver(m_Items);
+						// The packages resolve the names the language does not find in the model (092: ParserInfo.ResolveObject) through the import's resolver.
+						List<ISupportKnowledgeManager> kmPackages = PackageManager.Manager.Packages.OfType<ISupportKnowledgeManager>().ToList();
+						foreach (ISupportKnowledgeManager package in kmPackages)
+						{
+							package.ReferenceResolver = ReferenceResolver.ImportResolver;
+							package.OnStartImporting();
+						}
 						using (BatchOperationManager.ScopedBatchOperation(Model))
 						{
 							m_Service.OnBeforeImport(this);
@@ -397,6 +404,11 @@ namespace Jalnora.Packages.KnowledgeManager.Tasks
 								if (Model.Objects is IKBModelObjectsConfiguration kbModelObjectsConfiguration)
 									kbModelObjectsConfiguration.ResetCaches();
 								ReferenceResolver.ImportResolver = prevImportResolver;
+								foreach (ISupportKnowledgeManager package in kmPackages)
+								{
+									package.OnFinishImporting();
+									package.ReferenceResolver = prevImportResolver;
+								}
 								m_Service.OnAfterImport(this);
 							}
 						}
