@@ -307,6 +307,39 @@ namespace Jalnora.Packages.CalroRa.Tests
 		}
 
 		/// <summary>
+		/// One import of a file whose web panel First calls Second, later in the file: First is saved (the import's
+		/// resolver answers Second with its header) and keeps its call; Third, which calls an object neither the KB nor
+		/// the file has, still fails.
+		/// </summary>
+		[Fact]
+		public void AnObjectCallingOneLaterInTheFileIsImportedInOnePass()
+		{
+			KBConnectionInfo info = m_Server.NewKB("p48_order");
+			string file = Path.Combine(info.Directory, "order.xml");
+			Func<string, string, string> webPanel = (name, source) => "<Object guid=\"" + Guid.NewGuid() + "\" name=\"" + name +
+				"\" type=\"c9584656-94b6-4ccd-890f-332d11fc2c25\" description=\"" + name + "\"><Part type=\"c44bd5ff-f918-415b-98e6-aca44fed84fa\">" +
+				"<Source><![CDATA[" + source + "]]></Source><Properties /></Part><Properties /></Object>";
+			File.WriteAllText(file, "<ExportFile><KMW><MajorVersion>3</MajorVersion><MinorVersion>3</MinorVersion></KMW><Objects>" +
+				webPanel("First", "Event 'Go'\n\tSecond.Call()\nEndEvent") + webPanel("Second", "") + webPanel("Third", "Event 'Go'\n\tMissing.Call()\nEndEvent") + "</Objects></ExportFile>");
+			KnowledgeBase kb = KnowledgeBase.Create(info, null, info.Location, false, DateTime.UtcNow);
+			Output output = new Output();
+			CommonServices.Output.AddListener(output);
+			try
+			{
+				Assert.False(BLServices.KnowledgeManager.ImportFile(file, kb.DesignModel, new ImportOptions()));
+				Func<string, string> outcome = name => output.Lines[output.Lines.IndexOf("Importing Web Panel '" + name + "'...") + 1].Trim();
+				Assert.Equal(new[] { "successful", "successful", "failed" }, new[] { outcome("First"), outcome("Second"), outcome("Third") });
+				Assert.Equal("Event 'Go'\n\tSecond.Call()\nEndEvent", WebPanel.Get(kb.DesignModel, new QualifiedName("First")).Events.Source);
+			}
+			finally
+			{
+				CommonServices.Output.RemoveListener(output);
+				kb.Close();
+				m_Server.DropDatabase(info);
+			}
+		}
+
+		/// <summary>
 		/// The lines of the output (the import's messages), kept for an assertion's message.
 		/// </summary>
 		sealed class Output : IOutputTarget
