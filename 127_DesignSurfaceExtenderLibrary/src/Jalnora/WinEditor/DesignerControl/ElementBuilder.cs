@@ -16,7 +16,7 @@ namespace Jalnora.WinEditor.DesignerControl
 		private readonly IItemFactory m_Factory;
 		private readonly Stack<FormContainer> m_Containers = new Stack<FormContainer>();
 		private bool m_Entering;
-		private CanvasElement m_Canvas;
+		private FormElement m_Root;
 
 		public ElementBuilder(IItemFactory factory)
 		{
@@ -28,7 +28,15 @@ namespace Jalnora.WinEditor.DesignerControl
 		/// </summary>
 		public CanvasElement Canvas
 		{
-			get { return m_Canvas; }
+			get { return m_Root as CanvasElement; }
+		}
+
+		/// <summary>
+		/// The element of the walked control, holding those of its children (null until it is visited).
+		/// </summary>
+		public FormElement Root
+		{
+			get { return m_Root; }
 		}
 
 		public void EnterVisitor(IElementVisitable element)
@@ -47,8 +55,8 @@ namespace Jalnora.WinEditor.DesignerControl
 			{
 				if (m_Containers.Count > 0 && m_Containers.Peek() != null)
 					m_Containers.Peek().AddElement(formElement);
-				else if (m_Canvas == null)
-					m_Canvas = formElement as CanvasElement;
+				else if (m_Root == null)
+					m_Root = formElement;
 			}
 
 			if (entered)

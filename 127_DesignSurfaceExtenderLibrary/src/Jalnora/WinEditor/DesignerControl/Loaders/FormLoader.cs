@@ -46,7 +46,7 @@ namespace Jalnora.WinEditor.DesignerControl.Loaders
 			}
 		}
 
-		private void LoadChildren(IDesignerHost host, FormContainer container, IDesignControl parent)
+		internal void LoadChildren(IDesignerHost host, FormContainer container, IDesignControl parent)
 		{
 			foreach (FormElement element in container.Elements)
 			{

@@ -14,8 +14,8 @@ namespace Jalnora.WinEditor.DesignerControl.Services
 {
 	/// <summary>
 	/// The serialization the surface's undo engine keeps components with: a design control is kept as the element the
-	/// form loader's item factory makes of it (with its container and place there) and made again from it as the loader
-	/// makes it, since Mono's CodeDom serialization gives no design control back;
+	/// form loader's item factory makes of it, with its children's (and with its container and place there), and made again
+	/// from it as the loader makes it, since Mono's CodeDom serialization gives no design control back;
 	/// members and other components go through the CodeDom serialization.
 	/// </summary>
 	public class HostSerializationService : ComponentSerializationService
@@ -44,13 +44,14 @@ namespace Jalnora.WinEditor.DesignerControl.Services
 			public override void Save(Stream stream) { Members.Save(stream); }
 		}
 
+		private FormLoader Loader
+		{
+			get { return m_Provider.GetService(typeof(IDesignerLoaderService)) as FormLoader; }
+		}
+
 		private Factories.IItemFactory Factory
 		{
-			get
-			{
-				FormLoader loader = m_Provider.GetService(typeof(IDesignerLoaderService)) as FormLoader;
-				return loader == null ? null : loader.Factory;
-			}
+			get { return Loader == null ? null : Loader.Factory; }
 		}
 
 		public override SerializationStore CreateStore()
@@ -68,7 +69,12 @@ namespace Jalnora.WinEditor.DesignerControl.Services
 			IDesignControl design = value as IDesignControl;
 			Control control = value as Control;
 			if (design != null && control != null && control.Parent != null && control.Parent.Site != null && Factory != null)
-				((Store)store).Controls.Add(Tuple.Create(Factory.CreateElement(design), control.Parent.Site.Name, control.Parent.Controls.GetChildIndex(control)));
+			{
+				// A container is kept with its children's elements (as the editor gives the form back), so it comes back holding them.
+				ElementBuilder builder = new ElementBuilder(Factory);
+				((IElementVisitable)design).Accept(builder);
+				((Store)store).Controls.Add(Tuple.Create(builder.Root, control.Parent.Site.Name, control.Parent.Controls.GetChildIndex(control)));
+			}
 			else
 				m_CodeDom.Serialize(((Store)store).Members, value);
 		}
@@ -107,7 +113,7 @@ namespace Jalnora.WinEditor.DesignerControl.Services
 		}
 
 		/// <summary>
-		/// The kept design controls made again in the container, each in its container at its place.
+		/// The kept design controls made again in the container, each with its children, in its container at its place.
 		/// </summary>
 		private void AddControls(Store store, IContainer container, ArrayList made)
 		{
@@ -118,6 +124,8 @@ namespace Jalnora.WinEditor.DesignerControl.Services
 				IDesignControl design = parent == null ? null : Factory.CreateControl(host, kept.Item1);
 				if (design == null)
 					continue;
+				if (kept.Item1 is FormContainer)
+					Loader.LoadChildren(host, (FormContainer)kept.Item1, design);
 				((dynamic)parent).AddChild(design);
 				parent.Controls.SetChildIndex((Control)design, kept.Item3);
 				design.OnControlLoaded();
