@@ -37,7 +37,7 @@ namespace Jalnora.IDE.Tests
 			return (MenuButton)UIServices.Menu.GetMenuItem(UIPackageGuid.Core, command);
 		}
 
-		static KBConnectionInfo MakeKB(StandInServer server, string name, out CaldaTro.Common.Objects.Transaction transaction, out Module sales)
+		static KBConnectionInfo MakeKB(StandInServer server, string name, out CaldaTro.Common.Objects.Transaction transaction, out Module sales, bool inATab = false)
 		{
 			// Outside xunit's test synchronization context, as KBServiceTests.NewKB.
 			System.Threading.SynchronizationContext.SetSynchronizationContext(null);
@@ -51,11 +51,19 @@ namespace Jalnora.IDE.Tests
 			id.Save();
 			transaction = new CaldaTro.Common.Objects.Transaction(made.DesignModel) { Name = "Customer", Parent = sales };
 			transaction.Structure.Root.AddAttribute(id).IsKey = true;
-			// Its form holds a label and a button.
+			// Its form holds a label and a button (or a tab control whose page holds them).
 			CaldaTro.Common.Parts.WinFormPart part = transaction.Parts.Get<CaldaTro.Common.Parts.WinFormPart>();
 			CaldaTro.Common.Parts.Form.FormType type = CaldaTro.Common.Parts.Form.DOM.FormClassManager.GetDefault(part).Type;
+			CaldaTro.Common.Parts.Form.DOM.FormContainer holder = (CaldaTro.Common.Parts.Form.DOM.CanvasElement)part.MyDocument.DefaultForm;
+			if (inATab)
+			{
+				CaldaTro.Common.Parts.Form.DOM.FormContainer tab = (CaldaTro.Common.Parts.Form.DOM.FormContainer)CaldaTro.Common.Parts.Form.DOM.FormFactory.CreateFormElement(type, CaldaTro.Common.Types.RuntimeControlType.CTRL_TAB, transaction);
+				holder.AddElement(tab);
+				holder = (CaldaTro.Common.Parts.Form.DOM.FormContainer)CaldaTro.Common.Parts.Form.DOM.FormFactory.CreateFormElement(type, CaldaTro.Common.Types.RuntimeControlType.CTRL_TAB_PAGE, transaction);
+				tab.AddElement(holder);
+			}
 			foreach (CaldaTro.Common.Types.RuntimeControlType control in new[] { CaldaTro.Common.Types.RuntimeControlType.CTRL_TEXT, CaldaTro.Common.Types.RuntimeControlType.CTRL_BUTTON })
-				((CaldaTro.Common.Parts.Form.DOM.CanvasElement)part.MyDocument.DefaultForm).AddElement(CaldaTro.Common.Parts.Form.DOM.FormFactory.CreateFormElement(type, control, transaction));
+				holder.AddElement(CaldaTro.Common.Parts.Form.DOM.FormFactory.CreateFormElement(type, control, transaction));
 			transaction.Save();
 			made.Close();
 			return info;
@@ -98,6 +106,40 @@ namespace Jalnora.IDE.Tests
 				Assert.True(UIServices.Objects.Open(KBObject.Get(UIServices.KB.CurrentModel, transaction.Key), OpenDocumentOptions.CurrentVersionPart(typeof(CaldaTro.Common.Parts.WinFormPart).GUID, null)));
 				object reopened = UIServices.Environment.ActiveView.ActiveView.GetType().GetProperty("HostControl").GetValue(UIServices.Environment.ActiveView.ActiveView);
 				Assert.Equal(controls - 1, ((Control)reopened.GetType().GetProperty("RootControl").GetValue(reopened)).Controls[0].Controls.Count);
+			}
+			finally
+			{
+				UIServices.DocumentManager.CloseAll();
+				UIServices.KB.CurrentKB.Close();
+				m_Server.DropDatabase(info);
+			}
+		}
+
+		[Fact]
+		public void UndoBringsADeletedTabControlBackWithItsPageAndItsControls_RedoRemovesItAgain()
+		{
+			CaldaTro.Common.Objects.Transaction transaction;
+			Module sales;
+			KBConnectionInfo info = MakeKB(m_Server, "corecmdstab", out transaction, out sales, true);
+			MdiMainWindow.Environment.Show();
+			Jalnora.Architecture.UI.Framework.Commands.Commands.Core.OpenKnowledgeBase(info.Location);
+			try
+			{
+				Assert.True(UIServices.Objects.Open(KBObject.Get(UIServices.KB.CurrentModel, transaction.Key), OpenDocumentOptions.CurrentVersionPart(typeof(CaldaTro.Common.Parts.WinFormPart).GUID, null)));
+				object host = UIServices.Environment.ActiveView.ActiveView.GetType().GetProperty("HostControl").GetValue(UIServices.Environment.ActiveView.ActiveView);
+				Control canvas = ((Control)host.GetType().GetProperty("RootControl").GetValue(host)).Controls[0];
+				((ISelectionService)host.GetType().GetProperty("SelectionService").GetValue(host)).SetSelectedComponents(new object[] { canvas.Controls[0] });
+
+				// Deleted from the editor's context menu, the tab control goes with its page and the page's controls ...
+				((MenuButton)UIServices.Menu.GetMenuItemContext(UIPackageGuid.WinFormEditor, "WinContextMenu").Items.OfType<IMenuItem>()
+					.Single(item => item.CommandKey == new CommandKey(UIPackageGuid.Core, "Delete"))).OnClick();
+				Assert.Equal(0, canvas.Controls.Count);
+				// ... Undo brings it back holding them (tab control > tab page > its design control > the label and the button) ...
+				((MenuButton)UIServices.Menu.GetMenuItem(UIPackageGuid.Core, "Undo")).OnClick();
+				Assert.Equal(2, canvas.Controls[0].Controls[0].Controls[0].Controls.Count);
+				// ... and Redo removes it again.
+				((MenuButton)UIServices.Menu.GetMenuItem(UIPackageGuid.Core, "Redo")).OnClick();
+				Assert.Equal(0, canvas.Controls.Count);
 			}
 			finally
 			{
