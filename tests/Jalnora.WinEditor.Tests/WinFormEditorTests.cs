@@ -100,18 +100,20 @@ namespace Jalnora.WinEditor.Tests
 
 		/// <summary>
 		/// A Transaction saved with its form of two controls reads its form back with both after the KB is
-		/// reopened.
+		/// reopened, and the canvas, their container, with its own properties.
 		/// </summary>
 		[Fact]
 		public void AFormOfTwoControlsSavedWithItsTransaction_IsReadBackAfterTheKBIsReopened()
 		{
+			WinFormPart made = FormWithTwoControls("Supplier");
+			string canvasName = ((CanvasElement)made.MyDocument.DefaultForm).GetPropertyValue<string>("Name");
 			// Saved unchecked: a Transaction with no structure doesn't pass its checks.
-			FormWithTwoControls("Supplier").KBObject.Save(new Jalnora.Architecture.Common.Objects.KBObjectSavePreferences { SkipValidation = true });
+			made.KBObject.Save(new Jalnora.Architecture.Common.Objects.KBObjectSavePreferences { SkipValidation = true });
 			m_Host.Reopen();
 
 			WinFormPart part = Transaction.Get(m_Host.KB.DesignModel, "Supplier").Parts.Get<WinFormPart>();
 			CanvasElement canvas = (CanvasElement)part.MyDocument.DefaultForm;
-			Assert.Equal(new[] { "CustomerLabel", "Confirm" }, canvas.Elements.Select(e => e.GetPropertyValue<string>("Name")));
+			Assert.Equal(new[] { canvasName, "CustomerLabel", "Confirm" }, new[] { canvas.GetPropertyValue<string>("Name") }.Concat(canvas.Elements.Select(e => e.GetPropertyValue<string>("Name"))));
 		}
 
 		/// <summary>

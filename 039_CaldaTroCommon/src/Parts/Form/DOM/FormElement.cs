@@ -103,7 +103,8 @@ namespace CaldaTro.Common.Parts.Form.DOM
 
 		public virtual void ReadFromXml<TProperty>(FormType formType, XPathNavigator path, object context) where TProperty : IStringInitialize, new()
 		{
-			DeserializeFromXml<TProperty>(path);
+			// Its own Properties element: a container's element also holds its controls' properties.
+			DeserializeFromXml<TProperty>(path.SelectSingleNode("Properties") ?? path);
 		}
 
 		#region IControl Members
