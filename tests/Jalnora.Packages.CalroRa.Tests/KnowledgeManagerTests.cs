@@ -96,15 +96,17 @@ namespace Jalnora.Packages.CalroRa.Tests
 				line.AddAttribute(NewAttribute(model, "InvoiceLineAmount"));
 				invoice.Rules.Source = "noaccept(InvoiceDate);";
 				invoice.Save();
-				Procedure greet = new Procedure(model) { Name = "Greet", Description = "Greet" };
-				greet.ProcedurePart.Source = "// Greets";
+				Module billing = new Module(model) { Name = "Billing", Parent = Module.GetRoot(model) };
+				billing.Save();
+				Procedure greet = new Procedure(model) { Name = "Greet", Description = "Greet", Parent = billing };
+				greet.ProcedurePart.Source = GreetSource;
 				greet.Save();
 				Assert.Contains("InvoiceLineAmount", ExportedNames(ExportAll(model, first)));
 
 				imported = KnowledgeBase.Create(second, null, second.Location, false, DateTime.UtcNow);
 				Assert.True(BLServices.KnowledgeManager.ImportFile(first, imported.DesignModel, new ImportOptions()));
-				Assert.Equal(new[] { "noaccept(InvoiceDate);", "// Greets" }, new[] { Transaction.Get(imported.DesignModel, "Invoice").Rules.Source,
-					Procedure.Get(imported.DesignModel, new QualifiedName("Greet")).ProcedurePart.Source });
+				Assert.Equal(new[] { "noaccept(InvoiceDate);", GreetSource }, new[] { Transaction.Get(imported.DesignModel, "Invoice").Rules.Source,
+					Procedure.Get(imported.DesignModel, new QualifiedName("Billing.Greet")).ProcedurePart.Source });
 				Assert.Contains("<Member Order=\"Ascending\">InvoiceLineId</Member>", File.ReadAllText(first));
 				Assert.Equal(Content(first), Content(ExportAll(imported.DesignModel, again)));
 			}
@@ -120,10 +122,12 @@ namespace Jalnora.Packages.CalroRa.Tests
 			}
 		}
 
+		const string GreetSource = "// Greets";
+
 		static string ExportAll(KBModel model, string file)
 		{
 			ExportOptions options = new ExportOptions { References = DependenciesTypes.RecursiveHard };
-			var keys = new List<Jalnora.Udm.Framework.EntityKey> { Transaction.Get(model, "Customer").Key, Transaction.Get(model, "Invoice").Key, Procedure.Get(model, new QualifiedName("Greet")).Key };
+			var keys = new List<Jalnora.Udm.Framework.EntityKey> { Transaction.Get(model, "Customer").Key, Transaction.Get(model, "Invoice").Key, Procedure.Get(model, new QualifiedName("Billing.Greet")).Key };
 			Assert.True(BLServices.KnowledgeManager.Export(model, BLServices.KnowledgeManager.GetExportObjectSet(model, keys, options), file, options));
 			return file;
 		}

@@ -307,6 +307,11 @@ namespace Jalnora.Packages.KnowledgeManager.Services.Export
             switch (elementType)
             {
                 case KmwElementType.XmlAttribute:
+                case KmwElementType.String:
+                case KmwElementType.Reference:
+                case KmwElementType.DateTime:
+                case KmwElementType.Data:
+                case KmwElementType.Id:
                     writer.WriteAttributeString(name, strValue);
                     break;
                 case KmwElementType.Content:
@@ -328,6 +333,12 @@ namespace Jalnora.Packages.KnowledgeManager.Services.Export
                     writer.WriteElementString(name, strValue);
                     break;
             }
+        }
+
+        internal static bool IsHeaderValue(KmwElementType elementType)
+        {
+            return elementType == KmwElementType.String || elementType == KmwElementType.Reference || elementType == KmwElementType.DateTime ||
+                   elementType == KmwElementType.Data || elementType == KmwElementType.Id;
         }
 
         public void WriteStartElement(string property)

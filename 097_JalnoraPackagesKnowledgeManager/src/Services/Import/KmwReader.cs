@@ -34,7 +34,8 @@ namespace Jalnora.Packages.KnowledgeManager.Services.Import
                 KmwElementInfo elemInfo = GetPropertyOptions(obj, property);
                 if (elemInfo != null)
                 {
-                    if (elemInfo.Type == KmwElementType.XmlAttribute)
+                    // An object's header values (its qualified name, parent module, dates, checksums) are its element's attributes.
+                    if (elemInfo.Type == KmwElementType.XmlAttribute || Export.KmwWriter.IsHeaderValue(elemInfo.Type))
                         attributes.Add(elemInfo);
                     else elements.Add(elemInfo);
                 }
