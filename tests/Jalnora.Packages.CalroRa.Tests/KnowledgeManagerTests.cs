@@ -75,9 +75,10 @@ namespace Jalnora.Packages.CalroRa.Tests
 		}
 
 		/// <summary>
-		/// Invoice (two levels, rules), Customer and a procedure with source, exported with the references the Export
-		/// task's ReferenceType All asks for, imported into an empty KB and exported again: both files hold the same
-		/// objects with their attributes, parts' source, levels and table indexes.
+		/// Invoice (two levels, rules), Customer and a procedure with source in the module Billing, exported with the
+		/// module and the references the Export task's ReferenceType All asks for, imported into an empty KB and exported
+		/// again: both files hold the same objects in the same modules with their attributes, parts' source, levels,
+		/// table indexes and the module's diagram.
 		/// </summary>
 		[Fact]
 		public void ARoundTripWithAllReferencesKeepsTheObjectsSourceStructuresAndIndexes()
@@ -127,21 +128,22 @@ namespace Jalnora.Packages.CalroRa.Tests
 		static string ExportAll(KBModel model, string file)
 		{
 			ExportOptions options = new ExportOptions { References = DependenciesTypes.RecursiveHard };
-			var keys = new List<Jalnora.Udm.Framework.EntityKey> { Transaction.Get(model, "Customer").Key, Transaction.Get(model, "Invoice").Key, Procedure.Get(model, new QualifiedName("Billing.Greet")).Key };
+			var keys = new List<Jalnora.Udm.Framework.EntityKey> { Module.Get(model, new QualifiedName("Billing")).Key, Transaction.Get(model, "Customer").Key, Transaction.Get(model, "Invoice").Key, Procedure.Get(model, new QualifiedName("Billing.Greet")).Key };
 			Assert.True(BLServices.KnowledgeManager.Export(model, BLServices.KnowledgeManager.GetExportObjectSet(model, keys, options), file, options));
 			return file;
 		}
 
 		/// <summary>
 		/// An export file's objects and attributes, without what the importing KB makes its own: the guids of the tables
-		/// and indexes its normalization makes again (objects' and indexes' guids) and its forms' class.
+		/// and indexes its normalization makes again (objects' and indexes' guids), the checksums its saves compute and its
+		/// forms' class.
 		/// </summary>
 		static string Content(string file)
 		{
 			System.Xml.Linq.XElement root = System.Xml.Linq.XDocument.Load(file).Root;
 			var elements = root.Element("Objects").Elements().Concat(root.Element("Attributes").Elements()).ToList();
 			elements.SelectMany(element => element.DescendantsAndSelf()).Where(element => element.Name == "Object" || element.Name == "Index")
-				.Select(element => element.Attribute("guid")).ToList().ForEach(guid => guid.Remove());
+				.SelectMany(element => new[] { element.Attribute("guid"), element.Attribute("checksum") }).Where(att => att != null).ToList().ForEach(att => att.Remove());
 			elements.SelectMany(element => element.Descendants("ClassGuid")).ToList().ForEach(classGuid => classGuid.Remove());
 			return string.Join("\n", elements.Select(element => element.ToString()).OrderBy(text => text));
 		}

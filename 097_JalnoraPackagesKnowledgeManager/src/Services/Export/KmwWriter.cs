@@ -312,6 +312,7 @@ namespace Jalnora.Packages.KnowledgeManager.Services.Export
                 case KmwElementType.DateTime:
                 case KmwElementType.Data:
                 case KmwElementType.Id:
+                case KmwElementType.Property:
                     writer.WriteAttributeString(name, strValue);
                     break;
                 case KmwElementType.Content:
@@ -335,10 +336,10 @@ namespace Jalnora.Packages.KnowledgeManager.Services.Export
             }
         }
 
-        internal static bool IsHeaderValue(KmwElementType elementType)
+        internal static bool IsAttribute(KmwElementType elementType)
         {
-            return elementType == KmwElementType.String || elementType == KmwElementType.Reference || elementType == KmwElementType.DateTime ||
-                   elementType == KmwElementType.Data || elementType == KmwElementType.Id;
+            return elementType == KmwElementType.XmlAttribute || elementType == KmwElementType.String || elementType == KmwElementType.Reference ||
+                   elementType == KmwElementType.DateTime || elementType == KmwElementType.Data || elementType == KmwElementType.Id || elementType == KmwElementType.Property;
         }
 
         public void WriteStartElement(string property)

@@ -34,8 +34,9 @@ namespace Jalnora.Packages.KnowledgeManager.Services.Import
                 KmwElementInfo elemInfo = GetPropertyOptions(obj, property);
                 if (elemInfo != null)
                 {
-                    // An object's header values (its qualified name, parent module, dates, checksums) are its element's attributes.
-                    if (elemInfo.Type == KmwElementType.XmlAttribute || Export.KmwWriter.IsHeaderValue(elemInfo.Type))
+                    // An object's header values (its qualified name, parent module, dates, checksums) and a diagram node's or
+                    // query's properties are its element's attributes.
+                    if (Export.KmwWriter.IsAttribute(elemInfo.Type))
                         attributes.Add(elemInfo);
                     else elements.Add(elemInfo);
                 }
