@@ -307,6 +307,12 @@ namespace Jalnora.Packages.KnowledgeManager.Services.Export
             switch (elementType)
             {
                 case KmwElementType.XmlAttribute:
+                case KmwElementType.String:
+                case KmwElementType.Reference:
+                case KmwElementType.DateTime:
+                case KmwElementType.Data:
+                case KmwElementType.Id:
+                case KmwElementType.Property:
                     writer.WriteAttributeString(name, strValue);
                     break;
                 case KmwElementType.Content:
@@ -328,6 +334,12 @@ namespace Jalnora.Packages.KnowledgeManager.Services.Export
                     writer.WriteElementString(name, strValue);
                     break;
             }
+        }
+
+        internal static bool IsAttribute(KmwElementType elementType)
+        {
+            return elementType == KmwElementType.XmlAttribute || elementType == KmwElementType.String || elementType == KmwElementType.Reference ||
+                   elementType == KmwElementType.DateTime || elementType == KmwElementType.Data || elementType == KmwElementType.Id || elementType == KmwElementType.Property;
         }
 
         public void WriteStartElement(string property)
