@@ -1616,6 +1616,9 @@ namespace Jalnora.FrameworkDE
 		Application.Run(form);
 		// The window closed: the packages close (the debugger's ends its session and its socket server's thread).
 		Jalnora.Layers.Framework.GeneralPackageManager.Manager.UnloadPackages();
+		// And the process ends, its background threads with it (returning from Main, Mono aborts them and waits for
+		// their finally blocks: a template precompile's compiler waits 60 s there).
+		System.Environment.Exit(0);
 	}
 
 	/// <summary>

@@ -130,7 +130,7 @@ namespace Jalnora.IDE.Tests
 		/// The IDE started from its exe ends once its window is closed (WM_DELETE_WINDOW, as a window manager's close
 		/// button sends it): its packages close, the debugger's with its socket server's thread.
 		/// </summary>
-		[Fact(Skip = "Passes alone; in the whole suite, after the in-process IDE of the KB tests started its debugger's listener, the started exe did not end in 2 of 3 runs (cause not found yet)")]
+		[Fact]
 		public void TheIDEStartedFromItsExeEndsWhenItsWindowIsClosed()
 		{
 			IntPtr display = X11.XOpenDisplay(null);
