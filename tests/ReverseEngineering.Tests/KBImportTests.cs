@@ -136,6 +136,9 @@ namespace ReverseEngineering.Tests
 						Assert.Equal("customer", Table.Get(model, "invoice").SuperordinatedTables.Single().RelatedTable.Name);
 						foreach (string name in new[] { "CustomerId", "CustomerName", "CustomerKind", "InvoiceId", "InvoiceDate", "InvoiceTotal" })
 							Assert.True(CaldaTro.Common.Objects.Attribute.Get(model, name) != null, name);
+						// The varchar(40) column comes in as a VarChar of its length.
+						CaldaTro.Common.Objects.Attribute customerName = CaldaTro.Common.Objects.Attribute.Get(model, "CustomerName");
+						Assert.Equal("VARCHAR(40)", customerName.Type + "(" + customerName.Length + ")");
 						// The data views of the tables, with their attributes (the database's names) and indexes.
 						DataView invoiceView = DataView.Get(model, new QualifiedName("invoice"));
 						Assert.Equal(new[] { "InvoiceId", "InvoiceDate", "CustomerId", "InvoiceTotal" }, invoiceView.DataViewStructure.Attributes.Select(att => att.ExternalName));

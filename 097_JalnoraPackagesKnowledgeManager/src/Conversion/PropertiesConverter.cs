@@ -75,7 +75,7 @@ namespace Jalnora.Packages.KnowledgeManager.Conversion
                     else if (typeValue == "Bitmap")
                         typeValue = eDBType.BITMAP.ToString();
                     else if (typeValue == "ShortVarChar")
-                        typeValue = eDBType.SHORTVARCHAR.ToString();
+                        typeValue = eDBType.VARCHAR.ToString();
                     else if (typeValue == "VarChar")
                         typeValue = eDBType.VARCHAR.ToString();
                     else if (typeValue == "BLOb")
