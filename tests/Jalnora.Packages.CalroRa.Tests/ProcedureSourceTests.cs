@@ -1,7 +1,11 @@
 using System;
+using System.IO;
 using System.Linq;
+using CaldaTro.Common;
 using CaldaTro.Common.Objects;
+using Jalnora.Architecture.BL.Framework.Services;
 using Jalnora.Architecture.Common.Objects;
+using Jalnora.Architecture.Common.Services;
 using Jalnora.Common.Diagnostics;
 using Jalnora.Udm.Layers.Common;
 using Xunit;
@@ -32,6 +36,33 @@ namespace Jalnora.Packages.CalroRa.Tests
 				OutputMessages output = new OutputMessages();
 				Assert.False(wrong.ProcedurePart.ValidateData(output));
 				Assert.Contains(output, message => message.Text.Contains("SRC0265") && message.Text.Contains("NoSuchAtt"));
+			}
+			finally
+			{
+				kb.Close();
+				m_Server.DropDatabase(info);
+			}
+		}
+
+		/// <summary>
+		/// An import refuses Wrong and Greet, which call an object neither the KB nor the file has: Wrong, new, leaves no
+		/// object; Greet, already in the KB, stays.
+		/// </summary>
+		[Fact]
+		public void AProcedureTheImportRefusesLeavesNoObjectAndOneAlreadyInTheKBStays()
+		{
+			KBConnectionInfo info = m_Server.NewKB("p54_refused");
+			string file = Path.Combine(info.Directory, "refused.xml");
+			Func<string, string> procedure = name => "<Object guid=\"" + Guid.NewGuid() + "\" name=\"" + name + "\" type=\"" + ObjClass.Procedure +
+				"\" description=\"" + name + "\"><Part type=\"" + PartType.Procedure + "\"><Source><![CDATA[Missing.Call()]]></Source><Properties /></Part><Properties /></Object>";
+			File.WriteAllText(file, "<ExportFile><KMW><MajorVersion>3</MajorVersion><MinorVersion>3</MinorVersion></KMW><Objects>" + procedure("Wrong") + procedure("Greet") + "</Objects></ExportFile>");
+			KnowledgeBase kb = KnowledgeBase.Create(info, null, info.Location, false, DateTime.UtcNow);
+			try
+			{
+				new Procedure(kb.DesignModel) { Name = "Greet", Description = "Greet" }.Save();
+				Assert.False(BLServices.KnowledgeManager.ImportFile(file, kb.DesignModel, new ImportOptions()));
+				Assert.Null(Procedure.Get(kb.DesignModel, new QualifiedName("Wrong")));
+				Assert.NotNull(Procedure.Get(kb.DesignModel, new QualifiedName("Greet")));
 			}
 			finally
 			{

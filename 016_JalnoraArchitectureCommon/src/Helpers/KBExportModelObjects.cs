@@ -207,6 +207,9 @@ namespace Jalnora.Architecture.Common.Helpers
 
 		public void AddHeader(EntityKey key, IExportItem exportItem, bool savingHeader)
 		{
+			// An object the KB already had (not a header the import saved) counts as used: DeleteUnusedHeaders keeps it.
+			if (!savingHeader && !m_Headers.ContainsKey(key))
+				m_UsedHeaders.Add(key);
 			m_Headers[key] = exportItem;
 			if (savingHeader && ConsiderAsKnownItem(exportItem))
 				m_KnownItems[exportItem.Guid] = exportItem;

@@ -441,11 +441,14 @@ namespace GenexusWrappers
             // environment.
             if (kbObject.Type != CaldaTro.Common.ObjClass.Folder && CaldaTro.Common.ObjClass.TryToShortObjClass(kbObject.Type, out commandShort))
             {
+#if NATIVE_ENGINE
+                // The native engine's program records (not on this machine: "Method has zero rva" at every delete).
                 Module1.delete_gxprg(kbObject.Model.Id, commandShort, kbObject.Id);
                 foreach (var loadedModel in kbObject.Model.Environment.Models)
                 {
                     Module1.delete_gxprg(loadedModel.Id, commandShort, kbObject.Id);
                 }
+#endif
             }
         }
 
