@@ -122,6 +122,30 @@ namespace Elderen.MsBuild.Tasks.Tests
 		}
 
 		/// <summary>
+		/// A Transaction made by an Import of a file without header values (no lastUpdate, checksum ...), imported
+		/// again from such a file with an attribute more in its level, has it also after the KB is opened again.
+		/// </summary>
+		[Fact]
+		public void ATransactionImportedAgainTakesTheAttributeAddedToItsLevel()
+		{
+			CreateKB();
+			string file = Path.Combine(Directory, "author.xml");
+			Func<string[], string> author = names => "<ExportFile><KMW><MajorVersion>3</MajorVersion><MinorVersion>3</MinorVersion></KMW><Objects><Object name=\"Author\" " +
+				"type=\"1db606f2-af09-4cf9-a3b5-b481519d28f6\" description=\"Authors\"><Part type=\"264be5fb-1b28-4b25-a598-6ca900dd059f\"><Level>" +
+				string.Concat(names.Select(name => "<Attribute key=\"" + (name == "AuthorId") + "\">" + name + "</Attribute>")) + "</Level></Part></Object></Objects><Attributes>" +
+				string.Concat(names.Select(name => "<Attribute name=\"" + name + "\" description=\"" + name + "\" />")) + "</Attributes></ExportFile>";
+			File.WriteAllText(file, author(new[] { "AuthorId", "AuthorName" }));
+			Assert.True(Run(new Import { File = file, AutomaticBackup = false }));
+			File.WriteAllText(file, author(new[] { "AuthorId", "AuthorName", "AuthorCountry" }));
+			Assert.True(Run(new Import { File = file, AutomaticBackup = false }));
+			Assert.True(Run(new CloseKnowledgeBase()));
+			Assert.True(Run(new OpenKnowledgeBase { Directory = Directory }));
+			KBModel model = new CloseKnowledgeBase().KB.DesignModel;
+			Assert.Equal(new[] { "AuthorId", "AuthorName", "AuthorCountry" }, Transaction.Get(model, "Author").Structure.Root.Attributes.Select(att => att.Name));
+			Assert.True(Run(new CloseKnowledgeBase()));
+		}
+
+		/// <summary>
 		/// A KB given its environment and a Transaction Customer (saved in the open KB, as an import saves it).
 		/// </summary>
 		private KBModel CreateKBWithCustomer()

@@ -36,6 +36,7 @@ namespace CaldaTro.Common.KMW
                         doc.Load(partData.ReadSubtree());
                         guidsUsed.Add(structure.Root.Guid);
                         DeserializeLevel(structure, structure.Root, doc.SelectSingleNode("Level"), RedundancyFrom90, output, oldLevelGuids, guidsUsed);
+                        structure.Root.OnStructureChanged();
                         break;
                     }
                 }
