@@ -198,15 +198,19 @@ namespace Jalnora.FrameworkDE
 		public event EventHandler<TreeNodeEventArgs> DoDefaultAction;
 
 		/// <summary>
-		/// The node of the object (a folder's, a module's) has its name edited; the new name is saved.
+		/// The node of the object (a folder's, a module's) has its name edited; the new name is saved. The edit
+		/// starts once the command that made the object has shown it (Exec reloads the node's children).
 		/// </summary>
 		public void StartLabelEditing(Guid folderNode)
 		{
-			TreeNode treeNode = TreeNodeOf(folderNode);
-			if (treeNode == null)
-				return;
-			m_Tree.SelectedNode = treeNode;
-			treeNode.BeginEdit();
+			BeginInvoke((MethodInvoker)delegate
+			{
+				TreeNode treeNode = TreeNodeOf(folderNode);
+				if (treeNode == null)
+					return;
+				m_Tree.SelectedNode = treeNode;
+				treeNode.BeginEdit();
+			});
 		}
 
 		/// <summary>
