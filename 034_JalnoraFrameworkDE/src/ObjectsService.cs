@@ -13,7 +13,6 @@ using Jalnora.Architecture.Common.Packages;
 using Jalnora.Architecture.Common.Services;
 using Jalnora.Architecture.UI.Framework.Services;
 using Jalnora.Common.Controls.Basic;
-using Jalnora.Common.Exceptions;
 using Microsoft.Practices.CompositeUI.EventBroker;
 
 namespace Jalnora.FrameworkDE
@@ -128,7 +127,7 @@ namespace Jalnora.FrameworkDE
 			}
 			catch (Exception ex)
 			{
-				ExceptionManager.LogException(ex);
+				StandardMessageBox.Error(ex);
 				return false;
 			}
 			m_Cache.Refresh();
@@ -142,7 +141,7 @@ namespace Jalnora.FrameworkDE
 
 		/// <summary>
 		/// An object is saved with the preferences (as object save preferences); a failing save
-		/// is logged and answers false.
+		/// shows the user its error and answers false.
 		/// </summary>
 		public bool Save(Jalnora.Udm.Framework.Entity obj, Jalnora.Udm.Framework.SavePreferences preferences)
 		{
@@ -161,7 +160,7 @@ namespace Jalnora.FrameworkDE
 			}
 			catch (Exception ex)
 			{
-				ExceptionManager.LogException(ex);
+				StandardMessageBox.Error(ex);
 				return false;
 			}
 			if (obj is KBObject)

@@ -149,14 +149,16 @@ namespace Jalnora.IDE.Tests
 			}
 		}
 
-		/// <summary>The action run while a modal dialog that shows up is answered Yes (as the user answers it).</summary>
-		static void AnsweringYes(Action action)
+		/// <summary>The action run while a modal dialog that shows up is answered Yes (as the user answers it), else closed; the dialogs' texts.</summary>
+		static string AnsweringYes(Action action)
 		{
+			string shown = "";
 			using (Timer timer = new Timer { Interval = 200 })
 			{
 				timer.Tick += (sender, e) =>
 				{
 					Form box = Application.OpenForms.Cast<Form>().FirstOrDefault(form => form.Modal);
+					shown += box == null ? "" : string.Join(" ", box.Controls.Cast<Control>().Select(control => control.Text));
 					Button yes = box == null ? null : box.Controls.Cast<Control>().SelectMany(control => control.Controls.Cast<Control>().Concat(new[] { control })).OfType<Button>().FirstOrDefault(button => button.Text.Replace("&", "") == "Yes");
 					if (yes != null)
 						yes.PerformClick();
@@ -166,6 +168,7 @@ namespace Jalnora.IDE.Tests
 				timer.Start();
 				action();
 			}
+			return shown;
 		}
 
 		[Fact]
@@ -197,6 +200,48 @@ namespace Jalnora.IDE.Tests
 				Jalnora.Architecture.UI.Framework.Commands.Commands.Core.OpenKnowledgeBase(info.Location);
 				Assert.Null(KBObject.Get(UIServices.KB.CurrentModel, transaction.Key));
 				Assert.Contains(UIServices.KB.CurrentModel.Objects.GetAll(), obj => obj is Folder && obj.Parent != null && obj.Parent.Guid == sales.Guid);
+			}
+			finally
+			{
+				UIServices.DocumentManager.CloseAll();
+				UIServices.KB.CurrentKB.Close();
+				m_Server.DropDatabase(info);
+			}
+		}
+
+		[Fact]
+		public void TheExplorerEditsANewFoldersNameAndShowsWhyTheKBRefusesATakenNameOrADelete()
+		{
+			CaldaTro.Common.Objects.Transaction transaction;
+			Module sales;
+			KBConnectionInfo info = MakeKB(m_Server, "explorerrefusals", out transaction, out sales);
+			MdiMainWindow.Environment.Show();
+			Jalnora.Architecture.UI.Framework.Commands.Commands.Core.OpenKnowledgeBase(info.Location);
+			try
+			{
+				IModelTree tree = UIServices.ModelTree.GetModelTree();
+				tree.EnsureExpanded(Module.GetRoot(UIServices.KB.CurrentModel).Guid);
+				TreeView treeView = ((Control)tree).Controls.OfType<TreeView>().Single();
+				// New Folder on Sales, twice: once the command ends, the new folder's name is in edit.
+				foreach (string folder in new[] { "Folder1", "Folder2" })
+				{
+					treeView.SelectedNode = treeView.Nodes[0].Nodes[0].Nodes.Cast<TreeNode>().Single(node => node.Text == "Sales");
+					treeView.Focus();
+					Item("TreeContext", "NewFolder").OnClick();
+					Application.DoEvents();
+					Assert.True(treeView.SelectedNode.IsEditing);
+					Assert.Equal(folder, treeView.SelectedNode.Text);
+				}
+				// Folder2 named Folder1, a name taken: the KB's reason is shown and the name goes back.
+				treeView.Controls.OfType<TextBox>().Single().Text = "Folder1";
+				Assert.Contains("already exists", AnsweringYes(() => treeView.SelectedNode.EndEdit(false)));
+				Assert.Equal("Folder2", treeView.SelectedNode.Text);
+
+				// CustomerId, the Customer Transaction's key, deleted (Yes): the KB's reason is shown and it stays.
+				treeView.SelectedNode = treeView.Nodes[0].Nodes[0].Nodes.Cast<TreeNode>().Single(node => node.Text == "CustomerId");
+				treeView.Focus();
+				Assert.Contains("cannot be deleted", AnsweringYes(() => Item("TreeContext", "Delete").OnClick()));
+				Assert.Contains(treeView.Nodes[0].Nodes[0].Nodes.Cast<TreeNode>(), node => node.Text == "CustomerId");
 			}
 			finally
 			{
