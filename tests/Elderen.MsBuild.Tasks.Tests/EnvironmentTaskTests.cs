@@ -6,6 +6,8 @@ using System.Linq;
 using System.Reflection;
 using System.Xml.Linq;
 using CaldaTro.Common;
+using CaldaTro.Common.Entities;
+using CaldaTro.Common.ModelParts;
 using CaldaTro.Common.Objects;
 using Elderen.MsBuild.Tasks.Patterns;
 using Jalnora.Architecture.Common.Objects;
@@ -162,6 +164,22 @@ namespace Elderen.MsBuild.Tasks.Tests
 			Assert.True(Run(new BuildAll(), output), output.ToString());
 			Assert.True(Run(new CloseKnowledgeBase()));
 			Assert.Contains("Specifying Transaction Customer", output.ToString());
+			Assert.Contains("Generating Transaction Customer", output.ToString());
+		}
+
+		[Fact]
+		public void BuildAllOnAKBWithTheDevicesGeneratorsFindsTheirRunInTheTasksConfiguration()
+		{
+			KBModel model = CreateKBWithCustomer();
+			// The devices generators' environments, as the WorkWithDevices pattern's build adds them to the environment model.
+			KBModel environment = model.Environment.TargetModel;
+			EnvironmentsPart environments = environment.Parts.Get<EnvironmentsPart>();
+			environments.AddEnvironment("SmartDevices", (int)GeneratorType.SmartDevices);
+			environments.AddEnvironment("Android", (int)GeneratorType.Android);
+			environment.Save();
+			StringWriter output = new StringWriter();
+			Assert.True(Run(new BuildAll(), output), output.ToString());
+			Assert.True(Run(new CloseKnowledgeBase()));
 			Assert.Contains("Generating Transaction Customer", output.ToString());
 		}
 

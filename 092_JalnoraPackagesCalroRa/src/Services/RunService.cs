@@ -544,7 +544,9 @@ namespace Jalnora.Packages.CalroRa.Services
 			// later lookup.
 			if (m_ConfigAppSettingsSection == null)
 			{
-				string configPath = Path.Combine(PathHelper.StartupPath, "Genexus.exe.config");
+				// The running program's configuration: the one its start gave the business layer (the tasks'
+				// MsBuild.exe.config), else the program's own.
+				string configPath = Jalnora.Common.Exceptions.ExceptionManager.ConfigurationFile ?? AppDomain.CurrentDomain.SetupInformation.ConfigurationFile;
 				FileConfigurationSource configSrc = new FileConfigurationSource(configPath);
 				m_ConfigAppSettingsSection = configSrc.GetSection("appSettings") as AppSettingsSection;
 			}
