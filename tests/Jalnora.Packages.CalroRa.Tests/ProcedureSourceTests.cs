@@ -1,7 +1,11 @@
 using System;
+using System.IO;
 using System.Linq;
+using System.Xml.Linq;
 using CaldaTro.Common.Objects;
+using Jalnora.Architecture.BL.Framework.Services;
 using Jalnora.Architecture.Common.Objects;
+using Jalnora.Architecture.Common.Services;
 using Jalnora.Common.Diagnostics;
 using Jalnora.Udm.Layers.Common;
 using Xunit;
@@ -37,6 +41,41 @@ namespace Jalnora.Packages.CalroRa.Tests
 			{
 				kb.Close();
 				m_Server.DropDatabase(info);
+			}
+		}
+
+		/// <summary>
+		/// A string constant stays text: msg('...') exported, imported into an empty KB and exported again reads the
+		/// same in both files, and neither KB holds an object named after the text.
+		/// </summary>
+		[Fact]
+		public void AStringConstantStaysTextThroughAnExportAndAnImportIntoAnEmptyKB()
+		{
+			const string source = "msg('The client has purchases')";
+			KBConnectionInfo info = m_Server.NewKB("p54_string"), second = m_Server.NewKB("p54_string_again");
+			string first = Path.Combine(info.Directory, "first.xml"), again = Path.Combine(info.Directory, "again.xml");
+			KnowledgeBase kb = KnowledgeBase.Create(info, null, info.Location, false, DateTime.UtcNow), imported = null;
+			try
+			{
+				Procedure check = new Procedure(kb.DesignModel) { Name = "Check", Description = "Check" };
+				check.ProcedurePart.Source = source;
+				check.Save();
+				Assert.True(BLServices.KnowledgeManager.Export(kb.DesignModel, new KBObject[] { check }, first, new ExportOptions()));
+				imported = KnowledgeBase.Create(second, null, second.Location, false, DateTime.UtcNow);
+				Assert.True(BLServices.KnowledgeManager.ImportFile(first, imported.DesignModel, new ImportOptions()));
+				Assert.True(BLServices.KnowledgeManager.Export(imported.DesignModel, new KBObject[] { Procedure.Get(imported.DesignModel, new QualifiedName("Check")) }, again, new ExportOptions()));
+				Assert.Equal(new[] { source, source }, new[] { first, again }.Select(file => XDocument.Load(file).Descendants("Source").First(text => text.Value.StartsWith("msg")).Value));
+				Assert.Empty(MissingKBObject.GetAll(kb.DesignModel).Concat(MissingKBObject.GetAll(imported.DesignModel)));
+			}
+			finally
+			{
+				kb.Close();
+				m_Server.DropDatabase(info);
+				if (imported != null)
+				{
+					imported.Close();
+					m_Server.DropDatabase(second);
+				}
 			}
 		}
 	}

@@ -360,11 +360,11 @@ namespace Jalnora.Architecture.Language.Parser
         DoNotCreate,
         CreateAsMissing,
         CreateAsMissingExternal,
+        TransactionRule,
         GetAndCreate,
         GetAndCreateAndForceCreate,
         Generate,
-        WorkWithOnly,
-        TransactionRule
+        WorkWithOnly
     }
 
     /// <summary>
