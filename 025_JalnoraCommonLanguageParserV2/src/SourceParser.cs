@@ -306,6 +306,8 @@ namespace Jalnora.Common.Language.ParserV2
 					throw Fail(start, Messages.FormatSRC0052_UnexpectedCommand(start.Text));
 			if (start.Is("return"))
 				return ParseWordCommand(TokensIds.DTRET);
+			if (start.Is("delete") && Next.Kind != SourceTokenKind.Symbol)
+				return ParseWordCommand(TokensIds.DTDEL);
 			if ((start.Is("commit") || start.Is("rollback") || start.Is("refresh")) && Next.Kind != SourceTokenKind.Symbol)
 				return ParseWordCommand(NoTokenId);
 
@@ -343,7 +345,7 @@ namespace Jalnora.Common.Language.ParserV2
 		/// The commands written as a function call, by name: their command token, by which the language finds their
 		/// definition (Commands.psx).
 		/// </summary>
-		static readonly Dictionary<string, TokensIds> s_FunctionCommands = new Dictionary<string, TokensIds>(StringComparer.OrdinalIgnoreCase) { { "msg", TokensIds.DTMSG } };
+		static readonly Dictionary<string, TokensIds> s_FunctionCommands = new Dictionary<string, TokensIds>(StringComparer.OrdinalIgnoreCase) { { "msg", TokensIds.DTMSG }, { "call", TokensIds.DTCLL } };
 
 		/// <summary>
 		/// A call standing alone: a function call becomes a function command, anything else (a
