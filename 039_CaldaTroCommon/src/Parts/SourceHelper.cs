@@ -347,7 +347,7 @@ namespace CaldaTro.Common.Parts
 				if (tokens[i].Token == (int)TokensIds.Subroutine && tokens[i - 1].Token == (int)TokensIds.Sub && tokens[i + 1].Word == "(")
 				{
 					RuleDefinition definition = new RuleDefinition(SubroutineName(tokens[i].Word));
-					ReadParameters(part.Model, tokens, i + 1, definition);
+					ReadParameters(part.Model, part.KBObject, tokens, i + 1, definition);
 					methods.Add(new Signature(part.KBObject, definition));
 				}
 			}
@@ -386,7 +386,7 @@ namespace CaldaTro.Common.Parts
 					&& (i == 0 || tokens[i - 1].Word == ";"))
 				{
 					RuleDefinition definition = new RuleDefinition("parm");
-					ReadParameters(model, tokens, i + 1, definition);
+					ReadParameters(model, info.CurrentObject, tokens, i + 1, definition);
 					yield return definition;
 				}
 			}
@@ -394,10 +394,10 @@ namespace CaldaTro.Common.Parts
 
 		/// <summary>
 		/// Reads the parameter list that opens at tokens[open] ("("): parameters are separated by
-		/// commas, each an optional access (in:, out:, inout:) and a variable (&amp;name) or an
-		/// attribute name.
+		/// commas, each an optional access (in:, out:, inout:) and a variable (&amp;name, of the type of
+		/// the object's variable of that name) or an attribute name.
 		/// </summary>
-		private static void ReadParameters(KBModel model, List<TokenData> tokens, int open, RuleDefinition definition)
+		private static void ReadParameters(KBModel model, KBObject obj, List<TokenData> tokens, int open, RuleDefinition definition)
 		{
 			int depth = 0;
 			System.Text.StringBuilder parameter = new System.Text.StringBuilder();
@@ -408,7 +408,7 @@ namespace CaldaTro.Common.Parts
 					continue;
 				if (word == ")" && --depth == 0 || word == "," && depth == 1)
 				{
-					AddParameter(model, parameter.ToString(), definition);
+					AddParameter(model, obj, parameter.ToString(), definition);
 					parameter.Length = 0;
 					if (depth == 0)
 						return;
@@ -418,7 +418,7 @@ namespace CaldaTro.Common.Parts
 			}
 		}
 
-		private static void AddParameter(KBModel model, string text, RuleDefinition definition)
+		private static void AddParameter(KBModel model, KBObject obj, string text, RuleDefinition definition)
 		{
 			text = text.Trim();
 			if (text.Length == 0)
@@ -434,7 +434,11 @@ namespace CaldaTro.Common.Parts
 					access = RuleDefinition.ParameterAccess.PARM_OUT;
 				text = text.Substring(colon + 1).Trim();
 			}
-			if (text.StartsWith("&"))
+			VariablesPart variables = text.StartsWith("&") && obj != null ? obj.Parts.Get<VariablesPart>() : null;
+			Variable variable = variables != null ? variables.GetVariable(text.Substring(1)) : null;
+			if (variable != null)
+				definition.AddParameter(variable, access, true);
+			else if (text.StartsWith("&"))
 				definition.AddParameter(new RuleDefinition.ParameterDefinition((KBObject)null, access, true, text.Substring(1), false, 0, 0));
 			else
 				definition.AddParameter(new RuleDefinition.ParameterDefinition(Objects.Attribute.Get(model, text), access, false, text, false, 0, 0));

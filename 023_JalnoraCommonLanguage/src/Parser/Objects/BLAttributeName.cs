@@ -267,14 +267,6 @@ namespace Jalnora.Common.Language.Parser.Objects
 									hr = false;
 									break;
 								}
-								// An unknown program being imported only gets an info message, and
-								// hr keeps the base result.
-								if (m_MissingProgram)
-								{
-									validationdata.WriteMessage(TraceLevel.Info, Row, CharPosition, Messages.FormatSRC0246_CallToBeDefinedObject(Text));
-									break;
-								}
-								
 								validationdata.WriteError(Row, CharPosition, Messages.FormatSRC0287_InvalidCallableObject(Text));
 								hr = false;
 								break;
@@ -501,7 +493,8 @@ namespace Jalnora.Common.Language.Parser.Objects
 				expectedtype = ExpressionType.RootName | ExpressionType.Module;
 			else if (ResolveMissingObject(validationdata, expectedtype, ref missingObj, out ExpressionType missingType))
 				return missingType;
-			if ((expectedtype & ExpressionType.ConstantNumeric)  != ExpressionType.None)
+			// Any (a member call's target, whatever it names) is resolved by what the name is.
+			if ((expectedtype & ExpressionType.ConstantNumeric)  != ExpressionType.None && expectedtype != ExpressionType.Any)
 				return ExpressionType.ConstantNumeric;
 			
 			ExpressionType objExpectedType = ExpressionType.None;
