@@ -1,5 +1,6 @@
 using System;
 using System.Linq;
+using CaldaTro.Common;
 using CaldaTro.Common.Objects;
 using Jalnora.Architecture.Common.Objects;
 using Jalnora.Common.Diagnostics;
@@ -38,6 +39,44 @@ namespace Jalnora.Packages.CalroRa.Tests
 				kb.Close();
 				m_Server.DropDatabase(info);
 			}
+		}
+
+		/// <summary>
+		/// A procedure with a parm rule that calls another (the call command, its Call method, its name) and deletes in a
+		/// For each saves; a call to an object the KB lacks is refused with the language's message.
+		/// </summary>
+		[Fact]
+		public void AProcedureCallingAnotherAndDeletingInAForEachSavesAndACallToNoObjectIsRefused()
+		{
+			KBConnectionInfo info = m_Server.NewKB("p54_calls");
+			KnowledgeBase kb = KnowledgeBase.Create(info, null, info.Location, false, DateTime.UtcNow);
+			try
+			{
+				KBModel model = kb.DesignModel;
+				NewTransaction(model, "Client", "ClientId", "ClientName");
+				WithCount(model, "LogCount", "msg('Counted')").Save();
+				WithCount(model, "Tally", "call(LogCount, &Count)\nLogCount.Call(&Count)\nLogCount(&Count)\nFor each\n  where ClientId = &Count\n  delete\nendfor").Save();
+
+				OutputMessages output = new OutputMessages();
+				Assert.False(WithCount(model, "Stray", "call(NoSuchProc, &Count)").ProcedurePart.ValidateData(output));
+				Assert.Contains(output, message => message.Text.Contains("SRC0287") && message.Text.Contains("NoSuchProc"));
+			}
+			finally
+			{
+				kb.Close();
+				m_Server.DropDatabase(info);
+			}
+		}
+
+		static Procedure WithCount(KBModel model, string name, string source)
+		{
+			Procedure procedure = new Procedure(model) { Name = name, Description = name };
+			Variable count = new Variable(procedure.Variables) { Name = "Count" };
+			CaldaTro.Common.Types.DataType.ParseInto(model, "Numeric(4.0)", count);
+			procedure.Variables.Variables.Add(count);
+			procedure.Rules.Source = "parm(in:&Count);";
+			procedure.ProcedurePart.Source = source;
+			return procedure;
 		}
 	}
 }
