@@ -106,14 +106,15 @@ namespace CaldaTro.Common.Parts
 			byte[] buffer = null;
 
 			// When Data is authoritative and an engine exists, the engine's parse is serialized.
-			// Otherwise the text is parsed again. Either way the result replaces Data, which marks
+			// Otherwise the text is parsed again (built from Data when Data is authoritative, as
+			// after a load that did not read it). Either way the result replaces Data, which marks
 			// it synchronized.
 			if (DataSynchronized && Engine != null)
 			{
 				buffer = SourceHelper.ToByteArray(Engine, this, out data);
 			}
 			else
-				buffer = SourceHelper.ToByteArray(m_Source, this, out data);
+				buffer = SourceHelper.ToByteArray(DataSynchronized ? Source : m_Source, this, out data);
 
 			Data = data;
 			return buffer;
