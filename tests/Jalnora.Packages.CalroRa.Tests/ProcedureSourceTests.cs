@@ -121,7 +121,7 @@ namespace Jalnora.Packages.CalroRa.Tests
 				KBModel model = kb.DesignModel;
 				NewTransaction(model, "Client", "ClientId", "ClientName");
 				WithCount(model, "LogCount", "msg('Counted')").Save();
-				WithCount(model, "Tally", "call(LogCount, &Count)\nLogCount.Call(&Count)\nLogCount(&Count)\nFor each\n  where ClientId = &Count\n  delete\nendfor").Save();
+				WithCount(model, "Tally", "call(LogCount, &Count)\nLogCount.Call(&Count)\nLogCount(&Count)\n&Count = LogCount(&Count)\nFor each\n  where ClientId = &Count\n  delete\nendfor").Save();
 
 				OutputMessages output = new OutputMessages();
 				Assert.False(WithCount(model, "Stray", "call(NoSuchProc, &Count)").ProcedurePart.ValidateData(output));

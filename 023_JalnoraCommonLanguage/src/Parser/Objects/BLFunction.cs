@@ -484,7 +484,7 @@ namespace Jalnora.Common.Language.Parser.Objects
 					}
 					
 					OverloadMethodInfo overload = null;
-                    foreach (IMemberInfo memberInfo in DataTypeProvider.GetProvider(validationdata.Info.Model).FindMember(Base, name, PEMType.None, modifier, (PEMFlags.PublicFilter | PEMFlags.ProtectedFilter | PEMFlags.PrivateFilter)))
+                    foreach (IMemberInfo memberInfo in DataTypeProvider.GetProvider(validationdata.Info.Model).FindMember(baseClass, name, PEMType.None, modifier, (PEMFlags.PublicFilter | PEMFlags.ProtectedFilter | PEMFlags.PrivateFilter)))
 					{
 						IMethodInfo mthInfo = memberInfo as IMethodInfo;
 						if (mthInfo != null)
@@ -560,11 +560,11 @@ namespace Jalnora.Common.Language.Parser.Objects
 
         /// <summary>
         /// Without a module, any program call is checked against the "udp" member of the base
-        /// class.
+        /// class; a call by the program's name alone has the class its name resolved to.
         /// </summary>
         protected virtual IOverloadMethodInfo GetDefaultProgramDefinition(ITypedObjectInfo baseClass, IParserData validationdata)
         {
-            return GetDefinition(baseClass, "udp", validationdata);
+            return GetDefinition(baseClass ?? (GetName() as IPEMInfo)?.Base, "udp", validationdata);
         }
 
 		#endregion
