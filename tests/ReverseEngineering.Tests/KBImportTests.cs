@@ -139,6 +139,8 @@ namespace ReverseEngineering.Tests
 						// The varchar(40) column comes in as a VarChar of its length.
 						CaldaTro.Common.Objects.Attribute customerName = CaldaTro.Common.Objects.Attribute.Get(model, "CustomerName");
 						Assert.Equal("VARCHAR(40)", customerName.Type + "(" + customerName.Length + ")");
+						// The auto-increment key comes in autonumbered.
+						Assert.True(CaldaTro.Common.Objects.Attribute.Get(model, "CustomerId").GetPropertyValue<bool>("AUTONUMBER"));
 						// The data views of the tables, with their attributes (the database's names) and indexes.
 						DataView invoiceView = DataView.Get(model, new QualifiedName("invoice"));
 						Assert.Equal(new[] { "InvoiceId", "InvoiceDate", "CustomerId", "InvoiceTotal" }, invoiceView.DataViewStructure.Attributes.Select(att => att.ExternalName));
