@@ -141,6 +141,9 @@ namespace ReverseEngineering.Tests
 						Assert.Equal("VARCHAR(40)", customerName.Type + "(" + customerName.Length + ")");
 						// The auto-increment key comes in autonumbered.
 						Assert.True(CaldaTro.Common.Objects.Attribute.Get(model, "CustomerId").GetPropertyValue<bool>("AUTONUMBER"));
+						// The column that allows NULL is nullable in its table, the NOT NULL ones not.
+						Assert.Equal(new[] { "InvoiceTotal" }, Table.Get(model, "invoice").TableStructure.Attributes
+							.Where(att => att.IsNullable == TableAttribute.IsNullableValue.True).Select(att => att.Name));
 						// The data views of the tables, with their attributes (the database's names) and indexes.
 						DataView invoiceView = DataView.Get(model, new QualifiedName("invoice"));
 						Assert.Equal(new[] { "InvoiceId", "InvoiceDate", "CustomerId", "InvoiceTotal" }, invoiceView.DataViewStructure.Attributes.Select(att => att.ExternalName));

@@ -74,20 +74,23 @@ namespace Jalnora.Packages.CalroRa.Services
 			// update the associated tables
 			foreach (TransactionLevel level in transaction.Structure.GetLevels())
 			{
-				if (level.AssociatedTable != null)
+				// One read of the level's table: each read loads it anew, so the changes go to the one saved.
+				Table table = level.AssociatedTable;
+				if (table != null)
 				{
 					foreach (TransactionAttribute attr in level.Attributes)
 					{
 						// update the nullability of the table attributes
-						if (attr.TableAttribute != null && attr.TableAttribute.IsNullable != attr.IsNullable)
+						TableAttribute tableAttribute = table.TableStructure.GetAttribute(attr.Key);
+						if (tableAttribute != null && tableAttribute.IsNullable != attr.IsNullable)
 						{
-							attr.TableAttribute.IsNullable = attr.IsNullable;
+							tableAttribute.IsNullable = attr.IsNullable;
 						}
 						// update the redundancy
-						level.AssociatedTable.TableStructure.SetRedundancy(attr.Attribute, attr.IsRedundant);
+						table.TableStructure.SetRedundancy(attr.Attribute, attr.IsRedundant);
 					}
 					// The save honours the model's permission to save in read-only mode.
-					level.AssociatedTable.Save(new KBObjectSavePreferences() { AllowSaveInNoDesign = transaction.Model.AllowSaveInReadOnly});
+					table.Save(new KBObjectSavePreferences() { AllowSaveInNoDesign = transaction.Model.AllowSaveInReadOnly});
 				}
 			}
 			transaction.Structure.AfterSaveTableData();
