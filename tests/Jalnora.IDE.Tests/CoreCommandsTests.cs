@@ -210,6 +210,39 @@ namespace Jalnora.IDE.Tests
 		}
 
 		[Fact]
+		public void NewFolderOnAFoldersMenuMakesAFolderInsideItItsNameInEdit()
+		{
+			CaldaTro.Common.Objects.Transaction transaction;
+			Module sales;
+			KBConnectionInfo info = MakeKB(m_Server, "folderinfolder", out transaction, out sales);
+			MdiMainWindow.Environment.Show();
+			Jalnora.Architecture.UI.Framework.Commands.Commands.Core.OpenKnowledgeBase(info.Location);
+			try
+			{
+				IModelTree tree = UIServices.ModelTree.GetModelTree();
+				tree.EnsureExpanded(Module.GetRoot(UIServices.KB.CurrentModel).Guid);
+				TreeView treeView = ((Control)tree).Controls.OfType<TreeView>().Single();
+				// New Folder on Sales makes Folder1, then New Folder on Folder1 one inside it.
+				treeView.SelectedNode = treeView.Nodes[0].Nodes[0].Nodes.Cast<TreeNode>().Single(node => node.Text == "Sales");
+				foreach (string parent in new[] { "Sales", "Folder1" })
+				{
+					treeView.Focus();
+					Item("TreeContext", "NewFolder").OnClick();
+					Application.DoEvents();
+					Assert.True(treeView.SelectedNode.IsEditing);
+					Assert.Equal(parent, treeView.SelectedNode.Parent.Text);
+					treeView.SelectedNode.EndEdit(true);
+				}
+			}
+			finally
+			{
+				UIServices.DocumentManager.CloseAll();
+				UIServices.KB.CurrentKB.Close();
+				m_Server.DropDatabase(info);
+			}
+		}
+
+		[Fact]
 		public void TheExplorerEditsANewFoldersNameAndShowsWhyTheKBRefusesATakenNameOrADelete()
 		{
 			CaldaTro.Common.Objects.Transaction transaction;

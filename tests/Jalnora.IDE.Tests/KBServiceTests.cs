@@ -142,6 +142,39 @@ namespace Jalnora.IDE.Tests
 		}
 
 		/// <summary>
+		/// Debug, then Performance Test, picked in the Debug toolbar's configuration list: the Debug menu's commands
+		/// the debugger offers in that configuration (its windows; capture and test objects) are enabled.
+		/// </summary>
+		[Fact]
+		public void TheDebugMenusWindowAndCaptureCommandsAreEnabledInTheirConfiguration()
+		{
+			KBConnectionInfo info = NewKB("debugmenu");
+			KnowledgeBase.Create(info, null, info.Location, false, DateTime.UtcNow).Close();
+			// Opened as File > Open Knowledge Base opens it: the KB explorer, asked first, shows it.
+			Jalnora.Architecture.UI.Framework.Commands.Commands.Core.OpenKnowledgeBase(info.Location);
+			ComboList configuration = (ComboList)UIServices.Menu.GetMenuItem(DebuggerUIPackage, "Configuration");
+			// The KB's node selected in the explorer (Mono's tree keeps the node a closed KB's explorer had selected).
+			System.Windows.Forms.TreeView explorer = ((System.Windows.Forms.Control)UIServices.ModelTree.GetModelTree()).Controls.OfType<System.Windows.Forms.TreeView>().Single();
+			explorer.SelectedNode = explorer.Nodes[0];
+			try
+			{
+				foreach (string[] commands in new[] { new[] { "Debug", "ShowBreakpoints", "ShowWatch", "ShowExecutionPath", "ShowDebuggableObjects" }, new[] { "Performance Test", "StartCapture", "ShowPerformanceTestObjects" } })
+				{
+					configuration.SelectedItem = configuration.ValueList.ValueListItems.Cast<ValueListItem>().Single(item => item.DisplayText == commands[0]);
+					UIServices.Environment.CommandManager.QueryAllCommands();
+					foreach (string command in commands.Skip(1))
+						Assert.True(((MenuButton)UIServices.Menu.GetMenuItem(DebuggerUIPackage, command)).SharedProps.Enabled, command);
+				}
+			}
+			finally
+			{
+				configuration.SelectedIndex = 0;
+				UIServices.KB.CurrentKB.Close();
+				m_Server.DropDatabase(info);
+			}
+		}
+
+		/// <summary>
 		/// The objects service creates an object of a type under its default name in the current model, saves it
 		/// (read back from the model and, once loaded, from its cache), copies it and deletes them without asking.
 		/// </summary>

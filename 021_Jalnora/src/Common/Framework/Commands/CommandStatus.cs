@@ -12,8 +12,8 @@ namespace Jalnora.Common.Framework.Commands
 		Invisible = 4,
 		// Shown, whether or not it is enabled.
 		Visible = 8,
-		// Its toggle is on.
-		Active = 16,
+		// Enabled, and its toggle on (the callers answer it for a command they offer).
+		Active = Enabled | 16,
 		// 074's toggle states: on (enabled and shown) and off (disabled).
 		On = Enabled | Visible,
 		Off = Disabled,
