@@ -214,7 +214,7 @@ namespace Jalnora.FrameworkDE
 		}
 
 		/// <summary>
-		/// An object's new name is saved; a name the save refuses is given up.
+		/// An object's new name is saved; a name the save refuses is given up, the object given back its name.
 		/// </summary>
 		private void Tree_AfterLabelEdit(object sender, NodeLabelEditEventArgs e)
 		{
@@ -222,9 +222,13 @@ namespace Jalnora.FrameworkDE
 			if (e.Label == null || node == null)
 				return;
 			KBObject obj = node.Object;
+			string name = obj.Name;
 			obj.Name = e.Label;
 			if (!UIServices.Objects.Save(obj))
+			{
+				obj.Name = name;
 				e.CancelEdit = true;
+			}
 		}
 
 		/// <summary>

@@ -269,6 +269,9 @@ namespace Jalnora.IDE.Tests
 				treeView.Controls.OfType<TextBox>().Single().Text = "Folder1";
 				Assert.Contains("already exists", AnsweringYes(() => treeView.SelectedNode.EndEdit(false)));
 				Assert.Equal("Folder2", treeView.SelectedNode.Text);
+				// The object has its name back too: Delete on the node asks for Folder2 (Yes).
+				treeView.Focus();
+				Assert.Contains("Folder2", AnsweringYes(() => Item("TreeContext", "Delete").OnClick()));
 
 				// CustomerId, the Customer Transaction's key, deleted (Yes): the KB's reason is shown and it stays.
 				treeView.SelectedNode = treeView.Nodes[0].Nodes[0].Nodes.Cast<TreeNode>().Single(node => node.Text == "CustomerId");
