@@ -210,6 +210,39 @@ namespace Jalnora.IDE.Tests
 		}
 
 		[Fact]
+		public void NewFolderOnAFoldersMenuMakesAFolderInsideItItsNameInEdit()
+		{
+			CaldaTro.Common.Objects.Transaction transaction;
+			Module sales;
+			KBConnectionInfo info = MakeKB(m_Server, "folderinfolder", out transaction, out sales);
+			MdiMainWindow.Environment.Show();
+			Jalnora.Architecture.UI.Framework.Commands.Commands.Core.OpenKnowledgeBase(info.Location);
+			try
+			{
+				IModelTree tree = UIServices.ModelTree.GetModelTree();
+				tree.EnsureExpanded(Module.GetRoot(UIServices.KB.CurrentModel).Guid);
+				TreeView treeView = ((Control)tree).Controls.OfType<TreeView>().Single();
+				// New Folder on Sales makes Folder1, then New Folder on Folder1 one inside it.
+				treeView.SelectedNode = treeView.Nodes[0].Nodes[0].Nodes.Cast<TreeNode>().Single(node => node.Text == "Sales");
+				foreach (string parent in new[] { "Sales", "Folder1" })
+				{
+					treeView.Focus();
+					Item("TreeContext", "NewFolder").OnClick();
+					Application.DoEvents();
+					Assert.True(treeView.SelectedNode.IsEditing);
+					Assert.Equal(parent, treeView.SelectedNode.Parent.Text);
+					treeView.SelectedNode.EndEdit(true);
+				}
+			}
+			finally
+			{
+				UIServices.DocumentManager.CloseAll();
+				UIServices.KB.CurrentKB.Close();
+				m_Server.DropDatabase(info);
+			}
+		}
+
+		[Fact]
 		public void TheExplorerEditsANewFoldersNameAndShowsWhyTheKBRefusesATakenNameOrADelete()
 		{
 			CaldaTro.Common.Objects.Transaction transaction;
@@ -236,6 +269,9 @@ namespace Jalnora.IDE.Tests
 				treeView.Controls.OfType<TextBox>().Single().Text = "Folder1";
 				Assert.Contains("already exists", AnsweringYes(() => treeView.SelectedNode.EndEdit(false)));
 				Assert.Equal("Folder2", treeView.SelectedNode.Text);
+				// The object has its name back too: Delete on the node asks for Folder2 (Yes).
+				treeView.Focus();
+				Assert.Contains("Folder2", AnsweringYes(() => Item("TreeContext", "Delete").OnClick()));
 
 				// CustomerId, the Customer Transaction's key, deleted (Yes): the KB's reason is shown and it stays.
 				treeView.SelectedNode = treeView.Nodes[0].Nodes[0].Nodes.Cast<TreeNode>().Single(node => node.Text == "CustomerId");
