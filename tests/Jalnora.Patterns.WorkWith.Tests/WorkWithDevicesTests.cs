@@ -4,14 +4,17 @@ using System.Runtime.CompilerServices;
 using CaldaTro.Common;
 using CaldaTro.Common.Objects;
 using Jalnora.Architecture.Common.Objects;
+using Jalnora.Architecture.Common.Templates.Definition;
 using Jalnora.Common.Diagnostics;
 using Jalnora.KBStore.Tests;
 using Jalnora.Packages.Patterns;
 using Jalnora.Packages.Patterns.Engine;
 using Jalnora.Packages.Patterns.Objects;
 using Jalnora.Patterns.WorkWith.Tests;
+using Jalnora.Udm.Layers.Common;
 using Xunit;
 using Attribute = CaldaTro.Common.Objects.Attribute;
+using Environment = Jalnora.Architecture.Common.Templates.Definition.Environment;
 
 namespace Jalnora.Patterns.WorkWithDevices.Tests
 {
@@ -85,6 +88,37 @@ namespace Jalnora.Patterns.WorkWithDevices.Tests
 				record.DataProviderSource.Source);
 			Assert.Equal("WorkWithDevicesCustomer_Customer_List_Grid1Sdt\n{\n\tItem\n\t{\n\t\tCustomerName = CustomerName\n\t}\n}",
 				rows.DataProviderSource.Source);
+		}
+
+		/// <summary>
+		/// Saving a devices instance adds the devices generators (SmartDevices, Android, ObjectiveC) to the KB and
+		/// their environments to its environment model; saved again after the KB is opened again, it finds them
+		/// there and adds no other.
+		/// </summary>
+		[Fact]
+		public void TheDevicesGeneratorsAnInstanceAddsAreFoundWhenTheKBIsOpenedAgain()
+		{
+			KBConnectionInfo info = m_Server.NewKB("i61_generators");
+			KnowledgeBase kb = KnowledgeBase.Create(info, null, info.Location, false, DateTime.UtcNow);
+			try
+			{
+				// The environment model, as CreateEnvironment makes it from its template.
+				ModelTemplate environment = new ModelTemplate { Name = "NETModel", RelativePath = "CSharpModel", Environments = new Environment[0],
+					Properties = new[] { new PropertiesProperty { Name = "ModelType", Value = "MainKBModel" }, new PropertiesProperty { Name = "Generator", Value = "15" } } };
+				kb.AddModel(environment, new KbTemplate { Models = new[] { environment } });
+				PatternVirtualPartItem.ItemsOf(Customer(kb.DesignModel)).Single(item => item.Pattern == WorkWithDevicesPattern.Definition).PatternInstance.Save();
+				kb.Close();
+				kb = KnowledgeBase.Open(new KnowledgeBase.OpenOptions(info.Location));
+				PatternInstance instance = PatternInstance.Get(Transaction.Get(kb.DesignModel, "Customer"), ObjClass.WorkWithDevices);
+				instance.Description = "Customers";
+				instance.Save();
+				Assert.Equal(new[] { "Default", "SmartDevices", "Android", "ObjectiveC" }, GeneratorCategory.GetCategories(kb.DesignModel).Select(category => category.Name));
+			}
+			finally
+			{
+				kb.Close();
+				m_Server.DropDatabase(info);
+			}
 		}
 
 		/// <summary>

@@ -27,9 +27,10 @@ namespace Jalnora.Patterns.SmartDevices.Common
 		
 		public static void AddGenerator(KBModel model)
 		{
-			// Generators are registered on the target model; prototypes are updated from the
-			// design model further down.
-			if (model.Type == ModelType.Prototype)
+			// Generators are registered on the target model (a design model's environments are only
+			// its categories, each with the model's generator, when it is read again); prototypes are
+			// updated from the design model further down.
+			if (model.Environment.TargetModel != null)
 				model = model.Environment.TargetModel;
 
 			EnvironmentsPart environments = model.Parts.Get<EnvironmentsPart>();
