@@ -3,6 +3,7 @@ using System.Linq;
 using System.Runtime.CompilerServices;
 using CaldaTro.Common;
 using CaldaTro.Common.Objects;
+using CaldaTro.Common.Parts;
 using Jalnora.Architecture.Common.Objects;
 using Jalnora.Architecture.Common.Templates.Definition;
 using Jalnora.Common.Diagnostics;
@@ -88,6 +89,33 @@ namespace Jalnora.Patterns.WorkWithDevices.Tests
 				record.DataProviderSource.Source);
 			Assert.Equal("WorkWithDevicesCustomer_Customer_List_Grid1Sdt\n{\n\tItem\n\t{\n\t\tCustomerName = CustomerName\n\t}\n}",
 				rows.DataProviderSource.Source);
+		}
+
+		/// <summary>
+		/// A level shown as a section shows its grid in the section's View and Edit layouts; the grid's data provider
+		/// and structured type are generated for one of them (as for the list's grid), so an apply saves each once.
+		/// </summary>
+		[Fact]
+		public void ALevelsGridShownInTwoLayoutsOfItsSectionIsGeneratedForOnce()
+		{
+			m_Server.InNewKB("i61_grids", CheckGrids);
+		}
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		static void CheckGrids(KBModel model)
+		{
+			Transaction customer = WorkWithTests.Customer(model);
+			TransactionLevel phone = customer.Structure.Root.AddLevel();
+			phone.Name = "Phone";
+			Attribute number = new Attribute(model) { Name = "PhoneNumber", Description = "Phone Number" };
+			number.Save();
+			phone.AddAttribute(number).IsKey = true;
+			customer.Save();
+			PatternInstance instance = PatternVirtualPartItem.ItemsOf(customer).Single(item => item.Pattern == WorkWithDevicesPattern.Definition).PatternInstance;
+			Assert.Equal(3, instance.PatternPart.SelectElements("//grid").Count);
+			foreach (string grid in new[] { "GridSdt", "GridDataProvider" })
+				Assert.Equal(new[] { "/instance/level[1]/list/layout[1]/table/row[1]/cell[1]/grid", "/instance/level[1]/detail/sections/section[2]/layout[1]/table/row[1]/cell[1]/grid" },
+					instance.PatternPart.SelectElements(WorkWithDevicesPattern.Definition.Objects.Single(o => o.Id == grid).QueryExpression).Select(element => element.Path));
 		}
 
 		/// <summary>
