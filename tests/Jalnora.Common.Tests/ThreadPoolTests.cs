@@ -21,5 +21,20 @@ namespace Jalnora.Common.Tests
                 Assert.IsType<InvalidOperationException>(error);
             }
         }
+
+        /// <summary>The package manager's load queues its packages one by one: one queued while the thread waits idle runs.</summary>
+        [Fact]
+        public void AnItemQueuedWhileItsThreadWaitsIdleRuns()
+        {
+            using (SmartThreadPool pool = new SmartThreadPool())
+            {
+                pool.QueueWorkItem(state => null);
+                pool.WaitForIdle();
+                IWorkItemResult second = pool.QueueWorkItem(state => 2);
+
+                Assert.True(pool.WaitForIdle(10000));
+                Assert.Equal(2, second.Result);
+            }
+        }
     }
 }

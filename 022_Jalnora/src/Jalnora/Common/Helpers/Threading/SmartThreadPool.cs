@@ -132,6 +132,8 @@ namespace Jalnora.Common.Helpers.Threading
                 m_Idle.Reset();
                 if (m_Started)
                     StartThreadIfNeeded();
+                // A thread that waits idle takes it (no new thread is started for it).
+                Monitor.Pulse(m_Lock);
             }
             return item;
         }
@@ -193,7 +195,7 @@ namespace Jalnora.Common.Helpers.Threading
                     item = TakeNext();
                     while (item == null)
                     {
-                        if (m_Shutdown || !Monitor.Wait(m_Lock, m_StartInfo.IdleTimeout) && m_Threads > m_StartInfo.MinWorkerThreads)
+                        if (m_Shutdown || !Monitor.Wait(m_Lock, m_StartInfo.IdleTimeout) && m_Waiting == 0 && m_Threads > m_StartInfo.MinWorkerThreads)
                         {
                             m_Threads--;
                             return;
