@@ -85,6 +85,13 @@ namespace Jalnora.Patterns.WorkWithDevices.Tests
 				record.DataProviderSource.Source);
 			Assert.Equal("WorkWithDevicesCustomer_Customer_List_Grid1Sdt\n{\n\tItem\n\t{\n\t\tCustomerName = CustomerName\n\t}\n}",
 				rows.DataProviderSource.Source);
+			// The List and the Detail show no attribute of their own: no structure is made for them, and their data
+			// providers' sources name none.
+			foreach (string name in new[] { "List", "Detail" })
+			{
+				Assert.Null(SDT.Get(model, new QualifiedName("WorkWithDevicesCustomer_Customer_" + name + "Sdt")));
+				Assert.Equal(string.Empty, DataProvider.Get(model, new QualifiedName("WorkWithDevicesCustomer_Customer_" + name)).DataProviderSource.Source);
+			}
 		}
 
 		/// <summary>

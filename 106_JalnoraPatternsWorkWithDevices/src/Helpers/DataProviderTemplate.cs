@@ -15,7 +15,8 @@ namespace Jalnora.Patterns.WorkWithDevices.Helpers
 	/// item or, for a list and a grid, a collection of Item; the build process makes it the data
 	/// provider's output), read from its element: the structure has an item per attribute its data
 	/// items show (a panel's outside its grids and sections, a grid's in its rows), the rules are
-	/// its panel's (the parm of the level's key), the source returns the structure's items.
+	/// its panel's (the parm of the level's key), the source returns the structure's items (a panel
+	/// that shows no attribute of its own has no structure, its data provider no source).
 	/// </summary>
 	public static class DataProviderTemplate
 	{
@@ -25,7 +26,7 @@ namespace Jalnora.Patterns.WorkWithDevices.Helpers
 				return Panel(element).Attributes.GetPropertyValueString("rules");
 			if (part is SDTStructurePart)
 				DefineStructure((SDTStructurePart)part, Attributes(element), IsCollection(element));
-			if (part is DataProviderSourcePart)
+			if (part is DataProviderSourcePart && Attributes(element).Count > 0)
 				return DataProviderSource(ObjectNames.Sdt(element), Attributes(element), IsCollection(element));
 			return string.Empty;
 		}
