@@ -376,6 +376,60 @@ namespace Jalnora.Packages.CalroRa.Tests
 		}
 
 		/// <summary>
+		/// Desk's Checkout calls Stock's Restock by the name the module Desk writes it with, Restock, before Restock in the
+		/// file: one import into an empty KB saves both.
+		/// </summary>
+		[Fact]
+		public void AnObjectCallingOneOfAnotherModuleLaterInTheFileIsImportedInOnePass()
+		{
+			KBConnectionInfo info = m_Server.NewKB("p58_modules");
+			string file = Path.Combine(info.Directory, "modules.xml");
+			Func<string, string, string> procedure = (name, source) => "<Object name=\"" + name.Split('.')[1] + "\" fullyQualifiedName=\"" + name + "\" type=\"" + ObjClass.Procedure +
+				"\" description=\"" + name + "\"><Part type=\"" + PartType.Procedure + "\"><Source><![CDATA[" + source + "]]></Source><Properties /></Part><Properties /></Object>";
+			File.WriteAllText(file, "<ExportFile><KMW><MajorVersion>3</MajorVersion><MinorVersion>3</MinorVersion></KMW><Objects>" + string.Concat(new[] { "Stock", "Desk" }.Select(module =>
+				"<Object name=\"" + module + "\" type=\"" + typeof(Module).GUID + "\" description=\"" + module + "\"><Properties /></Object>")) +
+				procedure("Desk.Checkout", "Restock.Call()") + procedure("Stock.Restock", "msg('Restocked')") + "</Objects></ExportFile>");
+			KnowledgeBase kb = KnowledgeBase.Create(info, null, info.Location, false, DateTime.UtcNow);
+			try
+			{
+				Assert.True(BLServices.KnowledgeManager.ImportFile(file, kb.DesignModel, new ImportOptions()));
+			}
+			finally
+			{
+				kb.Close();
+				m_Server.DropDatabase(info);
+			}
+		}
+
+		/// <summary>
+		/// A Transaction whose level has no attribute is refused with its own reason alone (its retry with its
+		/// normalization data only is a clone of its item, which reads the file's information).
+		/// </summary>
+		[Fact]
+		public void ATransactionWithAnEmptyLevelIsRefusedWithItsOwnReasonAlone()
+		{
+			KBConnectionInfo info = m_Server.NewKB("p58_empty_level");
+			string file = Path.Combine(info.Directory, "product.xml");
+			File.WriteAllText(file, "<ExportFile><KMW><MajorVersion>3</MajorVersion><MinorVersion>3</MinorVersion></KMW><Objects><Object name=\"Product\" type=\"" + ObjClass.Transaction +
+				"\" description=\"Products\"><Part type=\"" + PartType.Structure + "\"><Level /></Part></Object></Objects></ExportFile>");
+			KnowledgeBase kb = KnowledgeBase.Create(info, null, info.Location, false, DateTime.UtcNow);
+			Output output = new Output();
+			CommonServices.Output.AddListener(output);
+			try
+			{
+				Assert.False(BLServices.KnowledgeManager.ImportFile(file, kb.DesignModel, new ImportOptions()));
+				Assert.Contains(output.Lines, line => line.Contains("Level <Product> is empty"));
+				Assert.DoesNotContain(output.Lines, line => line.Contains("Object reference"));
+			}
+			finally
+			{
+				CommonServices.Output.RemoveListener(output);
+				kb.Close();
+				m_Server.DropDatabase(info);
+			}
+		}
+
+		/// <summary>
 		/// The lines of the output (the import's messages), kept for an assertion's message.
 		/// </summary>
 		sealed class Output : IOutputTarget

@@ -166,6 +166,7 @@ namespace Jalnora.Packages.KnowledgeManager.Services.ExportItems
 		{
 			m_StringLastUpdate = cloneFrom.m_StringLastUpdate;
 			m_StringVersionDate = cloneFrom.m_StringVersionDate;
+			ImportFileInfo = cloneFrom.ImportFileInfo;
 			Type = cloneFrom.Type;
 			StringQualifiedName = cloneFrom.StringQualifiedName;
 			ObjectName = cloneFrom.ObjectName;
