@@ -134,6 +134,73 @@ namespace Jalnora.Packages.CalroRa.Tests
 			}
 		}
 
+		/// <summary>
+		/// An import of Desk's Checkout calling Stock's Restock as call(Stock.Restock, …) saves its source as written.
+		/// </summary>
+		[Fact]
+		public void ACallToAnotherModulesProcedureKeepsTheModuleItWasWrittenWith()
+		{
+			Assert.Equal("call(Stock.Restock, 1)", SavedCheckout("I58b_module_call", "call(Stock.Restock, 1)", true));
+		}
+
+		/// <summary>
+		/// Stock.Restock.Call(…) is read as Restock.Call(…) is: the import saves it as written.
+		/// </summary>
+		[Fact]
+		public void AModuleQualifiedProceduresCallImports()
+		{
+			Assert.Equal("Stock.Restock.Call(1)", SavedCheckout("I58b_module_dot_call", "Stock.Restock.Call(1)", true));
+		}
+
+		/// <summary>
+		/// Saved outside an import (as the IDE saves), Desk's Checkout calling Stock's Restock by its module's name in both
+		/// forms keeps its source as written.
+		/// </summary>
+		[Fact]
+		public void AProcedureSavedWithCallsToAnotherModulesProcedureKeepsThem()
+		{
+			const string source = "call(Stock.Restock, &Count)\nStock.Restock.Call(&Count)";
+			Assert.Equal(source, SavedCheckout("I58b_module_save", source, false));
+		}
+
+		/// <summary>
+		/// Imports (or saves) the procedure Checkout of the module Desk with the source given into a KB with Restock
+		/// (parm(in:&amp;Count);) in the module Stock, and returns the source Checkout has in the KB (null if the import refused it).
+		/// </summary>
+		string SavedCheckout(string name, string source, bool imported)
+		{
+			KBConnectionInfo info = m_Server.NewKB(name);
+			string file = Path.Combine(info.Directory, "checkout.xml");
+			File.WriteAllText(file, "<ExportFile><KMW><MajorVersion>3</MajorVersion><MinorVersion>3</MinorVersion></KMW><Objects><Object guid=\"" + Guid.NewGuid() + "\" name=\"Checkout\" parent=\"Desk\" type=\"" + ObjClass.Procedure +
+				"\" description=\"Checkout\"><Part type=\"" + PartType.Procedure + "\"><Source><![CDATA[" + source + "]]></Source><Properties /></Part><Properties /></Object></Objects></ExportFile>");
+			KnowledgeBase kb = KnowledgeBase.Create(info, null, info.Location, false, DateTime.UtcNow);
+			try
+			{
+				KBModel model = kb.DesignModel;
+				Module stock = new Module(model) { Name = "Stock", Parent = Module.GetRoot(model) };
+				stock.Save();
+				Module desk = new Module(model) { Name = "Desk", Parent = Module.GetRoot(model) };
+				desk.Save();
+				Procedure restock = WithCount(model, "Restock", "msg('Restocked')");
+				restock.Parent = stock;
+				restock.Save();
+				Procedure checkout = imported ? null : WithCount(model, "Checkout", source);
+				if (checkout != null)
+				{
+					checkout.Parent = desk;
+					checkout.Save();
+				}
+				else if (!BLServices.KnowledgeManager.ImportFile(file, model, new ImportOptions()))
+					return null;
+				return Procedure.Get(model, new QualifiedName("Desk.Checkout")).ProcedurePart.Source;
+			}
+			finally
+			{
+				kb.Close();
+				m_Server.DropDatabase(info);
+			}
+		}
+
 		static Procedure WithCount(KBModel model, string name, string source)
 		{
 			Procedure procedure = new Procedure(model) { Name = name, Description = name };

@@ -58,9 +58,9 @@ namespace Jalnora.Common.Language.Datatypes
         public override bool IsPublic { get { return true; } }
         public override bool HasInfo(PEMType type, PEMModifier modifier)
         {
-            // Constants, procedures and All are reported as present without enumerating, because
+            // Constants, procedures, properties (a procedure asked for as one) and All are reported as present without enumerating, because
             // enumeration can be costly. Other types answer true as soon as one member matches.
-            if ((type == PEMType.Constant) || (type == PEMType.All) || (type == PEMType.Procedure))
+            if ((type == PEMType.Constant) || (type == PEMType.All) || (type == PEMType.Procedure) || (type == PEMType.Property))
                 return true;
             foreach (IMemberInfo info in GetPEMsByType(type, modifier))
                 return true;
@@ -91,7 +91,7 @@ namespace Jalnora.Common.Language.Datatypes
                 // Info must be non-null for every non-module object reaching this point.
                 if (Module.CanAccess(ValidationData.Info.CurrentModule, obj))
                 {
-                    if ((type == PEMType.Procedure) || (type == PEMType.All))
+                    if ((type == PEMType.Procedure) || (type == PEMType.Property) || (type == PEMType.All))
                     {
                         if (obj is ICallableObject || obj.Type == ObjClass.Dashboard)
                         {

@@ -29,7 +29,7 @@ namespace Jalnora.Common.Language.Datatypes
 		public string Namespace { get { return string.Empty; } }
 		public string FullName { get { return Name; } }
 
-		public PEMType PEMType { get { return PEMType.Constant; } }
+		public PEMType PEMType { get { return PEMType.Property; } }
 
 		public ITypedObjectInfo Type
 		{

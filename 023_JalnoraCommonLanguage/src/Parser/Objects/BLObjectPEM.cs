@@ -223,9 +223,10 @@ namespace Jalnora.Common.Language.Parser.Objects
 					if (Target.Token == (int)TokenType.MBR)
 						this.Code = (PEMExpression.Code == ExpressionType.Method) ? ExpressionType.Attribute : ExpressionType.Property;
 					else
-						// A@ABC, A, A[xx] 
+						// A@ABC, A, A[xx], Module.Program
 						if ((Target.Token == (int)TokenType.PROP || Target.Code == ExpressionType.Procedure) && (PEMExpression.Code == ExpressionType.Method) ||
-							Target.Code == ExpressionType.Undefined && (PEMExpression.Code == ExpressionType.Procedure || PEMExpression.Code == ExpressionType.Undefined))
+							Target.Code == ExpressionType.Undefined && (PEMExpression.Code == ExpressionType.Procedure || PEMExpression.Code == ExpressionType.Undefined) ||
+							Target.Code == ExpressionType.Module && PEMExpression.Code == ExpressionType.Program)
 							this.Code = PEMExpression.Code;
 						else
 							if (isOK)
