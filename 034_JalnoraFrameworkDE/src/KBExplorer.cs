@@ -10,6 +10,7 @@ using Jalnora.Architecture.UI.Framework.ModelExplorer.Nodes;
 using Jalnora.Architecture.UI.Framework.Packages;
 using Jalnora.Architecture.UI.Framework.Services;
 using Jalnora.Common.Framework.Commands;
+using Jalnora.Common.Framework.Selection;
 
 namespace Jalnora.FrameworkDE
 {
@@ -19,10 +20,11 @@ namespace Jalnora.FrameworkDE
 	/// its modules, folders and objects), loading a node's children when it is expanded; a double
 	/// click or Enter on a node runs its default action (an object node opens its object in its
 	/// parts' editors through the document manager), and an object's node can be renamed. It is shown
-	/// when a KB opens and emptied when the KB closes.
+	/// when a KB opens and emptied when the KB closes. It is also the IDE's navigator (UIServices.Navigator's):
+	/// it tells when the current model changes, and its selection is the navigator's.
 	/// </summary>
 	[Guid("6A0F3C52-8E1D-4B7A-9C35-2D4E7F1B8A60")]
-	internal sealed class KBExplorer : AbstractToolWindow, IModelTree
+	internal sealed class KBExplorer : AbstractToolWindow, IModelTree, INavigator
 	{
 		private readonly TreeView m_Tree = new TreeView();
 
@@ -53,6 +55,7 @@ namespace Jalnora.FrameworkDE
 					UIServices.ToolWindows.ShowToolWindow(Id);
 				}
 			};
+			UIServices.KB.CurrentModelChanged += (previousModel, model) => OnCurrentModelChanged(model);
 		}
 
 		private static IModelTreeNode ModelNode(TreeNode node)
@@ -283,6 +286,62 @@ namespace Jalnora.FrameworkDE
 			if (focus)
 				m_Tree.Focus();
 			return true;
+		}
+
+		#endregion
+
+		#region INavigator Members
+
+		public void Initialize()
+		{
+		}
+
+		public event NewObjectEventHandler ObjectCreated;
+
+		public event CurrentModelChangedEventHandler CurrentModelChanged;
+
+		public event EventHandler<TreeNodeChangedEventArgs> TreeNodeChanged;
+
+		public void OnObjectCreated(KBObject newObj)
+		{
+			if (ObjectCreated != null)
+				ObjectCreated(newObj);
+		}
+
+		public void OnCurrentModelChanged(KBModel currentModel)
+		{
+			if (CurrentModelChanged != null)
+				CurrentModelChanged(currentModel);
+		}
+
+		/// <summary>
+		/// The node is shown anew, and the change told.
+		/// </summary>
+		public void OnTreeNodeChanged(IModelTreeNode target, TreeNodeAction action, IModelTreeNode parameterNode)
+		{
+			TreeNodeChangedEventArgs eventArgs = new TreeNodeChangedEventArgs(target, action, parameterNode);
+			OnTreeNodeChanged(this, eventArgs);
+			if (TreeNodeChanged != null)
+				TreeNodeChanged(this, eventArgs);
+		}
+
+		public bool QuerySelectionSave(ref CommandStatus status)
+		{
+			return false;
+		}
+
+		public bool SaveSelection()
+		{
+			return false;
+		}
+
+		public ISelectionContainer CurrentSelection
+		{
+			get { return this; }
+		}
+
+		public void SavePending()
+		{
 		}
 
 		#endregion

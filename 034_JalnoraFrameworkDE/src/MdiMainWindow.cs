@@ -1657,9 +1657,10 @@ namespace Jalnora.FrameworkDE
 		EnvironmentService environment = new EnvironmentService(form);
 		services.AddService(null, environment);
 
-		// The KB explorer: the model tree service's tool window, docked on the left.
+		// The KB explorer: the model tree service's tool window, docked on the left, and the navigator.
 		KBExplorer explorer = new KBExplorer();
 		services.AddService(null, new ModelTreeService(explorer));
+		services.AddService(null, new NavigatorService(explorer));
 		form.AddToolWindow(explorer, ToolDockedLocation.DockedLeft);
 		// The KB store (120) as the UDM connection manager, as the build tasks' start (Connector) sets it.
 		if (Jalnora.Udm.Architecture.Common.UdmConnectionManager.Connection == null)

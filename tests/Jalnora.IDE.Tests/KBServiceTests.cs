@@ -175,6 +175,42 @@ namespace Jalnora.IDE.Tests
 		}
 
 		/// <summary>
+		/// Debug picked in the Debug toolbar's list opens the debugger's windows, Performance Test its test objects' window
+		/// (the windows follow the current model through the navigator, the KB explorer): the Watch window's add button is
+		/// enabled while the KB is open and disabled once it closes.
+		/// </summary>
+		[Fact]
+		public void TheDebuggersWindowsOpenInTheirConfigurationAndTheWatchFollowsTheCurrentModel()
+		{
+			KBConnectionInfo info = NewKB("navigator");
+			KnowledgeBase.Create(info, null, info.Location, false, DateTime.UtcNow).Close();
+			Jalnora.Architecture.UI.Framework.Commands.Commands.Core.OpenKnowledgeBase(info.Location);
+			ComboList configuration = (ComboList)UIServices.Menu.GetMenuItem(DebuggerUIPackage, "Configuration");
+			Jalnora.Architecture.UI.Framework.Controls.IToolWindow watch, window;
+			try
+			{
+				configuration.SelectedItem = configuration.ValueList.ValueListItems.Cast<ValueListItem>().Single(item => item.DisplayText == "Performance Test");
+				Assert.True(UIServices.ToolWindows.TryGet(new Guid("810E06EA-77D2-4115-8520-5D1685E7A745"), out window), "TestObjects");
+				configuration.SelectedItem = configuration.ValueList.ValueListItems.Cast<ValueListItem>().Single(item => item.DisplayText == "Debug");
+				Assert.True(UIServices.ToolWindows.TryGet(new Guid("901DC60F-F75B-4c81-8C56-51CC3509F132"), out window), "DebuggableObjects");
+				Assert.True(UIServices.ToolWindows.TryGet(new Guid("856E1FC0-20A5-4136-B268-8031097B99A2"), out watch), "Watch");
+				System.Windows.Forms.ToolStripItem add = ((System.Windows.Forms.ToolStrip)((System.Windows.Forms.Control)watch).Controls.Find("toolStrip1", true).Single()).Items["add_btn"];
+				Assert.True(add.Enabled);
+				UIServices.KB.CurrentKB.Close();
+				Assert.False(add.Enabled);
+			}
+			finally
+			{
+				if (UIServices.KB.CurrentKB != null)
+				{
+					configuration.SelectedIndex = 0;
+					UIServices.KB.CurrentKB.Close();
+				}
+				m_Server.DropDatabase(info);
+			}
+		}
+
+		/// <summary>
 		/// The objects service creates an object of a type under its default name in the current model, saves it
 		/// (read back from the model and, once loaded, from its cache), copies it and deletes them without asking.
 		/// </summary>
