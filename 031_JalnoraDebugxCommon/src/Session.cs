@@ -988,9 +988,6 @@ namespace Jalnora.Debugx.Common
             LivePreview,
             CoverageTest,
             PerformanceTest,
-            Design,
-            Capture,
-            Offline,
             Run,
             Test,
             // The names the MSBuild configuration task (163 SetConfiguration) uses.

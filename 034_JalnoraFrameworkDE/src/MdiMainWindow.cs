@@ -1646,6 +1646,7 @@ namespace Jalnora.FrameworkDE
 		KBService kbService = new KBService();
 		services.AddService(null, kbService);
 		services.AddService(null, new ObjectsService());
+		services.AddService(null, new SelectObjectDialogService());
 		services.AddService(null, new DocumentManagerService());
 		services.AddService(null, new EditorManagerService(packages));
 		services.AddService(null, new TrackSelectionService());

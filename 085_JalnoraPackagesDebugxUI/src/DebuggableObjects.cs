@@ -46,6 +46,8 @@ namespace Jalnora.Packages.Debugx.UI
             // creates.
             OnClientSizeChanged();
             DisableAll();
+            // A window made while a KB is open shows that KB's data, as one made before it opened.
+            CurrentModelChanged(UIServices.KB.CurrentModel);
             Session.Instance.CurrentSessionTypeChanged += new EventHandler(Instance_CurrentSessionTypeChanged);
             Session.Instance.Breakpoints.BreakpointAdded += new BreakpointCollention.BreakpointAddedHandler(Breakpoints_BreakpointAdded);
         }
@@ -195,8 +197,8 @@ namespace Jalnora.Packages.Debugx.UI
 
         private void Instance_CurrentSessionTypeChanged(object sender, EventArgs e)
         {
-            // The window accepts input only in design sessions.
-            Enabled = Session.Instance.CurrentSessionType == Session.SessionType.Design;
+            // The window accepts input only in the Debug configuration, whose windows it belongs to.
+            Enabled = Session.Instance.CurrentSessionType == Session.SessionType.Debug;
         }
 
         private void listView1_DoubleClick(object sender, EventArgs e)

@@ -43,6 +43,8 @@ namespace Jalnora.Packages.Debugx.UI
             listView1.SelectedIndexChanged += new EventHandler(SelectedIndexChanged);
             listView1.DoubleClick += new EventHandler(listView1_DoubleClick);
             DisableAll();
+            // A window made while a KB is open shows that KB's data, as one made before it opened.
+            CurrentModelChanged(UIServices.KB.CurrentModel);
 
             Session.Instance.CurrentSessionTypeChanged += new EventHandler(Instance_CurrentSessionTypeChanged);
         }
@@ -174,9 +176,9 @@ namespace Jalnora.Packages.Debugx.UI
 
         void Instance_CurrentSessionTypeChanged(object sender, EventArgs e)
         {
-            // The window is usable only in Capture or Offline sessions; any other session type
-            // disables it.
-            Enabled = Session.Instance.CurrentSessionType == Session.SessionType.Capture || Session.Instance.CurrentSessionType == Session.SessionType.Offline;
+            // The window is usable only in the Performance Test configuration (a coverage test's
+            // too), whose window it is; any other session type disables it.
+            Enabled = Session.Instance.CurrentSessionType == Session.SessionType.PerformanceTest || Session.Instance.CurrentSessionType == Session.SessionType.CoverageTest;
         }
 
         void listView1_DoubleClick(object sender, EventArgs e)

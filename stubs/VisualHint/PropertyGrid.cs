@@ -36,7 +36,13 @@ namespace VisualHint.SmartPropertyGrid
 		public object SelectedObject
 		{
 			get { return m_grid.SelectedObject; }
-			set { m_grid.SelectedObject = value; }
+			set
+			{
+				// An object assigned again is read anew (its properties may have changed); the WinForms grid
+				// skips an object it already shows, so it is refreshed.
+				m_grid.SelectedObject = value;
+				m_grid.Refresh();
+			}
 		}
 
 		[DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]

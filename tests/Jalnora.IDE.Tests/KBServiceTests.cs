@@ -211,6 +211,72 @@ namespace Jalnora.IDE.Tests
 		}
 
 		/// <summary>
+		/// A new KB opened while the debugger's windows stand (made for another KB), then Debug picked (again after
+		/// Performance Test): the Debuggable Objects window takes Add, which asks the select object dialog; it lists the
+		/// KB's debuggable objects alone (the Procedures Alpha and Beta), the two picked with OK are listed, and no other
+		/// dialog shows (the window and the Debug toolbar's list save the model's one debug data).
+		/// </summary>
+		[Fact]
+		public void TheDebuggableObjectsAddListsTheObjectsPickedInTheSelectObjectDialog()
+		{
+			ComboList configuration = (ComboList)UIServices.Menu.GetMenuItem(DebuggerUIPackage, "Configuration");
+			KBConnectionInfo other = NewKB("debugdata");
+			KnowledgeBase.Create(other, null, other.Location, false, DateTime.UtcNow).Close();
+			Jalnora.Architecture.UI.Framework.Commands.Commands.Core.OpenKnowledgeBase(other.Location);
+			configuration.SelectedItem = configuration.ValueList.ValueListItems.Cast<ValueListItem>().Single(value => value.DisplayText == "Debug");
+			UIServices.KB.CurrentKB.Close();
+			KBConnectionInfo info = NewKB("selectobject");
+			KnowledgeBase made = KnowledgeBase.Create(info, null, info.Location, false, DateTime.UtcNow);
+			foreach (string name in new[] { "Beta", "Alpha" })
+				new CaldaTro.Common.Objects.Procedure(made.DesignModel) { Name = name, Description = name }.Save();
+			made.Close();
+			Jalnora.Architecture.UI.Framework.Commands.Commands.Core.OpenKnowledgeBase(info.Location);
+			// Each dialog shown: the select object dialog (its objects, all picked with OK) or another (its text; closed).
+			List<string> shown = new List<string>();
+			System.EventHandler answer = (sender, e) =>
+			{
+				foreach (System.Windows.Forms.Form dialog in System.Windows.Forms.Application.OpenForms.Cast<System.Windows.Forms.Form>().Where(form => form.Modal && form.DialogResult == System.Windows.Forms.DialogResult.None).ToList())
+				{
+					System.Windows.Forms.ListView list = dialog.Controls.OfType<System.Windows.Forms.ListView>().SingleOrDefault();
+					if (list == null)
+					{
+						shown.Add(string.Join(" ", dialog.Controls.Cast<System.Windows.Forms.Control>().Select(control => control.Text)));
+						dialog.Close();
+						continue;
+					}
+					shown.Add(string.Join(",", list.Items.Cast<System.Windows.Forms.ListViewItem>().Select(item => item.Text)));
+					foreach (System.Windows.Forms.ListViewItem item in list.Items)
+						item.Selected = true;
+					dialog.AcceptButton.PerformClick();
+				}
+			};
+			try
+			{
+				foreach (string item in new[] { "Debug", "Performance Test", "Debug" })
+					configuration.SelectedItem = configuration.ValueList.ValueListItems.Cast<ValueListItem>().Single(value => value.DisplayText == item);
+				Jalnora.Architecture.UI.Framework.Controls.IToolWindow window;
+				Assert.True(UIServices.ToolWindows.TryGet(new Guid("901DC60F-F75B-4c81-8C56-51CC3509F132"), out window), "DebuggableObjects");
+				System.Windows.Forms.Control debuggableObjects = (System.Windows.Forms.Control)window;
+				System.Windows.Forms.ToolStripItem add = ((System.Windows.Forms.ToolStrip)debuggableObjects.Controls.Find("toolStrip1", true).Single()).Items["toolStripButton1"];
+				Assert.True(debuggableObjects.Enabled && add.Enabled);
+
+				System.Windows.Forms.Application.Idle += answer;
+				add.PerformClick();
+				Assert.Equal(new[] { "Alpha,Beta" }, shown);
+				System.Windows.Forms.ListView listed = debuggableObjects.Controls.OfType<System.Windows.Forms.ListView>().Single();
+				Assert.Equal(new[] { "Alpha", "Beta" }, listed.Items.Cast<System.Windows.Forms.ListViewItem>().Select(item => item.Text));
+			}
+			finally
+			{
+				System.Windows.Forms.Application.Idle -= answer;
+				configuration.SelectedIndex = 0;
+				UIServices.KB.CurrentKB.Close();
+				m_Server.DropDatabase(info);
+				m_Server.DropDatabase(other);
+			}
+		}
+
+		/// <summary>
 		/// The objects service creates an object of a type under its default name in the current model, saves it
 		/// (read back from the model and, once loaded, from its cache), copies it and deletes them without asking.
 		/// </summary>

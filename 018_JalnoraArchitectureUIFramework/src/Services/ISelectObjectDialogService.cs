@@ -1,4 +1,3 @@
-using System.Collections.Generic;
 using Jalnora.Architecture.Common.Objects;
 
 namespace Jalnora.Architecture.UI.Framework.Services
@@ -6,13 +5,11 @@ namespace Jalnora.Architecture.UI.Framework.Services
 	/// <summary>
 	/// The dialog that lets the user pick objects of the model.
 	/// </summary>
-	public interface ISelectObjectDialogService
+	public interface ISelectObjectDialogService : ICustomSelectObjectDialog
 	{
 		/// <summary>
 		/// The object picked; null when the dialog is cancelled.
 		/// </summary>
 		KBObject SelectObject(SelectObjectOptions options);
-
-		IList<KBObject> SelectObjects(SelectObjectOptions options);
 	}
 }

@@ -21,6 +21,7 @@ namespace Jalnora.Debugx.Common.Data
 	public class DebugDataEntity : Entity
 	{
 		private static readonly Guid s_InstanceGuid = new Guid("A8E4D2C1-3F5B-4E7A-8D90-1B2C3D4E5F60");
+		private static readonly System.Runtime.CompilerServices.ConditionalWeakTable<KBModel, DebugDataEntity> s_Instances = new System.Runtime.CompilerServices.ConditionalWeakTable<KBModel, DebugDataEntity>();
 
 		private Session.SessionType m_sessionType = Session.SessionType.Release;
 		private List<EntityKey> m_objectKeys = new List<EntityKey>();
@@ -34,7 +35,15 @@ namespace Jalnora.Debugx.Common.Data
 			Guid = s_InstanceGuid;
 		}
 
+		/// <summary>
+		/// The model's one instance, shared by its callers (each saves the others' changes too); read once.
+		/// </summary>
 		public static DebugDataEntity Get(KBModel model)
+		{
+			return s_Instances.GetValue(model, Load);
+		}
+
+		private static DebugDataEntity Load(KBModel model)
 		{
 			DebugDataEntity instance = new DebugDataEntity(model);
 			Entity stored = model.Objects.GetEntity(s_InstanceGuid);
