@@ -206,7 +206,7 @@ namespace GAM.API
 			AV45res = (short)(context.FileIOInstance.dfropen( AV22file_path, 9999, "", "\"", ""));
 			// dfropen returns 0 on success, and any other value is treated as failure. After a
 			// failed open, the read loop does not run.
-			AV20Error = (bool)(((AV45res==0) ? 0 : 1)!=0);
+			AV20Error = AV20Error || (bool)(((AV45res==0) ? 0 : 1)!=0);
 			if ( AV20Error )
 			{
 				AV21ErrorMsg = StringUtil.StringReplace( AV27MSG_CANT_OPEN_FILE, "{0}", AV22file_path);
@@ -708,9 +708,10 @@ namespace GAM.API
 								{
 									if ( AV58UserMemRole.gxTpr_Userid == AV67UserMigration.gxTpr_Useroldid )
 									{
-										// The row is changed in place, so after a successful remap
-										// its IDs are new IDs. Later passes compare old IDs
-										// against these new values.
+										// The row is changed in place, so after a remap its IDs
+										// are new IDs. The outer scan ends after this pass so the
+										// row is not compared again.
+										AV87GXV3 = AV66UserCollection.Count;
 										AV58UserMemRole.gxTpr_Userid = AV67UserMigration.gxTpr_Usernewid;
 										AV58UserMemRole.gxTpr_Usermemroleroleid = (int)(AV65RoleMigration.gxTpr_Rolenewid);
 										AV89GXLvl355 = 0;

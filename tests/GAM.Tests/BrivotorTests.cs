@@ -93,5 +93,17 @@ namespace GAM.Tests
 			Assert.Contains("Could not find file Role.json.", log);
 			Assert.Equal(0L, Convert.ToInt64(GamDatabase.Scalar("SELECT COUNT(*) FROM role")));
 		}
+
+		[Fact]
+		public void AMissingPackageFileStopsTheImportBeforeItsFirstStage()
+		{
+			GamDatabase.Reset();
+			string dir = CopyPackage();
+			File.Delete(Path.Combine(dir, "UserRepositories.json"));
+			string log = Import(dir, "Imported");
+
+			Assert.Contains("Could not find file UserRepositories.json.", log);
+			Assert.Equal(0L, Convert.ToInt64(GamDatabase.Scalar("SELECT COUNT(*) FROM application")));
+		}
 	}
 }
