@@ -417,10 +417,10 @@ protected void CheckExtendedTable0J30( )
       AnyError = 1;
    }
    A456RepDscLocalized = GetRepDscLocalized0( A225RepDsc);
-   // The description must be non-blank after trailing spaces are trimmed and must not be flagged
-   // null. This check runs after the localized description is derived, so that value is refreshed
+   // The description must be non-blank after trailing spaces are trimmed.
+   // This check runs after the localized description is derived, so that value is refreshed
    // even when the check fails.
-   if ( ! ( ! String.IsNullOrEmpty(StringUtil.RTrim( A225RepDsc)) && ! BC000J7_n225RepDsc[0] ) )
+   if ( ! ( ! String.IsNullOrEmpty(StringUtil.RTrim( A225RepDsc)) ) )
    {
       GX_msglist.addItem("Description cannot be null", 1, "");
       AnyError = 1;

@@ -263,7 +263,7 @@ namespace GAM.API {
          A449SecPolDscLocalized = GetSecPolDscLocalized0( A35SecPolDsc) ;
          // An empty or blank description is rejected. This check runs on insert and update but not
          // on delete.
-         if ( (String.IsNullOrEmpty(StringUtil.RTrim( A35SecPolDsc))) || BC00033_n35SecPolDsc[0] )
+         if ( (String.IsNullOrEmpty(StringUtil.RTrim( A35SecPolDsc))) )
          {
             GX_msglist.addItem("Description cannot be null", 1, "");
             AnyError = 1;

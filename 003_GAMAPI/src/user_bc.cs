@@ -418,17 +418,17 @@ namespace GAM.API {
          standaloneModal( ) ;
          // Namespace, authentication type and user name are required. A value made only of
          // trailing blanks counts as empty, because it is right-trimmed before the test.
-         if ( String.IsNullOrEmpty(StringUtil.RTrim( A437UserNameSpace)) || (BC00053_n437UserNameSpace[0]) )
+         if ( String.IsNullOrEmpty(StringUtil.RTrim( A437UserNameSpace)) )
          {
             GX_msglist.addItem("Name space cannot be null", 1, "");
             AnyError = 1;
          }
-         if ( String.IsNullOrEmpty(StringUtil.RTrim( A358UserAutTypeName)) || (BC00053_n358UserAutTypeName[0]) )
+         if ( String.IsNullOrEmpty(StringUtil.RTrim( A358UserAutTypeName)) )
          {
             GX_msglist.addItem("Authentication name cannot be null", 1, "");
             AnyError = 1;
          }
-         if ( String.IsNullOrEmpty(StringUtil.RTrim( A40UserName)) || (BC00053_n40UserName[0]) )
+         if ( String.IsNullOrEmpty(StringUtil.RTrim( A40UserName)) )
          {
             GX_msglist.addItem("User name cannot be null", 1, "");
             AnyError = 1;

@@ -383,9 +383,8 @@ namespace GAM.API {
             AnyError = 1;
          }
          pr_default.close(6);
-         // The null flag comes from the by-key cursor buffer, not from the current values. It
-         // keeps the value of the last getByPrimaryKey.
-         if ( String.IsNullOrEmpty(StringUtil.RTrim( A310AppName)) || BC000Q5_n310AppName[0] )
+         // The name is required: empty or only blanks is rejected.
+         if ( String.IsNullOrEmpty(StringUtil.RTrim( A310AppName)) )
          {
             GX_msglist.addItem("Name cannot be null", 1, "");
             AnyError = 1;

@@ -267,7 +267,7 @@ namespace GAM.API
 			pr_default.close(4);
 			A452AppTypeDscLocalized = GetAppTypeDscLocalized0( A332AppTypeDsc) ;
 			// The description is required. It is rejected when it is empty or only blanks.
-			if ( String.IsNullOrEmpty(StringUtil.RTrim( A332AppTypeDsc)) || BC000V3_n332AppTypeDsc[0] )
+			if ( String.IsNullOrEmpty(StringUtil.RTrim( A332AppTypeDsc)) )
 			{
 				GX_msglist.addItem("Description cannot be null", 1, "");
 				AnyError = 1;

@@ -427,7 +427,7 @@ namespace GAM.API
          // The localized description is derived again because standaloneModal may have changed
          // fields since the load.
          A456RepDscLocalized = GetRepDscLocalized0( A225RepDsc) ;
-         if ( String.IsNullOrEmpty(StringUtil.RTrim( A225RepDsc)) || BC000J7_n225RepDsc[0] )
+         if ( String.IsNullOrEmpty(StringUtil.RTrim( A225RepDsc)) )
          {
             GX_msglist.addItem("Description cannot be null", 1, "");
             AnyError = 1;

@@ -457,7 +457,7 @@ public class securitypolicy_bc : GXHttpHandler, IGxSilentTrn
       }
       pr_default.close(2);
       A449SecPolDscLocalized = GetSecPolDscLocalized0(A35SecPolDsc) ;
-      if ( ( String.IsNullOrEmpty(StringUtil.RTrim( A35SecPolDsc)) ) || ( BC00033_n35SecPolDsc[0] ) )
+      if ( ( String.IsNullOrEmpty(StringUtil.RTrim( A35SecPolDsc)) ) )
       {
          GX_msglist.addItem("Description cannot be null", 1, "");
          AnyError = 1;

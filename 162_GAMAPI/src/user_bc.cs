@@ -424,17 +424,17 @@ namespace GAM.API
 			standaloneModal( ) ;
 			// Name space, authentication type and user name are required. Blank or whitespace-only
 			// counts as empty because the value is right-trimmed before the check.
-			if ( String.IsNullOrEmpty(StringUtil.RTrim( A437UserNameSpace)) || ( BC00053_n437UserNameSpace[0] ) )
+			if ( String.IsNullOrEmpty(StringUtil.RTrim( A437UserNameSpace)) )
 			{
 				GX_msglist.addItem("Name space cannot be null", 1, "");
 				AnyError = 1;
 			}
-			if ( String.IsNullOrEmpty(StringUtil.RTrim( A358UserAutTypeName)) || ( BC00053_n358UserAutTypeName[0] ) )
+			if ( String.IsNullOrEmpty(StringUtil.RTrim( A358UserAutTypeName)) )
 			{
 				GX_msglist.addItem("Authentication name cannot be null", 1, "");
 				AnyError = 1;
 			}
-			if ( String.IsNullOrEmpty(StringUtil.RTrim( A40UserName)) || ( BC00053_n40UserName[0] ) )
+			if ( String.IsNullOrEmpty(StringUtil.RTrim( A40UserName)) )
 			{
 				GX_msglist.addItem("User name cannot be null", 1, "");
 				AnyError = 1;
