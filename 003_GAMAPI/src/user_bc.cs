@@ -743,8 +743,8 @@ namespace GAM.API {
          }
          if ( AnyError == 0 )
          {
-            // Snapshot with code 0 copies current values into Z. After a successful insert, the
-            // snapshot then already matches what was written.
+            // Snapshot with code 0 copies current values into Z. The update stamps set later are
+            // copied in after the insert, so the snapshot matches what was written.
             ZM0577( 0) ;
             CheckOptimisticConcurrency0577( ) ;
             if ( AnyError == 0 )
@@ -760,6 +760,8 @@ namespace GAM.API {
                      // The key is read back from the insert result, so the A38UserId sent in (0
                      // for a new row) is replaced by the stored key.
                      A38UserId = BC00056_A38UserId[0];
+                     Z362UserUpdUser = A362UserUpdUser;
+                     Z361UserUpdDate = A361UserUpdDate;
                      pr_default.close(4);
                      // Marks the User table as changed for the smart cache, so cached reads of
                      // users are refreshed after this write.

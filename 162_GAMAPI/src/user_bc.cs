@@ -763,6 +763,8 @@ namespace GAM.API
 							// The database assigns the new user id. It is read back from the
 							// insert cursor, and any id set before the insert is replaced.
 							A38UserId = BC00056_A38UserId[0];
+							Z362UserUpdUser = A362UserUpdUser;
+							Z361UserUpdDate = A361UserUpdDate;
 							pr_default.close(4);
 							// Marks the User table as changed so cached query results that depend
 							// on it are invalidated.

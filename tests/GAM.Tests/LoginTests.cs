@@ -145,5 +145,28 @@ namespace GAM.Tests
 			error = Login("bob", "Bob#2024");
 			Assert.True(error.gxTpr_Code == 0, error.gxTpr_Code + ": " + error.gxTpr_Message);
 		}
+
+		[Fact]
+		public void ANewUserSavedAgainIsUpdated()
+		{
+			ImportAndConnect();
+			var context = new GxContext();
+			try
+			{
+				var user = new GAM.API.SdtUser(context);
+				user.gxTpr_Usernamespace = "local";
+				user.gxTpr_Userauttypename = "Local";
+				user.gxTpr_Username = "carol";
+				user.Save();
+				Assert.True(user.Success());
+				user.gxTpr_Userfirstname = "Carol";
+				user.Save();
+				Assert.True(user.Success(), user.GetMessages().Count > 0 ? ((GeneXus.Utils.SdtMessages_Message)user.GetMessages().Item(1)).gxTpr_Description : "");
+			}
+			finally
+			{
+				context.CloseConnections();
+			}
+		}
 	}
 }
