@@ -869,8 +869,8 @@ namespace GXplorer.Services {
 			objgxpl_nextvalidrow.context.SetSubmitInitialConfig(context);
 			objgxpl_nextvalidrow.initialize();
 			System.Threading.ThreadPool.QueueUserWorkItem(GXProcedure.PropagateCulture(new System.Threading.WaitCallback(executePrivateCatch)),objgxpl_nextvalidrow);
-			aP5_Cursor=this.AV8Cursor;
-			aP6_RowNumber=this.AV15RowNumber;
+			aP5_Cursor=objgxpl_nextvalidrow.AV8Cursor;
+			aP6_RowNumber=objgxpl_nextvalidrow.AV15RowNumber;
 			aP7_EOF=this.AV9EOF;
 		}
 

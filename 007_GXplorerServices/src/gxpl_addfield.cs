@@ -49,7 +49,7 @@ namespace GXplorer.Services {
          // The work runs on a pool thread, so aP0_Fields is handed back before the insertion has
          // taken place.
          System.Threading.ThreadPool.QueueUserWorkItem( PropagateCulture(new System.Threading.WaitCallback( executePrivateCatch )), objgxpl_addfield);
-         aP0_Fields=this.AV9Fields;
+         aP0_Fields=objgxpl_addfield.AV9Fields;
       }
 
       private void executePrivateCatch( Object stateInfo )

@@ -69,7 +69,7 @@ namespace GXplorer.Services {
 			objgxpl_addlines.context.SetSubmitInitialConfig(context);
 			objgxpl_addlines.initialize();
 			System.Threading.ThreadPool.QueueUserWorkItem(PropagateCulture(new System.Threading.WaitCallback(executePrivateCatch)),objgxpl_addlines);
-			aP1_LineSubtotal=this.AV13LineSubtotal;
+			aP1_LineSubtotal=objgxpl_addlines.AV13LineSubtotal;
 		}
 
 		private void executePrivateCatch( object stateInfo )

@@ -61,7 +61,7 @@ namespace GXplorer.Services {
          objgxpl_decodeexpandcollapseinfo.initialize();
          // Decoding runs later on a pool thread; this method returns once the work is queued.
          System.Threading.ThreadPool.QueueUserWorkItem( PropagateCulture(new System.Threading.WaitCallback( executePrivateCatch )),objgxpl_decodeexpandcollapseinfo);
-         aP0_ExpandCollapseInfoCol=this.AV13ExpandCollapseInfoCol;
+         aP0_ExpandCollapseInfoCol=objgxpl_decodeexpandcollapseinfo.AV13ExpandCollapseInfoCol;
       }
 
       private void executePrivateCatch( object stateInfo )

@@ -59,7 +59,7 @@ namespace GXplorer.Services
 			// The queued copy works on its own instance, so the by-ref argument returns before
 			// decoding finishes and may still hold encoded values.
 			ThreadPool.QueueUserWorkItem( PropagateCulture(new WaitCallback( executePrivateCatch )),objgxpl_decodeparameters);
-			aP0_Parameters=this.AV10Parameters;
+			aP0_Parameters=objgxpl_decodeparameters.AV10Parameters;
 		}
 
 		private void executePrivateCatch( Object stateInfo )

@@ -56,7 +56,7 @@ namespace GXplorer.Services
          objgxpl_decodepivottablepagedatapostinfo.context.SetSubmitInitialConfig(context);
          objgxpl_decodepivottablepagedatapostinfo.initialize();
          System.Threading.ThreadPool.QueueUserWorkItem( PropagateCulture(new System.Threading.WaitCallback(executePrivateCatch)), objgxpl_decodepivottablepagedatapostinfo);
-         aP0_PostInfo=this.AV8PostInfo;
+         aP0_PostInfo=objgxpl_decodepivottablepagedatapostinfo.AV8PostInfo;
       }
 
       private void executePrivateCatch( Object stateInfo )

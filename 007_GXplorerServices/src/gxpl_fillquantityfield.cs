@@ -75,7 +75,7 @@ namespace GXplorer.Services {
          objgxpl_fillquantityfield.context.SetSubmitInitialConfig(context);
          objgxpl_fillquantityfield.initialize();
          System.Threading.ThreadPool.QueueUserWorkItem( PropagateCulture(new System.Threading.WaitCallback( executePrivateCatch )),objgxpl_fillquantityfield);
-         aP0_Row=this.AV8Row;
+         aP0_Row=objgxpl_fillquantityfield.AV8Row;
       }
 
       void executePrivateCatch( object stateInfo )

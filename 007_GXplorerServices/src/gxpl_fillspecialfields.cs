@@ -77,10 +77,10 @@ namespace GXplorer.Services {
          objgxpl_fillspecialfields.AV13SpecialFieldsInfo = aP3_SpecialFieldsInfo;
          objgxpl_fillspecialfields.context.SetSubmitInitialConfig(context);
          objgxpl_fillspecialfields.initialize();
-         // The copy runs on a pool thread, so the row handed back here is this instance's row, not
-         // one the background run has filled.
+         // The copy runs on a pool thread, so the row handed back here is the caller's row, which
+         // the background run may not have filled yet.
          System.Threading.ThreadPool.QueueUserWorkItem( PropagateCulture(new System.Threading.WaitCallback( executePrivateCatch )),objgxpl_fillspecialfields);
-         aP0_Row=this.AV12Row;
+         aP0_Row=objgxpl_fillspecialfields.AV12Row;
       }
 
       void executePrivateCatch( object stateInfo )

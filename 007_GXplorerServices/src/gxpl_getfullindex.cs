@@ -75,8 +75,8 @@ namespace GXplorer.Services {
       }
 
       /// <summary>
-      /// Queues the lookup on a fresh instance in the thread pool. The returned values come from
-      /// this instance, not from the queued one.
+      /// Queues the lookup on a fresh instance in the thread pool. The record set is handed back
+      /// from the queued instance, as passed in; the index comes from this instance.
       /// </summary>
       public void executeSubmit( string aP0_FirstDataField ,
                                  IGxCollection aP1_RemainingOrders ,
@@ -96,7 +96,7 @@ namespace GXplorer.Services {
          objgxpl_getfullindex.context.SetSubmitInitialConfig(context);
          objgxpl_getfullindex.initialize();
          System.Threading.ThreadPool.QueueUserWorkItem( PropagateCulture(new System.Threading.WaitCallback( executePrivateCatch )),objgxpl_getfullindex);
-         aP3_RecordSet=this.AV12RecordSet;
+         aP3_RecordSet=objgxpl_getfullindex.AV12RecordSet;
          aP5_Index=this.AV10Index;
       }
 

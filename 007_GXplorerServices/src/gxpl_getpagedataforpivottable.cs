@@ -144,10 +144,10 @@ namespace GXplorer.Services
          executePrivateSubmitObject.AV14Index = new Sdtgxpl_Index(context) ;
          executePrivateSubmitObject.context.SetSubmitInitialConfig(context);
          executePrivateSubmitObject.initialize();
-         // Runs on a pool thread with a fresh instance. The out values returned here come from
-         // this instance and not from the queued run.
+         // Runs on a pool thread with a fresh instance. The record set is handed back from that
+         // instance, as passed in; the out index comes from this instance, not from the queued run.
          System.Threading.ThreadPool.QueueUserWorkItem(PropagateCulture(new System.Threading.WaitCallback( executePrivateSubmitObject.executePrivateCatch )), executePrivateSubmitObject);
-         aP5_RecordSet=this.AV18RecordSet;
+         aP5_RecordSet=executePrivateSubmitObject.AV18RecordSet;
          aP7_Index=this.AV14Index;
       }
 

@@ -195,12 +195,12 @@ namespace GXplorer.Services {
          objgxpl_getpagedataforpivottable_main.AV26ErrDsc = "" ;
          objgxpl_getpagedataforpivottable_main.context.SetSubmitInitialConfig(context);
          objgxpl_getpagedataforpivottable_main.initialize();
-         // Runs on a pool thread using a separate instance. The outputs assigned below are read
-         // from this instance at once, so they hold only its current values and not the results of
-         // the queued run.
+         // Runs on a pool thread using a separate instance. The ref arguments are handed back from
+         // that instance as passed in; the out values are read from this instance at once, so they
+         // hold only its current values and not the results of the queued run.
          ThreadPool.QueueUserWorkItem(GXProcedure.PropagateCulture(new WaitCallback( executePrivateCatch )), (Object) objgxpl_getpagedataforpivottable_main);
-         aP12_PageNumber=this.AV50PageNumber;
-         aP14_ReturnTotPages=this.AV58ReturnTotPages;
+         aP12_PageNumber=objgxpl_getpagedataforpivottable_main.AV50PageNumber;
+         aP14_ReturnTotPages=objgxpl_getpagedataforpivottable_main.AV58ReturnTotPages;
          aP18_XML=this.AV86XML;
          aP19_ErrDsc=this.AV26ErrDsc;
       }

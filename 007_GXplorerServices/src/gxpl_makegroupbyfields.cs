@@ -74,11 +74,11 @@ namespace GXplorer.Services
 			objgxpl_makegroupbyfields.context.SetSubmitInitialConfig(context);
 			objgxpl_makegroupbyfields.initialize();
 			// The work runs on a thread-pool thread against the copy. The ref arguments are
-			// reassigned from this instance, so they never carry the copy's result.
+			// reassigned from the copy, so the caller keeps the objects it passed in.
 			System.Threading.ThreadPool.QueueUserWorkItem(PropagateCulture(new System.Threading.WaitCallback( executePrivateCatch )),objgxpl_makegroupbyfields);
-			aP0_Fields=this.AV11Fields;
-			aP1_SpecialFieldsInfo=this.AV16SpecialFieldsInfo;
-			aP2_AllFieldNames=this.AV19AllFieldNames;
+			aP0_Fields=objgxpl_makegroupbyfields.AV11Fields;
+			aP1_SpecialFieldsInfo=objgxpl_makegroupbyfields.AV16SpecialFieldsInfo;
+			aP2_AllFieldNames=objgxpl_makegroupbyfields.AV19AllFieldNames;
 		}
 
 		private void executePrivateCatch( object stateInfo )

@@ -63,7 +63,7 @@ namespace GXplorer.Services {
          objgxpl_updaterecordsetfieldnames.context.SetSubmitInitialConfig(context);
          objgxpl_updaterecordsetfieldnames.initialize();
          ThreadPool.QueueUserWorkItem( PropagateCulture(new WaitCallback( executePrivateCatch )),objgxpl_updaterecordsetfieldnames);
-         aP1_Recordset=this.AV11Recordset;
+         aP1_Recordset=objgxpl_updaterecordsetfieldnames.AV11Recordset;
       }
 
       private void executePrivateCatch( object stateInfo )

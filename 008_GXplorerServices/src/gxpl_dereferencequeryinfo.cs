@@ -55,7 +55,7 @@ namespace GXplorer.Services
 			objgxpl_dereferencequeryinfo.context.SetSubmitInitialConfig(context);
 			objgxpl_dereferencequeryinfo.initialize();
 			System.Threading.ThreadPool.QueueUserWorkItem(PropagateCulture(new System.Threading.WaitCallback(executePrivateCatch)), objgxpl_dereferencequeryinfo);
-			aP0_QueryInfo=this.AV8QueryInfo;
+			aP0_QueryInfo=objgxpl_dereferencequeryinfo.AV8QueryInfo;
 		}
 
 		void executePrivateCatch( Object stateInfo )

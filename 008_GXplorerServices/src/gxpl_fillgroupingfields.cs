@@ -72,7 +72,7 @@ namespace GXplorer.Services
 			objgxpl_fillgroupingfields.context.SetSubmitInitialConfig(context);
 			objgxpl_fillgroupingfields.initialize();
 			System.Threading.ThreadPool.QueueUserWorkItem(PropagateCulture(new System.Threading.WaitCallback(executePrivateCatch)), objgxpl_fillgroupingfields);
-			aP3_Row=this.AV16Row;
+			aP3_Row=objgxpl_fillgroupingfields.AV16Row;
 		}
 
 		void executePrivateCatch( Object stateInfo )
