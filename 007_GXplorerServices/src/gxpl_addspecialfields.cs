@@ -49,9 +49,9 @@ namespace GXplorer.Services
       {
          this.AV9Fields = aP0_Fields;
          this.AV14Recordset = aP1_Recordset;
-         // aP2_SpecialFieldsInfo is never assigned before this point, so the field is seeded from
-         // its default rather than from the caller.
-         this.AV13SpecialFieldsInfo = aP2_SpecialFieldsInfo;
+         // No SpecialFieldsInfo comes from the caller here, so the field is seeded with a new,
+         // empty instance.
+         this.AV13SpecialFieldsInfo = new Sdtgxpl_SpecialFieldsInfo(context);
          initialize();
          executePrivate();
          aP0_Fields=this.AV9Fields;
@@ -71,12 +71,12 @@ namespace GXplorer.Services
          objgxpl_addspecialfields.AV13SpecialFieldsInfo = aP2_SpecialFieldsInfo;
          objgxpl_addspecialfields.context.SetSubmitInitialConfig(context);
          objgxpl_addspecialfields.initialize();
-         // Runs on a thread-pool thread using the copy built above; the ref outputs below come
-         // from this instance and never reflect that run.
+         // Runs on a thread-pool thread using the copy built above; the ref outputs below are
+         // taken from that copy, so the caller keeps the objects it passed in.
          System.Threading.ThreadPool.QueueUserWorkItem(GXProcedure.PropagateCulture(new System.Threading.WaitCallback(executePrivateCatch)), objgxpl_addspecialfields);
-         aP0_Fields=this.AV9Fields;
-         aP1_Recordset=this.AV14Recordset;
-         aP2_SpecialFieldsInfo=this.AV13SpecialFieldsInfo;
+         aP0_Fields=objgxpl_addspecialfields.AV9Fields;
+         aP1_Recordset=objgxpl_addspecialfields.AV14Recordset;
+         aP2_SpecialFieldsInfo=objgxpl_addspecialfields.AV13SpecialFieldsInfo;
       }
 
       private void executePrivateCatch( object stateInfo )

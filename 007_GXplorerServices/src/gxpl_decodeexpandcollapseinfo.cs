@@ -45,7 +45,7 @@ namespace GXplorer.Services {
 
       public IGxCollection executeUdp( )
       {
-         this.AV13ExpandCollapseInfoCol = aP0_ExpandCollapseInfoCol;
+         this.AV13ExpandCollapseInfoCol = new GxObjectCollection( context, "gxpl_ExpandCollapseInfo", "GXplorerServices", "Sdtgxpl_ExpandCollapseInfo", "GXplorer.Services");
          initialize();
          executePrivate();
          aP0_ExpandCollapseInfoCol=this.AV13ExpandCollapseInfoCol;

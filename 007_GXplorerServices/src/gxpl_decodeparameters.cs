@@ -42,7 +42,7 @@ namespace GXplorer.Services
 
 		public IGxCollection executeUdp( )
 		{
-			this.AV10Parameters = aP0_Parameters;
+			this.AV10Parameters = new GxObjectCollection( context, "gxpl_Parameter", "GXplorerServices", "Sdtgxpl_Parameter", "GXplorer.Services");
 			initialize();
 			executePrivate();
 			aP0_Parameters=this.AV10Parameters;

@@ -39,9 +39,8 @@ namespace GXplorer.Services
 
       public Sdtgxpl_PivotTablePageDataPostInfo executeUdp( )
       {
-         // This path runs with whatever is in the aP0_PostInfo field, which no caller sets through
-         // this method.
-         this.AV8PostInfo = aP0_PostInfo;
+         // No post info comes from the caller here, so this path runs on a new, empty instance.
+         this.AV8PostInfo = new Sdtgxpl_PivotTablePageDataPostInfo(context);
          initialize();
          executePrivate();
          aP0_PostInfo=this.AV8PostInfo;

@@ -60,7 +60,7 @@ namespace GXplorer.Services {
 
       public Sdtgxpl_Row executeUdp( )
       {
-         this.AV8Row = aP0_Row;
+         this.AV8Row = new Sdtgxpl_Row(context);
          initialize();
          executePrivate();
          aP0_Row=this.AV8Row;

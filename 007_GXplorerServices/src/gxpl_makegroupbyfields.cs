@@ -53,7 +53,7 @@ namespace GXplorer.Services
 		{
 			this.AV11Fields = aP0_Fields;
 			this.AV16SpecialFieldsInfo = aP1_SpecialFieldsInfo;
-			this.AV19AllFieldNames = aP2_AllFieldNames;
+			this.AV19AllFieldNames = new GxSimpleCollection();
 			initialize();
 			executePrivate();
 			aP0_Fields=this.AV11Fields;

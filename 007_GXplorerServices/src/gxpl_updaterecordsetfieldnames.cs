@@ -45,8 +45,8 @@ namespace GXplorer.Services {
       public Sdtgxpl_Recordset executeUdp( IGxCollection aP0_Fields )
       {
          this.AV9Fields = aP0_Fields;
-         // This path uses the field aP1_Recordset rather than a caller-supplied record set.
-         this.AV11Recordset = aP1_Recordset;
+         // This path fills a new, empty record set, as no record set comes from the caller.
+         this.AV11Recordset = new Sdtgxpl_Recordset(context);
          initialize();
          executePrivate();
          aP1_Recordset=this.AV11Recordset;

@@ -40,7 +40,7 @@ namespace GXplorer.Services
 
 		public Sdtgxpl_QueryInfo executeUdp( )
 		{
-			this.AV8QueryInfo = aP0_QueryInfo;
+			this.AV8QueryInfo = new Sdtgxpl_QueryInfo(context);
 			initialize();
 			executePrivate();
 			aP0_QueryInfo=this.AV8QueryInfo;

@@ -51,7 +51,7 @@ namespace GXplorer.Services
 			this.AV21GroupingFields = aP0_GroupingFields;
 			this.AV10Fields = aP1_Fields;
 			this.AV22RecordsetFieldNames = aP2_RecordsetFieldNames;
-			this.AV16Row = aP3_Row;
+			this.AV16Row = new Sdtgxpl_Row(context);
 			initialize();
 			executePrivate();
 			aP3_Row=this.AV16Row;
