@@ -44,8 +44,8 @@ namespace GXplorer.Services {
          this.AV8Aggregation = aP0_Aggregation;
          this.AV10Subtotal = aP1_Subtotal;
          // The accumulator is read from the aP2_SubtotalAccumulator field, so this call merges
-         // into whatever that field already holds.
-         this.AV9SubtotalAccumulator = aP2_SubtotalAccumulator;
+         // into whatever that field already holds; on the first call it starts empty.
+         this.AV9SubtotalAccumulator = ((aP2_SubtotalAccumulator==null) ? new Sdtgxpl_Subtotal(context) : aP2_SubtotalAccumulator);
          initialize();
          executePrivate();
          aP2_SubtotalAccumulator=this.AV9SubtotalAccumulator;
@@ -64,7 +64,7 @@ namespace GXplorer.Services {
          objgxpl_addsubtotals.context.SetSubmitInitialConfig(context);
          objgxpl_addsubtotals.initialize();
          System.Threading.ThreadPool.QueueUserWorkItem( PropagateCulture(new System.Threading.WaitCallback( executePrivateCatch )), objgxpl_addsubtotals);
-         aP2_SubtotalAccumulator=this.AV9SubtotalAccumulator;
+         aP2_SubtotalAccumulator=objgxpl_addsubtotals.AV9SubtotalAccumulator;
       }
 
       private void executePrivateCatch( Object stateInfo )
