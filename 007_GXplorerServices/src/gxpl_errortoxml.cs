@@ -89,9 +89,9 @@ namespace GXplorer.Services
 			AV8XML = AV8XML + "<Result OK=\"" + (AV9AnyError ? "False" : "True") + "\">" ;
 			if ( AV9AnyError )
 			{
-				// The message is concatenated without XML escaping, so a message containing
-				// characters such as < or & reaches the output unchanged.
-				AV8XML = AV8XML + "<Dsc>" + Gx_emsg + "</Dsc>" ;
+				// The message is XML-escaped before concatenation, so characters such as
+				// < or & are written as entities.
+				AV8XML = AV8XML + "<Dsc>" + System.Security.SecurityElement.Escape(Gx_emsg) + "</Dsc>" ;
 			}
 			AV8XML += "</Result>";
 			cleanup();

@@ -72,6 +72,15 @@ namespace GXplorer.Tests
 		}
 
 		[Fact]
+		public void AnErrorMessageWithMarkupCharactersStaysOneDsc()
+		{
+			new gxpl_errortoxml(new GxContext()).execute("Amount < 0 & no rows", out string xml);
+			XElement result = XDocument.Parse(xml).Root;
+			Assert.Equal("False", (string)result.Attribute("OK"));
+			Assert.Equal("Amount < 0 & no rows", (string)result.Element("Dsc"));
+		}
+
+		[Fact]
 		public void ChartDataOfTheSameQuery()
 		{
 			IGxContext context = Context();
