@@ -114,7 +114,7 @@ namespace GXplorer.Services
 			objgxpl_firstvalidrow.context.SetSubmitInitialConfig(context);
 			objgxpl_firstvalidrow.initialize();
 			ThreadPool.QueueUserWorkItem(GXProcedure.PropagateCulture(new System.Threading.WaitCallback(executePrivateCatch)), objgxpl_firstvalidrow);
-			aP5_Cursor=this.AV8Cursor;
+			aP5_Cursor=objgxpl_firstvalidrow.AV8Cursor;
 			aP7_RowNumber=this.AV20RowNumber;
 			aP8_EOF=this.AV9EOF;
 			aP9_LastValidPosition=this.AV22LastValidPosition;
@@ -209,6 +209,11 @@ namespace GXplorer.Services
 						// With filters, the last valid position is the count of matching rows
 						// reached, not the row number.
 						AV22LastValidPosition = AV13i;
+					}
+					else
+					{
+						// At EOF it is the count of matching rows reached, or -1 when none matched.
+						AV22LastValidPosition = (int)((AV13i>0) ? AV13i : -1);
 					}
 				}
 			}
