@@ -137,6 +137,8 @@ public class gxpl_flattengenericsdt : GXProcedure
 			/* Execute user subroutine: 'FLATTENSTRUCTROW' */
 			S121 ();
 			if (returnInSub) return;
+			// A structure with no items gives one empty row and then ends the loop.
+			AV11Fin = (AV18SDTStruct.gxTpr_Items.Count == 0);
 			AV12i = 1;
 			while ( AV12i <= AV18SDTStruct.gxTpr_Items.Count )
 			{
