@@ -44,13 +44,13 @@ namespace GXplorer.Services
 		}
 
 		/// <summary>
-		/// Only the field list is passed in; the name list used is this instance's unset
-		/// aP1_AllFieldNames field, which is what AV10AllFieldNames is set from.
+		/// Only the field list is passed in; the name list used is a new empty collection,
+		/// which is what AV10AllFieldNames is set from.
 		/// </summary>
 		public IGxCollection executeUdp( ref IGxCollection aP0_Fields )
 		{
 			this.AV8Fields = aP0_Fields;
-			this.AV10AllFieldNames = aP1_AllFieldNames;
+			this.AV10AllFieldNames = new GxSimpleCollection();
 			initialize();
 			executePrivate();
 			aP0_Fields=this.AV8Fields;
@@ -68,8 +68,8 @@ namespace GXplorer.Services
 			objgxpl_makequantityfield.context.SetSubmitInitialConfig(context);
 			objgxpl_makequantityfield.initialize();
 			ThreadPool.QueueUserWorkItem( PropagateCulture(new WaitCallback( executePrivateCatch )),objgxpl_makequantityfield);
-			aP0_Fields=this.AV8Fields;
-			aP1_AllFieldNames=this.AV10AllFieldNames;
+			aP0_Fields=objgxpl_makequantityfield.AV8Fields;
+			aP1_AllFieldNames=objgxpl_makequantityfield.AV10AllFieldNames;
 		}
 
 		private void executePrivateCatch( Object stateInfo )
