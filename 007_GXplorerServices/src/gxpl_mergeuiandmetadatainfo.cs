@@ -42,6 +42,7 @@ public class gxpl_mergeuiandmetadatainfo : GXProcedure
 
 	public IGxCollection executeUdp( IGxCollection aP0_AxesInfo )
 	{
+		aP1_Fields = new GxObjectCollection( context, "gxpl_Field", "GXplorerServices", "Sdtgxpl_Field", "GXplorer.Services");
 		execute(aP0_AxesInfo, ref aP1_Fields);
 		return AV11Fields ;
 	}
@@ -56,7 +57,7 @@ public class gxpl_mergeuiandmetadatainfo : GXProcedure
 		objgxpl_mergeuiandmetadatainfo.context.SetSubmitInitialConfig(context);
 		objgxpl_mergeuiandmetadatainfo.initialize();
 		System.Threading.ThreadPool.QueueUserWorkItem( PropagateCulture(new System.Threading.WaitCallback(executePrivateCatch)), objgxpl_mergeuiandmetadatainfo );
-		aP1_Fields=this.AV11Fields;
+		aP1_Fields=objgxpl_mergeuiandmetadatainfo.AV11Fields;
 	}
 
 	private void executePrivateCatch( object stateInfo )
