@@ -161,9 +161,8 @@ namespace GXplorer.Services {
          if ( AV16IsValid )
          {
             // These are ordinal string comparisons, not numeric ones, and they only work because
-            // every part is two characters long. A non-digit character such as in "1a" can still
-            // compare as in range.
-            if ( ( StringUtil.StrCmp(AV13HourPart, "00") >= 0 ) && ( StringUtil.StrCmp(AV13HourPart, "23") <= 0 ) && ( StringUtil.StrCmp(AV14MinutePart, "00") >= 0 ) && ( StringUtil.StrCmp(AV14MinutePart, "59") <= 0 ) && ( StringUtil.StrCmp(AV15SecondPart, "00") >= 0 ) && ( StringUtil.StrCmp(AV15SecondPart, "59") <= 0 ) )
+            // every part is first checked to be exactly two digits.
+            if ( IsTwoDigits(AV13HourPart) && IsTwoDigits(AV14MinutePart) && IsTwoDigits(AV15SecondPart) && ( StringUtil.StrCmp(AV13HourPart, "00") >= 0 ) && ( StringUtil.StrCmp(AV13HourPart, "23") <= 0 ) && ( StringUtil.StrCmp(AV14MinutePart, "00") >= 0 ) && ( StringUtil.StrCmp(AV14MinutePart, "59") <= 0 ) && ( StringUtil.StrCmp(AV15SecondPart, "00") >= 0 ) && ( StringUtil.StrCmp(AV15SecondPart, "59") <= 0 ) )
             {
                AV9DatetimeOut = AV9DatetimeOut + " " + AV13HourPart + ":" + AV14MinutePart + ":" + AV15SecondPart;
             }
@@ -189,6 +188,11 @@ namespace GXplorer.Services {
 
       protected void CloseOpenCursors( )
       {
+      }
+
+      private static bool IsTwoDigits( string s )
+      {
+         return s != null && s.Length == 2 && s[0] >= '0' && s[0] <= '9' && s[1] >= '0' && s[1] <= '9';
       }
 
       public override void initialize( )
