@@ -121,9 +121,9 @@ namespace GXplorer.Services
                      if ( AV16WithinValue && ( StringUtil.StrCmp(AV8Char, "\"") == 0 ) )
                      {
                         AV16WithinValue = false;
-                        // Each complete string is replaced by a single 0 so the digit scan accepts
-                        // it. An unclosed string adds nothing.
-                        AV12ColStrAuxOut += "0";
+                        // Each complete string is replaced by a single quote mark, which the scan
+                        // accepts only as a whole element. An unclosed string adds nothing.
+                        AV12ColStrAuxOut += "\"";
                      }
                      else if ( ! AV16WithinValue && ( StringUtil.StrCmp(AV8Char, "\"") == 0 ) )
                      {
@@ -137,9 +137,9 @@ namespace GXplorer.Services
                }
                AV13i = (int)(AV13i+1);
             }
-            // Booleans become 0 as well. This also matches "true" or "false" that appear next to
+            // Booleans become a quote mark as well. This also matches "true" or "false" that appear next to
             // other characters.
-            AV12ColStrAuxOut = StringUtil.StringReplace( StringUtil.StringReplace( AV12ColStrAuxOut, "true", "0"), "false", "0");
+            AV12ColStrAuxOut = StringUtil.StringReplace( StringUtil.StringReplace( AV12ColStrAuxOut, "true", "\""), "false", "\"");
             // A leading or trailing comma means an empty element.
             if ( ( StringUtil.StrCmp(StringUtil.Substring( AV12ColStrAuxOut, 1, 1), ",") == 0 ) || ( StringUtil.StrCmp(StringUtil.Substring( AV12ColStrAuxOut, StringUtil.Len( AV12ColStrAuxOut), 1), ",") == 0 ) )
             {
@@ -149,16 +149,49 @@ namespace GXplorer.Services
             {
                AV17Len = StringUtil.Len( AV12ColStrAuxOut);
                AV13i = 1;
+               AV18ElemLen = 0;
+               AV19ElemHasDot = false;
+               AV20ElemIsValue = false;
                while ( AV13i <= AV17Len )
                {
                   AV8Char = StringUtil.Substring( AV12ColStrAuxOut, AV13i, 1);
-                  // After substitution only digits, dots and commas may remain. Spaces, signs,
+                  // After substitution only digits, dots, commas and quote marks may remain. Spaces, signs,
                   // exponents, brackets and braces therefore fail the check.
-                  if ( ( StringUtil.StrCmp(AV8Char, "0") != 0 ) && ( StringUtil.StrCmp(AV8Char, "1") != 0 ) && ( StringUtil.StrCmp(AV8Char, "2") != 0 ) && ( StringUtil.StrCmp(AV8Char, "3") != 0 ) && ( StringUtil.StrCmp(AV8Char, "4") != 0 ) && ( StringUtil.StrCmp(AV8Char, "5") != 0 ) && ( StringUtil.StrCmp(AV8Char, "6") != 0 ) && ( StringUtil.StrCmp(AV8Char, "7") != 0 ) && ( StringUtil.StrCmp(AV8Char, "8") != 0 ) && ( StringUtil.StrCmp(AV8Char, "9") != 0 ) && ( StringUtil.StrCmp(AV8Char, ".") != 0 ) && ( StringUtil.StrCmp(AV8Char, ",") != 0 ) )
+                  if ( ( StringUtil.StrCmp(AV8Char, "0") != 0 ) && ( StringUtil.StrCmp(AV8Char, "1") != 0 ) && ( StringUtil.StrCmp(AV8Char, "2") != 0 ) && ( StringUtil.StrCmp(AV8Char, "3") != 0 ) && ( StringUtil.StrCmp(AV8Char, "4") != 0 ) && ( StringUtil.StrCmp(AV8Char, "5") != 0 ) && ( StringUtil.StrCmp(AV8Char, "6") != 0 ) && ( StringUtil.StrCmp(AV8Char, "7") != 0 ) && ( StringUtil.StrCmp(AV8Char, "8") != 0 ) && ( StringUtil.StrCmp(AV8Char, "9") != 0 ) && ( StringUtil.StrCmp(AV8Char, ".") != 0 ) && ( StringUtil.StrCmp(AV8Char, ",") != 0 ) && ( StringUtil.StrCmp(AV8Char, "\"") != 0 ) )
                   {
                      AV15ValidJSON = false;
                      /* Exiting from a For First loop. */
                      if (true) break;
+                  }
+                  if ( StringUtil.StrCmp(AV8Char, ",") == 0 )
+                  {
+                     // An empty element between two commas is not allowed.
+                     if ( AV18ElemLen == 0 )
+                     {
+                        AV15ValidJSON = false;
+                        break;
+                     }
+                     AV18ElemLen = 0;
+                     AV19ElemHasDot = false;
+                     AV20ElemIsValue = false;
+                  }
+                  else
+                  {
+                     // A string or boolean stands alone in its element, and a number has at most one dot.
+                     if ( AV20ElemIsValue || ( ( StringUtil.StrCmp(AV8Char, "\"") == 0 ) && ( AV18ElemLen > 0 ) ) || ( ( StringUtil.StrCmp(AV8Char, ".") == 0 ) && AV19ElemHasDot ) )
+                     {
+                        AV15ValidJSON = false;
+                        break;
+                     }
+                     if ( StringUtil.StrCmp(AV8Char, ".") == 0 )
+                     {
+                        AV19ElemHasDot = true;
+                     }
+                     if ( StringUtil.StrCmp(AV8Char, "\"") == 0 )
+                     {
+                        AV20ElemIsValue = true;
+                     }
+                     AV18ElemLen = (int)(AV18ElemLen+1);
                   }
                   AV13i = (int)(AV13i+1);
                }
@@ -201,6 +234,9 @@ namespace GXplorer.Services
 
       private int AV17Len ;
       private int AV13i ;
+      private int AV18ElemLen ;
+      private bool AV19ElemHasDot ;
+      private bool AV20ElemIsValue ;
       private string AV10ColStr ;
       private string AV11ColStrAuxIn ;
       private string AV12ColStrAuxOut ;
