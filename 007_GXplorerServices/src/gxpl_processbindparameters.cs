@@ -122,7 +122,7 @@ namespace GXplorer.Services {
                      // Positions and indexes are zero-padded to 10 characters so that string
                      // ordering matches numeric order, e.g. position 42 becomes "0000000042".
                      AV11KeyValuePair.gxTpr_Key = StringUtil.PadL( StringUtil.Str( (decimal)(AV17StartPosition), 8, 0), 10, "0");
-                     AV11KeyValuePair.gxTpr_Value = StringUtil.PadL( StringUtil.Str( (decimal)(AV14ParNumber), 8, 0), 10, "0");
+                     AV11KeyValuePair.gxTpr_Value = StringUtil.PadL( StringUtil.Trim( StringUtil.Str( (decimal)(AV14ParNumber), 8, 0)), 10, "0");
                      AV12KeyValuePairList.Add(AV11KeyValuePair, 0);
                      // The list is sorted only when an occurrence is found before an earlier one;
                      // text already in order skips the sort.

@@ -125,9 +125,9 @@ namespace GXplorer.Services
             // axis at position 2 sorts before a row axis at position 10, and both sort before any
             // column.
             AV14KeyValuePair.gxTpr_Key = AV22Prefix + StringUtil.PadL( StringUtil.Str( (decimal)(AV9AxisInfo.gxTpr_Axis.gxTpr_Position), 8, 0), 10, "0");
-            // The value holds the axis's 1-based index in the input, padded the same way, so pass
-            // 2 can find the original item again.
-            AV14KeyValuePair.gxTpr_Value = StringUtil.PadL( StringUtil.Str( (decimal)(AV10AxisNumber), 8, 0), 10, "0");
+            // The value holds the axis's 1-based index in the input, trimmed and then zero-padded,
+            // so pass 2 reads it back as a number and finds the original item again.
+            AV14KeyValuePair.gxTpr_Value = StringUtil.PadL( StringUtil.Trim( StringUtil.Str( (decimal)(AV10AxisNumber), 8, 0)), 10, "0");
             AV15KeyValuePairList.Add(AV14KeyValuePair, 0);
             // AV19LastKey starts empty, so the first key never clears the sorted flag. Keys that
             // are equal do not count as out of order.

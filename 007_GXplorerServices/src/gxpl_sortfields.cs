@@ -92,7 +92,7 @@ namespace GXplorer.Services
 				AV14KeyValuePair.gxTpr_Key = GXt_char1;
 				// The value is the field's 1-based input position, left-padded with zeros so it
 				// parses back as a number; field 3 becomes "0000000003".
-				AV14KeyValuePair.gxTpr_Value = StringUtil.PadL( StringUtil.Str( (decimal)(AV10FieldNumber), 8, 0), 10, "0");
+				AV14KeyValuePair.gxTpr_Value = StringUtil.PadL( StringUtil.Trim( StringUtil.Str( (decimal)(AV10FieldNumber), 8, 0)), 10, "0");
 				AV15KeyValuePairList.Add(AV14KeyValuePair, 0);
 				// LastKey starts empty, so the first key never clears Sorted; each later key that
 				// is smaller than the one before it does.
