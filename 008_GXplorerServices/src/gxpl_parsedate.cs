@@ -138,7 +138,7 @@ namespace GXplorer.Services
 						AV15YearPart = "19" + AV15YearPart;
 					}
 				}
-				if ( (StringUtil.StrCmp(AV12DayPart, "01")>=0 || StringUtil.StrCmp(AV12DayPart, "31")<=0) && (StringUtil.StrCmp(AV13MonthPart, "01")>=0 || StringUtil.StrCmp(AV13MonthPart, "31")<=0) && (StringUtil.StrCmp(AV15YearPart, "0001")>=0 || StringUtil.StrCmp(AV15YearPart, "9999")<=0) )
+				if ( (StringUtil.StrCmp(AV12DayPart, "01")>=0 && StringUtil.StrCmp(AV12DayPart, "31")<=0) && (StringUtil.StrCmp(AV13MonthPart, "01")>=0 && StringUtil.StrCmp(AV13MonthPart, "12")<=0) && (StringUtil.StrCmp(AV15YearPart, "0001")>=0 && StringUtil.StrCmp(AV15YearPart, "9999")<=0) )
 				{
 					AV11DateOut = AV15YearPart + "-" + AV13MonthPart + "-" + AV12DayPart;
 				}
