@@ -214,6 +214,7 @@ namespace Jalnora.Architecture.Common.Cache
                 m_TypeIdCache.Store(key, item);
                 m_GuidCache.Store(item.GuidKey, item);
                 TrackAccess(item);
+                EnsureMaximumSize();
             }
             finally
             {
@@ -278,13 +279,15 @@ namespace Jalnora.Architecture.Common.Cache
 
                     // An untyped query in the empty namespace is also split into one cached result
                     // per object namespace. That way later queries that name a namespace can be
-                    // answered without a round trip.
+                    // answered without a round trip. Objects whose type has no namespace stay in
+                    // the empty-namespace entry alone.
                     if (@namespace == "")
                     {
                         var groups = items.GroupBy(key => KBObjectDescriptor.Get(key.Type).Namespace);
                         foreach (var group in groups)
                         {
-                            Store(model, group.Key, null, name, group);
+                            if (!string.IsNullOrEmpty(group.Key))
+                                Store(model, group.Key, null, name, group);
                         }
                     }
                 }
