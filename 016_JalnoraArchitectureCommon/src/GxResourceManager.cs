@@ -1,6 +1,7 @@
 using System;
 using System.Reflection;
 using System.Resources;
+using System.Runtime.CompilerServices;
 using System.Text;
 using System.Drawing;
 using System.Windows.Forms;
@@ -32,9 +33,10 @@ namespace Jalnora.Architecture.Common
 		{
 		}
 
+		[MethodImpl(MethodImplOptions.NoInlining)]
 		public GxResourceManager(string resourceName)
 		{
-			LoadResource(resourceName);
+			LoadNamedResource(resourceName, Assembly.GetCallingAssembly());
 		}
 
 		public GxResourceManager(string resourceName, Assembly callingAssembly)
@@ -80,7 +82,13 @@ namespace Jalnora.Architecture.Common
 
 		#region Resource API
 
+		[MethodImpl(MethodImplOptions.NoInlining)]
 		public bool LoadResource(string resourceName)
+		{
+			return LoadNamedResource(resourceName, Assembly.GetCallingAssembly());
+		}
+
+		private bool LoadNamedResource(string resourceName, Assembly defaultAssembly)
 		{
 			// A comma splits the name into "resource base name, assembly name"; a comma at index 0
 			// yields no assembly part, so the whole string is treated as the base name.
@@ -94,10 +102,9 @@ namespace Jalnora.Architecture.Common
 			}
 			else
 			{
-				// Assembly.GetCallingAssembly here resolves to whoever called this overload, so
-				// the one-argument constructor and this method look in the caller's assembly, not
-				// this one.
-				callingAssembly = Assembly.GetCallingAssembly();
+				// The default assembly is the one that called the one-argument constructor or
+				// LoadResource, so both look in the caller's assembly, not this one.
+				callingAssembly = defaultAssembly;
 			}
 			return LoadResource(resourceName,callingAssembly);
 		}
