@@ -7,14 +7,16 @@ namespace Jalnora.Architecture.Common.Mapping.Definition
 	public abstract class Builder
 	{
 		/// <summary>
-		/// The reader is not disposed here, so the file handle stays open until the reader is
-		/// collected.
+		/// The reader is disposed here, so the file handle is released once the mapping has been
+		/// read.
 		/// </summary>
 		public static bool CreateFrom(string fileDefinition, out Mapping mapping)
 		{
-			System.Xml.XmlTextReader textReader = new System.Xml.XmlTextReader(fileDefinition);
-			textReader.XmlResolver = null;
-			return  CreateFrom(textReader,out mapping);
+			using (System.Xml.XmlTextReader textReader = new System.Xml.XmlTextReader(fileDefinition))
+			{
+				textReader.XmlResolver = null;
+				return  CreateFrom(textReader,out mapping);
+			}
 		}
 
 		public static bool CreateFrom(System.Xml.XmlReader reader, out Mapping mapping)
