@@ -318,9 +318,9 @@ namespace Jalnora.Architecture.Common.Modules
 				return true;
 
 			QualifiedName name = m_Helper.QualifiedNameOf(m_Model, kbObject);
-			// Suffix match, case-insensitive, so a partial module path like "B" matches module
-			// "A.B".
-			return name.ModuleName.EndsWith(moduleName, StringComparison.InvariantCultureIgnoreCase);
+			// Whole-segment suffix match, case-insensitive, so a partial module path like "B"
+			// matches module "A.B" but not "A.XB".
+			return name.ModuleName.Equals(moduleName, StringComparison.InvariantCultureIgnoreCase) || name.ModuleName.EndsWith("." + moduleName, StringComparison.InvariantCultureIgnoreCase);
 		}
 
 		private bool IsObjectInModuleTree(TObject kbObject, Module module)

@@ -42,11 +42,12 @@ namespace Jalnora.Packages.KnowledgeManager.Services
 		{
 			// An object of the file not saved yet (one that an object before it calls) answers with its header, found by
 			// the name as KBObject.ResolveName takes it: its last part the object's name, the rest the end of its module's
-			// name, one in the calling module first.
+			// name (whole parts of it), one in the calling module first.
 			QualifiedName name = new QualifiedName(objType, objName);
 			string fromModuleName = new QualifiedName(fromModule, string.Empty).ModuleName;
 			return KBObject.ResolveName(fromModule, objType, objName) ?? m_Items.Where(item => !(item is DeleteObjectItem) && (objType == Guid.Empty || item.Type == objType)
-				&& string.Equals(item.QualifiedName.ObjectName, name.ObjectName, StringComparison.OrdinalIgnoreCase) && item.QualifiedName.ModuleName.EndsWith(name.ModuleName, StringComparison.InvariantCultureIgnoreCase))
+				&& string.Equals(item.QualifiedName.ObjectName, name.ObjectName, StringComparison.OrdinalIgnoreCase) && (name.ModuleName.Length == 0 || item.QualifiedName.ModuleName.Equals(name.ModuleName, StringComparison.InvariantCultureIgnoreCase)
+				|| item.QualifiedName.ModuleName.EndsWith("." + name.ModuleName, StringComparison.InvariantCultureIgnoreCase)))
 				.OrderBy(item => !string.Equals(item.QualifiedName.ModuleName, fromModuleName, StringComparison.OrdinalIgnoreCase)).Select(item => item.Object).FirstOrDefault(obj => obj != null);
 		}
 
