@@ -1258,7 +1258,7 @@ namespace Jalnora.Architecture.Common.Objects
 				// Besides the ReadOnly property, a frozen version or a knowledge base in the
 				// CopyModel state also makes the model read only here.
 				return IsReadOnly ||
-					KBVersion.IsFrozen ||
+					(KBVersion != null && KBVersion.IsFrozen) ||
 					KBStateManager.GetCurrentState(KB.Location, GetDesignModel().Id) == "CopyModel";
 			}
 		}
