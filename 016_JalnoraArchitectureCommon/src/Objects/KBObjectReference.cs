@@ -65,10 +65,19 @@ namespace Jalnora.Architecture.Common.Objects
             m_MissingObject = missingObject;
         }
         /// <summary>
-        /// Only a key is rebuilt here. A null type string gives Guid.Empty as the type.
+        /// Only a key is rebuilt here. A null type string gives Guid.Empty as the type, and a
+        /// reference written without a key reads back without one.
         /// </summary>
         protected KBObjectReference(SerializationInfo info, StreamingContext context)
         {
+            bool hasKey = false;
+            foreach (SerializationEntry entry in info)
+            {
+                if (entry.Name == "ObjectId")
+                    hasKey = true;
+            }
+            if (!hasKey)
+                return;
             Guid objectType = Guid.Empty;
             string strObjectType = info.GetString("ObjectType");
             if (strObjectType != null)
