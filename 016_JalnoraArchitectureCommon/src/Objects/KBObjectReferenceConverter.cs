@@ -224,7 +224,7 @@ namespace Jalnora.Architecture.Common.Objects
 						if (model.Objects.ResolveName(KBObjectReferenceHelper.GetModule(context, KBObjectReferenceHelper.UseDesignModel.ReadFromSettings), objectType, objectName, out result))
 							return new KBObjectReference(result.Match);
 					}
-					else
+					else if (settings != null)
 					{
 						// objectType is Guid.Empty and there is filter...
 						// this happens some times because of cross references between tasks and procedure difference. 
