@@ -40,8 +40,8 @@ namespace Jalnora.Architecture.Common.Objects
 		}
 
 		/// <summary>
-		/// Returns null when the model has been collected, since Model is then null and the lookup
-		/// dereferences it.
+		/// Returns null when the object and its model have both been collected, since there is then
+		/// no model to load the object from.
 		/// </summary>
 		public KBObject Instance
 		{
@@ -51,12 +51,16 @@ namespace Jalnora.Architecture.Common.Objects
 
 				if (result == null)
 				{
-					result = this.Model.Objects.Get(this.Key);
+					KBModel model = this.Model;
+					if (model == null)
+						return null;
+
+					result = model.Objects.Get(this.Key);
 
 					// A key with no current object falls back to the version captured at
 					// construction.
 					if (result == null)
-						result = this.Model.Objects.GetVersion(this.Key, this.m_VersionId);
+						result = model.Objects.GetVersion(this.Key, this.m_VersionId);
 
 					if (result != null)
 						this.m_ObjectReference = new WeakReference<KBObject>(result);
