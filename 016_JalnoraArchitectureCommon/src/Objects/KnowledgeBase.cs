@@ -1914,13 +1914,17 @@ namespace Jalnora.Architecture.Common.Objects
             // The lock file is created here and deleted at the end of Close.
             KBStateManager.CreateLockFile(this.Location);
             // Startup objects are imported unless the caller asked to skip them or the KB has the
-            // HostedKB property set.
+            // HostedKB property set, and only when the import service is registered.
             if(!avoidStartupUpdate && !DesignModel.KB.Properties.GetPropertyValue<bool>("HostedKB"))
             {
                 using (KBStartupSettings syncSettings = new KBStartupSettings(DesignModel.KB, PathHelper.KBStartupPath))
                 {
                     string commonStartupPath = PathHelper.KBStartupPath;
-                    TryImportXpzInDirectory(Path.Combine(commonStartupPath, ProductVersionHelper.Info.ProductSettings.StartupCommonPath), null, Services.Services.TryGetService<IKnowledgeManagerService>(), syncSettings);
+                    IKnowledgeManagerService startupService = Services.Services.TryGetService<IKnowledgeManagerService>();
+                    if (startupService != null)
+                    {
+                        TryImportXpzInDirectory(Path.Combine(commonStartupPath, ProductVersionHelper.Info.ProductSettings.StartupCommonPath), null, startupService, syncSettings);
+                    }
                 }
             }
         }
