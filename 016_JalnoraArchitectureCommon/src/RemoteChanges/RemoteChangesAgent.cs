@@ -9,6 +9,7 @@ using Jalnora.Udm.Framework;
 using Jalnora.Architecture.Common.Objects;
 using Jalnora.Architecture.Common.Events;
 using Jalnora.Architecture.Common.Packages;
+using Jalnora.Common.Exceptions;
 using Jalnora.Common.Properties;
 
 using Microsoft.Practices.CompositeUI.EventBroker;
@@ -31,6 +32,9 @@ namespace Jalnora.Architecture.Common.RemoteChanges
 
 
 		private BackgroundWorker m_Worker;
+		// Worker owned by the polling thread, so each poller checks its own cancellation flag.
+		[ThreadStatic]
+		private static BackgroundWorker t_CurrentWorker;
 		private bool m_IsWorkerRunning;
 		private bool m_Multiuser;
 		private DateTime m_LastUpdate;
@@ -132,17 +136,27 @@ namespace Jalnora.Architecture.Common.RemoteChanges
 		private void GetChanges(object sender, DoWorkEventArgs e)
 		{
 			m_IsWorkerRunning = true;
+			t_CurrentWorker = (BackgroundWorker)sender;
 			// Lowest priority keeps polling from competing with the user interface.
 			Thread.CurrentThread.Priority = ThreadPriority.Lowest;
 			try
 			{
 				do
 				{
-					CheckForChanges();
+					// A failed check (a lost connection, a failing publish) is logged and the
+					// polling goes on with the next check.
+					try
+					{
+						CheckForChanges();
+					}
+					catch (Exception ex)
+					{
+						ExceptionManager.LogException(ex);
+					}
 
 					WaitBeforeCheckingAgain();
 				}
-				while (!m_Worker.CancellationPending);
+				while (!t_CurrentWorker.CancellationPending);
 			}
 			catch { /* silent */ }
 			finally
@@ -153,7 +167,7 @@ namespace Jalnora.Architecture.Common.RemoteChanges
 
 		private void CheckForChanges()
 		{
-			if (m_Worker.CancellationPending)
+			if (t_CurrentWorker.CancellationPending)
 			{
 				return;
 			}
@@ -162,7 +176,7 @@ namespace Jalnora.Architecture.Common.RemoteChanges
 			// Local changes are excluded so only other users' edits are reported.
 			foreach (EntityHistory change in Model.GetChangesStartingAt(m_LastUpdate, EntityHistoryOptions.ExcludeLocalChanges))
 			{
-				if (m_Worker.CancellationPending)
+				if (t_CurrentWorker.CancellationPending)
 				{
 					return;
 				}
@@ -193,7 +207,7 @@ namespace Jalnora.Architecture.Common.RemoteChanges
 				Thread.Sleep(100);
 				// Checking every 100 ms lets cancellation end the wait quickly instead of after
 				// the full interval.
-				if (m_Worker.CancellationPending)
+				if (t_CurrentWorker.CancellationPending)
 				{
 					return;
 				}
