@@ -4,8 +4,8 @@ using Jalnora.Common.Properties;
 namespace Jalnora.Architecture.Common.Resolvers
 {
 	/// <summary>
-	/// Properties are read-only unless the bag belongs to the design model itself; any other bag is
-	/// read-only.
+	/// Properties are read-only on the design model itself (its name is fixed) and writable on the
+	/// other models; a bag that is no property manager is read-only.
 	/// </summary>
 	public class DesignModelReadonlyResolver: IReadOnlyResolver
 	{
