@@ -578,7 +578,7 @@ namespace Jalnora.Architecture.Common.Resources {
         ///   Looks up a localized string similar to InvalidModelType exception, the type {0} does not inherit from {1}.
         /// </summary>
         public static string FormatInvalidModelType(global::System.IFormatProvider provider, object arg0) {
-            return string.Format(provider, InvalidModelType, arg0);
+            return string.Format(provider, InvalidModelType, arg0, null);
         }
         
         /// <summary>
@@ -905,7 +905,7 @@ namespace Jalnora.Architecture.Common.Resources {
         ///   Looks up a localized string similar to The KB is in GX version {0}, while the current environment is {1}. Since {1} is the latest version, the recommended action is to update the the KB's version. Do you want to do this update?.
         /// </summary>
         public static string FormatOpenKBNewGxVersion(global::System.IFormatProvider provider, object arg0) {
-            return string.Format(provider, OpenKBNewGxVersion, arg0);
+            return string.Format(provider, OpenKBNewGxVersion, arg0, null);
         }
         
         /// <summary>
@@ -928,7 +928,7 @@ namespace Jalnora.Architecture.Common.Resources {
         ///   Looks up a localized string similar to The KB is in GX version {0}, while the current environment is {1}. Since {0} is an old version, the recommended action is just to open the KB in the version in which it is (unless you need to change the KB schema).
         /// </summary>
         public static string FormatOpenKBOldGXVersion(global::System.IFormatProvider provider, object arg0) {
-            return string.Format(provider, OpenKBOldGXVersion, arg0);
+            return string.Format(provider, OpenKBOldGXVersion, arg0, null);
         }
         
         /// <summary>
@@ -1581,8 +1581,8 @@ namespace Jalnora.Architecture.Common.Resources {
         ///   Looks up a localized string similar to {0} version ({1}) of the property {2} of the {3} {4} is missing..
         /// </summary>
         public static string FormatModelRedundancyIssueType1(global::System.IFormatProvider provider, object arg0, object arg1, object arg2, object arg3) {
-            // Four arguments fill {0} through {3}. The text must not reference a higher index.
-            return string.Format(provider, ModelRedundancyIssueType1, arg0, arg1, arg2, arg3);
+            // Four arguments fill {0} through {3}. {4} is left empty, and the text must not reference a higher index.
+            return string.Format(provider, ModelRedundancyIssueType1, arg0, arg1, arg2, arg3, null);
         }
         
         /// <summary>
@@ -1733,7 +1733,7 @@ namespace Jalnora.Architecture.Common.Resources {
         ///   Looks up a localized string similar to The {0} version ({1}) of the property {2} was added..
         /// </summary>
         public static string FormatModelRedundancyIssueFixed(global::System.IFormatProvider provider, object arg0, object arg1) {
-            return string.Format(provider, ModelRedundancyIssueFixed, arg0, arg1);
+            return string.Format(provider, ModelRedundancyIssueFixed, arg0, arg1, null);
         }
         
         /// <summary>
@@ -1850,7 +1850,7 @@ namespace Jalnora.Architecture.Common.Resources {
         ///   Looks up a localized string similar to There are {0} {1}(s) with Id = 0 or null Version, from part {2} after fix.
         /// </summary>
         public static string FormatCompositionCheckIntegrityIssueDetails(global::System.IFormatProvider provider, object arg0, object arg1) {
-            return string.Format(provider, CompositionCheckIntegrityIssueDetails, arg0, arg1);
+            return string.Format(provider, CompositionCheckIntegrityIssueDetails, arg0, arg1, null);
         }
         
         /// <summary>
@@ -1873,7 +1873,7 @@ namespace Jalnora.Architecture.Common.Resources {
         ///   Looks up a localized string similar to There are {0} {1}(s) with Id = 0 or null Version, from part {2} after fix.
         /// </summary>
         public static string FormatCompositionCheckIntegrityIssueNoDetails(global::System.IFormatProvider provider, object arg0, object arg1) {
-            return string.Format(provider, CompositionCheckIntegrityIssueNoDetails, arg0, arg1);
+            return string.Format(provider, CompositionCheckIntegrityIssueNoDetails, arg0, arg1, null);
         }
         
         /// <summary>
