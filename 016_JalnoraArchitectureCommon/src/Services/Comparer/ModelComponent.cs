@@ -122,6 +122,7 @@ namespace Jalnora.Architecture.Common.Services.Comparer
                 m_Location = m_Location,
                 m_Key = m_Key,
                 Name = Name,
+                IgnoreIfEmpty = IgnoreIfEmpty,
                 Nodes = Nodes,
                 Value = Value,
                 m_IgnoreValues = new HashSet<string>(m_IgnoreValues)
