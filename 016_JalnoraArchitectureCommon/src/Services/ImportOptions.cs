@@ -195,6 +195,10 @@ namespace Jalnora.Architecture.Common.Services
 			// No default value here; the resolver added next supplies it.
 			PropDefinition pAllowCreateModuleObject = new PropDefinition("AllowCreateModuleObject", typeof(bool), "\\General", "Allow automatic creation of module object", "Allow Create Module Object");
 			pAllowCreateModuleObject.Resolvers.Add(new AllowCreateModuleObjectDefaultResolver());
+			PropDefinition pAllowMissingCategories = new PropDefinition("AllowMissingCategories", typeof(bool), "\\General", "Allow Missing Categories", "Allow Missing Categories", true);
+			// Defined so the value is defaulted and listed with the others, but hidden from property
+			// grids as before.
+			pAllowMissingCategories.Attributes = new Attribute[]{BrowsableAttribute.No};
 
 			propDefinition.Add(pImportType);
 			propDefinition.Add(pAutomaticBackup);
@@ -206,6 +210,7 @@ namespace Jalnora.Architecture.Common.Services
 			propDefinition.Add(pShowPropertiesErrors);
 			propDefinition.Add(pAllowCreateParentObjects);
 			propDefinition.Add(pAllowCreateModuleObject);
+			propDefinition.Add(pAllowMissingCategories);
 		}
 
 		public ImportType ImportType
