@@ -44,11 +44,13 @@ namespace Jalnora.Architecture.Common.Services
 		protected KnowledgeManagerVirtualImport(KnowledgeManagerVirtualImport baseImport)
 		{
 			Base = baseImport;
-			// The base's This is repointed to the new wrapper, so the whole chain shares one
+			// The This of every import below is repointed to the new wrapper, so the whole chain shares one
 			// wrapper aimed at the outermost import. Calls an inner import makes through This then
 			// reach the outer overrides. baseImport must not be null, or this line throws after
 			// Base is set.
 			baseImport.This = This = new KnowledgeManagerVirtualImportWrapper(this);
+			for (var inner = baseImport.m_Base; inner != null; inner = inner.m_Base)
+				inner.This = This;
 		} 
 		
 		public virtual string Filename => Base.Filename;
