@@ -43,11 +43,14 @@ namespace Jalnora.Architecture.Common.Services
 		{
 			if (target != null)
 			{
-				if (!m_Listeners.ContainsKey(outputId))
-					m_Listeners.Add(outputId, new List<IOutputTarget>());
+				lock (m_Listeners)
+				{
+					if (!m_Listeners.ContainsKey(outputId))
+						m_Listeners.Add(outputId, new List<IOutputTarget>());
 
-				if (!m_Listeners[outputId].Contains(target))
-					m_Listeners[outputId].Add(target);
+					if (!m_Listeners[outputId].Contains(target))
+						m_Listeners[outputId].Add(target);
+				}
 			}
 		}
 
@@ -273,8 +276,11 @@ namespace Jalnora.Architecture.Common.Services
 		{
 			if (string.IsNullOrEmpty(id))
 				return GetListeners();
-			if (m_Listeners.ContainsKey(id))
-				return m_Listeners[id];
+			lock (m_Listeners)
+			{
+				if (m_Listeners.ContainsKey(id))
+					return new List<IOutputTarget>(m_Listeners[id]);
+			}
 			return new List<IOutputTarget>();
 		}
 
