@@ -24,9 +24,9 @@ namespace Jalnora.Architecture.UI.Framework.Language
 			{
 				bool allowedCopy = ((e.AllowedEffect & System.Windows.Forms.DragDropEffects.Copy) == System.Windows.Forms.DragDropEffects.Copy);
 
-				// KeyState bit 1 is the left mouse button and bit 16 is Alt, so Copy is forced
-				// only when both are down. Otherwise Move is preferred over Copy.
-				if (allowedCopy && ((e.KeyState & 17) == 17))
+				// KeyState bit 8 is the Ctrl key, so Copy is forced
+				// only when it is down. Otherwise Move is preferred over Copy.
+				if (allowedCopy && ((e.KeyState & 8) == 8))
 				{
 					e.Effect = System.Windows.Forms.DragDropEffects.Copy;
 				}
