@@ -235,7 +235,8 @@ namespace Jalnora.Architecture.UI.Framework.Services
 					DateTime lastModified;
 					byte[] buffer;
 					// The output bytes are decoded as UTF-8.
-					dataXml = KBObject.LoadModelEntityOutput(outputTypeId, 0, out lastModified, out buffer) ? Encoding.UTF8.GetString(buffer) : string.Empty;
+					KBObject kbObject = this.KBObject;
+					dataXml = kbObject != null && kbObject.LoadModelEntityOutput(outputTypeId, 0, out lastModified, out buffer) ? Encoding.UTF8.GetString(buffer) : string.Empty;
 				}
 				return dataXml;
 			}
