@@ -205,7 +205,7 @@ namespace Jalnora.Common.Collections
             // dictionary changes under it.
             foreach (KeyValuePair<TKey, TValue> pair in this)
             {
-                if (pair.Value.Equals(value))
+                if (EqualityComparer<TValue>.Default.Equals(pair.Value, value))
                 {
                     ((ICollection<KeyValuePair<TKey, TValue>>)this).Remove(pair);
                     return true;
@@ -250,9 +250,14 @@ namespace Jalnora.Common.Collections
 
         public bool Remove(TKey key)
         {
-            // When the key is absent, no event is raised and Dirty is left unchanged.
-            if (m_Inner.Remove(key))
+            // When the key is absent, no event is raised and Dirty is left unchanged. A removed
+            // modifiable value is unsubscribed, so its later changes are not forwarded.
+            TValue item;
+            if (m_Inner.TryGetValue(key, out item) && m_Inner.Remove(key))
             {
+                if (item is IBaseItemModifiable)
+                    ((IBaseItemModifiable)item).DataChanged -= new EventHandler(BaseDictionary_DataChanged);
+
                 OnItemsRemoved();
                 return true;
             }
