@@ -16,6 +16,14 @@ namespace Jalnora.Common.Tests
         }
 
         [Fact]
+        public void BigDictionaryForAMillionEntriesTakesItsFirstItem()
+        {
+            Jalnora.Common.Collections.BigDictionary<int, int> dictionary = new Jalnora.Common.Collections.BigDictionary<int, int>(1000000);
+            dictionary.Add(1, 2);
+            Assert.Equal(2, dictionary[1]);
+        }
+
+        [Fact]
         public void RelativePathClimbsToTheCommonFolder()
         {
             Assert.Equal(P("..", "c", "d.txt"), PathHelper.RelativePathTo(P("", "a", "b"), P("", "a", "c", "d.txt")));

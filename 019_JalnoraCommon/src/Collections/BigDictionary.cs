@@ -124,14 +124,19 @@ namespace Jalnora.Common.Collections {
 
         private static int SizeOf<T>() {
             Type type = typeof (T);
-            return Marshal.SizeOf(type.IsValueType ? type : typeof (IntPtr));
+            try {
+                return Marshal.SizeOf(type.IsValueType ? type : typeof (IntPtr));
+            } catch (ArgumentException) {
+                // Types with no unmanaged layout are counted as a pointer.
+                return Marshal.SizeOf(typeof (IntPtr));
+            }
         }
 
         public BigDictionary(int estimatedCapacity) {
             // Clamped to at least one bucket, so the modulo in GetIndex never divides by zero,
             // even for a zero or negative estimate. With 16-byte entries, an estimate of 1,000,000
-            // gives 1000000/5312 = 188 buckets.
-            int numberOfBuckets = Math.Max(1, Math.Min(estimatedCapacity/MAX_ENTRIES, MAX_BUCKETS));
+            // gives 1000000/5312 + 1 = 189 buckets.
+            int numberOfBuckets = Math.Max(1, Math.Min(estimatedCapacity/MAX_ENTRIES + 1, MAX_BUCKETS));
             m_Buckets = new IDictionary<TKey, TValue>[numberOfBuckets];
             m_BucketCapacity = HashHelpers.GetNextPrime(estimatedCapacity/numberOfBuckets);
             // A bucket whose estimated size would reach the threshold becomes a nested
@@ -210,6 +215,10 @@ namespace Jalnora.Common.Collections {
         }
 
         public bool Remove(KeyValuePair<TKey, TValue> item) {
+            TValue existing;
+            if (!TryGetValue(item.Key, out existing) || !EqualityComparer<TValue>.Default.Equals(existing, item.Value)) {
+                return false;
+            }
             return Remove(item.Key);
         }
 
