@@ -34,6 +34,7 @@ namespace Elderen.EnterpriseLibrary.Security
                 {
                     m_ConfigurationFile = value;
                     m_ConfigurationContext = null;
+                    m_AuthorizationProvider = null;
                 }
             } 
         }
