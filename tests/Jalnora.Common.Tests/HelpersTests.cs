@@ -4,6 +4,7 @@ using System.Xml;
 using System.Xml.XPath;
 using Jalnora.Common.Helpers.IO;
 using Jalnora.Common.Helpers.Xsl;
+using Jalnora.Common.Security.Data;
 using Xunit;
 
 namespace Jalnora.Common.Tests
@@ -52,6 +53,12 @@ namespace Jalnora.Common.Tests
             {
                 File.Delete(xsl);
             }
+        }
+
+        [Fact]
+        public void EncryptedPasswordWithAccentsDecryptsToTheSameText()
+        {
+            Assert.Equal("Contrase\u00f1a", Decrypter.Decrypt(Encrypter.Encrypt("Contrase\u00f1a", true), true));
         }
     }
 }

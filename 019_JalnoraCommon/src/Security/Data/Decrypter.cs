@@ -29,7 +29,7 @@ namespace Jalnora.Common.Security.Data
             encryptedValue = Convert.FromBase64String(encryptedString);
 
             ICryptoTransform tde = tdes.CreateDecryptor();
-            decryptedString = Encoding.ASCII.GetString(tde.TransformFinalBlock(encryptedValue, 0, encryptedValue.Length));
+            decryptedString = Encoding.UTF8.GetString(tde.TransformFinalBlock(encryptedValue, 0, encryptedValue.Length));
             return decryptedString;
         }
 

@@ -25,7 +25,7 @@ namespace Jalnora.Common.Security.Data
             tdes.Mode = CipherMode.ECB;
 
             byte[] stringValue;
-            stringValue = Encoding.ASCII.GetBytes(stringToEncrypt);
+            stringValue = Encoding.UTF8.GetBytes(stringToEncrypt);
 
             ICryptoTransform tde = tdes.CreateEncryptor();
             encryptedString = Convert.ToBase64String(tde.TransformFinalBlock(stringValue, 0, stringValue.Length));
