@@ -17,6 +17,7 @@ namespace Jalnora.Common.Controls.Basic
             Size = new System.Drawing.Size(16, 16);
             // MaximumSize fixes the control at 16 by 16, so layout cannot enlarge it.
             MaximumSize = this.Size;
+            OnStateChanged();
         }
 
         State m_state;
