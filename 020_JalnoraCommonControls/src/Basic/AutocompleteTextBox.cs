@@ -66,7 +66,7 @@ namespace Jalnora.Common.Controls.Basic
             if (e.KeyCode == Keys.Down)
             {
                 lastItemSuggest++;
-                if (lastItemMatching != null && lastItemMatching.Length > lastItemSuggest)
+                if (lastItemMatching != null && lastItemMatching.Length > lastItemSuggest && lastItemSuggest >= 0)
                 {
                     MatchItem(lastItemMatching[lastItemSuggest]);
                     e.Handled = true;
