@@ -69,7 +69,7 @@ namespace Jalnora.Common.Controls.Commands
 			// Undo runs in reverse, so each command is undone against the state it left behind.
 			for(int i = m_Commands.Count - 1; i >=0 ; i--)
 			{
-				m_Commands[i].Undo(editor);
+				result |= m_Commands[i].Undo(editor);
 			}
 			return result;
 		}
