@@ -1710,7 +1710,8 @@ namespace Jalnora.Common.Controls.Editors
 				// Unindent places the item right after its current parent, inside the grandparent.
 				StructPosition position = StructPosition.After(item.Parent);
 
-				if (CanReparentTo(item, newParentItem, ref position))
+				StructPosition reparentPosition = null;
+				if (CanReparentTo(item, newParentItem, ref reparentPosition))
 					return ExecuteRepositionItem(item, position);
 			}
 
