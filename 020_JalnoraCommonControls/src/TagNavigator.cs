@@ -223,6 +223,7 @@ namespace Jalnora.Common.Controls
 			foreach (Control control in m_TagNavigatorControls)
 			{
 				Controls.Remove(control);
+				control.Dispose();
 			}
 			
 			m_TagNavigatorControls.Clear();
