@@ -378,6 +378,7 @@ namespace Jalnora.Common.Controls.ToolStrip
 							return this.DropDownItems[i];
 						}
 					}
+					return null;
 				}
 			}
 			return null;
