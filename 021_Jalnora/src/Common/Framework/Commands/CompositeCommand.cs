@@ -82,6 +82,7 @@ namespace Jalnora.Common.Framework.Commands
 		public bool Do()
 		{
             m_Status = CommandRunStatus.Executing;
+            m_Cancel = false;
             CommandRunStatus compStatus = CommandRunStatus.Succeeded;
 
             try
@@ -112,7 +113,10 @@ namespace Jalnora.Common.Framework.Commands
                         // Cancel is checked only after the current child has finished, so the
                         // child that is running always completes.
                         if (m_Cancel)
+                        {
+                            compStatus = CommandRunStatus.Canceled;
                             break;
+                        }
                     }
                 }
             }
@@ -137,6 +141,7 @@ namespace Jalnora.Common.Framework.Commands
 		public bool Undo()
 		{
             m_Status = CommandRunStatus.Executing;
+            m_Cancel = false;
 
 			for (int i = m_Commands.Count - 1; i >= 0; i--)
 			{
@@ -161,7 +166,8 @@ namespace Jalnora.Common.Framework.Commands
 
         /// <summary>
         /// Sets a flag that the run loops check between children, and forwards the cancel to the
-        /// running child if that child can be cancelled.
+        /// running child if that child can be cancelled. Do and Undo clear the flag when they
+        /// start, so a cancel of an earlier run does not stop a later one.
         /// </summary>
         public void Cancel()
         {
