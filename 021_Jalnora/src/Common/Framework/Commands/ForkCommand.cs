@@ -13,6 +13,7 @@ namespace Jalnora.Common.Framework.Commands
         private bool m_Cancel = false;
         private CommandRunStatus m_Status;
         private IList<IWorkItemResult> m_Results;
+        private readonly object m_ResultsLock = new object();
 
         #region IGxCompositeCommand Members
 
@@ -107,12 +108,15 @@ namespace Jalnora.Common.Framework.Commands
             }
 
             SmartThreadPool worker = new SmartThreadPool();
-            m_Results = new List<IWorkItemResult>();
-            foreach (IGxCommand cmd in m_Commands)
+            lock (m_ResultsLock)
             {
-                if (cmd != null)
+                m_Results = new List<IWorkItemResult>();
+                foreach (IGxCommand cmd in m_Commands)
                 {
-                    m_Results.Add(worker.QueueWorkItem(toExec, cmd));
+                    if (cmd != null)
+                    {
+                        m_Results.Add(worker.QueueWorkItem(toExec, cmd));
+                    }
                 }
             }
 
@@ -178,13 +182,16 @@ namespace Jalnora.Common.Framework.Commands
         public void Cancel()
         {
             m_Cancel = true;
-            foreach (IWorkItemResult wir in m_Results)
+            lock (m_ResultsLock)
             {
-                if (!wir.IsCompleted)
+                foreach (IWorkItemResult wir in m_Results)
                 {
-                    ICancelableCommand cmd = wir.State as ICancelableCommand;
-                    if (cmd != null)
-                        cmd.Cancel();
+                    if (!wir.IsCompleted)
+                    {
+                        ICancelableCommand cmd = wir.State as ICancelableCommand;
+                        if (cmd != null)
+                            cmd.Cancel();
+                    }
                 }
             }
 
