@@ -132,10 +132,10 @@ namespace Jalnora.Common.Helpers.Devices
             }
             switch (dwType)
             {
-                // Drops the last byte of the returned data before decoding UTF-16.
+                // Decodes the returned data as UTF-16 and drops trailing NUL terminators.
                 case 1: // REG_SZ  
                     System.Text.UnicodeEncoding enc = new System.Text.UnicodeEncoding();
-                    string s1 = enc.GetString(byteData, 0, (int)cbData - 1);
+                    string s1 = enc.GetString(byteData, 0, (int)cbData).TrimEnd('\0');
                     return s1;
 
                 // Each byte becomes two hex digits with single spaces between them; bytes 1,171
