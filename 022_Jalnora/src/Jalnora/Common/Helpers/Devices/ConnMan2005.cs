@@ -13,6 +13,8 @@ namespace Jalnora.Common.Helpers.Devices
 
         public DeviceList m_Devices;
 
+        private DEVICE_TYPE m_DevicesType;
+
         ConManClassWrapper moduleConManClass;
 
         public ConManClassWrapper ConnManagerServer
@@ -24,13 +26,14 @@ namespace Jalnora.Common.Helpers.Devices
         #region IConnectionManager Members
 
         /// <summary>
-        /// Built once and cached. Later calls return the same list whatever type is passed.
+        /// Built once per type and cached. A call with a different type rebuilds the list.
         /// </summary>
         public DeviceList GetDeviceList(DEVICE_TYPE type)
         {
-            if (m_Devices == null)
+            if (m_Devices == null || m_DevicesType != type)
             {
                 m_Devices = new DeviceList();
+                m_DevicesType = type;
                 moduleConManClass = new ConManClassWrapper();
                 int lcid = Thread.CurrentThread.CurrentCulture.LCID;
                 IEnumerator platformenum;
@@ -166,8 +169,11 @@ namespace Jalnora.Common.Helpers.Devices
                     }
                 }
             }
-            // If nothing matched, this is the last device examined, not null. It is null only when
-            // there were no devices.
+            // If nothing matched, this is null.
+            if (!brk)
+            {
+                ret = null;
+            }
             return ret;
         }
 
