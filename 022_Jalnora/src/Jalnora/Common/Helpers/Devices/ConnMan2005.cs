@@ -32,8 +32,7 @@ namespace Jalnora.Common.Helpers.Devices
         {
             if (m_Devices == null || m_DevicesType != type)
             {
-                m_Devices = new DeviceList();
-                m_DevicesType = type;
+                DeviceList devices = new DeviceList();
                 moduleConManClass = new ConManClassWrapper();
                 int lcid = Thread.CurrentThread.CurrentCulture.LCID;
                 IEnumerator platformenum;
@@ -92,12 +91,15 @@ namespace Jalnora.Common.Helpers.Devices
                                 // skipped. A device with no OS_VERSION property throws here.
                                 if (type != DEVICE_TYPE.PHONE_2005 || !dev.OSVersion.StartsWith("4000"))
                                 {
-                                    m_Devices.Add(dev);
+                                    devices.Add(dev);
                                 }
                             }
                         }
                     }
                 }
+                // Cached only once the whole list is built, so a failed call leaves no list behind.
+                m_Devices = devices;
+                m_DevicesType = type;
             }
             return m_Devices;
         }

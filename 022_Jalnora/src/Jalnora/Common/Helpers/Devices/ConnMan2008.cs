@@ -24,6 +24,7 @@ namespace Jalnora.Common.Helpers.Devices
     public class ConnMan2008 : ConnManRAPI
     {
         public DeviceList m_Devices = null;
+        private DEVICE_TYPE m_DevicesType;
 
         private Object moduleConManClass = null;
         private System.Reflection.Assembly conMan;
@@ -55,12 +56,12 @@ namespace Jalnora.Common.Helpers.Devices
         public override DeviceList GetDeviceList(DEVICE_TYPE type)
         {
 
-            // The list is built once per instance. Later calls ignore their type argument and
-            // return the list built by the first call.
-            if (m_Devices == null)
+            // The list is built once per device type. Later calls with the same type return the
+            // cached list.
+            if (m_Devices == null || m_DevicesType != type)
             {
                 //On cache la liste => Performance !!!
-                m_Devices = new DeviceList();
+                DeviceList devices = new DeviceList();
                 moduleConManClass = DeviceEmulatorManagerClass.GetConstructor(new Type[] { }).Invoke(null); ;
                 // Exceptions from EnumerateSDKs or EnumerateVMIDs are not caught here and reach
                 // the caller, after the finally blocks run.
@@ -102,7 +103,7 @@ namespace Jalnora.Common.Helpers.Devices
                                             // each pair; every other name gets the second.
                                             device.CPUName = name.IndexOf("2003") != -1 ? "armv4" : "armv4i";
                                             device.OSVersion = name.IndexOf("2003") != -1 ? "4000" : "5000";
-                                            m_Devices.Add(device);
+                                            devices.Add(device);
                                         }
                                     }
                                     System.Reflection.MethodInfo moveMethodNext = IEnumVMIDs.GetMethod("MoveNext");
@@ -147,7 +148,9 @@ namespace Jalnora.Common.Helpers.Devices
                 // never empty.
                 Device deefaultDevice = new Device("Pocket PC Device", "Pocket PC Device", this);
                 deefaultDevice.IsEmulator = false;
-                m_Devices.Add(deefaultDevice);
+                devices.Add(deefaultDevice);
+                m_Devices = devices;
+                m_DevicesType = type;
             }
             return m_Devices;
         }
