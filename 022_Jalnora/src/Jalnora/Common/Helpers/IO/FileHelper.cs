@@ -41,6 +41,7 @@ namespace Jalnora.Common.Helpers.IO
 
 		public static string GetExtension(string uri)
 		{
+			uri = GetFileName(uri);
 			if (string.IsNullOrEmpty(uri) || !uri.Contains("."))
 				return "";
 			else
@@ -97,7 +98,7 @@ namespace Jalnora.Common.Helpers.IO
 				else
 				{
 					if (replaceExtension)
-						return string.Format("{0}.{1}", Path.GetFileNameWithoutExtension(path), extension);
+						return string.Format("{0}.{1}", path.Substring(0, path.Length - Path.GetExtension(path).Length), extension);
 				}
 			}
 
