@@ -542,6 +542,9 @@ namespace Jalnora.Common.Helpers.IO
                 {
                     RegistryKey k1 = Registry.CurrentUser;
                     RegistryKey k2 = k1.OpenSubKey(@"Network\" + d.Name.Substring(0, 1), false);
+                    // A mapping that is not persisted has no registry entry; the live connection is used instead.
+                    if (k2 == null)
+                        return new Uri(GetUniversalName(path)).LocalPath;
                     string machine = (string) k2.GetValue("RemotePath");
 
                     // The drive root is removed so the rest of the path is appended to the remote
