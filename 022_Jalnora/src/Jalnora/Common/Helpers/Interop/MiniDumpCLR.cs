@@ -35,6 +35,9 @@ namespace Jalnora.Common.Helpers.Interop
         [DllImport("clrdump.dll", SetLastError = true, CharSet = CharSet.Unicode)]
         static extern int CreateDump(int ProcessId, string FileName, int DumpType, int ExcThreadId, IntPtr ExtPtrs);
 
+        [DllImport("kernel32.dll")]
+        static extern int GetCurrentThreadId();
+
         /// <summary>
         /// Call while an exception is being handled so its context goes into the dump. Outside
         /// that, GetExceptionPointers returns IntPtr.Zero. Only MiniDumpNormal is requested.
@@ -42,7 +45,7 @@ namespace Jalnora.Common.Helpers.Interop
         public static void MiniDumpToFile(string fileToDump)
         {
             IntPtr ptrException = Marshal.GetExceptionPointers();
-            CreateDump(Process.GetCurrentProcess().Id, fileToDump, (int)MINIDUMP_TYPE.MiniDumpNormal, Thread.CurrentThread.ManagedThreadId, ptrException);
+            CreateDump(Process.GetCurrentProcess().Id, fileToDump, (int)MINIDUMP_TYPE.MiniDumpNormal, GetCurrentThreadId(), ptrException);
             return;
         }
     }
