@@ -124,7 +124,8 @@ namespace Jalnora.Common.Helpers.Interop
 				short token = MultipleDataReaders.NO_TOKEN + 1;
 
                 while ((token == MultipleDataReaders.NO_TOKEN) || (m_SavedDataReaders.ContainsKey(token)))
-					token = (short)m_Random.Next(Int16.MaxValue);
+					lock (m_Random)
+						token = (short)m_Random.Next(Int16.MaxValue);
 
 				m_SavedDataReaders[token] = reader;
 				return token;
