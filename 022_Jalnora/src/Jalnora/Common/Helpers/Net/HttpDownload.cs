@@ -81,10 +81,10 @@ namespace Jalnora.Common.Helpers.Net
 				}
 
 				if (HasUserCancelled())
-					return;
-
-				wr = DownloadData.Create(url, destination);
-				if (wr == null)
+				{
+					cancelled = true;
+				}
+				else if ((wr = DownloadData.Create(url, destination)) == null)
 				{
 					// A null result raises DownloadError here and then DownloadCanceled below.
 					OnDownloadError();
@@ -121,6 +121,11 @@ namespace Jalnora.Common.Helpers.Net
 					// fires.
 					finished = true;
 				}
+			}
+			catch (Exception)
+			{
+				OnDownloadError();
+				cancelled = true;
 			}
 			finally
 			{
