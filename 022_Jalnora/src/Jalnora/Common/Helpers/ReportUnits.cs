@@ -239,17 +239,17 @@ namespace Jalnora.Common.Helpers
                 return rectangle;
             }
 
-            // For border 5, lt = 2 and rb = 4, so (10,10,100,50) becomes (8,8,104,54). For even
-            // widths the growth is uneven: border 4 moves the left edge by 2 but the right edge
+            // For border 5, lt = 2 and rb = 4, so (10,10,100,50) becomes (12,12,96,46). For even
+            // widths the shrink is uneven: border 4 moves the left edge by 2 but the right edge
             // only by 1.
             int lt = borderWidth / 2;
             int rb = borderWidth - 1;
 
             return new Rectangle(
-                rectangle.X - lt,
-                rectangle.Y - lt,
-                rectangle.Width + rb, // indeed, if width == 0, shape will fit height ...
-                rectangle.Height + rb);
+                rectangle.X + lt,
+                rectangle.Y + lt,
+                rectangle.Width - rb, // indeed, if width == 0, shape will fit height ...
+                rectangle.Height - rb);
         }
 
         /// <summary>
@@ -266,8 +266,8 @@ namespace Jalnora.Common.Helpers
                 return rectangle;
             }
 
-            // Uses the same lt and rb as CenteredToInnerBorders, so it undoes that method exactly:
-            // (8,8,104,54) with border 5 gives back (10,10,100,50).
+            // Uses the same lt and rb as CenteredToInnerBorders:
+            // (8,8,104,54) with border 5 gives (10,10,100,50).
             int lt = borderWidth / 2;
             int rb = borderWidth - 1;
 
