@@ -24,9 +24,11 @@ namespace Jalnora.Common.Helpers.SharedMemory
 
         /// <summary>
         /// One inspector window per queue identifier. A later NewInspector call with the same
-        /// identifier reuses the existing window instead of opening another.
+        /// identifier reuses the open window instead of opening another; closing the window
+        /// removes its entry, so the next call opens a new one.
         /// </summary>
         static IDictionary<string, QueueInspector> QueueInspectors = new Dictionary<string,QueueInspector>();
+        static readonly object InspectorsLock = new object();
 
 		public QueueInspector(string QueueIdentifier, SHMQueue SendQueue, SHMQueue RecvQueue)
 		{
@@ -38,8 +40,11 @@ namespace Jalnora.Common.Helpers.SharedMemory
 
 		public static void NewInspector(string QueueIdentifier, SHMQueue SendQueue, SHMQueue RecvQueue)
 		{
+			lock (InspectorsLock)
+			{
 			if (!QueueInspectors.ContainsKey(QueueIdentifier))
 			{
+				ManualResetEvent added = new ManualResetEvent(false);
 				// Each window runs its own message loop on a dedicated background thread, so the
 				// caller needs no UI thread and an open window does not keep the process alive.
 				ThreadStart action = delegate
@@ -47,6 +52,13 @@ namespace Jalnora.Common.Helpers.SharedMemory
                     QueueInspector Inspector = new QueueInspector(QueueIdentifier, SendQueue, RecvQueue);
 
 					QueueInspectors.Add(QueueIdentifier, Inspector);
+					added.Set();
+
+					Inspector.FormClosed += delegate
+					{
+						lock (InspectorsLock)
+							QueueInspectors.Remove(QueueIdentifier);
+					};
 
                     Inspector.Show();
 
@@ -54,6 +66,8 @@ namespace Jalnora.Common.Helpers.SharedMemory
 				};
 
 				new Thread(action) { Name = "QueueInspector-" + QueueIdentifier, IsBackground = true }.Start();
+				added.WaitOne();
+				added.Close();
 			}
 			else
 			{
@@ -66,6 +80,7 @@ namespace Jalnora.Common.Helpers.SharedMemory
                 
 				if (Inspector.chkAutoFreeze.Checked)
                     Inspector.FreezeUnfreeze(true);
+			}
 			}
 		}
 
