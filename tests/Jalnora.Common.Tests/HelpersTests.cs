@@ -3,6 +3,7 @@ using System.IO;
 using System.Xml;
 using System.Xml.XPath;
 using Jalnora.Common.Helpers.IO;
+using Jalnora.Common.Helpers.Strings;
 using Jalnora.Common.Helpers.Xsl;
 using Jalnora.Common.Security.Data;
 using Xunit;
@@ -59,6 +60,13 @@ namespace Jalnora.Common.Tests
         public void EncryptedPasswordWithAccentsDecryptsToTheSameText()
         {
             Assert.Equal("Contrase\u00f1a", Decrypter.Decrypt(Encrypter.Encrypt("Contrase\u00f1a", true), true));
+        }
+
+        [Fact]
+        public void WildcardSearchTakesBracketsAndDotsLiterally()
+        {
+            Assert.True(StringPatternHelper.MatchPattern("Customer(1)", "", "Customer(*"));
+            Assert.False(StringPatternHelper.MatchPattern("CustomerX1", "", "Customer.*"));
         }
     }
 }

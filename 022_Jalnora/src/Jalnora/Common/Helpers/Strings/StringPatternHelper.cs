@@ -68,8 +68,8 @@ namespace Jalnora.Common.Helpers.Strings
                         {
                             if (pattern.IndexOfAny(new char[] { '*', '?' }) >= 0)
                             {
-                                string matchPattern = pattern.Replace("*", ".*");
-                                matchPattern = matchPattern.Replace("?", ".");
+                                string matchPattern = Regex.Escape(pattern).Replace(@"\*", ".*");
+                                matchPattern = matchPattern.Replace(@"\?", ".");
                                 // Anchored, so the whole name or description must match: "Work*"
                                 // matches "WorkWithOption" but not "MyWork".
                                 matchPattern = "^" + matchPattern + "$";
