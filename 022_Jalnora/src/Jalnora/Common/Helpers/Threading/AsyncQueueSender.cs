@@ -43,7 +43,14 @@ namespace Jalnora.Common.Helpers.Threading
                 while (true)
                 {
                     workSemaphore.WaitOne();
-                    queue.Send(asyncQueue[currentRead]);
+                    try
+                    {
+                        queue.Send(asyncQueue[currentRead]);
+                    }
+                    catch (Exception ex)
+                    {
+                        ExceptionManager.LogException(ex, MessageLevel.Error);
+                    }
                     // The slot is cleared after sending so the buffer keeps no reference. The
                     // index wraps from 127 back to 0.
                     asyncQueue[currentRead++] = null;
@@ -54,8 +61,8 @@ namespace Jalnora.Common.Helpers.Threading
             catch (Exception ex)
             {
 
-                // Any exception ends the thread, so from then on Send blocks once 128 messages are
-                // pending.
+                // An exception outside a single send ends the thread, so from then on Send blocks
+                // once 128 messages are pending.
                 ExceptionManager.LogException(ex, MessageLevel.Error);
             }
         }
