@@ -98,10 +98,11 @@ namespace Jalnora.Common.Helpers.Url
 
 				if (mustChangeNameFinally)
 				{
-					// Replaces the decoded LocalPath inside the raw url. If the url holds an
-					// escaped form such as %20, LocalPath does not occur in it and the url comes
-					// back unchanged.
-					url = url.Replace(fileUri.LocalPath, canonDir.ToString());
+					// Replaces the path inside the raw url. If the url holds an escaped form such
+					// as %20, the decoded LocalPath does not occur in it, so the escaped
+					// AbsolutePath is replaced instead.
+					string rawPath = url.Contains(fileUri.LocalPath) ? fileUri.LocalPath : fileUri.AbsolutePath;
+					url = url.Replace(rawPath, canonDir.ToString());
 				}
 
 				return url;
