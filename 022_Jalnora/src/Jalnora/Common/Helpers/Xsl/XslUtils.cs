@@ -43,8 +43,9 @@ namespace Jalnora.Common.Helpers.Xsl
                 XslCompiledTransform xslt = m_Transformations[transformationFile.ToLower()] as XslCompiledTransform;
                 if (xslt == null)
                 {
-                    m_XslTransformation = new XslCompiledTransform();
-                    m_XslTransformation.Load(transformationFile);
+                    XslCompiledTransform loaded = new XslCompiledTransform();
+                    loaded.Load(transformationFile);
+                    m_XslTransformation = loaded;
                     m_Transformations.Add(transformationFile.ToLower(), m_XslTransformation);
                 }
                 else

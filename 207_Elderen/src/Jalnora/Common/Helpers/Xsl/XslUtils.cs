@@ -33,12 +33,17 @@ namespace Jalnora.Common.Helpers.Xsl
 				return nav.Value;
 
 			// Loads and caches only on first use of a path; repeating the last path reuses the
-			// current transform directly.
-			if ((m_CurrentTransformation != transformation) && (!m_Transformations.TryGetValue(transformation, out m_XslTransformation)))
+			// current transform directly. A transform becomes current only once loaded.
+			if (m_CurrentTransformation != transformation)
 			{
-				m_XslTransformation = new XslCompiledTransform();
-				m_XslTransformation.Load(transformation);
-				m_Transformations.Add(transformation, m_XslTransformation);
+				XslCompiledTransform loaded;
+				if (!m_Transformations.TryGetValue(transformation, out loaded))
+				{
+					loaded = new XslCompiledTransform();
+					loaded.Load(transformation);
+					m_Transformations.Add(transformation, loaded);
+				}
+				m_XslTransformation = loaded;
 			}
 			m_CurrentTransformation = transformation;
 			using (var s = new StringWriter())
