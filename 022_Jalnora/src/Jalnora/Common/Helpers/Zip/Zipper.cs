@@ -4,6 +4,7 @@ using System.Collections.Generic;
 using System.Linq;
 using ICSharpCode.SharpZipLib.Zip;
 using ICSharpCode.SharpZipLib.Core;
+using System.Text.RegularExpressions;
 
 namespace Jalnora.Common.Helpers.Zip
 {
@@ -27,10 +28,10 @@ namespace Jalnora.Common.Helpers.Zip
 			{
 				throw new FileNotFoundException(Messages.FormatZipperFileNotFound(filePath), filePath);
 			}
-			// The file name is passed as the FastZip filter, which is a regex. Names with regex
-			// characters such as '.' can match other files in the same folder.
+			// The FastZip filter is a regex, so the full path is escaped and anchored to match
+			// only this file; ';' is escaped because the filter splits on it.
 			FastZip zipper = new FastZip();
-			zipper.CreateZip(zippedfile, fileToZip.Directory.FullName, false, fileToZip.Name);
+			zipper.CreateZip(zippedfile, fileToZip.Directory.FullName, false, "^" + Regex.Escape(fileToZip.FullName).Replace(";", "\\;") + "$");
 		}
 
         public static void ZipFiles(string zipFile, Dictionary<string, string> files)
