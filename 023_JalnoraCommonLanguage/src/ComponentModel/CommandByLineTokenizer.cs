@@ -231,6 +231,13 @@ namespace Jalnora.Common.Language.ComponentModel
 			{
 				if (TokenEnum == null)
 				{
+					// No later command closes the last line, so its FINISSN terminator is added
+					// here, before the lines are replayed.
+					if (LinePosition >= 0)
+					{
+						AddToken(LinePosition, new TokenInfo((int)TokensIds.FINISSN,
+							LinePosition, CharPosition, null, 0));
+					}
 					TokenEnum = this.TokensByLine.GetEnumerator();
 				}
 
