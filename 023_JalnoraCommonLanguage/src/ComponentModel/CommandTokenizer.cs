@@ -453,7 +453,7 @@ namespace Jalnora.Common.Language.ComponentModel
 					else if (keyToProlog[i] == ']' || keyToProlog[i] == ',')
 					{
 						int num = 0;
-						succeed = (keyToProlog[i] == ']' && startPos == i) ||
+						succeed = (startPos == i && (keyToProlog[i] == ']' || (i > 0 && keyToProlog[i - 1] == ']'))) ||
 							((item = obj2.GetFunctionArgument(1)) != null && int.TryParse(keyToProlog.Substring(startPos, i - startPos), out num) && item.PutInt(num));
 						if (succeed)
 						{
@@ -573,8 +573,8 @@ namespace Jalnora.Common.Language.ComponentModel
 
 		public virtual bool EndStructure()
 		{
-			// Closes the list at the current tail.
-			return m_LocStr.PutAtom("[]");
+			// Replays any tokens still held by the resolver, then closes the list at the current tail.
+			return FinishResolver() && m_LocStr.PutAtom("[]");
 		}
 
 		#endregion
