@@ -100,7 +100,7 @@ namespace Jalnora.Common.Language.ComponentModel
 			}
 
 			// Step 1 needs an opening parenthesis. Any other token ends the conversion, and that
-			// token itself is not added.
+			// token is released after the held ones.
 			if (m_Step == 1)
 			{
 				// Si no hay abrir parentesis, no hay nada que reemplazar, se agrega el token anterior y el actual
@@ -110,6 +110,7 @@ namespace Jalnora.Common.Language.ComponentModel
 				}
 				else
 				{
+					List.Add(new TokenData(token, text, id));
 					EndConversion();
 					return;
 				}
