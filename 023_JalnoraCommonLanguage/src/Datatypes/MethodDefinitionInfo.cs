@@ -3,6 +3,7 @@ namespace Jalnora.Common.Language.Datatypes
 	using System;
 	using System.Collections;
 	using System.Collections.Generic;
+	using System.Linq;
 	using Jalnora.Architecture.Common.Objects;
 	using Jalnora.Architecture.Datatypes;
 	using Jalnora.Architecture.Language;
@@ -142,9 +143,9 @@ namespace Jalnora.Common.Language.Datatypes
 		public int			OverloadCount { get { return Definitions.Count; } }
 		public int			GetParameterCount(int overloadMethod)
 		{ 
-			IList list= Definitions[overloadMethod] as IList;
+			IEnumerable<IParameterInfo> list= Definitions[overloadMethod].Parameters;
 
-			return (list!=null)? list.Count: 0;
+			return (list!=null)? list.Count(): 0;
 		}
 		public IEnumerable<IParameterInfo> GetParameters(int overloadMethod)
 		{ 
