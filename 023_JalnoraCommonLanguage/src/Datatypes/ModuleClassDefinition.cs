@@ -123,7 +123,7 @@ namespace Jalnora.Common.Language.Datatypes
         }
         private IEnumerable<IMemberInfo> EnumAllPEMs(PEMModifier modifier, PEMFlags flags, string startingWith)
         {
-            if (m_Members == null)
+            if (m_Members == null || !String.IsNullOrEmpty(startingWith))
             {
                 IEnumerable<KBObject> objs;
                 // A one-character prefix filters the module's own members. Two or more characters
@@ -136,13 +136,15 @@ namespace Jalnora.Common.Language.Datatypes
                 else
                     objs = Current.Model.Objects.GetByPartialName(Enumerable.Empty<string>(), startingWith).Where(obj => obj.Module.Key == Current.Key);
 
-                // Members are built once and cached, so the startingWith passed on the first call
-                // decides the set for every later call on this instance, whatever prefix comes
-                // next. A null CreateMemberInfo result means the object is not a visible member
-                // and is dropped.
-                m_Members = objs.Select(obj => new { obj, info = CreateMemberInfo(PEMType.All, modifier, flags, obj) })
+                // Only the unfiltered member set is built once and cached; a prefixed query is
+                // built anew each time. A null CreateMemberInfo result means the object is not a
+                // visible member and is dropped.
+                IEnumerable<IMemberInfo> members = objs.Select(obj => new { obj, info = CreateMemberInfo(PEMType.All, modifier, flags, obj) })
                                 .Where(n => n.info != null)
                                 .Select(n => n.info).ToLazy();
+                if (!String.IsNullOrEmpty(startingWith))
+                    return members;
+                m_Members = members;
             }
             return m_Members;
         }
