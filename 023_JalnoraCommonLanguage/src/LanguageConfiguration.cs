@@ -309,16 +309,16 @@ namespace Jalnora.Common.Language
 			}
 
 			// With preserve set, definitions from the same file are merged into the dictionary
-			// already built, adding further overloads to names already present. If that dictionary
-			// was registered above, the merge changes both registered keys too. If none existed,
-			// the new dictionary is registered only for Transaction, not TransactionStyle.
-			if (LanguageManager.IsVallevan)
+			// already built, adding further overloads to names already present. This runs only
+			// when nothing was loaded above; the new dictionary is then registered only for
+			// Transaction, not TransactionStyle.
+			if (LanguageManager.IsVallevan && rulesDefinitions == null)
 			{
 				bool preserveDefinitions = rulesDefinitions == null;
 				LoadRulesFromFile(System.IO.Path.Combine(PathHelper.DefinitionsPath, "DK.Trn.Rules.psx"), ref rulesDefinitions, true);
-				// When the file is missing and nothing was loaded before, rulesDefinitions is
-				// still null here and is added as a null value.
-				if(preserveDefinitions)
+				// When the file is missing, rulesDefinitions is still null here and nothing is
+				// added.
+				if(preserveDefinitions && rulesDefinitions != null)
 					this.Rules.Add(new DefinitionKey(ObjClass.Transaction, PartType.Rules, RuleType), rulesDefinitions);
 			}
  
