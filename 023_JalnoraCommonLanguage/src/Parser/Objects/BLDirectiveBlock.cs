@@ -66,7 +66,8 @@ namespace Jalnora.Common.Language.Parser.Objects
             // emitted as is.
             if (skip == false)
             {
-                Directives.Tokenize(tokenhandler, validationdata);
+                if (Directives != null)
+                    Directives.Tokenize(tokenhandler, validationdata);
                 SetCurrentEnvironment(validationdata);
                 // The token handler is told the narrowed environment so subroutines tokenized
                 // inside the block see it; the second call after the restore hands back the outer
@@ -92,12 +93,12 @@ namespace Jalnora.Common.Language.Parser.Objects
 
         public override bool Validate(IParserData validationdata, ExpressionType expectedtype)
         {
-            bool valid = Directives.Validate(validationdata);
+            bool valid = Directives == null || Directives.Validate(validationdata);
             SetCurrentEnvironment(validationdata);
 
             // An empty intersection means no directive matches the enclosing environment, so
             // nothing in this block can ever run.
-            if (validationdata.Info.Environment == ParserEnvironments.None)
+            if (validationdata.Info.Environment == ParserEnvironments.None && Directives != null)
             {
                 // With no recorded first environment every flag counts, so each directive in an
                 // unreachable block gets a warning.
