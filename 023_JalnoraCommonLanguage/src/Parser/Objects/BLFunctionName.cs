@@ -16,9 +16,10 @@ namespace Jalnora.Common.Language.Parser.Objects
 
 		public override void Tokenize(IParserTokenizer tokenhandler, IParserData validationdata)
 		{
-			// The name is always emitted as a function or procedure name token, whatever Token
-			// holds.
-			tokenhandler.SetToken((int)TokensIds.FUNCTION_OR_PROCEDURE_NAME, Row, CharPosition, Text, 0);
+			// A command token copied onto the name during validation is emitted as is; any other
+			// name, validated or not, is emitted as a function or procedure name token.
+			int token = (int)Token;
+			tokenhandler.SetToken(TokensIdsManager.IsCommandId((TokensIds)token) ? token : (int)TokensIds.FUNCTION_OR_PROCEDURE_NAME, Row, CharPosition, Text, 0);
 		}
 
 		//################################################
