@@ -35,9 +35,10 @@ namespace Jalnora.Common.Language.Parser.Objects
 
 		public override void Tokenize(IParserTokenizer tokenhandler, IParserData validationdata)
 		{
-			// Punctuation is tokenized without a null check, so an item built with no punctuation
-			// throws here while serializing still works.
-			Punctuation.Tokenize(tokenhandler, validationdata);
+			// Punctuation is tokenized only when present, so an item built with no punctuation
+			// is handled here as it is when serializing.
+			if (Punctuation != null)
+				Punctuation.Tokenize(tokenhandler, validationdata);
 			if (Content != null)
 				Content.Tokenize(tokenhandler, validationdata);
 		}
