@@ -426,7 +426,8 @@ namespace Jalnora.Common.Language.Parser.Objects
 
 						// Passes the target's base type to the member before the member is
 						// validated, which is how the object type reaches the next level.
-						pemInfoCaller.Base = pemExpressionCaller.Base;
+						if (pemInfoCaller != null)
+							pemInfoCaller.Base = pemExpressionCaller.Base;
 
 						isValidExpression = PEMExpression.Validate(valData) && isValidExpression;
 					}
