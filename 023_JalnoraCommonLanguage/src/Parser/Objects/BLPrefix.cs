@@ -137,7 +137,7 @@ namespace Jalnora.Common.Language.Parser.Objects
 			// The argument is type checked only when the prefix itself fits; a prefix with no
 			// arguments never matches any type.
 			if (this.Parameters != null &&
-				(base.ValidateType(typeinfo, currentlevel, maxlevel) || IsValidExpression(typeinfo.ExpectedType) ||				
+				(base.ValidateType(typeinfo, currentlevel, maxlevel) || (this.Parameters.Count > 0 && IsValidExpression(typeinfo.ExpectedType)) ||				
 					(this.Code == ExpressionType.NONE && 
 					(typeinfo.ExpectedType & ReservedWordManager.GetPrefixType(this.PrefixName)) != ExpressionType.NONE)))
 			{
