@@ -123,9 +123,11 @@ namespace Jalnora.Common.Language.Parser.Objects
                 {
                     KBObject obj = ((ProgramPropertyWrapper)Member).Current;
                     this.Code = ExpressionType.PROGRAM_REFERENCE;
-                    this.Token = TokenList.PROGRAM_MODULE;
                     if (obj != null)
+                    {
+                        this.Token = TokenList.PROGRAM_MODULE;
                         this.Id = obj.Id;
+                    }
                     this.Tag = obj;
                 }
 
