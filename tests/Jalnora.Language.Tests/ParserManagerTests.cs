@@ -90,6 +90,17 @@ namespace Jalnora.Language.Tests
 		}
 
 		[Fact]
+		public void AValidSourceParsedAfterAMalformedOneParses()
+		{
+			ParserManager parser = new ParserManager();
+			ParserInfo info = new ParserInfo(ParserType.Rules);
+
+			Assert.False(parser.ParseSource(info, parser.GetStringBuffer("msg('Saved' if &Count > ;")));
+			Assert.True(parser.ParseSource(info, parser.GetStringBuffer("msg('Saved') if &Count > 0;")));
+			Assert.False(parser.Output.HasErrors);
+		}
+
+		[Fact]
 		public void EventsSourceKeepsCodeInsideEvents()
 		{
 			ParserManager parser = new ParserManager();

@@ -313,10 +313,9 @@ namespace Jalnora.Common.Language.Parser
 				throw new GxException(ResourceMessages.SRC0007_MissingParserInfo);
 			}
 			bool result = false;
-			// Clears the previous parse result before reading the new buffer. Messages is not
-			// cleared here, so it keeps entries from earlier calls until Validate or Tokenize
-			// resets it.
+			// Clears the previous parse result and messages before reading the new buffer.
 			ParserMessages = null;
+			Messages = null;
 			Structure = null;
 			Manager.Buffer = buffer;
 
@@ -401,8 +400,7 @@ namespace Jalnora.Common.Language.Parser
 					ParserMessages.Add(new OutputError(ResourceMessages.SRC0014_GeneralParsingError));
 				}
 				Messages.AddRange(ParserMessages);
-				// Fails if Messages holds any error, including ones carried over from earlier
-				// calls.
+				// Fails if Messages holds any error.
 				result = result && (Messages == null || !Messages.HasErrors);
 			}
 			return result;
