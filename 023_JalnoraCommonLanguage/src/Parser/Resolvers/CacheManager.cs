@@ -99,8 +99,10 @@ namespace Jalnora.Common.Language.Parser.Resolvers
 				type = new SDTTypeInfo((SDT)Jalnora.Architecture.Common.Objects.KBObject.Get(model, t.Key));
 				SDTs.Add(t.Key, type);
 			}
-			// The shared cached SDT info takes the collection flag of the latest caller, so it
-			// changes between requests.
+			else if (type.IsCollection != typedObj.IsCollection)
+				type = new SDTTypeInfo((SDT)Jalnora.Architecture.Common.Objects.KBObject.Get(model, t.Key));
+			// The cached SDT info keeps the collection flag of its first caller; a caller with a
+			// different flag gets its own instance.
 			type.IsCollection = typedObj.IsCollection;
 			compo.Add(type);
 			return compo;
@@ -178,9 +180,11 @@ namespace Jalnora.Common.Language.Parser.Resolvers
 
 			if (typedObj != null)
 			{
-				// Variables are cached by name alone; the model and parser data of later calls are
-				// ignored on a hit.
-				if (Variables.TryGetValue(typedObj.Name, out result))
+				// Variables are cached by current object and name; the model and parser data of later
+				// calls are otherwise ignored on a hit.
+				KBObject owner = (valdata != null && valdata.Info != null) ? valdata.Info.CurrentObject : null;
+				String varKey = (owner != null ? owner.Key.ToString() + ":" : String.Empty) + typedObj.Name;
+				if (Variables.TryGetValue(varKey, out result))
 					return result;
 
 				PropertiesObject po = PropertiesObject.GetFrom(typedObj);
@@ -198,7 +202,7 @@ namespace Jalnora.Common.Language.Parser.Resolvers
 						result.Add(DatatypesManager.GetManager(model).GetClass(new Guid("91546526-A0E4-4d47-A801-3E06473D450A")));
 				}
 
-				Variables.Add(typedObj.Name, result);
+				Variables.Add(varKey, result);
 			}
 
 			return result;
