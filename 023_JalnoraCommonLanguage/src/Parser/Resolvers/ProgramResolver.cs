@@ -41,7 +41,7 @@ namespace Jalnora.Common.Language.Parser.Resolvers
 				{
 					// Assigns inside the condition, so item_exists_as_program stays false when the
 					// name is only accepted because of importing or non-standard mode.
-					if (item_exists_as_program = ProgramResolver.IsProgramName(valdata, ((IParserAttributeName)obj).Text) || valdata.IsImporting || !valdata.OnlyStandards)
+					if ((item_exists_as_program = ProgramResolver.IsProgramName(valdata, ((IParserAttributeName)obj).Text)) || valdata.IsImporting || !valdata.OnlyStandards)
 					{
 						ITypedObjectInfo programClass = GetProgramDefinition(valdata.Info.Model);
 						if (programClass != null && programClass.HasInfo(PEMType.Method, PEMModifier.Public))
