@@ -230,7 +230,7 @@ namespace Jalnora.Common.Language.Parser.Validators
 					{
 						if (paramValue2 == null)
 						{
-							if (functionInfoParams[itemCount - 1].IsOptional == false &&
+							if (functionInfoParams[paramIndex].IsOptional == false &&
 									itemCount <= functionInfo.MinParameterCount)
 							{
 								valid = OutputHelper.WriteErrorOrWarning(data, paramValue.Row, paramValue.CharPosition,
