@@ -517,6 +517,10 @@ namespace Jalnora.Common.Properties
             // definitions do not share it.
             PropDefinition newDef = new PropDefinition(Name, PropertyType, Category, Description, DisplayName, DefaultValue);
             newDef.ConverterTypeName = ConverterTypeName;
+            newDef.EditorTypeName = EditorTypeName;
+            newDef.IsDirect = IsDirect;
+            newDef.ForceSerialization = ForceSerialization;
+            newDef.ShouldSerializeType = ShouldSerializeType;
             newDef.Attributes = Attributes;
 
             newDef.Resolvers = Resolvers.Clone();
