@@ -244,12 +244,13 @@ namespace Jalnora.Common.Properties
         }
 
 		/// <summary>
-		/// Dependencies are not cleared here.
+		/// Dependencies are cleared as well.
 		/// </summary>
 		public void Clear()
 		{
             m_InnerArray.Clear();
             m_DefinitionsByName.Clear();
+            m_Dependencies.Clear();
             m_DefinitionsByDisplayName = null;
             m_PropertyWrappers = null;
             m_RenameMapping = null;
