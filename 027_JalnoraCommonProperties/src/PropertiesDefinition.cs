@@ -37,18 +37,21 @@ namespace Jalnora.Common.Properties
 		/// <summary>
 		/// Definitions are cached per object class for the life of the process; a later call with a
 		/// different loader for the same class gets the first definition back. The dictionary is
-		/// not locked, so concurrent first calls can race.
+		/// locked, so concurrent first calls share one definition.
 		/// </summary>
 		public static PropertiesDefinition GetDefinition(string objClass, string loader)
 		{
 			PropertiesDefinition def;
 
-			if (!m_Definitions.TryGetValue(objClass, out def))
+			lock (m_Definitions)
 			{
-				// No base type is given, so no property of a factory-built definition is marked as
-				// direct.
-				def = new PropertiesDefinition((System.Type)null, objClass, loader);
-				m_Definitions[objClass] = def;
+				if (!m_Definitions.TryGetValue(objClass, out def))
+				{
+					// No base type is given, so no property of a factory-built definition is marked as
+					// direct.
+					def = new PropertiesDefinition((System.Type)null, objClass, loader);
+					m_Definitions[objClass] = def;
+				}
 			}
 
 			return def;
