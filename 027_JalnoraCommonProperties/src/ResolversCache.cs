@@ -35,8 +35,8 @@ namespace Jalnora.Common.Properties
         private readonly object m_Lock = new object();
 
         /// <summary>
-        /// Keyed by GetHashCode, so two live managers with equal hash codes share one slot and the
-        /// later registration replaces the earlier one.
+        /// Keyed by GetHashCode; when that slot is held by another live manager, the next free
+        /// key is used, so both managers stay registered.
         /// </summary>
         private readonly IDictionary<int, WeakRef<PropertyManager>> m_Managers;
         
@@ -262,7 +262,7 @@ namespace Jalnora.Common.Properties
 
                 // Registering the manager lets InvalidateCache reach it later; it is held weakly
                 // so the cache does not keep it alive.
-                m_Managers[manager.GetHashCode()] = new WeakRef<PropertyManager>(manager);
+                m_Managers[GetManagerKey(manager)] = new WeakRef<PropertyManager>(manager);
                 RemoveDeadManagers();
             }
             // Runs outside the global lock; Set locks the store itself.
@@ -305,6 +305,22 @@ namespace Jalnora.Common.Properties
         public void InvalidateCache ()
         {
             GCCache(true);
+        }
+
+        private int GetManagerKey(PropertyManager manager)
+        {
+            int key = manager.GetHashCode();
+            WeakRef<PropertyManager> existing;
+            while (m_Managers.TryGetValue(key, out existing))
+            {
+                PropertyManager target = existing.Target;
+                if (target == null || ReferenceEquals(target, manager))
+                {
+                    break;
+                }
+                key++;
+            }
+            return key;
         }
 
         private void RemoveDeadManagers ()
