@@ -70,8 +70,12 @@ namespace Jalnora.Common.Wizard
 			// RefreshStatus sets the form's AcceptButton itself on every status change.
 			wizardControl.AssignDefaultButton = false;
 
+			wizardControl.NextClick -= 
+				new System.ComponentModel.CancelEventHandler(wizardControl_NextClick);
 			wizardControl.NextClick += 
 				new System.ComponentModel.CancelEventHandler(wizardControl_NextClick);
+			wizardControl.BackClick -= 
+				new System.ComponentModel.CancelEventHandler(wizardControl_BackClick);
 			wizardControl.BackClick += 
 				new System.ComponentModel.CancelEventHandler(wizardControl_BackClick);
 
@@ -268,11 +272,11 @@ namespace Jalnora.Common.Wizard
             }
             else
             {
-                // Descriptors without IWizardPageDescriptor2 get hidden Next and Finish buttons
+                // Descriptors without IWizardPageDescriptor2 get visible Next and Finish buttons
                 // with default captions. Back visibility is left as it was.
-                wizardControl.ShowNextButton = WizardControl.Status.Hidden;
+                wizardControl.ShowNextButton = WizardControl.Status.Enable;
                 wizardControl.ButtonNextText = Messages.Next;
-                wizardControl.ShowFinishButton = WizardControl.Status.Hidden;
+                wizardControl.ShowFinishButton = WizardControl.Status.Enable;
                 wizardControl.ButtonFinishText = Messages.Finish;
                 wizardControl.ButtonTestText = Messages.EditConnection;
             }
@@ -386,6 +390,8 @@ namespace Jalnora.Common.Wizard
 				// Throws when neither the interface nor the attribute yields a descriptor.
 				if (m_wizardDescriptor == null)
 					throw new ArgumentException("The object must implement the interface IWizardDescriptor or have a the WizardDescriptor attribute");
+
+				this.m_Data = data;
 
 				OnObjectChange();
 			}
