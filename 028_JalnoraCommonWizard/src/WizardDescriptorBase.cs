@@ -20,9 +20,16 @@ namespace Jalnora.Common.Wizard
 			if (converter == null)
 				return false;
 
-			if (converter.CanConvertFrom(val2.GetType()))
+			if (val2 != null && converter.CanConvertFrom(val2.GetType()))
 			{
-				val2 = converter.ConvertFrom(val2);
+				try
+				{
+					val2 = converter.ConvertFrom(val2);
+				}
+				catch (Exception)
+				{
+					return false;
+				}
 				int v1;
 				int v2;
 				switch (op)
