@@ -328,10 +328,8 @@ namespace Jalnora.Comparer.Core
 
 					if (value != null)
 					{
-						// Only the first variable that resolves to a value is substituted; the
-						// method returns at once, so later variables in the same query stay
-						// unreplaced.
-						return query.Replace("$" + variable.Name, value);
+						// Each variable that resolves to a value is substituted in turn.
+						query = query.Replace("$" + variable.Name, value);
 					}
 				}
 			}
