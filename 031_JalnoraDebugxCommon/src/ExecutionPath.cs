@@ -36,12 +36,12 @@ namespace Jalnora.Debugx.Common
         {
             if (IsBack(step))
             {
-                // Pops at least once, then keeps popping until the top shares the step's session,
-                // so the returned-to frame is matched by session only.
+                // Pops at least once, then keeps popping until the top shares the step's object and session,
+                // so the returned-to frame is matched by both.
                 do
                 {
                     m_execPath.Pop();
-                } while (m_execPath.Count > 0 && m_execPath.Peek().SessionId != step.SessionId);
+                } while (m_execPath.Count > 0 && !(m_execPath.Peek().Object == step.ObjectKey && m_execPath.Peek().SessionId == step.SessionId));
 
                 // If popping emptied the stack, no event is raised and the step is not pushed.
                 if (m_execPath.Count > 0)

@@ -162,6 +162,27 @@ namespace Jalnora.Debugx.Tests
 		}
 
 		/// <summary>
+		/// A return to a caller two frames down, all in one session, pops the frames above it.
+		/// </summary>
+		[Fact]
+		public void AReturnToACallerTwoFramesDownPutsTheCallerOnTopOfTheCallStack()
+		{
+			Session.Instance.SessionState = Session.State.Running;
+			EntityKey caller = new EntityKey(typeof(Procedure).GUID, 21);
+			EntityKey middle = new EntityKey(typeof(Procedure).GUID, 22);
+			EntityKey callee = new EntityKey(typeof(Procedure).GUID, 23);
+			foreach (Tuple<EntityKey, int> step in new[] { Tuple.Create(caller, 4), Tuple.Create(middle, 1), Tuple.Create(callee, 1), Tuple.Create(caller, 5) })
+			{
+				using (TcpClient client = Send(StepMessage(step.Item1, step.Item2, "Total", "1")))
+					Assert.Equal(MessageConstants.STEP_RESPONSE, ReadReply(client));
+			}
+
+			ExecutionPath.ExecPoint top = Session.Instance.CallStack.Path.First();
+			Assert.Equal(caller, top.Object);
+			Assert.Equal(5, top.Line);
+		}
+
+		/// <summary>
 		/// A performance capture: every step is answered at once and kept; the performance data
 		/// counts the lines' hits and the object's time.
 		/// </summary>
