@@ -122,6 +122,9 @@ namespace Jalnora.Debugx.Common
 						switch (varName)
 						{
                             case "DGXRULE":
+                                // The specifier resets the marker to 0 after each call, so 0 marks no rule.
+                                if (varValue != "0")
+                                    step.Type = Step.StepType.Rules;
                                 continue;
                             case "DGXSPCVER": //spcDateTime
                                 // The value is a DateTime.ToBinary long, re-marked as UTC whatever
