@@ -183,6 +183,29 @@ namespace Jalnora.Debugx.Tests
 		}
 
 		/// <summary>
+		/// A capture of one step per object has no self time: the percents are zero.
+		/// </summary>
+		[Fact]
+		public void ACaptureOfOneStepGivesAZeroPercent()
+		{
+			Session.Instance.StartCoverageSession();
+			try
+			{
+				using (TcpClient client = Send(StepMessage(Program, 10, "|DGXPERFORMANCE&0|/DGXPERFORMANCE&")))
+					Assert.Equal(MessageConstants.STEP_RESPONSE, ReadReply(client));
+				Session.Instance.EndCoverageSession();
+
+				ObjectDataSlot slot = Session.Instance.GetPerformanceData(null).Objects.Single();
+				Assert.Equal(1, slot[10].Hits);
+				Assert.Equal(0m, slot.Percent);
+			}
+			finally
+			{
+				Session.Instance.CurrentSessionType = Session.SessionType.Debug;
+			}
+		}
+
+		/// <summary>
 		/// A performance capture: every step is answered at once and kept; the performance data
 		/// counts the lines' hits and the object's time.
 		/// </summary>

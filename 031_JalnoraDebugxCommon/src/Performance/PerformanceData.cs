@@ -141,9 +141,8 @@ namespace Jalnora.Debugx.Common.Performance
                 }
                 foreach (ObjectDataSlot slot in this.Objects)
                 {
-                    // If every self time is zero, the divisor is zero and the decimal division
-                    // throws.
-                    slot.Percent = (decimal)slot.TotalWithoutChildren.TotalMilliseconds * 100 / (decimal)totalTotalMilliseconds;
+                    // If every self time is zero, the divisor is zero and the percent is zero.
+                    slot.Percent = totalTotalMilliseconds == 0 ? 0m : (decimal)slot.TotalWithoutChildren.TotalMilliseconds * 100 / (decimal)totalTotalMilliseconds;
                 }
             } // scoping
             
