@@ -588,9 +588,12 @@ namespace Jalnora.Debugx.Common
         /// </summary>
         private void CleanSteps()
         {
-            while (m_pendingsRequest.Count > 0 && CleanedUp(m_pendingsRequest.Peek().InternalData.Socket))
+            lock (m_pendingsRequest)
             {
-                m_pendingsRequest.Pop();
+                while (m_pendingsRequest.Count > 0 && CleanedUp(m_pendingsRequest.Peek().InternalData.Socket))
+                {
+                    m_pendingsRequest.Pop();
+                }
             }
         }
 
@@ -619,14 +622,17 @@ namespace Jalnora.Debugx.Common
         {
             if (!(m_srv == null | m_sessionType != SessionType.Debug))
             {
-                while (m_pendingsRequest.Count > 0)
+                lock (m_pendingsRequest)
                 {
-                    StepData pending = m_pendingsRequest.Pop();
-                    m_srv.Send(pending.InternalData, data);
-                    if (pending == stepData)
+                    while (m_pendingsRequest.Count > 0)
                     {
-                        OnMsgSent();
-                        return;
+                        StepData pending = m_pendingsRequest.Pop();
+                        m_srv.Send(pending.InternalData, data);
+                        if (pending == stepData)
+                        {
+                            OnMsgSent();
+                            return;
+                        }
                     }
                 }
             }
@@ -717,10 +723,14 @@ namespace Jalnora.Debugx.Common
         {
             // Answers only the newest pending request, the step currently shown. Outside Debug
             // sessions this does nothing.
-            if (m_pendingsRequest.Count == 0 || m_sessionType != SessionType.Debug)
-                return;
+            StepData current;
+            lock (m_pendingsRequest)
+            {
+                if (m_pendingsRequest.Count == 0 || m_sessionType != SessionType.Debug)
+                    return;
 
-            StepData current = m_pendingsRequest.Peek();
+                current = m_pendingsRequest.Peek();
+            }
             Send(current, data);
         }
 
@@ -769,7 +779,10 @@ namespace Jalnora.Debugx.Common
             StepData current = new StepData(WrkServerArg, step);
             // Each waiting program is pushed as a pending request. It stays blocked until Send
             // answers it.
-            m_pendingsRequest.Push(current);
+            lock (m_pendingsRequest)
+            {
+                m_pendingsRequest.Push(current);
+            }
             if (m_runToCursor.Enabled)
             {
                 // A target with an empty SessionId matches a step from any session. The object
