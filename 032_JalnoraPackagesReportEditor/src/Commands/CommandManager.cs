@@ -658,7 +658,7 @@ namespace Jalnora.Packages.ReportEditor.Commands
 				{
 					GxGroupHeader band = bandBase as GxGroupHeader;
 					// Stops at the first band that accepts activation.
-					if (band.Activate(rptCtrl))
+					if (band != null && band.Activate(rptCtrl))
 					{
 						break;
 					}
