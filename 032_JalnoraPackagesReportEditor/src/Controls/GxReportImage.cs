@@ -134,6 +134,8 @@ namespace Jalnora.Packages.ReportEditor.Controls
 			m_ImageWrapper = reportImage.GetImage();
 			if ((object)m_ImageWrapper != null)
 				this.Image = m_ImageWrapper.Image;
+			else
+				this.Image = null;
 			// Stretch so the picture fills the control's bounds whatever its own size.
 			this.Sizing = DevExpress.XtraPrinting.ImageSizeMode.StretchImage;
 			_synchronizer = new ImagePropertySynchronizer(this, _component);
