@@ -185,6 +185,7 @@ namespace Jalnora.FrameworkDE
 				if (oldIcon != value)
 				{
 					m_Icon = value; 
+					m_Bitmap = null;
 					OnIconChanged(oldIcon);
 				}
 			}
