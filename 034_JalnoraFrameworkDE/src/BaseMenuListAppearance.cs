@@ -44,6 +44,23 @@ namespace Jalnora.FrameworkDE
 				// Setting null gives a fresh empty appearance rather than a null field.
 				m_app = value == null ? new Appearance() : new Appearance(value);
 				addHandlers();
+				// The new values are pushed at once, since replacing the appearance raises no change events.
+				// Caption and image are pushed only when the new appearance sets them, so the items keep
+				// their own text and image otherwise.
+				Appearance_BackColor2Changed(this, EventArgs.Empty);
+				Appearance_BackColorChanged(this, EventArgs.Empty);
+				Appearance_BorderColor3DBaseChanged(this, EventArgs.Empty);
+				Appearance_BorderColorChanged(this, EventArgs.Empty);
+				Appearance_FontBoldChanged(this, EventArgs.Empty);
+				Appearance_FontColorChanged(this, EventArgs.Empty);
+				Appearance_FontItalicChanged(this, EventArgs.Empty);
+				Appearance_FontSizeInPointsChanged(this, EventArgs.Empty);
+				Appearance_FontStrikeoutChanged(this, EventArgs.Empty);
+				Appearance_FontUnderlineChanged(this, EventArgs.Empty);
+				if (m_app.InternalAppearance.Image != null)
+					Appearance_ImageChanged(this, EventArgs.Empty);
+				if (m_app.InternalAppearance.Tag is string)
+					Appearance_TextChanged(this, EventArgs.Empty);
 			}
 		}
 
