@@ -523,6 +523,9 @@ namespace Jalnora.FrameworkDE.Comparer.Controls
 				{
 					m_DiffPanesSplit.Dispose();
 					m_DiffPanesSplit = null;
+					// With no runs left, the navigation checks fail before reading the focused line.
+					m_DiffStartLines = new int[0];
+					m_DiffEndLines = new int[0];
 				}
 
 				if (m_Overview != null)
