@@ -281,7 +281,9 @@ namespace Jalnora.FrameworkDE.Comparer
 			// Positions in this pane always use -1 as the column, because only whole rows are
 			// tracked.
 			m_Position = new DiffViewPosition(e.Node.Id, -1);
-			PositionChanged(this, EventArgs.Empty);
+
+			if (PositionChanged != null)
+				PositionChanged(this, EventArgs.Empty);
 		}
 
 		private void TreListMouseDown(object sender, MouseEventArgs e)
