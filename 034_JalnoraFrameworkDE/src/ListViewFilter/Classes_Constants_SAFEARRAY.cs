@@ -17,7 +17,7 @@ namespace Jalnora.FrameworkDE.ListViewFilter
 		public IntPtr hbm;
 		public Int32 cchTextMax;
 		public W32_HDF fmt;
-		public Int32 lParam;
+		public IntPtr lParam;
 		public Int32 iImage;
 		public Int32 iOrder;
 		public UInt32 type;
