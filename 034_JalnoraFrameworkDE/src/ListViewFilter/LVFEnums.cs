@@ -368,11 +368,11 @@ namespace Jalnora.FrameworkDE.ListViewFilter
 	public struct HDHITTESTINFO
 	{
 		/// <summary>
-		/// Int64 fields make this larger than a pair of 32-bit coordinates, so the layout is not
+		/// Int32 fields match a pair of 32-bit coordinates, so the layout is
 		/// the 32-bit point form.
 		/// </summary>
-		public Int64 x;
-		public Int64 y;
+		public Int32 x;
+		public Int32 y;
 		public UInt32 flags;
 		public Int32 iItem;
 	}
