@@ -8,6 +8,7 @@ namespace Jalnora.FrameworkDE
         }
 
         public MdiChildWindow(System.Windows.Forms.Form parentWindow)
+            : this()
         {
             this.MdiParent = parentWindow;
         }
