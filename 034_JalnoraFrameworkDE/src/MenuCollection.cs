@@ -216,7 +216,7 @@ namespace Jalnora.FrameworkDE
                     {
                         foreach (MenuCollection popupCol in popupCols)
                         {
-                            if (popupCol.Tag == null)
+                            if (lockPopups || popupCol.Tag == null)
                             {
                                 foreach (MenuCollection mergePopup in popupPair.Value)
                                 {
