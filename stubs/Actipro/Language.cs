@@ -149,6 +149,22 @@ namespace ActiproSoftware.SyntaxEditor
 			}
 			return false;
 		}
+
+		/// <summary>Moves to the previous token, ending before the current offset, whose key is given.</summary>
+		public bool GoToPreviousTokenWithKey(string key)
+		{
+			TokenCollection tokens = m_Document.Tokens;
+			for (int i = tokens.Count - 1; i >= 0; i--)
+			{
+				if (tokens[i].Key == key && tokens[i].EndOffset < m_Offset)
+				{
+					Token = tokens[i];
+					m_Offset = tokens[i].StartOffset;
+					return true;
+				}
+			}
+			return false;
+		}
 	}
 
 	public enum OutliningMode { None, Automatic, Manual }

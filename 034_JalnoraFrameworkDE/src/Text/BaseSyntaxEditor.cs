@@ -11,6 +11,7 @@ namespace Jalnora.FrameworkDE.Text
 	public class BaseSyntaxEditor : SyntaxEditor
 	{
 		private bool m_IgnoreModifiedChanged = false;
+		private System.Drawing.Font m_OwnedFont = null;
 
 		protected override bool ProcessCmdKey(ref System.Windows.Forms.Message msg, System.Windows.Forms.Keys keyData)
 		{
@@ -36,17 +37,18 @@ namespace Jalnora.FrameworkDE.Text
 		}
 
 		/// <summary>
-		/// The previous flag is not passed on, so this always searches forward from the stream.
+		/// Searches backward from the stream when previous is set, otherwise forward.
 		/// </summary>
 		public bool SelectToken(string key, TextStream stream, bool previous)
 		{
 			this.SuspendPainting();
 
-			// With no stream given, the search starts at the end of the current selection.
+			// With no stream given, the search starts at the end of the current selection, or at its
+			// start when searching backward.
 			if (stream == null)
-				stream = this.Document.GetTextStream(this.SelectedView.Selection.EndOffset);
+				stream = this.Document.GetTextStream(previous ? this.SelectedView.Selection.StartOffset : this.SelectedView.Selection.EndOffset);
 
-			bool res = stream.GoToNextTokenWithKey(key);
+			bool res = previous ? stream.GoToPreviousTokenWithKey(key) : stream.GoToNextTokenWithKey(key);
 			if (res)
 			{
 				this.SelectedView.Selection.StartOffset = stream.Token.StartOffset;
@@ -101,9 +103,11 @@ namespace Jalnora.FrameworkDE.Text
 				default:
 					break;
 			}
-			if (Font != null)
-				Font.Dispose();
-			Font = new System.Drawing.Font(Font.FontFamily, fontSize);
+			System.Drawing.Font oldFont = m_OwnedFont;
+			m_OwnedFont = new System.Drawing.Font(Font.FontFamily, fontSize);
+			Font = m_OwnedFont;
+			if (oldFont != null)
+				oldFont.Dispose();
 		}
 
 		protected override void OnDocumentModifiedChanged(EventArgs e)
