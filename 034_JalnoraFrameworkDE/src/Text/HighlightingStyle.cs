@@ -228,14 +228,15 @@ namespace Jalnora.FrameworkDE.Text
             {
                 int cInt;
                 string localName = reader.LocalName;
+                bool empty = reader.IsEmptyElement;
                 // For a known element, this read moves onto its text node, which is where
-                // reader.Value comes from.
+                // reader.Value comes from. An empty element has no text node or end tag.
                 reader.Read();
-                bool read = true;
+                bool read = !empty;
 
                 switch (localName)
                 {
-                    case "Name": Name = reader.Value; break;
+                    case "Name": Name = empty ? string.Empty : reader.Value; break;
 
                     case "ForeColor":
                         // A colour is either a signed ARGB integer or a colour name, which matches
@@ -680,8 +681,8 @@ namespace Jalnora.FrameworkDE.Text
         public const string DefaultState = "DefaultState";
         public const string CommentState = "CommentState";
         public const string MultiLineCommentState = "MultiLineCommentState";
-        public const string CharacterState = "CommentState";
-        public const string StringState = "MultiLineCommentState";
+        public const string CharacterState = "CharacterState";
+        public const string StringState = "StringState";
     }
     #endregion
 
