@@ -770,7 +770,6 @@ namespace Jalnora.FrameworkDE.Text
 		}
 		public void WriteXml(XmlWriter writer)
 		{
-			writer.WriteStartElement("TextEditorConfig");
 			writer.WriteAttributeString("ConfigName", m_ConfigName);
 			writer.WriteAttributeString("CompatibilityVersion", m_CompatibilityVersion.ToString());
 			// Values are written with the invariant culture so ReadXml can parse them on any
@@ -837,7 +836,6 @@ namespace Jalnora.FrameworkDE.Text
 			}
 			writer.WriteEndElement();
 			#endregion HighlightingStyle's
-			writer.WriteEndElement();
 		}
 		#endregion
 

@@ -115,7 +115,10 @@ namespace Jalnora.FrameworkDE.Text
 			{
 				using (XmlWriter xw = new XmlTextWriter(configFile, new UTF8Encoding(false))) 
 				{
+					// WriteXml writes only the content, so the file's root element is written here.
+					xw.WriteStartElement("TextEditorConfig");
 					(config as IXmlSerializable).WriteXml(xw);
+					xw.WriteEndElement();
 					xw.Close();
 				}
 			}
