@@ -477,9 +477,8 @@ namespace Jalnora.FrameworkDE.Text
             }
             //Line Break tab
             config.ForceInNewLineEnabled = this.checkBoxEnableForceInNewLine.Checked;
-            // Both When and WhenNone map to WhenToken, and WhenNone comes later in the list. So
-            // WhenNone's checked state decides whether WhenToken is added or removed, whatever
-            // When shows.
+            // When maps to WhenToken and WhenNone maps to WhenNoneToken, so each option's checked
+            // state decides only its own token.
             for (int i = 0; i < this.checkedListBoxNewLine.Items.Count; i++)
             {
                 string itemContent = this.checkedListBoxNewLine.GetItemText(this.checkedListBoxNewLine.Items[i]);
@@ -534,7 +533,10 @@ namespace Jalnora.FrameworkDE.Text
                 config.FontFamily = new System.Drawing.FontFamily(((FontDropDownList.FontFamilyData)this.defaultFontFaceComboBox.SelectedItem).Name);
             }
 
-            config.FontSize = Convert.ToSingle(this.defaultFontSizeComboBox.SelectedItem);
+            if (this.defaultFontSizeComboBox.SelectedItem != null)
+            {
+                config.FontSize = Convert.ToSingle(this.defaultFontSizeComboBox.SelectedItem);
+            }
             // The styles were edited in place in the combo list and are pushed back one by one
             // here.
             foreach (IHighlightingStyle hs in this.comboBoxHighLigthingStyles.Items)
@@ -659,7 +661,7 @@ namespace Jalnora.FrameworkDE.Text
             }
             else if (option == Jalnora.FrameworkDE.Resources.Messages.Text_ForceInNewLineOption_WhenNone)
             {
-                return new string[1]{"WhenToken"};
+                return new string[1]{"WhenNoneToken"};
             }
             else if (option == Jalnora.FrameworkDE.Resources.Messages.Text_ForceInNewLineOption_Where)
             {
