@@ -48,7 +48,7 @@ namespace Jalnora.Gam.Interop
 
 		public string GetRelativeTargetFilePath()
 		{
-			return Path.Combine(TargetDirectory, SourceFileName);
+			return Path.Combine(TargetDirectory, TargetFileName);
 		}
 
 		public string ToString()
