@@ -69,7 +69,7 @@ namespace Jalnora.Gam.Packager.UI
             this.Enabled = true;
 
             // get the result from the web service     
-            WWConnectionFileOutput result = (WWConnectionFileOutput) e.Result;
+            WWConnectionFileOutput result = e.Error == null ? (WWConnectionFileOutput) e.Result : null;
 
             string caption = Strings.GAM_DETAIL_NAME;
             if (String.IsNullOrEmpty(caption))
@@ -122,7 +122,7 @@ namespace Jalnora.Gam.Packager.UI
             TViewRepConnections.Nodes.Clear();
 
             // get the connections from the web service     
-            WWConnectionFileOutput result = (WWConnectionFileOutput)e.Result;
+            WWConnectionFileOutput result = e.Error == null ? (WWConnectionFileOutput)e.Result : null;
             if (result != null && result.Status.Code == 0) 
             {
                 // update the tree view for repository/connections
