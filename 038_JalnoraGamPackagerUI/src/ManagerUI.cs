@@ -557,13 +557,25 @@ namespace Jalnora.Gam.Packager.UI
 
         /// <summary>
         /// Runs on the thread that started the worker. If DoWork threw, reading e.Result raises the
-        /// stored exception. The event always reports success; no outcome of GenerateGamPackage is
-        /// checked.
+        /// stored exception, so a failed export is reported without reading it. Otherwise no
+        /// outcome of GenerateGamPackage is checked.
         /// </summary>
         void PackageWorker_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
             if (PackageCompleted != null)
             {
+                if (e.Error != null)
+                {
+                    PackageCompleted(this, new PackageCompletedEventArgs()
+                        {
+                            Canceled = false,
+                            FinishMessage = e.Error.Message,
+                            OutputFilePath = GlobalConfiguration.Config.ExportFilePath,
+                            Success = false,
+                            TimeDuration = TimeSpan.Zero,
+                        });
+                    return;
+                }
                 DateTime pTime = (DateTime)((object[])(e.Result))[0];
                 PackageParameters resultPackageParameters = (PackageParameters)((object[])(e.Result))[1];
                 PackageCompleted(this, new PackageCompletedEventArgs()
