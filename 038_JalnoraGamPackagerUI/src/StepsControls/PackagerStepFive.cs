@@ -125,6 +125,12 @@ namespace Jalnora.Gam.Packager.UI.StepsControls
                 {
                     this.Parent.Enabled = true;
                 }));
+
+                if (e.Error != null)
+                {
+                    Logger.LoggerInstance.DebugLog(Logger.EXCEPTION_CATEGORY, "Jalnora.Gam.Packager.UI.StepsControls.PackageStepFive.ExportWorker_RunWorkerCompleted(object, RunWorkerCompletedEventArgs)", string.Format("Excepcion capturada durante el empaquetado. Msg: {0}. StackTrace: {1}.", e.Error.Message, e.Error.StackTrace));
+                    StandardMessageBox.Error(e.Error);
+                }
             }
             catch (Exception ex)
             {
