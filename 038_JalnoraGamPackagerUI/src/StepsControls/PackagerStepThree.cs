@@ -118,7 +118,14 @@ namespace Jalnora.Gam.Packager.UI.StepsControls
         {
             // Runs each time focus leaves the box, so typed paths are completed as well as browsed
             // ones.
-            TxtFilePath.Text = CompletePackageFileNameWithExtension(TxtFilePath.Text);
+            try
+            {
+                TxtFilePath.Text = CompletePackageFileNameWithExtension(TxtFilePath.Text);
+            }
+            catch (ArgumentException)
+            {
+                // A path with invalid characters is left as typed.
+            }
         }
     }
 }
