@@ -98,7 +98,7 @@ namespace CaldaTro.Common.AST
 						if (parametersType != null && ((IMemberInfo)parametersType).Type != null)
 						{
 							ElderenType type = DataTypeProvider.CreateElderenType(new Jalnora.Common.Properties.PropertiesObject(), ((IMemberInfo)parametersType).Type);
-							if (parametersType.IsCollection)
+							if (type != null && parametersType.IsCollection)
 								type.IsCollection = true;
 
 							if (type != null)
