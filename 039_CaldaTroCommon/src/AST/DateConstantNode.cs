@@ -32,9 +32,14 @@ namespace CaldaTro.Common.AST
 
 		public bool TryGetDate(out DateTime date)
 		{
-			// Parses with the current culture, so whether it succeeds depends on the machine's
-			// settings.
-			return DateTime.TryParse(Text, out date);
+			// The surrounding # delimiters are removed first. Parses with the current culture, so
+			// whether it succeeds depends on the machine's settings.
+			string text = Text;
+			if (text.StartsWith("#"))
+				text = text.Substring(1);
+			if (text.EndsWith("#"))
+				text = text.Substring(0, text.Length - 1);
+			return DateTime.TryParse(text, out date);
 		}
 
 		#region IVisitableAST Members
