@@ -509,7 +509,7 @@ namespace CaldaTro.Common.Build
 				// means more messages should be read.
 				idaemon.DaemonHandleResponse(this, result, new BuildParameters(), out retValue);
 
-				return retValue && RecvQueue.Count == 0 && RecvQueue.Count == 0;
+				return retValue && RecvQueue.Count == 0 && SendQueue.Count == 0;
 			}
 			catch (Exception e)
 			{
