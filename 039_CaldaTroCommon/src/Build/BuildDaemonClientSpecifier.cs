@@ -292,12 +292,15 @@ namespace CaldaTro.Common.Build
 							{
 								int modelId8 = (int)((object[])response.Object)[0];
 								string ngenset = ((object[])response.Object)[1] as string;
-								// Unlike the NGenRequired reply, an empty list here reaches
-								// Int32.Parse and throws.
-								foreach (string h in ngenset.Split(','))
+								// As in the NGenRequired reply, an empty or missing list is
+								// skipped.
+								if (!string.IsNullOrEmpty(ngenset))
 								{
-									int parentKnowledgeBase = Int32.Parse(h);
-									GenDaemonClient.NotifyNGen(modelId8, parentKnowledgeBase);
+									foreach (string h in ngenset.Split(','))
+									{
+										int parentKnowledgeBase = Int32.Parse(h);
+										GenDaemonClient.NotifyNGen(modelId8, parentKnowledgeBase);
+									}
 								}
 							}
 							break;
@@ -349,12 +352,14 @@ namespace CaldaTro.Common.Build
 			KBModel designModel = model.GetDesignModel();
 
 			// An object imported from the reply is saved first so it has a key before it is
-			// referenced; otherwise an existing one is looked up by name and may be null if none
-			// exists.
+			// referenced; otherwise an existing one is looked up by name. When none exists nothing
+			// is stored and false is returned.
 			if (syncObject != null)
 				syncObject.Save();
 			else
 				syncObject = designModel.Objects.Get("Objects", new QualifiedName(synchronizerName)) as OfflineDatabase;
+			if (syncObject == null)
+				return false;
 			KBObject mainObj = KBObject.Get(model.GetDesignModel(), mainKey);
 			mainObj.SetPropertyValue("Synchronizer", new KBObjectReference(syncObject));
 			mainObj.Save();
