@@ -120,8 +120,8 @@ namespace CaldaTro.Common.Build
 			{
 				// Runs however the helper ends, so IsAlive turns false and no later interrupt hits
 				// the caller.
-				InProcessDaemonAlive = false;
 				mainThread = null;
+				InProcessDaemonAlive = false;
 			}
 		}
 
@@ -131,6 +131,7 @@ namespace CaldaTro.Common.Build
 			// separate process.
 			if (CanRunMultipleTimes(GenId))
 			{
+				mainThread = Thread.CurrentThread;
 				StartDeamonThread(GenId);
 				return;
 			}
