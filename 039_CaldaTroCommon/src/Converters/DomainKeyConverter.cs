@@ -93,6 +93,10 @@ namespace CaldaTro.Common.Converters
 				}
 			}
 
+			// A missing domain, or a value that is not a key, converts as null does.
+			if (domain == null)
+				return (destinationType == typeof(string)) ? "(none)" : null;
+
 			if (destinationType == typeof(string))
 				return domain.Name;
 			else if (destinationType == typeof(KMString))
