@@ -48,7 +48,7 @@ namespace CaldaTro.Common.Converters
 				Font result = (Font)base.ConvertFrom(context, culture ?? System.Globalization.CultureInfo.InvariantCulture, value);
 
 				// If original font was not found, fall back to system's font.
-				if (!result.OriginalFontName.Equals(result.Name, StringComparison.InvariantCultureIgnoreCase))
+				if (result != null && !result.OriginalFontName.Equals(result.Name, StringComparison.InvariantCultureIgnoreCase))
 				{
 					String message = Messages.FormatFontNotFound(result.OriginalFontName);
 					KBObject obj = KBObjectHelper.GetFromObject(context.Instance);
