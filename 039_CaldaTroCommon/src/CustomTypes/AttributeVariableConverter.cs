@@ -184,7 +184,7 @@ namespace CaldaTro.Common.CustomTypes
 			{
 				if (int.TryParse(sValue.Substring(AttributeVariableReference.VARIABLE_PREFIX.Length), out iValue))
 				{
-					Variable var = varPart.GetVariable(iValue);
+					Variable var = varPart != null ? varPart.GetVariable(iValue) : null;
 					if (var != null)
 					{
 						return new AttributeVariableReference(var);
