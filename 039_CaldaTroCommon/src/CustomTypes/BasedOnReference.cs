@@ -101,11 +101,13 @@ using System.Xml;
 		}
 
 		/// <summary>
-		/// Hashes the name, which is null when the reference was built without one.
+		/// Hashes the key id, matching Equals; a reference without a key hashes to zero.
 		/// </summary>
 		public override int GetHashCode()
 		{
-			return ObjName.GetHashCode();
+			if (ObjKey == null)
+				return 0;
+			return ObjKey.Id.GetHashCode();
 		}
 
 		#region ILoadFromXml Members
