@@ -93,7 +93,7 @@ namespace CaldaTro.Common.CustomTypes
 				// The invariant culture yields the persisted key text; display text uses the
 				// object's name.
 				if (culture == System.Globalization.CultureInfo.InvariantCulture)
-					return basedOnRef.ObjKey.ToString();
+					return basedOnRef.ObjKey == null ? String.Empty : basedOnRef.ObjKey.ToString();
 
 				// When a domain and an attribute share the name, the kind is appended, e.g.
 				// "Amount:Domain", so the two entries can be told apart.
@@ -109,10 +109,10 @@ namespace CaldaTro.Common.CustomTypes
 				return new KMString(basedOnRef.BasedOn + ":" + GetName(model, basedOnRef));
 
 			if (destinationType == typeof(StringStorage))
-				return new StringStorage(basedOnRef.ObjKey.ToString());
+				return new StringStorage(basedOnRef.ObjKey == null ? String.Empty : basedOnRef.ObjKey.ToString());
 
 			// SpecString is produced only for domain references; attributes fall through to null.
-			if(destinationType == typeof(SpecString) && basedOnRef != null && basedOnRef.ObjKey.Type == ObjClass.Domain)
+			if(destinationType == typeof(SpecString) && basedOnRef != null && basedOnRef.ObjKey != null && basedOnRef.ObjKey.Type == ObjClass.Domain)
 				return new SpecString(basedOnRef.ObjKey.Id.ToString(), "object");
 
 			return null;
