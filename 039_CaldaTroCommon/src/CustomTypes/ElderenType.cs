@@ -115,6 +115,7 @@ namespace CaldaTro.Common.CustomTypes
 				s_prefixCategoryMap.Add(DefaultCategories.SDT.Prefix, DefaultCategories.SDT);
 				s_prefixCategoryMap.Add(DefaultCategories.EXTOBJ.Prefix, DefaultCategories.EXTOBJ);
 				s_prefixCategoryMap.Add(DefaultCategories.BUSCOMP.Prefix, DefaultCategories.BUSCOMP);
+				s_prefixCategoryMap.Add(DefaultCategories.DOMAIN.Prefix, DefaultCategories.DOMAIN);
 			}
 			Category result;
 			if (s_prefixCategoryMap.TryGetValue(prefix, out result))
