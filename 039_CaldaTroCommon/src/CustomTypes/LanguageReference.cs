@@ -73,12 +73,15 @@ namespace CaldaTro.Common.CustomTypes
         {
             if (!(obj is LanguageReference))
                 return false;
-            return ((LanguageReference)obj).ObjKey.Id == this.ObjKey.Id;
+            LanguageReference other = (LanguageReference)obj;
+            if (other.ObjKey == null || this.ObjKey == null)
+                return other.ObjKey == null && this.ObjKey == null;
+            return other.ObjKey.Id == this.ObjKey.Id;
         }
 
         public override int GetHashCode()
         {
-            return this.ObjKey.Id;
+            return this.ObjKey != null ? this.ObjKey.Id : 0;
         }
 
         /// <summary>
@@ -300,6 +303,8 @@ namespace CaldaTro.Common.CustomTypes
         /// </summary>
         public override object ConvertFrom(ITypeDescriptorContext context, CultureInfo culture, object value)
         {
+            if (value is KMString)
+                value = ((StringStorage)(KMString)value).Data ?? string.Empty;
             if (value.GetType() == typeof (string))
             {
                 string valueStr = value.ToString();
@@ -309,8 +314,10 @@ namespace CaldaTro.Common.CustomTypes
                 LanguageReferenceCollection langsRef = new LanguageReferenceCollection();
                 foreach (string valueSTR in valuesSTR)
                 {
-                    // An empty item such as the middle of "a;;b" adds a null entry.
-                    langsRef.Add(LanguageReference.FromString(context, culture, valueSTR));
+                    // An empty item such as the middle of "a;;b" is skipped.
+                    LanguageReference itemRef = LanguageReference.FromString(context, culture, valueSTR);
+                    if (itemRef != null)
+                        langsRef.Add(itemRef);
                 }
                 return langsRef;
             }
