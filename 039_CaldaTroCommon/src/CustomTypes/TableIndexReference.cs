@@ -179,10 +179,10 @@ namespace CaldaTro.Common.CustomTypes
                 else
                 {
                     KBModel model = ContextWebProp.GetModel(context);
-                    // A non-None reference must still resolve in the model here; the name is read
-                    // from the result without a null check.
+                    // A non-None reference is looked up in the model here; one that no longer
+                    // resolves shows as an empty name.
                     Index materialized = Index.Get(model, index.Key.Id);
-                    str = materialized.Name;
+                    str = materialized != null ? materialized.Name : String.Empty;
                 }
                 if (destinationType == typeof(KMString))
                     return new KMString(str);
