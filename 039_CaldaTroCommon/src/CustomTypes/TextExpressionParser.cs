@@ -111,7 +111,8 @@ namespace CaldaTro.Common.CustomTypes
 					case State.Attribute:
 					case State.Variable:
 						if (currChar == '.') state = State.Property;
-						else
+						else if (currChar == '+') state = State.Operator;
+						else if (currChar != ' ')
 						{
 							token.Data += currChar;
 						}
