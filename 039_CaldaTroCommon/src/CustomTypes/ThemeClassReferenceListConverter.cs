@@ -324,7 +324,7 @@ namespace CaldaTro.Common.CustomTypes
 					}
 					else if (destinationType == typeof(KMString))
 					{
-						return new StringStorage(DEFAULT);
+						return new KMString(DEFAULT);
 					}
 					else if (destinationType == typeof(String))
 					{
