@@ -93,9 +93,9 @@ namespace CaldaTro.Common.CustomTypes
 					m_Values["0900"]  = "(+09:00) Japan Standard Time";
 					m_Values["0930"]  = "(+09:30) Australian Central Standard Time";
 					m_Values["1000"]  = "(+10:00) Guam Standard Time";
-					m_Values["0130"]  = "(+10:30) Guam Standard Time";
+					m_Values["1030"]  = "(+10:30) Guam Standard Time";
 					m_Values["1100"]  = "(+11:00) Lord Howe Standard Time (Australia)";
-					m_Values["1120"]  = "(+11:30) Newfoundland Time)";
+					m_Values["1130"]  = "(+11:30) Norfolk Island Time";
 					m_Values["1200"]  = "(+12:00) New Zealand Standard Time";
 
 					m_Values["-0100"] = "(-01:00) Azores Time";
