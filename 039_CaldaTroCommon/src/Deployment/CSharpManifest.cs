@@ -142,12 +142,12 @@ namespace CaldaTro.Common.Deployment
                     var gxFolder = gxSerializedData.Folders.SingleOrDefault(f => f.Name.ToLower() == folder.Name.ToLower());
                     if (gxFolder != null)
                     {
-                        // Only the exclude flag is taken from the KB entry here; the Union results
-                        // are not assigned back.
+                        // The exclude flag is taken from the KB entry, and its new exclusions,
+                        // extensions and inclusions are added to the base lists.
                         gxFolder.ExcludeFolder = folder.ExcludeFolder;
-                        gxFolder.Exclusions.Union(folder.Exclusions);
-                        gxFolder.Extensions.Union(folder.Extensions);
-                        gxFolder.Inclusions.Union(folder.Inclusions);
+                        gxFolder.Exclusions.AddRange(folder.Exclusions.Except(gxFolder.Exclusions).ToList());
+                        gxFolder.Extensions.AddRange(folder.Extensions.Except(gxFolder.Extensions).ToList());
+                        gxFolder.Inclusions.AddRange(folder.Inclusions.Except(gxFolder.Inclusions).ToList());
                     }
                     else
                     {
