@@ -96,7 +96,8 @@ namespace CaldaTro.Common.Dialogs
 			if (this.openFileDialog.ShowDialog() == DialogResult.OK)
 			{
 				this.fileNametb.Text  = this.openFileDialog.FileName;
-				this.imageNametb.Text = this.CalculateDefaultName(this.fileNametb.Text);
+				if (!m_NameReadonly)
+					this.imageNametb.Text = this.CalculateDefaultName(this.fileNametb.Text);
 				// Must follow setting fileNametb, whose TextChanged handler sets the FileName
 				// loaded here.
 				this.ShowPreview();
