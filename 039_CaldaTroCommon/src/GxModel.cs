@@ -323,13 +323,12 @@ namespace CaldaTro.Common
                                 {
                                     if (currentCallerGens == null)
                                     { 
-                                        entities.Add(callerKey, callerGenerators);
+                                        entities.Add(callerKey, callerGenerators.ToList());
                                     }
                                     else
                                     {
-                                        // The existing list is extended in place. It may be the
-                                        // same list object as another key's maxCaller, since
-                                        // callerGenerators can be maxCaller itself.
+                                        // The existing list is extended in place. Each key holds
+                                        // its own copy, so no other key's list is widened.
                                         foreach (int gen in callerGenerators)
                                             if (!currentCallerGens.Contains(gen))
                                                 currentCallerGens.Add(gen);
