@@ -566,7 +566,7 @@ namespace CaldaTro.Common.Helpers
 
 			string parms = GetParameters(kbObject, publicMethods, p => String.Compare(p.Name, subName, true) == 0 &&
 				(p.Environment & environment) != 0);
-			return string.Format("obj_sub_parm_i({0}, {1}, {2})", PrologFormat.ToString(kbObject.Name), subName, parms);
+			return string.Format("obj_sub_parm_i({0}, {1}, {2})", PrologFormat.ToString(kbObject.Name), PrologFormat.ToString(subName), parms);
 		}
 
 		/// <summary>
