@@ -104,6 +104,7 @@ namespace CaldaTro.Common.Helpers
 
 		void kbObject_AfterSave(object sender, KBObjectEventArgs e)
 		{
+			_redundancyLoaded = false;
 			try
 			{
 				// Errors are logged and swallowed, so a failed refresh never makes the save itself
