@@ -49,8 +49,10 @@ namespace CaldaTro.Common.Helpers
 		public IEnumerable<StructuredTypeInfo> GetSdtTypes()
 		{
 			IRedundantCollection<StructuredTypeInfo> collection = GetCollection();
-			// This throws when GetCollection returns null, for example when no container part
-			// exists.
+			// When GetCollection returns null, for example when no container part exists, the
+			// sequence is empty.
+			if (collection == null)
+				return new StructuredTypeInfo[0];
 			return collection.GetValues();
 		}
 
