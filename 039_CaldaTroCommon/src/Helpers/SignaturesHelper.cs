@@ -16,7 +16,7 @@ namespace CaldaTro.Common.Helpers
 
 		/// <summary>
 		/// Returns null when the part type is empty or the part has no callable info; GetSignatures
-		/// would then throw.
+		/// then gives an empty result.
 		/// </summary>
 		protected override IRedundantCollection<Signature> GetActualCollection()
 		{
@@ -65,7 +65,9 @@ namespace CaldaTro.Common.Helpers
 		public IEnumerable<Signature> GetSignatures()
 		{
 			IRedundantCollection<Signature> collection = GetCollection();
-			// This throws when GetCollection returns null.
+			// A null collection gives an empty array instead of throwing.
+			if (collection == null)
+				return new Signature[] { };
 			return collection.GetValues();
 		}
 	}
