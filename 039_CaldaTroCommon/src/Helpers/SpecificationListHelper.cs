@@ -215,12 +215,16 @@ namespace CaldaTro.Common.Helpers
 			bool isSameModel = targetModel.Id == obj.Model.Id;
 
 			// Reading the full output is needed only when creation matters and the object belongs
-			// to the target model. Otherwise the stored date is enough, and the object's own
-			// timestamp is compared with it.
+			// to the target model. Otherwise the stored date is enough. Either way the object's
+			// own timestamp is compared with the stored one.
 			if (isSameModel && isCreationNeeded)
 			{
 				byte[] plainBytes;
 				if (!targetModel.LoadLastEntityOutput(obj.Key, outputTypeId, out specTimestamp, out plainBytes))
+				{
+					return true;
+				}
+				if (obj.Timestamp > specTimestamp)
 				{
 					return true;
 				}
