@@ -1,7 +1,10 @@
+using System.Drawing;
 using System.IO;
 using System.Linq;
+using System.Xml;
 using System.Xml.Serialization;
 using CaldaTro.Common.Deployment;
+using CaldaTro.Common.Helpers;
 using CaldaTro.Common.Objects;
 using CaldaTro.Common.Parts;
 using CaldaTro.Common.Parts.Layout;
@@ -62,6 +65,16 @@ namespace CaldaTro.Common.Tests
 		{
 			Assert.Equal(AttributeClass.SECONDARY, (AttributeClass)2);
 			Assert.Equal(AttributeClass.Inferred, AttributeClass.INFERRED);
+		}
+
+		[Fact]
+		public void AWinFormGroupIsClosedOnlyByEndGroup()
+		{
+			XmlDocument doc = new XmlDocument();
+			doc.LoadXml(WinForm.BeginGroup("grpCustomer", null, new Point(8, 8), null, "Customer") + WinForm.EndGroup());
+
+			Assert.Equal("Group", doc.DocumentElement.Name);
+			Assert.NotNull(doc.DocumentElement.SelectSingleNode("Properties"));
 		}
 
 		class NamedThing

@@ -294,6 +294,7 @@ namespace CaldaTro.Common.Helpers
 		{
 			General.SetProperty(ref properties, "Name", name);
 			General.SetProperty(ref properties, "Image", imageName);
+			General.SetProperty(ref properties, "Event", clickEvent);
 			SetLocationAndSize(ref properties, location, size);
 
 			return General.TagWithProperties("Image", properties);
@@ -330,7 +331,11 @@ namespace CaldaTro.Common.Helpers
 			// buttons.
 			General.SetProperty(ref properties, "Tag", caption);
 			SetLocationAndSize(ref properties, location, size);
-			return General.TagWithProperties("Group", properties);
+
+			StringBuilder stb = new StringBuilder();
+			stb.AppendLine(General.BeginTag("Group"));
+			General.WriteProperties(stb, properties);
+			return stb.ToString();
 		}
 
 		public static string EndGroup()
