@@ -127,7 +127,7 @@ namespace CaldaTro.Common
 			else if (destinationType == typeof(StringStorage))
 			{
 				string ret = string.Format(CultureInfo.InvariantCulture, "{0},{1},{2}",
-					(item.LanguageReference) != null ? item.LanguageReference.EntityKey.Id.ToString() : "",
+					(item.LanguageReference != null) && (item.LanguageReference.EntityKey != null) ? item.LanguageReference.EntityKey.Id.ToString() : "",
 					(item.ThemeReference != null) && (item.ThemeReference.EntityKey != null) ? item.ThemeReference.EntityKey.Id.ToString() : "",
 					"");
 				return new StringStorage(ret);
