@@ -233,6 +233,7 @@ namespace CaldaTro.Common.KMW
 			{
 				ExceptionManager.LogException(e);
 				CommonServices.Output.EndSection(OUTPUT_IMPORT_TRANSLATIONS_SECTION_ID, Messages.ImportTranslations, false);
+				return false;
 			}
 
 			return true;
