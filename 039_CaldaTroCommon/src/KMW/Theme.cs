@@ -395,8 +395,9 @@ namespace CaldaTro.Common.KMW
                 {
                     string id = nav.GetAttribute("ID", "");
                     string defaultValue = string.Empty;
-                    if (nav.MoveToChild("Default", ""))
-                        defaultValue = nav.Value;
+                    XPathNavigator defaultNav = nav.CreateNavigator();
+                    if (defaultNav.MoveToChild("Default", ""))
+                        defaultValue = defaultNav.Value;
 
                     if (!string.IsNullOrEmpty(id) && !string.IsNullOrEmpty(defaultValue))
                     {
@@ -409,7 +410,7 @@ namespace CaldaTro.Common.KMW
                                 part.PredefinedStyles.Add(id, list);
                         }
                     }
-                } while (nav.MoveToParent() && nav.MoveToNext());
+                } while (nav.MoveToNext());
             }
         }
 
