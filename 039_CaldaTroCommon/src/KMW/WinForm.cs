@@ -118,8 +118,13 @@ namespace CaldaTro.Common.KMW
                         FormType formTypeEnum = (FormType)Enum.Parse(typeof(FormType), formType);
                         formClass = FormClassManager.Create(part.Model, formTypeEnum, formClassName, string.IsNullOrEmpty(formClassGuid) ? Guid.Empty : new Guid(formClassGuid));
                     }
-                    catch { }
+                    catch (Exception ex)
+                    {
+                        importMessages.Add(new OutputError(ex.Message, MessageLevel.Warning));
+                    }
                 }
+                if (formClass == null)
+                    return;
 
                 // FormDefinition:
                 FormDefinition formDef;
@@ -203,7 +208,8 @@ namespace CaldaTro.Common.KMW
                         string elementName = xPathNav.Name;
 
                         // Propiedades
-                        xPathNav.MoveToFirstChild();
+                        if (xPathNav.MoveToFirstChild())
+                        {
                         do
                         {
                             if (xPathNav.Name.Equals("Elements") && element is FormContainer)
@@ -218,6 +224,7 @@ namespace CaldaTro.Common.KMW
                         }
                         while(xPathNav.MoveToNext());
                         xPathNav.MoveToParent();
+                        }
 
                         container.AddElement(element);
                     }
