@@ -307,13 +307,14 @@ namespace CaldaTro.Common.Objects
 			set { throw new NotSupportedException(); }
 		}
 		/// <summary>
-		/// Walks the supertype chain recursively. An attribute counts as a subtype of itself.
+		/// Walks the supertype chain recursively. An attribute counts as a subtype of itself; one
+		/// whose supertype key is its own key ends the walk.
 		/// </summary>
 		public bool IsSubtypeOf(Attribute att)
 		{
 			if (this == att)
 				return true;
-			return SuperType != null && SuperType.IsSubtypeOf(att);
+			return SuperType != null && SuperTypeKey != Key && SuperType.IsSubtypeOf(att);
 		}
 
 		/// <summary>
