@@ -155,10 +155,11 @@ namespace CaldaTro.Common.Objects
                 if (value != null)
                 {
                     EntityKey parentOwner = GetParentOwner(this.Parent);
-                    // The reference scan parses the text form in the parent's model, with the
-                    // owner as its scope. A formula with no parent fails here when iterated,
-                    // because Parent.Model is read without a null check.
-                    foreach (EntityReference entityRef in SourceHelper.GetReferences(value.ToString(), new ParserInfo(this.Parent.Model, ParserType.Fact), this.Parent.Model, parentOwner))
+                    // The reference scan parses the text form in ParentModel, with the
+                    // owner as its scope. A formula with no parent relies on an explicitly
+                    // set model.
+                    KBModel model = this.ParentModel;
+                    foreach (EntityReference entityRef in SourceHelper.GetReferences(value.ToString(), new ParserInfo(model, ParserType.Fact), model, parentOwner))
                         yield return new EntityReferenceTo(entityRef);
                 }
             }
