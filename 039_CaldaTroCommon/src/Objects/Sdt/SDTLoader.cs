@@ -142,16 +142,16 @@ namespace CaldaTro.Common.Objects.Sdt
                     }
 
                     // Walk up the compound-key chain from the item toward the structure part,
-                    // queueing each key; the queue then yields the outermost level first and the
+                    // pushing each key; the stack then yields the outermost level first and the
                     // requested item last, which is the order the dotted name is built in.
-                    Queue<EntityKey> childsKey = new Queue<EntityKey>();
+                    Stack<EntityKey> childsKey = new Stack<EntityKey>();
                     // A key that is already the structure part needs no walk, so the loop is
-                    // skipped and the queue stays empty.
+                    // skipped and the stack stays empty.
                     bool rootIncluded = key.Type == PartType.SDTStructure;
                     EntityKey compoundKey = null;
                     while (!rootIncluded)
                     {
-                        childsKey.Enqueue(key);
+                        childsKey.Push(key);
                         compoundKey = model.Objects.GetCompoundKey(key);
                         // The walk stops at a missing parent or at the structure part; a null
                         // compound key means the chain broke, and the name is not built below.
@@ -166,7 +166,7 @@ namespace CaldaTro.Common.Objects.Sdt
                         StringBuilder sbFullName = new StringBuilder();
                         while (childsKey.Count > 0)
                         {
-                            key = childsKey.Dequeue();
+                            key = childsKey.Pop();
                             UDMFramework.Entity sdtItemEntity = model.Objects.GetEntity(key.Type, key.Id);
                             if (sdtItemEntity == null)
                             {
@@ -178,7 +178,7 @@ namespace CaldaTro.Common.Objects.Sdt
 
                             bool isCollection = sdtLevel.GetPropertyValue<bool>("AttCollection");
 
-                            // Only the first dequeued level, right under the structure part,
+                            // Only the first popped level, right under the structure part,
                             // supplies the base name; every later level adds a dot and either its
                             // collection item name or its own name.
                             if (!rootIncluded)
