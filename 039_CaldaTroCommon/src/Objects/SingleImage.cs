@@ -292,7 +292,7 @@ namespace CaldaTro.Common.Objects
 		{
 			if (!IsExternal)
 				return Source;
-			else if (Source != null && ((Source.Length > 1 && Source.Substring(1).StartsWith(@":\")) || Source.ToLower().StartsWith("http:")))
+			else if (Source != null && ((Source.Length > 1 && Source.Substring(1).StartsWith(@":\")) || Source.ToLower().StartsWith("http:") || Source.ToLower().StartsWith("https:")))
 				return Source;
 			else
 			{
