@@ -385,6 +385,7 @@ namespace CaldaTro.Common.Objects
 							}
 						}
 
+						bool isNewStyle = currentStyle == null;
 						if (currentStyle == null) //not found, create new one
 						{
 							if (tempname.StartsWith("."))
@@ -403,13 +404,15 @@ namespace CaldaTro.Common.Objects
 						}
 
 						currentStyle.ImportCss(style);
-						// An existing style found by the search is added to the collection again
-						// here. Each part also gets all of the selector's attributes through
-						// ImportCss.
-						if (parent == null)
-							this.ThemeStyles.Styles.Add(currentStyle);
-						else
-							parent.Styles.Add(currentStyle);
+						// Only a newly created style is added to the collection here. Each part
+						// also gets all of the selector's attributes through ImportCss.
+						if (isNewStyle)
+						{
+							if (parent == null)
+								this.ThemeStyles.Styles.Add(currentStyle);
+							else
+								parent.Styles.Add(currentStyle);
+						}
 
 						parent = currentStyle; //change it for next iteration
 						style.Processed = true;
