@@ -1,4 +1,6 @@
+using System.Globalization;
 using System.Xml;
+using CaldaTro.Common.Objects.Themes.CustomTypes;
 using CaldaTro.Common.Objects.Themes.Engine;
 using Xunit;
 
@@ -16,6 +18,15 @@ namespace CaldaTro.Common.Tests
 				Assert.NotEmpty(classes);
 				Assert.Same(doc, ThemesEngineInfo.GetEngineInfoDocument(resource));
 			}
+		}
+
+		[Fact]
+		public void AnRgbaColorWithAlphaOneIsOpaque()
+		{
+			ColorType2 color = (ColorType2)new ColorType2Converter().ConvertFrom(null, CultureInfo.InvariantCulture, "rgba(255,0,0,1)");
+
+			Assert.Equal(255, color.Color.A);
+			Assert.Equal(255, color.Color.R);
 		}
 	}
 }

@@ -265,7 +265,7 @@ namespace CaldaTro.Common.Objects.Themes.CustomTypes
             int a;
             // An alpha with a decimal point is a fraction, capped at 1 and truncated. For example,
             // 0.2 * 255 = 51 and 0.5 * 255 = 127. An unparsable fraction leaves 0, which is fully
-            // transparent. An integer alpha is used as the raw byte.
+            // transparent. An integer alpha of 1 is opaque; any other integer is used as the raw byte.
             if (value_a.Contains("."))
             {
                 double temp_a;
@@ -279,6 +279,10 @@ namespace CaldaTro.Common.Objects.Themes.CustomTypes
             else
             {
                 a = ColorTypeConverter.ConvertToInt(value_a.Trim());
+                if (a == 1)
+                {
+                    a = 255;
+                }
             }
 
             // Color.FromArgb throws ArgumentException when any component is outside 0–255.
