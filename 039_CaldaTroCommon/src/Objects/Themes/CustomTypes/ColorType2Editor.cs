@@ -63,10 +63,10 @@ namespace CaldaTro.Common.Objects.Themes.CustomTypes
 				edSvc.DropDownControl(uc);
 				System.Windows.Forms.Application.RemoveMessageFilter(filter); 
 
-				// Closing with Escape returns null instead of the value edited in the control.
+				// Closing with Escape returns the original value instead of the value edited in the control.
 				if (filter.Cancel)
 				{
-					return null;
+					return value;
 				}
 
 				return uc.Value;
