@@ -61,13 +61,13 @@ namespace CaldaTro.Common.Objects.Themes.CustomTypes
 					// Spaces are stripped so a value never splits into extra tokens when parsed
 					// back.
 					string str = FullTrim(val.ToString());
-					sb.AppendFormat("{0} ", str);
-					// The first set value seeds the candidate only when repeat is on; later
+					// The first property's value seeds the candidate only when repeat is on; later
 					// unequal values clear it.
-					if (!hasValues && m_Repeat)
+					if (!hasValues && m_Repeat && sb.Length == 0)
 						first = str;
 					else if (first != null && !str.Equals(first))
 						first = null;
+					sb.AppendFormat("{0} ", str);
 
 					hasValues = true;
 				}
@@ -221,8 +221,11 @@ namespace CaldaTro.Common.Objects.Themes.CustomTypes
 				// instead of the next space.
 				if (s.StartsWith("rgb("))
 				{
-					value = s.Substring(0, s.IndexOf(')') + 1);
-					s = s.Substring(s.IndexOf(')') + 1);
+					int close = s.IndexOf(')');
+					if (close < 0)
+						close = s.Length - 1;
+					value = s.Substring(0, close + 1);
+					s = s.Substring(close + 1);
 				}
 				else
 				{
