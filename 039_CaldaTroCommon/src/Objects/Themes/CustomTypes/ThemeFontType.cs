@@ -93,7 +93,7 @@ namespace CaldaTro.Common.Objects.Themes.CustomTypes
                 case "none":
                 case "underline":
                 case "overline":
-                case "line-though":
+                case "line-through":
                 case "blink":
                     return "text_decoration";
 
