@@ -215,9 +215,9 @@ namespace CaldaTro.Common.Objects.Themes.Helpers
 
                 if (prop.Name == "background_image")
                 {
-					// Only a BaseClassName of ".Button", with the leading dot, turns this on.
-					// Elsewhere the code compares against "Button" without the dot.
-					bool addbackgroundrepeat = style.BaseClassName == ".Button";
+					// Only a BaseClassName of "Button" turns this on, matching the other
+					// comparisons against "Button" without a dot.
+					bool addbackgroundrepeat = style.BaseClassName == "Button";
 
                     AddBackgroundImage(theme, style, mapper, prop, addbackgroundrepeat);
 				}
