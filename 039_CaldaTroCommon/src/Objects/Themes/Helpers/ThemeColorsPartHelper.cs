@@ -100,7 +100,8 @@ namespace CaldaTro.Common.Objects.Themes.Helpers
 			int colorId;
 			string id = colorNode.Attributes["Id"].Value;
 			string name = colorNode.Attributes["Name"].Value;
-			string color = colorNode.Attributes["Color"].Value;
+			XmlAttribute colorAttribute = colorNode.Attributes["Color"];
+			string color = colorAttribute != null ? colorAttribute.Value : null;
 			ColorType2 colorType;
 			if( string.IsNullOrEmpty( color ) )
 			{
