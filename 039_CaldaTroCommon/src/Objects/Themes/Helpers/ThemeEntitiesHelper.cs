@@ -584,10 +584,11 @@ namespace CaldaTro.Common.Objects.Themes.Helpers
 							// only when that entity is predefined for the other theme type or its
 							// root class name differs from the style's root name.
 							ThemeStyle parent = themeStyle.Parent;
-							// Reached only when the style has a parent. If a sibling already
+							// Root styles use the part's styles as siblings. If a sibling already
 							// carries the planned new name under the same base class, it is merged
 							// into this style instead of creating another rename.
-							ThemeStyle styleWithNewName = parent.Styles.FirstOrDefault(s => s.Name == newName && s.BaseClassName == themeStyle.BaseClassName);
+							ThemeStyleCollection siblings = parent != null ? parent.Styles : part.Styles;
+							ThemeStyle styleWithNewName = siblings.FirstOrDefault(s => s.Name == newName && s.BaseClassName == themeStyle.BaseClassName);
 							if (styleWithNewName != null)
 							{
 								// There's an existent style with the same name 
