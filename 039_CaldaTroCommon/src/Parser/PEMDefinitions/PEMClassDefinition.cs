@@ -32,10 +32,10 @@ namespace CaldaTro.Common.Parser.PEMDefinitions
 		public virtual bool HasInfo(PEMType type, PEMModifier modifier) => true;
 
 		/// <summary>
-		/// PEMType.Undefined with PEMModifier.None asks for every member, and the two-argument
+		/// PEMType.Unknown with PEMModifier.None asks for every member, and the two-argument
 		/// overload adds PEMFlags.OnlyDeriving.
 		/// </summary>
-		public virtual IEnumerable<IMemberInfo> GetPEMs() => GetPEMsByType(PEMType.Undefined, PEMModifier.None);
+		public virtual IEnumerable<IMemberInfo> GetPEMs() => GetPEMsByType(PEMType.Unknown, PEMModifier.None);
 		public virtual IEnumerable<IMemberInfo> GetPEMsByType(PEMType type, PEMModifier modifier) => GetPEMsByType(type, modifier, PEMFlags.OnlyDeriving);
 
 		// ITypedBaseInfo
