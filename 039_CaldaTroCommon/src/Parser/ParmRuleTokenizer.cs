@@ -116,9 +116,8 @@ namespace CaldaTro.Common.Parser
                 // semicolon.
                 if (this.StartRule && tok == TokensIds.WORD && string.Compare(sText, "parm", true) == 0)
                 {
-                    // Drops the last character of the token text as the rule name, e.g. "parm"
-                    // gives "par".
-                    this.Current = new RuleDefinition(sText.Substring(0, sText.Length - 1), this.Info.Environment);
+                    // Uses the token text as the rule name.
+                    this.Current = new RuleDefinition(sText, this.Info.Environment);
                     this.ParameterAccess = this.DefaultParameterAccess;
                 }
                 else if (this.Current != null)
