@@ -353,9 +353,15 @@ namespace CaldaTro.Common.Parts
 											items.Add(new DataSelectorOrderedItem(att, (eDataSelectorOrderType)type));
 											break;
 										case "Variable":
-											// Variable ordered items are read but not added, so an
-											// order made only of variables gives no items and the
-											// whole order is dropped.
+											int orderedVarId;
+											if (!newhelper.ReadAttribute("OrderedItemId", out orderedVarId))
+												throw new GxException(Messages.MEMissingOrderedItemIdInDataSelectorDefinition);
+
+											Variable variable = parentLevel.Structure.Variables.GetVariable(orderedVarId);
+											if (variable == null)
+												throw new GxException(Messages.FormatMEVariableInDataSelectorDefinitionNotExist(orderedVarId));
+
+											items.Add(new DataSelectorOrderedItem(variable, (eDataSelectorOrderType)type));
 											break;
 										default:
 											throw new GxException(Messages.FormatMEUnexpectedOrderedItemTypeInDataSelectorDefinition(orderedItemType));
@@ -368,7 +374,7 @@ namespace CaldaTro.Common.Parts
 							}
 						}
 
-						// An order with no attribute items returns null, and the caller does not
+						// An order with no ordered items returns null, and the caller does not
 						// add it.
 						if (items.Count == 0)
 							return null;
