@@ -58,10 +58,14 @@ namespace CaldaTro.Common.Parts
 				// again does not rebuild the properties.
 				if ( m_DBMS != value && value != 0 )
 				{
-					m_DBMS = value;
-					PropDefinitionCollection propOfPlatform = GetPropDefinitionCollection( m_DBMS, out m_DataStoreDescription, out m_FriendlyName );
+					string dataStoreDescription;
+					string friendlyName;
+					PropDefinitionCollection propOfPlatform = GetPropDefinitionCollection( value, out dataStoreDescription, out friendlyName );
 					if ( propOfPlatform != null )
 					{
+						m_DBMS = value;
+						m_DataStoreDescription = dataStoreDescription;
+						m_FriendlyName = friendlyName;
 						string serializedProperties = null;
 						if ( m_Properties != null )
 						{
@@ -82,10 +86,10 @@ namespace CaldaTro.Common.Parts
 					}
 					else
 					{
-						DataStoreDefinition dsDefinition = ModelDefinitionsManager.GetDataStoreDefinition( m_DBMS );
+						DataStoreDefinition dsDefinition = ModelDefinitionsManager.GetDataStoreDefinition( value );
 
 						string dbname = (dsDefinition == null || string.IsNullOrEmpty( dsDefinition.FriendlyName )) ?
-							string.Format( "({0})", m_DBMS ) : dsDefinition.FriendlyName;
+							string.Format( "({0})", value ) : dsDefinition.FriendlyName;
 
 						throw new GxException( Messages.FormatDbmsIsNotDefinedInDataViewPlatform( dbname ) );
 					}
