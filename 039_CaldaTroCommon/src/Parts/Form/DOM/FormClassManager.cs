@@ -93,9 +93,10 @@ namespace CaldaTro.Common.Parts.Form.DOM
             {
                 foreach (int id in doc.Definitions.Keys)
                 {
-                    // Returns the first key only; it can be null if that id is no longer in the
-                    // model.
-                    return Get(env.Model, id);
+                    // Skips ids that are no longer in the model.
+                    FormClass found = Get(env.Model, id);
+                    if (found != null)
+                        return found;
                 }
             }
 
@@ -228,7 +229,9 @@ namespace CaldaTro.Common.Parts.Form.DOM
                 {
                     foreach (int id in doc.Definitions.Keys)
                     {
-                        return Get(kbObj.Model, id);
+                        FormClass found = Get(kbObj.Model, id);
+                        if (found != null)
+                            return found;
                     }
                 }
 
