@@ -93,7 +93,15 @@ namespace CaldaTro.Common.Parts
 				HelpItemsCollection oldVal = m_Items;
 				m_Items = value;
 				if (oldVal != value)
+				{
+					if (oldVal != null)
+						oldVal.DataChanged -= new EventHandler(ItemsDataChanged);
+					if (value != null)
+						value.DataChanged += new EventHandler(ItemsDataChanged);
+					m_Current = null;
+					m_CurrentPage = null;
 					OnPropertyValueChanged(new PropertyValueChangedArgs(this, "Items", value, oldVal, null));
+				}
 			}
 		}
 
@@ -224,9 +232,9 @@ namespace CaldaTro.Common.Parts
 				m_CurrentPage = value;
 				if (oldPage != value)
 				{
-					// Throws when a null page is assigned after a non-null one, and when there is
-					// no current item.
-					CurrentItem.Content = m_CurrentPage.EditableContent;
+					// The item content is updated only when there is a page and a current item.
+					if (m_CurrentPage != null && CurrentItem != null)
+						CurrentItem.Content = m_CurrentPage.StorableContent;
 					OnPropertyValueChanged(new PropertyValueChangedArgs(this, "Page", value, oldPage, null));
 				}
 			}
@@ -355,8 +363,10 @@ namespace CaldaTro.Common.Parts
 				try
 				{
 					// Element nodes with no children have a null value, so an empty element such
-					// as br fails here and marks the conversion as failed.
-					htmlInnerText.Append(node.nodeValue.ToString());
+					// as br adds no text here.
+					object nodeValue = node.nodeValue;
+					if (nodeValue != null)
+						htmlInnerText.Append(nodeValue.ToString());
 				}
 				catch
 				{
