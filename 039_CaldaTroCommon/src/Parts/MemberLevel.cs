@@ -368,6 +368,7 @@ namespace CaldaTro.Common.Parts
 			}
 
 			SDTLevel level = GetAssociatedSdtLevel(typedObj);
+			if(level == null) return;
 			// If this structured type already appears higher on the stack, the member is marked
 			// recursive instead of being expanded, which keeps the expansion from running forever.
 			foreach(MemberLevel recurLevel in levelStack)
