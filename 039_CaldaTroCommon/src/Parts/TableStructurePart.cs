@@ -76,7 +76,15 @@ namespace CaldaTro.Common.Parts
 				BaseCollection<TableAttribute> oldValue = this.m_Attributes;
 				this.m_Attributes = value;
 				if (oldValue != value)
+				{
+					if (oldValue != null)
+						oldValue.DataChanged -= new EventHandler(Attributes_DataChanged);
+					if (value != null)
+						value.DataChanged += new EventHandler(Attributes_DataChanged);
+					m_ForeignKeyAttributes = null;
+					m_RedundantAttributes = null;
 					this.OnPropertyValueChanged(new PropertyValueChangedArgs(this, "Attributes", value, oldValue, null));
+				}
 			}
 		}
 
