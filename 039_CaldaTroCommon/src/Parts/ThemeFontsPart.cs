@@ -128,7 +128,7 @@ namespace CaldaTro.Common.Parts
 			{
 				// A font without a file produces no reference.
 				if (font.FileReference != null)
-					yield return new EntityReference(Model, Key, new EntityReferenceTo(font.FileReference.EntityKey, 1, ReferenceType.Outdated));
+					yield return new EntityReference(Model, Key, new EntityReferenceTo(font.FileReference.EntityKey, 1, ReferenceType.Hard));
 
 			}
 		}
