@@ -98,7 +98,7 @@ namespace CaldaTro.Common.Parts
 			List<string> rulesNames = new List<string>();
 			foreach (ThemeResponsiveRule rule in ResponsiveRules)
 			{
-				// All three checks run for every rule, so one rule can add several errors to
+				// All three checks run for every named rule, so one rule can add several errors to
 				// output before the method returns.
 				if (String.IsNullOrEmpty(rule.RuleContent))
 				{
@@ -109,8 +109,9 @@ namespace CaldaTro.Common.Parts
 				{
 					output.Add(new OutputError(Resources.Messages.EmptyRuleName));
 					valid = false;
+					continue;
 				}
-				// A null RuleName passes the empty check above and then throws here on ToLower.
+				// A rule without a name skips the duplicate check below.
 				// Names are compared in lower case, so "Small" and "small" count as duplicates,
 				// and each duplicate after the first is reported.
 				if (rulesNames.Contains(rule.RuleName.ToLower()))
