@@ -207,7 +207,7 @@ namespace CaldaTro.Common.Parts
                 // When the name is not among the part's own variables, a standard definition is
                 // returned instead, and it is added to the part only if addStandard is set.
                 var = VariableDefinition.DefineStandard(this, name);
-                if (addStandard)
+                if (addStandard && var != null)
                     Variables.Add(var);
             }
             return var;
