@@ -724,7 +724,11 @@ namespace CaldaTro.Common.Parts.WebForm
             {
                 string styleContent;
                 SerializeFromStyle(props, props["style"].ToString(), HtmlTagHelper.GetStylePropertiesMap(isFreeStyle, nodeName), out styleContent);
-                props.Remove("style");
+                string remainingStyle = styleContent.Trim(' ', ';');
+                if (remainingStyle.Length > 0)
+                    props["style"] = remainingStyle;
+                else
+                    props.Remove("style");
             }
             if (props.Contains(PROP_ATT_NAME))
             {
