@@ -76,6 +76,7 @@ namespace CaldaTro.Common.Parts.WebForm
 	/// Attributes and children are created lazily; readers get empty sequences rather than null
 	/// while nothing has been added.
 	/// </summary>
+	[Serializable]
 	public abstract class HtmlElement : IHtmlElement
 	{
 		private Hashtable m_attributes;
