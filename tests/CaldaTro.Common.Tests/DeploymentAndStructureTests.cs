@@ -1,3 +1,4 @@
+using System.Collections;
 using System.Drawing;
 using System.IO;
 using System.Linq;
@@ -8,6 +9,7 @@ using CaldaTro.Common.Helpers;
 using CaldaTro.Common.Objects;
 using CaldaTro.Common.Parts;
 using CaldaTro.Common.Parts.Layout;
+using CaldaTro.Common.Parts.WinForm;
 using Xunit;
 
 namespace CaldaTro.Common.Tests
@@ -75,6 +77,19 @@ namespace CaldaTro.Common.Tests
 
 			Assert.Equal("Group", doc.DocumentElement.Name);
 			Assert.NotNull(doc.DocumentElement.SelectSingleNode("Properties"));
+		}
+
+		[Fact]
+		public void AWinFormElementReadsBackItsFirstStoredProperty()
+		{
+			XmlDocument doc = new XmlDocument();
+			doc.LoadXml(WinForm.BeginGroup("grpCustomer", null, new Point(8, 8), null, "Customer") + WinForm.EndGroup());
+			Hashtable props = new Hashtable();
+
+			WinTagFactory.Create(doc.DocumentElement, null, null).GetProperties(props);
+
+			Assert.Equal("grpCustomer", props["Name"]);
+			Assert.Equal("Customer", props["Tag"]);
 		}
 
 		class NamedThing

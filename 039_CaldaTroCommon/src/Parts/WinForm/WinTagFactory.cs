@@ -355,7 +355,7 @@ namespace CaldaTro.Common.Parts.WinForm
 			#region Load/Save Properties
 			/// <summary>
 			/// Reads name/value pairs out of the element's inner XML text rather than through the
-			/// DOM. The offset 13 is the length of "&lt;Properties&gt;" plus one. Each value is
+			/// DOM. The offset 12 is the length of "&lt;Properties&gt;". Each value is
 			/// parsed as XML so that entities are unescaped before it is stored. Hashtable.Add
 			/// throws if the same property name appears twice.
 			/// </summary>
@@ -371,7 +371,7 @@ namespace CaldaTro.Common.Parts.WinForm
 				init = this.Node.InnerXml.IndexOf("<Properties>");
 				length = this.Node.InnerXml.IndexOf("</Properties>") - init;
 
-				MatchCollection matches = regularExpression.Matches(this.Node.InnerXml.Substring(init + 13, length));
+				MatchCollection matches = regularExpression.Matches(this.Node.InnerXml.Substring(init + 12, length));
 				foreach (System.Text.RegularExpressions.Match m in matches)
 				{
 					XmlDocument doc = new XmlDocument();
