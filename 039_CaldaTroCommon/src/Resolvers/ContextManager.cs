@@ -418,9 +418,9 @@ namespace CaldaTro.Common.Resolvers
                     r.ReadStartElement("Property");
                     string property = r.ReadElementString("Name");
 
-                    // The name is resolved with Type.GetType, so it must be a type that this
-                    // lookup can find.
-                    Type t = Type.GetType(r.ReadElementString("Type"));
+                    // The name is resolved with Type.GetType, then against the assemblies
+                    // loaded in the current domain.
+                    Type t = ResolveType(r.ReadElementString("Type"));
 
                     string value = r.ReadElementString("Value");
 
@@ -435,9 +435,25 @@ namespace CaldaTro.Common.Resolvers
 
             }
 
+            private static Type ResolveType(string typeName)
+            {
+                Type t = Type.GetType(typeName);
+                if (t == null)
+                {
+                    foreach (System.Reflection.Assembly a in AppDomain.CurrentDomain.GetAssemblies())
+                    {
+                        t = a.GetType(typeName);
+                        if (t != null)
+                            break;
+                    }
+                }
+                return t;
+            }
+
             /// <summary>
             /// Null values are skipped, so a property set to null is not saved and reads back as
-            /// absent. The type is written as its full name only, without the assembly.
+            /// absent. The type is written as its full name only, without the assembly, and the
+            /// value in its invariant text form.
             /// </summary>
             public void WriteXml(XmlWriter w)
             {
@@ -449,7 +465,7 @@ namespace CaldaTro.Common.Resolvers
                         w.WriteStartElement("Property");
                         w.WriteElementString("Name", pName);
                         w.WriteElementString("Type", this[pName].GetType().ToString());
-                        w.WriteElementString("Value", this[pName].ToString());
+                        w.WriteElementString("Value", TypeDescriptor.GetConverter(this[pName]).ConvertToInvariantString(this[pName]));
                         w.WriteEndElement();
                     }
                 }
