@@ -430,10 +430,10 @@ namespace CaldaTro.Common.Resolvers
 
 		public bool GetDefaultValue(Jalnora.Common.Properties.IPropertyBag properties, out object value)
 		{
-			// The plain Font reuses the title style, weight and decoration keys; only size and
-			// family come from the unprefixed names.
+			// The plain Font reads size, family, style, weight and decoration from the
+			// unprefixed names.
 			return GetFontDefaultValue(properties, "Font"
-				, "font_size", "font_family", "title_font_style", "title_font_weight", "title_text_decoration"
+				, "font_size", "font_family", "font_style", "font_weight", "text_decoration"
 				, out value);
 		}
 
