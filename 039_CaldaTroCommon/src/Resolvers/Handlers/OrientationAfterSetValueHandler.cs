@@ -21,8 +21,8 @@ namespace CaldaTro.Common.Resolvers.Handlers
 
 		public void OnAfterSetValueHandler(IPropertyBag properties, PropertyValueChangedArgs e)
 		{
-			// The values are compared as boxed objects, so references are compared, not numbers.
-			if (e.Value is Int32 && e.Value != e.OldValue)
+			// The values are boxed objects, so they are compared by value, not by reference.
+			if (e.Value is Int32 && !Equals(e.Value, e.OldValue))
 			{
 				SwapSize(properties);
 			}
