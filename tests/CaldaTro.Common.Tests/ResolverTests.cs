@@ -1,5 +1,7 @@
 using System.Collections.Generic;
+using System.Globalization;
 using CaldaTro.Common.Resolvers;
+using CaldaTro.Common.Resolvers.Handlers;
 using Jalnora.Common.Properties;
 using Xunit;
 
@@ -88,6 +90,30 @@ namespace CaldaTro.Common.Tests
 			Assert.Equal("F24", resolver.GetNameFromValue("24"));
 			Assert.Null(resolver.GetValueFromName("F1"));
 			Assert.Null(resolver.GetNameFromValue("12"));
+		}
+
+		[Fact]
+		public void AUnitlessLengthGetsItsUnitWithADecimalPointUnderACommaCulture()
+		{
+			PropDefinition height = new PropDefinition("height", typeof(string));
+			height.AddFlag("DefaultLengthUnit", "px");
+			PropDefinitionCollection definitions = new PropDefinitionCollection("ThemeStyle");
+			definitions.Add(height);
+			PropertyManager manager = new PropertyManager(null, definitions);
+
+			CultureInfo culture = CultureInfo.CurrentCulture;
+			CultureInfo.CurrentCulture = new CultureInfo("de-DE");
+			try
+			{
+				manager.SilentSetPropertyValue("height", "12.5");
+				new LengthPropertyAfterSetValueHandler().OnAfterSetValueHandler(manager, new PropertyValueChangedArgs(null, "height", "12.5", null));
+			}
+			finally
+			{
+				CultureInfo.CurrentCulture = culture;
+			}
+
+			Assert.Equal("12.5px", manager.GetPropertyValue("height"));
 		}
 	}
 }

@@ -407,13 +407,13 @@ namespace CaldaTro.Common.Resolvers.Handlers
                             {
                                 unit = flag.Value;
                                 // The first DefaultLengthUnit flag wins.
-                                manager.SilentSetPropertyValue(e.Name, value.ToString() + unit);
+                                manager.SilentSetPropertyValue(e.Name, value.ToString(CultureInfo.InvariantCulture) + unit);
                                 return;
                             }
                         }
                     }
                     //if the flags arent set at all, we give the first valid unit
-                    manager.SilentSetPropertyValue(e.Name, value.ToString() + validUnits[0]);
+                    manager.SilentSetPropertyValue(e.Name, value.ToString(CultureInfo.InvariantCulture) + validUnits[0]);
                 }
 			}
 		}
