@@ -12,11 +12,15 @@ namespace CaldaTro.Common.Resolvers
 
         /// <summary>
         /// With exactly one module any value, null or empty, is accepted; with several, a non-empty
-        /// name is required. Zero modules reject everything.
+        /// name is required. Zero modules reject everything. Without a model or KB version any
+        /// value is accepted.
         /// </summary>
         public bool IsValid(IPropertyBag propertyBag, object value)
         {
             KBModel model = PropertyContextHelper.GetModel(propertyBag);
+            if (model == null || model.KBVersion == null)
+                return true;
+
             int moduleCount = Module.GetAll(model.KBVersion.ModelVersion).Count();
 
             if (value == null)
