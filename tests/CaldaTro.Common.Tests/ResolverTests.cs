@@ -93,6 +93,17 @@ namespace CaldaTro.Common.Tests
 		}
 
 		[Fact]
+		public void AB4LayoutGetsTheB4PageWidth()
+		{
+			Bag bag = new Bag();
+			bag.SetPropertyValue("RPT_PAPER_SIZE", Properties.RPT_LAYOUT.PaperSize_Values.B4);
+
+			object width;
+			Assert.True(new PaperWidthDefaultResolver().GetDefaultValue(bag, out width));
+			Assert.Equal(984, width);
+		}
+
+		[Fact]
 		public void AUnitlessLengthGetsItsUnitWithADecimalPointUnderACommaCulture()
 		{
 			PropDefinition height = new PropDefinition("height", typeof(string));

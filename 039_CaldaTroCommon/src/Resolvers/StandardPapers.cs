@@ -32,7 +32,7 @@ namespace CaldaTro.Common.Resolvers
 				papers.Add(RPT_LAYOUT.PaperSize_Enum.EnvelopeC5, new Size(638, 902));
 				papers.Add(RPT_LAYOUT.PaperSize_Enum.EnvelopeB5, new Size(693, 984));
 				papers.Add(RPT_LAYOUT.PaperSize_Enum.EnvelopeMonarch, new Size(388, 750));
-				papers.Add(RPT_LAYOUT.PaperSize_Enum.B4, new Size(398, 1390));
+				papers.Add(RPT_LAYOUT.PaperSize_Enum.B4, new Size(984, 1390));
 				papers.Add(RPT_LAYOUT.PaperSize_Enum.B5, new Size(693, 984));
 			}
 
