@@ -16,9 +16,8 @@ namespace CaldaTro.Common.Resolvers
 		public bool GetDefaultValue(IPropertyBag properties, out object value)
 		{
 			string effect = properties.GetPropertyValue<string>("sd_enter_effect");
-			// ContainsKey throws when the effect is null, so sd_enter_effect must always hold a
-			// value.
-			if (m_defaults.ContainsKey(effect))
+			// A null sd_enter_effect has no default.
+			if (effect != null && m_defaults.ContainsKey(effect))
 			{
 				value = m_defaults[effect];
 				return true;

@@ -16,8 +16,8 @@ namespace CaldaTro.Common.Resolvers
 		public bool GetDefaultValue(IPropertyBag properties, out object value)
 		{
 			string effect = properties.GetPropertyValue<string>("enter_effect");
-			// A null enter_effect throws in ContainsKey.
-			if (m_defaults.ContainsKey(effect))
+			// A null enter_effect has no default.
+			if (effect != null && m_defaults.ContainsKey(effect))
 			{
 				value = m_defaults[effect];
 				return true;
