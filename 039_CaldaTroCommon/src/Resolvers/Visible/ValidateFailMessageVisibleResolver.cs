@@ -27,6 +27,8 @@ namespace CaldaTro.Common.Resolvers.Visible
 				{
 					if (model.Type == ModelType.MDD)
 						model = model.Environment.TargetModel;
+					if (model == null)
+						return true;
 					GxModel gxModel = model.GetAs<GxModel>();
 					return !(gxModel.Environment.Generator == 16);
 				}
