@@ -15,10 +15,11 @@ namespace CaldaTro.Common.Resolvers.Visible
 			KBModel model = ResolverHelper.GetModel(properties);
 			if (model != null)
 			{
-				// Unlike similar rules, an MDD model always switches to its target model, even
-				// when that target is null.
+				// An MDD model switches to its target model; with no target the image is hidden.
 				if (model.Type == Jalnora.Udm.Framework.ModelType.MDD)
 					model = model.Environment.TargetModel;
+				if (model == null)
+					return false;
 				GxModel gxModel = model.GetAs<GxModel>();
 				return System.Linq.Enumerable.FirstOrDefault(
 					   System.Linq.Enumerable.Select(System.Linq.Enumerable.Where(gxModel.Environments, (env) => (env.Generator == 26)), (env) => env.Properties.GetPropertyValue<bool>("IOS")));
