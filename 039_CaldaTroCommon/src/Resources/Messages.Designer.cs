@@ -153,7 +153,7 @@ namespace CaldaTro.Common.Resources {
         ///   Looks up a localized string similar to Cannot set the type definition of the Type Member of the SDT {0}, member type {1}, missing the {2} type.
         /// </summary>
         public static string FormatMEFailSettingTypeSDTMember(global::System.IFormatProvider provider, object arg0, object arg1) {
-            return string.Format(provider, MEFailSettingTypeSDTMember, arg0, arg1);
+            return string.Format(provider, MEFailSettingTypeSDTMember, arg0, arg1, string.Empty);
         }
         
         /// <summary>
@@ -1556,7 +1556,7 @@ namespace CaldaTro.Common.Resources {
         ///   Looks up a localized string similar to Element &lt;{0}&gt; of type {1} requires Item Name.
         /// </summary>
         public static string FormatSDTCollectionElementRequiresItemName(global::System.IFormatProvider provider, object arg0) {
-            return string.Format(provider, SDTCollectionElementRequiresItemName, arg0);
+            return string.Format(provider, SDTCollectionElementRequiresItemName, arg0, string.Empty);
         }
         
         /// <summary>
