@@ -196,7 +196,8 @@ namespace CaldaTro.Common.Run
                 bool isMain;
                 string mainType;
 
-                GetProgramInfo(model, objKey, out pgmType, out pgmName, out isMain, out mainType);
+                if (!GetProgramInfo(model, objKey, out pgmType, out pgmName, out isMain, out mainType))
+                    return false;
 
                 IDictionary<string, string> tokens = GetTokens(model, pgmType, pgmName, isMain, execParams);
                 string cmdstr;
@@ -327,7 +328,8 @@ namespace CaldaTro.Common.Run
 			bool isMain;
 			string mainType;
 
-			GetProgramInfo(model, objKey, out pgmType, out pgmName, out isMain, out mainType);
+			if (!GetProgramInfo(model, objKey, out pgmType, out pgmName, out isMain, out mainType))
+				return false;
 
 			string sectionName = string.Format("{0} Compilation", pgmName);
 			string sectionMessage = Messages.FormatCompilationFormat(pgmName, m_CurrentEnvironment);
@@ -363,8 +365,8 @@ namespace CaldaTro.Common.Run
 
         public bool GetProgramInfo(KBModel model, EntityKey objKey, out Guid pgmType, out string pgmName, out bool isMain, out string mainType)
         {
-            // Returns false when the type is rejected, but the out values are still filled, and
-            // Execute and Compile go on to use them.
+            // Returns false when the type is rejected, but the out values are still filled;
+            // Execute and Compile stop when it returns false.
             return RunHelper.GetProgramInfo(model, objKey, out pgmType, out pgmName, out isMain, out mainType) && ValidProgramType(pgmType);
 		}
 
@@ -481,6 +483,12 @@ namespace CaldaTro.Common.Run
 
         protected bool ExecuteCommand(IDictionary<string, string> tokens, string command, bool synchro, bool printCmd)
         {
+            // A null command means there is nothing to run, which counts as success.
+            if (command == null)
+            {
+                return true;
+            }
+
             // The "WEB:" prefix sends the rest of the command to the shell as a URL; no process is
             // tracked and the result is always true.
             command = command.Trim();

@@ -141,7 +141,8 @@ namespace Jalnora.Packages.CalroRa.Services.RunServices
                 string pgmName;
                 bool isMain;
                 string stubPgmName;
-                GetProgramInfo(model, objKey, out pgmType, out pgmName, out isMain, out stubPgmName);
+                if (!GetProgramInfo(model, objKey, out pgmType, out pgmName, out isMain, out stubPgmName))
+                    return false;
 
                 IDictionary<string, string> tokens = GetTokens(model, pgmType, pgmName, isMain, execParams);
                 string command;

@@ -205,7 +205,8 @@ namespace Jalnora.Packages.CalroRa.Services.RunServices
                 bool isMain;
                 string mainType;
 
-                base.GetProgramInfo(model, objKey, out pgmType, out pgmName, out isMain, out mainType);
+                if (!base.GetProgramInfo(model, objKey, out pgmType, out pgmName, out isMain, out mainType))
+                    return false;
 
                 IDictionary<string, string> tokens = GetTokens(model, pgmType, pgmName, isMain, execParams);
 
