@@ -14,6 +14,7 @@ namespace CaldaTro.Common.Services
         /// <summary>
         /// Text form comes from the converter, keeping ToString and parsing consistent.
         /// </summary>
+        [NonSerialized]
         TypeConverter m_converter = new ConstructorInfoConverter();
         #endregion
 
@@ -52,7 +53,7 @@ namespace CaldaTro.Common.Services
         /// </summary>
         public override string ToString()
         {
-            return m_converter.ConvertToString(this);
+            return (m_converter ?? (m_converter = new ConstructorInfoConverter())).ConvertToString(this);
         }
     }
 }
