@@ -390,7 +390,10 @@ namespace CaldaTro.Common.Services
 			if (m_propertiesDefinition == null)
 			{
 				m_propertiesDefinition = CreatePropertiesDefinition(this.ResolverFactory, this.DefinitionDirectory, this.ObjClass, this.PropertiesDefinition);
-				this.AddStdDefinitions();
+				if (m_propertiesDefinition != null)
+				{
+					this.AddStdDefinitions();
+				}
                 AddExtraFlags(m_propertiesDefinition);
 			}
 			return m_propertiesDefinition;
@@ -1306,8 +1309,8 @@ namespace CaldaTro.Common.Services
             }
             /// <summary>
             /// Parses signatures such as "OnClick(Numeric, Character)" into the name "OnClick" and
-            /// parameters "Numeric" and "Character". For "OnClick()", Split returns one empty
-            /// string, so one empty-named parameter is added. Without parentheses, or with '(' at
+            /// parameters "Numeric" and "Character". For "OnClick()", empty entries are skipped,
+            /// so no parameter is added. Without parentheses, or with '(' at
             /// position 0, the whole text becomes the name.
             /// </summary>
             public EventDefinition(string name)
@@ -1320,7 +1323,10 @@ namespace CaldaTro.Common.Services
                     string propertiesCode = name.Substring(pOpen + 1, pClose - pOpen - 1);
                     foreach (string param in propertiesCode.Split(','))
                     {
-                        AddParameter(new ParameterDefinition(new ParamTypedObjectInfo(param.Trim())));
+                        if (param.Trim().Length > 0)
+                        {
+                            AddParameter(new ParameterDefinition(new ParamTypedObjectInfo(param.Trim())));
+                        }
                     }
                 }
                 else
