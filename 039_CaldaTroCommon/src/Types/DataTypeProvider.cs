@@ -396,9 +396,9 @@ namespace CaldaTro.Common.Types
                     }
                 }
 
-                if ((baseTypeValue & ObjectBaseTypeValue.Extended) != 0)
+                if ((baseTypeValue & ObjectBaseTypeValue.Extended) != 0 && LanguageManager != null)
                 {
-                    // Assumes LanguageManager is set when Extended is requested. The constructor
+                    // Skipped when LanguageManager is null. The constructor
                     // leaves it null when no language service exists.
                     ITypedObjectInfo udt = LanguageManager.GetClassByName(Model, name);
                     if (udt != null)
