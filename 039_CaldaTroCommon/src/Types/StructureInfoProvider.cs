@@ -443,7 +443,9 @@ namespace CaldaTro.Common.Types
 		public static KBObject GetObjectFromType(KBModel model, AttCustomType type)
 		{
 			StructureTypeReference key = StructureTypeReference.Deserialize(type);
-			// Deserialize may return null here, and key.Key is read without checking it.
+			// Deserialize may return null here, in which case there is no object to return.
+			if (key == null)
+				return null;
 			return model.Objects.Get(key.Key);
 		}
 
@@ -547,6 +549,8 @@ namespace CaldaTro.Common.Types
 						}
 						else if (ObjClass.ExternalObject == objKey)
 						{
+							if (info == "0")
+								info = null;
 							dbType = eDBType.GX_EXTERNAL_OBJECT;
 						}
 						else if (ObjClass.SDT == objKey)
