@@ -362,12 +362,12 @@ namespace CaldaTro.Common.Types {
 
 		/// <summary>
 		/// Member names match without regard to case; m_Item.Content is read during enumeration,
-		/// after GetInfoType has loaded the item.
+		/// after GetInfoType has loaded the item. When no item is found, no member matches.
 		/// </summary>
 		protected IEnumerable<IMemberInfo> GetFilterdCollectionAndDataTypePEM(PEMType type, PEMModifier modifier, string memberName) {
 			IEnumerable<IMemberInfo> enumerator = from mi in GetCollectionAndDataTypePEM(type, modifier, GetInfoType())
 							   where String.Compare(mi.Name, memberName, true) == 0
-							   && m_Provider.IsValidMember(mi as IMemberDefinition, m_Item.Content)
+							   && m_Item != null && m_Provider.IsValidMember(mi as IMemberDefinition, m_Item.Content)
 							   select mi;
 			return enumerator;
 		}
