@@ -261,7 +261,7 @@ namespace CaldaTro.Common.Wiki
             }
 
             int separatordot = name.IndexOf('.');
-            string type = name.Substring(0, separatordot);
+            string type = separatordot >= 0 ? name.Substring(0, separatordot) : string.Empty;
             name = name.Substring(separatordot + 1);
 
             strType = string.Empty;
