@@ -42,6 +42,7 @@ namespace CaldaTro.Common.Wiki
 		{
 			string destFileName = string.Format("{0}{1}", ResourcesDirectory, fileName);
 			if (data == null || data.Length == 0) return FileToUrl(destFileName);
+			bool taken = File.Exists(destFileName);
  
 			bool create = false;
 			while (!create)
@@ -54,8 +55,10 @@ namespace CaldaTro.Common.Wiki
 				catch(Exception ex)
 				{
 					ExceptionManager.LogException(ex);
+					if (!taken) throw;
 					fileName = "x" + fileName;
 					destFileName = string.Format("{0}{1}", ResourcesDirectory, fileName);
+					taken = File.Exists(destFileName);
 				}
 			}
 			return FileToUrl(destFileName);
@@ -64,6 +67,7 @@ namespace CaldaTro.Common.Wiki
 		public string GetUrl(System.Drawing.Image image, string fileName)
 		{
 			string destFileName = string.Format("{0}{1}", ResourcesDirectory, fileName);
+			bool taken = File.Exists(destFileName);
 			bool create = false;
 			while (!create)
 			{
@@ -75,8 +79,10 @@ namespace CaldaTro.Common.Wiki
 				catch(Exception ex)
 				{
 					ExceptionManager.LogException(ex);
+					if (!taken) throw;
 					fileName = "x" + fileName;
 					destFileName = string.Format("{0}{1}", ResourcesDirectory, fileName);
+					taken = File.Exists(destFileName);
 				}
 			}
 			
@@ -92,6 +98,7 @@ namespace CaldaTro.Common.Wiki
 
 			name = GetFriendlyName(name);
 			string file = Path.Combine(this.ResourcesDirectory, name);
+			bool taken = File.Exists(file);
 
 			bool create = false;
 			while (!create)
@@ -106,8 +113,10 @@ namespace CaldaTro.Common.Wiki
 				catch(Exception ex)
 				{
 					ExceptionManager.LogException(ex);
+					if (!taken) throw;
 					name = "x" + name;
 					file = Path.Combine(this.ResourcesDirectory, name);
+					taken = File.Exists(file);
 				}
 			}
 
@@ -150,6 +159,7 @@ namespace CaldaTro.Common.Wiki
 		public string GetUrl(string content, string viewName)
 		{
 			string path = BrowseDirectory + "wikiPage" + viewName + ".html";
+			bool taken = File.Exists(path);
 			if (!Directory.Exists(Path.GetDirectoryName(path)))
 				Directory.CreateDirectory(Path.GetDirectoryName(path));
 
@@ -172,8 +182,10 @@ namespace CaldaTro.Common.Wiki
 				catch(Exception ex)
 				{
 					ExceptionManager.LogException(ex);
+					if (!taken) throw;
 					viewName = "x" + viewName;
 					path = BrowseDirectory + "wikiPage" + viewName + ".html";
+					taken = File.Exists(path);
 				}
 			}
 			
