@@ -63,7 +63,7 @@ namespace CaldaTro.Common.Wiki
 		public static string HtmlCommand(string command, string description, params string[] args)
 		{
 			string hRef = string.Format("<a class='{0}' href='javascript:window.external.{1}(,", css.WIKILINK, command);
-			if (args != null)
+			if (args != null && args.Length > 0)
 			{
 				hRef = hRef.Substring(0, hRef.Length - 1); //le quito la coma
 				foreach (string arg in args)
