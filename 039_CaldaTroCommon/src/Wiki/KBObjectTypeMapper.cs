@@ -116,8 +116,8 @@ namespace CaldaTro.Common.Wiki
                 }
             }
 
-            // These entries are added on every load, after the known types are collected, so
-            // IsCreatable returns false until KnownTypes has been read once.
+            // These entries are added on every load, after the known types are collected;
+            // IsCreatable triggers the load when KnownTypes has not been read yet.
             m_creatableObjects.Add(typeof(Image).GUID);
             m_creatableObjects.Add(typeof(WikiFileKBObject).GUID);
         }
@@ -136,6 +136,8 @@ namespace CaldaTro.Common.Wiki
         private static List<Guid> m_creatableObjects = new List<Guid>();
         public static bool IsCreatable(Guid guid)
         {
+            if (m_knownTypes == null)
+                LoadTypes();
             return m_creatableObjects.Contains(guid);
         }
 
