@@ -24,5 +24,16 @@ namespace CaldaTro.Common.Tests
 			Assert.Null(page.StorableContent);
 			Assert.Empty(page.GetReferences());
 		}
+
+		[Fact]
+		public void APlainLinkWithoutATypeDoesNotStopTheReferences()
+		{
+			Guid type = Guid.NewGuid();
+			WikiPage page = new WikiPage(null, "Page", "See [[Overview]] and [[" + type + ".7]]");
+
+			EntityKey key = page.GetReferences().Single();
+			Assert.Equal(type, key.Type);
+			Assert.Equal(7, key.Id);
+		}
 	}
 }

@@ -238,12 +238,13 @@ namespace CaldaTro.Common.Wiki
         }
 
         /// <summary>
-        /// For "[[T.Name]]" this returns "T". A link without '.' makes Substring throw.
+        /// For "[[T.Name]]" this returns "T". A link without '.' returns an empty string.
         /// </summary>
         private static string GetType(string link)
         {
             link = link.Substring(2, link.Length - 4);
-            return link.Substring(0, link.IndexOf('.'));
+            int dot = link.IndexOf('.');
+            return dot < 0 ? string.Empty : link.Substring(0, dot);
         }
 
         #endregion
