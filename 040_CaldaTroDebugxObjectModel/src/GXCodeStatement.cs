@@ -468,7 +468,7 @@ namespace CaldaTro.Debugx.ObjectModel
                                 // Look for variable begin.
                                 for (int j = 0; j < facts.Arguments.Count; j++)
                                 {
-                                    foreach (FactSimpleArgument arg in ((Fact)facts.Arguments[j]).Arguments)
+                                    foreach (FactSimpleArgument arg in ((Fact)facts.Arguments[j]).Arguments.OfType<FactSimpleArgument>())
                                     {
                                         if (arg.Value.CompareTo(assignVariable.m_variable.Name) == 0)
                                             x_start = j + 1;
@@ -513,18 +513,21 @@ namespace CaldaTro.Debugx.ObjectModel
 
                         }
                         // Look for the assignment operator.
-                        for (int i = 0; i <= facts.Arguments.Count; i++)
+                        int assignPosition = 2;
+                        for (int i = 0; i < facts.Arguments.Count; i++)
                         {
-                            FactArgument argument = facts.Arguments[i];
-                            if (argument.ToString().IndexOf("=") > 0)
+                            FactArgument argument = ((Fact)facts.Arguments[i]).Arguments[0];
+                            if (argument is FactSimpleArgument && ((FactSimpleArgument)argument).Value == "=")
+                            {
+                                assignPosition = i;
                                 break;
+                            }
                         }
 
                         List<Fact> beginGXExpression = new List<Fact>();
-                        // The value is taken from the fourth fact onward, which matches the layout
-                        // head, variable, '=' of a scalar assignment. Fewer than three facts would
-                        // make GetRange throw.
-                        foreach (FactArgument argument in facts.Arguments.GetRange(3, facts.Arguments.Count - 3))
+                        // The value is taken from the fact after the assignment operator, so any
+                        // index tokens and the ')' that precede it are skipped.
+                        foreach (FactArgument argument in facts.Arguments.GetRange(assignPosition + 1, facts.Arguments.Count - assignPosition - 1))
                         {
                             beginGXExpression.Add((Fact)argument);
                         }
@@ -991,8 +994,8 @@ namespace CaldaTro.Debugx.ObjectModel
             }
 
             /// <summary>
-            /// The other statements return a list holding one "t" fact, but this returns a list
-            /// whose items are the four simple arguments themselves.
+            /// Like the other statements, this returns a list holding one "t" fact built from the
+            /// four simple arguments.
             /// </summary>
             public override FactListArgument ToFact()
             {
@@ -1002,7 +1005,8 @@ namespace CaldaTro.Debugx.ObjectModel
                     new FactSimpleArgument("0"),
                     new FactSimpleArgument("0")
                 };
-                return new FactListArgument(factArguments);
+                Fact factCommit = new Fact("t", factArguments[0], factArguments[1], factArguments[2], factArguments[3]);
+                return new FactListArgument(new FactArgument[] { factCommit });
             }
 
             public static Commit FromFact(FactListArgument facts, GXObject owner)
@@ -1090,7 +1094,7 @@ namespace CaldaTro.Debugx.ObjectModel
 
             /// <summary>
             /// Written as: the command fact, then the prompt (a variable with code 23 or a literal
-            /// with code 3), then the optional default answer, then a closing ')'.
+            /// with code 3), then the optional ',' and default answer, then a closing ')'.
             /// </summary>
             public override FactListArgument ToFact()
             {
@@ -1138,6 +1142,8 @@ namespace CaldaTro.Debugx.ObjectModel
                             answer = "\'N\'";
                             break;
                     }
+                    Fact comma = new Fact("t", new FactSimpleArgument("\',\'"), new FactSimpleArgument("7"), new FactSimpleArgument("0"), new FactSimpleArgument("0"));
+                    list.Arguments.Add(comma);
                     Fact factYes = new Fact("t", new FactSimpleArgument(answer),
                         new FactSimpleArgument((3).ToString()), new FactSimpleArgument("0"), new FactSimpleArgument("0"));
                     list.Arguments.Add(factYes);

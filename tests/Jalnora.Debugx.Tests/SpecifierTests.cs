@@ -48,5 +48,62 @@ namespace Jalnora.Debugx.Tests
 				File.Delete(file);
 			}
 		}
+
+		private static GXObject WrittenAndReadBack(GXObject program)
+		{
+			string file = Path.Combine(Path.GetTempPath(), "debugx-" + Guid.NewGuid().ToString("N") + ".spc");
+			try
+			{
+				Parser.WriteFile(file, program.ToFacts());
+				GXKnowledgeBase.Invalidate();
+				return GXObject.FromFacts(Parser.ReadFile(file));
+			}
+			finally
+			{
+				File.Delete(file);
+			}
+		}
+
+		/// <summary>
+		/// A numeric variable with decimals keeps its length and decimals when the object is
+		/// written and read back.
+		/// </summary>
+		[Fact]
+		public void AVariableKeepsItsLengthAndDecimalsWhenWrittenAndReadBack()
+		{
+			List<Fact> facts = new List<Fact>
+			{
+				Fact.FromString("spec_i([proc,1,'Totals','Totals',0,0,'1.0'])."),
+				Fact.FromString("attri_i('Total',['Total',int,2,10,'ZZZZZZ9.99',0,'Total','',1])."),
+			};
+			GXKnowledgeBase.Invalidate();
+			GXObject back = WrittenAndReadBack(GXObject.FromFacts(facts));
+
+			Assert.Equal(10, back.Variables["'Total'"].DataType.Length);
+			Assert.Equal(2, back.Variables["'Total'"].DataType.Decimals);
+		}
+
+		/// <summary>
+		/// A Commit line added to a procedure is written as a token fact, so the object reads back
+		/// with the line.
+		/// </summary>
+		[Fact]
+		public void AnAddedCommitLineIsReadBackAfterItIsWritten()
+		{
+			List<Fact> facts = new List<Fact>
+			{
+				Fact.FromString("spec_i([proc,1,'Totals','Totals',0,0,'1.0'])."),
+				Fact.FromString("b_group_i(1,1,0,1)."),
+				Fact.FromString("b_line_i(1,1,1,cmd,1,[t('',139,0,0)])."),
+			};
+			GXKnowledgeBase.Invalidate();
+			GXObject program = GXObject.FromFacts(facts);
+			GXSourceCodeHelper helper = new GXSourceCodeHelper(program);
+			program.SourceCodeLines.Insert(0, helper.SourceCodeLine(program, program.SourceCodeGroups[0], 1, helper.Commit()));
+
+			GXObject back = WrittenAndReadBack(program);
+
+			Assert.Contains(back.SourceCodeLines, line => line.CommandType == GXSourceCodeLine.GXCommandType.Commit);
+		}
 	}
 }
