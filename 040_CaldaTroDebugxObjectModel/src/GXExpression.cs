@@ -181,14 +181,14 @@ namespace CaldaTro.Debugx.ObjectModel
 							// variable (type 23) or an attribute (type 2), and the second part is
 							// the property name.
 							case 29:
-								if (((FactListArgument)facts[0].Arguments[0]).Arguments.Count>2)
+								if (((FactListArgument)fact.Arguments[0]).Arguments.Count>2)
 								{
 									return new GXGenericExpression(fact);
 								}
 								else
 								{
-									Fact variableFact = (Fact)((FactListArgument)facts[0].Arguments[0]).Arguments[0];
-									Fact propertyFact = (Fact)((FactListArgument)facts[0].Arguments[0]).Arguments[1];
+									Fact variableFact = (Fact)((FactListArgument)fact.Arguments[0]).Arguments[0];
+									Fact propertyFact = (Fact)((FactListArgument)fact.Arguments[0]).Arguments[1];
 									int variableTokenType = Util.ToNumber(((FactSimpleArgument)variableFact.Arguments[1]).Value);
 									if (variableTokenType == 23)
 									{
@@ -516,7 +516,7 @@ namespace CaldaTro.Debugx.ObjectModel
 				}
 				else if (factList.Count == 2)
 				{
-					argumentFacts = new List<Fact>[] {new List<Fact>(factList.GetRange(1, factList.Count-1))};
+					argumentFacts = new List<Fact>[] {};
 				}
 			}
 			else
