@@ -747,12 +747,12 @@ namespace CaldaTro.Debugx.ObjectModel
 			argList.Arguments.Add(typeArg);
 
 			// attri_i[1][2] -> dec
-			int intDec = m_datatype.Length;
+			int intDec = m_datatype.Decimals;
 			FactSimpleArgument decArg = new FactSimpleArgument(intDec.ToString());
 			argList.Arguments.Add(decArg);
 		
 			// attri_i[1][3] -> len
-			FactSimpleArgument lenArg = new FactSimpleArgument(m_datatype.Decimals.ToString());
+			FactSimpleArgument lenArg = new FactSimpleArgument(m_datatype.Length.ToString());
 			argList.Arguments.Add(lenArg);
 
 			// attri_i[1][4] -> picture
