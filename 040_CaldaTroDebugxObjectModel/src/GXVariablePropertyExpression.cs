@@ -87,10 +87,9 @@ namespace CaldaTro.Debugx.ObjectModel
 		{
 			CheckNotNullArgument(m_variable, "Variable");
 			CheckNotNullArgument(m_property, "Property");
-			// An empty property passes the null check, so this branch is reached with a non-null
-			// value.
+			// An empty property passes the null check, so it is rejected here.
 			if (m_property == "")
-				CheckNotNullArgument(m_property, "Property");
+				throw new ArgumentException("Property must not be empty.", "Property");
 
 			List<SpcParser.Fact> list = new List<SpcParser.Fact>();
 
