@@ -168,9 +168,9 @@ namespace CaldaTro.Debugx.ObjectModel.Rules
 					// A separator ends one sub-rule; prevFactIndex counts them, so the Nth ';'
 					// pairs with the Nth event group.
 					aux.m_generateEventList = assign.m_generateEventList;
-					// With a single event nothing is copied, so a one-event rule yields sub-rules
+					// With no events nothing is copied, so such a rule yields sub-rules
 					// with no events of their own.
-					if (assign.Events.Count > 1)
+					if (assign.Events.Count > 0)
 					{
 						int eventIndex = 0;
 						foreach (GXRuleEvent e in assign.Events)
