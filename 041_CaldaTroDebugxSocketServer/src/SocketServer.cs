@@ -446,7 +446,7 @@ namespace CaldaTro.Debugx.SocketServer
 				{
 					try {item.Close();} catch {}
 				}
-				m_connectedSocket=null;
+				m_connectedSocket=new ArrayList();
 
 				if (serverThread != null && serverThread.IsAlive && SocketListening)
 				{
@@ -665,6 +665,11 @@ namespace CaldaTro.Debugx.SocketServer
 				Socket WrkSocketLoc = srv.Socket;
 				if (WrkSocketLoc != null)
 				{
+					if (m_debugHandlers.ContainsKey(WrkSocketLoc))
+					{
+						this.DataReceived -= new OnDataReceived(m_debugHandlers[WrkSocketLoc].HandleMessage);
+						m_debugHandlers.Remove(WrkSocketLoc);
+					}
 					if (WrkSocketLoc.Connected)
 					{
 						srv.Socket.Shutdown(SocketShutdown.Both);
@@ -805,7 +810,7 @@ namespace CaldaTro.Debugx.SocketServer
 						HttpWrapper message = new HttpWrapper(WrkServerArg);
 						message.SendMessage("");
 					}
-					if (strdata.StartsWith("SHUTDOWN"))
+					if (strdata.StartsWith("SHUTDOWN") && IPAddress.IsLoopback(((IPEndPoint)WrkServerArg.Socket.RemoteEndPoint).Address))
 					{
 						shutingDown = true;
 						Socket client = new Socket(AddressFamily.InterNetwork, SocketType.Stream, ProtocolType.Tcp);
