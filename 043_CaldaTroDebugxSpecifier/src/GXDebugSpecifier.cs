@@ -349,7 +349,7 @@ namespace CaldaTro.Debugx.Specifier
 
                 if (ruleCondition == null)
                 {
-                    ruleCondition = new GXBinaryOperationExpression(new GXFunctionExpression("udf", new GXPrimitiveExpression("'''T" + rule.Order.ToString() + "'''")), GXBinaryOperator.EQUAL, new GXPrimitiveExpression("'1'"));
+                    ruleCondition = new GXBinaryOperationExpression(new GXFunctionExpression("udf", new GXPrimitiveExpression("'''T" + ruleOrder.ToString() + "'''")), GXBinaryOperator.EQUAL, new GXPrimitiveExpression("'1'"));
                 }
                 else
                 {
