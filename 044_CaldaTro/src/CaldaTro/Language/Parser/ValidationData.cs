@@ -143,7 +143,8 @@ namespace CaldaTro.Language.Parser
 
 		public void WriteMessage(TraceLevel tlevel, int rowNumber, int charNumber, string message, Exception ex)
 		{
-			WriteMessage(MessageLevel.Info, rowNumber, charNumber, message);
+			MessageLevel level = tlevel == TraceLevel.Error ? MessageLevel.Error : (tlevel == TraceLevel.Warning ? MessageLevel.Warning : MessageLevel.Info);
+			WriteMessage(level, rowNumber, charNumber, message);
 		}
 
 		private void WriteMessage(MessageLevel level, int rowPosition, int charPosition, string message)
