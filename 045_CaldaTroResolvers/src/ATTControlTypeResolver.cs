@@ -57,7 +57,7 @@ namespace CaldaTro.Resolvers
 
 		public bool GetDefaultValue(IPropertyBag propertyBag, out object value)
 		{
-			value = 2;
+			value = IsValid(propertyBag, 2) ? (object)2 : m_values[0].Value;
 			return true;
 		}
 
