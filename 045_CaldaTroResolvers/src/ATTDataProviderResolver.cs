@@ -29,7 +29,7 @@ namespace CaldaTro.Resolvers
         #region IValidResolver
 
         /// <summary>
-        /// Only null is rejected here, so an empty string passes.
+        /// Null and an empty string are both rejected here.
         /// </summary>
         public bool IsValid(IPropertyBag propertyBag, object value)
         {
@@ -37,7 +37,7 @@ namespace CaldaTro.Resolvers
             {
                 return false;
             }
-            else if (Compare(propertyBag, value, null) == 0)
+            else if (Compare(propertyBag, value, string.Empty) == 0)
             {
                 return false;
             }
