@@ -25,12 +25,13 @@ namespace CaldaTro.Resolvers
 
 		#region IVisibleResolver Members
 		/// <summary>
-		/// Hidden outside Web Forms, for ControlType 1, 2, 3 and 20, and for any user control.
+		/// Hidden outside UserMode "0", where it applies, on text forms, for ControlType 1, 2, 3 and
+		/// 20, and for any user control.
 		/// </summary>
 		public bool IsVisible(IPropertyBag propertyBag)
 		{
-			// Restricted only to Web Forms
-			if (CompareFromContext(propertyBag, "UserMode", "1") != 0 ||
+			// Shown only in UserMode "0", the mode where the property applies
+			if (CompareFromContext(propertyBag, "UserMode", "0") != 0 ||
 			    CompareFromContext(propertyBag, "FormType", "Text") == 0)
 					return false;
 

@@ -40,7 +40,7 @@ namespace CaldaTro.Resolvers
         #region HasVisibility
         public bool IsVisible(IPropertyBag propertyBag)
         {
-			if (TypedCompareFromContext(propertyBag, "UserMode", 1) != 0 || TypedCompare(propertyBag, "FormType", "Text") == 0)
+			if (TypedCompareFromContext(propertyBag, "UserMode", 0) != 0 || TypedCompare(propertyBag, "FormType", "Text") == 0)
 			{
 				return false;
 			}
@@ -60,7 +60,7 @@ namespace CaldaTro.Resolvers
         #region HasApplicability
         public bool IsApplicable(IPropertyBag propertyBag)
         {
-			// Applicable only in UserMode 0. IsVisible, by contrast, requires UserMode 1.
+			// Applicable only in UserMode 0, the mode IsVisible requires too.
 			if (TypedCompareFromContext(propertyBag, "UserMode", 0) == 0)
 			{
 				return true;

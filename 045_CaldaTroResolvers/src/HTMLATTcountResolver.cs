@@ -27,7 +27,7 @@ namespace CaldaTro.Resolvers
 
 		public bool IsVisible(IPropertyBag propertyBag)
 		{
-			if (TypedCompareFromContext(propertyBag, "UserMode", 1) != 0
+			if (TypedCompareFromContext(propertyBag, "UserMode", 0) != 0
 				|| CompareFromContext(propertyBag, "FormType", "Text") == 0)
 			{
 				return false;
@@ -53,8 +53,7 @@ namespace CaldaTro.Resolvers
 
 		public bool IsApplicable(IPropertyBag propertyBag)
 		{
-			// Applies when the context UserMode is 0, while visibility needs UserMode 1. In a
-			// given mode, either the setting is not visible or it does not apply.
+			// Applies when the context UserMode is 0, the mode visibility needs too.
 			if (TypedCompareFromContext(propertyBag, "UserMode", 0) == 0)
 			{
 				return true;
