@@ -12,8 +12,8 @@ namespace CaldaTro.Resolvers
     {
         
         /// <summary>
-        /// Each entry pairs a display name with a stored value; the name "Character" maps to the
-        /// value "Char(8)".
+        /// Each entry pairs a stored value with a display name; the value "Character" is shown as
+        /// "Char(8)".
         /// </summary>
         private static ValuesItem[] m_values = new ValuesItem[] {
 			new ValuesItem("Character", "Char(8)"),
@@ -24,7 +24,7 @@ namespace CaldaTro.Resolvers
 
         public bool GetDefaultValue(IPropertyBag propertyBag, out object value) 
         {   
-            // This is the name of an entry in m_values, not its stored value.
+            // This is the stored value of the first entry in m_values, shown as "Char(8)".
             value = "Character";
             return true;
         }
