@@ -15,7 +15,7 @@ namespace CaldaTro.Resolvers
 			if (TypedCompare(propertyBag, "ACCESS_TECHNO", "EMBEDDED_SQL") != 0)
 				return false;
 			
-			if (TypedCompare(propertyBag, "ACCESS_TECHNO", "EMBEDDED_SQL") == 0)
+			if (TypedCompare(propertyBag, "ACCESS_TECHNO", "EMBEDDED_SQL") != 0)
 				return false;
 			return true;
 		}
