@@ -518,17 +518,17 @@ namespace CaldaTro.Resolvers
 			l_ACCESS_TECHNO_2 = "Ruby";
 			if(TypedCompare(propertyBag,value,v_ACCESS_TECHNO) == 0)
 			{
-				// && binds tighter than ||, so this reads JDBC || (not trusted && ADONET) || Ruby.
-				// A Ruby store therefore needs a user id even on a trusted connection. The
-				// password rule below groups ADONET and Ruby together instead.
-				if(TypedCompare(propertyBag,"ACCESS_TECHNO",l_ACCESS_TECHNO) == 0 || TypedCompareFromContext(propertyBag,"TRUSTED_CONNECTION",l_TRUSTED_CONNECTION) != 0 && TypedCompare(propertyBag,"ACCESS_TECHNO",v_ACCESS_TECHNO_1) == 0 || TypedCompare(propertyBag,"ACCESS_TECHNO",l_ACCESS_TECHNO_2) == 0)
+				// This reads JDBC || (not trusted && (ADONET || Ruby)). A Ruby store therefore
+				// needs no user id on a trusted connection, where the id is hidden, as in the
+				// password rule below.
+				if(TypedCompare(propertyBag,"ACCESS_TECHNO",l_ACCESS_TECHNO) == 0 || TypedCompareFromContext(propertyBag,"TRUSTED_CONNECTION",l_TRUSTED_CONNECTION) != 0 && (TypedCompare(propertyBag,"ACCESS_TECHNO",v_ACCESS_TECHNO_1) == 0 || TypedCompare(propertyBag,"ACCESS_TECHNO",l_ACCESS_TECHNO_2) == 0))
 				{
 					return false;
 				}
 			}
 			if(Compare(propertyBag,value,null) == 0)
 			{
-				if(TypedCompare(propertyBag,"ACCESS_TECHNO",l_ACCESS_TECHNO) == 0 || TypedCompareFromContext(propertyBag,"TRUSTED_CONNECTION",l_TRUSTED_CONNECTION) != 0 && TypedCompare(propertyBag,"ACCESS_TECHNO",v_ACCESS_TECHNO_1) == 0 || TypedCompare(propertyBag,"ACCESS_TECHNO",l_ACCESS_TECHNO_2) == 0)
+				if(TypedCompare(propertyBag,"ACCESS_TECHNO",l_ACCESS_TECHNO) == 0 || TypedCompareFromContext(propertyBag,"TRUSTED_CONNECTION",l_TRUSTED_CONNECTION) != 0 && (TypedCompare(propertyBag,"ACCESS_TECHNO",v_ACCESS_TECHNO_1) == 0 || TypedCompare(propertyBag,"ACCESS_TECHNO",l_ACCESS_TECHNO_2) == 0))
 				{
 					return false;
 				}
@@ -586,7 +586,7 @@ namespace CaldaTro.Resolvers
 			l_ACCESS_TECHNO_2 = "Ruby";
 			if(TypedCompare(propertyBag,value,v_ACCESS_TECHNO) == 0)
 			{
-				// The parentheses make this JDBC || (not trusted && (ADONET || Ruby)). Unlike the
+				// The parentheses make this JDBC || (not trusted && (ADONET || Ruby)). As for the
 				// user id, a Ruby password may be empty when TRUSTED_CONNECTION is "Yes". Changing
 				// the grouping changes which stores demand a password.
 				if(TypedCompare(propertyBag,"ACCESS_TECHNO",l_ACCESS_TECHNO) == 0 || TypedCompareFromContext(propertyBag,"TRUSTED_CONNECTION",l_TRUSTED_CONNECTION) != 0 && (TypedCompare(propertyBag,"ACCESS_TECHNO",v_ACCESS_TECHNO_1) == 0 || TypedCompare(propertyBag,"ACCESS_TECHNO",l_ACCESS_TECHNO_2) == 0))

@@ -30,16 +30,16 @@ namespace CaldaTro.Resolvers
 		{
 			if (TypedCompare(propertyBag, value, "") == 0)
 			{
-				// By operator precedence this reads as JDBC or (non-trusted ADONET) or Ruby. So
-				// Ruby rejects an empty user ID even on a trusted connection.
-				if (TypedCompare(propertyBag, "ACCESS_TECHNO", "JDBC") == 0 || (TypedCompareFromContext(propertyBag, "TRUSTED_CONNECTION", "Yes") != 0 && TypedCompare(propertyBag, "ACCESS_TECHNO", "ADONET") == 0 || TypedCompare(propertyBag, "ACCESS_TECHNO", "Ruby") == 0))
+				// This reads as JDBC or (non-trusted ADONET or Ruby). So ADONET and
+				// Ruby accept an empty user ID on a trusted connection.
+				if (TypedCompare(propertyBag, "ACCESS_TECHNO", "JDBC") == 0 || (TypedCompareFromContext(propertyBag, "TRUSTED_CONNECTION", "Yes") != 0 && (TypedCompare(propertyBag, "ACCESS_TECHNO", "ADONET") == 0 || TypedCompare(propertyBag, "ACCESS_TECHNO", "Ruby") == 0)))
 				{
 					return false;
 				}
 			}
 			if (Compare(propertyBag, value, null) == 0)
 			{
-				if (TypedCompare(propertyBag, "ACCESS_TECHNO", "JDBC") == 0 || (TypedCompareFromContext(propertyBag, "TRUSTED_CONNECTION", "Yes") != 0 && TypedCompare(propertyBag, "ACCESS_TECHNO", "ADONET") == 0 || TypedCompare(propertyBag, "ACCESS_TECHNO", "Ruby") == 0))
+				if (TypedCompare(propertyBag, "ACCESS_TECHNO", "JDBC") == 0 || (TypedCompareFromContext(propertyBag, "TRUSTED_CONNECTION", "Yes") != 0 && (TypedCompare(propertyBag, "ACCESS_TECHNO", "ADONET") == 0 || TypedCompare(propertyBag, "ACCESS_TECHNO", "Ruby") == 0)))
 				{
 					return false;
 				}

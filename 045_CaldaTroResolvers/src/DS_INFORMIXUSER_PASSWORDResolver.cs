@@ -28,9 +28,9 @@ namespace CaldaTro.Resolvers
 		{
 			if (TypedCompare(propertyBag, value, "") == 0)
 			{
-				// The grouping here differs from the user ID: a trusted connection exempts both
-				// ADONET and Ruby. Example: Ruby with TRUSTED_CONNECTION "Yes" accepts an empty
-				// password but not an empty user ID.
+				// Grouped as for the user ID: a trusted connection exempts both ADONET and Ruby.
+				// Example: Ruby with TRUSTED_CONNECTION "Yes" accepts an empty password and an
+				// empty user ID.
 				if (TypedCompare(propertyBag, "ACCESS_TECHNO", "JDBC") == 0 || TypedCompareFromContext(propertyBag, "TRUSTED_CONNECTION", "Yes") != 0 && (TypedCompare(propertyBag, "ACCESS_TECHNO", "ADONET") == 0 || TypedCompare(propertyBag, "ACCESS_TECHNO", "Ruby") == 0))
 				{
 					return false;

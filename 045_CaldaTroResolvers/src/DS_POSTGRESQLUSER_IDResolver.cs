@@ -33,21 +33,21 @@ namespace CaldaTro.Resolvers
 		}
 
 		/// <summary>
-		/// Blank or null is always rejected under JDBC and Ruby. Under ADONET it is rejected only
+		/// Blank or null is always rejected under JDBC. Under ADONET or Ruby it is rejected only
 		/// when the connection is not trusted.
 		/// </summary>
 		public bool IsValid(IPropertyBag propertyBag, object value)
 		{
 			if (TypedCompare(propertyBag, value, "") == 0)
 			{
-				if (TypedCompare(propertyBag, "ACCESS_TECHNO", "JDBC") == 0 || (TypedCompareFromContext(propertyBag, "TRUSTED_CONNECTION", "Yes") != 0 && TypedCompare(propertyBag, "ACCESS_TECHNO", "ADONET") == 0) || TypedCompare(propertyBag, "ACCESS_TECHNO", "Ruby") == 0)
+				if (TypedCompare(propertyBag, "ACCESS_TECHNO", "JDBC") == 0 || (TypedCompareFromContext(propertyBag, "TRUSTED_CONNECTION", "Yes") != 0 && (TypedCompare(propertyBag, "ACCESS_TECHNO", "ADONET") == 0 || TypedCompare(propertyBag, "ACCESS_TECHNO", "Ruby") == 0)))
 				{
 					return false;
 				}
 			}
 			if (Compare(propertyBag, value, null) == 0)
 			{
-				if (TypedCompare(propertyBag, "ACCESS_TECHNO", "JDBC") == 0 || (TypedCompareFromContext(propertyBag, "TRUSTED_CONNECTION", "Yes") != 0 && TypedCompare(propertyBag, "ACCESS_TECHNO", "ADONET") == 0) || TypedCompare(propertyBag, "ACCESS_TECHNO", "Ruby") == 0)
+				if (TypedCompare(propertyBag, "ACCESS_TECHNO", "JDBC") == 0 || (TypedCompareFromContext(propertyBag, "TRUSTED_CONNECTION", "Yes") != 0 && (TypedCompare(propertyBag, "ACCESS_TECHNO", "ADONET") == 0 || TypedCompare(propertyBag, "ACCESS_TECHNO", "Ruby") == 0)))
 				{
 					return false;
 				}

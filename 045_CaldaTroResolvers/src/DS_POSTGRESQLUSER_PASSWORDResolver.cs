@@ -33,8 +33,7 @@ namespace CaldaTro.Resolvers
 
 		/// <summary>
 		/// Blank or null is always rejected under JDBC. Under ADONET or Ruby it is rejected only
-		/// when the connection is not trusted. The user ID differs here, since Ruby rejects a blank
-		/// ID regardless of trust.
+		/// when the connection is not trusted, as for the user ID.
 		/// </summary>
 		public bool IsValid(IPropertyBag propertyBag, object value)
 		{

@@ -38,22 +38,22 @@ namespace CaldaTro.Resolvers
 
 		public bool IsValid(IPropertyBag propertyBag, object value)
 		{
-			// Empty and null are rejected alike. That happens always under JDBC or Ruby, and under
-			// ADONET unless TRUSTED_CONNECTION is Yes.
+			// Empty and null are rejected alike. That happens always under JDBC, and under ADONET
+			// or Ruby unless TRUSTED_CONNECTION is Yes.
 			if (TypedCompare(propertyBag, value, string.Empty) == 0)
 			{
 				if (TypedCompare(propertyBag, "ACCESS_TECHNO", "JDBC") == 0
 				|| (TypedCompare(propertyBag, "TRUSTED_CONNECTION", "Yes") != 0
-				&& TypedCompare(propertyBag, "ACCESS_TECHNO", "ADONET") == 0
-				|| TypedCompare(propertyBag, "ACCESS_TECHNO", "Ruby") == 0))
+				&& (TypedCompare(propertyBag, "ACCESS_TECHNO", "ADONET") == 0
+				|| TypedCompare(propertyBag, "ACCESS_TECHNO", "Ruby") == 0)))
 					return false;
 			}
 			if (Compare(propertyBag, value, null) == 0)
 			{
 				if (TypedCompare(propertyBag, "ACCESS_TECHNO", "JDBC") == 0
 				|| (TypedCompare(propertyBag, "TRUSTED_CONNECTION", "Yes") != 0
-				&& TypedCompare(propertyBag, "ACCESS_TECHNO", "ADONET") == 0
-				|| TypedCompare(propertyBag, "ACCESS_TECHNO", "Ruby") == 0))
+				&& (TypedCompare(propertyBag, "ACCESS_TECHNO", "ADONET") == 0
+				|| TypedCompare(propertyBag, "ACCESS_TECHNO", "Ruby") == 0)))
 					return false;
 			}
 			return true;

@@ -353,11 +353,11 @@ namespace CaldaTro.Resolvers
 
 		private bool RequiresValue(IPropertyBag propertyBag)
 		{
-			// && binds tighter than ||, so a trusted connection relaxes the requirement only for
-			// ADONET. JDBC and Ruby require a user ID whatever TRUSTED_CONNECTION says.
+			// A trusted connection relaxes the requirement for ADONET and Ruby. JDBC requires a
+			// user ID whatever TRUSTED_CONNECTION says.
 			return TypedCompare(propertyBag, "ACCESS_TECHNO", "JDBC") == 0
-				|| CompareFromContext(propertyBag, "TRUSTED_CONNECTION", (object)"Yes") != 0 && TypedCompare(propertyBag, "ACCESS_TECHNO", "ADONET") == 0
-				|| TypedCompare(propertyBag, "ACCESS_TECHNO", "Ruby") == 0;
+				|| CompareFromContext(propertyBag, "TRUSTED_CONNECTION", (object)"Yes") != 0
+					&& (TypedCompare(propertyBag, "ACCESS_TECHNO", "ADONET") == 0 || TypedCompare(propertyBag, "ACCESS_TECHNO", "Ruby") == 0);
 		}
 
 		public string[] GetDependencies()
@@ -393,7 +393,7 @@ namespace CaldaTro.Resolvers
 
 		private bool RequiresValue(IPropertyBag propertyBag)
 		{
-			// Unlike USER_ID, the trusted-connection test here covers both ADONET and Ruby. Only
+			// As for USER_ID, the trusted-connection test here covers both ADONET and Ruby. Only
 			// JDBC requires a password regardless of TRUSTED_CONNECTION.
 			return TypedCompare(propertyBag, "ACCESS_TECHNO", "JDBC") == 0
 				|| CompareFromContext(propertyBag, "TRUSTED_CONNECTION", (object)"Yes") != 0

@@ -499,7 +499,7 @@ namespace CaldaTro.Resolvers
 				return false;
 			}
 			// With a trusted connection no user ID is shown for any technology, even though
-			// IsValid still rejects a blank one for JDBC or Ruby.
+			// IsValid still rejects a blank one for JDBC.
 			if ( TypedCompare (propertyBag,strTRUSTED_CONNECTION,"Yes") == 0 ) {
 				return false;
 			}
@@ -515,17 +515,17 @@ namespace CaldaTro.Resolvers
 			strACCESS_TECHNO = "ACCESS_TECHNO";
 			strTRUSTED_CONNECTION = "TRUSTED_CONNECTION";
 			if ( TypedCompare (propertyBag,value,"") == 0 ) {
-				// && binds tighter than ||, so a blank user ID is rejected for JDBC, for Ruby, or
-				// for ADONET without a trusted connection. For example, ADONET with
-				// TRUSTED_CONNECTION "Yes" accepts a blank value.
-				if ( TypedCompare (propertyBag,strACCESS_TECHNO,"JDBC") == 0 || TypedCompare (propertyBag,strTRUSTED_CONNECTION,"Yes") != 0 && TypedCompare (propertyBag,strACCESS_TECHNO,"ADONET") == 0 || TypedCompare (propertyBag,strACCESS_TECHNO,"Ruby") == 0 ) {
+				// A blank user ID is rejected for JDBC, or for ADONET or Ruby without a trusted
+				// connection. For example, ADONET or Ruby with TRUSTED_CONNECTION "Yes" accepts a
+				// blank value.
+				if ( TypedCompare (propertyBag,strACCESS_TECHNO,"JDBC") == 0 || TypedCompare (propertyBag,strTRUSTED_CONNECTION,"Yes") != 0 && (TypedCompare (propertyBag,strACCESS_TECHNO,"ADONET") == 0 || TypedCompare (propertyBag,strACCESS_TECHNO,"Ruby") == 0) ) {
 					return false;
 				}
 			}
 			// A null value is held to the same rule as an empty string, so an unset user ID cannot
 			// pass where a blank one fails.
 			if ( Compare (propertyBag,value,null) == 0 ) {
-				if ( TypedCompare (propertyBag,strACCESS_TECHNO,"JDBC") == 0 || TypedCompare (propertyBag,strTRUSTED_CONNECTION,"Yes") != 0 && TypedCompare (propertyBag,strACCESS_TECHNO,"ADONET") == 0 || TypedCompare (propertyBag,strACCESS_TECHNO,"Ruby") == 0 ) {
+				if ( TypedCompare (propertyBag,strACCESS_TECHNO,"JDBC") == 0 || TypedCompare (propertyBag,strTRUSTED_CONNECTION,"Yes") != 0 && (TypedCompare (propertyBag,strACCESS_TECHNO,"ADONET") == 0 || TypedCompare (propertyBag,strACCESS_TECHNO,"Ruby") == 0) ) {
 					return false;
 				}
 			}
@@ -576,7 +576,7 @@ namespace CaldaTro.Resolvers
 			strACCESS_TECHNO = "ACCESS_TECHNO";
 			strTRUSTED_CONNECTION = "TRUSTED_CONNECTION";
 			if ( TypedCompare (propertyBag,value,"") == 0 ) {
-				// Unlike the user ID rule, the parentheses here tie the trusted-connection test to
+				// As in the user ID rule, the parentheses here tie the trusted-connection test to
 				// both ADONET and Ruby. A blank password is therefore accepted for Ruby when
 				// TRUSTED_CONNECTION is "Yes", but always rejected for JDBC.
 				if ( TypedCompare (propertyBag,strACCESS_TECHNO,"JDBC") == 0 || TypedCompare (propertyBag,strTRUSTED_CONNECTION,"Yes") != 0 && (TypedCompare (propertyBag,strACCESS_TECHNO,"ADONET") == 0 || TypedCompare (propertyBag,strACCESS_TECHNO,"Ruby") == 0) ) {

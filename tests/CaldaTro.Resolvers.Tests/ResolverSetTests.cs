@@ -112,6 +112,27 @@ namespace CaldaTro.Resolvers.Tests
 			Assert.Equal("Yes", confirm.DefaultValue);
 		}
 
+		[Fact]
+		public void SQLiteUnlimitedPoolIsShownForAnEnabledJdbcPool()
+		{
+			PropertiesDefinition store = PropertiesDefinition.GetDefinition("DS_SQLITE", "CaldaTro.Resolvers.DS_SQLITEDefinitionLoader, CaldaTro.Resolvers");
+			CompositeResolver unlimited = store["UnlimitedRWPool"].Resolvers;
+
+			Assert.True(unlimited.IsVisible(new Bag { ["ACCESS_TECHNO"] = "JDBC", ["PoolRWEnabled"] = true }));
+			Assert.False(unlimited.IsVisible(new Bag { ["ACCESS_TECHNO"] = "JDBC", ["PoolRWEnabled"] = false }));
+		}
+
+		[Fact]
+		public void InformixRubyOnATrustedConnectionTakesAnEmptyUserId()
+		{
+			PropertiesDefinition store = PropertiesDefinition.GetDefinition("DS_INFORMIX", "CaldaTro.Resolvers.DS_INFORMIXDefinitionLoader, CaldaTro.Resolvers");
+			CompositeResolver userId = store["USER_ID"].Resolvers;
+
+			// The user ID is hidden on a trusted connection, so it cannot be asked for there.
+			Assert.True(userId.IsValid(new Bag { ["ACCESS_TECHNO"] = "Ruby", ["TRUSTED_CONNECTION"] = "Yes" }, ""));
+			Assert.False(userId.IsValid(new Bag { ["ACCESS_TECHNO"] = "Ruby", ["TRUSTED_CONNECTION"] = "No" }, ""));
+		}
+
 		/// <summary>
 		/// An object of the test's own: a plain bag of named values.
 		/// </summary>
