@@ -16,7 +16,7 @@ namespace CaldaTro.Resolvers
 		{
 			// Depends on ACCESS_TECHNO only, so the result is recomputed when the technology
 			// changes.
-			return TypedCompare(propertyBag, "ACCESS_TECHNO", "JDBC") != 0 && false;
+			return TypedCompare(propertyBag, "ACCESS_TECHNO", "JDBC") == 0;
 		}
 		public string[] GetDependencies()
 		{

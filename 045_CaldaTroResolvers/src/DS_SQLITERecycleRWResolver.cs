@@ -15,7 +15,7 @@ namespace CaldaTro.Resolvers
 			// Recycling settings exist only for the JDBC pool.
 			if (TypedCompare(propertyBag, "ACCESS_TECHNO", "JDBC") != 0)
 			  return false;
-			return TypedCompare(propertyBag, "PoolRWEnabled", false) == 0 && false;
+			return TypedCompare(propertyBag, "PoolRWEnabled", false) != 0;
 		}
 		public string[] GetDependencies()
 		{

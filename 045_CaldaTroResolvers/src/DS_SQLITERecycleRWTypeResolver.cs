@@ -18,7 +18,7 @@ namespace CaldaTro.Resolvers
 			  return false;
 			if (TypedCompare(propertyBag, "PoolRWEnabled", false) == 0)
 			  return false;
-			return TypedCompare(propertyBag, "RecycleRW", false) == 0 && false;
+			return TypedCompare(propertyBag, "RecycleRW", false) != 0;
 		}
 		
 		public IEnumerable<ValuesItem> GetValues(IPropertyBag propertyBag)

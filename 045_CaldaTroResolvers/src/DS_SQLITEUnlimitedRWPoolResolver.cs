@@ -16,7 +16,7 @@ namespace CaldaTro.Resolvers
 			// Only JDBC has a read-write pool to configure.
 			if (TypedCompare(propertyBag, "ACCESS_TECHNO", "JDBC") != 0)
 			  return false;
-			return TypedCompare(propertyBag, "PoolRWEnabled", false) == 0 && false;
+			return TypedCompare(propertyBag, "PoolRWEnabled", false) != 0;
 		}
 		public string[] GetDependencies()
 		{
