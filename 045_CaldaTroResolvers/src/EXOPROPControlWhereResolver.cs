@@ -6,7 +6,7 @@ using CaldaTro.Common;
 
 namespace CaldaTro.Resolvers
 {
-	[GxResolver("GAMEXOProperties.ControlRestrictedBy", typeof(CompositeSelector))]
+	[GxResolver("GAMEXOProperties.ControlWhere", typeof(CompositeSelector))]
 	internal sealed class EXOPROPControlWhereResolver : EXOPROPResourceResolverBase, 
         IVisibleResolver, IApplyResolver
 	{
