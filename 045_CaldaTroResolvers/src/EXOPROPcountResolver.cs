@@ -25,7 +25,7 @@ namespace CaldaTro.Resolvers
 		/// </summary>
 		public bool IsVisible(IPropertyBag propertyBag)
 		{
-			if (TypedCompare(propertyBag, "UserMode", 1) != 0 ||
+			if (TypedCompare(propertyBag, "UserMode", 0) != 0 ||
 				TypedCompareFromContext(propertyBag, "FormType", "Text") == 0)
 				return false;
 
