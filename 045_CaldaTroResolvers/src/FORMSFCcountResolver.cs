@@ -25,7 +25,7 @@ namespace CaldaTro.Resolvers
 
         public bool IsVisible(IPropertyBag propertyBag)
         {
-            if ((TypedCompareFromContext(propertyBag, "UserMode", 1) != 0) || (TypedCompare(propertyBag, "FormType", "Text") == 0))
+            if ((TypedCompareFromContext(propertyBag, "UserMode", 0) != 0) || (TypedCompare(propertyBag, "FormType", "Text") == 0))
 				return false;
 			// Hidden for ControlType 1, 2, 3 and 20.
 			if ((TypedCompare(propertyBag, "ControlType", 2) == 0) || (TypedCompare(propertyBag, "ControlType", 3) == 0) || (TypedCompare(propertyBag, "ControlType", 1) == 0) || (TypedCompare(propertyBag, "ControlType", 20) == 0))
