@@ -32,7 +32,7 @@ namespace CaldaTro.Resolvers
                       || (0 == TypedCompareFromContext(propertyBag, "IsAbstractLayoutControl", true)
                          && 0 == TypedCompareFromContext(propertyBag, "UserMode", UserMode.Language))
                       || 0 == TypedCompareFromContext(propertyBag, "AttType", GxRefType.TypeBLOB)
-                     ) && 0 == TypedCompareFromContext(propertyBag, "AttType", GxRefType.TypeVideo) && false;
+                     ) && 0 != TypedCompareFromContext(propertyBag, "AttType", GxRefType.TypeVideo);
 		}
 		#endregion
 		#region IApplyResolver Members

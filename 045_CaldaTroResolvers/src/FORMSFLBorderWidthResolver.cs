@@ -20,7 +20,7 @@ namespace CaldaTro.Resolvers
 		#region IVisibleResolver Members
 		public bool IsVisible(IPropertyBag propertyBag)
 		{
-			return 0 != TypedCompare(propertyBag, "BorderStyle", 1) && false;
+			return 0 == TypedCompare(propertyBag, "BorderStyle", 1);
 		}
 		#endregion
 		#region IApplyResolver Members

@@ -33,7 +33,7 @@ namespace CaldaTro.Resolvers
             return !(0 == TypedCompareFromContext(propertyBag, "AttType", GxRefType.TypeImage) ||
                     0 == TypedCompareFromContext(propertyBag, "AttType", GxRefType.TypeGXImage) ||
                     0 == TypedCompareFromContext(propertyBag, "AttType", GxRefType.TypeBLOB)
-                ) && 0 == TypedCompareFromContext(propertyBag, "AttType", GxRefType.TypeVideo) && false;
+                ) && 0 != TypedCompareFromContext(propertyBag, "AttType", GxRefType.TypeVideo);
         }
 		#endregion
 

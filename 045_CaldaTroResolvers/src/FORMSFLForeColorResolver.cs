@@ -33,7 +33,7 @@ namespace CaldaTro.Resolvers
                       && 0 == TypedCompareFromContext(propertyBag, "UserMode", UserMode.Language))
 
                       || 0 == TypedCompareFromContext(propertyBag, "AttType", GxRefType.TypeBLOB)
-                     ) && 0 == TypedCompareFromContext(propertyBag, "AttType", GxRefType.TypeVideo) && false;
+                     ) && 0 != TypedCompareFromContext(propertyBag, "AttType", GxRefType.TypeVideo);
 		}
 		#endregion
 		#region IApplyResolver Members

@@ -51,7 +51,7 @@ namespace CaldaTro.Resolvers
 			}
 			if (TypedCompareFromContext(propertyBag, Properties.FORMWND.Context.AttType, Common.Properties.AttributeType.SDT) == 0)
 				return false;
-			return TypedCompareFromContext(propertyBag, Properties.FORMWND.Context.AttType, Common.Properties.AttributeType.CompoundSDT) == 0 && false;
+			return TypedCompareFromContext(propertyBag, Properties.FORMWND.Context.AttType, Common.Properties.AttributeType.CompoundSDT) != 0;
 		}
 
 		#endregion
