@@ -23,13 +23,13 @@ namespace CaldaTro.Resolvers
 
 		#region IValidResolver Members
 		/// <summary>
-		/// Only null is rejected. Any other value is accepted.
+		/// Null and the empty string are rejected. Any other value is accepted.
 		/// </summary>
 		public bool IsValid(IPropertyBag propertyBag, object value)
 		{
 
 			if (Compare(propertyBag, value, null) == 0) { return false; }
-			if (Compare(propertyBag, value, null) == 0) { return false; }
+			if (Compare(propertyBag, value, "") == 0) { return false; }
 			return true;
 		}
 		#endregion
