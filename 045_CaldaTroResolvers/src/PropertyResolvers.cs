@@ -269,16 +269,16 @@ public bool IsValid(Jalnora.Common.Properties.IPropertyBag propertyBag, object v
 {
 if (this.TypedCompare(propertyBag, value, "") == 0)
 {
-// Grouped as: JDBC, or ADONET while TRUSTED_CONNECTION is not "Yes", or Ruby. So Ruby refuses an
-// empty user ID whatever TRUSTED_CONNECTION holds, and JDBC always refuses it.
-if (this.TypedCompare(propertyBag, "ACCESS_TECHNO", "JDBC") == 0 || (this.TypedCompareFromContext(propertyBag, "TRUSTED_CONNECTION", "Yes") != 0 && this.TypedCompare(propertyBag, "ACCESS_TECHNO", "ADONET") == 0 || this.TypedCompare(propertyBag, "ACCESS_TECHNO", "Ruby") == 0))
+// Grouped as: JDBC, or TRUSTED_CONNECTION not "Yes" together with ADONET or Ruby. So Ruby refuses
+// an empty user ID only while TRUSTED_CONNECTION is not "Yes", and JDBC always refuses it.
+if (this.TypedCompare(propertyBag, "ACCESS_TECHNO", "JDBC") == 0 || this.TypedCompareFromContext(propertyBag, "TRUSTED_CONNECTION", "Yes") != 0 && (this.TypedCompare(propertyBag, "ACCESS_TECHNO", "ADONET") == 0 || this.TypedCompare(propertyBag, "ACCESS_TECHNO", "Ruby") == 0))
 {
 return false;
 }
 }
 if (this.Compare(propertyBag, value, (object) null) == 0)
 {
-if (this.TypedCompare(propertyBag, "ACCESS_TECHNO", "JDBC") == 0 || (this.TypedCompareFromContext(propertyBag, "TRUSTED_CONNECTION", "Yes") != 0 && this.TypedCompare(propertyBag, "ACCESS_TECHNO", "ADONET") == 0 || this.TypedCompare(propertyBag, "ACCESS_TECHNO", "Ruby") == 0))
+if (this.TypedCompare(propertyBag, "ACCESS_TECHNO", "JDBC") == 0 || this.TypedCompareFromContext(propertyBag, "TRUSTED_CONNECTION", "Yes") != 0 && (this.TypedCompare(propertyBag, "ACCESS_TECHNO", "ADONET") == 0 || this.TypedCompare(propertyBag, "ACCESS_TECHNO", "Ruby") == 0))
 {
 return false;
 }
@@ -317,9 +317,9 @@ public bool IsValid(Jalnora.Common.Properties.IPropertyBag propertyBag, object v
 {
 if (this.TypedCompare(propertyBag, value, "") == 0)
 {
-// Grouped differently from the user ID rule: JDBC, or TRUSTED_CONNECTION not "Yes" together with
-// ADONET or Ruby. So a Ruby source with TRUSTED_CONNECTION "Yes" accepts an empty password, though
-// it refuses an empty user ID.
+// Grouped as in the user ID rule: JDBC, or TRUSTED_CONNECTION not "Yes" together with
+// ADONET or Ruby. So a Ruby source with TRUSTED_CONNECTION "Yes" accepts an empty password, as
+// it does an empty user ID.
 if (this.TypedCompare(propertyBag, "ACCESS_TECHNO", "JDBC") == 0 || this.TypedCompareFromContext(propertyBag, "TRUSTED_CONNECTION", "Yes") != 0 && (this.TypedCompare(propertyBag, "ACCESS_TECHNO", "ADONET") == 0 || this.TypedCompare(propertyBag, "ACCESS_TECHNO", "Ruby") == 0))
 {
 return false;
