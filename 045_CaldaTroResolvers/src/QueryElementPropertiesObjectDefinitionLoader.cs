@@ -230,7 +230,7 @@ namespace CaldaTro.Resolvers
 
 		public bool IsVisible(IPropertyBag propertyBag)
 			{
-			if ((TypedCompare(propertyBag, "QueryElementFunctionType", "Aggregation") != 0) || (TypedCompare(propertyBag, "QueryElementFunctionType", "Aggregation") == 0))
+			if ((TypedCompare(propertyBag, "QueryElementFunctionType", "Aggregation") != 0) || (TypedCompare(propertyBag, "QueryElementIsFilter", true) == 0) || (TypedCompare(propertyBag, "QueryElementIsOrderNode", true) == 0))
 				{
 				return false;
 				}
