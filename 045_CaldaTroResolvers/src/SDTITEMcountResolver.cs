@@ -23,7 +23,7 @@ namespace CaldaTro.Resolvers
 		
         public bool IsVisible(IPropertyBag propertyBag)
 		{
-			if (base.TypedCompareFromContext(propertyBag, "UserMode", 1) != 0 ||
+			if (base.TypedCompareFromContext(propertyBag, "UserMode", 1) == 0 ||
 			     base.TypedCompareFromContext(propertyBag, "FormType", "Text") == 0)
 				return false;
 
