@@ -705,8 +705,8 @@ namespace CaldaTro.Resolvers
 		}
 		public bool IsVisible(IPropertyBag propertyBag)
 		{
-			// Shown only while CFMTRN equals "Yes". CFMTRN defaults to "No", so this property
-			// starts hidden.
+			// Hidden while CFMTRN equals "Yes", as in the other ConfirmTransaction resolvers.
+			// CFMTRN defaults to "No", so this property starts shown.
 			if ((!(TypedCompare(propertyBag, "CFMTRN", "Yes") != 0)))
 			{
 				return false;
