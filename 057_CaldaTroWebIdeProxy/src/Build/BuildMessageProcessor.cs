@@ -216,6 +216,10 @@ namespace CaldaTro.WebIdeProxy.Build
 				// Es el IAR
 				OutputService.Instance.NotifyIAR(exitCode);
 			}
+			else
+			{
+				exitCode = -1;
+			}
 			return exitCode;
 		}
 	}
