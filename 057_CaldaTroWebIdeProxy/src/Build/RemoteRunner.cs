@@ -101,7 +101,7 @@ namespace CaldaTro.WebIdeProxy.Build
 			lock (this)
 			{
 				// Only one listener per runner; a running one is aborted before a new one starts.
-				if (m_listener != null && m_listener.ThreadState == ThreadState.Running)
+				if (m_listener != null && m_listener.IsAlive)
 				{
 					m_listener.Abort();
 				}
@@ -146,7 +146,7 @@ namespace CaldaTro.WebIdeProxy.Build
 				PurgeSession();
 				try
 				{
-					if (m_listener != null && m_listener.ThreadState == ThreadState.Running)
+					if (m_listener != null && m_listener.IsAlive)
 					{
 						m_listener.Abort();
 					}
