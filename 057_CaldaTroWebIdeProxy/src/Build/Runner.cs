@@ -177,14 +177,28 @@ namespace CaldaTro.WebIdeProxy.Build
 					m_CurrentProcess.EnableRaisingEvents = true;
 					m_CurrentProcess.Exited += new EventHandler(m_CurrentProcess_Exited);
 
-					if (m_CurrentProcess.Start())
+					bool started = false;
+					try
+					{
+						started = m_CurrentProcess.Start();
+					}
+					finally
+					{
+						if (!started)
+						{
+							m_running = false;
+							m_CurrentProcess = null;
+						}
+					}
+
+					if (started)
 					{
 						m_CurrentProcess.BeginOutputReadLine();
 						m_CurrentProcess.BeginErrorReadLine();
 					}
 					else
 					{
-						// On start failure m_running stays true, so later Run calls do nothing.
+						// On start failure m_running is cleared, so a later Run can start a new build.
 						m_CurrentProcess = null;
 					}
 				}
