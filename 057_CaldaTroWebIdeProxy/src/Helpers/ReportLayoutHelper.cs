@@ -84,6 +84,7 @@ namespace CaldaTro.WebIdeProxy.Helpers
 				// Page width in pixels plus a fixed margin, for example 780 + 21 = 801, which is
 				// then raised to at least 815.
 				m_width = ReportUnits.ReportToPixelWidth(document.PageSize.Width) + MARGIN;
+				m_height = 45;
 				foreach (DevExpress.XtraReports.UI.Band band in document.Bands)
 					m_height += ReportUnits.ReportToPixelHeight(band.Height) + BAND_H;
 				using (DesignPanel dp = new DesignPanel())
