@@ -98,13 +98,13 @@ namespace CaldaTro.WebIdeProxy.Helpers
         }
 
         /// <summary>
-        /// DocumentCompleted can fire before the page is fully loaded, so the ready state is
-        /// checked too.
+        /// DocumentCompleted can fire before the page is fully loaded, so the ready state or the
+        /// top-level address is checked too.
         /// </summary>
         private void WebOnDocumentCompleted(object sender, WebBrowserDocumentCompletedEventArgs webBrowserDocumentCompletedEventArgs)
         {
             WebBrowser webBrowser = (WebBrowser)sender;
-            if (webBrowser.ReadyState == WebBrowserReadyState.Complete)
+            if (webBrowser.ReadyState == WebBrowserReadyState.Complete || webBrowserDocumentCompletedEventArgs.Url == webBrowser.Url)
             {
                 m_DocumentCompleted = true;
                 return;
