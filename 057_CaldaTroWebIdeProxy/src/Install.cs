@@ -14,12 +14,12 @@ namespace CaldaTro.WebIdeProxy
 				{
 					// Each descriptor is written as "<Id>.ico" under TargetPath, so an existing
 					// file with that name is overwritten.
-					objDescriptor.Icon.Save(File.Create(Path.Combine(TargetPath, objDescriptor.Id.ToString() + ".ico")));
+					using (FileStream iconStream = File.Create(Path.Combine(TargetPath, objDescriptor.Id.ToString() + ".ico")))
+						objDescriptor.Icon.Save(iconStream);
 				}
 				catch (IOException)
 				{
-					//Avoid exceptions when two descriptors
-					// uses the same Id.
+					// An icon file that can't be written is skipped; the next one is still written.
 				}
 			}
 		}
