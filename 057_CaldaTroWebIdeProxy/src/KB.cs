@@ -111,6 +111,7 @@ namespace CaldaTro.WebIdeProxy
                 }
 
                 m_location = location;
+                m_properties = null;
 
                 // The location is stored before this call. If the call throws, the new location
                 // stays set, the name keeps its old value, and the message goes to
@@ -244,7 +245,7 @@ namespace CaldaTro.WebIdeProxy
             // before the drop, which would otherwise meet open connections.
             string parameters = "-S " + server + " -E -Q \"ALTER DATABASE [" + database + "] SET SINGLE_USER WITH ROLLBACK IMMEDIATE\"";
             ExecuteSQLCmd(parameters);
-            parameters = "-S " + server + " -E -Q \"Drop database [" + database + "]\"";
+            parameters = "-S " + server + " -E -b -Q \"Drop database [" + database + "]\"";
             ExecuteSQLCmd(parameters);
 
             try
@@ -313,6 +314,10 @@ namespace CaldaTro.WebIdeProxy
                 // on a full output pipe.
                 process.StandardOutput.ReadToEnd();
                 process.WaitForExit();
+                if (process.ExitCode != 0)
+                {
+                    throw new InvalidOperationException("SqlCmd.exe exited with code " + process.ExitCode);
+                }
             }
         }
 
