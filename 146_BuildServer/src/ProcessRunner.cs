@@ -342,7 +342,7 @@ namespace BuildServer
         {
             try
             {
-                string[] parts = data.Split(',');
+                string[] parts = data.Split(new char[] { ',' }, 7);
                 if (parts.Length == 7)
                 {
                     int dbms = int.Parse(parts[0]);

@@ -169,7 +169,7 @@ namespace CaldaTro.WebIdeProxy.Output
             NavigationResponse response;
             try
             {
-                string[] m = data.Split(',');
+                string[] m = data.Split(new char[] { ',' }, 7);
                 if (m.Length == 7)
                 {
                     int nvI = int.Parse(m[0]);
