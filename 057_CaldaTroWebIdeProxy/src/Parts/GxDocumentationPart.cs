@@ -137,8 +137,8 @@ namespace CaldaTro.WebIdeProxy.Parts
 
                 if (CaldaTro.Common.Wiki.KBObjectTypeMapper.IsWikiType(type))
                 {
-                    return prefix + "." + (desc == "unknown" ? name : desc) +
-                        CaldaTro.Common.Wiki.HtmlHelper.Link("javascript:gx.fx.ctx.notify( null, new Array(\"WikiCreateDoc\"), {Data:\"" + type.ToLower() + "-" + name + "\"});", "?");
+                    return prefix + "." + HttpUtility.HtmlEncode(desc == "unknown" ? name : desc) +
+                        CaldaTro.Common.Wiki.HtmlHelper.Link("javascript:gx.fx.ctx.notify( null, new Array(\"WikiCreateDoc\"), {Data:\"" + type.ToLower() + "-" + HttpUtility.JavaScriptStringEncode(name) + "\"});", "?");
                 }
                 else
                 {
