@@ -95,6 +95,34 @@ namespace Jalnora.GXplorer.Tests
 			}
 		}
 
+		/// <summary>
+		/// An element's format read, then its formula changed to another attribute through the KB facade: the axis set
+		/// afterwards goes to the element that now stands in the query.
+		/// </summary>
+		[Fact]
+		public void TheFormatOfAnElementWhoseFormulaChangedIsTheNewElements()
+		{
+			KBConnectionInfo info = m_Server.NewKB("webformula");
+			KnowledgeBase kb = KnowledgeBase.Create(info, null, info.Location, false, DateTime.UtcNow);
+			try
+			{
+				QueryObject query = NewQuery(kb);
+				new Attribute(kb.DesignModel) { Name = "CustomerId", Description = "Customer Id" }.Save();
+				GxQueryObject webQuery = new GxKBModel(kb.DesignModel).Get(new GxEntityKey(query.Key)) as GxQueryObject;
+				GxQuery_Element element = webQuery.Structure.Elements[0];
+				Assert.NotNull(element.Format);
+				element.Structure = "CustomerId";
+				element.Format.Axis = "Pages";
+
+				Assert.Equal(Jalnora.GXplorer.Runtime.QueryElementAxis.Page, ((QueryObject)webQuery.InnerKBObject).QueryStructurePart.Elements[0].Format.Axis);
+			}
+			finally
+			{
+				kb.Close();
+				m_Server.DropDatabase(info);
+			}
+		}
+
 		/// <summary>A saved query "Customers" with the element CustomerName (an attribute of the KB).</summary>
 		static QueryObject NewQuery(KnowledgeBase kb)
 		{

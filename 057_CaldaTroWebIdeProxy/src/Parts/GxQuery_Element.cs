@@ -241,6 +241,8 @@ namespace CaldaTro.WebIdeProxy.Parts
                 {
                     newqueryelement.IsOrderNode = m_element.IsOrderNode;
                     m_element = newqueryelement;
+                    m_format = null;
+                    m_grouping = null;
                 }
                 m_element.QueryStructurePart.Dirty = true;
             }
@@ -256,8 +258,8 @@ namespace CaldaTro.WebIdeProxy.Parts
         }
 
         /// <summary>
-        /// The format and grouping wrappers are bound to the element current when first read, so
-        /// they are not rebuilt after Structure replaces the element.
+        /// The format and grouping wrappers are bound to the element current when first read, and
+        /// are rebuilt after Structure replaces the element.
         /// </summary>
         private void OnBeforeReadFormat()
         {
