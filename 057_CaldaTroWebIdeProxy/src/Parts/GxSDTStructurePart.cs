@@ -62,6 +62,9 @@ namespace CaldaTro.WebIdeProxy.Parts
                 oldStruct[item.FullName] = item.InnerItem;
 
             m_part.Root.Items.Clear();
+            foreach (CaldaTro.Common.Parts.SDT.ISDTStructureItem oldItem in oldStruct.Values)
+                if (oldItem is CaldaTro.Common.Parts.SDT.SDTLevel)
+                    ((CaldaTro.Common.Parts.SDT.SDTLevel)oldItem).Items.Clear();
 
             foreach (CaldaTro.WebIdeProxy.Helpers.TreeNode child in root.Children)
                 UpdateStructure(oldStruct, child);
