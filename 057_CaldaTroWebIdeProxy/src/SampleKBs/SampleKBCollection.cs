@@ -85,9 +85,10 @@ namespace CaldaTro.WebIdeProxy.SampleKBs
 			catch (Exception ex)
 			{
 				CommonServices.Output.AddErrorLine(ex);
+				return new SampleKBCollection();
 			}
-			// Reached when the file is missing, fails to parse, or deserializes to a
-			// non-collection; the empty catalog is written back so a file exists next time.
+			// Reached when the file is missing; the empty catalog is written back so a file exists
+			// next time.
 			SampleKBCollection skb = new SampleKBCollection();
 			skb.Save();
 			return skb;      
