@@ -35,6 +35,7 @@ namespace CaldaTro.WebIdeProxy.Services
 
             CommonServices.Output.AddLine("Starting build process.");
             context.Data.BuildProccess.Target = "Buildall";
+            context.Data.BuildProccess.Parameters = string.Empty;
             context.Data.BuildProccess.FirstSectionName = "Generation";
             context.Data.BuildProccess.BuildCommandTask = RUN_TASK;
             context.Data.BuildProccess.Run();
@@ -47,6 +48,7 @@ namespace CaldaTro.WebIdeProxy.Services
 
             CommonServices.Output.AddLine("Starting Rebuild process.");            
             context.Data.BuildProccess.Target = "ReBuildall";
+            context.Data.BuildProccess.Parameters = string.Empty;
             context.Data.BuildProccess.FirstSectionName = "Generation";
             context.Data.BuildProccess.BuildCommandTask = RUN_TASK;
             context.Data.BuildProccess.Run();
