@@ -18,8 +18,8 @@ namespace CaldaTro.WebIdeProxy.Services.GXquery
         private CultureInfo m_cultureInfo;
 
         /// <summary>
-        /// Only the first call opens the file and sets the culture. Later calls change m_fileName,
-        /// so Clear then deletes that new path while writes keep going to the first file.
+        /// Only the first call opens the file and sets the culture. Later calls change m_fileName
+        /// while writes keep going to the first file.
         /// </summary>
         public void StartLogging(string fileName, string cultureName)
         {
@@ -118,11 +118,16 @@ namespace CaldaTro.WebIdeProxy.Services.GXquery
         }
 
         /// <summary>
-        /// Deletes the file on disk while the writer may still hold it open.
+        /// Empties the open log file, or deletes the file on disk when no writer holds it open.
         /// </summary>
         public void Clear()
         {
-            if (File.Exists(m_fileName))
+            if (m_sw != null && m_sw.BaseStream != null)
+            {
+                m_sw.Flush();
+                m_sw.BaseStream.SetLength(0);
+            }
+            else if (File.Exists(m_fileName))
             {
                 File.Delete(m_fileName);
             }
