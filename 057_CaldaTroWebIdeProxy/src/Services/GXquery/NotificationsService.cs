@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Threading;
 using System.Linq;
+using System.Text;
 using Jalnora.Architecture.Common.Services;
 using Jalnora.Common.Diagnostics;
 
@@ -17,6 +18,9 @@ namespace CaldaTro.WebIdeProxy.Services.GXquery
 
         // Will hold valid sessions that are currently subscribed by the server
         private Dictionary<string, Session> m_validSessions = new Dictionary<string, Session>();
+
+        // Guards m_validSessions, m_registeredThreads and every session's notification list
+        private readonly object m_lock = new object();
 
         private static OutputTarget m_outputTarget;
 
@@ -156,12 +160,15 @@ namespace CaldaTro.WebIdeProxy.Services.GXquery
         /// </summary>
         public void Suscribe(string sessionId)
         {
-            if (sessionId != "" && !ValidSession(sessionId))
+            lock (m_lock)
             {
-                Session s = new Session();
-                s.Id = sessionId;
-                s.LastGetNotification = DateTime.Now;
-                m_validSessions.Add(sessionId, s);
+                if (sessionId != "" && !ValidSession(sessionId))
+                {
+                    Session s = new Session();
+                    s.Id = sessionId;
+                    s.LastGetNotification = DateTime.Now;
+                    m_validSessions.Add(sessionId, s);
+                }
             }
         }
 
@@ -169,7 +176,10 @@ namespace CaldaTro.WebIdeProxy.Services.GXquery
         {
             if (sessionId != "")
             {
-                m_validSessions.Remove(sessionId);
+                lock (m_lock)
+                {
+                    m_validSessions.Remove(sessionId);
+                }
             }
         }
 
@@ -179,15 +189,18 @@ namespace CaldaTro.WebIdeProxy.Services.GXquery
         /// </summary>
         public void RegisterThreadWithSession(int threadId, string sessionId)
         {
-            if (sessionId != "" && ValidSession(sessionId))
+            lock (m_lock)
             {
-                if (!m_registeredThreads.ContainsKey(threadId))
+                if (sessionId != "" && ValidSession(sessionId))
                 {
-                    m_registeredThreads.Add(threadId, sessionId);
-                }
-                else
-                {
-                    m_registeredThreads[threadId] = sessionId;
+                    if (!m_registeredThreads.ContainsKey(threadId))
+                    {
+                        m_registeredThreads.Add(threadId, sessionId);
+                    }
+                    else
+                    {
+                        m_registeredThreads[threadId] = sessionId;
+                    }
                 }
             }
             
@@ -195,7 +208,10 @@ namespace CaldaTro.WebIdeProxy.Services.GXquery
 
         public void UnRegisterThread(int threadId)
         {
-            m_registeredThreads.Remove(threadId);
+            lock (m_lock)
+            {
+                m_registeredThreads.Remove(threadId);
+            }
         }
 
         private int CurrentThreadId
@@ -207,13 +223,16 @@ namespace CaldaTro.WebIdeProxy.Services.GXquery
         {
             get
             {
-                if (m_registeredThreads.ContainsKey(CurrentThreadId))
+                lock (m_lock)
                 {
-                    return m_registeredThreads[CurrentThreadId];
-                }
-                else
-                {
-                    return "";
+                    if (m_registeredThreads.ContainsKey(CurrentThreadId))
+                    {
+                        return m_registeredThreads[CurrentThreadId];
+                    }
+                    else
+                    {
+                        return "";
+                    }
                 }
             }
         }
@@ -226,43 +245,66 @@ namespace CaldaTro.WebIdeProxy.Services.GXquery
         {
             string notification = "";
 
-            if (ValidSession(sessionId))
+            lock (m_lock)
             {
-                Session ses = GetSession(sessionId);
-                // Every poll counts as proof the client is alive, even when nothing is returned.
-                ses.LastGetNotification = DateTime.Now;
-
-                if (ses.notifications.Count > 0)
+                if (ValidSession(sessionId))
                 {
-                    Notification n = ses.notifications[0];
+                    Session ses = GetSession(sessionId);
+                    // Every poll counts as proof the client is alive, even when nothing is returned.
+                    ses.LastGetNotification = DateTime.Now;
 
-                    // Fields are concatenated without escaping. A quote or backslash in any value
-                    // produces invalid JSON.
-                    notification = "{\"Type\":\"" + n.Type + "\",\"Object\":\"" + n.Object + "\",\"Parameter\":\"" + n.Parameter + "\",\"Source\":\"" + n.Source + "\"}";
+                    if (ses.notifications.Count > 0)
+                    {
+                        Notification n = ses.notifications[0];
 
-                    ses.notifications.RemoveAt(0);
+                        // Field values are escaped so quotes, backslashes and control characters
+                        // keep the JSON valid.
+                        notification = "{\"Type\":\"" + JsonEscape(n.Type) + "\",\"Object\":\"" + JsonEscape(n.Object) + "\",\"Parameter\":\"" + JsonEscape(n.Parameter) + "\",\"Source\":\"" + JsonEscape(n.Source) + "\"}";
+
+                        ses.notifications.RemoveAt(0);
+                    }
                 }
             }
 
             return notification;
         }
 
+        private static string JsonEscape(string value)
+        {
+            if (value == null)
+                return "";
+            StringBuilder sb = new StringBuilder(value.Length);
+            foreach (char c in value)
+            {
+                if (c == '"' || c == '\\')
+                    sb.Append('\\').Append(c);
+                else if (c < ' ')
+                    sb.Append("\\u").Append(((int)c).ToString("x4"));
+                else
+                    sb.Append(c);
+            }
+            return sb.ToString();
+        }
+
         public void Notify(string sessionId, string notificationType, string notificationObject, string notificationParameter, string notificationSource)
         {
             // Expiry is only checked when notifying. A session that stopped polling is dropped
             // here, and the notification is discarded.
-            ValidateSession(sessionId);
-            if (ValidSession(sessionId))
+            lock (m_lock)
             {
-                Session ses = GetSession(sessionId);
+                ValidateSession(sessionId);
+                if (ValidSession(sessionId))
+                {
+                    Session ses = GetSession(sessionId);
 
-                Notification n = new Notification();
-                n.Type = notificationType;
-                n.Object = notificationObject;
-                n.Parameter = notificationParameter;
-                n.Source = notificationSource;
+                    Notification n = new Notification();
+                    n.Type = notificationType;
+                    n.Object = notificationObject;
+                    n.Parameter = notificationParameter;
+                    n.Source = notificationSource;
 
-                ses.notifications.Add(n);
+                    ses.notifications.Add(n);
+                }
             }
         }
 
@@ -280,16 +322,19 @@ namespace CaldaTro.WebIdeProxy.Services.GXquery
         {
             // Takes a snapshot of the keys because Notify may remove expired sessions while this
             // loop runs.
-            string[] names = (from pair in m_validSessions
-                              select pair.Key).ToArray();
-
-            for (int i = 0; i < names.Length; i++)
+            lock (m_lock)
             {
-                // An empty excludedSession means no session is skipped.
-                if (!(names[i] == excludedSession && excludedSession != ""))
+                string[] names = (from pair in m_validSessions
+                                  select pair.Key).ToArray();
+
+                for (int i = 0; i < names.Length; i++)
                 {
-                    Session s = GetSession(names[i]);
-                    Notify(s.Id, notificationType, notificationObject, notificationParameter, notificationSource);
+                    // An empty excludedSession means no session is skipped.
+                    if (!(names[i] == excludedSession && excludedSession != ""))
+                    {
+                        Session s = GetSession(names[i]);
+                        Notify(s.Id, notificationType, notificationObject, notificationParameter, notificationSource);
+                    }
                 }
             }
         }
