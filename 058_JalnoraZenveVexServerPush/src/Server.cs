@@ -222,7 +222,8 @@ namespace Jalnora.ZenveVex.ServerPush
 						int received = WrkSock.Socket.Receive(WrkSock.Data, SocketFlags.None);
 						tmpText = Encoding.ASCII.GetString(WrkSock.Data, 0, received);
 					}
-					WrkSock.SetStringData(currenttext);
+					if (currenttext.Length == 36)
+						WrkSock.SetStringData(currenttext);
 
 					WrkSock.Socket.BeginReceive(WrkSock.Data, 0, ServerArgs.BUFFER_SIZE, SocketFlags.None, _OnDataReceived, WrkSock);
 				}
