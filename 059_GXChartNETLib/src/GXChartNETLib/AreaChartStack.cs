@@ -86,10 +86,10 @@ namespace GXChartNETLib
                                 foreach (GxChart.GXChartSerie ser in Series)
                                 {
                                     // Sums this category across all series; a category whose total
-                                    // is zero makes this division fail.
+                                    // is zero is drawn at zero height.
                                     per += ser.getValuesAsF()[i];
                                 }
-                                normValue[i] = (normValue[i] * 100 / per);
+                                normValue[i] = (per == 0) ? 0 : (normValue[i] * 100 / per);
                             }
                             int xpos = (int)(GraphLeftMargin + i * cw + cw / 2);
                             // Adds the height already stacked below, so each series is drawn on
