@@ -106,6 +106,17 @@ public class ChartTests
 		Assert.Equal(3, Regex.Matches(ch.GetHtmlCategoryMap(), "<AREA").Count);
 	}
 
+	[Theory]
+	[InlineData("BAR")]
+	[InlineData("10")]
+	public void HorizontalBarAreasNameTheirBarsCategory(string type)
+	{
+		string map = Draw(type).GetHtmlMap();
+		Assert.Equal(3, Regex.Matches(map, @"TITLE=""Sales ").Count);
+		foreach (string title in new[] { "Sales Q1 (10)", "Sales Q2 (25)", "Sales Q3 (17)" })
+			Assert.Contains("TITLE=\"" + title + "\"", map);
+	}
+
 	[Fact]
 	public void PieMapHasACirclePerSliceAndSkipZeroDropsEmptyOnes()
 	{

@@ -47,7 +47,8 @@ namespace GXChartNETLib
 				decimal[] nActualValues = serie.getValuesAsF();
 				for(int j = 0;j<nValue.Length;j++)
 				{					
-					string label = Categories.Length > j ? Categories[j] : "";
+					int labelIdx = this.reverseOrder ? nValue.Length - j - 1 : j;
+					string label = Categories.Length > labelIdx ? Categories[labelIdx] : "";
 					// With reverseOrder the values are read from the end, so the first category is
 					// drawn at the top slot instead.
 					int width2 = (int)(nValue[this.reverseOrder ? nValue.Length - j - 1 : j] * graphWitdh);

@@ -55,7 +55,7 @@ namespace GXChartNETLib
 
 			for (int k = 0; k < Categories.Length ; k++ ) {
 				int serieCounter2 = 0;
-				string catName = Categories.Length > k ? Categories[k] : "";
+				string catName = Categories[reverseOrder ? Categories.Length - 1 - k : k];
 				int left = GraphLeftMargin;
 				
 				foreach (GxChart.GXChartSerie serie in Series) {
