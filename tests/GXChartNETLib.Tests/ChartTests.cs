@@ -19,12 +19,12 @@ public class ChartTests
 	}
 
 	/// <summary>Two series over three categories, drawn flat (no shading, opaque) without legend and logo.</summary>
-	static Chart Draw(string type, GXChartSerie costs = null)
+	static Chart Draw(string type, GXChartSerie costs = null, GXChartSerie sales = null)
 	{
 		Chart ch = new Chart("test");
 		foreach (string c in new[] { "Q1", "Q2", "Q3" })
 			ch.addCategory(c);
-		ch.addSerie(Serie("Sales", 10, 25, 17));
+		ch.addSerie(sales ?? Serie("Sales", 10, 25, 17));
 		ch.addSerie(costs ?? Serie("Costs", 8, 12, 20));
 		ch.addProperty("shadow", 0);
 		ch.addProperty("alpha", 255);
@@ -115,6 +115,16 @@ public class ChartTests
 		Assert.Equal(3, Regex.Matches(map, @"TITLE=""Sales ").Count);
 		foreach (string title in new[] { "Sales Q1 (10)", "Sales Q2 (25)", "Sales Q3 (17)" })
 			Assert.Contains("TITLE=\"" + title + "\"", map);
+	}
+
+	[Theory]
+	[InlineData(13)]
+	[InlineData(14)]
+	[InlineData(21)]
+	public void HundredPercentStackDrawsACategoryThatIsZeroInEverySeries(int type)
+	{
+		Bitmap b = Draw(type.ToString(), Serie("Costs", 8, 0, 20), Serie("Sales", 10, 0, 17)).getImage();
+		Assert.Equal(new Size(500, 320), b.Size);
 	}
 
 	[Fact]

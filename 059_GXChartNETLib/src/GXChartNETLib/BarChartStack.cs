@@ -71,10 +71,10 @@ namespace GXChartNETLib
 						decimal ctotal = 0;
 						foreach (GxChart.GXChartSerie lserie in Series) {
 							// The total sums the same category over all series and is the divisor
-							// below, so a category whose values all total zero throws.
+							// below; a category whose values all total zero gets zero-width segments.
 							ctotal += lserie.getValuesAsF()[reverseOrder? serieValues.Length -1-k : k];
 						}	
-						serieValues[reverseOrder? serieValues.Length -1-k : k] =serieValues[reverseOrder? serieValues.Length -1-k : k] * 100 / ctotal;
+						serieValues[reverseOrder? serieValues.Length -1-k : k] = ctotal == 0 ? 0 : serieValues[reverseOrder? serieValues.Length -1-k : k] * 100 / ctotal;
                   }
 					int serieWidth = (int) (serieValues[reverseOrder? serieValues.Length -1-k : k] *( decimal)graphWitdh);
 					int top = (int) (ImgHeight - ( margin + (GraphBottomMargin) + (k * idealGraphWidth)) - halfImgHeight);
