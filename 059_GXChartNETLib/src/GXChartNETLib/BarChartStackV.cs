@@ -70,10 +70,10 @@ namespace GXChartNETLib
 							decimal ctotal = 0;
 							foreach (GxChart.GXChartSerie lserie in Series) {
 								// This sum is the divisor below; a category whose values total
-								// zero throws.
+								// zero gets a zero share.
 								ctotal += lserie.getValuesAsF()[k];
 							}	
-							serieValues[k] =serieValues[k] * 100 / ctotal;
+							serieValues[k] = ctotal == 0 ? 0 : serieValues[k] * 100 / ctotal;
 						}
 						int left = margin + GraphLeftMargin + (k * idealGraphWidth);
 						int serieHeigth = (int) (serieValues[k] *( decimal)graphHeight);
