@@ -128,6 +128,17 @@ public class ChartTests
 	}
 
 	[Fact]
+	public void BarLineWithOnlyTheLineSeriesIsDrawn()
+	{
+		Chart ch = new Chart("test");
+		ch.addCategory("Q1"); ch.addCategory("Q2");
+		ch.addSerie(Serie("Sales", 10, 25));
+		ch.setType("16");
+		ch.getGraph();
+		Assert.Equal(new Size(600, 350), ch.getImage().Size);
+	}
+
+	[Fact]
 	public void PieMapHasACirclePerSliceAndSkipZeroDropsEmptyOnes()
 	{
 		Assert.Equal(6, Regex.Matches(Draw("PIE").GetHtmlMap(), "SHAPE=CIRCLE").Count);

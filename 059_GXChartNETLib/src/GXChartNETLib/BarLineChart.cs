@@ -38,14 +38,14 @@ namespace GXChartNETLib
 			drawTittle();
 
 			// One less than the series count, because the last series is the line; with only one
-			// series the division below throws.
+			// series the divisor below falls back to one.
 			int serieCounter = Series.Length - 1;
 			int itemCounter = Categories.Length == 0 ? 1 : Categories.Length;
 			int idealGraphWidth = graphWitdh / itemCounter;
 
 			// Margins here are a tenth of the slot, wider than the plain column chart.
 			int margin = idealGraphWidth / 10;
-			int halfImgWitdh = (idealGraphWidth - margin) /  serieCounter - margin ;
+			int halfImgWitdh = (idealGraphWidth - margin) /  (serieCounter == 0 ? 1 : serieCounter) - margin ;
 			Brush b = null;
 			int serieCounter2 = 0;
 			foreach (GxChart.GXChartSerie serie in Series) {
@@ -176,7 +176,7 @@ namespace GXChartNETLib
 						if (w==0){
 							// The smoothed variant passes the path points to a cardinal curve
 							// instead of the straight segments.
-							if (isSmoth) {
+							if (isSmoth && gpath.PointCount > 1) {
 								graph.DrawCurve(new Pen(ChartBrushes.SOLID(colors[serieCounter2]),2), gpath.PathPoints);
 							}else{							
 								graph.DrawPath(new Pen(ChartBrushes.SOLID(colors[serieCounter2]),2), gpath);
