@@ -139,6 +139,20 @@ public class ChartTests
 	}
 
 	[Fact]
+	public void BackgroundColourOfOneChartLeavesTheNextChartWhite()
+	{
+		Chart red = new Chart("red");
+		red.addCategory("Q1");
+		red.addSerie(Serie("Sales", 10));
+		red.addProperty("bgc1", "255,0,0");
+		red.addProperty("bgc2", "255,0,0");
+		red.setType("COLUMN");
+		red.getGraph();
+		Assert.Equal(Color.Red.ToArgb(), red.getImage().GetPixel(1, 1).ToArgb());
+		Assert.Equal(Color.White.ToArgb(), Draw("COLUMN").getImage().GetPixel(1, 1).ToArgb());
+	}
+
+	[Fact]
 	public void PieMapHasACirclePerSliceAndSkipZeroDropsEmptyOnes()
 	{
 		Assert.Equal(6, Regex.Matches(Draw("PIE").GetHtmlMap(), "SHAPE=CIRCLE").Count);

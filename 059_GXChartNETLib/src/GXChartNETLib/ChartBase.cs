@@ -17,6 +17,10 @@ namespace GXChartNETLib
 		internal static System.Drawing.Color _ImgBGColor2=Color.White;
 		internal static System.Drawing.Color _GraphBGColor1=Color.White;
 		internal static System.Drawing.Color _GraphBGColor2=Color.White;
+		private System.Drawing.Color m_ImgBGColor1=_ImgBGColor1;
+		private System.Drawing.Color m_ImgBGColor2=_ImgBGColor2;
+		private System.Drawing.Color m_GraphBGColor1=_GraphBGColor1;
+		private System.Drawing.Color m_GraphBGColor2=_GraphBGColor2;
    
 		private System.Collections.ArrayList series      = new System.Collections.ArrayList() ;
 		public System.Drawing.Color LinkColor = System.Drawing.Color.Blue;
@@ -697,6 +701,7 @@ this.GraphTopMargin = Tittle!=""?(int)tittleFont.GetHeight()*2:(int)CategoryFont
 			}//	Etiquetas de ejes
 			
 			decimal ampMayor = Util.getTopScale(getMayor());
+			ampMayor = ampMayor == 0 ? 10 : ampMayor;
 			int gridSec = Util.normalizeTicksNew(graphHeight, true);
 			decimal PaV = (decimal)graphWitdh/ampMayor;
 			decimal zero = ZeroShift;
@@ -1032,7 +1037,7 @@ this.GraphTopMargin = Tittle!=""?(int)tittleFont.GetHeight()*2:(int)CategoryFont
 			{
 				GxChart.GXChartSerie[] r = new GxChart.GXChartSerie[series.Count];
 				for(int i=series.Count-1;i>=0;i--)
-					r[i]=(GxChart.GXChartSerie)this.series[i];
+					r[series.Count-1-i]=(GxChart.GXChartSerie)this.series[i];
 				return r;
 			}
 		}
@@ -1228,33 +1233,33 @@ this.GraphTopMargin = Tittle!=""?(int)tittleFont.GetHeight()*2:(int)CategoryFont
 		public System.Drawing.Color ImgBGColor1
 		{
 			get
-			{ return _ImgBGColor1; }
+			{ return m_ImgBGColor1; }
 			set
-			{ _ImgBGColor1= value; }
+			{ m_ImgBGColor1= value; }
 		}
 
 		public System.Drawing.Color ImgBGColor2
 		{
 			get
-			{ return _ImgBGColor2; }
+			{ return m_ImgBGColor2; }
 			set
-			{ _ImgBGColor2= value; }
+			{ m_ImgBGColor2= value; }
 		}
 
 		public System.Drawing.Color GraphBGColor1
 		{
 			get
-			{ return _GraphBGColor1; }
+			{ return m_GraphBGColor1; }
 			set
-			{ _GraphBGColor1= value; }
+			{ m_GraphBGColor1= value; }
 		}
 
 		public System.Drawing.Color GraphBGColor2
 		{
 			get
-			{ return _GraphBGColor2; }
+			{ return m_GraphBGColor2; }
 			set
-			{ _GraphBGColor2= value; }
+			{ m_GraphBGColor2= value; }
 		}
 
 		public System.Drawing.Font LinkFont
