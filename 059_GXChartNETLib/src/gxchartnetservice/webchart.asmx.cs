@@ -81,6 +81,7 @@ namespace gxchartnetservice
 			{
 				ici = GxChart.GXChartUtils.GetEncoderInfo("image/"+codec);
 			}
+			Codec = ici.MimeType.Substring("image/".Length).ToLower();
 			if(Codec.ToLower().CompareTo("jpeg")==0)
 			{
 				Codec="jpg";
@@ -98,7 +99,10 @@ namespace gxchartnetservice
 			string filename = "";
 			do 
 			{
-				filename = "gxchart" + Math.Abs(random.Next());
+				lock(random)
+				{
+					filename = "gxchart" + Math.Abs(random.Next());
+				}
 			} while(File.Exists(filename));
 			
 			return filename;
