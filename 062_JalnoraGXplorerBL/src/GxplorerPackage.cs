@@ -376,8 +376,6 @@ namespace Jalnora.GXplorer.BL
                 // by the next before-save.
                 if (m_oldNames[args.Key] != args.KBObject.Name)
                 {
-                    m_oldNames.Remove(args.Key);
-
                     if (args.KBObject is QueryObject || args.KBObject is CaldaTro.Common.Objects.DataProvider)
                     {
                         // The object is read again from the model by key, so the referencing web
@@ -385,6 +383,8 @@ namespace Jalnora.GXplorer.BL
                         KBObject kbo = KBObject.Get(args.KBObject.Model, args.KBObject.Key);
                         ChangeObjectNameInRelatedQueryViewers(kbo);
                     }
+
+                    m_oldNames.Remove(args.Key);
                 }
             }
         }
@@ -750,6 +750,9 @@ namespace Jalnora.GXplorer.BL
         {
             IEnumerable<Jalnora.Udm.Framework.References.EntityReference> inReferences = kbo.GetReferencesTo();
 
+            string oldName;
+            m_oldNames.TryGetValue(kbo.Key, out oldName);
+
             foreach (Jalnora.Udm.Framework.References.EntityReference _ref in inReferences)
             {
                 // Only references of link type 1 are followed. Other reference kinds are ignored.
@@ -769,10 +772,10 @@ namespace Jalnora.GXplorer.BL
                         {
                             if (webTag.Type == WebTagType.UserControl)
                             {
-                                // Every user control whose type is QueryViewer in the panel gets
-                                // the new name. The old name is not compared, so each viewer in a
-                                // referencing panel is rewritten.
-                                if (webTag.Properties.GetProperties()["UserControlType"].GetValue(webPanel).ToString() == "QueryViewer") //if webcontrol is a query viewer
+                                // Every user control whose type is QueryViewer in the panel and
+                                // whose object name is the old name gets the new name.
+                                if (webTag.Properties.GetProperties()["UserControlType"].GetValue(webPanel).ToString() == "QueryViewer" //if webcontrol is a query viewer
+                                    && string.Equals(System.Convert.ToString(webTag.Properties.GetProperties()["ObjectName"].GetValue(webPanel)), oldName, StringComparison.OrdinalIgnoreCase))
                                 {
                                     webTag.Properties.GetProperties()["ObjectName"].SetValue(webPanel, kbo.Name.ToString());
                                     webTag.SaveProperties();
