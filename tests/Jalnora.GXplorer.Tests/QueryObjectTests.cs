@@ -5,6 +5,7 @@ using CaldaTro.Common.Objects;
 using CaldaTro.Common.Parts;
 using Jalnora.Architecture.Common.Objects;
 using Jalnora.Architecture.Common.Packages;
+using Jalnora.GXplorer.Common.CustomTypes;
 using Jalnora.GXplorer.Common.Objects;
 using Jalnora.GXplorer.Common.Parser;
 using Jalnora.GXplorer.Common.Parts;
@@ -68,6 +69,61 @@ namespace Jalnora.GXplorer.Tests
 		public void TheHostLoadsTheQueryObjectsPackage()
 		{
 			Assert.Contains(GeneralPackageManager.Manager.Packages, p => p.GetType().FullName == "Jalnora.GXplorer.BL.GXplorerPackage");
+		}
+
+		/// <summary>
+		/// An element with a where filter written without parentheses, as the query language allows
+		/// ("Customer where CustName='AC'"), parsed by the query parser with its filter.
+		/// </summary>
+		[Fact]
+		public void AnElementsWhereFilterWithoutParenthesesIsParsedWithIt()
+		{
+			KBConnectionInfo info = m_Server.NewKB("queryfilter");
+			KnowledgeBase kb = KnowledgeBase.Create(info, null, info.Location, false, DateTime.UtcNow);
+			try
+			{
+				new Attribute(kb.DesignModel) { Name = "CustomerName", Description = "Customer Name", Type = CaldaTro.Common.eDBType.CHARACTER }.Save();
+				QueryStructurePart structure = new QueryObject(kb.DesignModel) { Name = "Customers" }.QueryStructurePart;
+
+				QueryElement element = new QueryLanguageParser(structure, ParserType.QueryElement).ParseQueryElement("CustomerName where CustomerName = 'AC'", false);
+
+				Assert.Equal("CustomerName", element.Attribute.Name);
+				QueryElement filter = Assert.Single(element.FilterGroup.OtherFiltersChilds);
+				Assert.Equal("CustomerName", filter.Attribute.Name);
+			}
+			finally
+			{
+				kb.Close();
+				m_Server.DropDatabase(info);
+			}
+		}
+
+		/// <summary>
+		/// A parameter based on an attribute, written to its export text (KMString) by its converter and read
+		/// back, stays based on that attribute.
+		/// </summary>
+		[Fact]
+		public void AParameterBasedOnAnAttributeIsReadBackFromItsExportText()
+		{
+			KBConnectionInfo info = m_Server.NewKB("queryparameter");
+			KnowledgeBase kb = KnowledgeBase.Create(info, null, info.Location, false, DateTime.UtcNow);
+			try
+			{
+				Attribute attribute = new Attribute(kb.DesignModel) { Name = "CustomerName", Description = "Customer Name" };
+				attribute.Save();
+				System.ComponentModel.TypeConverter converter = System.ComponentModel.TypeDescriptor.GetConverter(typeof(QueryParameterBasedOn));
+				var context = new Jalnora.Common.Properties.TypeDescriptorContext(null, kb.DesignModel);
+
+				object text = converter.ConvertTo(context, System.Globalization.CultureInfo.InvariantCulture, new QueryParameterBasedOn(kb.DesignModel, attribute.Key, attribute.Name), typeof(Jalnora.Common.Properties.KMString));
+				QueryParameterBasedOn basedOn = Assert.IsType<QueryParameterBasedOn>(converter.ConvertFrom(context, System.Globalization.CultureInfo.InvariantCulture, text));
+
+				Assert.Equal(attribute.Key, basedOn.ObjKey);
+			}
+			finally
+			{
+				kb.Close();
+				m_Server.DropDatabase(info);
+			}
 		}
 
 		/// <summary>

@@ -136,7 +136,7 @@ namespace Jalnora.GXplorer.Common.CustomTypes
 			{
 			   if (this.Duplicate(model, BasedOn))
 			   {
-				  return GetName(model, BasedOn) + ":" + BasedOn.BasedOn;
+				  return GetName(model, BasedOn) + ":" + KindName(BasedOn.BasedOn);
 			   }
 			   return GetName(model, BasedOn);
 			}
@@ -144,7 +144,7 @@ namespace Jalnora.GXplorer.Common.CustomTypes
 		 if (destinationType == typeof(KMString))
 		 {
 			// KMString form is "kind:name", matching what ConvertFrom splits on ':'.
-			return new Jalnora.Common.Properties.KMString(BasedOn.BasedOn.ToString() + ":" + GetName(model, BasedOn));
+			return new Jalnora.Common.Properties.KMString(KindName(BasedOn.BasedOn) + ":" + GetName(model, BasedOn));
 		 }
 		 if (destinationType == typeof(StringStorage))
 		 {
@@ -258,6 +258,19 @@ namespace Jalnora.GXplorer.Common.CustomTypes
 		 Domain dom = Domain.Get(model, key);
 		 Attribute att = Attribute.Get(model, key);
 		 return (dom != null) && (att != null);
+	  }
+		  
+	  private static string KindName(BasedOnType kind)
+	  {
+		 switch (kind)
+		 {
+			case BasedOnType.BasedOnAttribute:
+			   return "attribute";
+			case BasedOnType.BasedOnDomain:
+			   return "domain";
+			default:
+			   return kind.ToString();
+		 }
 	  }
 		  
 	  private string GetName(KBModel model, BasedOnReference basedOnRef)
