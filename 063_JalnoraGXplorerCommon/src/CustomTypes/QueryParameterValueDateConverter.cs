@@ -41,9 +41,8 @@ namespace Jalnora.GXplorer.Common.CustomTypes
 	  public override object ConvertTo(ITypeDescriptorContext context, CultureInfo culture, object value, Type destinationType)
 	  {
 		 QueryParameterValueDate qValueDate = value as QueryParameterValueDate;
-		 // Assumes the grid instance is a QueryParameter; any other instance gives a null
-		 // parameter here.
-		 bool onlydate = (context.Instance as QueryParameter).Type == CaldaTro.Common.eDBType.DATE;
+		 // Defaults to date-only when there is no context or the instance is not a QueryParameter.
+		 bool onlydate = context == null || !(context.Instance is QueryParameter) || (context.Instance as QueryParameter).Type == CaldaTro.Common.eDBType.DATE;
 		 if (qValueDate == null)
 		 {
 			// A missing value is shown as today's date.
@@ -69,7 +68,7 @@ namespace Jalnora.GXplorer.Common.CustomTypes
 	  {
 		 // Defaults to date-only when the instance is not a QueryParameter.
 		 bool onlydate = true; 		 
-		 if (context.Instance is QueryParameter)
+		 if (context != null && context.Instance is QueryParameter)
 		 {
 			onlydate = (context.Instance as QueryParameter).Type == CaldaTro.Common.eDBType.DATE; 		 
 		 }
@@ -84,10 +83,9 @@ namespace Jalnora.GXplorer.Common.CustomTypes
 		 {
 			DateTime dt;
 			bool hourIgnored;
-			DateTimeHelper.ParseDateTime(value.ToString().Trim(), out dt, out hourIgnored);
-			// The result is returned only when the helper reports hourIgnored; otherwise the
+			// The result is returned only when the helper parses the text; otherwise the
 			// method gives null.
-			if (hourIgnored)
+			if (DateTimeHelper.ParseDateTime(value.ToString().Trim(), out dt, out hourIgnored))
 			{
 			   return new QueryParameterValueDate(dt, onlydate);
 			}
