@@ -233,8 +233,7 @@ namespace Jalnora.GXplorer.Common.Helpers
         /// <summary>
         /// Builds nested iif(att=v1,"d1",iif(att=v2,"d2","d3"))). The last description is the
         /// fallback, and n values produce n-1 iif calls, each closed at the end. With a single
-        /// value the loop never runs and "" is returned; this is not caught by the empty-list check
-        /// used in the case variant.
+        /// value, its description alone is returned as a constant.
         /// </summary>
         public static string getEnumValueListTokensWithIIF(CaldaTro.Common.Objects.Attribute att)
         {
@@ -243,6 +242,11 @@ namespace Jalnora.GXplorer.Common.Helpers
                 return TokensHelper.getAttToken(att.Id);
             }
             EnumValues enumValues = att.DomainBasedOn.GetPropertyValue<EnumValues>("IDEnumDefinedValues");
+
+            if (enumValues.Values.Count == 1)
+            {
+                return TokensHelper.getConstToken(SQLHelper.sqlMakeConstant(eDBType.CHARACTER, enumValues.Values[0].Description, false, false));
+            }
 
             string valueListTokens = "";
             for (int i = 0; i < enumValues.Values.Count - 1; i++)
