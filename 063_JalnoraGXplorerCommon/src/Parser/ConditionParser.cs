@@ -301,10 +301,10 @@ namespace Jalnora.GXplorer.Common.Parser
 				}
 				text.Append(string.Format(" t({0},{1})", buffer, (int)id));
 
-				// The parameter list's result is ignored, so an invalid token inside a function's
-				// arguments leaves the error text in the builder while rendering carries on and
-				// can still return true.
-				PrintPrologStatement(snode.ParameterList, text);
+				// An invalid token inside a function's arguments stops rendering, leaving only
+				// the error text in the builder.
+				if (!PrintPrologStatement(snode.ParameterList, text))
+					return false;
 				if (snode.ConditionType == DQTokenType.TOKEN_PAR_OPEN)
 				   text.Append(", t($)$,4)");
 
