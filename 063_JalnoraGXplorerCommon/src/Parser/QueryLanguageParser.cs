@@ -231,8 +231,8 @@ namespace Jalnora.GXplorer.Common.Parser
 
         private bool TokenHasArithmeticOperator(string token)
         {
-            // The first operator found decides the result, tried in this order. Once '-' is
-            // present, its sign check below returns, and '*' and '/' are not looked at.
+            // The first operator found decides the result, tried in this order. When every '-'
+            // is only a sign, the search goes on to '*' and '/'.
             string[] arithmeticoperators = new string[] { "+", "-", "*", "/" };
             string tokenwithoutdelimitedcharacters = GenericHelper.DeleteDelimitedCharacters(token);
             foreach (string op in arithmeticoperators)
@@ -258,7 +258,9 @@ namespace Jalnora.GXplorer.Common.Parser
                                 searchishavingarithmetic = true;
                             }
                         }
-                        return searchishavingarithmetic;
+                        if (searchishavingarithmetic)
+                        { return true; }
+                        continue;
                     }
                     return true;
                 }
@@ -400,19 +402,24 @@ namespace Jalnora.GXplorer.Common.Parser
         private bool SearchLogicalOperatorforExpression(string token, string op)
         {
             // The operator strings are upper case and include their surrounding spaces, so they
-            // are compared against the upper-cased token. Only the first occurrence is examined.
+            // are compared against the upper-cased token. Each occurrence is examined in turn.
             int index = token.ToUpper().IndexOf(op);
-            if (index < 0)
-            { return false; }
-            // An operator at the very start has no left operand, so it does not count.
-            if (index == 0)
-            { return false; }
-            string preIndex = token.Substring(0, index);
-            string postIndex = token.Substring(index);
-            // The operator counts only when both sides have as many '(' as ')'. That places it at
-            // the outer level. "A AND B" gives true. "(A AND B)" gives false, because the left
-            // part "(" is unbalanced.
-            return IsLogicalOperatorAtExpLevel0(preIndex) && IsLogicalOperatorAtExpLevel0(postIndex);
+            while (index >= 0)
+            {
+                // An operator at the very start has no left operand, so it does not count.
+                if (index > 0)
+                {
+                    string preIndex = token.Substring(0, index);
+                    string postIndex = token.Substring(index);
+                    // The operator counts only when both sides have as many '(' as ')'. That places it at
+                    // the outer level. "A AND B" gives true. "(A AND B)" gives false, because the left
+                    // part "(" is unbalanced.
+                    if (IsLogicalOperatorAtExpLevel0(preIndex) && IsLogicalOperatorAtExpLevel0(postIndex))
+                    { return true; }
+                }
+                index = token.ToUpper().IndexOf(op, index + 1);
+            }
+            return false;
         }
 
         #endregion
