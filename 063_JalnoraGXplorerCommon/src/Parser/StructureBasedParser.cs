@@ -81,11 +81,10 @@ namespace Jalnora.GXplorer.Common.Parser
 
 		public QueryElement ParseQueryElement(string token, bool isorderby)
 		{
-			// The lowercased copy is taken before outer parentheses are stripped, so aggregation
-			// keywords are detected on the raw token. The stripped token is the one parsed from
-			// here on.
-			string lower = token.ToLower();
+			// Outer parentheses are stripped first, and the lowercased copy is taken from the
+			// stripped token, which is the one parsed from here on.
 			token = CorrectConditionFromQuots(token);
+			string lower = token.ToLower();
 			    
 			// Each keyword is accepted only when it sits outside parentheses, so "sum(" nested
 			// inside another expression does not make the outer token an aggregation.
@@ -139,12 +138,13 @@ namespace Jalnora.GXplorer.Common.Parser
 				qelement.IsTreeFirstLevel = !m_ischildofaggitemorvalues;
 				string aggregatedby = tail; 
 				
-				// This matches "by" in any letter case anywhere in the tail, so it also fires for
-				// "definedby" and for words such as "Abbey" in a where clause.
-				bool aggregatedbycontain=aggregatedby.Contains("BY")||
-					aggregatedby.Contains("By")||
-					aggregatedby.Contains("by")||
-					aggregatedby.Contains("bY");
+				// This matches "by" in any letter case in the tail before any where clause, so it
+				// also fires for "definedby".
+				string bypart = aggregatedby.ToLower().Contains("where") ? aggregatedby.Substring(0, aggregatedby.ToLower().IndexOf("where")) : aggregatedby;
+				bool aggregatedbycontain=bypart.Contains("BY")||
+					bypart.Contains("By")||
+					bypart.Contains("by")||
+					bypart.Contains("bY");
 				if(aggregatedbycontain)
 				{
 					
@@ -212,12 +212,15 @@ namespace Jalnora.GXplorer.Common.Parser
 				qelement.DefaultName = qelement.Name;
 				// Filters are ignored in order-by context. GetDeepToken on "where (cond)" returns
 				// the inner condition, and on "where cond" without parentheses it returns the text
-				// after the keyword.
+				// after the keyword; when other text lies beside the first parenthesised group,
+				// all the text after the keyword is the filter.
 				if(tail.ToLower().Contains("where")&& !isorderby)
 				{
 					string filtersofagg= tail.Substring(tail.ToLower().IndexOf("where"), tail.Length - tail.ToLower().IndexOf("where"));
 					string ndiscard, ntoken, ndiscard2;
 					GetDeepToken(filtersofagg, out ndiscard, out ndiscard2, out ntoken);
+					if (ndiscard.ToLower() != "where" || ndiscard2 != "")
+						ntoken = filtersofagg.Substring(5).Trim();
 
 					qelement.FilterGroup =
 						ParseBooleanConditionBinaryFilterTree(qelement, ntoken);	
@@ -233,13 +236,19 @@ namespace Jalnora.GXplorer.Common.Parser
 				string temptoken="";
 				bool containsfiltersintoken=false;
 				// "Customer where CustName='AC'" is handled here. The head before "where" must be
-				// an attribute name, and the filter text is taken from the first parenthesised
-				// group.
+				// an attribute name, and the filter text is taken from the parenthesised group
+				// right after it when that group is the whole filter, or else from all the text
+				// after "where".
 				if (token.ToLower().Contains("where")&& !isorderby)
 				{
 					containsfiltersintoken = true;
 					 
 					 GetDeepToken(token, out temphead, out temptail, out temptoken);
+					 if (!temphead.ToLower().EndsWith("where") || temptail != "")
+					 {
+						 temphead = token;
+						 temptoken = token.Substring(token.ToLower().IndexOf("where") + 5).Trim();
+					 }
 					 temphead = temphead.Substring(0, temphead.ToLower().IndexOf("where")).Trim();
 					 att =Attribute.Get(m_Structure.Model, temphead);
 				}
@@ -1064,19 +1073,18 @@ namespace Jalnora.GXplorer.Common.Parser
 				}
 				if (isor)
 				{
-					// The split position comes from a search for "or" without surrounding spaces.
-					// It can land on "or" inside a word that comes before the spaced operator.
-					next = GetPositionOperatorEqualQuot(cond, "or", true);
+					// The split position comes from a search for the spaced " or " operator.
+					next = GetPositionOperatorEqualQuot(cond, " or ", true);
 					condition1 = cond.Substring(0, next).Trim();
-					condition2 = cond.Substring(next + 2, cond.Length - next - 2);
+					condition2 = cond.Substring(next + 4, cond.Length - next - 4);
 					cond = condition2;
 					bool isparen=condition1.StartsWith("(")&&condition1.EndsWith(")");
 					// Surrounding parentheses are dropped from a part before it is stored. The
 					// last part is stored only when no further operator follows.
 					conditionsparsed.Add(conditionsparsed.Count, condition1.Trim().Substring(isparen?1:0,condition1.Trim().Length-(isparen?2:0)));
 
-					if (!ContainsOperatorEqualQuot(cond, "or", true) &&
-						!ContainsOperatorEqualQuot(cond, "and", true))
+					if (!ContainsOperatorEqualQuot(cond, " or ", true) &&
+						!ContainsOperatorEqualQuot(cond, " and ", true))
 					{       isparen=condition2.StartsWith("(")&&condition2.EndsWith(")");
 						   conditionsparsed.Add(conditionsparsed.Count, condition2.Trim().Substring(isparen?1:0,condition2.Trim().Length-(isparen?2:0)));
 					}
@@ -1085,16 +1093,16 @@ namespace Jalnora.GXplorer.Common.Parser
 				}
 				if (isagnd)
 				{
-					next = GetPositionOperatorEqualQuot(cond, "and", true);
+					next = GetPositionOperatorEqualQuot(cond, " and ", true);
 					condition1 = cond.Substring(0, next).Trim();
-					condition2 = cond.Substring(next + 3, cond.Length - next - 3);
+					condition2 = cond.Substring(next + 5, cond.Length - next - 5);
 					cond = condition2;
 					bool isparen=condition1.StartsWith("(")&&condition1.EndsWith(")");
 				    conditionsparsed.Add(conditionsparsed.Count, condition1.Trim().Substring(isparen?1:0,condition1.Trim().Length-(isparen?2:0)));
 
 
-					if (!ContainsOperatorEqualQuot(cond, "or", true) &&
-						!ContainsOperatorEqualQuot(cond, "and", true))
+					if (!ContainsOperatorEqualQuot(cond, " or ", true) &&
+						!ContainsOperatorEqualQuot(cond, " and ", true))
 					{   isparen=condition2.StartsWith("(")&&condition2.EndsWith(")");
 						conditionsparsed.Add(conditionsparsed.Count, condition2.Trim().Substring(isparen?1:0,condition2.Trim().Length-(isparen?2:0)));
 
