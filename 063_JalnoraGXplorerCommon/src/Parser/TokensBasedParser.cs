@@ -520,7 +520,7 @@ namespace Jalnora.GXplorer.Common.Parser
         {
             int whereTokenPos = expression.IndexOf("where");
             int closePar = expression.IndexOf(")");
-            if (expression[inPos] == "in" && expression[inPos + 1] == "(" && whereTokenPos > 0 && closePar > whereTokenPos)
+            if (inPos + 1 < expression.Count && expression[inPos] == "in" && expression[inPos + 1] == "(" && whereTokenPos > 0 && closePar > whereTokenPos)
                 return true;
             return false;
         }
