@@ -166,17 +166,20 @@ namespace Jalnora.GXplorer.Common.Parts
         }
 
         /// <summary>
-        /// Setting this clears the flag on every format of the structure, so at most one stays
-        /// default. Setting false therefore leaves none.
+        /// Setting true clears the flag on every format of the structure, so at most one stays
+        /// default. Setting false clears only this format.
         /// </summary>
         [KmwElement]
         public bool IsDefault
         {
             get { return m_isDefault; }
             set {
-                foreach (QueryOutputFormat f in Structure.OutputFormats)
+                if (value)
                 {
-                    f.m_isDefault = false;
+                    foreach (QueryOutputFormat f in Structure.OutputFormats)
+                    {
+                        f.m_isDefault = false;
+                    }
                 }
 
                 m_isDefault = value; }
