@@ -205,7 +205,7 @@ namespace Jalnora.GXplorer.Common.Parts
                 exprLogLeft = op1;
                 exprLogRight = op2;
 
-                exprLeftSQL = TokensHelper.makeAttRelOpCteExprAdvanced(range.IsNotCondition, att, exprLogLeft, leftSQL, isAttLeftSQL, isPar1LeftSQL);
+                exprLeftSQL = TokensHelper.makeAttRelOpCteExprAdvanced(range.IsNotCondition && exprLogRight == "", att, exprLogLeft, leftSQL, isAttLeftSQL, isPar1LeftSQL);
 
                 // Single-operator ranges give op2 "", so only the left comparison is used.
                 if (exprLogRight == "")
