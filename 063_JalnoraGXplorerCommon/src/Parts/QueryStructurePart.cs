@@ -980,10 +980,10 @@ namespace Jalnora.GXplorer.Common.Parts
 					XmlDocument doc = new XmlDocument();
 					doc.LoadXml(partnavigator.OuterXml);
 
-					// "/" selects the document node, which has no Attributes. The resulting
-					// exception is swallowed, so MaxRows and RemoveDuplicates keep their current
-					// values on import.
-					XmlNode node = doc.SelectSingleNode("/");
+					// LastChild of the document is the Part element, which skips an XML
+					// declaration if one is present. A missing attribute throws and is swallowed,
+					// so MaxRows and RemoveDuplicates keep their current values.
+					XmlNode node = doc.SelectSingleNode("/").LastChild;
 					this.MaxRows = node.Attributes["MaxRows"].Value.ToString().Trim();
 					this.RemoveDuplicates = node.Attributes["RemoveDuplicates"].Value.ToString().Trim().ToLower() == "true";
 				}																			
