@@ -43,8 +43,8 @@ namespace Jalnora.GXplorer.Common.Parts
             {
                 foreach (object s in values)
                 {
-                    // my_att is still null at this point in every constructor, so items built here
-                    // get no attribute even when one is passed to a constructor.
+                    // my_att is still null at this point, so items built here get no attribute; the
+                    // constructor taking an attribute rebuilds them once it is set.
                     my_values.Add(new QueryElementOrValueItem(my_att, structure, this, s));
                 }
             }
@@ -93,6 +93,7 @@ namespace Jalnora.GXplorer.Common.Parts
             : this(structure, values)
         {
             my_att = att;
+            this.ValuesCollection = values;
         }
 
         private void InitializeDataSet()
@@ -199,8 +200,8 @@ namespace Jalnora.GXplorer.Common.Parts
         /// <returns>New dataset with values of String type instead of DateTime type.</returns>
         private DataSet ConvertDateTimeValuesToString(DataSet ds, bool isonlydate) 
         {
-            // Builds a single AllValues table with a Values string column. Every row of the first
-            // source table must hold a DateTime in column 0, or the cast throws.
+            // Builds a single AllValues table with a Values string column. Column 0 of each row
+            // of the first source table holds a DateTime or a database null, which stays null.
             DataSet newDSet = new DataSet(ds.DataSetName);
             DataTable dst = null;
             if (ds.Tables.Count == 0)
@@ -212,7 +213,7 @@ namespace Jalnora.GXplorer.Common.Parts
             while (inenum.MoveNext())
             {
                 DataRow odr = inenum.Current as DataRow;
-                dst.Rows.Add(DateTimeHelper.ConvertToString((DateTime)odr[0], isonlydate));
+                dst.Rows.Add(odr[0] is DBNull ? (object)DBNull.Value : DateTimeHelper.ConvertToString((DateTime)odr[0], isonlydate));
             }
             newDSet.Tables.Add(dst);
             return newDSet;
