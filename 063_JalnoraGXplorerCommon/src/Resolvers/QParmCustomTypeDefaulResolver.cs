@@ -49,12 +49,12 @@ namespace Jalnora.GXplorer.Common.Resolvers
         }
 
         /// <summary>
-        /// No dependencies are reported, so this default is not recomputed when
+        /// QueryParameterBasedOn is reported as a dependency, so this default is recomputed when
         /// QueryParameterBasedOn changes.
         /// </summary>
         public string[] GetDependencies()
         {
-            return new string[0];
+            return m_dependencies;
         }
         string[] m_dependencies = { "QueryParameterBasedOn" };
 
