@@ -1106,7 +1106,7 @@ internal partial class Module1
 
 			if (buffer != 0)
 			{
-				delete((void*)(buffer));
+				free((void*)(buffer));
 			}
 
 			*((int*)((nint)a + 8)) = (int)malloc((uint)((int)(*(int*)((nint)a + 12))));
