@@ -91,14 +91,14 @@ namespace Jalnora.GXplorer.UserControls.QueryViewer.PropertiesResolvers
                     }
                     else
                     {
-                        // Bar and line outputs both default to "Column".
+                        // Bar outputs default to "Column"; line outputs default to "Line".
                         switch (query.QueryStructurePart.DefaultOutputFormat.OutputTypeResolved)
                         {
                             case Jalnora.GXplorer.Common.Parts.OutputType.OutputTypeChartBar:
                                 value = "Column";
                                 break;
                             case Jalnora.GXplorer.Common.Parts.OutputType.OutputTypeChartLine:
-                                value = "Column";
+                                value = "Line";
                                 break;
                             default:
                                 // Strips the enum prefix, so a name "OutputTypeChartPie" would
