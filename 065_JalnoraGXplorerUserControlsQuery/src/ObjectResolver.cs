@@ -21,9 +21,9 @@ namespace Jalnora.GXplorer.UserControls.QueryViewer.PropertiesResolvers
         {
             KBModel model = ((properties as PropertyManager).GetPropertyValue<KBModel>("Model"));
             KBObjectReference objRef = properties.GetPropertyValue<KBObjectReference>("Object");
-            // Assumes an object reference is set and resolves; otherwise this throws.
-            KBObject Query = objRef.GetKBObject(model);
-            properties.SetPropertyValue("ObjectName", Query.GetSignificantQualifiedNameString());
+            // An unset or unresolved object reference clears ObjectName.
+            KBObject Query = objRef != null ? objRef.GetKBObject(model) : null;
+            properties.SetPropertyValue("ObjectName", Query != null ? Query.GetSignificantQualifiedNameString() : "");
         }
 
         /// <summary>
