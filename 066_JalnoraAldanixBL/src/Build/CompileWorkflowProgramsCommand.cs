@@ -122,13 +122,10 @@ namespace Jalnora.Aldanix.BL.Build
 					envParameters.Add("csc", exeFileType.Location);
 				}
 				ExecHelper execHelper = new ExecHelper();
-				if (this.OutputTarget != null)
-				{
-					execHelper.StandardOutput +=
-						new OutputHandler(execHelper_OutputLine);
-					execHelper.StandardError +=
-						new OutputHandler(execHelper_OutputLine);
-				}
+				execHelper.StandardOutput +=
+					new OutputHandler(execHelper_OutputLine);
+				execHelper.StandardError +=
+					new OutputHandler(execHelper_OutputLine);
 				foreach (string wfWinObject in m_WFWinObjects)
 				{
 					FileInfo winMakeFile = new FileInfo(Path.Combine(dir, string.Format("{0}.{1}", wfWinObject, BuildManager.NET_MAK_FILE_EXTENSION)));
