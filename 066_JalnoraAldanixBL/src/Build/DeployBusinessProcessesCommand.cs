@@ -181,6 +181,7 @@ namespace Jalnora.Aldanix.BL.Build
 		protected override bool InternalDo()
 		{
 			bool success = true;
+			bool stateAcquired = false;
 			try
 			{
 				// A reorganisation-only run goes ahead even when a reorganisation is pending; a
@@ -190,6 +191,7 @@ namespace Jalnora.Aldanix.BL.Build
 					// Every command instance shares one lock id, so concurrent deploys on the same
 					// model contend for the named state.
 					KBStateManager.AcquireState(s_DeployLockName, m_TargetModel, s_DeployLockId);
+					stateAcquired = true;
 
 					KBModelHelper.UpdateModelDirectory(m_TargetModel);
 
@@ -224,7 +226,8 @@ namespace Jalnora.Aldanix.BL.Build
 			}
 			finally
 			{
-				KBStateManager.ReleaseState(s_DeployLockName, m_TargetModel, s_DeployLockId);
+				if (stateAcquired)
+					KBStateManager.ReleaseState(s_DeployLockName, m_TargetModel, s_DeployLockId);
 			}
 			return success;
 		}
