@@ -52,8 +52,11 @@ namespace Jalnora.Aldanix.BL.CodeGen
             VariablesHelper vars = new VariablesHelper(variablesPart);
 
             // This is null for object kinds other than web panels, transactions and procedures,
-            // and UpdateSource then fails when it appends to it.
+            // which have no source to append to, and the object is then left as is.
             ISource source = GetSourcePart(customApp);
+
+            if (source == null)
+                return;
 
             List<Parameter> parameters = new List<Parameter>(wfSignature.Parameters);
 
