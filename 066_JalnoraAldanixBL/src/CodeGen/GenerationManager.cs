@@ -827,9 +827,9 @@ namespace Jalnora.Aldanix.BL.CodeGen
       {
         foreach (WorkflowRuntimeEventHandlerAttribute attr in ReflectionHelper.GetAttributes<WorkflowRuntimeEventHandlerAttribute>(relData))
         {
-            // The property is read from the diagram, not from relData, using the attribute's
+            // The property is read from relData, using the attribute's
             // property name.
-            Jalnora.Aldanix.Common.CustomTypes.KBObjectReferenceList refList = diagram.GetPropertyValue<Jalnora.Aldanix.Common.CustomTypes.KBObjectReferenceList>(attr.PropertyName);
+            Jalnora.Aldanix.Common.CustomTypes.KBObjectReferenceList refList = relData.GetPropertyValue<Jalnora.Aldanix.Common.CustomTypes.KBObjectReferenceList>(attr.PropertyName);
             if (refList != null)
             {
                 foreach (KBObjectReference objRef in refList)
