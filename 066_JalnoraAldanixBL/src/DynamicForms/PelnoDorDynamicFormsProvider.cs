@@ -219,7 +219,8 @@ namespace Jalnora.Aldanix.BL.DynamicForms
 
 			// Child elements may come in any order. A missing child leaves its default value, and
 			// a repeated one overwrites the earlier value.
-			while (reader.Read())
+			reader.Read();
+			while (!reader.EOF)
 			{
 				if (reader.NodeType == XmlNodeType.Element && reader.LocalName == "GUID")
 				{
@@ -234,6 +235,10 @@ namespace Jalnora.Aldanix.BL.DynamicForms
 				else if (reader.NodeType == XmlNodeType.Element && reader.LocalName == "Version")
 				{
 					header.Version = XmlConvert.ToInt32(reader.ReadInnerXml());
+				}
+				else
+				{
+					reader.Read();
 				}
 			}
 
@@ -277,7 +282,8 @@ namespace Jalnora.Aldanix.BL.DynamicForms
 		{
 			DynamicFormElement elem = new DynamicFormElement();
 
-			while (reader.Read())
+			reader.Read();
+			while (!reader.EOF)
 			{
 				if (reader.NodeType == XmlNodeType.Element && reader.LocalName == "GUID")
 				{
@@ -300,6 +306,10 @@ namespace Jalnora.Aldanix.BL.DynamicForms
 				else if (reader.NodeType == XmlNodeType.Element && reader.LocalName == "Length")
 				{
 					elem.Length = XmlConvert.ToInt32(reader.ReadInnerXml());
+				}
+				else
+				{
+					reader.Read();
 				}
 			}
 			return elem;
