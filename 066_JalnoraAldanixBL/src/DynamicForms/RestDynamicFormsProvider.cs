@@ -112,11 +112,9 @@ namespace Jalnora.Aldanix.BL.DynamicForms
 			using (WebClient client = new WebClient())
 			{
 		   		client.Headers.Add("Content-Type", "application/json");
-			    // Request and response both use Encoding.Default, the machine's ANSI code page,
-			    // not UTF-8, so non-ASCII text is only read correctly when both sides share that
-			    // code page.
-			    byte[] responseArray = client.UploadData(GetProviderUrl(kb) + '/' + methodName, "POST", System.Text.Encoding.Default.GetBytes(postData));
-				String s=System.Text.Encoding.Default.GetString(responseArray);
+			    // Request and response both use UTF-8, matching the JSON exchanged with the service.
+			    byte[] responseArray = client.UploadData(GetProviderUrl(kb) + '/' + methodName, "POST", System.Text.Encoding.UTF8.GetBytes(postData));
+				String s=System.Text.Encoding.UTF8.GetString(responseArray);
 				// The response has to be a JSON object; the method result is taken from the value
 				// of its first property, whatever that property is called.
 				var retString = Newtonsoft.Json.Linq.JObject.Parse(s);
