@@ -48,7 +48,7 @@ namespace Jalnora.Aldanix.BL.Services {
 		}
 
 		/// <summary>
-		/// Passes true as the last argument, the same as CheckNeededDeploy below.
+		/// Passes true as the last argument, where CheckNeededDeploy below passes false.
 		/// </summary>
 		public bool DeployWorkflowRuntime(KBModel targetModel) {
 			PrepareOutput();
@@ -56,11 +56,11 @@ namespace Jalnora.Aldanix.BL.Services {
 		}
 
 		/// <summary>
-		/// Makes the same call with the same arguments as DeployWorkflowRuntime.
+		/// Differs from DeployWorkflowRuntime only in passing false instead of true as the last argument.
 		/// </summary>
 		public bool CheckNeededDeploy(KBModel targetModel) {
 			PrepareOutput();
-			return BuildManager.Instance.DeployWorkflowRuntime(targetModel, GetCompatiblePlatformDescriptor(targetModel), true);
+			return BuildManager.Instance.DeployWorkflowRuntime(targetModel, GetCompatiblePlatformDescriptor(targetModel), false);
 		}
 
 		public bool CreateDatabase(KBModel targetModel) {
@@ -69,11 +69,11 @@ namespace Jalnora.Aldanix.BL.Services {
 		}
 
 		/// <summary>
-		/// Makes the same call with the same arguments as CreateDatabase.
+		/// Differs from CreateDatabase only in passing false instead of true as the last argument.
 		/// </summary>
 		public bool CheckNeededReorganization(KBModel targetModel) {
 			PrepareOutput();
-			return BuildManager.Instance.ReorganizeDatabase(targetModel, GetCompatiblePlatformDescriptor(targetModel), true);
+			return BuildManager.Instance.ReorganizeDatabase(targetModel, GetCompatiblePlatformDescriptor(targetModel), false);
 		}
 
 		public bool DeployBusinessProcesses(KBModel targetModel, BusinessProcessDeployOptions options) {
