@@ -117,7 +117,7 @@ namespace Jalnora.Aldanix.BL.KBConversion
 						// Generated program files matching GX?PR*.* under each main and sub model
 						// target directory are removed. A file that cannot be deleted is skipped
 						// silently.
-						string[] gxFiles = Directory.GetFiles(modelPath, "GX?PR*.*", SearchOption.AllDirectories);
+						string[] gxFiles = Directory.Exists(modelPath) ? Directory.GetFiles(modelPath, "GX?PR*.*", SearchOption.AllDirectories) : new string[0];
 						for (int i = 0; i < gxFiles.Length; i++)
 						{
 							try
