@@ -32,6 +32,7 @@ namespace Jalnora.Aldanix.BL.KBConversion
 					|| type == 82)
 				{
 					replacement = string.Format("&{0}.Load({1})", varInfo.Name, match.Groups["value"].Value);
+					position = match.Index + match.Length;
 					return true;
 				}
             }
