@@ -23,7 +23,7 @@ namespace Jalnora.Aldanix.BL.KBConversion
         /// ends, which excludes calls and writes. Because the tail is part of the match, it is
         /// appended back to the replacement.
         /// </summary>
-        private static Regex s_Regex = new Regex(@"&(?<var>\w+)\.(?<property>\w+)(?<tail>\s*([^\(=\s]|$))", RegexOptions.IgnoreCase);
+        private static Regex s_Regex = new Regex(@"&(?<var>\w+)\.(?<property>\w+)\b(?<tail>\s*([^\(=\s]|$))", RegexOptions.IgnoreCase);
 
         protected override Regex ReplacementRegex { get { return s_Regex; } }
 
