@@ -9,7 +9,7 @@ namespace Jalnora.Aldanix.BL.KBConversion
 		/// The name must be followed by one of the listed separators, so a variable at the end of
 		/// the text or before other characters is not renamed.
 		/// </summary>
-		static Regex s_Regex = new Regex(@"&(?<var>\w+)(?<separator>( |\-|_|\+|/|\.|\,|\(|\)))", RegexOptions.IgnoreCase);
+		static Regex s_Regex = new Regex(@"&(?<var>(?>\w+))(?<separator>( |\-|_|\+|/|\.|\,|\(|\)))", RegexOptions.IgnoreCase);
 		
 		string m_OldVarName;
 		string m_NewVarName;
