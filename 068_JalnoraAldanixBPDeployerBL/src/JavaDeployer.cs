@@ -250,7 +250,7 @@ namespace Jalnora.Aldanix.BPDeployer.BL
                 m_ExecHelper.StandardOutput += standardOutput;
                 m_ExecHelper.StandardError += standardError;
             }
-            return m_ExecHelper.ExecuteWFJavaUtilityProc(InterpreterPath, Config.ExportPath, Config.WorkingDirectory , Config.MetadataDirectory, Config.Classpath, new DBConnectionConfig[] { Config.ConnectionConfig }, true, pgmName, new string[] { args });
+            return m_ExecHelper.ExecuteWFJavaUtilityProc(InterpreterPath, Config.ExportPath, Config.WorkingDirectory , Config.MetadataDirectory, Config.Classpath, new DBConnectionConfig[] { Config.ConnectionConfig }, m_GenerateConfig, pgmName, new string[] { args });
             
         }
 
@@ -262,7 +262,7 @@ namespace Jalnora.Aldanix.BPDeployer.BL
                 m_ExecHelper.StandardOutput += standardOutput;
                 m_ExecHelper.StandardError += standardError;
             }
-            return m_ExecHelper.ExecuteWFJavaReorg(InterpreterPath, binDir, Config.WorkingDirectory, Config.MetadataDirectory, Config.Classpath, libName, new DBConnectionConfig[] { Config.ConnectionConfig }, true);
+            return m_ExecHelper.ExecuteWFJavaReorg(InterpreterPath, binDir, Config.WorkingDirectory, Config.MetadataDirectory, Config.Classpath, libName, new DBConnectionConfig[] { Config.ConnectionConfig }, m_GenerateConfig);
         }
     }
 }
