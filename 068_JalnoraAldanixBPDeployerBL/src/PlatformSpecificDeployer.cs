@@ -166,7 +166,7 @@ namespace Jalnora.Aldanix.BPDeployer.BL
                     }
                 }                
             }
-            else  // Delete only files created
+            else if (config.MetadataDirectory != null)  // Delete only files created
             {
                 // "*." matches files without an extension, which are taken here as the files this
                 // run created. Files given by the caller keep their extensions and are left alone.
