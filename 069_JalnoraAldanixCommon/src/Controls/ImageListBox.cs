@@ -26,9 +26,9 @@ namespace Jalnora.Aldanix.Common.Controls
 
             Size imageSize = ImageList != null ? ImageList.ImageSize : new Size(1,1);
 
-            // Every entry must be an ImageListBoxItem; other types, or the index -1 the list
-            // passes when empty, throw here before the try block.
-            ImageListBoxItem currItem = (ImageListBoxItem)Items[e.Index];
+            // Every entry must be an ImageListBoxItem; other types throw here before the try
+            // block. The index -1 the list passes when empty draws the list's text instead.
+            ImageListBoxItem currItem = e.Index >= 0 ? (ImageListBoxItem)Items[e.Index] : new ImageListBoxItem(this.Text);
             Size textSize = e.Graphics.MeasureString(currItem.ToString(), e.Font).ToSize();
             int yPos = rObjText.Top + (rObjText.Height / 2) - (textSize.Height / 2);
 
