@@ -247,7 +247,10 @@ namespace Jalnora.Aldanix.Common.Controls
         protected override void OnParentChanged(EventArgs e)
         {
             if (this.Parent != null)
-                this.Parent.TopLevelControl.Controls.Add(lbxIntellisense);
+            {
+                if (this.Parent.TopLevelControl != null)
+                    this.Parent.TopLevelControl.Controls.Add(lbxIntellisense);
+            }
             else
                 lbxIntellisense.Parent = null;
         }
@@ -308,6 +311,10 @@ namespace Jalnora.Aldanix.Common.Controls
             // the height at 120.
             size.Width = size.Width + SystemInformation.VerticalScrollBarWidth + 5;
 
+            Control topLevel = this.TopLevelControl;
+            if (topLevel != null && lbxIntellisense.Parent != topLevel)
+                topLevel.Controls.Add(lbxIntellisense);
+
             lbxIntellisense.Location = pos;
             lbxIntellisense.Size = size;
             lbxIntellisense.BringToFront();
@@ -323,7 +330,7 @@ namespace Jalnora.Aldanix.Common.Controls
             {
                 int sizeSelected = m_Typed != null ? m_Typed.Length : 0;
                 int selStart = this.SelectionStart - sizeSelected;
-                int selEnd = this.SelectionStart + this.SelectionLength + sizeSelected;
+                int selEnd = this.SelectionStart + this.SelectionLength;
                 if (selEnd >= Text.Length)
                     selEnd = Text.Length;
 
