@@ -62,7 +62,7 @@ namespace Jalnora.Aldanix.Common.Parts.BusinessProcessDiagram
 				args.ChildElement.SetPropertyValue("Model", Part.Model);
 				args.ChildElement.EnsureDeserialization();
 			}
-			base.OnElementAdded(args);
+			base.OnElementAdding(args);
 		}
 		/// <summary>
 		/// Gives each rule declaration named by a BusinessProcessRule attribute on the element a
