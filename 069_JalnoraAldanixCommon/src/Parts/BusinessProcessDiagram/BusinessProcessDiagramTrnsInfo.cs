@@ -100,6 +100,7 @@ namespace Jalnora.Aldanix.Common.Parts.BusinessProcessDiagram
 			foreach (KeyValuePair<Transaction, ApplicationDeclaration> pair in m_TrnsAppDecls)
 			{
 				Queue<KeyValuePair<Table, int>> tables = new Queue<KeyValuePair<Table, int>>();
+				HashSet<int> visitedIds = new HashSet<int> { pair.Key.Structure.Root.AssociatedTable.Id };
 				tables.Enqueue(new KeyValuePair<Table, int>(pair.Key.Structure.Root.AssociatedTable, 0));
 				bool foundMatch = false;
 				while (tables.Count > 0 && !foundMatch)
@@ -118,7 +119,8 @@ namespace Jalnora.Aldanix.Common.Parts.BusinessProcessDiagram
 					if (!foundMatch && (table.Value + 1) < minimumLevel)
 					{
 						foreach (TableRelation relation in table.Key.SuperordinatedTables)
-							tables.Enqueue(new KeyValuePair<Table, int>(relation.RelatedTable, table.Value + 1));
+							if (visitedIds.Add(relation.RelatedTable.Id))
+								tables.Enqueue(new KeyValuePair<Table, int>(relation.RelatedTable, table.Value + 1));
 					}
 				}
 			}
