@@ -52,8 +52,8 @@ namespace Jalnora.Aldanix.Common.Objects.Role
 
             bool done = false;
 
-            // ReadOuterXml already advances past each document, so only other nodes need an
-            // explicit Read; node types not handled by the switch are not advanced here.
+            // ReadOuterXml already advances past each document, so every other node gets an
+            // explicit Read.
             while (!done && !xmlReader.EOF)
 			{
                 switch (xmlReader.NodeType)
@@ -85,6 +85,10 @@ namespace Jalnora.Aldanix.Common.Objects.Role
 							xmlReader.Read();
 						}
 						break;
+
+					default:
+						xmlReader.Read();
+						break;
 				}
 			}
             return diagramDocList;
@@ -104,6 +108,7 @@ namespace Jalnora.Aldanix.Common.Objects.Role
             // to an empty list.
             xmlWriter.WriteStartElement("RoleBPDiagramDocuments");
 
+            if (diagramDocList != null)
             foreach (RoleBusinessProcessDiagramDocument doc in diagramDocList)
             {
                 doc.SerializeToXml(xmlWriter, destinationType);

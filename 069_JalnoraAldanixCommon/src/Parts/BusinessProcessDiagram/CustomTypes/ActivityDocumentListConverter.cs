@@ -80,6 +80,10 @@ namespace Jalnora.Aldanix.Common.Parts.BusinessProcessDiagram.CustomTypes
                             // Add drops a document equal to one already read.
                             documents.Add(document);
                         }
+                        else
+                        {
+                            reader.Read();
+                        }
                         break;
                     case XmlNodeType.EndElement:
                         // The loop stops at the closing root tag. Anything after it is not read.
@@ -87,6 +91,13 @@ namespace Jalnora.Aldanix.Common.Parts.BusinessProcessDiagram.CustomTypes
                         {
                             done = true;
                         }
+                        else
+                        {
+                            reader.Read();
+                        }
+                        break;
+                    default:
+                        reader.Read();
                         break;
                 }
             }
@@ -106,6 +117,7 @@ namespace Jalnora.Aldanix.Common.Parts.BusinessProcessDiagram.CustomTypes
             XmlTextWriter writer = new XmlTextWriter(stringWriter);
             writer.Indentation = 3; //format
             writer.WriteStartElement("Documents");
+            if (documents != null)
             foreach (ActivityDocument document in documents)
             {
                 writer.WriteStartElement("Document");

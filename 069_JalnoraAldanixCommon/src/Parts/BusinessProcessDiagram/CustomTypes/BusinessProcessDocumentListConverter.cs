@@ -99,6 +99,7 @@ namespace Jalnora.Aldanix.Common.Parts.BusinessProcessDiagram.CustomTypes
             XmlTextWriter xmlWriter = new XmlTextWriter(stringWriter);
 			xmlWriter.Indentation = 3;
             xmlWriter.WriteStartElement(Consts.DOCUMENTS_TAG);
+            if (docList != null)
             foreach (BusinessProcessDocument doc in docList)
             {
                 xmlWriter.WriteStartElement(Consts.DOCUMENT_TAG);
