@@ -1,5 +1,6 @@
 using System.Linq;
 using Jalnora.Aldanix.Common.Parts.BusinessProcessDiagram;
+using Jalnora.Aldanix.Common.Parts.BusinessProcessDiagram.CustomTypes;
 using Jalnora.Aldanix.Diagram;
 using Jalnora.Aldanix.Diagram.Serialization;
 using Jalnora.Common.Properties;
@@ -68,6 +69,31 @@ namespace Aldanix.Tests
 			Assert.Same(readTask, readStart.DestinationNodes.Single());
 			Assert.Same(readEnd, readTask.DestinationNodes.Single());
 			Assert.Same(readStart, readTask.SourceNodes.Single());
+		}
+
+		[Fact]
+		public void ATasksMetadataWithAnEmptyValueOrASeparatorIsReadBackWhole()
+		{
+			Jalnora.Architecture.Common.Services.Services.Provider = Jalnora.Layers.Framework.GxServiceManager.Services;
+			Jalnora.Architecture.Common.Packages.PackageManager.Manager = Jalnora.Layers.Framework.GeneralPackageManager.Manager;
+
+			BusinessProcessDiagramDocument document = new BusinessProcessDiagramDocument();
+			Task task = new Task();
+			document.Add(task);
+			ActivityMetadata metadata = new ActivityMetadata();
+			metadata.Add("Priority", "");
+			metadata.Add("Route", "north;south");
+			task.SetPropertyValue("PWFTaskMetadata", metadata);
+
+			string xml = CreateSerializer().Serialize<StringStorage>(document, new DiagramXmlSerializationOptions());
+
+			BusinessProcessDiagramDocument read = new BusinessProcessDiagramDocument();
+			CreateSerializer().Deserialize<StringStorage>(xml, read);
+
+			ActivityMetadata readMetadata = read.GetElements<Task>().Single().GetPropertyValue<ActivityMetadata>("PWFTaskMetadata");
+			Assert.Equal(2, readMetadata.Count);
+			Assert.Equal("", readMetadata.GetValue("Priority"));
+			Assert.Equal("north;south", readMetadata.GetValue("Route"));
 		}
 	}
 }

@@ -36,17 +36,17 @@ namespace Jalnora.Aldanix.Common.Parts.BusinessProcessDiagram.CustomTypes
             }
 
             ActivityMetadata collection = new ActivityMetadata();
-            string text = UnEscape(value.ToString().Trim());
+            string text = value.ToString().Trim();
 
-            string[] split = text.Split(new char[] { SEPARATOR }, StringSplitOptions.RemoveEmptyEntries);
+            string[] split = SplitUnescaped(text, SEPARATOR);
             foreach (string s in split)
             {
                 // Entries that do not split into exactly two parts are skipped. Duplicate names
                 // are case-insensitive, and the last one read wins.
-                string[] nameAndValue = s.Trim().Split(new char[] { ',' }, StringSplitOptions.RemoveEmptyEntries);
+                string[] nameAndValue = SplitUnescaped(s.Trim(), ',');
                 if (nameAndValue.Length == 2)
                 {
-                    collection.Add(nameAndValue[0], nameAndValue[1]);
+                    collection.Add(UnEscape(nameAndValue[0]), UnEscape(nameAndValue[1]));
                 }
             }
 
@@ -84,6 +84,28 @@ namespace Jalnora.Aldanix.Common.Parts.BusinessProcessDiagram.CustomTypes
             {
                 return builder.ToString();
             }
+        }
+
+        private static string[] SplitUnescaped(string text, char separator)
+        {
+            List<string> parts = new List<string>();
+            int start = 0;
+            for (int i = 0; i < text.Length; i++)
+            {
+                if (text[i] == '\\')
+                {
+                    i++;
+                }
+                else if (text[i] == separator)
+                {
+                    if (i > start)
+                        parts.Add(text.Substring(start, i - start));
+                    start = i + 1;
+                }
+            }
+            if (text.Length > start)
+                parts.Add(text.Substring(start));
+            return parts.ToArray();
         }
 
         private static string UnEscape(string text)
