@@ -253,7 +253,7 @@ namespace Jalnora.Aldanix.Common.Parts.BusinessProcessDiagram.CustomTypes
         {
             if (ApplicationReference != null)
                 return (ApplicationReference.GetHashCode());
-            return base.GetHashCode();
+            return 0;
         }
 
         #region IHasEntityReferences Members
