@@ -198,7 +198,7 @@ namespace Jalnora.Aldanix.Common.Parts.BusinessProcessDiagram.CustomTypes
         public override int GetHashCode()
         {
             if (MappedObjectName != null)
-                return MappedObjectName.GetHashCode();
+                return StringComparer.InvariantCultureIgnoreCase.GetHashCode(MappedObjectName);
 
             return base.GetHashCode();
         }
