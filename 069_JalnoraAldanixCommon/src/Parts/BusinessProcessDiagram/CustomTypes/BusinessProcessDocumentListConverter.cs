@@ -77,10 +77,17 @@ namespace Jalnora.Aldanix.Common.Parts.BusinessProcessDiagram.CustomTypes
 								rel.DeserializeFromXml((string)xmlTextReader.ReadInnerXml());
 							docList.Add(rel);
 						}
+						else
+							xmlTextReader.Read();
 						break;
 					case XmlNodeType.EndElement: 
 						if (xmlTextReader.Name == Consts.DOCUMENTS_TAG)
 							endReading = true;
+						else
+							xmlTextReader.Read();
+						break;
+					default:
+						xmlTextReader.Read();
 						break;
 				}
 			}
