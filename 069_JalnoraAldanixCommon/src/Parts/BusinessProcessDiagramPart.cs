@@ -284,9 +284,9 @@ namespace Jalnora.Aldanix.Common.Parts
 						if (newElement != null)
 						{
 							Property newProp = newElement.GetProperty(prop.Name);
-							// Assumes the live element of the same Guid still has the property,
-							// since newProp is used without a null check.
-							IHasEntityReferences newEntRefsHolder = newProp.Value as IHasEntityReferences;
+							// The live element of the same Guid may no longer have the property,
+							// in which case it holds no references.
+							IHasEntityReferences newEntRefsHolder = newProp != null ? newProp.Value as IHasEntityReferences : null;
 							if (newEntRefsHolder != null)
 							{
 								newReferences.AddRange(newEntRefsHolder.GetReferences(newProp.Context));
