@@ -127,7 +127,7 @@ namespace Jalnora.Aldanix.Diagram
                     // Copied elements aren't necessarily added to the same compartment (because the target
                     // composite element could already have a child element which registered the one being copied,
                     // making its ParentCompartment non-null and impossible to add). In this case, just ignore it.
-                    if (copyElement.ParentCompartment != copyCompartment)
+                    if (copyElement.ParentCompartment == null)
                     {
                         copyCompartment.Add(copyElement);
                     }
