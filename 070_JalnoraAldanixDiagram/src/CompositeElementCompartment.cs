@@ -26,14 +26,14 @@ namespace Jalnora.Aldanix.Diagram
         /// </summary>
         public CompositeElementCompartment()
         {
+            m_Elements = new List<DiagramElement>();
         }
 
         #region Constructors
 
         public CompositeElementCompartment(CompositeElement composite, string id)
         {
-            // Only this constructor allocates m_Elements; the parameterless one leaves it null and
-            // Id unset.
+            // The parameterless constructor allocates m_Elements but leaves Composite and Id unset.
             m_Composite = composite;
             m_Id = id;
             m_Elements = new List<DiagramElement>();
@@ -109,8 +109,8 @@ namespace Jalnora.Aldanix.Diagram
         {
             List<DiagramElement> elementsRemoved = new List<DiagramElement>();
 
-            // Composite must be set; a compartment without an owner throws here.
-            DiagramDocument document = this.Composite.Document;
+            // A compartment without an owner has no document, so no events fire.
+            DiagramDocument document = this.Composite != null ? this.Composite.Document : null;
             if (document != null)
             {
                 // Fire element removal event per-element so that the diagram actions handler is aware of
@@ -168,7 +168,7 @@ namespace Jalnora.Aldanix.Diagram
 
         public virtual bool Remove(DiagramElement item)
         {
-            DiagramDocument document = this.Composite.Document;
+            DiagramDocument document = this.Composite != null ? this.Composite.Document : null;
 
             // Removing fires even if the item is not in the compartment, but Removed only fires
             // when it was.
@@ -236,7 +236,7 @@ namespace Jalnora.Aldanix.Diagram
                 throw new ArgumentException("Cannot add a diagram element which is already in a CompositeElementCompartment.");
             }
 
-            DiagramDocument document = this.Composite.Document;
+            DiagramDocument document = this.Composite != null ? this.Composite.Document : null;
             if (document != null) document.FireElementAdding(this, element);
 
             // Any index at or past Count appends, so Add passing Count and larger indexes both go
@@ -273,9 +273,12 @@ namespace Jalnora.Aldanix.Diagram
             }
             set
             {
-                // The setter replaces the slot directly, with no ParentCompartment update,
-                // document registration or events.
-                m_Elements[index] = value;
+                // The setter inserts the new element and removes the old one, so ParentCompartment,
+                // document registration and events are handled as for Insert and Remove.
+                DiagramElement oldElement = m_Elements[index];
+                if (oldElement == value) return;
+                Insert(index, value);
+                Remove(oldElement);
             }
         }
     }
