@@ -418,9 +418,9 @@ namespace CaldaTro.Common.Resolvers
                     r.ReadStartElement("Property");
                     string property = r.ReadElementString("Name");
 
-                    // The name is resolved with Type.GetType, then against the assemblies
-                    // loaded in the current domain.
-                    Type t = ResolveType(r.ReadElementString("Type"));
+                    // The name is resolved by TypeLoader, which also looks in the loaded
+                    // assemblies.
+                    Type t = TypeLoader.GetType(r.ReadElementString("Type"));
 
                     string value = r.ReadElementString("Value");
 
@@ -433,21 +433,6 @@ namespace CaldaTro.Common.Resolvers
                 }
                 r.ReadEndElement();
 
-            }
-
-            private static Type ResolveType(string typeName)
-            {
-                Type t = Type.GetType(typeName);
-                if (t == null)
-                {
-                    foreach (System.Reflection.Assembly a in AppDomain.CurrentDomain.GetAssemblies())
-                    {
-                        t = a.GetType(typeName);
-                        if (t != null)
-                            break;
-                    }
-                }
-                return t;
             }
 
             /// <summary>
