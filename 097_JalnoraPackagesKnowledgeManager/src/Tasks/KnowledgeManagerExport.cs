@@ -136,7 +136,6 @@ namespace Jalnora.Packages.KnowledgeManager.Tasks
 				// its dots literal. Only files in the temp folder whose names match it go into the
 				// package, without subfolders.
 				test.CreateZip(dest, Path.GetTempPath(), false, Regex.Escape(filename));
-				tempFile.Delete();
 			}
 			else if (!dest.Equals(fullfilename, StringComparison.InvariantCultureIgnoreCase))
 			{
@@ -147,6 +146,9 @@ namespace Jalnora.Packages.KnowledgeManager.Tasks
 
 				File.Move(fullfilename, dest);
 			}
+			// Deleted only here, after the move: a collection no longer used would let its finalizer
+			// delete the intermediate file while it is still being written or moved.
+			tempFile.Delete();
 
 			if (output != null)
 				output.AddLine(Messages.FormatExportFileCreatedAt(dest));
