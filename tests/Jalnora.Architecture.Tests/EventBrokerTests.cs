@@ -53,6 +53,37 @@ namespace Jalnora.Architecture.Tests
 			}
 		}
 
+		/// <summary>Publishers of one hash code, as two knowledge bases can have one.</summary>
+		public class SameHashPublisher : Publisher
+		{
+			public override int GetHashCode()
+			{
+				return 1;
+			}
+		}
+
+		[Fact]
+		public void APublisherWithTheHashCodeOfAnotherLivePublisherReachesTheSubscribers()
+		{
+			SameHashPublisher first = new SameHashPublisher();
+			SameHashPublisher second = new SameHashPublisher();
+			Subscriber subscriber = new Subscriber();
+			EventsService.Events.Participate(first);
+			EventsService.Events.Participate(second);
+			EventsService.Events.Participate(subscriber);
+			try
+			{
+				second.Raise();
+				Assert.Equal(1, subscriber.Calls);
+			}
+			finally
+			{
+				EventsService.Events.Revoke(subscriber);
+				EventsService.Events.Revoke(second);
+				EventsService.Events.Revoke(first);
+			}
+		}
+
 		[Fact]
 		public void ASubscriberOverridingASubscribedMethodIsCalledOncePerEvent()
 		{

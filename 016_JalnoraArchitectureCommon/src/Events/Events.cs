@@ -1,5 +1,7 @@
 using System;
 using System.Collections.Generic;
+using System.Runtime.CompilerServices;
+using System.Threading;
 using Microsoft.Practices.CompositeUI;
 using Microsoft.Practices.CompositeUI.EventBroker;
 using Jalnora.Common.Helpers;
@@ -53,11 +55,14 @@ namespace Jalnora.Architecture.Common.Events
             set;
         }
 
+        private static readonly ConditionalWeakTable<object, object> s_Ids = new ConditionalWeakTable<object, object>();
+        private static int s_NextId;
+
         private static string GetKey(object item)
         {
-            // The key is the type's full name plus the hash code, so two live objects of one type
-            // with equal hash codes share one entry.
-            return item.GetType().FullName + @"::" + item.GetHashCode();
+            // The key is the type's full name plus a number that each object keeps while it lives,
+            // so two live objects with equal hash codes still take part apart.
+            return item.GetType().FullName + @"::" + s_Ids.GetValue(item, o => Interlocked.Increment(ref s_NextId));
         }
 
         public bool Participate(Object item)
