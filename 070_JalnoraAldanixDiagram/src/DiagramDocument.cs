@@ -258,7 +258,8 @@ namespace Jalnora.Aldanix.Diagram
                 if (!ReferenceEquals(named, element) && element.GetType() == named.GetType())
                 {
                     INamedDiagramElement namedOfSameType = (INamedDiagramElement)element;
-                    existingNames[namedOfSameType.ElementName] = null;
+                    if (namedOfSameType.ElementName != null)
+                        existingNames[namedOfSameType.ElementName] = null;
                 }
             }
 
