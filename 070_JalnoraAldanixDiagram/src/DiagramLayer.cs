@@ -94,6 +94,8 @@ namespace Jalnora.Aldanix.Diagram
                 element.Layer = null;
                 document.FireElementRemoved(this, element);
             }
+            if (removed && element.Layer == this)
+                element.Layer = null;
             return removed;
         }
 
@@ -107,6 +109,8 @@ namespace Jalnora.Aldanix.Diagram
                     item.UnregisterFromDocument(document);
                 }
             }
+            foreach (DiagramElement item in this)
+                item.Layer = null;
             m_ElementList.Clear();
         }
 
@@ -156,9 +160,11 @@ namespace Jalnora.Aldanix.Diagram
 
         public int IndexOf(DiagramElement item)
         {
+            DiagramElement[] keys = new DiagramElement[m_ElementList.Count];
+            m_ElementList.Keys.CopyTo(keys, 0);
             for (int i = 0; i < m_ElementList.Count; i++)
             {
-                DiagramElement element = (DiagramElement)m_ElementList[i];
+                DiagramElement element = keys[i];
                 if (element == item)
                     return i;
             }
@@ -177,8 +183,19 @@ namespace Jalnora.Aldanix.Diagram
 
         public DiagramElement this[int index]
         {
-            get { return (DiagramElement)m_ElementList[index]; }
+            get { return KeyAt(index); }
             set { m_ElementList[index] = value; }
+        }
+
+        private DiagramElement KeyAt(int index)
+        {
+            int i = 0;
+            foreach (DiagramElement key in m_ElementList.Keys)
+            {
+                if (i++ == index)
+                    return key;
+            }
+            throw new ArgumentOutOfRangeException("index");
         }
 
         #endregion
