@@ -50,6 +50,7 @@ namespace Jalnora.Aldanix.Diagram.Serialization
 			string xml = serializer.Serialize<KMString>(part.Document, diagramOptions);
 			using (XmlTextReader xmlReader = new XmlTextReader(new StringReader(xml)))
 			{
+				xmlReader.MoveToContent();
 				writer.WriteRaw(xmlReader.ReadInnerXml());
 			} 
 			return true;
