@@ -446,7 +446,7 @@ namespace Jalnora.Aldanix.Diagram.Serialization
 			}
 			else
 			{
-				base.ReadChildNode<TStorageKind>(reader.ReadSubtree(), element, context);
+				base.ReadChildNode<TStorageKind>(reader, element, context);
 			}
 
 		}
