@@ -61,7 +61,6 @@ namespace Jalnora.Aldanix.Diagram.UI
 
 		public override void Release()
 		{
-			base.Release();
 			// The KB subscription was only made when Object was non-null, so the unsubscribe uses
 			// the same guard.
 			if (Object != null)
@@ -69,6 +68,11 @@ namespace Jalnora.Aldanix.Diagram.UI
 				Object.KB.Properties.PropertyValueChanged -= KB_PropertyValueChanged;
 				Object.KB.Events.Revoke(this);
 			}
+			if (Part != null)
+			{
+				((Jalnora.Udm.Framework.Entity)Part).AfterModified -= Part_AfterModified;
+			}
+			base.Release();
 		}
 
 		protected virtual DiagramView CreateView()
