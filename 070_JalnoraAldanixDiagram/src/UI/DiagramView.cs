@@ -47,7 +47,7 @@ namespace Jalnora.Aldanix.Diagram.UI
         private IDiagramNodeDesigner m_HighlitNode;
         private GoObject m_DraggingObject;
         private IDragDropTarget m_DragDropTarget;
-        private bool m_OriginalScale;
+        private bool m_OriginalScale = true;
         private PointF m_OriginalDocPosition;
         private float m_OriginalDocScale;
         private Dictionary<GoObject, RectangleF> m_StartDragBounds;
@@ -1119,7 +1119,7 @@ namespace Jalnora.Aldanix.Diagram.UI
                     // The screen device context gives the metafile its reference resolution; it is
                     // released only after the metafile has been drawn and stored.
                     IntPtr hdc = g.GetHdc();
-                    using (Metafile mf = new Metafile(hdc, rect))
+                    Metafile mf = new Metafile(hdc, rect);
                     {
                         using (Graphics g2 = Graphics.FromImage(mf))
                         {
@@ -1389,7 +1389,7 @@ namespace Jalnora.Aldanix.Diagram.UI
                 }
                 target = null;
             }
-            return target;
+            return found ? target : null;
         }
 
         private static bool IsObjectVisible(GoObject goObj)
