@@ -101,6 +101,7 @@ namespace Jalnora.Aldanix.Diagram.UI
 		/// <param name="document"></param>
 		public DiagramViewDocument(DiagramDocument document)
 		{
+			UndoManager = new GoUndoManager();
 			ModelDocument = document;
 		}
 
@@ -125,6 +126,7 @@ namespace Jalnora.Aldanix.Diagram.UI
 				}
 
 				m_ModelDocument = value;
+				Clear();
 				LoadFromModelDocument();
 
 				// Events are attached only after loading, so building the canvas cannot trigger
@@ -479,7 +481,7 @@ namespace Jalnora.Aldanix.Diagram.UI
 
 			foreach (DiagramLayer modelLayer in m_ModelDocument.Layers)
 			{
-				defaultUILayer = DefaultLayer;
+				defaultUILayer = defaultUILayer == null ? DefaultLayer : Layers.CreateNewLayerAfter(defaultUILayer);
 				defaultUILayer.Identifier = modelLayer.Id;
 				DiagramLayerInfo info = new DiagramLayerInfo(modelLayer, defaultUILayer, defaultUILayer);
 				m_LayersInfo.Add(info);
@@ -1002,7 +1004,7 @@ namespace Jalnora.Aldanix.Diagram.UI
 						break;
 					// Detected link disconnected from port
 					case PortRemovedLinkSubHint:
-						GoObject disconnectedObject = (GoObject)args.NewValue;
+						GoObject disconnectedObject = (GoObject)args.OldValue;
 						IDiagramLinkDesigner disconnectedLinkDesigner = disconnectedObject as IDiagramLinkDesigner ?? disconnectedObject.Parent as IDiagramLinkDesigner;
 						if (disconnectedLinkDesigner != null)
 						{
@@ -1062,7 +1064,7 @@ namespace Jalnora.Aldanix.Diagram.UI
 						}
 						break;
 					case RemovedObjectSubHint:
-						IDiagramPortDesigner removedPortDesigner = args.NewValue as IDiagramPortDesigner;
+						IDiagramPortDesigner removedPortDesigner = args.OldValue as IDiagramPortDesigner;
 						if (removedPortDesigner != null)
 						{
 							IDiagramNode node = (IDiagramNode)nodeDesigner.Element;
