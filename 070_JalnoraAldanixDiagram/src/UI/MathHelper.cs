@@ -53,7 +53,8 @@ namespace Jalnora.Aldanix.Diagram.UI
             
             // u is the projection parameter along the segment: 0 at the first endpoint and 1 at
             // the second.
-            double u = ((point.X - linkClosePoint1.X)*(linkClosePoint2.X - linkClosePoint1.X) + (point.Y - linkClosePoint1.Y)*(linkClosePoint2.Y -	linkClosePoint1.Y))/(Math.Pow(linkClosePoint2.X - linkClosePoint1.X,2) + Math.Pow(linkClosePoint2.Y - linkClosePoint1.Y,2));
+            double segmentLengthSquared = Math.Pow(linkClosePoint2.X - linkClosePoint1.X,2) + Math.Pow(linkClosePoint2.Y - linkClosePoint1.Y,2);
+            double u = segmentLengthSquared == 0 ? 0 : ((point.X - linkClosePoint1.X)*(linkClosePoint2.X - linkClosePoint1.X) + (point.Y - linkClosePoint1.Y)*(linkClosePoint2.Y -	linkClosePoint1.Y))/segmentLengthSquared;
             float xu = (float)(linkClosePoint1.X + u*(linkClosePoint2.X - linkClosePoint1.X));
             float yu = (float)(linkClosePoint1.Y + u*(linkClosePoint2.Y - linkClosePoint1.Y));
 			
