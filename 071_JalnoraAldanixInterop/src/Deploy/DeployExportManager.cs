@@ -43,6 +43,7 @@ namespace Jalnora.Aldanix.Interop.Deploy
                 {
                     // Built under the lock so a concurrent Cancel sees either no command or the
                     // finished one.
+                    m_CancelPending = false;
                     m_Command = new CompositeCommand(false);
 
                     if (options.CreateFullDeployFile)
