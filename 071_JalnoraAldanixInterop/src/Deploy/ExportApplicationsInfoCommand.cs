@@ -202,13 +202,13 @@ namespace Jalnora.Aldanix.Interop.Deploy
 
 			ExportApplications();
 
-			ExportRules();
+			bool ok = ExportRules();
 
 			ExportDynamicForms();
 
 			Writer.WriteEndElement();
 
-			return true;
+			return ok;
 		}
 
 		/// <summary>
