@@ -980,14 +980,13 @@ namespace Jalnora.Aldanix.Interop.Deploy
 
 			nodeProperties.Add(FlowNodeDeployProperties.MAX_LOOP_ITERATIONS, GetPropertyDeployValue(model, node["PWFTaskLopMax"]));
 
-			// This first value is set from whether the activity has attached events, but the same
-			// key is added again below from PWFEventInterrupts.
+			// This value is set from whether the activity has attached events.
 			bool evnInt = false;
 			if ((node is Activity) && ((Activity)node).AttachedEventsCompartment.Count > 0)
 			{
 				evnInt = true;
 			}
-			nodeProperties.Add(FlowNodeDeployProperties.EVENT_INTERRUPTS_ACTIVITY, GetNewBooleanDeployValue(evnInt));
+			nodeProperties.Add(FlowNodeDeployProperties.HAS_ATTACHED_EVENTS, GetNewBooleanDeployValue(evnInt));
 
 
 			// Only events sitting in an activity's events compartment get a target: the id of that
@@ -1669,9 +1668,15 @@ namespace Jalnora.Aldanix.Interop.Deploy
 		/// <returns>deploy event type</returns>
 		private static string GetEventDeployType(FlowEventTrigger type)
 		{
-			// Triggers not listed, such as Message or Multiple, fall back to "NN".
+			// Triggers not listed fall back to "NN".
 			switch (type)
 			{
+				case FlowEventTrigger.Message:
+					return FlowEventDeployType.MESSAGE;
+
+				case FlowEventTrigger.Multiple:
+					return FlowEventDeployType.MULTIPLE;
+
 				case FlowEventTrigger.Cancel:
 					return FlowEventDeployType.CANCEL;
 
@@ -1683,6 +1688,9 @@ namespace Jalnora.Aldanix.Interop.Deploy
 
 				case FlowEventTrigger.Error:
 					return FlowEventDeployType.ERROR;
+
+				case FlowEventTrigger.Escalation:
+					return FlowEventDeployType.ESCALATE;
 
 				case FlowEventTrigger.Link:
 					return FlowEventDeployType.LINK;
