@@ -61,12 +61,10 @@ namespace Jalnora.Aldanix.Interop.Deploy
             {
                 case GeneratorType.WorkflowJavaGeneXus11:
                 case GeneratorType.WorkflowJavaGeneXus12:
-                    DoJava();
-                    break;
+                    return DoJava();
                 case GeneratorType.WorkflowNetGeneXus12:
                 case GeneratorType.WorkflowNetGeneXus20:
-                    DoNet();
-                    break;
+                    return DoNet();
             }
             return true;
         }
@@ -147,7 +145,7 @@ namespace Jalnora.Aldanix.Interop.Deploy
             }
                 
             string xmlPath = System.IO.Path.Combine(m_WorkDir, BP_DEPLOY_FILE);
-            string argsS = string.Format(xmlPath, m_Options.IncludeCalendars ? "1" : "0", m_Options.IncludeOrgUnits ? "1" : "0", m_Options.IncludeTemplates ? "1" : "0", m_Options.IncludeSettings ? "1" : "0");
+            string argsS = string.Format(@"""{0}"" {1} {2} {3} {4}", xmlPath, m_Options.IncludeCalendars ? "1" : "0", m_Options.IncludeOrgUnits ? "1" : "0", m_Options.IncludeTemplates ? "1" : "0", m_Options.IncludeSettings ? "1" : "0");
             string[] args = new string[] { argsS };
             
             // Cleared before the run, so a marker left over from an earlier run cannot count.
