@@ -1006,7 +1006,7 @@ namespace Jalnora.Aldanix.Interop.Xpdl
                     xpdlActivity.Item = new Route()
                     {
                         GatewayType = RouteGatewayType.Exclusive,
-                        ExclusiveType = RouteExclusiveType.Event
+                        ExclusiveType = RouteExclusiveType.Data
                     };
                     break;
                 case Jalnora.Aldanix.Common.Properties.Gateway.Type_Enum.Inclusive:
@@ -1256,15 +1256,9 @@ namespace Jalnora.Aldanix.Interop.Xpdl
             list.Add(points[0]);
             for (int i = 1; i < points.Length; i++)
             {
-                if (i == points.Length - 1)
-                {
-                    list.Add(points[i]);
-                    continue;
-                }
-
                 // At i the test decides whether points[i-1] is kept. Because of that, points[1] is
-                // only ever added here when i == 2, and with exactly three points the middle one
-                // is never considered.
+                // only ever added here when i == 2, and the last point is added only after its
+                // predecessor has been considered.
                 if (i > 1)
                 {
                     PointF previousPrevious = points[i - 2];
@@ -1272,10 +1266,15 @@ namespace Jalnora.Aldanix.Interop.Xpdl
                     PointF current = points[i];
 
                     // The previous point is collinear on a vertical line, so it is not added.
-                    if (current.X == previous.X && current.X == previousPrevious.X) continue;
-                    if (current.Y == previous.Y && current.Y == previousPrevious.Y) continue;
+                    bool redundant = (current.X == previous.X && current.X == previousPrevious.X)
+                        || (current.Y == previous.Y && current.Y == previousPrevious.Y);
 
-                    list.Add(previous);
+                    if (!redundant) list.Add(previous);
+                }
+
+                if (i == points.Length - 1)
+                {
+                    list.Add(points[i]);
                 }
             }
 
