@@ -105,7 +105,7 @@ namespace Jalnora.Aldanix.Interop.Xpdl
 							foreach (var reference in m_Context.GetProcessReferences(process.Key))
 							{
 								var subProcess = document.GetElementByGuid(reference.Key) as SubProcess;
-								if (subProcess != null && reference.Value != null)
+								if (subProcess != null && reference.Value != null && m_Context.ProcessesMap.ContainsKey(reference.Value))
 								{
 									var referencedProcess = KBObject.Get(model, m_Context.ProcessesMap[reference.Value]) as BusinessProcessDiagramObject;
 									if (referencedProcess != null)
@@ -178,7 +178,10 @@ namespace Jalnora.Aldanix.Interop.Xpdl
 
 				// Pools and lanes must exist before activities and artifacts, because
 				// GetParentSwimLane places those by looking up SwimLanesMap and lane bounds.
-				ImportPools(package.Pools.Pool, diagram);
+				if (package.Pools != null && package.Pools.Pool != null)
+				{
+					ImportPools(package.Pools.Pool, diagram);
+				}
 
 				ImportWorkflowProcesses(package.WorkflowProcesses.WorkflowProcess, diagram);
 
@@ -533,9 +536,8 @@ namespace Jalnora.Aldanix.Interop.Xpdl
 				if (fromNode == null || toNode == null)
 					continue;
 
-				// ConnectorGraphicsInfos is dereferenced here without a null check, unlike the
-				// message-flow path.
-				var cInfos = xpdlTransition.ConnectorGraphicsInfos.ConnectorGraphicsInfo;
+				// ConnectorGraphicsInfos may be missing, as in the message-flow path.
+				var cInfos = xpdlTransition.ConnectorGraphicsInfos != null ? xpdlTransition.ConnectorGraphicsInfos.ConnectorGraphicsInfo : null;
 				IDiagramPort fromPort, toPort;
 				GetPorts(fromNode, toNode, cInfos, out fromPort, out toPort);
 
@@ -703,7 +705,7 @@ namespace Jalnora.Aldanix.Interop.Xpdl
 				SetLabel(connector);
 
 				IDiagramPort fromPort, toPort;
-				GetPorts(fromNode, toNode, association.ConnectorGraphicsInfos.ConnectorGraphicsInfo, out fromPort, out toPort);
+				GetPorts(fromNode, toNode, association.ConnectorGraphicsInfos != null ? association.ConnectorGraphicsInfos.ConnectorGraphicsInfo : null, out fromPort, out toPort);
 
 				if (fromPort != null && toPort != null)
 				{
@@ -1034,7 +1036,9 @@ namespace Jalnora.Aldanix.Interop.Xpdl
 					}
 					else
 					{
-						parent = document.GetElementByGuid(m_Context.SwimLanesMap[laneId]) as SwimLane;
+						Guid laneGuid;
+						if (m_Context.SwimLanesMap.TryGetValue(laneId, out laneGuid))
+							parent = document.GetElementByGuid(laneGuid) as SwimLane;
 					}
 				}
 			}
