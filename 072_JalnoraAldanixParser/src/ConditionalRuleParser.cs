@@ -192,7 +192,7 @@ namespace Jalnora.Aldanix.Parser
                     }
                 case RuleConstants.RULE_VALUE_NUMERICCONST:
                     {
-                        double value = Convert.ToDouble(Parser.GetReductionSyntaxNode(0));
+                        double value = Convert.ToDouble(Parser.GetReductionSyntaxNode(0), System.Globalization.CultureInfo.InvariantCulture);
                         retVal = new NumericValueNode(value);
                         break;
                     }
