@@ -55,15 +55,15 @@ namespace Jalnora.Aldanix.Parser.Data
             if (node == null)
                 return false;
 
-            // Compares ignoring case, but GetHashCode uses case-sensitive string hashes, so nodes
-            // equal here can hash differently.
+            // Compares ignoring case, and GetHashCode hashes ignoring case too, so nodes
+            // equal here hash alike.
             return (m_Domain.Name.Equals(node.m_Domain.Name, StringComparison.OrdinalIgnoreCase) 
                     && m_Value.Equals(node.m_Value, StringComparison.OrdinalIgnoreCase));
         }
 
         public override int GetHashCode()
         {
-            return m_Domain.Name.GetHashCode() + m_Value.GetHashCode();
+            return StringComparer.OrdinalIgnoreCase.GetHashCode(m_Domain.Name) + StringComparer.OrdinalIgnoreCase.GetHashCode(m_Value);
         }
     }
 }
