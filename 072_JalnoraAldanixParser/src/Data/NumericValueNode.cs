@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 
 namespace Jalnora.Aldanix.Parser.Data
 {
@@ -47,9 +48,9 @@ namespace Jalnora.Aldanix.Parser.Data
 		/// <returns></returns>
 		public override string ToGxCode()
 		{
-			// Formats with the current culture, so the decimal separator in the output follows the
-			// thread's settings.
-			return this.m_Value.ToString();
+			// Formats with the invariant culture, so the decimal separator in the output does not
+			// depend on the thread's settings.
+			return this.m_Value.ToString(CultureInfo.InvariantCulture);
 		}
 
 		/// <summary>
