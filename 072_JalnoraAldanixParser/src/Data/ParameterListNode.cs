@@ -28,14 +28,14 @@ namespace Jalnora.Aldanix.Parser.Data
 		/// <param name="tail"></param>
 		public ParameterListNode(ValueNode parameter, ParameterListNode tail)
 		{
-			// The tail's list is reused, not copied. The new parameter goes after the tail's
+			// The tail's list is reused, not copied. The new parameter goes before the tail's
 			// parameters, so the list keeps source order.
 			if (tail != null)
 				this.m_ParametersList = tail.Parameters;
 			else
 				this.m_ParametersList = new List<ValueNode>();
 
-			this.m_ParametersList.Add(parameter);
+			this.m_ParametersList.Insert(0, parameter);
 		}
 
 		/// <summary>
