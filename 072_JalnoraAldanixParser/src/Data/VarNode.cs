@@ -94,7 +94,7 @@ namespace Jalnora.Aldanix.Parser.Data
 		/// <returns></returns>
 		public override int GetHashCode()
 		{
-			return this.Variable.Name.GetHashCode();
+			return this.Variable.Name.ToLower().Trim().GetHashCode();
 		}
 		#endregion
 	}
