@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using CaldaTro.Common.Objects;
 using Jalnora.Aldanix.Parser.Data;
 using Jalnora.Aldanix.Parser.Resources;
@@ -145,8 +146,8 @@ namespace Jalnora.Aldanix.Parser
 					break;
 
 				case RuleConstants.RULE_VALUE_NUMERICCONST: //<Value> ::= NumericConstant
-					// The token text is read with the current culture.
-					Double value = Convert.ToDouble(this.Parser.GetReductionSyntaxNode(0));
+					// The token text is read with the invariant culture.
+					Double value = Convert.ToDouble(this.Parser.GetReductionSyntaxNode(0), CultureInfo.InvariantCulture);
 					result = new NumericValueNode(value);
 					break;
 
