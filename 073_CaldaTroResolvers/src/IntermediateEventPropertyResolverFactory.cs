@@ -83,8 +83,8 @@ namespace CaldaTro.Resolvers
 			m_ContextResolver = new UseCaseDiagramNodeContextResolver();
 		}
 		/// <summary>
-		/// The context resolver declares "PWFTaskType" as its only dependency, so a change to the
-		/// task type makes the dependent property state be worked out again.
+		/// The context resolver declares the event trigger, timer type and condition type as its
+		/// dependencies, so a change to any of them makes the dependent property state be worked out again.
 		/// </summary>
 		private class UseCaseDiagramNodeContextResolver : ContextResolverBase
 		{
@@ -96,7 +96,7 @@ namespace CaldaTro.Resolvers
 			/// The same array instance is returned on every call, so a caller that changes it
 			/// changes it for all later calls.
 			/// </summary>
-			private string[] m_Dependencies = new string[] { "PWFTaskType" };
+			private string[] m_Dependencies = new string[] { "PWFEventTrigger", "PWFEventTimerType", "PWFEventCndType" };
 		}
 	}
 }
