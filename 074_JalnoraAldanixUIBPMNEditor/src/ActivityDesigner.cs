@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Drawing;
+using System.Runtime.Serialization;
 
 using Jalnora.Aldanix.Diagram;
 using Jalnora.Aldanix.Diagram.UI;
@@ -16,11 +17,24 @@ namespace Jalnora.Aldanix.UI.BPMNEditor
         #region ActivityEventsCompartmentDesigner
 
         /// <summary>
-        /// Not serialized, so after deserialization this field is null until set again; the null
-        /// checks below depend on that.
+        /// Not serialized; after deserialization it is restored from the child objects.
         /// </summary>
         [NonSerialized()]
         ActivityEventsCompartmentDesigner m_EventsCompartmentDesigner;
+
+        [OnDeserialized]
+        private void RestoreEventsCompartment(StreamingContext context)
+        {
+            foreach (GoObject child in this)
+            {
+                ActivityEventsCompartmentDesigner compartment = child as ActivityEventsCompartmentDesigner;
+                if (compartment != null)
+                {
+                    m_EventsCompartmentDesigner = compartment;
+                    break;
+                }
+            }
+        }
        
 
         #endregion ActivityEventsCompartmentDesigner
