@@ -548,7 +548,7 @@ namespace Jalnora.Aldanix.UI.BPMNEditor
 			{
 				// Neighbours are gathered before the resize, while the scan area still reflects
 				// the old position and size.
-				GoSelection designers = GetDesignersToRepositionate(view);
+				GoSelection designers = view != null ? GetDesignersToRepositionate(view) : null;
 
 				IsExpanded = !m_ChildrenCompartment.IsExpanded;
 				this.DesignerBounds = new RectangleF(DesignerBounds.Location, localSavedSize);
