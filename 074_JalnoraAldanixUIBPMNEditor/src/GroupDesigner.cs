@@ -146,10 +146,13 @@ namespace Jalnora.Aldanix.UI.BPMNEditor
             {
                 //If you cancel the resize by using ESC key, 'modraw' is returned FROM 'ComputeResize()' as a 'Empty' RectangleF.
                 //Then view.ConvertDocToView(Empty) will throw an OverflowException. See BR#18975.
-                Rectangle tempRect = view.ConvertDocToView(modraw);
-                view.DrawXorBox(tempRect, (evttype != GoInputState.Stop));
-                if (evttype == GoInputState.Stop) // user let go of the mouse
-                    Bounds = modraw;
+                if (modraw != RectangleF.Empty)
+                {
+                    Rectangle tempRect = view.ConvertDocToView(modraw);
+                    view.DrawXorBox(tempRect, (evttype != GoInputState.Stop));
+                    if (evttype == GoInputState.Stop) // user let go of the mouse
+                        Bounds = modraw;
+                }
             }
         }
 
