@@ -116,20 +116,21 @@ namespace Jalnora.Aldanix.UI.BPMNEditor
 			{
 				// In the other orientation the first lane absorbs a shift of the left edge. For
 				// example, old X 100 and new X 80 make the first lane 20 wider.
-				if (rect.X != old.X)
-				{
-					var child = this[0];
-					var childBounds = child.Bounds;
-					child.Bounds = new RectangleF(rect.X, rect.Y, childBounds.Width + old.X - rect.X, rect.Height);
-				}
+				var child = this[0];
+				var childBounds = child.Bounds;
+				child.Bounds = RectangleF.FromLTRB(rect.Left, rect.Top, childBounds.Right, rect.Bottom);
 
-				// The last lane absorbs any change in width. For example, old width 800 and new
-				// width 900 make it 100 wider.
-				if (rect.Width != old.Width)
+				// The last lane absorbs any shift of the right edge. For example, old right 800 and new
+				// right 900 make it 100 wider.
+				child = this[count - 1];
+				childBounds = child.Bounds;
+				child.Bounds = RectangleF.FromLTRB(childBounds.Left, rect.Top, rect.Right, rect.Bottom);
+
+				for (int i = 1; i < count - 1; i++)
 				{
-					var child = this[count - 1];
-					var childBounds = child.Bounds;
-					child.Bounds = new RectangleF(childBounds.X, childBounds.Y, childBounds.Width + rect.Width - old.Width, rect.Height);
+					child = this[i];
+					childBounds = child.Bounds;
+					child.Bounds = new RectangleF(childBounds.X, rect.Y, childBounds.Width, rect.Height);
 				}
 			}
 		}
