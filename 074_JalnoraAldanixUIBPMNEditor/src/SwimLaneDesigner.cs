@@ -379,9 +379,9 @@ namespace Jalnora.Aldanix.UI.BPMNEditor
 						else
 						{
 							if (m_Orientation == Orientation.Vertical)
-								minSize = SizeF.Add(minSize, new SizeF(defaultLaneSize.Width, m_LanesCompartment[i].Size.Height));
+								minSize = SizeF.Add(minSize, new SizeF(0f, m_LanesCompartment[i].Size.Height));
 							else
-								minSize = SizeF.Add(minSize, new SizeF(m_LanesCompartment[i].Size.Width, defaultLaneSize.Height));
+								minSize = SizeF.Add(minSize, new SizeF(m_LanesCompartment[i].Size.Width, 0f));
 						}
 					}
 				}
