@@ -87,10 +87,13 @@ namespace Jalnora.Aldanix.UI.BPMNEditor
                 RectangleF rfBackGround = new RectangleF(x, y, width, height);
                 // The gradient fill stays 2 units inside the bracket lines.
                 rfBackGround.Inflate(-2, -2);
-                using (Brush brush2 = new LinearGradientBrush(rfBackGround,
-                    Color.White, Color.FromArgb(90, 200, 200, 200), LinearGradientMode.Horizontal))
+                if ((rfBackGround.Width > 0) && (rfBackGround.Height > 0))
                 {
-                    g.FillRectangle(brush2, rfBackGround);
+                    using (Brush brush2 = new LinearGradientBrush(rfBackGround,
+                        Color.White, Color.FromArgb(90, 200, 200, 200), LinearGradientMode.Horizontal))
+                    {
+                        g.FillRectangle(brush2, rfBackGround);
+                    }
                 }
                 GraphicsPath linePath = new GraphicsPath();
                 // The open bracket's arms are one tenth of the width; for width 80, each arm is 8
