@@ -33,6 +33,10 @@ namespace Jalnora.Aldanix.UI.BPMNEditor.TypeEditors.ActivityMetadataEditor
 				{
 					// Column 0 holds the key and column 1 the value. A new instance is built from
 					// the rows in display order on every read.
+					if (string.IsNullOrEmpty(item.SubItems[0].Text))
+					{
+						continue;
+					}
 					data.Add(item.SubItems[0].Text, item.SubItems[1].Text);
 				}
 
