@@ -92,7 +92,11 @@ namespace Jalnora.Aldanix.Utils
 			m_Process.WaitForExit();
 
 			bool res = m_Process.ExitCode == 0;
-			m_Process.Close();
+			lock (m_Lock)
+			{
+				m_Process.Close();
+				m_Process = null;
+			}
 
 			return res;
 		}
@@ -148,7 +152,11 @@ namespace Jalnora.Aldanix.Utils
 				System.Threading.Thread.Sleep(1000);
 
 			bool res = m_Process.ExitCode == 0;
-			m_Process.Close();
+			lock (m_Lock)
+			{
+				m_Process.Close();
+				m_Process = null;
+			}
 
 			return res;
 		}
