@@ -141,9 +141,14 @@ namespace Jalnora.Aldanix.Utils
                         // nameTransformer maps the entry name to a path relative to targetDir.
                         string extractedFilePath = Path.Combine(targetDir, nameTransformer(ze.Name));
                         // Entries whose transformed path resolves outside targetDir are skipped.
-                        if (!IsInsideDirectory(targetDir, extractedFilePath))
+                        if (ze.IsDirectory || !IsInsideDirectory(targetDir, extractedFilePath))
                         {
                             continue;
+                        }
+                        string extractedFileDir = Path.GetDirectoryName(extractedFilePath);
+                        if (!String.IsNullOrEmpty(extractedFileDir) && !Directory.Exists(extractedFileDir))
+                        {
+                            Directory.CreateDirectory(extractedFileDir);
                         }
                         using (var extractedFileStream = File.Create(extractedFilePath))
                         {
