@@ -90,21 +90,27 @@ namespace Jalnora.Layers.BL.Loaders
         [EventSubscription("event://KnowledgeBase/RemoteModifiedModel")]
         public virtual void OnRemoteModifiedModel(object sender, EntityHistoryCollectionEventArgs args)
         {
+            if (args.Model != this.Model)
+                return;
+
             foreach (EntityHistory entityHistory in args.EntitiesHistory)
             {
-                // The remote change is loaded as the stated version, so the object passed to the
-                // handlers belongs to that version's model and not to this.Model; the handlers
-                // below compare models before acting.
-                KBObjectEventArgs newEventArgs = new KBObjectEventArgs(args.Model.Objects.GetVersion(entityHistory.Key, entityHistory.Version));
-                KBObjectEventArgs eventArgs = new KBObjectEventArgs(newEventArgs.KBObject);
+                // The caches key an object by its model, and a version loaded with GetVersion
+                // belongs to a virtual model of its own; so the instance cached for this.Model is
+                // looked up by key and dropped, and the next read loads the remote change.
+                EntityKey key = entityHistory.Key;
+                KBObject cached = m_SingleInstanceCache.Get(this.Model, key.Type, key.Id) ?? m_ScopedCache.Get(this.Model, key.Type, key.Id);
                 // Only Delete and Modified change the caches; any other operation is skipped.
                 switch (entityHistory.Operation)
                 {
                     case Mode.Delete:
-                        this.OnKBObjectDeleted(sender, eventArgs);
+                        if (cached != null)
+                            ((IKBModelObjectsCacheConfiguration)this).RemoveFromCaches(cached);
+                        m_ScopedCache.UpdateTypeName(this.Model, key, null);
                         break;
                     case Mode.Modified:
-                        this.OnAfterKBObjectSaved(sender, eventArgs);
+                        if (cached != null)
+                            ((IKBModelObjectsCacheConfiguration)this).RemoveFromCaches(cached);
                         break;
                 }
             }
