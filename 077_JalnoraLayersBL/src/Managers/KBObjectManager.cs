@@ -453,6 +453,7 @@ namespace Jalnora.Layers.BL.Managers
 
 				KBObjectSavePreferences forceDefaultPartsNoCrossReferencePref = new KBObjectSavePreferences(preferences);
 				forceDefaultPartsNoCrossReferencePref.ForceSave |= preferences.ForceSaveDefaultParts;
+				forceDefaultPartsNoCrossReferencePref.UpdateCrossReference = false;
 
 				EntityManager.Save(kbObject, forceDefaultPartsSavePref);
 				foreach (KBObjectPart part in kbObject.Parts)
