@@ -177,17 +177,18 @@ namespace Jalnora.Layers.Framework
 		#region snippet_InstallPackages
 		public void InstallPackages()
 		{
-			try
+			// An exception from one package's Install is logged, and the remaining packages
+			// are still installed.
+			foreach (IGxPackage package in Packages)
 			{
-				// An exception from one package's Install ends the loop for the remaining
-				// packages, and nothing is reported.
-				foreach (IGxPackage package in Packages)
+				try
 				{
 					package.Install();
 				}
-			}
-			catch
-			{
+				catch (Exception ex)
+				{
+					ExceptionManager.LogException(ex);
+				}
 			}
 		}
 		#endregion
