@@ -182,8 +182,8 @@ namespace Jalnora.Library.BL
                 //Tenemos la propiedad que comparar, la comparamos como string
                 object value = propObj.GetPropertyValue(prop.Name);
 
-                // A null value makes GetConverter throw rather than return null.
-                System.ComponentModel.TypeConverter converter = System.ComponentModel.TypeDescriptor.GetConverter(value);
+                // A property with no value has no converter and cannot be compatible.
+                System.ComponentModel.TypeConverter converter = value == null ? null : System.ComponentModel.TypeDescriptor.GetConverter(value);
 
                 if (converter == null)
                     return CompatibilityType.NotCompatible;
