@@ -301,7 +301,7 @@ namespace Jalnora.LibraryDeployer
 					}
 				}
 			}
-			else
+			else if (config.MetadataDir != null)
 			{
 				// This removes files matching "*.", that is, names without an extension.
 				string[] files = Directory.GetFiles(config.MetadataDir,"*.");
