@@ -152,11 +152,11 @@ namespace Jalnora.MsBuild.Common
 					KeyValuePair<string, Stopwatch> sectionData = this.m_Sections.Pop();
 					WriteEndSection(sectionData, true);
 				}
-				// One extra end element is written only when sections were open; with none open
-				// the writer is closed without it.
+				// Every open section has been closed above; when sections were open the output is
+				// flushed before the writer is closed.
 				if (hasSections)
 				{
-					this.writer.WriteEndElement();
+					this.writer.Flush();
 				}
 				this.writer.Close();
 			}
