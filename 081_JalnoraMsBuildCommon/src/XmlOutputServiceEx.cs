@@ -219,7 +219,6 @@ namespace Jalnora.MsBuild.Common
 				if (!sectionId.Equals( DEFAULT_SECTION))
 				{
 					WriteEndSection(sectionId, infoPair, true);
-					infoPair.writer.WriteEndElement();
 				}
 				infoPair.writer.Close();
 			}
