@@ -623,7 +623,7 @@ namespace Jalnora.Packages.Comparer.BL.Helpers
 			{
 				Event left = leftEvents.FirstOrDefault(ev => ev.Environments == baseEvent.Environments);
 				Event right = rightEvents.FirstOrDefault(ev => ev.Environments == baseEvent.Environments);
-				if (left == null && right == null)
+				if (left != null && right != null)
 				{
 					leftEvents.Remove(left);
 					rightEvents.Remove(right);
@@ -749,7 +749,7 @@ namespace Jalnora.Packages.Comparer.BL.Helpers
 				}
 				else
 				{
-					endCharPos = nextPosition.Char + firstWhiteSpacePos;
+					endCharPos = firstWhiteSpacePos;
 				}
 				code[length - 1] = code[length - 1].Substring(0, nextPosition.Char + endCharPos);
 			}
