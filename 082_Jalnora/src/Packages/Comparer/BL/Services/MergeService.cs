@@ -839,7 +839,13 @@ namespace Jalnora.Packages.Comparer.BL.Services
 		private static void FixMatchedSubLevel(IDictionary<string, SDTLevel> newSubLevels, IDictionary<string, Queue<SDTLevel>> byComposition, Queue<SDTLevel> levelWithComposition, SDTLevel oldSubLvl, SDTLevel newSubLvl, string compKey, IDictionary<EntityKey, Entity> namedEntities)
 		{
 			// The matched level leaves both lookups, so no other old level can claim it.
-			levelWithComposition.Dequeue();
+			int queuedCount = levelWithComposition.Count;
+			for (int i = 0; i < queuedCount; i++)
+			{
+				SDTLevel queued = levelWithComposition.Dequeue();
+				if (!object.ReferenceEquals(queued, newSubLvl))
+					levelWithComposition.Enqueue(queued);
+			}
 			if (levelWithComposition.Count == 0)
 				byComposition.Remove(compKey);
 			newSubLevels.Remove(newSubLvl.Name);
@@ -1305,8 +1311,12 @@ namespace Jalnora.Packages.Comparer.BL.Services
 					try
 					{
 						XPathDocBuilder.RemoveFromCache(targetPart);
+						OutputMessages importOutput = new OutputMessages();
 						using (XmlReader mergedReader = mergedDoc.CreateNavigator().ReadSubtree())
-							BLServices.KnowledgeManager.ImportInPart(mergedReader, targetPart, new OutputMessages(), true);
+							BLServices.KnowledgeManager.ImportInPart(mergedReader, targetPart, importOutput, true);
+
+						if (importOutput.HasErrors)
+							throw new GxException(importOutput.FullText);
 					}
 					catch (Exception ex)
 					{
