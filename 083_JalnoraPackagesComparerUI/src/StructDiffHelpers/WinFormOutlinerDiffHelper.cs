@@ -161,9 +161,17 @@ namespace Jalnora.Packages.Comparer.UI.StructDiffHelpers
     private static string GetTagTypeKey(IWinTag tag)
     {     
       if (tag.Type == WinTagType.Control && tag.Node.Name.Equals(CTRL_FRAME, StringComparison.InvariantCultureIgnoreCase))
-        return CTRL_FRAME + GetFormType(tag);
+      {
+        try
+        {
+          return CTRL_FRAME + GetFormType(tag);
+        }
+        catch (ArgumentException)
+        {
+        }
+      }
 
-      // Tags other than frames use the node name as it stands for the icon key.
+      // Other tags, and frames whose form type cannot be read, use the node name as it stands for the icon key.
       return tag.Node.Name;
     }
 
