@@ -101,8 +101,8 @@ namespace Jalnora.Packages.Comparer.UI.ToolWindows
 			this.LoadCombo(leftSide, this.comboLeft, leftSide.DefaultIndex);
 			this.LoadCombo(rightSide, this.comboRight, rightSide.DefaultIndex);
 			this.m_GetFrames = getFrames;
-			this.Compare(leftSide.DefaultIndex, rightSide.DefaultIndex, false);
 			EventsService.Events.Revoke(this);
+			this.Compare(leftSide.DefaultIndex, rightSide.DefaultIndex, false);
 		}
 
 		private void ComboSelectedIndexChanged(object sender, EventArgs e)
@@ -418,9 +418,12 @@ namespace Jalnora.Packages.Comparer.UI.ToolWindows
 					this.m_TabbedControl.Dispose();
 					this.m_TabbedControl = null;
 				}
-				// Clears outside subscribers, because they were attached to the frames being
-				// discarded.
-				this.SelectionChanged = null;
+				// Clears outside subscribers only when the window itself goes away; a rebuild
+				// keeps them.
+				if (fullDipose)
+				{
+					this.SelectionChanged = null;
+				}
 				EventsService.Events.Revoke(this);
 			}
 		}
