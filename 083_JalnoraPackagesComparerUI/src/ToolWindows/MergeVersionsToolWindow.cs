@@ -346,7 +346,7 @@ namespace Jalnora.Packages.Comparer.UI.ToolWindows
 			{
 				var arguments = (WorkerArguments) e.Argument;
 
-				m_Items.Clear();
+				var items = new List<MergeItem>();
 				
 				// Keeps added, removed and changed keys, then filters them below. Items only reach
 				// the grid when AnalyzeWorkerRunCompleted rebinds it.
@@ -373,19 +373,26 @@ namespace Jalnora.Packages.Comparer.UI.ToolWindows
 							}
 						}
 
-						m_Items.Add(new MergeItem(arguments.Reference.ModelVersion, arguments.Source.ModelVersion, helper.Key, helper.Value));
+						items.Add(new MergeItem(arguments.Reference.ModelVersion, arguments.Source.ModelVersion, helper.Key, helper.Value));
 					}
 				}
+
+				e.Result = items;
 			}
 			catch (Exception error)
 			{
                 ExceptionManager.LogException(error);
-				e.Result = false;
+				throw;
             }
 		}
 
 		void AnalyzeWorkerRunCompleted(object sender, RunWorkerCompletedEventArgs e)
 		{
+			m_Items.Clear();
+			if (e.Error == null)
+			{
+				m_Items.AddRange((List<MergeItem>) e.Result);
+			}
 			UpdateMergeItemsDatabind();
 			// New MergeItems start with Include set to true, so the header checkbox is set to
 			// match after rebinding.
@@ -394,6 +401,11 @@ namespace Jalnora.Packages.Comparer.UI.ToolWindows
 			EnableMergeControls(true);
 			Cursor.Current = Cursors.Default;
 			IsBusy = false;
+
+			if (e.Error != null)
+			{
+				StandardMessageBox.Error(e.Error.Message);
+			}
 		}
 
 		/// <summary>
