@@ -110,6 +110,8 @@ namespace Jalnora.Packages.Debugx.UI
 
         private void AddCalled(bool recurse)
         {
+            if (!UIServices.IsKBAvailable || UIServices.KB.CurrentModel == null)
+                return;
             IList<EntityKey> keys = new List<EntityKey>();
             KBModel model = UIServices.KB.CurrentModel.GetDesignModel();
             foreach (ListViewItem item in this.listView1.SelectedItems)
@@ -119,6 +121,8 @@ namespace Jalnora.Packages.Debugx.UI
 
         private void Add(IList<EntityKey> keys)
         {
+            if (m_currentData == null)
+                return;
             foreach (EntityKey key in keys)
             {
                 // Keys already in the model's list are skipped, so repeated adds never create
@@ -316,6 +320,7 @@ namespace Jalnora.Packages.Debugx.UI
             if (currentModel == null)
             {
                 m_currentData = null;
+                UpdateData();
                 return;
             }
 
