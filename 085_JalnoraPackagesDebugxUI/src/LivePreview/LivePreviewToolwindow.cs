@@ -31,6 +31,7 @@ namespace Jalnora.Packages.Debugx.UI.LivePreview
             // endpoint or port changes later.
             lblendpoint.Text = string.Format("{0}:{1}", Session.Instance.EndPoint, Session.Instance.TcpPort);
             Session.Instance.RemoteClientListChanged += new EventHandler(RemoteClientListChanged);
+            RefreshDevices();
 		}
 
         void RemoteClientListChanged(object sender, EventArgs e)
