@@ -390,9 +390,9 @@ namespace Jalnora.Packages.Debugx.UI.Performance
                     {
                         if (m_showTimes)
                         {
-                            // A duration of 1 minute, 5 seconds, 42 ms prints as "01:05.0000042".
+                            // A duration of 1 minute, 5 seconds, 42 ms prints as "01:05.0420000".
                             // Hours are not shown.
-                            dl.CustomLineNumber = String.Format("{0:00}:{1:00}.{2:0000000}", lds.Duration.Minutes, lds.Duration.Seconds, lds.Duration.Milliseconds);
+                            dl.CustomLineNumber = String.Format("{0:00}:{1:00}.{2:0000000}", lds.Duration.Minutes, lds.Duration.Seconds, lds.Duration.Ticks % TimeSpan.TicksPerSecond);
                         }
                         if (m_showHits)
                         {
@@ -501,8 +501,8 @@ namespace Jalnora.Packages.Debugx.UI.Performance
                     lvi.SubItems.Add(os.TotalWithoutChildren.ToString());
                     lvi.SubItems.Add(os.TotalWithChildren.ToString());
                     lvi.SubItems.Add(os.Percent.ToString("00.00"));
-                    listView1.Items.Add(lvi);
                     lvi.Tag = os;
+                    listView1.Items.Add(lvi);
                     m_items[os.Object] = lvi;
                 }
             }
