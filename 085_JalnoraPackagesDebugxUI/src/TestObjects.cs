@@ -101,6 +101,8 @@ namespace Jalnora.Packages.Debugx.UI
             // Collects the results from every selected item into one list, so a callee shared by
             // several selections is added only once.
             IList<EntityKey> newKeys = new List<EntityKey>();
+            if (m_currentData == null)
+                return;
             KBModel model = UIServices.KB.CurrentModel.GetDesignModel();
             foreach (ListViewItem lvi in listView1.SelectedItems)
             {
@@ -255,6 +257,7 @@ namespace Jalnora.Packages.Debugx.UI
             if (currentModel == null)
             {
                 m_currentData = null;
+                UpdateData();
                 return;
             }
 
