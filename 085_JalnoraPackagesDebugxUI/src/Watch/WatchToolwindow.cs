@@ -206,8 +206,8 @@ namespace Jalnora.Packages.Debugx.UI.Watch
 							{
 								mmAtts.DropDownItems.Clear();
 								SortedList<string, EntityKey> atts = new SortedList<string, EntityKey>();
-								// An attribute referenced twice adds its name twice, and
-								// SortedList.Add throws on a duplicate key.
+								// An attribute referenced twice is listed once, since the
+								// indexer keeps a single entry per name.
 								foreach (Jalnora.Udm.Framework.References.EntityReference reference in o.GetReferences())
 								{
 									EntityKey key = reference.To;
@@ -215,7 +215,7 @@ namespace Jalnora.Packages.Debugx.UI.Watch
 									{
 										KBObject att = KBObject.Get(UIServices.KB.CurrentModel, key);
 										if (att != null)
-											atts.Add(att.Name, key);
+											atts[att.Name] = key;
 									}
 								}
 								if (atts.Count > 0)
