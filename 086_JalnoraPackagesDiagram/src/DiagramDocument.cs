@@ -626,9 +626,11 @@ namespace Jalnora.Packages.Diagram {
                 {
                     foreach (TransactionShape toShape in toShapes)
                     {
-                        // Every pair of shapes for the related ids gets a connector, so a
-                        // transaction shown twice gets one connector per pairing.
-                        if (fromShape != null && toShape != null)
+                        // Every pair of shapes for the related ids with at least one shape on this
+                        // layer gets a connector, so a transaction shown twice gets one connector
+                        // per pairing.
+                        if (fromShape != null && toShape != null &&
+                            (ShapeUtils.GetLayerFromNode(this, fromShape) == layer || ShapeUtils.GetLayerFromNode(this, toShape) == layer))
                         {
                             CreateConnector(layer, fromShape, toShape, rel.RelationKind);
                         }
@@ -654,7 +656,8 @@ namespace Jalnora.Packages.Diagram {
                 {
                     foreach (TableShape relTableShape in relTableShapes)
                     {
-                        if (baseTableShape != null && relTableShape != null)
+                        if (baseTableShape != null && relTableShape != null &&
+                            (ShapeUtils.GetLayerFromNode(this, baseTableShape) == layer || ShapeUtils.GetLayerFromNode(this, relTableShape) == layer))
                         {
                             CreateConnector(layer, baseTableShape, relTableShape, rel.RelationType);
                         }
