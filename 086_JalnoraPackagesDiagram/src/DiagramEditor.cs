@@ -589,7 +589,13 @@ namespace Jalnora.Packages.Diagram
 			}
 			}
 			
-			File.WriteAllText(@"c:\temp\GxGraph.tgf", sb.ToString());
+			using (SaveFileDialog fd = new SaveFileDialog())
+			{
+				fd.Filter = "TGF (*.tgf)|*.tgf";
+				fd.FileName = "GxGraph.tgf";
+				if (fd.ShowDialog() == DialogResult.OK)
+					File.WriteAllText(fd.FileName, sb.ToString());
+			}
 			return true;
 		}
 
