@@ -318,8 +318,13 @@ namespace Jalnora.Packages.Diagram.Layouts
                 {
                     // If no vertex projects onto the segment, the minimum stays at MaxValue and
                     // this branch is skipped.
-                    p2.X = p1.X + MinimumDistance * (p2.X - p1.X) / minimumDistanceTointersection;
-                    p2.Y = p1.Y + MinimumDistance * (p2.Y - p1.Y) / minimumDistanceTointersection;
+                    if (minimumDistanceTointersection == 0)
+                        p2.Y = p1.Y + MinimumDistance;
+                    else
+                    {
+                        p2.X = p1.X + MinimumDistance * (p2.X - p1.X) / minimumDistanceTointersection;
+                        p2.Y = p1.Y + MinimumDistance * (p2.Y - p1.Y) / minimumDistanceTointersection;
+                    }
                     minimumDistanceTointersection = MinimumDistance;
                 }
 
