@@ -201,6 +201,10 @@ namespace Jalnora.Packages.Diagram.Layouts
                     Document.SmartRefreshAllViews();
                 }
 
+                // Put shapes back at their start so the final assignment records the whole move.
+                foreach (LayoutItem item in LayoutItems)
+                    item.Shape.Location = item.StartLocation;
+
                 historyService.Resume();
                 eventSinkService.Resume();
             }
