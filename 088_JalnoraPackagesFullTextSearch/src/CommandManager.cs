@@ -198,6 +198,7 @@ namespace Jalnora.Packages.FullTextSearch
 					SearchEnginesCombo.SelectedIndex = CurrentKBIndex;
 				else
 					SearchEnginesCombo.SelectedIndex = SearchEnginesCombo.ValueList.FindStringExact(SearchManager.Instance.CurrentSearchEngine);
+				return true;
 			}
 
 			//Set the selected search engine in the Manager
