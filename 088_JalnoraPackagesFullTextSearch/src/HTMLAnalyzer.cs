@@ -27,7 +27,7 @@ namespace Jalnora.Packages.FullTextSearch
 				//Remove all remaining <> tags
 				html = (new Regex(@"<[^>]*>", RegexOptions.IgnoreCase)).Replace(html, " ");
 				//remove special HTML entities &something;
-				html = (new Regex("&[^;]*.", RegexOptions.IgnoreCase)).Replace(html, "");
+				html = (new Regex("&#?[a-z0-9]+;", RegexOptions.IgnoreCase)).Replace(html, "");
 
 				// These patterns are matched as literal .NET regex text, not as editor commands.
 				html = (new Regex(@"%s/ *$//", RegexOptions.IgnoreCase)).Replace(html, "");

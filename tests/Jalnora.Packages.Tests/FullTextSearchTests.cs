@@ -24,6 +24,18 @@ namespace Jalnora.Packages.Tests
 			Assert.Equal(new[] { "SearchTarget", "Search" }, toolbar.Items.Cast<Command>().Select(c => c.refid).ToArray());
 			Assert.Equal(CommandDefinitionType.List, declarations.Commands.Single(c => c.id == "SearchTarget").type);
 		}
+
+		/// <summary>
+		/// A plain ampersand in HTML content is kept with the words after it; only entities are removed.
+		/// </summary>
+		[Fact]
+		public void TheHTMLAnalyzerKeepsTheTextAfterAPlainAmpersand()
+		{
+			IndexableContent content = new IndexableContent("<p>Salt &amp; pepper & oil</p>", ContentType.HTML);
+			new Jalnora.Packages.FullTextSearch.HTMLAnalyzer().ProcessContent(content);
+
+			Assert.Equal("Salt  pepper & oil", content.Content.Trim());
+		}
 	}
 }
 
