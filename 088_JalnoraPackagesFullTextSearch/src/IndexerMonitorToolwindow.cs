@@ -47,6 +47,8 @@ namespace Jalnora.Packages.FullTextSearch
 
         private void IndexMonitorDisposed(object sender, EventArgs e)
         {
+            Indexer.Instance.Disconnecting -= InstanceDisconnecting;
+            Indexer.Instance.Connecting -= InstanceConnecting;
             DetachEvents();
         }
 
