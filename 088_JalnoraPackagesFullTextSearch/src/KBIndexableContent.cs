@@ -186,7 +186,7 @@ namespace Jalnora.Packages.FullTextSearch
 							VariablesPart variablesPart = part as VariablesPart;
 
 							foreach (CaldaTro.Common.Variable variable in variablesPart.Variables)
-								m_properties += " " + ExtractProperties(variable.GetProperties(m_browsable));
+								m_properties += " " + ExtractProperties(variable.GetProperties(m_browsable), variable);
 						}
 					}
 				}
@@ -303,6 +303,11 @@ namespace Jalnora.Packages.FullTextSearch
 
 		private string ExtractProperties(PropertyDescriptorCollection properties)
 		{
+			return ExtractProperties(properties, KBObject);
+		}
+
+		private string ExtractProperties(PropertyDescriptorCollection properties, object component)
+		{
 			StringBuilder sb = new StringBuilder();
 
 			foreach (PropertyDescriptor prop in properties)
@@ -310,10 +315,10 @@ namespace Jalnora.Packages.FullTextSearch
 				string name = prop.DisplayName;
 				if (SearchableProperties.Instance.Contains(name))
 				{
-					object value = prop.GetValue(KBObject);
+					object value = prop.GetValue(component);
 					string s = String.Empty;
 					TypeConverter converter = prop.Converter;
-					ITypeDescriptorContext context = new TypeDescriptorContext(prop, KBObject);
+					ITypeDescriptorContext context = new TypeDescriptorContext(prop, component);
 
 					if (value is string)
 						s = (string)value;
