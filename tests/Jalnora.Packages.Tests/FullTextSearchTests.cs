@@ -10,6 +10,18 @@ namespace Jalnora.Packages.Tests
 	/// </summary>
 	public class FullTextSearchTests
 	{
+		/// <summary>
+		/// A web engine's address carries the terms escaped as one value, and drops an unfilled {count}.
+		/// </summary>
+		[Fact]
+		public void AWebSearchAddressEscapesTheTermsAndDropsUnfilledParameters()
+		{
+			Jalnora.Packages.FullTextSearch.OpenSearch.SearchEngine engine = new Jalnora.Packages.FullTextSearch.OpenSearch.SearchEngine("Web", "Web",
+				new Jalnora.Packages.FullTextSearch.OpenSearch.OpenSearchUrl("text/html", "http://search.example/find?q={searchTerms}&n={count}", "GET"), "web.xml");
+
+			Assert.Equal("http://search.example/find?q=salt%20%26%20pepper&n=", engine.GetSearchURI("salt & pepper"));
+		}
+
 		[Fact]
 		public void ThePackageDeclaresItsServicesTheViewMenuAndTheSearchToolbar()
 		{

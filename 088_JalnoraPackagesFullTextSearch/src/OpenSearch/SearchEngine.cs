@@ -18,7 +18,7 @@ namespace Jalnora.Packages.FullTextSearch.OpenSearch
 		/// Matches any remaining OpenSearch parameter such as {count} or {prefix:name?}, so that
 		/// placeholders the plug-in does not fill are stripped from the final address.
 		/// </summary>
-		private static Regex uriCleaningRegEx = new Regex(@"(\{[\[a-zA-Z0-9-_]+:]?[a-zA-Z0-9-_]+\??\})", RegexOptions.IgnoreCase | RegexOptions.Compiled);
+		private static Regex uriCleaningRegEx = new Regex(@"(\{([a-zA-Z0-9-_]+:)?[a-zA-Z0-9-_]+\??\})", RegexOptions.IgnoreCase | RegexOptions.Compiled);
 		private string shortName;
 		private string filePath;
 		private string description;
@@ -108,7 +108,12 @@ namespace Jalnora.Packages.FullTextSearch.OpenSearch
 
 		public string GetSearchURI(string terms)
 		{
-			return Uri.EscapeUriString(uriCleaningRegEx.Replace(url.Template.Replace("{searchTerms}", terms).Replace("{referrer:source?}", "elderen"), ""));
+			string[] parts = url.Template.Replace("{referrer:source?}", "elderen").Split(new string[] { "{searchTerms}" }, StringSplitOptions.None);
+			for (int i = 0; i < parts.Length; i++)
+			{
+				parts[i] = Uri.EscapeUriString(uriCleaningRegEx.Replace(parts[i], ""));
+			}
+			return string.Join(Uri.EscapeDataString(terms), parts);
 		}
 
 		/// <summary>
