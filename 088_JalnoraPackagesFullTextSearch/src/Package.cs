@@ -171,8 +171,11 @@ namespace Jalnora.Packages.FullTextSearch
         [EventSubscription("event://KnowledgeBase/BeforeBatchOperation")]
         public void OnBeforeBatchOperation(object sender, BatchOperationEventArgs args)
         {
-            // Suspend runs even during a conversion. The matching resume in AfterBatchOperation is
-            // skipped while a conversion runs.
+            // Suspend is skipped while a conversion runs, as is the matching resume in
+            // AfterBatchOperation.
+            if (m_conversionRunning)
+                return;
+
             Indexer.Instance.SuspendIndexing();
         }
 
