@@ -60,7 +60,7 @@ namespace Jalnora.Packages.FullTextSearch
 			{
 				if (value is SearchEngine)
 				{
-					return value;
+					return ((SearchEngine)value).Key;
 				}
 				// A null value is turned into an empty string, which matches the empty default of
 				// DefaultSearchEngine.
