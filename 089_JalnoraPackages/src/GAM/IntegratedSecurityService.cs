@@ -605,17 +605,16 @@ namespace Jalnora.Packages.GAM
 					// deleted.
 					if (index > 0)
 					{
-						destinationPath = Directory.GetParent(destinationPath).FullName;
-						originalDir = destinationPath.Remove(index);
+						destinationPath = destinationPath.Remove(index);
 					}
 					if (!Directory.Exists(destinationPath))
 						Directory.CreateDirectory(destinationPath);
 
 					string destinationFileName = Path.Combine(destinationPath, fileName);
 					bool exists = File.Exists(destinationFileName);
-					// An existing destination is replaced only when its creation time is earlier
+					// An existing destination is replaced only when its last write time is earlier
 					// than the source's.
-					if (!exists || File.GetCreationTimeUtc(destinationFileName) < File.GetCreationTimeUtc(fullFileName))
+					if (!exists || File.GetLastWriteTimeUtc(destinationFileName) < File.GetLastWriteTimeUtc(fullFileName))
 					{
 						if (exists)
 							File.Delete(destinationFileName);
@@ -1788,7 +1787,7 @@ namespace Jalnora.Packages.GAM
 				GxDataStore defaultDataStore = dataStoresPart.GetDataStore("Default");
 
 				string additionalParameters = null;
-				GxDataStore gamDataStore = dataStoresPart.GetDataStore(GAMConstants.Values.GAMDataStoreName);
+				GxDataStore gamDataStore = dataStoresPart.GetDataStore(GAMConstants.Values.GAMDataStoreName) ?? defaultDataStore;
 				// The template's tag takes the GAM datastore's database id. SQL Server and Azure
 				// share the default.
 				switch (gamDataStore.Dbms)
