@@ -162,7 +162,7 @@ namespace Jalnora.Packages.CalroRa.Conversion
                 
                 if (conversionNumber >= 1)
                     list.Add(new ConvertGxEnvironments().Id);
-                if (conversionNumber >= 1)
+                if (conversionNumber >= 2)
                     list.Add(new AddEnvironmentAndDataStoreReferences().Id);
                 if (conversionNumber >= 3)
                     list.Add(new RenameWrongPromptName().Id);
