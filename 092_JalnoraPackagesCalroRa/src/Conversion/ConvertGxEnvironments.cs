@@ -33,6 +33,9 @@ namespace Jalnora.Packages.CalroRa.Conversion
                 if (!version.IsFrozen)
                 {
                     KBModel modelVersion = version.ModelVersion;
+                    cSharp = null;
+                    java = null;
+                    reorg = null;
 
                     foreach (GeneratorCategory gxGenerator in GeneratorCategory.GetCategories(modelVersion))
                     {
