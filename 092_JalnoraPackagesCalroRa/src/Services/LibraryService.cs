@@ -213,11 +213,11 @@ namespace Jalnora.Packages.CalroRa.Services
 								}
 							}
 
-							// When the user declines, ignoreImport stays true for every later file
-							// in this run. The short-circuit skips ImportFile, but the new
+							// When the user declines, ignoreImport applies to every later typed,
+							// non-api file in this run. The short-circuit skips ImportFile, but the new
 							// timestamp is still recorded, so those files are not offered again
 							// until they change on disk.
-							if (ignoreImport || 
+							if ((ignoreImport && !string.IsNullOrEmpty(type) && type != "api") || 
 									BLServices.KnowledgeManager.ImportFile(fileName, kbEnv.DesignModel, options))
 							{
 								libraryInfo.SetLastFileTimestamp(navImport.Value, fileTimestamp);
@@ -285,7 +285,7 @@ namespace Jalnora.Packages.CalroRa.Services
 							if (filtered.Count > 0)
 							{
 								IKnowledgeManagerImport importContainer = BLServices.KnowledgeManager.PrepareImport(fileName, kbEnv.DesignModel, options);
-								hasErrors = !importContainer.Import(filtered, exportActions, identityMap);
+								hasErrors |= !importContainer.Import(filtered, exportActions, identityMap);
 							}
 
 						}
