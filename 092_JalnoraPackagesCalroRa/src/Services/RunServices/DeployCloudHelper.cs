@@ -21,9 +21,9 @@ namespace Jalnora.Packages.CalroRa.Services.RunServices
                 return true;
             }
 
-            var sURI = String.Format("{0}/gxcloud/createdb?dbms={1}&dbname={2}&user={3}&pass={4}",serverURL, dbms, databaseName, userId, userPassword);
+            var sURI = String.Format("{0}/gxcloud/createdb?dbms={1}&dbname={2}&user={3}&pass={4}", Uri.EscapeUriString(serverURL), dbms, Uri.EscapeDataString(databaseName), Uri.EscapeDataString(userId), Uri.EscapeDataString(userPassword));
 
-            var request = (HttpWebRequest)WebRequest.Create(Uri.EscapeUriString(sURI));
+            var request = (HttpWebRequest)WebRequest.Create(sURI);
 
             return HttpRequestHelper.SendHTTPRequest(request,ref diag);
         }
