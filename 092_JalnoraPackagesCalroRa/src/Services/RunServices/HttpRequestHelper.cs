@@ -31,7 +31,7 @@ namespace Jalnora.Packages.CalroRa.Services.RunServices
             }
             catch (Exception ex)
             {
-                TraceManager.Error("Could not get response from: " + request.Address.ToString(), ex);
+                TraceManager.Error("Could not get response from: " + request.Address.GetLeftPart(UriPartial.Path), ex);
                 diag = GetMessage(responseBody, ex);
                 success = false;
             }
