@@ -235,9 +235,9 @@ namespace Jalnora.Packages.CalroRa.Services.RunServices
                 string command;
                 if (BuildCommand(model, tokens, false, false, pgmType, mainType, RunBase.EntryName.Entry, out command))
                 {
-                    // A program runs only with cloud deploy or a reachable WEBrick. With any other
-                    // web server choice, nothing is executed and the result stays false.
-                    if (DeployToCloudEnabled() || (b && TestCommandWebrick(model, tokens, command, true)))
+                    // With WEBrick the program runs only once the server is reachable. With cloud
+                    // deploy or any other web server choice, the command is executed directly.
+                    if (DeployToCloudEnabled() || !b || TestCommandWebrick(model, tokens, command, true))
                     {
                         if (base.ExecuteCommand(tokens, command, true))
                             success = true;
