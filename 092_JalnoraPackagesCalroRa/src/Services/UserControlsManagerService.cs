@@ -523,6 +523,10 @@ namespace Jalnora.Packages.CalroRa.Services
 					ExceptionManager.LogException(ioex);
 					ExceptionManager.LogException(new Exception(string.Format("IOError processing UserControl '{0}'", definition.Name), ioex));
 				}
+				finally
+				{
+					sw.Close();
+				}
 			}
 		}
 
