@@ -1290,7 +1290,7 @@ namespace Jalnora.Packages.NormeTra.Services
 						objects = objects.Where(obj => this.IsAvailableToUnlock(data.Model, obj, data.Model.KB.LoadKBUser(data.ClientUser), clientKBGuid)).ToList();
 
 						IList<EntityKey> failLocks = new List<EntityKey>();
-						IEnumerable<LockEntity> locks = GetLocksToObjects(data.Model, objects, failLocks);
+						IEnumerable<LockEntity> locks = GetLocksToObjects(data.Model, objects, failLocks).ToList();
 						if (failLocks.Count != 0)
 						{
 							throw new Exception("Unlock failed");
@@ -1371,7 +1371,7 @@ namespace Jalnora.Packages.NormeTra.Services
 						if (failLocks.Count == 0)
 						{
 							//remove the current locks, remembering their owners
-							foreach (LockEntity locked in GetLocksToObjects(data.Model, objects, failLocks))
+							foreach (LockEntity locked in GetLocksToObjects(data.Model, objects, failLocks).ToList())
 							{
 								if (!owners.ContainsKey(locked.LockedKey))
 								{
