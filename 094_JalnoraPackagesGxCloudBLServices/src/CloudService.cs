@@ -225,9 +225,15 @@ namespace Jalnora.Packages.GxCloud.BL.Services
 					return false;
 				}
 
-				// Throws if the clouds request fails, because the null it returns is passed to
-				// ToList.
-				List<CloudInfo> cloudInfo = ((ICloudServiceBL)this).GetUserCloudsInfo(accessToken, observer).ToList();
+				// A failed clouds request returns null, and the deploy then returns false.
+				IEnumerable<CloudInfo> cloudsInfo = ((ICloudServiceBL)this).GetUserCloudsInfo(accessToken, observer);
+				if (cloudsInfo == null)
+				{
+					app = null;
+					appInfo = null;
+					return false;
+				}
+				List<CloudInfo> cloudInfo = cloudsInfo.ToList();
 
 				if (dbGuid != Guid.Empty)
 				{
