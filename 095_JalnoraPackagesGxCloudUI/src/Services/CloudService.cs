@@ -249,7 +249,7 @@ namespace Jalnora.Packages.GxCloud.UI.Services
 					// CanContinue.
 					if (m_Targets.Count == 0)
 					{
-						m_Targets.Add(new DeployTarget { GUID = Guid.Empty, Name = "" });
+						m_Targets = new List<DeployTarget> { new DeployTarget { GUID = Guid.Empty, Name = "" } };
 						return
 							from t in m_Targets
 							select new ValuesItem(t.GUID, t.Name);
