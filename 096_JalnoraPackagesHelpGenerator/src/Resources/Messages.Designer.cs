@@ -75,7 +75,7 @@ namespace Jalnora.Packages.HelpGenerator.Resources {
         }
         
         public static string FormatErrorSavingHelpFile(System.IFormatProvider provider, object arg0, object arg1) {
-            return string.Format(provider, ErrorSavingHelpFile, arg0, arg1);
+            return string.Format(provider, ErrorSavingHelpFile, arg0, arg1, string.Empty);
         }
         
         /// <summary>
