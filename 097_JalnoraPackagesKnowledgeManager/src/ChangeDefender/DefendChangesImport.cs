@@ -250,9 +250,9 @@ namespace Jalnora.Packages.KnowledgeManager.ChangeDefender
 
 				refModel = refVersion.ModelVersion;
 
-				// The items argument is dereferenced here, so the parameterless Import, which
-				// passes null, fails at this point with an exception.
-				bool importKBInfo = items.Any(item => item is VersionItem);
+				// The parameterless Import passes null to import every item of the file, KB
+				// information included.
+				bool importKBInfo = items == null || items.Any(item => item is VersionItem);
 
 				ImportOptions importOptions = ImportOptions.FullOverwrite;
 				importOptions.SetPropertyValue("ImportKBInformation", importKBInfo);
@@ -309,7 +309,7 @@ namespace Jalnora.Packages.KnowledgeManager.ChangeDefender
 						m_Import.KBObjectFinish -= OnKBObjectFinish;
 						m_Import = BLServices.KnowledgeManager.PrepareImport(fileName, CustomerModel, importOptions1);
 						m_Import.KBObjectFinish += OnKBObjectFinish;
-						m_Import.Import();
+						importOK = m_Import.Import();
 					}
 					return importOK;
 				}
