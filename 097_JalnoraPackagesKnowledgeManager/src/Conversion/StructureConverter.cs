@@ -466,7 +466,7 @@ namespace Jalnora.Packages.KnowledgeManager.Conversion
             {
                 PropertiesConverter.WriteProperty(domains, "idBasedOn", "Attribute:" + properties["Datatype"]);
             }
-            else if (properties["Datatype"].StartsWith("_"))
+            else if (properties.ContainsKey("Datatype") && properties["Datatype"].StartsWith("_"))
             {
                 PropertiesConverter.WriteProperty(domains, "idBasedOn", "Domain:" + properties["Datatype"].Substring(1));
             }
@@ -480,11 +480,14 @@ namespace Jalnora.Packages.KnowledgeManager.Conversion
 
                 // A numeric type is turned into its type name; a value that is not a number is
                 // written as it stands.
-                if (int.TryParse(properties["Datatype"], out intType))
+                if (properties.ContainsKey("Datatype") && int.TryParse(properties["Datatype"], out intType))
                 {
                     properties["Datatype"] = ((eDBType)intType).ToString();
                 }
-                PropertiesConverter.WriteProperty(domains, "ATTCUSTOMTYPE", properties["Datatype"]);
+                if (properties.ContainsKey("Datatype"))
+                {
+                    PropertiesConverter.WriteProperty(domains, "ATTCUSTOMTYPE", properties["Datatype"]);
+                }
                 if (properties.ContainsKey("Length"))
                 {
                     PropertiesConverter.WriteProperty(domains, "Length", properties["Length"]);
