@@ -67,6 +67,7 @@ namespace Jalnora.Packages.KnowledgeManager.Conversion
                             newVarname = String.Format("{0}{1}", tmp2, i++);
 
                         ctxt.Variables[id] = newVarname;
+                        processedName.Add(newVarname.ToLower());
                         // This map is keyed by the lowercased original name and is what
                         // GetVariableName reads. Add throws if two variables share that original
                         // name.
