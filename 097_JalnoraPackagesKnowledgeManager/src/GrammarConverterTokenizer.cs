@@ -22,6 +22,7 @@ namespace Jalnora.Packages.KnowledgeManager
 		{
 		   Context = ctxt;
 		   Type = type; 
+		   VariableInfo.Current = null;
 		   // Variable and custom form sources may begin with a definition rule right away, so rule
 		   // detection is armed from the first token.
 		   StartRule = type == ParserType.Variables || type == ParserType.GxCustomForm;
@@ -184,6 +185,7 @@ namespace Jalnora.Packages.KnowledgeManager
                     }
 
                     m_Converted.Append(OldNewExp.ToString());
+                    OldNewExp = null;
                 }
             }
             else if (token == TokensIds.IDENTIFIER && IsOldProgramPrefix(sText))
