@@ -54,6 +54,7 @@ namespace Jalnora.Packages.KnowledgeManager.Helpers
 					// Value holds the incoming item's name and Key the original name, despite the
 					// variable's name.
 					element.Name = newNameOldName.Value;
+					element.Save();
 					associatedObject.Save();
 
 					output.Add(new OutputError(Messages.FormatImportOverwriteObjectSameGuid(element.Name, newNameOldName.Key), MessageLevel.Info));
