@@ -57,7 +57,8 @@ namespace Jalnora.Packages.KnowledgeManager.KmwActions
 					// an element with neither reads to the end of the subtree.
 					while (subTree.Name != "Properties" && subTree.Name != "Content")
 					{
-						subTree.Read();
+						if (!subTree.Read())
+							break;
 					}
 					if (subTree.Name == "Properties")
 					{
@@ -67,7 +68,7 @@ namespace Jalnora.Packages.KnowledgeManager.KmwActions
 						// never reported.
 						CaldaTro.Common.KMW.Properties.Read(action, xmlDoc, messages);				
 					}
-					else
+					else if (subTree.Name == "Content")
 					{
 						action.Data = subTree.ReadInnerXml();
 					}
