@@ -29,13 +29,14 @@ namespace Jalnora.Packages.KnowledgeManager.KmwActions
 		}
 
 		/// <summary>
-		/// Deletes the target object with that GUID; there is no check that it exists, so a missing
-		/// object reaches Delete as null.
+		/// Deletes the target object with that GUID; an object missing from the target model
+		/// is skipped.
 		/// </summary>
 		public override void Execute(IKnowledgeManagerImport import, KBModel targetModel, DeleteAction action)
 		{
 			KBObject obj = targetModel.Objects.Get(action.Guid);
-			obj.Delete();
+			if (obj != null)
+				obj.Delete();
 		}
 		public override void ReadFromXml(System.Xml.XmlReader reader, DeleteAction action)
 		{
