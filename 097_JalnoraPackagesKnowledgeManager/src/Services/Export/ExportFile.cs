@@ -60,6 +60,11 @@ namespace Jalnora.Packages.KnowledgeManager.Services.Export
 
 			if (objects == null)
 			{
+				if (options != null && options.ExportKBProperties)
+				{
+					m_ExportableKB = new KnowledgeBaseExportWrapper(model, options);
+					m_ExportableKB.EntityPropertiesRequest += new EventHandler<EntityStatusArgs>(OnEntityRequest);
+				}
 				return;
 			}
 			m_Objs = new LinkedArrayList<KBObjectWeakReference>();
@@ -469,12 +474,11 @@ namespace Jalnora.Packages.KnowledgeManager.Services.Export
 				if (referencedObject.Type.MayBePrompt() && referencedObject.GetPropertyValue<Boolean>("IsPrompt"))
 				{
 					var tableReference = referencedObject.GetPropertyValue<KBObjectReference>("PMPTAssocTable");
+					Table promptedTable = tableReference?.GetKBObject(obj.Model) as Table;
 
-					if(tableReference != null)
+					if(promptedTable != null)
 					{
 						TableCompositionIdentityMap identityMap = new TableCompositionIdentityMap(referencedObject.Type, referencedObject.Name);
-
-						Table promptedTable = tableReference.GetKBObject(obj.Model) as Table;
 
 						// Each key attribute is also mapped on its own, unless it was already
 						// exported or mapped, so the importer can resolve it.
@@ -511,7 +515,7 @@ namespace Jalnora.Packages.KnowledgeManager.Services.Export
 		{
 			// Recursion stops at a null object or at the root module, which is never exported or
 			// mapped.
-			if (obj.IsNull() || (obj as Module)?.IsRoot == true)
+			if (SkipMappings || obj.IsNull() || (obj as Module)?.IsRoot == true)
 				return;
 
 			if (MayAddToIdentityMap(obj.Key))
