@@ -92,12 +92,14 @@ namespace Jalnora.Packages.KnowledgeManager.Services.Export
         public IEnumerable<KBModel> Environments
         {
             get { 
-                // Reading this property raises one notification per environment, yet their cancel
-                // results are ignored and every environment is still returned.
+                // Reading this property raises one notification per environment; an environment
+                // whose notification is cancelled is left out of the result.
+                List<KBModel> requested = new List<KBModel>();
                 foreach (KBModel env in m_Environments){
-                    OnEnvironmentRequest(env);
+                    if (OnEnvironmentRequest(env))
+                        requested.Add(env);
                 }
-                return m_Environments;
+                return requested;
             }
             set { m_Environments = value; }
         }
