@@ -113,6 +113,7 @@ namespace Jalnora.Packages.KnowledgeManager.Services.Export
                         }
 
                         // Go throught the referenceTo and InternalReferences markups!
+                        found = subTreeReader.Read();
                         while (found && (subTreeReader.Name != REFERENCES_TO)
                                && !subTreeReader.Name.Equals(INTERNAL_REFERENCES)
                                && !subTreeReader.Name.Equals(OBJECT_INFORMATION))
