@@ -96,7 +96,7 @@ namespace Jalnora.Packages.KnowledgeManager.Services.Export
 					// KeyComposition.
 					while (reader.Read())
 					{
-						if (reader.NodeType == XmlNodeType.Element && reader.Name == "Key")
+						while (reader.NodeType == XmlNodeType.Element && reader.Name == "Key")
 							result.AddKey(reader.ReadElementContentAsString());
 					}
 				}
