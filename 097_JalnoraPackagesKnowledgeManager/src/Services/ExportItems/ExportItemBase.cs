@@ -53,7 +53,7 @@ namespace Jalnora.Packages.KnowledgeManager.Services.ExportItems
                     m_CachedAttributes[attrName] = value;
                     return true;
                 }
-                catch (FormatException ex)
+                catch (Exception ex)
                 {
                     ExceptionManager.LogException(ex);
                 }
