@@ -290,9 +290,9 @@ namespace Jalnora.Packages.KnowledgeManager.Services.ExportItems
 		{
 			base.Restore();
 			m_TableKey = null;
-			// Leaves the list null; a later ReadData with redundancy data would fail until the
-			// item is rebuilt.
-			m_RedundantAttributes = null;
+			// Starts an empty list so that a later ReadData with redundancy data can fill it
+			// again.
+			m_RedundantAttributes = new List<EntityKey>();
 			m_ReadRedundantAttributes = false;
 
 		}
