@@ -126,7 +126,7 @@ namespace Jalnora.Packages.KnowledgeManager.Services.ExportItems
 										&& !calc.IsPredefined //do not change already defined parents of predefined classes!
 										&& !string.Equals(calc.Parent.Name, item.Parent.Name, StringComparison.InvariantCultureIgnoreCase))
 									{
-										ThemeClass parent = ThemeClass.Get(this.Model, item.Parent.Name);
+										ThemeClass parent = ThemeClass.Get(this.BaseModel, item.Parent.Name);
 										if (parent != null)
 										{
 											calc.Parent = parent;
