@@ -510,7 +510,7 @@ namespace Jalnora.Packages.KnowledgeManager.Services
 					string parentLanguage = value.ToLower().Trim();
 					if (parentLanguage.EndsWith("nglish"))
 					{
-						parentLanguage = parentLanguage.Replace("nglish", "English");
+						parentLanguage = parentLanguage.Replace("english", "English");
 					}
 					convertedValue = parentLanguage;
 				}
