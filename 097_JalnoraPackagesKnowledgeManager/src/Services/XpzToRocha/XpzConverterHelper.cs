@@ -101,17 +101,16 @@ namespace Jalnora.Packages.KnowledgeManager.Services.XpzToRocha
             using (System.Xml.XmlReader xr = XmlReader.Create(f, new XmlReaderSettings() {IgnoreComments = true, IgnoreWhitespace = true}))
             using (XPathReader xpr = new XPathReader(xr, xcol))
             {
-                // The scan stops once three of the four version elements have been read, so in a
-                // file that also has Build, the last of the four to appear is left unread. A
+                // The scan stops once all four version elements have been read. A
                 // matched query index is set to -1 so the same element is never counted twice.
-                while (found < 3 && xpr.ReadUntilMatch())
+                while (found < 4 && xpr.ReadUntilMatch())
                 {
                     bool keepIterating = true;
 
                     // One ReadUntilMatch can leave the reader on a sibling element after
                     // ReadElementContentAs*, so matching goes on inline until a non-matching node
                     // is reached.
-                    while (keepIterating && found < 3 && xpr.NodeType == System.Xml.XmlNodeType.Element)
+                    while (keepIterating && found < 4 && xpr.NodeType == System.Xml.XmlNodeType.Element)
                     {
                         if (xpr.Match(xpath_major))
                         {
@@ -211,15 +210,6 @@ namespace Jalnora.Packages.KnowledgeManager.Services.XpzToRocha
                         }
                     }
                 }
-                if (preConvertedFileName != file)
-                {
-                    try
-                    {
-                        System.IO.File.Delete(file);
-                        System.IO.File.Move(tempFileName, file);
-                    }
-                    catch (IOException) { }
-                }
                 // The converter is given tempFileName, reads preConvertedFileName, and is disposed
                 // even when Transform throws. The exception is logged and then rethrown unchanged.
                 using (XpzConverter v4converter = CreateConverter(tempFileName))
@@ -233,6 +223,14 @@ namespace Jalnora.Packages.KnowledgeManager.Services.XpzToRocha
                         ExceptionManager.LogException(ex);
                         throw;
                     }
+                }
+                if (preConvertedFileName != file)
+                {
+                    try
+                    {
+                        System.IO.File.Delete(preConvertedFileName);
+                    }
+                    catch (IOException) { }
                 }
                 // After a version 2 conversion, the next step reads the converter output instead
                 // of the input file.
@@ -470,6 +468,7 @@ namespace Jalnora.Packages.KnowledgeManager.Services.XpzToRocha
                             }
                             else
                                 xmlWriter.WriteAttributes(xpathReader, true);
+                            xpathReader.MoveToElement();
 
                             if (toModule == 2 || isNewObjectRoot)
                             {
