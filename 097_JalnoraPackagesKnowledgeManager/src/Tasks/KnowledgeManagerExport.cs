@@ -135,7 +135,7 @@ namespace Jalnora.Packages.KnowledgeManager.Tasks
 				// The filter argument is a regular expression, so the file name is escaped to keep
 				// its dots literal. Only files in the temp folder whose names match it go into the
 				// package, without subfolders.
-				test.CreateZip(dest, Path.GetTempPath(), false, Regex.Escape(filename));
+				test.CreateZip(dest, Path.GetTempPath(), false, @"(^|[\\/])" + Regex.Escape(filename) + "$");
 			}
 			else if (!dest.Equals(fullfilename, StringComparison.InvariantCultureIgnoreCase))
 			{
