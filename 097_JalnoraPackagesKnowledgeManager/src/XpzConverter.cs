@@ -1193,13 +1193,11 @@ namespace Jalnora.Packages.KnowledgeManager
 			_WriteEndElement(); // Part
 
 			_WriteStartElement("Properties");
-			// The DataView Table element holds a table id, yet it is looked up in TablesNames,
-			// which LoadTableComposition keys by table name.
+			// The DataView Table element holds a table id, which keys TablesComposition directly.
 			string tableId = XmlNodeHelper.ReadStr(objNode, "Table", null);
-			if (tableId != null && ctxt.TablesNames.ContainsKey(tableId))
+			if (tableId != null)
 			{
-				string tableName = ctxt.TablesNames[tableId];
-				string propValue = GetTableComposition(tableName, ctxt);
+				string propValue = GetTableComposition(tableId, ctxt);
 				if (!string.IsNullOrEmpty(propValue))
 				{
 					WritePropertyValue("DVAssocTable", propValue);
@@ -1763,7 +1761,7 @@ namespace Jalnora.Packages.KnowledgeManager
 						string sName = ctxt.GetObjMapInnerText(string.Format("/Mapping/AttInfoProperties/Prop[@old='{0}']/@new", oNode.Name), oNode.Name);
 						WritePropertyValue(sName,
 							ctxt.GetObjMapInnerText(
-								string.Format("/Mapping/AttInfoProperties/Prop[@old='{0}']/Value[@old='{1}']", oNode.Name, oNode.InnerText),
+								string.Format("/Mapping/AttInfoProperties/Prop[@old='{0}']/Value[@old='{1}']/@new", oNode.Name, oNode.InnerText),
 								PropertiesConverter.MapPropertyValue(
 									ctxt.GetPropMapInnerText(
 										string.Format("/Properties/Prop[Id='{0}']/Type", sName)), oNode.InnerText))
