@@ -56,7 +56,7 @@ namespace Jalnora.Packages.Patterns.Custom
 			// base classes.
 			Theme theme = GetTheme(element);
 			// The theme from GetTheme is used without a null check, so it must not be null.
-			foreach (string baseClass in GetBaseClasses(element, attribute))
+			foreach (string baseClass in GetBaseClasses(element, attribute) ?? Enumerable.Empty<string>())
 			{
 				foreach (ThemeClass cls in ThemeClassReferenceListConverter.GetThemeClasses(theme.Model, baseClass))
 				{
