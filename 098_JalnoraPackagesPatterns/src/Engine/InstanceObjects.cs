@@ -59,7 +59,9 @@ namespace Jalnora.Packages.Patterns.Engine
 			if (m_Groups.Contains(group.Id))
 			{
 				InstanceObjectsGroup existing = (InstanceObjectsGroup)m_Groups[group.Id];
-				existing.Objects.AddRange(group.Objects);
+				List<InstanceObject> merged = new List<InstanceObject>(existing);
+				merged.AddRange(group.Objects);
+				m_Groups[group.Id] = new InstanceObjectsGroup(existing.Group, merged);
 			}
 			else
 			{
