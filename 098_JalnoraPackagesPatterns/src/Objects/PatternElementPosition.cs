@@ -140,6 +140,16 @@ namespace Jalnora.Packages.Patterns.Objects
             m_Tab = tab;
         }
 
+        private PatternElementTabPosition(string tab, KBObjectPart part, PatternInstanceElement element) : base(part, element)
+        {
+            m_Tab = tab;
+        }
+
+        protected override PatternElementPosition Clone(VirtualKBObjectPart virtualPart)
+        {
+            return new PatternElementTabPosition(m_Tab, virtualPart, Element);
+        }
+
         public string Tab
         {
             get { return m_Tab; }
@@ -223,6 +233,16 @@ namespace Jalnora.Packages.Patterns.Objects
             m_EventName = eventName;
         }
 
+        private PatternElementEventPosition(KBObjectPart part, PatternInstanceElement elem, string eventName) : base(part, elem)
+        {
+            m_EventName = eventName;
+        }
+
+        protected override PatternElementPosition Clone(VirtualKBObjectPart virtualPart)
+        {
+            return new PatternElementEventPosition(virtualPart, Element, m_EventName);
+        }
+
         public string EventName
         {
             get { return m_EventName; }
@@ -251,6 +271,11 @@ namespace Jalnora.Packages.Patterns.Objects
             m_AttributeName = attributeName;
             m_InnerPosition = innerPosition;
             m_PropertyDisplayName = propName;
+        }
+
+        protected override PatternElementPosition Clone(VirtualKBObjectPart virtualPart)
+        {
+            return new PatternElementValidatePosition(virtualPart, Element, m_AttributeName, m_InnerPosition, m_PropertyDisplayName);
         }
 
         public string AttributeName
