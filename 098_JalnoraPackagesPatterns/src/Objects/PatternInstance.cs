@@ -81,8 +81,12 @@ namespace Jalnora.Packages.Patterns.Objects
 		}
 
 		internal PatternInstance(PatternInstance instance)
-			: this(instance.KBObject, instance.Type)
+			: this(instance.Model, instance.Type)
 		{
+			KBObjectKey = instance.KBObjectKey;
+			var parent = instance.KBObject;
+			if (parent != null)
+				Parent = parent;
 			Name = instance.Name;
 		}
 		
