@@ -205,8 +205,13 @@ namespace Jalnora.Packages.Patterns.Objects
                 m_NodeType = XPathNodeType.Element;
                 return true;
             }
-            // The root element goes no higher, to the virtual root, even if its part gives it a
+            // The root element moves up to the virtual root, even if its part gives it a
             // parent.
+            if (m_CurrentElement == m_RootElement)
+            {
+                MoveNavigator(null);
+                return true;
+            }
             if (m_CurrentElement.Parent != null && m_CurrentElement != m_RootElement)
             {
                 MoveNavigator(m_CurrentElement.Parent);
