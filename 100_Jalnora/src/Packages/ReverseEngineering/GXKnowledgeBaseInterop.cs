@@ -356,15 +356,19 @@ namespace Jalnora.Packages.ReverseEngineering
                         string baseattname = attRelation.Base.Name;
                         if (tableHasDataview)
                         {
-                            // Unlike the attribute and index loaders, there is no null check here,
-                            // so every base attribute must exist in the dataview.
-                            baseattname = currentDataview.GetAttribute(attRelation.Base.Name).ExtName;
+                            // As in the attribute and index loaders, a base attribute missing from
+                            // the dataview keeps its KB name.
+                            GXDVAttribute baseatt = currentDataview.GetAttribute(attRelation.Base.Name);
+                            if (baseatt != null)
+                                baseattname = baseatt.ExtName;
                         }
 
                         string relatedattname = attRelation.Related.Name;
                         if (relationHasDataview)
                         {
-                            relatedattname = tableRelationDV.GetAttribute(attRelation.Related.Name).ExtName;
+                            GXDVAttribute relatedatt = tableRelationDV.GetAttribute(attRelation.Related.Name);
+                            if (relatedatt != null)
+                                relatedattname = relatedatt.ExtName;
                         }
 
                         dvgDBTable.AttributeAsFK(fk, baseattname, relatedattname);
