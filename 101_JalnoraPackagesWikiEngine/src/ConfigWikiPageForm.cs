@@ -125,7 +125,7 @@ namespace Jalnora.Packages.WikiEngine
 
 			// From page 2 the wizard goes to the summary page 4. From page 1 it goes to page 2
 			// only when radioButton2 is checked.
-			if (wizardControl1.SelectedIndex == 2)
+			else if (wizardControl1.SelectedIndex == 2)
 				wizardControl1.SelectedIndex = 4;
 			if (wizardControl1.SelectedIndex == 1 && radioButton2.Checked)
 				wizardControl1.SelectedIndex = 2;
