@@ -174,7 +174,7 @@ namespace Jalnora.Patterns.Category
 			
 			// Only the reference is loaded; the object is resolved on the first Attribute read.
 			m_AttributeReference = element.Attributes.GetPropertyValue<KBObjectReference>( "attributeReference");
-			m_IsAttributeDefault = element.Attributes.IsPropertyDefault( "attribute");
+			m_IsAttributeDefault = element.Attributes.IsPropertyDefault( "attributeReference");
 			m_Description = element.Attributes.GetPropertyValue<string>( "description");
 			m_IsDescriptionDefault = element.Attributes.IsPropertyDefault( "description");
 			m_Link = element.Attributes.GetPropertyValue<bool>( "link");

@@ -60,5 +60,28 @@ namespace Jalnora.Patterns.WorkWith.Tests
 			Assert.Equal(new[] { "ProductCatId" }, Transaction.Get(model, "CategoryProduct").Structure.Root.PrimaryKey.Select(a => a.Attribute.Name));
 			Assert.Equal(new[] { "ProductCatId", "ProductId" }, Transaction.Get(model, "CategoryProductRelation").Structure.Root.PrimaryKey.Select(a => a.Attribute.Name));
 		}
+
+		/// <summary>
+		/// An instance read back and saved again keeps the attribute of its view item.
+		/// </summary>
+		[Fact]
+		public void AnInstanceReadAndSavedAgainKeepsItsViewItemAttribute()
+		{
+			m_Server.InNewKB("category_resave", CheckResave);
+		}
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		static void CheckResave(KBModel model)
+		{
+			Attribute id = new Attribute(model) { Name = "ProductId", Description = "Product Id" };
+			id.Save();
+			Transaction transaction = new Transaction(model) { Name = "Product", Description = "Product" };
+			transaction.Structure.Root.AddAttribute(id).IsKey = true;
+			transaction.Save();
+			PatternInstance instance = PatternVirtualPartItem.ItemsOf(transaction).Single(item => item.Pattern.Name == "Category").PatternInstance;
+
+			new Category.CategoryInstance(instance).SaveTo(instance);
+			Assert.Equal("ProductId", Assert.Single(new Category.CategoryInstance(instance).ViewItemAttributes).AttributeName);
+		}
 	}
 }
