@@ -177,8 +177,8 @@ namespace Jalnora.Patterns.Dashboard
 			m_IsDescriptionDefault = element.Attributes.IsPropertyDefault("Description");
 
 			m_ImageReference = element.Attributes.GetPropertyValue<KBObjectReference>("ImageReference");
-			// The value is read from "ImageReference", but its default flag is read from "Image".
-			m_IsImageDefault = element.Attributes.IsPropertyDefault("Image");
+			// The value and its default flag are both read from "ImageReference".
+			m_IsImageDefault = element.Attributes.IsPropertyDefault("ImageReference");
 
 			m_Class = element.Attributes.GetPropertyValue<PatternThemeClassReference>("Class");
 			m_IsClassDefault = element.Attributes.IsPropertyDefault("Class");
