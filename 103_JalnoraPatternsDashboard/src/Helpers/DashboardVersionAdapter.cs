@@ -8,6 +8,7 @@ using Jalnora.Packages.Patterns.Objects;
 using Jalnora.Patterns.SmartDevices.Common;
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using System.Xml;
 
 namespace Jalnora.Patterns.Dashboard.Helpers
@@ -119,7 +120,7 @@ namespace Jalnora.Patterns.Dashboard.Helpers
 			XmlElement dashboardElement = document.SelectSingleNode("Dashboard") as XmlElement;
 			XmlElement itemsElement = document.CreateElement("items");
 			dashboardElement.AppendChild(itemsElement);
-			foreach (XmlElement itemElement in dashboardElement.SelectNodes(DASHBOARD_ITEM))
+			foreach (XmlElement itemElement in dashboardElement.SelectNodes(DASHBOARD_ITEM).Cast<XmlElement>().ToList())
 			{
 				bool isAction = string.IsNullOrEmpty(itemElement.GetAttribute("Link"));
 				XmlElement newElement = document.CreateElement(isAction ? "Action" : "Link");
@@ -133,8 +134,8 @@ namespace Jalnora.Patterns.Dashboard.Helpers
 					CopyAttribute(itemElement, newElement, "Link");
 					CopyAttribute(itemElement, newElement, "LinkType");
 				}
-				// Removing during the loop works because SelectNodes returned a list of the nodes
-				// taken beforehand.
+				// Removing during the loop works because the selected nodes are copied into a
+				// list beforehand.
 				dashboardElement.RemoveChild(itemElement);
 			}
 
