@@ -263,8 +263,8 @@ namespace Jalnora.Patterns.SmartDevices.Common.Resources {
         ///   Looks up a localized string similar to {1} &quot;{0}&quot; is a non static data type. Non static data types cannot be interpreted statically..
         /// </summary>
         public static string FormatNonInterpretableNonStatic(object arg0) {
-            // Only one argument is supplied here, so formatting this template would find {1}
-            // unfilled.
+            // Only one argument is supplied here; the overload below fills {1} with an empty
+            // string.
             return FormatNonInterpretableNonStatic(Culture, arg0);
         }
         
@@ -274,7 +274,7 @@ namespace Jalnora.Patterns.SmartDevices.Common.Resources {
         public static string FormatNonInterpretableNonStatic(global::System.IFormatProvider provider, object arg0) {
             // string.Format throws FormatException when the template needs more arguments than
             // given.
-            return string.Format(provider, NonInterpretableNonStatic, arg0);
+            return string.Format(provider, NonInterpretableNonStatic, arg0, string.Empty);
         }
         
         /// <summary>
