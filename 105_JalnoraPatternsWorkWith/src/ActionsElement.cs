@@ -128,13 +128,13 @@ namespace Jalnora.Patterns.WorkWith
                 {
                     TabElement tab = Parent as TabElement;
                     // Tabular tabs render all non-grid actions, standard ones included; other
-                    // parents render only the custom ones, since their Export and Insert are added
-                    // separately below.
+                    // parents render only the custom ones. Export and Insert are skipped here in
+                    // both cases, since they are added separately below.
                     IBaseCollection<ActionElement> customActions = tab != null && tab.Type == "Tabular" ? this : StandaloneCustomActions;
 
                     foreach (ActionElement action in customActions)
                     {
-                        if (!action.InGrid)
+                        if (!action.InGrid && action != this.Export && action != this.Insert)
                         {
                             // ActionGroupItem -- Begin
                             sb.AppendLine(WebLayout.BeginActionGroupItem());
