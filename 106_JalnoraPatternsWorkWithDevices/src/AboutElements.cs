@@ -683,9 +683,9 @@ namespace Jalnora.Patterns.WorkWithDevices
 			m_LinkClass = element.Attributes.GetPropertyValue<PatternThemeClassReference>("linkClass");
 			m_IsLinkClassDefault = element.Attributes.IsPropertyDefault("linkClass");
 			m_ImageReference = element.Attributes.GetPropertyValue<KBObjectReference>("imageReference");
-			m_IsImageDefault = element.Attributes.IsPropertyDefault("image");
+			m_IsImageDefault = element.Attributes.IsPropertyDefault("imageReference");
 			m_UnselectedImageReference = element.Attributes.GetPropertyValue<KBObjectReference>("unselectedImageReference");
-			m_IsUnselectedImageDefault = element.Attributes.IsPropertyDefault("unselectedImage");
+			m_IsUnselectedImageDefault = element.Attributes.IsPropertyDefault("unselectedImageReference");
 		}
 
 		internal override void SaveTo(PatternInstanceElement element)

@@ -201,5 +201,27 @@ namespace Jalnora.Patterns.WorkWithDevices.Tests
 			Assert.False(instance.PatternPart.ValidateData(output));
 			Assert.Equal("The event ''Insert'' of control 'ButtonInsert' is not found", Assert.Single(output).Text);
 		}
+
+		/// <summary>
+		/// A section's image, saved in the instance, is still there after the instance is read and saved again.
+		/// </summary>
+		[Fact]
+		public void ASectionsImageIsKeptWhenItsInstanceIsReadAndSavedAgain()
+		{
+			m_Server.InNewKB("f75_section_image", CheckSectionImage);
+		}
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		static void CheckSectionImage(KBModel model)
+		{
+			Image photo = new Image(model) { Name = "Photo" };
+			photo.Save();
+			PatternInstance instance = PatternVirtualPartItem.ItemsOf(Customer(model)).Single(item => item.Pattern == WorkWithDevicesPattern.Definition).PatternInstance;
+			WorkWithDevicesInstance devices = new WorkWithDevicesInstance(instance);
+			devices.Levels[0].Detail.Sections[0].Image = photo;
+			devices.SaveTo(instance);
+			new WorkWithDevicesInstance(instance).SaveTo(instance);
+			Assert.Equal("Photo", new WorkWithDevicesInstance(instance).Levels[0].Detail.Sections[0].ImageName);
+		}
 	}
 }
