@@ -9,10 +9,13 @@ namespace Jalnora.Patterns.WorkWithDevices.Custom
 	{
 		/// <summary>
 		/// ThreadStatic means each thread keeps its own flag; the initializer runs only once, so on
-		/// any thread but the first the flag starts false until it is set.
+		/// any thread but the first the flag starts false until it is set. s_InheritanceSet records
+		/// whether the flag was set on the current thread; until then inheritance is enabled.
 		/// </summary>
 		[ThreadStatic]
 		private static bool s_InheritanceEnabled = true;
+		[ThreadStatic]
+		private static bool s_InheritanceSet;
 		private string m_PropertyName;
 		private bool suspendAfterSet;
 
@@ -23,15 +26,15 @@ namespace Jalnora.Patterns.WorkWithDevices.Custom
 
 		public static bool InheritanceEnabled
 		{
-			get { return s_InheritanceEnabled; }
-			set { s_InheritanceEnabled = value; }
+			get { return !s_InheritanceSet || s_InheritanceEnabled; }
+			set { s_InheritanceEnabled = value; s_InheritanceSet = true; }
 		}
 
 		// default value of a layout specific property inherits its value from the base (common) control
 		public bool GetDefaultValue(IPropertyBag properties, out object value)
 		{
 			PropertyManager pm = properties as PropertyManager;
-			if (pm != null && pm.Owner is PatternInstanceElementAttributes && s_InheritanceEnabled)
+			if (pm != null && pm.Owner is PatternInstanceElementAttributes && InheritanceEnabled)
 			{
 				// get the base control properties
 				IPropertyBag baseProp = LayoutReferenceHelper.GetBaseControlProperties(properties);
