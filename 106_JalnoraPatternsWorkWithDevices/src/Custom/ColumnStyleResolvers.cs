@@ -76,7 +76,7 @@ namespace Jalnora.Patterns.WorkWithDevices.Custom
 							num2++;
 						}
 					}
-					// Added columns share one style instance, and its value is only a first guess
+					// Each added column gets its own style instance, and its value is only a first guess
 					// that FixPercentages rescales. For example, 2 existing percent columns make
 					// new columns start at 50.
 					int value2 = (num2 == 0) ? 100 : (100 / num2);
@@ -87,7 +87,7 @@ namespace Jalnora.Patterns.WorkWithDevices.Custom
 					};
 					while (tableStyleCollection.Styles.Count < colCount)
 					{
-						tableStyleCollection.Styles.Add(item);
+						tableStyleCollection.Styles.Add(new ElementStyle { Unit = item.Unit, Value = item.Value });
 					}
 				}
 				this.FixPercentages(tableStyleCollection.Styles, null);
