@@ -172,7 +172,7 @@ namespace Jalnora.Patterns.WorkWithDevices.Custom
 			}
 
 			/// <summary>
-			/// True only for a non-foreign-key, non-formula attribute of the owning transaction,
+			/// True only for a non-foreign-key, non-formula key attribute of the owning transaction,
 			/// shown on a layout whose Type is not View.
 			/// </summary>
 			private bool IsPrimaryKeyOnEdit(IPropertyBag properties)
@@ -198,7 +198,7 @@ namespace Jalnora.Patterns.WorkWithDevices.Custom
 					return false;
 				}
 				TransactionAttribute attribute = kBObject.Structure.GetAttribute(propertyValue.TypedObject.Id);
-				if (attribute == null || attribute.IsForeignKey || attribute.Attribute.Class == AttributeClass.Formula)
+				if (attribute == null || !attribute.IsKey || attribute.IsForeignKey || attribute.Attribute.Class == AttributeClass.Formula)
 				{
 					return false;
 				}
