@@ -31,6 +31,11 @@ namespace Jalnora.Patterns.WorkWithDevices.Custom
 			}
 
 			ITypedObject attType = att.TypedObject;
+			if (attType == null)
+			{
+				value = null;
+				return false;
+			}
 			// Only "Standard" and "Range" produce a default. Any other mode, or no attribute,
 			// yields null and false.
 			string mode = properties.GetPropertyValue<string>("type");
