@@ -87,7 +87,7 @@ namespace Jalnora.Patterns.WorkWithDevices.Custom
 			if (avr != null)
 			{
 				//SDTs are readonly
-				if (avr.IsVariable && avr.TypedObject.Type == eDBType.GX_SDT)
+				if (avr.IsVariable && avr.TypedObject != null && avr.TypedObject.Type == eDBType.GX_SDT)
 				{
 					value = "True";
 					return true;
