@@ -577,14 +577,21 @@ namespace Jalnora.Patterns.WorkWithDevices.Editor
 			Control c = m_SelectedControl;
 			// The bar itself cannot be deleted here, so Delete is hidden when nothing or only the
 			// bar is selected.
-			status.State = c == null || c == this ? CommandState.Invisible : CommandState.Enabled;
+			if (c == null || c == this)
+			{
+				status.State = CommandState.Invisible;
+			}
+			else
+			{
+				status.Enable(!m_Site.ReadOnly);
+			}
 			return true;
 		}
 
 		bool OnDelete(CommandData cmdData)
 		{
 			Control c = m_SelectedControl;
-			if (c == null)
+			if (c == null || m_Site.ReadOnly)
 			{
 				return false;
 			}
@@ -972,7 +979,8 @@ namespace Jalnora.Patterns.WorkWithDevices.Editor
 							// After a successful drop, the clone already exists at the target, so
 							// the source element is removed. Its Parent is the wrapper, which goes
 							// away together with the item.
-							actionItem.Parent.Children.RemoveElement(actionItem);
+							PatternInstanceElement wrapper = actionItem.Parent;
+							wrapper.Parent.Children.RemoveElement(wrapper);
 						}
 						else
 						{
