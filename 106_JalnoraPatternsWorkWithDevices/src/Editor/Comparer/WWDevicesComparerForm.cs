@@ -203,7 +203,9 @@ namespace Jalnora.Patterns.WorkWithDevices.Editor.Comparer
                 (l, r) => m_Frames,
                 false);
 
+            Control[] previousControls = splitter.Panel2.Controls.Cast<Control>().ToArray();
             splitter.Panel2.Controls.Clear();
+            foreach (Control previous in previousControls) { previous.Dispose(); }
             splitter.Panel2.Controls.Add(comparator);
             comparator.Dock = DockStyle.Fill;
         }
