@@ -544,6 +544,7 @@ namespace Jalnora.Patterns.WorkWithDevices.Editor
 					{
 						int length = m_Lengths.Length - 1;
 						m_Lengths[length] -= sum - m_TableControl.Height;
+						sum = m_TableControl.Height;
 					}
 				}
 				if (sum > MaxLength)
