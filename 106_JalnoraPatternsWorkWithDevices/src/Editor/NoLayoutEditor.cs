@@ -91,7 +91,8 @@ namespace Jalnora.Patterns.WorkWithDevices.Editor
             // Null when no version option is available. CreateLayout then does nothing.
             newPlatform = toolStripDropDownButtonPlatformVersion.Tag as IPlatformInfo;
 			newMode = toolStripDropDownButtonMode.Text;
-			newOrientation = (toolStripDropDownButtonOrientation.Tag as ILayouts).Selector;
+			ILayouts orientationLayouts = toolStripDropDownButtonOrientation.Tag as ILayouts;
+			newOrientation = orientationLayouts != null ? orientationLayouts.Selector : null;
 		}
 
 		public void Load(PatternInstanceElement layoutParent, IPatternElementFactory factory)
@@ -201,7 +202,8 @@ namespace Jalnora.Patterns.WorkWithDevices.Editor
 			}
 			else
 			{
-				return (previous.Tag as ILayouts).Layouts;
+				ILayouts previousLayouts = previous.Tag as ILayouts;
+				return previousLayouts != null ? previousLayouts.Layouts : new ArrayList();
 			}
 		}
 
