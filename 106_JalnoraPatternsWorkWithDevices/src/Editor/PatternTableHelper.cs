@@ -791,12 +791,12 @@ namespace Jalnora.Patterns.WorkWithDevices.Editor
 
 						if (colSpan > 1 && currentCol + colSpan > columns)
 						{
-							colSpan = Math.Min(1, columns - currentCol);
+							colSpan = Math.Max(1, columns - currentCol);
 							cell.Attributes.SetPropertyValue("colSpan", colSpan);
 						}
 						if (rowSpan > 1 && i + rowSpan > rows)
 						{
-							rowSpan = Math.Min(1, rows - i);
+							rowSpan = Math.Max(1, rows - i);
 							cell.Attributes.SetPropertyValue("rowSpan", rowSpan);
 						}
 
@@ -805,7 +805,10 @@ namespace Jalnora.Patterns.WorkWithDevices.Editor
 						if (cell.Children.Count == 0)
 						{
 							if (currentCol >= columns)
+							{
 								row.Children.RemoveElement(cell);
+								--j;
+							}
 						}
 						else
 						{
