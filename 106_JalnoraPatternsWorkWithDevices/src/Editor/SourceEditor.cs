@@ -321,7 +321,7 @@ namespace Jalnora.Patterns.WorkWithDevices.Editor
                     variablesPart.Add(variable);
                     // After adding, the part is stored back on the panel so the new variable lasts
                     // beyond the editor.
-                    Helpers.WorkWithDevicesSources.SetVariablesPartIfChangedForPanel(m_Instance, variablesPart);
+                    Helpers.WorkWithDevicesSources.SetVariablesPartIfChangedForPanel(GetPanelElement(), variablesPart);
 					return true;
 				}
 				// False means no variables part could be found for the element.
