@@ -166,6 +166,8 @@ namespace Jalnora.Patterns.WorkWithDevices.Editor
         /// </summary>
         public bool UpdateControl()
         {
+            for (int i = this.Controls.Count - 1; i >= 0; i--)
+                this.Controls[i].Dispose();
             this.Controls.Clear();
             LoadControl();
             return true;
