@@ -319,7 +319,7 @@ namespace Jalnora.Patterns.WorkWithDevices.Editor
 									// the row has no controls
 									if (m_RemoveRowIndices != null)
 									{
-										m_RemoveRowIndices.Add(row);
+										m_RemoveRowIndices.Add(row - lstRowsToDelete.Count);
 									}
 									// add the row to the rows to delete
 									lstRowsToDelete.Add(curRow);
