@@ -206,10 +206,9 @@ namespace Jalnora.Patterns.WorkWithDevices.Editor
 
 		public string ToNewObjectString()
 		{
-			// Style and Unit are written by their enum names, such as Bold and Point, with no enum
-			// type prefix. Size uses the current culture, so a comma decimal separator can appear
-			// in the output.
-			return "new System.Drawing.Font(\"" + FamilyName + "\", " + Size.ToString() + ", " + Style.ToString() + ", " + Unit.ToString() + ")";
+			// Style is written as a cast of its numeric value and Unit by its fully qualified enum
+			// name. Size uses the invariant culture, so a period is always the decimal separator.
+			return "new System.Drawing.Font(\"" + FamilyName + "\", " + Size.ToString("R", System.Globalization.CultureInfo.InvariantCulture) + "F, ((System.Drawing.FontStyle)(" + ((int)Style).ToString(System.Globalization.CultureInfo.InvariantCulture) + ")), System.Drawing.GraphicsUnit." + Unit.ToString() + ")";
 		}
 
 		public void Dispose()
