@@ -140,6 +140,7 @@ namespace Jalnora.Patterns.WorkWithDevices.Editor
 			{
 				if (m_Editor != null)
 					m_Editor.Release();
+				base.Dispose(disposing);
 			}
 		}
 
