@@ -75,9 +75,8 @@ namespace Jalnora.Patterns.WorkWithDevices.Helpers
             {
                 if (type == PEMType.Any || type == PEMType.Method)
                 {
-                    // Members are listed for every modifier except Public; a request for public
-                    // members yields nothing.
-                    if (modifier != PEMModifier.Public)
+                    // Members are listed for every modifier except Write.
+                    if (modifier != PEMModifier.Write)
                     {
                         ProgramMethodWrapper progWrapper = new ProgramMethodWrapper(Model, member.MemberName, member.MemberName);
                         // One wrapper is shared by all signatures of the member, and each
@@ -89,7 +88,7 @@ namespace Jalnora.Patterns.WorkWithDevices.Helpers
 
                 if (type == PEMType.Any || type == PEMType.Property)
                 {
-                    if (modifier != PEMModifier.Public)
+                    if (modifier != PEMModifier.Write)
                     {
                         // Only members marked "iscallable" or having at least one child of their
                         // own become nested properties, so leaves without the modifier are offered
