@@ -1127,7 +1127,7 @@ namespace Jalnora.Patterns.WorkWithDevices.Helpers
 
 		private void MovePropertiesToGrid(PatternBaseData instance, XmlDocument document)
 		{
-			RunOn(document, "//list|section", this.MovePropertiesToGridForPanel);
+			RunOn(document, "//list|//section", this.MovePropertiesToGridForPanel);
 		}
 
 		private void MovePropertiesToGridForPanel(XmlElement panel)
@@ -1898,9 +1898,12 @@ namespace Jalnora.Patterns.WorkWithDevices.Helpers
 							{
 								int pos = rules.LastIndexOf("</TokenDataList>");
 								// A token-list text without a closing tag leaves the panel
-								// unchanged and ends processing of the remaining panels.
+								// with its orders, and the remaining panels are still processed.
 								if (pos == -1)
-									return;
+								{
+									panel.AppendChild(orderNode);
+									continue;
+								}
 
 								rules = rules.Insert(pos, sb.ToString());
 							}
