@@ -255,6 +255,7 @@ namespace Jalnora.Patterns.WorkWithDevices.Helpers
                     {
                         LayoutConfiguration c = new LayoutConfiguration(this);
                         c.PlatformVersion = "7.0";
+                        c.m_NewPlatform = null;
                         c.SetNewPlatform(platformsDefinitions, true);
 
                         // A version 7 child is added only when it resolves to a platform
