@@ -187,7 +187,7 @@ namespace Jalnora.Patterns.WorkWithDevices.Helpers
 				return default(TLayouts);
 			}
 
-            public string Selector { get { return Text; } }
+            public virtual string Selector { get { return Text; } }
 
 			public IEnumerable<ILayouts> Layouts { get { return m_Layouts.Values.Cast<ILayouts>(); } }
 
@@ -305,6 +305,8 @@ namespace Jalnora.Patterns.WorkWithDevices.Helpers
 		{
 			private string m_PlatformOS;
 
+			public override string Selector { get { return m_PlatformOS; } }
+
 			public PlatformOSLayouts(PatternSettingsPart settings, string platformOS, string fixedMode)
 			{
 				m_PlatformOS = platformOS;
@@ -393,6 +395,7 @@ namespace Jalnora.Patterns.WorkWithDevices.Helpers
             }
 
 			public override string Text { get { return m_Text; } }
+			public override string Selector { get { return m_PlatformBoundsName; } }
 			public override Image Icon { get { return LayoutConfiguration.GetPlatformIcon(m_PlatformOS); } }
 
 			protected override bool ValidLayout(LayoutConfiguration conf)
@@ -448,6 +451,7 @@ namespace Jalnora.Patterns.WorkWithDevices.Helpers
 			}
 
 			public override string Text { get { return string.IsNullOrEmpty(m_PlatformVersion) ? PlatformLayouts.ANY_VERSION : m_PlatformVersion; } }
+			public override string Selector { get { return m_PlatformVersion; } }
 			public override Image Icon { get { return LayoutConfiguration.GetPlatformIcon(m_PlatformOS); } }
 
 			protected override bool ValidLayout(LayoutConfiguration conf)
