@@ -237,7 +237,7 @@ namespace Jalnora.Patterns.WorkWithDevices.Helpers
 			if (LayoutReferenceHelper.IsPanelElement(element))
 			{
 				var usedVariables = GetUsedVariables(element);
-				RulesSerializationHelper.AddRules(element, xmlElement, usedVariables, GetExtraData(element).Values.Select(d => d.Document));
+				RulesSerializationHelper.AddRules(element, xmlElement, usedVariables, GetExtraData(element).Values.Where(d => d != null).Select(d => d.Document));
 				AddExtraParameters(element, xmlElement, usedVariables, GetExtraData(element));
 			}
 
