@@ -346,11 +346,13 @@ namespace Jalnora.Patterns.WorkWithDevices.Helpers
 		{
 			protected override void Run(XmlElement platforms)
 			{
-				// Only the first platform whose OS is WP8 is changed, because SelectSingleNode
-				// returns a single node.
-				XmlElement element = platforms.SelectSingleNode(string.Format("{0}[@{1}='WP8']", "Platform", "OS")) as XmlElement;
-				if (element != null)
-					element.SetAttribute("OS", "WinPhone");
+				// Every platform whose OS is WP8 is changed.
+				foreach (XmlNode node in platforms.ChildNodes)
+				{
+					XmlElement element = node as XmlElement;
+					if (element != null && element.Name == "Platform" && element.GetAttribute("OS") == "WP8")
+						element.SetAttribute("OS", "WinPhone");
+				}
 			}
 		}
 
