@@ -288,7 +288,7 @@ namespace Jalnora.Patterns.WorkWithDevices.Helpers
 
 		private static void SetOffset(CellBounds cell, TableStyleCollection rows, TableStyleCollection cols, int[] rowHeightPlatformDefaults)
 		{
-			for (int i = 0; i < cell.row; i++)
+			for (int i = 0; i < cell.row && i < rows.Styles.Count; i++)
 			{
 				ElementStyle style = rows.Styles[i];
 				if (style.Unit == ElementStyleUnit.Percent)
@@ -304,7 +304,7 @@ namespace Jalnora.Patterns.WorkWithDevices.Helpers
 					cell.y += rowHeightPlatformDefaults[i];
 				}
 			}
-			for (int i = 0; i < cell.col; i++)
+			for (int i = 0; i < cell.col && i < cols.Styles.Count; i++)
 			{
 				ElementStyle style = cols.Styles[i];
 				if (style.Unit == ElementStyleUnit.Percent)
