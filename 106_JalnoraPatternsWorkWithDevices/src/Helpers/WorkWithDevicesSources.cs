@@ -268,7 +268,7 @@ namespace Jalnora.Patterns.WorkWithDevices.Helpers
 							// of the line, with its words joined without spaces. The name is
 							// lowercased before it is matched.
 							int j = i + 2;
-							while (tokenList[j].Token != TOKEN_NEWLINE)
+							while (j < tokenList.Count && tokenList[j].Token != TOKEN_NEWLINE)
 								name += tokenList[j++].Word;
 							if (matchName(name.ToLower()))
 							{
@@ -405,7 +405,7 @@ namespace Jalnora.Patterns.WorkWithDevices.Helpers
 						// line. Scanning then goes on past that newline.
 						int j = i + 2;
 						List<TokenData> eventNameTokens = new List<TokenData>();
-						while (tokenList[j].Token != TOKEN_NEWLINE)
+						while (j < tokenList.Count && tokenList[j].Token != TOKEN_NEWLINE)
 							eventNameTokens.Add(tokenList[j++]);
 
 						yield return eventNameTokens;
