@@ -356,9 +356,9 @@ namespace Jalnora.Patterns.WorkWithDevices
 			m_Enabled = element.Attributes.GetPropertyValue<bool>(@"enabled");
 			m_IsEnabledDefault = element.Attributes.IsPropertyDefault(@"enabled");
 			m_ImageReference = element.Attributes.GetPropertyValue<KBObjectReference>(@"imageReference");
-			m_IsImageDefault = element.Attributes.IsPropertyDefault(@"image");
+			m_IsImageDefault = element.Attributes.IsPropertyDefault(@"imageReference");
 			m_DisabledImageReference = element.Attributes.GetPropertyValue<KBObjectReference>(@"disabledImageReference");
-			m_IsDisabledImageDefault = element.Attributes.IsPropertyDefault(@"disabledImage");
+			m_IsDisabledImageDefault = element.Attributes.IsPropertyDefault(@"disabledImageReference");
 
 			foreach(PatternInstanceElement child in element.Children)
 			{
