@@ -423,13 +423,13 @@ namespace Jalnora.Patterns.WorkWithDevices
 			m_Enabled = element.Attributes.GetPropertyValue<bool>("enabled");
 			m_IsEnabledDefault = element.Attributes.IsPropertyDefault("enabled");
 
-			// The value is read from "imageReference" while its default flag comes from "image";
-			// DisabledImage follows the same split below.
+			// The value and its default flag are both read from "imageReference";
+			// DisabledImage follows the same pattern below.
 			m_ImageReference  = element.Attributes.GetPropertyValue<KBObjectReference>("imageReference");
-			m_IsImageDefault  = element.Attributes.IsPropertyDefault("image");
+			m_IsImageDefault  = element.Attributes.IsPropertyDefault("imageReference");
 
 			m_DisabledImageReference  = element.Attributes.GetPropertyValue<KBObjectReference>("disabledImageReference");
-			m_IsDisabledImageDefault  = element.Attributes.IsPropertyDefault("disabledImage");
+			m_IsDisabledImageDefault  = element.Attributes.IsPropertyDefault("disabledImageReference");
 
 			m_ImagePosition = element.Attributes.GetPropertyValue<string>("imagePosition");
 			m_IsImagePositionDefault = element.Attributes.IsPropertyDefault("imagePosition");
