@@ -375,7 +375,7 @@ namespace Jalnora.Patterns.WorkWithDevices
 			this.m_IsWebObjectDefault = element.Attributes.IsPropertyDefault("webObject");
 
 			this.m_ObjectReference = element.Attributes.GetPropertyValue<KBObjectReference>("objectReference");
-			this.m_IsObjectDefault = element.Attributes.IsPropertyDefault("object");
+			this.m_IsObjectDefault = element.Attributes.IsPropertyDefault("objectReference");
 
 			this.m_ObjectPanel = element.Attributes.GetPropertyValue<string>("objectPanel");
 			this.m_IsObjectPanelDefault = element.Attributes.IsPropertyDefault("objectPanel");
