@@ -307,7 +307,7 @@ namespace Jalnora.Patterns.WorkWithDevices
             // Only the reference is loaded. The Image object stays null until the Image getter
             // first resolves it.
             this.m_ImageReference = element.Attributes.GetPropertyValue<KBObjectReference>("imageReference");
-            this.m_IsImageDefault = element.Attributes.IsPropertyDefault("image");
+            this.m_IsImageDefault = element.Attributes.IsPropertyDefault("imageReference");
             this.m_Class = element.Attributes.GetPropertyValue<PatternThemeClassReference>("class");
             this.m_IsClassDefault = element.Attributes.IsPropertyDefault("class");
             this.m_Visible = element.Attributes.GetPropertyValue<bool>("visible");
