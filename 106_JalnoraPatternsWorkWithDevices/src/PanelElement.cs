@@ -349,9 +349,9 @@ namespace Jalnora.Patterns.WorkWithDevices
             m_Variables = element.Attributes.GetPropertyValue<VariablesType>("variables");
             m_IsVariablesDefault = element.Attributes.IsPropertyDefault("variables");
             m_DataSelectorReference = element.Attributes.GetPropertyValue<KBObjectReference>("dataSelectorReference");
-            // The value is read from "dataSelectorReference" but its default flag from
-            // "dataSelector", so the two attribute names have to stay in step with each other.
-            m_IsDataSelectorDefault = element.Attributes.IsPropertyDefault("dataSelector");
+            // The value and its default flag are both read from "dataSelectorReference", the
+            // attribute name the saving code writes.
+            m_IsDataSelectorDefault = element.Attributes.IsPropertyDefault("dataSelectorReference");
             m_DataSelectorParameters = element.Attributes.GetPropertyValue<String>("dataSelectorParameters");
             m_IsDataSelectorParametersDefault = element.Attributes.IsPropertyDefault("dataSelectorParameters");
             m_AutoRefreshTime = element.Attributes.GetPropertyValue<Int32>("autoRefreshTime");

@@ -178,6 +178,27 @@ namespace Jalnora.Patterns.WorkWithDevices.Tests
 		}
 
 		/// <summary>
+		/// A list given a data selector keeps it when its instance is read and saved again.
+		/// </summary>
+		[Fact]
+		public void AListsDataSelectorIsKeptWhenItsInstanceIsSavedAgain()
+		{
+			m_Server.InNewKB("m75_106_selector", CheckSelectorKept);
+		}
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		static void CheckSelectorKept(KBModel model)
+		{
+			PatternInstance instance = PatternVirtualPartItem.ItemsOf(Customer(model)).Single(item => item.Pattern == WorkWithDevicesPattern.Definition).PatternInstance;
+			DataProvider selector = new DataProvider(model) { Name = "CustomerSelector" };
+			selector.Save();
+			instance.PatternPart.SelectSingleElement("/instance/level/list").Attributes.SetPropertyValue("dataSelectorReference", new KBObjectReference(selector));
+			WorkWithDevicesInstance.Load(instance).SaveTo(instance);
+			KBObjectReference saved = instance.PatternPart.SelectSingleElement("/instance/level/list").Attributes.GetPropertyValue<KBObjectReference>("dataSelectorReference");
+			Assert.Equal("CustomerSelector", saved?.GetKBObject(model).Name);
+		}
+
+		/// <summary>
 		/// An action whose click event the panel's events do not declare makes the instance invalid: the
 		/// validation reports the event and the action's control.
 		/// </summary>
