@@ -231,9 +231,9 @@ namespace Jalnora.Patterns.WorkWithDevices
 			m_DefaultMode = element.Attributes.GetPropertyValue<bool>("DefaultMode");
 			m_IsDefaultModeDefault = element.Attributes.IsPropertyDefault("DefaultMode");
 			m_ImageReference = element.Attributes.GetPropertyValue<KBObjectReference>("ImageReference");
-			m_IsImageDefault = element.Attributes.IsPropertyDefault("Image");
+			m_IsImageDefault = element.Attributes.IsPropertyDefault("ImageReference");
 			m_DisabledImageReference = element.Attributes.GetPropertyValue<KBObjectReference>("DisabledImageReference");
-			m_IsDisabledImageDefault = element.Attributes.IsPropertyDefault("DisabledImage");
+			m_IsDisabledImageDefault = element.Attributes.IsPropertyDefault("DisabledImageReference");
 		}
 		#endregion //LoadFrom
 
