@@ -436,7 +436,7 @@ namespace Jalnora.Patterns.WorkWithDevices
 			m_Size = element.Attributes.GetPropertyValue<string>("Size");
 			m_IsSizeDefault = element.Attributes.IsPropertyDefault("Size");
 			m_ThemeReference = element.Attributes.GetPropertyValue<KBObjectReference>("ThemeReference");
-			m_IsThemeDefault = element.Attributes.IsPropertyDefault("Theme");
+			m_IsThemeDefault = element.Attributes.IsPropertyDefault("ThemeReference");
 			m_NavigationStyle = element.Attributes.GetPropertyValue<string>("NavigationStyle");
 			m_IsNavigationStyleDefault = element.Attributes.IsPropertyDefault("NavigationStyle");
 			m_DefaultLayoutOrientation = element.Attributes.GetPropertyValue<string>("DefaultLayoutOrientation");
