@@ -74,6 +74,7 @@ namespace Jalnora.Patterns.WorkWithDevices
 			// Resetting the property empties the cache; the following Load builds a fresh object
 			// from the element tree.
 			args.Instance.ResetProperty(INSTANCE_CACHE_PROPERTY);
+			args.Instance.PatternPart.InstanceChanged -= new EventHandler<InstanceChangedEventArgs>(AssociatedInstance_InstanceChanged);
 		}
 
 		#endregion
