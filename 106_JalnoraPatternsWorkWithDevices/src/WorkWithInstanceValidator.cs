@@ -483,8 +483,8 @@ namespace Jalnora.Patterns.WorkWithDevices
 											// ControlWhere differences that are only "\r\n" versus
 											// "\n" are ignored. For example, "a\r\nb" and "a\nb"
 											// match.
-											if ((name != "ControlWhere") || (val == null ? valuePerNames[name] != null :
-												!valuePerNames[name].Replace("\r\n", "\n").Equals(val.Replace("\r\n", "\n"))))
+											if ((name != "ControlWhere") || val == null || valuePerNames[name] == null ||
+												!valuePerNames[name].Replace("\r\n", "\n").Equals(val.Replace("\r\n", "\n")))
 											{
 												propertyDesc = data.Attributes.GetPropertyDescriptor(name);
 												output.Add(new OutputError(
