@@ -151,7 +151,10 @@ namespace Jalnora.ReverseEngineering.Controls
             if (this.rule != null)
             {
                 this.rule.PropertiesToObject();
+                this.DialogResult = DialogResult.None;
                 this.LoadFromToObjects();
+                if (this.DialogResult == DialogResult.Cancel)
+                    return;
                 if(this.ShowDialog() == DialogResult.OK)
                     this.BindGridToRule();                
             }
@@ -192,7 +195,7 @@ namespace Jalnora.ReverseEngineering.Controls
                 if (toKeyAtts.Count == 0)
                 {
                     MessageBox.Show(Messages.msgToTablePk, Messages.msgWarning, MessageBoxButtons.OK, MessageBoxIcon.Warning);
-                    this.CancelAndClose();
+                    this.DialogResult = DialogResult.Cancel;
                     return;
                 }
                 // Index 0 is the source side and index 1 the target side, matching the band built
