@@ -388,8 +388,8 @@ namespace Jalnora.ReverseEngineering.Controls
 						editBox.Location = label.Location;
 						comboBox.Location = label.Location;
 						label.Size = new System.Drawing.Size(0,0);
-						editBox.Size = new System.Drawing.Size(defaultLabelSize.Width + editBox.Size.Width, defaultLabelSize.Height);
-						comboBox.Size = new System.Drawing.Size(defaultLabelSize.Width + comboBox.Size.Width, defaultLabelSize.Height);
+						editBox.Size = new System.Drawing.Size(defaultLabelSize.Width + currentEditSize.Width, defaultLabelSize.Height);
+						comboBox.Size = new System.Drawing.Size(defaultLabelSize.Width + currentEditSize.Width, defaultLabelSize.Height);
 					}
 					else
 					{
