@@ -891,6 +891,10 @@ namespace Jalnora.ReverseEngineering.Controls
 			object tag;
 
 			SelectedNodesCollection selNodes = (SelectedNodesCollection)e.Data.GetData(typeof(SelectedNodesCollection));
+			if (selNodes == null)
+			{
+				return;
+			}
 			foreach (UltraTreeNode node in selNodes)
 			{
 				tag = node.Tag;
