@@ -89,5 +89,23 @@ namespace Aldanix.Tests
 			ParseException syntax = Assert.Throws<ParseException>(() => new ConditionalRuleParser().Parse("&Amount >", new RelevantDataResolver("Amount")));
 			Assert.Equal(AbstractParser.SYNTAX_ERROR, syntax.ErrorCode);
 		}
+
+		[Fact]
+		public void ADecimalConstantKeepsItsValueUnderACommaDecimalCulture()
+		{
+			System.Globalization.CultureInfo culture = System.Threading.Thread.CurrentThread.CurrentCulture;
+			System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("de-DE");
+			try
+			{
+				SyntaxTree tree = new ConditionalRuleParser().Parse("&Amount > 1.5", new RelevantDataResolver("Amount"));
+				NumericValueNode constant = Assert.IsType<NumericValueNode>(Assert.IsType<BinaryExprNode>(tree.RootNode).RightOperand);
+				Assert.Equal(1.5d, constant.Value);
+				Assert.Equal("1.5", constant.ToGxCode());
+			}
+			finally
+			{
+				System.Threading.Thread.CurrentThread.CurrentCulture = culture;
+			}
+		}
 	}
 }
