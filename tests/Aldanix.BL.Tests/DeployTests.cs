@@ -268,6 +268,47 @@ namespace Aldanix.BL.Tests
 			}
 		}
 
+		/// <summary>
+		/// An interrupting timer attached to the task: the engine reads the first PWFTaskEvnInt of a node's line as its
+		/// interrupts flag, so the event's line carries its own flag there and the task's has-attached-events flag goes
+		/// under its own key.
+		/// </summary>
+		[Fact]
+		public void AnAttachedEventIsExportedWithItsInterruptsFlag()
+		{
+			KBConnectionInfo info = m_Server.NewKB("interrupts");
+			KnowledgeBase kb = KnowledgeBase.Create(info, null, info.Location, false, DateTime.UtcNow);
+			string folder = Path.Combine(Path.GetTempPath(), "s4-22eng-interrupts-" + Guid.NewGuid().ToString("N"));
+			try
+			{
+				KBModel target = AddNetEnvironment(kb);
+				BusinessProcessDiagramObject process = NewProcess(kb.DesignModel);
+				Task task = process.DiagramPart.BPDiagramDocument.GetElements<Task>().Single();
+				IntermediateEvent timer = new IntermediateEvent { Trigger = Jalnora.Aldanix.Common.Parts.BusinessProcessDiagram.CustomTypes.FlowEventTrigger.Timer };
+				task.AttachEvent(timer);
+				timer.SetPropertyValue("PWFEventInterrupts", true);
+				process.DiagramPart.Dirty = true;
+				process.Save();
+
+				OutputLines output = new OutputLines();
+				Assert.True(new DeployExportManager().Export(folder, target, new[] { process }, new DeployExportOptions(), output), output.ToString());
+				var nodes = XDocument.Load(Path.Combine(folder, "BPDeploy.xml")).Descendants("DataLines").Where(l => (string)l.Element("Type") == "Activity")
+					.Select(l => l.Descendants("Property").ToLookup(p => (string)p.Attribute("Name"), p => (string)p.Attribute("Value"))).ToList();
+				var eventLine = nodes.Single(l => l["PWFTaskCls"].First() == "E" && l["PWFTaskEvntarget"].First() != "0");
+				Assert.Equal(new[] { "1" }, eventLine["PWFTaskEvnInt"]);
+				var taskLine = nodes.Single(l => l["PWFTaskName"].First() == "Approve");
+				Assert.Equal(new[] { "0" }, taskLine["PWFTaskEvnInt"]);
+				Assert.Equal(new[] { "1" }, taskLine["PWFTaskHasAttEvn"]);
+			}
+			finally
+			{
+				kb.Close();
+				if (Directory.Exists(folder))
+					Directory.Delete(folder, true);
+				m_Server.DropDatabase(info);
+			}
+		}
+
 		/// <summary>A data line of a deploy package (071's DataLines): its type and its properties, name and value in turn.</summary>
 		static XElement Line(string type, params string[] properties)
 		{
