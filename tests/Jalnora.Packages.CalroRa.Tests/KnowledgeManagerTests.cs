@@ -430,6 +430,53 @@ namespace Jalnora.Packages.CalroRa.Tests
 		}
 
 		/// <summary>
+		/// A file's deletion of an object the KB does not hold (deleted already, or never imported) is skipped.
+		/// </summary>
+		[Fact]
+		public void ADeletionOfAnObjectTheKBDoesNotHoldIsSkipped()
+		{
+			KBConnectionInfo info = m_Server.NewKB("p75_delete_missing");
+			string file = Path.Combine(info.Directory, "delete.xml");
+			KnowledgeBase kb = KnowledgeBase.Create(info, null, info.Location, false, DateTime.UtcNow);
+			try
+			{
+				ExportAction delete = BLServices.KnowledgeManager.GetDeleteAction(ObjClass.Attribute, Guid.NewGuid());
+				Assert.True(BLServices.KnowledgeManager.Export(kb.DesignModel, new List<Jalnora.Udm.Framework.EntityKey>(), new[] { delete }, file, new ExportOptions()));
+				Assert.True(BLServices.KnowledgeManager.ImportFile(file, kb.DesignModel, new ImportOptions()));
+			}
+			finally
+			{
+				kb.Close();
+				m_Server.DropDatabase(info);
+			}
+		}
+
+		/// <summary>
+		/// An export file of an earlier format (2.1) declared in iso-8859-1 is read through a converted copy; the
+		/// file itself is left as it was.
+		/// </summary>
+		[Fact]
+		public void AnEarlierFormatFileInAnotherEncodingIsLeftAsItWasByItsImport()
+		{
+			KBConnectionInfo info = m_Server.NewKB("p75_v2_file");
+			string file = Path.Combine(info.Directory, "v2.xml");
+			string text = "<?xml version=\"1.0\" encoding=\"iso-8859-1\"?>\n<ExportFile><KMW><MajorVersion>2</MajorVersion><MinorVersion>1</MinorVersion>" +
+				"<Path>Shop</Path><Build>100</Build></KMW><Objects /></ExportFile>\n";
+			File.WriteAllText(file, text);
+			KnowledgeBase kb = KnowledgeBase.Create(info, null, info.Location, false, DateTime.UtcNow);
+			try
+			{
+				Assert.True(BLServices.KnowledgeManager.ImportFile(file, kb.DesignModel, new ImportOptions()));
+				Assert.Equal(text, File.ReadAllText(file));
+			}
+			finally
+			{
+				kb.Close();
+				m_Server.DropDatabase(info);
+			}
+		}
+
+		/// <summary>
 		/// The lines of the output (the import's messages), kept for an assertion's message.
 		/// </summary>
 		sealed class Output : IOutputTarget
