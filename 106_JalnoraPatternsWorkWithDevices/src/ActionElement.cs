@@ -226,10 +226,10 @@ namespace Jalnora.Patterns.WorkWithDevices
 			m_Enabled = element.Attributes.GetPropertyValue<bool>("enabled");
 			m_IsEnabledDefault = element.Attributes.IsPropertyDefault("enabled");
 			m_ImageReference = element.Attributes.GetPropertyValue<KBObjectReference>("imageReference");
-			// The flag is read under "image" while the value comes from "imageReference".
-			m_IsImageDefault = element.Attributes.IsPropertyDefault("image");
+			// The value and its default flag are both read from "imageReference".
+			m_IsImageDefault = element.Attributes.IsPropertyDefault("imageReference");
 			m_DisabledImageReference = element.Attributes.GetPropertyValue<KBObjectReference>("disabledImageReference");
-			m_IsDisabledImageDefault = element.Attributes.IsPropertyDefault("disabledImage");
+			m_IsDisabledImageDefault = element.Attributes.IsPropertyDefault("disabledImageReference");
 			m_ImagePosition = element.Attributes.GetPropertyValue<string>("imagePosition");
 			m_IsImagePositionDefault = element.Attributes.IsPropertyDefault("imagePosition");
 		}
