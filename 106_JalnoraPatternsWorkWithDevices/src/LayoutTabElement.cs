@@ -665,16 +665,16 @@ namespace Jalnora.Patterns.WorkWithDevices
 			// Only the references are loaded. The image objects stay null until a getter resolves
 			// them against Instance.Model.
 			m_MoreButtonSelectedImageReference = element.Attributes.GetPropertyValue<KBObjectReference>("moreButtonSelectedImageReference");
-			m_IsMoreButtonSelectedImageDefault = element.Attributes.IsPropertyDefault("moreButtonSelectedImage");
+			m_IsMoreButtonSelectedImageDefault = element.Attributes.IsPropertyDefault("moreButtonSelectedImageReference");
 
 			m_MoreButtonUnselectedImageReference = element.Attributes.GetPropertyValue<KBObjectReference>("moreButtonUnselectedImageReference");
-			m_IsMoreButtonUnselectedImageDefault = element.Attributes.IsPropertyDefault("moreButtonUnselectedImage");
+			m_IsMoreButtonUnselectedImageDefault = element.Attributes.IsPropertyDefault("moreButtonUnselectedImageReference");
 
 			m_ScrollLeftIndicatorReference = element.Attributes.GetPropertyValue<KBObjectReference>("scrollLeftIndicatorReference");
-			m_IsScrollLeftIndicatorDefault = element.Attributes.IsPropertyDefault("scrollLeftIndicator");
+			m_IsScrollLeftIndicatorDefault = element.Attributes.IsPropertyDefault("scrollLeftIndicatorReference");
 
 			m_ScrollRightIndicatorReference = element.Attributes.GetPropertyValue<KBObjectReference>("scrollRightIndicatorReference");
-			m_IsScrollRightIndicatorDefault = element.Attributes.IsPropertyDefault("scrollRightIndicator");
+			m_IsScrollRightIndicatorDefault = element.Attributes.IsPropertyDefault("scrollRightIndicatorReference");
 
 			m_HistoryManagement = element.Attributes.GetPropertyValue<bool>("historyManagement");
 			m_IsHistoryManagementDefault = element.Attributes.IsPropertyDefault("historyManagement");
