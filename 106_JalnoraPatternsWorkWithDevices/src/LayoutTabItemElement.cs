@@ -378,9 +378,9 @@ namespace Jalnora.Patterns.WorkWithDevices
 			m_ItemEnabled = element.Attributes.GetPropertyValue<bool>("itemEnabled");
 			m_IsItemEnabledDefault = element.Attributes.IsPropertyDefault("itemEnabled");
 			m_ImageReference = element.Attributes.GetPropertyValue<KBObjectReference>("imageReference");
-			m_IsImageDefault = element.Attributes.IsPropertyDefault("image");  //<<Im>> forced by design. Attribute is Image, store it ImageReference 
+			m_IsImageDefault = element.Attributes.IsPropertyDefault("imageReference");  //<<Im>> forced by design. Attribute is Image, store it ImageReference 
 			m_UnselectedImageReference = element.Attributes.GetPropertyValue<KBObjectReference>("unselectedImageReference");
-			m_IsUnselectedImageDefault = element.Attributes.IsPropertyDefault("unselectedImage");  //<<Im>> forced by design. Attribute is Image, store it ImageReference 
+			m_IsUnselectedImageDefault = element.Attributes.IsPropertyDefault("unselectedImageReference");  //<<Im>> forced by design. Attribute is Image, store it ImageReference 
 			m_ImagePosition = element.Attributes.GetPropertyValue<string>("imagePosition");
 			m_IsImagePositionDefault = element.Attributes.IsPropertyDefault("imagePosition");
 
