@@ -946,13 +946,13 @@ namespace Jalnora.Patterns.WorkWithDevices
 			// Only the stored reference is read. The DataSelector object stays null from
 			// Initialize and is resolved from the model on first access.
 			m_DataSelectorReference = element.Attributes.GetPropertyValue<Jalnora.Architecture.Common.Objects.KBObjectReference>("dataSelectorReference");
-			m_IsDataSelectorDefault = element.Attributes.IsPropertyDefault("dataSelector");
+			m_IsDataSelectorDefault = element.Attributes.IsPropertyDefault("dataSelectorReference");
 			m_DataSelectorParameters = element.Attributes.GetPropertyValue<string>("dataSelectorParameters");
 			m_IsDataSelectorParametersDefault = element.Attributes.IsPropertyDefault("dataSelectorParameters");
 			// As with the data selector, only the reference is loaded; the Image is resolved
 			// lazily by the EmptyDataSetBackground getter.
 			m_EmptyDataSetBackgroundReference = element.Attributes.GetPropertyValue<Jalnora.Architecture.Common.Objects.KBObjectReference>("emptyDataSetBackgroundReference");
-			m_IsEmptyDataSetBackgroundDefault = element.Attributes.IsPropertyDefault("emptyDataSetBackground");
+			m_IsEmptyDataSetBackgroundDefault = element.Attributes.IsPropertyDefault("emptyDataSetBackgroundReference");
 			m_EmptyDataSetBackgroundClass = element.Attributes.GetPropertyValue<Jalnora.Packages.Patterns.Specification.PatternThemeClassReference>("emptyDataSetBackgroundClass");
 			m_IsEmptyDataSetBackgroundClassDefault = element.Attributes.IsPropertyDefault("emptyDataSetBackgroundClass");
 			m_EmptyDataSetText = element.Attributes.GetPropertyValue<string>("emptyDataSetText");
