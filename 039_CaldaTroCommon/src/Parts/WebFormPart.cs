@@ -602,7 +602,7 @@ namespace CaldaTro.Common.Parts
 				luceneContent = new Regex("<br>", RegexOptions.IgnoreCase).Replace(luceneContent, "\n\r");
 				// Runs after the &nbsp replacement, so other entities are dropped without leaving
 				// a space.
-				luceneContent = new Regex("&[^;]*.", RegexOptions.IgnoreCase).Replace(luceneContent, String.Empty);
+				luceneContent = new Regex("&#?[a-z0-9]+;", RegexOptions.IgnoreCase).Replace(luceneContent, String.Empty);
 				luceneContent = new Regex(@"%s/ *$//", RegexOptions.IgnoreCase).Replace(luceneContent, String.Empty);
 				luceneContent = new Regex(@"s/^$/d", RegexOptions.IgnoreCase).Replace(luceneContent, String.Empty);
 				luceneContent = new Regex(@"s/^[ \t]*$/d", RegexOptions.IgnoreCase).Replace(luceneContent, String.Empty);
