@@ -118,7 +118,7 @@ namespace Jalnora.Aldanix.Common.Services
                 if (propDesc != null)
                 {
                     object value = propObj.GetPropertyValue(propName);
-                    TypeConverter converter = TypeDescriptor.GetConverter(value);
+                    TypeConverter converter = value == null ? null : TypeDescriptor.GetConverter(value);
                     if (converter != null)
                     {
                         TypeDescriptorContext containerAdapter = new TypeDescriptorContext(propDesc, propObj);
