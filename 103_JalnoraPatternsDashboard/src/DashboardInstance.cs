@@ -436,11 +436,10 @@ namespace Jalnora.Patterns.Dashboard
 			m_Title = element.Attributes.GetPropertyValue<string>("Title");
 			m_IsTitleDefault = element.Attributes.IsPropertyDefault("Title");
 			m_BackgroundReference = element.Attributes.GetPropertyValue<KBObjectReference>("BackgroundReference");
-			// The default flag is read from "Background" while the value comes from
-			// "BackgroundReference", so the two property names differ.
-			m_IsBackgroundDefault = element.Attributes.IsPropertyDefault("Background");
+			// The value and its default flag are both read from "BackgroundReference".
+			m_IsBackgroundDefault = element.Attributes.IsPropertyDefault("BackgroundReference");
 			m_HeaderReference = element.Attributes.GetPropertyValue<KBObjectReference>("HeaderReference");
-			m_IsHeaderDefault = element.Attributes.IsPropertyDefault("Header");
+			m_IsHeaderDefault = element.Attributes.IsPropertyDefault("HeaderReference");
 			m_Class = element.Attributes.GetPropertyValue<PatternThemeClassReference>("Class");
 			m_IsClassDefault = element.Attributes.IsPropertyDefault("Class");
 			m_Control = element.Attributes.GetPropertyValue<string>("Control");
