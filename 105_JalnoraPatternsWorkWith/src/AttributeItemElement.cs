@@ -48,7 +48,7 @@ namespace Jalnora.Patterns.WorkWith
 			BeginLoad(element);
 			m_Attribute = null;
 			m_AttributeReference = element.Attributes.GetPropertyValue<KBObjectReference>("attributeReference");
-			m_IsAttributeDefault = element.Attributes.IsPropertyDefault("attribute");
+			m_IsAttributeDefault = element.Attributes.IsPropertyDefault("attributeReference");
 			m_Description = element.Attributes.GetPropertyValue<string>("description");
 			m_IsDescriptionDefault = element.Attributes.IsPropertyDefault("description");
 			LoadValues(element);

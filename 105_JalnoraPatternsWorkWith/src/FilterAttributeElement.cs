@@ -83,7 +83,7 @@ namespace Jalnora.Patterns.WorkWith
 			m_Description = element.Attributes.GetPropertyValue<string>("description");
 			m_IsDescriptionDefault = element.Attributes.IsPropertyDefault("description");
 			m_DomainReference = element.Attributes.GetPropertyValue<KBObjectReference>("domainReference");
-			m_IsDomainDefault = element.Attributes.IsPropertyDefault("domain");
+			m_IsDomainDefault = element.Attributes.IsPropertyDefault("domainReference");
 			m_Default = element.Attributes.GetPropertyValue<string>("default");
 			m_IsDefaultDefault = element.Attributes.IsPropertyDefault("default");
 			m_AllValue = element.Attributes.GetPropertyValue<bool>("allValue");

@@ -364,10 +364,10 @@ namespace Jalnora.Patterns.WorkWith
 			m_IsDefaultConditionDefault = element.Attributes.IsPropertyDefault("DefaultCondition");
 
 			m_ImageReference = element.Attributes.GetPropertyValue<KBObjectReference>("ImageReference");
-			m_IsImageDefault = element.Attributes.IsPropertyDefault("Image");
+			m_IsImageDefault = element.Attributes.IsPropertyDefault("ImageReference");
 
 			m_DisabledImageReference = element.Attributes.GetPropertyValue<KBObjectReference>("DisabledImageReference");
-			m_IsDisabledImageDefault = element.Attributes.IsPropertyDefault("DisabledImage");
+			m_IsDisabledImageDefault = element.Attributes.IsPropertyDefault("DisabledImageReference");
 
 			m_DisabledClass = element.Attributes.GetPropertyValue<PatternThemeClassReference>("DisabledClass");
 			m_IsDisabledClassDefault = element.Attributes.IsPropertyDefault("DisabledClass");

@@ -106,11 +106,11 @@ namespace Jalnora.Patterns.WorkWith
 		protected override void LoadValues(PatternInstanceElement element)
 		{
 			m_TransactionReference = element.Attributes.GetPropertyValue<KBObjectReference>("TransactionReference");
-			m_IsTransactionDefault = element.Attributes.IsPropertyDefault("Transaction");
+			m_IsTransactionDefault = element.Attributes.IsPropertyDefault("TransactionReference");
 			m_SelectionReference = element.Attributes.GetPropertyValue<KBObjectReference>("SelectionReference");
-			m_IsSelectionDefault = element.Attributes.IsPropertyDefault("Selection");
+			m_IsSelectionDefault = element.Attributes.IsPropertyDefault("SelectionReference");
 			m_ViewReference = element.Attributes.GetPropertyValue<KBObjectReference>("ViewReference");
-			m_IsViewDefault = element.Attributes.IsPropertyDefault("View");
+			m_IsViewDefault = element.Attributes.IsPropertyDefault("ViewReference");
 		}
 
 		protected override void SaveValues(PatternInstanceElement element)

@@ -52,7 +52,7 @@ namespace Jalnora.Patterns.WorkWith
 		protected override void LoadValues(PatternInstanceElement element)
 		{
 			m_ThemeReference = element.Attributes.GetPropertyValue<KBObjectReference>("ThemeReference");
-			m_IsThemeDefault = element.Attributes.IsPropertyDefault("Theme");
+			m_IsThemeDefault = element.Attributes.IsPropertyDefault("ThemeReference");
 		}
 
 		protected override void SaveValues(PatternInstanceElement element)

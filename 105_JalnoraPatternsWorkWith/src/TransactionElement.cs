@@ -42,7 +42,7 @@ namespace Jalnora.Patterns.WorkWith
 			m_Transaction = null;
 			BeginLoad(element);
 			m_TransactionReference = element.Attributes.GetPropertyValue<KBObjectReference>("transactionReference");
-			m_IsTransactionDefault = element.Attributes.IsPropertyDefault("transaction");
+			m_IsTransactionDefault = element.Attributes.IsPropertyDefault("transactionReference");
 		}
 
 		internal override void SaveTo(PatternInstanceElement element)
