@@ -1448,8 +1448,11 @@ namespace Jalnora.Packages.GxCloud.BL.Services
 
 				ICloudServiceBL bl = this;
 
+				IEnumerable<CloudInfo> cloudsInfo = bl.GetUserCloudsInfo(accessToken, observer);
+				if (cloudsInfo == null)
+					return false;
 				CloudInfo cloudInfo;
-				cloudInfo = (from c in bl.GetUserCloudsInfo(accessToken, observer)
+				cloudInfo = (from c in cloudsInfo
 							 where c.DeployTargets.Any(t => t.GUID == deployTargetGuid)
 							 select c).FirstOrDefault();
 
