@@ -592,7 +592,7 @@ namespace Jalnora.Packages.GxCloud.UI.Services
 				}
 				data.AccessToken = accessToken;
 
-				data.Info = CloudBL.GetUserCloudsInfo(accessToken, m_Observer);
+				data.Info = CloudBL.GetUserCloudsInfo(accessToken, m_Observer) ?? Enumerable.Empty<CloudInfo>();
 				if (!data.Info.Any())
 				{
 					if (showMessages)
