@@ -46,6 +46,7 @@ namespace Jalnora.Patterns.WorkWith.Tests
 			dashboard.Title = "Main menu";
 			dashboard.Items.AddAction("Customers");
 			dashboard.Items.AddAction("Products");
+			dashboard.AddAction("Alerts");
 			dashboard.SaveTo(instance);
 			instance.Parts.Get<EventsPart>().Source = "Event 'Customers'\r\n\tListCustomers.Call()\r\nEndEvent\r\n\r\nEvent 'Products'\r\n\tListProducts.Call()\r\nEndEvent";
 
@@ -54,6 +55,7 @@ namespace Jalnora.Patterns.WorkWith.Tests
 			DashboardInstance read = new DashboardInstance(saved);
 			Assert.Equal("Main menu", read.Title);
 			Assert.Equal(new[] { "Customers", "Products" }, read.Items.Actions.Select(action => action.Name));
+			Assert.Equal("Alerts", read.Notifications.Single().Name);
 			Assert.Contains("ListProducts.Call()", saved.Parts.Get<EventsPart>().Source);
 		}
 	}
