@@ -272,8 +272,6 @@ namespace Jalnora.Patterns.SmartDevices.Common.Resources {
         ///   Looks up a localized string similar to {1} &quot;{0}&quot; is a non static data type. Non static data types cannot be interpreted statically..
         /// </summary>
         public static string FormatNonInterpretableNonStatic(global::System.IFormatProvider provider, object arg0) {
-            // string.Format throws FormatException when the template needs more arguments than
-            // given.
             return string.Format(provider, NonInterpretableNonStatic, arg0, string.Empty);
         }
         
