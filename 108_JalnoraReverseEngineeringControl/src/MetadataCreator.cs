@@ -267,10 +267,10 @@ namespace Jalnora.ReverseEngineering.Controls
 				string metadataPath = connInfo.Properties.GetProperty("MetadataPath").Value.ToString();
 				string connPath = connInfo.Properties.GetProperty("ConnectionSettingsFile").Value.ToString();
 				
-				string folderPath = Path.GetDirectoryName(metadataPath);
+				string folderPath = metadataPath.Trim().Equals("") ? "" : Path.GetDirectoryName(metadataPath);
 				// The metadata folder is checked before the connection file folder, so only the
 				// first missing one is reported.
-				if( Directory.Exists(folderPath)) 
+				if( String.IsNullOrEmpty(folderPath) || Directory.Exists(folderPath)) 
 				{
 					folderPath = Path.GetDirectoryName(connPath);
 					if( !Directory.Exists(folderPath) )
@@ -327,6 +327,7 @@ namespace Jalnora.ReverseEngineering.Controls
 			// The given ConnectionInfo replaces the one the grid shows, and its password is used
 			// as is.
 			connInfo = connInf;
+			anyError = true;
 			CreateMetadata(false);
 			return !anyError;
 		}
