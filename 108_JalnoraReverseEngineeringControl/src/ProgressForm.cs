@@ -131,7 +131,7 @@ namespace Jalnora.ReverseEngineering.Controls
         }
 	
         /// <summary>
-        /// Runs on the thread started by Stop. Any exception from closing or refreshing the parent
+        /// Runs on the thread that owns the dialog when called from Stop. Any exception from closing or refreshing the parent
         /// is swallowed.
         /// </summary>
         private void CloseDialog()
@@ -157,12 +157,22 @@ namespace Jalnora.ReverseEngineering.Controls
 	
         public void IncrementProgress(int step)
         {
+            if (this.InvokeRequired)
+            {
+                this.Invoke(new MethodInvoker(delegate { IncrementProgress(step); }));
+                return;
+            }
             // No clamping is done here, so callers keep the sum within Maximum.
             progressBar.Value = progressBar.Value + step;
         }
 		
         public void SetMessage(string message, bool showProgressBar)
         {
+            if (this.InvokeRequired)
+            {
+                this.Invoke(new MethodInvoker(delegate { SetMessage(message, showProgressBar); }));
+                return;
+            }
             // Either the picture or the progress bar and its label is shown, never both.
             pictureBox.Visible = !showProgressBar;
             progLabel.Visible = showProgressBar;
@@ -181,8 +191,10 @@ namespace Jalnora.ReverseEngineering.Controls
         /// </summary>
         public void Stop()
         {
-            Thread mod = new Thread(new ThreadStart(this.CloseDialog));
-            mod.Start();
+            if (this.InvokeRequired)
+                this.Invoke(new MethodInvoker(this.CloseDialog));
+            else
+                this.CloseDialog();
             MessageTxt.Text = "";
             pictureBox.Visible = false;
             progLabel.Visible = true;
