@@ -571,9 +571,9 @@ namespace Jalnora.ReverseEngineering.Controls
 			selectedFromList = true;
 			// SelectedItem is null when the selection is cleared, for example by Items.Clear in
 			// LoadRulesList. Then nothing changes.
-			currentRule = (Rule)RulesList.SelectedItem;
-			if(currentRule != null)
+			if(RulesList.SelectedItem != null)
 			{
+				currentRule = (Rule)RulesList.SelectedItem;
 				currentRule.ObjectToProperties();
 				RuleGrid.SelectedObject = currentRule.Properties;
 				if(currentRule.GetType().Equals(typeof(RenameRule)))
