@@ -307,7 +307,7 @@ namespace Jalnora.ReverseEngineering.Controls
                                     objectNode.Key = FixNodeKey(objectNode.Key);
                                     this.dataviewsNode.Nodes.Add(objectNode);
                                 }
-                                if (currObject.HasMaxLevelWarning())
+                                else if (currObject.HasMaxLevelWarning())
                                 {
                                     //tiene problemas con una subordinacion
                                     objectNode.LeftImages.Add(this.dvgTree.ImageList.Images[14]);
