@@ -73,6 +73,8 @@ namespace Jalnora.ReverseEngineering.Core.DB
 			columnText = attToCopy.columnText;
 			description = attToCopy.description;
 			externalName = attToCopy.externalName;
+			analysisKeyName = attToCopy.analysisKeyName;
+			analysisIsSubtype = attToCopy.analysisIsSubtype;
 			isPrimaryKey = attToCopy.isPrimaryKey;
 			allowNulls = attToCopy.allowNulls;
 			autonumber = attToCopy.autonumber;	
@@ -82,6 +84,7 @@ namespace Jalnora.ReverseEngineering.Core.DB
 			{
 				enumValues.Add(val);	
 			}
+			valueRange = attToCopy.valueRange;
 			isForeignKey = attToCopy.isForeignKey;
 			loadedFormKB = attToCopy.loadedFormKB;
 			// DBDataType is copied rather than shared, so a type change made by a rule on the copy
