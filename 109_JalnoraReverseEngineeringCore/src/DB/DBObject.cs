@@ -169,7 +169,7 @@ namespace Jalnora.ReverseEngineering.Core.DB
 		/// </summary>
 		public void Serialize (string fileName)
 		{
-			XmlSerializer serializer = new XmlSerializer(typeof(DBObject),"");
+			XmlSerializer serializer = new XmlSerializer(this.GetType(),"");
 			System.IO.TextWriter writer = new System.IO.StreamWriter(fileName);
 			serializer.Serialize(writer, this);
 			writer.Close();
