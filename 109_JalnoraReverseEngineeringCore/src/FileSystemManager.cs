@@ -187,6 +187,8 @@ namespace Jalnora.ReverseEngineering.Core
 			// entities.
 			XmlTextReader reader = new XmlTextReader(new StreamReader(RECENT_FILE_PATH));
 			reader.XmlResolver = null;
+			try
+			{
 			
 			// Reads sections by name in any order. Empty sections are skipped, because the
 			// sub-readers would otherwise consume past their end element.
@@ -208,7 +210,15 @@ namespace Jalnora.ReverseEngineering.Core
 						this.ReadRecentKBases(reader);
 				}
 			}
-			reader.Close();
+			}
+			catch(XmlException)
+			{
+				// A malformed recent file is ignored; entries read before the error are kept.
+			}
+			finally
+			{
+				reader.Close();
+			}
 		}
 		
 		/*	reads the file names of recent metadatas from the xml recent file */
