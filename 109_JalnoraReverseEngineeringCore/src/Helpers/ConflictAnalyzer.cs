@@ -163,6 +163,7 @@ namespace Jalnora.ReverseEngineering.Core.Helpers
 							actions.Add(act, 0);
 							dbc.Actions.Add(act);
 							// Create transaction action
+							trnCreated = false;
 							if (dbc.IsTable())
 							{
 								AnalyzeTransactionCreation(dbc);
@@ -496,14 +497,14 @@ namespace Jalnora.ReverseEngineering.Core.Helpers
 		private void AvoidChangesInAnalysis(DBTable dbTable, bool addAttributes, bool addIndexes)
 		{
 			dbTable.AvoidChangesInAnalysis = true;
-			// This cast requires the C# runtime; with the other runtimes the merge step would fail
-			// here.
-			if (((CSharpRuntime)DVGSystemClass.Instance.Runtime).syneNorNames[dbTable.Name.ToLower()] == null)
+			// These name tables exist only in the C# runtime, so they are updated only when it is
+			// in use.
+			if (DVGSystemClass.Instance.Runtime is CSharpRuntime && ((CSharpRuntime)DVGSystemClass.Instance.Runtime).syneNorNames[dbTable.Name.ToLower()] == null)
 			{
 				((CSharpRuntime)DVGSystemClass.Instance.Runtime).syneNorNames.Add(dbTable.Name.ToLower(), 1);
 			}
 
-			if (addAttributes)
+			if (addAttributes && DVGSystemClass.Instance.Runtime is CSharpRuntime)
 			{
 				foreach (DBAttribute att in dbTable.Attributes)
 				{
@@ -1534,9 +1535,8 @@ namespace Jalnora.ReverseEngineering.Core.Helpers
 										aAction.IsForeignKey = true;
 										aAction.IsPrimaryKey = subtypeAtt.IsPrimaryKey;
 										aAction.ExternalObjectName = dbObj.ExternalName;
-										// This is the analysis name of the last object handled in
-										// Analyze, not of dbObj.
-										aAction.ObjectName = currObjectAnalysisName;
+										// This is the analysis name of dbObj, as set in Analyze.
+										aAction.ObjectName = dbObj.Name;
 										aAction.SubtypeGroupName = stgName;
 										aAction.SupertypeName = superTypeAtt.AnalysisKeyName;
 										aAction.SupertypeTableName = subtypeTable.ExternalName;
