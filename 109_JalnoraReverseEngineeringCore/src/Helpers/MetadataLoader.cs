@@ -59,9 +59,15 @@ namespace Jalnora.ReverseEngineering.Core.Helpers
 			// The collection is cleared before reading, so on a failed or partial read it holds
 			// only the objects loaded so far, not the previous contents.
 			dbObjects.Clear();
-			this.ReadConnectionInformation();
-			this.ReadObjects();
-			reader.Close();
+			try
+			{
+				this.ReadConnectionInformation();
+				this.ReadObjects();
+			}
+			finally
+			{
+				reader.Close();
+			}
 		}
 
 		private void ReadConnectionInformation()
@@ -104,10 +110,11 @@ namespace Jalnora.ReverseEngineering.Core.Helpers
 			}
 			catch (Exception e)
 			{
-                // Errors are only logged when debug logging is on, and are otherwise swallowed.
-                // The same pattern runs through every reader below.
+                // Errors are only logged when debug logging is on, and are then rethrown so the
+                // caller learns the file could not be read. The readers below only log them.
                 if (Log.IsDebugEnabled)
 					Log.Error("Error reading connection information", e);
+				throw;
 			}
 		}
 
