@@ -123,8 +123,11 @@ namespace Jalnora.ReverseEngineering.Core.Prolog
 						}
 						else if(otherObj.IsView() && currObj.IsTable())
 						{
-							otherObj.AnalysisKeyName = "V" + this.sep + otherObj.Schema + this.sep + otherObj.Name;
-							otherObj.AnalysisKeyName = SetObjectCorrectName(otherObj.AnalysisKeyName);
+							if(otherObj.AnalysisKeyName.Equals(""))
+							{
+								otherObj.AnalysisKeyName = "V" + this.sep + otherObj.Schema + this.sep + otherObj.Name;
+								otherObj.AnalysisKeyName = SetObjectCorrectName(otherObj.AnalysisKeyName);
+							}
 						}
 						else if(otherObj.IsTable() && currObj.IsTable())
 						{
