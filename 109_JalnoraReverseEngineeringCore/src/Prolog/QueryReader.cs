@@ -38,6 +38,16 @@ namespace Jalnora.ReverseEngineering.Core.Prolog
 			return result;
 		}
 
+		public override int Peek()
+		{
+			lock(this)
+			{
+				if(buffer.Length == 0)
+					return -1;
+				return buffer[0];
+			}
+		}
+
 		public void Write(string s)
 		{
 			lock(this)
