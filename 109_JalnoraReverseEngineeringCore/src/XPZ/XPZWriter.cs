@@ -648,15 +648,17 @@ namespace Jalnora.ReverseEngineering.Core.XPZ
 		{
 			string structureString = "";
 
+			GXAttributeCollection sharedParentAttributes = this.parentLevelAttributes;
 			for(int i = 0;i<trnLevels.Count;i++)
 			{
 				GXTransactionLevel currLevel = (GXTransactionLevel)trnLevels[i];
 				structureString = structureString + "(" + this.GetTRNStructureString(currLevel.Attributes);
 				// parentLevelAttributes is reassigned to the current level before descending into
-				// it. It is not restored afterward, so a sibling level is compared against the
-				// previous sibling's attributes, not against the shared parent's.
+				// it. It is restored afterward, so each sibling level is compared against the
+				// shared parent's attributes.
 				this.parentLevelAttributes = currLevel.Attributes;
 				string innerSubLevelString = this.GetSubLevelsStructureString(currLevel.Levels);
+				this.parentLevelAttributes = sharedParentAttributes;
 				if(!innerSubLevelString.Equals(""))
 				{
 					// Nested levels go inside the enclosing level's parentheses. For example,
