@@ -20,6 +20,7 @@ namespace Jalnora.ReverseEngineering.Data.ODBC
 			dsnList = new ArrayList();
 			driverList = new ArrayList();
 			AddUserDSN();
+			AddSystemDSN();
 			LoadDrivers();
 			SortLists();
 		}
