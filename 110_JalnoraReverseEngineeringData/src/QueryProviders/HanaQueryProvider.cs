@@ -29,7 +29,7 @@ namespace Jalnora.ReverseEngineering.Data.QueryProviders
 					}
 					else
 					{
-						strConn = "";
+						strConn = "Data Source=" + connInfo.Server + ";";
 						strConn += "User Id=" + connInfo.Username + ";Password=" + connInfo.Password + ";";
 					}
 					break;
@@ -177,8 +177,8 @@ namespace Jalnora.ReverseEngineering.Data.QueryProviders
 			string query = "SELECT auc.SCHEMA_NAME TBLSCHEMA, auc.TABLE_NAME TBLNAME, auc.COLUMN_NAME ATTNAME, auc.REFERENCED_SCHEMA_NAME FKTBLSCHEMA,";
 			query += " auc.REFERENCED_TABLE_NAME FKTBLNAME, auc.REFERENCED_COLUMN_NAME FKATTNAME, auc.CONSTRAINT_NAME FKID";
 			string from = " FROM SYS.REFERENTIAL_CONSTRAINTS auc";
-			string where = " WHERE auc.SCHEMA_NAME = '" + EscapeLiteral(schema) + "' AND auc.REFERENCED_SCHEMA_NAME = '" + EscapeLiteral(schema) + "'";
-			where += " AND auc.TABLE_NAME = '" + EscapeLiteral(table) + "' AND auc.REFERENCED_TABLE_NAME = '" + EscapeLiteral(table) + "'";
+			string where = " WHERE auc.SCHEMA_NAME = '" + EscapeLiteral(schema) + "'";
+			where += " AND auc.TABLE_NAME = '" + EscapeLiteral(table) + "'";
 
 			return query + from + where;
 		}
