@@ -456,8 +456,8 @@ namespace Jalnora.Security.API.MySQL
 
       public bool gxTv_SdtAppPrmTokenType_Language_Appprmtokentypedsclng_IsNull( )
       {
-         // This always reports false, regardless of the _N marker.
-         return false ;
+         // This reports true when the _N marker is set.
+         return (gxTv_SdtAppPrmTokenType_Language_Appprmtokentypedsclng_N==1) ;
       }
 
       [  SoapElement( ElementName = "Mode" )]
