@@ -126,7 +126,7 @@ namespace Jalnora.Security.API.MySQL
 				nOutParmCount = 0;
 				// Keeps reading until the closing tag of the element that started the call is
 				// reached.
-				while ( ( StringUtil.StrCmp(oReader.Name, sTagName) != 0 ) || ( oReader.NodeType == 1 ) && ( gxTv_i > 0 ) )
+				while ( ( ( StringUtil.StrCmp(oReader.Name, sTagName) != 0 ) || ( oReader.NodeType == 1 ) ) && ( gxTv_i > 0 ) )
 				{
 					// Reset for each element so that only a matched field name counts as a
 					// successful read.
