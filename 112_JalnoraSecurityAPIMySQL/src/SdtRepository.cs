@@ -24,6 +24,7 @@ namespace Jalnora.Security.API.MySQL
    public partial class SdtRepository : GxSilentTrnSdt, IRequiresSessionState
    {
       private static Hashtable mapper;
+      private static Hashtable statelessSerializers = new Hashtable();
       private short gxTv_SdtRepository_Repuseracttimeout;
       private short gxTv_SdtRepository_Repuserremmetimeout;
       private short gxTv_SdtRepository_Repuserrecpwdkeytimeout;
@@ -369,9 +370,18 @@ namespace Jalnora.Security.API.MySQL
             xattrs.Add(this.GetType(), "gxTpr_Repanousersdroleid_N", xAttrs);
             xattrs.Add(this.GetType(), "gxTpr_Repdefroleid_N", xAttrs);
             xattrs.Add(this.GetType(), "gxTpr_Repdefsecpolid_N", xAttrs);
-            // A serializer built with overrides cannot be reused once this method returns, so
-            // every stateless call constructs a new one.
-            ser = new XmlSerializer(this.GetType(), xattrs, new Type[]{}, null, sNameSpace);
+            // A serializer built with overrides is kept per type and namespace, so each one is
+            // constructed only once.
+            lock (statelessSerializers)
+            {
+               Object serKey = Tuple.Create(this.GetType(), sNameSpace);
+               ser = (XmlSerializer)statelessSerializers[serKey];
+               if ( ser == null )
+               {
+                  ser = new XmlSerializer(this.GetType(), xattrs, new Type[]{}, null, sNameSpace);
+                  statelessSerializers[serKey] = ser;
+               }
+            }
          }
          else
          {
