@@ -19,6 +19,7 @@ namespace Jalnora.Security.API.MySQL
    public class SdtRepository_Language : GxSilentTrnSdt, IGxSilentTrnGridItem
    {
       static Hashtable mapper;
+      static Hashtable stateFreeSerializers = new Hashtable();
 
       /// <summary>
       /// The serializer needs a parameterless constructor. This one leaves context unset and does
@@ -90,7 +91,16 @@ namespace Jalnora.Security.API.MySQL
             overrides.Add( this.GetType(), "gxTpr_Repdsclng_Z", attributes);
             overrides.Add( this.GetType(), "gxTpr_Repnamelng_N", attributes);
             overrides.Add( this.GetType(), "gxTpr_Repdsclng_N", attributes);
-            serializer = new XmlSerializer(this.GetType(), overrides, new Type[0],null,sNameSpace);
+            Tuple<Type,string> serializerKey = Tuple.Create(this.GetType(), sNameSpace);
+            lock (stateFreeSerializers)
+            {
+               serializer = (XmlSerializer)stateFreeSerializers[serializerKey];
+               if ( serializer == null )
+               {
+                  serializer = new XmlSerializer(this.GetType(), overrides, new Type[0],null,sNameSpace);
+                  stateFreeSerializers[serializerKey] = serializer;
+               }
+            }
          }
          else
          {
