@@ -66,6 +66,7 @@ namespace Jalnora.Security.API.MySQL
       }
 
       private static Hashtable mapper;
+      private static Hashtable statelessSerializers = Hashtable.Synchronized(new Hashtable());
       /// <summary>
       /// The mapper table is created empty and nothing in this class adds entries. A lookup for any
       /// key therefore returns null, the Hashtable result for a missing key.
@@ -143,8 +144,8 @@ namespace Jalnora.Security.API.MySQL
 
       /// <summary>
       /// When includeState is false, the state members are hidden from XmlSerializer through
-      /// overrides, matching what writexml omits. Each call builds a new serializer, because
-      /// overrides stop XmlSerializer from reusing a cached one.
+      /// overrides, matching what writexml omits. The serializer built with these overrides is
+      /// kept per type and namespace, because XmlSerializer does not cache one built with overrides.
       /// </summary>
       public override String ToXml( bool includeHeader ,
                                     bool includeState ,
@@ -185,7 +186,13 @@ namespace Jalnora.Security.API.MySQL
             xmlOverrides.Add(this.GetType(), "gxTpr_Rolecreuser_N", xmlAttributes);
             xmlOverrides.Add(this.GetType(), "gxTpr_Roleupddate_N", xmlAttributes);
             xmlOverrides.Add(this.GetType(), "gxTpr_Roleupduser_N", xmlAttributes);
-            serializer = new XmlSerializer(this.GetType(), xmlOverrides, new Type[0], null, sNameSpace);
+            string serializerKey = this.GetType().AssemblyQualifiedName + "|" + sNameSpace;
+            serializer = (XmlSerializer)(statelessSerializers[serializerKey]);
+            if (serializer == null)
+            {
+               serializer = new XmlSerializer(this.GetType(), xmlOverrides, new Type[0], null, sNameSpace);
+               statelessSerializers[serializerKey] = serializer;
+            }
          }
          else
          {
