@@ -219,9 +219,18 @@ namespace Jalnora.Security.API.MySQL
 				xmlAttributeOverride.Add(this.GetType(), "gxTpr_Rolememroleupddate_N", xmlAttributes);
 				xmlAttributeOverride.Add(this.GetType(), "gxTpr_Rolememroleupduser_N", xmlAttributes);
 				// A serializer built with overrides is not cached by XmlSerializer the way the
-				// (Type, namespace) form is, so each stateless call here can generate a new
-				// serializer.
-				xmlSoapSer = new System.Xml.Serialization.XmlSerializer(this.GetType(), xmlAttributeOverride, new System.Type[] {}, null, sNameSpace );
+				// (Type, namespace) form is, so one is kept here per type and namespace and
+				// reused by later stateless calls.
+				System.Tuple<System.Type, string> serializerKey = System.Tuple.Create(this.GetType(), sNameSpace);
+				lock (statelessSerializers)
+				{
+					xmlSoapSer = (System.Xml.Serialization.XmlSerializer)statelessSerializers[serializerKey];
+					if (xmlSoapSer == null)
+					{
+						xmlSoapSer = new System.Xml.Serialization.XmlSerializer(this.GetType(), xmlAttributeOverride, new System.Type[] {}, null, sNameSpace );
+						statelessSerializers[serializerKey] = xmlSoapSer;
+					}
+				}
 			}
 			else
 			{
@@ -2873,6 +2882,10 @@ namespace Jalnora.Security.API.MySQL
 		/// Shared by all instances and never filled, so JsonMap always returns null.
 		/// </summary>
 		private static Hashtable mapper;
+		/// <summary>
+		/// Stateless ToXml serializers, keyed by type and namespace.
+		/// </summary>
+		private static readonly Hashtable statelessSerializers = new Hashtable();
 		private short gxTv_SdtRoleMemRole_Initialized ;
 		private short gxTv_SdtRoleMemRole_Roleguidchild_N ;
 		private short gxTv_SdtRoleMemRole_Roleextidchild_N ;
