@@ -94,9 +94,11 @@ namespace Jalnora.Security.API.MySQL
             xover.Add(GetType(), "gxTpr_Roledsclng_Z", xignore);
             xover.Add(GetType(), "gxTpr_Rolenamelng_N", xignore);
             xover.Add(GetType(), "gxTpr_Roledsclng_N", xignore);
-            // A serializer built with overrides is created new on every call. The XmlSerializer
+            // A serializer built with overrides is kept per type and namespace. The XmlSerializer
             // class caches generated assemblies only for its simpler constructors.
-            serializer = new XmlSerializer(GetType(), xover, new Type[]{}, null,  sNameSpace ) ;
+            serializer = (XmlSerializer)noStateSerializers[Tuple.Create(GetType(), sNameSpace)] ;
+            if ( serializer == null )
+               noStateSerializers[Tuple.Create(GetType(), sNameSpace)] = serializer = new XmlSerializer(GetType(), xover, new Type[]{}, null,  sNameSpace ) ;
          }
          else
          {
@@ -719,6 +721,7 @@ namespace Jalnora.Security.API.MySQL
       }
 
       private static Hashtable mapper ;
+      private static readonly Hashtable noStateSerializers = Hashtable.Synchronized(new Hashtable());
       private short gxTv_SdtRole_Language_Modified ;
       private short gxTv_SdtRole_Language_Initialized ;
       private short gxTv_SdtRole_Language_Rolenamelng_N ;
