@@ -232,9 +232,18 @@ namespace Jalnora.Security.API.MySQL
             xOver.Add(GetType(), "gxTpr_Userappprmcreuser_N" , uio );
             xOver.Add(GetType(), "gxTpr_Userappprmupddate_N" , uio );
             xOver.Add(GetType(), "gxTpr_Userappprmupduser_N" , uio );
-            // A new XmlSerializer is built on every call that uses overrides. These serializers
-            // are not cached here, so each call pays the full construction cost.
-            ser = new XmlSerializer(GetType(), xOver, new Type[] {}, null, sNameSpace ) ;
+            // A serializer built with overrides is kept per type and namespace, so later calls
+            // reuse it instead of paying the full construction cost again.
+            string serKey = GetType().AssemblyQualifiedName + "|" + sNameSpace ;
+            lock ( stateFreeSerializers )
+            {
+               ser = (XmlSerializer)stateFreeSerializers[serKey] ;
+               if ( ser == null )
+               {
+                  ser = new XmlSerializer(GetType(), xOver, new Type[] {}, null, sNameSpace ) ;
+                  stateFreeSerializers[serKey] = ser ;
+               }
+            }
          }
          else
          {
@@ -2382,6 +2391,7 @@ namespace Jalnora.Security.API.MySQL
 		/// The mapper table is static, so every instance shares it.
 		/// </summary>
 		private static Hashtable mapper;
+		private static readonly Hashtable stateFreeSerializers = new Hashtable();
 		private short gxTv_SdtUserAppPrm_Initialized ;
 		private short gxTv_SdtUserAppPrm_Appprmdsc_N ;
 		private short gxTv_SdtUserAppPrm_Userappprmcredate_N ;
