@@ -239,8 +239,18 @@ public override string ToXml(bool includeHeader, bool includeState, string name,
 		System.Xml.Serialization.XmlAttributes AttsUserMemAppRoleUpdUser_N= new System.Xml.Serialization.XmlAttributes();
 		AttsUserMemAppRoleUpdUser_N.XmlIgnore = true;
 		overrides.Add(this.GetType(), "gxTpr_Usermemapproleupduser_N", AttsUserMemAppRoleUpdUser_N);
-		// A new serializer is built on every call because the overrides vary with includeState.
-		ser = new System.Xml.Serialization.XmlSerializer(this.GetType(), overrides, new System.Type[] {}, null, sNameSpace);
+		// The serializer built from these overrides is kept per type and namespace and reused,
+		// because each new one generates an assembly that stays loaded.
+		object cacheKey = Tuple.Create(this.GetType(), sNameSpace);
+		lock (noStateSerializers)
+		{
+			ser = (System.Xml.Serialization.XmlSerializer)noStateSerializers[cacheKey];
+			if (ser == null)
+			{
+				ser = new System.Xml.Serialization.XmlSerializer(this.GetType(), overrides, new System.Type[] {}, null, sNameSpace);
+				noStateSerializers[cacheKey] = ser;
+			}
+		}
 	}
 	else
 	{
@@ -2633,6 +2643,7 @@ public override string ToXml(bool includeHeader, bool includeState, string name,
 		/// entries added from elsewhere.
 		/// </summary>
 		private static Hashtable mapper;
+		private static Hashtable noStateSerializers = new Hashtable();
 		[ ObjectCollection(ItemType=typeof( SdtUserMemAppRole_Rest ))]
 		private GxSilentTrnGridCollection gxTv_SdtUserMemAppRole_Rest=null ;
 		[ ObjectCollection(ItemType=typeof( SdtUserMemAppRole_Property ))]
