@@ -258,7 +258,7 @@ namespace Jalnora.Security.API.MySQL
 			sTagName = oReader.Name;
 			// Only a complex element has children to walk. A simple one leaves every field
 			// untouched.
-			if (!(oReader.IsSimple==0))
+			if (oReader.IsSimple==0)
 			{
 				nRet = oReader.Read();
 				nOutParmCount=(short)(0);
