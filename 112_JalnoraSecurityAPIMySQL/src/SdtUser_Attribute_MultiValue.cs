@@ -408,7 +408,7 @@ namespace Jalnora.Security.API.MySQL
 
       public bool gxTv_SdtUser_Attribute_MultiValue_Userattmvval_IsNull( )
       {
-         return false ;
+         return (gxTv_SdtUser_Attribute_MultiValue_Userattmvval_N==1) ;
       }
 
       [  SoapElement( ElementName = "Mode" )]
