@@ -52,8 +52,8 @@ namespace Jalnora.Specifier.Helper
         }
 
         /// <summary>
-        /// Unlike GetDataView this keeps every referencing data view; an entry can be null when the
-        /// referenced object is not a DataView.
+        /// Unlike GetDataView this keeps every referencing data view; references whose object is
+        /// not a DataView are skipped.
         /// </summary>
         private static IList<DataView> GetDataViews(int modelId, int tableId)
         {
@@ -66,7 +66,9 @@ namespace Jalnora.Specifier.Helper
                 {
                     if (r.From.Type == typeof(DataView).GUID)
                     {
-                        dataViews.Add(Jalnora.Architecture.Common.Objects.KBObject.Get(table.Model, r.From) as DataView);
+                        DataView dataView = Jalnora.Architecture.Common.Objects.KBObject.Get(table.Model, r.From) as DataView;
+                        if (dataView != null)
+                            dataViews.Add(dataView);
                     }
                 }
             }
