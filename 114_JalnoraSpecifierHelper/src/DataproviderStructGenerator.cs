@@ -335,6 +335,7 @@ namespace Jalnora.Specifier.Helper
 
           try
           {
+            nextRequest:
             try
             {
               // If the other process has exited, 2 is returned so the caller stops the daemon.
@@ -356,13 +357,13 @@ namespace Jalnora.Specifier.Helper
 
               case BuildOption.KaizenExecution:
                 // A request meant for another process is put back on the receive queue and, after
-                // a short pause, the next one is read by recursion; this keeps going while only
+                // a short pause, the next one is read again; this keeps going while only
                 // foreign requests are queued.
                 if ((int)bp.Get("ProcessId") != MyProcessId)
                 {
                   DaemonBase.Queue.RecvQueue.Enqueue(bp);
                   Thread.Sleep(500);
-                  return GetNextTask(cmd, cmdParms);
+                  goto nextRequest;
                 }
                 else
                 {
