@@ -34,14 +34,17 @@ namespace Jalnora.Specifier.Helper.Helpers
 			public Formula Get(int formulaId)
 			{
 				Formula formula;
-				// The per-model dictionary is read and written outside any lock, unlike the outer
+				// The per-model dictionary is read and written under its own lock, like the outer
 				// list.
-				if(!m_CachedFormulas.TryGetValue(formulaId, out formula))
+				lock(m_CachedFormulas)
 				{
-					var model = Interop.GetModel(Id);
-					// A missing stored formula is cached as null, so later lookups for the same id
-					// return null without asking the model again.
-					m_CachedFormulas.Add(formulaId, model.InternalObjectProperties.GetStoredObjectValue(EntityKey.CreateKey<Attribute>(formulaId), "Formula", out formula) ? formula : null);
+					if(!m_CachedFormulas.TryGetValue(formulaId, out formula))
+					{
+						var model = Interop.GetModel(Id);
+						// A missing stored formula is cached as null, so later lookups for the same id
+						// return null without asking the model again.
+						m_CachedFormulas.Add(formulaId, model.InternalObjectProperties.GetStoredObjectValue(EntityKey.CreateKey<Attribute>(formulaId), "Formula", out formula) ? formula : null);
+					}
 				}
 				return formula;
 			}
