@@ -55,6 +55,7 @@ namespace Jalnora.Specifier.Helper.Helpers
 				var multiSrcObj = obj as IMultiSourceObject;
 				if(multiSrcObj == null)
 				{
+					s_currentMultiSource_SourcesEnum = null;
 					return 0;
 				}
 
@@ -429,9 +430,9 @@ namespace Jalnora.Specifier.Helper.Helpers
 				{
 					if(i + 1 < tokens.Count)
 					{
-						// Appends tokens[i] itself, the ':' token, not the bound after it, and
-						// then skips that bound.
-						formatBuilder.Append(string.Format("{{0}} <= {0}", tokens[i]));
+						// Appends the upper bound that follows the ':' token, and then skips
+						// that bound.
+						formatBuilder.Append(string.Format("{{0}} <= {0}", tokens[i + 1]));
 						i++;
 					}
 				}
