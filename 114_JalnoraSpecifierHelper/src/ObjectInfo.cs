@@ -814,14 +814,14 @@ namespace Jalnora.Specifier.Helper
 			Array.Copy(dump, 0, value, metadata.Length + 12, dump.Length);
 
 			System.Security.Cryptography.MD5CryptoServiceProvider md5 = new System.Security.Cryptography.MD5CryptoServiceProvider();
-			byte[] dumpMd5 = md5.ComputeHash(dump);
+			byte[] dumpMd5 = md5.ComputeHash(value, 12, value.Length - 12);
 
             byte[] synced;
             DateTime dt;
 			// The blob is rewritten only when no stored output exists, its total length differs,
-			// or the hash of the dump differs from the hash of everything after the stored header.
-			// The hash of stored data skips only the 12 header bytes, so it covers stored metadata
-			// plus dump, while dumpMd5 covers the new dump alone.
+			// or the hash of everything after the new header differs from the hash of everything
+			// after the stored header. Both hashes skip only the 12 header bytes, so each covers
+			// metadata plus dump.
 			if (!Udm.Framework.Entity.LoadEntityOutput(synchronizedModel, currentDumpEntityKey, 1, SynchronizerDumpDataType, OutputBlobIndex, out dt, out synced) ||
 				(value.Length != synced.Length) ||
 				!(new List<byte>(dumpMd5).SequenceEqual(new List<byte>(md5.ComputeHash(synced.Skip(12).ToArray())))))
