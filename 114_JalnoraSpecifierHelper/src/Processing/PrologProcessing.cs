@@ -320,8 +320,8 @@ namespace Jalnora.Specifier.Helper.Processing
                 lock (m_SyncLock)
                 {
                     // A worker is woken by a pulse from Enqueue or Cancel. It ends when its queue
-                    // is no longer the current one or is still empty.
-                    if (m_Queue == queue && !queue.Any())
+                    // is no longer the current one, and waits again while its queue is empty.
+                    while (m_Queue == queue && !queue.Any())
                         Monitor.Wait(m_SyncLock);
 
                     if (m_Queue == queue && queue.Any())
