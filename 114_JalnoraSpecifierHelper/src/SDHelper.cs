@@ -481,7 +481,7 @@ namespace Jalnora.Specifier.Helper
 		{
 			using (ImageWrapper image = si.GetImage())
 			{
-				using (Bitmap bitmap = new Bitmap(image.Image.Width - 2, image.Image.Height - 2, image.Image.PixelFormat))
+				using (Bitmap bitmap = new Bitmap(image.Image.Width - 2, image.Image.Height - 2, (image.Image.PixelFormat & PixelFormat.Indexed) != 0 ? PixelFormat.Format32bppArgb : image.Image.PixelFormat))
 				{
 					// Keeps the source DPI so the saved image is not rescaled when drawn.
 					bitmap.SetResolution(image.Image.HorizontalResolution, image.Image.VerticalResolution);
