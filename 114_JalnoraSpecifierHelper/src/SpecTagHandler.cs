@@ -132,8 +132,7 @@ namespace Jalnora.Specifier.Helper
 
                 IWebTag tagRoot = this.m_Navigator.Current;
                 // The parent decides which child kinds it accepts. By default only XML comments
-                // are dropped; a grid accepts nothing but comments, so its content tags produce no
-                // lines here.
+                // are dropped; a grid applies the same rule, so its columns produce lines too.
                 if (!parent.ValidChildType(tagRoot.Type)) yield break;
 
                 if (tagRoot.IsElement)
@@ -529,10 +528,10 @@ namespace Jalnora.Specifier.Helper
             string outerXml = this.XmlElem.OuterXml;
             string innerXml = this.XmlElem.InnerXml;
             // An element with no inner XML gets index -1 and is handled as a self-closing tag.
-            // Otherwise the outer XML is split around the first occurrence of the inner XML, so
-            // for example "<div a=\"1\"><b /></div>" gives before "<div a=\"1\">" and after
-            // "</div>".
-            int index = (innerXml.Length > 0) ? outerXml.IndexOf(innerXml) : -1;
+            // Otherwise the outer XML is split around the inner XML that ends where the end tag
+            // starts, so for example "<div a=\"1\"><b /></div>" gives before "<div a=\"1\">" and
+            // after "</div>".
+            int index = (innerXml.Length > 0) ? outerXml.LastIndexOf("</") - innerXml.Length : -1;
 
             if (index == -1)
             {
@@ -965,7 +964,7 @@ namespace Jalnora.Specifier.Helper
 
         public override bool ValidChildType(WebTagType webTagType)
         {
-            return webTagType == WebTagType.XmlComment;
+            return webTagType != WebTagType.XmlComment;
         }
     }
     #endregion
