@@ -110,6 +110,9 @@ namespace Jalnora.Specifier.Helper
 		public static int is_accessible_from(int modelId, int moduleId, int tableId)
 		{
 			CaldaTro.Common.Objects.Table table = Requests.Interop.GetTable(modelId, tableId);
+			if (table == null)
+				return 0;
+
 			Jalnora.Architecture.Common.Objects.Module module = Module.Get(Requests.Interop.SafeGetModel(modelId), moduleId);
 
 			if (table.IsAccessibleFrom(module))
