@@ -125,9 +125,9 @@ namespace Jalnora.Specifier.Helper.ToProlog
                 }
                 catch (System.Exception e)
                 {
-                    // Single quotes inside the condition source are not escaped before being
+                    // Single quotes inside the condition source are doubled before being
                     // placed in the quoted atom.
-                    Global.Prolog.Assert("error_gen_i(msg(spc0000, ['Cannot parse condition ', '''" + condition.Source.Source + "''', ' in DataSelector ', '''" + level.Name + "''']))");
+                    Global.Prolog.Assert("error_gen_i(msg(spc0000, ['Cannot parse condition ', '''" + (condition.Source.Source ?? string.Empty).Replace("'", "''") + "''', ' in DataSelector ', '''" + level.Name + "''']))");
                     ExceptionManager.LogException(e);
                 }
             }
