@@ -9,7 +9,7 @@ namespace Jalnora.TemplateEngine
 	public struct Location
 	{
 		public int token; //row
-		private static int m_Column;
+		private int m_Column;
         
         static Location()
 		{
@@ -17,7 +17,6 @@ namespace Jalnora.TemplateEngine
 			m_list = new ArrayList();
 			m_GlobalCount = 0;
 			m_ModuleBase = 0;
-			m_Column = 0;
 		}
 
 		private static Hashtable m_map;
@@ -44,8 +43,7 @@ namespace Jalnora.TemplateEngine
 				this.token = m_ModuleBase + row;
 				if ( m_GlobalCount < this.token ) m_GlobalCount = this.token;
 			}
-			// The column is stored statically, so every Location shares the most recently
-			// constructed column.
+			// A location built from a row alone has column 0.
 			m_Column = 0;
 		}
 
