@@ -482,6 +482,7 @@ namespace Jalnora.TemplateEngine
 			// must stay in step with the foreach, which is why it is incremented for every
 			// element, including those the switch ignores.
 			int cont=0;
+			List<string> declaredLocals = new List<string>();
 
 			//Write the statements in RenderCode
 			foreach(TemplateObjectElement templateElement in template.TemplateElementsList)
@@ -638,25 +639,32 @@ namespace Jalnora.TemplateEngine
 								// Instead the generated RenderCode compiles them in memory at run
 								// time and creates the instance into a local named after the
 								// sub-template.
+								// The two locals are declared once, at the top of RenderCode, so
+								// calls in the same, nested or sibling blocks all see them.
 								string name2 = "m_"+subTemplateRef.Name + "_Compiler";
+								if (!declaredLocals.Contains(name2))
+								{
+									declaredLocals.Add(name2);
+									method_Main.Statements.Insert(0, new CodeVariableDeclarationStatement("TemplateCompiler", name2, CodeDomTemplateHelper.nullexp));
+									method_Main.Statements.Insert(0, new CodeVariableDeclarationStatement("Template", "m_"+subTemplateRef.Name, CodeDomTemplateHelper.nullexp));
+								}
 
 								if (isRef)
 								{
 									// For a $path$ reference, the File value is emitted as a
 									// variable name and passed to TemplateResolve in the generated
 									// code, so resolution happens when the template runs, not now.
-									CodeDomTemplateHelper.InsertVariableDeclaration(method_Main, "TemplateCompiler", name2, new CodeObjectCreateExpression("TemplateCompiler", new CodeMethodInvokeExpression(new CodeMethodReferenceExpression(new CodeFieldReferenceExpression(CodeDomTemplateHelper.thisexp, "TemplateResolver"), "TemplateResolve"), new CodeVariableReferenceExpression(subTemplateRef.File))));
+									CodeDomTemplateHelper.InsertAssign(method_Main, new CodeVariableReferenceExpression(name2), new CodeObjectCreateExpression("TemplateCompiler", new CodeMethodInvokeExpression(new CodeMethodReferenceExpression(new CodeFieldReferenceExpression(CodeDomTemplateHelper.thisexp, "TemplateResolver"), "TemplateResolve"), new CodeVariableReferenceExpression(subTemplateRef.File))));
 								}
 								else
 								{
-									CodeDomTemplateHelper.InsertVariableDeclaration(method_Main, "TemplateCompiler", name2, new CodeObjectCreateExpression("TemplateCompiler", new CodePrimitiveExpression(subTemplateRef.File)));
+									CodeDomTemplateHelper.InsertAssign(method_Main, new CodeVariableReferenceExpression(name2), new CodeObjectCreateExpression("TemplateCompiler", new CodePrimitiveExpression(subTemplateRef.File)));
 								}
 								
 								CodeDomTemplateHelper.InsertAssign(method_Main, new CodeFieldReferenceExpression(new CodeVariableReferenceExpression(name2), "GenerateInMemory"), CodeDomTemplateHelper.trueexp);
 								CodeDomTemplateHelper.InsertAssign(method_Main, new CodeFieldReferenceExpression(new CodeVariableReferenceExpression(name2), "TemplateResolver"), new CodeFieldReferenceExpression(CodeDomTemplateHelper.thisexp, "TemplateResolver"));
 
 								CodeDomTemplateHelper.InvokeMethod(method_Main, new CodeVariableReferenceExpression(name2), "Compile", CodeDomTemplateHelper.nothingexp);
-								CodeDomTemplateHelper.InsertVariableDeclaration(method_Main, "Template", "m_"+subTemplateRef.Name, CodeDomTemplateHelper.nullexp);
 								CodeDomTemplateHelper.InsertAssign(method_Main, new CodeVariableReferenceExpression("m_"+subTemplateRef.Name), new CodeMethodInvokeExpression(new CodeVariableReferenceExpression(name2), "CreateInstance", CodeDomTemplateHelper.nothingexp));
 							}
 							else
