@@ -116,7 +116,7 @@ namespace Jalnora.TemplateEngine
             int index = name.IndexOf("<script runat=\"template\">");
             if (index != -1) 
             {
-                int index2 = name.IndexOf("</script>");
+                int index2 = name.IndexOf("</script>", index + 25);
                 if (index2 != -1)
                 {
                     string nocodeElement = name.Substring(0, index);
