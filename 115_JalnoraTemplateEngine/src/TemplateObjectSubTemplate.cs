@@ -175,7 +175,7 @@ namespace Jalnora.TemplateEngine
             {
                 int lastPosition = text.LastIndexOf(valueChar);
 
-                if ((text.Length > firstPosition + 1) && (text.Length > lastPosition))
+                if ((text.Length > firstPosition + 1) && (text.Length > lastPosition) && (lastPosition > firstPosition))
                 {
                     // Marks where the value ended so FindPropertyName reads the next name only
                     // after it.
