@@ -7,6 +7,10 @@ namespace Jalnora.TemplateEngine
         public static void ApplyTemplate(string templateName, string outputName, object[] properties)
         {
             TemplateCompiler compiler = GetCompiler(templateName);
+            if (compiler == null)
+            {
+                return;
+            }
             ApplyTemplate(compiler, outputName, properties);
         }
 
@@ -53,8 +57,8 @@ namespace Jalnora.TemplateEngine
         {
             TemplateCompiler compiler = new TemplateCompiler(templatePath, false);
             compiler.Compile();
-            // On failure the user sees a message box and null is returned, so callers passing the
-            // result to ApplyTemplate will fail on CreateInstance.
+            // On failure the user sees a message box and null is returned; ApplyTemplate by name
+            // then writes nothing.
             if (compiler.Errors.Count == 0)
             {
                 return compiler;
