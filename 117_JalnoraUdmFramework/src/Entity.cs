@@ -1631,15 +1631,17 @@ namespace Jalnora.Udm.Framework
 						SilentSetPropertyValue(NAME_PROP, EntityVersion.Name);
 					if (GetPropertyValue("Description") == null)
 						SilentSetPropertyValue("Description", EntityVersion.Description); // Feed the obsolete property
-					// Only reached on success; after an exception the status stays Deserializing,
-					// so later accesses neither retry nor report the entity as deserialized.
+					// Only reached on success; after an exception the status returns to
+					// NotDeserialized, so a later access tries again.
 					m_DeserializedProperties = DeserializationStatus.Deserialized;
 				}
 				catch (Exception ex)
 				{
-					// Errors are logged and swallowed; property access continues with whatever was
-					// read before the failure.
+					// Errors are logged and rethrown, so property access does not continue with
+					// partially read properties.
+					m_DeserializedProperties = DeserializationStatus.NotDeserialized;
 					ExceptionManager.LogException(ex);
+					throw;
 				}
 				finally
 				{
