@@ -197,7 +197,7 @@ namespace Jalnora.Udm.Framework
 		/// </summary>
 		internal void SaveEntityProperties(Entity entity)
 		{
-			EntityPropertyManager.DeleteByUdmModel_UdmEntity(entity.Model.UdmKey, entity.UdmEntity.Key);
+			EntityPropertyManager.DeleteByUdmModel_UdmEntity(m_Model.Key, entity.UdmEntity.Key);
 			List<IEntityProperty> list = new List<IEntityProperty>();
 			UdmEntityKey udmEntityKey = new UdmEntityKey(new EntityTypeKey(entity.Model.KB.Location, entity.TypeId), entity.Id);
 			int internalPropertyId;
