@@ -244,7 +244,7 @@ namespace Jalnora.Udm.Framework.Multiuser
 				StateData lock_data;
 				if (m_LockedObjectsData.TryGetValue(entity.Guid, out lock_data))
 				{
-					Managers.Managers.StateManager.ReleaseLockData(lock_data, GetModelId(entity), false);
+					Managers.Managers.StateManager.ReleaseLockData(lock_data, entity.Model.Id, false);
 					m_LockedObjectsData.Remove(entity.Guid);
 				}
 			}
