@@ -298,7 +298,7 @@ namespace Jalnora.Udm.Framework.Resources {
         ///   Looks up a localized string similar to A new entity must not have an empty GUID. Type: {0}. Entity: {1}. Model: {2}. Grand model: {3}.
         /// </summary>
         public static string FormatEmptyEntityGuid(global::System.IFormatProvider provider, object arg0) {
-            return string.Format(provider, EmptyEntityGuid, arg0);
+            return string.Format(provider, EmptyEntityGuid, arg0, null, null, null);
         }
         
         /// <summary>
@@ -421,7 +421,7 @@ namespace Jalnora.Udm.Framework.Resources {
         ///   Looks up a localized string similar to Entity {0} {1} locked by model {2}.
         /// </summary>
         public static string FormatLockedObject(global::System.IFormatProvider provider, object arg0, object arg1) {
-            return string.Format(provider, LockedObject, arg0, arg1);
+            return string.Format(provider, LockedObject, arg0, arg1, null);
         }
         
         /// <summary>
