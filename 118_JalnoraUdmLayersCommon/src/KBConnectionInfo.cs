@@ -282,7 +282,7 @@ namespace Jalnora.Udm.Layers.Common
 						value = value.Substring(0, value.Length - 1);
 
 					SetDirectory(value);
-					if (String.IsNullOrEmpty(m_dbName))
+					if (String.IsNullOrEmpty(m_dbName) && UdmConnectionManager.Connection != null)
 					{
 						m_dbName = UdmConnectionManager.Connection.GetDefaultDbName(m_directory);
 					}
