@@ -20,7 +20,7 @@ namespace Jalnora.Udm.Layers.Common.OwnedCollections
 
 		protected int NewId()
 		{
-			int id = int.MinValue;
+			int id = 0;
 
 			foreach (IEntityVersion entityVersion in this)
 			{
