@@ -10,7 +10,7 @@ namespace Jalnora.Udm.Architecture.Common.Keys
     public class EntityTypeKey
     {
         /// <summary>
-        /// Shared instance whose KB is null, so calling GetHashCode, Equals or CompareTo on it
+        /// Shared instance whose KB is null, so calling CompareTo on it
         /// throws NullReferenceException.
         /// </summary>
         public static readonly EntityTypeKey Empty = new EntityTypeKey();
@@ -54,7 +54,7 @@ namespace Jalnora.Udm.Architecture.Common.Keys
             // XOR of the two hashes. Keys that are equal always give the same hash, because Equals
             // compares exactly these fields.
             return m_Id.GetHashCode() ^
-                   m_KB.GetHashCode();
+                   (m_KB == null ? 0 : m_KB.GetHashCode());
         }
         
          public override bool Equals(object obj)
@@ -73,7 +73,7 @@ namespace Jalnora.Udm.Architecture.Common.Keys
             EntityTypeKey target = (EntityTypeKey)obj;
             
             return m_Id.Equals(target.Id) &&
-                   m_KB.Equals(target.KB);
+                   string.Equals(m_KB, target.KB);
         }
         
         public static bool operator ==(EntityTypeKey left, EntityTypeKey right)
