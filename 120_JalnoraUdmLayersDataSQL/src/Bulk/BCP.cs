@@ -93,6 +93,10 @@ namespace Jalnora.Udm.Layers.Data.SQL.Bulk
 				{
 					info.FormatFile = formatPath;
 				}
+				else
+				{
+					info.FormatFile = null;
+				}
 
 				msgHandler(Messages.FormatProcessing(i++, totalTables, percent), 1);
 				info.DataFile = Path.Combine(exportDirectory, string.Format("{0}.dat", qTable.Table));
@@ -170,6 +174,10 @@ namespace Jalnora.Udm.Layers.Data.SQL.Bulk
 				if (File.Exists(formatPath))
 				{
 					info.FormatFile = formatPath;
+				}
+				else
+				{
+					info.FormatFile = null;
 				}
 
 				msgHandler(Messages.FormatProcessing(i++, totalTables, percent), 1);
@@ -256,8 +264,8 @@ namespace Jalnora.Udm.Layers.Data.SQL.Bulk
 			}
 
 
-			// A format file is passed only on export. FormatFile is never reset between tables, so
-			// a later table without its own .format file reuses the previous table's path.
+			// A format file is passed only on export. The export loops clear FormatFile for a
+			// table without its own .format file.
 			if (info.Operation == BcpInfo.BcpOperation.Export && !string.IsNullOrEmpty(info.FormatFile))
 			{
 				parameters.AppendFormat(" -f \"{0}\" ", info.FormatFile);
