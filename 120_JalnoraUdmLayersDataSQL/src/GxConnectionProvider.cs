@@ -101,17 +101,25 @@ namespace Jalnora.Udm.Layers.Data.SQL
 		{
 			// Storing null removes the key, so a null value is never kept.
 			// GetCurrentConnectionData returns null both for a missing key and for a removed one.
-			if (data != null)
-				GetCurrentConnectionData()[key] = data;
-			else
-				GetCurrentConnectionData().Remove(key);
+			Dictionary<string, object> connectionData = GetCurrentConnectionData();
+			lock (connectionData)
+			{
+				if (data != null)
+					connectionData[key] = data;
+				else
+					connectionData.Remove(key);
+			}
 		}
 
 		public static object GetCurrentConnectionData(string key)
 		{
 			object data;
-			if (!GetCurrentConnectionData().TryGetValue(key, out data))
-				return null;
+			Dictionary<string, object> connectionData = GetCurrentConnectionData();
+			lock (connectionData)
+			{
+				if (!connectionData.TryGetValue(key, out data))
+					return null;
+			}
 			return data;
 		}
 
@@ -325,7 +333,10 @@ namespace Jalnora.Udm.Layers.Data.SQL
 				}
 				// The data is cleared and the pooled connections are closed before the provider is
 				// nulled, because nulling it is what marks the holder as dead.
-				ConnectionData.Clear();
+				lock (ConnectionData)
+				{
+					ConnectionData.Clear();
+				}
 				m_ConnectionProvider.ClearAllConnections();
 				m_ConnectionProvider = null;
 			}
