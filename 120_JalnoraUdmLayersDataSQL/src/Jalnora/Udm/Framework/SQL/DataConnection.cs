@@ -58,17 +58,19 @@ namespace Jalnora.Udm.Framework.SQL
 		}
 		/// <summary>
 		/// Opens a connection and runs CREATE DATABASE ... FOR ATTACH on the data file in
-		/// info.Directory. The connection is never closed here, and any SQL error propagates; the
+		/// info.Directory. The connection is closed before returning, and any SQL error propagates; the
 		/// method never returns false.
 		/// </summary>
 		public static bool Attach(KBConnectionInfo info, int commandTimeout)
 		{
-			IDbConnection conn = GetConnection(info);
-			IDbCommand cmd = GetAttachCommand(conn, info);
-			cmd.CommandTimeout = commandTimeout;
-			TraceManager.Debug("Attach command: " + cmd.CommandText);
-			cmd.ExecuteNonQuery();
-			return true;
+			using (IDbConnection conn = GetConnection(info))
+			{
+				IDbCommand cmd = GetAttachCommand(conn, info);
+				cmd.CommandTimeout = commandTimeout;
+				TraceManager.Debug("Attach command: " + cmd.CommandText);
+				cmd.ExecuteNonQuery();
+				return true;
+			}
 		}
 
 		public static void DropDatabase(KBConnectionInfo info)
@@ -176,13 +178,15 @@ namespace Jalnora.Udm.Framework.SQL
 
 		public static IEnumerable<string> GetServerCollations(KBConnectionInfo info)
 		{
-			IDbConnection conn = GetConnection(info);
-			IDbCommand cmd = GetServerCollationsCommand(conn);
-			using (IDataReader dr = cmd.ExecuteReader())
+			using (IDbConnection conn = GetConnection(info))
 			{
-				while (dr.Read())
+				IDbCommand cmd = GetServerCollationsCommand(conn);
+				using (IDataReader dr = cmd.ExecuteReader())
 				{
-					yield return dr.GetString(0);
+					while (dr.Read())
+					{
+						yield return dr.GetString(0);
+					}
 				}
 			}
 		}
@@ -197,7 +201,8 @@ namespace Jalnora.Udm.Framework.SQL
 			string collation = String.Empty;
 			try
 			{
-				IDbConnection conn = GetConnection(info);
+				using (IDbConnection conn = GetConnection(info))
+				{
 				IDbCommand cmd;
 				if (col == Collation.Server)
 				{
@@ -224,6 +229,7 @@ namespace Jalnora.Udm.Framework.SQL
 							collation = dr.GetString(0);
 						}
 					}
+				}
 				}
 			}
 			catch
@@ -574,7 +580,7 @@ namespace Jalnora.Udm.Framework.SQL
 			}
 
 			//The DB name cannot contain "\" (nor "/", the separator of paths on Linux) so only the kb name itself is used to compose the DB name:
-			if (kbName.IndexOf("\\") > 0)
+			if (kbName.IndexOf("\\") >= 0)
 			{
 				kbName = kbName.Substring(kbName.LastIndexOf("\\") + 1);
 			}
