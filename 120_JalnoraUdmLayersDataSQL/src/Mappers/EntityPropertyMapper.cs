@@ -87,7 +87,9 @@ namespace Jalnora.Udm.Layers.Data.SQL.Mappers
 						dataAdapter.ExecuteInsert(KnowledgeBaseData.GetConnection(datas[0].Key.KB));
 					}
 					catch
-					{ }
+					{
+						throw;
+					}
 				}
 			}
 		}
