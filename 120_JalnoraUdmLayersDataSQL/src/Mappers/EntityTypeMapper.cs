@@ -48,7 +48,7 @@ namespace Jalnora.Udm.Layers.Data.SQL.Mappers
 		
 		/// <summary>
 		/// Bulk insert written to the first item's knowledge base; the EntityTypeId is not staged,
-		/// so ids are assigned by the database, and any failure is swallowed.
+		/// so ids are assigned by the database, and any failure is passed on to the caller.
 		/// </summary>
 		public void Insert(List<EntityTypeData> datas)
 		{
@@ -71,6 +71,7 @@ namespace Jalnora.Udm.Layers.Data.SQL.Mappers
 					}
 					catch
 					{
+						throw;
 					}
 				}
 			}
