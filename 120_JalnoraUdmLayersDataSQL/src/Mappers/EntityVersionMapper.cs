@@ -153,7 +153,7 @@ namespace Jalnora.Udm.Layers.Data.SQL.Mappers
                                                 da.Connection = datas[0].Key.KB;
                                                 da.ExecuteInsert(KnowledgeBaseData.GetConnection(datas[0].Key.KB));
                                         }
-                                        catch { }
+                                        catch { throw; }
                                 }
                         }
                 }
@@ -224,9 +224,9 @@ namespace Jalnora.Udm.Layers.Data.SQL.Mappers
                                 ds.EntityVersion[0].EntityVersionName = data.Name;
                                 ds.EntityVersion[0].EntityVersionDescription = data.Description;
                                 ds.EntityVersion[0].UserId = data.UserId;
-                                // The timestamp is stored as given, without the EnsureRange step
+                                // The timestamp passes through the same EnsureRange step
                                 // that the insert methods apply.
-                                ds.EntityVersion[0].EntityVersionTimestamp = data.Timestamp;
+                                ds.EntityVersion[0].EntityVersionTimestamp = gxioSQL.DateTimeHelper.EnsureRange(data.Timestamp);
                                 ds.EntityVersion[0].ParentVersionId = data.ParentVersionId;
                                 ds.EntityVersion[0].EntityVersionComment = data.Comment;
                                 ds.EntityVersion[0].EntityVersionCategories = data.Categories;
