@@ -70,6 +70,7 @@ namespace Jalnora.Udm.Layers.Data.SQL.Mappers
 					}
 					catch
 					{
+						throw;
 					}
 				}
 			}
@@ -157,12 +158,14 @@ namespace Jalnora.Udm.Layers.Data.SQL.Mappers
 		/// <summary>
 		/// Same technique as CopyByUdmModel, but limited to the links whose From entity matches
 		/// srcFromEntity in the source model. The ModelId column is replaced by the destination id
-		/// in the same way.
+		/// in the same way, and the From entity columns by destFromEntity's.
 		/// </summary>
 		public void CopyByUdmModel_FromEntity(UdmModelKey srcUdmModel, UdmEntityKey srcFromEntity, UdmModelKey destUdmModel, UdmEntityKey destFromEntity)
 		{
 			string text = "ModelId, ToEntityTypeId, ToEntityId, FromEntityTypeId, FromEntityId, LinkType, LinkTypeDetailId, LinkTypeInfo, ReferenceType";
 			text = text.Replace("ModelId", destUdmModel.Id.ToString());
+			text = text.Replace("FromEntityTypeId", destFromEntity.EntityTypeId.ToString());
+			text = text.Replace("FromEntityId", destFromEntity.Id.ToString());
 			string selectCommand = string.Format("INSERT INTO ModelCrossReference (ModelId, ToEntityTypeId, ToEntityId, FromEntityTypeId, FromEntityId, LinkType, LinkTypeDetailId, LinkTypeInfo, ReferenceType) SELECT {0} FROM ModelCrossReference WHERE (ModelId={1} and FromEntityTypeId={2} and FromEntityId={3})", new object[]
 			{
 				text,
