@@ -265,7 +265,10 @@ public bool GetMaxEntityVersionId(string connection, int modelId, int outputType
 						da.Connection = datas[0].Key.KB;
 						da.ExecuteInsert(KnowledgeBaseData.GetConnection(datas[0].Key.KB));
 					}
-					catch{}
+					catch
+					{
+						throw;
+					}
 				}
 			}
 		}
