@@ -70,6 +70,7 @@ namespace Jalnora.Udm.Layers.Data.SQL.Mappers
 					}
 					catch
 					{
+						throw;
 					}
 				}	
 			}
@@ -146,10 +147,12 @@ namespace Jalnora.Udm.Layers.Data.SQL.Mappers
 		public void CopyByUdmModel_UdmEntity(UdmModelKey srcUdmModel, UdmEntityKey srcUdmEntity, UdmModelKey destUdmModel, UdmEntityKey destUdmEntity)
 		{
             string fields = "ModelId, EntityTypeId, EntityId, TableId, TablePK";
-			// Same substitution as the model copy: only ModelId takes the destination id; the rows
-			// are picked by the source model and source entity, and their entity columns are
-			// copied as they are.
+			// Same substitution as the model copy, extended to the entity columns: ModelId,
+			// EntityTypeId and EntityId take the destination values; the rows are picked by the
+			// source model and source entity.
 			fields= fields.Replace("ModelId", destUdmModel.Id.ToString());										  
+			fields= fields.Replace("EntityTypeId", destUdmEntity.EntityTypeId.ToString());
+			fields= fields.Replace("EntityId", destUdmEntity.Id.ToString());
 			string sqlText = string.Format("INSERT INTO ModelEntityToTable (ModelId, EntityTypeId, EntityId, TableId, TablePK) SELECT {0} FROM ModelEntityToTable WHERE (ModelId={1} and EntityTypeId={2} and EntityId={3})", fields, srcUdmModel.Id, srcUdmEntity.EntityTypeId, srcUdmEntity.Id);
 			using (IDbCommand command= Factories.GetFactory(srcUdmModel.KB).GetCommandFromSelect(sqlText))
 			{
