@@ -89,8 +89,8 @@ namespace Jalnora.Udm.Layers.Data.SQL.Mappers
 				// would throw.
 				if (datas.Count > 0)
 				{
-					// Any failure of the bulk insert is swallowed, so callers get no signal that
-					// rows were not written.
+					// Any failure of the bulk insert is passed on, so callers learn that rows
+					// were not written.
 					try
 					{
 						da.Connection = datas[0].Key.KB;
@@ -98,6 +98,7 @@ namespace Jalnora.Udm.Layers.Data.SQL.Mappers
 					}
 					catch
 					{
+						throw;
 					}
 				}
 			}
