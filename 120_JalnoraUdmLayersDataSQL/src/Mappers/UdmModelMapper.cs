@@ -81,7 +81,7 @@ namespace Jalnora.Udm.Layers.Data.SQL.Mappers
                     }
                     catch
                     {
-                        
+                        throw;
                     }
                 }
 
