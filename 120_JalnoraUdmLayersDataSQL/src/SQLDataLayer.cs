@@ -492,6 +492,7 @@ namespace Jalnora.Udm.Layers.Data.SQL
                         // A new thread first takes over a list left by a finished thread, if one
                         // is queued. Otherwise it starts with an empty list.
                         result = (m_AvailableConnections.Any()) ? m_AvailableConnections.Dequeue() : new List<Holder<IDbConnection>>();
+                        result.RemoveAll(ch => !ch.IsAlive);
                         if (result.Any())
                         {
                             string hashes = "";
