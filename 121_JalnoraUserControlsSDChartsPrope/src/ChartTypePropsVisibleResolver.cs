@@ -88,9 +88,8 @@ namespace Jalnora.UserControls.SDCharts.PropertiesResolvers
             bool basevalid = my_fieldresolver.IsValid(propertyBag, value);
 
             string chartType = propertyBag.GetPropertyValue<string>("SD Charts_ChartType");
-            // Unlike IsVisible, this throws when ChartType is unset, because ToLower is called on
-            // null.
-            bool isPie = chartType.ToLower() == "pie";
+            // An unset ChartType counts as not pie.
+            bool isPie = chartType != null && chartType.ToLower() == "pie";
             // On a pie chart only the category, value and comments fields are checked, and on a
             // timeline only the time field. Any other field counts as valid.
             if (isPie)
