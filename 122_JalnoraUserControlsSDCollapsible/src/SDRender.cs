@@ -50,6 +50,10 @@ namespace Jalnora.UserControls.SDCollapsibleContainer
                 // Detach from the previous content first so a replaced control no longer triggers
                 // layout of this panel.
                 m_container.SizeChanged -= new EventHandler(control_SizeChanged);
+                if (m_control != null && m_container != control)
+                {
+                    m_control.Controls.Remove(m_container);
+                }
             }
 
             m_container = control;
