@@ -61,7 +61,7 @@ namespace Jalnora.Wiki.UI.Common.Components
                 title = doc.Name;
             }
 
-            return String.Format("<div class='pagetitle'>{0}</div>", title);
+            return String.Format("<div class='pagetitle'>{0}</div>", System.Net.WebUtility.HtmlEncode(title));
             
         }
         #endregion
