@@ -54,6 +54,7 @@ namespace Jalnora.Wiki.UI.Common.Controls
 		{
 			e.DrawBackground();
 			e.DrawFocusRectangle();
+			if(e.Index < 0 || e.Index >= Items.Count) return;
 			
 			//This example is assuming that everything you're putting into this listbox is an IntelliPromptItem. For better
 			//forward compatibility, you'll want to do a safe cast here instead since at some point you might be adding things
