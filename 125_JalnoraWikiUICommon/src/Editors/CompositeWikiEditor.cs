@@ -491,7 +491,7 @@ namespace Jalnora.Wiki.UI.Common.Editors
 				// Editing a part switches to part-editor mode. This disables navigation in every
 				// view and opens the Edit tab.
 				CurrentMode	= Mode.PartEditor;
-				Documentation = (IDocumentation) this.Part;
+				Documentation = tmpDocum;
 				LoadDocumentation(Documentation);
 				ChangeView("Edit");
 				UIServices.TrackSelection.OnSelectChange(this);
@@ -560,6 +560,9 @@ namespace Jalnora.Wiki.UI.Common.Editors
 					tabPage.Location = new System.Drawing.Point(0, 0);
 					tabPage.Selected = tabIndex	== 2;
 					tabPage.TabIndex = tabIndex++;
+					s.WikiDataChanged -=	view_WikiDataChanged;
+					s.WikiNavigate -=	view_WikiNavigate;
+					s.ChangeViewRequest -=	view_ChangeViewRequest;
 					s.WikiDataChanged +=	view_WikiDataChanged;
 					s.WikiNavigate +=	view_WikiNavigate;
 					s.ChangeViewRequest +=	view_ChangeViewRequest;
