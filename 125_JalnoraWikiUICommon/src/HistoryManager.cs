@@ -22,7 +22,7 @@ namespace Jalnora.Wiki.UI.Common
 			}
 			// Saved pages keep only their key and are looked up again on each read; unsaved ones
 			// (no key or Id 0) keep the document itself.
-			m_model = doc.Model;
+			m_model = (doc != null) ? doc.Model : null;
 			m_view = view;
 			
 			if ((m_key == null) || (m_key.Id == 0))
