@@ -323,7 +323,7 @@ namespace Jalnora.Wiki.UI.Common.Views
 				m_keysHandlerDesigner.SuppressArrows = true;
 				if(e.KeyCode == Keys.Back)
 				{
-					m_currentWord = m_currentWord.Substring(0, m_currentWord.Length - 1);
+					m_currentWord = m_currentWord.Length > 0 ? m_currentWord.Substring(0, m_currentWord.Length - 1) : string.Empty;
 					// && binds tighter than ||. Level 1 closes once the word shrinks to "[[" or
 					// less; level 2 closes once its dot is deleted.
 					if(m_currentWord.Length == 0 && m_promptDeep == 0 || (m_currentWord.Length <= 2 && m_promptDeep == 1) || (m_currentWord.IndexOf('.') < 0 && m_promptDeep == 2))
@@ -380,7 +380,7 @@ namespace Jalnora.Wiki.UI.Common.Views
 				}
 			}
 
-			keyLast = (char)e.KeyValue;
+			keyLast = e.KeyCode == Keys.Delete ? (char)0 : e.KeyCode == Keys.OemPeriod ? '.' : (e.KeyCode == Keys.OemOpenBrackets && !e.Shift) ? '[' : (char)e.KeyValue;
 		}
 
 		void AfterKeyPress(char keyChar)
@@ -492,7 +492,7 @@ namespace Jalnora.Wiki.UI.Common.Views
 				if(text.IndexOf('.') > 0)
 					text = text.Substring(text.IndexOf('.') + 1);
 				else
-					text = text.Substring(2).ToLower();
+					text = text.Length >= 2 ? text.Substring(2).ToLower() : text;
 
 				for(int i = 0; i < m_intelliPromptControl.Items.Count; i++)
 				{
@@ -948,7 +948,7 @@ namespace Jalnora.Wiki.UI.Common.Views
 						array.Add(new Jalnora.Packages.Editors.Web.PropertyAdapters.HtmlTagAdap(_WrapperManager.Get(htmlElement)));
 					}
 				}
-				return null;
+				return array;
 			}
 
 		}
@@ -965,7 +965,8 @@ namespace Jalnora.Wiki.UI.Common.Views
 		{
 			get
 			{
-				return (SelectedObjects.Count > 0) ? SelectedObjects.GetEnumerator().Current : null;
+				IEnumerator enumerator = SelectedObjects.GetEnumerator();
+				return enumerator.MoveNext() ? enumerator.Current : null;
 			}
 		}
 
