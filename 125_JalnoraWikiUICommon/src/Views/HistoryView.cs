@@ -159,8 +159,13 @@ namespace Jalnora.Wiki.UI.Common.Views
 			{
 				if (listView1.SelectedItems.Count == 2)
 				{
-					// Passes the rows in selection order, without ordering them by version.
-					WikiManager.Instance.ShowDiff(listView1.SelectedItems[0].Tag as KBObjectPart, listView1.SelectedItems[1].Tag as KBObjectPart);
+					// Passes the older version first.
+					KBObjectPart first = listView1.SelectedItems[0].Tag as KBObjectPart;
+					KBObjectPart second = listView1.SelectedItems[1].Tag as KBObjectPart;
+					if (first.VersionId > second.VersionId)
+						WikiManager.Instance.ShowDiff(second, first);
+					else
+						WikiManager.Instance.ShowDiff(first, second);
 				}
 				else if (listView1.SelectedItems.Count == 1)
 				{
@@ -222,14 +227,15 @@ namespace Jalnora.Wiki.UI.Common.Views
    		}
 
 		/// <summary>
-		/// Lowest documentation version seen so far in this view. It only ever decreases, and it is
-		/// never reset when the object changes. Diff with the previous version is enabled only
+		/// Lowest documentation version among the loaded rows. It is reset on each load.
+		/// Diff with the previous version is enabled only
 		/// above it, because the lowest listed version has no predecessor in the list.
 		/// </summary>
 		private int m_initialVersion = int.MaxValue;
 		private void LoadHistory()
 		{
 			listView1.Items.Clear();
+			m_initialVersion = int.MaxValue;
 
 			int lastVersion = -1;
 			int count = 0;
