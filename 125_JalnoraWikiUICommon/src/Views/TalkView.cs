@@ -249,7 +249,7 @@ namespace Jalnora.Wiki.UI.Common.Views
         {
             // m_converter must be set before LoadDefaults and the component expansion, which both
             // use it.
-            m_converter = new ContentConverter(doc.Part.Module);
+            m_converter = new ContentConverter(doc.Part != null ? doc.Part.Module : UIServices.KB.DefaultModule);
             m_CurrentDoc = doc;
             m_currentPage = GetPageFromDocumentation(doc);
             // A page that is already a talk page has no talk page of its own. The check ignores
