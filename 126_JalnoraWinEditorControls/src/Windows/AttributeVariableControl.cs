@@ -138,6 +138,7 @@ namespace Jalnora.WinEditor.Controls.Windows
 					rect.Height -= 4;
 					rect.Width -= 20;
 					lbl.DrawToBitmap(bitmap, rect);
+					lbl.Dispose();
 				}
 				e.Graphics.DrawImageUnscaled(bitmap, 0, 0);
 			}
