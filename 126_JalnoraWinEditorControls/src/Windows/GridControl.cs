@@ -233,7 +233,7 @@ namespace Jalnora.WinEditor.Controls.Windows
 			if (m_DragColumn >= 0)
 			{	// Column resize
 				GridControl grid = (GridControl)Control;
-				grid.Columns[m_DragColumn].Width = m_DragDifference + x;
+				grid.Columns[m_DragColumn].Width = Math.Max(grid.Columns[m_DragColumn].MinimumWidth, m_DragDifference + x);
 			}
 		}
 
