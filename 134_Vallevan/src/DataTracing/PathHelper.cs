@@ -193,7 +193,9 @@ namespace DataTracing
 		{
 			get
 			{
-				return System.IO.Path.Combine(webStartupPath, "Bin");
+#pragma warning disable 618
+				return System.IO.Path.Combine(WebStartupPath, "Bin");
+#pragma warning restore 618
 			}
 		}
 
@@ -363,7 +365,12 @@ namespace DataTracing
 				{
 					//obtiene el path remoto
 					RegistryKey reg = Microsoft.Win32.Registry.CurrentUser;
-					string psPath = (string)(reg.OpenSubKey("Network\\" + driveType.Name.Substring(0,1), false)).GetValue("RemotePath");
+					RegistryKey netKey = reg.OpenSubKey("Network\\" + driveType.Name.Substring(0,1), false);
+					if (netKey == null)
+					{
+						return path;
+					}
+					string psPath = (string)netKey.GetValue("RemotePath");
 					return Path.Combine(psPath, path.Replace(driveType.Name, ""));
 				}
 				else
