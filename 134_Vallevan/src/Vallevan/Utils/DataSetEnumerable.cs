@@ -146,7 +146,7 @@ namespace Vallevan.Utils
             else if (column.DataType.Equals(typeof(byte[])))
                 return Convert.ToBase64String((byte[])value);
             else
-                return value.ToString();
+                return Convert.ToString(value, System.Globalization.CultureInfo.InvariantCulture);
         }
 
         private static XmlAttributeData[] GetXmlAttributeData(int idxRow, DataRow row, bool inBeforeSection)
