@@ -29,9 +29,9 @@ namespace Vallevan.Utils
         }
 
         /// <summary>
-        /// Starts at -1 so the first element read sets the depth to 0.
+        /// Starts at 0, the depth of the first element read.
         /// </summary>
-        private int m_Depth = -1;
+        private int m_Depth = 0;
 
         public DataSetReader(DataSet dataSet, DataSetReaderMode dataSetReaderMode)
         {
@@ -136,6 +136,8 @@ namespace Vallevan.Utils
             {
                 if (!m_InAttribute)
                     return m_Enumerator.Current.XmlNodeType;
+                else if (m_ReadAttributeValueCalled)
+                    return XmlNodeType.Text;
                 else
                     return XmlNodeType.Attribute;
             }
@@ -157,15 +159,14 @@ namespace Vallevan.Utils
             // Any attribute position is dropped on each Read, so LocalName, Value and the other
             // accessors describe the new node.
             m_InAttribute = false;
+            // The nodes following an element sit one level inside it.
+            if (m_ReadState == ReadState.Interactive && NodeType == XmlNodeType.Element)
+                m_Depth++;
             m_ReadState = ReadState.Interactive;
 
             if (m_Enumerator.MoveNext())
             {
-                // The depth changes after MoveNext, so an element reports the level inside its
-                // parent and the matching end element brings it back to the same level.
-                if (NodeType == XmlNodeType.Element)
-                    m_Depth++;
-                else
+                // The matching end element brings the depth back to the level of its element.
                 if (NodeType == XmlNodeType.EndElement)
                     m_Depth--;
 
@@ -269,8 +270,11 @@ namespace Vallevan.Utils
 
         public override bool MoveToNextAttribute()
         {
-            // m_IdxAttribute is not reset by Read, so it relies on MoveToFirstAttribute or
-            // MoveToAttribute having been called on the current element first.
+            // m_IdxAttribute is not reset by Read, so when not on an attribute this starts from
+            // the first attribute of the current element.
+            if (!m_InAttribute)
+                return MoveToFirstAttribute();
+
             if (m_IdxAttribute + 1 < m_Enumerator.Current.XmlAttributeDataArray.Length)
             {
                 SetCurrentAttribute(m_IdxAttribute + 1);
