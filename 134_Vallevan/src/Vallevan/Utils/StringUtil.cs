@@ -173,8 +173,8 @@ namespace Vallevan.Utils
             }
 
             // After building the regular expression, match it:
-            Regex reg = new Regex(regexPtrn);
-            // The regex is not anchored, so a match anywhere counts: Like("ABC", "B") is true.
+            Regex reg = new Regex("^(?:" + regexPtrn + ")\\z");
+            // The regex is anchored, so the whole string must match: Like("ABC", "B") is false.
             Match mtValue = reg.Match(str);
 
             return mtValue.Success;
