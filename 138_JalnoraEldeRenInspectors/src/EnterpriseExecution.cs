@@ -170,7 +170,10 @@ namespace Jalnora.EldeRen.Inspectors
                         // caller's catch.
                         if (siValue == null || siValue[fieldName] == null || siValue[fieldName].ToString() == "")
                             continue;
-                        sData.SetValue(fieldName, int.Parse(siValue[fieldName]));
+                        if (valType == "P")
+                            sData.SetValue(fieldName, decimal.Parse(siValue[fieldName]));
+                        else
+                            sData.SetValue(fieldName, int.Parse(siValue[fieldName]));
                         break;
                     case "C":
                         siValue = parameter.ObjectValue as SAPItem;
@@ -304,6 +307,7 @@ namespace Jalnora.EldeRen.Inspectors
         public List<BAPIResult> Execute(SAPItem keyAttValues, List<BAPIParameter> parameters, bool isTransaction)
 		{
             SAPData sd = new SAPData();
+            RfcDestination contextDest = null;
 
             try
             {
@@ -314,6 +318,7 @@ namespace Jalnora.EldeRen.Inspectors
                     // BeginContext keeps the main call and the commit on the same remote session;
                     // the commit only applies to work done in that session, so it must come first.
                     RfcSessionManager.BeginContext(rfcdest);
+                    contextDest = rfcdest;
                     transactionFunction = rfcdest.Repository.CreateFunction("BAPI_TRANSACTION_COMMIT");
                 }
                 IRfcFunction executeFunction = rfcdest.Repository.CreateFunction(_execFunction.AbapName);
@@ -356,7 +361,7 @@ namespace Jalnora.EldeRen.Inspectors
                                     // When no usable value is given, MAXROWS falls back to 500,
                                     // and any other integer parameter is deactivated so that the
                                     // remote default applies.
-                                    if (si != null && si.ToString() != "")
+                                    if (si != null && si[param.ReferenceField] != null && si[param.ReferenceField].ToString() != "")
                                     {
                                         executeFunction.SetValue(param.ParameterName, int.Parse(si[param.ReferenceField].ToString()));
                                         executeFunction.SetParameterActive(param.ParameterName, true);
@@ -433,6 +438,7 @@ namespace Jalnora.EldeRen.Inspectors
                     // The commit runs after the main call and before EndContext, so the open
                     // session still holds the work it commits.
                     transactionFunction.Invoke(rfcdest);
+                    contextDest = null;
                     RfcSessionManager.EndContext(rfcdest);
                 }
 
@@ -492,6 +498,8 @@ namespace Jalnora.EldeRen.Inspectors
             catch (Exception ex)
             {
                 Console.Out.WriteLine(ex.ToString());
+                if (contextDest != null)
+                    RfcSessionManager.EndContext(contextDest);
                 // Null means the call failed. An empty list means it succeeded but had no
                 // dictionary outputs that refer to a structure.
                 return null;
@@ -517,6 +525,7 @@ namespace Jalnora.EldeRen.Inspectors
 	    public List<BAPIResult> ExecuteStatic(BAPIFunction functionObject, List<BAPIParameter> parameters, bool isTransaction)
 	    {
             SAPData sd = new SAPData();
+            RfcDestination contextDest = null;
 
             try
             {
@@ -528,6 +537,7 @@ namespace Jalnora.EldeRen.Inspectors
                     // BeginContext keeps the main call and the commit on the same remote session,
                     // which the commit needs in order to apply to the main call's work.
                     RfcSessionManager.BeginContext(rfcdest);
+                    contextDest = rfcdest;
                     transactionFunction = rfcdest.Repository.CreateFunction("BAPI_TRANSACTION_COMMIT");
                 }
                 IRfcFunction executeFunction = rfcdest.Repository.CreateFunction(functionObject.AbapName);
@@ -679,10 +689,11 @@ namespace Jalnora.EldeRen.Inspectors
                 executeFunction.Invoke(rfcdest);
 
                 // The commit only runs after the main call succeeds; if Invoke throws, the catch
-                // returns null and the commit and EndContext are both skipped.
+                // ends the open context and returns null, and the commit is skipped.
                 if (isTransaction)
                 {
                     transactionFunction.Invoke(rfcdest);
+                    contextDest = null;
                     RfcSessionManager.EndContext(rfcdest);
                 }
 
@@ -736,6 +747,8 @@ namespace Jalnora.EldeRen.Inspectors
             catch (Exception ex)
             {
                 Console.Out.WriteLine(ex.ToString());
+                if (contextDest != null)
+                    RfcSessionManager.EndContext(contextDest);
                 return null;
             }
 		}
