@@ -296,10 +296,10 @@ public class EnterpriseInspector : CaldaTro.Common.Services.IExternalObjectInspe
         Module p_module;
         List<KBObject> kbObjects = new List<KBObject>();
         
-        // A null or empty module name falls back to "SAP". The module is looked up at the root and
-        // created, and saved immediately, under parent only when absent.
+        // A null or empty module name falls back to "SAP". The module is looked up under parent
+        // and created, and saved immediately, under parent only when absent.
         string sModule = (module != null && module != "") ? module : "SAP";
-        p_module = Module.Get(model, new QualifiedName("", sModule));
+        p_module = Module.Get(model, new QualifiedName(parent as Module ?? parent.Module, sModule));
                 
         if (p_module == null)
         {
@@ -402,12 +402,11 @@ public class EnterpriseInspector : CaldaTro.Common.Services.IExternalObjectInspe
                 // reserves its slot and later duplicates get a numeric suffix.
                 string mthName = getMethodName(method.Name, methodsNameRepeatedCount);
 
-                // The lookup compares against the raw method.Name, while the method is added under
-                // mthName (prefix-mapped and de-duplicated), so a renamed method is not matched
-                // against an existing one.
+                // The lookup compares against mthName (prefix-mapped and de-duplicated), the same
+                // name the method is added under, so an existing method is matched.
                 CaldaTro.Common.Parts.ExternalObject.ExternalObjectMethod getfromExo = part.ExternalMethods.Find(delegate(CaldaTro.Common.Parts.ExternalObject.ExternalObjectMethod mth)
                 {
-                    return mth.Name == method.Name;
+                    return mth.Name == mthName;
                 });
 
                 if (getfromExo == null)
