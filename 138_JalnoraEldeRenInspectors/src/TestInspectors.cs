@@ -850,10 +850,11 @@ namespace Jalnora.EldeRen.Inspectors
                 {
                     return -1;
                 }
-                // Once the kinds differ, an "E" on the left always goes after the other parameter.
+                // Once the kinds differ, an "E" on the left goes after the other parameter,
+                // except that it goes before an "A".
                 if (a.ParameterIO == "E")
                 {
-                    return 1;
+                    return b.ParameterIO == "A" ? -1 : 1;
                 }
                 // Here a is neither "I" nor "E". It goes after b when a is "A" or b is an import,
                 // and before b otherwise.
