@@ -432,13 +432,17 @@ namespace Jalnora.EldeRen.Inspectors
                     row.Cells.Add(cell);
                 }
 
-                // Hiding runs per row, but a column is never shown again once it is tagged "true".
+                // Hiding runs per row, and a column is shown again once it is tagged "true".
                 // Only columns that stay empty across all rows end up hidden.
                 foreach(DataGridViewColumn column in dataGridResult.Columns)
                 {
                     if ((column.Tag is string) && ((string)column.Tag == "false"))
                     {
                         column.Visible = false;
+                    }
+                    else if ((column.Tag is string) && ((string)column.Tag == "true"))
+                    {
+                        column.Visible = true;
                     }
                 }
 
