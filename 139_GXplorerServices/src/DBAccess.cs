@@ -93,7 +93,15 @@ namespace GXplorer.Services
                 store.Connection.FullConnect();
             }
 
-            ProcessParameters(sqlSentence, bindParameters);
+            try
+            {
+                ProcessParameters(sqlSentence, bindParameters);
+            }
+            catch
+            {
+                ctx.CloseConnections();
+                throw;
+            }
 
             dsp = new GeneXus.Data.NTier.DataStoreProvider(ctx, new dsHelper(dsName, privDBMS, privSQLSentence, GXTypes, privDateAsChar, bindParameters, privDynamicConnection), bufArray);
 
