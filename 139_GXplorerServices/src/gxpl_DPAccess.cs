@@ -99,7 +99,7 @@ namespace GXplorer.Services
         private bool LoadDataProviderAssembly(string dpName, out string err)
         {
             bool res;
-            if (privDataProvider == null)
+            if (privDataProvider == null || !string.Equals(privDataProvider.GetName().Name, dpName, StringComparison.OrdinalIgnoreCase))
             {
                 try
                 {
