@@ -282,7 +282,7 @@ namespace PelnoDor.Programs.Rules
 								case BasicDataType.DateTime:
 									{
 										DateTime dateTime = (DateTime)relData.Value;
-										return string.Format("'{0}/{1}/{2}'", dateTime.Year, dateTime.Month, dateTime.Day);
+										return string.Format("'{0}/{1}/{2} {3}:{4}:{5}'", dateTime.Year, dateTime.Month, dateTime.Day, dateTime.Hour, dateTime.Minute, dateTime.Second);
 									}
 							}
 						}
@@ -440,7 +440,7 @@ namespace PelnoDor.Programs.Rules
 				{
 					if ((lo is bool) && (ro is bool))
 					{
-						if (op == "and")
+						if (op.ToLower() == "and")
 						{
 							return (bool)lo && (bool)ro;
 						}
