@@ -74,7 +74,7 @@ namespace Jalnora.ReverseEngineering.Plugins
                     // load too; each needs a public parameterless constructor.
                     foreach (Type myType in assembly.GetTypes())
                         foreach (Type myInterfaces in myType.GetInterfaces())
-                            if (myInterfaces.Equals(typeof(IPlugin)))
+                            if (myInterfaces.Equals(typeof(IPlugin)) && !myType.IsAbstract)
                             {
                                 IPlugin temp_plugin = (IPlugin)Activator.CreateInstance(myType);
                                 plugins.Add(temp_plugin);
