@@ -20,7 +20,13 @@ namespace EldeRen.Server.ConsoleHost
 			}
 			catch
 			{
-				AddErrorLine(string.Format("ERROR!: Could not log message: {0}", message));
+				try
+				{
+					System.Console.Error.WriteLine(string.Format("ERROR!: Could not log message: {0}", message));
+				}
+				catch
+				{
+				}
 			}
 		}
 		#endregion
