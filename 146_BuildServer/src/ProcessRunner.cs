@@ -332,6 +332,7 @@ namespace BuildServer
                 catch
                 {
                     --retries;
+                    System.Threading.Thread.Sleep(10);
                 }
             }
             return false;
