@@ -65,17 +65,24 @@ namespace BuildServer
 
                     if (process)
                     {
-                        FilterItem f = new FilterItem();
-                        f.Key = "BUILD";
-                        QueueItem item = QClientService.Get(new QueueFilter(f));
-                        if (item != null)
+                        try
                         {
-                            lock (_sync)
+                            FilterItem f = new FilterItem();
+                            f.Key = "BUILD";
+                            QueueItem item = QClientService.Get(new QueueFilter(f));
+                            if (item != null)
                             {
-                                m_workers++;
+                                lock (_sync)
+                                {
+                                    m_workers++;
+                                }
+                                Logger.Write("Spawning Worker:" + m_workers + "...");
+                                ThreadPool.QueueUserWorkItem(Worker, item);
                             }
-                            Logger.Write("Spawning Worker:" + m_workers + "...");
-                            ThreadPool.QueueUserWorkItem(Worker, item);
+                        }
+                        catch (Exception ex)
+                        {
+                            Logger.LogException(ex);
                         }
                     }
                     Thread.Sleep(INTERVAL);                
@@ -170,7 +177,16 @@ namespace BuildServer
                         if (waiting.Key == "INPUTFILES")
                         {
                             InputFilesMessage inMsg = BuildMessage.Create<InputFilesMessage>(waiting);
-                            inMsg.Data.ExtractTo(System.IO.Path.Combine(workdir, inMsg.Data.RootFolderName));
+                            string targetDir = System.IO.Path.GetFullPath(System.IO.Path.Combine(workdir, inMsg.Data.RootFolderName));
+                            string rootDir = System.IO.Path.GetFullPath(workdir).TrimEnd('\\', '/') + System.IO.Path.DirectorySeparatorChar;
+                            if ((targetDir.TrimEnd('\\', '/') + System.IO.Path.DirectorySeparatorChar).StartsWith(rootDir, StringComparison.OrdinalIgnoreCase))
+                            {
+                                inMsg.Data.ExtractTo(targetDir);
+                            }
+                            else
+                            {
+                                Logger.WriteLine("Input files folder outside working directory ignored: " + inMsg.Data.RootFolderName);
+                            }
                         }
                         else if (waiting.Key == "MSGTOSRV")
                         {
@@ -187,6 +203,10 @@ namespace BuildServer
                 }
                 System.Threading.Thread.Sleep(1000);
                 success = true;
+            }
+            catch (Exception ex)
+            {
+                Logger.LogException(ex);
             }
             finally
             {
