@@ -128,6 +128,7 @@ namespace Jalnora.Common.GAMInterop
 				gxColRole.Add(sdtRole);
 				proc.execute(gxColRole, appName, permissionName, out ret, out error);
 			}
+			GAMInterop.PostConfig();
 			return ret;
 		}
 
@@ -155,6 +156,7 @@ namespace Jalnora.Common.GAMInterop
 			repositorysetdefaultrole roleProc = new repositorysetdefaultrole();
 			SdtErrorSDT error = new SdtErrorSDT();
 			roleProc.execute(roleId, out error);
+			GAMInterop.PostConfig();
 
 			return error.gxTpr_Message;
 		}
