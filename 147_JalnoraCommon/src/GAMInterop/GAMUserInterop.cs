@@ -86,6 +86,7 @@ namespace Jalnora.Common.GAMInterop
 					return gamUser;
 				}
             }
+            GAMInterop.PostConfig();
             return null;
         }
 
@@ -286,6 +287,7 @@ namespace Jalnora.Common.GAMInterop
                 SdtErrorSDT result_error;
 
 				userhaspermission.execute( authType,  userName,  appName,  permissionName, out has_permission, out result_error);
+				GAMInterop.PostConfig();
 				return has_permission;
 			}
 			else
