@@ -113,7 +113,10 @@ namespace QClient
 
         public static void PutSync(QueueItem item)
         {
-            PutOperation(item);
+            using(QClientDisposable client = QServiceFactory.Create())
+            {
+                client.Put(item);
+            }
         }
 
         public static QueueItem Get()
@@ -334,7 +337,21 @@ namespace QClient
             binding.MaxBufferSize = 1073741824;
             binding.ReaderQuotas.MaxStringContentLength = 1073741824;
 
-            return new QClientDisposable(binding, address);
+            if(ClientConfiguration.Instance.Secure)
+            {
+                binding.Security.Mode = BasicHttpSecurityMode.Transport;
+                binding.Security.Transport.ClientCredentialType = HttpClientCredentialType.Basic;
+            }
+
+            var client = new QClientDisposable(binding, address);
+
+            if(ClientConfiguration.Instance.Secure)
+            {
+                client.ClientCredentials.UserName.UserName = ClientConfiguration.Instance.User;
+                client.ClientCredentials.UserName.Password = ClientConfiguration.Instance.Password;
+            }
+
+            return client;
         }
     }
 
