@@ -217,13 +217,14 @@ namespace GXKnowledgeBase
 			return AttributesString(", ", "");
 		}
 		/// <summary>
-		/// XOR of element hashes ignores order, as Equals does, but one attribute present twice
-		/// cancels out: [A, A] hashes to 0.
+		/// XOR of the hashes of distinct elements ignores order and repetition, as Equals does.
 		/// </summary>
 		public override int GetHashCode()
 		{
 			int result = 0;
-			foreach (GXAttribute att in this)
+			AttriList distinct = new AttriList();
+			distinct.AddRange(this, false);
+			foreach (GXAttribute att in distinct)
 			{
 				result ^= att.GetHashCode();
 			}
