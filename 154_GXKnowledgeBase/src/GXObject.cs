@@ -4,7 +4,7 @@ using System.Collections.Specialized;
 namespace GXKnowledgeBase
 {
 	/// <summary>
-	/// Identity depends on the key used: hashing and ordering use model, class and id, while Equals
+	/// Identity depends on the key used: hashing uses class and id, ordering uses model, class and id, while Equals
 	/// compares last update, class and id.
 	/// </summary>
 	public class GXObject: IComparable
@@ -59,7 +59,7 @@ namespace GXKnowledgeBase
 		}
 		public override int GetHashCode()
 		{
-			return GetIdKey().GetHashCode();
+			return ObjClass.GetHashCode() ^ Id;
 		}
 		public int CompareTo(object obj)
 		{
