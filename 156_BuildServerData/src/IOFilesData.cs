@@ -64,9 +64,12 @@ namespace BuildServer.Data
 			{
 				using( ZipFile zf = new ZipFile( ms ) )
 				{
+					var root = Path.GetFullPath( folder ).TrimEnd( Path.DirectorySeparatorChar, Path.AltDirectorySeparatorChar ) + Path.DirectorySeparatorChar;
 					foreach( ZipEntry z in zf )
 					{
-						var filename = Path.Combine( folder, z.Name );
+						var filename = Path.GetFullPath( Path.Combine( folder, z.Name ) );
+						if( !filename.StartsWith( root, StringComparison.Ordinal ) && !String.Equals( filename + Path.DirectorySeparatorChar, root, StringComparison.Ordinal ) )
+							continue;
 						var parent = Path.GetDirectoryName( filename );
 
 						if( !String.IsNullOrEmpty( parent ) && !Directory.Exists( parent ) )
