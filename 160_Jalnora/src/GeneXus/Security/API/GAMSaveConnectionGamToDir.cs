@@ -113,9 +113,10 @@ namespace GeneXus.Security.API {
          }
          AV10FileName = "";
          AV10FileName = AV9DirectoryPath;
-         // A separator is appended only if the path already contains one, chosen by the first
-         // style found. For "C:\cfg" this gives "C:\cfg\connection.gam", but "cfg" alone gives
-         // "cfgconnection.gam". A path ending in a separator gets it doubled.
+         // A separator is appended to a non-empty path, chosen by the first style found, or the
+         // platform separator if the path has none. For "C:\cfg" this gives "C:\cfg\connection.gam",
+         // and "cfg" alone gives "cfg" plus the platform separator and "connection.gam". A path ending
+         // in a separator gets it doubled.
          if ( StringUtil.StringSearch( AV10FileName, "/", 1) > 0 )
          {
             AV10FileName += "/";
@@ -123,6 +124,10 @@ namespace GeneXus.Security.API {
          else if ( StringUtil.StringSearch( AV10FileName, "\\", 1) > 0 )
          {
             AV10FileName += "\\";
+         }
+         else if ( ! String.IsNullOrEmpty(AV10FileName) )
+         {
+            AV10FileName += AV25File.Separator;
          }
          AV10FileName += "connection.gam";
          AV22Message = "";
