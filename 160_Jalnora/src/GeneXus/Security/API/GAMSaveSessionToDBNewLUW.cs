@@ -65,8 +65,8 @@ namespace GeneXus.Security.API
          objgamsavesessiontodbnewluw.initialize();
          // The session is passed by ref, but a queued run cannot update the caller's copy, so it
          // gets back the same reference it passed in.
+         aP1_Session=objgamsavesessiontodbnewluw.AV11Session;
          System.Threading.ThreadPool.QueueUserWorkItem( PropagateCulture(new System.Threading.WaitCallback( executePrivateCatch )),(Object)(objgamsavesessiontodbnewluw));
-         aP1_Session=this.AV11Session;
       }
 
       private void executePrivateCatch( Object stateInfo )
