@@ -96,7 +96,7 @@ namespace GeneXus.Security.API
 			// The anonymous GUID is a fixed constant, so every repository links the same user row.
 			AV11UserGUID = StringUtil.Trim( "81cccf51-2228-45d0-9ab9-1bc33eacfb84");
 			/* Using cursor P002T2 */
-			pr_default.execute(0, new Object[] {AV11UserGUID, A1RepId});
+			pr_default.execute(0, new Object[] {AV11UserGUID, AV10RepId});
 			// Status 101 ends the loop. A row here is a link to this repository for a user whose
 			// UserName is blank. In that case the routine returns at once with no errors and skips
 			// the insert and link save.
