@@ -54,8 +54,8 @@ public class gamexternalauthenticationgetdynatt : GXProcedure
                                  String aP2_jsonIn ,
                                  SdtPropertySimpleSDT aP3_PropertySimpleSDT )
    {
-      // aP4_User is the unassigned field here, so User starts as null in this entry point and the
-      // property dereferences would fail.
+      // aP4_User starts as a new empty user in this entry point.
+      aP4_User = new SdtUserSDT(context);
       execute( aP0_CacheRepository, aP1_TraceTXT, aP2_jsonIn, aP3_PropertySimpleSDT, ref aP4_User);
       return User ;
    }
@@ -155,8 +155,8 @@ public class gamexternalauthenticationgetdynatt : GXProcedure
             if ( ( StringUtil.StrCmp(StringUtil.Trim( StringUtil.Lower( Value)), context.GetMessage( "true", "")) == 0 ) )
             {
                User.gxTpr_Isblocked = true;
-               // The block date is set from Now, which initialize leaves at DateTime.MinValue and
-               // nothing here reassigns.
+               // The block date is set from Now, the current date and time.
+               Now = DateTimeUtil.Now( context);
                User.gxTpr_Lastblockeddate = Now;
                // Error code 10 is added to Errors, a local collection that is not returned to the
                // caller, so it does not reach the caller through this method.
