@@ -387,6 +387,7 @@ namespace GeneXus.Security.API
       {
          /* 'ADDAPPMENUOPTIONSANDPERMISSIONS' Routine */
          returnInSub = false;
+         AV21SettingsMenuId = 0;
          /* Using cursor P00OZ15 */
          pr_default.execute(13, new Object[] {AV19RepId, AV10AppIdAppGAM});
          while ( (pr_default.getStatus(13) != 101) )
