@@ -219,48 +219,56 @@ namespace GeneXus.Security.API
 						// The send runs while the code field still holds the plain code. Its
 						// errors come back through the out parameter into AV12Errors.
 						new gamotpsendcode(context ).execute(  AV10CacheRepository,  AV9AuthenticationType,  AV8Application,  AV22User,  AV19OneTimePasswordSDT, out  AV12Errors, out  GXt_boolean1) ;
-						GXt_char2 = AV24HashOTPCode;
-						// Hash the trimmed user GUID followed by the plain code, so the same code
-						// given to two users never hashes alike. This must run after the send
-						// step, because the send needs the plain code and the hash then overwrites
-						// it.
-						new gamhash(context ).execute( "sh5",  StringUtil.Trim( AV22User.gxTpr_Guid)+AV20OTPCode, out  GXt_char2) ;
-						AV24HashOTPCode = GXt_char2;
-						// Only the hash leaves this procedure in the code field. Whoever later
-						// checks an entered code must hash it the same way, with GUID first and
-						// then code.
-						AV19OneTimePasswordSDT.gxTpr_Code = AV24HashOTPCode;
-						// This keeps a daily request counter. If the last request was today, the
-						// count goes up by one. Otherwise it restarts at 1 and the date moves to
-						// today. For example, a last date of today with count 3 gives 4, and a
-						// last date of yesterday with count 3 gives 1 and today's date.
-						if ( AV22User.gxTpr_Otplastdaterequestcode == Gx_date )
+						if ( ! GXt_boolean1 || ( AV12Errors.Count > 0 ) )
 						{
-							// The count is a short, so the sum is cast back to short.
-							AV22User.gxTpr_Otpdailynumbercodes = (short)(AV22User.gxTpr_Otpdailynumbercodes+1);
+							AV19OneTimePasswordSDT.gxTpr_Isuserok = false;
+							AV19OneTimePasswordSDT.gxTpr_Code = "";
 						}
 						else
 						{
-							AV22User.gxTpr_Otpdailynumbercodes = 1;
-							AV22User.gxTpr_Otplastdaterequestcode = Gx_date;
+							GXt_char2 = AV24HashOTPCode;
+							// Hash the trimmed user GUID followed by the plain code, so the same code
+							// given to two users never hashes alike. This must run after the send
+							// step, because the send needs the plain code and the hash then overwrites
+							// it.
+							new gamhash(context ).execute( "sh5",  StringUtil.Trim( AV22User.gxTpr_Guid)+AV20OTPCode, out  GXt_char2) ;
+							AV24HashOTPCode = GXt_char2;
+							// Only the hash leaves this procedure in the code field. Whoever later
+							// checks an entered code must hash it the same way, with GUID first and
+							// then code.
+							AV19OneTimePasswordSDT.gxTpr_Code = AV24HashOTPCode;
+							// This keeps a daily request counter. If the last request was today, the
+							// count goes up by one. Otherwise it restarts at 1 and the date moves to
+							// today. For example, a last date of today with count 3 gives 4, and a
+							// last date of yesterday with count 3 gives 1 and today's date.
+							if ( AV22User.gxTpr_Otplastdaterequestcode == Gx_date )
+							{
+								// The count is a short, so the sum is cast back to short.
+								AV22User.gxTpr_Otpdailynumbercodes = (short)(AV22User.gxTpr_Otpdailynumbercodes+1);
+							}
+							else
+							{
+								AV22User.gxTpr_Otpdailynumbercodes = 1;
+								AV22User.gxTpr_Otplastdaterequestcode = Gx_date;
+							}
+							// Older codes for this user and authentication type are revoked before the
+							// counters are written and committed.
+							new gamotprevokecodesindb(context ).execute(  AV10CacheRepository,  StringUtil.Trim( AV25LoginTmpPar.gxTpr_Authenticationtypename),  AV8Application,  AV22User) ;
+							// Setting the null flags to false makes the update below write real values
+							// into both columns instead of NULL.
+							n1156UserOTPLastDateRequestCode = false;
+							n1143UserOTPDailyNumberCodes = false;
+							/* Using cursor P00P72 */
+							pr_default.execute(0, new Object[] {n1156UserOTPLastDateRequestCode, AV22User.gxTpr_Otplastdaterequestcode, n1143UserOTPDailyNumberCodes, AV22User.gxTpr_Otpdailynumbercodes, AV22User.gxTpr_Guid});
+							pr_default.close(0);
+							// Marks User as changed so the smart cache of the default store doesn't
+							// serve the old counters.
+							dsDefault.SmartCacheProvider.SetUpdated("User");
+							// The counter update and the revocation are committed here as one unit
+							// under this procedure's name.
+							context.CommitDataStores( "gamotpgeneratecode",pr_default);
+							AV15isCodeOK = true;
 						}
-						// Older codes for this user and authentication type are revoked before the
-						// counters are written and committed.
-						new gamotprevokecodesindb(context ).execute(  AV10CacheRepository,  StringUtil.Trim( AV25LoginTmpPar.gxTpr_Authenticationtypename),  AV8Application,  AV22User) ;
-						// Setting the null flags to false makes the update below write real values
-						// into both columns instead of NULL.
-						n1156UserOTPLastDateRequestCode = false;
-						n1143UserOTPDailyNumberCodes = false;
-						/* Using cursor P00P72 */
-						pr_default.execute(0, new Object[] {n1156UserOTPLastDateRequestCode, AV22User.gxTpr_Otplastdaterequestcode, n1143UserOTPDailyNumberCodes, AV22User.gxTpr_Otpdailynumbercodes, AV22User.gxTpr_Guid});
-						pr_default.close(0);
-						// Marks User as changed so the smart cache of the default store doesn't
-						// serve the old counters.
-						dsDefault.SmartCacheProvider.SetUpdated("User");
-						// The counter update and the revocation are committed here as one unit
-						// under this procedure's name.
-						context.CommitDataStores( "gamotpgeneratecode",pr_default);
-						AV15isCodeOK = true;
 					}
 				}
 			}
