@@ -193,6 +193,7 @@ namespace GeneXus.Security.API {
 				AV25SysConnectionConfigSDT.gxTpr_Sysconncfgname = AV24Connection.gxTpr_Name;
 				AV25SysConnectionConfigSDT.gxTpr_Sysconncfguser = AV24Connection.gxTpr_Username;
 				AV25SysConnectionConfigSDT.gxTpr_Sysconncfgpwd = AV24Connection.gxTpr_Userpassword;
+				AV29SysConnCfgJsonStructure = new SdtSysConnCfgJsonStructureSDT(context);
 				AV29SysConnCfgJsonStructure.gxTpr_Type = AV24Connection.gxTpr_Type;
 				AV29SysConnCfgJsonStructure.gxTpr_Language = AV24Connection.gxTpr_Language;
 				AV42GXV3 = 1;
