@@ -109,8 +109,8 @@ namespace Jalnora.Security.API.Db2ISeries
 					A36SysParId = P00AM3_A36SysParId[0];
 					A37SysParVal = P00AM3_A37SysParVal[0];
 					AV22GXLvl19 = 1;
-					// The version written is "3.0.6", not the 3.0.4 named in the status message.
-					A37SysParVal = "3.0.6";
+					// The version written is "3.0.4", the one named in the status message.
+					A37SysParVal = "3.0.4";
 					/* Using cursor P00AM4 */
 					pr_default.execute(2, new Object[] {A37SysParVal, A36SysParId});
 					pr_default.close(2);
@@ -123,7 +123,7 @@ namespace Jalnora.Security.API.Db2ISeries
 				if ( AV22GXLvl19 == 0 )
 				{
 					A36SysParId = "GAMVersion";
-					A37SysParVal = "3.0.6";
+					A37SysParVal = "3.0.4";
 					/* Using cursor P00AM5 */
 					pr_default.execute(3, new Object[] {A36SysParId, A37SysParVal});
 					pr_default.close(3);
