@@ -449,8 +449,8 @@ namespace Jalnora.Security.API.Db2ISeries {
 			{
 				 Object[] prmP00902;
 				 prmP00902 = new Object[] {
-				new Object[] {"AV8Cache_1Repository",iDB2DbType.DateTime,40,0} ,
-				new Object[] {"AV8Cache_2Username",iDB2DbType.DateTime,100,0}
+				new Object[] {"AV8Cache_1Repository",iDB2DbType.VarChar,40,0} ,
+				new Object[] {"AV8Cache_2Username",iDB2DbType.VarChar,100,0}
 				};
 				// FETCH FIRST 1 ROWS ONLY together with FOR FETCH ONLY makes this a single-row
 				// read that takes no update lock. The ORDER BY decides which connection wins when
