@@ -226,7 +226,7 @@ namespace Jalnora.Security.API.Db2ISeries {
 					A36SysParId = P00998_A36SysParId[0];
 					A37SysParVal = P00998_A37SysParVal[0];
 					AV23GXLvl37 = 1;
-					A37SysParVal = "3.0.6";
+					A37SysParVal = "3.0.3";
 					/* Using cursor P00999 */
 					pr_default.execute(7, new Object[] {A37SysParVal, A36SysParId});
 					pr_default.close(7);
@@ -245,7 +245,7 @@ namespace Jalnora.Security.API.Db2ISeries {
 
 					*/
 					A36SysParId = "GAMVersion";
-					A37SysParVal = "3.0.6";
+					A37SysParVal = "3.0.3";
 					/* Using cursor P009910 */
 					pr_default.execute(8, new Object[] {A36SysParId, A37SysParVal});
 					pr_default.close(8);
