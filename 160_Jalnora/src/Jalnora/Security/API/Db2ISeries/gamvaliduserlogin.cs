@@ -148,8 +148,8 @@ namespace Jalnora.Security.API.Db2ISeries
 				// The full login length is passed as the count, which reaches past the end;
 				// Substring is relied on to stop at the end of the string.
 				AV27Lenght = (short)(StringUtil.Len( AV8UserLogin)) ;
-				// Only this branch sets the user name; a login with fewer than two backslashes
-				// returns an empty user name without an error.
+				// The user name follows the second backslash here; a login with fewer than two
+				// backslashes takes its user name in the else branch.
 				AV11UserName = StringUtil.Trim( StringUtil.Substring( AV8UserLogin, AV26Index2, AV27Lenght)) ;
 				if ( String.IsNullOrEmpty(StringUtil.RTrim( AV11UserName)) )
 				{
@@ -162,6 +162,14 @@ namespace Jalnora.Security.API.Db2ISeries
 			else
 			{
 				AV28UserAuthTypeName = "" ;
+				AV11UserName = StringUtil.Trim( StringUtil.Substring( AV8UserLogin, AV23Index, StringUtil.Len( AV8UserLogin))) ;
+				if ( String.IsNullOrEmpty(StringUtil.RTrim( AV11UserName)) )
+				{
+					AV15Error = new SdtErrorSDT(context);
+					AV15Error.gxTpr_Code = 79;
+					AV15Error.gxTpr_Message = gxdomaingamerrormessages.getDescription(context,AV15Error.gxTpr_Code);
+					AV29Errors.Add(AV15Error, 0);
+				}
 			}
 			// An empty user name stops all further checks, so error 79 is then the only error
 			// returned.
@@ -185,9 +193,9 @@ namespace Jalnora.Security.API.Db2ISeries
 					while ( AV32GXV1 <= AV14CacheRepository.gxTpr_Authentications.Count )
 					{
 						AV20AuthenticationType = ((SdtCacheRepository_Authentication)AV14CacheRepository.gxTpr_Authentications.Item(AV32GXV1));
-						// Names are compared trimmed but not lowercased, so a stored name with
-						// capitals never matches a type taken from the login.
-						if ( StringUtil.StrCmp(StringUtil.Trim( AV20AuthenticationType.gxTpr_Name), StringUtil.Trim( AV28UserAuthTypeName)) == 0 )
+						// Names are compared trimmed and with the stored name lowercased to match
+						// the lowered login.
+						if ( StringUtil.StrCmp(StringUtil.Lower( StringUtil.Trim( AV20AuthenticationType.gxTpr_Name)), StringUtil.Trim( AV28UserAuthTypeName)) == 0 )
 						{
 							AV13AuthTypeOK = true;
 							if (true) break;
