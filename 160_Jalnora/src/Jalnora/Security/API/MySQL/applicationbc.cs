@@ -96,11 +96,11 @@ namespace Jalnora.Security.API.MySQL
          // because it runs on a pool thread.
          objapplicationbc.context.SetSubmitInitialConfig(context);
          objapplicationbc.initialize();
+         aP0_ApplicationBC=objapplicationbc.AV12ApplicationBC;
+         aP1_APIMode=objapplicationbc.AV9APIMode;
+         aP2_Messages=objapplicationbc.AV11Messages;
+         aP3_Return=objapplicationbc.AV8Return;
          ThreadPool.QueueUserWorkItem( PropagateCulture(new WaitCallback( executePrivateCatch )),objapplicationbc);
-         aP0_ApplicationBC=this.AV12ApplicationBC;
-         aP1_APIMode=this.AV9APIMode;
-         aP2_Messages=this.AV11Messages;
-         aP3_Return=this.AV8Return;
       }
 
       /// <summary>
