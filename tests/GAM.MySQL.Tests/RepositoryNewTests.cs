@@ -43,9 +43,10 @@ namespace GAM.MySQL.Tests
 			Assert.Equal("Default Security Policy", Run("SELECT s.secpolname FROM repository p JOIN securitypolicy s ON s.repid = p.repid AND s.secpolid = p.repdefsecpolid WHERE p.repid = " + repId));
 			Assert.Equal("GAMLocal", Run("SELECT auttypetype FROM authenticationtype WHERE repid = " + repId + " AND auttypename = 'local'"));
 
-			// The connection of the namespace's user, its password under the repository key; its connection file.
+			// The connection of the namespace's user, its generated password under the repository key; its connection file.
 			Assert.Equal("sales", Run("SELECT repconuser FROM repositoryconnection WHERE repid = " + repId + " AND repconname = 'SalesRepo'"));
-			Assert.Equal("sales123", Crypto.Decrypt64((string)Run("SELECT repconpwd FROM repositoryconnection WHERE repid = " + repId), created.gxTpr_Encriptionkey));
+			Assert.NotEqual("sales123", create.gxTpr_Connectionuserpassword);
+			Assert.Equal(create.gxTpr_Connectionuserpassword, Crypto.Decrypt64((string)Run("SELECT repconpwd FROM repositoryconnection WHERE repid = " + repId), created.gxTpr_Encriptionkey));
 			Assert.Contains("<UserName>sales</UserName>", created.gxTpr_Connectionfile);
 			Assert.Equal("GAM Backend", Run("SELECT appname FROM application WHERE repid = " + repId));
 

@@ -202,17 +202,20 @@ namespace Jalnora.Security.API.MySQL
                AV11RepositoryCreate.gxTpr_Administratorusername = "admin";
                AV11RepositoryCreate.gxTpr_Administratoruserpassword = "admin123";
             }
-            // With no connection user, both the user and the password are derived from the
-            // lowercased namespace. For example, namespace "Sales" gives user "sales" and password
-            // "sales123".
+            // With no connection user, the user is derived from the lowercased namespace and the
+            // password is generated. For example, namespace "Sales" gives user "sales".
             if ( String.IsNullOrEmpty(StringUtil.RTrim( AV11RepositoryCreate.gxTpr_Connectionusername)) )
             {
                AV11RepositoryCreate.gxTpr_Connectionusername = StringUtil.Lower( AV11RepositoryCreate.gxTpr_Namespace);
-               AV11RepositoryCreate.gxTpr_Connectionuserpassword = StringUtil.Lower( AV11RepositoryCreate.gxTpr_Namespace) + "123";
+               GXt_char1 = "";
+               new gamgenerateguid(context ).execute( out  GXt_char1) ;
+               AV11RepositoryCreate.gxTpr_Connectionuserpassword = GXt_char1;
             }
             else if ( String.IsNullOrEmpty(StringUtil.RTrim( AV11RepositoryCreate.gxTpr_Connectionuserpassword)) )
             {
-               AV11RepositoryCreate.gxTpr_Connectionuserpassword = AV11RepositoryCreate.gxTpr_Connectionusername + "123";
+               GXt_char1 = "";
+               new gamgenerateguid(context ).execute( out  GXt_char1) ;
+               AV11RepositoryCreate.gxTpr_Connectionuserpassword = GXt_char1;
             }
             // OAuth access is always enabled by this point.
             if ( ! AV11RepositoryCreate.gxTpr_Allowoauthaccess )
