@@ -288,7 +288,7 @@ namespace Jalnora.Security.API.MySQL
 	/// <summary>
 	/// Every cursor here runs against the data store named GAM.
 	/// </summary>
-	public String getDataStoreName( )
+	public override String getDataStoreName( )
 	{
 	   return "GAM";
 	}
