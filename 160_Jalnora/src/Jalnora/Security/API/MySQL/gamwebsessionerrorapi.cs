@@ -57,7 +57,7 @@ namespace Jalnora.Security.API.MySQL
       public GXBaseCollection<SdtErrorSDT> executeUdp( string aP0_WSMode )
       {
          this.AV12WSMode = aP0_WSMode;
-         this.AV14Errors = aP1_Errors;
+         this.AV14Errors = aP1_Errors ?? new GXBaseCollection<SdtErrorSDT>();
          initialize();
          executePrivate();
          aP1_Errors=this.AV14Errors;
