@@ -1265,9 +1265,16 @@ namespace Jalnora.Security.API
 			{
 				SdtAppType auxBC = new SdtAppType(context) ;
 				auxBC.Load(A1RepId, A328AppTypeId);
-				auxBC.UpdateDirties(bcAppType);
-				auxBC.Save();
 				IGxSilentTrn auxTrn = auxBC.getTransaction() ;
+				if ( auxTrn.Errors() == 0 )
+				{
+					auxBC.UpdateDirties(bcAppType);
+					auxBC.Save();
+					if ( auxTrn.Errors() == 0 )
+					{
+						RowToVars121( auxBC, 1) ;
+					}
+				}
 				LclMsgLst = (msglist)(auxTrn.GetMessages());
 				AnyError = (short)(auxTrn.Errors());
 				Gx_mode = auxTrn.GetMode();
