@@ -726,6 +726,7 @@ namespace Jalnora.Security.API
       {
          /* 'NEWPERMISSIONS' Routine */
          System.Console.WriteLine("Initializing Permissions ...");
+         AV28Now = DateTimeUtil.ServerNow( context, "DEFAULT");
          /* Using cursor P00AQ12 */
          pr_default.execute(10, new Object[] {AV13CacheRepository.gxTpr_Id, AV57WebAppId});
          while ( (pr_default.getStatus(10) != 101) )
@@ -1008,8 +1009,8 @@ namespace Jalnora.Security.API
          P00AQ2_A131AppId = new long[1] ;
          AV15Error = new SdtErrorSDT(context);
          AV32Directory = new GxDirectory(context.GetPhysicalPath());
-         // AV28Now stays at DateTime.MinValue until PERMISSIONS sets it. Stamps written in
-         // APPLICATIONS, through the seeding copy in S131, therefore carry this minimum value.
+         // AV28Now stays at DateTime.MinValue until the seeding copy in S131 or PERMISSIONS sets
+         // it.
          AV28Now = (DateTime)(DateTime.MinValue);
          AV78GXV3 = new GxFileCollection();
          AV34File = new GxFile(context.GetPhysicalPath());
