@@ -133,6 +133,7 @@ namespace Jalnora.Security.API
 			// Acts as a found flag. It stays 0 unless the loop below reads at least one row.
 			AV28GXLvl15 = 0;
 			/* Optimized FOR EACH. */
+			AV26InputGUID = AV21Application.gxTpr_Guid;
 			/* Using cursor P008A2 */
 			pr_default.execute(0, new Object[] {AV11CacheRepository.gxTpr_Guid, AV21Application.gxTpr_Clientid});
 			// Status 101 marks the end of the result set. If several rows match, the values from
@@ -186,12 +187,12 @@ namespace Jalnora.Security.API
 				// before any GUID update can happen.
 				if ( AV23AppType == 2 )
 				{
-					if ( ! (String.IsNullOrEmpty(StringUtil.RTrim( AV21Application.gxTpr_Guid))) )
+					if ( ! (String.IsNullOrEmpty(StringUtil.RTrim( AV26InputGUID))) )
 					{
 						// The update runs only when the caller supplied a non-blank GUID that
 						// differs from the stored one. If the GUIDs are equal, no write or commit
 						// happens.
-						if ( StringUtil.StrCmp(AV24AppGUID, AV21Application.gxTpr_Guid) != 0 )
+						if ( StringUtil.StrCmp(AV24AppGUID, AV26InputGUID) != 0 )
 						{
 							AV25ChangeGUID = false;
 							/* Optimized FOR EACH. */
@@ -208,7 +209,7 @@ namespace Jalnora.Security.API
 								A285RepGUID = P008A3_A285RepGUID[0];
 								// The supplied GUID becomes the new stored value and is echoed
 								// back in the output application.
-								A311AppGUID = AV21Application.gxTpr_Guid;
+								A311AppGUID = AV26InputGUID;
 								AV21Application.gxTpr_Guid = A311AppGUID;
 								AV25ChangeGUID = true;
 								context.Gx_err = 0;
@@ -333,6 +334,7 @@ namespace Jalnora.Security.API
 		private string A868AppCliSecret ;
 		private string A913AppCliEncKey ;
 		private string AV24AppGUID ;
+		private string AV26InputGUID ;
 		private string Gx_emsg ;
 		private bool AV14isOK ;
 		private bool n867AppCliId ;
