@@ -310,9 +310,8 @@ using GeneXus.Utils;
 					// filled in.
 					Gxm1repauttype.gxTpr_Property.Add(Gxm2repauttype_property, 0);
 					Gxm2repauttype_property.gxTpr_Repauttypepropid = A341RepAutTypePropId;
-					// Every loaded property value gets the prefix "Copy of " followed by the
-					// stored value. Example: stored value "abc" becomes "Copy of abc".
-					Gxm2repauttype_property.gxTpr_Repauttypepropvalue = StringUtil.Format( "Copy of %1", A343RepAutTypePropValue, "", "", "", "", "", "", "", "");
+					// Every loaded property value is the stored value as read.
+					Gxm2repauttype_property.gxTpr_Repauttypepropvalue = A343RepAutTypePropValue;
 					pr_default.readNext(1);
 				}
 				pr_default.close(1);
