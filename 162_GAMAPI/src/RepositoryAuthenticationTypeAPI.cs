@@ -244,7 +244,10 @@ namespace GAM.API
 							// Any other mode string ends the run here with code 48, before the
 							// common check below, so code 42 is never also set.
 							AV15Error.gxTpr_Code = 48;
-							AV15Error.gxTpr_Message = ((SdtMessages_Message)AV16Messages.Item(1)).gxTpr_Description;
+							if ( AV16Messages.Count > 0 )
+							{
+								AV15Error.gxTpr_Message = ((SdtMessages_Message)AV16Messages.Item(1)).gxTpr_Description;
+							}
 							cleanup();
 							return  ;
 						}
