@@ -104,6 +104,11 @@ namespace GAM.API{
 			}
 			/* READ APP PER NAME */
 			new gamappgivennamegetid(context ).execute(  AV12CacheRepository, AV8AppName, out  AV9AppId, out  AV20AppTypeId, out  AV13Error) ;
+			if ( ! ( AV13Error.gxTpr_Code == 0 ) )
+			{
+				cleanup();
+				if (true) return;
+			}
 			/* READ USER ROLES */
 			new usergetapproles(context ).execute(  AV16UserId,  AV9AppId, out  AV15Roles, out  AV13Error) ;
 			cleanup();
