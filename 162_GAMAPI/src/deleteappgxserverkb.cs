@@ -259,10 +259,15 @@ namespace GAM.API
             AV15count = (int)(AV15count+1);
          }
          AV15count = 1;
-         // The same application id repeats once per role, so after the first delete later Loads in
-         // this loop find no row and may fail here.
+         // The same application id repeats once per role, in consecutive items, so an item whose id
+         // matches the previous item's is skipped and each application is deleted once.
          while ( AV15count <= AV17DeletedItems.Count )
          {
+            if ( AV15count > 1 && ((SdtDeletedItems)AV17DeletedItems.Item(AV15count-1)).gxTpr_Appid == ((SdtDeletedItems)AV17DeletedItems.Item(AV15count)).gxTpr_Appid )
+            {
+               AV15count = (int)(AV15count+1);
+               continue;
+            }
             AV9ApplicationBC.Load(AV14CacheRepository.gxTpr_Id, ((SdtDeletedItems)AV17DeletedItems.Item(AV15count)).gxTpr_Appid);
             AV9ApplicationBC.Delete();
             if ( AV9ApplicationBC.Fail() )
