@@ -424,7 +424,10 @@ namespace GAM.API
             // An unrecognised mode sets its own error code and returns before the commit, so
             // nothing is written to the data stores.
             AV11Error.gxTpr_Code = 48;
-            AV11Error.gxTpr_Message = ((SdtMessages_Message)AV12Messages.Item(1)).gxTpr_Description;
+            if ( AV12Messages.Count > 0 )
+            {
+               AV11Error.gxTpr_Message = ((SdtMessages_Message)AV12Messages.Item(1)).gxTpr_Description;
+            }
             cleanup();
             return  ;
          }
