@@ -185,6 +185,7 @@ namespace GAM.API {
 			{
 				AV26GAMError.gxTpr_Code = 32;
 				AV26GAMError.gxTpr_Message = StringUtil.Format( gxdomaingamerrormessages.getDescription(context, AV26GAMError.gxTpr_Code), AV21ConUserName, "", "", "", "", "", "", "", "");
+				AV25Error = AV26GAMError;
 			}
 			if ( 0 == AV25Error.gxTpr_Code )
 			{
