@@ -66,8 +66,8 @@ using GeneXus.Utils;
          // The work item has no effect beyond cleanup, so the values handed back here match a
          // synchronous call.
          System.Threading.ThreadPool.QueueUserWorkItem( PropagateCulture( new System.Threading.WaitCallback(objgamapirepositorycache.executePrivateCatch)), this);
-         aP1_CacheRepository=this.AV14CacheRepository;
-         aP2_GAMError=this.AV9GAMError;
+         aP1_CacheRepository=objgamapirepositorycache.AV14CacheRepository;
+         aP2_GAMError=objgamapirepositorycache.AV9GAMError;
       }
 
       void executePrivateCatch( object stateInfo )
