@@ -95,8 +95,8 @@ namespace GAM.API
 			// The work runs on a thread-pool thread with the caller's culture, and this method
 			// returns without waiting for it.
 			ThreadPool.QueueUserWorkItem( PropagateCulture(new WaitCallback( executePrivateCatch )),objgamusergivenidgetapproles);
-			aP4_Roles=this.AV14Roles;
-			aP5_Error=this.AV10Error;
+			aP4_Roles=objgamusergivenidgetapproles.AV14Roles;
+			aP5_Error=objgamusergivenidgetapproles.AV10Error;
 		}
 
 		/// <summary>
