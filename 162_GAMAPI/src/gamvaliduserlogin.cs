@@ -151,6 +151,7 @@ namespace GAM.API {
          else
          {
             AV25UserAuthTypeName = "";
+            AV11UserName = StringUtil.Trim( StringUtil.Substring( AV8UserLogin, AV23Index, StringUtil.Len( AV8UserLogin)));
          }
          if ( String.IsNullOrEmpty(StringUtil.RTrim( AV25UserAuthTypeName)) )
          {
