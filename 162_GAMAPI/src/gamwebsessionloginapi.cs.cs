@@ -38,9 +38,9 @@ using GeneXus.Utils;
       public SdtWebSessionLoginsdt executeUdp( string aP0_WSMode )
       {
          this.AV12WSMode = aP0_WSMode;
-         // aP1_WSLogin is an unset field on this entry point, so Get is the only mode that can
+         // This entry point starts from an empty login object, so Get is the only mode that can
          // fill a login object here.
-         this.AV11WSLogin = aP1_WSLogin;
+         this.AV11WSLogin = new SdtWebSessionLoginsdt(context);
          initialize();
          executePrivate();
          aP1_WSLogin=this.AV11WSLogin;
