@@ -104,7 +104,10 @@ namespace GAM.API
          GXt_SdtErrorSDT1 = AV12Error;
          new getallrolesbypermissionname(context ).execute(  AV9AppTypePrmName, out  AV16RoleAppTypePrms, out  GXt_SdtErrorSDT1) ;
          AV12Error = GXt_SdtErrorSDT1;
-         new gamgetrepositoryconnection(context ).execute( out  AV11CacheRepository, out  AV10CacheConnectionCli, out  AV12Error) ;
+         if ( AV12Error.gxTpr_Code == 0 )
+         {
+            new gamgetrepositoryconnection(context ).execute( out  AV11CacheRepository, out  AV10CacheConnectionCli, out  AV12Error) ;
+         }
          // Only a zero error code lets the role loop run. The same error object is still returned
          // on the failure branch, so callers can read the code it carries.
          if ( AV12Error.gxTpr_Code == 0 )
