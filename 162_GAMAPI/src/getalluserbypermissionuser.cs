@@ -137,9 +137,12 @@ namespace GAM.API
 						A1RepId = P004Q2_A1RepId[0];
 						A38UserId = P004Q2_A38UserId[0];
 						A493UserMemAppRoleAppId = P004Q2_A493UserMemAppRoleAppId[0];
-						// A user is added once per matching row, so a user matched under several
-						// permitted roles appears several times in the result.
-						AV17Users.Add(AV19UserSDT, 0);
+						// A user is added only when not already in the result, so a user matched
+						// under several permitted roles appears once.
+						if ( ! IsUserListed( AV19UserSDT) )
+						{
+							AV17Users.Add(AV19UserSDT, 0);
+						}
 						pr_default.readNext(0);
 					}
 					// The cursor is closed after each user so it can be reopened with the next
@@ -150,6 +153,18 @@ namespace GAM.API
 				AV23GXV1 = (int)(AV23GXV1+1);
 			}
 			cleanup();
+		}
+
+		private bool IsUserListed( SdtUserSDT user )
+		{
+			for ( int i = 1 ; i <= AV17Users.Count ; i++ )
+			{
+				if ( ((SdtUserSDT)AV17Users.Item(i)).gxTpr_Id == user.gxTpr_Id )
+				{
+					return true;
+				}
+			}
+			return false;
 		}
 
 		public override void cleanup( )
