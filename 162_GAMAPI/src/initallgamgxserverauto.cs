@@ -105,12 +105,21 @@ namespace GAM.API {
 			new initgam(context ).execute( out  AV9ErrorMessage) ;
 			if ( StringUtil.Len(AV9ErrorMessage) == 0 )
 			{
-				// Each later step overwrites the error message, so only the last step's error is
-				// returned and an earlier failure is masked if a later step succeeds.
+				// Each later step runs only if the steps before it reported no error, so the first
+				// error is the one returned.
 				new initgamgxserver(context ).execute(  AV8configPath, out  AV9ErrorMessage) ;
-				new initgamgxserver34update(context ).execute(  AV8configPath, out  AV9ErrorMessage) ;
-				new initgamgxserver35update(context ).execute(  AV8configPath, out  AV9ErrorMessage) ;
-				new initgamgxserver36update(context ).execute(  AV8configPath, out  AV9ErrorMessage) ;
+				if ( StringUtil.Len(AV9ErrorMessage) == 0 )
+				{
+					new initgamgxserver34update(context ).execute(  AV8configPath, out  AV9ErrorMessage) ;
+				}
+				if ( StringUtil.Len(AV9ErrorMessage) == 0 )
+				{
+					new initgamgxserver35update(context ).execute(  AV8configPath, out  AV9ErrorMessage) ;
+				}
+				if ( StringUtil.Len(AV9ErrorMessage) == 0 )
+				{
+					new initgamgxserver36update(context ).execute(  AV8configPath, out  AV9ErrorMessage) ;
+				}
 			}
 			cleanup();
 		}
