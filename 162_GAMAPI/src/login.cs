@@ -747,7 +747,7 @@ namespace GAM.API
                      while ( AV141GXV7 <= AV140GXV6.Count )
                      {
                         AV9hrefMatch = ((GxRegexMatch)(AV140GXV6.Item(AV141GXV7)));
-                        AV109OpenIdDelegate = AV9hrefMatch.Value;
+                        AV109OpenIdDelegate = AV9hrefMatch.Groups.Item(1);
                         if (true) break;
                      }
                   }
