@@ -79,9 +79,8 @@ namespace GAM.API {
 
 		void executePrivate( )
 		{
-			// The query parameter is the row's repository id field, not the repository id passed
-			// in, and that field is still zero here on the first run.
-			pr_default.execute(0, new Object[] {A1RepId});
+			// The query parameter is the repository id passed in.
+			pr_default.execute(0, new Object[] {AV10RepId});
 			// Takes the first user joined to any role membership in the repository; a user with no
 			// role membership is not found and a new one is created.
 			while ( (pr_default.getStatus(0) != 101) )
