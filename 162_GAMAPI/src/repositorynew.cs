@@ -132,7 +132,7 @@ namespace GAM.API
 			A200RepVer = AV26Ver;
 			A201RepUpg = AV25Upg;
 			A438RepNameSpace = AV46RepositoryNewIn.gxTpr_Namespace;
-			A202RepDefAutTypeName = AV49RepDefAutTypeName;
+			A202RepDefAutTypeName = AV30DefAutTypeName;
 			n202RepDefAutTypeName = false;
 			A206RepGenAud = "None";
 			A282RepGenSesSta = "None";
@@ -324,7 +324,7 @@ namespace GAM.API
 			AV47RepositoryNewOut.gxTpr_Id = (short)(AV19RepId);
 			AV47RepositoryNewOut.gxTpr_Guid = AV46RepositoryNewIn.gxTpr_Guid;
 			AV47RepositoryNewOut.gxTpr_Encriptionkey = AV20RepKey;
-			AV47RepositoryNewOut.gxTpr_Defaultroleid = AV42DefaultRoleId;
+			AV47RepositoryNewOut.gxTpr_Defaultroleid = AV52UnknownRoleId;
 			AV47RepositoryNewOut.gxTpr_Defaultsecuritypolicyid = AV51DefaultSecPolId;
 			AV47RepositoryNewOut.gxTpr_Anonymoususerid = AV35AnonymouseUserId;
 			AV47RepositoryNewOut.gxTpr_Adminuserid = AV55AdminUserId;
