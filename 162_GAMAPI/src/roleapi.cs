@@ -175,9 +175,12 @@ namespace GAM.API
 			else
 			{
 				// An unrecognised mode gives code 48 and ends before the commit. The message is
-				// read from item 1 of AV12Messages.
+				// read from item 1 of AV12Messages when it has one.
 				AV11Error.gxTpr_Code = 48;
-				AV11Error.gxTpr_Message = ((SdtMessages_Message)AV12Messages.Item(1)).gxTpr_Description;
+				if ( AV12Messages.Count > 0 )
+				{
+					AV11Error.gxTpr_Message = ((SdtMessages_Message)AV12Messages.Item(1)).gxTpr_Description;
+				}
 				cleanup();
 				if (true) return;
 			}
