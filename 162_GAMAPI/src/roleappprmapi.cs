@@ -176,10 +176,13 @@ namespace GAM.API
 			}
 			else
 			{
-				// Unknown modes return code 48 with the first collected message's text and skip
-				// the commit.
+				// Unknown modes return code 48 with the first collected message's text, when there is
+				// one, and skip the commit.
 				AV11Error.gxTpr_Code = 48;
-				AV11Error.gxTpr_Message = ((SdtMessages_Message)AV12Messages.Item(1)).gxTpr_Description;
+				if ( AV12Messages.Count > 0 )
+				{
+					AV11Error.gxTpr_Message = ((SdtMessages_Message)AV12Messages.Item(1)).gxTpr_Description;
+				}
 				cleanup();
 				return  ;
 			}
