@@ -127,9 +127,8 @@ namespace GAM.API
 					// the collection is filled through the same reference.
 					Gxm1roleappprm.gxTpr_Property.Add(Gxm2roleappprm_property, 0);
 					Gxm2roleappprm_property.gxTpr_Roleappprmpropid = A316RoleAppPrmPropId;
-					// The stored value is returned with a "Copy of" prefix and not as it is in the
-					// table.
-					Gxm2roleappprm_property.gxTpr_Roleappprmpropvalue = StringUtil.Format( "Copy of %1", A318RoleAppPrmPropValue, "", "", "", "", "", "", "", "");
+					// The stored value is returned as it is in the table.
+					Gxm2roleappprm_property.gxTpr_Roleappprmpropvalue = A318RoleAppPrmPropValue;
 					Gxm2roleappprm_property.gxTpr_Roleappprmpropcredate = A542RoleAppPrmPropCreDate;
 					Gxm2roleappprm_property.gxTpr_Roleappprmpropcreuser = A543RoleAppPrmPropCreUser;
 					Gxm2roleappprm_property.gxTpr_Roleappprmpropupddate = A317RoleAppPrmPropUpdDate;
