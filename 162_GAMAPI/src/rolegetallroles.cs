@@ -172,7 +172,10 @@ namespace GAM.API {
             // Recursion is depth-first. Children of this child are collected before the next
             // sibling row is read. The shared AV10Roles carries the results back up, and the error
             // from this call replaces AV8Error.
-            new rolegetallroles(context ).execute( A19RoleMemRoleChlRoleId, ref  AV10Roles, out  AV8Error) ;
+            if ( AV24RoleOK )
+            {
+               new rolegetallroles(context ).execute( A19RoleMemRoleChlRoleId, ref  AV10Roles, out  AV8Error) ;
+            }
             pr_default.readNext(0);
          }
          pr_default.close(0);
@@ -350,7 +353,7 @@ namespace GAM.API {
             new Object[] {"@AV20ChildrensRoleId",SqlDbType.Decimal,12,0}
             } ;
             def= new CursorDef[] {
-                new CursorDef("P00162", "SELECT T1.[RoleMemRoleParRoleId] AS RoleMemRoleParRoleId, T1.[RepId], T1.[RoleMemRoleChlRoleId], T2.[RoleGUID], T2.[RoleExtId], T2.[RoleDsc], T2.[RoleSecPolId], T1.[RoleMemRoleCreDate], T1.[RoleMemRoleCreUser], T1.[RoleMemRoleUpdDate], T1.[RoleMemRoleUpdUser] FROM ([RoleMemRole] T1 WITH (NOLOCK) INNER JOIN [Role] T2 WITH (NOLOCK) ON T2.[RepId] = T1.[RepId] AND T2.[RoleId] = T1.[RoleMemRoleParRoleId]) WHERE T1.[RepId] = @AV19CacheRepository__Id and T1.[RoleMemRoleParRoleId] = @AV20ChildrensRoleId ORDER BY T1.[RepId], T1.[RoleMemRoleParRoleId] ",false, GxErrorMask.GX_NOMASK | GxErrorMask.GX_MASKLOOPLOCK, false, this,prmP00162,100,0,true,false )
+                new CursorDef("P00162", "SELECT T1.[RoleMemRoleParRoleId] AS RoleMemRoleParRoleId, T1.[RepId], T1.[RoleMemRoleChlRoleId], T2.[RoleGUID], T2.[RoleExtId], T2.[RoleDsc], T2.[RoleSecPolId], T1.[RoleMemRoleCreDate], T1.[RoleMemRoleCreUser], T1.[RoleMemRoleUpdDate], T1.[RoleMemRoleUpdUser] FROM ([RoleMemRole] T1 WITH (NOLOCK) INNER JOIN [Role] T2 WITH (NOLOCK) ON T2.[RepId] = T1.[RepId] AND T2.[RoleId] = T1.[RoleMemRoleChlRoleId]) WHERE T1.[RepId] = @AV19CacheRepository__Id and T1.[RoleMemRoleParRoleId] = @AV20ChildrensRoleId ORDER BY T1.[RepId], T1.[RoleMemRoleParRoleId] ",false, GxErrorMask.GX_NOMASK | GxErrorMask.GX_MASKLOOPLOCK, false, this,prmP00162,100,0,true,false )
             };
          }
       }
