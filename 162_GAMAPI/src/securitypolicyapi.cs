@@ -202,10 +202,12 @@ namespace GAM.API
 			else
 			{
 				// An unknown mode sets code 48. The message is taken from the first entry of
-				// AV12Messages, so it depends on that collection already holding an entry at this
-				// point.
+				// AV12Messages when that collection holds an entry at this point.
 				AV11Error.gxTpr_Code = 48;
-				AV11Error.gxTpr_Message = ((SdtMessages_Message)AV12Messages.Item(1)).gxTpr_Description;
+				if ( AV12Messages.Count > 0 )
+				{
+					AV11Error.gxTpr_Message = ((SdtMessages_Message)AV12Messages.Item(1)).gxTpr_Description;
+				}
 				cleanup();
 				return  ;
 			}
