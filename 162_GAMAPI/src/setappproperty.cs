@@ -122,6 +122,11 @@ namespace GAM.API {
          // The application is resolved by name within the repository found above. Its id becomes
          // part of the key for both the select and the write below.
          new gamappgivennamegetid(context ).execute(  AV8CacheRepository, AV10AppName, out  AV9AppId, out  AV12AppTypeId, out  AV15Error) ;
+         if ( ! (0==AV15Error.gxTpr_Code) )
+         {
+            cleanup();
+            return  ;
+         }
          AV22GXLvl9 = 0;
          /* Using cursor P004D2 */
          pr_default.execute(0, new Object[] {AV8CacheRepository.gxTpr_Id, AV9AppId, AV18AppPropId});
