@@ -148,7 +148,17 @@ namespace GAM.API
          // "ns\local\admin".
          AV21UserLogin = StringUtil.Trim( AV14CacheRepository.gxTpr_Namespace) + "\\" + StringUtil.Trim( AV25UserAuthTypeName) + "\\" + StringUtil.Trim( AV24UserName) ;
          new GAM.API.gamusergivenlogingetid(context ).execute(  AV14CacheRepository,  AV13CacheConnectionCli,  AV21UserLogin, out  AV12AuthenticationType, out  AV20UserId, out  AV15Error) ;
+         if ( ! (0==AV15Error.gxTpr_Code) )
+         {
+            cleanup();
+            return  ;
+         }
          new GAM.API.gamappgivennamegetid(context ).execute(  AV14CacheRepository,  AV22AppName, out  AV10AppId, out  AV23AppTypeId, out  AV15Error) ;
+         if ( ! (0==AV15Error.gxTpr_Code) )
+         {
+            cleanup();
+            return  ;
+         }
          // A user id of 0 skips the role lookups. The check below then runs on the empty role
          // collection, provided AV15Error is zero.
          if ( ! (0==AV20UserId) )
