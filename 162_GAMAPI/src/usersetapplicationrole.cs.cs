@@ -119,9 +119,14 @@ using GeneXus.Utils;
             cleanup();
             if (true) return;
          }
-         // The error from this lookup is not checked; an unknown application name still carries on
-         // with whatever AppId is returned.
+         // An unknown application name ends the run with the lookup's error before any data is
+         // touched.
          new gamappgivennamegetid(context ).execute(  AV15CacheRepository,  AV8AppName, out  AV10AppId, out  AV11AppTypeId, out  AV16Error) ;
+         if ( ! ( 0 == AV16Error.gxTpr_Code ) )
+         {
+            cleanup();
+            if (true) return;
+         }
          // Adding is idempotent: an existing membership is left as is and nothing is saved.
          if ( AV9addRole )
          {
