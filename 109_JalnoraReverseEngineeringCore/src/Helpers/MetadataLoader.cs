@@ -63,6 +63,10 @@ namespace Jalnora.ReverseEngineering.Core.Helpers
 			{
 				this.ReadConnectionInformation();
 				this.ReadObjects();
+				// The object readers only log their errors, but a file that breaks off or is not
+				// well-formed leaves the reader in its error state, and then Load fails too.
+				if (reader.ReadState == ReadState.Error)
+					throw new XmlException("The metadata file is incomplete or not well-formed");
 			}
 			finally
 			{
@@ -111,7 +115,8 @@ namespace Jalnora.ReverseEngineering.Core.Helpers
 			catch (Exception e)
 			{
                 // Errors are only logged when debug logging is on, and are then rethrown so the
-                // caller learns the file could not be read. The readers below only log them.
+                // caller learns the file could not be read. The readers below only log them;
+                // Load checks afterwards whether the file broke off.
                 if (Log.IsDebugEnabled)
 					Log.Error("Error reading connection information", e);
 				throw;
