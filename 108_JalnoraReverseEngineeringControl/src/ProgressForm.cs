@@ -182,6 +182,11 @@ namespace Jalnora.ReverseEngineering.Controls
 		
         public void SetMaxium(int max)
         {
+            if (this.InvokeRequired)
+            {
+                this.Invoke(new MethodInvoker(delegate { SetMaxium(max); }));
+                return;
+            }
             progressBar.Maximum = max;
             progressBar.Value = 0;
         }
