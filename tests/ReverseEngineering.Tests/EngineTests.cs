@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.Xml;
 using Jalnora.ReverseEngineering.Core;
 using Jalnora.ReverseEngineering.Core.DB;
 using Jalnora.ReverseEngineering.Core.GX;
@@ -101,6 +102,25 @@ namespace ReverseEngineering.Tests
 				GXAttribute rank = Attribute(Transaction(system, "Level"), "LevelRank");
 				Assert.Equal("Numeric", rank.DataType.Type);
 				Assert.Equal("0:255", rank.ValueRange);
+			}
+			finally
+			{
+				File.Delete(path);
+			}
+		}
+
+		[Fact]
+		public void MetadataFileThatBreaksOffInItsTablesIsReportedNotLoadedInPart()
+		{
+			string whole = File.ReadAllText(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Data", "shop.metadata.xml"));
+			string path = Path.Combine(Path.GetTempPath(), "re-cut-" + Guid.NewGuid().ToString("N") + ".xml");
+			File.WriteAllText(path, whole.Substring(0, whole.IndexOf("<Name>invoice</Name>")));
+			try
+			{
+				DVGSystemClass system = DVGSystemClass.Instance;
+				system.ResetSituation();
+				system.MetadataPath = path;
+				Assert.Throws<XmlException>(() => system.LoadMetadata());
 			}
 			finally
 			{
