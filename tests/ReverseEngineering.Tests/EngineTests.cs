@@ -127,5 +127,24 @@ namespace ReverseEngineering.Tests
 				File.Delete(path);
 			}
 		}
+
+		[Fact]
+		public void HalfWrittenRecentFileKeepsTheEntriesBeforeTheBreak()
+		{
+			string path = DVGSystemClass.Instance.FilesManager.RecentFilePath;
+			string saved = File.Exists(path) ? File.ReadAllText(path) : null;
+			File.WriteAllText(path, "<?xml version=\"1.0\" encoding=\"utf-8\"?><Recent><Metadatas><FileName>shop.xml</FileName>");
+			try
+			{
+				Assert.Equal(new object[] { "shop.xml" }, new FileSystemManager().RecentMetadatas.ToArray());
+			}
+			finally
+			{
+				if (saved == null)
+					File.Delete(path);
+				else
+					File.WriteAllText(path, saved);
+			}
+		}
 	}
 }
