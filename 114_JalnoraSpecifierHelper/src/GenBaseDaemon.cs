@@ -82,6 +82,7 @@ namespace Jalnora.Specifier.Helper
 			}
 			// Any incoming command counts as a sign of life for the deadlock watchdog, which
 			// clears this flag before each of its sleeps.
+			nextRequest:
 			DeadlockAck = true;
 
 			try
@@ -126,14 +127,14 @@ namespace Jalnora.Specifier.Helper
 							
 								case BuildOption.NonNeededArtifactsCleanup:
 									// A cleanup addressed to another live generator is put back on
-									// the queue after 500 ms, and the call retries through
-									// recursion until the owner takes it.
+									// the queue after 500 ms, and the call reads again until
+									// the owner takes it.
 									if (((int)buildParams.Get("ProcessId") != MyProcessId)
 										&& ((int)buildParams.Get("ProcessId") != -1)) //-1: no process is generating
 									{
 										Queue.RecvQueue.Enqueue(buildParams);
 										Thread.Sleep(500);
-										return BaseGetNextTask(cmd, cmdParms);
+										goto nextRequest;
 									}
 									else
 									{
