@@ -211,6 +211,7 @@ namespace Jalnora.Specifier.Helper
                     int modelIdStart = -1;
                     try
                     {
+                        nextRequest:
                         try
                         {
                             object rcv;
@@ -259,13 +260,13 @@ namespace Jalnora.Specifier.Helper
                             case BuildOption.Cancel:
                                 // A cancel addressed to another daemon is put back on the receive
                                 // queue after a 500 ms pause so its owner can take it. This daemon
-                                // then reads again through recursion.
+                                // then reads again.
                                 if ((int)info.Get("ProcessId") != DaemonBase.MyProcessId)
                                 {
                                     // Retornar o objecto para a receiveQueue em GX
                                     DaemonBase.Queue.RecvQueue.Enqueue(info);
                                     Thread.Sleep(500);
-                                    return GetNextTask(cmd, cmdParms);
+                                    goto nextRequest;
                                 }
 
                                 DaemonBase.sendGXResponse(DaemonBase.SegmentName, true, null);
