@@ -80,6 +80,7 @@ public class SdtAppRole_Rest : GxSilentTrnSdt, IGxSilentTrnGridItem
       return metadata ;
    }
 
+      private static Hashtable statelessSerializers = Hashtable.Synchronized(new Hashtable());
       public override string ToXml( bool includeHeader ,  bool includeState ,  string name ,  string sNameSpace )
       {
          String s ;
@@ -97,7 +98,9 @@ public class SdtAppRole_Rest : GxSilentTrnSdt, IGxSilentTrnGridItem
             xout.Add(GetType(), "gxTpr_Modified", attrs);
             xout.Add(GetType(), "gxTpr_Initialized", attrs);
             xout.Add(GetType(), "gxTpr_Approleresttoken_Z", attrs);
-            ser = new XmlSerializer( GetType(), xout, new Type[]{ }, null, sNameSpace );
+            ser = (XmlSerializer)statelessSerializers[Tuple.Create(GetType(), sNameSpace)];
+            if ( ser == null )
+               statelessSerializers[Tuple.Create(GetType(), sNameSpace)] = ser = new XmlSerializer( GetType(), xout, new Type[]{ }, null, sNameSpace );
          }
          else
          {

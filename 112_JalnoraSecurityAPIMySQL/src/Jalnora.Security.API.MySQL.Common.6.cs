@@ -90,6 +90,7 @@ namespace Jalnora.Security.API.MySQL
          return metadata ;
       }
 
+      private static Hashtable statelessSerializers = Hashtable.Synchronized(new Hashtable());
       public override string ToXml( bool includeHeader ,
                                     bool includeState ,
                                     string name ,
@@ -111,7 +112,9 @@ namespace Jalnora.Security.API.MySQL
             overrides.Add(this.GetType(), "gxTpr_Auttypeproptoken_Z", attributes);
             overrides.Add(this.GetType(), "gxTpr_Auttypepropvalue_Z", attributes);
             overrides.Add(this.GetType(), "gxTpr_Auttypepropvalue_N", attributes);
-            xmlSerializer = new XmlSerializer(this.GetType(), overrides, new Type[]{}, null, sNameSpace);
+            xmlSerializer = (XmlSerializer)statelessSerializers[Tuple.Create(this.GetType(), sNameSpace)];
+            if ( xmlSerializer == null )
+               statelessSerializers[Tuple.Create(this.GetType(), sNameSpace)] = xmlSerializer = new XmlSerializer(this.GetType(), overrides, new Type[]{}, null, sNameSpace);
          }
          else
          {

@@ -69,6 +69,7 @@ namespace Jalnora.Security.API.MySQL
 			return metadata ;
 		}
 
+		private static Hashtable statelessSerializers = Hashtable.Synchronized(new Hashtable());
 		public override String ToXml(bool includeHeader, bool includeState, string name, string sNameSpace)
 		{
 			String sXMLValue;
@@ -90,7 +91,9 @@ namespace Jalnora.Security.API.MySQL
 				xOver.Add(GetType(), "gxTpr_Appmnuoptproptoken_Z", attrs);
 				xOver.Add(GetType(), "gxTpr_Appmnuoptpropvalue_Z", attrs);
 				xOver.Add(GetType(), "gxTpr_Appmnuoptpropvalue_N", attrs);
-				ser = new XmlSerializer(GetType(),xOver, new Type[] {}, null,sNameSpace);
+				ser = (XmlSerializer)statelessSerializers[Tuple.Create(GetType(), sNameSpace)];
+				if ( ser == null )
+					statelessSerializers[Tuple.Create(GetType(), sNameSpace)] = ser = new XmlSerializer(GetType(),xOver, new Type[] {}, null,sNameSpace);
 			}
 			else 
 			{

@@ -155,6 +155,7 @@ namespace Jalnora.Security.API.MySQL
 		return metaData;
 		}
 
+		private static Hashtable statelessSerializers = Hashtable.Synchronized(new Hashtable());
 		/// <summary>
 		/// Serializes with the standard XmlSerializer. If includeState is false, the overrides
 		/// below hide the language collection, Mode, Initialized and every _Z and _N member, so
@@ -204,9 +205,11 @@ namespace Jalnora.Security.API.MySQL
 				ovXml.Add(this.GetType(), "gxTpr_Appenvcreuser_N", aXml);
 				ovXml.Add(this.GetType(), "gxTpr_Appenvupddate_N", aXml);
 				ovXml.Add(this.GetType(), "gxTpr_Appenvupduser_N", aXml);
-				// Building a serializer with overrides is not cached by the framework, so each
-				// call on this path generates a new serializer type.
-				oSerializer = new XmlSerializer(this.GetType(), ovXml, new Type[0], null, sNameSpace);
+				// Building a serializer with overrides is not cached by the framework, so the one
+				// built here is kept per type and namespace.
+				oSerializer = (XmlSerializer)statelessSerializers[Tuple.Create(this.GetType(), sNameSpace)];
+				if (oSerializer == null)
+					statelessSerializers[Tuple.Create(this.GetType(), sNameSpace)] = oSerializer = new XmlSerializer(this.GetType(), ovXml, new Type[0], null, sNameSpace);
 			}
 			else
 			{

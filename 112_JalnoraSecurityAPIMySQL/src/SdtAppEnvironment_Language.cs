@@ -75,6 +75,7 @@ namespace Jalnora.Security.API.MySQL
 			return metadata ;
 		}
 
+		private static Hashtable statelessSerializers = Hashtable.Synchronized(new Hashtable());
 		public override String ToXml( bool includeHeader ,
 		bool includeState ,
 		string name ,
@@ -99,7 +100,9 @@ namespace Jalnora.Security.API.MySQL
 				overrides.Add(GetType(), "gxTpr_Appenvnamelng_N", attributesXmlIgnore);
 				overrides.Add(GetType(), "gxTpr_Appenvdsclng_N", attributesXmlIgnore);
 
-				oXmlSerializer = new System.Xml.Serialization.XmlSerializer( GetType(), overrides, new Type[0], null, sNameSpace);
+				oXmlSerializer = (System.Xml.Serialization.XmlSerializer)statelessSerializers[Tuple.Create(GetType(), sNameSpace)];
+				if ( oXmlSerializer == null )
+					statelessSerializers[Tuple.Create(GetType(), sNameSpace)] = oXmlSerializer = new System.Xml.Serialization.XmlSerializer( GetType(), overrides, new Type[0], null, sNameSpace);
 			}
 			else
 			{

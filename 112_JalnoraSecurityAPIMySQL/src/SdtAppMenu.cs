@@ -300,6 +300,7 @@ namespace Jalnora.Security.API.MySQL
          return  metadata ;
       }
 
+      private static Hashtable statelessSerializers = Hashtable.Synchronized(new Hashtable());
       /// <summary>
       /// Serializes with XmlSerializer, not with writexml. The name argument is not used. When
       /// includeState is false, the child collections, Mode, Initialized, all _Z values and both _N
@@ -339,7 +340,9 @@ namespace Jalnora.Security.API.MySQL
             overrides.Add(this.GetType(), "gxTpr_Appmnuupduser_Z", attributes);
             overrides.Add(this.GetType(), "gxTpr_Appmnuname_N", attributes);
             overrides.Add(this.GetType(), "gxTpr_Appmnudsc_N", attributes);
-            serializer = new XmlSerializer(this.GetType(), overrides, new Type[] {}, null, sNameSpace);
+            serializer = (XmlSerializer)statelessSerializers[Tuple.Create(this.GetType(), sNameSpace)];
+            if ( serializer == null )
+               statelessSerializers[Tuple.Create(this.GetType(), sNameSpace)] = serializer = new XmlSerializer(this.GetType(), overrides, new Type[] {}, null, sNameSpace);
          }
          else
          {

@@ -300,6 +300,7 @@ namespace Jalnora.Security.API.MySQL
          return  ;
       }
 
+      private static System.Collections.Hashtable statelessSerializers = System.Collections.Hashtable.Synchronized(new System.Collections.Hashtable());
       public override string ToXml( bool includeHeader ,
                                    bool includeState ,
                                    string name ,
@@ -350,7 +351,9 @@ namespace Jalnora.Security.API.MySQL
             xOver.Add(this.GetType(), "gxTpr_Appmnuoptupduser_N", xAtts);
             // The override set needs the full constructor, which also takes sNameSpace as the
             // default namespace.
-            stateSerializer = new System.Xml.Serialization.XmlSerializer(this.GetType(), xOver, new Type[]{}, null, sNameSpace);
+            stateSerializer = (System.Xml.Serialization.XmlSerializer)statelessSerializers[Tuple.Create(this.GetType(), sNameSpace)];
+            if ( stateSerializer == null )
+               statelessSerializers[Tuple.Create(this.GetType(), sNameSpace)] = stateSerializer = new System.Xml.Serialization.XmlSerializer(this.GetType(), xOver, new Type[]{}, null, sNameSpace);
          }
          else
          {

@@ -71,6 +71,7 @@ namespace Jalnora.Security.API.MySQL
          return metadata ;
       }
 
+      private static Hashtable statelessSerializers = Hashtable.Synchronized(new Hashtable());
       /// <summary>
       /// Serializes with the .NET XmlSerializer. When includeState is false, the mode, the flags,
       /// the old (_Z) values and the null indicators (_N) are hidden through attribute overrides,
@@ -97,7 +98,9 @@ namespace Jalnora.Security.API.MySQL
             overridesObj.Add(this.GetType(),"gxTpr_Appmnuoptdsclng_Z", attrs);
             overridesObj.Add(this.GetType(),"gxTpr_Appmnuoptnamelng_N", attrs);
             overridesObj.Add(this.GetType(),"gxTpr_Appmnuoptdsclng_N", attrs);
-            ser = new System.Xml.Serialization.XmlSerializer( this.GetType(),overridesObj, new System.Type[0],  null ,sNameSpace);
+            ser = (System.Xml.Serialization.XmlSerializer)statelessSerializers[Tuple.Create(this.GetType(), sNameSpace)];
+            if ( ser == null )
+               statelessSerializers[Tuple.Create(this.GetType(), sNameSpace)] = ser = new System.Xml.Serialization.XmlSerializer( this.GetType(),overridesObj, new System.Type[0],  null ,sNameSpace);
          }
          else
          {

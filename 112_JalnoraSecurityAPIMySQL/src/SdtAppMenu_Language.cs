@@ -66,6 +66,7 @@ namespace Jalnora.Security.API.MySQL
          return metadata ;
       }
 
+      private static Hashtable statelessSerializers = Hashtable.Synchronized(new Hashtable());
       public override string ToXml( bool includeHeader ,
                                     bool includeState ,
                                     string name ,
@@ -89,9 +90,11 @@ namespace Jalnora.Security.API.MySQL
             attrOverrides.Add(GetType(), "gxTpr_Appmnudsclng_Z", attrs);
             attrOverrides.Add(GetType(), "gxTpr_Appmnunamelng_N", attrs);
             attrOverrides.Add(GetType(), "gxTpr_Appmnudsclng_N", attrs);
-            // A serializer built with overrides is not cached by XmlSerializer. A new serializer
-            // is generated on each stateless call.
-            ser = new XmlSerializer(GetType(), attrOverrides, new Type[] {}, null,  sNameSpace);
+            // A serializer built with overrides is not cached by XmlSerializer, so it is kept
+            // here per type and namespace.
+            ser = (XmlSerializer)statelessSerializers[Tuple.Create(GetType(), sNameSpace)];
+            if ( ser == null )
+               statelessSerializers[Tuple.Create(GetType(), sNameSpace)] = ser = new XmlSerializer(GetType(), attrOverrides, new Type[] {}, null,  sNameSpace);
          }
          else
          {

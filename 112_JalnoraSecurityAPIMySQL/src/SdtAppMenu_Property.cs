@@ -76,6 +76,7 @@ namespace Jalnora.Security.API.MySQL
          return metadata ;
       }
 
+      private static Hashtable statelessSerializers = Hashtable.Synchronized(new Hashtable());
       public override string ToXml( bool includeHeader ,
                                     bool includeState ,
                                     String  name ,
@@ -97,7 +98,9 @@ namespace Jalnora.Security.API.MySQL
             over.Add(GetType(), "gxTpr_Appmnuproptoken_Z", ignoreItemAttributes);
             over.Add(GetType(), "gxTpr_Appmnupropvalue_Z", ignoreItemAttributes);
             over.Add(GetType(), "gxTpr_Appmnupropvalue_N", ignoreItemAttributes);
-            ser = new System.Xml.Serialization.XmlSerializer(GetType(), over, new Type[0], null, sNameSpace);
+            ser = (System.Xml.Serialization.XmlSerializer)statelessSerializers[Tuple.Create(GetType(), sNameSpace)];
+            if ( ser == null )
+               statelessSerializers[Tuple.Create(GetType(), sNameSpace)] = ser = new System.Xml.Serialization.XmlSerializer(GetType(), over, new Type[0], null, sNameSpace);
          }
          else
          {

@@ -141,6 +141,7 @@ namespace Jalnora.Security.API.MySQL {
          return metadata ;
       }
 
+      private static Hashtable statelessSerializers = Hashtable.Synchronized(new Hashtable());
       public override String ToXml( bool includeHeader ,
                                     bool includeState ,
                                     String name ,
@@ -190,7 +191,9 @@ namespace Jalnora.Security.API.MySQL {
             overrides.Add(this.GetType(), "gxTpr_Appprmupduser_N", attrs);
             // The overrides are in effect only for the serializer built here. The branch below
             // uses the default attribute mapping.
-            ser = new System.Xml.Serialization.XmlSerializer(this.GetType(), overrides, new Type[0], null, sNameSpace);
+            ser = (System.Xml.Serialization.XmlSerializer)statelessSerializers[Tuple.Create(this.GetType(), sNameSpace)];
+            if ( ser == null )
+               statelessSerializers[Tuple.Create(this.GetType(), sNameSpace)] = ser = new System.Xml.Serialization.XmlSerializer(this.GetType(), overrides, new Type[0], null, sNameSpace);
          }
          else
          {

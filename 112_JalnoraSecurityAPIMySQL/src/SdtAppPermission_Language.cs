@@ -77,6 +77,7 @@ namespace Jalnora.Security.API.MySQL
          return metadata ;
       }
 
+      private static System.Collections.Hashtable statelessSerializers = System.Collections.Hashtable.Synchronized(new System.Collections.Hashtable());
       /// <summary>
       /// Serializes this item with XmlSerializer. When includeState is false, the Mode, Modified
       /// and Initialized flags and the three _Z original values are dropped, so only the current
@@ -99,7 +100,9 @@ namespace Jalnora.Security.API.MySQL
             overrides.Add(GetType(), "gxTpr_Appprmlngid_Z", attrs);
             overrides.Add(GetType(), "gxTpr_Appprmnamelng_Z", attrs);
             overrides.Add(GetType(), "gxTpr_Appprmdsclng_Z", attrs);
-            xmlSerializer = new XmlSerializer(GetType(), overrides, new Type[]{}, null, sNameSpace);
+            xmlSerializer = (XmlSerializer)statelessSerializers[Tuple.Create(GetType(), sNameSpace)];
+            if ( xmlSerializer == null )
+               statelessSerializers[Tuple.Create(GetType(), sNameSpace)] = xmlSerializer = new XmlSerializer(GetType(), overrides, new Type[]{}, null, sNameSpace);
          }
          else
          {

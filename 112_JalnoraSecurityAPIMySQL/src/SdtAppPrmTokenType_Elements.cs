@@ -78,6 +78,7 @@ namespace Jalnora.Security.API.MySQL
             return metadata ;
         }
 
+        private static Hashtable statelessSerializers = Hashtable.Synchronized(new Hashtable());
         public override string ToXml(bool includeHeader, bool includeState, string name, string sNameSpace)
         {
             string sXMLS ;
@@ -99,10 +100,12 @@ namespace Jalnora.Security.API.MySQL
                 overrides.Add(this.GetType(), "gxTpr_Appprmtokeneleorder_Z", attributes);
                 overrides.Add(this.GetType(), "gxTpr_Appprmtokenelewshost_Z", attributes);
                 overrides.Add(this.GetType(), "gxTpr_Appprmtokenelwsname_Z", attributes);
-                // Each call builds a new serializer with overrides. The attribute names listed
-                // must match the property names exactly, or the member is silently serialized
-                // anyway.
-                serializer = new XmlSerializer(this.GetType(), overrides, new Type[]{}, null, sNameSpace);
+                // The serializer with overrides is kept per type and namespace. The attribute
+                // names listed must match the property names exactly, or the member is silently
+                // serialized anyway.
+                serializer = (XmlSerializer)statelessSerializers[Tuple.Create(this.GetType(), sNameSpace)];
+                if ( serializer == null )
+                    statelessSerializers[Tuple.Create(this.GetType(), sNameSpace)] = serializer = new XmlSerializer(this.GetType(), overrides, new Type[]{}, null, sNameSpace);
             }
             else
             {

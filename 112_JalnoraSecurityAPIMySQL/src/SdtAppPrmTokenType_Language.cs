@@ -75,6 +75,7 @@ namespace Jalnora.Security.API.MySQL
          initialize();
       }
 
+      private static Hashtable statelessSerializers = Hashtable.Synchronized(new Hashtable());
       public override string ToXml( bool includeHeader ,  bool includeState ,  string name ,  string sNameSpace )
       {
          string sXMLSerialized ;
@@ -84,7 +85,7 @@ namespace Jalnora.Security.API.MySQL
 
          // Without state, these properties are hidden through attribute overrides. The list must
          // be kept in step with the state properties, or a newly added one will leak into the
-         // stateless XML. A new XmlSerializer is built on every call in this branch.
+         // stateless XML. The XmlSerializer of this branch is kept per type and namespace.
          if ( ! includeState )
          {
          sXMLAttributeOverrides = new XmlAttributeOverrides();
@@ -97,7 +98,9 @@ namespace Jalnora.Security.API.MySQL
          sXMLAttributeOverrides.Add(this.GetType(), "gxTpr_Appprmtokentypenamelng_Z", sXMLAttributes);
          sXMLAttributeOverrides.Add(this.GetType(), "gxTpr_Appprmtokentypedsclng_Z", sXMLAttributes);
          sXMLAttributeOverrides.Add(this.GetType(), "gxTpr_Appprmtokentypedsclng_N", sXMLAttributes);
-            sXMLSerializer = new XmlSerializer(this.GetType(), sXMLAttributeOverrides, new Type[] {}, null, sNameSpace);
+            sXMLSerializer = (XmlSerializer)statelessSerializers[Tuple.Create(this.GetType(), sNameSpace)];
+            if ( sXMLSerializer == null )
+               statelessSerializers[Tuple.Create(this.GetType(), sNameSpace)] = sXMLSerializer = new XmlSerializer(this.GetType(), sXMLAttributeOverrides, new Type[] {}, null, sNameSpace);
          }
          else
          {

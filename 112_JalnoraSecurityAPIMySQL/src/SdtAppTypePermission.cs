@@ -131,6 +131,7 @@ namespace Jalnora.Security.API.MySQL
          return metadata ;
       }
 
+      private static Hashtable statelessSerializers = Hashtable.Synchronized(new Hashtable());
       public override string ToXml( bool includeHeader ,
                                     bool includeState ,
                                     string name ,
@@ -169,8 +170,10 @@ namespace Jalnora.Security.API.MySQL
             sxmlAttribOver.Add(this.GetType(), "gxTpr_Apptypeprmcreuser_N", sAttribs);
             sxmlAttribOver.Add(this.GetType(), "gxTpr_Apptypeprmupddate_N", sAttribs);
             sxmlAttribOver.Add(this.GetType(), "gxTpr_Apptypeprmupduser_N", sAttribs);
-            // A serializer built with attribute overrides is created fresh on every call.
-            serializer = new XmlSerializer(this.GetType(), sxmlAttribOver, new Type[] {}, null, sNameSpace);
+            // A serializer built with attribute overrides is kept per type and namespace.
+            serializer = (XmlSerializer)statelessSerializers[Tuple.Create(this.GetType(), sNameSpace)];
+            if ( serializer == null )
+               statelessSerializers[Tuple.Create(this.GetType(), sNameSpace)] = serializer = new XmlSerializer(this.GetType(), sxmlAttribOver, new Type[] {}, null, sNameSpace);
          }
          else
          {

@@ -186,6 +186,7 @@ namespace Jalnora.Security.API.MySQL
          return metadata ;
       }
 
+      private static Hashtable statelessSerializers = Hashtable.Synchronized(new Hashtable());
       /// <summary>
       /// Serializes this record to XML text. includeHeader controls the XML declaration.
       /// includeState controls whether the bookkeeping members are written.
@@ -281,7 +282,9 @@ namespace Jalnora.Security.API.MySQL
             overrides.Add(this.GetType(), "gxTpr_Appupduser_N", attrs);
             // The empty Type array adds no extra types, and the null root keeps the root element
             // from the class attributes. sNameSpace becomes the default namespace.
-            oS = new XmlSerializer( this.GetType(), overrides, new Type[] {}, null, sNameSpace);
+            oS = (XmlSerializer)statelessSerializers[Tuple.Create(this.GetType(), sNameSpace)];
+            if ( oS == null )
+               statelessSerializers[Tuple.Create(this.GetType(), sNameSpace)] = oS = new XmlSerializer( this.GetType(), overrides, new Type[] {}, null, sNameSpace);
          }
          else
          {

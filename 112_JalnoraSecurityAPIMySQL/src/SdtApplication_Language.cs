@@ -75,6 +75,7 @@ namespace Jalnora.Security.API.MySQL
 			metadata.Set("AllowDelete", "True");
 			return metadata ;
 		}
+		private static System.Collections.Hashtable statelessSerializers = System.Collections.Hashtable.Synchronized(new System.Collections.Hashtable());
 		public override string ToXml(bool includeHeader, bool includeState, string name, string sNameSpace)
 		{
 			string sXml;
@@ -94,7 +95,9 @@ namespace Jalnora.Security.API.MySQL
 				overrides.Add(this.GetType(),"gxTpr_Appnamelng_Z",resetstate);
 				overrides.Add(this.GetType(),"gxTpr_Appdsclng_Z",resetstate);
 				overrides.Add(this.GetType(),"gxTpr_Appdsclng_N",resetstate);
-				ser = new XmlSerializer(this.GetType(), overrides, new Type[] {}, null, sNameSpace);
+				ser = (XmlSerializer)statelessSerializers[Tuple.Create(this.GetType(), sNameSpace)];
+				if ( ser == null )
+					statelessSerializers[Tuple.Create(this.GetType(), sNameSpace)] = ser = new XmlSerializer(this.GetType(), overrides, new Type[] {}, null, sNameSpace);
 			}
 			else
 			{

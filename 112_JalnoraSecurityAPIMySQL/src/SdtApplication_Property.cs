@@ -79,6 +79,7 @@ namespace Jalnora.Security.API.MySQL
          return  metadata ;
       }
 
+      private static Hashtable statelessSerializers = Hashtable.Synchronized(new Hashtable());
       public override string ToXml( bool includeHeader ,
                                     bool includeState  ,
                                     string name        ,
@@ -108,7 +109,9 @@ namespace Jalnora.Security.API.MySQL
          overrides.Add(this.GetType(), "gxTpr_Appproptoken_Z", attrs);
          overrides.Add(this.GetType(), "gxTpr_Apppropvalue_Z", attrs);
          overrides.Add(this.GetType(), "gxTpr_Apppropvalue_N", attrs);
-         ser = new XmlSerializer(this.GetType(), overrides, new Type[0] , null, sNameSpace);
+         ser = (XmlSerializer)statelessSerializers[Tuple.Create(this.GetType(), sNameSpace)];
+         if ( ser == null )
+            statelessSerializers[Tuple.Create(this.GetType(), sNameSpace)] = ser = new XmlSerializer(this.GetType(), overrides, new Type[0] , null, sNameSpace);
          }
          MemoryStream mem = new MemoryStream();
          // The XML declaration is written only when includeHeader is true.

@@ -95,6 +95,7 @@ namespace Jalnora.Security.API.MySQL
 		}
 		#endregion
 
+		private static Hashtable statelessSerializers = Hashtable.Synchronized(new Hashtable());
 		/// <summary>
 		/// When includeState is false, the edit-state members (Mode, Modified, Initialized, _Z and
 		/// _N) are hidden from the output, so only the three data values are written.
@@ -118,7 +119,9 @@ namespace Jalnora.Security.API.MySQL
 				xOver.Add(this.GetType(), "gxTpr_Auttypedsclng_N", attrs);
 				// Only the overrides object differs between the two branches. The empty type array
 				// and the null root keep the default root and extra types.
-				ser = new XmlSerializer(this.GetType(), xOver, new Type[] {}, null, sNameSpace);
+				ser = (XmlSerializer)statelessSerializers[Tuple.Create(this.GetType(), sNameSpace)];
+				if (ser == null)
+					statelessSerializers[Tuple.Create(this.GetType(), sNameSpace)] = ser = new XmlSerializer(this.GetType(), xOver, new Type[] {}, null, sNameSpace);
 			}
 			else
 			{

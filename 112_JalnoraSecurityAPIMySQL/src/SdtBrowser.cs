@@ -123,6 +123,7 @@ namespace Jalnora.Security.API.MySQL
 				return metadata ;
 		}
 
+		private static Hashtable statelessSerializers = Hashtable.Synchronized(new Hashtable());
 		public override string ToXml(bool includeHeader, bool includeState, string name, string sNameSpace)
 		{
 			string sXMLTypeName = "";
@@ -142,7 +143,9 @@ namespace Jalnora.Security.API.MySQL
 				overrides.Add(this.GetType(), "gxTpr_Brwid_N", attributes);
 				overrides.Add(this.GetType(), "gxTpr_Brwdsc_N", attributes);
 				overrides.Add(this.GetType(), "gxTpr_Brwver_N", attributes);
-				XmlSerializer ser = new XmlSerializer(this.GetType(), overrides, new Type[]{}, null, sNameSpace);
+				XmlSerializer ser = (XmlSerializer)statelessSerializers[Tuple.Create(this.GetType(), sNameSpace)];
+				if ( ser == null )
+					statelessSerializers[Tuple.Create(this.GetType(), sNameSpace)] = ser = new XmlSerializer(this.GetType(), overrides, new Type[]{}, null, sNameSpace);
 				{
 					MemoryStream stream = new MemoryStream();
 					// OmitXmlDeclaration is the inverse of includeHeader, so the "<?xml" line

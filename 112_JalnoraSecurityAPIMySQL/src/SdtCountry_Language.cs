@@ -66,6 +66,7 @@ namespace Jalnora.Security.API.MySQL
 			return metadata;
 		}
 
+		private static Hashtable statelessSerializers = Hashtable.Synchronized(new Hashtable());
 		public override string ToXml(bool includeHeader, bool includeState, string name, string sNameSpace)
 		{
 			string xmlSerialized;
@@ -86,7 +87,9 @@ namespace Jalnora.Security.API.MySQL
 				xattributes.Add(this.GetType(), "gxTpr_Countrylngid_Z", xignored);
 				xattributes.Add(this.GetType(), "gxTpr_Countrynamelng_Z", xignored);
 
-				serializer = new XmlSerializer(this.GetType(), xattributes, new Type[] { }, null, sNameSpace);
+				serializer = (XmlSerializer)statelessSerializers[Tuple.Create(this.GetType(), sNameSpace)];
+				if ( serializer == null )
+					statelessSerializers[Tuple.Create(this.GetType(), sNameSpace)] = serializer = new XmlSerializer(this.GetType(), xattributes, new Type[] { }, null, sNameSpace);
 			}
 			else
 			serializer = new XmlSerializer(this.GetType(), sNameSpace);

@@ -68,6 +68,7 @@ namespace Jalnora.Security.API.MySQL
 			return metadata ;
 		}
 
+		private static Hashtable statelessSerializers = Hashtable.Synchronized(new Hashtable());
 		public override string ToXml( bool includeHeader ,
 			bool includeState ,
 			String name ,
@@ -86,7 +87,9 @@ namespace Jalnora.Security.API.MySQL
 				attrOverrides.Add( GetType(), "gxTpr_Modified", ignore);
 				attrOverrides.Add( GetType(), "gxTpr_Initialized", ignore);
 				attrOverrides.Add( GetType(), "gxTpr_Repconsrvcon_Z", ignore);
-				s = new System.Xml.Serialization.XmlSerializer(GetType(), attrOverrides, new Type[0], null, sNameSpace);
+				s = (System.Xml.Serialization.XmlSerializer)statelessSerializers[Tuple.Create(GetType(), sNameSpace)];
+				if ( s == null )
+					statelessSerializers[Tuple.Create(GetType(), sNameSpace)] = s = new System.Xml.Serialization.XmlSerializer(GetType(), attrOverrides, new Type[0], null, sNameSpace);
 			}
 			else
 			{

@@ -77,10 +77,11 @@ namespace Jalnora.Security.API.MySQL
 			return metadata ;
 		}
 
+		private static Hashtable statelessSerializers = Hashtable.Synchronized(new Hashtable());
 		/// <summary>
 		/// When includeState is false, the Mode, Modified, Initialized and the _Z and _N properties
-		/// are marked XmlIgnore, so only the three data values are written. Because the overrides
-		/// differ per call, a new serializer is built each time.
+		/// are marked XmlIgnore, so only the three data values are written. The serializer built with
+		/// these overrides is kept per type and namespace.
 		/// </summary>
 		public override string ToXml( bool includeHeader ,  bool includeState ,  string name ,  string sNameSpace )
 		{
@@ -98,7 +99,9 @@ namespace Jalnora.Security.API.MySQL
 				overrides.Add( this.GetType(), "gxTpr_Qstuserdsclng_Z", attrs);
 				overrides.Add( this.GetType(), "gxTpr_Qstusernamelng_N", attrs);
 				overrides.Add( this.GetType(), "gxTpr_Qstuserdsclng_N", attrs);
-				ser = new XmlSerializer(this.GetType(), overrides, new Type[0], null, sNameSpace);
+				ser = (XmlSerializer)statelessSerializers[Tuple.Create(this.GetType(), sNameSpace)];
+				if ( ser == null )
+					statelessSerializers[Tuple.Create(this.GetType(), sNameSpace)] = ser = new XmlSerializer(this.GetType(), overrides, new Type[0], null, sNameSpace);
              }
 			else
 			{

@@ -72,6 +72,7 @@ namespace Jalnora.Security.API.MySQL
           return metadata;
        }
 
+       private static Hashtable statelessSerializers = Hashtable.Synchronized(new Hashtable());
        public override string ToXml(bool includeHeader, bool includeState,
                                     string name, string sNameSpace)
        {
@@ -92,7 +93,9 @@ namespace Jalnora.Security.API.MySQL
              overrides.Add(this.GetType(), "gxTpr_Repproptoken_Z", r1);
              overrides.Add(this.GetType(), "gxTpr_Reppropval_Z", r1);
              overrides.Add(this.GetType(), "gxTpr_Reppropval_N", r1);
-             ser = new XmlSerializer(this.GetType(), overrides, new Type[0], null, sNameSpace);
+             ser = (XmlSerializer)statelessSerializers[Tuple.Create(this.GetType(), sNameSpace)];
+             if ( ser == null )
+                statelessSerializers[Tuple.Create(this.GetType(), sNameSpace)] = ser = new XmlSerializer(this.GetType(), overrides, new Type[0], null, sNameSpace);
           }
           else
           {

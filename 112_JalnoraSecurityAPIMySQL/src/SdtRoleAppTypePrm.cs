@@ -156,6 +156,7 @@ namespace Jalnora.Security.API.MySQL
          return metadata;
       }
 
+      private static Hashtable statelessSerializers = Hashtable.Synchronized(new Hashtable());
       /// <summary>
       /// Serialises with XmlSerializer, not with writexml. When includeState is false, the child
       /// rows, Mode, Initialized, every _Z snapshot and every _N flag are left out, so the output
@@ -194,9 +195,11 @@ namespace Jalnora.Security.API.MySQL
             attrOverrides.Add(this.GetType(), "gxTpr_Roleapptypeprmcreuser_N", attrs);
             attrOverrides.Add(this.GetType(), "gxTpr_Roleapptypeprmupddate_N", attrs);
             attrOverrides.Add(this.GetType(), "gxTpr_Roleapptypeprmupduser_N", attrs);
-            // Each call builds a new serializer, because the overrides differ from the type's
-            // default mapping.
-            serializer = new XmlSerializer(this.GetType(), attrOverrides, new Type[]{}, null, sNameSpace);
+            // The serializer is kept per type and namespace, because XmlSerializer does not cache
+            // one whose overrides differ from the type's default mapping.
+            serializer = (XmlSerializer)statelessSerializers[Tuple.Create(this.GetType(), sNameSpace)];
+            if ( serializer == null )
+               statelessSerializers[Tuple.Create(this.GetType(), sNameSpace)] = serializer = new XmlSerializer(this.GetType(), attrOverrides, new Type[]{}, null, sNameSpace);
          }
          else
          {

@@ -82,6 +82,7 @@ namespace Jalnora.Security.API.MySQL
 			return metadata;
 		}
 
+		private static Hashtable statelessSerializers = Hashtable.Synchronized(new Hashtable());
 		public override string ToXml(bool includeHeader, bool includeState, string name, string sNameSpace)
 		{
 			string xml;
@@ -101,7 +102,9 @@ namespace Jalnora.Security.API.MySQL
 				xOver.Add(this.GetType(), "gxTpr_Roleproptoken_Z", attrs);
 				xOver.Add(this.GetType(), "gxTpr_Rolepropvalue_Z", attrs);
 				xOver.Add(this.GetType(), "gxTpr_Rolepropvalue_N", attrs);
-				xs = new XmlSerializer(this.GetType(), xOver, new Type[0] , null, sNameSpace);
+				xs = (XmlSerializer)statelessSerializers[Tuple.Create(this.GetType(), sNameSpace)];
+				if ( xs == null )
+					statelessSerializers[Tuple.Create(this.GetType(), sNameSpace)] = xs = new XmlSerializer(this.GetType(), xOver, new Type[0] , null, sNameSpace);
 
 			}
 			else

@@ -164,6 +164,7 @@ namespace Jalnora.Security.API.MySQL
 			return metadata ;
 		}
 
+		private static Hashtable statelessSerializers = Hashtable.Synchronized(new Hashtable());
 		/// <summary>
 		/// Serialises with XmlSerializer. With includeState false, every member that carries edit
 		/// state is hidden: the child collections, Mode, Initialized, every _Z old value and every
@@ -215,10 +216,12 @@ namespace Jalnora.Security.API.MySQL
             xover.Add(this.GetType(), "gxTpr_Secpolcreuser_N", attrs);
             xover.Add(this.GetType(), "gxTpr_Secpolupddate_N", attrs);
             xover.Add(this.GetType(), "gxTpr_Secpolupduser_N", attrs);
-            // A serializer built with overrides is not cached by XmlSerializer, so each stateless
-            // call generates a new one. The constructor without overrides, used below, is cached
-            // by the framework.
-            xmlSerializer = new XmlSerializer(this.GetType(), xover,new Type[]{},null, sNameSpace);
+            // A serializer built with overrides is not cached by XmlSerializer, so it is kept
+            // here per type and namespace. The constructor without overrides, used below, is
+            // cached by the framework.
+            xmlSerializer = (XmlSerializer)statelessSerializers[Tuple.Create(this.GetType(), sNameSpace)];
+            if ( xmlSerializer == null )
+               statelessSerializers[Tuple.Create(this.GetType(), sNameSpace)] = xmlSerializer = new XmlSerializer(this.GetType(), xover,new Type[]{},null, sNameSpace);
 		   }
 		   else
 		   {

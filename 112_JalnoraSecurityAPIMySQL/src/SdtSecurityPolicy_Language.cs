@@ -85,6 +85,7 @@ namespace Jalnora.Security.API.MySQL {
 			return metadata ;
 		}
 
+		private static System.Collections.Hashtable statelessSerializers = System.Collections.Hashtable.Synchronized(new System.Collections.Hashtable());
 		/// <summary>
 		/// When includeState is false, the state and _Z members are hidden through XmlIgnore
 		/// overrides, so only the three data fields are written. The name parameter is not used;
@@ -106,7 +107,9 @@ namespace Jalnora.Security.API.MySQL {
 				xOver.Add(this.GetType( ), "gxTpr_Secpolnamelng_Z" , xAttrs);
 				xOver.Add(this.GetType( ), "gxTpr_Secpoldsclng_Z" , xAttrs);
 				xOver.Add(this.GetType( ), "gxTpr_Secpoldsclng_N" , xAttrs);
-				ser = new XmlSerializer(this.GetType(), xOver, new Type[0],  null,sNameSpace);
+				ser = (XmlSerializer)statelessSerializers[Tuple.Create(this.GetType(), sNameSpace)];
+				if ( ser == null )
+					statelessSerializers[Tuple.Create(this.GetType(), sNameSpace)] = ser = new XmlSerializer(this.GetType(), xOver, new Type[0],  null,sNameSpace);
 			}
 			else
 			{

@@ -78,6 +78,7 @@ namespace Jalnora.Security.API.MySQL
 			return metadata;
 		}
 
+		private static Hashtable statelessSerializers = Hashtable.Synchronized(new Hashtable());
 		public override string ToXml(bool includeHeader, bool includeState, string name, string sNameSpace)
 		{
 			System.Xml.Serialization.XmlSerializer ser;
@@ -95,7 +96,9 @@ namespace Jalnora.Security.API.MySQL
 				 xover.Add(GetType(), "gxTpr_Secpolpropid_Z", xa);
 				 xover.Add(GetType(), "gxTpr_Secpolproptoken_Z", xa);
 				 xover.Add(GetType(), "gxTpr_Secpolpropvalue_Z", xa);
-				 ser = new System.Xml.Serialization.XmlSerializer(this.GetType(), xover, new Type[]{}, null, sNameSpace);
+				 ser = (System.Xml.Serialization.XmlSerializer)statelessSerializers[Tuple.Create(this.GetType(), sNameSpace)];
+				 if ( ser == null )
+				 	statelessSerializers[Tuple.Create(this.GetType(), sNameSpace)] = ser = new System.Xml.Serialization.XmlSerializer(this.GetType(), xover, new Type[]{}, null, sNameSpace);
 			}
 			else
 			{

@@ -109,6 +109,7 @@ namespace Jalnora.Security.API.MySQL
 			return metadata ;
 		}
 
+		private static Hashtable statelessSerializers = Hashtable.Synchronized(new Hashtable());
 		public override string ToXml(bool includeHeader, bool includeState, string name, string sNameSpace)
 		{
 			string sXMLVal;
@@ -124,7 +125,9 @@ namespace Jalnora.Security.API.MySQL
 				overrides.Add(GetType(), "gxTpr_Sysparval_Z", attributes);
 				// Without the state, Mode, Initialized and the _Z snapshots are left out, so only
 				// SysParId and SysParVal reach the XML.
-				serializer = new System.Xml.Serialization.XmlSerializer(GetType(), overrides, new System.Type[] {}, null, sNameSpace);
+				serializer = (System.Xml.Serialization.XmlSerializer)statelessSerializers[Tuple.Create(GetType(), sNameSpace)];
+				if ( serializer == null )
+					statelessSerializers[Tuple.Create(GetType(), sNameSpace)] = serializer = new System.Xml.Serialization.XmlSerializer(GetType(), overrides, new System.Type[] {}, null, sNameSpace);
 			}
 			else
 			{

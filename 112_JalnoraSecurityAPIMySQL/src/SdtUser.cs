@@ -331,6 +331,7 @@ namespace Jalnora.Security.API.MySQL
          return msgs ;
       }
 
+      private static Hashtable statelessSerializers = Hashtable.Synchronized(new Hashtable());
       public override string ToXml( bool includeHeader ,
                                     bool includeState ,
                                     string name ,
@@ -427,9 +428,11 @@ namespace Jalnora.Security.API.MySQL
             overrides.Add(GetType(),"gxTpr_Usercreuser_N", attributes);
             overrides.Add(GetType(),"gxTpr_Userupddate_N", attributes);
             overrides.Add(GetType(),"gxTpr_Userupduser_N", attributes);
-            // This serializer is built with overrides, so a new one is made on every stateless
-            // call. The state-including branch uses the simpler constructor.
-            serializer = new XmlSerializer(GetType(), overrides, new Type[0], null, sNameSpace);
+            // This serializer is built with overrides, so it is kept per type and namespace. The
+            // state-including branch uses the simpler constructor.
+            serializer = (XmlSerializer)statelessSerializers[Tuple.Create(GetType(), sNameSpace)];
+            if (serializer == null)
+               statelessSerializers[Tuple.Create(GetType(), sNameSpace)] = serializer = new XmlSerializer(GetType(), overrides, new Type[0], null, sNameSpace);
          }
          else
          {

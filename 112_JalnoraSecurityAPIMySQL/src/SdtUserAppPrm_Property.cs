@@ -103,6 +103,7 @@ namespace Jalnora.Security.API.MySQL
 
       #region Properties
 
+      private static Hashtable statelessSerializers = Hashtable.Synchronized(new Hashtable());
       /// <summary>
       /// Serializes through XmlSerializer over the public properties, not through writexml. With
       /// includeState false, Mode, Modified, Initialized and all _Z and _N members are hidden by
@@ -137,7 +138,9 @@ namespace Jalnora.Security.API.MySQL
             overrides.Add(this.GetType(), "gxTpr_Userappprmpropupduser_N", attributes);
             // The null root argument keeps the root name from the XmlRoot attribute, and
             // sNameSpace becomes the default namespace for the elements.
-            xmlSer = new XmlSerializer(this.GetType(), overrides, new Type[] { }, null, sNameSpace);
+            xmlSer = (XmlSerializer)statelessSerializers[Tuple.Create(this.GetType(), sNameSpace)];
+            if ( xmlSer == null )
+               statelessSerializers[Tuple.Create(this.GetType(), sNameSpace)] = xmlSer = new XmlSerializer(this.GetType(), overrides, new Type[] { }, null, sNameSpace);
          }
          else
          {

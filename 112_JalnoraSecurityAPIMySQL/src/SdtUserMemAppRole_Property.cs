@@ -73,6 +73,7 @@ namespace Jalnora.Security.API.MySQL
 			return metadata ;
 		}
 
+		private static System.Collections.Hashtable statelessSerializers = System.Collections.Hashtable.Synchronized(new System.Collections.Hashtable());
 		public override String ToXml(bool includeHeader, bool includeState, string name, string sNameSpace)
 		{
 			string sXMLValue;
@@ -92,7 +93,9 @@ namespace Jalnora.Security.API.MySQL
 				sOver.Add(this.GetType(), "gxTpr_Usermemapprolepropid_Z", sAttr);
 				sOver.Add(this.GetType(), "gxTpr_Usermemapproleproptoken_Z", sAttr);
 				sOver.Add(this.GetType(), "gxTpr_Usermemapprolepropvalue_Z", sAttr);
-				serializer = new XmlSerializer(this.GetType(), sOver, new Type[] {}, null
+				serializer = (XmlSerializer)statelessSerializers[Tuple.Create(this.GetType(), sNameSpace)];
+				if ( serializer == null )
+					statelessSerializers[Tuple.Create(this.GetType(), sNameSpace)] = serializer = new XmlSerializer(this.GetType(), sOver, new Type[] {}, null
 				,sNameSpace);
 			}
 			else

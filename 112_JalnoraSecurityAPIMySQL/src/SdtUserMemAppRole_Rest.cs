@@ -67,6 +67,7 @@ namespace Jalnora.Security.API.MySQL
 
 		#endregion
 
+		private static Hashtable statelessSerializers = Hashtable.Synchronized(new Hashtable());
 		public override string ToXml( bool includeHeader ,
 									  bool includeState ,
 									  string name ,
@@ -87,7 +88,9 @@ namespace Jalnora.Security.API.MySQL
 				or.Add(this.GetType(), "gxTpr_Modified", at);
 				or.Add(this.GetType(), "gxTpr_Initialized", at);
 				or.Add(this.GetType(), "gxTpr_Usermemapproleresttoken_Z", at);
-				ser = new XmlSerializer(this.GetType(), or, new Type[] {}, null, sNameSpace);
+				ser = (XmlSerializer)statelessSerializers[Tuple.Create(this.GetType(), sNameSpace)];
+				if ( ser == null )
+					statelessSerializers[Tuple.Create(this.GetType(), sNameSpace)] = ser = new XmlSerializer(this.GetType(), or, new Type[] {}, null, sNameSpace);
 			}
 			else
 			{

@@ -74,6 +74,7 @@ namespace Jalnora.Security.API.MySQL
 			return metadata;
 		}
 
+		private static Hashtable statelessSerializers = Hashtable.Synchronized(new Hashtable());
 		public override string ToXml(bool includeHeader, bool includeState, string name, string sNameSpace)
 		{
 			XmlSerializer serializer;
@@ -90,7 +91,9 @@ namespace Jalnora.Security.API.MySQL
 				overrides.Add(this.GetType(), "gxTpr_Usermemrolepropid_Z", ignored);
 				overrides.Add(this.GetType(), "gxTpr_Usermemroleproptoken_Z", ignored);
 				overrides.Add(this.GetType(), "gxTpr_Usermemrolepropvalue_Z", ignored);
-				serializer = new XmlSerializer(this.GetType(), overrides, new Type[0], null, sNameSpace);
+				serializer = (XmlSerializer)statelessSerializers[Tuple.Create(this.GetType(), sNameSpace)];
+				if ( serializer == null )
+					statelessSerializers[Tuple.Create(this.GetType(), sNameSpace)] = serializer = new XmlSerializer(this.GetType(), overrides, new Type[0], null, sNameSpace);
 			}
 			else
 			{

@@ -128,10 +128,11 @@ namespace Jalnora.Security.API.MySQL
 			return metadata ;
 		}
 
+		private static System.Collections.Hashtable statelessSerializers = System.Collections.Hashtable.Synchronized(new System.Collections.Hashtable());
 		/// <summary>
 		/// With includeState false, the mode, initialized flag and every _Z and _N member are
-		/// hidden, so only the record fields are serialized. A new XmlSerializer is built on every
-		/// call.
+		/// hidden, so only the record fields are serialized. The XmlSerializer built for this is kept
+		/// per type and namespace.
 		/// </summary>
 		public override string ToXml(bool includeHeader, bool includeState, string name, string sNameSpace)
 		{
@@ -166,7 +167,9 @@ namespace Jalnora.Security.API.MySQL
 				attrOverrides.Add(this.GetType(), "gxTpr_Userrepcreuser_N", attrs);
 				attrOverrides.Add(this.GetType(), "gxTpr_Userrepupddate_N", attrs);
 				attrOverrides.Add(this.GetType(), "gxTpr_Userrepupduser_N", attrs);
-				ser = new XmlSerializer(this.GetType(), attrOverrides, new Type[0], null, sNameSpace);
+				ser = (XmlSerializer)statelessSerializers[Tuple.Create(this.GetType(), sNameSpace)];
+				if ( ser == null )
+					statelessSerializers[Tuple.Create(this.GetType(), sNameSpace)] = ser = new XmlSerializer(this.GetType(), attrOverrides, new Type[0], null, sNameSpace);
 			}
 			else
 			{

@@ -72,6 +72,7 @@ namespace Jalnora.Security.API.MySQL
          return metadata ;
       }
 
+      private static Hashtable statelessSerializers = Hashtable.Synchronized(new Hashtable());
       /// <summary>
       /// When includeState is false, the state and previous-value properties are hidden from the
       /// serializer, so only the key and the text are written. The header is left out unless
@@ -92,7 +93,9 @@ namespace Jalnora.Security.API.MySQL
             xmloverrides.Add(GetType(), "gxTpr_Userattmvid_Z", xmlAtts);
             xmloverrides.Add(GetType(), "gxTpr_Userattmvval_Z", xmlAtts);
             xmloverrides.Add(GetType(), "gxTpr_Userattmvval_N", xmlAtts);
-            xmlSerializer = new XmlSerializer(GetType(), xmloverrides, new Type[]{}, null, sNameSpace);
+            xmlSerializer = (XmlSerializer)statelessSerializers[Tuple.Create(GetType(), sNameSpace)];
+            if ( xmlSerializer == null )
+               statelessSerializers[Tuple.Create(GetType(), sNameSpace)] = xmlSerializer = new XmlSerializer(GetType(), xmloverrides, new Type[]{}, null, sNameSpace);
          }
          else
          {
