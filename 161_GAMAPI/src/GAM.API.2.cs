@@ -125,6 +125,7 @@ namespace GAM.API
          return metadata ;
       }
 
+      private static Hashtable statelessSerializers = Hashtable.Synchronized(new Hashtable());
       public override String ToXml( bool includeHeader ,
                                     bool includeState ,
                                     String name ,
@@ -147,7 +148,9 @@ namespace GAM.API
             attrOverrides.Add(GetType(), "gxTpr_Languageid_Z", attrs);
             attrOverrides.Add(GetType(), "gxTpr_Languageiso_Z", attrs);
             attrOverrides.Add(GetType(), "gxTpr_Languagename_Z", attrs);
-            s = new XmlSerializer( GetType(), attrOverrides,  new Type[] {},  null , sNameSpace);
+            s = (XmlSerializer)statelessSerializers[Tuple.Create(GetType(), sNameSpace)];
+            if ( s == null )
+               statelessSerializers[Tuple.Create(GetType(), sNameSpace)] = s = new XmlSerializer( GetType(), attrOverrides,  new Type[] {},  null , sNameSpace);
          }
          else
          {

@@ -71,6 +71,7 @@ namespace GAM.API
 		}
 
 		static Hashtable mapper;
+		private static Hashtable statelessSerializers = Hashtable.Synchronized(new Hashtable());
 		public override string ToXml(bool includeHeader, bool includeState, string name, string sNameSpace)
 		{
 			String intNameSpace;
@@ -88,7 +89,9 @@ namespace GAM.API
 				overrides.Add(this.GetType(), "gxTpr_Initialized", ignoreAttrs);
 				overrides.Add(this.GetType(), "gxTpr_Languagelngid_Z", ignoreAttrs);
 				overrides.Add(this.GetType(), "gxTpr_Languagetranslation_Z", ignoreAttrs);
-				ser = new XmlSerializer(this.GetType(), overrides, new Type[0], null, sNameSpace);
+				ser = (XmlSerializer)statelessSerializers[Tuple.Create(this.GetType(), sNameSpace)];
+				if ( ser == null )
+					statelessSerializers[Tuple.Create(this.GetType(), sNameSpace)] = ser = new XmlSerializer(this.GetType(), overrides, new Type[0], null, sNameSpace);
 			}
 			else
 			{

@@ -151,6 +151,7 @@ namespace GAM.API
 
       #region Xml Serializer
 
+      private static Hashtable statelessSerializers = Hashtable.Synchronized(new Hashtable());
       public override String ToXml(bool includeHeader, bool includeState, string name, string sNameSpace)
       {
          string sXML;
@@ -181,9 +182,11 @@ namespace GAM.API
             overrides.Add(this.GetType(), "gxTpr_Apptyperescreuser_N", attributes);
             overrides.Add(this.GetType(), "gxTpr_Apptyperesupddate_N", attributes);
             overrides.Add(this.GetType(), "gxTpr_Apptyperesupduser_N", attributes);
-            // Each call builds its own serializer, because the override set depends on
-            // includeState.
-            serializer = new System.Xml.Serialization.XmlSerializer(this.GetType(), overrides, new Type[] {}, null, sNameSpace);
+            // The serializer is kept per type and namespace, because XmlSerializer does not
+            // cache one built with overrides.
+            serializer = (System.Xml.Serialization.XmlSerializer)statelessSerializers[Tuple.Create(this.GetType(), sNameSpace)];
+            if ( serializer == null )
+               statelessSerializers[Tuple.Create(this.GetType(), sNameSpace)] = serializer = new System.Xml.Serialization.XmlSerializer(this.GetType(), overrides, new Type[] {}, null, sNameSpace);
          }
          else
          {

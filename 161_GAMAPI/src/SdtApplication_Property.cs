@@ -76,6 +76,7 @@ public class SdtApplication_Property : GxSilentTrnSdt, IGxSilentTrnGridItem
       return metadata;
    }
 
+   private static Hashtable statelessSerializers = Hashtable.Synchronized(new Hashtable());
    /// <summary>
    /// With includeState false, the tracking members (Mode, Modified, Initialized and the _Z copies)
    /// are hidden through overrides, so only AppPropId and AppPropValue are emitted.
@@ -96,7 +97,9 @@ public class SdtApplication_Property : GxSilentTrnSdt, IGxSilentTrnGridItem
          xOver.Add(this.GetType(), "gxTpr_Apppropvalue_Z", attrs);
          // This serializer is built with overrides, and it differs from the plain one below in
          // which members it writes.
-         ser = new XmlSerializer(this.GetType(), xOver, new Type[0], null, sNameSpace);
+         ser = (XmlSerializer)statelessSerializers[Tuple.Create(this.GetType(), sNameSpace)];
+         if ( ser == null )
+            statelessSerializers[Tuple.Create(this.GetType(), sNameSpace)] = ser = new XmlSerializer(this.GetType(), xOver, new Type[0], null, sNameSpace);
       }
       else
       {

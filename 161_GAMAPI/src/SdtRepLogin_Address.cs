@@ -73,6 +73,7 @@ namespace GAM.API
          return metadata ;
       }
 
+      private static Hashtable statelessSerializers = Hashtable.Synchronized(new Hashtable());
       public override string ToXml( bool includeHeader ,
                                     bool includeState ,
                                     string name ,
@@ -94,7 +95,9 @@ namespace GAM.API
             overrides.Add(this.GetType(), "gxTpr_Modified", attributes);
             overrides.Add(this.GetType(), "gxTpr_Initialized", attributes);
             overrides.Add(this.GetType(), "gxTpr_Logsrvcon_Z", attributes);
-            serializer = new XmlSerializer(this.GetType(),(XmlAttributeOverrides)overrides,  new Type[0],(XmlRootAttribute) null , sNameSpace);
+            serializer = (XmlSerializer)statelessSerializers[Tuple.Create(this.GetType(), sNameSpace)];
+            if ( serializer == null )
+               statelessSerializers[Tuple.Create(this.GetType(), sNameSpace)] = serializer = new XmlSerializer(this.GetType(),(XmlAttributeOverrides)overrides,  new Type[0],(XmlRootAttribute) null , sNameSpace);
          }
          else
          {

@@ -145,6 +145,7 @@ namespace GAM.API {
             return metadata;
         }
 
+        private static System.Collections.Hashtable statelessSerializers = System.Collections.Hashtable.Synchronized(new System.Collections.Hashtable());
         public override string ToXml(bool includeHeader, bool includeState, string name, string sNameSpace) {
             string sXml;
             System.Xml.Serialization.XmlSerializer stateSerializer;
@@ -217,7 +218,9 @@ namespace GAM.API {
                 // Built with the overrides, an empty extra-type list and no root override. The
                 // class attributes still give the Repository element name, and sNameSpace becomes
                 // the default namespace.
-                stateSerializer = new System.Xml.Serialization.XmlSerializer(this.GetType(), attributeOverrides, new System.Type[] {
+                stateSerializer = (System.Xml.Serialization.XmlSerializer)statelessSerializers[System.Tuple.Create(this.GetType(), sNameSpace)];
+                if (stateSerializer == null)
+                    statelessSerializers[System.Tuple.Create(this.GetType(), sNameSpace)] = stateSerializer = new System.Xml.Serialization.XmlSerializer(this.GetType(), attributeOverrides, new System.Type[] {
                 }, null, sNameSpace);
             }
             else {

@@ -81,6 +81,7 @@ namespace GAM.API
 			metadata.Set("AllowDelete", "True");
 			return metadata;
 		}
+		private static Hashtable statelessSerializers = Hashtable.Synchronized(new Hashtable());
 		public override String ToXml(bool includeHeader, bool includeState, String name, String sNameSpace)
 		{
 			String sXmlString = "";
@@ -97,7 +98,9 @@ namespace GAM.API
 				xaover.Add(this.GetType(), "gxTpr_Initialized", xaSetToIgnore);
 				xaover.Add(this.GetType(), "gxTpr_Reppropid_Z", xaSetToIgnore);
 				xaover.Add(this.GetType(), "gxTpr_Reppropval_Z", xaSetToIgnore);
-				ser = new XmlSerializer(this.GetType(), xaover, new Type[]{}, null, sNameSpace);
+				ser = (XmlSerializer)statelessSerializers[Tuple.Create(this.GetType(), sNameSpace)];
+				if (ser == null)
+					statelessSerializers[Tuple.Create(this.GetType(), sNameSpace)] = ser = new XmlSerializer(this.GetType(), xaover, new Type[]{}, null, sNameSpace);
 			}
 			else
 				ser = new XmlSerializer(this.GetType(), sNameSpace);

@@ -295,6 +295,7 @@ namespace GAM.API
 			return metadata ;
 		}
 
+		private static Hashtable statelessSerializers = Hashtable.Synchronized(new Hashtable());
 		/// <summary>
 		/// Serializes this record to an XML string. With includeState false, the transaction state
 		/// (Mode, Initialized, every _Z value and every _N flag) is left out, so only the business
@@ -384,7 +385,9 @@ namespace GAM.API
 				attrOverrides.Add(this.GetType(), "gxTpr_Userupduser_N", transientAttrs);
 				// An empty extra-types array and a null root keep the class's own XmlRoot, which
 				// is "User", while still applying the ignore overrides.
-				ser = new XmlSerializer(this.GetType(), attrOverrides, new System.Type[] {}, null, sNameSpace);
+				ser = (XmlSerializer)statelessSerializers[Tuple.Create(this.GetType(), sNameSpace)];
+				if (ser == null)
+					statelessSerializers[Tuple.Create(this.GetType(), sNameSpace)] = ser = new XmlSerializer(this.GetType(), attrOverrides, new System.Type[] {}, null, sNameSpace);
 			}
 			else
 			{

@@ -74,6 +74,7 @@ namespace GAM.API
 			return metadata;
 		}
 
+		private static Hashtable statelessSerializers = Hashtable.Synchronized(new Hashtable());
 		public override string ToXml(bool includeHeader, bool includeState, string name, string sNameSpace)
 		{
 			string s;
@@ -90,9 +91,11 @@ namespace GAM.API
 				or.Add(this.GetType(), "gxTpr_Initialized", ignore);
 				or.Add(this.GetType(), "gxTpr_Repauttypepropid_Z", ignore);
 				or.Add(this.GetType(), "gxTpr_Repauttypepropvalue_Z", ignore);
-				// A new XmlSerializer built with overrides is created on every call and is not
-				// cached here.
-				ser = new XmlSerializer(this.GetType(), or, new Type[] {}, null , sNameSpace);
+				// An XmlSerializer built with overrides is not cached by the framework, so it is
+				// kept here per type and namespace.
+				ser = (XmlSerializer)statelessSerializers[Tuple.Create(this.GetType(), sNameSpace)];
+				if ( ser == null )
+					statelessSerializers[Tuple.Create(this.GetType(), sNameSpace)] = ser = new XmlSerializer(this.GetType(), or, new Type[] {}, null , sNameSpace);
 			}
 			else
 			{
