@@ -493,12 +493,11 @@ namespace Jalnora.Security.API.MySQL
       }
 
       /// <summary>
-      /// This returns false regardless of the null flag. Callers must read gxTpr_Auttypepropvalue_N
-      /// to see whether the value is null.
+      /// Reports true when the null flag is set.
       /// </summary>
       public bool gxTv_SdtAuthenticationType_Property_Auttypepropvalue_IsNull( )
       {
-         return false ;
+         return (gxTv_SdtAuthenticationType_Property_Auttypepropvalue_N==1) ;
       }
 
       [  SoapElement( ElementName = "Mode" )]

@@ -437,11 +437,11 @@ namespace Jalnora.Security.API.MySQL
 		}
 
 		/// <summary>
-		/// Always reports not null, regardless of the _N flag.
+		/// Reports true when the _N flag is set.
 		/// </summary>
 		public bool gxTv_SdtAppMenuOption_Property_Appmnuoptpropvalue_IsNull()
 		{
-			return false ;
+			return (gxTv_SdtAppMenuOption_Property_Appmnuoptpropvalue_N==1) ;
 		}
 		[XmlElement(ElementName="Mode")]
 		[SoapElement(ElementName="Mode")]

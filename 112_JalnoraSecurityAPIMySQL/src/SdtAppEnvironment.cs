@@ -1544,12 +1544,11 @@ namespace Jalnora.Security.API.MySQL
 		}
 
 		/// <summary>
-		/// Always returns false, even after SetNull. Callers that need to know whether the port is
-		/// null must read the _N flag instead.
+		/// Reports true when the _N flag is set, as it is after SetNull.
 		/// </summary>
 		public bool gxTv_SdtAppEnvironment_Appenvsrvport_IsNull()
 		{
-			return false ;
+			return (gxTv_SdtAppEnvironment_Appenvsrvport_N==1) ;
 		}
 
 		[System.Xml.Serialization.XmlElement(ElementName="AppEnvSrvVirDir")]
@@ -1577,7 +1576,7 @@ namespace Jalnora.Security.API.MySQL
 
 		public bool gxTv_SdtAppEnvironment_Appenvsrvvirdir_IsNull()
 		{
-			return false ;
+			return (gxTv_SdtAppEnvironment_Appenvsrvvirdir_N==1) ;
 		}
 
 		[System.Xml.Serialization.XmlElement(ElementName="AppEnvSrvHttps")]
@@ -1615,7 +1614,7 @@ namespace Jalnora.Security.API.MySQL
 
 		public bool gxTv_SdtAppEnvironment_Appenvsrvpgmpac_IsNull()
 		{
-			return false ;
+			return (gxTv_SdtAppEnvironment_Appenvsrvpgmpac_N==1) ;
 		}
 
 		[System.Xml.Serialization.XmlElement(ElementName="AppEnvSrvPgmExt")]
@@ -1639,7 +1638,7 @@ namespace Jalnora.Security.API.MySQL
 
 		public bool gxTv_SdtAppEnvironment_Appenvsrvpgmext_IsNull()
 		{
-			return false ;
+			return (gxTv_SdtAppEnvironment_Appenvsrvpgmext_N==1) ;
 		}
 
 		[System.Xml.Serialization.XmlElement(ElementName="AppEnvName")]
@@ -1663,7 +1662,7 @@ namespace Jalnora.Security.API.MySQL
 
 		public bool gxTv_SdtAppEnvironment_Appenvname_IsNull()
 		{
-			return false ;
+			return (gxTv_SdtAppEnvironment_Appenvname_N==1) ;
 		}
 
 		[System.Xml.Serialization.XmlElement(ElementName="AppEnvOrder")]
@@ -1794,7 +1793,7 @@ namespace Jalnora.Security.API.MySQL
 
 		public bool gxTv_SdtAppEnvironment_Appenvcredate_IsNull()
 		{
-			return false ;
+			return (gxTv_SdtAppEnvironment_Appenvcredate_N==1) ;
 		}
 
 		[System.Xml.Serialization.XmlElement(ElementName="AppEnvCreUser")]
@@ -1818,7 +1817,7 @@ namespace Jalnora.Security.API.MySQL
 
 		public bool gxTv_SdtAppEnvironment_Appenvcreuser_IsNull()
 		{
-			return false ;
+			return (gxTv_SdtAppEnvironment_Appenvcreuser_N==1) ;
 		}
 
 		[System.Xml.Serialization.XmlElement(ElementName="AppEnvUpdDate"  , IsNullable=true)]
@@ -1862,7 +1861,7 @@ namespace Jalnora.Security.API.MySQL
 
 		public bool gxTv_SdtAppEnvironment_Appenvupddate_IsNull()
 		{
-			return false ;
+			return (gxTv_SdtAppEnvironment_Appenvupddate_N==1) ;
 		}
 
 		[System.Xml.Serialization.XmlElement(ElementName="AppEnvUpdUser")]
@@ -1886,7 +1885,7 @@ namespace Jalnora.Security.API.MySQL
 
 		public bool gxTv_SdtAppEnvironment_Appenvupduser_IsNull()
 		{
-			return false ;
+			return (gxTv_SdtAppEnvironment_Appenvupduser_N==1) ;
 		}
 
 		[System.Xml.Serialization.XmlElement(ElementName="Mode")]

@@ -464,12 +464,11 @@ namespace Jalnora.Security.API.MySQL
 		}
 
 		/// <summary>
-		/// Always returns false, even after SetNull; check the _N flag to learn whether the value
-		/// is null.
+		/// Reports true when the _N flag is set, as it is after SetNull.
 		/// </summary>
 		public bool gxTv_SdtAppEnvironment_Language_Appenvnamelng_IsNull( )
 		{
-			return false ;
+			return (gxTv_SdtAppEnvironment_Language_Appenvnamelng_N==1) ;
 		}
 
 		[  SoapElement( ElementName = "AppEnvDscLng" )]
@@ -495,7 +494,7 @@ namespace Jalnora.Security.API.MySQL
 
 		public bool gxTv_SdtAppEnvironment_Language_Appenvdsclng_IsNull( )
 		{
-			return false ;
+			return (gxTv_SdtAppEnvironment_Language_Appenvdsclng_N==1) ;
 		}
 
 		[  SoapElement( ElementName = "Mode" )]

@@ -1503,11 +1503,11 @@ namespace Jalnora.Security.API.MySQL
       }
 
       /// <summary>
-      /// This method always returns false; the null state is held in AppMnuName_N instead.
+      /// Reports true when AppMnuName_N is set.
       /// </summary>
       public bool gxTv_SdtAppMenu_Appmnuname_IsNull( )
       {
-         return false ;
+         return (gxTv_SdtAppMenu_Appmnuname_N==1) ;
       }
 
       [XmlElement(ElementName="AppMnuDsc")]
@@ -1538,7 +1538,7 @@ namespace Jalnora.Security.API.MySQL
 
       public bool gxTv_SdtAppMenu_Appmnudsc_IsNull( )
       {
-         return false ;
+         return (gxTv_SdtAppMenu_Appmnudsc_N==1) ;
       }
 
       [XmlElement(ElementName="AppMnuSerOpt")]

@@ -1721,7 +1721,7 @@ namespace Jalnora.Security.API.MySQL
 
       public bool gxTv_SdtAppMenuOption_Appmnuoptname_IsNull( )
       {
-         return false ;
+         return (gxTv_SdtAppMenuOption_Appmnuoptname_N==1) ;
       }
 
       [  SoapElement( ElementName = "AppMnuOptDsc" )]
@@ -1749,7 +1749,7 @@ namespace Jalnora.Security.API.MySQL
 
       public bool gxTv_SdtAppMenuOption_Appmnuoptdsc_IsNull( )
       {
-         return false ;
+         return (gxTv_SdtAppMenuOption_Appmnuoptdsc_N==1) ;
       }
 
       [  SoapElement( ElementName = "AppMnuOptType" )]
@@ -1793,7 +1793,7 @@ namespace Jalnora.Security.API.MySQL
 
       public bool gxTv_SdtAppMenuOption_Appmnuoptrelappid_IsNull( )
       {
-         return false ;
+         return (gxTv_SdtAppMenuOption_Appmnuoptrelappid_N==1) ;
       }
 
       [  SoapElement( ElementName = "AppMnuOptRelMnuId" )]
@@ -1821,7 +1821,7 @@ namespace Jalnora.Security.API.MySQL
 
       public bool gxTv_SdtAppMenuOption_Appmnuoptrelmnuid_IsNull( )
       {
-         return false ;
+         return (gxTv_SdtAppMenuOption_Appmnuoptrelmnuid_N==1) ;
       }
 
       [  SoapElement( ElementName = "AppMnuOptRelPrmGUID" )]
@@ -1849,7 +1849,7 @@ namespace Jalnora.Security.API.MySQL
 
       public bool gxTv_SdtAppMenuOption_Appmnuoptrelprmguid_IsNull( )
       {
-         return false ;
+         return (gxTv_SdtAppMenuOption_Appmnuoptrelprmguid_N==1) ;
       }
 
       [  SoapElement( ElementName = "AppMnuOptRelPrmPar" )]
@@ -1877,7 +1877,7 @@ namespace Jalnora.Security.API.MySQL
 
       public bool gxTv_SdtAppMenuOption_Appmnuoptrelprmpar_IsNull( )
       {
-         return false ;
+         return (gxTv_SdtAppMenuOption_Appmnuoptrelprmpar_N==1) ;
       }
 
       [  SoapElement( ElementName = "AppMnuOptOrder" )]
@@ -2097,7 +2097,7 @@ namespace Jalnora.Security.API.MySQL
 
       public bool gxTv_SdtAppMenuOption_Appmnuoptcredate_IsNull( )
       {
-         return false ;
+         return (gxTv_SdtAppMenuOption_Appmnuoptcredate_N==1) ;
       }
 
       [  SoapElement( ElementName = "AppMnuOptCreUser" )]
@@ -2125,7 +2125,7 @@ namespace Jalnora.Security.API.MySQL
 
       public bool gxTv_SdtAppMenuOption_Appmnuoptcreuser_IsNull( )
       {
-         return false ;
+         return (gxTv_SdtAppMenuOption_Appmnuoptcreuser_N==1) ;
       }
 
       /// <summary>
@@ -2178,7 +2178,7 @@ namespace Jalnora.Security.API.MySQL
 
       public bool gxTv_SdtAppMenuOption_Appmnuoptupddate_IsNull( )
       {
-         return false ;
+         return (gxTv_SdtAppMenuOption_Appmnuoptupddate_N==1) ;
       }
 
       [  SoapElement( ElementName = "AppMnuOptUpdUser" )]
@@ -2206,7 +2206,7 @@ namespace Jalnora.Security.API.MySQL
 
       public bool gxTv_SdtAppMenuOption_Appmnuoptupduser_IsNull( )
       {
-         return false ;
+         return (gxTv_SdtAppMenuOption_Appmnuoptupduser_N==1) ;
       }
 
       [  SoapElement( ElementName = "Mode" )]

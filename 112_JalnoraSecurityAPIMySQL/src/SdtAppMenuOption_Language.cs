@@ -465,7 +465,7 @@ namespace Jalnora.Security.API.MySQL
 
       public bool gxTv_SdtAppMenuOption_Language_Appmnuoptnamelng_IsNull( )
       {
-         return false ;
+         return (gxTv_SdtAppMenuOption_Language_Appmnuoptnamelng_N==1) ;
       }
 
       [  SoapElement( ElementName = "AppMnuOptDscLng" )]
@@ -494,7 +494,7 @@ namespace Jalnora.Security.API.MySQL
 
       public bool gxTv_SdtAppMenuOption_Language_Appmnuoptdsclng_IsNull( )
       {
-         return false ;
+         return (gxTv_SdtAppMenuOption_Language_Appmnuoptdsclng_N==1) ;
       }
 
       [  SoapElement( ElementName = "Mode" )]

@@ -470,7 +470,7 @@ namespace Jalnora.Security.API.MySQL
 
       public bool gxTv_SdtAppMenu_Language_Appmnunamelng_IsNull( )
       {
-         return false ;
+         return (gxTv_SdtAppMenu_Language_Appmnunamelng_N==1) ;
       }
 
       [SoapElement(ElementName="AppMnuDscLng" )]
@@ -501,7 +501,7 @@ namespace Jalnora.Security.API.MySQL
 
       public bool gxTv_SdtAppMenu_Language_Appmnudsclng_IsNull( )
       {
-         return false ;
+         return (gxTv_SdtAppMenu_Language_Appmnudsclng_N==1) ;
       }
 
       [SoapElement(ElementName="Mode" )]

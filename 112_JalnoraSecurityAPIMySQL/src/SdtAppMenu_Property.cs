@@ -476,12 +476,11 @@ namespace Jalnora.Security.API.MySQL
       }
 
       /// <summary>
-      /// IsNull always returns false, whatever the _N flag holds; read gxTpr_Appmnupropvalue_N to
-      /// know whether the value is null.
+      /// Reports true when the _N flag is set.
       /// </summary>
       public bool gxTv_SdtAppMenu_Property_Appmnupropvalue_IsNull( )
       {
-         return false ;
+         return (gxTv_SdtAppMenu_Property_Appmnupropvalue_N==1) ;
       }
 
       [SoapElement(ElementName="Mode")]

@@ -1590,7 +1590,7 @@ namespace Jalnora.Security.API.MySQL {
 
       public bool gxTv_SdtAppPermission_Appprmdsc_IsNull( )
       {
-         return false ;
+         return (gxTv_SdtAppPermission_Appprmdsc_N==1) ;
       }
 
       [SoapElement( ElementName = "AppPrmCurEnvId" )]
@@ -1620,7 +1620,7 @@ namespace Jalnora.Security.API.MySQL {
 
       public bool gxTv_SdtAppPermission_Appprmcurenvid_IsNull( )
       {
-         return false ;
+         return (gxTv_SdtAppPermission_Appprmcurenvid_N==1) ;
       }
 
       [SoapElement( ElementName = "AppPrmCurEnvOrder" )]
@@ -1647,7 +1647,7 @@ namespace Jalnora.Security.API.MySQL {
 
       public bool gxTv_SdtAppPermission_Appprmcurenvorder_IsNull( )
       {
-         return false ;
+         return (gxTv_SdtAppPermission_Appprmcurenvorder_N==1) ;
       }
 
       [SoapElement( ElementName = "AppPrmPgmName" )]
@@ -1674,7 +1674,7 @@ namespace Jalnora.Security.API.MySQL {
 
       public bool gxTv_SdtAppPermission_Appprmpgmname_IsNull( )
       {
-         return false ;
+         return (gxTv_SdtAppPermission_Appprmpgmname_N==1) ;
       }
 
       [SoapElement( ElementName = "AppPrmPgmPar" )]
@@ -1701,7 +1701,7 @@ namespace Jalnora.Security.API.MySQL {
 
       public bool gxTv_SdtAppPermission_Appprmpgmpar_IsNull( )
       {
-         return false ;
+         return (gxTv_SdtAppPermission_Appprmpgmpar_N==1) ;
       }
 
       [SoapElement( ElementName = "AppPrmDefType" )]
@@ -1756,7 +1756,7 @@ namespace Jalnora.Security.API.MySQL {
 
       public bool gxTv_SdtAppPermission_Appprmtokentypeguid_IsNull( )
       {
-         return false ;
+         return (gxTv_SdtAppPermission_Appprmtokentypeguid_N==1) ;
       }
 
       public class gxTv_SdtAppPermission_Lng_SdtAppPermission_Language_80compatibility : SdtAppPermission_Language
@@ -1942,7 +1942,7 @@ namespace Jalnora.Security.API.MySQL {
 
       public bool gxTv_SdtAppPermission_Appprmcredate_IsNull( )
       {
-         return false ;
+         return (gxTv_SdtAppPermission_Appprmcredate_N==1) ;
       }
 
       [SoapElement( ElementName = "AppPrmCreUser" )]
@@ -1969,7 +1969,7 @@ namespace Jalnora.Security.API.MySQL {
 
       public bool gxTv_SdtAppPermission_Appprmcreuser_IsNull( )
       {
-         return false ;
+         return (gxTv_SdtAppPermission_Appprmcreuser_N==1) ;
       }
 
       [SoapElement( ElementName = "AppPrmUpdDate" )]
@@ -2017,7 +2017,7 @@ namespace Jalnora.Security.API.MySQL {
 
       public bool gxTv_SdtAppPermission_Appprmupddate_IsNull( )
       {
-         return false ;
+         return (gxTv_SdtAppPermission_Appprmupddate_N==1) ;
       }
 
       [SoapElement( ElementName = "AppPrmUpdUser" )]
@@ -2044,7 +2044,7 @@ namespace Jalnora.Security.API.MySQL {
 
       public bool gxTv_SdtAppPermission_Appprmupduser_IsNull( )
       {
-         return false ;
+         return (gxTv_SdtAppPermission_Appprmupduser_N==1) ;
       }
 
       [SoapElement( ElementName = "Mode" )]

@@ -1364,12 +1364,11 @@ namespace Jalnora.Security.API.MySQL
       }
 
       /// <summary>
-      /// This returns false whatever _N holds. Read gxTpr_Apptypeprmcredate_N for the null state
-      /// instead.
+      /// Reports true when the _N flag is set.
       /// </summary>
       public bool gxTv_SdtAppTypePermission_Apptypeprmcredate_IsNull( )
       {
-         return false ;
+         return (gxTv_SdtAppTypePermission_Apptypeprmcredate_N==1) ;
       }
 
       [  SoapElement( ElementName = "AppTypePrmCreUser" )]
@@ -1398,7 +1397,7 @@ namespace Jalnora.Security.API.MySQL
 
       public bool gxTv_SdtAppTypePermission_Apptypeprmcreuser_IsNull( )
       {
-         return false ;
+         return (gxTv_SdtAppTypePermission_Apptypeprmcreuser_N==1) ;
       }
 
       [  SoapElement( ElementName = "AppTypePrmUpdDate" )]
@@ -1451,7 +1450,7 @@ namespace Jalnora.Security.API.MySQL
 
       public bool gxTv_SdtAppTypePermission_Apptypeprmupddate_IsNull( )
       {
-         return false ;
+         return (gxTv_SdtAppTypePermission_Apptypeprmupddate_N==1) ;
       }
 
       [  SoapElement( ElementName = "AppTypePrmUpdUser" )]
@@ -1480,7 +1479,7 @@ namespace Jalnora.Security.API.MySQL
 
       public bool gxTv_SdtAppTypePermission_Apptypeprmupduser_IsNull( )
       {
-         return false ;
+         return (gxTv_SdtAppTypePermission_Apptypeprmupduser_N==1) ;
       }
 
       [  SoapElement( ElementName = "Mode" )]

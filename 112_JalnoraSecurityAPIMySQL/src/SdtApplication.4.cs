@@ -256,7 +256,7 @@ namespace Jalnora.Security.API.MySQL
 		
 		public bool gxTv_SdtApplication_Appname_IsNull()
 		{
-			return false;
+			return (gxTv_SdtApplication_Appname_N==1);
 		}
 		
 		[XmlElement(ElementName = "AppDsc")]
@@ -282,7 +282,7 @@ namespace Jalnora.Security.API.MySQL
 		
 		public bool gxTv_SdtApplication_Appdsc_IsNull()
 		{
-			return false;
+			return (gxTv_SdtApplication_Appdsc_N==1);
 		}
 		
 		[XmlElement(ElementName = "AppCurEnvId")]
@@ -310,7 +310,7 @@ namespace Jalnora.Security.API.MySQL
 		
 		public bool gxTv_SdtApplication_Appcurenvid_IsNull()
 		{
-			return false;
+			return (gxTv_SdtApplication_Appcurenvid_N==1);
 		}
 		
 		[XmlElement(ElementName = "AppCurEnvOrder")]
@@ -336,7 +336,7 @@ namespace Jalnora.Security.API.MySQL
 		
 		public bool gxTv_SdtApplication_Appcurenvorder_IsNull()
 		{
-			return false;
+			return (gxTv_SdtApplication_Appcurenvorder_N==1);
 		}
 		
 		[XmlElement(ElementName = "AppComName")]
@@ -362,7 +362,7 @@ namespace Jalnora.Security.API.MySQL
 		
 		public bool gxTv_SdtApplication_Appcomname_IsNull()
 		{
-			return false;
+			return (gxTv_SdtApplication_Appcomname_N==1);
 		}
 		
 		[XmlElement(ElementName = "AppCopyright")]
@@ -388,7 +388,7 @@ namespace Jalnora.Security.API.MySQL
 		
 		public bool gxTv_SdtApplication_Appcopyright_IsNull()
 		{
-			return false;
+			return (gxTv_SdtApplication_Appcopyright_N==1);
 		}
 		
 		[XmlElement(ElementName = "AppParAppId")]
@@ -415,7 +415,7 @@ namespace Jalnora.Security.API.MySQL
 		
 		public bool gxTv_SdtApplication_Appparappid_IsNull()
 		{
-			return false;
+			return (gxTv_SdtApplication_Appparappid_N==1);
 		}
 		
 		[XmlElement(ElementName = "AppBaseAppId")]
@@ -442,7 +442,7 @@ namespace Jalnora.Security.API.MySQL
 		
 		public bool gxTv_SdtApplication_Appbaseappid_IsNull()
 		{
-			return false;
+			return (gxTv_SdtApplication_Appbaseappid_N==1);
 		}
 		
 		[XmlElement(ElementName = "AppRetMnuOptWithoutPrm")]
@@ -524,7 +524,7 @@ namespace Jalnora.Security.API.MySQL
 		
 		public bool gxTv_SdtApplication_Appcliid_IsNull()
 		{
-			return false;
+			return (gxTv_SdtApplication_Appcliid_N==1);
 		}
 		
 		[XmlElement(ElementName = "AppCliSecret")]
@@ -550,7 +550,7 @@ namespace Jalnora.Security.API.MySQL
 		
 		public bool gxTv_SdtApplication_Appclisecret_IsNull()
 		{
-			return false;
+			return (gxTv_SdtApplication_Appclisecret_N==1);
 		}
 		
 		[XmlElement(ElementName = "AppCliAccessUniqueByUser")]
@@ -627,7 +627,7 @@ namespace Jalnora.Security.API.MySQL
 		
 		public bool gxTv_SdtApplication_Appclirevoked_IsNull()
 		{
-			return false;
+			return (gxTv_SdtApplication_Appclirevoked_N==1);
 		}
 		
 		[XmlElement(ElementName = "AppCliAllowRemoteAuth")]
@@ -655,7 +655,7 @@ namespace Jalnora.Security.API.MySQL
 		
 		public bool gxTv_SdtApplication_Appcliallowremoteauth_IsNull()
 		{
-			return false;
+			return (gxTv_SdtApplication_Appcliallowremoteauth_N==1);
 		}
 		
 		[XmlElement(ElementName = "AppCliAllowGetUserRoles")]
@@ -681,7 +681,7 @@ namespace Jalnora.Security.API.MySQL
 		
 		public bool gxTv_SdtApplication_Appcliallowgetuserroles_IsNull()
 		{
-			return false;
+			return (gxTv_SdtApplication_Appcliallowgetuserroles_N==1);
 		}
 		
 		[XmlElement(ElementName = "AppCliAllowGetUserAdditionalData")]
@@ -707,7 +707,7 @@ namespace Jalnora.Security.API.MySQL
 		
 		public bool gxTv_SdtApplication_Appcliallowgetuseradditionaldata_IsNull()
 		{
-			return false;
+			return (gxTv_SdtApplication_Appcliallowgetuseradditionaldata_N==1);
 		}
 		
 		[XmlElement(ElementName = "AppCliLocalLoginURL")]
@@ -733,7 +733,7 @@ namespace Jalnora.Security.API.MySQL
 		
 		public bool gxTv_SdtApplication_Appclilocalloginurl_IsNull()
 		{
-			return false;
+			return (gxTv_SdtApplication_Appclilocalloginurl_N==1);
 		}
 		
 		[XmlElement(ElementName = "AppCliSiteDomain")]
@@ -759,7 +759,7 @@ namespace Jalnora.Security.API.MySQL
 		
 		public bool gxTv_SdtApplication_Appclisitedomain_IsNull()
 		{
-			return false;
+			return (gxTv_SdtApplication_Appclisitedomain_N==1);
 		}
 		
 		[XmlElement(ElementName = "AppCliSiteURL")]
@@ -785,7 +785,7 @@ namespace Jalnora.Security.API.MySQL
 		
 		public bool gxTv_SdtApplication_Appclisiteurl_IsNull()
 		{
-			return false;
+			return (gxTv_SdtApplication_Appclisiteurl_N==1);
 		}
 		
 		[XmlElement(ElementName = "AppCliImageURL")]
@@ -811,7 +811,7 @@ namespace Jalnora.Security.API.MySQL
 		
 		public bool gxTv_SdtApplication_Appcliimageurl_IsNull()
 		{
-			return false;
+			return (gxTv_SdtApplication_Appcliimageurl_N==1);
 		}
 		
 		[XmlElement(ElementName = "AppCliEncKey")]
@@ -853,7 +853,7 @@ namespace Jalnora.Security.API.MySQL
 		
 		public bool gxTv_SdtApplication_Appcliuserguid_IsNull()
 		{
-			return false;
+			return (gxTv_SdtApplication_Appcliuserguid_N==1);
 		}
 		
 		[XmlElement(ElementName = "AppCliAutoRegAnomymousUser")]
@@ -895,7 +895,7 @@ namespace Jalnora.Security.API.MySQL
 		
 		public bool gxTv_SdtApplication_Appclidefprmguid_IsNull()
 		{
-			return false;
+			return (gxTv_SdtApplication_Appclidefprmguid_N==1);
 		}
 		
 		[XmlElement(ElementName = "AppType")]
@@ -937,7 +937,7 @@ namespace Jalnora.Security.API.MySQL
 		
 		public bool gxTv_SdtApplication_Apptypeid_IsNull()
 		{
-			return false;
+			return (gxTv_SdtApplication_Apptypeid_N==1);
 		}
     }
 }

@@ -291,7 +291,7 @@ namespace Jalnora.Security.API.MySQL
 
       public bool gxTv_SdtApplication_Appcredate_IsNull( )
       {
-         return false ;
+         return (gxTv_SdtApplication_Appcredate_N==1) ;
       }
 
       /// <summary>
@@ -322,7 +322,7 @@ namespace Jalnora.Security.API.MySQL
 
       public bool gxTv_SdtApplication_Appcreuser_IsNull( )
       {
-         return false ;
+         return (gxTv_SdtApplication_Appcreuser_N==1) ;
       }
 
       /// <summary>
@@ -374,7 +374,7 @@ namespace Jalnora.Security.API.MySQL
 
       public bool gxTv_SdtApplication_Appupddate_IsNull( )
       {
-         return false ;
+         return (gxTv_SdtApplication_Appupddate_N==1) ;
       }
 
       /// <summary>
@@ -402,7 +402,7 @@ namespace Jalnora.Security.API.MySQL
 
       public bool gxTv_SdtApplication_Appupduser_IsNull( )
       {
-         return false ;
+         return (gxTv_SdtApplication_Appupduser_N==1) ;
       }
 
       /// <summary>

@@ -451,7 +451,7 @@ namespace Jalnora.Security.API.MySQL
 
 		public bool gxTv_SdtApplication_Language_Appdsclng_IsNull()
 		{
-			return false ;
+			return (gxTv_SdtApplication_Language_Appdsclng_N==1) ;
 		}
 
 		[SoapElement(ElementName="Mode")]

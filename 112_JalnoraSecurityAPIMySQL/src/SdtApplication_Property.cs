@@ -476,7 +476,7 @@ namespace Jalnora.Security.API.MySQL
 
       public bool gxTv_SdtApplication_Property_Apppropvalue_IsNull( )
       {
-         return false ;
+         return (gxTv_SdtApplication_Property_Apppropvalue_N==1) ;
       }
       [XmlElement(ElementName="Mode")]
       [SoapElement(ElementName="Mode")]

@@ -478,7 +478,7 @@ namespace Jalnora.Security.API.MySQL
 
 		public bool gxTv_SdtAuthenticationType_Language_Auttypenamelng_IsNull()
 		{
-			return false ;
+			return (gxTv_SdtAuthenticationType_Language_Auttypenamelng_N==1) ;
 		}
 
 		[SoapElement(ElementName = "AutTypeDscLng" )]
@@ -503,7 +503,7 @@ namespace Jalnora.Security.API.MySQL
 
 		public bool gxTv_SdtAuthenticationType_Language_Auttypedsclng_IsNull()
 		{
-			return false ;
+			return (gxTv_SdtAuthenticationType_Language_Auttypedsclng_N==1) ;
 		}
 
 		[SoapElement(ElementName = "Mode" )]

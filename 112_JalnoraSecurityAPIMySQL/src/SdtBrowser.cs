@@ -537,7 +537,7 @@ namespace Jalnora.Security.API.MySQL
 
 		public bool gxTv_SdtBrowser_Brwdsc_IsNull( )
 		{
-			return false ;
+			return (gxTv_SdtBrowser_Brwdsc_N==1) ;
 		}
 		[  SoapElement( ElementName = "BrwVer" )]
 		[  XmlElement( ElementName = "BrwVer"   )]
@@ -565,7 +565,7 @@ namespace Jalnora.Security.API.MySQL
 
 		public bool gxTv_SdtBrowser_Brwver_IsNull( )
 		{
-			return false ;
+			return (gxTv_SdtBrowser_Brwver_N==1) ;
 		}
 		[  SoapElement( ElementName = "Mode" )]
 		[  XmlElement( ElementName = "Mode"   )]

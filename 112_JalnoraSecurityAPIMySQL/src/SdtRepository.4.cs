@@ -193,7 +193,7 @@ namespace Jalnora.Security.API.MySQL
 
 		public bool gxTv_SdtRepository_Repdsc_IsNull()
 		{
-			return false ;
+			return (gxTv_SdtRepository_Repdsc_N==1) ;
 		}
 
 		[SoapElement(ElementName="RepDefAutTypeName" )]
@@ -220,7 +220,7 @@ namespace Jalnora.Security.API.MySQL
 
 		public bool gxTv_SdtRepository_Repdefauttypename_IsNull()
 		{
-			return false ;
+			return (gxTv_SdtRepository_Repdefauttypename_N==1) ;
 		}
 
 		[SoapElement(ElementName="RepUserIdentification" )]
@@ -427,7 +427,7 @@ namespace Jalnora.Security.API.MySQL
 
 		public bool gxTv_SdtRepository_Repuseremailsecadm_IsNull()
 		{
-			return false ;
+			return (gxTv_SdtRepository_Repuseremailsecadm_N==1) ;
 		}
 
 		[SoapElement(ElementName="RepUserTimeToUnblock" )]
@@ -490,7 +490,7 @@ namespace Jalnora.Security.API.MySQL
 
 		public bool gxTv_SdtRepository_Repanouserguid_IsNull()
 		{
-			return false ;
+			return (gxTv_SdtRepository_Repanouserguid_N==1) ;
 		}
 
 		[SoapElement(ElementName="RepAnoUserSDRoleId" )]
@@ -519,7 +519,7 @@ namespace Jalnora.Security.API.MySQL
 
 		public bool gxTv_SdtRepository_Repanousersdroleid_IsNull()
 		{
-			return false ;
+			return (gxTv_SdtRepository_Repanousersdroleid_N==1) ;
 		}
 
 		[SoapElement(ElementName="RepDefRoleId" )]
@@ -547,7 +547,7 @@ namespace Jalnora.Security.API.MySQL
 
 		public bool gxTv_SdtRepository_Repdefroleid_IsNull()
 		{
-			return false ;
+			return (gxTv_SdtRepository_Repdefroleid_N==1) ;
 		}
 
 		[SoapElement(ElementName="RepDefSecPolId" )]
@@ -574,7 +574,7 @@ namespace Jalnora.Security.API.MySQL
 
 		public bool gxTv_SdtRepository_Repdefsecpolid_IsNull()
 		{
-			return false ;
+			return (gxTv_SdtRepository_Repdefsecpolid_N==1) ;
 		}
 
 		[SoapElement(ElementName="RepUserReqPwd" )]

@@ -475,7 +475,7 @@ namespace Jalnora.Security.API.MySQL
 
 		public bool gxTv_SdtRepositoryQuestionUser_Language_Qstusernamelng_IsNull()
 		{
-			return false;
+			return (gxTv_SdtRepositoryQuestionUser_Language_Qstusernamelng_N==1);
 		}
 
 		[SoapElement(ElementName="QstUserDscLng")]
@@ -505,7 +505,7 @@ namespace Jalnora.Security.API.MySQL
 
 		public bool gxTv_SdtRepositoryQuestionUser_Language_Qstuserdsclng_IsNull()
 		{
-			return false;
+			return (gxTv_SdtRepositoryQuestionUser_Language_Qstuserdsclng_N==1);
 		}
 
 		[SoapElement(ElementName="Mode")]

@@ -455,7 +455,7 @@ namespace Jalnora.Security.API.MySQL
 
       public bool gxTv_SdtRepository_Language_Repnamelng_IsNull( )
       {
-         return false ;
+         return (gxTv_SdtRepository_Language_Repnamelng_N==1) ;
       }
 
       [SoapElement(ElementName="RepDscLng")]
@@ -487,7 +487,7 @@ namespace Jalnora.Security.API.MySQL
 
       public bool gxTv_SdtRepository_Language_Repdsclng_IsNull( )
       {
-         return false ;
+         return (gxTv_SdtRepository_Language_Repdsclng_N==1) ;
       }
 
       [SoapElement(ElementName="Mode")]

@@ -451,7 +451,7 @@ namespace Jalnora.Security.API.MySQL
 
        public bool gxTv_SdtRepository_Property_Reppropval_IsNull()
        {
-          return false ;
+          return (gxTv_SdtRepository_Property_Reppropval_N==1) ;
        }
 
        [SoapElement(ElementName = "Mode")]

@@ -1167,12 +1167,11 @@ namespace Jalnora.Security.API.MySQL
       }
 
       /// <summary>
-      /// This always returns false, whatever the _N flag holds. Read gxTpr_Roleextid_N to see
-      /// whether the value was set to null.
+      /// Reports true when the _N flag is set.
       /// </summary>
       public bool gxTv_SdtRole_Roleextid_IsNull( )
       {
-         return false ;
+         return (gxTv_SdtRole_Roleextid_N==1) ;
       }
 
       [SoapElement(ElementName="RoleName" )]
@@ -1199,7 +1198,7 @@ namespace Jalnora.Security.API.MySQL
 
       public bool gxTv_SdtRole_Rolename_IsNull( )
       {
-         return false ;
+         return (gxTv_SdtRole_Rolename_N==1) ;
       }
 
       [SoapElement(ElementName="RoleDsc" )]
@@ -1226,7 +1225,7 @@ namespace Jalnora.Security.API.MySQL
 
       public bool gxTv_SdtRole_Roledsc_IsNull( )
       {
-         return false ;
+         return (gxTv_SdtRole_Roledsc_N==1) ;
       }
 
       [SoapElement(ElementName="RoleSecPolId" )]
@@ -1253,7 +1252,7 @@ namespace Jalnora.Security.API.MySQL
 
       public bool gxTv_SdtRole_Rolesecpolid_IsNull( )
       {
-         return false ;
+         return (gxTv_SdtRole_Rolesecpolid_N==1) ;
       }
 
       [SoapElement(ElementName="Lng" )]
@@ -1426,7 +1425,7 @@ namespace Jalnora.Security.API.MySQL
 
       public bool gxTv_SdtRole_Rolecredate_IsNull( )
       {
-         return false ;
+         return (gxTv_SdtRole_Rolecredate_N==1) ;
       }
 
       [SoapElement(ElementName="RoleCreUser" )]
@@ -1453,7 +1452,7 @@ namespace Jalnora.Security.API.MySQL
 
       public bool gxTv_SdtRole_Rolecreuser_IsNull( )
       {
-         return false ;
+         return (gxTv_SdtRole_Rolecreuser_N==1) ;
       }
 
       [SoapElement(ElementName="RoleUpdDate" )]
@@ -1500,7 +1499,7 @@ namespace Jalnora.Security.API.MySQL
 
       public bool gxTv_SdtRole_Roleupddate_IsNull( )
       {
-         return false ;
+         return (gxTv_SdtRole_Roleupddate_N==1) ;
       }
 
       [SoapElement(ElementName="RoleUpdUser" )]
@@ -1527,7 +1526,7 @@ namespace Jalnora.Security.API.MySQL
 
       public bool gxTv_SdtRole_Roleupduser_IsNull( )
       {
-         return false ;
+         return (gxTv_SdtRole_Roleupduser_N==1) ;
       }
 
       [SoapElement(ElementName="Mode" )]

@@ -1501,11 +1501,11 @@ namespace Jalnora.Security.API.MySQL
       }
 
       /// <summary>
-      /// Always false. Use the _N flag to find out whether the audit field is null.
+      /// Reports true when the _N flag is set.
       /// </summary>
       public bool gxTv_SdtRoleAppTypePrm_Roleapptypeprmcredate_IsNull( )
       {
-         return false ;
+         return (gxTv_SdtRoleAppTypePrm_Roleapptypeprmcredate_N==1) ;
       }
 
       [  SoapElement( ElementName = "RoleAppTypePrmCreUser" )]
@@ -1533,7 +1533,7 @@ namespace Jalnora.Security.API.MySQL
 
       public bool gxTv_SdtRoleAppTypePrm_Roleapptypeprmcreuser_IsNull( )
       {
-         return false ;
+         return (gxTv_SdtRoleAppTypePrm_Roleapptypeprmcreuser_N==1) ;
       }
 
       /// <summary>
@@ -1583,7 +1583,7 @@ namespace Jalnora.Security.API.MySQL
 
       public bool gxTv_SdtRoleAppTypePrm_Roleapptypeprmupddate_IsNull( )
       {
-         return false ;
+         return (gxTv_SdtRoleAppTypePrm_Roleapptypeprmupddate_N==1) ;
       }
 
       /// <summary>
@@ -1613,7 +1613,7 @@ namespace Jalnora.Security.API.MySQL
 
       public bool gxTv_SdtRoleAppTypePrm_Roleapptypeprmupduser_IsNull( )
       {
-         return false ;
+         return (gxTv_SdtRoleAppTypePrm_Roleapptypeprmupduser_N==1) ;
       }
 
       /// <summary>

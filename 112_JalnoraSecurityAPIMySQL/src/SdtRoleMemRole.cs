@@ -1777,12 +1777,11 @@ namespace Jalnora.Security.API.MySQL
 		}
 
 		/// <summary>
-		/// Always returns false, whatever the _N flag holds. Check the _N property to read the
-		/// flag.
+		/// Reports true when the _N flag is set.
 		/// </summary>
 		public bool gxTv_SdtRoleMemRole_Roleguidchild_IsNull()
 		{
-			return false;
+			return (gxTv_SdtRoleMemRole_Roleguidchild_N==1);
 		}
 		[System.Xml.Serialization.XmlElement(ElementName="RoleExtIdChild")]
 		[System.Xml.Serialization.SoapElement(ElementName="RoleExtIdChild")]
@@ -1805,7 +1804,7 @@ namespace Jalnora.Security.API.MySQL
 
 		public bool gxTv_SdtRoleMemRole_Roleextidchild_IsNull()
 		{
-			return false;
+			return (gxTv_SdtRoleMemRole_Roleextidchild_N==1);
 		}
 		[System.Xml.Serialization.SoapElement(ElementName="RoleNameChild")]
 		[System.Xml.Serialization.XmlElement(ElementName="RoleNameChild")]
@@ -1828,7 +1827,7 @@ namespace Jalnora.Security.API.MySQL
 
 		public bool gxTv_SdtRoleMemRole_Rolenamechild_IsNull()
 		{
-			return false;
+			return (gxTv_SdtRoleMemRole_Rolenamechild_N==1);
 		}
 		[System.Xml.Serialization.XmlElement(ElementName="RoleSecPolIdChild")]
 		[System.Xml.Serialization.SoapElement(ElementName="RoleSecPolIdChild")]
@@ -1855,7 +1854,7 @@ namespace Jalnora.Security.API.MySQL
 
 		public bool gxTv_SdtRoleMemRole_Rolesecpolidchild_IsNull()
 		{
-			return false;
+			return (gxTv_SdtRoleMemRole_Rolesecpolidchild_N==1);
 		}
 		/// <summary>
 		/// String view of the date, used by XmlSerializer because the DateTime property carries
@@ -1909,7 +1908,7 @@ namespace Jalnora.Security.API.MySQL
 
 		public bool gxTv_SdtRoleMemRole_Rolecredatechild_IsNull()
 		{
-			return false;
+			return (gxTv_SdtRoleMemRole_Rolecredatechild_N==1);
 		}
 		[System.Xml.Serialization.XmlElement(ElementName="RoleCreUserChild")]
 		[System.Xml.Serialization.SoapElement(ElementName="RoleCreUserChild")]
@@ -1932,7 +1931,7 @@ namespace Jalnora.Security.API.MySQL
 
 		public bool gxTv_SdtRoleMemRole_Rolecreuserchild_IsNull()
 		{
-			return false;
+			return (gxTv_SdtRoleMemRole_Rolecreuserchild_N==1);
 		}
 		[System.Xml.Serialization.SoapElement(ElementName="RoleUpdDateChild" )]
 		[System.Xml.Serialization.XmlElement(ElementName="RoleUpdDateChild" , IsNullable=true )]
@@ -1973,7 +1972,7 @@ namespace Jalnora.Security.API.MySQL
 
 		public bool gxTv_SdtRoleMemRole_Roleupddatechild_IsNull()
 		{
-			return false;
+			return (gxTv_SdtRoleMemRole_Roleupddatechild_N==1);
 		}
 		[System.Xml.Serialization.XmlElement(ElementName="RoleUpdUserChild")]
 		[System.Xml.Serialization.SoapElement(ElementName="RoleUpdUserChild")]
@@ -1996,7 +1995,7 @@ namespace Jalnora.Security.API.MySQL
 
 		public bool gxTv_SdtRoleMemRole_Roleupduserchild_IsNull()
 		{
-			return false;
+			return (gxTv_SdtRoleMemRole_Roleupduserchild_N==1);
 		}
 		[System.Xml.Serialization.SoapElement(ElementName="RoleMemRoleCreDate" )]
 		[System.Xml.Serialization.XmlElement(ElementName="RoleMemRoleCreDate" , IsNullable=true )]
@@ -2037,7 +2036,7 @@ namespace Jalnora.Security.API.MySQL
 
 		public bool gxTv_SdtRoleMemRole_Rolememrolecredate_IsNull()
 		{
-			return false;
+			return (gxTv_SdtRoleMemRole_Rolememrolecredate_N==1);
 		}
 		[System.Xml.Serialization.SoapElement(ElementName="RoleMemRoleCreUser")]
 		[System.Xml.Serialization.XmlElement(ElementName="RoleMemRoleCreUser")]
@@ -2060,7 +2059,7 @@ namespace Jalnora.Security.API.MySQL
 
 		public bool gxTv_SdtRoleMemRole_Rolememrolecreuser_IsNull()
 		{
-			return false;
+			return (gxTv_SdtRoleMemRole_Rolememrolecreuser_N==1);
 		}
 		[System.Xml.Serialization.XmlElement(ElementName="RoleMemRoleUpdDate" , IsNullable=true )]
 		[System.Xml.Serialization.SoapElement(ElementName="RoleMemRoleUpdDate" )]
@@ -2101,7 +2100,7 @@ namespace Jalnora.Security.API.MySQL
 
 		public bool gxTv_SdtRoleMemRole_Rolememroleupddate_IsNull()
 		{
-			return false;
+			return (gxTv_SdtRoleMemRole_Rolememroleupddate_N==1);
 		}
 		[System.Xml.Serialization.SoapElement(ElementName="RoleMemRoleUpdUser")]
 		[System.Xml.Serialization.XmlElement(ElementName="RoleMemRoleUpdUser")]
@@ -2124,7 +2123,7 @@ namespace Jalnora.Security.API.MySQL
 
 		public bool gxTv_SdtRoleMemRole_Rolememroleupduser_IsNull()
 		{
-			return false;
+			return (gxTv_SdtRoleMemRole_Rolememroleupduser_N==1);
 		}
 		/// <summary>
 		/// Pending action of the business component. Key setters and initialize set it to "INS".

@@ -451,8 +451,7 @@ namespace Jalnora.Security.API.MySQL
       }
 
       /// <summary>
-      /// SetNull raises the null flag and empties the text, but IsNull below always returns false
-      /// and ignores the flag; read the _N property to see the null state.
+      /// SetNull raises the null flag and empties the text; IsNull below then reports true.
       /// </summary>
       public void gxTv_SdtRole_Language_Rolenamelng_SetNull( )
       {
@@ -464,7 +463,7 @@ namespace Jalnora.Security.API.MySQL
 
       public bool gxTv_SdtRole_Language_Rolenamelng_IsNull( )
       {
-         return false ;
+         return (gxTv_SdtRole_Language_Rolenamelng_N==1) ;
       }
 
       [  SoapElement( ElementName = "RoleDscLng" )]
@@ -492,7 +491,7 @@ namespace Jalnora.Security.API.MySQL
 
       public bool gxTv_SdtRole_Language_Roledsclng_IsNull( )
       {
-         return false ;
+         return (gxTv_SdtRole_Language_Roledsclng_N==1) ;
       }
 
       [  SoapElement( ElementName = "Mode" )]

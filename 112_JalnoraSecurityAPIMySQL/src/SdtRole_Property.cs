@@ -490,7 +490,7 @@ namespace Jalnora.Security.API.MySQL
 
 		public bool gxTv_SdtRole_Property_Rolepropvalue_IsNull()
 		{
-			return false ;
+			return (gxTv_SdtRole_Property_Rolepropvalue_N==1) ;
 		}
 
 		[SoapElement(ElementName="Mode" )]

@@ -1894,12 +1894,11 @@ namespace Jalnora.Security.API.MySQL
 		}
 
 		/// <summary>
-		/// This always returns false, whatever the _N flag holds. Check gxTpr_Secpolname_N to find
-		/// out whether the value was set to null.
+		/// Reports true when the _N flag is set.
 		/// </summary>
 		public bool gxTv_SdtSecurityPolicy_Secpolname_IsNull( )
 		{
-			return false ;
+			return (gxTv_SdtSecurityPolicy_Secpolname_N==1) ;
 		}
 
 		[  SoapElement( ElementName = "SecPolDsc" )]
@@ -1925,7 +1924,7 @@ namespace Jalnora.Security.API.MySQL
 
 		public bool gxTv_SdtSecurityPolicy_Secpoldsc_IsNull( )
 		{
-			return false ;
+			return (gxTv_SdtSecurityPolicy_Secpoldsc_N==1) ;
 		}
 
 		/// <summary>
@@ -2108,7 +2107,7 @@ namespace Jalnora.Security.API.MySQL
 
 		public bool gxTv_SdtSecurityPolicy_Secpolcredate_IsNull( )
 		{
-			return false ;
+			return (gxTv_SdtSecurityPolicy_Secpolcredate_N==1) ;
 		}
 
 		[  SoapElement( ElementName = "SecPolCreUser" )]
@@ -2134,7 +2133,7 @@ namespace Jalnora.Security.API.MySQL
 
 		public bool gxTv_SdtSecurityPolicy_Secpolcreuser_IsNull( )
 		{
-			return false ;
+			return (gxTv_SdtSecurityPolicy_Secpolcreuser_N==1) ;
 		}
 
 		[  SoapElement( ElementName = "SecPolUpdDate" )]
@@ -2180,7 +2179,7 @@ namespace Jalnora.Security.API.MySQL
 
 		public bool gxTv_SdtSecurityPolicy_Secpolupddate_IsNull( )
 		{
-			return false ;
+			return (gxTv_SdtSecurityPolicy_Secpolupddate_N==1) ;
 		}
 
 		[  SoapElement( ElementName = "SecPolUpdUser" )]
@@ -2206,7 +2205,7 @@ namespace Jalnora.Security.API.MySQL
 
 		public bool gxTv_SdtSecurityPolicy_Secpolupduser_IsNull( )
 		{
-			return false ;
+			return (gxTv_SdtSecurityPolicy_Secpolupduser_N==1) ;
 		}
 
 		/// <summary>

@@ -473,12 +473,11 @@ namespace Jalnora.Security.API.MySQL {
 		}
 
 		/// <summary>
-		/// This always returns false and does not read the _N flag; only that flag records the null
-		/// state.
+		/// Reports true when the _N flag is set; only that flag records the null state.
 		/// </summary>
 		public bool gxTv_SdtSecurityPolicy_Language_Secpoldsclng_IsNull( )
 		{
-			return false ;
+			return (gxTv_SdtSecurityPolicy_Language_Secpoldsclng_N==1) ;
 		}
 
 		[  SoapElement( ElementName = "Mode" )]

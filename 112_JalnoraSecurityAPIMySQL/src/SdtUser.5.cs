@@ -210,7 +210,7 @@ namespace Jalnora.Security.API.MySQL
 
 		public bool gxTv_SdtUser_Userextid_IsNull()
 		{
-			return false ;
+			return (gxTv_SdtUser_Userextid_N==1) ;
 		}
 
 		[SoapElement(ElementName="UserEMail" )]
@@ -264,7 +264,7 @@ namespace Jalnora.Security.API.MySQL
 
 		public bool gxTv_SdtUser_Userfirstname_IsNull()
 		{
-			return false ;
+			return (gxTv_SdtUser_Userfirstname_N==1) ;
 		}
 
 		[SoapElement(ElementName="UserLastName" )]
@@ -290,7 +290,7 @@ namespace Jalnora.Security.API.MySQL
 
 		public bool gxTv_SdtUser_Userlastname_IsNull()
 		{
-			return false ;
+			return (gxTv_SdtUser_Userlastname_N==1) ;
 		}
 
 		[SoapElement(ElementName="UserBirthday" )]
@@ -352,7 +352,7 @@ namespace Jalnora.Security.API.MySQL
 
 		public bool gxTv_SdtUser_Userbirthday_IsNull()
 		{
-			return false ;
+			return (gxTv_SdtUser_Userbirthday_N==1) ;
 		}
 
 		[SoapElement(ElementName="UserGender" )]
@@ -431,7 +431,7 @@ namespace Jalnora.Security.API.MySQL
 
 		public bool gxTv_SdtUser_Userphoto_IsNull()
 		{
-			return false ;
+			return (gxTv_SdtUser_Userphoto_N==1) ;
 		}
 
 		[SoapElement(ElementName="UserURLImage" )]
@@ -457,7 +457,7 @@ namespace Jalnora.Security.API.MySQL
 
 		public bool gxTv_SdtUser_Userurlimage_IsNull()
 		{
-			return false ;
+			return (gxTv_SdtUser_Userurlimage_N==1) ;
 		}
 
 		[SoapElement(ElementName="UserURLProf" )]
@@ -483,7 +483,7 @@ namespace Jalnora.Security.API.MySQL
 
 		public bool gxTv_SdtUser_Userurlprof_IsNull()
 		{
-			return false ;
+			return (gxTv_SdtUser_Userurlprof_N==1) ;
 		}
 
 		[SoapElement(ElementName="UserPhone" )]
@@ -509,7 +509,7 @@ namespace Jalnora.Security.API.MySQL
 
 		public bool gxTv_SdtUser_Userphone_IsNull()
 		{
-			return false ;
+			return (gxTv_SdtUser_Userphone_N==1) ;
 		}
 
 		[SoapElement(ElementName="UserAddress" )]
@@ -535,7 +535,7 @@ namespace Jalnora.Security.API.MySQL
 
 		public bool gxTv_SdtUser_Useraddress_IsNull()
 		{
-			return false ;
+			return (gxTv_SdtUser_Useraddress_N==1) ;
 		}
 
 		[SoapElement(ElementName="UserAddress2" )]
@@ -561,7 +561,7 @@ namespace Jalnora.Security.API.MySQL
 
 		public bool gxTv_SdtUser_Useraddress2_IsNull()
 		{
-			return false ;
+			return (gxTv_SdtUser_Useraddress2_N==1) ;
 		}
 
 		[SoapElement(ElementName="UserCity" )]
@@ -587,7 +587,7 @@ namespace Jalnora.Security.API.MySQL
 
 		public bool gxTv_SdtUser_Usercity_IsNull()
 		{
-			return false ;
+			return (gxTv_SdtUser_Usercity_N==1) ;
 		}
 
 		[SoapElement(ElementName="UserState" )]
@@ -613,7 +613,7 @@ namespace Jalnora.Security.API.MySQL
 
 		public bool gxTv_SdtUser_Userstate_IsNull()
 		{
-			return false ;
+			return (gxTv_SdtUser_Userstate_N==1) ;
 		}
 
 		[SoapElement(ElementName="CountryId" )]
@@ -639,7 +639,7 @@ namespace Jalnora.Security.API.MySQL
 
 		public bool gxTv_SdtUser_Countryid_IsNull()
 		{
-			return false ;
+			return (gxTv_SdtUser_Countryid_N==1) ;
 		}
 
 		[SoapElement(ElementName="UserPostCode" )]
@@ -665,7 +665,7 @@ namespace Jalnora.Security.API.MySQL
 
 		public bool gxTv_SdtUser_Userpostcode_IsNull()
 		{
-			return false ;
+			return (gxTv_SdtUser_Userpostcode_N==1) ;
 		}
 
 		[SoapElement(ElementName="UserLng" )]
@@ -691,7 +691,7 @@ namespace Jalnora.Security.API.MySQL
 
 		public bool gxTv_SdtUser_Userlng_IsNull()
 		{
-			return false ;
+			return (gxTv_SdtUser_Userlng_N==1) ;
 		}
 
 		[SoapElement(ElementName="UserTimeZone" )]
@@ -717,7 +717,7 @@ namespace Jalnora.Security.API.MySQL
 
 		public bool gxTv_SdtUser_Usertimezone_IsNull()
 		{
-			return false ;
+			return (gxTv_SdtUser_Usertimezone_N==1) ;
 		}
 
 		/// <summary>
@@ -802,7 +802,7 @@ namespace Jalnora.Security.API.MySQL
 
 		public bool gxTv_SdtUser_Userblklastdate_IsNull()
 		{
-			return false ;
+			return (gxTv_SdtUser_Userblklastdate_N==1) ;
 		}
 
 		[SoapElement(ElementName="UserIsAct" )]
@@ -842,7 +842,7 @@ namespace Jalnora.Security.API.MySQL
 
 		public bool gxTv_SdtUser_Useractkey_IsNull()
 		{
-			return false ;
+			return (gxTv_SdtUser_Useractkey_N==1) ;
 		}
 
 		/// <summary>
@@ -892,7 +892,7 @@ namespace Jalnora.Security.API.MySQL
 
 		public bool gxTv_SdtUser_Useractdate_IsNull()
 		{
-			return false ;
+			return (gxTv_SdtUser_Useractdate_N==1) ;
 		}
 
 		[SoapElement(ElementName="UserNotChgPwd" )]
@@ -960,7 +960,7 @@ namespace Jalnora.Security.API.MySQL
 
 		public bool gxTv_SdtUser_Userrecpwdkey_IsNull()
 		{
-			return false ;
+			return (gxTv_SdtUser_Userrecpwdkey_N==1) ;
 		}
 
 		/// <summary>
@@ -1011,7 +1011,7 @@ namespace Jalnora.Security.API.MySQL
 
 		public bool gxTv_SdtUser_Userrecpwdkeyexp_IsNull()
 		{
-			return false ;
+			return (gxTv_SdtUser_Userrecpwdkeyexp_N==1) ;
 		}
 
 		/// <summary>
@@ -1061,7 +1061,7 @@ namespace Jalnora.Security.API.MySQL
 
 		public bool gxTv_SdtUser_Userdatelastchgpwd_IsNull()
 		{
-			return false ;
+			return (gxTv_SdtUser_Userdatelastchgpwd_N==1) ;
 		}
 
 		/// <summary>
@@ -1111,7 +1111,7 @@ namespace Jalnora.Security.API.MySQL
 
 		public bool gxTv_SdtUser_Userdatelastauth_IsNull()
 		{
-			return false ;
+			return (gxTv_SdtUser_Userdatelastauth_N==1) ;
 		}
 
 		[SoapElement(ElementName="UserDataReqComplete" )]

@@ -21,7 +21,7 @@ namespace Jalnora.Security.API.MySQL
 		}
 		public bool gxTv_SdtUser_Userdatareqcompletekey_IsNull( )
 		{
-			return false ;
+			return (gxTv_SdtUser_Userdatareqcompletekey_N==1) ;
 		}
 
 		/// <summary>
@@ -116,8 +116,7 @@ namespace Jalnora.Security.API.MySQL
 		}
 
 		/// <summary>
-		/// This is the only IsNull in this part that can return true. It returns false again as
-		/// soon as either getter has run.
+		/// This returns true after SetNull. It returns false again as soon as either getter has run.
 		/// </summary>
 		public bool gxTv_SdtUser_Attribute_IsNull()
 		{
@@ -180,7 +179,7 @@ namespace Jalnora.Security.API.MySQL
 
 		public bool gxTv_SdtUser_Usercredate_IsNull()
 		{
-			return false ;
+			return (gxTv_SdtUser_Usercredate_N==1) ;
 		}
 
 
@@ -209,7 +208,7 @@ namespace Jalnora.Security.API.MySQL
 
 		public bool gxTv_SdtUser_Usercreuser_IsNull()
 		{
-			return false ;
+			return (gxTv_SdtUser_Usercreuser_N==1) ;
 		}
 
 		[SoapElement( ElementName = "UserUpdDate" )]
@@ -258,7 +257,7 @@ namespace Jalnora.Security.API.MySQL
 
 		public bool gxTv_SdtUser_Userupddate_IsNull()
 		{
-			return false ;
+			return (gxTv_SdtUser_Userupddate_N==1) ;
 		}
 
 
@@ -287,7 +286,7 @@ namespace Jalnora.Security.API.MySQL
 
 		public bool gxTv_SdtUser_Userupduser_IsNull()
 		{
-			return false ;
+			return (gxTv_SdtUser_Userupduser_N==1) ;
 		}
 
 		[SoapElement( ElementName = "Mode" )]

@@ -1486,7 +1486,7 @@ namespace Jalnora.Security.API.MySQL
 
 		public bool gxTv_SdtUserAppPrm_Appprmdsc_IsNull( )
 		{
-			return false ;
+			return (gxTv_SdtUserAppPrm_Appprmdsc_N==1) ;
 		}
 		/// <summary>
 		/// UserAppPrmToken is the last key part. initialize() sets it to "*", so assigning any
@@ -1690,7 +1690,7 @@ namespace Jalnora.Security.API.MySQL
 
 		public bool gxTv_SdtUserAppPrm_Userappprmcredate_IsNull( )
 		{
-			return false ;
+			return (gxTv_SdtUserAppPrm_Userappprmcredate_N==1) ;
 		}
 		[  SoapElement( ElementName = "UserAppPrmCreUser" )]
 	    [XmlElement( ElementName = "UserAppPrmCreUser"   )]
@@ -1717,7 +1717,7 @@ namespace Jalnora.Security.API.MySQL
 
 		public bool gxTv_SdtUserAppPrm_Userappprmcreuser_IsNull( )
 		{
-			return false ;
+			return (gxTv_SdtUserAppPrm_Userappprmcreuser_N==1) ;
 		}
 
 		/// <summary>
@@ -1769,7 +1769,7 @@ namespace Jalnora.Security.API.MySQL
 
 		public bool gxTv_SdtUserAppPrm_Userappprmupddate_IsNull( )
 		{
-			return false ;
+			return (gxTv_SdtUserAppPrm_Userappprmupddate_N==1) ;
 		}
 		[  SoapElement( ElementName = "UserAppPrmUpdUser" )]
 	    [XmlElement( ElementName = "UserAppPrmUpdUser"   )]
@@ -1796,7 +1796,7 @@ namespace Jalnora.Security.API.MySQL
 
 		public bool gxTv_SdtUserAppPrm_Userappprmupduser_IsNull( )
 		{
-			return false ;
+			return (gxTv_SdtUserAppPrm_Userappprmupduser_N==1) ;
 		}
 		/// <summary>
 		/// Mode tells the transaction which operation to perform. The key setters force it to "INS"

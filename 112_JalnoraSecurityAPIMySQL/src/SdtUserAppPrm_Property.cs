@@ -1003,7 +1003,7 @@ namespace Jalnora.Security.API.MySQL
 
       public bool gxTv_SdtUserAppPrm_Property_Userappprmpropvalue_IsNull( )
       {
-         return false ;
+         return (gxTv_SdtUserAppPrm_Property_Userappprmpropvalue_N==1) ;
       }
 
       /// <summary>
@@ -1068,7 +1068,7 @@ namespace Jalnora.Security.API.MySQL
 
       public bool gxTv_SdtUserAppPrm_Property_Userappprmpropcredate_IsNull( )
       {
-         return false ;
+         return (gxTv_SdtUserAppPrm_Property_Userappprmpropcredate_N==1) ;
       }
 
       [SoapElement(ElementName="UserAppPrmPropCreUser" )]
@@ -1096,7 +1096,7 @@ namespace Jalnora.Security.API.MySQL
 
       public bool gxTv_SdtUserAppPrm_Property_Userappprmpropcreuser_IsNull( )
       {
-         return false ;
+         return (gxTv_SdtUserAppPrm_Property_Userappprmpropcreuser_N==1) ;
       }
 
       [SoapElement(ElementName="UserAppPrmPropUpdDate" )]
@@ -1145,7 +1145,7 @@ namespace Jalnora.Security.API.MySQL
 
       public bool gxTv_SdtUserAppPrm_Property_Userappprmpropupddate_IsNull( )
       {
-         return false ;
+         return (gxTv_SdtUserAppPrm_Property_Userappprmpropupddate_N==1) ;
       }
 
       [SoapElement(ElementName="UserAppPrmPropUpdUser" )]
@@ -1173,7 +1173,7 @@ namespace Jalnora.Security.API.MySQL
 
       public bool gxTv_SdtUserAppPrm_Property_Userappprmpropupduser_IsNull( )
       {
-         return false ;
+         return (gxTv_SdtUserAppPrm_Property_Userappprmpropupduser_N==1) ;
       }
 
       [SoapElement(ElementName="Mode" )]

@@ -1584,7 +1584,7 @@ public override string ToXml(bool includeHeader, bool includeState, string name,
 
 		public bool gxTv_SdtUserMemAppRole_Usermemapproleroleguid_IsNull( )
 		{
-			return false ;
+			return (gxTv_SdtUserMemAppRole_Usermemapproleroleguid_N==1) ;
 		}
 
 		[ SoapElement( ElementName = "UserMemAppRoleRoleExtId" )]
@@ -1614,7 +1614,7 @@ public override string ToXml(bool includeHeader, bool includeState, string name,
 
 		public bool gxTv_SdtUserMemAppRole_Usermemapproleroleextid_IsNull( )
 		{
-			return false ;
+			return (gxTv_SdtUserMemAppRole_Usermemapproleroleextid_N==1) ;
 		}
 
 		[ SoapElement( ElementName = "UserMemAppRoleRoleName" )]
@@ -1643,7 +1643,7 @@ public override string ToXml(bool includeHeader, bool includeState, string name,
 
 		public bool gxTv_SdtUserMemAppRole_Usermemapprolerolename_IsNull( )
 		{
-			return false ;
+			return (gxTv_SdtUserMemAppRole_Usermemapprolerolename_N==1) ;
 		}
 
 		[ SoapElement( ElementName = "UserMemAppRoleRoleDsc" )]
@@ -1672,7 +1672,7 @@ public override string ToXml(bool includeHeader, bool includeState, string name,
 
 		public bool gxTv_SdtUserMemAppRole_Usermemapproleroledsc_IsNull( )
 		{
-			return false ;
+			return (gxTv_SdtUserMemAppRole_Usermemapproleroledsc_N==1) ;
 		}
 
 		[ SoapElement( ElementName = "UserMemAppRoleRoleSecPolId" )]
@@ -1701,7 +1701,7 @@ public override string ToXml(bool includeHeader, bool includeState, string name,
 
 		public bool gxTv_SdtUserMemAppRole_Usermemapprolerolesecpolid_IsNull( )
 		{
-			return false ;
+			return (gxTv_SdtUserMemAppRole_Usermemapprolerolesecpolid_N==1) ;
 		}
 
 		[ SoapElement( ElementName = "UserMemAppRoleCreDate" )]
@@ -1752,7 +1752,7 @@ public override string ToXml(bool includeHeader, bool includeState, string name,
 
 		public bool gxTv_SdtUserMemAppRole_Usermemapprolecredate_IsNull( )
 		{
-			return false ;
+			return (gxTv_SdtUserMemAppRole_Usermemapprolecredate_N==1) ;
 		}
 
 		[ SoapElement( ElementName = "UserMemAppRoleCreUser" )]
@@ -1781,7 +1781,7 @@ public override string ToXml(bool includeHeader, bool includeState, string name,
 
 		public bool gxTv_SdtUserMemAppRole_Usermemapprolecreuser_IsNull( )
 		{
-			return false ;
+			return (gxTv_SdtUserMemAppRole_Usermemapprolecreuser_N==1) ;
 		}
 
 		[ SoapElement( ElementName = "UserMemAppRoleUpdDate" )]
@@ -1831,7 +1831,7 @@ public override string ToXml(bool includeHeader, bool includeState, string name,
 
 		public bool gxTv_SdtUserMemAppRole_Usermemapproleupddate_IsNull( )
 		{
-			return false ;
+			return (gxTv_SdtUserMemAppRole_Usermemapproleupddate_N==1) ;
 		}
 
 		[ SoapElement( ElementName = "UserMemAppRoleUpdUser" )]
@@ -1860,7 +1860,7 @@ public override string ToXml(bool includeHeader, bool includeState, string name,
 
 		public bool gxTv_SdtUserMemAppRole_Usermemapproleupduser_IsNull( )
 		{
-			return false ;
+			return (gxTv_SdtUserMemAppRole_Usermemapproleupduser_N==1) ;
 		}
 
 		/// <summary>

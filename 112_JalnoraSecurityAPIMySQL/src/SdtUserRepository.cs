@@ -1165,7 +1165,7 @@ namespace Jalnora.Security.API.MySQL
 
 		public bool gxTv_SdtUserRepository_Userrepsecpolid_IsNull( )
 		{
-			return false ;
+			return (gxTv_SdtUserRepository_Userrepsecpolid_N==1) ;
 		}
 
 		[  SoapElement( ElementName = "UserRepMainRoleId" )]
@@ -1192,7 +1192,7 @@ namespace Jalnora.Security.API.MySQL
 
 		public bool gxTv_SdtUserRepository_Userrepmainroleid_IsNull( )
 		{
-			return false ;
+			return (gxTv_SdtUserRepository_Userrepmainroleid_N==1) ;
 		}
 
 		[  SoapElement( ElementName = "UserRepQstUserId" )]
@@ -1219,7 +1219,7 @@ namespace Jalnora.Security.API.MySQL
 
 		public bool gxTv_SdtUserRepository_Userrepqstuserid_IsNull( )
 		{
-			return false ;
+			return (gxTv_SdtUserRepository_Userrepqstuserid_N==1) ;
 		}
 
 		/// <summary>
@@ -1249,7 +1249,7 @@ namespace Jalnora.Security.API.MySQL
 
 		public bool gxTv_SdtUserRepository_Userreprecpwdans_IsNull( )
 		{
-			return false ;
+			return (gxTv_SdtUserRepository_Userreprecpwdans_N==1) ;
 		}
 
 		/// <summary>
@@ -1310,7 +1310,7 @@ namespace Jalnora.Security.API.MySQL
 
 		public bool gxTv_SdtUserRepository_Userrepcredate_IsNull( )
 		{
-			return false ;
+			return (gxTv_SdtUserRepository_Userrepcredate_N==1) ;
 		}
 
 		[  SoapElement( ElementName = "UserRepCreUser" )]
@@ -1337,7 +1337,7 @@ namespace Jalnora.Security.API.MySQL
 
 		public bool gxTv_SdtUserRepository_Userrepcreuser_IsNull( )
 		{
-			return false ;
+			return (gxTv_SdtUserRepository_Userrepcreuser_N==1) ;
 		}
 
 		[  SoapElement( ElementName = "UserRepUpdDate" )]
@@ -1384,7 +1384,7 @@ namespace Jalnora.Security.API.MySQL
 
 		public bool gxTv_SdtUserRepository_Userrepupddate_IsNull( )
 		{
-			return false ;
+			return (gxTv_SdtUserRepository_Userrepupddate_N==1) ;
 		}
 
 		[  SoapElement( ElementName = "UserRepUpdUser" )]
@@ -1411,7 +1411,7 @@ namespace Jalnora.Security.API.MySQL
 
 		public bool gxTv_SdtUserRepository_Userrepupduser_IsNull( )
 		{
-			return false ;
+			return (gxTv_SdtUserRepository_Userrepupduser_N==1) ;
 		}
 
 		/// <summary>

@@ -503,7 +503,7 @@ namespace Jalnora.Security.API.MySQL
 
 		public bool gxTv_SdtUser_Attribute_Userattval_IsNull()
 		{
-			return false ;
+			return (gxTv_SdtUser_Attribute_Userattval_N==1) ;
 		}
 
 		[SoapElement(ElementName="MultiValue" )]

@@ -1227,7 +1227,7 @@ namespace GAM.API
 
       public bool gxTv_SdtAppTypeResource_Apptyperesdsc_IsNull( )
       {
-         return false ;
+         return (gxTv_SdtAppTypeResource_Apptyperesdsc_N==1) ;
       }
 
       [SoapElement(ElementName="AppTypeResDscLocalized" )]
@@ -1313,7 +1313,7 @@ namespace GAM.API
 
       public bool gxTv_SdtAppTypeResource_Apptyperescredate_IsNull( )
       {
-         return false ;
+         return (gxTv_SdtAppTypeResource_Apptyperescredate_N==1) ;
       }
 
       [SoapElement(ElementName="AppTypeResCreUser" )]
@@ -1341,7 +1341,7 @@ namespace GAM.API
 
       public bool gxTv_SdtAppTypeResource_Apptyperescreuser_IsNull( )
       {
-         return false ;
+         return (gxTv_SdtAppTypeResource_Apptyperescreuser_N==1) ;
       }
 
       [SoapElement(ElementName="AppTypeResUpdDate" )]
@@ -1391,7 +1391,7 @@ namespace GAM.API
 
       public bool gxTv_SdtAppTypeResource_Apptyperesupddate_IsNull( )
       {
-         return false ;
+         return (gxTv_SdtAppTypeResource_Apptyperesupddate_N==1) ;
       }
 
       [SoapElement(ElementName="AppTypeResUpdUser" )]
@@ -1419,7 +1419,7 @@ namespace GAM.API
 
       public bool gxTv_SdtAppTypeResource_Apptyperesupduser_IsNull( )
       {
-         return false ;
+         return (gxTv_SdtAppTypeResource_Apptyperesupduser_N==1) ;
       }
 
       [SoapElement(ElementName="Mode" )]

@@ -150,10 +150,10 @@ namespace GAM.API
 			gxTv_SdtRepository_Repanouserid = 0;
 		}
 		/// <summary>
-		/// This returns false whatever the null flag holds.
+		/// Reports true when the null flag is set.
 		/// </summary>
 		public bool gxTv_SdtRepository_Repanouserid_IsNull() {
-			return false ;
+			return (gxTv_SdtRepository_Repanouserid_N==1) ;
 		}
 		[XmlElement(ElementName="RepDefRoleId")]
 		[SoapElement(ElementName="RepDefRoleId")]
@@ -178,7 +178,7 @@ namespace GAM.API
 			gxTv_SdtRepository_Repdefroleid = 0;
 		}
 		public bool gxTv_SdtRepository_Repdefroleid_IsNull() {
-			return false ;
+			return (gxTv_SdtRepository_Repdefroleid_N==1) ;
 		}
 		[XmlElement(ElementName="RepDefSecPolId")]
 		[SoapElement(ElementName="RepDefSecPolId")]
@@ -201,7 +201,7 @@ namespace GAM.API
 			gxTv_SdtRepository_Repdefsecpolid = 0;
 		}
 		public bool gxTv_SdtRepository_Repdefsecpolid_IsNull() {
-			return false ;
+			return (gxTv_SdtRepository_Repdefsecpolid_N==1) ;
 		}
 		/// <summary>
 		/// The RepUserReq* flags are plain bools with no null flag. An element missing from
@@ -585,7 +585,7 @@ namespace GAM.API
 			gxTv_SdtRepository_Repcredate = (DateTime)(DateTime.MinValue);
 		}
 		public bool gxTv_SdtRepository_Repcredate_IsNull() {
-			return false ;
+			return (gxTv_SdtRepository_Repcredate_N==1) ;
 		}
 		[XmlElement(ElementName="RepCreUser")]
 		[SoapElement(ElementName="RepCreUser")]
@@ -606,7 +606,7 @@ namespace GAM.API
 			gxTv_SdtRepository_Repcreuser = "";
 		}
 		public bool gxTv_SdtRepository_Repcreuser_IsNull() {
-			return false ;
+			return (gxTv_SdtRepository_Repcreuser_N==1) ;
 		}
 		[XmlElement(ElementName="RepUpdDate", IsNullable=true)]
 		[SoapElement(ElementName="RepUpdDate" )]
@@ -649,7 +649,7 @@ namespace GAM.API
 			gxTv_SdtRepository_Repupddate = (DateTime)(DateTime.MinValue);
 		}
 		public bool gxTv_SdtRepository_Repupddate_IsNull() {
-			return false ;
+			return (gxTv_SdtRepository_Repupddate_N==1) ;
 		}
 		[XmlElement(ElementName="RepUpdUser")]
 		[SoapElement(ElementName="RepUpdUser")]
@@ -672,7 +672,7 @@ namespace GAM.API
 			gxTv_SdtRepository_Repupduser = "";
 		}
 		public bool gxTv_SdtRepository_Repupduser_IsNull() {
-			return false ;
+			return (gxTv_SdtRepository_Repupduser_N==1) ;
 		}
 		/// <summary>
 		/// Mode is serialized along with the data, so the transaction state travels in the XML or

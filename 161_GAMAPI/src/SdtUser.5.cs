@@ -175,12 +175,11 @@ namespace GAM.API
       }
 
       /// <summary>
-      /// This returns false whatever the _N flag holds, so callers cannot use it to tell an unset
-      /// field from an empty one; read the _N flag for that.
+      /// Reports true when the _N flag is set, so an unset field can be told from an empty one.
       /// </summary>
       public bool gxTv_SdtUser_Userextid_IsNull( )
       {
-         return false ;
+         return (gxTv_SdtUser_Userextid_N==1) ;
       }
 
       [System.Xml.Serialization.XmlElement(ElementName="UserPwd")]
@@ -209,7 +208,7 @@ namespace GAM.API
 
       public bool gxTv_SdtUser_Userpwd_IsNull( )
       {
-         return false ;
+         return (gxTv_SdtUser_Userpwd_N==1) ;
       }
 
       [System.Xml.Serialization.XmlElement(ElementName="UserFirstName")]
@@ -236,7 +235,7 @@ namespace GAM.API
 
       public bool gxTv_SdtUser_Userfirstname_IsNull( )
       {
-         return false ;
+         return (gxTv_SdtUser_Userfirstname_N==1) ;
       }
 
       [System.Xml.Serialization.XmlElement(ElementName="UserLastName")]
@@ -263,7 +262,7 @@ namespace GAM.API
 
       public bool gxTv_SdtUser_Userlastname_IsNull( )
       {
-         return false ;
+         return (gxTv_SdtUser_Userlastname_N==1) ;
       }
 
       [System.Xml.Serialization.XmlElement(ElementName="UserBir" , IsNullable=true)]
@@ -324,7 +323,7 @@ namespace GAM.API
 
       public bool gxTv_SdtUser_Userbir_IsNull( )
       {
-         return false ;
+         return (gxTv_SdtUser_Userbir_N==1) ;
       }
 
       [System.Xml.Serialization.XmlElement(ElementName="UserGen")]
@@ -365,7 +364,7 @@ namespace GAM.API
 
       public bool gxTv_SdtUser_Userphone_IsNull( )
       {
-         return false ;
+         return (gxTv_SdtUser_Userphone_N==1) ;
       }
 
       [System.Xml.Serialization.XmlElement(ElementName="UserAddress")]
@@ -392,7 +391,7 @@ namespace GAM.API
 
       public bool gxTv_SdtUser_Useraddress_IsNull( )
       {
-         return false ;
+         return (gxTv_SdtUser_Useraddress_N==1) ;
       }
 
       [System.Xml.Serialization.XmlElement(ElementName="UserAddress2")]
@@ -419,7 +418,7 @@ namespace GAM.API
 
       public bool gxTv_SdtUser_Useraddress2_IsNull( )
       {
-         return false ;
+         return (gxTv_SdtUser_Useraddress2_N==1) ;
       }
 
       [System.Xml.Serialization.XmlElement(ElementName="UserCity")]
@@ -446,7 +445,7 @@ namespace GAM.API
 
       public bool gxTv_SdtUser_Usercity_IsNull( )
       {
-         return false ;
+         return (gxTv_SdtUser_Usercity_N==1) ;
       }
 
       [System.Xml.Serialization.XmlElement(ElementName="UserState")]
@@ -473,7 +472,7 @@ namespace GAM.API
 
       public bool gxTv_SdtUser_Userstate_IsNull( )
       {
-         return false ;
+         return (gxTv_SdtUser_Userstate_N==1) ;
       }
 
       [System.Xml.Serialization.XmlElement(ElementName="UserCountry")]
@@ -500,7 +499,7 @@ namespace GAM.API
 
       public bool gxTv_SdtUser_Usercountry_IsNull( )
       {
-         return false ;
+         return (gxTv_SdtUser_Usercountry_N==1) ;
       }
 
       [System.Xml.Serialization.XmlElement(ElementName="UserPostCode")]
@@ -527,7 +526,7 @@ namespace GAM.API
 
       public bool gxTv_SdtUser_Userpostcode_IsNull( )
       {
-         return false ;
+         return (gxTv_SdtUser_Userpostcode_N==1) ;
       }
 
       [System.Xml.Serialization.XmlElement(ElementName="UserLng")]
@@ -554,7 +553,7 @@ namespace GAM.API
 
       public bool gxTv_SdtUser_Userlng_IsNull( )
       {
-         return false ;
+         return (gxTv_SdtUser_Userlng_N==1) ;
       }
 
       [System.Xml.Serialization.XmlElement(ElementName="UserTimeZone")]
@@ -581,7 +580,7 @@ namespace GAM.API
 
       public bool gxTv_SdtUser_Usertimezone_IsNull( )
       {
-         return false ;
+         return (gxTv_SdtUser_Usertimezone_N==1) ;
       }
 
       [System.Xml.Serialization.XmlElement(ElementName="UserPhoto")]
@@ -649,7 +648,7 @@ namespace GAM.API
 
       public bool gxTv_SdtUser_Userphoto_IsNull( )
       {
-         return false ;
+         return (gxTv_SdtUser_Userphoto_N==1) ;
       }
 
       [System.Xml.Serialization.XmlElement(ElementName="UserIsBlk")]
@@ -743,7 +742,7 @@ namespace GAM.API
 
       public bool gxTv_SdtUser_Useractkey_IsNull( )
       {
-         return false ;
+         return (gxTv_SdtUser_Useractkey_N==1) ;
       }
 
       /// <summary>
@@ -796,7 +795,7 @@ namespace GAM.API
 
       public bool gxTv_SdtUser_Useractdate_IsNull( )
       {
-         return false ;
+         return (gxTv_SdtUser_Useractdate_N==1) ;
       }
 
       [System.Xml.Serialization.XmlElement(ElementName="UserNotChgPwd")]
@@ -865,7 +864,7 @@ namespace GAM.API
 
       public bool gxTv_SdtUser_Userrecpwdkey_IsNull( )
       {
-         return false ;
+         return (gxTv_SdtUser_Userrecpwdkey_N==1) ;
       }
 
       /// <summary>
@@ -931,7 +930,7 @@ namespace GAM.API
 
       public bool gxTv_SdtUser_Userrecpwdqst_IsNull( )
       {
-         return false ;
+         return (gxTv_SdtUser_Userrecpwdqst_N==1) ;
       }
 
       [System.Xml.Serialization.XmlElement(ElementName="UserRecPwdAns")]
@@ -958,7 +957,7 @@ namespace GAM.API
 
       public bool gxTv_SdtUser_Userrecpwdans_IsNull( )
       {
-         return false ;
+         return (gxTv_SdtUser_Userrecpwdans_N==1) ;
       }
 
       [System.Xml.Serialization.XmlElement(ElementName="UserDateLastChgPwd" , IsNullable=true)]
@@ -1009,7 +1008,7 @@ namespace GAM.API
 
       public bool gxTv_SdtUser_Userdatelastchgpwd_IsNull( )
       {
-         return false ;
+         return (gxTv_SdtUser_Userdatelastchgpwd_N==1) ;
       }
 
       [System.Xml.Serialization.XmlElement(ElementName="UserIsDlt")]
@@ -1073,7 +1072,7 @@ namespace GAM.API
 
       public bool gxTv_SdtUser_Usercredate_IsNull( )
       {
-         return false ;
+         return (gxTv_SdtUser_Usercredate_N==1) ;
       }
 
       [System.Xml.Serialization.XmlElement(ElementName="UserCreUser")]
@@ -1100,7 +1099,7 @@ namespace GAM.API
 
       public bool gxTv_SdtUser_Usercreuser_IsNull( )
       {
-         return false ;
+         return (gxTv_SdtUser_Usercreuser_N==1) ;
       }
 
       [System.Xml.Serialization.XmlElement(ElementName="UserUpdDate" , IsNullable=true)]
@@ -1152,7 +1151,7 @@ namespace GAM.API
 
       public bool gxTv_SdtUser_Userupddate_IsNull( )
       {
-         return false ;
+         return (gxTv_SdtUser_Userupddate_N==1) ;
       }
 
       [System.Xml.Serialization.XmlElement(ElementName="UserUpdUser")]
@@ -1179,7 +1178,7 @@ namespace GAM.API
 
       public bool gxTv_SdtUser_Userupduser_IsNull( )
       {
-         return false ;
+         return (gxTv_SdtUser_Userupduser_N==1) ;
       }
    }
 }
