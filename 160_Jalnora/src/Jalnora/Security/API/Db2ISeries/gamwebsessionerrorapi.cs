@@ -56,8 +56,9 @@ namespace Jalnora.Security.API.Db2ISeries {
 
       public IGxCollection executeUdp( string aP0_WSMode )
       {
-         // Fills the field aP1_Errors by ref and returns it; the list starts as whatever that
-         // field holds.
+         // Fills the field aP1_Errors by ref and returns it; the list starts empty on a fresh
+         // instance.
+         aP1_Errors = aP1_Errors ?? new GxObjectCollection( context, "ErrorSDT", "jalnora.security", "SdtErrorSDT", "Jalnora.Security.API.Db2ISeries") ;
          execute(aP0_WSMode, ref aP1_Errors);
          return aP1_Errors ;
       }

@@ -49,6 +49,7 @@ namespace Jalnora.Security.API.Db2Udb
 
 		public IGxCollection executeUdp( string aP0_WSMode )
 		{
+			aP1_Errors = aP1_Errors ?? new GxObjectCollection( context, "ErrorSDT", "jalnora.security", "SdtErrorSDT", "Jalnora.Security.API.Db2Udb") ;
 			execute(aP0_WSMode, ref aP1_Errors);
 			return AV14Errors ;
 		}

@@ -331,13 +331,12 @@ namespace Jalnora.Security.API.Oracle
 		}
 
 		/// <summary>
-		/// aP1_Errors is only a field that is never assigned here, so AV14Errors starts as that
-		/// field's value before executePrivate uses it.
+		/// AV14Errors starts as an empty list on a fresh instance before executePrivate uses it.
 		/// </summary>
 		public IGxCollection executeUdp( string aP0_WSMode )
 		{
 			this.AV12WSMode = aP0_WSMode;
-			this.AV14Errors = aP1_Errors;
+			this.AV14Errors = aP1_Errors ?? new GxObjectCollection( context, "ErrorSDT", "jalnora.security", "SdtErrorSDT", "Jalnora.Security.API.Oracle") ;
 			initialize();
 			executePrivate();
 			aP1_Errors=this.AV14Errors;
