@@ -322,7 +322,7 @@ namespace Jalnora.Security.API.Db2ISeries {
       /// <summary>
       /// Names the data store these statements run against.
       /// </summary>
-      public string getDataStoreName( )
+      public override string getDataStoreName( )
       {
          return "GAM";
       }

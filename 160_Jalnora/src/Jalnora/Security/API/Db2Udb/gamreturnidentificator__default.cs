@@ -305,7 +305,7 @@ namespace Jalnora.Security.API.Db2Udb
 			}
 		}
 
-		public string getDataStoreName( )
+		public override string getDataStoreName( )
 		{
 			// Every cursor here runs against the data store named GAM.
 			return "GAM";
