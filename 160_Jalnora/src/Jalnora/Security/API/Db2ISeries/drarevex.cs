@@ -58,13 +58,13 @@ namespace Jalnora.Security.API.Db2ISeries {
 				new Object[] {"AppNumDate",iDB2DbType.DateTime,8,0} ,
 				new Object[] {"RepId",iDB2DbType.Integer,9,0} ,
 				new Object[] {"AppId",iDB2DbType.VarChar,12,0} ,
-				new Object[] {"AppNumId",iDB2DbType.DateTime,30,0}
+				new Object[] {"AppNumId",iDB2DbType.VarChar,30,0}
 				};
 				Object[] prmP00B04;
 				 prmP00B04 = new Object[] {
 				new Object[] {"RepId",iDB2DbType.Integer,9,0} ,
 				new Object[] {"AppId",iDB2DbType.VarChar,12,0} ,
-				new Object[] {"AppNumId",iDB2DbType.DateTime,30,0} ,
+				new Object[] {"AppNumId",iDB2DbType.VarChar,30,0} ,
 				new Object[] {"AppNumLast",iDB2DbType.VarChar,12,0} ,
 				new Object[] {"AppNumDate",iDB2DbType.DateTime,8,0}
 				};
@@ -81,13 +81,13 @@ namespace Jalnora.Security.API.Db2ISeries {
 				new Object[] {"AppNumDate",iDB2DbType.DateTime,8,0} ,
 				new Object[] {"RepId",iDB2DbType.Integer,9,0} ,
 				new Object[] {"AppId",iDB2DbType.VarChar,12,0} ,
-				new Object[] {"AppNumId",iDB2DbType.DateTime,30,0}
+				new Object[] {"AppNumId",iDB2DbType.VarChar,30,0}
 				};
 				Object[] prmP00B07;
 				 prmP00B07 = new Object[] {
 				new Object[] {"RepId",iDB2DbType.Integer,9,0} ,
 				new Object[] {"AppId",iDB2DbType.VarChar,12,0} ,
-				new Object[] {"AppNumId",iDB2DbType.DateTime,30,0} ,
+				new Object[] {"AppNumId",iDB2DbType.VarChar,30,0} ,
 				new Object[] {"AppNumLast",iDB2DbType.VarChar,12,0} ,
 				new Object[] {"AppNumDate",iDB2DbType.DateTime,8,0}
 				};
