@@ -37,5 +37,20 @@ namespace GAM.MySQL.Tests
 			new gamwebsessionerrorapi(context).execute("get", ref again);
 			Assert.Empty(again);
 		}
+
+		[Fact]
+		public void ErrorsSetInTheSessionAreReturnedByExecuteUdp()
+		{
+			var context = new GxContext();
+			var errors = Errors(context);
+			var error = new SdtErrorSDT(context);
+			error.gxTpr_Code = 17;
+			errors.Add(error, 0);
+			new gamwebsessionerrorapi(context).execute("set", ref errors);
+
+			var read = new gamwebsessionerrorapi(context).executeUdp("get");
+			Assert.Single(read);
+			Assert.Equal(17, ((SdtErrorSDT)read.Item(1)).gxTpr_Code);
+		}
 	}
 }
