@@ -169,6 +169,24 @@ namespace GAM.Tests
 		}
 
 		[Fact]
+		public void ASmartDeviceApplicationTakesTheGuidItsCallerGives()
+		{
+			var connection = IdeConnection("idepw");
+			GamDatabase.Execute("INSERT INTO application (repid, appid, appguid, apptype, appcliid, appname) VALUES (1, 9001, 'app-guid', '2', 'client-1', 'Mobile');");
+			var context = new GxContext();
+			var application = new Jalnora.Security.API.SdtApplicationCreateSDT(context);
+			application.gxTpr_Clientid = "client-1";
+			application.gxTpr_Guid = "new-guid";
+			bool ok;
+			IGxCollection errors;
+			new Jalnora.Security.API.gamapplicationsdgetapplication(context).execute(connection, ref application, out ok, out errors);
+			context.CloseConnections();
+			Assert.Empty(errors);
+			Assert.Equal("new-guid", application.gxTpr_Guid.Trim());
+			Assert.Equal("new-guid", ((string)GamDatabase.Scalar("SELECT appguid FROM application WHERE appid = 9001")).Trim());
+		}
+
+		[Fact]
 		public void AConnectionUserNameIsDecryptedWithItsRepositoryKey()
 		{
 			LoginTests.ImportAndConnect();
