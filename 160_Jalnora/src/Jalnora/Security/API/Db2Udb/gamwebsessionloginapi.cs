@@ -52,7 +52,7 @@ namespace Jalnora.Security.API.Db2Udb
       public SdtWebSessionLoginSDT executeUdp( string aP0_WSMode )
       {
          this.AV12WSMode = aP0_WSMode;
-         this.AV11WSLogin = aP1_WSLogin;
+         this.AV11WSLogin = new SdtWebSessionLoginSDT(context);
          initialize();
          executePrivate();
          aP1_WSLogin=this.AV11WSLogin;
