@@ -135,9 +135,9 @@ namespace GAM.API
                      AV20UserSDT = ((SdtUserSDT)AV19UsersAux.Item(AV24GXV2));
                      /* Using cursor P004O2 */
                      pr_default.execute(0, new Object[] {AV20UserSDT.gxTpr_Id, AV11CacheRepository.gxTpr_Id, AV17RoleAppTypePrm.gxTpr_Roleid});
-                     // Status 101 marks the end of the cursor's rows. Each returned row adds the
-                     // same user again, so a user matched by several membership rows, or listed
-                     // under several roles, appears that many times in the result.
+                     // Status 101 marks the end of the cursor's rows. A user is added only when
+                     // not already in the result, so a user matched by several membership rows,
+                     // or listed under several roles, appears once.
                      while ( (pr_default.getStatus(0) != 101) )
                      {
                         A494UserMemAppRoleRoleId = P004O2_A494UserMemAppRoleRoleId[0];
@@ -147,7 +147,10 @@ namespace GAM.API
                         // The whole user object from the full user list is added. The membership
                         // columns read just above only mirror the cursor row and are not copied
                         // into it.
-                        AV15Users.Add(AV20UserSDT, 0);
+                        if ( ! IsUserListed( AV20UserSDT) )
+                        {
+                           AV15Users.Add(AV20UserSDT, 0);
+                        }
                         pr_default.readNext(0);
                      }
                      pr_default.close(0);
@@ -163,6 +166,18 @@ namespace GAM.API
             cleanup();
             return  ;
          }
+      }
+
+      private bool IsUserListed( SdtUserSDT user )
+      {
+         for ( int i = 1 ; i <= AV15Users.Count ; i++ )
+         {
+            if ( ((SdtUserSDT)AV15Users.Item(i)).gxTpr_Id == user.gxTpr_Id )
+            {
+               return true;
+            }
+         }
+         return false;
       }
 
       public override void cleanup( )
