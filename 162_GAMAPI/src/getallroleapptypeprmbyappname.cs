@@ -116,8 +116,13 @@ namespace GAM.API
             if (true) return;
          }
          // The application's type id comes from the name lookup. If no application matches,
-         // AV8AppTypeId is 0 and is still passed on to the next step.
+         // the caller receives the lookup's error with the empty collection.
          new gamappgivennamegetid(context ).execute(  AV11CacheRepository,  AV17AppName, out  AV16AppId, out  AV8AppTypeId, out  AV12Error) ;
+         if ( ! ( AV12Error.gxTpr_Code == 0 ) )
+         {
+            cleanup();
+            if (true) return;
+         }
          // AV12Error is passed as an output again here, so the error the caller receives is the
          // one from this last step.
          new getallroleapptypeprmbyapptypeid(context ).execute(  AV9RoleId,  AV8AppTypeId, out  AV15RoleAppTypePrms, out  AV12Error) ;
