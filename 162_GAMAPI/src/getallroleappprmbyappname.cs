@@ -123,9 +123,13 @@ namespace GAM.API {
             cleanup();
             return  ;
          }
-         // The error from the name lookup is not checked here. An unknown name can leave the ids
-         // at their earlier values, and the next call then overwrites the error.
+         // An unknown name ends the run with the lookup's error and the empty collection.
          new gamappgivennamegetid(context ).execute(  AV11CacheRepository,  AV17AppName, out  AV16AppId, out  AV8AppTypeId, out  AV12Error) ;
+         if ( 0 != AV12Error.gxTpr_Code )
+         {
+            cleanup();
+            return  ;
+         }
          AV14RoleAppTypePrmFilter.gxTpr_Roleid = AV9RoleId;
          AV14RoleAppTypePrmFilter.gxTpr_Applicationtypeid = AV8AppTypeId;
          // Assigned permissions are gathered first. The not-assigned ones are then appended to the
