@@ -133,7 +133,17 @@ namespace GAM.API {
             return;
          }
          new gamusergivenlogingetid(context ).execute( AV9CacheRepository,  AV8CacheConnectionCli,  AV21UserLogin, out  AV22AuthenticationType, out  AV12UserId, out  AV10Error) ;
+         if ( ! (0==AV10Error.gxTpr_Code) )
+         {
+            cleanup();
+            return;
+         }
          new gamapplicationgivenguidgetid(context ).execute( AV9CacheRepository,  AV20AppGUID,  AV23AppVer, out  AV19AppId, out  AV24AppTypeId, out  AV10Error) ;
+         if ( ! (0==AV10Error.gxTpr_Code) )
+         {
+            cleanup();
+            return;
+         }
          // A user id of 0 means the login did not resolve to a user. Role lookup is skipped in
          // that case.
          if ( ! (0==AV12UserId) )
