@@ -94,6 +94,19 @@ namespace GAM.Tests
 	
 
 		[Fact]
+		public void AUserGivenWithTheDefaultTypeHasHisPermission()
+		{
+			ImportAndConnect();
+			string appGuid = (string)GamDatabase.Scalar("SELECT appguid FROM application WHERE appname = 'Imported'");
+			var context = new GxContext();
+			bool access;
+			GAM.API.SdtErrorSDT error;
+			new GAM.API.userhaspermission(context).execute("local\\ana", appGuid, "1", "Document.Edit", out access, out error);
+			context.CloseConnections();
+			Assert.True(access, error.gxTpr_Code + ": " + error.gxTpr_Message);
+		}
+
+		[Fact]
 		public void ARoleAddedThroughTheRoleApiIsRead()
 		{
 			ImportAndConnect();
