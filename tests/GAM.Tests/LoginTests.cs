@@ -107,6 +107,21 @@ namespace GAM.Tests
 		}
 
 		[Fact]
+		public void AnApplicationWithTwoRolesIsDeleted()
+		{
+			ImportAndConnect();
+			// A knowledge base's application, linked to both of the repository's roles.
+			GamDatabase.Execute("INSERT INTO application (repid, appid, appname, appguid, apptypeid, appver) VALUES (1, 99, 'Sales', 'kb-sales', 1, '1.0');" +
+				"INSERT INTO applicationrole (repid, approleappid, approleroleid) SELECT repid, 99, roleid FROM role WHERE repid = 1;");
+			var context = new GxContext();
+			string message;
+			new GAM.API.deleteappgxserverkb(context).execute("Sales", "Local", "ana", out message);
+			context.CloseConnections();
+			Assert.True(message == "", message);
+			Assert.Equal(0L, Convert.ToInt64(GamDatabase.Scalar("SELECT COUNT(*) FROM application WHERE appname = 'Sales'")));
+		}
+
+		[Fact]
 		public void ARoleAddedThroughTheRoleApiIsRead()
 		{
 			ImportAndConnect();
