@@ -10,7 +10,7 @@ namespace Jalnora.Udm.Architecture.Common.Keys
     public class UdmModelKey
     {
         /// <summary>
-        /// KB is null on this shared instance, so hashing or comparing it throws.
+        /// KB is null on this shared instance, so calling CompareTo on it throws.
         /// </summary>
         public static readonly UdmModelKey Empty = new UdmModelKey();
                   
@@ -46,7 +46,7 @@ namespace Jalnora.Udm.Architecture.Common.Keys
             // The Id hash is the int value itself, so the result is the id XOR the string hash of
             // KB.
             return m_Id.GetHashCode() ^
-                   m_KB.GetHashCode();
+                   (m_KB == null ? 0 : m_KB.GetHashCode());
         }
         
          public override bool Equals(object obj)
@@ -63,7 +63,7 @@ namespace Jalnora.Udm.Architecture.Common.Keys
             UdmModelKey target = (UdmModelKey)obj;
             
             return m_Id.Equals(target.Id) &&
-                   m_KB.Equals(target.KB);
+                   string.Equals(m_KB, target.KB);
         }
         
         public static bool operator ==(UdmModelKey left, UdmModelKey right)
