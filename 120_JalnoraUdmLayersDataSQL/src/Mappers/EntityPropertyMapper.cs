@@ -178,10 +178,11 @@ namespace Jalnora.Udm.Layers.Data.SQL.Mappers
 		public void CopyByUdmModel_UdmEntity(UdmModelKey srcUdmModel, Architecture.Common.Keys.UdmEntityKey srcUdmEntity, UdmModelKey destUdmModel, Architecture.Common.Keys.UdmEntityKey destUdmEntity)
 		{
 			string fields = "ModelId, EntityTypeId, EntityId, ModelEntityPropertyId, ModelEntityPropertyValueShort, ModelEntityPropertyValue";
-			// As in CopyByUdmModel, only ModelId is swapped for the destination id. EntityTypeId
-			// and EntityId are copied from the source rows, so destUdmEntity does not change the
-			// inserted rows.
+			// As in CopyByUdmModel, ModelId is swapped for the destination id, and EntityTypeId and
+			// EntityId for those of destUdmEntity.
 			fields = fields.Replace("ModelId", destUdmModel.Id.ToString());
+			fields = fields.Replace("EntityTypeId", destUdmEntity.EntityTypeId.ToString());
+			fields = fields.Replace("EntityId", destUdmEntity.Id.ToString());
 			string strSelect = string.Format("INSERT INTO ModelEntityProperty (ModelId, EntityTypeId, EntityId, ModelEntityPropertyId, ModelEntityPropertyValueShort, ModelEntityPropertyValue) SELECT {0} FROM ModelEntityProperty WHERE (ModelId={1} and EntityTypeId={2} and EntityId={3})",
 				fields, srcUdmModel.Id, srcUdmEntity.EntityTypeId, srcUdmEntity.Id);
 
