@@ -338,7 +338,7 @@ public bool GetMaxEntityVersionId(string connection, int modelId, int outputType
 				dataSet.ModelEntityOutput.BeginLoadData();
 				adapter.Fill(dataSet, data.ModelId, data.EntityTypeId, data.EntityId, data.OutputEntityVersionId, data.OutputTypeId, data.OutputTypeVersion);
 				dataSet.ModelEntityOutput.EndLoadData();
-				dataSet.ModelEntityOutput[0].OutputTimestamp = data.OutputTimestamp;
+				dataSet.ModelEntityOutput[0].OutputTimestamp = DateTimeHelper.EnsureRange(data.OutputTimestamp);
 				dataSet.ModelEntityOutput[0].OutputData = data.Data.GetBytes();
 				adapter.Update(dataSet);
 			}

@@ -192,8 +192,8 @@ namespace Jalnora.Udm.Layers.Data.SQL.Mappers
 				adapter.Fill(ds, data.ModelId, data.EntityTypeId, data.EntityId);
 				ds.ModelEntityVersion.EndLoadData();
 				ds.ModelEntityVersion[0].EntityVersionId = data.EntityVersionId;
-				// Unlike the insert paths, the timestamp is stored without EnsureRange.
-				ds.ModelEntityVersion[0].ModelEntityVersionTimestamp = data.Timestamp;
+				// As on the insert paths, the timestamp passes through EnsureRange.
+				ds.ModelEntityVersion[0].ModelEntityVersionTimestamp = DateTimeHelper.EnsureRange(data.Timestamp);
 				ds.ModelEntityVersion[0].ModelEntityVersionName = data.Name;
 				ds.ModelEntityVersion[0].ModelEntityVersionDescription = data.Description;
 				ds.ModelEntityVersion[0].ModelParentEntityTypeId = data.ModelParentEntityTypeId;
