@@ -30,6 +30,20 @@ namespace Jalnora.Patterns.Tests
 		}
 
 		[Fact]
+		public void ASubTemplateCalledInABlockAndAfterItRendersBothTimes()
+		{
+			Generator.GeneratorParameters parameters = new Generator.GeneratorParameters();
+			parameters.Properties["Who"] = "World";
+			parameters.Properties["Part"] = TemplatePath("Part.dkt");
+
+			List<string> errors;
+			string output = Generator.GenerateToString(TemplatePath("PartTwice.dkt"), parameters, out errors);
+
+			Assert.Empty(errors);
+			Assert.Equal("Part\nPart\n", output.Replace("\r", ""));
+		}
+
+		[Fact]
 		public void ABlockWithNoEndIsReportedWithItsLine()
 		{
 			List<string> errors;
