@@ -44,6 +44,16 @@ namespace Jalnora.Patterns.Tests
 		}
 
 		[Fact]
+		public void AClientScriptBeforeTheTemplateScriptIsWrittenOut()
+		{
+			List<string> errors;
+			string output = Generator.GenerateToString(TemplatePath("ClientScript.dkt"), new Generator.GeneratorParameters(), out errors);
+
+			Assert.Empty(errors);
+			Assert.Equal("<script>var page = 1;</script>\nDONE\n", output.Replace("\r", ""));
+		}
+
+		[Fact]
 		public void ABlockWithNoEndIsReportedWithItsLine()
 		{
 			List<string> errors;
