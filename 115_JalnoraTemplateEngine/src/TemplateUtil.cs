@@ -36,6 +36,10 @@ namespace Jalnora.TemplateEngine
         public static string ApplyTemplate(string templateName, object[] properties)
 		{
             TemplateCompiler compiler = GetCompiler(templateName);
+            if (compiler == null)
+            {
+                return string.Empty;
+            }
             return ApplyTemplate(compiler, properties);
 		}
 
@@ -58,7 +62,7 @@ namespace Jalnora.TemplateEngine
             TemplateCompiler compiler = new TemplateCompiler(templatePath, false);
             compiler.Compile();
             // On failure the user sees a message box and null is returned; ApplyTemplate by name
-            // then writes nothing.
+            // then writes nothing, or returns an empty text.
             if (compiler.Errors.Count == 0)
             {
                 return compiler;
