@@ -430,7 +430,7 @@ namespace Jalnora.Udm.Framework.Multiuser
 
 			if (IsLockActive(entity.KB.Location, state))
 			{
-				throw new EntityLockedException(string.Format(Resources.Messages.LockedObject, entity.Name, state.UserName));
+				throw new EntityLockedException(Resources.Messages.FormatLockedObject(entity.Name, state.UserName));
 			}
 			else
 			{
