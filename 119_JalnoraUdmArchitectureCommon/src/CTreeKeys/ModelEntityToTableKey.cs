@@ -10,7 +10,8 @@ namespace Jalnora.Udm.Architecture.Common.Keys
     public class ModelEntityToTableKey
     {
         /// <summary>
-        /// TablePK is null here as well as the nested KB values, so hashing this instance throws.
+        /// TablePK is null here as well as the nested KB values, so calling CompareTo on this
+        /// instance throws.
         /// </summary>
         public static readonly ModelEntityToTableKey Empty = new ModelEntityToTableKey();
                  
@@ -23,7 +24,7 @@ namespace Jalnora.Udm.Architecture.Common.Keys
         protected UdmEntityKey m_UdmEntityKey = new UdmEntityKey();
         protected int m_TableId;
         /// <summary>
-        /// A null TablePK makes GetHashCode, Equals and CompareTo throw NullReferenceException.
+        /// A null TablePK makes CompareTo throw NullReferenceException.
         /// </summary>
         protected string m_TablePK;
                 
@@ -72,9 +73,9 @@ namespace Jalnora.Udm.Architecture.Common.Keys
                                    
         public override int GetHashCode()
         {
-            // XOR of all four parts. Each part must be non-null.
+            // XOR of all four parts; a null TablePK counts as 0.
             return m_TableId.GetHashCode() ^
-                   m_TablePK.GetHashCode() ^
+                   (m_TablePK == null ? 0 : m_TablePK.GetHashCode()) ^
                    m_UdmModelKey.GetHashCode() ^
                    m_UdmEntityKey.GetHashCode();
         }
@@ -95,7 +96,7 @@ namespace Jalnora.Udm.Architecture.Common.Keys
             // The string comparison is ordinal and case-sensitive, which is what string.Equals
             // does by default.
             return m_TableId.Equals(target.TableId) &&
-                   m_TablePK.Equals(target.TablePK) &&
+                   string.Equals(m_TablePK, target.TablePK) &&
                    m_UdmModelKey.Equals(target.UdmModelKey) &&
                    m_UdmEntityKey.Equals(target.UdmEntityKey);
         }
