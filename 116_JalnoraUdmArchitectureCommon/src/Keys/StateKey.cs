@@ -39,8 +39,8 @@ namespace Jalnora.Udm.Architecture.Common.Keys
 
         public override int GetHashCode()
         {
-            return m_Name.GetHashCode() ^
-                   m_KB.GetHashCode();
+            return (m_Name == null ? 0 : m_Name.GetHashCode()) ^
+                   (m_KB == null ? 0 : m_KB.GetHashCode());
         }
 
         public override bool Equals(object obj)
@@ -56,8 +56,8 @@ namespace Jalnora.Udm.Architecture.Common.Keys
 
             StateKey target = (StateKey)obj;
 
-            return m_Name.Equals(target.Name) &&
-                   m_KB.Equals(target.KB);
+            return string.Equals(m_Name, target.Name) &&
+                   string.Equals(m_KB, target.KB);
         }
 
         public static bool operator ==(StateKey left, StateKey right)
