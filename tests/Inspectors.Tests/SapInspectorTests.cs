@@ -61,5 +61,32 @@ namespace Inspectors.Tests
 				File.Delete(file);
 			}
 		}
+
+		/// <summary>A second import into a module finds its SAP module and the object's methods under their renamed names.</summary>
+		[Fact]
+		public void ImportingTwiceIntoAModuleAddsNoSecondSapModuleAndNoDuplicateMethods()
+		{
+			BAPIObject customer = new BAPIObject { Name = "BUS0001", InternalId = "BUS0001", Shortname = "Customer", Description = "Customer", GxModule = "SAP", KeyFields = new List<BAPIField>() };
+			customer.Methods = new List<BAPIFunction> { new BAPIFunction { Name = "Get[]Detail", CamelName = "GetDetail", AbapName = "BAPI_CUSTOMER_GETDETAIL", ParentClass = customer, Parameters = new List<BAPIParameter>() } };
+			KBConnectionInfo info = m_Server.NewKB("sapagain");
+			KnowledgeBase kb = KnowledgeBase.Create(info, null, info.Location, false, DateTime.UtcNow);
+			try
+			{
+				KBModel model = kb.DesignModel;
+				Module sales = new Module(model) { Name = "Sales", Parent = Module.GetRoot(model) };
+				sales.Save();
+				for (int i = 0; i < 2; i++)
+					new Jalnora.EldeRen.Inspectors.EnterpriseInspector().ImportExternalObject(model, "SAP", "", "Customers", "", sales, new List<BAPIObject> { customer });
+
+				Assert.Single(Module.GetAll(model).Where(m => m.Name == "SAP"));
+				ExternalObject saved = model.Objects.GetAll(typeof(ExternalObject).GUID).Cast<ExternalObject>().Single(o => o.Name == "Customer");
+				Assert.Equal(new[] { "GetDetail" }, saved.EXOStructure.ExternalMethods.Select(m => m.Name));
+			}
+			finally
+			{
+				kb.Close();
+				m_Server.DropDatabase(info);
+			}
+		}
 	}
 }
