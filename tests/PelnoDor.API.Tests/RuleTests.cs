@@ -43,6 +43,27 @@ namespace PelnoDor.API.Tests
 		}
 
 		[Fact]
+		public void AnUpperCaseAndIsTrueOnlyWhenBothSidesAre()
+		{
+			WorkflowDatabase.Reset(WorkflowDatabase.Purchase);
+			var context = new GxContext();
+			try
+			{
+				var server = new Server(context);
+				server.Connect("ann", "secret");
+				ProcessInstance instance = server.GetProcessDefinitionByName("Purchase").CreateInstance();
+				instance.GetApplicationDataByName("Amount").NumericValue = 250;
+
+				// &Amount > 100 AND &Amount > 300.
+				Assert.False(new RuleEvaluator(context).EvalCondition(1, instance.Id, 0, "<Rule><Type>Condition</Type>" + RelevantData + "<Expression>bop:AND bop:&gt; var:Amount nbr:100 bop:&gt; var:Amount nbr:300</Expression></Rule>"));
+			}
+			finally
+			{
+				context.CloseConnections();
+			}
+		}
+
+		[Fact]
 		public void AConditionalRouteIsTakenWhenItsRuleIsTrueOnTheInstancesDataAndTheDefaultRouteOtherwise()
 		{
 			// Request routes to Approve when &Amount > 100 and else to Order (the default route); its subject rule
