@@ -52,8 +52,8 @@ namespace Jalnora.Wiki.UI.Common.Components
         #region IPageComponent Members
         public string GetContent(IDocumentation doc)
         {
-            // doc must not be null. The name is inserted without encoding.
-            String title ="<div class='pagetitle'>" + doc.Name + "</div>";
+            // doc must not be null. The name is HTML-encoded.
+            String title ="<div class='pagetitle'>" + System.Net.WebUtility.HtmlEncode(doc.Name) + "</div>";
 
             if (doc.Part != null)
             {
