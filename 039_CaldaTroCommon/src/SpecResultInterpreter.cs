@@ -37,7 +37,7 @@ namespace CaldaTro.Common
 
 		/// <summary>
 		/// Returns false at once when the file does not exist. Otherwise it tries to open the file
-		/// up to 100 times with no pause between failures, and gives up with false once every try
+		/// up to 100 times, 10 ms apart, and gives up with false once every try
 		/// has failed.
 		/// </summary>
 		public static bool WaitUnlocked(string xmlPath)
@@ -55,7 +55,7 @@ namespace CaldaTro.Common
 						Thread.Sleep(100);
 						return true;
 					}
-					catch { timeout -= 1; }
+					catch { timeout -= 1; Thread.Sleep(10); }
 				}
 			}
 			return false;
