@@ -155,6 +155,26 @@ namespace GAM.Tests
 		}
 
 		[Fact]
+		public void ARolePermissionCheckLeavesTheCurrentDirectoryAsItWas()
+		{
+			ImportAndConnect();
+			File.Copy(GeneXus.Configuration.Config.ConfigFileName, Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "gam.client.exe.config"), true);
+			string saved = Environment.CurrentDirectory;
+			Environment.CurrentDirectory = Path.GetTempPath();
+			string before = Environment.CurrentDirectory;
+			try
+			{
+				long editors = Convert.ToInt64(GamDatabase.Scalar("SELECT roleid FROM role WHERE roledsc = 'Editors'"));
+				Assert.True(Jalnora.Common.GAMInterop.GAMRoleInterop.RolHasPermission(editors, "Imported", "Document.Edit"));
+				Assert.Equal(before, Environment.CurrentDirectory);
+			}
+			finally
+			{
+				Environment.CurrentDirectory = saved;
+			}
+		}
+
+		[Fact]
 		public void AUserAddedThroughTheUserApiLogsIn()
 		{
 			ImportAndConnect();
