@@ -152,6 +152,25 @@ namespace Jalnora.Tests
 		}
 
 		[Fact]
+		public void TheListenerTakesABuildOnceTheQueueIsBackFromAnOutage()
+		{
+			m_queue.Close();
+			StartListener();
+			Thread.Sleep(3000);
+			ServiceHost queue = QueueService.Start(ClientConfiguration.Instance.Uri);
+			try
+			{
+				var start = new StartBuildMessage { SessionId = "session-4", Target = "NoSuchTarget", Parameters = "", ConnectionInfo = new RemoteConnectionInfo { DBName = "GX_KB_None" } };
+				QClientService.PutSync(start.Serialize());
+				Assert.NotNull(WaitFor(EndedBuildMessage.KEY, i => true));
+			}
+			finally
+			{
+				queue.Close();
+			}
+		}
+
+		[Fact]
 		public void AnItemOfAnotherKeyIsLeftInTheQueue()
 		{
 			QClientService.PutSync(new QueueItem { Key = "DEPLOY", SessionId = "session-2" });
