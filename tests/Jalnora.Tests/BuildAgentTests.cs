@@ -171,6 +171,13 @@ namespace Jalnora.Tests
 		}
 
 		[Fact]
+		public void PutSyncFailsWhileTheQueueIsDown()
+		{
+			m_queue.Close();
+			Assert.ThrowsAny<Exception>(() => QClientService.PutSync(new QueueItem { Key = "DEPLOY", SessionId = "session-5" }));
+		}
+
+		[Fact]
 		public void AnItemOfAnotherKeyIsLeftInTheQueue()
 		{
 			QClientService.PutSync(new QueueItem { Key = "DEPLOY", SessionId = "session-2" });
