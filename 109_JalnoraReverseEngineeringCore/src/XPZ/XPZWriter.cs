@@ -243,8 +243,8 @@ namespace Jalnora.ReverseEngineering.Core.XPZ
 					writer.WriteEndElement();
 					
 					// The domain entry is written as a separate GXAtt after the attribute's
-					// element is fully closed. It is named with a leading underscore, which
-					// WriteAttributeInfo's "Domain" element points back to.
+					// element is fully closed. It is named with a leading underscore, which the
+					// import strips, so it matches WriteAttributeInfo's "Domain" element.
 					if(currAttribute.Enumerated)
 					{						
 						this.WriteAttributeDomain(currAttribute);	
@@ -350,8 +350,8 @@ namespace Jalnora.ReverseEngineering.Core.XPZ
 		{	
 			writer.WriteStartElement("GXAtt");
 			writer.WriteStartElement("Attribute");
-			// This underscore prefix must match the Domain name written by WriteAttributeInfo for
-			// the same attribute.
+			// The import strips this underscore prefix, so the domain takes the Domain name written
+			// by WriteAttributeInfo for the same attribute.
 			writer.WriteElementString("Name","_" + currAttribute.Name);
 			writer.WriteElementString("Title",currAttribute.Description);
 			writer.WriteElementString("Type",currAttribute.DataType.Type);
