@@ -47,9 +47,9 @@ namespace Elderen.MsBuild.Tasks
 					// FromModel 0 means the source is the design model of the target.
 					KBModel fromModel = m_FromModelId == 0 ? model.GetDesignModel() : GetModel(m_FromModelId);
 					CaldaTro.Common.Services.AnalysisResult result = CalroRaServices.Specifier.CreateDatabase(fromModel, model);
-					// Success is the reverse of Halted or Ok, so any other analysis result counts
-					// as success.
-					success = ((result != AnalysisResult.Halted) && (result != AnalysisResult.Ok));
+					// A completed analysis (Ok, ReorganizationNeeded or NoReorgButShowImpact) counts
+					// as success; error, halt and cancel results count as failure.
+					success = (result == AnalysisResult.Ok) || (result == AnalysisResult.ReorganizationNeeded) || (result == AnalysisResult.NoReorgButShowImpact);
 					// When output goes to the IDE, the raw result is written in a fixed
 					// "->AnalysisResult:" form.
 					if (this.IsOutputForIDE)
