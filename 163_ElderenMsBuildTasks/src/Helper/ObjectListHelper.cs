@@ -91,6 +91,8 @@ namespace Elderen.MsBuild.Tasks.Helper
             string[] objList = objects.Split(new char[] { ';' });
             foreach (string objDescr in objList)
             {
+                if (objDescr.Length == 0)
+                    continue;
                 if (objDescr[0] == '@')
                 {
                     IEnumerable<KBObject> gxlObjects = GetGXLObjects(model, objDescr.Substring(1));
@@ -149,6 +151,8 @@ namespace Elderen.MsBuild.Tasks.Helper
             string[] objList = objects.Split(new char[] { ';' });
             foreach (string objDescr in objList)
             {
+                if (objDescr.Length == 0)
+                    continue;
                 if (objDescr[0] == '@')
                 {
                     IEnumerable<KeyValuePair<string,string>> gxlObjects = GetGXLKeys(model, objDescr.Substring(1));
