@@ -62,9 +62,9 @@ namespace Elderen.MsBuild.Tasks
 							// required.
 							BuildOptions options = m_Force ? BuildOptions.ForceReorganization : BuildOptions.None;
 							AnalysisResult result = CalroRaServices.Specifier.ImpactDatabase(fromModel, model, options);
-							// Halted and Ok both count as failure, and every other result counts
-							// as success.
-							success = ((result != AnalysisResult.Halted) && (result != AnalysisResult.Ok));
+							// A completed analysis (Ok, ReorganizationNeeded or NoReorgButShowImpact)
+							// counts as success; error, halt and cancel results count as failure.
+							success = (result == AnalysisResult.Ok) || (result == AnalysisResult.ReorganizationNeeded) || (result == AnalysisResult.NoReorgButShowImpact);
 
 							if (this.IsOutputForIDE)
 							{
