@@ -196,6 +196,7 @@ namespace Elderen.MsBuild.Tasks
             finally
             {
                 CommonServices.Output.EndSection("Android Generation", success);
+                OutputUnsubscribe();
             }
             return success;
         }
