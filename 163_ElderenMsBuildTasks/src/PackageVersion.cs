@@ -81,6 +81,16 @@ namespace Elderen.MsBuild.Tasks
         {
             Log.LogCommandLine(Microsoft.Build.Framework.MessageImportance.Low, message);
         }
+
+        protected override bool HandleTaskExecutionErrors()
+        {
+            // findstr exits with 1 when no line matches; that is handled as Version 0 with a warning.
+            if (ExitCode == 1 && _outputBuffer.Length == 0)
+            {
+                return true;
+            }
+            return base.HandleTaskExecutionErrors();
+        }
         #endregion
 
         void ParseOutput()
