@@ -32,7 +32,7 @@ namespace NormeTra
                 response.AppendHeader("Content-Disposition", "attachment; filename=" + downloadName);
                 response.AppendHeader("Content-Length", new FileInfo(filePath).Length.ToString());
                 response.Buffer = false;
-                using (FileStream fileStream = new FileStream(filePath, FileMode.Open))
+                using (FileStream fileStream = new FileStream(filePath, FileMode.Open, FileAccess.Read, FileShare.Read))
                 {
                     byte[] buffer = new byte[4096];
                     int bytesRead = 0;
