@@ -46,10 +46,10 @@ namespace NormeTra
         private void ShowException(Exception ex)
         {
             StringBuilder message = new StringBuilder();
-            message.AppendFormat(ExceptionTemplate, ex.Message, ex.StackTrace);
+            message.AppendFormat(ExceptionTemplate, HttpUtility.HtmlEncode(ex.Message), HttpUtility.HtmlEncode(ex.StackTrace));
             for (Exception innerException = ex.InnerException; innerException != null; innerException = innerException.InnerException)
-                message.AppendFormat(ExceptionTemplate, innerException.Message, innerException.StackTrace);
-            lblMessage.Text = HttpUtility.HtmlDecode(message.ToString());
+                message.AppendFormat(ExceptionTemplate, HttpUtility.HtmlEncode(innerException.Message), HttpUtility.HtmlEncode(innerException.StackTrace));
+            lblMessage.Text = message.ToString();
         }
     }
 }
