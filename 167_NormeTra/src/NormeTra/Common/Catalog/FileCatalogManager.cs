@@ -196,22 +196,20 @@ namespace NormeTra.Common.Catalog
 					{
 						throw new GxException(Messages.CouldNotReadCatalog);
 					}
-					// Every load, including a nested include load, repoints the shared path, so
-					// later saves and reloads target the last file loaded, not the top catalog.
-					KBCATALOG_PATH = file;
 					TraceManager.Debug(string.Format("Loading catalog from '{0}'", file));
 					//read the catalog
 					catalogDOM.Load(file);
 
-					// Each included catalog replaces m_Items when it loads, and the outer load
-					// then replaces it again below, so only the outer file's entries remain in the
-					// dictionary.
+					// Each included catalog replaces m_Items when it loads, so its entries are
+					// copied aside and carried into the dictionary built below.
+					Dictionary<string, KBCatalogEntry> included = new Dictionary<string, KBCatalogEntry>(StringComparer.InvariantCultureIgnoreCase);
 					XmlNodeList nodeList = catalogDOM.SelectNodes("knowledgebases/Include");
 					foreach ( XmlNode node in nodeList )
 					{
-						if ( FileExists(node.InnerText) )
+						if ( File.Exists(node.InnerText) )
 						{
 							LoadCatalog(node.InnerText);
+							foreach ( var pair in m_Items ) included[pair.Key] = pair.Value;
 						}
 						else
 						{
@@ -223,13 +221,17 @@ namespace NormeTra.Common.Catalog
 							if ( FileExists(relativePath) )
 							{
 								LoadCatalog(relativePath);
+								foreach ( var pair in m_Items ) included[pair.Key] = pair.Value;
 							}
 						}
 					}
 
+					// Set after the includes so the shared path ends on this file, which later
+					// saves and reloads target.
+					KBCATALOG_PATH = file;
 					// Keys are locations compared case-insensitively, so two entries whose folders
 					// differ only in case collapse into one, and the last one read wins.
-					m_Items = new Dictionary<string, KBCatalogEntry>(StringComparer.InvariantCultureIgnoreCase);
+					m_Items = new Dictionary<string, KBCatalogEntry>(included, StringComparer.InvariantCultureIgnoreCase);
 
 					nodeList = catalogDOM.SelectNodes(String.Format("{0}/{1}", ROOT_NODE, KB_NODE));
 
