@@ -143,7 +143,7 @@ namespace NormeTra.Common.Helpers
 							// On commit only, tables that already had a version date are
 							// remembered so that a table re-inserted with the same key can take
 							// that date back; deleted tables are never exported themselves.
-							if (!forUpdate && obj.VersionDate != DateTime.MinValue)
+							if (!forUpdate && obj != null && obj.VersionDate != DateTime.MinValue)
 							{
 								Table tab = (Table)obj;
 								TableStructurePart tsb = tab.TableStructure;
