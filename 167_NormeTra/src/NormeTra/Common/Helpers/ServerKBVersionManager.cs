@@ -91,10 +91,11 @@ namespace NormeTra.Common.Helpers
         /// Raises the opened event only the first time a version id is seen, inside a scoped event
         /// participation that is released even if a handler throws. The id is recorded after the
         /// event, so if a handler throws the id is not added and the event fires again on the next
-        /// Get. The set is read and changed without a lock.
+        /// Get. The set is read and changed while holding a lock on it.
         /// </summary>
         private void MarkAsOpened(KBVersion version)
         {
+            lock (m_OpenedVersions)
             if (!m_OpenedVersions.Contains(version.Id))
             {
                 IParticipation participation = version.KB.Events.ScopedParticipation(this);
