@@ -181,6 +181,7 @@ namespace NormeTra.Common
 				XmlNode rootNode;
 				rootNode = doc.DocumentElement;
 				bool isv;
+				string previousDir = Directory;
 				foreach (XmlNode pNode in rootNode.ChildNodes)
 				{
 					switch (pNode.Name)
@@ -216,9 +217,17 @@ namespace NormeTra.Common
 							break;
 					}
 				}
-				// Runs after every property has been assigned, so a rejected Directory still stays
-				// in effect. The exception only reaches the output through the catch below.
-				ValidateDir();
+				// Runs after every property has been assigned. A rejected Directory is replaced by
+				// the previous value. The exception only reaches the output through the catch below.
+				try
+				{
+					ValidateDir();
+				}
+				catch
+				{
+					Directory = previousDir;
+					throw;
+				}
 			}
 			catch (Exception e)
 			{
