@@ -598,7 +598,7 @@ namespace NormeTra.Common.Resources {
         ///   Looks up a localized string similar to Invalid Version {0}, the current version is {1}.
         /// </summary>
         public static string FormatWrongVersion(System.IFormatProvider provider, object arg0) {
-            return string.Format(provider, WrongVersion, arg0);
+            return string.Format(provider, WrongVersion, arg0, string.Empty);
         }        
         /// <summary>
         ///   Looks up a localized string similar to Opening {0}....
