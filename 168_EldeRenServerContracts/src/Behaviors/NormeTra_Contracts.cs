@@ -621,6 +621,7 @@ namespace EldeRen.Server.Contracts
                 header.Type = new Guid(element.Element(UriHelper.GetXName(TYPE)).Value);
                 header.TypeName = element.Element(UriHelper.GetXName(TYPE_NAME)).Value;
                 header.Checksum = element.Element(UriHelper.GetXName(CHECKSUM)).Value;
+                header.Name = (string)element.Element(UriHelper.GetXName(NAME));
                 yield return header;
             }
         }
