@@ -182,12 +182,11 @@ namespace NormeTra.MsBuild.Tasks
 						foreach (var item in revisionList)
 						{
 							sw.WriteLine("\t\t<Commit Include=\"$(MSBuildThisFileDirectory)\\{0}\">", item.ItemSpec);
-							// Metadata values are written without escaping. Only the comment is
-							// wrapped in CDATA, so a comment containing "]]>" breaks the file.
-							sw.WriteLine("\t\t\t<{0}>{1}</{0}>", "user", item.GetMetadata("user"));
+							// The user and comment values are XML-escaped before being written.
+							sw.WriteLine("\t\t\t<{0}>{1}</{0}>", "user", System.Security.SecurityElement.Escape(item.GetMetadata("user")));
 							sw.WriteLine("\t\t\t<{0}>{1}</{0}>", "date", item.GetMetadata("date"));
 							sw.WriteLine("\t\t\t<{0}>{1}</{0}>", "guid", item.GetMetadata("guid"));
-							sw.WriteLine("\t\t\t<{0}><![CDATA[{1}]]></{0}>", "comment", item.GetMetadata("comment"));
+							sw.WriteLine("\t\t\t<{0}>{1}</{0}>", "comment", System.Security.SecurityElement.Escape(item.GetMetadata("comment")));
 							sw.WriteLine("\t\t</Commit>");
 						}
 						sw.WriteLine("\t</ItemGroup>");
