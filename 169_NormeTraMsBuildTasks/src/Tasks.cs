@@ -465,6 +465,7 @@ namespace NormeTra.MsBuild.Tasks
 
             } while (keepTrying);
 
+            allRevisions = allRevisions.Where(item => item.RevisionId >= MinimumRevisionId && item.RevisionId <= MaximumRevisionId).ToList();
             List<IKBVersionRevision> orderedRevision;
             // Revert undoes the newest revisions first; bringing changes applies the oldest first.
             if (Revert)
