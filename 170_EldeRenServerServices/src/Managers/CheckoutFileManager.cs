@@ -75,9 +75,9 @@ namespace EldeRen.Server.Services.Managers
 				{
 					Directory.CreateDirectory(cachedFolder);
 				}
-				// The file name has one-second resolution, so two adds within the same second
-				// overwrite the same file, since the copy overwrites.
-				string file = string.Format("CHKT{0}.{1}", DateTime.Now.ToString("yyyyMMddHHmmss"), "zip");
+				// The file name carries a unique suffix, so two adds within the same second
+				// never share a file.
+				string file = string.Format("CHKT{0}_{1}.{2}", DateTime.Now.ToString("yyyyMMddHHmmss"), Guid.NewGuid().ToString("N"), "zip");
 
 				string finalPath = Path.Combine(cachedFolder, file);
 				File.Copy(path, finalPath, true);
@@ -224,7 +224,7 @@ namespace EldeRen.Server.Services.Managers
 
 		/// <summary>
 		/// Full-KB keys list every version id in the order GetAll returns; for example, KB "Sales"
-		/// with versions 1 and 3 gives "Sales:1;3".
+		/// with versions 1 and 3 gives "Sales:True:1;3".
 		/// </summary>
 		private string GetRequestKey(KnowledgeBase kb, bool isFullKB, string versionIds, int selectedVersion)
 		{
@@ -233,7 +233,7 @@ namespace EldeRen.Server.Services.Managers
 			if (isFullKB)
 			{
 				string verStr = string.Join(";", KBVersion.GetAll(kb, true).Select(i => i.Id.ToString()).ToArray());
-				key = string.Format("{0}:{1}", kb.Name, verStr);
+				key = string.Format("{0}:True:{1}", kb.Name, verStr);
 			}
 			else
 			{
