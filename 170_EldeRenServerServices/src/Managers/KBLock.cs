@@ -151,6 +151,7 @@ namespace EldeRen.Server.Services.Managers
 				// This string must match the permission name exactly as callers pass it, character
 				// for character.
 				case "KnowledgeBase.Commmit": 
+				case "KnowledgeBase.Commit":
 					return CommitAction;
 				case "KnowledgeBase.Update":
 					return UpdateAction;
