@@ -110,10 +110,14 @@ namespace EldeRen.Server.Services.Managers
 				ClientInstance = Guid.Empty
 			};
 
-			// Does not take the m_Locks lock, so the answer can be stale by the time the caller
+			// Holds the m_Locks lock only for the check, so the answer can be stale by the time the caller
 			// acts on it.
-			KBLock aLock = AvoidsMyLock(myLock);
-			return aLock == null;
+			lock (m_Locks)
+			{
+				bool kbConflict;
+				KBLock aLock = AvoidsMyLock(myLock, out kbConflict);
+				return aLock == null;
+			}
 		}
 
 		/// <summary>
@@ -146,7 +150,8 @@ namespace EldeRen.Server.Services.Managers
 			{
 				// The caller must hold the m_Locks lock; AvoidsMyLock reads m_Locks without
 				// locking it.
-				KBLock aLock = AvoidsMyLock(myLock);
+				bool kbConflict;
+				KBLock aLock = AvoidsMyLock(myLock, out kbConflict);
 
 				message = String.Empty;
 
@@ -156,7 +161,7 @@ namespace EldeRen.Server.Services.Managers
 				TraceManager.Debug(String.Format("Cannot {0} because {1} requested by {2}.", myLock.Action.Name, aLock.Action.Name, aLock.UserName));
 
 				GxException exc;
-				if (aLock.Action.IsKBExclusive)
+				if (aLock.Action.IsKBExclusive || kbConflict)
 				{
 					exc = MessageManager.GXserverException((int)ServiceMessages.KBExclusiveAction, myLock.Action.Description, aLock.KBAlias, aLock.Action.Description, aLock.UserName);
 				}
@@ -177,9 +182,11 @@ namespace EldeRen.Server.Services.Managers
 		/// Avoids my lock.
 		/// </summary>
 		/// <param name="kbLock">The kb lock.</param>
+		/// <param name="kbConflict">True when the conflict comes from the request's own KB- or version-exclusive check.</param>
 		/// <returns></returns>
-		static private KBLock AvoidsMyLock(KBLock kbLock)
+		static private KBLock AvoidsMyLock(KBLock kbLock, out bool kbConflict)
 		{
+			kbConflict = false;
 			// The checks run from widest to narrowest scope: server-exclusive holders first, then
 			// KB and version holders, then named exclusions.
 			KBLock conflicting = GetServerExclusiveLock();
@@ -204,7 +211,8 @@ namespace EldeRen.Server.Services.Managers
 				conflicting = colLocks.FirstOrDefault();
 				if (conflicting != null)
 				{
-					throw MessageManager.GXserverException((int)ServiceMessages.KBExclusiveAction, kbLock.Action.Description, conflicting.KBAlias, conflicting.Action.Description, conflicting.UserName);
+					kbConflict = true;
+					return conflicting;
 				}
 			}
 
@@ -216,7 +224,8 @@ namespace EldeRen.Server.Services.Managers
 				conflicting = colLocks.FirstOrDefault();
 				if (conflicting != null)
 				{
-					throw MessageManager.GXserverException((int)ServiceMessages.KBExclusiveAction, kbLock.Action.Description, conflicting.KBAlias, conflicting.Action.Description, conflicting.UserName);
+					kbConflict = true;
+					return conflicting;
 				}
 			}
 
