@@ -65,9 +65,9 @@ namespace EldeRen.Server.Services.Managers
 				{
 					Directory.CreateDirectory(cachedFolder);
 				}
-				// The name comes from the date argument, so adds with the same second overwrite
-				// one file.
-				String finalPath = Path.Combine(cachedFolder, String.Format("UPD{0}.{1}", date.ToString("yyyyMMddHHmmss"), "xpz"));
+				// The name comes from the model id and the date argument, so each model of the KB
+				// keeps its own file.
+				String finalPath = Path.Combine(cachedFolder, String.Format("UPD{0}_{1}.{2}", model.Id, date.ToString("yyyyMMddHHmmss"), "xpz"));
 				File.Copy(path, finalPath, true);
 				m_cachedFiles.Add(key, new CachedUpdateFile(model.KB.Name, model.Id, date, KBProp, envProp, versionProp, finalPath));
 				TraceManager.Debug(String.Format("File @ '{0}' cached for {1}({2})", finalPath, key, date));
