@@ -131,10 +131,13 @@ namespace EldeRen.Server.Services.REST
                 string stringcred = authorization.Substring(6).Trim();
                 Encoding encoding = Encoding.GetEncoding("iso-8859-1");
                 string credentials = encoding.GetString(Convert.FromBase64String(stringcred));
-                // Empty pieces are removed, so an empty user or password yields fewer than two
-                // parts and the login is never attempted; a password containing ':' is split into
-                // several parts and only the first part is used.
-                string[] credentialsArray = credentials.Split(new string[] { ":" }, StringSplitOptions.RemoveEmptyEntries);
+                // Only the first ':' separates user from password, so a password may contain ':';
+                // an empty user or password yields fewer than two parts and the login is never
+                // attempted.
+                int separator = credentials.IndexOf(':');
+                string[] credentialsArray = (separator > 0 && separator < credentials.Length - 1)
+                    ? new string[] { credentials.Substring(0, separator), credentials.Substring(separator + 1) }
+                    : new string[] { };
                 return credentialsArray;
             }
 
