@@ -442,13 +442,18 @@ namespace Jalnora.Aldanix.BPDeployer.UI
             Console.WriteLine();
             bool validInput = false;
             // The question repeats until the trimmed answer matches the yes or the no key exactly.
-            // Only the no key sets Cancel; an invalid answer never changes args.
+            // Only the no key or the end of input sets Cancel; an invalid answer never changes args.
             while (!validInput)
             {
                 string confMsg = args.CreateTables ? Messages.CreateTablesNeededConfirm : Messages.ReorgNeededConfirm;
 
                 Console.Write(confMsg + " (" + Messages.YesKey + "/" + Messages.NoKey + "): ");
                 string input = Console.ReadLine();
+                if (input == null)
+                {
+                    args.Cancel = true;
+                    return;
+                }
                 validInput = (input.Trim() == Messages.YesKey || input.Trim() == Messages.NoKey);
 
                 if (validInput)
