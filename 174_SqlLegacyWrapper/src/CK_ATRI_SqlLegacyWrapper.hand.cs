@@ -88,6 +88,7 @@ internal partial class CK_ATRI_Cache
                // When the table is skipped or has no more keys, the search moves to the next table
                // id and starts again from key 1.
                tblIdNum = tableId2 + 1;
+               ckNum = 1;
             }
             else
             {
