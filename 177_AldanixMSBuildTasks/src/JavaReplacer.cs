@@ -128,9 +128,9 @@ namespace Aldanix.MSBuild.Tasks
 			sb.AppendLine();
 			sb.AppendLine(Indent + String.Format("private String get{0}Prefix()", DBSchemaVar));
 			sb.AppendLine(Indent + "{");
-			// This compares references with !=, so it relies on the empty default being the same
-			// string instance as the literal.
-			sb.AppendLine(Indent + Indent + String.Format("if (get{0}() != \"\")", DBSchemaVar));
+			// This compares values with equals, so an empty value read from the ini file gives
+			// no prefix.
+			sb.AppendLine(Indent + Indent + String.Format("if (!get{0}().equals(\"\"))", DBSchemaVar));
 			sb.AppendLine(Indent + Indent + Indent + String.Format("return get{0}() + \".\";", DBSchemaVar));
 			sb.AppendLine(Indent + Indent + "return \"\";");
 			sb.AppendLine(Indent + "}");
