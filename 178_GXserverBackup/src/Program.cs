@@ -171,12 +171,12 @@ namespace GXserverBackup
                 {
                     // cmd.exe /C runs sqlcmd and exits, so the process exit code reflects the
                     // command.
-                    string command = "/C sqlcmd -U {0} -P {1} -S {2} -Q \"BACKUP DATABASE [{3}] TO DISK= '{4}\\{5}'\"";	//Esto se ejecuta por el system, aunque la leo como string va entre comillas 
+                    string command = "/C sqlcmd -U {0} -S {2} -Q \"BACKUP DATABASE [{3}] TO DISK= '{4}\\{5}'\"";	//Esto se ejecuta por el system, aunque la leo como string va entre comillas 
                     return string.Format(command, connStr.UserID, connStr.Password, connStr.DataSource, database, folder, file);
                 }
                 else
                 {
-                    string command = "/C sqlcmd -U {0} -P {1} -S {2} -Q \"BACKUP DATABASE [{3}] TO DISK= '{4}\\{5}' WITH DIFFERENTIAL\"";	//Esto se ejecuta por el system, aunque la leo como string va entre comillas 
+                    string command = "/C sqlcmd -U {0} -S {2} -Q \"BACKUP DATABASE [{3}] TO DISK= '{4}\\{5}' WITH DIFFERENTIAL\"";	//Esto se ejecuta por el system, aunque la leo como string va entre comillas 
                     return string.Format(command, connStr.UserID, connStr.Password, connStr.DataSource, database, folder, file);
 
                 }
@@ -267,6 +267,7 @@ namespace GXserverBackup
                     procStartInfo.UseShellExecute = false;
                     procStartInfo.CreateNoWindow = true;
                     procStartInfo.RedirectStandardOutput = true;
+                    procStartInfo.EnvironmentVariables["SQLCMDPASSWORD"] = connString.Password;
 
                     Process process = new Process();
                     process.StartInfo = procStartInfo;
