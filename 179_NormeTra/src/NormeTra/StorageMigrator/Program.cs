@@ -59,14 +59,16 @@ namespace NormeTra.StorageMigrator
                 if (options.Export)
                 {
                     var export = new NormeTra.StorageMigrator.Reorgs.Export(Writer, options);                                                            
-                    export.ExecuteOperation();
+                    if (!export.ExecuteOperation())
+                        s_exitCode = -1;
                     return;
                 }
 
                 if (!string.IsNullOrEmpty(options.Import))
                 {
                     var import = new NormeTra.StorageMigrator.Reorgs.Import(Writer, options);                        
-                    import.ExecuteOperation();                    
+                    if (!import.ExecuteOperation())
+                        s_exitCode = -1;
                     return;
                 }
 
