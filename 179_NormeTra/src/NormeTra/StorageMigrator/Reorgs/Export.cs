@@ -184,10 +184,11 @@ namespace NormeTra.StorageMigrator.Reorgs
                 
                 // The .deploy description is written to the knowledge-base folder and overwritten
                 // on every export.
-                string kbInfo = SerializeData(kb, info);
+                string kbInfo;
 
                 try
                 {
+                    kbInfo = SerializeData(kb, info);
                     StringBuilder outputToZip = new StringBuilder();
                     if (!bcpExport)
                     {
