@@ -33,7 +33,7 @@ namespace NormeTra.StorageMigrator.Reorgs
 	/// <summary>
 	/// Creates the version 1 schema, moves the DBVERSION row in GXS_Config to 2, and copies
 	/// knowledge base history into the activity log. When exitOnFirstError is set, the first
-	/// failure while migrating is kept and thrown again before the next item.
+	/// failure while migrating is kept and thrown again before the next item, or after the last.
 	/// </summary>
 	internal class v1 : IReorg
 	{
@@ -283,6 +283,7 @@ namespace NormeTra.StorageMigrator.Reorgs
 					ProcessUpdates(kbAlias, version);
 					ProcessCheckouts(kbAlias, version);
 				}
+				ValidateContinue();
 			}
 			finally
 			{
