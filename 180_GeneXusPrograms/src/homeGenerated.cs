@@ -60,14 +60,13 @@ namespace GeneXus.Programs
 				if ( ( AV12Commits.Count > 0 ) && ( ( StringUtil.StrCmp(AV37searchbox, "ALL") == 0 ) || ( StringUtil.StrCmp(AV37searchbox, "Commits") == 0 ) ) )
 				{
 					// Whichever series block runs first fills in missing dates. Later blocks find
-					// both dates set and skip their own defaults. So when commits are shown, the
-					// range runs from now to now, because adding 0 months leaves the current time
-					// unchanged.
+					// both dates set and skip their own defaults. The default range is the last
+					// month: midnight one month back to midnight today.
 					if ( (DateTime.MinValue==AV35datefrom) || (DateTime.MinValue==AV36dateto) )
 					{
-						AV35datefrom = DateTimeUtil.AddMth( DateTimeUtil.Now( context), 0);
+						AV35datefrom = DateTimeUtil.ResetTime( DateTimeUtil.AddMth( Gx_date, -1));
 						context.httpAjaxContext.ajax_rsp_assign_attri("", false, "AV35datefrom", context.localUtil.TToC( AV35datefrom, 8, 5, ((StringUtil.StrCmp( context.GetLanguageProperty( "time_fmt"), "12")==0) ? 1 : 0), DateTimeUtil.MapDateTimeFormat( context.GetLanguageProperty( "date_fmt")), "/", ":", " "));
-						AV36dateto = DateTimeUtil.Now( context);
+						AV36dateto = DateTimeUtil.ResetTime( Gx_date);
 						context.httpAjaxContext.ajax_rsp_assign_attri("", false, "AV36dateto", context.localUtil.TToC( AV36dateto, 8, 5, ((StringUtil.StrCmp( context.GetLanguageProperty( "time_fmt"), "12")==0) ? 1 : 0), DateTimeUtil.MapDateTimeFormat( context.GetLanguageProperty( "date_fmt")), "/", ":", " "));
 					}
 					// The range is kept in local time on the page and converted to UTC only for
