@@ -30,9 +30,9 @@ namespace Json2SDT.Data
 
         public override int GetHashCode()
         {
-            // This hash includes the token text, so two items that are Equal can hash differently.
-            // Hash-based sets would treat them as distinct.
-            return ToString().GetHashCode();
+            // This hash uses the same fields as Equals: the name and the token's JSON type.
+            // Hash-based sets treat Equal items as one.
+            return ((Name == null ? 0 : Name.GetHashCode()) * 397) ^ (Token == null ? 0 : Token.Type.GetHashCode());
         }
 
         public override string ToString()
