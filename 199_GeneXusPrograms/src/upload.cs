@@ -9,6 +9,12 @@ namespace GeneXus.Programs {
 			get { return false; }
 		}
 
+		private static readonly string[] BlockedExtensions = { "asp", "aspx", "asax", "ascx", "ashx", "asmx", "axd", "cer", "cshtml", "vbhtml", "dll", "exe", "bat", "cmd", "com", "ps1", "vbs", "php", "jsp", "shtml", "stm", "svc", "soap", "rem", "master", "msi", "scr", "hta" };
+
+		private static bool IsBlockedExtension(string sExtension) {
+			return Array.IndexOf(BlockedExtensions, sExtension.Trim().TrimEnd('.').ToLowerInvariant()) >= 0;
+		}
+
 		public void ProcessRequest (HttpContext context) {
 			string sTempDir = GeneXus.Configuration.Preferences.getTMP_MEDIA_PATH();
 			if (sTempDir.EndsWith("\\\\"))
@@ -25,6 +31,10 @@ namespace GeneXus.Programs {
 					if (sExtension.StartsWith("."))
 					{
 						sExtension = sExtension.Substring(1);
+					}
+					if (IsBlockedExtension(sExtension))
+					{
+						throw new Exception("File type not allowed");
 					}
 					string sPrefix = System.IO.Path.GetFileNameWithoutExtension(sFileName);
 					
