@@ -298,7 +298,19 @@ namespace GeneXus.Programs {
                nGXsfl_105_fel_idx = 1;
                lblErrorstb_Caption += AV9User.gxTpr_Trnmessages;
                context.httpAjaxContext.ajax_rsp_assign_prop(sPrefix, false, lblErrorstb_Internalname, "Caption", lblErrorstb_Caption);
-               if ( StringUtil.Len( AV35NewPassword1) > 0 )
+               if ( ( StringUtil.Len( AV35NewPassword1) > 0 ) && ! AV30GamuserInterop.userhaspermission(GxContext.gxTpr_Userid, new SdtGXResources(context).gxTpr_Serverappname, new SdtGXPermissions(context).gxTpr_Servermanagesecurity) && ( StringUtil.StrCmp(StringUtil.Trim( AV37AuthorizationTypeName1)+"\\"+StringUtil.Trim( AV20UserName1), GxContext.gxTpr_Userid) != 0 ) )
+               {
+                  lblErrorstb_Caption = lblErrorstb_Caption+context.GetMessage( "You cannot modifiy this user's password", "");
+                  context.httpAjaxContext.ajax_rsp_assign_prop(sPrefix, false, lblErrorstb_Internalname, "Caption", lblErrorstb_Caption);
+                  S122 ();
+                  if (returnInSub) return;
+                  if ( StringUtil.StrCmp(AV37AuthorizationTypeName1, AV5GamInterop.gxTpr_Localauthname) == 0 )
+                  {
+                     S132 ();
+                     if (returnInSub) return;
+                  }
+               }
+               else if ( StringUtil.Len( AV35NewPassword1) > 0 )
                {
                   AV6GAMResult = new SdtGAMUserInterop(context ).userchangepasswordadmin(AV37AuthorizationTypeName1+"\\"+AV20UserName1, AV35NewPassword1);
                   if ( AV6GAMResult.gxTpr_Issuccess )
