@@ -156,8 +156,8 @@ public partial class users : GXWebComponent, System.Web.SessionState.IRequiresSe
       new getcontext(context ).execute( out  GXt_SdtGxContext1) ;
       GxContext = GXt_SdtGxContext1;
       // The user being edited is identified as "<auth type>\<user name>", so it can be compared
-      // with the context user id. The unpadded stored fields are used here, not the form copies.
-      AV63ContextUserId = AV32AuthorizationTypeName+"\\"+AV19UserName;
+      // with the context user id. The stored fields, trimmed, are used here, not the form copies.
+      AV63ContextUserId = StringUtil.Trim( AV32AuthorizationTypeName)+"\\"+StringUtil.Trim( AV19UserName);
       // Password change is allowed for an administrator with the manage-security permission on
       // this application, or for a user editing their own account. If neither holds, nothing is
       // changed and the password field keeps whatever visibility it had.
