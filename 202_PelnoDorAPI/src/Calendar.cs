@@ -26,8 +26,8 @@ namespace PelnoDor.API
 		{
 			get
 			{
-				// Name is returned without LoadIfNeeded, so it stays unset until some load has
-				// filled it.
+				// Name is loaded on first read, like Description.
+				this.LoadIfNeeded();
 				return _name;
 			}
 		}
