@@ -97,11 +97,12 @@ namespace PelnoDor.API
                 LoadIfNeeded();
                 return _name;
             }
-            // The new name goes straight to the engine; _name is not updated, so a later read
-            // returns the cached value until the object reloads.
+            // The new name goes straight to the engine; the cached fields are then invalidated,
+            // so a later read reloads the current values.
             set
             {
                 GXInterop.DocumentInstanceRename(this, value);
+                Invalidate();
             }
         }
 
