@@ -28,7 +28,7 @@ namespace PelnoDor.API
 
 		internal DynamicFormFieldMapping(GeneXus.Application.IGxContext context, 
 			int processDefinitionId, short activityId, string appGUID, 
-			short appVersion, string fieldGUID, short fieldVersion, string appDataName)
+			short appVersion, string fieldGUID, short fieldVersion, string appDataName) : base(context)
 		{
 			_processDefinitionId = processDefinitionId;
 			_activityId = activityId;
