@@ -4226,8 +4226,10 @@ namespace PelnoDor.API
 		{
 			try
 			{
-				String dataId = processInstanceId.ToString().Trim() + '@' + name.Trim();
-				new PelnoDor.Programs.pwfdtadgetlength(context ).execute(  dataId, out dimension ) ;
+				short ErrCode;
+				PelnoDor.Programs.SdtWFSDTAppData_WFSDTAppDataItem gxappData;
+				new PelnoDor.Programs.pwfgetapplicationdata(context ).execute(  "",  processInstanceId,  name.Trim(), out gxappData, out ErrCode ) ;
+				dimension = gxappData.gxTpr_Dimension;
 				return 0 ;
 			}
 			catch(API.GXInterop.Exception ex)
