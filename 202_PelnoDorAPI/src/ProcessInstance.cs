@@ -5,7 +5,7 @@ namespace PelnoDor.API
 {
 	/// <summary>
 	/// Wraps one process instance identified by Id; most getters trigger a lazy load of the scalar
-	/// fields, and collection getters fetch once and cache until the object is discarded.
+	/// fields, and collection getters fetch once and cache until the next Load(id).
 	/// </summary>
 	public class ProcessInstance : LazyLoading
 	{
@@ -123,8 +123,8 @@ namespace PelnoDor.API
 			{
 				LoadIfNeeded();
 
-				// The owner is built from the loaded owner id only once; later loads that change
-				// _ownerId do not replace an already created User.
+				// The owner is built from the loaded owner id only once per Load(id); a reload of
+				// the same instance that changes _ownerId does not replace an already created User.
 				if (_owner == null)
 					_owner = new User(GXContext, _ownerId);
 
@@ -483,6 +483,21 @@ namespace PelnoDor.API
 		public void Load(long id)
 		{
 			_id = id;
+			_owner = null;
+			_calendar = null;
+			_processDefinition = null;
+			_parent = null;
+			_parentWorkitem = null;
+			_children = null;
+			_recursiveChildren = null;
+			_workitems = null;
+			_recursiveWorkitems = null;
+			_participants = null;
+			_OrganizationalUnits = null;
+			_applicationData = null;
+			_documentInstances = null;
+			_businessEventInstances = null;
+			_extendedAttributes = null;
 			short errorCode = GXInterop.ProcessInstanceLoad(this);
 			_error = new Error(GXContext, errorCode);
 			base.Load(); 
