@@ -296,9 +296,9 @@ namespace PelnoDor.API
 		public Setting GetSettingById(Int16 id)
 		{
 			Setting s;
-			// The interop result code is ignored, and code 0 is recorded.
-			GXInterop.ServerGetSettingById(this.Session, id, out s);
-			_error = new Error(GXContext, (Int16)0);
+			// The interop result code is recorded.
+			Int16 error = GXInterop.ServerGetSettingById(this.Session, id, out s);
+			_error = new Error(GXContext, error);
 			return s;
 		}
 	}
