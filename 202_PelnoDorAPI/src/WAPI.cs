@@ -454,6 +454,13 @@ namespace PelnoDor.API
 		public void Load(long id)
 		{
 			_id = id;
+			_comments = null;
+			_extendedAttributes = null;
+			_processDefinition = null;
+			_activity = null;
+			_processInstance = null;
+			_participant = null;
+			_subprocess = null;
 			short retVal = GXInterop.WorkitemLoad(this);
 			_error = new Error(GXContext, retVal);
 			base.Load();
@@ -461,7 +468,7 @@ namespace PelnoDor.API
 		/// <summary>
 		/// Lets the engine fill every field in one pass and mark the item loaded, so no further
 		/// fetch follows. Related objects that were already built (activity, process definition,
-		/// participant) are not rebuilt for new ids.
+		/// participant) are not rebuilt here for new ids; only Load(long) clears them.
 		/// </summary>
 		internal void Load(long id, DateTime created, DateTime ended, DateTime warning, 
 		                   DateTime deadline, short priority, string state,
