@@ -94,7 +94,7 @@ namespace Jalnora.EldeRen.Inspectors.WSDL
                                         messageOut     = _services.GetMessage(portOp.Messages.Output.Message);
                                     }
 
-                                    GxOperation gxOperation = new GxOperation(soapProtocol, port, obin, portOp, messageIn, messageOut, sab, sp, port.Name, port.Service.ServiceDescription.TargetNamespace);
+                                    GxOperation gxOperation = new GxOperation(soapProtocol, port, obin, portOp, messageIn, messageOut, sab, sp, portType.Name, portType.ServiceDescription.TargetNamespace);
 
                                     // When several ports or bindings expose the same operation,
                                     // only the first one found is kept.
