@@ -139,8 +139,23 @@ namespace Elderen.Utils.Xml
             {
                 case XmlConstants.SizeType:
                     {
+                        XmlNode node = m_CurrentNode.SelectSingleNode(name);
+                        if (node == null)
+                        {
+                            return false;
+                        }
+                        XmlNode parent = m_CurrentNode;
+                        m_CurrentNode = node;
                         Size size;
-                        bool res = ReadSize(out size);
+                        bool res;
+                        try
+                        {
+                            res = ReadSize(out size);
+                        }
+                        finally
+                        {
+                            m_CurrentNode = parent;
+                        }
                         if (res)
                         {
                             val = size;
