@@ -221,6 +221,17 @@ namespace Elderen.MsBuild.Tasks.Tests
 		}
 
 		[Fact]
+		public void TheDatabaseCreationAndImpactAnalysesThatEndOkSucceed()
+		{
+			CreateKBWithCustomer();
+			StringWriter output = new StringWriter();
+			Assert.True(Run(new CreateDatabaseOnly(), output), output.ToString());
+			Assert.True(Run(new ImpactDatabaseOnly(), output), output.ToString());
+			Assert.True(Run(new CloseKnowledgeBase()));
+			Assert.Contains("Database Impact Analysis", output.ToString());
+		}
+
+		[Fact]
 		public void TheEnvironmentCreateEnvironmentMakesIsSetActive()
 		{
 			CreateKB();
