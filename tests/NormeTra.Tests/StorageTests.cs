@@ -131,6 +131,33 @@ namespace NormeTra.Tests
 		}
 
 		/// <summary>
+		/// A file catalogue keeps the entries of the catalogue it includes, and saves an addition to itself.
+		/// </summary>
+		[Fact]
+		public void TheFileCatalogueKeepsItsInclude()
+		{
+			string folder = Path.Combine(Path.GetTempPath(), "catalog_" + Guid.NewGuid().ToString("N"));
+			string main = Path.Combine(folder, "KbCatalog.xml"), included = Path.Combine(folder, "Included.xml");
+			Directory.CreateDirectory(folder);
+			File.WriteAllText(included, "<knowledgebases><knowledgebase><name>Sales</name><location>/tmp/sales</location></knowledgebase></knowledgebases>");
+			File.WriteAllText(main, "<knowledgebases><Include>" + included + "</Include></knowledgebases>");
+			try
+			{
+				FileCatalogManager catalog = new FileCatalogManager();
+				catalog.LoadCatalog(main);
+				catalog.Add(new KBCatalogEntry("Other", "/tmp/other", null));
+
+				Assert.True(catalog.ContainsLocation("/tmp/sales"));
+				Assert.Contains("/tmp/other", File.ReadAllText(main));
+				Assert.DoesNotContain("/tmp/other", File.ReadAllText(included));
+			}
+			finally
+			{
+				Directory.Delete(folder, true);
+			}
+		}
+
+		/// <summary>
 		/// The migration of the catalogued knowledge bases starts the business layer behind the licence check, which
 		/// refuses: it stops with the licence's error.
 		/// </summary>
