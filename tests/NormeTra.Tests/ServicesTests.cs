@@ -4,6 +4,7 @@ using System.Net.Sockets;
 using System.ServiceModel;
 using EldeRen.Server.Contracts;
 using EldeRen.Server.Services;
+using EldeRen.Server.Services.Managers;
 using Jalnora.Core;
 using NormeTra.Common;
 using Xunit;
@@ -67,6 +68,21 @@ namespace NormeTra.Tests
 
 			Assert.False(BLManager.CanStartBL);
 			Assert.Contains("protection library", Connector.StartError);
+		}
+
+		/// <summary>
+		/// Only asked (throwException false), a KB-exclusive check on a KB another request holds answers false with the
+		/// locking message (srv014) instead of throwing.
+		/// </summary>
+		[Fact]
+		public void TheLockCheckAnswersFalseOnAKnowledgeBaseInUse()
+		{
+			using (KBLockingManager.LockKnowledgeBase("lockcheck", string.Empty, "ana", Guid.NewGuid(), KBLock.GetVersionsAction))
+			{
+				string message;
+				Assert.False(KBLockingManager.IsOkToLock("lockcheck", string.Empty, "ben", Guid.NewGuid(), KBLock.GetCheckKBAction, false, out message));
+				Assert.StartsWith("srv014:", message);
+			}
 		}
 	}
 }
