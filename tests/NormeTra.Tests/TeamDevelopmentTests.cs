@@ -189,6 +189,24 @@ namespace NormeTra.Tests
 		}
 
 		/// <summary>
+		/// BringAllChanges takes only the revisions from MinimumRevisionId to MaximumRevisionId.
+		/// </summary>
+		[Fact]
+		public void BringAllChangesTakesOnlyTheRevisionsInItsRange()
+		{
+			RunTasks(@"    <Import File=""$(KBPath)/change.xml"" AutomaticBackup=""false"" />
+    <Commit Comments=""Sales takes returns"" ServerUserName=""ana"" />
+    <Import File=""$(KBPath)/sales.xml"" AutomaticBackup=""false"" />
+    <Commit Comments=""Sales again"" ServerUserName=""ana"" />
+    <BringAllChanges FromVersionName=""$(Name)"" MinimumRevisionId=""2"" MaximumRevisionId=""2"" Step=""1"" ServerUserName=""ana"" />",
+				(folder, name, server, output) =>
+				{
+					Assert.Contains("from revisions: 2 ", output);
+					Assert.DoesNotContain("from revisions: 3 ", output);
+				});
+		}
+
+		/// <summary>
 		/// After two commits of an object, the server's GetObjectRevisions (asked with the object's export file, as
 		/// the client asks) lists both.
 		/// </summary>
