@@ -158,6 +158,19 @@ namespace NormeTra.Tests
 		}
 
 		/// <summary>
+		/// An export of an alias that is not in the catalogue fails, and valsavia's exit code says so.
+		/// </summary>
+		[Fact]
+		public void AFailedExportEndsWithAnErrorExitCode()
+		{
+			string output;
+			int exitCode = ToolsTests.Run("valsavia.exe", "-e -kb Missing", out output);
+
+			Assert.Contains("Invalid KBAlias: Missing", output);
+			Assert.Equal(255, exitCode & 0xff);
+		}
+
+		/// <summary>
 		/// The migration of the catalogued knowledge bases starts the business layer behind the licence check, which
 		/// refuses: it stops with the licence's error.
 		/// </summary>
