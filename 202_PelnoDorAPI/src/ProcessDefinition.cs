@@ -119,7 +119,7 @@ namespace PelnoDor.API
 		{
 			get
 			{
-				// Each collection is fetched once and cached for the life of this object. Every
+				// Each collection is fetched once and cached until the next Load(id). Every
 				// read still returns a new List built from that cache.
 				if (this._activities == null)
 				{
@@ -213,6 +213,12 @@ namespace PelnoDor.API
         public void Load(int id)
         {
 			this._id = id;
+			this._calendar = null;
+			this._activities = null;
+			this._bEvents = null;
+			this._extendedAttributes = null;
+			this._documentDefinitions = null;
+			this._appData = null;
            // The id must be set before this call, because the interop loads by this object's id.
            int err= this.GXInterop.ProcessDefinitionLoad(this);
 			this._error = new Error(GXContext, (Int16)err);
