@@ -207,12 +207,15 @@ namespace PelnoDor.API
         }
 
         /// <summary>
-        /// Changes only the key and invalidates, so the next property read loads the new document.
+        /// Changes the key, drops the cached lists and invalidates, so the next property read loads
+        /// the new document.
         /// </summary>
         public void Load(long id, Int32 version)
         {
             _id = id;
             _version = version;
+            _versions = null;
+            _extendedAttributes = null;
             Invalidate();
         }
 
