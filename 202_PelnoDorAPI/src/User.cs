@@ -139,8 +139,8 @@ namespace PelnoDor.API
         }
 
         /// <summary>
-        /// Built once from _substituteId after loading; it is not rebuilt when the id changes, even
-        /// after Invalidate.
+        /// Built once from _substituteId after loading; only Load(id) clears it, so a reload after
+        /// Invalidate that changes _substituteId does not rebuild it.
         /// </summary>
         public User Substitute
         {
@@ -242,6 +242,9 @@ namespace PelnoDor.API
         public void Load(string id)
         {
             _id = id;
+            _substitute = null;
+            _roles = null;
+            _OrganizationalUnits = null;
             short ret = GXInterop.UserLoad(this);
             _error = new Error(GXContext, ret);
             Invalidate();
