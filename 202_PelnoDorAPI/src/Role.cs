@@ -123,8 +123,9 @@ namespace PelnoDor.API
         public void Load(int id)
         {
             _id = id;
-            // Invalidate does not clear the cached _name or _guid, so after a change of id they
-            // may still hold the previous role's values.
+            // The cached _name and _guid belong to the previous id, so they are cleared too.
+            _name = string.Empty;
+            _guid = string.Empty;
             Invalidate();
         }
 
