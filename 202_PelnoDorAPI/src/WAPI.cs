@@ -982,6 +982,16 @@ namespace PelnoDor.API
 		{
 			_processDefinitionId = processDefinitionId;
 			_id = id;
+			_processDefinition = null;
+			_subprocess = null;
+			_applications = null;
+			_roles = null;
+			_successiveActivities = null;
+			_successiveOptionalActivities = null;
+			_extendedAttributes = null;
+			_documentDefinitions = null;
+			_bEvents = null;
+			_bTimers = null;
 			Invalidate();
 		}
 		public void LoadByName(string name)
