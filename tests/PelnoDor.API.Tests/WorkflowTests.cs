@@ -99,5 +99,32 @@ namespace PelnoDor.API.Tests
 				context.CloseConnections();
 			}
 		}
+
+		[Fact]
+		public void AnInstanceLoadedWithAnotherIdShowsTheWorkitemsOfThatInstance()
+		{
+			WorkflowDatabase.Reset(WorkflowDatabase.Purchase);
+			var context = new GxContext();
+			try
+			{
+				var server = new Server(context);
+				server.Connect("ann", "secret");
+				ProcessDefinition purchase = server.GetProcessDefinitionByName("Purchase");
+				ProcessInstance first = purchase.CreateInstance();
+				first.Start();
+				ProcessInstance second = purchase.CreateInstance();
+				second.Start();
+
+				var reused = new ProcessInstance(context);
+				reused.Load(first.Id);
+				Assert.Equal(first.Workitems.Single().Id, reused.Workitems.Single().Id);
+				reused.Load(second.Id);
+				Assert.Equal(second.Workitems.Single().Id, reused.Workitems.Single().Id);
+			}
+			finally
+			{
+				context.CloseConnections();
+			}
+		}
 	}
 }
