@@ -76,5 +76,23 @@ namespace PelnoDor.API.Tests
 				context.CloseConnections();
 			}
 		}
+
+		[Fact]
+		public void AnInstancesCalendarHasItsNameOnTheFirstRead()
+		{
+			WorkflowDatabase.Reset(WorkflowDatabase.Purchase + "INSERT INTO wfcalendar (calendarid, calendarname) VALUES (1, 'Office');" +
+				"INSERT INTO wfprocessinstance (prcinstid, prcdefid, created, calendarid) VALUES (1, 1, NOW(), 1);");
+			var context = new GxContext();
+			try
+			{
+				var instance = new ProcessInstance(context);
+				instance.Load(1);
+				Assert.Equal("Office", instance.Calendar.Name);
+			}
+			finally
+			{
+				context.CloseConnections();
+			}
+		}
 	}
 }
