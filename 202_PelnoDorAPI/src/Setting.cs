@@ -68,8 +68,9 @@ namespace PelnoDor.API
             }
             set
             {
-                // Written under an empty session id; _value is not updated, so Value still returns
-                // the old value afterward.
+                // Written under an empty session id; _value is updated too, so Value returns the
+                // new value afterward.
+                _value = value;
                 GXInterop.SettingSetValue("", _id, value);
                 _error = new Error(GXContext, 0);
             }
