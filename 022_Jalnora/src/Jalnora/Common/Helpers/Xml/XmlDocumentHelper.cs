@@ -171,7 +171,8 @@ namespace Jalnora.Common.Helpers.Xml
 				case XmlConstants.SizeType:
 				{
 					Size s;
-					if((b=ReadSize(out s))==true)
+					XmlNode node=m_CurrentNode.SelectSingleNode(name);
+					if(node!=null && (b=new XmlDocumentHelper(node).ReadSize(out s))==true)
 					{
 						val=s;
 					}
