@@ -49,6 +49,14 @@ namespace Inspectors.Tests
 		}
 
 		[Fact]
+		public void AnOperationNamesThePortTypeOfItsBindingNotThePort()
+		{
+			SoapProxy service = WsdlInspector.Read(DataFile("Orders.wsdl"), null);
+
+			Assert.Equal("OrdersPort", service.Operations[0].PortTypeName);
+		}
+
+		[Fact]
 		public void AMalformedDescriptionFailsToReadNamingWhereTheXmlBreaks()
 		{
 			string file = Path.Combine(Path.GetTempPath(), "malformed_" + Guid.NewGuid().ToString("N") + ".wsdl");
