@@ -975,8 +975,8 @@ namespace PelnoDor.API
 			}
 		}
 		/// <summary>
-		/// Only the key is set here and the object is marked stale. No server call happens until a
-		/// property is read.
+		/// The key is set here, the cached related objects are dropped and the object is marked
+		/// stale. No server call happens until a property is read.
 		/// </summary>
 		public void Load(int processDefinitionId, short id)
 		{
