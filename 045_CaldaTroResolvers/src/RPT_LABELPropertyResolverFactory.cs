@@ -356,7 +356,7 @@ namespace CaldaTro.Resolvers
 		public string[] GetDependencies() { return m_dependencies;  }
 	}
 
-#if REPEATED_CLASS // RPT_LABELPropertyResolverFactory is built from RPT_LABELPropertyResolverFactory.2.cs and RPT_LABELDefinitionLoader.cs
+#if REPEATED_CLASS // RPT_LABELPropertyResolverFactory is built from RPT_LABELPropertyResolverFactory.Factory.cs and RPT_LABELDefinitionLoader.cs
     /// <summary>
     /// Registers no resolvers and no context resolver, so the label resolver classes above are not
     /// attached to properties by this factory.
@@ -365,7 +365,7 @@ namespace CaldaTro.Resolvers
 	{
     }
 #endif
-#if REPEATED_CLASS // RPT_LABELDefinitionLoader is built from RPT_LABELPropertyResolverFactory.2.cs and RPT_LABELDefinitionLoader.cs
+#if REPEATED_CLASS // RPT_LABELDefinitionLoader is built from RPT_LABELPropertyResolverFactory.Factory.cs and RPT_LABELDefinitionLoader.cs
     public sealed class RPT_LABELDefinitionLoader : IDefinitionLoader
     {
 		public void Accept(PropDefinitionCollection properties) {
