@@ -14,9 +14,9 @@ namespace CaldaTro.Resolvers
 	{
 	private static ValuesItem[] m_values = 
 	{
-			new ValuesItem ((object)"UMPV", "Use Environment property value"),
-			new ValuesItem ((object)"Y", "Enabled"),
-			new ValuesItem ((object)"N", "Disabled")
+			new ValuesItem ("UMPV", "Use Environment property value"),
+			new ValuesItem ("Y", "Enabled"),
+			new ValuesItem ("N", "Disabled")
 		};
 private static string[] m_dependencies = {"IS_WEB_GEN"};
 	

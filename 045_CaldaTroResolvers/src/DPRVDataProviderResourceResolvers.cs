@@ -445,10 +445,10 @@ namespace CaldaTro.Resolvers
         /// </summary>
         private static ValuesItem[] m_values =
         {
-            new ValuesItem((int)1, "Low"),
-            new ValuesItem((int)2, "Normal"),
-            new ValuesItem((int)3, "High"),
-            new ValuesItem((int)4, "Not Removable")
+            new ValuesItem(1, "Low"),
+            new ValuesItem(2, "Normal"),
+            new ValuesItem(3, "High"),
+            new ValuesItem(4, "Not Removable")
         };
 
         public bool GetDefaultValue(IPropertyBag propertyBag, out object value)
@@ -488,10 +488,10 @@ namespace CaldaTro.Resolvers
         /// </summary>
         private static ValuesItem[] m_values =
         {
-            new ValuesItem((int)1, "Pretty Often"),
-            new ValuesItem((int)2, "Time To Time"),
-            new ValuesItem((int)5, "Hardly Ever"),
-            new ValuesItem((int)4, "Almost Never")
+            new ValuesItem(1, "Pretty Often"),
+            new ValuesItem(2, "Time To Time"),
+            new ValuesItem(5, "Hardly Ever"),
+            new ValuesItem(4, "Almost Never")
         };
 
         /// <summary>

@@ -89,7 +89,7 @@ namespace CaldaTro.Resolvers
 				propDefinition.Category = "\\DPRV";
 				// The cast keeps the default a boxed bool, which matches the declared
 				// System.Boolean type.
-				propDefinition.DefaultValue = (bool)false;
+				propDefinition.DefaultValue = false;
 				List<Attribute> attributes;
 				attributes = new List<Attribute>(); 
 				propDefinition.Resolvers.SetResolvers("DPRV", "idISWEBSERVICE", m_parentResolver, m_factory, false);
@@ -327,7 +327,7 @@ namespace CaldaTro.Resolvers
 				
 				
 				propDefinition.Category = "\\DPRV\\Output";
-				propDefinition.DefaultValue = (bool)false;
+				propDefinition.DefaultValue = false;
 				List<Attribute> attributes;
 				attributes = new List<Attribute>(); 
 				propDefinition.Resolvers.SetResolvers("DPRV", "OutputCollection", m_parentResolver, m_factory, false);
@@ -455,7 +455,7 @@ namespace CaldaTro.Resolvers
 				
 				
 				propDefinition.Category = "\\DPRV\\Privacy";
-				propDefinition.DefaultValue = (bool)false;
+				propDefinition.DefaultValue = false;
 				List<Attribute> attributes;
 				attributes = new List<Attribute>(); 
 				propDefinition.Resolvers.SetResolvers("DPRV", "ObjAlreadyPrivate", m_parentResolver, m_factory, false);
@@ -469,7 +469,7 @@ namespace CaldaTro.Resolvers
 				
 				
 				propDefinition.Category = "\\DPRV\\Privacy";
-				propDefinition.DefaultValue = (bool)false;
+				propDefinition.DefaultValue = false;
 				List<Attribute> attributes;
 				attributes = new List<Attribute>(); 
 				// This property maps to the specification name ObjIsPrivate. ObjAlreadyPrivate
@@ -543,7 +543,7 @@ namespace CaldaTro.Resolvers
 				
 				
 				propDefinition.Category = "\\DPRV\\Miscellaneous";
-				propDefinition.DefaultValue = (bool)true;
+				propDefinition.DefaultValue = true;
 				List<Attribute> attributes;
 				attributes = new List<Attribute>(); 
 				// The RedundantValue flag is set to "true" on a Boolean that defaults to true.

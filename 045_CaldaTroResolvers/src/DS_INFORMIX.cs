@@ -36,7 +36,7 @@ namespace CaldaTro.Resolvers
   {
     public bool GetDefaultValue(IPropertyBag propertyBag, out object value)
     {
-			value = (object)24;
+			value = 24;
 			return true;
     }
 
@@ -58,7 +58,7 @@ namespace CaldaTro.Resolvers
   {
     public bool GetDefaultValue(IPropertyBag propertyBag, out object value)
     {
-			value = (object)8;
+			value = 8;
 			return true;
     }
 
@@ -79,7 +79,7 @@ namespace CaldaTro.Resolvers
   {
     public bool GetDefaultValue(IPropertyBag propertyBag, out object value)
     {
-			value = (object)true;
+			value = true;
 			return true;
     }
 
@@ -151,12 +151,12 @@ namespace CaldaTro.Resolvers
     /// this file stop matching, even though users see "iSeries Native".
     /// </summary>
     private static ValuesItem[] m_values = new ValuesItem[] {
-                  new ValuesItem((object)"ODBC", "ODBC"), 
-                  new ValuesItem((object)"JDBC", "JDBC"), 
-                  new ValuesItem((object)"EMBEDDED_SQL", "Embedded SQL"), 
-                  new ValuesItem((object)"ADONET", "ADO.NET"), 
-                  new ValuesItem((object)"Ruby", "Ruby"), 
-                  new ValuesItem((object)"AS/400 Native", "iSeries Native")};
+                  new ValuesItem("ODBC", "ODBC"), 
+                  new ValuesItem("JDBC", "JDBC"), 
+                  new ValuesItem("EMBEDDED_SQL", "Embedded SQL"), 
+                  new ValuesItem("ADONET", "ADO.NET"), 
+                  new ValuesItem("Ruby", "Ruby"), 
+                  new ValuesItem("AS/400 Native", "iSeries Native")};
     public string[] GetDependencies()
     {
       return null;
@@ -312,8 +312,8 @@ namespace CaldaTro.Resolvers
     }
 
     private static ValuesItem[] m_values = new ValuesItem[] {
-                  new ValuesItem((object)"Yes", "Yes"), 
-                  new ValuesItem((object)"No", "No")};
+                  new ValuesItem("Yes", "Yes"), 
+                  new ValuesItem("No", "No")};
     public string[] GetDependencies()
     {
       return m_dependencies;
@@ -398,8 +398,8 @@ namespace CaldaTro.Resolvers
     }
 
     private static ValuesItem[] m_values = new ValuesItem[] {
-                  new ValuesItem((object)"Yes", "Yes"), 
-                  new ValuesItem((object)"No", "No")};
+                  new ValuesItem("Yes", "Yes"), 
+                  new ValuesItem("No", "No")};
     public string[] GetDependencies()
     {
       return m_dependencies;
@@ -458,8 +458,8 @@ namespace CaldaTro.Resolvers
     /// The default OPSYS must stay among these stored values.
     /// </summary>
     private static ValuesItem[] m_values = new ValuesItem[] {
-                  new ValuesItem((object)"OPSYS", "Integrated to Operating System"), 
-                  new ValuesItem((object)"DBMS", "Database Server")};
+                  new ValuesItem("OPSYS", "Integrated to Operating System"), 
+                  new ValuesItem("DBMS", "Database Server")};
     public string[] GetDependencies()
     {
       return m_dependencies;
@@ -564,26 +564,26 @@ namespace CaldaTro.Resolvers
     /// distinct for GetValueFromName, which goes from a display name back to a value.
     /// </summary>
     private static ValuesItem[] m_values = new ValuesItem[] {
-                  new ValuesItem((object)"org.sqlite.JDBC", "SQLite JDBC Driver"), 
-                  new ValuesItem((object)"com.mysql.jdbc.Driver", "mySQL JDBC Driver (Type 4)"), 
-                  new ValuesItem((object)"org.postgresql.Driver", "PostgreSQL JDBC Driver (Type 4)"), 
-                  new ValuesItem((object)"com.microsoft.jdbc.sqlserver.SQLServerDriver", "Microsoft JDBC Driver (Type 4)"), 
-                  new ValuesItem((object)"com.microsoft.sqlserver.jdbc.SQLServerDriver", "Microsoft JDBC Driver (Type 4) "), 
-                  new ValuesItem((object)"com.inet.tds.TdsDriver", "I-Net Una/Sprinta (Type 4)"), 
-                  new ValuesItem((object)"com.inet.ora.OraDriver", "I-Net Auguro (Type 4)"), 
-                  new ValuesItem((object)"weblogic.jdbc.mssqlserver4.Driver", "WebLogic jDriver (Type 4)"), 
-                  new ValuesItem((object)"weblogic.jdbc.informix4.Driver", "WebLogic jDriver (Type 4) "), 
-                  new ValuesItem((object)"com.informix.jdbc.IfxDriver", "Informix Thin (Type 4)"), 
-                  new ValuesItem((object)"oracle.jdbc.driver.OracleDriver", "Oracle Thin (Type 4)"), 
-                  new ValuesItem((object)"com.ibm.as400.access.AS400JDBCDriver", "iSeries Toolbox (Type 4)"), 
-                  new ValuesItem((object)"com.ibm.db2.jdbc.app.DB2Driver", "iSeries Native (Type 2)"), 
-                  new ValuesItem((object)"com.ibm.db2.jcc.DB2Driver", "IBM DB2 Driver (Type 4)"), 
-                  new ValuesItem((object)"COM.ibm.db2.jdbc.app.DB2Driver", "IBM DB2 Driver (Type 2)"), 
-                  new ValuesItem((object)"intersolv.jdbc.sequelink.SequeLinkDriver", "Merant SequeLink (Type 3)"), 
-                  new ValuesItem((object)"com.merant.datadirect.jdbc.sqlserver.SQLServerDriver", "Merant JDBC Connect (Type 4)"), 
-                  new ValuesItem((object)"com.merant.datadirect.jdbc.db2.DB2Driver", "Merant JDBC Connect (Type 4) "), 
-                  new ValuesItem((object)"net.sourceforge.jtds.jdbc.Driver", "jTDS Driver (Type 4)"), 
-                  new ValuesItem((object)"CUSTOM", "Custom Driver")};
+                  new ValuesItem("org.sqlite.JDBC", "SQLite JDBC Driver"), 
+                  new ValuesItem("com.mysql.jdbc.Driver", "mySQL JDBC Driver (Type 4)"), 
+                  new ValuesItem("org.postgresql.Driver", "PostgreSQL JDBC Driver (Type 4)"), 
+                  new ValuesItem("com.microsoft.jdbc.sqlserver.SQLServerDriver", "Microsoft JDBC Driver (Type 4)"), 
+                  new ValuesItem("com.microsoft.sqlserver.jdbc.SQLServerDriver", "Microsoft JDBC Driver (Type 4) "), 
+                  new ValuesItem("com.inet.tds.TdsDriver", "I-Net Una/Sprinta (Type 4)"), 
+                  new ValuesItem("com.inet.ora.OraDriver", "I-Net Auguro (Type 4)"), 
+                  new ValuesItem("weblogic.jdbc.mssqlserver4.Driver", "WebLogic jDriver (Type 4)"), 
+                  new ValuesItem("weblogic.jdbc.informix4.Driver", "WebLogic jDriver (Type 4) "), 
+                  new ValuesItem("com.informix.jdbc.IfxDriver", "Informix Thin (Type 4)"), 
+                  new ValuesItem("oracle.jdbc.driver.OracleDriver", "Oracle Thin (Type 4)"), 
+                  new ValuesItem("com.ibm.as400.access.AS400JDBCDriver", "iSeries Toolbox (Type 4)"), 
+                  new ValuesItem("com.ibm.db2.jdbc.app.DB2Driver", "iSeries Native (Type 2)"), 
+                  new ValuesItem("com.ibm.db2.jcc.DB2Driver", "IBM DB2 Driver (Type 4)"), 
+                  new ValuesItem("COM.ibm.db2.jdbc.app.DB2Driver", "IBM DB2 Driver (Type 2)"), 
+                  new ValuesItem("intersolv.jdbc.sequelink.SequeLinkDriver", "Merant SequeLink (Type 3)"), 
+                  new ValuesItem("com.merant.datadirect.jdbc.sqlserver.SQLServerDriver", "Merant JDBC Connect (Type 4)"), 
+                  new ValuesItem("com.merant.datadirect.jdbc.db2.DB2Driver", "Merant JDBC Connect (Type 4) "), 
+                  new ValuesItem("net.sourceforge.jtds.jdbc.Driver", "jTDS Driver (Type 4)"), 
+                  new ValuesItem("CUSTOM", "Custom Driver")};
     public string[] GetDependencies()
     {
       return m_dependencies;
@@ -783,9 +783,9 @@ namespace CaldaTro.Resolvers
     }
 
     private static ValuesItem[] m_values = new ValuesItem[] {
-                  new ValuesItem((object)"Datasource", "Datasource"), 
-                  new ValuesItem((object)"File", "File"), 
-                  new ValuesItem((object)"Driver", "Driver")};
+                  new ValuesItem("Datasource", "Datasource"), 
+                  new ValuesItem("File", "File"), 
+                  new ValuesItem("Driver", "Driver")};
     public string[] GetDependencies()
     {
       return m_dependencies;

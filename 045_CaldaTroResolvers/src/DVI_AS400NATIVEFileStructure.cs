@@ -62,7 +62,7 @@ namespace CaldaTro.Resolvers
 		/// </summary>
 		public bool GetDefaultValue(Jalnora.Common.Properties.IPropertyBag propertyBag, out object value)
 		{
-			value = (int)44;
+			value = 44;
 			return true;
 		}
 

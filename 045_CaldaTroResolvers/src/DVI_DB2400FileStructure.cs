@@ -53,7 +53,7 @@ namespace CaldaTro.Resolvers
 		/// </summary>
 		public bool GetDefaultValue(Jalnora.Common.Properties.IPropertyBag propertyBag, out object value)
 		{
-			value = (int)42;
+			value = 42;
 			return true;
 		}
 

@@ -45,7 +45,7 @@ namespace CaldaTro.Resolvers
 	{
 		public bool GetDefaultValue(Jalnora.Common.Properties.IPropertyBag propertyBag, out object value)
 		{
-			value = (int)43;
+			value = 43;
 			return true;
 		}
 

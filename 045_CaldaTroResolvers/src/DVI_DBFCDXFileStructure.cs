@@ -45,7 +45,7 @@ namespace CaldaTro.Resolvers
 	{
 		public bool GetDefaultValue(Jalnora.Common.Properties.IPropertyBag propertyBag, out object value)
 		{
-			value = (int)46;
+			value = 46;
 			return true;
 		}
 

@@ -48,7 +48,7 @@ namespace CaldaTro.Resolvers
 	{
 		public bool GetDefaultValue(Jalnora.Common.Properties.IPropertyBag propertyBag, out object value)
 		{
-			value = (int)47;
+			value = 47;
 			return true;
 		}
 

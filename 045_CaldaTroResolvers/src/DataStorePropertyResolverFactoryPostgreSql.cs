@@ -125,10 +125,10 @@ namespace CaldaTro.Resolvers
 			// SQLSERVER_VERSION, read through the context, compares equal to "6".
 			if(TypedCompareFromContext(propertyBag, "SQLSERVER_VERSION", "6") == 0)
 			{
-				value = (int)0;
+				value = 0;
 				return true;
 			}
-			value = (int)0;
+			value = 0;
 			return false;
 		}
 		#endregion
@@ -168,7 +168,7 @@ namespace CaldaTro.Resolvers
 		public bool GetDefaultValue(IPropertyBag propertyBag, out object value)
 		{
 			// Used whenever the property applies; it does not depend on the access technology.
-			value = (int)10;
+			value = 10;
 			return true;
 		}
 		#endregion

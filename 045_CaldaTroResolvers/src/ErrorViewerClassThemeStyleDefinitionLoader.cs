@@ -86,7 +86,7 @@ definition.ShouldSerializeType = "true";
 definition.Category = "\\Base CSS Theme Style Properties";
  // The explicit bool cast keeps the default boxed as System.Boolean, which matches the declared
  // value type.
- definition.DefaultValue  = (bool)true;
+ definition.DefaultValue  = true;
 List<Attribute> ThemeStyleCanRename_Attributes = new List<Attribute>();
 definition.Resolvers.SetResolvers("ErrorViewerClassThemeStyle", "ThemeStyleCanRename", m_parentResolver, m_factory,false);
 definition.Attributes = ThemeStyleCanRename_Attributes.ToArray();
@@ -116,7 +116,7 @@ definition.DisplayName = "External class";
 definition.Description = "External class";
 definition.ConverterTypeName = "System.ComponentModel.BooleanConverter, System, Version=2.0.0.0, Culture=neutral, PublicKeyToken=b77a5c561934e089";
 definition.Category = "\\Base CSS Theme Style Properties";
- definition.DefaultValue  = (bool)false;
+ definition.DefaultValue  = false;
 List<Attribute> ThemeStyleExternalClass_Attributes = new List<Attribute>();
 definition.Resolvers.SetResolvers("ErrorViewerClassThemeStyle", "ThemeStyleExternalClass", m_parentResolver, m_factory,false);
 definition.Attributes = ThemeStyleExternalClass_Attributes.ToArray();

@@ -25,14 +25,14 @@ namespace CaldaTro.Resolvers
 		/// </summary>
 		private static ValuesItem[] m_values = new ValuesItem[]
 		{
-			new ValuesItem((int)ControlType.COMBO_BOX, (string)Resources.FORMATTPropertyValueComboBox),
-			new ValuesItem((int)ControlType.RADIO_BUTTON, (string)Resources.FORMATTPropertyValueRadioButton),
-			new ValuesItem((int)ControlType.EDIT, (string)Resources.FORMATTPropertyValueEdit),
-			new ValuesItem((int)ControlType.CHECK_BOX, (string)Resources.FORMATTPropertyValueCheckBox),
-			new ValuesItem((int)ControlType.DYNAMIC_COMBO_BOX, (string)Resources.FORMATTPropertyValueDynamicComboBox),
-			new ValuesItem((int)ControlType.LIST_BOX, (string)Resources.FORMATTPropertyValueListBox),
-			new ValuesItem((int)ControlType.DYNAMIC_LIST_BOX, (string)Resources.FORMATTPropertyValueDynamicListBox),
-			new ValuesItem((int)ControlType.IMAGE, (string)Resources.FORMATTPropertyValueImage)
+			new ValuesItem((int)ControlType.COMBO_BOX, Resources.FORMATTPropertyValueComboBox),
+			new ValuesItem((int)ControlType.RADIO_BUTTON, Resources.FORMATTPropertyValueRadioButton),
+			new ValuesItem((int)ControlType.EDIT, Resources.FORMATTPropertyValueEdit),
+			new ValuesItem((int)ControlType.CHECK_BOX, Resources.FORMATTPropertyValueCheckBox),
+			new ValuesItem((int)ControlType.DYNAMIC_COMBO_BOX, Resources.FORMATTPropertyValueDynamicComboBox),
+			new ValuesItem((int)ControlType.LIST_BOX, Resources.FORMATTPropertyValueListBox),
+			new ValuesItem((int)ControlType.DYNAMIC_LIST_BOX, Resources.FORMATTPropertyValueDynamicListBox),
+			new ValuesItem((int)ControlType.IMAGE, Resources.FORMATTPropertyValueImage)
 		};
 
 		private static string[] m_dependencies = new string[] { StandardProperties.FormType,

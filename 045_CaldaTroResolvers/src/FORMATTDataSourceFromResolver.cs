@@ -24,9 +24,9 @@ namespace CaldaTro.Resolvers
 		/// </summary>
 		private static ValuesItem[] m_values = new ValuesItem[]
 		{
-			new ValuesItem(FORMATTDataSourceFrom.VALUES, (string)Resources.FORMATTPropertyValueDataSourceFromValues),
-			new ValuesItem(FORMATTDataSourceFrom.ATTRIBUTES, (string)Resources.FORMATTPropertyValueDataSourceFromAttributes),
-			new ValuesItem(FORMATTDataSourceFrom.DATA_PROVIDER, (string)Resources.FORMATTPropertyValueDataSourceFromDataProvider)
+			new ValuesItem(FORMATTDataSourceFrom.VALUES, Resources.FORMATTPropertyValueDataSourceFromValues),
+			new ValuesItem(FORMATTDataSourceFrom.ATTRIBUTES, Resources.FORMATTPropertyValueDataSourceFromAttributes),
+			new ValuesItem(FORMATTDataSourceFrom.DATA_PROVIDER, Resources.FORMATTPropertyValueDataSourceFromDataProvider)
 		};
 
 		/// <summary>

@@ -30,7 +30,7 @@ namespace CaldaTro.Resolvers
 		{
 			// The default of 5 is reported for every bag, including while the property is
 			// disabled.
-			value = (int)5;
+			value = 5;
 			return true;
 		}
 		#endregion

@@ -91,7 +91,7 @@ namespace CaldaTro.Resolvers
             attributeslist = new List<System.Attribute>();
 // Fixed default, given as a string. FORMCLASSFormType1Resolver returns the same "Windows", so keep
 // the two in step.
-propDefinition.DefaultValue = (object)  "Windows";
+propDefinition.DefaultValue = "Windows";
             
             target = "FormType1";
             propDefinition.Resolvers.SetResolvers("FORMCLASS", target, m_parentResolver, m_factory, false);

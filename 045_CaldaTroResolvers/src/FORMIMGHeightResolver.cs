@@ -22,7 +22,7 @@ namespace CaldaTro.Resolvers
 		/// </summary>
 		public bool GetDefaultValue(IPropertyBag propertyBag, out object value)
 		{
-			value = (int)17;
+			value = 17;
 			return true;
 		}
 

@@ -12,7 +12,7 @@ namespace CaldaTro.Resolvers
 
 		public bool GetDefaultValue(IPropertyBag propertyBag, out object value)
 		{
-			value = (int)10;
+			value = 10;
 			return true;
 		}
 

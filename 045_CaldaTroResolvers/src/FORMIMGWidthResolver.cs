@@ -22,7 +22,7 @@ namespace CaldaTro.Resolvers
 		/// </summary>
 		public bool GetDefaultValue(IPropertyBag propertyBag, out object value)
 		{
-			value = (int)30;
+			value = 30;
 			return true;
 		}
 

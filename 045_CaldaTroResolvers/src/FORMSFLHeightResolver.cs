@@ -23,11 +23,11 @@ namespace CaldaTro.Resolvers
             // Text forms get a much smaller height: 4 instead of 80.
             if (TypedCompare<string>(propertyBag, "FormType", "Text") == 0)
             {
-                value = (object)4;
+                value = 4;
                 return true;
             }
 
-            value = (object)80;
+            value = 80;
             return true;
         }
 

@@ -18,7 +18,7 @@ namespace CaldaTro.Resolvers
         public bool GetDefaultValue(IPropertyBag propertyBag, out object value)
         {
             // The default is boxed as an int, whatever the property bag holds.
-            value = (object)10;
+            value = 10;
             return true;
         }
         #endregion

@@ -24,7 +24,7 @@ namespace CaldaTro.Resolvers
         public bool GetDefaultValue(IPropertyBag propertyBag, out object value)
         {
             // The factory also registers a custom default resolver for Width alongside this one.
-            value = (object)30;
+            value = 30;
             return true;
         }
 

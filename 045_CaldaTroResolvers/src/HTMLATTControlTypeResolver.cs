@@ -73,7 +73,7 @@ namespace CaldaTro.Resolvers
 		public bool IsValid(IPropertyBag propertyBag, object value)
 		{
 			// An enumerated attribute cannot be an Edit control; every other code passes.
-			if ((this.TypedCompare(propertyBag, value, (short)ControlType.Edit) == 0) && (this.TypedCompare(propertyBag, "IsEnumerated", (bool)true) == 0))
+			if ((this.TypedCompare(propertyBag, value, (short)ControlType.Edit) == 0) && (this.TypedCompare(propertyBag, "IsEnumerated", true) == 0))
 			{
 				return false;
 			}

@@ -19,7 +19,7 @@ namespace CaldaTro.Resolvers
 		public bool IsReadOnly(IPropertyBag propertyBag)
 		{
 			// The values of an enumerated attribute are read-only.
-			if (this.TypedCompare(propertyBag, "IsEnumerated", (bool)true) == 0)
+			if (this.TypedCompare(propertyBag, "IsEnumerated", true) == 0)
 			{
 				return true;
 			}
@@ -73,7 +73,7 @@ namespace CaldaTro.Resolvers
 				this.TypedCompare(propertyBag, "ControlType", (short)ControlType.Radio) == 0) && 
 				(this.TypedCompareFromContext(propertyBag, "UserMode", (int)UserMode.Experimental) == 0) &&
 				this.TypedCompare(propertyBag, "AttType", (short)AttType.IMAGE) != 0 || 
-				this.TypedCompare(propertyBag, "IsUserControl", (bool)true) == 0)
+				this.TypedCompare(propertyBag, "IsUserControl", true) == 0)
 			{
 				return true;
 			}

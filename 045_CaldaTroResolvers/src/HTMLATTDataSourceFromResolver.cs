@@ -136,9 +136,9 @@ namespace CaldaTro.Resolvers
 			// Applies in Experimental mode only, to fixed- or dynamic-value user controls and to
 			// dynamic combos and list boxes.
 			if (
-				(this.TypedCompare(propertyBag, "IsUserControlWithFixedValues", (bool)true) == 0) || 
+				(this.TypedCompare(propertyBag, "IsUserControlWithFixedValues", true) == 0) || 
 				
-				(this.TypedCompare(propertyBag, "IsUserControlWithDynamicValues", (bool)true) == 0) ||
+				(this.TypedCompare(propertyBag, "IsUserControlWithDynamicValues", true) == 0) ||
 
 				(this.TypedCompare(propertyBag, "ControlType", (short)ControlType.DynamicCombo) == 0) ||
 

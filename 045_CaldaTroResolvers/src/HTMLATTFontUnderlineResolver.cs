@@ -35,7 +35,7 @@ namespace CaldaTro.Resolvers
 			}
 
 			// Hidden while FontStrikethru is true, which is why FontStrikethru is a dependency.
-			if (this.TypedCompare(propertyBag, "FontStrikethru", (bool)true) == 0)
+			if (this.TypedCompare(propertyBag, "FontStrikethru", true) == 0)
 			{
 				return false;
 			}

@@ -559,7 +559,7 @@ namespace CaldaTro.Resolvers
 				 || TypedCompareFromContext(propertyBag, "AttType", (int)eDBType.GUID) == 0)
 				return false;
 
-			if (TypedCompare(propertyBag, "IsAbstractLayoutControl", (bool)true) == 0
+			if (TypedCompare(propertyBag, "IsAbstractLayoutControl", true) == 0
 				&& TypedCompareFromContext(propertyBag, "UserMode", (int)UserMode.Basic) == 0)
 				return false;
 
@@ -618,7 +618,7 @@ namespace CaldaTro.Resolvers
 				 || TypedCompareFromContext(propertyBag, "AttType", (int)eDBType.GUID) == 0)
 				return false;
 
-			if (TypedCompare(propertyBag, "IsAbstractLayoutControl", (bool)true) == 0
+			if (TypedCompare(propertyBag, "IsAbstractLayoutControl", true) == 0
 				&& TypedCompareFromContext(propertyBag, "UserMode", (int)UserMode.Basic) == 0)
 				return false;
 
@@ -820,7 +820,7 @@ namespace CaldaTro.Resolvers
 		{
 			//UserMode.Advanced
 			if (TypedCompareFromContext(propertyBag, "UserMode", (int)UserMode.Advanced) == 0 ||
-					TypedCompare(propertyBag, "idIsSDControl", (bool)true) == 0 && TypedCompareFromContext(propertyBag, "UserMode", (int)UserMode.Basic) == 0)
+					TypedCompare(propertyBag, "idIsSDControl", true) == 0 && TypedCompareFromContext(propertyBag, "UserMode", (int)UserMode.Basic) == 0)
 				return true;
 
 			return false;
@@ -845,7 +845,7 @@ namespace CaldaTro.Resolvers
 		public bool IsApplicable(IPropertyBag propertyBag)
 		{
 			// Unlike "visible", this applies whenever "idIsSDControl" is true, in any mode.
-			if (TypedCompare(propertyBag, "idIsSDControl", (bool)true) == 0 ||
+			if (TypedCompare(propertyBag, "idIsSDControl", true) == 0 ||
 					TypedCompareFromContext(propertyBag, "UserMode", (int)UserMode.Advanced) == 0)
 				return true;
 

@@ -16,7 +16,7 @@ namespace CaldaTro.Resolvers
                 public bool GetDefaultValue(IPropertyBag propertyBag, out object value)
                 {
                         // Default 0 maps to "None" in the value table below.
-                        value = (object)0;
+                        value = 0;
                         return true;
                 }
 
@@ -32,7 +32,7 @@ namespace CaldaTro.Resolvers
                 /// with a less-than comparison, so reordering or renumbering these entries changes
                 /// which colour properties appear.
                 /// </summary>
-                private static ValuesItem[] m_values = new ValuesItem[] { (new ValuesItem((object)0, "None")), (new ValuesItem((object)1, "Uniform")), (new ValuesItem((object)2, "Header")), (new ValuesItem((object)3, "Report")) };
+                private static ValuesItem[] m_values = new ValuesItem[] { (new ValuesItem(0, "None")), (new ValuesItem(1, "Uniform")), (new ValuesItem(2, "Header")), (new ValuesItem(3, "Report")) };
                 public IEnumerable<ValuesItem> GetValues(IPropertyBag propertyBag)
                 {
                         return m_values;

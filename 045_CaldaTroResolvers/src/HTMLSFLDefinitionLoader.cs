@@ -385,7 +385,7 @@ namespace CaldaTro.Resolvers
 			backStyle.Category = "\\General\\Appearance";
 			// The explicit int cast keeps the boxed default the same type as the System.Int32
 			// property.
-			backStyle.DefaultValue = (int) 0;
+			backStyle.DefaultValue = 0;
 			List<Attribute> backStyleAttributes = new List<Attribute>();
 			backStyle.AddFlag(CommonPropertyAttributes.WebLayoutProperty);
 			backStyle.Resolvers.SetResolvers("HTMLSFL", propName, m_parentResolver, m_factory, false);

@@ -55,10 +55,10 @@ namespace CaldaTro.Resolvers
                 /// The vertical entries are kept in the table so GetValueFromName and
                 /// GetNameFromValue can still map stored values, even though IsValid rejects them.
                 /// </summary>
-                private static ValuesItem[] m_values = new ValuesItem[] { (new ValuesItem((object)"center", "Center")), (new ValuesItem((object)"left", "Left")), 
-                        (new ValuesItem((object)"right", "Right")), (new ValuesItem((object)"textTop", "TextTop")), (new ValuesItem((object)"top", "Top")), 
-                        (new ValuesItem((object)"middle", "Middle")), (new ValuesItem((object)"absMiddle", "AbsMiddle")), (new ValuesItem((object)"bottom", "Bottom")), 
-                        (new ValuesItem((object)"absBottom", "AbsBottom")) };
+                private static ValuesItem[] m_values = new ValuesItem[] { (new ValuesItem("center", "Center")), (new ValuesItem("left", "Left")), 
+                        (new ValuesItem("right", "Right")), (new ValuesItem("textTop", "TextTop")), (new ValuesItem("top", "Top")), 
+                        (new ValuesItem("middle", "Middle")), (new ValuesItem("absMiddle", "AbsMiddle")), (new ValuesItem("bottom", "Bottom")), 
+                        (new ValuesItem("absBottom", "AbsBottom")) };
                 public IEnumerable<ValuesItem> GetValues(IPropertyBag propertyBag)
                 {
                         // Filters the table through IsValid, so the picker lists only Center, Left

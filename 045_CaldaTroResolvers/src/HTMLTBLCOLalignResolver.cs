@@ -12,15 +12,15 @@ namespace CaldaTro.Resolvers
 	{
 		static ValuesItem[] m_values = new ValuesItem[]
 		{
-			new ValuesItem((object)"center", "Center"),
-			new ValuesItem((object)"left", "Left"),
-			new ValuesItem((object)"right", "Right"),
-			new ValuesItem((object)"textTop", "TextTop"),
-			new ValuesItem((object)"top", "Top"),
-			new ValuesItem((object)"middle", "Middle"),
-			new ValuesItem((object)"absMiddle", "AbsMiddle"),
-			new ValuesItem((object)"bottom", "Bottom"),
-			new ValuesItem((object)"absBottom", "AbsBottom"),
+			new ValuesItem("center", "Center"),
+			new ValuesItem("left", "Left"),
+			new ValuesItem("right", "Right"),
+			new ValuesItem("textTop", "TextTop"),
+			new ValuesItem("top", "Top"),
+			new ValuesItem("middle", "Middle"),
+			new ValuesItem("absMiddle", "AbsMiddle"),
+			new ValuesItem("bottom", "Bottom"),
+			new ValuesItem("absBottom", "AbsBottom"),
 		};
 
 		public bool GetDefaultValue(IPropertyBag propertyBag, out object value)

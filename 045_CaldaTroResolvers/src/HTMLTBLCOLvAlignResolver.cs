@@ -10,10 +10,10 @@ namespace CaldaTro.Resolvers
 	{
 		static ValuesItem[] m_values = new ValuesItem[]
 		{
-			new ValuesItem((object)"baseline", "BaseLine"),
-			new ValuesItem((object)"bottom", "Bottom"),
-			new ValuesItem((object)"middle", "Middle"),
-			new ValuesItem((object)"top", "Top"),
+			new ValuesItem("baseline", "BaseLine"),
+			new ValuesItem("bottom", "Bottom"),
+			new ValuesItem("middle", "Middle"),
+			new ValuesItem("top", "Top"),
 		};
 
 		public bool GetDefaultValue(IPropertyBag propertyBag, out object value)

@@ -9,7 +9,7 @@ namespace CaldaTro.Resolvers
 		/// </summary>
 		public bool GetDefaultValue(IPropertyBag propertyBag, out object value)
 		{
-			value = (int)2100;
+			value = 2100;
 			return true;
 		}
 

@@ -9,7 +9,7 @@ namespace CaldaTro.Resolvers
 		/// </summary>
 		public bool GetDefaultValue(IPropertyBag propertyBag, out object value)
 		{
-			value = (int)4;
+			value = 4;
 			return true;
 		}
 

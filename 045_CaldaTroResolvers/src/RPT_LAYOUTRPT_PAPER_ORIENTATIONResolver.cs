@@ -44,8 +44,8 @@ namespace  CaldaTro.Resolvers
 			return null;
 		}
 		private static ValuesItem[] m_values = new ValuesItem[] {
-		    new ValuesItem((int)0, "Portrait"),
-			new ValuesItem((int)1, "Landscape"),
+		    new ValuesItem(0, "Portrait"),
+			new ValuesItem(1, "Landscape"),
 			};
 	}
 }

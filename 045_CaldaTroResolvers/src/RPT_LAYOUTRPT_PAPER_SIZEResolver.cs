@@ -52,21 +52,21 @@ namespace  CaldaTro.Resolvers
 		/// come after the envelopes.
 		/// </summary>
 		private static ValuesItem[] m_values = new ValuesItem[] {
-		    new ValuesItem((int)256, "Custom"),
-			new ValuesItem((int)1, "Letter"),
-			new ValuesItem((int)5, "Legal"),
-			new ValuesItem((int)7, "Executive"),
-			new ValuesItem((int)8, "A3"),
-			new ValuesItem((int)9, "A4"),
-			new ValuesItem((int)11, "A5"),
-			new ValuesItem((int)19, "Envelope #9"),
-			new ValuesItem((int)20, "Envelope #10"),
-			new ValuesItem((int)27, "Envelope DL"),
-			new ValuesItem((int)28, "Envelope C5"),
-			new ValuesItem((int)34, "Envelope B5"),
-			new ValuesItem((int)37, "Envelope Monarch"),
-			new ValuesItem((int)12, "B4"),
-			new ValuesItem((int)13, "B5"),
+		    new ValuesItem(256, "Custom"),
+			new ValuesItem(1, "Letter"),
+			new ValuesItem(5, "Legal"),
+			new ValuesItem(7, "Executive"),
+			new ValuesItem(8, "A3"),
+			new ValuesItem(9, "A4"),
+			new ValuesItem(11, "A5"),
+			new ValuesItem(19, "Envelope #9"),
+			new ValuesItem(20, "Envelope #10"),
+			new ValuesItem(27, "Envelope DL"),
+			new ValuesItem(28, "Envelope C5"),
+			new ValuesItem(34, "Envelope B5"),
+			new ValuesItem(37, "Envelope Monarch"),
+			new ValuesItem(12, "B4"),
+			new ValuesItem(13, "B5"),
 			};
 	}
 }

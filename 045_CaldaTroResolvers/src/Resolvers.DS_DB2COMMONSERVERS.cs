@@ -194,8 +194,8 @@ namespace CaldaTro.Resolvers
 		/// This is a fixed single-choice list that GetValues returns unfiltered.
 		/// </summary>
 		private static ValuesItem[] m_values = new ValuesItem[] {
-			new ValuesItem((object)"First", "At first request"),
-			new ValuesItem((object)"Startup", "At application startup")
+			new ValuesItem("First", "At first request"),
+			new ValuesItem("Startup", "At application startup")
 		};
 		private static string[] m_dependencies = new string[] { "ACCESS_TECHNO" };
 
@@ -247,9 +247,9 @@ namespace CaldaTro.Resolvers
 	internal sealed class DS_DB2COMMONSERVERSCS_CNTDLGResolver : DS_DB2COMMONSERVERSResourceResolverBase, IDefaultResolver, IValidResolver, IVisibleResolver, IApplyResolver, IValuesResolver, IResolver
 	{
 		private static ValuesItem[] m_values = new ValuesItem[] {
-			new ValuesItem((object)"3", "Always"),
-			new ValuesItem((object)"2", "Never"),
-			new ValuesItem((object)"1", "Automatic")
+			new ValuesItem("3", "Always"),
+			new ValuesItem("2", "Never"),
+			new ValuesItem("1", "Automatic")
 		};
 		private static string[] m_dependencies = new string[] { "ACCESS_TECHNO" };
 
@@ -616,8 +616,8 @@ namespace CaldaTro.Resolvers
 		/// Values are the strings "No" and "Yes", not booleans.
 		/// </summary>
 		private static ValuesItem[] m_values = new ValuesItem[] {
-			new ValuesItem((object)"No", "No"),
-			new ValuesItem((object)"Yes", "Yes")
+			new ValuesItem("No", "No"),
+			new ValuesItem("Yes", "Yes")
 		};
 		private static string[] m_dependencies = new string[] { "ACCESS_TECHNO", "PoolRWEnabled", "UnlimitedRWPool" };
 

@@ -76,7 +76,7 @@ namespace CaldaTro.Resolvers
 			thmDefinition.ConverterTypeName = "System.ComponentModel.BooleanConverter, System, Version=2.0.0.0, Culture=neutral, PublicKeyToken=b77a5c561934e089"; 
 			thmDefinition.ShouldSerializeType = "true";
 			thmDefinition.Category = @"\Base SD Theme Style Properties"; 
-			thmDefinition.DefaultValue = (bool)true; 
+			thmDefinition.DefaultValue = true; 
 			thmAttributes = new List<Attribute>();
                         thmDefinition.Resolvers.SetResolvers("TabSDClassThemeStyle", "ThemeStyleCanRename", m_parentResolver, m_factory,false);
 			thmDefinition.Attributes = thmAttributes.ToArray();

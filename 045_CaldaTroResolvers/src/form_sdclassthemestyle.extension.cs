@@ -78,7 +78,7 @@ namespace CaldaTro.Resolvers
 
         public bool GetDefaultValue(IPropertyBag propertyBag, out object value)
         {
-            value = (object)true;
+            value = true;
             return true;
         }
 

@@ -71,7 +71,7 @@ namespace CaldaTro.Resolvers
         /// </summary>
         public bool GetDefaultValue(IPropertyBag propertyBag, out object value)
         {
-            value = (object)true;
+            value = true;
             return true;
         }
 

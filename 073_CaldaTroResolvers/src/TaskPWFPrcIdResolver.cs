@@ -17,7 +17,7 @@ namespace CaldaTro.Resolvers
 		{
 			// The cast makes the boxed value an int rather than any other numeric type.
 			// Comparisons against a stored int depend on that.
-			value = (int)0;
+			value = 0;
 			// Returning true marks the default as supplied.
 			return true;
 		}

@@ -17,10 +17,10 @@ namespace CaldaTro.Resolvers
 		{
 			// Compare is used here rather than TypedCompare, so any PWFTaskComTrn value not
 			// matching the empty string yields true.
-			if(Compare(propertyBag, "PWFTaskComTrn", "") != 0) { value = ((bool)true); return true; }
+			if(Compare(propertyBag, "PWFTaskComTrn", "") != 0) { value = true; return true; }
 			// The out parameter must be assigned, but returning false reports that no default
 			// applies.
-			value = ((bool)false);
+			value = false;
 			return false;
 		}
 		public bool IsVisible(IPropertyBag propertyBag)
