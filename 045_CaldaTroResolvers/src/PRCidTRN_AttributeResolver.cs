@@ -37,8 +37,7 @@ namespace CaldaTro.Resolvers
 	    {
 	        // The default must match an identifier in m_values. Here it is the first entry.
 	        value = "idTRN_Attribute_REQUIRED";			
-	        bool returnValue = true;		
-	        return returnValue;
+	        return true;
 	    }
 
 	    public bool IsVisible(IPropertyBag propertyBag)
