@@ -61,7 +61,7 @@ namespace Jalnora.GXplorer.UserControls.QueryViewer.PropertiesResolvers
                     {
                         Property p = qe.GetProperty("QueryElementAxisType");
                         // The casts assume the axis type property holds a string.
-                        if ((((string)((object)p.Value)) == "Column") || (((string)((object)p.Value)) == "Row"))
+                        if ((((string)p.Value) == "Column") || (((string)p.Value) == "Row"))
                         {
                             axes++;
                             // A second axis rules out Timeline regardless of the earlier axis's
