@@ -564,7 +564,7 @@ namespace GAM.API
 				obj32.gxTpr_Reppropid = A226RepPropId;
 			}
 
-			// RowToVars32 to Load stand in 003_GAMAPI/src/REPOSITORY_BC.5.cs as well; that copy is built.
+			// RowToVars32 to Load stand in 003_GAMAPI/src/REPOSITORY_BC.LoadSave.cs as well; that copy is built.
 #if REPOSITORY_BC_162_ROWS
 			public void RowToVars32( SdtRepository_RepositoryProperties obj32 ,
 									 int forceLoad )
