@@ -286,7 +286,7 @@ namespace Jalnora.Common.Language.Datatypes
 		{
 			if (parameter != null && parameter.HasModifier("ExpressionType"))
 			{
-				ExpressionType val = (ExpressionType)0;
+				ExpressionType val = ExpressionType.None;
 				foreach (string optional in parameter.GetModifierValues("ExpressionType"))
 				{
 					ulong ulVal;

@@ -142,8 +142,8 @@ namespace Jalnora.Common.Language.Parser.Objects
 
 		public override bool Validate(Jalnora.Architecture.Language.Parser.IParserData validationdata)
 		{
-			// Zero means no expected type is imposed.
-			return this.Validate(validationdata, (ExpressionType)0);
+			// None: no expected type is imposed.
+			return this.Validate(validationdata, ExpressionType.None);
 		}
 
 		protected virtual Jalnora.Architecture.Datatypes.IOverloadMethodInfo GetDefinition(IParserData validationdata)
