@@ -11,7 +11,7 @@ internal partial class Module1
     /// Builds an ElementGroupInsert from an optional group call and the position data; a zero
     /// groupcall leaves GroupCall unset.
     /// </summary>
-    internal static IntPtr aao( CCreateObjects b,  IntPtr groupcall,  int row,  int charposition,  int token)
+    internal static IntPtr CreateElementGroupInsert( CCreateObjects b,  IntPtr groupcall,  int row,  int charposition,  int token)
     {
         // Creates an Jalnora Language Parser data object.
         ElementGroupInsert result = FactoryManager.Factory.GetElementGroupInsertFactory().CreateElementGroupInsertData();
@@ -78,7 +78,7 @@ internal partial class Module1
     /// Builds an ElementGroupParm from up to four native inputs, each optional; a zero input leaves
     /// that member unset.
     /// </summary>
-    internal static IntPtr aap( CCreateObjects b,  IntPtr name,  IntPtr openparenthesis,  IntPtr parameters,  IntPtr closeparenthesis)
+    internal static IntPtr CreateElementGroupParm( CCreateObjects b,  IntPtr name,  IntPtr openparenthesis,  IntPtr parameters,  IntPtr closeparenthesis)
     {
         // Creates an Jalnora Language Parser data object.
         ElementGroupParm result = FactoryManager.Factory.GetElementGroupParmFactory().CreateElementGroupParmData();
@@ -88,7 +88,7 @@ internal partial class Module1
   		if ( name != IntPtr.Zero )
 		{
             GCHandle handle1 = (GCHandle)new IntPtr(Marshal.ReadInt32(name));
-            // A direct cast, unlike the "as" in aao, so a target that is not an ObjectBase throws
+            // A direct cast, unlike the "as" in CreateElementGroupInsert, so a target that is not an ObjectBase throws
             // instead of giving null.
             result.Name = (ObjectBase)handle1.Target;
             GCHandle handle = (GCHandle)new IntPtr(Marshal.ReadInt32(name));
@@ -151,9 +151,9 @@ internal partial class Module1
     }
 
     /// <summary>
-    /// Same as the four-input aap, and it also records the row, character position and token.
+    /// Same as the four-input CreateElementGroupParm, and it also records the row, character position and token.
     /// </summary>
-    internal static IntPtr aap( CCreateObjects b,  IntPtr name,  IntPtr openparenthesis,  IntPtr parameters,  IntPtr closeparenthesis,  int row,  int charposition,  int token)
+    internal static IntPtr CreateElementGroupParm( CCreateObjects b,  IntPtr name,  IntPtr openparenthesis,  IntPtr parameters,  IntPtr closeparenthesis,  int row,  int charposition,  int token)
     {
         // Creates an Jalnora Language Parser data object.
         ElementGroupParm result = FactoryManager.Factory.GetElementGroupParmFactory().CreateElementGroupParmData();
@@ -227,7 +227,7 @@ internal partial class Module1
     /// <summary>
     /// Builds an ElementName from an optional dynamic symbol and an optional name.
     /// </summary>
-    internal static IntPtr aaq( CCreateObjects b,  IntPtr dynamicsymbol,  IntPtr name)
+    internal static IntPtr CreateElementName( CCreateObjects b,  IntPtr dynamicsymbol,  IntPtr name)
     {
         // Creates an Jalnora Language Parser data object.
         ElementName result = FactoryManager.Factory.GetElementNameFactory().CreateElementNameData();
@@ -276,9 +276,9 @@ internal partial class Module1
     }
 
     /// <summary>
-    /// Same as the two-input aaq, plus the position data.
+    /// Same as the two-input CreateElementName, plus the position data.
     /// </summary>
-    internal static IntPtr aaq( CCreateObjects b,  IntPtr dynamicsymbol,  IntPtr name,  int row,  int charposition,  int token)
+    internal static IntPtr CreateElementName( CCreateObjects b,  IntPtr dynamicsymbol,  IntPtr name,  int row,  int charposition,  int token)
     {
         // Creates an Jalnora Language Parser data object.
         ElementName result = FactoryManager.Factory.GetElementNameFactory().CreateElementNameData();
@@ -332,7 +332,7 @@ internal partial class Module1
     /// <summary>
     /// Builds an ElementProperty from optional name, operator symbol and value inputs.
     /// </summary>
-    internal static IntPtr aar( CCreateObjects b,  IntPtr name,  IntPtr operatorsymbol,  IntPtr value)
+    internal static IntPtr CreateElementProperty( CCreateObjects b,  IntPtr name,  IntPtr operatorsymbol,  IntPtr value)
     {
         // Creates an Jalnora Language Parser data object.
         ElementProperty result = FactoryManager.Factory.GetElementPropertyFactory().CreateElementPropertyData();
@@ -391,9 +391,9 @@ internal partial class Module1
     }
 
     /// <summary>
-    /// Same as the three-input aar, plus the position data.
+    /// Same as the three-input CreateElementProperty, plus the position data.
     /// </summary>
-    internal static IntPtr aar( CCreateObjects b,  IntPtr name,  IntPtr operatorsymbol,  IntPtr value,  int row,  int charposition,  int token)
+    internal static IntPtr CreateElementProperty( CCreateObjects b,  IntPtr name,  IntPtr operatorsymbol,  IntPtr value,  int row,  int charposition,  int token)
     {
         // Creates an Jalnora Language Parser data object.
         ElementProperty result = FactoryManager.Factory.GetElementPropertyFactory().CreateElementPropertyData();
@@ -457,7 +457,7 @@ internal partial class Module1
     /// <summary>
     /// Builds an ElementPropertyName carrying only an id; there is no native input to consume.
     /// </summary>
-    internal static IntPtr aas( CCreateObjects b,  int id)
+    internal static IntPtr CreateElementPropertyName( CCreateObjects b,  int id)
     {
         // Creates an Jalnora Language Parser data object.
         ElementPropertyName result = FactoryManager.Factory.GetElementPropertyNameFactory().CreateElementPropertyNameData();
@@ -485,9 +485,9 @@ internal partial class Module1
     }
 
     /// <summary>
-    /// Same as the id-only aas, but also takes over an optional blanks input.
+    /// Same as the id-only CreateElementPropertyName, but also takes over an optional blanks input.
     /// </summary>
-    internal static IntPtr aas( CCreateObjects b,  int id,  IntPtr blanks)
+    internal static IntPtr CreateElementPropertyName( CCreateObjects b,  int id,  IntPtr blanks)
     {
         // Creates an Jalnora Language Parser data object.
         ElementPropertyName result = FactoryManager.Factory.GetElementPropertyNameFactory().CreateElementPropertyNameData();
@@ -529,7 +529,7 @@ internal partial class Module1
     /// <summary>
     /// Adds the text as given; a null text is stored unchanged.
     /// </summary>
-    internal static IntPtr aas( CCreateObjects b,  int id,  IntPtr blanks,  string text)
+    internal static IntPtr CreateElementPropertyName( CCreateObjects b,  int id,  IntPtr blanks,  string text)
     {
         // Creates an Jalnora Language Parser data object.
         ElementPropertyName result = FactoryManager.Factory.GetElementPropertyNameFactory().CreateElementPropertyNameData();
@@ -570,9 +570,9 @@ internal partial class Module1
     }
 
     /// <summary>
-    /// The fullest aas overload: id, optional blanks, text and position data.
+    /// The fullest CreateElementPropertyName overload: id, optional blanks, text and position data.
     /// </summary>
-    internal static IntPtr aas( CCreateObjects b,  int id,  IntPtr blanks,  string text,  int row,  int charposition,  int token)
+    internal static IntPtr CreateElementPropertyName( CCreateObjects b,  int id,  IntPtr blanks,  string text,  int row,  int charposition,  int token)
     {
         // Creates an Jalnora Language Parser data object.
         ElementPropertyName result = FactoryManager.Factory.GetElementPropertyNameFactory().CreateElementPropertyNameData();
@@ -619,7 +619,7 @@ internal partial class Module1
     /// Builds an ElementSimple; value and conditions must be ObjectBaseCollection targets, while
     /// name and assign operator are ObjectBase.
     /// </summary>
-    internal static IntPtr aat( CCreateObjects b,  IntPtr name,  IntPtr assignoperator,  IntPtr value,  IntPtr conditions)
+    internal static IntPtr CreateElementSimple( CCreateObjects b,  IntPtr name,  IntPtr assignoperator,  IntPtr value,  IntPtr conditions)
     {
         // Creates an Jalnora Language Parser data object.
         ElementSimple result = FactoryManager.Factory.GetElementSimpleFactory().CreateElementSimpleData();
@@ -692,9 +692,9 @@ internal partial class Module1
     }
 
     /// <summary>
-    /// Same as the four-input aat, plus the position data.
+    /// Same as the four-input CreateElementSimple, plus the position data.
     /// </summary>
-    internal static IntPtr aat( CCreateObjects b,  IntPtr name,  IntPtr assignoperator,  IntPtr value,  IntPtr conditions,  int row,  int charposition,  int token)
+    internal static IntPtr CreateElementSimple( CCreateObjects b,  IntPtr name,  IntPtr assignoperator,  IntPtr value,  IntPtr conditions,  int row,  int charposition,  int token)
     {
         // Creates an Jalnora Language Parser data object.
         ElementSimple result = FactoryManager.Factory.GetElementSimpleFactory().CreateElementSimpleData();

@@ -9,7 +9,7 @@ internal partial class Module1 {
 	/// ownership of every such cell: it frees the handle and deletes the cell, so the caller must
 	/// not touch those pointers afterwards.
 	/// </summary>
-	internal static unsafe ay* abj(CCreateObjects* creator, ay* firstoper, ay* symoper, ay* secondoper) {
+	internal static unsafe ay* CreateOperation(CCreateObjects* creator, ay* firstoper, ay* symoper, ay* secondoper) {
 		Jalnora.Architecture.Language.Parser.Data.Operation operation = Jalnora.Architecture.Language.Parser.Factories.FactoryManager.Factory
 		.GetOperationFactory().CreateOperationData();
 		// A null cell leaves FirstOper at whatever the factory set. The same rule holds for every
@@ -84,7 +84,7 @@ internal partial class Module1 {
 	/// <summary>
 	/// Same as the overload above, then stamps the node with its source position and token.
 	/// </summary>
-	internal static unsafe ay* abj(CCreateObjects* creator, ay* firstoper, ay* symoper, ay* secondoper, int row, int charposition, int token) {
+	internal static unsafe ay* CreateOperation(CCreateObjects* creator, ay* firstoper, ay* symoper, ay* secondoper, int row, int charposition, int token) {
 		Jalnora.Architecture.Language.Parser.Data.Operation operation = Jalnora.Architecture.Language.Parser.Factories.FactoryManager.Factory
 		.GetOperationFactory().CreateOperationData();
 		if ((firstoper != null)) {
@@ -143,7 +143,7 @@ internal partial class Module1 {
 	/// unlike the other cells, which hold single ObjectBase values. A cast to the wrong type throws
 	/// InvalidCastException.
 	/// </summary>
-	internal static unsafe ay* abk(CCreateObjects* creator, ay* openparenthesis, az* content, ay* closeparenthesis) {
+	internal static unsafe ay* CreateParenthesis(CCreateObjects* creator, ay* openparenthesis, az* content, ay* closeparenthesis) {
 		Jalnora.Architecture.Language.Parser.Data.Parenthesis parenthesis = Jalnora.Architecture.Language.Parser.Factories.FactoryManager.Factory
 		.GetParenthesisFactory().CreateParenthesisData();
 		if ((openparenthesis != null)) {
@@ -199,7 +199,7 @@ internal partial class Module1 {
 	/// <summary>
 	/// Same as the Parenthesis overload above, plus row, column and token.
 	/// </summary>
-	internal static unsafe ay* abk(CCreateObjects* creator, ay* openparenthesis, az* content, ay* closeparenthesis, int row, int charposition, int token) {
+	internal static unsafe ay* CreateParenthesis(CCreateObjects* creator, ay* openparenthesis, az* content, ay* closeparenthesis, int row, int charposition, int token) {
 		Jalnora.Architecture.Language.Parser.Data.Parenthesis parenthesis = Jalnora.Architecture.Language.Parser.Factories.FactoryManager.Factory
 		.GetParenthesisFactory().CreateParenthesisData();
 		if ((openparenthesis != null)) {
@@ -257,7 +257,7 @@ internal partial class Module1 {
 	/// Builds a Prefix node holding only its parameter collection. Name stays at the factory
 	/// default.
 	/// </summary>
-	internal static unsafe ay* abl(CCreateObjects* creator, az* parameters) {
+	internal static unsafe ay* CreatePrefix(CCreateObjects* creator, az* parameters) {
 		Jalnora.Architecture.Language.Parser.Data.Prefix prefix = Jalnora.Architecture.Language.Parser.Factories.FactoryManager.Factory
 		.GetPrefixFactory().CreatePrefixData();
 		if ((parameters != null)) {
@@ -294,7 +294,7 @@ internal partial class Module1 {
 	/// Builds a Prefix node with both parameters and a name. The parameters cell is consumed first,
 	/// then the name cell.
 	/// </summary>
-	internal static unsafe ay* abl(CCreateObjects* creator, az* parameters, ay* name) {
+	internal static unsafe ay* CreatePrefix(CCreateObjects* creator, az* parameters, ay* name) {
 		Jalnora.Architecture.Language.Parser.Data.Prefix prefix = Jalnora.Architecture.Language.Parser.Factories.FactoryManager.Factory
 		.GetPrefixFactory().CreatePrefixData();
 		if ((parameters != null)) {
@@ -340,7 +340,7 @@ internal partial class Module1 {
 	/// Same as the two-piece Prefix overload, plus position data set after both pieces are
 	/// attached.
 	/// </summary>
-	internal static unsafe ay* abl(CCreateObjects* creator, az* parameters, ay* name, int row, int charposition, int token) {
+	internal static unsafe ay* CreatePrefix(CCreateObjects* creator, az* parameters, ay* name, int row, int charposition, int token) {
 		Jalnora.Architecture.Language.Parser.Data.Prefix prefix = Jalnora.Architecture.Language.Parser.Factories.FactoryManager.Factory
 		.GetPrefixFactory().CreatePrefixData();
 		if ((parameters != null)) {
@@ -389,7 +389,7 @@ internal partial class Module1 {
 	/// Builds a Property word holding only an id. No cells are consumed, so the only native
 	/// allocation is the result cell.
 	/// </summary>
-	internal static unsafe ay* abm(CCreateObjects* creator, int id) {
+	internal static unsafe ay* CreateProperty(CCreateObjects* creator, int id) {
 		Jalnora.Architecture.Language.Parser.Data.Property property = Jalnora.Architecture.Language.Parser.Factories.FactoryManager.Factory
 		.GetPropertyFactory().CreatePropertyData();
 		((Jalnora.Architecture.Language.Parser.Data.WordWithId)(property)).Id = id;
@@ -418,7 +418,7 @@ internal partial class Module1 {
 	/// Property with an id and an optional blanks piece. The blanks cell is consumed as in the node
 	/// builders above.
 	/// </summary>
-	internal static unsafe ay* abm(CCreateObjects* creator, int id, ay* blanks) {
+	internal static unsafe ay* CreateProperty(CCreateObjects* creator, int id, ay* blanks) {
 		Jalnora.Architecture.Language.Parser.Data.Property property = Jalnora.Architecture.Language.Parser.Factories.FactoryManager.Factory
 		.GetPropertyFactory().CreatePropertyData();
 		((Jalnora.Architecture.Language.Parser.Data.WordWithId)(property)).Id = id;
@@ -455,7 +455,7 @@ internal partial class Module1 {
 	/// <summary>
 	/// Property with id, blanks and text. The string is stored as passed and may be null.
 	/// </summary>
-	internal static unsafe ay* abm(CCreateObjects* creator, int id, ay* blanks, string text) {
+	internal static unsafe ay* CreateProperty(CCreateObjects* creator, int id, ay* blanks, string text) {
 		Jalnora.Architecture.Language.Parser.Data.Property property = Jalnora.Architecture.Language.Parser.Factories.FactoryManager.Factory
 		.GetPropertyFactory().CreatePropertyData();
 		((Jalnora.Architecture.Language.Parser.Data.WordWithId)(property)).Id = id;
@@ -493,7 +493,7 @@ internal partial class Module1 {
 	/// <summary>
 	/// Full Property overload: id, blanks, text and position data.
 	/// </summary>
-	internal static unsafe ay* abm(CCreateObjects* creator, int id, ay* blanks, string text, int row, int charposition, int token) {
+	internal static unsafe ay* CreateProperty(CCreateObjects* creator, int id, ay* blanks, string text, int row, int charposition, int token) {
 		Jalnora.Architecture.Language.Parser.Data.Property property = Jalnora.Architecture.Language.Parser.Factories.FactoryManager.Factory
 		.GetPropertyFactory().CreatePropertyData();
 		((Jalnora.Architecture.Language.Parser.Data.WordWithId)(property)).Id = id;
@@ -535,7 +535,7 @@ internal partial class Module1 {
 	/// Builds a PunctuatedSentence from a sentence piece and its trailing punctuation. Each
 	/// non-null cell is consumed.
 	/// </summary>
-	internal static unsafe ay* abn(CCreateObjects* creator, ay* sentence, ay* punctuation) {
+	internal static unsafe ay* CreatePunctuatedSentence(CCreateObjects* creator, ay* sentence, ay* punctuation) {
 		Jalnora.Architecture.Language.Parser.Data.PunctuatedSentence punctuatedSentence = Jalnora.Architecture.Language.Parser.Factories.FactoryManager.Factory
 		.GetPunctuatedSentenceFactory().CreatePunctuatedSentenceData();
 		if ((sentence != null)) {
@@ -580,7 +580,7 @@ internal partial class Module1 {
 	/// <summary>
 	/// Same as above, plus row, column and token for the sentence node itself.
 	/// </summary>
-	internal static unsafe ay* abn(CCreateObjects* creator, ay* sentence, ay* punctuation, int row, int charposition, int token) {
+	internal static unsafe ay* CreatePunctuatedSentence(CCreateObjects* creator, ay* sentence, ay* punctuation, int row, int charposition, int token) {
 		Jalnora.Architecture.Language.Parser.Data.PunctuatedSentence punctuatedSentence = Jalnora.Architecture.Language.Parser.Factories.FactoryManager.Factory
 		.GetPunctuatedSentenceFactory().CreatePunctuatedSentenceData();
 		if ((sentence != null)) {
@@ -629,7 +629,7 @@ internal partial class Module1 {
 	/// Punctuation counterpart of the id-only Property builder. The field order and casts are
 	/// identical, only the factory differs.
 	/// </summary>
-	internal static unsafe ay* abo(CCreateObjects* creator, int id) {
+	internal static unsafe ay* CreatePunctuation(CCreateObjects* creator, int id) {
 		Jalnora.Architecture.Language.Parser.Data.Punctuation punctuation = Jalnora.Architecture.Language.Parser.Factories.FactoryManager.Factory
 		.GetPunctuationFactory().CreatePunctuationData();
 		((Jalnora.Architecture.Language.Parser.Data.WordWithId)(punctuation)).Id = id;
@@ -658,7 +658,7 @@ internal partial class Module1 {
 	/// Punctuation with an id and an optional blanks piece. The blanks cell is freed and deleted
 	/// here.
 	/// </summary>
-	internal static unsafe ay* abo(CCreateObjects* creator, int id, ay* blanks) {
+	internal static unsafe ay* CreatePunctuation(CCreateObjects* creator, int id, ay* blanks) {
 		Jalnora.Architecture.Language.Parser.Data.Punctuation punctuation = Jalnora.Architecture.Language.Parser.Factories.FactoryManager.Factory
 		.GetPunctuationFactory().CreatePunctuationData();
 		((Jalnora.Architecture.Language.Parser.Data.WordWithId)(punctuation)).Id = id;
@@ -695,7 +695,7 @@ internal partial class Module1 {
 	/// <summary>
 	/// Punctuation with id, blanks and text. The text is stored as given.
 	/// </summary>
-	internal static unsafe ay* abo(CCreateObjects* creator, int id, ay* blanks, string text) {
+	internal static unsafe ay* CreatePunctuation(CCreateObjects* creator, int id, ay* blanks, string text) {
 		Jalnora.Architecture.Language.Parser.Data.Punctuation punctuation = Jalnora.Architecture.Language.Parser.Factories.FactoryManager.Factory
 		.GetPunctuationFactory().CreatePunctuationData();
 		((Jalnora.Architecture.Language.Parser.Data.WordWithId)(punctuation)).Id = id;
@@ -734,7 +734,7 @@ internal partial class Module1 {
 	/// Full Punctuation overload. Position fields are written last, after every consumed cell has
 	/// been released.
 	/// </summary>
-	internal static unsafe ay* abo(CCreateObjects* creator, int id, ay* blanks, string text, int row, int charposition, int token) {
+	internal static unsafe ay* CreatePunctuation(CCreateObjects* creator, int id, ay* blanks, string text, int row, int charposition, int token) {
 		Jalnora.Architecture.Language.Parser.Data.Punctuation punctuation = Jalnora.Architecture.Language.Parser.Factories.FactoryManager.Factory
 		.GetPunctuationFactory().CreatePunctuationData();
 		((Jalnora.Architecture.Language.Parser.Data.WordWithId)(punctuation)).Id = id;
