@@ -259,7 +259,7 @@ namespace Jalnora.Common.Language.ComponentModel
 			// It restores the saved outer cursor and IgnorePosition and appends no cell of its
 			// own.
 			if (charPos < 0)
-			{ //We dont support forward reference for definitions (6637)
+			{ //We dont support forward reference for definitions
 				m_LocStr.PutAtom("[]");
 				IgnorePosition = m_SaveT2;
 				m_LocStr = m_SaveLS;
@@ -428,7 +428,7 @@ namespace Jalnora.Common.Language.ComponentModel
 			}
 			else if (tok == TokensIds.DOTTED_REFERENCE)
 			{
-				// begin fix 2345 - generacion segun definition
+				// generacion segun definition
 				string keyToProlog = StructureInfoProvider.GetKeyToProlog(Info.Model, StructureTypeReference.DeserializeFromString(text));
 				Stack<IReftypeStructureWrapper> stack = new Stack<IReftypeStructureWrapper>();
 				IReftypeStructureWrapper item = null;

@@ -109,7 +109,7 @@ namespace Jalnora.Common.Language.ComponentModel
 				{
 					case TokensIds.AIDE:
 					case TokensIds.DOMAIN:
-						//Requirement: [GeneXus] Write in output window references to attributes and domains. Wiki: #1328
+						//Write in output window references to attributes and domains.
 						//Create OutputReference object
 						Current.ReferenceLinkType = (int)ReferenceUsageType.Reference;
 
