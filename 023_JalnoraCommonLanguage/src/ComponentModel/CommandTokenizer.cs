@@ -270,15 +270,15 @@ namespace Jalnora.Common.Language.ComponentModel
 
 			bool succeed = true;
 
-			IReftypeStructureWrapper obj1, obj2, obj3, res3, res4;
-			obj1	= obj2 = obj3 = res3 = res4 = null;
+			IReftypeStructureWrapper tokenIdArg, valueArg, rowArg, charArg, term;
+			tokenIdArg	= valueArg = rowArg = charArg = term = null;
 
 			// Each accepted token appends one list cell '.'(t(...), Tail) at the current tail and
 			// moves m_LocStr to the new Tail. The term is t(Value, TokenId), or t(Value, TokenId,
-			// Row, Char) unless IgnorePosition is set. obj2 is the Value slot and obj1 the token
-			// id.
-			if (!((m_LocStr.PutFunction(".", 2) == false) || ((res4 = m_LocStr.GetFunctionArgument(1)) == null) || (m_LocStr = m_LocStr.GetFunctionArgument(2)) == null ||
-				!res4.PutFunction("t", IgnorePosition ? 2 : 4) || (obj2 = res4.GetFunctionArgument(1)) == null || (obj1 = res4.GetFunctionArgument(2)) == null || (!IgnorePosition && ((obj3 = res4.GetFunctionArgument(3)) == null || (res3 = res4.GetFunctionArgument(4)) == null))))
+			// Row, Char) unless IgnorePosition is set. valueArg is the Value slot and tokenIdArg the
+			// token id.
+			if (!((m_LocStr.PutFunction(".", 2) == false) || ((term = m_LocStr.GetFunctionArgument(1)) == null) || (m_LocStr = m_LocStr.GetFunctionArgument(2)) == null ||
+				!term.PutFunction("t", IgnorePosition ? 2 : 4) || (valueArg = term.GetFunctionArgument(1)) == null || (tokenIdArg = term.GetFunctionArgument(2)) == null || (!IgnorePosition && ((rowArg = term.GetFunctionArgument(3)) == null || (charArg = term.GetFunctionArgument(4)) == null))))
 			{
 				ErrorPosition = new TextPosition(rowPos, charPos);
 				return false;
@@ -350,7 +350,7 @@ namespace Jalnora.Common.Language.ComponentModel
 			// Normalization uses the remapped token, so the remapping above affects it.
 			text = Ctxt.GetNormalizedText(tok, text);
 			
-			if (!((obj1.PutInt((int)tok) == true) && (IgnorePosition || ((obj3.PutInt(rowPos) == true) && (res3.PutInt(charPos) == true)))))
+			if (!((tokenIdArg.PutInt((int)tok) == true) && (IgnorePosition || ((rowArg.PutInt(rowPos) == true) && (charArg.PutInt(charPos) == true)))))
 			{
 				ErrorPosition = new TextPosition(rowPos, charPos);
 				return false;
@@ -359,14 +359,14 @@ namespace Jalnora.Common.Language.ComponentModel
 			if (tok == TokensIds.BCOLUMN || tok == TokensIds.BTN_ID_GEN)
 			{
 				// BTN_ID_GEN also loads the domain used to normalize the next token.
-				succeed = obj2.PutInt(id);
+				succeed = valueArg.PutInt(id);
 				if (tok == TokensIds.BTN_ID_GEN)
 					Ctxt.Domain = CaldaTro.Common.Objects.Domain.Get(Info.Model, id);
 			}
 			else if (tok == TokensIds.VAR_SPEC && text[0] == '<')
 			{
 				Variable kb = CaldaTro.Common.Parser.Helpers.VariablesHelper.GetDefinitionById(Info, id);
-				succeed = obj2.PutText(kb.Name);
+				succeed = valueArg.PutText(kb.Name);
 			}
 			else if (tok == TokensIds.TABLEIDX && text[0] == '<')
 			{
@@ -374,7 +374,7 @@ namespace Jalnora.Common.Language.ComponentModel
 				// follow are written inside it without positions until a token with a negative
 				// charPos closes it.
 				m_SaveLS = m_LocStr;
-				m_LocStr = m_LocStr2 = obj2;
+				m_LocStr = m_LocStr2 = valueArg;
 				m_SaveT2 = IgnorePosition;
 				IgnorePosition = true;
 				return true;
@@ -384,18 +384,18 @@ namespace Jalnora.Common.Language.ComponentModel
 				// Keeps the text after its first character, without any trailing '('. A
 				// 5-character text ending in '(' yields its characters 1 to 3.
 				bool endWithParentheis = text[text.Length - 1] == '('; 
-				succeed = obj2.PutText(text.Substring(1, text.Length - (endWithParentheis ? 2 : 1)));
+				succeed = valueArg.PutText(text.Substring(1, text.Length - (endWithParentheis ? 2 : 1)));
 			}
 			else if (tok == TokensIds.BTN)
 			{
 				if (id > 0)
-					succeed	= obj2.PutInt(id);
+					succeed	= valueArg.PutInt(id);
 				else
-					succeed	= obj2.PutText(text);
+					succeed	= valueArg.PutText(text);
 			}
 			else if (tok == TokensIds.BASETABLE)
 			{
-				succeed	= obj2.PutInt(id);
+				succeed	= valueArg.PutInt(id);
 			}
 			else if (tok == TokensIds.MODULE)
 			{
@@ -404,8 +404,8 @@ namespace Jalnora.Common.Language.ComponentModel
 				KBObject module	= Jalnora.Architecture.Common.Objects.KBObject.Get(Info.Model, new EntityKey(Ctxt.ObjClassGuid, id));
 
 				// The value becomes i(ClassShort, moduleGuidString). A missing module fails.
-				if ((module == null) || (obj2.PutFunction("i", 2) == false) || ((classId = obj2.GetFunctionArgument(1)) == null) ||
-					(moduleId = obj2.GetFunctionArgument(2)) == null || (classId.PutInt(Ctxt.ObjClassShort) == false) ||
+				if ((module == null) || (valueArg.PutFunction("i", 2) == false) || ((classId = valueArg.GetFunctionArgument(1)) == null) ||
+					(moduleId = valueArg.GetFunctionArgument(2)) == null || (classId.PutInt(Ctxt.ObjClassShort) == false) ||
 					(moduleId.PutText(module.Guid.ToString()) == false))
 				{
 					ErrorPosition	= new TextPosition(rowPos, charPos);
@@ -418,8 +418,8 @@ namespace Jalnora.Common.Language.ComponentModel
 				IReftypeStructureWrapper obj = null;
 
 				// The value becomes o(ClassShort, qualifiedName).
-				if ((obj2.PutFunction("o", 2) == false) || ((clsItem = obj2.GetFunctionArgument(1)) == null) ||
-					(obj = obj2.GetFunctionArgument(2)) == null || (clsItem.PutInt(Ctxt.ObjClassShort) == false) ||
+				if ((valueArg.PutFunction("o", 2) == false) || ((clsItem = valueArg.GetFunctionArgument(1)) == null) ||
+					(obj = valueArg.GetFunctionArgument(2)) == null || (clsItem.PutInt(Ctxt.ObjClassShort) == false) ||
 					(obj.PutText(text) == false))
 				{
 					ErrorPosition	= new TextPosition(rowPos, charPos);
@@ -442,31 +442,31 @@ namespace Jalnora.Common.Language.ComponentModel
 				{
 					if (keyToProlog[i] == '[')
 					{
-						stack.Push(obj2);
+						stack.Push(valueArg);
 						if (stack.Count > 1)
 						{
-							obj2 = obj2.GetFunctionArgument(1);
+							valueArg = valueArg.GetFunctionArgument(1);
 						}
-						succeed = obj2.PutFunction(".", 2);
+						succeed = valueArg.PutFunction(".", 2);
 						startPos = i + 1;
 					}
 					else if (keyToProlog[i] == ']' || keyToProlog[i] == ',')
 					{
 						int num = 0;
 						succeed = (startPos == i && (keyToProlog[i] == ']' || (i > 0 && keyToProlog[i - 1] == ']'))) ||
-							((item = obj2.GetFunctionArgument(1)) != null && int.TryParse(keyToProlog.Substring(startPos, i - startPos), out num) && item.PutInt(num));
+							((item = valueArg.GetFunctionArgument(1)) != null && int.TryParse(keyToProlog.Substring(startPos, i - startPos), out num) && item.PutInt(num));
 						if (succeed)
 						{
 							if (keyToProlog[i] == ',')
 							{
-								obj2 = obj2.GetFunctionArgument(2);
-								succeed = obj2 != null && obj2.PutFunction(".", 2);
+								valueArg = valueArg.GetFunctionArgument(2);
+								succeed = valueArg != null && valueArg.PutFunction(".", 2);
 							}
 							else
 							{
-								obj2 = obj2.GetFunctionArgument(2);
-								succeed = obj2 != null && obj2.PutAtom("[]");
-								obj2 = stack.Pop();
+								valueArg = valueArg.GetFunctionArgument(2);
+								succeed = valueArg != null && valueArg.PutAtom("[]");
+								valueArg = stack.Pop();
 							}
 						}
 						startPos = i + 1;
@@ -484,8 +484,8 @@ namespace Jalnora.Common.Language.ComponentModel
 			{
 				IReftypeStructureWrapper item = null;
 				bool isOk = true;
-				IReftypeStructureWrapper savedObj = obj2;
-				isOk = obj2.PutFunction(".", 2);
+				IReftypeStructureWrapper savedObj = valueArg;
+				isOk = valueArg.PutFunction(".", 2);
 				
 				// Drops the first and last characters, the literal's delimiters, before parsing.
 				string date = text.Substring(1, (text.Length - 2));
@@ -520,7 +520,7 @@ namespace Jalnora.Common.Language.ComponentModel
 
 				for (int i = 0; i < parts.Count; i++)
 				{
-					item = obj2.GetFunctionArgument(1);
+					item = valueArg.GetFunctionArgument(1);
 					isOk = item != null && item.PutInt(parts[i]);
 					if (!isOk)
 					{
@@ -529,20 +529,20 @@ namespace Jalnora.Common.Language.ComponentModel
 					}
 					if (i + 1 < parts.Count)
 					{
-						obj2 = obj2.GetFunctionArgument(2);
-						isOk = obj2 != null && obj2.PutFunction(".", 2);
+						valueArg = valueArg.GetFunctionArgument(2);
+						isOk = valueArg != null && valueArg.PutFunction(".", 2);
 					}
 				}
 
-				obj2 = obj2.GetFunctionArgument(2);
-				succeed = obj2 != null && obj2.PutAtom("[]");
-				obj2 = savedObj;
+				valueArg = valueArg.GetFunctionArgument(2);
+				succeed = valueArg != null && valueArg.PutAtom("[]");
+				valueArg = savedObj;
 			}
 			else if (!TokensIdsManager.IsCommandId(tok))
 			{
 				// Command tokens get no value. Other tokens store their text, with null stored as
 				// an empty string.
-				succeed	= obj2.PutText((text == null) ? string.Empty : text);
+				succeed	= valueArg.PutText((text == null) ? string.Empty : text);
 			}
 
 			if (!succeed)
