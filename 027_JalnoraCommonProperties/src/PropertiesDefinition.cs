@@ -505,7 +505,7 @@ namespace Jalnora.Common.Properties
 			{
 				// Assumes the bag passed in is a PropertyManager; any other IPropertyBag makes
 				// this cast throw InvalidCastException.
-				Jalnora.Common.Properties.TypeDescriptorContext typeContext = new TypeDescriptorContext(null, ((PropertyManager)(object)properties).Owner);
+				Jalnora.Common.Properties.TypeDescriptorContext typeContext = new TypeDescriptorContext(null, ((PropertyManager)properties).Owner);
 				value = m_converter.ConvertFromInvariantString(typeContext, m_value);
 
 				// A null conversion result reports that no default exists.

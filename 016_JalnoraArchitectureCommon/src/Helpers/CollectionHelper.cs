@@ -25,7 +25,7 @@ namespace Jalnora.Architecture.Common.Helpers
 			entity = PropertiesObject.GetFrom(obj) as T;
 			if (entity != null)
 				return entity;
-			return (T)(object)null;
+			return null;
 		}
 
 		/// <summary>

@@ -78,7 +78,7 @@ namespace Jalnora.Common.Language.Parser.Objects
 						{
 							if (parameter is IParserWordWithBlanks)
 							{
-								string text = ((IParserWord)(IParserWordWithBlanks)parameter).Text;
+								string text = ((IParserWordWithBlanks)parameter).Text;
 								// A string constant starting with a backslash is an ASCII code and
 								// must be exactly four characters, the backslash plus three
 								// digits, e.g. "\065".
