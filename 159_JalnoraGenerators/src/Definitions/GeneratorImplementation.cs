@@ -1,5 +1,5 @@
 using System;
-using MergeCommon = System.Xml.Serialization;
+using XmlSerialization = System.Xml.Serialization;
 
 namespace Jalnora.Generators.Definitions
 {
@@ -8,14 +8,14 @@ namespace Jalnora.Generators.Definitions
     /// under the program's folder.
     /// </summary>
     [Serializable()]
-    [MergeCommon.XmlTypeAttribute(AnonymousType=true)]
+    [XmlSerialization.XmlTypeAttribute(AnonymousType=true)]
     public class GeneratorImplementation {
 
         private string nameField;
 
         private string directoryField;
 
-        [MergeCommon.XmlAttributeAttribute()]
+        [XmlSerialization.XmlAttributeAttribute()]
         public string Name {
             get {
                 return this.nameField;
@@ -25,7 +25,7 @@ namespace Jalnora.Generators.Definitions
             }
         }
 
-        [MergeCommon.XmlAttributeAttribute()]
+        [XmlSerialization.XmlAttributeAttribute()]
         public string Directory {
             get {
                 return this.directoryField;

@@ -1,5 +1,5 @@
 using System;
-using MergeCommon = System.Xml.Serialization;
+using XmlSerialization = System.Xml.Serialization;
 
 namespace Jalnora.Generators.Definitions
 {
@@ -7,13 +7,13 @@ namespace Jalnora.Generators.Definitions
     /// A generator implementation file (.impl): the named strategies that a run applies.
     /// </summary>
     [Serializable()]
-    [MergeCommon.XmlTypeAttribute(AnonymousType=true)]
-    [MergeCommon.XmlRootAttribute("GeneratorSpecification", IsNullable=false)]
+    [XmlSerialization.XmlTypeAttribute(AnonymousType=true)]
+    [XmlSerialization.XmlRootAttribute("GeneratorSpecification", IsNullable=false)]
     public class GeneratorSpecification {
 
         private GeneratorSpecificationStrategy[] strategiesField;
 
-        [MergeCommon.XmlArrayItemAttribute("Strategy", IsNullable=false)]
+        [XmlSerialization.XmlArrayItemAttribute("Strategy", IsNullable=false)]
         public GeneratorSpecificationStrategy[] Strategies {
             get {
                 return this.strategiesField;
@@ -29,17 +29,17 @@ namespace Jalnora.Generators.Definitions
     /// file order.
     /// </summary>
     [Serializable()]
-    [MergeCommon.XmlTypeAttribute(AnonymousType=true)]
+    [XmlSerialization.XmlTypeAttribute(AnonymousType=true)]
     public class GeneratorSpecificationStrategy {
 
         private object[] itemsField;
 
         private string nameField;
 
-        [MergeCommon.XmlElementAttribute("Template", typeof(GeneratorSpecificationStrategyTemplate))]
-        [MergeCommon.XmlElementAttribute("CopyFile", typeof(GeneratorSpecificationStrategyCopyFile))]
-        [MergeCommon.XmlElementAttribute("CopyDirectory", typeof(GeneratorSpecificationStrategyCopyDirectory))]
-        [MergeCommon.XmlElementAttribute("Group", typeof(GeneratorSpecificationStrategyGroup))]
+        [XmlSerialization.XmlElementAttribute("Template", typeof(GeneratorSpecificationStrategyTemplate))]
+        [XmlSerialization.XmlElementAttribute("CopyFile", typeof(GeneratorSpecificationStrategyCopyFile))]
+        [XmlSerialization.XmlElementAttribute("CopyDirectory", typeof(GeneratorSpecificationStrategyCopyDirectory))]
+        [XmlSerialization.XmlElementAttribute("Group", typeof(GeneratorSpecificationStrategyGroup))]
         public object[] Items {
             get {
                 return this.itemsField;
@@ -49,7 +49,7 @@ namespace Jalnora.Generators.Definitions
             }
         }
 
-        [MergeCommon.XmlAttributeAttribute()]
+        [XmlSerialization.XmlAttributeAttribute()]
         public string Name {
             get {
                 return this.nameField;
@@ -61,7 +61,7 @@ namespace Jalnora.Generators.Definitions
     }
 
     [Serializable()]
-    [MergeCommon.XmlTypeAttribute(AnonymousType=true)]
+    [XmlSerialization.XmlTypeAttribute(AnonymousType=true)]
     public class GeneratorSpecificationStrategyTemplate {
 
         private string nameField;
@@ -74,7 +74,7 @@ namespace Jalnora.Generators.Definitions
             this.encodingField = TEncoding.MachineDefault;
         }
 
-        [MergeCommon.XmlAttributeAttribute()]
+        [XmlSerialization.XmlAttributeAttribute()]
         public string Name {
             get {
                 return this.nameField;
@@ -84,7 +84,7 @@ namespace Jalnora.Generators.Definitions
             }
         }
 
-        [MergeCommon.XmlAttributeAttribute()]
+        [XmlSerialization.XmlAttributeAttribute()]
         public string Output {
             get {
                 return this.outputField;
@@ -94,7 +94,7 @@ namespace Jalnora.Generators.Definitions
             }
         }
 
-        [MergeCommon.XmlAttributeAttribute()]
+        [XmlSerialization.XmlAttributeAttribute()]
         [System.ComponentModel.DefaultValueAttribute(TEncoding.MachineDefault)]
         public TEncoding Encoding {
             get {
@@ -107,7 +107,7 @@ namespace Jalnora.Generators.Definitions
     }
 
     [Serializable()]
-    [MergeCommon.XmlTypeAttribute(AnonymousType=true)]
+    [XmlSerialization.XmlTypeAttribute(AnonymousType=true)]
     public class GeneratorSpecificationStrategyCopyFile {
 
         private string nameField;
@@ -120,7 +120,7 @@ namespace Jalnora.Generators.Definitions
             this.forceField = true;
         }
 
-        [MergeCommon.XmlAttributeAttribute()]
+        [XmlSerialization.XmlAttributeAttribute()]
         public string Name {
             get {
                 return this.nameField;
@@ -130,7 +130,7 @@ namespace Jalnora.Generators.Definitions
             }
         }
 
-        [MergeCommon.XmlAttributeAttribute()]
+        [XmlSerialization.XmlAttributeAttribute()]
         public string Output {
             get {
                 return this.outputField;
@@ -140,7 +140,7 @@ namespace Jalnora.Generators.Definitions
             }
         }
 
-        [MergeCommon.XmlAttributeAttribute()]
+        [XmlSerialization.XmlAttributeAttribute()]
         [System.ComponentModel.DefaultValueAttribute(true)]
         public bool Force {
             get {
@@ -156,14 +156,14 @@ namespace Jalnora.Generators.Definitions
     /// Templates rendered together for one parameter.
     /// </summary>
     [Serializable()]
-    [MergeCommon.XmlTypeAttribute(AnonymousType=true)]
+    [XmlSerialization.XmlTypeAttribute(AnonymousType=true)]
     public class GeneratorSpecificationStrategyGroup {
 
         private GeneratorSpecificationStrategyTemplate[] templateField;
 
         private string nameField;
 
-        [MergeCommon.XmlElementAttribute("Template")]
+        [XmlSerialization.XmlElementAttribute("Template")]
         public GeneratorSpecificationStrategyTemplate[] Template {
             get {
                 return this.templateField;
@@ -173,7 +173,7 @@ namespace Jalnora.Generators.Definitions
             }
         }
 
-        [MergeCommon.XmlAttributeAttribute()]
+        [XmlSerialization.XmlAttributeAttribute()]
         public string Name {
             get {
                 return this.nameField;

@@ -1,11 +1,11 @@
 using System;
-using MergeCommon = System.Xml.Serialization;
+using XmlSerialization = System.Xml.Serialization;
 
 namespace Jalnora.Generators.Definitions
 {
     [Serializable()]
     [System.CodeDom.Compiler.GeneratedCodeAttribute("xsd", "2.0.50727.3038")]
-    [MergeCommon.XmlTypeAttribute(AnonymousType=true, Namespace="http://schemas.genexus.com/GeneratorImplementation.xsd")]
+    [XmlSerialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://schemas.genexus.com/GeneratorImplementation.xsd")]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     public class GeneratorSpecificationStrategyCopyDirectory {
@@ -23,7 +23,7 @@ namespace Jalnora.Generators.Definitions
             this.forceField = true;
         }
         
-        [MergeCommon.XmlAttributeAttribute()]
+        [XmlSerialization.XmlAttributeAttribute()]
         public string Name {
             get {
                 return this.nameField;
@@ -33,7 +33,7 @@ namespace Jalnora.Generators.Definitions
             }
         }
         
-        [MergeCommon.XmlAttributeAttribute()]
+        [XmlSerialization.XmlAttributeAttribute()]
         public string Output {
             get {
                 return this.outputField;
@@ -43,7 +43,7 @@ namespace Jalnora.Generators.Definitions
             }
         }
         
-        [MergeCommon.XmlAttributeAttribute()]
+        [XmlSerialization.XmlAttributeAttribute()]
         [System.ComponentModel.DefaultValueAttribute(true)]
         public bool Recursive {
             get {
@@ -54,7 +54,7 @@ namespace Jalnora.Generators.Definitions
             }
         }
         
-        [MergeCommon.XmlAttributeAttribute()]
+        [XmlSerialization.XmlAttributeAttribute()]
         [System.ComponentModel.DefaultValueAttribute(true)]
         public bool Force {
             get {
@@ -68,19 +68,19 @@ namespace Jalnora.Generators.Definitions
     
     [Serializable()]
     [System.CodeDom.Compiler.GeneratedCodeAttribute("xsd", "2.0.50727.3038")]
-    [MergeCommon.XmlTypeAttribute(Namespace="http://schemas.genexus.com/GeneratorImplementation.xsd")]
+    [XmlSerialization.XmlTypeAttribute(Namespace="http://schemas.genexus.com/GeneratorImplementation.xsd")]
     public enum TEncoding {
         
         /// <remarks/>
-        [MergeCommon.XmlEnumAttribute("Machine Default")]
+        [XmlSerialization.XmlEnumAttribute("Machine Default")]
         MachineDefault,
         
         /// <remarks/>
-        [MergeCommon.XmlEnumAttribute("UTF8 (no BOM)")]
+        [XmlSerialization.XmlEnumAttribute("UTF8 (no BOM)")]
         UTF8noBOM,
 
         /// <remarks/>
-        [MergeCommon.XmlEnumAttribute("UTF8 (including BOM)")]
+        [XmlSerialization.XmlEnumAttribute("UTF8 (including BOM)")]
         UTF8includingBOM,
     }
 }
