@@ -44,8 +44,7 @@ namespace CaldaTro.WebIdeProxy.Parts
             m_items.Clear();
             foreach (Common.Parts.SDT.ISDTStructureItem item in m_level.Items)
             {
-                Common.Parts.SDT.ISDTStructureItem sdtItem = (Common.Parts.SDT.ISDTStructureItem)item;
-                m_items.Add(new GxSDTStructureItem(sdtItem));
+                m_items.Add(new GxSDTStructureItem(item));
             }
         }
 
