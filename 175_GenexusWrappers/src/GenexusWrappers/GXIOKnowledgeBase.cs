@@ -86,8 +86,7 @@ namespace GenexusWrappers
         protected static bool Lock([In, MarshalAs(UnmanagedType.U1)]bool exclusive)
         {
             GXIOKnowledgeBase currentKB = GXIOCurrentKB;
-            string fileName = GXIOKnowledgeBase.GXW_PEFILWIN; 
-            currentKB.SetDefilesFile(fileName);
+            currentKB.SetDefilesFile(GXIOKnowledgeBase.GXW_PEFILWIN);
             return true;
         }
         [return : MarshalAs(UnmanagedType.U1)]    
@@ -115,8 +114,7 @@ namespace GenexusWrappers
         /// </summary>
         protected string SetFileLocking([In, MarshalAs(UnmanagedType.U1)]bool exclusive)
         {
-            string fileName = GXIOKnowledgeBase.GXW_PEFILWIN;
-            return SetDefilesFile(fileName);
+            return SetDefilesFile(GXIOKnowledgeBase.GXW_PEFILWIN);
         }
         /// <summary>
         /// Stores the executable path plus the file name; when the name changes and the KB is open,
@@ -155,8 +153,6 @@ namespace GenexusWrappers
         protected int OpenKB([In, MarshalAs(UnmanagedType.LPStr)]string kbName, [In, MarshalAs(UnmanagedType.LPStr)]string kbLocation, out string defileFileName)
         {
             int result;
-            CTreeException ioException = null;
-            GXIOWrapper.CTreeException wrapperException = null;
             string path;
             path = PathHelper.StartupPath;
             m_ExePath = path;
@@ -199,15 +195,13 @@ namespace GenexusWrappers
                     result = 12;
                 }
             }
-            catch (CTreeException ex2)
+            catch (CTreeException ex)
             {
-                ioException = ex2;
-                result = ioException.Code;
+                result = ex.Code;
             }
-            catch (GXIOWrapper.CTreeException ex3)
+            catch (GXIOWrapper.CTreeException ex)
             {
-                wrapperException = ex3;
-                result = wrapperException.Code;
+                result = ex.Code;
             }
             return result;
         }
@@ -225,7 +219,6 @@ namespace GenexusWrappers
         {
             byte[] gxw_version = null;
             FileStream kbFile;
-            Exception ex = null;
             try
             {
                 kbFile = new FileStream(fileName, FileMode.CreateNew);
@@ -233,9 +226,8 @@ namespace GenexusWrappers
                 kbFile.Write(gxw_version, 0, gxw_version.Length);
                 kbFile.Close();
             }
-            catch (Exception ex1)
+            catch (Exception ex)
             {        
-                ex = ex1;
                 // The store is reinitialised for the KB path before the error is rethrown as
                 // CTreeException with the same message.
                 ISAMManager.Initialize(m_KbPath);
