@@ -76,7 +76,7 @@ namespace CaldaTro.WebIdeProxy.Build
 					}
                     else if (current == 'R')
                     {
-                        ((IOutputTarget)CommonServices.Output).AddErrorLine(line);
+                        CommonServices.Output.AddErrorLine(line);
                         continue;
                     }
 					else if (m_ValidOutput)
@@ -93,7 +93,7 @@ namespace CaldaTro.WebIdeProxy.Build
 									line = line.Substring(1);
 								}
 								m_CurrentSection = null;
-								((IOutputTarget)CommonServices.Output).EndSection(line, message);
+								CommonServices.Output.EndSection(line, message);
 								break;
 							case 'L':
 								if (line.StartsWith(">I")) //IPC 
@@ -112,17 +112,17 @@ namespace CaldaTro.WebIdeProxy.Build
 								}
 								else
 								{
-									((IOutputTarget)CommonServices.Output).AddLine(line);
+									CommonServices.Output.AddLine(line);
 								}
 								break;
 							case 'T':
-								((IOutputTarget)CommonServices.Output).AddText(line);
+								CommonServices.Output.AddText(line);
 								break;
 							case 'W':
-								((IOutputTarget)CommonServices.Output).AddWarningLine(line);
+								CommonServices.Output.AddWarningLine(line);
 								break;
 							default:
-								((IOutputTarget)CommonServices.Output).AddLine(l);
+								CommonServices.Output.AddLine(l);
 								break;
 						}
 					}
@@ -148,7 +148,7 @@ namespace CaldaTro.WebIdeProxy.Build
 							}
 							else
 							{
-								((IOutputTarget)CommonServices.Output).AddLine(line.Substring(1));
+								CommonServices.Output.AddLine(line.Substring(1));
 							}
 						}
 					}

@@ -228,7 +228,7 @@ namespace CaldaTro.WebIdeProxy.Build
 						case "BUILDSTARTEDACK":
 							BuildStartedMessage startedmsg = BuildMessage.Create<BuildStartedMessage>(item);
 							m_serverId = startedmsg.ServerId;
-							((IOutputTarget)CommonServices.Output).AddLine(string.Format("Build started on server '{0}'", startedmsg.ServerId));
+							CommonServices.Output.AddLine(string.Format("Build started on server '{0}'", startedmsg.ServerId));
 							break;
 						case "ENDEDBLD":
 							// Si el KB recien se creo ya se puede ejecutar en web.

@@ -101,7 +101,7 @@ namespace CaldaTro.WebIdeProxy.Build
 				m_userCanceled = true;
 				// The cancel state is set before the kill, so the exit handler reports State 999.
 				m_lastState = CANCELED;
-				((IOutputTarget)CommonServices.Output).AddErrorLine("User Canceled.");
+				CommonServices.Output.AddErrorLine("User Canceled.");
 				if (m_running)
 				{
 					// Killing leads to the Exited handler, which sends the final status; only when

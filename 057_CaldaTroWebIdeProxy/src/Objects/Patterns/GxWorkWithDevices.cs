@@ -162,7 +162,7 @@ namespace CaldaTro.WebIdeProxy.Objects.Patterns
             // With no list, Layouts stays empty.
             if (!IsNull)
             {
-                foreach (LayoutElement layout in ((PanelElement)m_list).Layouts)
+                foreach (LayoutElement layout in m_list.Layouts)
                 {
                     m_layouts.Add(new GxWWLayout(layout));
                 }
@@ -172,7 +172,7 @@ namespace CaldaTro.WebIdeProxy.Objects.Patterns
         public string InternalPath
         {
             // Throws when IsNull is true.
-            get { return ((PanelElement)m_list).InternalPath; }
+            get { return m_list.InternalPath; }
         }
 
         public bool IsNull
@@ -207,7 +207,7 @@ namespace CaldaTro.WebIdeProxy.Objects.Patterns
         public string InternalPath
         {
             // Throws when IsNull is true.
-            get { return ((PanelElement)m_detail).InternalPath; }
+            get { return m_detail.InternalPath; }
         }
 
         public bool IsNull
