@@ -65,7 +65,7 @@ namespace PelnoDor.API
 		{
 			Calendar c;
 			// An empty session is passed. A failed lookup still goes on to read c.Id.
-			Int16 error = GXInterop.ServerGetCalendarByName("", (string)name, out c);
+			Int16 error = GXInterop.ServerGetCalendarByName("", name, out c);
 			_error = new Error(GXContext, error);
 			_id = c.Id;
 			this.Invalidate();

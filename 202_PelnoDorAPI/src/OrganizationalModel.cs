@@ -148,7 +148,7 @@ namespace PelnoDor.API
 				// what that call returns.
 				this._description = value;
 				this.GXInterop.OrganizationalUnitDefinitionSetDescription(this, value);
-				_error = new Error((IGxContext)GXContext, 0);
+				_error = new Error(GXContext, 0);
 			}
 		}
 		public bool Propagable

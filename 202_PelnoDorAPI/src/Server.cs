@@ -24,7 +24,7 @@ namespace PelnoDor.API
 			{
 				GXInterop.ServerSetAutoCommit(this._session, value);
 				// The setter records success no matter what the interop call did.
-				_error = new Error((IGxContext)GXContext, (Int16)0);
+				_error = new Error(GXContext, (Int16)0);
 			}
 		}
 		public bool AutoRebuildWorklists
