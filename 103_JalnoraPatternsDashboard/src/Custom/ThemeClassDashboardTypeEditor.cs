@@ -22,7 +22,7 @@ namespace Jalnora.Patterns.Dashboard.Custom
 
 		public override Theme GetTheme(PatternInstanceElement element)
 		{
-			return GetSDTheme(((KBObject)element.Instance).Model);
+			return GetSDTheme(element.Instance.Model);
 		}
 
 		/// <summary>
@@ -41,11 +41,11 @@ namespace Jalnora.Patterns.Dashboard.Custom
 
 				foreach (PatternInstanceElement element in patternInstanceElement.Children)
 				{
-					Theme theme = ((PropertiesObject)element.Attributes).GetPropertyValue<Theme>(PLATFORM_THEME);
+					Theme theme = element.Attributes.GetPropertyValue<Theme>(PLATFORM_THEME);
 					if (theme != null)
 					{
-						string os = ((PropertiesObject)element.Attributes).GetPropertyValue<string>(PLATFORM_OS);
-						string size = ((PropertiesObject)element.Attributes).GetPropertyValue<string>(PLATFORM_SIZE);
+						string os = element.Attributes.GetPropertyValue<string>(PLATFORM_OS);
+						string size = element.Attributes.GetPropertyValue<string>(PLATFORM_SIZE);
 						if (PLATFORM_OS_ALL.Equals(os) && PLATFORM_SIZE_ALL.Equals(size))
 						{
 							allOs = theme;

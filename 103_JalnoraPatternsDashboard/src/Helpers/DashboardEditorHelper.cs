@@ -63,7 +63,7 @@ namespace Jalnora.Patterns.Dashboard.Helpers
 			if (element.Type == "Action")
 			{
 				string actionName = element.Attributes.GetPropertyValue<string>("Name");
-				EventsPart eventsPart = ((KBObject)element.Instance).Parts.Get<EventsPart>();
+				EventsPart eventsPart = element.Instance.Parts.Get<EventsPart>();
 				if (!string.IsNullOrEmpty(actionName) && eventsPart != null)
 				{
 					string source = eventsPart.Source;

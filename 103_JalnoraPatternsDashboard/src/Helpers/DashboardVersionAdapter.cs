@@ -101,7 +101,7 @@ namespace Jalnora.Patterns.Dashboard.Helpers
 
 		private void ConvertActionToCodeAfter(PatternInstance instance)
 		{
-			EventsPart eventsPart = ((KBObject)instance).Parts.Get<EventsPart>();
+			EventsPart eventsPart = instance.Parts.Get<EventsPart>();
 			// Generated code is written only into an empty events source, so existing event code
 			// is never overwritten.
 			if (string.IsNullOrEmpty(eventsPart.Source))
