@@ -413,11 +413,11 @@ namespace Jalnora.Patterns.WorkWithDevices.Custom {
 				PatternThemeClassReference tabThemeClass = element.Parent.Attributes.GetPropertyValue<PatternThemeClassReference>(tabClassPropName);
 				if (tabThemeClass != null) {
 					Theme theme = ThemeClassWWTypeEditor.GetThemeForElement(element);
-					if (theme != (Theme)null) {
+					if (theme != null) {
 						// This returns the page class from the first style that has an entity,
 						// even when that property is null. The remaining styles are not examined.
 						foreach (ThemeStyle themestyle in theme.ThemeStyles.GetAllStyles()) {
-							if (themestyle.Entity != (KBObject)null) {
+							if (themestyle.Entity != null) {
 								PatternThemeClassReference result = themestyle.GetPropertyValue<PatternThemeClassReference>(pageClassPropName);
 								return result;
 							}
@@ -450,7 +450,7 @@ namespace Jalnora.Patterns.WorkWithDevices.Custom {
 
 				// A class missing from the model gives no default, rather than a reference to
 				// nothing.
-				if (themeClass != (CaldaTro.Common.Objects.ThemeClass)null) {
+				if (themeClass != null) {
 					value = new PatternThemeClassReference(themeClass);
 				} else {
 					value = null;

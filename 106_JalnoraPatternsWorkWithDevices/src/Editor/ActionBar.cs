@@ -640,14 +640,13 @@ namespace Jalnora.Patterns.WorkWithDevices.Editor
 			{
 				if (elem.Type == "LayoutActionItem")
 				{
-					// The cast is on the result of GetPropertyValueString.
-					eventName = (string)elem.Attributes.GetPropertyValueString("onClickEvent");
+					eventName = elem.Attributes.GetPropertyValueString("onClickEvent");
 				}
 				else if (WebLayoutHandler.IsWebLayout(elem))
 				{
 					if (elem.Type == "LayoutImage")
 					{
-						eventName = (string)elem.Attributes.GetPropertyValueString("eventGX");
+						eventName = elem.Attributes.GetPropertyValueString("eventGX");
 					}
 					else
 					{
@@ -656,7 +655,7 @@ namespace Jalnora.Patterns.WorkWithDevices.Editor
 				}
 				else if (elem.Type == "LayoutGrid")
 				{
-					eventName = (string)elem.Attributes.GetPropertyValueString("defaultAction");
+					eventName = elem.Attributes.GetPropertyValueString("defaultAction");
 				}
 				else if (elem.Type == "LayoutTextblock" || elem.Type == "LayoutImage" || elem.Type == "LayoutDataItem")
 				{

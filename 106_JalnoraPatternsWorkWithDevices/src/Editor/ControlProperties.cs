@@ -487,7 +487,7 @@ namespace Jalnora.Patterns.WorkWithDevices.Editor
 					TypeDescriptorContext ctx = new TypeDescriptorContext(propDesc, this);
 					if (propDesc.Converter.CanConvertTo(ctx, typeof(string)))
 					{
-						string value = (string)propDesc.Converter.ConvertToString(ctx, args.Value);
+						string value = propDesc.Converter.ConvertToString(ctx, args.Value);
 						// An empty converted string leaves the element attribute unchanged.
 						if (!string.IsNullOrEmpty(value))
 						{
