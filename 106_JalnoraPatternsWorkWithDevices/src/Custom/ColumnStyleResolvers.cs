@@ -39,7 +39,7 @@ namespace Jalnora.Patterns.WorkWithDevices.Custom
 			if (tableStyleCollection == null)
 			{
 				tableStyleCollection = new TableStyleCollection();
-				decimal num = 0m;
+				decimal percentSum = 0m;
 				for (int i = 0; i < colCount; i++)
 				{
 					ElementStyle elementStyle = new ElementStyle();
@@ -50,11 +50,11 @@ namespace Jalnora.Patterns.WorkWithDevices.Custom
 						// gets 34, so the sum is exactly 100. With zero columns the loop never
 						// runs and the collection is empty.
 						elementStyle.Value = (decimal)(100 / colCount);
-						num += elementStyle.Value;
+						percentSum += elementStyle.Value;
 					}
 					else
 					{
-						elementStyle.Value = 100m - num;
+						elementStyle.Value = 100m - percentSum;
 					}
 					tableStyleCollection.Styles.Add(elementStyle);
 				}
@@ -68,22 +68,22 @@ namespace Jalnora.Patterns.WorkWithDevices.Custom
 				}
 				else if (tableStyleCollection.Styles.Count < colCount)
 				{
-					int num2 = 0;
+					int percentCount = 0;
 					foreach (ElementStyle current in tableStyleCollection.Styles)
 					{
 						if (current.Unit == ElementStyleUnit.Percent)
 						{
-							num2++;
+							percentCount++;
 						}
 					}
 					// Each added column gets its own style instance, and its value is only a first guess
 					// that FixPercentages rescales. For example, 2 existing percent columns make
 					// new columns start at 50.
-					int value2 = (num2 == 0) ? 100 : (100 / num2);
+					int newColValue = (percentCount == 0) ? 100 : (100 / percentCount);
 					ElementStyle item = new ElementStyle
 					{
 						Unit = ElementStyleUnit.Percent,
-						Value = (decimal)value2
+						Value = (decimal)newColValue
 					};
 					while (tableStyleCollection.Styles.Count < colCount)
 					{
@@ -115,65 +115,65 @@ namespace Jalnora.Patterns.WorkWithDevices.Custom
 		/// </summary>
 		private bool FixPercentages(List<ElementStyle> newCols, List<ElementStyle> oldCols)
 		{
-			List<ElementStyle> list = new List<ElementStyle>();
-			ElementStyle elementStyle = null;
-			decimal num = 100m;
-			decimal num2 = 0m;
+			List<ElementStyle> unchangedCols = new List<ElementStyle>();
+			ElementStyle lastChanged = null;
+			decimal remaining = 100m;
+			decimal unchangedTotal = 0m;
 			for (int i = 0; i < newCols.Count; i++)
 			{
 				if (newCols[i].Unit == ElementStyleUnit.Percent)
 				{
 					if (oldCols != null && oldCols.Count > i && oldCols[i].Unit == ElementStyleUnit.Percent && oldCols[i].Value != newCols[i].Value)
 					{
-						if (newCols[i].Value > num)
+						if (newCols[i].Value > remaining)
 						{
-							newCols[i].Value = num;
-							num = 0m;
+							newCols[i].Value = remaining;
+							remaining = 0m;
 						}
 						else
 						{
-							num -= newCols[i].Value;
+							remaining -= newCols[i].Value;
 						}
-						elementStyle = newCols[i];
+						lastChanged = newCols[i];
 					}
 					else
 					{
-						list.Add(newCols[i]);
-						num2 += newCols[i].Value;
+						unchangedCols.Add(newCols[i]);
+						unchangedTotal += newCols[i].Value;
 					}
 				}
 			}
 			// Nothing to do when the other percent columns already total 100, or when none were
 			// changed and all percent values are zero.
-			if ((num2 == num || num2 == 0m) && num >= 100m)
+			if ((unchangedTotal == remaining || unchangedTotal == 0m) && remaining >= 100m)
 			{
 				return false;
 			}
-			if (list.Count == 0)
+			if (unchangedCols.Count == 0)
 			{
-				if (elementStyle != null && num > 0m)
+				if (lastChanged != null && remaining > 0m)
 				{
 					// If every percent column was changed, the last changed one takes up any
 					// leftover.
-					elementStyle.Value += num;
+					lastChanged.Value += remaining;
 				}
 			}
-			else if (num2 == 0m)
+			else if (unchangedTotal == 0m)
 			{
 				// All remaining columns at zero share evenly, and the last takes the rounding
 				// difference. For example, 100 over 3 gives 33, 33, 34.
-				decimal d = Math.Round(num / (decimal)list.Count);
-				decimal d2 = 0m;
-				for (int j = 0; j < list.Count; j++)
+				decimal evenShare = Math.Round(remaining / (decimal)unchangedCols.Count);
+				decimal assigned = 0m;
+				for (int j = 0; j < unchangedCols.Count; j++)
 				{
-					if (j + 1 >= list.Count)
+					if (j + 1 >= unchangedCols.Count)
 					{
-						list[j].Value = num - d2;
+						unchangedCols[j].Value = remaining - assigned;
 					}
 					else
 					{
-						list[j].Value = d;
-						d2 += list[j].Value;
+						unchangedCols[j].Value = evenShare;
+						assigned += unchangedCols[j].Value;
 					}
 				}
 			}
@@ -181,18 +181,18 @@ namespace Jalnora.Patterns.WorkWithDevices.Custom
 			{
 				// Other columns are scaled in proportion. For example, 60 left for old values 30
 				// and 10 gives 45 and 15.
-				decimal d3 = num / num2;
-				decimal d4 = 0m;
-				for (int k = 0; k < list.Count; k++)
+				decimal scale = remaining / unchangedTotal;
+				decimal assigned = 0m;
+				for (int k = 0; k < unchangedCols.Count; k++)
 				{
-					if (k + 1 >= list.Count)
+					if (k + 1 >= unchangedCols.Count)
 					{
-						list[k].Value = num - d4;
+						unchangedCols[k].Value = remaining - assigned;
 					}
 					else
 					{
-						list[k].Value = Math.Round(list[k].Value * d3);
-						d4 += list[k].Value;
+						unchangedCols[k].Value = Math.Round(unchangedCols[k].Value * scale);
+						assigned += unchangedCols[k].Value;
 					}
 				}
 			}

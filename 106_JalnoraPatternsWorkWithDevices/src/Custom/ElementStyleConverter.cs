@@ -105,7 +105,7 @@ namespace Jalnora.Patterns.WorkWithDevices.Custom
 		/// </summary>
 		public static string RemoveNonNumbers(string str)
 		{
-			bool flag = false;
+			bool dotSeen = false;
 			StringBuilder stringBuilder = new StringBuilder();
 			str = str.Trim();
 			if (str.Length > 0 && str[0] == '-')
@@ -116,13 +116,13 @@ namespace Jalnora.Patterns.WorkWithDevices.Custom
 			for (int i = 0; i < array.Length; i++)
 			{
 				char value = array[i];
-				if (char.IsDigit(value) || (value == '.' && !flag))
+				if (char.IsDigit(value) || (value == '.' && !dotSeen))
 				{
 					stringBuilder.Append(value);
 				}
 				if (value == '.')
 				{
-					flag = true;
+					dotSeen = true;
 				}
 			}
 			return stringBuilder.ToString();
