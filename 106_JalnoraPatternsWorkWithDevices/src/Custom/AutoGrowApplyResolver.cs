@@ -32,9 +32,8 @@ namespace Jalnora.Patterns.WorkWithDevices.Custom
 				{
 					return false;
 				}
-				int num = propertyValue;
 				// Control types 6 and 7 never support auto grow.
-				if (num == 6 || num == 7)
+				if (propertyValue == 6 || propertyValue == 7)
 				{
 					return false;
 				}
