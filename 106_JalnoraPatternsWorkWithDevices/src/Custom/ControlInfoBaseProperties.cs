@@ -89,27 +89,27 @@ namespace Jalnora.Patterns.WorkWithDevices.Custom
 				{
 					return false;
 				}
-				object key;
+				object bagAsManager;
 				PropertyManager propertyManager;
-				if ((key = propertyBag as PropertyManager) is PropertyManager)
+				if ((bagAsManager = propertyBag as PropertyManager) is PropertyManager)
 				{
-					propertyManager = (PropertyManager)key;
+					propertyManager = (PropertyManager)bagAsManager;
 					if (BLServices.IsKnowledgeManagerAvailable)
 					{
-						object key2;
+						object owner;
 						PatternInstanceElementAttributes patternInstanceElementAttributes;
-						if ((key2 = propertyManager.Owner) is PatternInstanceElementAttributes)
+						if ((owner = propertyManager.Owner) is PatternInstanceElementAttributes)
 						{
-							patternInstanceElementAttributes = (PatternInstanceElementAttributes)key2;
-							int num = (int)value;
+							patternInstanceElementAttributes = (PatternInstanceElementAttributes)owner;
+							int controlType = (int)value;
 							// Control types 6 and 7 are only accepted on web layouts.
-							if (!WebLayoutHandler.IsWebLayout(patternInstanceElementAttributes.Element) && (num == 7 || num == 6))
+							if (!WebLayoutHandler.IsWebLayout(patternInstanceElementAttributes.Element) && (controlType == 7 || controlType == 6))
 							{
 								return false;
 							}
 							if (CalroRaServices.UserControlsManager.IsUserControlType((int)value))
 							{
-								ControlDefinition controlInfoById = CalroRaServices.UserControlsManager.GetControlInfoById(num);
+								ControlDefinition controlInfoById = CalroRaServices.UserControlsManager.GetControlInfoById(controlType);
 								if (controlInfoById != null)
 								{
 									if (WebLayoutHandler.IsWebLayout(patternInstanceElementAttributes.Element))
