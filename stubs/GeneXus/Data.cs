@@ -696,14 +696,14 @@ namespace GeneXus.Data.NTier.ADO
 	/// </summary>
 	public abstract partial class Cursor : ICursor
 	{
-		protected Cursor(CursorDef def) { Def = def; Status = 101; }
+		protected Cursor(CursorDef def) { Def = def; Status = EOF; }
 
 		public CursorDef Def { get; }
 		public string Name => Def.Name;
 		public int Status { get; protected set; }
 
 		internal abstract void Run(MySqlCommand cmd, DataStoreProvider provider, int index);
-		internal virtual void Next(DataStoreProvider provider, int index) { Status = 101; }
+		internal virtual void Next(DataStoreProvider provider, int index) { Status = EOF; }
 		internal virtual void Close() { }
 
 		protected static int StatusOf(MySqlException e)
@@ -758,14 +758,14 @@ namespace GeneXus.Data.NTier.ADO
 
 		internal override void Next(DataStoreProvider provider, int index)
 		{
-			if (rows == null) { Status = 101; return; }
+			if (rows == null) { Status = EOF; return; }
 			position++;
 			if (position < rows.Count)
 			{
 				Status = 0;
 				provider.Fetch(index, rows[position]);
 			}
-			else Status = 101;
+			else Status = EOF;
 		}
 
 		internal override void Close() { rows = null; }
