@@ -373,7 +373,7 @@ namespace GeneXus.Utils
 			var o = new JObject();
 			foreach (System.Xml.Linq.XElement c in e.Elements())
 			{
-				JToken v = c.HasElements ? (JToken)(c.Elements().Count() > 1 && c.Elements().All(x => x.Name == c.Elements().First().Name) ? (JToken)new JArray(c.Elements().Select(ToJObject)) : ToJObject(c)) : new JValue(c.Value);
+				JToken v = c.HasElements ? (c.Elements().Count() > 1 && c.Elements().All(x => x.Name == c.Elements().First().Name) ? (JToken)new JArray(c.Elements().Select(ToJObject)) : ToJObject(c)) : new JValue(c.Value);
 				o[c.Name.LocalName] = v;
 			}
 			return o;
