@@ -131,7 +131,7 @@ namespace DevExpress.XtraReports.Design
             foreach (BandViewInfo info in bandInfos)
             {
                 Rectangle caption = new Rectangle(info.Bounds.X, info.Bounds.Y - CaptionHeight, info.Bounds.Width, CaptionHeight);
-                bool bandSelected = ((IList)new ArrayList(selected)).Contains(info.Band);
+                bool bandSelected = new ArrayList(selected).Contains(info.Band);
                 g.FillRectangle(bandSelected ? SystemBrushes.Highlight : SystemBrushes.Control, caption);
                 TextRenderer.DrawText(g, info.Band.Name + " (" + info.Band.BandKind + ")", Font, caption, bandSelected ? SystemColors.HighlightText : SystemColors.ControlText, TextFormatFlags.VerticalCenter | TextFormatFlags.Left);
                 g.FillRectangle(Brushes.White, info.Bounds);
@@ -157,7 +157,7 @@ namespace DevExpress.XtraReports.Design
                     {
                         g.Restore(state);
                     }
-                    if (((IList)new ArrayList(selected)).Contains(control))
+                    if (new ArrayList(selected).Contains(control))
                         DrawSelection(g, r);
                 }
                 g.DrawRectangle(SystemPens.ControlDark, info.Bounds);
