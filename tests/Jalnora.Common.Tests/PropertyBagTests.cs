@@ -27,9 +27,9 @@ namespace Jalnora.Common.Tests
         private static PropertiesObject NewObject()
         {
             PropDefinitionCollection definitions = new PropDefinitionCollection("TestObject");
-            definitions.Add(new PropDefinition("Theme", typeof(string), "General", "Theme", (object)"Day"));
-            PropDefinition color = new PropDefinition("Color", typeof(string), "General", "Color", (object)"Light");
-            color.Resolvers.Add((IDefaultResolver)new NightDefault());
+            definitions.Add(new PropDefinition("Theme", typeof(string), "General", "Theme", "Day"));
+            PropDefinition color = new PropDefinition("Color", typeof(string), "General", "Color", "Light");
+            color.Resolvers.Add(new NightDefault());
             definitions.Add(color);
             return new PropertiesObject(definitions);
         }

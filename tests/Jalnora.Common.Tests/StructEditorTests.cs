@@ -37,11 +37,11 @@ namespace Jalnora.Common.Tests
         {
             XmlDocument document = new XmlDocument();
             document.LoadXml("<Part><Name>x</Name></Part>");
-            object xml = Helpers.Convert.ToSerializableObject(Helpers.Convert.ToByteArray((object)document, null), null);
+            object xml = Helpers.Convert.ToSerializableObject(Helpers.Convert.ToByteArray(document, null), null);
             Assert.Equal(document.OuterXml, Assert.IsType<XmlDocument>(xml).OuterXml);
 
             List<string> list = new List<string> { "a", "b" };
-            object back = Helpers.Convert.ToSerializableObject(Helpers.Convert.ToByteArray((object)list, null), null);
+            object back = Helpers.Convert.ToSerializableObject(Helpers.Convert.ToByteArray(list, null), null);
             Assert.Equal(list, back);
         }
     }
