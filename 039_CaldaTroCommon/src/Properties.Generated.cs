@@ -760,7 +760,7 @@ namespace CaldaTro.Common
                 Yes = 1
             }
         }
-#if EMBEDDEDPAGE_KEYS_COPY // the built copy of EmbeddedPageClassThemeStyle is the fuller one in Properties.17.cs
+#if EMBEDDEDPAGE_KEYS_COPY // the built copy of EmbeddedPageClassThemeStyle is the fuller one in Properties.ErrorViewerAndEmbeddedPageClass.cs
         public partial class EmbeddedPageClassThemeStyle
         {
             /// <summary>
