@@ -645,9 +645,9 @@ namespace CaldaTro.Common
 			/// </summary>
 			public enum ConcurrencyMode_Enum
             {
-				[EnumerationValueAttribute((int)1)]
+				[EnumerationValueAttribute(1)]
 				CheckUpdatedTablesOnly = 1,
-				[EnumerationValueAttribute((int)2)]
+				[EnumerationValueAttribute(2)]
 				CheckAllAccessedTables = 2,
 			}
 			public enum ConfirmTransactions_Enum
