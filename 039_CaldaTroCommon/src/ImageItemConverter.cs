@@ -47,7 +47,7 @@ namespace CaldaTro.Common
 			string str = null;
 			if (value is string || value is KMString)
 			{
-				str = (value is KMString) ? ((StringStorage)(value as KMString)).Data : value.ToString();
+				str = (value is KMString) ? (value as KMString).Data : value.ToString();
 
 				string[] names = str.Split(',');
 

@@ -125,8 +125,8 @@ namespace CaldaTro.Common
 
 						// A missing ObjClsGuid falls back to Guid.Empty, and a missing ObjId falls
 						// back to 0.
-						int id = (int)XPathNavHelper.ReadInt(objectSpecNode, "Object/ObjId", 0);
-						EntityKey objKey = new EntityKey(new Guid(XPathNavHelper.ReadStr(objectSpecNode, "Object/ObjClsGuid", Guid.Empty.ToString())), (int)id);
+						int id = XPathNavHelper.ReadInt(objectSpecNode, "Object/ObjId", 0);
+						EntityKey objKey = new EntityKey(new Guid(XPathNavHelper.ReadStr(objectSpecNode, "Object/ObjClsGuid", Guid.Empty.ToString())), id);
 						string name = XPathNavHelper.ReadStr(objectSpecNode, "Object/ObjName");
 						// NavigUri holds this file's own path, so the entry can be reloaded from
 						// it.
@@ -266,8 +266,8 @@ namespace CaldaTro.Common
 			int Status = ResultToInt(SpecificationResult.SPEC_RESULT_NOGEN);
 			while (iter.MoveNext())
 			{
-				int id = (int)XPathNavHelper.ReadInt(iter.Current, "ObjId", 0);
-				EntityKey objKey = new EntityKey(new Guid(XPathNavHelper.ReadStr(iter.Current, "ObjClsGuid", Guid.Empty.ToString())), (int)id);
+				int id = XPathNavHelper.ReadInt(iter.Current, "ObjId", 0);
+				EntityKey objKey = new EntityKey(new Guid(XPathNavHelper.ReadStr(iter.Current, "ObjClsGuid", Guid.Empty.ToString())), id);
 				string name = XPathNavHelper.ReadStr(iter.Current, "ObjName");
 				string navigUri = XPathNavHelper.ReadStr(iter.Current, "ObjNavig");
 				string status = XPathNavHelper.ReadStr(iter.Current, "ObjStatus");

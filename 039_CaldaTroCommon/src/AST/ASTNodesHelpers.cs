@@ -68,7 +68,7 @@ namespace CaldaTro.Common.AST
 			var point = text.LastIndexOf(".");
 			point = point > 0 ? point : 0;
 			if (text.IndexOf("(", point) > 0)
-				text = text.Substring(0, text.IndexOf("(", text.IndexOf("(", (int)point)));
+				text = text.Substring(0, text.IndexOf("(", text.IndexOf("(", point)));
 			// For a bare "udp" the parent's text names the function, so it is trimmed again the
 			// same way.
 			if (text.ToLower() == "udp")
@@ -78,14 +78,14 @@ namespace CaldaTro.Common.AST
 			point = text.LastIndexOf(".");
 			point = point > 0 ? point : 0;
 			if (text.IndexOf("(", point) > 0)
-				text = text.Substring(0, text.IndexOf("(", text.IndexOf("(", (int)point)));
+				text = text.Substring(0, text.IndexOf("(", text.IndexOf("(", point)));
 			Jalnora.Architecture.Language.ILanguageManager langManager = UIServices.Language.CreateManager(node.Part.Model);
 			IOverloadMethodInfo overloadFunction = langManager.ResolveMethod(node.Part.Model, pi, text);
 			if (overloadFunction == null)
 			{
 				// Falls back to a function lookup by the object and part types when method
 				// resolution fails.
-				overloadFunction = langManager.GetFunction(((Entity)node.Part.KBObject).Type, ((Entity)node.Part).Type, text);
+				overloadFunction = langManager.GetFunction(node.Part.KBObject.Type, node.Part.Type, text);
 			}
 
 			if (overloadFunction != null)
@@ -124,12 +124,12 @@ namespace CaldaTro.Common.AST
 				int point = text.LastIndexOf(".");
 				point = point>0?point:0;
 				if (text.IndexOf("(",point) > 0)
-					text = text.Substring(0, text.IndexOf("(", text.IndexOf("(",(int)point)));
+					text = text.Substring(0, text.IndexOf("(", text.IndexOf("(",point)));
 				var langManager = UIServices.Language.CreateManager(node.Part.Model);
 				var overloadFunction = langManager.ResolveMethod(node.Part.Model, info, text);
 				if (overloadFunction == null)
 				{
-					overloadFunction = langManager.GetFunction(((Entity)node.Part.KBObject).Type, ((Entity)node.Part).Type, text );
+					overloadFunction = langManager.GetFunction(node.Part.KBObject.Type, node.Part.Type, text );
 				}
 
 				if (overloadFunction != null)
@@ -191,11 +191,11 @@ namespace CaldaTro.Common.AST
 							else
 							{
 								type = new ElderenType(new Jalnora.Common.Properties.PropertiesObject());
-								type.DataType = ((SDTItem)itm).Type;
-								type.Length = ((SDTItem)itm).Length;
-								type.Decimals = ((SDTItem)itm).Decimals;
-								type.Signed = ((SDTItem)itm).Signed;
-								type.IsCollection = ((SDTItem)itm).IsCollection;
+								type.DataType = itm.Type;
+								type.Length = itm.Length;
+								type.Decimals = itm.Decimals;
+								type.Signed = itm.Signed;
+								type.IsCollection = itm.IsCollection;
 							}
 						}
 						else

@@ -65,7 +65,7 @@ namespace CaldaTro.Common.AST
 		{
 			if (Element is IPEMInfo)
 			{
-				ITypedObjectInfo parentInfo = ((IPEMInfo)Element).Base;
+				ITypedObjectInfo parentInfo = Element.Base;
 				if (parentInfo != null)
 				{
 					foreach (IMethodInfo item in parentInfo.GetPEMsByType(PEMType.Method))

@@ -289,7 +289,7 @@ namespace CaldaTro.Common.Build
         {
           // Generic sectionname building for one 'OutputManager' like Check, MsBuild or Pack
           string section = BuildDaemonClient.GetSectionName(KB.DesignModel.Environment.TargetModel, firstSectionName, NGenId);
-          ((IOutputTarget)CommonServices.Output).EndSection(section, section, success);
+          CommonServices.Output.EndSection(section, section, success);
         }
       }
       return success;

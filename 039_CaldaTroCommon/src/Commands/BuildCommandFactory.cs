@@ -699,7 +699,7 @@ namespace CaldaTro.Common.Commands
                         }
                         catch (Exception e)
                         {
-                            ((IOutputTargetPlus)CommonServices.Output).AddErrorLine(e);
+                            CommonServices.Output.AddErrorLine(e);
                             ExceptionManager.LogException(e);
                             throw;
                         }

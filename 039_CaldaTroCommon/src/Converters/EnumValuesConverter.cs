@@ -192,7 +192,7 @@ namespace CaldaTro.Common.Converters
 				if (unstring)
 					return new KMString(builder.Length > 0 ? builder.ToString() : null);
 
-				return builder.Length > 0 ? builder.ToString() : (string)null;
+				return builder.Length > 0 ? builder.ToString() : null;
 			}
 			else if (destinationType == typeof(StringStorage))
 			{

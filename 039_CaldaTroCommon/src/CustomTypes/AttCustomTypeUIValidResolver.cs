@@ -24,13 +24,13 @@ namespace CaldaTro.Common.CustomTypes
 			if (dom == null)
 				return true;
 
-			EnumValues enums = ((PropertiesObject)dom).GetPropertyValue<EnumValues>("IDEnumDefinedValues");
+			EnumValues enums = dom.GetPropertyValue<EnumValues>("IDEnumDefinedValues");
 			if (enums == null)
 				return true;
 			
-			bool isSigned = ((PropertiesObject)dom).GetPropertyValue<bool>("Signed");
-			int length = ((PropertiesObject)dom).GetPropertyValue<int>("Length");
-			int decimals = ((PropertiesObject)dom).GetPropertyValue<int>("Decimals");
+			bool isSigned = dom.GetPropertyValue<bool>("Signed");
+			int length = dom.GetPropertyValue<int>("Length");
+			int decimals = dom.GetPropertyValue<int>("Decimals");
 
 			// The new value must be an AttCustomType, or this cast throws.
 			eDBType type = (eDBType)((AttCustomType)value).DataType;

@@ -140,7 +140,7 @@ namespace CaldaTro.Common.CustomTypes
 		{
 			get 
 			{
-				return (m_Attribute!=null) ? m_Attribute as ITypedObject : m_Variable as ITypedObject;
+				return (m_Attribute!=null) ? m_Attribute : m_Variable;
  			}
 		}
 		public bool IsAttribute

@@ -158,7 +158,7 @@ namespace CaldaTro.Common.CustomTypes
                 }
                 catch (Exception ex)
                 {
-                    ((IOutputTargetPlus)CommonServices.Output).AddErrorLine(ex);
+                    CommonServices.Output.AddErrorLine(ex);
                     return cc;
                 }
 

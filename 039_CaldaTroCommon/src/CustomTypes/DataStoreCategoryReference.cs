@@ -72,7 +72,7 @@ namespace CaldaTro.Common.CustomTypes
                     if(valueType == typeof (StringStorage))
                         strValue = ((StringStorage)value).Data;
                     else if(valueType == typeof(KMString))
-                        strValue = ((StringStorage)((KMString)value)).Data;
+                        strValue = ((KMString)value).Data;
                     else
                         throw new GxException(Messages.FormatMECanNotConvertValueForType(valueType));
                 }

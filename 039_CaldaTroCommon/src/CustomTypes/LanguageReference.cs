@@ -170,7 +170,7 @@ namespace CaldaTro.Common.CustomTypes
                 langName = value.ToString();
             }
             else if (value is KMString)
-                langName = ((StringStorage)(KMString)value).Data;
+                langName = ((KMString)value).Data;
 
             // Null or empty text means no language, and no model lookup is made.
             if (string.IsNullOrEmpty(langName))
@@ -304,7 +304,7 @@ namespace CaldaTro.Common.CustomTypes
         public override object ConvertFrom(ITypeDescriptorContext context, CultureInfo culture, object value)
         {
             if (value is KMString)
-                value = ((StringStorage)(KMString)value).Data ?? string.Empty;
+                value = ((KMString)value).Data ?? string.Empty;
             if (value.GetType() == typeof (string))
             {
                 string valueStr = value.ToString();

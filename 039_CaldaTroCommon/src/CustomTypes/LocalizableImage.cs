@@ -119,7 +119,7 @@ namespace CaldaTro.Common.CustomTypes
 			string	refName;
 
 			refName = (value is KMString)
-							? ((StringStorage)(KMString)value).Data
+							? ((KMString)value).Data
 							: value.ToString();
 
 			// Web-form names without a leading 36-character GUID get the Image type GUID and "-"
@@ -203,7 +203,7 @@ namespace CaldaTro.Common.CustomTypes
 
 					int	class_id = Services.CalroRaServices.ModelInformation.ObjClass_from_GUID(reference.EntityKey.Type);
 					
-					return new SpecString( string.Format( "i({0},'{1}')", class_id,	((Entity)reference.GetKBObject( model ) ).Guid ), "image" );
+					return new SpecString( string.Format( "i({0},'{1}')", class_id,	reference.GetKBObject( model ).Guid ), "image" );
 				}
                 else if (destinationType == typeof(CssString))
                 {

@@ -45,7 +45,7 @@ namespace CaldaTro.Common.CustomTypes
 			// are found.
 			ArrayList levels = new ArrayList();
 			levels.Add( SDTLevelType.NONE );
-			VariablesPart vars = ( VariablesPart ) ContextWebProp.GetVariables( context );
+			VariablesPart vars = ContextWebProp.GetVariables( context );
 			if( vars != null && vars.Variables != null )
 			{
 				foreach( Variable var in vars.Variables )

@@ -184,7 +184,7 @@ namespace CaldaTro.Common.CustomTypes
 			ThemeClassReferenceListConverter themeClassReferenceListConverter = new ThemeClassReferenceListConverter();
 			// Invariant culture keeps the text form the same on every machine, whatever its
 			// regional settings.
-			return themeClassReferenceListConverter.ConvertTo(new TypeDescriptorContext((PropertyDescriptor)null, model), CultureInfo.InvariantCulture, this, typeof(string)) as string;
+			return themeClassReferenceListConverter.ConvertTo(new TypeDescriptorContext(null, model), CultureInfo.InvariantCulture, this, typeof(string)) as string;
 		}
 
 		public static bool EnsureThemeClassReferencesConsistency(PropertiesObject props)

@@ -117,7 +117,7 @@ namespace CaldaTro.Common.CustomTypes
                     {
                         Guid id;
                         string name;
-                        KBObjectReferenceConverter.GetObjectInfoFromCompositeKey(((StringStorage)(KMString)value).Data, out id, out name);
+                        KBObjectReferenceConverter.GetObjectInfoFromCompositeKey(((KMString)value).Data, out id, out name);
                         Jalnora.Architecture.Common.Descriptors.KBObjectDescriptor kBObjectDescriptor = Jalnora.Architecture.Common.Descriptors.KBObjectDescriptor.Get(id);
                         string message = Jalnora.Common.Properties.Resources.Messages.FormatPropertyInvalidValueEx(name, (context == null || context.PropertyDescriptor == null) ? Jalnora.Common.Properties.Resources.Messages.Unknown : context.PropertyDescriptor.Name, CaldaTro.Common.Resources.Messages.FormatObjectDoesNotExist((kBObjectDescriptor == null) ? Jalnora.Common.Properties.Resources.Messages.Unknown : kBObjectDescriptor.Name, name));
                         // When an import with the "Commit" setting is running, a missing object is

@@ -62,7 +62,7 @@ namespace CaldaTro.Common.Helpers
         {
             // The casts choose the full overload; without them the null arguments would be
             // ambiguous.
-            return BeginTable((string)null, (string)null, null, (Dictionary<string, object>)null);
+            return BeginTable(null, null, null, null);
         }
 
 		/// <summary>
@@ -83,7 +83,7 @@ namespace CaldaTro.Common.Helpers
         /// <returns>The BL begin tag.</returns>
         public static string BeginTable(string name, string themeClass)
         {
-            return BeginTable(name, themeClass, null, (Dictionary<string, object>)null);
+            return BeginTable(name, themeClass, null, null);
         }
 
 		/// <summary>
@@ -249,7 +249,7 @@ namespace CaldaTro.Common.Helpers
 		{
 			// Every optional value is null, so the cell has only the properties that SetProperty
 			// writes for null values.
-			return BeginTableCell((string)null, (string)null, null, null, null, null, null, (Dictionary<string, object>)null);
+			return BeginTableCell(null, null, null, null, null, null, null, null);
 		}
 
 		/// <summary>
@@ -259,7 +259,7 @@ namespace CaldaTro.Common.Helpers
 		/// <returns>The BL begin tag.</returns>
 		public static string BeginTableCell(Guid identifier)
 		{
-			return BeginTableCell((string)null, (string)null, identifier, null, null, null, null, (Dictionary<string, object>)null);
+			return BeginTableCell(null, null, identifier, null, null, null, null, null);
 		}
 
 		/// <summary>
@@ -270,7 +270,7 @@ namespace CaldaTro.Common.Helpers
 		/// <returns>The BL begin tag.</returns>
 		public static string BeginTableCell(string name, string themeClass)
         {
-			return BeginTableCell(name, themeClass, null, null, null, null, null, (Dictionary<string, object>)null);
+			return BeginTableCell(name, themeClass, null, null, null, null, null, null);
         }
 
 		/// <summary>
@@ -282,7 +282,7 @@ namespace CaldaTro.Common.Helpers
 		/// <returns>The BL begin tag.</returns>
 		public static string BeginTableCell(string name, string themeClass, Guid identifier)
 		{
-			return BeginTableCell(name, themeClass, identifier, null, null, null, null, (Dictionary<string, object>)null);
+			return BeginTableCell(name, themeClass, identifier, null, null, null, null, null);
 		}
 
 		/// <summary>
@@ -295,7 +295,7 @@ namespace CaldaTro.Common.Helpers
 		/// <returns>The BL begin tag.</returns>
 		public static string BeginTableCell(string name, string themeClass, int? rowSpan, int? colSpan)
 		{
-			return BeginTableCell(name, themeClass, null, rowSpan, colSpan, null, null, (Dictionary<string, object>)null);
+			return BeginTableCell(name, themeClass, null, rowSpan, colSpan, null, null, null);
 		}
 
 		/// <summary>
@@ -309,7 +309,7 @@ namespace CaldaTro.Common.Helpers
 		/// <returns>The BL begin tag.</returns>
 		public static string BeginTableCell(string name, string themeClass, Guid identifier, int? rowSpan, int? colSpan)
 		{
-			return BeginTableCell(name, themeClass, identifier, rowSpan, colSpan, null, null, (Dictionary<string, object>)null);
+			return BeginTableCell(name, themeClass, identifier, rowSpan, colSpan, null, null, null);
 		}
 
 		/// <summary>
@@ -322,7 +322,7 @@ namespace CaldaTro.Common.Helpers
 		/// <returns>The BL begin tag.</returns>
 		public static string BeginTableCell(string name, string themeClass, int? rowSpan, int? colSpan, string hAlign, string vAlign)
 		{
-			return BeginTableCell(name, themeClass, null, rowSpan, colSpan, hAlign, vAlign, (Dictionary<string, object>)null);
+			return BeginTableCell(name, themeClass, null, rowSpan, colSpan, hAlign, vAlign, null);
 		}
 
 		/// <summary>
@@ -336,7 +336,7 @@ namespace CaldaTro.Common.Helpers
 		/// <returns>The BL begin tag.</returns>
 		public static string BeginTableCell(string name, string themeClass, Guid identifier, int? rowSpan, int? colSpan, string hAlign, string vAlign)
 		{
-			return BeginTableCell(name, themeClass, identifier, rowSpan, colSpan, hAlign, vAlign, (Dictionary<string, object>)null);
+			return BeginTableCell(name, themeClass, identifier, rowSpan, colSpan, hAlign, vAlign, null);
 		}
 
 		/// <summary>
@@ -397,7 +397,7 @@ namespace CaldaTro.Common.Helpers
         /// <returns>The attribute tag.</returns>
         public static string Attribute(string name)
         {
-            return Attribute((string)name, (string)null);
+            return Attribute(name, null);
         }
 
 		/// <summary>
@@ -408,7 +408,7 @@ namespace CaldaTro.Common.Helpers
 		/// <returns>The attribute tag.</returns>
 		public static string Attribute(string name, string themeClass)
 		{
-			return Attribute((string)name, (string)themeClass, (string)null);
+			return Attribute(name, themeClass, null);
 		}
 
 		/// <summary>
@@ -420,7 +420,7 @@ namespace CaldaTro.Common.Helpers
 		/// <returns>The attribute tag.</returns>
 		public static string Attribute(string name, string themeClass, string labelCaption)
 		{
-			return Attribute((string)name, (string)themeClass, (string)labelCaption, (ControlInfo)null);
+			return Attribute(name, themeClass, labelCaption, null);
 		}
 
 		/// <summary>
@@ -433,7 +433,7 @@ namespace CaldaTro.Common.Helpers
 		/// <returns>The attribute tag.</returns>
 		public static string Attribute(string name, string themeClass, string labelCaption, ControlInfo controlInfo)
 		{
-            return Attribute(name, themeClass, labelCaption, controlInfo, (Dictionary<string, object>)null);
+            return Attribute(name, themeClass, labelCaption, controlInfo, null);
 		}
 
         /// <summary>
@@ -456,7 +456,7 @@ namespace CaldaTro.Common.Helpers
         /// <returns>The variable tag.</returns>
         public static string Variable(string name)
         {
-            return Variable(name, (string)null);
+            return Variable(name, null);
         }
 
 		/// <summary>
@@ -467,7 +467,7 @@ namespace CaldaTro.Common.Helpers
 		/// <returns>The variable tag.</returns>
 		public static string Variable(string name, string themeClass)
 		{
-            return Variable(name, themeClass, (string)null, (ControlInfo)null);
+            return Variable(name, themeClass, null, null);
 		}
 
 		/// <summary>
@@ -480,7 +480,7 @@ namespace CaldaTro.Common.Helpers
 		/// <returns>The variable tag.</returns>
 		public static string Variable(string name, string themeClass, string labelCaption, ControlInfo controlInfo)
 		{
-			return Variable(name, themeClass, labelCaption, controlInfo, (Dictionary<string, object>)null);
+			return Variable(name, themeClass, labelCaption, controlInfo, null);
 		}
 
 		/// <summary>
@@ -778,7 +778,7 @@ namespace CaldaTro.Common.Helpers
 		/// <returns>The Simple Grid attribute tag.</returns>
 		public static string SimpleGridAttribute(string name)
         {
-            return SimpleGridAttribute((string)name, (string)null, (string)null);
+            return SimpleGridAttribute(name, null, null);
         }
 
         /// <summary>
@@ -790,7 +790,7 @@ namespace CaldaTro.Common.Helpers
 		/// <returns>The Simple Grid attribute tag.</returns>
 		public static string SimpleGridAttribute(string name, string themeClass, string title)
         {
-            return SimpleGridAttribute((string)name, (string)themeClass, (string)title, (ControlInfo)null);
+            return SimpleGridAttribute(name, themeClass, title, null);
         }
 
         /// <summary>
@@ -826,7 +826,7 @@ namespace CaldaTro.Common.Helpers
 		/// <returns>The Simple Grid variable tag.</returns>
 		public static string SimpleGridVariable(string name)
         {
-            return SimpleGridVariable(name, (string)null, (string)null);
+            return SimpleGridVariable(name, null, null);
         }
 
 		/// <summary>
@@ -838,7 +838,7 @@ namespace CaldaTro.Common.Helpers
 		/// <returns>The Simple Grid variable tag.</returns>
 		public static string SimpleGridVariable(string name, string themeClass, string title)
 		{
-			return SimpleGridVariable(name, themeClass, title, (ControlInfo)null);
+			return SimpleGridVariable(name, themeClass, title, null);
 		}
 
 		/// <summary>
@@ -1386,7 +1386,7 @@ namespace CaldaTro.Common.Helpers
         /// <returns>The UserControl tag.</returns>
         public static string UserControl(string name, string userControlName)
         {
-            return UserControl(name, userControlName, (Dictionary<string, object>)null);
+            return UserControl(name, userControlName, null);
         }
 	
         /// <summary>

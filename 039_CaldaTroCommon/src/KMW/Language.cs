@@ -163,7 +163,7 @@ namespace CaldaTro.Common.KMW
 
 					if (tLang == null)
 					{
-						CommonServices.Output.AddErrorLine(Messages.FormatImportTranslationsNoLanguage((object)langName));
+						CommonServices.Output.AddErrorLine(Messages.FormatImportTranslationsNoLanguage(langName));
 						continue;
 					}
 
@@ -175,7 +175,7 @@ namespace CaldaTro.Common.KMW
 						messages[t.Message] = t;
 					}
 
-					CommonServices.Output.AddText(Messages.FormatImportTranslationsDefiningLanguage((object)langName));
+					CommonServices.Output.AddText(Messages.FormatImportTranslationsDefiningLanguage(langName));
 					foreach (XmlNode n in tool.SelectNodes("Translations/Translation"))
 					{
 
@@ -289,7 +289,7 @@ namespace CaldaTro.Common.KMW
 
 				foreach (CaldaTro.Common.Objects.Language lang in options.Languages)
 				{
-					CommonServices.Output.AddText(Messages.FormatExportTranslationsDefiningLanguage((object)lang.Name));
+					CommonServices.Output.AddText(Messages.FormatExportTranslationsDefiningLanguage(lang.Name));
 
 					writer.WriteStartElement("Language");
 

@@ -154,7 +154,7 @@ namespace CaldaTro.Common.KMW
             }
             else
             {
-                item = oldItems.OfType<SDTItem>().FirstOrDefault(oldItem2 => String.Equals(incomingItem.Name, ((SDTItem)oldItem2).Name));
+                item = oldItems.OfType<SDTItem>().FirstOrDefault(oldItem2 => String.Equals(incomingItem.Name, oldItem2.Name));
                 // A name match whose guid also appears in the incoming XML belongs to another
                 // incoming node, so reusing it here would make two nodes share one entity.
                 if (item != null && incomingGuids.Contains(item.ItemEntity.Guid))
@@ -211,7 +211,7 @@ namespace CaldaTro.Common.KMW
             }
             else
             {
-                level = oldItems.OfType<SDTLevel>().FirstOrDefault(oldItem2 => String.Equals(incomingLevel.Name, ((SDTLevel)oldItem2).Name));
+                level = oldItems.OfType<SDTLevel>().FirstOrDefault(oldItem2 => String.Equals(incomingLevel.Name, oldItem2.Name));
                 if (level != null && incomingGuids.Contains(level.ItemEntity.Guid))
                 {
                     // Reject and recreate already used entity

@@ -140,7 +140,7 @@ namespace CaldaTro.Common.Objects
                 Jalnora.Architecture.Common.Services.IKnowledgeManagerImport record = BLServices.KnowledgeManager.GetCurrentImport(KB);
                 // While an import converting from the 9.0 format runs, the SDT clash check is
                 // skipped and the name is accepted.
-                if (((PropertiesObject)record.Options.Settings).GetPropertyValue<bool>("ConvertingFrom90") == true)
+                if (record.Options.Settings.GetPropertyValue<bool>("ConvertingFrom90") == true)
                 {
                     return true;
                 }

@@ -158,7 +158,7 @@ namespace CaldaTro.Common.Objects
 
 			// Second check reruns the base rule against the Domain namespace; conflictingEntity
 			// then reports the clashing domain.
-			string domainNamespace = ((KBComposableEntityDescriptor)KBObjectDescriptor.Get(ObjClass.Domain)).Namespace;
+			string domainNamespace = KBObjectDescriptor.Get(ObjClass.Domain).Namespace;
 
 			if (!base.ValidateUniqueName(name, domainNamespace, significantLength, out conflictingEntity))
 			{

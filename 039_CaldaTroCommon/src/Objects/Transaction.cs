@@ -153,7 +153,7 @@ namespace CaldaTro.Common.Objects
 				// The change event is raised only when the style object really changed.
 				if (transactionStyle == value)
 					return;
-				this.OnPropertyValueChanged(new PropertyValueChangedArgs(this, "Style", value, transactionStyle, (string[])null));
+				this.OnPropertyValueChanged(new PropertyValueChangedArgs(this, "Style", value, transactionStyle, null));
 			}
 		}
 

@@ -117,7 +117,7 @@ namespace CaldaTro.Common.Parts
 			if (Page != null)
 			{
 				foreach (EntityKey ek in Page.GetReferences())
-					yield return new EntityReference(KBObject.Model, ((Entity)this).Key, ek, Jalnora.Udm.Framework.References.LinkType.UsedObject);
+					yield return new EntityReference(KBObject.Model, this.Key, ek, Jalnora.Udm.Framework.References.LinkType.UsedObject);
 			}
 		}
 		protected override byte[] SerializeData()
@@ -131,7 +131,7 @@ namespace CaldaTro.Common.Parts
 			string fileName = Path.GetTempFileName();
 			try
 			{
-				using (TextWriter stream = new StreamWriter(fileName, false, (Encoding)new UTF8Encoding()))
+				using (TextWriter stream = new StreamWriter(fileName, false, new UTF8Encoding()))
                 {
 					PageSerializer.Serialize(stream, m_Page);
 				}
@@ -151,7 +151,7 @@ namespace CaldaTro.Common.Parts
 			{
 				using (MemoryStream stream = new MemoryStream(data))
 				{
-					using (TextReader reader = new StreamReader(stream, (Encoding)new UTF8Encoding()))
+					using (TextReader reader = new StreamReader(stream, new UTF8Encoding()))
 					{
 							m_Page = XmlSerializer<WikiPage>.Deserialize(reader, PageSerializer);
 					}

@@ -98,7 +98,7 @@ namespace CaldaTro.Common.Parts
 			ILanguageManager languageManager = DataTypeProvider.GetProvider(KBObject.Model).LanguageManager;
 			if (languageManager != null)
 			{
-				foreach (string eventName in languageManager.GetStandardEvents(((Entity)KBObject).Type))
+				foreach (string eventName in languageManager.GetStandardEvents(KBObject.Type))
 				{
 					yield return eventName;
 				}

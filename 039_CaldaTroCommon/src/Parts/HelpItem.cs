@@ -79,7 +79,7 @@ namespace CaldaTro.Common.Parts
 			internal set
 			{
 				m_LanguageReference = value;
-				CodePage = ((PropertiesObject)m_LanguageReference.GetKBObject(Model)).GetPropertyValue<int>("Codepage");
+				CodePage = m_LanguageReference.GetKBObject(Model).GetPropertyValue<int>("Codepage");
 			}
 		}
 
@@ -129,7 +129,7 @@ namespace CaldaTro.Common.Parts
 				if (m_HtmlDoc == null)
 				{
 					m_HtmlDoc = new HTMLDocument();
-					IHTMLDocument2 doc = m_HtmlDoc as IHTMLDocument2;
+					IHTMLDocument2 doc = m_HtmlDoc;
 					if (doc != null)
 					{
 						((IPersistStreamInit)doc).InitNew();
@@ -141,7 +141,7 @@ namespace CaldaTro.Common.Parts
 						m_HtmlDoc = null;
 				}
 
-				return m_HtmlDoc as IHTMLDocument2;
+				return m_HtmlDoc;
 			}
 			set
 			{

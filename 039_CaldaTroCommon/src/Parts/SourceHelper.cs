@@ -439,7 +439,7 @@ namespace CaldaTro.Common.Parts
 			if (variable != null)
 				definition.AddParameter(variable, access, true);
 			else if (text.StartsWith("&"))
-				definition.AddParameter(new RuleDefinition.ParameterDefinition((KBObject)null, access, true, text.Substring(1), false, 0, 0));
+				definition.AddParameter(new RuleDefinition.ParameterDefinition(null, access, true, text.Substring(1), false, 0, 0));
 			else
 				definition.AddParameter(new RuleDefinition.ParameterDefinition(Objects.Attribute.Get(model, text), access, false, text, false, 0, 0));
 		}

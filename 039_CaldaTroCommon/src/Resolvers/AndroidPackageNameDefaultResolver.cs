@@ -18,7 +18,7 @@ namespace CaldaTro.Common.Resolvers
             {
                 string domain = "jalnora";
                 string kbName = ToIdentifier(obj.KB.Name);
-                string moduleName = ToIdentifier(((Jalnora.Udm.Framework.Entity)obj).Name);
+                string moduleName = ToIdentifier(obj.Name);
                 value = string.Format("com.{0}.{1}.{2}", domain, kbName, moduleName);
                 return true;
             }

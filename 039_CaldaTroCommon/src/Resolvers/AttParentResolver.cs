@@ -128,7 +128,7 @@ namespace CaldaTro.Common.Resolvers
 					{
 						if( basedOn.BasedOn == BasedOnType.Domain )
 						{
-							domainKey = basedOn.ObjKey as EntityKey;
+							domainKey = basedOn.ObjKey;
 							if (domainKey != null && domainKey.Id != 0)
 							{
 								Domain domain = ParentResolverHelper.GetCachedValueObject<Domain>(properties, domainKey, "domain");
@@ -137,7 +137,7 @@ namespace CaldaTro.Common.Resolvers
 						}
 						else if( basedOn.BasedOn == BasedOnType.Attribute )
 						{
-							EntityKey attKey = basedOn.ObjKey as EntityKey;
+							EntityKey attKey = basedOn.ObjKey;
 							if( attKey != null && attKey.Id != 0 )
 							{
 								CaldaTro.Common.Objects.Attribute att = ParentResolverHelper.GetCachedValueObject<CaldaTro.Common.Objects.Attribute>(properties, attKey, "attribute");

@@ -30,7 +30,7 @@ namespace CaldaTro.Common.Resolvers
             GxModel gxModel = model.GetAs<GxModel>();
             GxEnvironment env = gxModel.Environment;
 
-            string defaultLogEnabled = Jalnora.Common.Properties.PropertyAccessor.GetValueString((object)env, "JDBCLogEnabled");
+            string defaultLogEnabled = Jalnora.Common.Properties.PropertyAccessor.GetValueString(env, "JDBCLogEnabled");
             string driver = "gxclassr.zip";
             // JDBC logging switches to the debug driver archive; any value other than "1" keeps
             // the release one.

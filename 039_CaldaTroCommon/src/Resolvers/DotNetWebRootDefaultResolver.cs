@@ -108,7 +108,7 @@ namespace CaldaTro.Common.Resolvers
 				}
 
 
-				string protocol = ((PropertiesObject)model.GetDesignModel()).GetPropertyValue<string>("HTTP_PROTOCOL");
+				string protocol = model.GetDesignModel().GetPropertyValue<string>("HTTP_PROTOCOL");
 
 				if (protocol == "Secure")
 				{

@@ -22,7 +22,7 @@ namespace CaldaTro.Common.Resolvers
 				// condition already required it.
 				if (model != null && designModel != model)
 				{
-					value = ((PropertiesObject)designModel).GetPropertyValue("EnableIntegratedSecurity");
+					value = designModel.GetPropertyValue("EnableIntegratedSecurity");
 					return true;
 				}
 			}
@@ -49,7 +49,7 @@ namespace CaldaTro.Common.Resolvers
 
 				if (model != null && designModel != model)
 				{
-					value = ((PropertiesObject)designModel).GetPropertyValue("IntegratedSecurityConnectionUserName");
+					value = designModel.GetPropertyValue("IntegratedSecurityConnectionUserName");
 					return true;
 				}
 			}
@@ -76,7 +76,7 @@ namespace CaldaTro.Common.Resolvers
 
 				if (model != null && designModel != model)
 				{
-					value = ((PropertiesObject)designModel).GetPropertyValue("IntegratedSecurityConnectionUserPassword");
+					value = designModel.GetPropertyValue("IntegratedSecurityConnectionUserPassword");
 					return true;
 				}
 			}
@@ -103,7 +103,7 @@ namespace CaldaTro.Common.Resolvers
 
 				if (model != null && designModel != model)
 				{
-					value = ((PropertiesObject)designModel).GetPropertyValue("IntegratedSecurityAdministratorUserName");
+					value = designModel.GetPropertyValue("IntegratedSecurityAdministratorUserName");
 					return true;
 				}
 			}
@@ -130,7 +130,7 @@ namespace CaldaTro.Common.Resolvers
 
 				if (model != null && designModel != model)
 				{
-					value = ((PropertiesObject)designModel).GetPropertyValue("IntegratedSecurityAdministratorUserPassword");
+					value = designModel.GetPropertyValue("IntegratedSecurityAdministratorUserPassword");
 					return true;
 				}
 			}

@@ -18,7 +18,7 @@ namespace CaldaTro.Common.Resolvers
 			// The null check comes first because the later conditions read currentObject.Model and
 			// pass the object to the service.
 			return (currentObject != null && BLServices.IsIntegratedSecurityAvailable
-				&& ((PropertiesObject)currentObject.Model).GetPropertyValue<bool>("EnableIntegratedSecurity")
+				&& currentObject.Model.GetPropertyValue<bool>("EnableIntegratedSecurity")
 				&& BLServices.IntegratedSecurity.IsObjectTypeRegistered(currentObject));
 		}
 

@@ -24,7 +24,7 @@ namespace CaldaTro.Common.Resolvers
 				// default is given.
 				if (designModel != model)
 				{
-					value = ((PropertiesObject)designModel).GetPropertyValue("IntegratedSecurityLevel");
+					value = designModel.GetPropertyValue("IntegratedSecurityLevel");
 					return true;
 				}
 			}

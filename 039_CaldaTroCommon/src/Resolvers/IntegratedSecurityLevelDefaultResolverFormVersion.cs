@@ -44,7 +44,7 @@ namespace CaldaTro.Common.Resolvers
 			// Unlike the sibling resolver, this also returns the design model's value when the
 			// model is itself the design model.
 			KBModel designModel = model.GetDesignModel();
-			value = ((PropertiesObject)designModel).GetPropertyValue("IntegratedSecurityLevel");
+			value = designModel.GetPropertyValue("IntegratedSecurityLevel");
 			return true;
 		}
 

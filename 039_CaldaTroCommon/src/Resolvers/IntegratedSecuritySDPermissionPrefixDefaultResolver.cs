@@ -22,9 +22,9 @@ namespace CaldaTro.Common.Resolvers
             }
 
             // The cast assumes any parent is an Entity.
-            if (designObj != null && designObj.Parent != null && ((Entity)designObj.Parent).Type == ObjClass.Transaction)
+            if (designObj != null && designObj.Parent != null && designObj.Parent.Type == ObjClass.Transaction)
             {
-                value = string.Format("{0}_Services", ((Entity)designObj.Parent).Name);
+                value = string.Format("{0}_Services", designObj.Parent.Name);
                 return true;
             }
             return base.GetDefaultValue(properties, out value);

@@ -24,7 +24,7 @@ namespace CaldaTro.Common.Resolvers
 			if (currentObject != null)
 			{
 				KBModel mainModel = currentObject.Model.GetDesignModel();
-				value = ((PropertiesObject)mainModel).GetPropertyValue<bool>("EnableIntegratedSecurity");
+				value = mainModel.GetPropertyValue<bool>("EnableIntegratedSecurity");
 				// The boxed bool is never null, so this always returns true once an object has
 				// been found.
 				return value != null;

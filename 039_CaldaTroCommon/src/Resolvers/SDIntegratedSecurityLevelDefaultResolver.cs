@@ -14,7 +14,7 @@ namespace CaldaTro.Common.Resolvers
 			KBObject currentObject = ResolverHelper.GetObject(properties);
 
 			if (currentObject != null && currentObject.Type == ObjClass.Dashboard &&
-				((PropertiesObject)currentObject.Model).GetPropertyValue<string>("IntegratedSecurityLevel") == "SecurityHigh")
+				currentObject.Model.GetPropertyValue<string>("IntegratedSecurityLevel") == "SecurityHigh")
 			{
 				value = "SecurityLow";
 				return true;

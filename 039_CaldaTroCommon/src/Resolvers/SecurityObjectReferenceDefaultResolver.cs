@@ -45,7 +45,7 @@ namespace CaldaTro.Common.Resolvers
 						KBModel designModel = model.GetDesignModel();
 						if (designModel != null && designModel.Type == Jalnora.Udm.Framework.ModelType.Design)
 						{
-							value = ((PropertiesObject)designModel).GetPropertyValue<SecurityLoginSDObjectReference>(this.PropertyName);
+							value = designModel.GetPropertyValue<SecurityLoginSDObjectReference>(this.PropertyName);
 							return true;
 						}
 					}

@@ -53,32 +53,32 @@ namespace CaldaTro.Common.Types
 
 		IClassDefinition IMemberDefinition.Parent
 		{
-			get { return ((IMemberDefinition)Overwrited).Parent; }
+			get { return Overwrited.Parent; }
 		}
 
 		IClassDefinition IMemberDefinition.Datatype
 		{
-			get { return ((IMemberDefinition)Overwrited).Datatype; }
+			get { return Overwrited.Datatype; }
 		}
 
 		IEnumerable<IModifierDefinition> IMemberDefinition.Modifiers
 		{
-			get { return ((IMemberDefinition)Overwrited).Modifiers; }
+			get { return Overwrited.Modifiers; }
 		}
 
 		bool IMemberDefinition.HasModifier(string name)
 		{
-			return ((IMemberDefinition)Overwrited).HasModifier(name);
+			return Overwrited.HasModifier(name);
 		}
 
 		string IMemberDefinition.GetModifierValue(string name)
 		{
-			return ((IMemberDefinition)Overwrited).GetModifierValue(name);
+			return Overwrited.GetModifierValue(name);
 		}
 
 		IEnumerable<string> IMemberDefinition.GetModifierValues(string name)
 		{
-			return ((IMemberDefinition)Overwrited).GetModifierValues(name);
+			return Overwrited.GetModifierValues(name);
 		}
 
 		#endregion
@@ -87,27 +87,27 @@ namespace CaldaTro.Common.Types
 
 		PEMType IMemberInfo.PEMType
 		{
-			get { return ((IMemberInfo)Overwrited).PEMType; }
+			get { return Overwrited.PEMType; }
 		}
 
 		ITypedObjectInfo IMemberInfo.Type
 		{
-			get { return ((IMemberInfo)Overwrited).Type; }
+			get { return Overwrited.Type; }
 		}
 
 		string IMemberInfo.TypeName
 		{
-			get { return ((IMemberInfo)Overwrited).TypeName; }
+			get { return Overwrited.TypeName; }
 		}
 
 		string IMemberInfo.Signature
 		{
-			get { return ((IMemberInfo)Overwrited).Signature; }
+			get { return Overwrited.Signature; }
 		}
 
 		MemberStatus IMemberInfo.Status
 		{
-			get { return ((IMemberInfo)Overwrited).Status; }
+			get { return Overwrited.Status; }
 		}
 
 		#endregion
@@ -116,17 +116,17 @@ namespace CaldaTro.Common.Types
 
 		string IBaseInfo.Name
 		{
-			get { return ((IBaseInfo)Overwrited).Name; }
+			get { return Overwrited.Name; }
 		}
 
 		string IBaseInfo.Namespace
 		{
-			get { return ((IBaseInfo)Overwrited).Namespace; }
+			get { return Overwrited.Namespace; }
 		}
 
 		string IBaseInfo.FullName
 		{
-			get { return ((IBaseInfo)Overwrited).FullName; }
+			get { return Overwrited.FullName; }
 		}
 
 		#endregion
@@ -322,7 +322,7 @@ namespace CaldaTro.Common.Types
 				var memberInfo = structItem.GetAttribute(memberName);
 				if (memberInfo != null)
 				{
-					yield return new StructuredMemberInfo(this.m_Trn.Module, (StructureTypeReference)null, memberInfo);
+					yield return new StructuredMemberInfo(this.m_Trn.Module, null, memberInfo);
 				}
 
 				foreach (TransactionLevel level in structItem.Levels)

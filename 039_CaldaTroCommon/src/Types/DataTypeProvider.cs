@@ -915,11 +915,11 @@ namespace CaldaTro.Common.Types
                                     {
                                         // "parentChild" gives the item type of a collection
                                         // parent, and null when the parent is not a collection.
-                                        memberRet = new SystemDefinitionWrapper(Model.KB, (ITypedObjectInfo)calcMember.Parent, calcMember, calcMember.Parent is ICollectionInfo ? ((ICollectionInfo)calcMember.Parent).ItemType : null);
+                                        memberRet = new SystemDefinitionWrapper(Model.KB, calcMember.Parent, calcMember, calcMember.Parent is ICollectionInfo ? ((ICollectionInfo)calcMember.Parent).ItemType : null);
                                     }
                                     else if (sysType == "parent")
                                     {
-                                        memberRet = new SystemDefinitionWrapper(Model.KB, (ITypedObjectInfo)calcMember.Parent, calcMember, (ITypedObjectInfo)calcMember.Parent);
+                                        memberRet = new SystemDefinitionWrapper(Model.KB, calcMember.Parent, calcMember, calcMember.Parent);
                                     }
                                     else if (sysType == "sdt" && calcMember.HasModifier("sdt_name"))
                                     {
@@ -929,13 +929,13 @@ namespace CaldaTro.Common.Types
                                         if (customType != null)
                                         {
                                             ITypedObjectInfo typedObject = GetProvider(Model).GetObjectInfo(Model, customType);
-                                            memberRet = new SystemDefinitionWrapper(Model.KB, (ITypedObjectInfo)calcMember.Parent, calcMember, typedObject);
+                                            memberRet = new SystemDefinitionWrapper(Model.KB, calcMember.Parent, calcMember, typedObject);
                                         }
                                     }
                                     else if (sysType == "bckey" && calcMember is IMethodDefinition)
                                     {
                                         BCMethodDefinitionWrapper wrapper = new BCMethodDefinitionWrapper((IMethodDefinition)calcMember);
-                                        memberRet = new SystemDefinitionWrapper(Model.KB, (ITypedObjectInfo)calcMember.Parent, wrapper, member.Type);
+                                        memberRet = new SystemDefinitionWrapper(Model.KB, calcMember.Parent, wrapper, member.Type);
                                     }
                                 }
                             }

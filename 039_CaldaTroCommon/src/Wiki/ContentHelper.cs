@@ -146,7 +146,7 @@ namespace CaldaTro.Common.Wiki
 			if (t == null)
 				return null;
 
-            fileName = ((Jalnora.Common.Properties.PropertiesObject)t.BlobPart).GetPropertyValue<string>("FileName");
+            fileName = t.BlobPart.GetPropertyValue<string>("FileName");
  
 			BinaryStream data = t.BlobPart.Data;
 			

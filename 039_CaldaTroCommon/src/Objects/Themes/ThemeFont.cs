@@ -196,7 +196,7 @@ namespace CaldaTro.Common.Objects.Themes
                     if (fileKBObject is WikiFileKBObject)
                     {
                         WikiFileKBObject fileKbObject = fileKBObject as WikiFileKBObject;
-                        propValue = (fileKbObject.BlobPart as PropertiesObject).GetPropertyValueString("FileName");
+                        propValue = fileKbObject.BlobPart.GetPropertyValueString("FileName");
                     }
                 }
 

@@ -14,7 +14,7 @@ namespace CaldaTro.Common.Objects.Themes
     {
         public ThemeResponsiveRule(ThemeStylesPart part)
         {
-            PropertyContextHelper.SetKBObjectProperty((IPropertyBag)this, part.KBObject);
+            PropertyContextHelper.SetKBObjectProperty(this, part.KBObject);
             this.Initialize();
         }
 

@@ -168,7 +168,7 @@ namespace CaldaTro.Common.Objects.Themes
 			// collection, whatever path adds it.
 			ResponsiveStyles.BeforeItemAdd += ResponsiveStyles_BeforeItemAdd;
 			BaseClassName = baseClassName;
-			PropertyContextHelper.SetKBObjectProperty((IPropertyBag)this, part.KBObject);
+			PropertyContextHelper.SetKBObjectProperty(this, part.KBObject);
 			CanRename = true;
 			this.Initialize();
 		}
@@ -271,7 +271,7 @@ namespace CaldaTro.Common.Objects.Themes
 #pragma warning disable 0252, 0253
 				// An entity back in INSERT mode is treated as gone and the link is dropped on
 				// read.
-				if (this.m_Entity != null && ((Jalnora.Udm.Framework.Entity)this.m_Entity).Mode == Jalnora.Common.Mode.INSERT)
+				if (this.m_Entity != null && this.m_Entity.Mode == Jalnora.Common.Mode.INSERT)
 				{
 					// be sure that the entity was not deleted...
 					m_Entity = null;

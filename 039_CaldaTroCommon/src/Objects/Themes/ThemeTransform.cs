@@ -27,7 +27,7 @@ namespace CaldaTro.Common.Objects.Themes
 
         public ThemeTransform(ThemeStylesPart part)
         {
-            PropertyContextHelper.SetKBObjectProperty((IPropertyBag)this, part.KBObject);
+            PropertyContextHelper.SetKBObjectProperty(this, part.KBObject);
         }
 
         [KmwElement(Type=KmwElementType.Inner)]

@@ -44,7 +44,7 @@ namespace CaldaTro.Common.Parts
 			{
 				if (AttributeKey == null || m_Part == null)
 					return null;
-				return CaldaTro.Common.Objects.Attribute.Get(m_Part.Model as KBModel, AttributeKey.Id);
+				return CaldaTro.Common.Objects.Attribute.Get(m_Part.Model, AttributeKey.Id);
 			}
 		}
 

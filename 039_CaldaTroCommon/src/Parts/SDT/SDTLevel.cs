@@ -132,7 +132,7 @@ namespace CaldaTro.Common.Parts.SDT
 				return level;
 			}
 
-			SDTItem item = new SDTItem(m_Structure, (SDTItemEntity)null);
+			SDTItem item = new SDTItem(m_Structure, null);
 			item.Deserialize(childNode);
 			return item;
 		}

@@ -105,7 +105,7 @@ namespace CaldaTro.Common.Parts.WebForm
 			{
 				return kbObj.Parts.Get<TPart>();
 			}
-			return (TPart)null;
+			return null;
 		}
 
         /// <summary>

@@ -143,14 +143,14 @@ namespace CaldaTro.Common.Parts.WebForm
 
 		public static IHTMLElement CreateHTMLElement(IHTMLDocument2 doc2, GxControlType type)
 		{
-			IHTMLElement elem = (IHTMLElement)doc2.CreateElement("span");
+			IHTMLElement elem = doc2.CreateElement("span");
 			elem.SetAttribute(GX_CTRL_ATT_NAME, GetControlId(type), 0);
 			return elem;
 		}
 
 		public static IHTMLElement CreateHTMLElement(IHTMLDocument2 doc2, string type)
 		{
-			IHTMLElement elem = (IHTMLElement)doc2.CreateElement("span");
+			IHTMLElement elem = doc2.CreateElement("span");
 			elem.SetAttribute(USER_CTRL_ATT_NAME, type, 0);
 			return elem;
 		}
@@ -349,11 +349,11 @@ namespace CaldaTro.Common.Parts.WebForm
 			if (string.Compare(elem.GetTagName(), tagName, true) != 0)
 			{
 				IHTMLDocument2 doc = (IHTMLDocument2)elem.GetDocument();
-				elem2 = (IHTMLElement)doc.CreateElement(tagName);
+				elem2 = doc.CreateElement(tagName);
 				((IHTMLDOMNode)(elem)).replaceNode((IHTMLDOMNode)(elem2));
 			}
 			else
-				elem2 = (IHTMLElement)elem;
+				elem2 = elem;
 
 			foreach (KeyValuePair<string, string> save in saves)
 				atts.AppendFormat(" {0}=\"{1}\"", save.Key, save.Value);
@@ -655,7 +655,7 @@ namespace CaldaTro.Common.Parts.WebForm
 
 		public static void SerializeToHtml(IHTMLElement elem, Hashtable props)
 		{
-			SerializeToHtml(elem, (IDictionary)props, PROP_ATT_NAME);
+			SerializeToHtml(elem, props, PROP_ATT_NAME);
 		}
 
 		public static bool SerializeFromHtml(IHTMLElement elem, Hashtable props)
@@ -665,7 +665,7 @@ namespace CaldaTro.Common.Parts.WebForm
 
 		public static void SerializeToHtml(IHTMLElement elem, Hashtable props, int nColumn)
 		{
-			SerializeToHtml(elem, (IDictionary)props, ColumnPropName(nColumn));
+			SerializeToHtml(elem, props, ColumnPropName(nColumn));
 		}
 
 		public static bool SerializeFromHtml(IHTMLElement elem, Hashtable props, int nColumn)

@@ -99,9 +99,9 @@ namespace CaldaTro.Common.Parts.WebForm
 					}
 
 				}
-				else if (GxControlHelper.IsUserControl((KBObject)null, elem))
+				else if (GxControlHelper.IsUserControl(null, elem))
 				{
-					string userControlType = GxControlHelper.GetUserControlType((KBObject)null, elem);
+					string userControlType = GxControlHelper.GetUserControlType(null, elem);
 					HtmlUserControl newTag = new HtmlUserControl(userControlType);
 					GxControlHelper.SerializeFromHtml(elem, newTag.Properties);
 

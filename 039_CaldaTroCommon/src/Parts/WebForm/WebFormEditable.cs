@@ -83,7 +83,7 @@ namespace CaldaTro.Common.Parts.WebForm
 
             foreach (IWebTag webTag in WebFormHelper.EnumerateWebTag(kbObj, webFormElement))
             {
-                objProps = webTag.PropertiesDefinition as PropertiesObject;
+                objProps = webTag.PropertiesDefinition;
                 if (objProps != null)
                 {
                     // The flag stays set while values are pushed into the property object and is

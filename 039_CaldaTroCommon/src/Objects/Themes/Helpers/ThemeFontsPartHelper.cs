@@ -121,7 +121,7 @@ namespace CaldaTro.Common.Objects.Themes.Helpers
 					{
 						try
 						{
-							themeFont.SetPropertyValue(propertyName, propDefinition.PropertyConverter.ConvertFrom(context, CultureInfo.InvariantCulture, (object)serializedValue));
+							themeFont.SetPropertyValue(propertyName, propDefinition.PropertyConverter.ConvertFrom(context, CultureInfo.InvariantCulture, serializedValue));
 						}
 						catch{}
 					}

@@ -117,7 +117,7 @@ namespace CaldaTro.Common.Parts.Form.DOM
 
         KBObjectPart IApplyDefaultTarget.Part
         {
-            get { return m_Part as KBObjectPart; }
+            get { return m_Part; }
         }
 
         private string m_CurrentProvider;

@@ -94,7 +94,7 @@ namespace CaldaTro.Common.Objects.Themes.Data.Templates
 		internal static ThemeTemplateDataEx CreateFromFile(string fileName)
 		{
 			ThemeTemplateData data = null;
-			using (System.IO.Stream stream = (System.IO.Stream)System.IO.File.OpenRead(fileName))
+			using (System.IO.Stream stream = System.IO.File.OpenRead(fileName))
 			{
 				XmlSerializer formatter = new XmlSerializer(typeof(ThemeTemplateData));
 				data = formatter.Deserialize(stream) as ThemeTemplateData;
@@ -102,7 +102,7 @@ namespace CaldaTro.Common.Objects.Themes.Data.Templates
 			if (data == null)
 				return null;
 
-			ThemeTemplateDataEx ret = CreateFromThemeTemplateData((ThemeTemplateData)data);
+			ThemeTemplateDataEx ret = CreateFromThemeTemplateData(data);
 			ret.Path = fileName;
 			return ret;
 		}
