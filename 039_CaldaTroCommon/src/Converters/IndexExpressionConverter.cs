@@ -21,8 +21,7 @@ namespace CaldaTro.Common.Converters
 
 		public override object ConvertTo(ITypeDescriptorContext context, CultureInfo culture, object value, Type destinationType)
 		{
-			object aux = base.ConvertTo(context, culture, value, destinationType);
-			return aux;
+			return base.ConvertTo(context, culture, value, destinationType);
 		}
 
 		public override object ConvertFrom(ITypeDescriptorContext context, CultureInfo culture, object value)
