@@ -203,12 +203,12 @@ namespace CaldaTro.Common.Parts.WebForm
 			{
 				if (type == WebControlRender.MEASURE_TYPE_COLROW)
 				{
-					int num;
+					int number;
 					// Only the last three characters are removed, because both units have that
 					// length.
-					if (int.TryParse(value.Substring(0, value.Length - WebControlRender.COLROW_UNIT_LEN), out num))
+					if (int.TryParse(value.Substring(0, value.Length - WebControlRender.COLROW_UNIT_LEN), out number))
 					{
-						value = num.ToString();
+						value = number.ToString();
 					}
 					else
 					{
@@ -351,31 +351,30 @@ namespace CaldaTro.Common.Parts.WebForm
 		/// </summary>
 		public XPathNodeIterator GetHtmlControlValues(string controlValues)
 		{
-			string[] array = WebControlRender.SplitExceptEscaped(controlValues, ',');
-			string text = "<controlvalues count=\"" + array.Length + "\">";
-			int num = 0;
-			string[] array2;
+			string[] pairs = WebControlRender.SplitExceptEscaped(controlValues, ',');
+			string text = "<controlvalues count=\"" + pairs.Length + "\">";
+			int index = 0;
+			string[] nameAndValue;
 			XmlDocument xmlDocument;
-			foreach (string value in array)
+			foreach (string value in pairs)
 			{
-				array2 = WebControlRender.SplitExceptEscaped(value, ':');
-				if (array2.Length != 2)
+				nameAndValue = WebControlRender.SplitExceptEscaped(value, ':');
+				if (nameAndValue.Length != 2)
 				{
 					// Replacing the text discards pairs already added, so a single bad pair
 					// empties the result.
 					text = "<controlvalues count=\"0\">";
 					break;
 				}
-				object obj = text;
 				text = string.Concat(new object[]
 				{
-					obj,
+					text,
 					"<controlvalue nval=\"",
-					num++,
+					index++,
 					"\" name=\"",
-					HtmlHelpers.ConvertToSpecialXMLCharacters(array2[0]),
+					HtmlHelpers.ConvertToSpecialXMLCharacters(nameAndValue[0]),
 					"\" value=\"",
-					HtmlHelpers.ConvertToSpecialXMLCharacters(array2[1]),
+					HtmlHelpers.ConvertToSpecialXMLCharacters(nameAndValue[1]),
 					"\"/>"
 				});
 			}
@@ -427,8 +426,8 @@ namespace CaldaTro.Common.Parts.WebForm
 		public string GetTextForDynamicControlsWidth(string Size, string Font)
 		{
 			string text = "";
-			decimal num;
-			if (decimal.TryParse(Size, out num))
+			decimal averageCharCount;
+			if (decimal.TryParse(Size, out averageCharCount))
 			{
 				FontConverter fontConverter = new FontConverter();
 				Font font;
@@ -446,13 +445,13 @@ namespace CaldaTro.Common.Parts.WebForm
 					var obj = ResolverHelper.GetObject(this.m_Properties);
 					if (obj != null)
 					{
-						int propertyValue = ((PropertiesObject)obj.KB.Properties).GetPropertyValue<int>("WebMaximunEditLength");
+						int maxEditLength = ((PropertiesObject)obj.KB.Properties).GetPropertyValue<int>("WebMaximunEditLength");
 						Size size = TextRenderer.MeasureText("abcdefghijklmnopqrstuvwxyz ABCDEFGHIJKLMNOPQRSTUVWXYZ", font);
-						Size size2 = TextRenderer.MeasureText("_____________________________________________________", font);
-						decimal num2 = (decimal)size.Width / (decimal)size2.Width;
-						int num3 = (int)Math.Round(num * num2);
-						int num4 = Math.Min(num3, propertyValue);
-						for (int i = 0; i < num4; i++)
+						Size underscoresSize = TextRenderer.MeasureText("_____________________________________________________", font);
+						decimal widthRatio = (decimal)size.Width / (decimal)underscoresSize.Width;
+						int underscoreCount = (int)Math.Round(averageCharCount * widthRatio);
+						int cappedCount = Math.Min(underscoreCount, maxEditLength);
+						for (int i = 0; i < cappedCount; i++)
 						{
 							text += "_";
 						}

@@ -40,17 +40,17 @@ namespace CaldaTro.Common.Parts.WebForm
 		public override string GetPropValue(string PropertyName)
 		{
 			string propValue = base.GetPropValue(PropertyName);
-			int num;
-			if (PropertyName == "MaxRows" && int.TryParse(propValue, out num))
+			int maxRows;
+			if (PropertyName == "MaxRows" && int.TryParse(propValue, out maxRows))
 			{
-				if (num == 0)
+				if (maxRows == 0)
 				{
 					propValue = "4";
 				}
 				else
 				{
-					num--;
-					propValue = num.ToString(CultureInfo.InvariantCulture);
+					maxRows--;
+					propValue = maxRows.ToString(CultureInfo.InvariantCulture);
 				}
 			}
 			return propValue;
@@ -64,8 +64,8 @@ namespace CaldaTro.Common.Parts.WebForm
 		public string GetColAttSize(string ColWidth, string ColFont)
 		{
 			string text = "";
-			decimal num;
-			if (decimal.TryParse(ColWidth, out num))
+			decimal width;
+			if (decimal.TryParse(ColWidth, out width))
 			{
 				System.Drawing.FontConverter fontConverter = new System.Drawing.FontConverter();
 				System.Drawing.Font font;
@@ -81,9 +81,9 @@ namespace CaldaTro.Common.Parts.WebForm
 				if (font != null)
 				{
 					System.Drawing.Size size = System.Windows.Forms.TextRenderer.MeasureText("abcdefghijklmnopqrstuvwxyz ABCDEFGHIJKLMNOPQRSTUVWXYZ", font);
-					decimal num2 = (decimal)size.Width / (decimal)"abcdefghijklmnopqrstuvwxyz ABCDEFGHIJKLMNOPQRSTUVWXYZ".Length;
-					int num3 = (int)Math.Round(num / num2);
-					text = num3.ToString();
+					decimal averageCharWidth = (decimal)size.Width / (decimal)"abcdefghijklmnopqrstuvwxyz ABCDEFGHIJKLMNOPQRSTUVWXYZ".Length;
+					int charCount = (int)Math.Round(width / averageCharWidth);
+					text = charCount.ToString();
 					font.Dispose();
 				}
 			}
@@ -92,12 +92,12 @@ namespace CaldaTro.Common.Parts.WebForm
 
 		public string GetHtmlUserControl(string userControl, string sColumn)
 		{
-			int num;
+			int column;
 			// A column number above ColumnCount, or one that cannot be parsed, leaves the user
 			// control text unchanged.
-			if (int.TryParse(sColumn, out num) && num <= this.m_Control.ColumnCount)
+			if (int.TryParse(sColumn, out column) && column <= this.m_Control.ColumnCount)
 			{
-				return this.m_Control.GetHtmlUserControl(userControl, num);
+				return this.m_Control.GetHtmlUserControl(userControl, column);
 			}
 			return userControl;
 		}
@@ -109,7 +109,7 @@ namespace CaldaTro.Common.Parts.WebForm
 		public XPathNodeIterator GetHtmlColumnsProperties(string properties)
 		{
 			int columnCount = this.m_Control.ColumnCount;
-			string[] array = WebControlRender.SplitExceptEscaped(properties, ':');
+			string[] propertyNames = WebControlRender.SplitExceptEscaped(properties, ':');
 			StringBuilder stringBuilder = new StringBuilder();
 			stringBuilder.AppendFormat("<Columns count=\"{0}\">", columnCount);
 			string value;
@@ -117,32 +117,31 @@ namespace CaldaTro.Common.Parts.WebForm
 			foreach (IWebColumnControl current in this.m_Control.Columns)
 			{
 				stringBuilder.AppendFormat("<Column ncol=\"{0}\" ", current.Position);
-				string[] array2 = array;
-				for (int i = 0; i < array2.Length; i++)
+				for (int i = 0; i < propertyNames.Length; i++)
 				{
-					string text = array2[i];
+					string listedName = propertyNames[i];
 					// Colour properties still at their default are written as empty, so the
 					// stylesheet can tell them apart from explicit colours.
-					if (text.Contains("Color") && current.Properties.IsPropertyDefault(text))
+					if (listedName.Contains("Color") && current.Properties.IsPropertyDefault(listedName))
 					{
 						value = string.Empty;
 					}
 					else
 					{
-						propertyName = text;
+						propertyName = listedName;
 						// User-control columns keep their attribute under AttID but are still
 						// emitted as ColAttId.
-						if (current is IWebUserControl && text == "ColAttId")
+						if (current is IWebUserControl && listedName == "ColAttId")
 						{
 							propertyName = "AttID";
 						}
 						value = HtmlHelpers.ConvertToSpecialXMLCharacters(WebControlRender.GetPropValue(current.Properties, propertyName));
-						if (current is IWebUserControl && text == "ColVisible" && string.IsNullOrEmpty(value))
+						if (current is IWebUserControl && listedName == "ColVisible" && string.IsNullOrEmpty(value))
 						{
 							value = "True";
 						}
 					}
-					stringBuilder.AppendFormat("{0}=\"{1}\" ", text, value);
+					stringBuilder.AppendFormat("{0}=\"{1}\" ", listedName, value);
 				}
 				stringBuilder.Append("/>");
 			}
