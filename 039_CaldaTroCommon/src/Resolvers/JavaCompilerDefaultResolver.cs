@@ -24,22 +24,22 @@ namespace CaldaTro.Common.Resolvers
 		            return null;
 		        }
 		    }
-		    string str = null;
+		    string javaHome = null;
 		    string version = "";
 		    string subKey = @"SOFTWARE\JavaSoft\" + registryKey + @"\";
 		    // Keeps the JavaHome of the subkey that sorts highest as a string. For example "1.8"
 		    // beats "1.7", but "10" sorts below "9" because the comparison is ordinal text, not
 		    // numeric.
-		    foreach (string str3 in subKeyNames)
+		    foreach (string versionName in subKeyNames)
 		    {
-		        if (str3.CompareTo(version) > 0)
+		        if (versionName.CompareTo(version) > 0)
 		        {
 		            // The value is read from the same registry view the subkeys came from.
-		            str = RegistryHelper.GetValue(subKey + str3, "JavaHome", option) as string;
-		            version = str3;
+		            javaHome = RegistryHelper.GetValue(subKey + versionName, "JavaHome", option) as string;
+		            version = versionName;
 		        }
 		    }
-		    return str;
+		    return javaHome;
 		}
 
 		
@@ -74,22 +74,22 @@ namespace CaldaTro.Common.Resolvers
 			            return null;
 			        }
 			    }	
-			    string str = null;
+			    string installPath = null;
 			    // Only versions that sort above "5.4" are considered, so older installs never
 			    // yield a path.
 			    string version = "5.4";
 			    string subKey = @"SOFTWARE\Apache Software Foundation\Tomcat\";
-			    foreach (string str3 in subKeyNames)
+			    foreach (string versionName in subKeyNames)
 			    {
 			        // A version is taken only if an install path can be found for it. The lookup
 			        // runs twice for the winning version.
-			        if (str3.CompareTo(version) > 0 && TomcatRealPath(subKey, str3, option) != null)
+			        if (versionName.CompareTo(version) > 0 && TomcatRealPath(subKey, versionName, option) != null)
 			        {
-			            str = TomcatRealPath(subKey, str3, option);
-			            version = str3;
+			            installPath = TomcatRealPath(subKey, versionName, option);
+			            version = versionName;
 			        }
 			    }
-			    return str;
+			    return installPath;
 			  
 			}
 
@@ -109,9 +109,9 @@ namespace CaldaTro.Common.Resolvers
 			}
 			else
 			{
-				foreach (string str2 in servicesNames)
+				foreach (string serviceName in servicesNames)
 				{
-					path = RegistryHelper.GetValue(subKey + subKeyName + "\\" + str2, "InstallPath", option) as string;
+					path = RegistryHelper.GetValue(subKey + subKeyName + "\\" + serviceName, "InstallPath", option) as string;
 				}
 			}
 			return path;
@@ -138,11 +138,11 @@ namespace CaldaTro.Common.Resolvers
 			    }			    
 			    string version = "5.4";
 			    string subKey = @"SOFTWARE\Apache Software Foundation\Tomcat\";
-			    foreach (string str3 in subKeyNames)
+			    foreach (string versionName in subKeyNames)
 			    {
-			        if (str3.CompareTo(version) > 0 && TomcatRealPath(subKey, str3, option) != null)
+			        if (versionName.CompareTo(version) > 0 && TomcatRealPath(subKey, versionName, option) != null)
 			        {
-			            version = str3;
+			            version = versionName;
 			        }
 			    }
 			    return version;
