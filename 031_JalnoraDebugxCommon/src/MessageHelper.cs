@@ -14,8 +14,7 @@ namespace Jalnora.Debugx.Common
         {
 			// Adding 2 keeps the second line break pair at the start of the body.
 			int index = args.StringData.IndexOf("\r\n\r\n") + 2;
-			string body = args.StringData.Substring(index);
-			return body;
+			return args.StringData.Substring(index);
 		}
 
         internal static string GetHeader(ServerArgs args, string name)

@@ -128,13 +128,13 @@ namespace Jalnora.Debugx.Common
 
         private void SetDebugIdeConnectionString()
         {
-            string str = string.Empty;
+            string connectionString = string.Empty;
             if (this.CurrentSessionType == SessionType.LivePreview && !string.IsNullOrEmpty(this.KnowledgeBaseName) && !string.IsNullOrEmpty(this.KnowledgeBaseId))
             {
                 int port = int.Parse(ConfigurationHelper.GetUserSetting("DGXPORT", DEFAULT_TPC_PORT.ToString()));
-                str = string.Format("http://{0}:{1}/gxlivepreviewservice/?{2}:{3}", EndPoint, port, KnowledgeBaseId, KnowledgeBaseName);             
+                connectionString = string.Format("http://{0}:{1}/gxlivepreviewservice/?{2}:{3}", EndPoint, port, KnowledgeBaseId, KnowledgeBaseName);             
             }
-            RemoteUIConnectionStringResolver.DebugConnectionString = HiddenFeatureFlag.LivePreview ? str : string.Empty;
+            RemoteUIConnectionStringResolver.DebugConnectionString = HiddenFeatureFlag.LivePreview ? connectionString : string.Empty;
         }
 
         /// <summary>
@@ -453,7 +453,7 @@ namespace Jalnora.Debugx.Common
                 {
                     // The match uses reference identity of the ServerArgs, not equality of its
                     // contents.
-                    if ((object)subscription.InternalData == (object)WrkServerArg)
+                    if (subscription.InternalData == WrkServerArg)
                     {
                         current = subscription;
                         break;
