@@ -187,28 +187,28 @@ namespace Jalnora.Gam.Packager.BL.Services
             add
             {
                 OutputHandler handler;
-                OutputHandler _StandardOutput2 = _StandardOutput;
+                OutputHandler current = _StandardOutput;
                 do
                 {
-                    handler = _StandardOutput2;
-                    OutputHandler value2 = (OutputHandler)Delegate.Combine(handler, value);
-                    _StandardOutput2 = System.Threading.Interlocked.CompareExchange(ref _StandardOutput, value2, handler);
+                    handler = current;
+                    OutputHandler combined = (OutputHandler)Delegate.Combine(handler, value);
+                    current = System.Threading.Interlocked.CompareExchange(ref _StandardOutput, combined, handler);
                 }
-                while (_StandardOutput2 != handler);
+                while (current != handler);
             }
             // This is the same retry loop as add, using Delegate.Remove. Removing a handler that
             // was never added leaves the list unchanged.
             remove
             {
                 OutputHandler handler;
-                OutputHandler _StandardOutput2 = _StandardOutput;
+                OutputHandler current = _StandardOutput;
                 do
                 {
-                    handler = _StandardOutput2;
-                    OutputHandler value2 = (OutputHandler)Delegate.Remove(handler, value);
-                    _StandardOutput2 = System.Threading.Interlocked.CompareExchange(ref _StandardOutput, value2, handler);
+                    handler = current;
+                    OutputHandler remaining = (OutputHandler)Delegate.Remove(handler, value);
+                    current = System.Threading.Interlocked.CompareExchange(ref _StandardOutput, remaining, handler);
                 }
-                while (_StandardOutput2 != handler);
+                while (current != handler);
             }
         }
 
@@ -217,26 +217,26 @@ namespace Jalnora.Gam.Packager.BL.Services
             add
             {
                 OutputHandler handler;
-                OutputHandler _ErrorOutput2 = _ErrorOutput;
+                OutputHandler current = _ErrorOutput;
                 do
                 {
-                    handler = _ErrorOutput2;
-                    OutputHandler value2 = (OutputHandler)Delegate.Combine(handler, value);
-                    _ErrorOutput2 = System.Threading.Interlocked.CompareExchange(ref _ErrorOutput, value2, handler);
+                    handler = current;
+                    OutputHandler combined = (OutputHandler)Delegate.Combine(handler, value);
+                    current = System.Threading.Interlocked.CompareExchange(ref _ErrorOutput, combined, handler);
                 }
-                while (_ErrorOutput2 != handler);
+                while (current != handler);
             }
             remove
             {
                 OutputHandler handler;
-                OutputHandler _ErrorOutput2 = _ErrorOutput;
+                OutputHandler current = _ErrorOutput;
                 do
                 {
-                    handler = _ErrorOutput2;
-                    OutputHandler value2 = (OutputHandler)Delegate.Remove(handler, value);
-                    _ErrorOutput2 = System.Threading.Interlocked.CompareExchange(ref _ErrorOutput, value2, handler);
+                    handler = current;
+                    OutputHandler remaining = (OutputHandler)Delegate.Remove(handler, value);
+                    current = System.Threading.Interlocked.CompareExchange(ref _ErrorOutput, remaining, handler);
                 }
-                while (_ErrorOutput2 != handler);
+                while (current != handler);
             }
         }
 
