@@ -44,10 +44,10 @@ namespace Jalnora.Layers.BL.Managers
                 // A model being created has no persisted state yet, so no state lock is taken for
                 // it. The same flag decides whether the finally block releases one, which keeps
                 // acquire and release paired.
-                bool flag = model.Mode == Mode.Create;
+                bool isCreating = model.Mode == Mode.Create;
                 try
                 {
-                    if (!flag)
+                    if (!isCreating)
                     {
                         KBStateManager.AcquireState("Saving", model, guid);
                     }
@@ -109,7 +109,7 @@ namespace Jalnora.Layers.BL.Managers
                 }
                 finally
                 {
-                    if (!flag)
+                    if (!isCreating)
                     {
                         KBStateManager.ReleaseState("Saving", model, guid);
                     }
@@ -180,14 +180,14 @@ namespace Jalnora.Layers.BL.Managers
                 throw new ArgumentNullException("output");
             }
 
-            bool flag = true;
+            bool isValid = true;
             foreach (KBModelPart part in model.Parts)
             {
                 // The part is validated before it is combined with the flag, so one failing part
                 // does not stop the remaining parts from being checked.
-                flag = part.Validate(output) && flag;
+                isValid = part.Validate(output) && isValid;
             }
-            return flag;
+            return isValid;
         }
     }
 }
