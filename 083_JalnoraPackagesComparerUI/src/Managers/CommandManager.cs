@@ -157,12 +157,10 @@ namespace Jalnora.Packages.Comparer.UI.Managers
 			//gets the selected object, or the one selected in any model
 			KBObject kbObject = KBObjectSelectionHelper.TryGetOnlyOneKBObjectFrom(cmdData.Context) ?? KBObjectSelectionHelper.TryGetKBModelFrom(cmdData.Context).GetAs<KBObject>();
 			//the object currently opened
-			KBObject currentObj = UIServices.KB.CurrentModel.Objects.Get(((Entity)kbObject).Key) ?? UIServices.KB.CurrentKB.GetModel(((Entity)kbObject).Key).GetAs<KBObject>();
-			KBObject current = currentObj;
-			current = currentObj;
+			KBObject current = UIServices.KB.CurrentModel.Objects.Get(kbObject.Key) ?? UIServices.KB.CurrentKB.GetModel(kbObject.Key).GetAs<KBObject>();
 			// Objects standing for models need the model version lookup; plain objects use the
 			// default comparison.
-			if (((object)kbObject is ModelAsKBObjectHelper))
+			if ((kbObject is ModelAsKBObjectHelper))
 			{
 				ComparatorManager.CompareObjects(kbObject, current, obj => ModelAsKBObjectHelper.GetVersions(obj));
 			}

@@ -290,10 +290,10 @@ namespace Jalnora.Packages.Comparer.UI.ToolWindows
 			}
 			// With a single revision there is nothing to step through, so all three combo buttons
 			// are hidden.
-			bool flag = combo.Properties.Items.Count > 1;
-			combo.Properties.Buttons[0].Visible = flag;
-			combo.Properties.Buttons[1].Visible = flag;
-			combo.Properties.Buttons[2].Visible = flag;
+			bool hasSeveralItems = combo.Properties.Items.Count > 1;
+			combo.Properties.Buttons[0].Visible = hasSeveralItems;
+			combo.Properties.Buttons[1].Visible = hasSeveralItems;
+			combo.Properties.Buttons[2].Visible = hasSeveralItems;
 			combo.SelectedIndex = selectedIndex;
 			combo.SelectedIndexChanged += new EventHandler(this.ComboSelectedIndexChanged);
 		}
@@ -307,12 +307,12 @@ namespace Jalnora.Packages.Comparer.UI.ToolWindows
 		{
 			if (firstWithChanges == null && focusedTab == null)
 			{
-				bool flag = !areEqualCheck(partFrame);
-				if (flag)
+				bool hasDifferences = !areEqualCheck(partFrame);
+				if (hasDifferences)
 				{
 					firstWithChanges = partFrame;
 				}
-				partFrame.SetHasDifferences(flag);
+				partFrame.SetHasDifferences(hasDifferences);
 			}
 			else
 			{
@@ -713,24 +713,24 @@ namespace Jalnora.Packages.Comparer.UI.ToolWindows
 			{
 				return;
 			}
-			int num;
+			int newIndex;
 			if (buttonIndex == 0)
 			{
-				num = combo.SelectedIndex - 1;
-				if (num < 0)
+				newIndex = combo.SelectedIndex - 1;
+				if (newIndex < 0)
 				{
 					return;
 				}
 			}
 			else
 			{
-				num = combo.SelectedIndex + 1;
-				if (num == combo.Properties.Items.Count)
+				newIndex = combo.SelectedIndex + 1;
+				if (newIndex == combo.Properties.Items.Count)
 				{
 					return;
 				}
 			}
-			combo.SelectedIndex = num;
+			combo.SelectedIndex = newIndex;
 		}
 
 		private void ComboMouseWheel(object sender, MouseEventArgs e)

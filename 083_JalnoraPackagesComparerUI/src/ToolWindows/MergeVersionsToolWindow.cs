@@ -354,20 +354,20 @@ namespace Jalnora.Packages.Comparer.UI.ToolWindows
 				{
 					if (helper.Value != NodeType.EqualsPattern)
 					{
-						KBObject obj2 = KBObject.Get(arguments.Source.ModelVersion, helper.Key);
-						// A null obj2 (not in the source model) is kept. Objects older than
+						KBObject sourceObject = KBObject.Get(arguments.Source.ModelVersion, helper.Key);
+						// A null sourceObject (not in the source model) is kept. Objects older than
 						// SinceDate are skipped, and SinceDate was converted to UTC by the caller.
-						if ((obj2 != null) && (obj2.Timestamp < arguments.SinceDate))
+						if ((sourceObject != null) && (sourceObject.Timestamp < arguments.SinceDate))
 						{
 							continue;
 						}
 
 						if (helper.Value == NodeType.Changed)
 						{
-							KBObject x = KBObject.Get(arguments.Reference.ModelVersion, helper.Key);
+							KBObject referenceObject = KBObject.Get(arguments.Reference.ModelVersion, helper.Key);
 							
 							// Skips changes that leave the content equal to the reference.
-							if (BLServices.Comparer.AreEqualInContent(x, obj2))
+							if (BLServices.Comparer.AreEqualInContent(referenceObject, sourceObject))
 							{
 								continue;
 							}
