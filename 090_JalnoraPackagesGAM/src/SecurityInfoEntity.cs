@@ -182,7 +182,7 @@ namespace Jalnora.Packages.GAM
 		{
 			// Reference comparison, so boxed values that are equal but distinct objects still mark
 			// the entity dirty.
-			if ((object)e.OldValue != (object)e.Value)
+			if (e.OldValue != e.Value)
 				Dirty = true;
 		}
 
