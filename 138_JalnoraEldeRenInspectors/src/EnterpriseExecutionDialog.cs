@@ -240,11 +240,11 @@ namespace Jalnora.EldeRen.Inspectors
         {
             this.Cursor = Cursors.WaitCursor;
 
-            Int32 num = 0;
+            Int32 repetitions = 0;
 
             // Get the number of require repetitions of the passed in BAPI
-            if (!Int32.TryParse(textBox1.Text, out num))
-                num = 1;
+            if (!Int32.TryParse(textBox1.Text, out repetitions))
+                repetitions = 1;
 
             //  Check whether we re using a static BAPI
             if (_executer.getFunction().IsStatic)
@@ -255,13 +255,13 @@ namespace Jalnora.EldeRen.Inspectors
                 // Counts only the pooled calls; the last one to reach zero releases the wait. With
                 // 3 repetitions, 2 pooled Execute calls run and then ExecuteStatic runs once here,
                 // for 3 calls in total.
-                int numberofTask = num - 1;
+                int numberofTask = repetitions - 1;
                 this.progressBar1.Value = 0;
                 this.progressBar1.Step = 1;
-                this.progressBar1.Maximum = num;
+                this.progressBar1.Maximum = repetitions;
 
                 //create as many user work items as we want to execute in parallel
-                for (int i = 0; i < num - 1; i++)
+                for (int i = 0; i < repetitions - 1; i++)
                 {
                     ThreadPool.QueueUserWorkItem(state =>
                         {
@@ -285,7 +285,7 @@ namespace Jalnora.EldeRen.Inspectors
                 }
 
                 //all work items fired, wait for them to signal release
-                if (num > 1)
+                if (repetitions > 1)
                 {
                     signal.WaitOne();
                 }
