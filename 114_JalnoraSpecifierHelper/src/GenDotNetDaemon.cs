@@ -118,8 +118,7 @@ namespace Jalnora.Specifier.Helper
 
 		private bool Generate(string objName, Int32 workingModel)
 		{
-			bool result = m_Gen.GenerateOne(DaemonBase.GetModel(DaemonBase.KB, workingModel), objName);
-			return result;
+			return m_Gen.GenerateOne(DaemonBase.GetModel(DaemonBase.KB, workingModel), objName);
 		}
 
 		protected override bool OnBeforeGenerate(KBModel model)

@@ -123,8 +123,7 @@ namespace Jalnora.EldeRen.Inspectors
                 if (dr != DialogResult.OK)
                     return null;
 
-                SAPItem ret = pd.getValues(paramList);
-                return ret;
+                return pd.getValues(paramList);
             }
         }
 

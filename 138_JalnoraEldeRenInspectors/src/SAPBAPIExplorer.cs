@@ -81,8 +81,7 @@ namespace Jalnora.EldeRen.Inspectors
             function.SetValue("OBJTYPE", objId);
             function.Invoke(destination);
             var info = function.GetTable("TYPEINFO");
-            SAPData list = SAPHelpers.copyFromSAPTable(info, -1);
-            return list;
+            return SAPHelpers.copyFromSAPTable(info, -1);
         }
 
         /// <summary>
@@ -110,8 +109,7 @@ namespace Jalnora.EldeRen.Inspectors
             var info = function.GetTable("INFO");
             // Key index 1 is passed here, unlike the 0 used for method lists; the index is passed
             // straight to copyFromSAPTable.
-            SAPData list = SAPHelpers.copyFromSAPTable(info,1);
-            return list;
+            return SAPHelpers.copyFromSAPTable(info,1);
         }
 
         /// <summary>
@@ -136,8 +134,7 @@ namespace Jalnora.EldeRen.Inspectors
             function.SetValue("VERBTYPE", "M");
             function.Invoke(destination);
             var info = function.GetTable("INFO");
-            SAPData list = SAPHelpers.copyFromSAPTable(info, 1);
-            return list;
+            return SAPHelpers.copyFromSAPTable(info, 1);
         }
 
         /// <summary>
@@ -459,8 +456,7 @@ namespace Jalnora.EldeRen.Inspectors
                 var messages = function.GetTable("ERROR_SET");
             }
 
-            var list = SAPHelpers.copyFromSAPTable(bortree, 0);
-            return list;
+            return SAPHelpers.copyFromSAPTable(bortree, 0);
         }
 
         /// <summary>

@@ -508,8 +508,7 @@ namespace Jalnora.Udm.Layers.Data.SQL.Mappers
 				adapter.Update(set);
 				// The returned item is rebuilt from the row after Update, keyed by the passed
 				// data's KB.
-				StateData item = GetData(data.KB, set.State[0]);
-				return item;
+				return GetData(data.KB, set.State[0]);
 			}
 		}
 
