@@ -263,10 +263,10 @@ namespace Jalnora.Common.GAMInterop
                 return result;
             }
 
-            GAMResult result2 = new GAMResult();
-            result2.Messages = "Invalid User Login";
-            result2.IsSuccess = false;
-            return result2;
+            GAMResult invalidLoginResult = new GAMResult();
+            invalidLoginResult.Messages = "Invalid User Login";
+            invalidLoginResult.IsSuccess = false;
+            return invalidLoginResult;
         }
 
 		public static bool UserHasPermission (string userLogin, string appName, string permissionName)
@@ -355,10 +355,10 @@ namespace Jalnora.Common.GAMInterop
                 return result.IsSuccess;
             }
 
-            GAMResult result2 = new GAMResult();
-            result2.Messages = "Invalid User Login";
-            result2.IsSuccess = false;
-            return result2.IsSuccess;
+            GAMResult invalidLoginResult = new GAMResult();
+            invalidLoginResult.Messages = "Invalid User Login";
+            invalidLoginResult.IsSuccess = false;
+            return invalidLoginResult.IsSuccess;
         }
 
 		public static List<GAMUser> GetAllUsersByPrm(long roleId,string permissionName)
@@ -415,10 +415,10 @@ namespace Jalnora.Common.GAMInterop
 				result.IsSuccess = result_error.gxTpr_Code==0;
 				return result;
 			}
-			GAMResult result2 = new GAMResult();
-			result2.Messages = "Invalid User Login";
-			result2.IsSuccess = false;
-			return result2;
+			GAMResult invalidLoginResult = new GAMResult();
+			invalidLoginResult.Messages = "Invalid User Login";
+			invalidLoginResult.IsSuccess = false;
+			return invalidLoginResult;
 		}
 	}
 }
