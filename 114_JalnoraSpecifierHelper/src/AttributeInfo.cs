@@ -74,8 +74,8 @@ namespace Jalnora.Specifier.Helper
 			}
 
 			type     = (int) att.Type;
-			length   = (int) att.Length;
-			decimals = (int) att.Decimals;
+			length   = att.Length;
+			decimals = att.Decimals;
 			signed   = att.Signed;
 
             return 1;

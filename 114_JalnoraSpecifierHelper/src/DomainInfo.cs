@@ -27,8 +27,8 @@ namespace Jalnora.Specifier.Helper
 			}
 
 			type     = (int) dom.Type;
-			length   = (int) dom.Length;
-			decimals = (int) dom.Decimals;
+			length   = dom.Length;
+			decimals = dom.Decimals;
 			signed   = dom.Signed;
 
 			return 1;
