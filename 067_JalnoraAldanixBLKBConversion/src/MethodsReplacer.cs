@@ -39,7 +39,7 @@ namespace Jalnora.Aldanix.BL.KBConversion
 				if (typeId != 59)
 				{
 					// Find calls on collection variables (type id 57) are left as written.
-					if (typeId != 57 || !methodName.ToLower().StartsWith("find")) // collection var
+					if (typeId != (int)WorkflowTypeId.Collection || !methodName.ToLower().StartsWith("find")) // collection var
 					{
 						Gx90WapiDataType dataType = this.WapiInfo.DataTypes[GetVariableTypeId(var)];
 						
