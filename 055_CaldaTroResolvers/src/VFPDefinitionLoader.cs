@@ -54,9 +54,8 @@ namespace CaldaTro.Resolvers
             // Categories are backslash-separated paths. The doubled backslash is C# escaping, so
             // this string is \VFP and places the setting at the top of the VFP tree.
             property.Category = "\\VFP";
-            // The explicit bool cast keeps the boxed default of type System.Boolean, matching the
-            // declared type name.
-            property.DefaultValue = (bool)true;
+            // The boxed default is of type System.Boolean, matching the declared type name.
+            property.DefaultValue = true;
             prop_attributes = new List<Attribute>();
             // The first argument is the generator name and the second repeats the property key. In
             // every block the two keys are identical, and any new setting should keep them equal.
@@ -86,7 +85,7 @@ namespace CaldaTro.Resolvers
             property.Description = "Is web generator";
             property.ConverterTypeName = "System.ComponentModel.BooleanConverter, System, Version=2.0.0.0, Culture=neutral, PublicKeyToken=b77a5c561934e089";
             property.Category = "\\VFP";
-            property.DefaultValue = (bool)true;
+            property.DefaultValue = true;
             prop_attributes = new List<Attribute>();
             property.Resolvers.SetResolvers("VFP", "IS_WEB_GEN", m_parentResolver, m_factory, false);
             property.Attributes = prop_attributes.ToArray();
@@ -114,7 +113,7 @@ namespace CaldaTro.Resolvers
             // Subcategories extend the path with further backslash segments. This one becomes
             // \VFP\General under the top VFP node.
             property.Category = "\\VFP\\General";
-            property.DefaultValue = (string)"Yes";
+            property.DefaultValue = "Yes";
             prop_attributes = new List<Attribute>();
             property.Resolvers.SetResolvers("VFP", "PSEUDO_CHECK", m_parentResolver, m_factory, false);
             property.Attributes = prop_attributes.ToArray();
@@ -124,7 +123,7 @@ namespace CaldaTro.Resolvers
             property.Description = "Set confirmation option";
             property.ConverterTypeName = "Jalnora.Common.Properties.StandardValuesConverter, Jalnora.Common.Properties, Version=10.1.0.0, Culture=neutral, PublicKeyToken=6f5bf81c27b6b8aa";
             property.Category = "\\VFP\\General";
-            property.DefaultValue = (string)"Yes";
+            property.DefaultValue = "Yes";
             prop_attributes = new List<Attribute>();
             // Flags are name and value pairs. This one carries an empty value, so only the
             // presence of the name is significant. The flag is added before SetResolvers, as in
@@ -143,7 +142,7 @@ namespace CaldaTro.Resolvers
             // parents (User interface, Printing, Temporary files). Each full path is a separate
             // node.
             property.Category = "\\VFP\\General\\VFP specific";
-            property.DefaultValue = (string)"ON";
+            property.DefaultValue = "ON";
             prop_attributes = new List<Attribute>();
             property.Resolvers.SetResolvers("VFP", "SET_EXACT", m_parentResolver, m_factory, false);
             property.Attributes = prop_attributes.ToArray();
@@ -153,7 +152,7 @@ namespace CaldaTro.Resolvers
             property.Description = "Check indices existence";
             property.ConverterTypeName = "Jalnora.Common.Properties.StandardValuesConverter, Jalnora.Common.Properties, Version=10.1.0.0, Culture=neutral, PublicKeyToken=6f5bf81c27b6b8aa";
             property.Category = "\\VFP\\General\\VFP specific";
-            property.DefaultValue = (string)"No";
+            property.DefaultValue = "No";
             prop_attributes = new List<Attribute>();
             property.Resolvers.SetResolvers("VFP", "INDEX_CHK", m_parentResolver, m_factory, false);
             property.Attributes = prop_attributes.ToArray();
@@ -163,7 +162,7 @@ namespace CaldaTro.Resolvers
             property.Description = "Main objects build";
             property.ConverterTypeName = "Jalnora.Common.Properties.StandardValuesConverter, Jalnora.Common.Properties, Version=10.1.0.0, Culture=neutral, PublicKeyToken=6f5bf81c27b6b8aa";
             property.Category = "\\VFP\\General\\VFP specific";
-            property.DefaultValue = (string)"Dir";
+            property.DefaultValue = "Dir";
             prop_attributes = new List<Attribute>();
             property.Resolvers.SetResolvers("VFP", "MAIN_CALL_TYPE", m_parentResolver, m_factory, false);
             property.Attributes = prop_attributes.ToArray();
@@ -176,7 +175,7 @@ namespace CaldaTro.Resolvers
             property.ConverterTypeName = "Jalnora.Common.Properties.StandardValuesConverter, Jalnora.Common.Properties, Version=10.1.0.0, Culture=neutral, PublicKeyToken=6f5bf81c27b6b8aa";
             property.Category = "\\VFP\\User interface";
             // The default is the string "None", not a null value.
-            property.DefaultValue = (string)"None";
+            property.DefaultValue = "None";
             prop_attributes = new List<Attribute>();
             // Two flags give this setting the alternate name TRNCFM, one tagged SpecificationName
             // and one tagged ModelIniName. Both carry the same value.
@@ -190,7 +189,7 @@ namespace CaldaTro.Resolvers
             property.Description = "Autocenter objects in (0,0)";
             property.ConverterTypeName = "Jalnora.Common.Properties.StandardValuesConverter, Jalnora.Common.Properties, Version=10.1.0.0, Culture=neutral, PublicKeyToken=6f5bf81c27b6b8aa";
             property.Category = "\\VFP\\User interface";
-            property.DefaultValue = (string)"No";
+            property.DefaultValue = "No";
             prop_attributes = new List<Attribute>();
             property.Resolvers.SetResolvers("VFP", "AUTOCENTER", m_parentResolver, m_factory, false);
             property.Attributes = prop_attributes.ToArray();
@@ -202,7 +201,7 @@ namespace CaldaTro.Resolvers
             property.Description = "Automatic width scale factor";
             property.ConverterTypeName = "Jalnora.Common.Properties.StandardValuesConverter, Jalnora.Common.Properties, Version=10.1.0.0, Culture=neutral, PublicKeyToken=6f5bf81c27b6b8aa";
             property.Category = "\\VFP\\User interface";
-            property.DefaultValue = (string)"1";
+            property.DefaultValue = "1";
             prop_attributes = new List<Attribute>();
             property.Resolvers.SetResolvers("VFP", "AttWidthScale", m_parentResolver, m_factory, false);
             property.Attributes = prop_attributes.ToArray();
@@ -228,7 +227,7 @@ namespace CaldaTro.Resolvers
             property.Category = "\\VFP\\User interface";
             // Defaults in this group use lower case with underscores ("when_needed", "next_page").
             // Each default must match the converter's value list as spelled.
-            property.DefaultValue = (string)"when_needed";
+            property.DefaultValue = "when_needed";
             prop_attributes = new List<Attribute>();
             property.Resolvers.SetResolvers("VFP", "STATUSBAR", m_parentResolver, m_factory, false);
             property.Attributes = prop_attributes.ToArray();
@@ -238,7 +237,7 @@ namespace CaldaTro.Resolvers
             property.Description = "End tab page action";
             property.ConverterTypeName = "Jalnora.Common.Properties.StandardValuesConverter, Jalnora.Common.Properties, Version=10.1.0.0, Culture=neutral, PublicKeyToken=6f5bf81c27b6b8aa";
             property.Category = "\\VFP\\User interface";
-            property.DefaultValue = (string)"next_page";
+            property.DefaultValue = "next_page";
             prop_attributes = new List<Attribute>();
             property.Resolvers.SetResolvers("VFP", "TAB_PAGE_EXIT", m_parentResolver, m_factory, false);
             property.Attributes = prop_attributes.ToArray();
@@ -250,7 +249,7 @@ namespace CaldaTro.Resolvers
             property.Category = "\\VFP\\User interface";
             // This default is upper case ("BEFORE"), and so is FC_READONLY's "GRAYED". Values are
             // case-specific strings, so keep each spelling as it stands.
-            property.DefaultValue = (string)"BEFORE";
+            property.DefaultValue = "BEFORE";
             prop_attributes = new List<Attribute>();
             property.Resolvers.SetResolvers("VFP", "SHOW_FRM", m_parentResolver, m_factory, false);
             property.Attributes = prop_attributes.ToArray();
@@ -260,7 +259,7 @@ namespace CaldaTro.Resolvers
             property.Description = "Color in read-only fields";
             property.ConverterTypeName = "Jalnora.Common.Properties.StandardValuesConverter, Jalnora.Common.Properties, Version=10.1.0.0, Culture=neutral, PublicKeyToken=6f5bf81c27b6b8aa";
             property.Category = "\\VFP\\User interface";
-            property.DefaultValue = (string)"GRAYED";
+            property.DefaultValue = "GRAYED";
             prop_attributes = new List<Attribute>();
             property.Resolvers.SetResolvers("VFP", "FC_READONLY", m_parentResolver, m_factory, false);
             property.Attributes = prop_attributes.ToArray();
@@ -271,7 +270,7 @@ namespace CaldaTro.Resolvers
             property.ConverterTypeName = "Jalnora.Common.Properties.StandardValuesConverter, Jalnora.Common.Properties, Version=10.1.0.0, Culture=neutral, PublicKeyToken=6f5bf81c27b6b8aa";
             property.Category = "\\VFP\\User interface";
             // This default is the single letter "Y", not "Yes" as in most yes/no settings here.
-            property.DefaultValue = (string)"Y";
+            property.DefaultValue = "Y";
             prop_attributes = new List<Attribute>();
             property.Resolvers.SetResolvers("VFP", "SUBFILE_ORDER", m_parentResolver, m_factory, false);
             property.Attributes = prop_attributes.ToArray();
@@ -281,7 +280,7 @@ namespace CaldaTro.Resolvers
             property.Description = "Skip read-only columns";
             property.ConverterTypeName = "Jalnora.Common.Properties.StandardValuesConverter, Jalnora.Common.Properties, Version=10.1.0.0, Culture=neutral, PublicKeyToken=6f5bf81c27b6b8aa";
             property.Category = "\\VFP\\User interface";
-            property.DefaultValue = (string)"Yes";
+            property.DefaultValue = "Yes";
             prop_attributes = new List<Attribute>();
             property.Resolvers.SetResolvers("VFP", "WP_SKIP", m_parentResolver, m_factory, false);
             property.Attributes = prop_attributes.ToArray();
@@ -293,7 +292,7 @@ namespace CaldaTro.Resolvers
             property.Category = "\\VFP\\User interface";
             // The menu and toolbar settings default to upper-case "YES", while most other yes/no
             // settings use "Yes".
-            property.DefaultValue = (string)"YES";
+            property.DefaultValue = "YES";
             prop_attributes = new List<Attribute>();
             property.Resolvers.SetResolvers("VFP", "SHOW_M", m_parentResolver, m_factory, false);
             property.Attributes = prop_attributes.ToArray();
@@ -303,7 +302,7 @@ namespace CaldaTro.Resolvers
             property.Description = "Show toolbar";
             property.ConverterTypeName = "Jalnora.Common.Properties.StandardValuesConverter, Jalnora.Common.Properties, Version=10.1.0.0, Culture=neutral, PublicKeyToken=6f5bf81c27b6b8aa";
             property.Category = "\\VFP\\User interface";
-            property.DefaultValue = (string)"YES";
+            property.DefaultValue = "YES";
             prop_attributes = new List<Attribute>();
             property.Resolvers.SetResolvers("VFP", "SHOW_T", m_parentResolver, m_factory, false);
             property.Attributes = prop_attributes.ToArray();
@@ -327,7 +326,7 @@ namespace CaldaTro.Resolvers
             property.Description = "Allow column resizing";
             property.ConverterTypeName = "Jalnora.Common.Properties.StandardValuesConverter, Jalnora.Common.Properties, Version=10.1.0.0, Culture=neutral, PublicKeyToken=6f5bf81c27b6b8aa";
             property.Category = "\\VFP\\User interface";
-            property.DefaultValue = (string)"Yes";
+            property.DefaultValue = "Yes";
             prop_attributes = new List<Attribute>();
             property.Resolvers.SetResolvers("VFP", "WP_RESIZE", m_parentResolver, m_factory, false);
             property.Attributes = prop_attributes.ToArray();
@@ -341,7 +340,7 @@ namespace CaldaTro.Resolvers
             // This category is four levels deep: \VFP\User interface\Web interface\Datepicker. The
             // three datepicker settings share it.
             property.Category = "\\VFP\\User interface\\Web interface\\Datepicker";
-            property.DefaultValue = (string)"Yes";
+            property.DefaultValue = "Yes";
             prop_attributes = new List<Attribute>();
             property.Resolvers.SetResolvers("VFP", "idUSE_WEB_DATEPICKER", m_parentResolver, m_factory, false);
             property.Attributes = prop_attributes.ToArray();
@@ -351,7 +350,7 @@ namespace CaldaTro.Resolvers
             property.Description = "Show calendar week numbers";
             property.ConverterTypeName = "Jalnora.Common.Properties.StandardValuesConverter, Jalnora.Common.Properties, Version=10.1.0.0, Culture=neutral, PublicKeyToken=6f5bf81c27b6b8aa";
             property.Category = "\\VFP\\User interface\\Web interface\\Datepicker";
-            property.DefaultValue = (string)"No";
+            property.DefaultValue = "No";
             prop_attributes = new List<Attribute>();
             property.Resolvers.SetResolvers("VFP", "WNUM_DATEPICKER", m_parentResolver, m_factory, false);
             property.Attributes = prop_attributes.ToArray();
@@ -363,7 +362,7 @@ namespace CaldaTro.Resolvers
             property.Category = "\\VFP\\User interface\\Web interface\\Datepicker";
             // The default is the English day name "Sunday", which must match the converter's
             // listed values.
-            property.DefaultValue = (string)"Sunday";
+            property.DefaultValue = "Sunday";
             prop_attributes = new List<Attribute>();
             property.Resolvers.SetResolvers("VFP", "FIRST_WD_DATEPICKER", m_parentResolver, m_factory, false);
             property.Attributes = prop_attributes.ToArray();
@@ -373,7 +372,7 @@ namespace CaldaTro.Resolvers
             property.Description = "Field exit";
             property.ConverterTypeName = "Jalnora.Common.Properties.StandardValuesConverter, Jalnora.Common.Properties, Version=10.1.0.0, Culture=neutral, PublicKeyToken=6f5bf81c27b6b8aa";
             property.Category = "\\VFP\\User interface\\Key configuration";
-            property.DefaultValue = (string)"Tab";
+            property.DefaultValue = "Tab";
             prop_attributes = new List<Attribute>();
             property.Resolvers.SetResolvers("VFP", "FIELD_EXIT", m_parentResolver, m_factory, false);
             property.Attributes = prop_attributes.ToArray();
@@ -385,7 +384,7 @@ namespace CaldaTro.Resolvers
             property.Category = "\\VFP\\User interface\\Key configuration";
             // This default is spelled "Exit_form" with a capital E. CANCEL_FUNCTION further down
             // uses "exit_form" in lower case. Each is stored exactly as written.
-            property.DefaultValue = (string)"Exit_form";
+            property.DefaultValue = "Exit_form";
             prop_attributes = new List<Attribute>();
             property.Resolvers.SetResolvers("VFP", "ESCAPE_FUNCTION", m_parentResolver, m_factory, false);
             property.Attributes = prop_attributes.ToArray();
@@ -397,7 +396,7 @@ namespace CaldaTro.Resolvers
             property.Description = "Assign Function Keys to Standard Events";
             property.ConverterTypeName = "Jalnora.Common.Properties.StandardValuesConverter, Jalnora.Common.Properties, Version=10.1.0.0, Culture=neutral, PublicKeyToken=6f5bf81c27b6b8aa";
             property.Category = "\\VFP\\User interface\\Key configuration\\Key assignment";
-            property.DefaultValue = (string)"No";
+            property.DefaultValue = "No";
             prop_attributes = new List<Attribute>();
             property.Resolvers.SetResolvers("VFP", "ASSIGNED_FNC_KEYS", m_parentResolver, m_factory, false);
             property.Attributes = prop_attributes.ToArray();
@@ -443,7 +442,7 @@ namespace CaldaTro.Resolvers
             property.Category = "\\VFP\\User interface\\Key configuration\\Key assignment";
             // This is the only key setting with a default. The value is the string "4", not an
             // integer, because the setting is typed System.String.
-            property.DefaultValue = (string)"4";
+            property.DefaultValue = "4";
             prop_attributes = new List<Attribute>();
             property.AddFlag("ModelIniIfApply", "");
             property.Resolvers.SetResolvers("VFP", "KEY_PROMPT", m_parentResolver, m_factory, false);
@@ -606,7 +605,7 @@ namespace CaldaTro.Resolvers
             property.Description = "Show printer dialog on reports";
             property.ConverterTypeName = "Jalnora.Common.Properties.StandardValuesConverter, Jalnora.Common.Properties, Version=10.1.0.0, Culture=neutral, PublicKeyToken=6f5bf81c27b6b8aa";
             property.Category = "\\VFP\\User interface\\Printing";
-            property.DefaultValue = (string)"Yes";
+            property.DefaultValue = "Yes";
             prop_attributes = new List<Attribute>();
             property.Resolvers.SetResolvers("VFP", "PRN_DLG", m_parentResolver, m_factory, false);
             property.Attributes = prop_attributes.ToArray();
@@ -617,7 +616,7 @@ namespace CaldaTro.Resolvers
             property.ConverterTypeName = "Jalnora.Common.Properties.StandardValuesConverter, Jalnora.Common.Properties, Version=10.1.0.0, Culture=neutral, PublicKeyToken=6f5bf81c27b6b8aa";
             property.Category = "\\VFP\\User interface\\Printing";
             // The default is the short code "RV", kept exactly as written.
-            property.DefaultValue = (string)"RV";
+            property.DefaultValue = "RV";
             prop_attributes = new List<Attribute>();
             property.Resolvers.SetResolvers("VFP", "PRINT_METHOD", m_parentResolver, m_factory, false);
             property.Attributes = prop_attributes.ToArray();
@@ -627,7 +626,7 @@ namespace CaldaTro.Resolvers
             property.Description = "Maximized";
             property.ConverterTypeName = "Jalnora.Common.Properties.StandardValuesConverter, Jalnora.Common.Properties, Version=10.1.0.0, Culture=neutral, PublicKeyToken=6f5bf81c27b6b8aa";
             property.Category = "\\VFP\\User interface\\Printing\\Report viewer";
-            property.DefaultValue = (string)"No";
+            property.DefaultValue = "No";
             prop_attributes = new List<Attribute>();
             property.Resolvers.SetResolvers("VFP", "RV_MAXIMIZE", m_parentResolver, m_factory, false);
             property.Attributes = prop_attributes.ToArray();
@@ -637,7 +636,7 @@ namespace CaldaTro.Resolvers
             property.Description = "Always on top";
             property.ConverterTypeName = "Jalnora.Common.Properties.StandardValuesConverter, Jalnora.Common.Properties, Version=10.1.0.0, Culture=neutral, PublicKeyToken=6f5bf81c27b6b8aa";
             property.Category = "\\VFP\\User interface\\Printing\\Report viewer";
-            property.DefaultValue = (string)"No";
+            property.DefaultValue = "No";
             prop_attributes = new List<Attribute>();
             property.Resolvers.SetResolvers("VFP", "RV_ONTOP", m_parentResolver, m_factory, false);
             property.Attributes = prop_attributes.ToArray();
@@ -647,7 +646,7 @@ namespace CaldaTro.Resolvers
             property.Description = "Modal";
             property.ConverterTypeName = "Jalnora.Common.Properties.StandardValuesConverter, Jalnora.Common.Properties, Version=10.1.0.0, Culture=neutral, PublicKeyToken=6f5bf81c27b6b8aa";
             property.Category = "\\VFP\\User interface\\Printing\\Report viewer";
-            property.DefaultValue = (string)"Yes";
+            property.DefaultValue = "Yes";
             prop_attributes = new List<Attribute>();
             property.Resolvers.SetResolvers("VFP", "RV_MODAL", m_parentResolver, m_factory, false);
             property.Attributes = prop_attributes.ToArray();
@@ -658,7 +657,7 @@ namespace CaldaTro.Resolvers
             property.ConverterTypeName = "Jalnora.Common.Properties.StandardValuesConverter, Jalnora.Common.Properties, Version=10.1.0.0, Culture=neutral, PublicKeyToken=6f5bf81c27b6b8aa";
             property.Category = "\\VFP\\User interface\\Printing\\VFP specific";
             // The default "GXGRID" is a fixed code string that must match the converter's values.
-            property.DefaultValue = (string)"GXGRID";
+            property.DefaultValue = "GXGRID";
             prop_attributes = new List<Attribute>();
             property.Resolvers.SetResolvers("VFP", "PRN_ROW_HEIGHT", m_parentResolver, m_factory, false);
             property.Attributes = prop_attributes.ToArray();
@@ -668,7 +667,7 @@ namespace CaldaTro.Resolvers
             property.Description = "Calculator on numeric fields";
             property.ConverterTypeName = "Jalnora.Common.Properties.StandardValuesConverter, Jalnora.Common.Properties, Version=10.1.0.0, Culture=neutral, PublicKeyToken=6f5bf81c27b6b8aa";
             property.Category = "\\VFP\\User interface\\Right button";
-            property.DefaultValue = (string)"Yes";
+            property.DefaultValue = "Yes";
             prop_attributes = new List<Attribute>();
             property.Resolvers.SetResolvers("VFP", "CALC", m_parentResolver, m_factory, false);
             property.Attributes = prop_attributes.ToArray();
@@ -678,7 +677,7 @@ namespace CaldaTro.Resolvers
             property.Description = "Calendar on date fields";
             property.ConverterTypeName = "Jalnora.Common.Properties.StandardValuesConverter, Jalnora.Common.Properties, Version=10.1.0.0, Culture=neutral, PublicKeyToken=6f5bf81c27b6b8aa";
             property.Category = "\\VFP\\User interface\\Right button";
-            property.DefaultValue = (string)"Yes";
+            property.DefaultValue = "Yes";
             prop_attributes = new List<Attribute>();
             property.Resolvers.SetResolvers("VFP", "CALENDAR", m_parentResolver, m_factory, false);
             property.Attributes = prop_attributes.ToArray();
@@ -689,7 +688,7 @@ namespace CaldaTro.Resolvers
             property.ConverterTypeName = "Jalnora.Common.Properties.StandardValuesConverter, Jalnora.Common.Properties, Version=10.1.0.0, Culture=neutral, PublicKeyToken=6f5bf81c27b6b8aa";
             property.Category = "\\VFP\\User interface\\Format";
             // The default is the single letter "L", kept exactly as written.
-            property.DefaultValue = (string)"L";
+            property.DefaultValue = "L";
             prop_attributes = new List<Attribute>();
             property.Resolvers.SetResolvers("VFP", "CTOD_FMT", m_parentResolver, m_factory, false);
             property.Attributes = prop_attributes.ToArray();
@@ -717,7 +716,7 @@ namespace CaldaTro.Resolvers
             property.Category = "\\VFP\\User interface\\VFP/VB specific";
             // Both grid style defaults ("NC" here, "NC_LB" below) are codes from the converter's
             // value list.
-            property.DefaultValue = (string)"NC";
+            property.DefaultValue = "NC";
             prop_attributes = new List<Attribute>();
             property.Resolvers.SetResolvers("VFP", "GRID_COMBO", m_parentResolver, m_factory, false);
             property.Attributes = prop_attributes.ToArray();
@@ -727,7 +726,7 @@ namespace CaldaTro.Resolvers
             property.Description = "Listbox style";
             property.ConverterTypeName = "Jalnora.Common.Properties.StandardValuesConverter, Jalnora.Common.Properties, Version=10.1.0.0, Culture=neutral, PublicKeyToken=6f5bf81c27b6b8aa";
             property.Category = "\\VFP\\User interface\\VFP/VB specific";
-            property.DefaultValue = (string)"NC_LB";
+            property.DefaultValue = "NC_LB";
             prop_attributes = new List<Attribute>();
             property.Resolvers.SetResolvers("VFP", "GRID_LISTBOX", m_parentResolver, m_factory, false);
             property.Attributes = prop_attributes.ToArray();
@@ -738,7 +737,7 @@ namespace CaldaTro.Resolvers
             property.ConverterTypeName = "Jalnora.Common.Properties.StandardValuesConverter, Jalnora.Common.Properties, Version=10.1.0.0, Culture=neutral, PublicKeyToken=6f5bf81c27b6b8aa";
             property.Category = "\\VFP\\User interface\\VFP specific";
             // This default is lower case ("exit_form"), unlike ESCAPE_FUNCTION's "Exit_form".
-            property.DefaultValue = (string)"exit_form";
+            property.DefaultValue = "exit_form";
             prop_attributes = new List<Attribute>();
             property.Resolvers.SetResolvers("VFP", "CANCEL_FUNCTION", m_parentResolver, m_factory, false);
             property.Attributes = prop_attributes.ToArray();
@@ -748,7 +747,7 @@ namespace CaldaTro.Resolvers
             property.Description = "Error if control value invalid";
             property.ConverterTypeName = "Jalnora.Common.Properties.StandardValuesConverter, Jalnora.Common.Properties, Version=10.1.0.0, Culture=neutral, PublicKeyToken=6f5bf81c27b6b8aa";
             property.Category = "\\VFP\\User interface\\VFP specific";
-            property.DefaultValue = (string)"Yes";
+            property.DefaultValue = "Yes";
             prop_attributes = new List<Attribute>();
             property.Resolvers.SetResolvers("VFP", "OUT_RANGE_ERROR", m_parentResolver, m_factory, false);
             property.Attributes = prop_attributes.ToArray();
@@ -759,7 +758,7 @@ namespace CaldaTro.Resolvers
             property.ConverterTypeName = "Jalnora.Common.Properties.StandardValuesConverter, Jalnora.Common.Properties, Version=10.1.0.0, Culture=neutral, PublicKeyToken=6f5bf81c27b6b8aa";
             property.Category = "\\VFP\\User interface\\VFP specific";
             // The default "Normal" is a fixed choice string.
-            property.DefaultValue = (string)"Normal";
+            property.DefaultValue = "Normal";
             prop_attributes = new List<Attribute>();
             property.Resolvers.SetResolvers("VFP", "SIZE_CORRECT", m_parentResolver, m_factory, false);
             property.Attributes = prop_attributes.ToArray();
@@ -781,7 +780,7 @@ namespace CaldaTro.Resolvers
             property.Description = "Convert dynamic calls to static calls to every possible object.";
             property.ConverterTypeName = "Jalnora.Common.Properties.StandardValuesConverter, Jalnora.Common.Properties, Version=10.1.0.0, Culture=neutral, PublicKeyToken=6f5bf81c27b6b8aa";
             property.Category = "\\VFP\\Specification";
-            property.DefaultValue = (string)"No";
+            property.DefaultValue = "No";
             prop_attributes = new List<Attribute>();
             property.Resolvers.SetResolvers("VFP", "EXPAND_DYNAMIC_CALL", m_parentResolver, m_factory, false);
             property.Attributes = prop_attributes.ToArray();
@@ -802,7 +801,7 @@ namespace CaldaTro.Resolvers
             property.Description = "Check type errors";
             property.ConverterTypeName = "Jalnora.Common.Properties.StandardValuesConverter, Jalnora.Common.Properties, Version=10.1.0.0, Culture=neutral, PublicKeyToken=6f5bf81c27b6b8aa";
             property.Category = "\\VFP\\Specification\\Type checking";
-            property.DefaultValue = (string)"Yes";
+            property.DefaultValue = "Yes";
             prop_attributes = new List<Attribute>();
             property.Resolvers.SetResolvers("VFP", "TYPE_ERRORS", m_parentResolver, m_factory, false);
             property.Attributes = prop_attributes.ToArray();
@@ -812,7 +811,7 @@ namespace CaldaTro.Resolvers
             property.Description = "Standard Functions";
             property.ConverterTypeName = "Jalnora.Common.Properties.StandardValuesConverter, Jalnora.Common.Properties, Version=10.1.0.0, Culture=neutral, PublicKeyToken=6f5bf81c27b6b8aa";
             property.Category = "\\VFP\\Specification\\Type checking";
-            property.DefaultValue = (string)"Yes";
+            property.DefaultValue = "Yes";
             prop_attributes = new List<Attribute>();
             // The OnlyDefault flag carries an empty value; only its name is set.
             property.AddFlag("OnlyDefault", "");
