@@ -839,7 +839,7 @@ namespace Jalnora.ReverseEngineering.Core.Helpers
 			// With partial matching an index longer than the list is allowed; a list of two or
 			// more must match the leading index columns in order, while a single attribute may
 			// appear at any position in the index.
-			int num = atts.Count;
+			int attCount = atts.Count;
 			int indexObjCount;
 			bool found;
 			int pos;
@@ -849,17 +849,17 @@ namespace Jalnora.ReverseEngineering.Core.Helpers
 			foreach (DBIndex cIndex in currObject.Indexes)
 			{
 				indexObjCount = cIndex.Attributes.Count;
-				if (!(partialMatching || num == indexObjCount))
+				if (!(partialMatching || attCount == indexObjCount))
 				{
 					continue;
 				}
-				if (num > 1)
+				if (attCount > 1)
 				{
 					// When the list is longer than the index, only the index columns are compared,
 					// so with partial matching an index that is a prefix of the list also counts.
-					if (num < indexObjCount)
+					if (attCount < indexObjCount)
 					{
-						indexObjCount = num;
+						indexObjCount = attCount;
 					}
 					found = true;
 					for (pos = 0; pos < indexObjCount; pos++)
@@ -880,7 +880,7 @@ namespace Jalnora.ReverseEngineering.Core.Helpers
 					}
 					return cIndex;
 				}
-				if (num == 1)
+				if (attCount == 1)
 				{
 					for (i = 0; i < indexObjCount; i++)
 					{

@@ -830,7 +830,7 @@ namespace Jalnora.ReverseEngineering.Core.Helpers
 		private void WriteFKs(string tableName)
 		{
 			string str;
-			string str2 = "subord_tables( '"+tableName+"', [";
+			string subordTables = "subord_tables( '"+tableName+"', [";
 			int cont = 0;
 			FK fk;
 			IEnumerator enum2 = fksList.GetEnumerator();
@@ -853,9 +853,9 @@ namespace Jalnora.ReverseEngineering.Core.Helpers
                  
 					str +="], '"+fk.toTable +"', [";
 					if (cont == 0)
-						str2 += "'"+fk.toTable+"'";
+						subordTables += "'"+fk.toTable+"'";
 					else
-						str2 += ", '"+fk.toTable+"'";
+						subordTables += ", '"+fk.toTable+"'";
 					cont++;
 					i = 0;
 					enumerator = fk.toAtts.GetEnumerator();
@@ -870,7 +870,7 @@ namespace Jalnora.ReverseEngineering.Core.Helpers
 					str+="] ).";
 				}
 			}
-			str2+="] ).";
+			subordTables+="] ).";
 			fksList.Clear();
 		}
 	}
