@@ -310,8 +310,7 @@ namespace Jalnora.Gam.Helpers
             JsonObject obj = (JsonObject)JsonConvert.Import(typeof(JsonObject), json);
 
 
-            PackageParameters packageInfo = PackageParameters.FromPartialJsonObject(obj);
-            return packageInfo;
+            return PackageParameters.FromPartialJsonObject(obj);
         }
 
         public static PackageParameters FromPartialJsonObject(JsonObject jsonObject)

@@ -120,8 +120,7 @@ namespace Jalnora.Packages.Diagram.Shapes
 	{
 		protected override KBObjectShape CreateShape(Transaction transaction)
 		{
-			TransactionShape shape = new TransactionShape(transaction);
-			return shape;
+			return new TransactionShape(transaction);
 		}
 	}
 

@@ -22,8 +22,7 @@ namespace Jalnora.Packages.Diagram.Shapes
         /// </summary>
         protected override KBObjectShape CreateShape(Table table)
         {
-            TableShape tableShape = new TableShape(table);
-            return tableShape;
+            return new TableShape(table);
         }
     }
 }

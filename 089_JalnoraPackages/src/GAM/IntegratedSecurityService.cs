@@ -2141,8 +2141,7 @@ namespace Jalnora.Packages.GAM
 		private static GxDataStore GetGAMDatastore(KBModel environmentModel)
 		{
 			DataStoresPart dataStores = environmentModel.Parts[typeof(DataStoresPart).GUID] as DataStoresPart;
-			GxDataStore gamDs = dataStores.GetDataStore(GAMConstants.Values.GAMDataStoreName);
-			return gamDs;
+			return dataStores.GetDataStore(GAMConstants.Values.GAMDataStoreName);
 		}
 
 		#endregion
