@@ -715,7 +715,7 @@ namespace Jalnora.Aldanix.BL.CodeGen
     {
         if (obj is Procedure && !obj.GetPropertyValue<bool>("IsMain"))
         {
-            String nmspc = ((object)obj.QualifiedName).ToString();
+            String nmspc = obj.QualifiedName.ToString();
             String mak_nmspc = nmspc.Replace(".", "\\").ToLower();
             string targetpath = KBModelHelper.GetFullPath(KBModelHelper.GetWorkflowEnvironment(targetModel));
 
