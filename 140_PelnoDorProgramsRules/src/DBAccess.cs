@@ -101,15 +101,13 @@ namespace PelnoDor.Programs.Rules
 				}
 				buffers[i] = buffer;
 			}
-			object[][] buff = new object[][] { buffers };
-			return buff;
+			return new object[][] { buffers };
 		}
 
 		private static IDataStoreProvider CreateDataStoreProvider(IGxContext context, string dsName, string sqlSentence, List<AttributeType> dbFieldTypes, bool dateAsChar, object[][] buffer)
 		{
 			DataStoreHelper helper = new DataStoreHelper(dsName, sqlSentence, dbFieldTypes, dateAsChar);
-			DataStoreProvider dsPvd = new DataStoreProvider(context, helper, buffer);
-			return dsPvd;
+			return new DataStoreProvider(context, helper, buffer);
 		}
 	}
 }

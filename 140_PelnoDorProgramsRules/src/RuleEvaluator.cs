@@ -353,8 +353,7 @@ namespace PelnoDor.Programs.Rules
 			}
 			else if (type == TokenTypes.STRING)
 			{
-				string strVal = source.GetStringAtPosition(Int32.Parse(tParts[1]));
-				return strVal;
+				return source.GetStringAtPosition(Int32.Parse(tParts[1]));
 			}
 			return String.Empty;
 		}
@@ -504,8 +503,7 @@ namespace PelnoDor.Programs.Rules
 			}
 			else if (type == TokenTypes.ENUM_VALUE)
 			{
-				object val = source.GetDomainEnumeratedValue(tParts[1]);
-				return val;
+				return source.GetDomainEnumeratedValue(tParts[1]);
 			}
 			else if (type == TokenTypes.NUMBER)
 			{
@@ -513,8 +511,7 @@ namespace PelnoDor.Programs.Rules
 			}
 			else if (type == TokenTypes.STRING)
 			{
-				string strVal = source.GetStringAtPosition(Int32.Parse(tParts[1]));
-				return strVal;
+				return source.GetStringAtPosition(Int32.Parse(tParts[1]));
 			}
 			else if (type == TokenTypes.BOOLEAN_LITERAL)
 			{
