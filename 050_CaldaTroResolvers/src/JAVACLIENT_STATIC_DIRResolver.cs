@@ -27,11 +27,11 @@ namespace CaldaTro.Resolvers
         public bool IsValid(IPropertyBag propertyBag, object value)
         {
             // A null value is invalid. The repeated identical check below rejects nothing further.
-            if (Compare(propertyBag, value, (object)null) == 0)
+            if (Compare(propertyBag, value, null) == 0)
             {
                 return false;
             }
-            if (Compare(propertyBag, value, (object)null) == 0)
+            if (Compare(propertyBag, value, null) == 0)
             {
                 return false;
             }

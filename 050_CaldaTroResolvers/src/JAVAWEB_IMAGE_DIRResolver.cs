@@ -34,7 +34,7 @@ namespace CaldaTro.Resolvers
         {
             // Null is rejected first, and then an empty string, so a value must be a non-empty
             // string to be valid.
-            if (Compare(propertyBag, value, (object)null) == 0)
+            if (Compare(propertyBag, value, null) == 0)
             {
                 return false;
             }

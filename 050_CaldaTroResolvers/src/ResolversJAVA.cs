@@ -14,9 +14,9 @@ namespace CaldaTro.Resolvers
 		{
 	private static ValuesItem[] m_values = 
 	{
-				new ValuesItem ((object)"OS", "Operating System User"),
-				new ValuesItem ((object)"LDAP", "LDAP User"),
-				new ValuesItem ((object)"LDAP_SERVER", "LDAP User (for UserId('Server') only)")
+				new ValuesItem ("OS", "Operating System User"),
+				new ValuesItem ("LDAP", "LDAP User"),
+				new ValuesItem ("LDAP_SERVER", "LDAP User (for UserId('Server') only)")
 			};
 /// <summary>
 /// Listed so that changing LDAP_LOGIN makes IsVisible be evaluated again.
@@ -65,8 +65,8 @@ public string[] GetDependencies()
 		{
 	private static ValuesItem[] m_values = 
 	{
-				new ValuesItem ((object)"1", "Yes"),
-				new ValuesItem ((object)"0", "No")
+				new ValuesItem ("1", "Yes"),
+				new ValuesItem ("0", "No")
 			};
 		
 public bool GetDefaultValue(IPropertyBag propertyBag, out object value)
@@ -166,8 +166,8 @@ public string[] GetDependencies()
 		{
 	private static ValuesItem[] m_values = 
 	{
-				new ValuesItem ((object)"1", "Yes"),
-				new ValuesItem ((object)"0", "No")
+				new ValuesItem ("1", "Yes"),
+				new ValuesItem ("0", "No")
 			};
 		
 public bool GetDefaultValue(IPropertyBag propertyBag, out object value)
@@ -264,9 +264,9 @@ public string[] GetDependencies()
 		{
 	private static ValuesItem[] m_values = 
 	{
-				new ValuesItem ((object)"0", "Namespace"),
-				new ValuesItem ((object)"1", "Data Store"),
-				new ValuesItem ((object)"2", "Connection")
+				new ValuesItem ("0", "Namespace"),
+				new ValuesItem ("1", "Data Store"),
+				new ValuesItem ("2", "Connection")
 			};
 private static string[] m_dependencies = {"JDBCLogEnabled", "JDBCUniqueName"};
 		
@@ -333,9 +333,9 @@ public string[] GetDependencies()
 	/// </summary>
 	private static ValuesItem[] m_values = 
 	{
-				new ValuesItem ((object)"0", "High"),
-				new ValuesItem ((object)"1", "Medium"),
-				new ValuesItem ((object)"2", "Low")
+				new ValuesItem ("0", "High"),
+				new ValuesItem ("1", "Medium"),
+				new ValuesItem ("2", "Low")
 			};
 private static string[] m_dependencies = {"JDBCLogEnabled"};
 		
@@ -425,8 +425,8 @@ public string[] GetDependencies()
 		{
 	private static ValuesItem[] m_values = 
 	{
-				new ValuesItem ((object)"NO", "No"),
-				new ValuesItem ((object)"YES", "Yes")
+				new ValuesItem ("NO", "No"),
+				new ValuesItem ("YES", "Yes")
 			};
 		
 public bool GetDefaultValue(IPropertyBag propertyBag, out object value)
@@ -459,10 +459,10 @@ public string[] GetDependencies()
 		{
 	private static ValuesItem[] m_values = 
 	{
-				new ValuesItem ((object)"UMPV", "Use Environment property value"),
-				new ValuesItem ((object)"All", "Always prompt"),
-				new ValuesItem ((object)"None", "Never prompt"),
-				new ValuesItem ((object)"NoFirst", "Do not prompt on first level")
+				new ValuesItem ("UMPV", "Use Environment property value"),
+				new ValuesItem ("All", "Always prompt"),
+				new ValuesItem ("None", "Never prompt"),
+				new ValuesItem ("NoFirst", "Do not prompt on first level")
 			};
 private static string[] m_dependencies = {"IS_WEB_GEN"};
 		
@@ -527,9 +527,9 @@ public string[] GetDependencies()
 		{
 	private static ValuesItem[] m_values = 
 	{
-				new ValuesItem ((object)"UMPV", "Use Environment property value"),
-				new ValuesItem ((object)"No", "No"),
-				new ValuesItem ((object)"Yes", "Yes")
+				new ValuesItem ("UMPV", "Use Environment property value"),
+				new ValuesItem ("No", "No"),
+				new ValuesItem ("Yes", "Yes")
 			};
 private static string[] m_dependencies = {"IS_WEB_GEN"};
 		
@@ -580,9 +580,9 @@ public string[] GetDependencies()
 		{
 	private static ValuesItem[] m_values = 
 	{
-				new ValuesItem ((object)"UMPV", "Use Environment property value"),
-				new ValuesItem ((object)"1", "1x"),
-				new ValuesItem ((object)"2", "2x")
+				new ValuesItem ("UMPV", "Use Environment property value"),
+				new ValuesItem ("1", "1x"),
+				new ValuesItem ("2", "2x")
 			};
 private static string[] m_dependencies = {"Type"};
 		
@@ -650,9 +650,9 @@ public string[] GetDependencies()
 		{
 	private static ValuesItem[] m_values = 
 	{
-				new ValuesItem ((object)"when_needed", "Depending on object type"),
-				new ValuesItem ((object)"always", "Always"),
-				new ValuesItem ((object)"never", "Never")
+				new ValuesItem ("when_needed", "Depending on object type"),
+				new ValuesItem ("always", "Always"),
+				new ValuesItem ("never", "Never")
 			};
 private static string[] m_dependencies = {"IS_WEB_GEN"};
 		
@@ -709,9 +709,9 @@ public string[] GetDependencies()
 		{
 	private static ValuesItem[] m_values = 
 	{
-				new ValuesItem ((object)"UMPV", "Use Environment property value"),
-				new ValuesItem ((object)"BEFORE", "Before Start Event"),
-				new ValuesItem ((object)"AFTER", "After Start Event")
+				new ValuesItem ("UMPV", "Use Environment property value"),
+				new ValuesItem ("BEFORE", "Before Start Event"),
+				new ValuesItem ("AFTER", "After Start Event")
 			};
 private static string[] m_dependencies = {"IS_WEB_GEN"};
 		
@@ -761,8 +761,8 @@ public string[] GetDependencies()
 		{
 	private static ValuesItem[] m_values = 
 	{
-				new ValuesItem ((object)"GRAYED", "Grayed (Windows Default)"),
-				new ValuesItem ((object)"ORIGINAL", "Original")
+				new ValuesItem ("GRAYED", "Grayed (Windows Default)"),
+				new ValuesItem ("ORIGINAL", "Original")
 			};
 private static string[] m_dependencies = {"IS_WEB_GEN"};
 		
@@ -805,9 +805,9 @@ public string[] GetDependencies()
 		{
 	private static ValuesItem[] m_values = 
 	{
-				new ValuesItem ((object)"UMPV", "Use Environment property value"),
-				new ValuesItem ((object)"Y", "Enabled"),
-				new ValuesItem ((object)"N", "Disabled")
+				new ValuesItem ("UMPV", "Use Environment property value"),
+				new ValuesItem ("Y", "Enabled"),
+				new ValuesItem ("N", "Disabled")
 			};
 private static string[] m_dependencies = {"IS_WEB_GEN"};
 		
