@@ -129,10 +129,10 @@ namespace Jalnora.Packages.ReportEditor.Controls
 
 			// The previous wrapper is released before the new one replaces it, so repeated loads
 			// do not keep old images alive.
-			if ((object)m_ImageWrapper != null)
+			if (m_ImageWrapper != null)
 				m_ImageWrapper.Dispose();
 			m_ImageWrapper = reportImage.GetImage();
-			if ((object)m_ImageWrapper != null)
+			if (m_ImageWrapper != null)
 				this.Image = m_ImageWrapper.Image;
 			else
 				this.Image = null;
@@ -145,7 +145,7 @@ namespace Jalnora.Packages.ReportEditor.Controls
 		protected override void Dispose(bool disposing)
 		{
 			base.Dispose(disposing);
-			if ((object)m_ImageWrapper != null)
+			if (m_ImageWrapper != null)
 			{
 				m_ImageWrapper.Dispose();
 				m_ImageWrapper = null;

@@ -119,7 +119,7 @@ namespace Jalnora.Packages.ReportEditor.Controls
 		void OnComponentHasDependant(object sender, PropertyValueChangedArgs e)
 		{
 			foreach (string name in e.PropertiesAffected)
-				OnComponentPropertyChanged(sender, new PropertyValueChangedArgs(sender, name, (object)null, (object)null));
+				OnComponentPropertyChanged(sender, new PropertyValueChangedArgs(sender, name, null, null));
 		}
 
 		protected virtual void OnComponentPropertyChanged(object sender, PropertyValueChangedArgs e)
