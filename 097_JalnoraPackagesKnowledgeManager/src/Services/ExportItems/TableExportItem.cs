@@ -127,15 +127,13 @@ namespace Jalnora.Packages.KnowledgeManager.Services.ExportItems
 			// resolve against the base model.
 			if (!IsCloned)
 			{
-				CaldaTro.Common.Objects.Table associatedTable = GetAssociatedTable(BaseModel, releaseIfNeeded);
-				return associatedTable;
+				return GetAssociatedTable(BaseModel, releaseIfNeeded);
 			}
 			else
 			{
 				CaldaTro.Common.Objects.Table table = GetAssociatedTable(Model, releaseIfNeeded);
-				KBObject table2 = table;
 				this.InternalObject = table;
-				return (CaldaTro.Common.Objects.Table)table2;
+				return table;
 			}
 		}
 
