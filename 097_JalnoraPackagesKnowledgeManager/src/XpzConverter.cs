@@ -2088,12 +2088,12 @@ namespace Jalnora.Packages.KnowledgeManager
 			bool result = true;
 			_WriteStartElement("Source");
 
-			StringBuilder result1 = null;
-			if (TransformSource(source, sourceType, ctxt, ref result1))
+			StringBuilder convertedSource = null;
+			if (TransformSource(source, sourceType, ctxt, ref convertedSource))
 			{
-				if (result1 != null)
+				if (convertedSource != null)
 				{
-					_WriteCData(result1.ToString());
+					_WriteCData(convertedSource.ToString());
 				}
 			}
 			else

@@ -300,14 +300,14 @@ namespace Jalnora.Packages.KnowledgeManager.ChangeDefender
 					// to import into the current model and the result stands as returned.
 					if (File.Exists(fileName))
 					{
-						ImportOptions importOptions1 = ImportOptions.FullOverwrite;
+						ImportOptions mergeImportOptions = ImportOptions.FullOverwrite;
 						if (m_DontOverwriteLanguages)
-							importOptions1.LanguageTranslations = ImportOptions.LanguageTranslationOptions.None;
+							mergeImportOptions.LanguageTranslations = ImportOptions.LanguageTranslationOptions.None;
 						// FailIfCantDelete is false so that objects the merge marks for deletion
 						// but which cannot be removed do not fail the import of the merge result.
-						importOptions1.FailIfCantDelete = false;
+						mergeImportOptions.FailIfCantDelete = false;
 						m_Import.KBObjectFinish -= OnKBObjectFinish;
-						m_Import = BLServices.KnowledgeManager.PrepareImport(fileName, CustomerModel, importOptions1);
+						m_Import = BLServices.KnowledgeManager.PrepareImport(fileName, CustomerModel, mergeImportOptions);
 						m_Import.KBObjectFinish += OnKBObjectFinish;
 						importOK = m_Import.Import();
 					}

@@ -430,19 +430,19 @@ namespace Jalnora.Packages.KnowledgeManager.Conversion
 				else if (attributes.Current.Name.Equals("HTMLAttriValue"))
 				{
 					string sFilter = XPathNavHelper.ReadStr(attributes.Current, "Attribute");
-					string sValue1 = XPathNavHelper.ReadStr(attributes.Current, "Value");
+					string sValue = XPathNavHelper.ReadStr(attributes.Current, "Value");
 
 					if (string.Compare(sFilter, "caption", true) == 0 &&
-						!string.IsNullOrEmpty(sValue1) &&
-						sValue1.StartsWith("\"") && sValue1.EndsWith("\""))
+						!string.IsNullOrEmpty(sValue) &&
+						sValue.StartsWith("\"") && sValue.EndsWith("\""))
 					{
 						// The outer quotes are removed before escaping, so they are not turned
 						// into entities, and then put back.
-						sValue1 = sValue1.Substring(1, sValue1.Length - 2);
-						sValue1 = string.Format("\"{0}\"", System.Security.SecurityElement.Escape(sValue1));
+						sValue = sValue.Substring(1, sValue.Length - 2);
+						sValue = string.Format("\"{0}\"", System.Security.SecurityElement.Escape(sValue));
 					}
 
-					sHtml.AppendFormat("{0}={1}", sFilter, sValue1);
+					sHtml.AppendFormat("{0}={1}", sFilter, sValue);
 				}
 			}
 		}

@@ -222,9 +222,9 @@ namespace Jalnora.Packages.KnowledgeManager.Conversion
             // so parsing stops with an error naming that character instead of looping forever.
             if (i == 0)
                 throw new Exception(Messages.FormatMEUnexpectedCharacter(source[0]));
-            string result1 = source.Substring(0, i);
+            string identifier = source.Substring(0, i);
             source = source.Substring(i);
-            return result1;
+            return identifier;
         }
 
         /// <summary>

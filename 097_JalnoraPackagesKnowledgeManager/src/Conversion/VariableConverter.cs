@@ -61,10 +61,10 @@ namespace Jalnora.Packages.KnowledgeManager.Conversion
                         // A numeric suffix is added until the name is free, for example "V1a"
                         // becomes "V1a1", then "V1a2".
                         int i = 1;
-                        string tmp2 = newVarname;
+                        string baseName = newVarname;
                         // Tiene que ser nico en el contexto
                         while (processedName.Contains(newVarname.ToLower()) || ctxt.VariablesMap.ContainsKey(newVarname.ToLower()))
-                            newVarname = String.Format("{0}{1}", tmp2, i++);
+                            newVarname = String.Format("{0}{1}", baseName, i++);
 
                         ctxt.Variables[id] = newVarname;
                         processedName.Add(newVarname.ToLower());

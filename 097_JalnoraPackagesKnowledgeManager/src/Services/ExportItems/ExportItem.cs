@@ -764,11 +764,11 @@ namespace Jalnora.Packages.KnowledgeManager.Services.ExportItems
 				}
 			}
 
-			KBObject obj2 = KmwHelper.GetObject(baseModel, identityType, item.Guid, item.Type, item.QualifiedName, output);
+			KBObject existingObject = KmwHelper.GetObject(baseModel, identityType, item.Guid, item.Type, item.QualifiedName, output);
 
 			// If we are importing an external program, there might be another object with the same name, which would be
 			// overwritten by it.
-			if (obj2 == null && import.Options != null && !import.Options.RedefineExternalPrograms)
+			if (existingObject == null && import.Options != null && !import.Options.RedefineExternalPrograms)
 			{
 				KBObject missingObject = MissingKBObject.GetFor(baseModel, item.Type, item.ObjectName);
 				if (missingObject != null)
@@ -777,7 +777,7 @@ namespace Jalnora.Packages.KnowledgeManager.Services.ExportItems
 				}
 			}
 
-			return obj2;
+			return existingObject;
 		}
 
 		/// <summary>

@@ -101,10 +101,10 @@ namespace Jalnora.Packages.KnowledgeManager.Services.Import
 
             // The property options are copied before defaults are merged in, so the shared marker
             // instance is never changed by the merge.
-            KmwElementAttribute options2 = new KmwElementAttribute(options);
+            KmwElementAttribute mergedOptions = new KmwElementAttribute(options);
             if (objOptions != null)
-                options2.LoadDefaultsFrom(objOptions);
-            return options2;
+                mergedOptions.LoadDefaultsFrom(objOptions);
+            return mergedOptions;
         }
         #endregion
     }
