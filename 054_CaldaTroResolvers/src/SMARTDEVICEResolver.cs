@@ -46,7 +46,7 @@ namespace CaldaTro.Resolvers
 		{
 			// The boxed bool is the stored value; returning true tells the caller that a default
 			// was supplied.
-			value = ((bool)(true));
+			value = true;
 			return true;
 		}
 
@@ -97,7 +97,7 @@ namespace CaldaTro.Resolvers
 
 		public bool GetDefaultValue(IPropertyBag propertyBag, out object value)
 		{
-			value = ((bool)(true));
+			value = true;
 			return true;
 		}
 
@@ -125,7 +125,7 @@ namespace CaldaTro.Resolvers
 		/// </summary>
 		public bool GetDefaultValue(IPropertyBag propertyBag, out object value)
 		{
-			value = ((bool)(true));
+			value = true;
 			return true;
 		}
 
@@ -147,7 +147,7 @@ namespace CaldaTro.Resolvers
 		/// </summary>
 		public bool GetDefaultValue(IPropertyBag propertyBag, out object value)
 		{
-			value = ((bool)(false));
+			value = false;
 			return true;
 		}
 
@@ -166,7 +166,7 @@ namespace CaldaTro.Resolvers
 
 		public bool GetDefaultValue(IPropertyBag propertyBag, out object value)
 		{
-			value = ((bool)(true));
+			value = true;
 			return true;
 		}
 
@@ -185,7 +185,7 @@ namespace CaldaTro.Resolvers
 
 		public bool GetDefaultValue(IPropertyBag propertyBag, out object value)
 		{
-			value = ((bool)(false));
+			value = false;
 			return true;
 		}
 
@@ -204,7 +204,7 @@ namespace CaldaTro.Resolvers
 
 		public bool GetDefaultValue(IPropertyBag propertyBag, out object value)
 		{
-			value = ((bool)(false));
+			value = false;
 			return true;
 		}
 
@@ -287,7 +287,7 @@ namespace CaldaTro.Resolvers
 		/// </summary>
 		public bool GetDefaultValue(IPropertyBag propertyBag, out object value)
 		{
-			value = ((bool)(false));
+			value = false;
 			return true;
 		}
 
@@ -325,7 +325,7 @@ namespace CaldaTro.Resolvers
 
 		public bool GetDefaultValue(IPropertyBag propertyBag, out object value)
 		{
-			value = ((bool)(false));
+			value = false;
 			return true;
 		}
 
@@ -400,7 +400,7 @@ namespace CaldaTro.Resolvers
 
 		public bool GetDefaultValue(IPropertyBag propertyBag, out object value)
 		{
-			value = ((bool)(true));
+			value = true;
 			return true;
 		}
 
@@ -474,7 +474,7 @@ namespace CaldaTro.Resolvers
 		/// </summary>
 		public bool GetDefaultValue(IPropertyBag propertyBag, out object value)
 		{
-			value = ((bool)(false));
+			value = false;
 			return true;
 		}
 
@@ -671,7 +671,7 @@ namespace CaldaTro.Resolvers
 		/// </summary>
 		public bool GetDefaultValue(IPropertyBag propertyBag, out object value)
 		{
-			value = ((bool)(true));
+			value = true;
 			return true;
 		}
 
