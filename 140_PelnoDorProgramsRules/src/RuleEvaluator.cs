@@ -257,7 +257,6 @@ namespace PelnoDor.Programs.Rules
 			MatchEvaluator evaluator = null;
 			foreach (Attribute attr in source.Attributes)
 			{
-				Regex regex = s_Regex;
 				string sql = attr.SqlStatement;
 				if (evaluator == null)
 				{
@@ -293,7 +292,7 @@ namespace PelnoDor.Programs.Rules
 						return relData.Value.ToString();
 					};
 				}
-				sql = regex.Replace(sql, evaluator);
+				sql = s_Regex.Replace(sql, evaluator);
 				object result = DBAccess.ExecuteSql(m_Context, attr.DataStoreName, sql, attr.Type);
 				attr.Value = result;
 			}
