@@ -84,7 +84,7 @@ namespace Jalnora.Packages.Debugx.UI.Performance
 				int inter = 15;
 				int sep = Width / cant;
 				int boxWidth = sep * 3;
-				int lefCol1 = sep;
+				int leftCol1 = sep;
 				int leftMain = sep * 5;
 				int leftCol2 = sep * 9;
 				int y = 0;
@@ -95,7 +95,7 @@ namespace Jalnora.Packages.Debugx.UI.Performance
 
 				foreach (CallObjectBox box in m_callers)
 				{
-					box.Left = lefCol1;
+					box.Left = leftCol1;
 					// Rows are 55 pixels apart, starting at 20: 20, 75, 130.
 					box.Top = (y * (height + inter)) + top;
 					box.Width = boxWidth;
