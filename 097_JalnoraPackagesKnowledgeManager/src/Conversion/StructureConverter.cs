@@ -648,11 +648,10 @@ namespace Jalnora.Packages.KnowledgeManager.Conversion
 
                         // For members based on a domain or attribute, length, decimals and sign
                         // come from the base, so those modifiers are dropped.
-                        bool isDomainBasedPropDefined = isDomainBasedProperty;
                         foreach (var pty in element.Properties)
                         {
                             // Discard attribute properties if we are based on attribute.
-                            if (!isDomainBasedPropDefined || (
+                            if (!isDomainBasedProperty || (
                                 pty.Name != "Decimals" && pty.Name != "Length" && pty.Name != "AttMaxLen" && pty.Name != "AttAvgLen" && pty.Name != "Signed"))
                             {
                                 // Datatype was already turned into ATTCUSTOMTYPE or idBasedOn

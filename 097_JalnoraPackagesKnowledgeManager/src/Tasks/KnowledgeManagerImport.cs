@@ -237,8 +237,7 @@ namespace Jalnora.Packages.KnowledgeManager.Tasks
 
 				this.KBObjectFinish += WriterLogKBObjectFinish;
 
-				bool success = ExecuteImport(items, actions, idMap);
-				return success;
+				return ExecuteImport(items, actions, idMap);
 			}
 			catch (Exception ex)
 			{
