@@ -1488,11 +1488,11 @@ namespace Jalnora.Packages.KnowledgeManager.Conversion
 			String sExpectedType = expectedType.ToString();
 
 			//class
-			string sClassAux = sExpectedType;
+			string sClass = sExpectedType;
 			XPathNavigator navClass = document.SelectSingleNode(sXpath + "/FormClass");
 			if (navClass != null && !string.IsNullOrEmpty(navClass.Value))
 			{
-				sClassAux = navClass.Value;
+				sClass = navClass.Value;
 			}
 
 			//default
@@ -1517,7 +1517,7 @@ namespace Jalnora.Packages.KnowledgeManager.Conversion
 
 			writer.WriteStartElement("Form");
 			writer.WriteElementString("Type", sExpectedType);
-			writer.WriteElementString("Class", sClassAux);
+			writer.WriteElementString("Class", sClass);
 
 			writer.WriteStartElement("Canvas");
 			if (canvas.MoveToFirstChild())
