@@ -67,7 +67,7 @@ namespace Vallevan.SqlServer
                 SqlCommand objCommand = new SqlCommand(" RAISERROR( @message, 11, 1)", objConnection);
                 // A parameter whose Value is null counts as not supplied, so null becomes an empty
                 // string; longer messages are cut to 2047 characters.
-                objCommand.Parameters.Add("@message", SqlDbType.NVarChar, 2047).Value = (object)sMessage ?? String.Empty;
+                objCommand.Parameters.Add("@message", SqlDbType.NVarChar, 2047).Value = sMessage ?? String.Empty;
                 // ExecuteAndSend routes the RAISERROR straight to the calling client instead of to
                 // this method.
                 SqlContext.Pipe.ExecuteAndSend(objCommand);
