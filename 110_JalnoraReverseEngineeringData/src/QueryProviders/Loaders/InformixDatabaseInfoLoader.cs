@@ -70,7 +70,7 @@ namespace Jalnora.ReverseEngineering.Data.QueryProviders.Loaders
 				}
 			}
 
-			DataTable fksInfo2 = new DataTable("ForeignKeys");
+			DataTable foreignKeys = new DataTable("ForeignKeys");
 			int indexForeign = 0;
 			foreach(DictionaryEntry dict in table)
 			{
@@ -97,11 +97,11 @@ namespace Jalnora.ReverseEngineering.Data.QueryProviders.Loaders
 					r.AddColumn("FKATTNAME", fkrow["FKATTNAME"].ToString());
 					r.AddColumn("FKID", "I00" + indexForeign);
 
-					fksInfo2.Rows.Add(r);
+					foreignKeys.Rows.Add(r);
 				}
 			}
 
-			dataSet.Tables.Add(fksInfo2);
+			dataSet.Tables.Add(foreignKeys);
 		}
 
 		private DataTable LoadDBInfo(string sqlQuery, string tableName)
