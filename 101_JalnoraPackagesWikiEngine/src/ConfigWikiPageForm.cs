@@ -184,11 +184,11 @@ namespace Jalnora.Packages.WikiEngine
 			IStatus[] wss;
 			// Fills the list only when some status reports NONE. EnableFilter runs either way, so
 			// a failed load still unlocks the filter.
-			var ret = GxWikiServices.Instance.GetByPartialName(m_item.Server, tbFilterPageName.Text, 0, 50, out wss);
+			var pageNames = GxWikiServices.Instance.GetByPartialName(m_item.Server, tbFilterPageName.Text, 0, 50, out wss);
 			foreach (var ws in wss)
 				if (ws.ErrCode == (int)ErrorCode.NONE)
 				{
-					LoadPagesToList(ret);
+					LoadPagesToList(pageNames);
 					break;
 				}
 			EnableFilter();
