@@ -92,9 +92,7 @@ namespace Jalnora.ReverseEngineering.Data.QueryProviders
 
 		public override string GetTablesQuery()
 		{
-			string query = GetTablesQuery("SYS.M_TABLES", "TABLE_NAME", "SCHEMA_NAME");
-			
-			return query;
+			return GetTablesQuery("SYS.M_TABLES", "TABLE_NAME", "SCHEMA_NAME");
 		}
 
 		public override string GetViewsQuery()
