@@ -235,7 +235,7 @@ namespace Jalnora.Comparer.Core
 
 				// ElapsedMilliseconds is already whole, so rounding to two places does not change
 				// it; 1532 ms is reported as "1532".
-				this.OnNotifyEndComparison(new NotifyEndComparisonEventArgs(Decimal.Round((Decimal)sw.ElapsedMilliseconds,2).ToString()));
+				this.OnNotifyEndComparison(new NotifyEndComparisonEventArgs(Decimal.Round(sw.ElapsedMilliseconds,2).ToString()));
 			}
 		}
 

@@ -1969,7 +1969,7 @@ namespace Jalnora.Udm.Framework
 
 		public override int GetHashCode()
 		{
-			int ownerHashCode = this.Model != null ? ((object)this.Model).GetHashCode() : 0;
+			int ownerHashCode = this.Model != null ? this.Model.GetHashCode() : 0;
 			// Built from the same values that Equals compares, guid, version and model, so equal
 			// entities share a hash.
 			return Guid.GetHashCode() ^ VersionId.GetHashCode() ^ ownerHashCode;

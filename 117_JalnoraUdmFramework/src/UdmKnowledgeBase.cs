@@ -937,7 +937,7 @@ namespace Jalnora.Udm.Framework
 
 				// The earliest history row tells which model the entity was created in. An empty
 				// history gives null, and Model is left unset.
-				var history = Jalnora.Udm.Architecture.Common.Loaders.Loaders.ModelEntityHistoryLoader.GetByUdmEntity_EntityVersionId(entity.UdmEntity.Key, entity.VersionId).Aggregate<IModelEntityHistory, IModelEntityHistory, IModelEntityHistory>((IModelEntityHistory)null, (s, h) => (object)s == null || h.Timestamp < s.Timestamp ? h : s /*get lower timestamp to retrieve model when entity is created.*/, s => s);
+				var history = Jalnora.Udm.Architecture.Common.Loaders.Loaders.ModelEntityHistoryLoader.GetByUdmEntity_EntityVersionId(entity.UdmEntity.Key, entity.VersionId).Aggregate<IModelEntityHistory, IModelEntityHistory, IModelEntityHistory>(null, (s, h) => s == null || h.Timestamp < s.Timestamp ? h : s /*get lower timestamp to retrieve model when entity is created.*/, s => s);
 
 				if (history != null)
 				{
