@@ -381,7 +381,7 @@ namespace Jalnora.GXplorer.Common.DataAccess
                         // classpath from the base jars plus every file in the startup
                         // gxjava\drivers folder. Directory.GetFiles throws if that folder is
                         // missing.
-                        classpath = ((Jalnora.Common.Properties.PropertiesObject)dataStore.Model).GetPropertyValue("Classpath").ToString();
+                        classpath = dataStore.Model.GetPropertyValue("Classpath").ToString();
 						if (classpath != null)
 							connInfo.JavaClasspath = classpath;
                     }

@@ -470,11 +470,11 @@ namespace Jalnora.GXplorer.Common.Handlers
             string keyid = "Connection-" + ds.DataStoreCategory.Name + "-DBMS";
             // A store counts as registered when its "Connection-<name>-DBMS" key is present; only
             // then is the count left unchanged.
-            XmlNode keyidnode = root.SelectSingleNode("/configuration/appSettings/add[@key='" + keyid + "']") as XmlNode;
+            XmlNode keyidnode = root.SelectSingleNode("/configuration/appSettings/add[@key='" + keyid + "']");
             if (keyidnode == null)//no existe el data store
             {
                 //updateo el datastore
-                XmlNode entrycount = root.SelectSingleNode("/configuration/appSettings/add[@key='DataStore-Count']") as XmlNode;
+                XmlNode entrycount = root.SelectSingleNode("/configuration/appSettings/add[@key='DataStore-Count']");
                 // DataStore-Count must already exist with an integer value; otherwise this throws.
                 // The new store takes the next index. For a count of 2 the count becomes 3 and a
                 // "DataStore3" entry is added.

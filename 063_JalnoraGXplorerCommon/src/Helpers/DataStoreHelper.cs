@@ -37,7 +37,7 @@ namespace Jalnora.GXplorer.Common.Helpers
                 // is no target model.
                 throw new Exception(Messages.WorkingModelNotExist);
             }
-            return (IEnumerable<GxDataStore>)((DataStoresPart)(workingModel.Parts[typeof(DataStoresPart).GUID])).DataStores;
+            return ((DataStoresPart)(workingModel.Parts[typeof(DataStoresPart).GUID])).DataStores;
         }
 
         public static GxDataStore GetDataStore(KnowledgeBase kb, int datastoreid)

@@ -3968,7 +3968,7 @@ namespace Jalnora.GXplorer.Common.Parts
 					QueryElement QE = filterList[0] as QueryElement;
 					QueryTreeNode resNode = QE.ToQueryTreeNode(qryId, eDBTypeBD, false, queriesFound);
 					values.Add( resNode.Name );
-					isValuePar.Add((bool)true);
+					isValuePar.Add(true);
 					queriesFound.Add(resNode);
 				}
 				else

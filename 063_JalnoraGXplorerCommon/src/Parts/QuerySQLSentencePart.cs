@@ -279,7 +279,7 @@ namespace Jalnora.GXplorer.Common.Parts
 
                     // CalculateSQLSentencePending is only reset when a non-blank sentence was
                     // obtained, so an empty result is retried on the next request.
-                    if (newsentence != null && ((String)newsentence).Trim() != "")
+                    if (newsentence != null && newsentence.Trim() != "")
                     {
                         modifiedquery.QueryCacheInfoPart.CalculateSQLSentencePending = false;
                         modifiedquery.QuerySQLSentencePart.Dirty = true;

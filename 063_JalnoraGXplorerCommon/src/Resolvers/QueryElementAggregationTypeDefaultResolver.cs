@@ -25,11 +25,11 @@ namespace Jalnora.GXplorer.Common.Resolvers
                     qe = pb.Owner as QueryElement;
                     if (qe.IsNumericTypeSafe())
                     {
-                        value = (QueryElementAggregationType)QueryElementAggregationType.Sum;
+                        value = QueryElementAggregationType.Sum;
                     }
                     else
                     {
-                        value = (QueryElementAggregationType)QueryElementAggregationType.Count;
+                        value = QueryElementAggregationType.Count;
                     }
                     return true;
                 }

@@ -25,8 +25,8 @@ namespace Jalnora.GXplorer.Common.Resolvers
                     qe = pb.Owner as QueryElement;
                     switch (agr)
                     {
-                        case (QueryElementAggregationType)(QueryElementAggregationType.Sum):
-                        case (QueryElementAggregationType)(QueryElementAggregationType.Average):
+                        case QueryElementAggregationType.Sum:
+                        case QueryElementAggregationType.Average:
                             if (qe.AggregatedQueryElement == null)
                             {
                                 return true;
@@ -42,7 +42,7 @@ namespace Jalnora.GXplorer.Common.Resolvers
                                     return false;
                                 }
                             }
-                        case (QueryElementAggregationType)(QueryElementAggregationType.Count):
+                        case QueryElementAggregationType.Count:
                             return true;
                         default:
                             return false;

@@ -15,7 +15,7 @@ namespace Jalnora.GXplorer.Common.Resolvers
         /// </summary>
         public bool IsValid(IPropertyBag propertyBag, object value)
         {
-            string val = (string)(value as string);
+            string val = value as string;
             if (val == null)
             {
                 return true;
