@@ -86,9 +86,7 @@ namespace Jalnora.GXplorer.Common.CustomTypes
 
 	  public string ConvertToString()
 	  {
-		 string str = "";
-		 str = my_col.ToJSonString();
-		 return str;
+		 return my_col.ToJSonString();
 	  }
 
 	  /// <summary>

@@ -3535,8 +3535,6 @@ namespace Jalnora.GXplorer.Common.Parts
 		/// </summary>
 		private string prologGetItemAgg(int qryId, int position, string inheritedFilterOtherSinAgg, bool expandDomains, ref ArrayList whenFilters, List<FilterOtherWithAgg> filterOtherConAgg, ref ArrayList queriesFound)
 		{
-			string Tmp = "";
-
 			string item_aggregationType = "";
 			string item_percent = "";
 			string item_exp = "";
@@ -3590,8 +3588,7 @@ namespace Jalnora.GXplorer.Common.Parts
 				item_by = "[" + item_by + "]";
 			}
 
-			Tmp = QueryStructHelper.structMakeItemAgg(item_aggregationType, item_percent, item_exp, item_by, 0, filterSelf);
-			return Tmp;
+			return QueryStructHelper.structMakeItemAgg(item_aggregationType, item_percent, item_exp, item_by, 0, filterSelf);
 		}
 
 		/// <summary>
