@@ -38,7 +38,7 @@ namespace GenexusWrappers
 			{
 				return;
 			}
-			IntPtr intptr = new IntPtr((void*)this.m_sptr);
+			IntPtr intptr = new IntPtr(this.m_sptr);
 			Marshal.FreeHGlobal(intptr);
 		}
 

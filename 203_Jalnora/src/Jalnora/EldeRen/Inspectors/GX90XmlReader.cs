@@ -164,7 +164,7 @@ namespace Jalnora.EldeRen.Inspectors
             TreeNode child;
             foreach (IExternalOperation operation in this.Operations)
             {
-                child = new TreeNode((string)operation.Name);
+                child = new TreeNode(operation.Name);
                 child.Tag = operation;
 
                 root.Nodes.Add(child);
