@@ -278,10 +278,10 @@ namespace Jalnora.WinEditor.Controls
 
 						if (!control.Properties.GetPropertyDescriptor("Name").IsReadOnly)
 						{
-							if (editor.Exec(FormControlHelper.UniqueNameCmdKey, data) && ((object[])data.Parameters)[0] != value)
+							if (editor.Exec(FormControlHelper.UniqueNameCmdKey, data) && data.Parameters[0] != value)
 							{
-								control.Name = ((object[])data.Parameters)[0] == null ? null : ((object[])data.Parameters)[0].ToString();	//update navigator to call BaseControlUtilities.BuildDescription.
-								if (((object[])data.Parameters)[0] != null)
+								control.Name = data.Parameters[0] == null ? null : data.Parameters[0].ToString();	//update navigator to call BaseControlUtilities.BuildDescription.
+								if (data.Parameters[0] != null)
 									editor.Exec(AddNameCmdKey, data);
 							}
 						}

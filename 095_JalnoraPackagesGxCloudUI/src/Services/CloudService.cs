@@ -127,7 +127,7 @@ namespace Jalnora.Packages.GxCloud.UI.Services
 				// Set again here so the finally block closes the section as failed. The exception
 				// is rethrown after it has been shown in the output and logged.
 				success = false;
-				((IOutputTargetPlus)output).AddErrorLine(ex);
+				output.AddErrorLine(ex);
 				ExceptionManager.LogException(ex);
 				throw;
 			}

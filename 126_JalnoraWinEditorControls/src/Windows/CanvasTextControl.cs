@@ -136,7 +136,7 @@ public class CanvasTextControl : Panel, IDesignControl, IElementVisitable
 	{
 		get
 		{
-			return m_Properties.SerializeToXml() as string;
+			return m_Properties.SerializeToXml();
 		}
 		set
 		{

@@ -258,7 +258,7 @@ namespace Jalnora.WinEditor.Controls.Windows
 		public void OnControlLoaded()
 		{
 			Properties.SilentSetPropertyValue("Name", this.Name);
-			PropertiesAdapter adapter = this.GetAdapter() as PropertiesAdapter;
+			PropertiesAdapter adapter = this.GetAdapter();
 			if (adapter != null)
 			{
 				adapter.OnControlLoaded();

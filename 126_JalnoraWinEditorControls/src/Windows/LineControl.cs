@@ -59,7 +59,7 @@ namespace Jalnora.WinEditor.Controls.Windows
 		{
 			get
 			{
-				return m_Properties.SerializeToXml() as string;
+				return m_Properties.SerializeToXml();
 			}
 			set
 			{

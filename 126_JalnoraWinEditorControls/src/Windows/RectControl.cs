@@ -256,7 +256,7 @@ namespace Jalnora.WinEditor.Controls.Windows
 		{
 			Properties.SilentSetPropertyValue("Name", this.Name);
 
-			PropertiesAdapter adapter = this.GetAdapter() as PropertiesAdapter;
+			PropertiesAdapter adapter = this.GetAdapter();
 			if (adapter != null)
 			{
 				adapter.OnControlLoaded();
