@@ -184,15 +184,15 @@ namespace CTreeStructures
 			*(int*)record = data.TypeKey.Id;
 			*(int*)(record + 4) = data.Id;
 			*(int*)(record + 8) = data.LastVersionId;
-			Module1.CopyString(record + 12, data.GUID, 257);
+			Module1.CopyString(record + 12, data.GUID, k_TextSize);
 		}
 		public static unsafe void SetEntityType(EntityTypeData data, Type_FLSTR* EntityRecord)
 		{
 			byte* record = (byte*)EntityRecord;
 			*(int*)record = data.Id;
-			Module1.CopyString(record + 4, data.Name, 257);
+			Module1.CopyString(record + 4, data.Name, k_TextSize);
 			*(int*)(record + 264) = data.LastObjectId;
-			Module1.CopyString(record + 268, data.Namespace, 257);
+			Module1.CopyString(record + 268, data.Namespace, k_TextSize);
 			*(int*)(record + 528) = data.IsModelable;
 			*(int*)(record + 532) = data.IsInternalNode;
 		}
@@ -200,7 +200,7 @@ namespace CTreeStructures
 		{
 			byte* record = (byte*)UdmModelRecord;
 			*(int*)record = data.Id;
-			Module1.CopyString(record + 4, data.Name, 257);
+			Module1.CopyString(record + 4, data.Name, k_TextSize);
 			*(int*)(record + 264) = data.Type;
 			// Absent or zero parent keys are both stored as 0, which GetUdmModel reads back as no
 			// parent.
