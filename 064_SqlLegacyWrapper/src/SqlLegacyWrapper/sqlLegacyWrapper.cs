@@ -98,7 +98,7 @@ namespace SqlLegacyWrapper
 			try
 			{
 				gxioSQL.VIEW_KEYDataAdapter a = new gxioSQL.VIEW_KEYDataAdapter();
-				a.FillBymodel_idtrn_idkey_num(ds, (short)pRecord->model_id, (int)pRecord->trn_id, (short)pRecord->key_num);
+				a.FillBymodel_idtrn_idkey_num(ds, (short)pRecord->model_id, pRecord->trn_id, (short)pRecord->key_num);
 				if (ds.VIEW_KEY.Count == 0)
 				{
 					return 3;
