@@ -23,8 +23,8 @@ namespace CaldaTro.Resolvers
 
 		private static ValuesItem[] m_values = new ValuesItem[]
 		{
-			new ValuesItem ((object)"1","Yes"),
-			new ValuesItem ((object)"0","No"),
+			new ValuesItem ("1","Yes"),
+			new ValuesItem ("0","No"),
 		};
 
 		public IEnumerable<ValuesItem> GetValues(IPropertyBag propertyBag)

@@ -38,9 +38,9 @@ namespace CaldaTro.Resolvers
 
 		private static ValuesItem[] m_values = new ValuesItem[]
 			{
-				new ValuesItem((object)"FACTORY","HttpHandlerFactory"),
-				new ValuesItem((object)"EACH_OBJ","HttpHandler for each object"),
-				new ValuesItem((object)"ASHX", "ASHX files")
+				new ValuesItem("FACTORY","HttpHandlerFactory"),
+				new ValuesItem("EACH_OBJ","HttpHandler for each object"),
+				new ValuesItem("ASHX", "ASHX files")
 			};
 
 		public IEnumerable<ValuesItem> GetValues(IPropertyBag propertyBag)

@@ -34,9 +34,9 @@ namespace CaldaTro.Resolvers
 
 		private static ValuesItem[] m_values = new ValuesItem[]
 		{
-			new ValuesItem ((object)"0","False"),
-			new ValuesItem ((object)"1","True"),
-			new ValuesItem ((object)"UMPV","Use Environment property value")
+			new ValuesItem ("0","False"),
+			new ValuesItem ("1","True"),
+			new ValuesItem ("UMPV","Use Environment property value")
 		};
 
 		public IEnumerable<ValuesItem> GetValues(IPropertyBag propertyBag)

@@ -32,8 +32,8 @@ namespace CaldaTro.Resolvers
 
 		private static ValuesItem[] m_values = new ValuesItem[]
 		{
-			new ValuesItem ((object)1,"True"),
-			new ValuesItem ((object)0,"False")
+			new ValuesItem (1,"True"),
+			new ValuesItem (0,"False")
 		};
 
 		public IEnumerable<ValuesItem> GetValues(IPropertyBag propertyBag)

@@ -12,7 +12,7 @@ namespace CaldaTro.Resolvers
 
 		public bool GetDefaultValue(IPropertyBag propertyBag, out object value)
 		{
-			value = (bool)false;
+			value = false;
 			return true;
 		}
 

@@ -12,7 +12,7 @@ namespace CaldaTro.Resolvers
 
 		public bool GetDefaultValue(IPropertyBag propertyBag, out object value)
 		{
-			value = (int)2000;
+			value = 2000;
 			return true;
 		}
 

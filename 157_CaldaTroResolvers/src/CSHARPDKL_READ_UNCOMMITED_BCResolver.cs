@@ -34,9 +34,9 @@ namespace CaldaTro.Resolvers
 
 		private static ValuesItem[] m_values = new ValuesItem[]
 		{
-			new ValuesItem ((object)"Yes","Yes"),
-			new ValuesItem ((object)"No","No"),
-			new ValuesItem ((object)"UMPV","Use Environment property value")
+			new ValuesItem ("Yes","Yes"),
+			new ValuesItem ("No","No"),
+			new ValuesItem ("UMPV","Use Environment property value")
 		};
 
 		public IEnumerable<ValuesItem> GetValues(IPropertyBag propertyBag)

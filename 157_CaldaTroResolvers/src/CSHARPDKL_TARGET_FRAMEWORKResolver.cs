@@ -37,8 +37,8 @@ namespace CaldaTro.Resolvers
 		/// </summary>
 		private static ValuesItem[] m_values = new ValuesItem[]
 		{
-			new ValuesItem ((object)1,".Net Framework"),
-			new ValuesItem ((object)2,".Net Compact Framework")
+			new ValuesItem (1,".Net Framework"),
+			new ValuesItem (2,".Net Compact Framework")
 		};
 
 		public IEnumerable<ValuesItem> GetValues(IPropertyBag propertyBag)

@@ -22,8 +22,8 @@ namespace CaldaTro.Resolvers
 
 		private static ValuesItem[] m_values = new ValuesItem[]
 		{
-			new ValuesItem ((object)"YES","Yes"),
-			new ValuesItem ((object)"NO","No")
+			new ValuesItem ("YES","Yes"),
+			new ValuesItem ("NO","No")
 		};
 
 		public IEnumerable<ValuesItem> GetValues(IPropertyBag propertyBag)

@@ -23,8 +23,8 @@ namespace CaldaTro.Resolvers
 
 		private static ValuesItem[] m_values = new ValuesItem[]
 		{
-			new ValuesItem ((object)"Yes","Yes"),
-			new ValuesItem ((object)"No","No")
+			new ValuesItem ("Yes","Yes"),
+			new ValuesItem ("No","No")
 		};
 
 		public IEnumerable<ValuesItem> GetValues(IPropertyBag propertyBag)

@@ -22,8 +22,8 @@ namespace CaldaTro.Resolvers
 
 		private static ValuesItem[] m_values = new ValuesItem[]
 		{
-			new ValuesItem ((object)"Y","Yes"),
-			new ValuesItem ((object)"N","No")
+			new ValuesItem ("Y","Yes"),
+			new ValuesItem ("N","No")
 		};
 
 		public IEnumerable<ValuesItem> GetValues(IPropertyBag propertyBag)

@@ -23,8 +23,8 @@ namespace CaldaTro.Resolvers
 
 		private static ValuesItem[] m_values = new ValuesItem[]
 		{
-			new ValuesItem ((object)"N","Standard"),
-			new ValuesItem ((object)"Y","Incremental")
+			new ValuesItem ("N","Standard"),
+			new ValuesItem ("Y","Incremental")
 		};
 
 		public IEnumerable<ValuesItem> GetValues(IPropertyBag propertyBag)

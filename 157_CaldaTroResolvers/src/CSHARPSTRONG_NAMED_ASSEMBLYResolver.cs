@@ -23,8 +23,8 @@ namespace CaldaTro.Resolvers
 
 		private static ValuesItem[] m_values = new ValuesItem[]
 		{
-			new ValuesItem ((object)"NO","No"),
-			new ValuesItem ((object)"YES","Yes")
+			new ValuesItem ("NO","No"),
+			new ValuesItem ("YES","Yes")
 		};
 
 		public IEnumerable<ValuesItem> GetValues(IPropertyBag propertyBag)

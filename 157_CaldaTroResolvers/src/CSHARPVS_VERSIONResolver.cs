@@ -32,7 +32,7 @@ namespace CaldaTro.Resolvers
 
 		private static ValuesItem[] m_values = new ValuesItem[]
 		{
-			new ValuesItem ((object)2010,"2010")
+			new ValuesItem (2010,"2010")
 		};
 
 		public IEnumerable<ValuesItem> GetValues(IPropertyBag propertyBag)
