@@ -446,16 +446,16 @@ namespace Jalnora.Aldanix.Common.Helpers
 		{
 			string levelString = Enum.GetName(typeof(CaldaTro.Common.Properties.CSHARP.LogLevel_Enum), level);
 
-			int num = 0;
+			int logLevel = 0;
 			try
 			{
 				// The level comes from the digit at index 2 of the enum member's name, so a name
 				// whose third character is "3" yields 3. A shorter name or a non-digit there
 				// throws, and the catch leaves the level at 0.
-				num = int.Parse(levelString.Substring(2, 1));
+				logLevel = int.Parse(levelString.Substring(2, 1));
 			}
 			catch (Exception) { };
-			return num;
+			return logLevel;
 		}
 		
 		public static GxDataStore CreateWorkflowDataStore(KBModel model, bool setSchema)
