@@ -37,7 +37,7 @@ namespace Jalnora.Aldanix.Common.Parts.RelevantDataCollection
 	[ExcludeBasicType((eDBType)255)]
 	#endregion
 	[ObjectPropertyDefinition("RelevantData", DefinitionLoader = "CaldaTro.Resolvers.RelevantDataDefinitionLoader, Jalnora.Aldanix.Resolvers")]
-	[ObjectBaseType((ObjectBaseTypeValue)1)]
+	[ObjectBaseType(ObjectBaseTypeValue.Basic)]
 	[WorkflowRuntimeEventHandler(WorkflowRuntimeEventType.DataChange, "PWFOnDataChange")]
 	[KmwElement]
 	public class RelevantData : PropertiesObject, ITypedObject
