@@ -74,7 +74,7 @@ namespace Jalnora.Aldanix.Common.Parts.BusinessProcessDiagram.CustomTypes
 							else if (value.GetType() == typeof(StringStorage))
 								rel.DeserializeFromXml<StringStorage>(xmlTextReader.ReadInnerXml());
 							else
-								rel.DeserializeFromXml((string)xmlTextReader.ReadInnerXml());
+								rel.DeserializeFromXml(xmlTextReader.ReadInnerXml());
 							docList.Add(rel);
 						}
 						else
