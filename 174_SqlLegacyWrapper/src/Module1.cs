@@ -1561,7 +1561,7 @@ internal partial class Module1
 	{
 		uint i;
 		byte val;
-		byte* num = p;
+		byte* dest = p;
 		i = 0u;
 		if (0u < n)
 		{
@@ -1580,7 +1580,7 @@ internal partial class Module1
 			while (i < n);
 		}
 		*(sbyte*)p = 0;
-		return num;
+		return dest;
 	}
 
 	internal static Guid GetObjClassGuid(int objClass)
@@ -1771,7 +1771,7 @@ internal partial class Module1
 		msclr.@lock @lock = null;
 		object obj = null;
 		ConstructorInfo constructor;
-		int num;
+		int candidateKey;
 		bool found;
 		// The whole lookup and creation run under Cache.ThreadLock so two threads on the same
 		// connection cannot both create an object for the same key.
@@ -1795,8 +1795,8 @@ internal partial class Module1
 				// already taken, both of which force another draw.
 				while (true)
 				{
-					num = *key;
-					if (num != 0 && !dictModelsInCache.ContainsKey(num))
+					candidateKey = *key;
+					if (candidateKey != 0 && !dictModelsInCache.ContainsKey(candidateKey))
 					{
 						break;
 					}
