@@ -31,17 +31,17 @@ namespace Jalnora.Packages.CalroRa.Services.RunServices
 
         public override bool Reorganize(KBModel model, CaldaTro.Common.Services.ReorganizeOptions options)
         {
-            GxModel model2 = model.GetAs<GxModel>();
+            GxModel gxModel = model.GetAs<GxModel>();
 
             IOutputService output = Jalnora.Architecture.Common.Services.CommonServices.Output;
             output.StartSection("Reorganization", Jalnora.Packages.CalroRa.Resources.Messages.Reorganization);
             bool success = false;
             try
             {
-                string path = PathHelper.ToShortPathName(model2.TargetFullPath + "\\");
+                string path = PathHelper.ToShortPathName(gxModel.TargetFullPath + "\\");
                 // Reorganization sends the DBTFR program with program type -1 and no leading
                 // letter.
-                success = ExecCommandFile(path, model2.Model.Id, GenNum, -1, "DBTFR", '\0');
+                success = ExecCommandFile(path, gxModel.Model.Id, GenNum, -1, "DBTFR", '\0');
             }
             catch (Exception ex)
             {
@@ -87,7 +87,7 @@ namespace Jalnora.Packages.CalroRa.Services.RunServices
 
         public override bool Compile(KBModel model, EntityKey objKey)
         {
-            GxModel model2 = model.GetAs<GxModel>();
+            GxModel gxModel = model.GetAs<GxModel>();
             GxEnvironment env = m_CurrentEnvironment;
             bool success = false;
             IOutputService output = CommonServices.Output;
@@ -101,7 +101,7 @@ namespace Jalnora.Packages.CalroRa.Services.RunServices
                 int nMdlPgmId;
                 if (ObjClass.TryToShortObjClass(objClass, out nMdlPgmId))
                 {
-                    string sMdlPath = PathHelper.ToShortPathName(model2.TargetFullPath + "\\");
+                    string sMdlPath = PathHelper.ToShortPathName(gxModel.TargetFullPath + "\\");
 
                     char c = GetFirstLetter(env, objClass, isMain);
                     var updatedFile = GetFileName(c, pgmName);
@@ -129,7 +129,7 @@ namespace Jalnora.Packages.CalroRa.Services.RunServices
                     output.StartSection(title, description);
                     try
                     {
-                        success = ExecCommandFile(sMdlPath, model2.Model.Id, GenNum, nMdlPgmId, pgmName, c);
+                        success = ExecCommandFile(sMdlPath, gxModel.Model.Id, GenNum, nMdlPgmId, pgmName, c);
                         if (success)
                         {
                             // In order to allow increment compiling we have to 

@@ -68,10 +68,10 @@ namespace Jalnora.Packages.CalroRa.Services.RunServices
             // 255, 255 and 90 KB.
             const int blockSize = 255 * 1024;
 
-            var model2 = model.GetAs<CaldaTro.Common.GxModel>();
+            var gxModel = model.GetAs<CaldaTro.Common.GxModel>();
 
             // Reads the last transfer file from CloudHelper, not the zipFile argument.
-            var fileToTransfer = File.ReadAllBytes(CloudHelper.GetLastTransferFile(model2));
+            var fileToTransfer = File.ReadAllBytes(CloudHelper.GetLastTransferFile(gxModel));
             var length = fileToTransfer.Length;
 
             CommonServices.Output.AddLine(string.Format("Uploading {0} Kbytes", fileToTransfer.Length / 1024));
@@ -115,7 +115,7 @@ namespace Jalnora.Packages.CalroRa.Services.RunServices
             {
                 try
                 {
-                    CloudHelper.DeleteLastTransferFile(model2);
+                    CloudHelper.DeleteLastTransferFile(gxModel);
                 }
                 catch (Exception ex)
                 {

@@ -79,9 +79,9 @@ namespace Jalnora.Packages.CalroRa.Services.RunServices
         public override IDictionary<string, string> GetTokens(KBModel model, Guid pgmType, string pgmName, bool isMain, string execParams)
         {
             IDictionary<string, string> tokens = new Dictionary<string, string>();
-            GxModel model2 = model.GetAs<GxModel>();
+            GxModel gxModel = model.GetAs<GxModel>();
 
-            tokens["ModelPath"] = model2.TargetFullPath;
+            tokens["ModelPath"] = gxModel.TargetFullPath;
 
             // Names written as "A/B" appear to map token A to property B.
             AddTokensFromProperties(tokens, "Compiler",
