@@ -100,10 +100,10 @@ namespace Jalnora.TemplateEngine
 
 
 			// Declare the constructor
-			CodeConstructor constructor3 = new CodeConstructor();
-			constructor3.Name = "TemplatesClassesFactory";
-			constructor3.Attributes =  MemberAttributes.Private  ;
-			templates_classes.Members.Add(constructor3);
+			CodeConstructor factoryConstructor = new CodeConstructor();
+			factoryConstructor.Name = "TemplatesClassesFactory";
+			factoryConstructor.Attributes =  MemberAttributes.Private  ;
+			templates_classes.Members.Add(factoryConstructor);
 
 			CodeMemberMethod method_getTemplateInstance = new CodeMemberMethod();
 			method_getTemplateInstance.Name = "GetTemplateInstance";
