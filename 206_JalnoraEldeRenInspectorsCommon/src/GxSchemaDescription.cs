@@ -1189,9 +1189,7 @@ namespace Jalnora.EldeRen.Inspectors.Common
 
         public TreeNode GetTreeNode()
         {
-            TreeNode t;
-            t = new TreeNode(qualifiedName.Name + " " + type.Name);
-            return t;
+            return new TreeNode(qualifiedName.Name + " " + type.Name);
         }
 
         public TreeNode GetTreeNode(TreeNode n)
