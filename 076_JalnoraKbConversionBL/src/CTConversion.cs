@@ -1027,8 +1027,7 @@ namespace Jalnora.KbConversion.BL
 				int hour = Int32.Parse(parts[3]);
 				int minute = Int32.Parse(parts[4]);
 				int second = Int32.Parse(parts[5]);
-				DateTime date = new DateTime(year, month, day, hour, minute, second, DateTimeKind.Utc);
-				return date;
+				return new DateTime(year, month, day, hour, minute, second, DateTimeKind.Utc);
 			}
 		}
 		/// <summary>
