@@ -458,8 +458,7 @@ namespace Jalnora.Packages.FullTextSearch
         {
           try 
           {
-            IndexReader r = DirectoryReader.Open(OpenIndexDirectory());
-            return r;
+            return DirectoryReader.Open(OpenIndexDirectory());
           }
           catch (UnauthorizedAccessException)
           {
