@@ -260,8 +260,7 @@ namespace NormeTra.Common
 					throw new ArgumentNullException("kbName");
 
 				string path = KBCatalogService.GetLocation(kbName);
-				KnowledgeBase kb = KBManager.Instance.Get(path);
-				return kb;
+				return KBManager.Instance.Get(path);
 			}
 			catch (Exception ex)
 			{
