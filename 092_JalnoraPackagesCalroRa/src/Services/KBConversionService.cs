@@ -70,8 +70,7 @@ namespace Jalnora.Packages.CalroRa.Services
 		{
             // Loaded by name and strong-name token at run time, so this assembly needs no
             // compile-time reference; the registered converters are passed in to it.
-            IKBConversion converter = Activator.CreateInstance(Jalnora.Common.Properties.TypeLoader.GetType("Jalnora.KbConversion.BL.KBConversion, Jalnora.KbConversion.BL, PublicKeyToken=6f5bf81c27b6b8aa"), fromVersion, info, m_Converters) as IKBConversion;
-			return converter;
+            return Activator.CreateInstance(Jalnora.Common.Properties.TypeLoader.GetType("Jalnora.KbConversion.BL.KBConversion, Jalnora.KbConversion.BL, PublicKeyToken=6f5bf81c27b6b8aa"), fromVersion, info, m_Converters) as IKBConversion;
 		}
 
 
