@@ -921,7 +921,7 @@ namespace Jalnora.Layers.Framework
 				// The services the package declares in its .package resource.
 				Jalnora.Packages.Definition.Package declarations = package.GetPackageDeclarations();
 				if (declarations != null)
-					PackageDeclarations.ReadServices(package, declarations, ((object)package).GetType().Assembly);
+					PackageDeclarations.ReadServices(package, declarations, package.GetType().Assembly);
 				TraceManager.Debug("Initialize");
 				Trace.WriteLine(Messages.FormatInitializePackage(package.Name));
 				package.Initialize(services);
@@ -964,7 +964,7 @@ namespace Jalnora.Layers.Framework
 			{
 				// Any failure is logged and swallowed, so the remaining packages still initialize.
 				// This package may be left partly registered.
-				ExceptionManager.LogException(Messages.FormatPackageCannotBeInitializedEx(((object)package).GetType().AssemblyQualifiedName, exc.Message), exc);
+				ExceptionManager.LogException(Messages.FormatPackageCannotBeInitializedEx(package.GetType().AssemblyQualifiedName, exc.Message), exc);
 			}
 		}
 		#endregion
