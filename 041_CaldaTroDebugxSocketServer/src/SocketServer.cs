@@ -619,8 +619,7 @@ namespace CaldaTro.Debugx.SocketServer
 			Assembly asm = Assembly.GetExecutingAssembly(); 
 			AssemblyInformationalVersionAttribute vAttr = TypeInformation.GetAttribute<AssemblyInformationalVersionAttribute>(asm); 
 			string version = vAttr.InformationalVersion; 
-			string realVersion = version;
-			string[] VersionsItems = realVersion.Split(new char[] { '.' }); 
+			string[] VersionsItems = version.Split(new char[] { '.' }); 
 			if (VersionsItems != null && VersionsItems.Length == 4) 
 			{ 
 				version = string.Format("{0}.{1}.{2}", VersionsItems[0], VersionsItems[1], VersionsItems[3]); 
