@@ -158,8 +158,7 @@ namespace Jalnora.Packages.Generators.Services
 				if (Use9Patch && SDHelper.UseNinePatch(imageItem))
 					name += ".9";
 				name += FileHelper.GetExtension(imageItem.Name);
-				string realtivefile = name ;
-				String fileName = System.IO.Path.Combine(relativePath, realtivefile);
+				String fileName = System.IO.Path.Combine(relativePath, name);
 				JsonWriter.WriteString(fileName.Replace("\\", "/"));
 			}
 
