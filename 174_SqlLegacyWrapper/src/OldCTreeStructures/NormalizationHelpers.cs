@@ -181,16 +181,16 @@ namespace OldCTreeStructures
                         pForm->type = nextId;
                         if (lastType != TokensIds.Attribute)
                         {
-                            GenexusWrappers.String2Char str1 = new GenexusWrappers.String2Char(content);
+                            GenexusWrappers.String2Char nativeContent = new GenexusWrappers.String2Char(content);
                             try
                             {
-                                // The pointer stored here has to outlive str1, which is freed just
+                                // The pointer stored here has to outlive nativeContent, which is freed just
                                 // below.
-                                pForm->tokenstr = Module1._strdup(str1);
+                                pForm->tokenstr = Module1._strdup(nativeContent);
                             }
                             finally
                             {
-                                str1.Dispose();
+                                nativeContent.Dispose();
                             }	                    
                         }
                         else
