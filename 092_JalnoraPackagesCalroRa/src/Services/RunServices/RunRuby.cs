@@ -154,8 +154,8 @@ namespace Jalnora.Packages.CalroRa.Services.RunServices
             if (command.StartsWith("WEB:"))
             {
                CommonServices.Output.AddLine("... waiting for server ...");
-               bool b = false;
-               while (!b && (nRtry > 0))
+               bool serverUp = false;
+               while (!serverUp && (nRtry > 0))
                 {
                     nRtry = nRtry - 1;
                     try
@@ -165,15 +165,15 @@ namespace Jalnora.Packages.CalroRa.Services.RunServices
                             // The connection only probes port 10080 on localhost. Any exception
                             // counts as "not up yet".
                             sck.Connect("localhost",10080);
-                            b = true;
+                            serverUp = true;
                             sck.Disconnect(true);
                         }
                     }
                     catch { }
-                   if (!b)
+                   if (!serverUp)
                        System.Threading.Thread.Sleep(500);
                 }
-                if ((nRtry <= 0) && (!b))
+                if ((nRtry <= 0) && (!serverUp))
                 {
                    CommonServices.Output.AddErrorLine("Could not reach web server");
                     return false;
