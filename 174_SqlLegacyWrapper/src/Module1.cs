@@ -1325,25 +1325,25 @@ internal partial class Module1
 	/// </summary>
 	internal static int ObjNameLenChanged(int model_id, int nOldLen, int nNewLen)
 	{
-		int n;
+		int supported;
 		if (nNewLen == nOldLen)
 		{
 			return 0;
 		}
-		int p = GetFirstObjClass();
-		if (p != -1)
+		int objClass = GetFirstObjClass();
+		if (objClass != -1)
 		{
 			do
 			{
-				n = ClassSupports(p, (ObjOper)10);
-				if (n != 0 && p != 7 && p != 6)
+				supported = ClassSupports(objClass, (ObjOper)10);
+				if (supported != 0 && objClass != 7 && objClass != 6)
 				{
 					// The new length is cast to a byte, so lengths above 255 wrap.
-					set_class_len(model_id, p, (byte)nNewLen);
+					set_class_len(model_id, objClass, (byte)nNewLen);
 				}
-				p = GetNextObjClass(p);
+				objClass = GetNextObjClass(objClass);
 			}
-			while (p != -1);
+			while (objClass != -1);
 		}
 		return 1;
 	}
