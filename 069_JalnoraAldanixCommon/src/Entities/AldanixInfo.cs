@@ -24,7 +24,7 @@ namespace Jalnora.Aldanix.Common.Entities
         /// again.
         /// </summary>
         public AldanixInfo(KBModel model) :
-            base((Model)model, typeof(AldanixInfo).GUID)
+            base(model, typeof(AldanixInfo).GUID)
         {
             this.Name = "ALDANIX Information";
             this.Guid = s_InstanceGuid;

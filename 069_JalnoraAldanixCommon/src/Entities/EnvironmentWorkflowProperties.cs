@@ -19,7 +19,7 @@ namespace Jalnora.Aldanix.Common.Entities
 		private static readonly Guid s_InstanceGuid = new Guid("8E4C2D71-6A3B-4F0E-B1C9-7D5A2E8F3B60");
 
 		public EnvironmentWorkflowProperties(KBModel model) :
-			base((Model)model, typeof(EnvironmentWorkflowProperties).GUID)
+			base(model, typeof(EnvironmentWorkflowProperties).GUID)
 		{
 			this.Name = "EnvironmentWorkflowProperties";
 			this.Guid = s_InstanceGuid;

@@ -31,7 +31,7 @@ namespace Jalnora.Aldanix.Common.Entities
         /// record.
         /// </summary>
         public GlobalWorkflowProperties(KBModel model) :
-            base((Model)model, typeof(GlobalWorkflowProperties).GUID)
+            base(model, typeof(GlobalWorkflowProperties).GUID)
         {
             this.Name = "GlobalWorkflowProperties";
             this.Guid = s_InstanceGuid;

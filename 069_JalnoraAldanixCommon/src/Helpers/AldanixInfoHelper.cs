@@ -65,22 +65,22 @@ namespace Jalnora.Aldanix.Common.Helpers
 		/// </summary>
 		public static bool IsBasicDeployRequired(KBModel model)
 		{
-			return ((Entity)model).LoadVersionIndependentDate(BASIC_DEPLOY_REQUIRED_OUTPUT, 1) != null;
+			return model.LoadVersionIndependentDate(BASIC_DEPLOY_REQUIRED_OUTPUT, 1) != null;
 		}
 
 		public static void SetBasicDeployRequired(KBModel model, bool required)
 		{
-			((Entity)model).SaveVersionIndependentDate(BASIC_DEPLOY_REQUIRED_OUTPUT, 1, required ? DateTime.UtcNow : (DateTime?)null);
+			model.SaveVersionIndependentDate(BASIC_DEPLOY_REQUIRED_OUTPUT, 1, required ? DateTime.UtcNow : (DateTime?)null);
 		}
 
 		public static DateTime? LoadLastBuildTimestamp(KBModel model)
 		{
-			return ((Entity)model).LoadVersionIndependentDate(LAST_BUILD_OUTPUT, 1);
+			return model.LoadVersionIndependentDate(LAST_BUILD_OUTPUT, 1);
 		}
 
 		public static void SaveLastBuildTimestamp(KBModel model, DateTime timestamp)
 		{
-			((Entity)model).SaveVersionIndependentDate(LAST_BUILD_OUTPUT, 1, timestamp);
+			model.SaveVersionIndependentDate(LAST_BUILD_OUTPUT, 1, timestamp);
 		}
 
 		/// <summary>
@@ -91,7 +91,7 @@ namespace Jalnora.Aldanix.Common.Helpers
 			Dictionary<int, BusinessProcessDiagramDeployInfo> result = new Dictionary<int, BusinessProcessDiagramDeployInfo>();
 			DateTime timestamp;
 			byte[] data;
-			if (((Entity)model).LoadVersionIndependentOutput(PROCESSES_DEPLOY_INFO_OUTPUT, 1, out timestamp, out data) && data != null && data.Length > 0)
+			if (model.LoadVersionIndependentOutput(PROCESSES_DEPLOY_INFO_OUTPUT, 1, out timestamp, out data) && data != null && data.Length > 0)
 			{
 				using (MemoryStream stream = new MemoryStream(data))
 				{
@@ -107,7 +107,7 @@ namespace Jalnora.Aldanix.Common.Helpers
 			using (MemoryStream stream = new MemoryStream())
 			{
 				s_DeployInfoSerializer.Serialize(stream, new List<BusinessProcessDiagramDeployInfo>(deployInfo.Values).ToArray());
-				((Entity)model).SaveVersionIndependentOutput(PROCESSES_DEPLOY_INFO_OUTPUT, 1, DateTime.UtcNow, stream.ToArray());
+				model.SaveVersionIndependentOutput(PROCESSES_DEPLOY_INFO_OUTPUT, 1, DateTime.UtcNow, stream.ToArray());
 			}
 		}
 

@@ -90,10 +90,10 @@ namespace Jalnora.Aldanix.Common.Helpers
 
 			// Web generators write under the "web" subfolder. Other generators use their data-path
 			// suffix when they have one, and otherwise the model folder itself.
-			if (GeneratorHelper.IsWebGenerator((int)env.Generator))
+			if (GeneratorHelper.IsWebGenerator(env.Generator))
 				path = Path.Combine(path, KBModelHelper.WEB_DIR);
-			else if (GeneratorHelper.HasDataPathSuffix((int)env.Generator))
-				path = Path.Combine(path, GeneratorHelper.DataPathSuffix((int)env.Generator));
+			else if (GeneratorHelper.HasDataPathSuffix(env.Generator))
+				path = Path.Combine(path, GeneratorHelper.DataPathSuffix(env.Generator));
 
 			return path;
 		}

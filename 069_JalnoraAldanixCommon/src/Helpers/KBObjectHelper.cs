@@ -168,7 +168,7 @@ namespace Jalnora.Aldanix.Common.Helpers
 			if (instance == null || instance.Type != ObjClass.WorkWithDevices)
 				yield break;
 
-			PatternInstancePart patternPart = (PatternInstancePart)instance.PatternPart;
+			PatternInstancePart patternPart = instance.PatternPart;
 			PatternInstanceElement root = patternPart.RootElement;
 			if(root == null)
 				yield break;

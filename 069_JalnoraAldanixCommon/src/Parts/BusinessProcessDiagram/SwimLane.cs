@@ -114,7 +114,7 @@ namespace Jalnora.Aldanix.Common.Parts.BusinessProcessDiagram
 					{
 						foreach (FlowNode groupNode in ((Group)element).GetFlowNodes())
 						{
-							yield return (FlowNode)groupNode;
+							yield return groupNode;
 						}
 					}
 				}

@@ -52,7 +52,7 @@ namespace Jalnora.Aldanix.Common.TypeEditors.EventHandlersEditor
 				// null value throws in the foreach.
 				this.dsProcs.Rows.Clear();
 				foreach(Procedure procedure in value)
-					this.dsProcs.Rows.Add(new object[] { procedure,((Entity)procedure).Name});
+					this.dsProcs.Rows.Add(new object[] { procedure,procedure.Name});
 			}
 		}
 
@@ -149,7 +149,7 @@ namespace Jalnora.Aldanix.Common.TypeEditors.EventHandlersEditor
 				// grdProcedures_BeforeExitEditMode skips the name lookup. The object is stored
 				// directly instead of being resolved again from its name.
 				m_ValidateCell = false;
-				this.grdProcedures.ActiveCell.Value = ((Entity)res).Name;
+				this.grdProcedures.ActiveCell.Value = res.Name;
 				this.grdProcedures.ActiveRow.Cells[PROC_OBJECT_KEY].Value = res;
 				m_ValidateCell = true;
 			}
