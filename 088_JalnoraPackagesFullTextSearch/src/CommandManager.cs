@@ -119,12 +119,12 @@ namespace Jalnora.Packages.FullTextSearch
 		{
 			// Parameters must be an object array; a missing or empty query does nothing and still
 			// reports the command as handled.
-			string strInput = ((object[])commandData.Parameters)[0] as string;
+			string strInput = commandData.Parameters[0] as string;
 
 			if (strInput != null && strInput.CompareTo("") != 0 )
 			{
 				string selectedSearchEngine =
-						((object[])commandData.Parameters).Length > 1 ? ((object[])commandData.Parameters)[1] as string : null;
+						commandData.Parameters.Length > 1 ? commandData.Parameters[1] as string : null;
 
 				// A target passed as the second parameter wins over the combo selection; the combo
 				// is read only when none was passed.
@@ -185,7 +185,7 @@ namespace Jalnora.Packages.FullTextSearch
 
 		bool ExecSelectSearchTargetCommand(CommandData commandData)
 		{
-			string acronym = (string)((object[])commandData.Parameters)[0];
+			string acronym = (string)commandData.Parameters[0];
 
 			// Choosing "add engine" opens the options page, then moves the combo back to the KB
 			// item or the previous engine so the action entry does not stay selected.
