@@ -261,7 +261,7 @@ namespace Jalnora.Packages.CalroRa
 			var memExports = new List<IExportItem>();
 			foreach (IExportItem item in exports)
 			{
-				IExportItem memItem = (IExportItem)item.Clone();
+				IExportItem memItem = item.Clone();
 				memItem.PrepareImport(memoryModel, memoryBaseModel, kmImport);
 				memExports.Add(memItem);
 			}

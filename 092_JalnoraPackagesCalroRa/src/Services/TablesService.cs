@@ -151,7 +151,7 @@ namespace Jalnora.Packages.CalroRa.Services
 	                return tableAtts.ConvertAll(
 	                    delegate(TableAttribute tblAttribute)
 	                    {
-	                        return ((Entity)tblAttribute.Attribute).Key;
+	                        return tblAttribute.Attribute.Key;
 	                    });
 				}
 			}

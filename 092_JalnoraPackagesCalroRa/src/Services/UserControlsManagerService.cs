@@ -344,7 +344,7 @@ namespace Jalnora.Packages.CalroRa.Services
 
 		private static void DoCodeSnippet(ControlDefinition.Action action, KBObject obj)
 		{
-			EventsPart events = (EventsPart)obj.Parts.Get<EventsPart>();
+			EventsPart events = obj.Parts.Get<EventsPart>();
 			if (events == null)
 				return;
 			// The check ignores spaces, line breaks and case, so the snippet is prepended only
@@ -378,7 +378,7 @@ namespace Jalnora.Packages.CalroRa.Services
 			string varName = action.ActionProperties["Name"];
 			if (!obj.Parts.ContainsKey(typeof(VariablesPart).GUID))
 				return;
-			VariablesPart variables = (VariablesPart)obj.Parts.Get<VariablesPart>();
+			VariablesPart variables = obj.Parts.Get<VariablesPart>();
 			foreach (Variable variable in variables.Variables)
 			{//Si ya existe la variable salgo.
 				if (variable.Name == varName)
