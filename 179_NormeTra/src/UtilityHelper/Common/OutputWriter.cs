@@ -47,28 +47,28 @@ namespace UtilityHelper.Common
             // The trace entry is written before forwarding, so it exists even if the target
             // throws.
             TraceManager.Info(string.Format(SECTION_START, sectionName));
-            ((IOutputTarget)Target).StartSection(sectionName);
+            Target.StartSection(sectionName);
         }
 
         public void StartSection(string sectionId, string sectionName)
         {
             CheckCreation();
             TraceManager.Info(string.Format(SECTION_START, sectionName));
-            ((IOutputTarget)Target).StartSection(sectionId, sectionName);
+            Target.StartSection(sectionId, sectionName);
         }
 
         public void StartSection(string sectionName, bool reuseSection)
         {
             CheckCreation();
             TraceManager.Info(string.Format(SECTION_START, sectionName));
-            ((IOutputTarget)Target).StartSection(sectionName, reuseSection);
+            Target.StartSection(sectionName, reuseSection);
         }
 
         public void StartSection(string sectionId, string sectionName, bool reuseSection)
         {
             CheckCreation();
             TraceManager.Info(string.Format(SECTION_START, sectionName));
-            ((IOutputTarget)Target).StartSection(sectionId, sectionName, reuseSection);
+            Target.StartSection(sectionId, sectionName, reuseSection);
         }
         public void EndSection(string sectionName, bool success)
         {
@@ -79,7 +79,7 @@ namespace UtilityHelper.Common
             if (!success)
                 status = ERRORS;
             TraceManager.Info(string.Format(SECTION_END, sectionName, status));
-            ((IOutputTarget)Target).EndSection(sectionName, success);
+            Target.EndSection(sectionName, success);
         }
 
         public void EndSection(string sectionId, string sectionName, bool success)
@@ -89,7 +89,7 @@ namespace UtilityHelper.Common
             if (!success)
                 status = ERRORS;
             TraceManager.Info(string.Format(SECTION_END, sectionName, status));
-            ((IOutputTarget)Target).EndSection(sectionId, sectionName, success);
+            Target.EndSection(sectionId, sectionName, success);
         }
 
         /// <summary>
@@ -98,42 +98,42 @@ namespace UtilityHelper.Common
         public void Clear()
         {
             CheckCreation();
-            ((IOutputTarget)Target).Clear();
+            Target.Clear();
         }
 
         public void Add(OutputError value)
         {
             CheckCreation();
             TraceManager.Info(value.Text);
-            ((IOutputTarget)Target).Add(value);
+            Target.Add(value);
         }
 
         public void AddText(string value)
         {
             CheckCreation();
             TraceManager.Info(value);
-            ((IOutputTarget)Target).AddText(value);
+            Target.AddText(value);
         }
 
         public void AddLine(string value)
         {
             CheckCreation();
             TraceManager.Info(value);
-            ((IOutputTarget)Target).AddLine(value);
+            Target.AddLine(value);
         }
 
         public void AddWarningLine(string value)
         {
             CheckCreation();
             TraceManager.Warn(value);
-            ((IOutputTarget)Target).AddWarningLine(value);
+            Target.AddWarningLine(value);
         }
 
         public void AddErrorLine(string value)
         {
             CheckCreation();
             TraceManager.Error(value);
-            ((IOutputTarget)Target).AddErrorLine(value);
+            Target.AddErrorLine(value);
         }
 
         /// <summary>
@@ -144,8 +144,8 @@ namespace UtilityHelper.Common
         {
             CheckCreation();
             TraceManager.Error(message, ex);
-            ((IOutputTarget)Target).AddErrorLine(message);
-            ((IOutputTargetPlus)Target).AddErrorLine(ex);
+            Target.AddErrorLine(message);
+            Target.AddErrorLine(ex);
         }
 
         public void AddAll(IOutputMessages output, bool textOnly)
@@ -168,13 +168,13 @@ namespace UtilityHelper.Common
                         break;
                 }
             }
-            ((IOutputTarget)Target).AddAll(output, textOnly);
+            Target.AddAll(output, textOnly);
         }
 
         public void Show()
         {
             CheckCreation();
-            ((IOutputTarget)Target).Show();
+            Target.Show();
         }
         #endregion
     }
