@@ -833,7 +833,7 @@ namespace Jalnora.EldeRen.Inspectors.Common
 
         public String GetXml(XmlQualifiedName elemQName, int indent, NamespaceManager nm)
         {
-            String s = ((IXmlSerializable)type).GetXml(elemQName, indent, nm);
+            String s = type.GetXml(elemQName, indent, nm);
             // A collection is shown by printing the sample element twice.
             if (IsCollection)
                 s = s + System.Environment.NewLine + s;
@@ -843,7 +843,7 @@ namespace Jalnora.EldeRen.Inspectors.Common
 
         public String GetXml(int indent, NamespaceManager nm)
         {
-            String s = ((IXmlSerializable)type).GetXml(qualifiedName, indent, nm);
+            String s = type.GetXml(qualifiedName, indent, nm);
             if (IsCollection)
                 s = s + System.Environment.NewLine + s;
 
@@ -1149,7 +1149,7 @@ namespace Jalnora.EldeRen.Inspectors.Common
         public String GetXml(int indent, NamespaceManager nm)      
         {          
             // Throws if the reference could not be resolved and the referenced element is null.
-            return ((IXmlSerializable)referencedElement).GetXml(indent, nm);       
+            return referencedElement.GetXml(indent, nm);       
         }
         #endregion
 
