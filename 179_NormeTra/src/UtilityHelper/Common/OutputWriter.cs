@@ -7,8 +7,7 @@ namespace UtilityHelper.Common
 {
     /// <summary>
     /// Wraps an output service so that each message goes both to the trace log and to the target.
-    /// The target must also implement IOutputTarget, and IOutputTargetPlus for AddErrorLine with an
-    /// exception, or the casts throw InvalidCastException.
+    /// The calls go to the IOutputTarget and IOutputTargetPlus members that IOutputService extends.
     /// </summary>
     public class OutputWriter
     {
