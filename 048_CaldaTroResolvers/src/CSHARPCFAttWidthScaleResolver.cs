@@ -11,9 +11,9 @@ namespace CaldaTro.Resolvers
 	{
 	private static ValuesItem[] m_values = 
 	{
-			new ValuesItem ((object)"UMPV", "Use Environment property value"),
-			new ValuesItem ((object)"1", "1x"),
-			new ValuesItem ((object)"2", "2x")
+			new ValuesItem ("UMPV", "Use Environment property value"),
+			new ValuesItem ("1", "1x"),
+			new ValuesItem ("2", "2x")
 		};
 private static string[] m_dependencies = {"Type"};
 	

@@ -15,8 +15,8 @@ namespace CaldaTro.Resolvers
 	{
 	private static ValuesItem[] m_values = 
 	{
-			new ValuesItem ((object)"GRAYED", "Grayed (Windows Default)"),
-			new ValuesItem ((object)"ORIGINAL", "Original")
+			new ValuesItem ("GRAYED", "Grayed (Windows Default)"),
+			new ValuesItem ("ORIGINAL", "Original")
 		};
 private static string[] m_dependencies = {"IS_WEB_GEN"};
 	

@@ -11,9 +11,9 @@ namespace CaldaTro.Resolvers
 	{
 	private static ValuesItem[] m_values = 
 	{
-			new ValuesItem ((object)"UMPV", "Use Environment property value"),
-			new ValuesItem ((object)"BEFORE", "Before Start Event"),
-			new ValuesItem ((object)"AFTER", "After Start Event")
+			new ValuesItem ("UMPV", "Use Environment property value"),
+			new ValuesItem ("BEFORE", "Before Start Event"),
+			new ValuesItem ("AFTER", "After Start Event")
 		};
 private static string[] m_dependencies = {"IS_WEB_GEN"};
 	

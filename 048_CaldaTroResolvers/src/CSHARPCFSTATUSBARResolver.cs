@@ -11,9 +11,9 @@ namespace CaldaTro.Resolvers
 	{
 	private static ValuesItem[] m_values = 
 	{
-			new ValuesItem ((object)"when_needed", "Depending on object type"),
-			new ValuesItem ((object)"always", "Always"),
-			new ValuesItem ((object)"never", "Never")
+			new ValuesItem ("when_needed", "Depending on object type"),
+			new ValuesItem ("always", "Always"),
+			new ValuesItem ("never", "Never")
 		};
 private static string[] m_dependencies = {"IS_WEB_GEN"};
 	
