@@ -696,7 +696,7 @@ namespace Jalnora.Aldanix.Interop.Xpdl
                     Guid processGuid = Guid.Empty;
                     if (process.Process != null && process.Process.ApplicationReference != null)
                     {
-                        BusinessProcessDiagramObject diagram = BusinessProcessDiagramObject.Get(activity.KBModel, process.Process.ApplicationReference.EntityKey) as BusinessProcessDiagramObject;
+                        BusinessProcessDiagramObject diagram = BusinessProcessDiagramObject.Get(activity.KBModel, process.Process.ApplicationReference.EntityKey);
                         if (diagram != null)
                         {
                             processGuid = diagram.Guid;
