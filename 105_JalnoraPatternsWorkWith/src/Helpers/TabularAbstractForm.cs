@@ -14,7 +14,7 @@ namespace Jalnora.Patterns.WorkWith.Helpers
             // when there are images.
             if (!hasActions)
             {
-                return AbstractForm.SimpleResponsiveSizesHelper(1, hasImages ? (uint)2 : (uint)1);
+                return AbstractForm.SimpleResponsiveSizesHelper(1, hasImages ? 2u : 1u);
             }
 
             ResponsiveSizes sizes = new ResponsiveSizes();
