@@ -96,7 +96,7 @@ namespace GXKnowledgeBase.Lookup
 				propName, propValue, modelId);
 			using(KnowledgeBaseQuery query = m_KB.ExecuteQuery(updateString))
 			{
-				if (!query.Read() || (int)query["StatusId"] != 0)
+				if (!query.Read() || (int)query["StatusId"] != (int)ReturnCodes.OK)
 				{
 					throw new KnowledgeBaseException(
 						string.Format("Could not update property \"{0}\" for model {1}.\r\n{2}", propName, modelId, query["StatusDsc"]));
