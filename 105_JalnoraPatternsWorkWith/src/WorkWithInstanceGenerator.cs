@@ -512,7 +512,7 @@ namespace Jalnora.Patterns.WorkWith
 		/// </summary>
 		private string MakeTabUniqueId(TransactionLevel level, TransactionLevelRelation subord, ViewElement viewElement)
 		{
-			int num = 0;
+			int suffix = 0;
 			bool appended = false;
 			string tabId = subord.RelatedLevel.Name;
 			// Only the numeric suffix is replaced on each retry, so "Line" becomes "Line1", then
@@ -525,8 +525,8 @@ namespace Jalnora.Patterns.WorkWith
 					// Cuts off the previous numeric suffix before the next number is added.
 					tabId = tabId.Substring(0, subord.RelatedLevel.Name.Length);
 				}
-				num++;
-				tabId += num.ToString();
+				suffix++;
+				tabId += suffix.ToString();
 				appended = true;
 			}
 			return tabId;

@@ -198,7 +198,7 @@ namespace GXserverBackup
 
         private bool ExistsPreviousFull(string path)
         {
-            bool flag = false;
+            bool found = false;
             foreach (string file in Directory.GetFiles(path))
             {
                 string filename = Path.GetFileName(file);
@@ -206,10 +206,10 @@ namespace GXserverBackup
                 // IsFullBackup, which uses a fixed position.
                 if ((filename.ToLower().Contains("backup")) && (filename.ToLower().Contains("full")))
                 {
-                    flag = true;
+                    found = true;
                 }
             }
-            return flag;
+            return found;
         }
 
         /// <summary>
@@ -363,7 +363,7 @@ namespace GXserverBackup
         {
             try
             {
-                bool flag = true;
+                bool canBeDeleted = true;
                 DateTime datebackup = GetDateBackup(backfile);
                 DateTime dateNextBack = GetDateBackup(nextback);
 
@@ -374,11 +374,11 @@ namespace GXserverBackup
                     // next full.
                     if ((datebackup.CompareTo(GetDateBackup(Path.GetFileName(backfile2))) != 1) && (dateNextBack.CompareTo(GetDateBackup(Path.GetFileName(backfile2))) == 1))
                     {
-                        flag = false;
+                        canBeDeleted = false;
                         break;
                     }
                 }
-                return flag;
+                return canBeDeleted;
             }
             catch (Exception ex)
             {

@@ -632,7 +632,7 @@ namespace Jalnora.Aldanix.Interop.Deploy
 			{
 				List<Attribute> attributes = new List<Attribute>(queryMap.Keys);
 
-				int num = 0;
+				int attIndex = 0;
 				foreach (Attribute att in attributes)
 				{
 					// Domain values
@@ -646,20 +646,20 @@ namespace Jalnora.Aldanix.Interop.Deploy
 					    bool attrIsCharacter = att.Type == eDBType.CHARACTER;
 						foreach (EnumValue eValue in baseDomain.GetPropertyValue<EnumValues>("IDEnumDefinedValues").Values)
 						{
-						      sqlSentences[num] = sqlSentences[num].Replace(string.Format("'{0}'", eValue.Description), attrIsCharacter ? string.Format("'{0}'", eValue.Value) : eValue.Value);
+						      sqlSentences[attIndex] = sqlSentences[attIndex].Replace(string.Format("'{0}'", eValue.Description), attrIsCharacter ? string.Format("'{0}'", eValue.Value) : eValue.Value);
                             // For a non-character attribute, an empty quoted literal left in the
                             // sentence becomes 0. This runs once per enum value, so it also
                             // applies after the first pass.
                             if (!attrIsCharacter)
                             {
-                                sqlSentences[num] = sqlSentences[num].Replace("''", "0");
+                                sqlSentences[attIndex] = sqlSentences[attIndex].Replace("''", "0");
                             }
 						}
 					}
-				    // num follows the position of att in queryMap.Keys, which is also its index in
+				    // attIndex follows the position of att in queryMap.Keys, which is also its index in
 				    // sqlSentences and dataStoreRefs.
-				    sqlMap[att] = new SqlStatement(sqlSentences[num], dataStoreRefs[num]);
-					num++;
+				    sqlMap[att] = new SqlStatement(sqlSentences[attIndex], dataStoreRefs[attIndex]);
+					attIndex++;
 				}
 
 				return true;

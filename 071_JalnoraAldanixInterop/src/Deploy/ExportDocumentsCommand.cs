@@ -148,8 +148,8 @@ namespace Jalnora.Aldanix.Interop.Deploy
                 {
                     // volcamos el contenido del template al directorio de deploy
                     byte[] templateData;
-                    using (Stream s1 = template.BlobPart.Data.GetStream())
-                        templateData = StreamHelper.GetBytes(s1);
+                    using (Stream templateStream = template.BlobPart.Data.GetStream())
+                        templateData = StreamHelper.GetBytes(templateStream);
                     // FileMode.Create overwrites a file of the same name, so two templates with
                     // equal names keep only the last one written.
                     using (FileStream newTemplate = new FileStream(Path.Combine(templatesPath, template.Name), FileMode.Create, FileAccess.Write))

@@ -9,22 +9,22 @@ namespace Jalnora.WinEditor.DesignerControl.Services
 	{
 		public string CreateName(IContainer container, Type dataType)
 		{
-			int num = 1;
-			string text1 = dataType.Name;
+			int number = 1;
+			string typeName = dataType.Name;
 			if (container != null)
 			{
 				// Counts up from 1 until the container has no component with that name, so
 				// "Button1" being taken gives "Button2".
 				while (true)
 				{
-					if (container.Components[text1 + num.ToString()] == null)
+					if (container.Components[typeName + number.ToString()] == null)
 					{
 						break;
 					}
-					num++;
+					number++;
 				}
 			}
-			return (text1 + num.ToString());
+			return (typeName + number.ToString());
 		}
 
 		public void ValidateName(string name)
