@@ -68,8 +68,7 @@ namespace CaldaTro.Debugx.Specifier
         {
             get
             {
-                SpecifierOptions options = new SpecifierOptions();
-                return options;
+                return new SpecifierOptions();
             }
         }
 

@@ -86,8 +86,7 @@ namespace GXKnowledgeBase
 		{
 			get
 			{
-				GXModel designModel = this.GetModel(DESIGN_MODEL);
-				return designModel;
+				return this.GetModel(DESIGN_MODEL);
 			}
 		}
 		public GXObject Language
@@ -575,8 +574,7 @@ namespace GXKnowledgeBase
 				command += String.Format(" WITH (GENERATOR = {0})", environmentId);
 			}
 			this.ExecuteNonQuery(command);
-			GXCompilationResults result = GXCompilationResults.Load(this.KBPath, modelId, environmentId);
-			return result;
+			return GXCompilationResults.Load(this.KBPath, modelId, environmentId);
 		}
 
 		#region Listing

@@ -109,8 +109,7 @@ namespace GXKnowledgeBase
 			get
 			{
 				// Returns null when the model has no environment named "Default".
-				GXModelEnvironment env = Environments["Default"];
-				return env;
+				return Environments["Default"];
 			}
 		}
 		

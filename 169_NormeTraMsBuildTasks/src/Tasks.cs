@@ -473,8 +473,7 @@ namespace NormeTra.MsBuild.Tasks
             else
                 orderedRevision = allRevisions.Distinct().OrderBy(item => item.RevisionId).ToList();
 
-            Queue<IKBVersionRevision> queueKBRevisions = new Queue<IKBVersionRevision>(orderedRevision);
-            return queueKBRevisions;
+            return new Queue<IKBVersionRevision>(orderedRevision);
         }
 
         string GetQueryString()

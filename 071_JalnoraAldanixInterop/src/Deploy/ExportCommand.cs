@@ -42,8 +42,7 @@ namespace Jalnora.Aldanix.Interop.Deploy
                 // Always month/day/year with zero padding and 24-hour time, whatever the culture;
                 // milliseconds are dropped. For example, month 3, day 5, year 987 at 9:04:00 gives
                 // "03/05/0987 09:04:00".
-                string date = string.Format("{0:D2}/{1:D2}/{2:D4} {3:D2}:{4:D2}:{5:D2}", dateTime.Month, dateTime.Day, dateTime.Year, dateTime.Hour, dateTime.Minute, dateTime.Second);
-                return date;
+                return string.Format("{0:D2}/{1:D2}/{2:D4} {3:D2}:{4:D2}:{5:D2}", dateTime.Month, dateTime.Day, dateTime.Year, dateTime.Hour, dateTime.Minute, dateTime.Second);
             }
             else if (value is KBObjectReference)
             {

@@ -254,8 +254,7 @@ namespace Jalnora.Packages.Patterns.Objects
 			if (!CanAddNewElement(elementSpec))
 				throw new PatternInstanceException(Patterns.Resources.Messages.FormatElementCannotBeAdded(name, Element.Name));
 
-			PatternInstanceElement newElement = new PatternInstanceElement(m_Element.InstancePart, elementSpec.Name, elementSpec.SpecificationType, m_Element, attFrom);
-			return newElement;
+			return new PatternInstanceElement(m_Element.InstancePart, elementSpec.Name, elementSpec.SpecificationType, m_Element, attFrom);
 		}
 
 		internal bool CanAddNewElement(string childName)

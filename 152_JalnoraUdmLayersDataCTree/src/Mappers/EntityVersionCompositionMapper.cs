@@ -60,10 +60,7 @@ namespace Jalnora.Udm.Layers.Data.CTree.Mappers
 
 		public EntityVersionCompositionData Get(EntityVersionCompositionKey key)
 		{
-			EntityVersionCompositionData data;
-
-			data = GXIOEntityVersionCompositionWrapper.Get(key);
-			return data;
+			return GXIOEntityVersionCompositionWrapper.Get(key);
 		}
 
 

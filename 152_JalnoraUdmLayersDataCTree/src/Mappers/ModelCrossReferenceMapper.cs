@@ -86,8 +86,7 @@ namespace Jalnora.Udm.Layers.Data.CTree.Mappers
 
 		public Jalnora.Udm.Architecture.Common.DataObjects.ModelCrossReferenceData Get(ModelCrossReferenceKey key)
 		{	
-			Jalnora.Udm.Architecture.Common.DataObjects.ModelCrossReferenceData data = GXIOModelCrossReferenceWrapper.Get(key);
-			return data;
+			return GXIOModelCrossReferenceWrapper.Get(key);
 		}
 
 		public IEnumerable<Jalnora.Udm.Architecture.Common.DataObjects.ModelCrossReferenceData> GetByUdmModelToEntityFromEntity(UdmModelKey udmModel, UdmEntityKey toEntity, UdmEntityKey fromEntity)

@@ -68,8 +68,7 @@ namespace Jalnora.Udm.Layers.Data.CTree.Mappers
 		
 		public Jalnora.Udm.Architecture.Common.DataObjects.ModelEntityOutputData Get(Jalnora.Udm.Architecture.Common.Keys.ModelEntityOutputKey key)
 		{
-			Jalnora.Udm.Architecture.Common.DataObjects.ModelEntityOutputData dataOut = GXIOWrapper.GXIOModelEntityOutputWrapper.Get(key);
-			return dataOut;
+			return GXIOWrapper.GXIOModelEntityOutputWrapper.Get(key);
 		}
 		
 		public System.Collections.Generic.IEnumerable<Jalnora.Udm.Architecture.Common.DataObjects.ModelEntityOutputData> GetByUdmModelEntityVersion(Jalnora.Udm.Architecture.Common.Keys.UdmModelKey udmModel, Jalnora.Udm.Architecture.Common.Keys.EntityVersionKey entityVersion)

@@ -89,8 +89,7 @@ namespace Jalnora.Udm.Layers.Data.CTree.Mappers
 		
 		public Jalnora.Udm.Architecture.Common.DataObjects.ModelEntityToTableData Get(Jalnora.Udm.Architecture.Common.Keys.ModelEntityToTableKey key)
 		{
-			Jalnora.Udm.Architecture.Common.DataObjects.ModelEntityToTableData dataOut = GXIOWrapper.GXIOModelEntityToTableWrapper.Get(key);
-			return dataOut;
+			return GXIOWrapper.GXIOModelEntityToTableWrapper.Get(key);
 		}
 		
 		public System.Collections.Generic.IEnumerable<Jalnora.Udm.Architecture.Common.DataObjects.ModelEntityToTableData> GetByUdmModelUdmEntity(Jalnora.Udm.Architecture.Common.Keys.UdmModelKey udmModel, Jalnora.Udm.Architecture.Common.Keys.UdmEntityKey udmEntity)

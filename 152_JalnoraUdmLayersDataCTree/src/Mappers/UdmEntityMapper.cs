@@ -70,10 +70,7 @@ namespace Jalnora.Udm.Layers.Data.CTree.Mappers
 
 		public UdmEntityData Get(UdmEntityKey key)
 		{
-			UdmEntityData data;
-
-			data = GXIOUdmEntityWrapper.Get(key);
-			return data;
+			return GXIOUdmEntityWrapper.Get(key);
 		}
 
 		/// <summary>

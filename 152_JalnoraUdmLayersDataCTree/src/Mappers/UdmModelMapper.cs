@@ -73,10 +73,7 @@ namespace Jalnora.Udm.Layers.Data.CTree.Mappers
 
 		public UdmModelData Get(UdmModelKey key)
 		{
-			UdmModelData data;
-
-			data = GXIOUdmModelWrapper.Get(key);
-			return data;
+			return GXIOUdmModelWrapper.Get(key);
 		}
 
 		/// <summary>

@@ -53,8 +53,7 @@ namespace Jalnora.WinEditor.DesignerControl
             HostSurface hostSurface = new HostSurface();
             // Loading starts from the given loader before HostControl wraps the surface.
             hostSurface.BeginLoad(loader);
-            HostControl host = new HostControl(hostSurface, formType);
-            return host;
+            return new HostControl(hostSurface, formType);
         }        
 	}
 }
