@@ -87,7 +87,7 @@ namespace CaldaTro.Resolvers
 				
 				
 				propDefinition.Category = "\\DPRV";
-				// The cast keeps the default a boxed bool, which matches the declared
+				// The default is a boxed bool, which matches the declared
 				// System.Boolean type.
 				propDefinition.DefaultValue = false;
 				List<Attribute> attributes;

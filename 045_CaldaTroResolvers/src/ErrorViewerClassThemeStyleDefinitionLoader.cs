@@ -84,7 +84,7 @@ definition.Description = "CanRename";
 definition.ConverterTypeName = "System.ComponentModel.BooleanConverter, System, Version=2.0.0.0, Culture=neutral, PublicKeyToken=b77a5c561934e089";
 definition.ShouldSerializeType = "true";
 definition.Category = "\\Base CSS Theme Style Properties";
- // The explicit bool cast keeps the default boxed as System.Boolean, which matches the declared
+ // The default is boxed as System.Boolean, which matches the declared
  // value type.
  definition.DefaultValue  = true;
 List<Attribute> ThemeStyleCanRename_Attributes = new List<Attribute>();

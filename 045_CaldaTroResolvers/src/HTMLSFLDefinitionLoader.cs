@@ -383,7 +383,7 @@ namespace CaldaTro.Resolvers
 			backStyle.Description = "BackColorStyle";
 			backStyle.ConverterTypeName = "Jalnora.Common.Properties.StandardValuesConverter, Jalnora.Common.Properties, Version=10.1.0.0, Culture=neutral, PublicKeyToken=6f5bf81c27b6b8aa";
 			backStyle.Category = "\\General\\Appearance";
-			// The explicit int cast keeps the boxed default the same type as the System.Int32
+			// The boxed default is the same type as the System.Int32
 			// property.
 			backStyle.DefaultValue = 0;
 			List<Attribute> backStyleAttributes = new List<Attribute>();

@@ -15,7 +15,7 @@ namespace CaldaTro.Resolvers
 
 		public bool GetDefaultValue(IPropertyBag propertyBag, out object value)
 		{
-			// The cast makes the boxed value an int rather than any other numeric type.
+			// The boxed value is an int rather than any other numeric type.
 			// Comparisons against a stored int depend on that.
 			value = 0;
 			// Returning true marks the default as supplied.

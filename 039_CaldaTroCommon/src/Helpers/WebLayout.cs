@@ -60,8 +60,6 @@ namespace CaldaTro.Common.Helpers
         /// <returns>The BL begin tag.</returns>
         public static string BeginTable()
         {
-            // The casts choose the full overload; without them the null arguments would be
-            // ambiguous.
             return BeginTable(null, null, null, null);
         }
 

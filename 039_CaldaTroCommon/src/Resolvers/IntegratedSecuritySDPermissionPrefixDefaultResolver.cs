@@ -21,7 +21,6 @@ namespace CaldaTro.Common.Resolvers
                 designObj = ((PropertyManager)properties).Owner as KBObject;
             }
 
-            // The cast assumes any parent is an Entity.
             if (designObj != null && designObj.Parent != null && designObj.Parent.Type == ObjClass.Transaction)
             {
                 value = string.Format("{0}_Services", designObj.Parent.Name);
