@@ -871,15 +871,14 @@ namespace GAM.API
 	  }
 
 	  /// <summary>
-	  /// Same as LoadKey, but the key comes from the bound row. The message list is cleared before
-	  /// it is swapped, so the caller's list is emptied too.
+	  /// Same as LoadKey, but the key comes from the bound row.
 	  /// </summary>
 	  public void Load( )
 	  {
 		 AnyError = 0;
-		 context.GX_msglist.removeAllItems();
 		 BackMsgLst = context.GX_msglist;
 		 context.GX_msglist = LclMsgLst;
+		 context.GX_msglist.removeAllItems();
 		 RowToVars91( bcApplicationRole, 0) ;
 		 ScanKeyStart1291( ) ;
 		 if ( RcdFound91 == 0 )
