@@ -145,9 +145,9 @@ namespace GAM.API
 		public void Load( )
 		{
 			AnyError = 0;
-			context.GX_msglist.removeAllItems();
 			BackMsgLst = context.GX_msglist;
 			context.GX_msglist = LclMsgLst;
+			context.GX_msglist.removeAllItems();
 			RowToVars30( bcRepository, 0) ;
 			ScanKeyStart0J30( ) ;
 			if ( ( RcdFound30 == 0 ) )

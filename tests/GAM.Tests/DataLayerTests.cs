@@ -42,5 +42,35 @@ namespace GAM.Tests
 			Assert.Equal(first + 1, second);
 			Assert.Equal(second, System.Convert.ToInt64(GamDatabase.Scalar("SELECT repnumlast FROM repositorynum WHERE repid = 1 AND repnumid = 'Role'")));
 		}
+
+		[Fact]
+		public void LoadAfterAFailedLoadReportsNoStaleErrorsAndKeepsTheCallersMessages()
+		{
+			GamDatabase.Reset();
+			GamDatabase.Execute("INSERT INTO applicationrole (repid, approleappid, approleroleid) VALUES (1, 5, 6)");
+			var context = new GxContext();
+			context.GX_msglist.addItem("the caller's own message");
+
+			var role = new GAM.API.SdtApplicationRole(context);
+			role.Load(1, 7, 8);
+			Assert.True(role.Fail());
+			role.gxTpr_Approleappid = 5;
+			role.gxTpr_Approleroleid = 6;
+			role.Load();
+			Assert.True(role.Success());
+			Assert.Equal(0, role.getTransaction().GetMessages().ItemCount);
+
+			var repository = new GAM.API.SdtRepository(context);
+			repository.Load(1);
+			repository.getTransaction().SetMode("INS");
+			repository.Check();
+			Assert.True(repository.Fail());
+			repository.Load();
+			Assert.True(repository.Success());
+			Assert.Equal(0, repository.getTransaction().GetMessages().ItemCount);
+
+			Assert.Equal(1, context.GX_msglist.ItemCount);
+			context.CloseConnections();
+		}
 	}
 }
