@@ -18,8 +18,8 @@ namespace Jalnora.Gam.Helpers
 		}
 
 		/// <summary>
-		/// Name is reset, not copied, and DbmsType and DbmsVersion are not copied. Credentials go
-		/// through the setters, so stored values ending in "==" are kept unchanged.
+		/// Name is reset, not copied, and DbmsType and DbmsVersion are not copied. Credentials are
+		/// copied still encrypted, past the setters, so they are not encrypted again.
 		/// </summary>
 		public DBConnectionConfig(DBConnectionConfig config)
 		{
@@ -28,8 +28,8 @@ namespace Jalnora.Gam.Helpers
 			ServerPort = config.ServerPort;
 			DBName = config.DBName;
 			InformixServerInstance = config.InformixServerInstance;
-			UserId = config.UserId;
-			UserPassword = config.UserPassword;
+			m_UserId = config.m_UserId;
+			m_UserPassword = config.m_UserPassword;
 			AdditionalConnectionAttrs = config.AdditionalConnectionAttrs;
 			UseCustomJdbcDriver = config.UseCustomJdbcDriver;
 			JdbcDriver = config.JdbcDriver;

@@ -70,5 +70,18 @@ namespace Jalnora.Editors.Tests
 
 			Assert.Equal("{\"ImportType\":\"\\\"C\\\"\",\"CustomImportType\":[{\"Guid\":\"\\\"9f0c\\\"\",\"ImportPermissions\":true,\"UpdateApplication\":false}]}", apps.ToJson());
 		}
+
+		/// <summary>
+		/// A copy keeps the credentials: a medium-length password, whose encrypted form ends in a single "=",
+		/// reads back from the copy as it was given.
+		/// </summary>
+		[Fact]
+		public void DBConnectionConfig_Copy_KeepsTheCredentials()
+		{
+			DBConnectionConfig copy = new DBConnectionConfig(new DBConnectionConfig { UserId = "gamadmin", UserPassword = "Medium-password1" });
+
+			Assert.Equal("gamadmin", DBConnectionConfig.DecryptValue(copy.UserId));
+			Assert.Equal("Medium-password1", DBConnectionConfig.DecryptValue(copy.UserPassword));
+		}
 	}
 }
