@@ -73,6 +73,15 @@ namespace ReverseEngineering.Tests
 			}
 		}
 
+		/// <summary>
+		/// A password with accents, encrypted here, reads back the same through the common decrypter of the same cipher.
+		/// </summary>
+		[Fact]
+		public void EncryptedPasswordWithAccentsDecryptsToTheSameText()
+		{
+			Assert.Equal("Contrase\u00f1a", Jalnora.Common.Security.Data.Decrypter.Decrypt(Jalnora.ReverseEngineering.Data.Security.Encrypter.Encrypt("Contrase\u00f1a", true), true));
+		}
+
 		public void StartActivity() { }
 		public void UpdateObjectsQuantity(int objsQty) { }
 		public void NotifyAboutObject(string message) { }

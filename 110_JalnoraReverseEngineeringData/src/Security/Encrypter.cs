@@ -27,7 +27,7 @@ namespace Jalnora.ReverseEngineering.Data.Security
 			DES.Key = hashMD5.ComputeHash(Encoding.ASCII.GetBytes(DESKey));
 			DES.Mode = CipherMode.ECB;
  
-			byte[] Buffer = Encoding.ASCII.GetBytes(stringToEncrypt);
+			byte[] Buffer = Encoding.UTF8.GetBytes(stringToEncrypt);
 			strReturn = Convert.ToBase64String(DES.CreateEncryptor().TransformFinalBlock(Buffer,0,Buffer.Length));
  
 			return strReturn;
