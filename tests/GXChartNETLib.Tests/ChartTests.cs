@@ -3,6 +3,7 @@ using System.Drawing;
 using System.Drawing.Imaging;
 using System.IO;
 using System.Text.RegularExpressions;
+using System.Web;
 using GxChart;
 using GXChartNETLib;
 using Xunit;
@@ -190,5 +191,16 @@ public class ChartTests
 		Assert.EndsWith(".png", file);
 		using (Bitmap b = new Bitmap(file))
 			Assert.Equal(new Size(400, 300), b.Size);
+	}
+
+	[Fact]
+	public void ChartPageTakesItsDataFromAWebAddressOnly()
+	{
+		string file = Path.Combine(Path.GetTempPath(), "gxchart-tests-data.xml");
+		File.WriteAllText(file, "<GxChart><Categories><Category>Q1</Category></Categories><Series><Serie><Name>Sales</Name><Values><Value>10</Value></Values></Serie></Series></GxChart>");
+		var answer = new StringWriter();
+		var context = new HttpContext(new HttpRequest("WebForm1.aspx", "http://127.0.0.1/WebForm1.aspx", "type=COLUMN&getmap=m1&source1=" + file), new HttpResponse(answer));
+		Assert.ThrowsAny<HttpException>(() => ((IHttpHandler)new gxchartnetservice.WebForm1()).ProcessRequest(context));
+		Assert.Equal("", answer.ToString());
 	}
 }

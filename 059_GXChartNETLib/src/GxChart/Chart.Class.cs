@@ -4,6 +4,7 @@ namespace GxChart
 	using System.Collections;
 	using System.Drawing;
 	using System.Globalization;
+	using System.IO;
 	using System.Xml;
 	using GXChartNETLib;
 
@@ -49,15 +50,17 @@ namespace GxChart
 		/// URL to load it from:
 		/// &lt;GxChart&gt;&lt;Categories&gt;&lt;Category&gt;Q1&lt;/Category&gt;...&lt;/Categories&gt;
 		/// &lt;Series&gt;&lt;Serie&gt;&lt;Name&gt;Sales&lt;/Name&gt;&lt;Values&gt;&lt;Value&gt;10&lt;/Value&gt;...&lt;/Values&gt;&lt;/Serie&gt;...&lt;/Series&gt;&lt;/GxChart&gt;
-		/// Values are written with a dot for decimals.
+		/// Values are written with a dot for decimals. A document with a DTD is refused.
 		/// </summary>
 		public void fromXML(string source)
 		{
 			XmlDocument doc = new XmlDocument();
+			XmlReaderSettings settings = new XmlReaderSettings { DtdProcessing = DtdProcessing.Prohibit, XmlResolver = null };
 			if (source.TrimStart().StartsWith("<"))
-				doc.LoadXml(source);
+				doc.Load(XmlReader.Create(new StringReader(source), settings));
 			else
-				doc.Load(source);
+				using (XmlReader reader = XmlReader.Create(source, settings))
+					doc.Load(reader);
 			foreach (XmlNode cat in doc.SelectNodes("//Categories/*"))
 				addCategory(cat.InnerText);
 			foreach (XmlNode node in doc.SelectNodes("//Series/*"))

@@ -62,6 +62,9 @@ namespace gxchartnetservice
 			{
 				iSerie++;
 				sourceurl=Request.Params["source1"];
+				//Los datos se leen de una direccion web, nunca de un archivo del servidor
+				if (!sourceurl.StartsWith("http://", StringComparison.OrdinalIgnoreCase) && !sourceurl.StartsWith("https://", StringComparison.OrdinalIgnoreCase))
+					throw new HttpException(400, "source1 is not an http or https address");
 				g.fromXML(sourceurl);
 			}
 
