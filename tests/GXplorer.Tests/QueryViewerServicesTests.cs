@@ -93,5 +93,20 @@ namespace GXplorer.Tests
 			var sets = XDocument.Parse(xml).Root.Elements("set").Select(e => (string)e.Attribute("name") + "=" + (string)e.Attribute("value"));
 			Assert.Equal(new[] { "North - Apples=10.5", "North - Pears=4.5", "South - Apples=7", "South - Pears=1.75", "South - Plums=3.25" }, sets);
 		}
+
+		[Fact]
+		public void ProceduresCalledForTheirResultStartFromAnEmptyOne()
+		{
+			var context = new GxContext();
+			Sdtgxpl_Subtotal total = new gxpl_addsubtotals(context).executeUdp("Sum", new Sdtgxpl_Subtotal(context) { gxTpr_Totitems = 2, gxTpr_Value = 5 });
+			Assert.Equal(2, total.gxTpr_Totitems);
+			Assert.Equal(5, total.gxTpr_Value);
+			Sdtgxpl_Row row = new gxpl_fillquantityfield(context).executeUdp();
+			Assert.Equal("1", ((Sdtgxpl_Value)row.gxTpr_Columns.Item(1)).gxTpr_Value);
+			var fields = new GeneXus.Utils.GxObjectCollection(context, "gxpl_Field", "GXplorerServices", "Sdtgxpl_Field", "GXplorer.Services");
+			fields.Add(new Sdtgxpl_Field(context) { gxTpr_Datafield = "F1" }, 0);
+			Sdtgxpl_Recordset recordset = new gxpl_updaterecordsetfieldnames(context).executeUdp(fields);
+			Assert.Equal("F1", (string)recordset.gxTpr_Allfieldnames.Item(1));
+		}
 	}
 }
