@@ -167,9 +167,9 @@ namespace CaldaTro.Common.Parser
                             break;
                     }
                 }
-                // Any non-comment token other than a semicolon, including whitespace, means the
-                // next token cannot start a rule.
-                this.StartRule = tok == TokensIds.SCOL;
+                // Any non-comment token other than a semicolon, whitespace or a line break means the
+                // next token cannot start a rule; whitespace and line breaks keep the state.
+                this.StartRule = tok == TokensIds.SCOL || (this.StartRule && (tok == TokensIds.WS || tok == TokensIds.EOL));
             }
             return true;
         }
