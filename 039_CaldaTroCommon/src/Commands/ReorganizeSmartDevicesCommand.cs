@@ -59,7 +59,7 @@ namespace CaldaTro.Common.Commands
 						break;
 
                     case AnalysisResult.ReorganizationNeeded:
-						if ((m_Options & BuildOptions.DoNotExecuteReorg) == 0)
+						if ((m_Options & BuildOptions.DoNotGenerateReorg) == 0)
                         {
                             SetCancelation(CalroRaServices.Generators.Cancel);
                             // Uses non-short-circuit & so every environment is generated even
