@@ -116,7 +116,7 @@ namespace CaldaTro.Common.Resolvers
 					model = model.GetDesignModel();
 					if ((model != null) && (model.Type == Jalnora.Udm.Framework.ModelType.Main))
 					{
-						value = model.GetPropertyValue<SecurityWebObjectReference>("IntegratedSecurityLoginWeb");
+						value = model.GetPropertyValue<SecurityWebObjectReference>("IntegratedSecurityNotAuthorizedWeb");
 						return true;
 					}
 				}
