@@ -97,8 +97,10 @@ namespace Jalnora.Architecture.Common.Cache
 
                         // AutoResetEvent wakes only one waiter per Set; each Add and FinishLoad
                         // sets it again, and the loop rechecks the condition after every wake.
-                        if (shouldWait)
-                            m_SignalNewItems.WaitOne();
+                        // A reader woken after FinishLoad sets it once more, so every other
+                        // waiter is released in turn.
+                        if (shouldWait && m_SignalNewItems.WaitOne() && !this.m_IsLoading)
+                            m_SignalNewItems.Set();
                     }
                     lock (this.ListLock)
                     {
