@@ -95,9 +95,9 @@ namespace Jalnora.Architecture.Language.Datatypes
         /// <value>The full name.</value>
         public virtual string FullName
         {
-            // Name comes first, then Namespace: Name "a" and Namespace "b" give "a.b". A null part
-            // formats as empty, so a null Namespace gives "a.".
-            get { return String.Format("{0}.{1}", this.Name, this.Namespace); }
+            // Namespace comes first, then Name: Namespace "b" and Name "a" give "b.a"; the name
+            // alone when there is no namespace.
+            get { return Jalnora.Architecture.Datatypes.BaseInfo.FullName(this); }
         }
 
         #endregion
