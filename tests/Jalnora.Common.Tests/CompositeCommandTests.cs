@@ -52,5 +52,18 @@ namespace Jalnora.Common.Tests
             Assert.Equal(CommandRunStatus.Succeeded, composite.Status);
             Assert.Equal(new List<string> { "a", "b" }, ran);
         }
+
+        [Fact]
+        public void AForkCancelledAfterARunSucceedsWhenRunAgain()
+        {
+            ForkCommand fork = new ForkCommand();
+            fork.AddCommand(new Step(new List<string>(), "a"));
+            Assert.True(fork.Do());
+
+            fork.Cancel();
+            Assert.True(fork.Do());
+            Assert.Equal(CommandRunStatus.Succeeded, fork.Status);
+            Assert.True(fork.Undo());
+        }
     }
 }

@@ -53,8 +53,8 @@ namespace Jalnora.Common.Framework.Commands
         }
 
         /// <summary>
-        /// Each work item returns the bool from a child's Do or Undo. A single false, or an earlier
-        /// Cancel, makes the whole result false.
+        /// Each work item returns the bool from a child's Do or Undo. A single false, or a Cancel
+        /// during this run, makes the whole result false.
         /// </summary>
         private bool GetResult()
         {
@@ -92,6 +92,7 @@ namespace Jalnora.Common.Framework.Commands
         /// </summary>
         private bool Exec(WorkItemCallback toExec, bool isUndoing)
         {
+            m_Cancel = false;
             // OnBeforeDo and OnAfterDo run once on the calling thread, while the background hooks
             // run once per child on pool threads.
             this.OnBeforeDo();
