@@ -577,8 +577,6 @@ namespace Jalnora.FrameworkDE
 						case MenuType.Mainmenu:
 							{
 								// Without a main menu bar, Mainmenu definitions are skipped.
-								// AddToolsAccessKey below, however, still dereferences
-								// m_MainMenuBar.
 								if (m_MainMenuBar == null)
 									continue;
 								CreateMenuBar(m_MainMenuBar.Tools, childTools, groupsFirstItemsKeys);
@@ -806,7 +804,8 @@ namespace Jalnora.FrameworkDE
 
 				CreateMenus(initialMenus, hashComm);
 
-				AddToolsAccessKey(m_MainMenuBar.Tools);
+				if (m_MainMenuBar != null)
+					AddToolsAccessKey(m_MainMenuBar.Tools);
 
 				foreach (ContextPopupMenu contextMenu in m_MenuManager.ContextMenus)
 					AddToolsAccessKey(contextMenu.Tools);

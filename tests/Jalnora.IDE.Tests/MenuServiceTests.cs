@@ -1,5 +1,6 @@
 using System;
 using System.Drawing;
+using System.Linq;
 using Jalnora.Architecture.UI.Framework.Helper;
 using Jalnora.Common.Framework.Commands;
 using Jalnora.FrameworkDE;
@@ -45,6 +46,23 @@ namespace Jalnora.IDE.Tests
 				menus.ShowContextMenu(PackageId, "GridContext", new Point(10, 10), grid);
 				Assert.Same(grid, MenuManager.LastContextData);
 				menus.CloseContextMenu();
+			}
+		}
+
+		[Fact]
+		public void WithoutAMainMenuBar_APackagesContextMenuIsBuiltWithItsAccessKeys()
+		{
+			Jalnora.Architecture.Common.Services.Services.Provider = GxServiceManager.Services;
+			IGxServiceProviderExtensions.EnsureProduct();
+			using (ToolBarManager toolbars = new ToolBarManager())
+			{
+				MenuManager manager = new MenuManager(toolbars);
+				MenuBuilder builder = new MenuBuilder(manager, new CommandManager());
+				Menu context = new Menu { id = "GridContext", type = MenuType.ContextMenu, Items = new object[] { new Command { refid = "Columns" } } };
+				builder.AddMenus(new[] { context }, new[] { new CommandDefinition { id = "Columns" } }, null, new DefaultMenuResolver(PackageId, null, null));
+				builder.BuildMenus();
+
+				Assert.Equal("&Columns", manager.ContextMenus.Single().Tools[0].SharedProps.Caption);
 			}
 		}
 
