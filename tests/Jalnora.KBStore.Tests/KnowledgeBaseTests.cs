@@ -2,6 +2,8 @@ using System;
 using System.Data.SqlClient;
 using System.IO;
 using System.Linq;
+using System.Threading;
+using System.Threading.Tasks;
 using CaldaTro.Common.Entities;
 using CaldaTro.Common.Wiki;
 using Jalnora.Architecture.Common.Objects;
@@ -119,6 +121,27 @@ namespace Jalnora.KBStore.Tests
 				GxEnvironmentReference environment = kb.DesignModel.GetPropertyValue<GxEnvironmentReference>("DefaultEnvironment");
 				Assert.NotNull(environment);
 				Assert.Equal(0, environment.Id);
+			}
+			finally
+			{
+				kb.Close();
+				m_Server.DropDatabase(info);
+			}
+		}
+
+		[Fact]
+		public void TwoThreadsAskingForTheRootModuleOfANewModelGetTheSameOne()
+		{
+			KBConnectionInfo info = m_Server.NewKB("root");
+			KnowledgeBase kb = KnowledgeBase.Create(info, null, info.Location, false, DateTime.UtcNow);
+			try
+			{
+				KBModel model = kb.AddModel("Second");
+				Barrier start = new Barrier(2);
+				Func<Module> getRoot = () => { start.SignalAndWait(); return Module.GetRoot(model); };
+				Task<Module> first = Task.Factory.StartNew(getRoot, TaskCreationOptions.LongRunning);
+				Task<Module> second = Task.Factory.StartNew(getRoot, TaskCreationOptions.LongRunning);
+				Assert.Same(first.Result, second.Result);
 			}
 			finally
 			{

@@ -72,48 +72,51 @@ namespace Jalnora.Architecture.Common.Objects
 		/// </summary>
 		public static Module GetRoot(KBModel model)
 		{
-			object rootModule = model.GetPropertyValue("RootModule");
-			if (rootModule != null)
-				return (Module)rootModule;
+			lock (s_GetRootLock)
+			{
+				object rootModule = model.GetPropertyValue("RootModule");
+				if (rootModule != null)
+					return (Module)rootModule;
 
-			Module root = (Module)model.Objects.Get(ROOT_GUID);
-			if (root == null)
-			{
-					root = new Module(model);
-					root.Guid = ROOT_GUID;
-					root.UserName = "EXAMPLE\\ModuleOwner";
-			}
-			// The root's name is forced to the fixed root name on every uncached call, so a
-			// renamed root is restored here.
-			if (root.Name != ROOT_NAME)
-			{
-				root.Name = ROOT_NAME;
-			}
-			// A virtual model never persists the root; otherwise a root not in the default mode is
-			// saved even when the model is read-only.
-			if (!model.IsVirtual && root.Mode != Jalnora.Common.Mode.Default)
-			{
-				// The caller's read-only setting is restored in the finally block, so a failed
-				// save cannot leave saving enabled.
-				bool saveInReadOnly = root.Model.AllowSaveInReadOnly;
-				try
+				Module root = (Module)model.Objects.Get(ROOT_GUID);
+				if (root == null)
 				{
-					root.Model.AllowSaveInReadOnly = true;
-					// An internal save: the packages' before-save handlers ask for the root module (through a qualified
-					// name) and would make it again, since it is cached only below.
-					root.Flags.InternalSave = true;
-					root.Save(new KBObjectSavePreferences { AllowSaveInNoDesign = true });
-					root.Flags.InternalSave = false;
+						root = new Module(model);
+						root.Guid = ROOT_GUID;
+						root.UserName = "EXAMPLE\\ModuleOwner";
 				}
-				finally
+				// The root's name is forced to the fixed root name on every uncached call, so a
+				// renamed root is restored here.
+				if (root.Name != ROOT_NAME)
 				{
-					root.Model.AllowSaveInReadOnly = saveInReadOnly;
+					root.Name = ROOT_NAME;
 				}
+				// A virtual model never persists the root; otherwise a root not in the default mode is
+				// saved even when the model is read-only.
+				if (!model.IsVirtual && root.Mode != Jalnora.Common.Mode.Default)
+				{
+					// The caller's read-only setting is restored in the finally block, so a failed
+					// save cannot leave saving enabled.
+					bool saveInReadOnly = root.Model.AllowSaveInReadOnly;
+					try
+					{
+						root.Model.AllowSaveInReadOnly = true;
+						// An internal save: the packages' before-save handlers ask for the root module (through a qualified
+						// name) and would make it again, since it is cached only below.
+						root.Flags.InternalSave = true;
+						root.Save(new KBObjectSavePreferences { AllowSaveInNoDesign = true });
+						root.Flags.InternalSave = false;
+					}
+					finally
+					{
+						root.Model.AllowSaveInReadOnly = saveInReadOnly;
+					}
+				}
+				// Cached only after any save, so the next call returns this instance directly without
+				// re-checking name or mode.
+				model.SetPropertyValue("RootModule", root);
+				return root;
 			}
-			// Cached only after any save, so the next call returns this instance directly without
-			// re-checking name or mode.
-			model.SetPropertyValue("RootModule", root);
-			return root;
 		}
 
 		/// <summary>
