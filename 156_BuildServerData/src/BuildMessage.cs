@@ -1,6 +1,8 @@
 using System;
 using System.IO;
+using System.Reflection;
 using System.Xml.Serialization;
+using System.Runtime.Serialization;
 using System.Runtime.Serialization.Formatters.Binary;
 using System.Runtime.CompilerServices;
 using Contracts;
@@ -16,12 +18,25 @@ namespace BuildServer.Data
 		public static T Create<T>( QueueItem item ) where T:BuildMessage
 		{
 			BinaryFormatter binfo = new BinaryFormatter();
+			binfo.Binder = new MessageBinder();
 
 			using( MemoryStream ms = new MemoryStream( item.GetData() ) )
 			{
 				var ret = (T)binfo.Deserialize( ms );
 				ret.SessionId = item.SessionId;
 				return ret;
+			}
+		}
+
+		/// <summary>Reads only the types of this assembly: the messages and the data they carry</summary>
+		private sealed class MessageBinder : SerializationBinder
+		{
+			public override Type BindToType( string assemblyName, string typeName )
+			{
+				Assembly data = typeof( BuildMessage ).Assembly;
+				if( new AssemblyName( assemblyName ).Name == data.GetName().Name )
+					return data.GetType( typeName, true );
+				throw new SerializationException( "Not a build message type: " + typeName + ", " + assemblyName );
 			}
 		}
 

@@ -4,6 +4,8 @@ using System.IO;
 using System.Linq;
 using System.Net;
 using System.Net.Sockets;
+using System.Runtime.Serialization;
+using System.Runtime.Serialization.Formatters.Binary;
 using System.ServiceModel;
 using System.Threading;
 using System.Transactions;
@@ -186,6 +188,39 @@ namespace Jalnora.Tests
 
 			Assert.Single(QClientService.PeekAll(new QueueFilter(new FilterItem { Key = "DEPLOY" })));
 			Assert.Null(QClientService.Peek(new QueueFilter(new FilterItem { Key = BuildStartedMessage.KEY })));
+		}
+	}
+
+	/// <summary>A queue item's data is read back as the build messages the agent and its clients send, and as nothing else.</summary>
+	public class BuildMessageTests
+	{
+		[Serializable]
+		public class NotABuildMessage
+		{
+			public static bool Read;
+
+			[OnDeserialized]
+			void Done(StreamingContext context)
+			{
+				Read = true;
+			}
+		}
+
+		[Fact]
+		public void AnItemHoldingAnotherTypeIsNotRead()
+		{
+			var start = new StartBuildMessage { SessionId = "session-6", Target = "Open", ConnectionInfo = new RemoteConnectionInfo { DBName = "GX_KB_Demo" } };
+			Assert.Equal("GX_KB_Demo", BuildMessage.Create<StartBuildMessage>(start.Serialize()).ConnectionInfo.DBName);
+			Assert.Equal(OutputMessageType.Warning, BuildMessage.Create<OutputMessage>(new OutputMessage { Type = OutputMessageType.Warning }.Serialize()).Type);
+
+			QueueItem item = start.Serialize();
+			using (var data = new MemoryStream())
+			{
+				new BinaryFormatter().Serialize(data, new NotABuildMessage());
+				item.SetData(data.ToArray());
+			}
+			Assert.Throws<SerializationException>(() => BuildMessage.Create<StartBuildMessage>(item));
+			Assert.False(NotABuildMessage.Read);
 		}
 	}
 }
