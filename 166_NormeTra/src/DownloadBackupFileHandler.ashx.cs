@@ -1,4 +1,5 @@
 using System;
+using System.Configuration;
 using System.Web;
 using System.IO;
 using Jalnora.Common.Exceptions;
@@ -26,6 +27,11 @@ namespace NormeTra
             HttpResponse response = context.Response;
             try
             {
+                // Only files in the backup folder (appSettings BackupFolder) are sent.
+                string backupFolder = Path.GetFullPath(ConfigurationManager.AppSettings["BackupFolder"]).TrimEnd(Path.DirectorySeparatorChar, Path.AltDirectorySeparatorChar) + Path.DirectorySeparatorChar;
+                filePath = Path.GetFullPath(Path.Combine(backupFolder, filePath));
+                if (!filePath.StartsWith(backupFolder, StringComparison.Ordinal))
+                    throw new UnauthorizedAccessException("The file is not in the backup folder.");
                 response.ClearHeaders();
                 response.ClearContent();
                 response.ContentType = "application/octet-stream";
