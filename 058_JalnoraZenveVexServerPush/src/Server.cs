@@ -15,7 +15,7 @@ namespace Jalnora.ZenveVex.ServerPush
 	/// </summary>
 	public class SocketServer
 	{
-		private const String POLICY = "<?xml version=\"1.0\" encoding=\"UTF-8\"?><cross-domain-policy xmlns:xsi=\"http://www.w3.org/2001/XMLSchema-instance\" xsi:noNamespaceSchemaLocation=\"http://www.adobe.com/xml/schemas/PolicyFileSocket.xsd\"><allow-access-from domain=\"*\" to-ports=\"*\" secure=\"false\" /><site-control permitted-cross-domain-policies=\"all\" /></cross-domain-policy>";
+		private const String POLICY = "<?xml version=\"1.0\" encoding=\"UTF-8\"?><cross-domain-policy xmlns:xsi=\"http://www.w3.org/2001/XMLSchema-instance\" xsi:noNamespaceSchemaLocation=\"http://www.adobe.com/xml/schemas/PolicyFileSocket.xsd\"><allow-access-from domain=\"*\" to-ports=\"{0}\" secure=\"false\" /><site-control permitted-cross-domain-policies=\"all\" /></cross-domain-policy>";
 		private int m_port = 8080;
 		private Socket m_listener;
 		private ArrayList m_connectedSockets = new ArrayList();
@@ -206,7 +206,7 @@ namespace Jalnora.ZenveVex.ServerPush
 						if (currenttext.ToLower().Contains("policy"))
 						{
 							//Serve Policy
-							Send(WrkSock, POLICY);
+							Send(WrkSock, string.Format(POLICY, m_port));
 							WrkSock.Socket.Close();
 							return;
 						}
