@@ -170,19 +170,19 @@ namespace CaldaTro.Debugx.ObjectModel
         public int LineNumber
         {
             get { return m_lineNumber; }
-            set { m_lineNumber = value; }
+            set { m_lineNumber = value; m_isDefault = false; }
         }
 
         public int? SubLineNumber
         {
             get { return m_subLineNumber; }
-            set { m_subLineNumber = value; }
+            set { m_subLineNumber = value; m_isDefault = false; }
         }
 
         public int GroupNumber
         {
             get { return m_groupNumber; }
-            set { m_groupNumber = value; }
+            set { m_groupNumber = value; m_isDefault = false; }
         }
 
         public bool HasErrors
@@ -205,20 +205,20 @@ namespace CaldaTro.Debugx.ObjectModel
         public int Row
         {
             get { return m_row; }
-            set { m_row = value; }
+            set { m_row = value; m_isDefault = false; }
         }
 
 
         public int Column
         {
             get { return m_column; }
-            set { m_column = value; }
+            set { m_column = value; m_isDefault = false; }
         }
 
         public GXCodeStatement Statement
         {
             get { return m_statement; }
-            set { m_statement = value; }
+            set { m_statement = value; m_isDefault = false; }
         }
 
         public void FromFact(Fact b_line_i)
@@ -306,8 +306,8 @@ namespace CaldaTro.Debugx.ObjectModel
         }
 
         /// <summary>
-        /// A line read from a fact returns that same fact unchanged; m_isDefault is never cleared
-        /// here, so changes made through the setters do not show up in the result.
+        /// A line read from a fact returns that same fact until a setter changes one of its values;
+        /// then the fact is built anew from the current values.
         /// </summary>
         public Fact ToFact()
         {

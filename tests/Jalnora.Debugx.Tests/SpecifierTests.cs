@@ -105,5 +105,31 @@ namespace Jalnora.Debugx.Tests
 
 			Assert.Contains(back.SourceCodeLines, line => line.CommandType == GXSourceCodeLine.GXCommandType.Commit);
 		}
+
+		/// <summary>
+		/// A line read from the specification and then moved (new line number and row) is written
+		/// with its new place, so the object reads back with it.
+		/// </summary>
+		[Fact]
+		public void AReadLineThatIsMovedIsWrittenWithItsNewPlace()
+		{
+			List<Fact> facts = new List<Fact>
+			{
+				Fact.FromString("spec_i([proc,1,'Totals','Totals',0,0,'1.0'])."),
+				Fact.FromString("b_group_i(1,1,0,1)."),
+				Fact.FromString("b_line_i(1,1,1,cmd,1,[t('',139,0,0)])."),
+			};
+			GXKnowledgeBase.Invalidate();
+			GXObject program = GXObject.FromFacts(facts);
+			program.SourceCodeLines[0].LineNumber = 5;
+			program.SourceCodeLines[0].Row = 3;
+
+			GXObject back = WrittenAndReadBack(program);
+
+			GXSourceCodeLine line = Assert.Single(back.SourceCodeLines);
+			Assert.Equal(5, line.LineNumber);
+			Assert.Equal(3, line.Row);
+			Assert.Equal(GXSourceCodeLine.GXCommandType.Exit, line.CommandType);
+		}
 	}
 }
