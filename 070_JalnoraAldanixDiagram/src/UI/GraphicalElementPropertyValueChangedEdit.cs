@@ -45,7 +45,7 @@ namespace Jalnora.Aldanix.Diagram.UI
             PropertiesObject po = EventArgs.Owner as PropertiesObject;
 
             if (po != null)
-                po.SetPropertyValue(EventArgs.Name, EventArgs.OldValue);
+                po.SetPropertyValue(EventArgs.Name, EventArgs.Value);
             ViewDocument.ResumeModelDocumentEventHandling();
         }
 
@@ -54,7 +54,7 @@ namespace Jalnora.Aldanix.Diagram.UI
             ViewDocument.PauseModelDocumentEventHandling();
             PropertiesObject po = EventArgs.Owner as PropertiesObject;
             if (po != null)
-                po.SetPropertyValue(EventArgs.Name, EventArgs.Value);
+                po.SetPropertyValue(EventArgs.Name, EventArgs.OldValue);
             ViewDocument.ResumeModelDocumentEventHandling();
         }
     }
