@@ -4,16 +4,15 @@ namespace CaldaTro.Resolvers
 	using Jalnora.Common.Properties;
 	
 	/// <summary>
-	/// Offered only in the Jalnora user mode, and there only when the mode is also GXabstract or
-	/// the cell is not an abstract layout control.
+	/// Offered, as bgColor, in the GXabstract user mode or when the cell is not an abstract layout
+	/// control.
 	/// </summary>
 	internal sealed class HTMLTBLCELLbackgroundGXResolver : HTMLTBLCELLResourceResolverBase, IApplyResolver
 	{
 		public bool IsApplicable(IPropertyBag propertyBag)
 		{
-			return TypedCompareFromContext(propertyBag, UserModeProperty, UserModeEnum.Jalnora) == 0 &&
-				(TypedCompareFromContext(propertyBag, UserModeProperty, UserModeEnum.GXabstract) == 0 ||
-				TypedCompare(propertyBag, IsAbstractLayoutControlProperty, false) == 0);
+			return TypedCompareFromContext(propertyBag, UserModeProperty, UserModeEnum.GXabstract) == 0 ||
+				TypedCompare(propertyBag, IsAbstractLayoutControlProperty, false) == 0;
 		}
 		
 		/// <summary>

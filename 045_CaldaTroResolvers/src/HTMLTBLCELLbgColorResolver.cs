@@ -4,8 +4,8 @@ namespace CaldaTro.Resolvers
 	using Jalnora.Common.Properties;
 	
 	/// <summary>
-	/// Applies in GXabstract mode or whenever the cell is not an abstract layout control; unlike
-	/// backgroundGX, the Jalnora mode is not required.
+	/// Applies in GXabstract mode or whenever the cell is not an abstract layout control, as
+	/// backgroundGX does.
 	/// </summary>
 	internal sealed class HTMLTBLCELLbgColorResolver : HTMLTBLCELLResourceResolverBase, IApplyResolver
 	{

@@ -7,11 +7,10 @@ namespace CaldaTro.Resolvers
 	{
 		public bool IsApplicable(IPropertyBag propertyBag)
 		{
-			// Requires Jalnora user mode, together with GXabstract mode or a non-abstract
-			// control; this is stricter than the bgColor rule.
-			return TypedCompareFromContext(propertyBag, UserModeProperty, UserModeEnum.Jalnora) == 0 &&
-				(TypedCompareFromContext(propertyBag, UserModeProperty, UserModeEnum.GXabstract) == 0 ||
-				TypedCompare(propertyBag, IsAbstractLayoutControlProperty, false) == 0);
+			// The bgColor rule: GXabstract user mode, or a control that is not an abstract layout
+			// control.
+			return TypedCompareFromContext(propertyBag, UserModeProperty, UserModeEnum.GXabstract) == 0 ||
+				TypedCompare(propertyBag, IsAbstractLayoutControlProperty, false) == 0;
 		}
 		
 		static string[] m_dependencies = new string[] { IsAbstractLayoutControlProperty };

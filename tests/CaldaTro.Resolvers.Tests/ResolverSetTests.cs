@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using CaldaTro.Common.Resolvers;
 using Jalnora.Common.Properties;
 using Xunit;
 
@@ -131,6 +132,43 @@ namespace CaldaTro.Resolvers.Tests
 			// The user ID is hidden on a trusted connection, so it cannot be asked for there.
 			Assert.True(userId.IsValid(new Bag { ["ACCESS_TECHNO"] = "Ruby", ["TRUSTED_CONNECTION"] = "Yes" }, ""));
 			Assert.False(userId.IsValid(new Bag { ["ACCESS_TECHNO"] = "Ruby", ["TRUSTED_CONNECTION"] = "No" }, ""));
+		}
+
+		[Fact]
+		public void TableCellsAndColumnsTakeABackgroundWhereTheyTakeABackgroundColor()
+		{
+			foreach (PropertiesDefinition def in new[] { Table("HTMLTBLCELL"), Table("HTMLTBLCOL") })
+				InEachUserMode(control =>
+					Assert.Equal(def["bgColor"].Resolvers.IsApplicable(control), def["backgroundGX"].Resolvers.IsApplicable(control)));
+		}
+
+		static PropertiesDefinition Table(string name)
+		{
+			return PropertiesDefinition.GetDefinition(name, string.Format("CaldaTro.Resolvers.{0}DefinitionLoader, CaldaTro.Resolvers", name));
+		}
+
+		/// <summary>
+		/// Runs the check for an abstract layout control and a plain one in each user mode. The resolvers
+		/// read UserMode from the design context, which the program fills from its settings; the test sets
+		/// it there and puts back what was there.
+		/// </summary>
+		static void InEachUserMode(System.Action<Bag> check)
+		{
+			ContextManager context = (ContextManager)ContextManager.Instance;
+			object before = context["UserMode"];
+			try
+			{
+				foreach (int mode in new[] { 0, 1 })
+				{
+					context["UserMode"] = mode;
+					check(new Bag { ["IsAbstractLayoutControl"] = false });
+					check(new Bag { ["IsAbstractLayoutControl"] = true });
+				}
+			}
+			finally
+			{
+				context["UserMode"] = before;
+			}
 		}
 
 		/// <summary>
