@@ -37,7 +37,7 @@ namespace CaldaTro.Resolvers
 			prop.ShouldSerializeType = "true";
 			prop.Category = @"\QueryFilterRangeObject";
 			// Kept equal to the value that the operator resolver returns as its default.
-			prop.DefaultValue =  "id_EQUAL";
+			prop.DefaultValue =  "id_EQ";
 			attributes = new List<Attribute> ();
 			prop.Resolvers.SetResolvers (@"QueryFilterRangeObject", @"QueryFilterRangeOperator", m_parentResolver, m_factory, false);			
 			prop.Attributes = attributes.ToArray();

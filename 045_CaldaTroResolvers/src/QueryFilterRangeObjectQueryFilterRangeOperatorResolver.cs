@@ -38,9 +38,9 @@ namespace CaldaTro.Resolvers
 
 		public bool GetDefaultValue(IPropertyBag propertyBag, out object value)
 		{
-            // The default is "id_EQUAL", which is not one of the ids in m_values. The definition
-            // loader uses the same string.
-            value = "id_EQUAL";
+            // The default is "id_EQ" ("="), as the query parts store it. The definition loader
+            // uses the same string.
+            value = "id_EQ";
             return true;	
 		}			
 

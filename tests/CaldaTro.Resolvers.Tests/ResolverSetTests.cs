@@ -135,6 +135,18 @@ namespace CaldaTro.Resolvers.Tests
 		}
 
 		[Fact]
+		public void ANewFilterRangeDefaultsToAnOperatorOfItsList()
+		{
+			PropertiesDefinition range = PropertiesDefinition.GetDefinition("QueryFilterRangeObject", "CaldaTro.Resolvers.QueryFilterRangeObjectDefinitionLoader, CaldaTro.Resolvers");
+			PropDefinition op = range["QueryFilterRangeOperator"];
+
+			object value;
+			Assert.True(op.Resolvers.GetDefaultValue(new Bag(), out value));
+			Assert.Equal("=", op.Resolvers.GetNameFromValue(value));
+			Assert.Equal(value, op.DefaultValue);
+		}
+
+		[Fact]
 		public void TableCellsAndColumnsTakeABackgroundWhereTheyTakeABackgroundColor()
 		{
 			foreach (PropertiesDefinition def in new[] { Table("HTMLTBLCELL"), Table("HTMLTBLCOL") })
