@@ -41,10 +41,10 @@ namespace CaldaTro.WebIdeProxy
             }
             else
             {
-                // TYPES_ALLOWED keeps one value, so with several types only the last one remains.
+                // TYPES_ALLOWED keeps one value, so several types go in it as a comma-separated list.
                 foreach (Guid type in set.Types)
                 {
-                    SetProperty(TYPES_ALLOWED, type.ToString());
+                    SetProperty(TYPES_ALLOWED, Properties.ContainsKey(TYPES_ALLOWED) ? Properties[TYPES_ALLOWED] + "," + type.ToString() : type.ToString());
                 }
 
                 // A single Image type gets the image selector. Any other set falls back to the

@@ -149,6 +149,19 @@ namespace WebIde.Tests
 			Assert.Equal("parentid=0 code=0 description=", Answer("method=remove&versionid=" + id));
 		}
 
+		/// <summary>
+		/// A reference whose settings allow two object types opens the object selector for both, in a comma-separated
+		/// list.
+		/// </summary>
+		[Fact]
+		public void AReferenceEditorAllowsEachTypeOfItsSettings()
+		{
+			var settings = new Jalnora.Architecture.Common.Objects.KBObjectReferenceSettingsAttribute(new[] { typeof(CaldaTro.Common.Objects.Transaction).GUID, new System.Guid(AttributeType) });
+			var editor = new CaldaTro.WebIdeProxy.KBObjectReferenceWebTypeEditor(settings);
+			Assert.Equal(typeof(CaldaTro.Common.Objects.Transaction).GUID + "," + AttributeType, editor.Properties["TypesAllowed"]);
+			Assert.Equal("OPENOBJDLG", editor.Properties["object"]);
+		}
+
 		string Answer(string query)
 		{
 			return string.Join(" ", JArray.Parse(kb.Site.Get("aversionrequesthandler.aspx", query)).Select(item => (string)item["Key"] + "=" + (string)item["Value"]));
