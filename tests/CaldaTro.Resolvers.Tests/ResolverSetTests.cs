@@ -154,6 +154,18 @@ namespace CaldaTro.Resolvers.Tests
 					Assert.Equal(def["bgColor"].Resolvers.IsApplicable(control), def["backgroundGX"].Resolvers.IsApplicable(control)));
 		}
 
+		[Fact]
+		public void TableCellsAndColumnsReadTheUserModeAsTheTableDoes()
+		{
+			PropertiesDefinition table = Table("HTMLTBL");
+			foreach (PropertiesDefinition def in new[] { Table("HTMLTBLCELL"), Table("HTMLTBLCOL") })
+				InEachUserMode(control =>
+				{
+					Assert.Equal(table["bgColor"].Resolvers.IsApplicable(control), def["bgColor"].Resolvers.IsApplicable(control));
+					Assert.Equal(table["align"].Resolvers.IsVisible(control), def["align"].Resolvers.IsVisible(control));
+				});
+		}
+
 		static PropertiesDefinition Table(string name)
 		{
 			return PropertiesDefinition.GetDefinition(name, string.Format("CaldaTro.Resolvers.{0}DefinitionLoader, CaldaTro.Resolvers", name));
