@@ -151,6 +151,10 @@ namespace Jalnora.Aldanix.Parser
 					result = new NumericValueNode(value);
 					break;
 
+				case RuleConstants.RULE_VALUE_STRINGLITERAL: //<Value> ::= StringLiteral
+					result = new StringValueNode((String)this.Parser.GetReductionSyntaxNode(0));
+					break;
+
 				case RuleConstants.RULE_VALUE_IDENTIFIER: // identifier |  identifier '.' identifier
                     string identifier = (String)this.Parser.GetReductionSyntaxNode(0);
                             

@@ -91,6 +91,16 @@ namespace Aldanix.Tests
 		}
 
 		[Fact]
+		public void AStringLiteralOfAStringRuleIsKeptAsAStringValue()
+		{
+			SyntaxTree tree = new StringRuleParser().Parse("&Customer + ' approved'", new RelevantDataResolver("Customer"));
+
+			BinaryExprNode plus = Assert.IsType<BinaryExprNode>(tree.RootNode);
+			Assert.Equal("Customer", Assert.IsType<VarNode>(plus.LeftOperand).Name);
+			Assert.Equal(" approved", Assert.IsType<StringValueNode>(plus.RightOperand).StringValue);
+		}
+
+		[Fact]
 		public void ADecimalConstantKeepsItsValueUnderACommaDecimalCulture()
 		{
 			System.Globalization.CultureInfo culture = System.Threading.Thread.CurrentThread.CurrentCulture;
