@@ -438,8 +438,8 @@ namespace Jalnora.Packages.Comparer.UI.DiffPanes
 					if (gtlf.ShowDialog(this) == DialogResult.OK)
 					{
 						int lineNumber = gtlf.SelectedLine;
-						// The dialog returns a 1-based line number for the compared file, not an
-						// index; the search starts at that index because orphan lines only shift
+						// The dialog returns the chosen line of the compared file less one (0-based),
+						// not an index; the search starts at that index because orphan lines only shift
 						// real lines further down, so a match is never above it.
 						for (int index = lineNumber; index < this.LinesCount; index++)
 						{
