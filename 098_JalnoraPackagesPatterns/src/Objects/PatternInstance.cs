@@ -510,12 +510,12 @@ namespace Jalnora.Packages.Patterns.Objects
 				return true;
 
 			// Defaults are consulted last because ShouldUpdateDefault can walk the model's change
-			// history. A required default update triggers a regeneration only on a quick check or
-			// when the instance part reports itself as updated.
-			var updateDefault = ShouldUpdateDefault();
+			// history; a quick check skips them. A required default update triggers a regeneration
+			// only when the instance part reports itself as updated.
+			var updateDefault = quickCheck ? UpdateDefault.No : ShouldUpdateDefault();
 			if ((updateDefault & UpdateDefault.Yes) == UpdateDefault.Yes)
 			{
-				if (quickCheck || PatternPart.IsInstanceUpdated())
+				if (PatternPart.IsInstanceUpdated())
 					return true;
 			}
 			if (Definition.HasTranslatableProperties && LastUpdate > timestamps.Timestamp)
