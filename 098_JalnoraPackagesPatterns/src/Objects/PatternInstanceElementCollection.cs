@@ -97,9 +97,6 @@ namespace Jalnora.Packages.Patterns.Objects
 		/// </summary>
 		internal bool FromXml(XmlElement collectionElement, CreateParentElementDelegate createParent, object data, SerializationFormat format)
 		{
-			// The collection is cleared before parsing, so on a false result it stays empty rather
-			// than partly filled.
-			base.Clear();
 			using (IEnumerator<PatternInstanceElement> candidateParents = createParent(data).GetEnumerator())
 			{
 				List<PatternInstanceElement> children = new List<PatternInstanceElement>();
@@ -123,6 +120,7 @@ namespace Jalnora.Packages.Patterns.Objects
 				}
 
 				// Only when all goes well, we clear the original list and add the cloned elements.
+				base.Clear();
 				foreach (PatternInstanceElement child in children)
 					Add(child);
 			}
