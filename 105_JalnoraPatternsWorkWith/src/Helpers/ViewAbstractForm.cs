@@ -26,8 +26,9 @@ namespace Jalnora.Patterns.WorkWith.Helpers
             AbstractForm.AddCell(title, 50, false, 0, true);
 
             ResponsiveRowsValues xsTitle = new ResponsiveRowsValues();
-            // The xs title row gets no cells.
             scaleXs.Rows.Add(xsTitle);
+            AbstractForm.AddCell(xsTitle, 100, false, 0, true);
+            AbstractForm.AddCell(xsTitle, 100, false, 0, true);
 
             for (int i = 0; i < attsCount; ++i)
             {
