@@ -6,9 +6,11 @@ using CaldaTro.Common;
 using CaldaTro.Common.Objects;
 using CaldaTro.Common.Parts;
 using CaldaTro.Common.Parts.SDT;
+using Jalnora.Architecture.Common.Events;
 using Jalnora.Architecture.Common.Objects;
 using Jalnora.Common.Diagnostics;
 using Jalnora.KBStore.Tests;
+using Jalnora.Layers.Framework;
 using Jalnora.Packages.Patterns;
 using Jalnora.Packages.Patterns.Custom;
 using Jalnora.Packages.Patterns.Definition;
@@ -229,6 +231,70 @@ namespace Jalnora.Patterns.WorkWith.Tests
 					Assert.True(part.ValidateData(output), part.Name + ": " + string.Join(" ", output.Select(message => message.Text)));
 				}
 			}
+		}
+
+		/// <summary>
+		/// The transaction of an applied instance gains an attribute, so the instance's default is due
+		/// for an update: the check before a team action, a quick one, skips the defaults and does not
+		/// apply the instance again (the stamp the WorkWith build process writes at the end of each
+		/// apply stays); a forced refresh applies it.
+		/// </summary>
+		[Fact]
+		public void TheQuickCheckBeforeATeamActionDoesNotApplyAgainAnInstanceWhoseTransactionChanged()
+		{
+			m_Server.InNewKB("workwith_quick_check", CheckQuickCheck);
+		}
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		static void CheckQuickCheck(KBModel model)
+		{
+			Customer(model).Save();
+			Assert.NotNull(PatternEngine.ApplyPattern(Transaction.Get(model, "Customer"), WorkWithPattern.Definition));
+			DateTime applied = AppliedAt(model);
+			// The model's change history keeps whole seconds.
+			System.Threading.Thread.Sleep(2000);
+			Attribute email = new Attribute(model) { Name = "CustomerEmail", Description = "Customer Email", Type = eDBType.VARCHAR, Length = 40 };
+			email.Save();
+			Transaction transaction = Transaction.Get(model, "Customer");
+			transaction.Structure.Root.AddAttribute(email);
+			transaction.Save();
+
+			GeneralPackageManager.Manager.Packages.OfType<Jalnora.Packages.Patterns.Package>().Single().OnBeforeTeamDevAction(null, new TeamDevEventArgs(model, null));
+			Assert.Equal(applied, AppliedAt(model));
+
+			Assert.True(PatternEngine.RefreshApplyInstances(PatternInstance.GetAll(model), new ApplySettings { ForceApply = true }, null));
+			Assert.True(AppliedAt(model) > applied);
+		}
+
+		/// <summary>
+		/// When the model's one instance was last applied: WorkWithBuildProcess.AfterEndBuild stamps
+		/// its output 1530 (OUTPUT_ID_RWD).
+		/// </summary>
+		static DateTime AppliedAt(KBModel model)
+		{
+			DateTime at;
+			byte[] data;
+			Assert.True(PatternInstance.GetAll(model).Single().LoadVersionIndependentOutput(1530, 0, out at, out data));
+			return at;
+		}
+
+		/// <summary>
+		/// The view's main table lays out its title row (the title and the error viewer) in two cells
+		/// on every scale: half the row each on Fluid, the full row each on xs, as each attribute's.
+		/// </summary>
+		[Fact]
+		public void TheViewsTitleRowHasItsTwoCellsOnSmallScreensToo()
+		{
+			m_Server.InNewKB("workwith_view_xs", CheckViewTitleRow);
+		}
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		static void CheckViewTitleRow(KBModel model)
+		{
+			Customer(model).Save();
+			Assert.NotNull(PatternEngine.ApplyPattern(Transaction.Get(model, "Customer"), WorkWithPattern.Definition));
+			System.Xml.XmlElement table = (System.Xml.XmlElement)WebPanel.Get(model, "ViewCustomer").WebForm.Document.SelectSingleNode("//table[@controlName='MainTable']");
+			Assert.Contains("{\"scale\":\"xs\",\"rows\":[[{\"width\":100},{\"width\":100}],[{\"width\":100}],", table.GetAttribute("responsiveSizes"));
 		}
 
 		static int CountOf(string text, string source)
