@@ -82,18 +82,18 @@ namespace Jalnora.Packages.Tests
 			{
 				writer.AddDocument(Record("1,b3a1,7", "1,b3a1,7", "CustomerList - Lists the customers", "", "CustomerList customers"));
 				writer.AddDocument(Record("1,b3a1,7,c1", "1,b3a1,7", "CustomerList - Lists the customers", "Source", "for each customer print line"));
-				writer.AddDocument(Record("1,b3a1,8", "1,b3a1,8", "InvoiceTotal - Sums an invoice", "", "InvoiceTotal invoice"));
+				writer.AddDocument(Record("1,b3a1,8", "1,b3a1,8", "InvoiceTotal - Sums an invoice", "", "InvoiceTotal invoice", "billing"));
 			}
 			m_Searcher.RegisterIndex(m_KBPath, locks);
 		}
 
-		static Document Record(string uri, string objUri, string name, string part, string content)
+		static Document Record(string uri, string objUri, string name, string part, string content, string tag = "")
 		{
 			Document doc = new Document();
 			doc.Add(new TextField("model", "1", Field.Store.YES));
 			doc.Add(new StringField("uri", uri, Field.Store.YES));
 			doc.Add(new StringField("objuri", objUri, Field.Store.YES));
-			doc.Add(new TextField("tag", "", Field.Store.YES));
+			doc.Add(new TextField("tag", tag, Field.Store.YES));
 			doc.Add(new TextField("typeName", "Procedure", Field.Store.YES));
 			doc.Add(new TextField("partname", part, Field.Store.YES));
 			doc.Add(new TextField("name", name, Field.Store.YES));
@@ -116,6 +116,18 @@ namespace Jalnora.Packages.Tests
 		public void ASearchWithNoMatchFindsNothing()
 		{
 			Assert.Equal(0, m_Searcher.Search(null, "warehouse", 100, 0, "", "", "", false, true).Count);
+		}
+
+		/// <summary>
+		/// The search service with a result count, asked for a tag and no text, finds the object that has the tag.
+		/// </summary>
+		[Fact]
+		public void TheSearchServiceWithACountFindsAnObjectByItsTag()
+		{
+			Indexer.Instance.Searcher.RegisterIndex(m_KBPath, Path.Combine(m_KBPath, "IndexLocks"));
+
+			IResultItem item = Assert.Single(new Jalnora.Packages.FullTextSearch.Services.SearchService().Search(null, "", "billing", 10, false, true));
+			Assert.Equal("InvoiceTotal - Sums an invoice", item.ObjectName);
 		}
 
 		public void Dispose()

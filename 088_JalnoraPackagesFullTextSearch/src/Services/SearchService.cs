@@ -52,7 +52,7 @@ namespace Jalnora.Packages.FullTextSearch.Services
             if ((text != null && text.Length > 0) || (tags != null && tags.Length > 0))
             {
                 SearchResultSet resultSet=
-                 Indexer.Instance.Searcher.Search(model, text, count, 0, "", "","", onlyTitles, allBranches);
+                 Indexer.Instance.Searcher.Search(model, text, count, 0, tags, "","", onlyTitles, allBranches);
                 
                 return resultSet.Results;
             }
@@ -65,9 +65,6 @@ namespace Jalnora.Packages.FullTextSearch.Services
             return Search(model, text, tags, false);
         }
 
-        /// <summary>
-        /// Unlike the count overloads, this one passes the tags on to the searcher.
-        /// </summary>
         public IList<IResultItem> Search(KBModel model, string text, string tags, bool allBranches)
         {
             if ((text != null && text.Length > 0) || (tags != null && tags.Length > 0))
