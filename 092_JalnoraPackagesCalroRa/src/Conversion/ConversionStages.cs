@@ -404,9 +404,9 @@ namespace Jalnora.Packages.CalroRa.Conversion
 		{
 			int firstUnderScore = objName.IndexOf ('_');
 			// Turns "Talk:A_B" into "A.B" by replacing only the first underscore with a dot, then
-			// drops the "Talk:" prefix. The name must contain an underscore; with none, IndexOf
-			// returns -1 and Substring(0, -1) throws, which aborts the rest of this model.
-			string noUquestion = String.Format ("{0}.{1}", objName.Substring (0, firstUnderScore), objName.Substring (firstUnderScore + 1));
+			// drops the "Talk:" prefix. A name with no underscore is taken as it is (a link with
+			// no dot names no object, and then nothing is changed).
+			string noUquestion = firstUnderScore < 0 ? objName : String.Format ("{0}.{1}", objName.Substring (0, firstUnderScore), objName.Substring (firstUnderScore + 1));
 			noUquestion = noUquestion.Substring ("Talk:".Length);
 			Guid objGuid;
 			QualifiedName objQname;
