@@ -33,7 +33,8 @@ namespace Jalnora.Udm.Framework
 		EnvironmentContent = 1008,
 		EnvironmentKnowledgeBase = 1009,
 		ForReplication = 1010,
-		GX = 1011,
+		// The model 092's KB conversions update is the KB's design model: it holds the objects (wiki pages, web panels), its environments and the Design-only model properties (STOP_ON_ERROR).
+		GX = Design,
 		GeneratedModel = 1012,
 		KB = 1013,
 		KnowledgeBase = 1014,
