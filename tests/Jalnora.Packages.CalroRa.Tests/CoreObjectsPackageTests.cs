@@ -7,6 +7,7 @@ using Jalnora.Architecture.Common.Objects;
 using Jalnora.Architecture.Common.Packages;
 using Jalnora.Layers.Framework;
 using CaldaTro.Common.Services;
+using CaldaTro.Common.Wiki;
 using Jalnora.Architecture.Common.Descriptors;
 using Jalnora.Udm.Layers.Common;
 using Jalnora.KBStore.Tests;
@@ -112,6 +113,47 @@ namespace Jalnora.Packages.CalroRa.Tests
 				// Its indexes: the primary key (unique) and the foreign key to the invoice's table.
 				Assert.Equal(new[] { "Unique:InvoiceId,InvoiceLineId", "Duplicate:InvoiceId" }, lines.TableIndexes.Indexes
 					.Select(index => index.Index.IndexType + ":" + string.Join(",", index.Index.IndexStructure.Members.Select(member => member.Name))));
+			}
+			finally
+			{
+				kb.Close();
+				m_Server.DropDatabase(info);
+			}
+		}
+
+		/// <summary>
+		/// The conversion that links a talk page to the page it talks about runs on a KB's design model when the KB
+		/// is opened: "Talk:Notes" (no underscore, so it names no object) is passed over, and "Talk:Document_Intro"
+		/// still adds its link to the documentation of the wiki page Intro, and the conversion is recorded as done.
+		/// </summary>
+		[Fact]
+		public void OpeningAKBLinksEachTalkPageToItsPageWhenATalkPageNameHasNoUnderscore()
+		{
+			const string conversion = "LINK_TALK_DOCUMENT_FROM_PARENT";
+			KBConnectionInfo info = m_Server.NewKB("talk");
+			KnowledgeBase kb = KnowledgeBase.Create(info, null, info.Location, false, DateTime.UtcNow);
+			try
+			{
+				foreach (string name in new[] { "Intro", "Talk:Notes", "Talk:Document_Intro" })
+				{
+					WikiPageKBObject page = new WikiPageKBObject(kb.DesignModel) { Name = name };
+					page.Part.Page = new WikiPage(page.Module, name, "About " + name);
+					page.Save();
+				}
+				kb.Properties.SetPropertyValue("ConversionNumber", string.Join(";", kb.Properties.GetPropertyValue<string>("ConversionNumber").Split(';').Where(id => id != conversion)));
+				kb.Properties.Save();
+			}
+			finally
+			{
+				kb.Close();
+			}
+
+			kb = KnowledgeBase.Open(new KnowledgeBase.OpenOptions(info.Location));
+			try
+			{
+				Assert.Contains(conversion, kb.Properties.GetPropertyValue<string>("ConversionNumber").Split(';'));
+				WikiPageKBObject intro = (WikiPageKBObject)kb.DesignModel.Objects.Get(typeof(WikiPageKBObject).GUID, new QualifiedName("Intro"));
+				Assert.EndsWith("About Intro<hr><p>See [[Document.Talk:Document_Intro]]</p>", intro.Part.Page.EditableContent);
 			}
 			finally
 			{
