@@ -1342,7 +1342,7 @@ namespace PelnoDor.API
 				short processDefinitionId;
 				// The procedure receives an empty session instead of the caller's session.
 				new PelnoDor.Programs.pwfgetactivitybyname(context ).execute(  "", name, out activityid, out processDefinitionId, out ErrCode1 ) ;
-				activity = new Activity(context, activityid , processDefinitionId);
+				activity = new Activity(context, processDefinitionId , (short)activityid);
 				return ErrCode1 ;
 			}
 			catch(API.GXInterop.Exception ex)
@@ -1359,9 +1359,9 @@ namespace PelnoDor.API
 				int activityid;
 				short processDefinitionId;
 				new PelnoDor.Programs.pwfgetactivitybyguid(context ).execute(  guid, out activityid, out processDefinitionId, out ErrCode ) ;
-				// The Activity constructor receives the activity id first and the process
-				// definition id second.
-				activity = new Activity(context, activityid , processDefinitionId);
+				// The Activity constructor receives the process definition id first and the
+				// activity id second.
+				activity = new Activity(context, processDefinitionId , (short)activityid);
 				return ErrCode ;
 			}
 			catch(API.GXInterop.Exception ex)
