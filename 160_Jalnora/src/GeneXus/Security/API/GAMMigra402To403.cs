@@ -63,8 +63,8 @@ namespace GeneXus.Security.API
          }
 
          /// <summary>
-         /// Exceptions are written to the event log and rethrown. On a thread-pool thread nothing
-         /// catches them, which under .NET ends the process.
+         /// Exceptions are written to the event log and not rethrown: on a thread-pool thread
+         /// nothing would catch them, which under .NET ends the process.
          /// </summary>
          private void executePrivateCatch( Object stateInfo )
          {
@@ -75,7 +75,6 @@ namespace GeneXus.Security.API
             catch ( Exception e )
             {
                GXUtil.SaveToEventLog("GeneXus 17 U6 - Trunk", e);
-               throw;
             }
          }
 

@@ -87,10 +87,9 @@ namespace GeneXus.Security.API
 			}
 			catch ( Exception e )
 			{
-				// The exception is logged and rethrown, so a failure on the worker thread still
-				// surfaces after logging.
+				// The exception is logged and not rethrown: no caller waits on the worker thread,
+				// and an exception left unhandled there would end the whole process.
 				GXUtil.SaveToEventLog( "GeneXus 17 U6 - Trunk", e);
-				throw;
 			}
 		}
 

@@ -146,9 +146,9 @@ namespace GeneXus.Security.API
          }
          catch ( Exception e )
          {
-            // Exceptions on the background thread are written to the event log and then rethrown.
+            // Exceptions on the background thread are written to the event log, not rethrown:
+            // unhandled there, they would end the process.
             GXUtil.SaveToEventLog("GeneXus 17 U6 - Trunk", e);
-            throw;
          }
       }
 

@@ -78,7 +78,8 @@ namespace Jalnora.Security.API.Db2ISeries {
 		}
 
 		/// <summary>
-		/// Runs on the worker thread. Exceptions are written to the event log and then rethrown.
+		/// Runs on the worker thread. Exceptions are written to the event log, not rethrown: unhandled
+		/// on that thread, they would end the process.
 		/// </summary>
 		private void executePrivateCatch( object stateInfo )
 		{
@@ -89,7 +90,6 @@ namespace Jalnora.Security.API.Db2ISeries {
 			catch ( Exception e )
 			{
 				GXUtil.SaveToEventLog( "GeneXus X Evolution 3 U15 - Tr", e);
-				throw e;
 			}
 		}
 

@@ -85,7 +85,8 @@ namespace Jalnora.Security.API.Db2ISeries
 		}
 
 		/// <summary>
-		/// Thread pool entry point. It logs the exception to the event log and then rethrows it.
+		/// Thread pool entry point. It logs the exception to the event log and does not rethrow it,
+		/// since unhandled on the pool thread it would end the process.
 		/// </summary>
 		void executePrivateCatch( object stateInfo )
 		{
@@ -96,7 +97,6 @@ namespace Jalnora.Security.API.Db2ISeries
 			catch ( Exception e )
 			{
 				GXUtil.SaveToEventLog("GeneXus X Evolution 3 U15 - Tr", e);
-				throw e;
 			}
 		}
 

@@ -85,8 +85,8 @@ namespace Jalnora.Security.API.MySQL
 		}
 
 		/// <summary>
-		/// Exceptions from the background run are written to the event log and then rethrown on the
-		/// pool thread.
+		/// Exceptions from the background run are written to the event log and not rethrown: unhandled
+		/// on the pool thread, they would end the process.
 		/// </summary>
 		void executePrivateCatch( object stateInfo )
 		{
@@ -97,7 +97,6 @@ namespace Jalnora.Security.API.MySQL
 			catch ( Exception e )
 			{
 				GXUtil.SaveToEventLog("GeneXus 15 U2 - Trunk", e);
-				throw e ;
 			}
 		}
 

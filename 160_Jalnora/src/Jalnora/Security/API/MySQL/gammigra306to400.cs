@@ -85,7 +85,8 @@ namespace Jalnora.Security.API.MySQL
       }
 
       /// <summary>
-      /// Thread-pool callback. Any exception is written to the event log and then rethrown.
+      /// Thread-pool callback. Any exception is written to the event log and not rethrown: unhandled
+      /// on the pool thread, it would end the process.
       /// </summary>
       private void executePrivateCatch( object stateInfo )
       {
@@ -96,7 +97,6 @@ namespace Jalnora.Security.API.MySQL
          catch ( Exception e )
          {
             GXUtil.SaveToEventLog( "GeneXus 15 U2 - Trunk", e);
-            throw e ;
          }
       }
 

@@ -62,8 +62,9 @@ namespace Jalnora.Security.API.MySQL
          objgammigra401to402 = new gammigra401to402();
          objgammigra401to402.context.SetSubmitInitialConfig(context);
          objgammigra401to402.initialize();
-         // The copy runs on a pool thread with the caller's culture; exceptions there are logged
-         // and rethrown on that thread, so the caller never sees them.
+         // The copy runs on a pool thread with the caller's culture; exceptions there are logged,
+         // not rethrown (unhandled on that thread they would end the process), so the caller never
+         // sees them.
          System.Threading.ThreadPool.QueueUserWorkItem(PropagateCulture(new System.Threading.WaitCallback(executePrivateCatch)), objgammigra401to402);
       }
 
@@ -76,7 +77,6 @@ namespace Jalnora.Security.API.MySQL
          catch( Exception e )
          {
             GXUtil.SaveToEventLog("GeneXus 15 U2 - Trunk", e);
-            throw e;
          }
       }
 

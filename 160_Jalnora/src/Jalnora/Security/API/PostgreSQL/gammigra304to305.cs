@@ -85,8 +85,8 @@ namespace Jalnora.Security.API.PostgreSQL
 		}
 
 		/// <summary>
-		/// The exception is logged and then rethrown on the pool thread. It is not passed back to
-		/// the caller of executeSubmit.
+		/// The exception is logged and not rethrown: unhandled on the pool thread, it would end the
+		/// process. It is not passed back to the caller of executeSubmit.
 		/// </summary>
 		void executePrivateCatch( object stateInfo )
 		{
@@ -97,7 +97,6 @@ namespace Jalnora.Security.API.PostgreSQL
 			catch ( Exception e )
 			{
 				GXUtil.SaveToEventLog("GeneXus X Evolution 3 U13 - Tr", e);
-				throw;
 			}
 		}
 
