@@ -118,7 +118,7 @@ namespace Jalnora.Security.API.Db2ISeries
 				A36SysParId = P00BZ2_A36SysParId[0];
 				A37SysParVal = P00BZ2_A37SysParVal[0];
 				AV24GXLvl5 = 1;
-				A37SysParVal = "3.0.6";
+				A37SysParVal = "3.0.5";
 				pr_default.execute(1, new Object[] {A37SysParVal, A36SysParId});
 				pr_default.close(1);
 				dsDefault.SmartCacheProvider.SetUpdated("SysPar");
@@ -130,7 +130,7 @@ namespace Jalnora.Security.API.Db2ISeries
 			if ( AV24GXLvl5 == 0 )
 			{
 				A36SysParId = "GAMVersion";
-				A37SysParVal = "3.0.6";
+				A37SysParVal = "3.0.5";
 				pr_default.execute(2, new Object[] {A36SysParId, A37SysParVal});
 				pr_default.close(2);
 				dsDefault.SmartCacheProvider.SetUpdated("SysPar");

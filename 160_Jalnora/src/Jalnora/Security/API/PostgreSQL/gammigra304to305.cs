@@ -116,7 +116,7 @@ namespace Jalnora.Security.API.PostgreSQL
 				AV24GXLvl5 = 1;
 				// The stored value is overwritten with a fixed literal rather than derived from
 				// the old value, so running the migration again writes the same stamp.
-				A37SysParVal = "3.0.6";
+				A37SysParVal = "3.0.5";
 				/* Using cursor P00BZ3 */
 				pr_default.execute(1, new Object[] {A37SysParVal, A36SysParId});
 				pr_default.close(1);
@@ -130,7 +130,7 @@ namespace Jalnora.Security.API.PostgreSQL
 			if ( AV24GXLvl5 == 0 )
 			{
 				A36SysParId = "GAMVersion";
-				A37SysParVal = "3.0.6";
+				A37SysParVal = "3.0.5";
 				/* Using cursor P00BZ4 */
 				pr_default.execute(2, new Object[] {A36SysParId, A37SysParVal});
 				pr_default.close(2);
