@@ -271,15 +271,15 @@ internal partial class Module1
 	[SuppressUnmanagedCodeSecurity]
 	public static extern void AfxThrowInvalidArgException();
 
-	[DllImport("GXAPI", CallingConvention = CallingConvention.ThisCall, CharSet = CharSet.None, EntryPoint = "?SetAt@CStringArray@@QAEXHPBD@Z", ExactSpelling = false, PreserveSig = true, SetLastError = true)]
+	[DllImport("GXAPI", CallingConvention = CallingConvention.ThisCall, CharSet = CharSet.None, EntryPoint = "?SetAtGrow@CStringArray@@QAEXHPBD@Z", ExactSpelling = false, PreserveSig = true, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	public unsafe static extern void CStringArray__SetAt_int__char_const__(CStringArray* p0, int p1, byte* p2);
+	public unsafe static extern void CStringArray__SetAtGrow_int__char_const__(CStringArray* p0, int p1, byte* p2);
 
-	[DllImport("GXAPI", CallingConvention = CallingConvention.ThisCall, CharSet = CharSet.None, EntryPoint = "?SetAt@CStringArray@@QAEXHABV?$basic_string@DU?$char_traits@D@std@@V?$allocator@D@2@@std@@@Z", ExactSpelling = false, PreserveSig = true, SetLastError = true)]
+	[DllImport("GXAPI", CallingConvention = CallingConvention.ThisCall, CharSet = CharSet.None, EntryPoint = "?SetAtGrow@CStringArray@@QAEXHABV?$basic_string@DU?$char_traits@D@std@@V?$allocator@D@2@@std@@@Z", ExactSpelling = false, PreserveSig = true, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	public unsafe static extern void CStringArray__SetAt_int__std_basic_string_char__std_char_traits_char__std_allocator_char____const___Z(CStringArray* p0, int p1, ATL.bz* p2);
+	public unsafe static extern void CStringArray__SetAtGrow_int__std_basic_string_char__std_char_traits_char__std_allocator_char____const___Z(CStringArray* p0, int p1, ATL.bz* p2);
 
 	[DllImport("GXAPI", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.None, EntryPoint = "?strlen@@YAIPBD@Z", ExactSpelling = false, PreserveSig = true, SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
@@ -1285,20 +1285,20 @@ internal partial class Module1
 	}
 
 	/// <summary>
-	/// Writes at index equal to the current count, so the new element lands at the end, and returns
-	/// that index.
+	/// Writes at index equal to the current count through SetAtGrow, which grows the array by one, so
+	/// the new element lands at the end, and returns that index.
 	/// </summary>
 	internal unsafe static int CStringArray_Add(CStringArray* h, byte* newElement)
 	{
 		int n = *(int*)((nint)h + 8);
-		CStringArray__SetAt_int__char_const__(h, n, newElement);
+		CStringArray__SetAtGrow_int__char_const__(h, n, newElement);
 		return n;
 	}
 
 	internal unsafe static int CStringArray_Add(CStringArray* h, ATL.bz* newElement)
 	{
 		int n = *(int*)((nint)h + 8);
-		CStringArray__SetAt_int__std_basic_string_char__std_char_traits_char__std_allocator_char____const___Z(h, n, newElement);
+		CStringArray__SetAtGrow_int__std_basic_string_char__std_char_traits_char__std_allocator_char____const___Z(h, n, newElement);
 		return n;
 	}
 
