@@ -209,16 +209,16 @@ namespace NormeTra.StorageMigrator.Resources {
         ///   Looks up a localized string similar to Cannot export databasse data from {0} to be imported into {1}. Process might fail, please use the command line &apos;ValsaviaSetup.exe -export -bcp -datafilelocation (optional) -outputpath {0}&apos;. 
         ///Then go to {1} and execute the command line {1} &apos;ValsaviaSetup.exe -import X:\kbpackage.zip -d (optional) Y:\SQLFilesAbsolutePath-sqlabsolutepath Z:\SQLFileAbsolutePathAsSQLServerSeesIt&apos;..
         /// </summary>
-        public static string FormatRemoteSQLInstance(object arg0) {
-            return FormatRemoteSQLInstance(resourceCulture, arg0);
+        public static string FormatRemoteSQLInstance(object arg0, object arg1) {
+            return FormatRemoteSQLInstance(resourceCulture, arg0, arg1);
         }
         
         /// <summary>
         ///   Looks up a localized string similar to Cannot export databasse data from {0} to be imported into {1}. Process might fail, please use the command line &apos;ValsaviaSetup.exe -export -bcp -datafilelocation (optional) -outputpath {0}&apos;. 
         ///Then go to {1} and execute the command line {1} &apos;ValsaviaSetup.exe -import X:\kbpackage.zip -d (optional) Y:\SQLFilesAbsolutePath-sqlabsolutepath Z:\SQLFileAbsolutePathAsSQLServerSeesIt&apos;..
         /// </summary>
-        public static string FormatRemoteSQLInstance(global::System.IFormatProvider provider, object arg0) {
-            return string.Format(provider, RemoteSQLInstance, arg0);
+        public static string FormatRemoteSQLInstance(global::System.IFormatProvider provider, object arg0, object arg1) {
+            return string.Format(provider, RemoteSQLInstance, arg0, arg1);
         }
         
         /// <summary>
