@@ -265,11 +265,13 @@ namespace Jalnora.ReverseEngineering.Controls
             // and not stale grid values.
             connInfo.ObjectToProperties();
             connInfo.RefreshProperties();
-            jdbcDriver.Text = connInfo.Properties.GetProperty("JDBCDriver").Value.ToString();
             jdbcPort.Text = connInfo.Properties.GetProperty("Port").Value.ToString();
             jdbcClasspath.Text = connInfo.Properties.GetProperty("JavaClasspath").Value.ToString();
             driverClass.Text = connInfo.Properties.GetProperty("JDBCDriverClass").Value.ToString();
             jdbcUrl.Text = connInfo.Properties.GetProperty("JDBCURL").Value.ToString();
+            // The driver goes last: setting it raises jdbcDriver_TextChanged, which copies the
+            // fields above back into the connection.
+            jdbcDriver.Text = connInfo.Properties.GetProperty("JDBCDriver").Value.ToString();
             UpdateControlsVisibility();
         }
 

@@ -280,6 +280,10 @@ namespace Jalnora.ReverseEngineering.Controls
             connInfo.ObjectToProperties();
             connInfo.RefreshProperties();            
             string mechValue = connInfo.Properties.GetProperty("Mechanism").Value.ToString();
+            // The fields are filled first, so the handler below writes the stored values back.
+            driverDatasource.Text = connInfo.Properties.GetProperty(mechValue.Equals("Driver") ? "ODBCDriver" : "Datasource").Value.ToString();
+            informixHost.Text = connInfo.Properties.GetProperty("InformixHost").Value.ToString();
+            informixService.Text = connInfo.Properties.GetProperty("InformixService").Value.ToString(); 
             if (!mechValue.Equals(""))
             {
                 // If this raises TextChanged, the handler writes the controls back to connInfo and
@@ -296,9 +300,6 @@ namespace Jalnora.ReverseEngineering.Controls
                 driverDatasource.LabelText = MessagesLabels.datasource;
                 driverDatasource.Text = connInfo.Properties.GetProperty("Datasource").Value.ToString();
             }
-
-            informixHost.Text = connInfo.Properties.GetProperty("InformixHost").Value.ToString();
-            informixService.Text = connInfo.Properties.GetProperty("InformixService").Value.ToString(); 
 
             UpdateControlsVisibility();
 
