@@ -635,12 +635,9 @@ namespace Jalnora.EldeRen.Inspectors
                                                 table = executeFunction.GetTable(param.ParameterName);
 
                                                 IRfcStructure line = table.Metadata.LineType.CreateStructure();
-                                                // The line is inserted before it is filled; this
-                                                // works because setFieldValues writes into the same
-                                                // line structure object that was inserted.
-                                                table.Insert(line);
-
                                                 setFieldValues(executeFunction, line, param);
+                                                // The line is inserted once it is filled, as Execute does.
+                                                table.Insert(line);
                                                 executeFunction.SetValue(param.ParameterName, table);
                                                 if (initStructure)
                                                 {
