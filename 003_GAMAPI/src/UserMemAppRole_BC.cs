@@ -1004,11 +1004,9 @@ namespace GAM.API
 		public void Load( )
 		{
 			AnyError = 0;
-			// Here the caller's list is cleared before the swap, unlike in LoadKey and Save, which
-			// clear the local list.
-			context.GX_msglist.removeAllItems();
 			BackMsgLst = context.GX_msglist;
 			context.GX_msglist = LclMsgLst;
+			context.GX_msglist.removeAllItems();
 			// forceLoad 0 copies only the mode, keys, Z copies and null flags from the SDT. The
 			// audit values already held here are kept.
 			RowToVars92( bcUserMemAppRole, 0) ;

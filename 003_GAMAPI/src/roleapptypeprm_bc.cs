@@ -1934,16 +1934,14 @@ return true ;
 		}
 
 		/// <summary>
-		/// Same as LoadKey, but takes the key from the SDT instead of from arguments. The message
-		/// list is cleared before it is swapped, so it is the caller's current list that gets
-		/// emptied.
+		/// Same as LoadKey, but takes the key from the SDT instead of from arguments.
 		/// </summary>
 		public void Load( )
 		{
 			AnyError = 0;
-			context.GX_msglist.removeAllItems();
 			BackMsgLst = context.GX_msglist;
 			context.GX_msglist = LclMsgLst;
+			context.GX_msglist.removeAllItems();
 			RowToVars90( bcRoleAppTypePrm, 0) ;
 			ScanKeyStart1190( ) ;
 			if ( RcdFound90 == 0 )

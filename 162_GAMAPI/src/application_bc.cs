@@ -1687,15 +1687,14 @@ namespace GAM.API {
       }
 
       /// <summary>
-      /// Load is like LoadKey but takes the key from the bound row. Unlike LoadKey, it clears the
-      /// caller's message list before swapping in the private list.
+      /// Load is like LoadKey but takes the key from the bound row.
       /// </summary>
       public void Load( )
       {
          AnyError = 0;
-         context.GX_msglist.removeAllItems();
          BackMsgLst = context.GX_msglist;
          context.GX_msglist = LclMsgLst;
+         context.GX_msglist.removeAllItems();
          // With forceLoad 0 the audit fields and the application id are not taken from the row.
          // The scan below still searches by the current A131AppId field.
          RowToVars48( bcApplication, 0) ;

@@ -1001,9 +1001,9 @@ namespace GAM.API
 		public void Load( )
 		{
 			AnyError = 0;
-			context.GX_msglist.removeAllItems();
 			BackMsgLst = context.GX_msglist;
 			context.GX_msglist = LclMsgLst;
+			context.GX_msglist.removeAllItems();
 			RowToVars58( bcAppType, 0) ;
 			ScanKeyStart0V58( ) ;
 			if ( RcdFound58 == 0 )

@@ -892,12 +892,10 @@ namespace GAM.API
 
       public void Load( )
       {
-         // Unlike LoadKey and Save, the caller's message list is cleared here before it is swapped
-         // out.
          AnyError = 0;
-         context.GX_msglist.removeAllItems();
          BackMsgLst = context.GX_msglist;
          context.GX_msglist = LclMsgLst;
+         context.GX_msglist.removeAllItems();
          // forceLoad 0 leaves the audit fields as they are, so values in the object cannot
          // overwrite the stamps set by this component.
          RowToVars62( bcAppTypeAction, 0) ;

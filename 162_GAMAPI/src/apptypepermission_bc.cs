@@ -968,15 +968,14 @@ namespace GAM.API
       }
 
       /// <summary>
-      /// Same as LoadKey but takes the key from the bound record. The shared list is cleared before
-      /// it is swapped, unlike in LoadKey.
+      /// Same as LoadKey but takes the key from the bound record.
       /// </summary>
       public void Load( )
       {
          AnyError = 0;
-         context.GX_msglist.removeAllItems();
          BackMsgLst = context.GX_msglist;
          context.GX_msglist = LclMsgLst;
+         context.GX_msglist.removeAllItems();
          // forceLoad 0 leaves the creator, updater and their dates out, so those stamps come from
          // the rules and the database rather than from the caller.
          RowToVars88( bcAppTypePermission, 0) ;

@@ -919,9 +919,9 @@ namespace GAM.API
 		public void Load( )
 		{
 			AnyError = 0;
-			context.GX_msglist.removeAllItems();
 			BackMsgLst = context.GX_msglist;
 			context.GX_msglist = LclMsgLst;
+			context.GX_msglist.removeAllItems();
 			RowToVars89( bcAppTypePrmMemPrm, 0) ;
 			ScanKeyStart0W89( ) ;
 			if ( RcdFound89 == 0 )

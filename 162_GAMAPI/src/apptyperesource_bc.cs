@@ -903,12 +903,10 @@ namespace GAM.API
 
       public void Load( )
       {
-         // Here the caller's list is cleared before it is swapped out, unlike the other entry
-         // points, which clear the local list.
          AnyError = 0;
-         context.GX_msglist.removeAllItems();
          BackMsgLst = context.GX_msglist;
          context.GX_msglist = LclMsgLst;
+         context.GX_msglist.removeAllItems();
          // Load reads the key from the current row with forceLoad 0, so stamps in the row are not
          // used.
          RowToVars60( bcAppTypeResource, 0) ;

@@ -1665,12 +1665,10 @@ namespace GAM.API
 
 		public void Load( )
 		{
-			// The list cleared here is the caller's list, because the swap to the local list
-			// happens on the next lines.
 			AnyError = 0;
-			context.GX_msglist.removeAllItems();
 			BackMsgLst = context.GX_msglist;
 			context.GX_msglist = LclMsgLst;
+			context.GX_msglist.removeAllItems();
 			/* Load key start */
 			RowToVars73( bcRepAutType, 0) ;
 			/* Load key finish */

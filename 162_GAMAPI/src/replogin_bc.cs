@@ -1766,15 +1766,14 @@ namespace GAM.API
       }
 
       /// <summary>
-      /// Same as LoadKey, but the key is taken from the SDT already set on this component. The
-      /// current list is cleared before LclMsgLst is swapped in.
+      /// Same as LoadKey, but the key is taken from the SDT already set on this component.
       /// </summary>
       public void Load( )
       {
          AnyError = 0;
-         context.GX_msglist.removeAllItems();
          BackMsgLst = context.GX_msglist;
          context.GX_msglist = LclMsgLst;
+         context.GX_msglist.removeAllItems();
          // forceLoad 0 leaves the audit stamps in the variables unchanged. Only the other fields
          // and the keys come from the SDT.
          RowToVars46( bcRepLogin, 0) ;

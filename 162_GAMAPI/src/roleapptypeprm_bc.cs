@@ -1887,11 +1887,9 @@ namespace GAM.API
 		public void Load( )
 		{
 			AnyError = 0;
-			// In Load, the list is cleared before the swap, so the caller's list is emptied and
-			// the local list is not cleared here.
-			context.GX_msglist.removeAllItems();
 			BackMsgLst = context.GX_msglist;
 			context.GX_msglist= LclMsgLst;
+			context.GX_msglist.removeAllItems();
 			// With forceLoad 0 the audit user and date fields in the object are not read. Their
 			// null flags are still taken from the object.
 			RowToVars90( bcRoleAppTypePrm, 0) ;

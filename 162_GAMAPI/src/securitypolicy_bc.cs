@@ -1224,9 +1224,9 @@ public class securitypolicy_bc : GXHttpHandler, IGxSilentTrn
    public void Load( )
    {
       AnyError = 0;
-      context.GX_msglist.removeAllItems();
       BackMsgLst = context.GX_msglist;
       context.GX_msglist = LclMsgLst;
+      context.GX_msglist.removeAllItems();
       RowToVars86( bcSecurityPolicy, 0) ;
       ScanKeyStart0386( ) ;
       if ( RcdFound86 == 0 )

@@ -1745,9 +1745,9 @@ namespace GAM.API
       public void Load( )
       {
          AnyError = 0;
-         context.GX_msglist.removeAllItems();
          BackMsgLst = context.GX_msglist;
          context.GX_msglist = LclMsgLst;
+         context.GX_msglist.removeAllItems();
          RowToVars78( bcUserAtt, 0) ;
          ScanKeyStart0678( ) ;
          if ( RcdFound78 == 0 )

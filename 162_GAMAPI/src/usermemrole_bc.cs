@@ -944,9 +944,9 @@ namespace GAM.API
 		public void Load( )
 		{
 			AnyError = 0;
-			context.GX_msglist.removeAllItems();
 			BackMsgLst = context.GX_msglist;
 			context.GX_msglist = LclMsgLst;
+			context.GX_msglist.removeAllItems();
 			RowToVars82( bcUserMemRole, 0) ;
 			ScanKeyStart0882( ) ;
 			if ( RcdFound82 == 0 )

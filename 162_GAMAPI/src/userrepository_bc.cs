@@ -919,15 +919,14 @@ namespace GAM.API {
       }
 
       /// <summary>
-      /// Unlike LoadKey, the caller's message list is cleared before it is swapped out, and keys
-      /// come from the SDT.
+      /// Same as LoadKey, but the keys come from the SDT.
       /// </summary>
       public void Load( )
       {
          AnyError = 0;
-         context.GX_msglist.removeAllItems();
          BackMsgLst = context.GX_msglist;
          context.GX_msglist = LclMsgLst;
+         context.GX_msglist.removeAllItems();
          RowToVars85( bcUserRepository, 0) ;
          ScanKeyStart0Y85( ) ;
          if ( RcdFound85 == 0 )
