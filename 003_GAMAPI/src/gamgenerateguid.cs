@@ -67,7 +67,6 @@ namespace GAM.API
 				// The failure is logged here because a background thread has no caller to receive
 				// it.
 				GXUtil.SaveToEventLog( "GeneXus X Evolution 3 U15 - Tr" , e);
-				throw e;
 			}
 		}
 

@@ -75,8 +75,7 @@ using GeneXus.Utils;
 		}
 
 		/// <summary>
-		/// Logs the exception to the event log, then rethrows it on the pool thread; the caller of
-		/// executeSubmit never sees it.
+		/// Logs the exception to the event log; the caller of executeSubmit never sees it.
 		/// </summary>
 		private void executePrivateCatch( Object stateInfo )
 		{
@@ -87,7 +86,6 @@ using GeneXus.Utils;
 			catch ( Exception e )
 			{
 				GXUtil.SaveToEventLog("GeneXus X Evolution 3 U15 - Tr", e);
-				throw;
 			}
 		}
 
@@ -270,7 +268,6 @@ using GeneXus.Utils;
 			catch ( Exception e )
 			{
 				GXUtil.SaveToEventLog("GeneXus X Evolution 3 U15 - Tr", e);
-				throw;
 			}
 		}
 
@@ -566,7 +563,6 @@ using GeneXus.Utils;
 			catch ( Exception e )
 			{
 				GXUtil.SaveToEventLog("GeneXus X Evolution 3 U15 - Tr", e);
-				throw;
 			}
 		}
 
@@ -697,7 +693,6 @@ using GeneXus.Utils;
 			catch ( Exception e )
 			{
 				GXUtil.SaveToEventLog("GeneXus X Evolution 3 U15 - Tr", e);
-				throw;
 			}
 		}
 

@@ -110,9 +110,7 @@ namespace GAM.API
 			}
 			catch ( Exception e )
 			{
-				// The exception is logged and then rethrown on the worker thread.
 				GXUtil.SaveToEventLog("GeneXus X Evolution 3 U15 - Tr", e);
-				throw e;
 			}
 		}
 

@@ -155,7 +155,7 @@ namespace GAM.API
       }
 
       /// <summary>
-      /// Exceptions on the pool thread are written to the event log and then rethrown.
+      /// Exceptions on the pool thread are written to the event log.
       /// </summary>
       private void executePrivateCatch( object stateInfo )
       {
@@ -166,7 +166,6 @@ namespace GAM.API
          catch ( Exception e )
          {
             GXUtil.SaveToEventLog("GeneXus X Evolution 3 U15 - Tr", e);
-            throw;
          }
       }
 

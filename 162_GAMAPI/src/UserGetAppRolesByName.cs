@@ -84,10 +84,7 @@ namespace GAM.API{
 			}
 			catch ( Exception e )
 			{
-				// The exception is logged and then rethrown, so a failure on the pool thread still
-				// surfaces there.
 				GXUtil.SaveToEventLog("GeneXus X Evolution 3 U15 - Tr", e);
-				throw;
 			}
 		}
 

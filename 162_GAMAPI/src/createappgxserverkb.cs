@@ -91,9 +91,6 @@ namespace GAM.API {
          catch ( Exception e )
          {
              GXUtil.SaveToEventLog("GeneXus X Evolution 3 U15 - Tr", e);
-            // The exception is logged and rethrown on the pool thread; nothing in the submitting
-            // caller receives it.
-            throw e;
          }
       }
 

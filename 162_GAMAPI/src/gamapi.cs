@@ -185,8 +185,7 @@ namespace GAM.API
       }
 
       /// <summary>
-      /// Exceptions from the background run are written to the event log and then rethrown on the
-      /// pool thread.
+      /// Exceptions from the background run are written to the event log.
       /// </summary>
       private void executePrivateCatch( Object stateInfo )
       {
@@ -197,7 +196,6 @@ namespace GAM.API
          catch ( Exception e )
          {
             GXUtil.SaveToEventLog("GeneXus X Evolution 3 U15 - Tr", e);
-            throw ;
          }
       }
 
@@ -340,7 +338,6 @@ namespace GAM.API
          catch ( Exception e )
          {
             GXUtil.SaveToEventLog("GeneXus X Evolution 3 U15 - Tr", e);
-            throw ;
          }
       }
 

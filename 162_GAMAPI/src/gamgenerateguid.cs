@@ -73,8 +73,6 @@ namespace GAM.API
             catch (Exception e)
             {
                 GXUtil.SaveToEventLog("GeneXus X Evolution 3 U15 - Tr", e);
-                // Rethrowing with "throw e" resets the stack trace to this frame.
-                throw e;
             }
         }
 

@@ -94,7 +94,6 @@ namespace GAM.API
 			catch (Exception e)
 			{
 				GXUtil.SaveToEventLog("GeneXus X Evolution 3 U15 - Tr", e);
-				throw e;
 			}
 		}
 		private void executePrivate()

@@ -102,10 +102,7 @@ namespace GAM.API
 			}
 			catch ( Exception e )
 			{
-				// The exception is logged and then rethrown. On a thread pool thread, an unhandled
-				// exception ends the process.
 				GXUtil.SaveToEventLog( "GeneXus X Evolution 3 U15 - Tr", e);
-				throw e ;
 			}
 		}
 

@@ -100,8 +100,8 @@ namespace GAM.API
 		}
 
 		/// <summary>
-		/// Failures on the background thread are written to the event log before being rethrown, so
-		/// they are recorded even if nothing observes the thread.
+		/// Failures on the background thread are written to the event log, so they are recorded even
+		/// if nothing observes the thread.
 		/// </summary>
 		private void executePrivateCatch( object stateInfo )
 		{
@@ -112,7 +112,6 @@ namespace GAM.API
 			catch ( Exception e )
 			{
 				GXUtil.SaveToEventLog("GeneXus X Evolution 3 U15 - Tr", e);
-				throw e ;
 			}
 		}
 

@@ -102,7 +102,6 @@ namespace GAM.API
          catch ( Exception e )
          {
             GeneXus.Utils.GXUtil.SaveToEventLog("GeneXus X Evolution 3 U15 - Tr", e);
-            throw e ;
          }
       }
 

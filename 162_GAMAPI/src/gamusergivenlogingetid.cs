@@ -124,9 +124,6 @@ public class gamusergivenlogingetid : GXProcedure
       catch ( Exception e )
       {
          GXUtil.SaveToEventLog("GeneXus X Evolution 3 U15 - Tr", e);
-         // Rethrowing with "throw e" resets the stack trace, and on a pool thread an unhandled
-         // exception ends the process.
-         throw e;
       }
    }
 

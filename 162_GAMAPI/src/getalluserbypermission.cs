@@ -90,10 +90,7 @@ namespace GAM.API
          }
          catch ( Exception e )
          {
-            // The exception is logged and then rethrown, so it still ends the worker thread after
-            // it has been recorded.
             GXUtil.SaveToEventLog("GeneXus X Evolution 3 U15 - Tr", e);
-            throw;
          }
       }
 

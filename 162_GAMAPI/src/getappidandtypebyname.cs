@@ -105,10 +105,7 @@ namespace GAM.API
          }
          catch ( Exception e )
          {
-            // The exception is logged before it is rethrown; the rethrow happens on a pool thread
-            // with no caller to catch it.
             GXUtil.SaveToEventLog( "GeneXus X Evolution 3 U15 - Tr", e);
-            throw e ;
          }
       }
 

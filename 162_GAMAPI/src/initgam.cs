@@ -79,9 +79,7 @@ namespace GAM.API
          }
          catch ( Exception e )
          {
-            // The exception is logged and rethrown on a pool thread, where no caller can catch it.
             GXUtil.SaveToEventLog("GeneXus X Evolution 3 U15 - Tr", e);
-            throw e;
          }
       }
 

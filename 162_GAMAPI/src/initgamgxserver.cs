@@ -93,8 +93,7 @@ namespace GAM.API {
       }
 
       /// <summary>
-      /// Thread pool callback. Any exception is written to the event log and then thrown again, so
-      /// the failure is still raised on the worker thread.
+      /// Thread pool callback. Any exception is written to the event log.
       /// </summary>
       private void executePrivateCatch( object stateInfo )
       {
@@ -105,7 +104,6 @@ namespace GAM.API {
          catch ( Exception e )
          {
             GXUtil.SaveToEventLog("GeneXus X Evolution 3 U15 - Tr", e);
-            throw e;
          }
       }
 

@@ -61,9 +61,6 @@ namespace GAM.API {
 			catch (System.Exception e)
 			{
 				GeneXus.Utils.GXUtil.SaveToEventLog("GeneXus X Evolution 3 U15 - Tr", e);
-				// The exception is logged first and then rethrown on the pool thread. The rethrow
-				// resets the stack trace.
-				throw e;
 			}
 		}
 

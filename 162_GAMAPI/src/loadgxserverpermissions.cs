@@ -118,8 +118,7 @@ namespace GAM.API
 		}
 
 		/// <summary>
-		/// Background body. Exceptions are written to the event log and then rethrown, so they
-		/// still surface on the pool thread.
+		/// Background body. Exceptions are written to the event log.
 		/// </summary>
 		private void executePrivateCatch(Object stateInfo)
 		{
@@ -130,7 +129,6 @@ namespace GAM.API
 			catch (Exception e)
 			{
 				GXUtil.SaveToEventLog("GeneXus X Evolution 3 U15 - Tr", e);
-				throw;
 			}
 		}
 

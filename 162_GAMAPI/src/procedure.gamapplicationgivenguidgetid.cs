@@ -112,9 +112,7 @@ namespace GAM.API
 			}
 			catch ( Exception e )
 			{
-				// The exception is logged and then rethrown on the pool thread.
 				GeneXus.Utils.GXUtil.SaveToEventLog("GeneXus X Evolution 3 U15 - Tr", e);
-				throw;
 			}
 		}
 

@@ -100,7 +100,6 @@ public class repositoryauthenticationtypechangeenable : GXProcedure
 		catch ( Exception e )
 		{
 			GXUtil.SaveToEventLog( "GeneXus X Evolution 3 U15 - Tr", e);
-			throw e;
 		}
 	}
 

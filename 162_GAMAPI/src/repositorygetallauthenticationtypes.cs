@@ -107,10 +107,7 @@ namespace GAM.API {
          }
          catch ( Exception e )
          {
-            // Logs the exception before rethrowing it, so a failure on the pool thread still
-            // leaves a record.
             GXUtil.SaveToEventLog("GeneXus X Evolution 3 U15 - Tr", e);
-            throw;
          }
       }
 

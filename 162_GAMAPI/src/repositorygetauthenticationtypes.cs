@@ -98,9 +98,7 @@ namespace GAM.API
 			}
 			catch ( Exception e )
 			{
-				// The error is logged and then rethrown, so the worker thread still faults.
 				GXUtil.SaveToEventLog("GeneXus X Evolution 3 "+"U15 - Tr", e);
-				throw;
 			}
 		}
 

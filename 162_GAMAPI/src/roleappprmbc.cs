@@ -106,8 +106,6 @@ namespace GAM.API
          catch ( Exception e )
          {
             GXUtil.SaveToEventLog("GeneXus X Evolution 3 U15 - Tr", e);
-            // The exception is logged first, then rethrown with its original stack.
-            throw ;
          }
       }
 

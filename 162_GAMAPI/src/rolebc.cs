@@ -93,7 +93,6 @@ namespace GAM.API {
 			} catch ( Exception e)
 			{
 				GXUtil.SaveToEventLog("GeneXus X Evolution 3 U15 - Tr", e);
-				throw e;
 			}
 		}
 

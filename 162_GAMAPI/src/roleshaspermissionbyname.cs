@@ -105,8 +105,6 @@ namespace GAM.API {
          catch ( Exception e )
          {
             GXUtil.SaveToEventLog("GeneXus X Evolution 3 U15 - Tr", e);
-            // The exception is logged and then rethrown, so the worker thread still fails.
-            throw ;
          }
       }
 

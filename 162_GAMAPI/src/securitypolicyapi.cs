@@ -100,9 +100,7 @@ namespace GAM.API
 			}
 			catch ( Exception e )
 			{
-				// The exception is logged and then rethrown, so it still ends the worker thread.
 				GeneXus.Utils.GXUtil.SaveToEventLog("GeneXus X Evolution 3 U15 - Tr", e);
-				throw;
 			}
 		}
 

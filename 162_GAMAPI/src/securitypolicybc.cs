@@ -88,7 +88,6 @@ using GeneXus.Utils;
          catch ( Exception e )
          {
             GeneXus.Utils.GXUtil.SaveToEventLog("GeneXus X Evolution 3 U15 - Tr", e);
-            throw e;
          }
       }
 

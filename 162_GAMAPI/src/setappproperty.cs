@@ -102,10 +102,7 @@ namespace GAM.API {
          }
          catch ( Exception e )
          {
-         // The failure is written to the event log before it is rethrown, so a fault on the pool
-         // thread leaves a record even when no caller observes it.
          GXUtil.SaveToEventLog("GeneXus X Evolution 3 U15 - Tr", e);
-         throw e;
          }
       }
 

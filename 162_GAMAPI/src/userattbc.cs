@@ -105,9 +105,7 @@ namespace GAM.API
 			}
 			catch ( Exception e )
 			{
-				// Logs the failure and then rethrows it.
 				GXUtil.SaveToEventLog("GeneXus X Evolution 3 U15 - Tr", e);
-				throw e;
 			}
 		}
 

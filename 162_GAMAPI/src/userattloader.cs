@@ -69,7 +69,6 @@ namespace GAM.API {
 			catch (System.Exception e)
 			{
 				GeneXus.Utils.GXUtil.SaveToEventLog("GeneXus X Evolution 3 U15 - Tr", e);
-				throw e;
 			}
 		}
 

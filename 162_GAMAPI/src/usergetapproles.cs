@@ -79,8 +79,6 @@ namespace GAM.API
 			catch ( Exception e )
 			{
 				GXUtil.SaveToEventLog( "GeneXus X Evolution 3 U15 - Tr", e);
-				// The exception is logged to the event log and then rethrown on the pool thread.
-				throw e;
 			}
 		}
 

@@ -113,10 +113,7 @@ namespace GAM.API {
          }
          catch ( Exception e )
          {
-            // The exception is logged and then rethrown, so the worker thread still sees the
-            // failure.
             GXUtil.SaveToEventLog("GeneXus X Evolution 3 U15 - Tr", e);
-            throw e;
          }
       }
 

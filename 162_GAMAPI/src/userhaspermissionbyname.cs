@@ -116,8 +116,7 @@ namespace GAM.API
       }
 
       /// <summary>
-      /// A failure in the queued run is logged to the event log and then rethrown on the worker
-      /// thread.
+      /// A failure in the queued run is logged to the event log.
       /// </summary>
       private void executePrivateCatch( object stateInfo )
       {
@@ -128,7 +127,6 @@ namespace GAM.API
          catch ( Exception e )
          {
             GXUtil.SaveToEventLog("GeneXus X Evolution 3 U15 - Tr", e);
-            throw e;
          }
       }
 

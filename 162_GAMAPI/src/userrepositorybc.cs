@@ -101,9 +101,6 @@ namespace GAM.API
 			catch ( Exception e )
 			{
 				GXUtil.SaveToEventLog("GeneXus X Evolution 3 U15 - Tr", e);
-                // The exception is rethrown after logging, so a failure still ends the worker
-                // thread rather than being swallowed.
-                throw;
 			}
 		}
 

@@ -94,7 +94,7 @@ using GeneXus.Utils;
       }
 
       /// <summary>
-      /// Logs the exception to the event log before rethrowing; "throw e" resets the stack trace.
+      /// Logs the exception to the event log.
       /// </summary>
       void executePrivateCatch( object stateInfo )
       {
@@ -105,7 +105,6 @@ using GeneXus.Utils;
          catch ( Exception e )
          {
             GeneXus.Utils.GXUtil.SaveToEventLog("GeneXus X Evolution 3 U15 - Tr", e);
-            throw e;
          }
       }
 

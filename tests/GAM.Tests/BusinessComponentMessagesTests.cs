@@ -1,3 +1,6 @@
+using System;
+using System.Diagnostics;
+using System.IO;
 using GAM.API;
 using GeneXus.Application;
 using GeneXus.Utils;
@@ -67,6 +70,33 @@ namespace GAM.Tests
 			var bc = new SdtSecurityPolicy(context);
 			bc.Load(1, 1);
 			LoadAfterAFailedCheck(context, bc);
+		}
+
+		// A queued submit whose run fails (here its save, on no component) logs the failure on the
+		// pool thread; the program that submitted it goes on (run apart, as the test host would let
+		// an exception on a pool thread pass).
+		[Fact]
+		public void AProgramGoesOnAfterItsQueuedSubmitFails()
+		{
+			string script = Path.Combine(Path.GetTempPath(), "gam-submit-" + Guid.NewGuid().ToString("N") + ".cs");
+			File.WriteAllText(script, "GAM.API.SdtUserRepository bc = null; string mode = \"Insert\"; GeneXus.Utils.IGxCollection messages = null; bool done;\n" +
+				"new GAM.API.userrepositorybc(new GeneXus.Application.GxContext()).executeSubmit(ref bc, ref mode, ref messages, out done);\n" +
+				"System.Threading.Thread.Sleep(2000); Console.WriteLine(\"still running\");\n");
+			var info = new ProcessStartInfo("csharp", "-r:GAM.API.dll -r:GeneXus.dll \"" + script + "\"")
+			{
+				WorkingDirectory = AppDomain.CurrentDomain.BaseDirectory,
+				UseShellExecute = false,
+				RedirectStandardInput = true,
+				RedirectStandardOutput = true
+			};
+			using (Process process = Process.Start(info))
+			{
+				process.StandardInput.Close();
+				string output = process.StandardOutput.ReadToEndAsync().Result;
+				Assert.True(process.WaitForExit(60000));
+				Assert.Equal("still running", output.Trim());
+				Assert.Equal(0, process.ExitCode);
+			}
 		}
 	}
 }

@@ -100,9 +100,7 @@ namespace GAM.API
 			}
 			catch ( Exception e )
 			{
-				// Logged here because the exception is rethrown on a pool thread.
 				GXUtil.SaveToEventLog("GeneXus X Evolution 3 U15 - Tr", e);
-				throw;
 			}
 		}
 
