@@ -998,12 +998,10 @@ namespace GAM.API {
 
       public void Load( )
       {
-         // The caller's message list is cleared before it is swapped out, unlike LoadKey, which
-         // swaps first and then clears the local list.
          AnyError = 0;
-         context.GX_msglist.removeAllItems();
          BackMsgLst = context.GX_msglist;
          context.GX_msglist = LclMsgLst;
+         context.GX_msglist.removeAllItems();
          // With forceLoad 0 only the key and the editable fields are taken from the SDT. The audit
          // fields and SecPolId are left as they are.
          RowToVars86( bcSecurityPolicy, 0) ;

@@ -1706,9 +1706,9 @@ namespace GAM.API {
       public void Load( )
       {
          AnyError = 0;
-         context.GX_msglist.removeAllItems();
          BackMsgLst = context.GX_msglist;
          context.GX_msglist = LclMsgLst;
+         context.GX_msglist.removeAllItems();
          RowToVars77( bcUser, 0) ;
          ScanKeyStart0577( ) ;
          if ( RcdFound77 == 0 )

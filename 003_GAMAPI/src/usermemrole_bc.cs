@@ -894,11 +894,9 @@ namespace GAM.API
 		public void Load( )
 		{
 			AnyError = 0;
-			// Unlike LoadKey, this clears the caller's message list before swapping it for the
-			// local one.
-			context.GX_msglist.removeAllItems();
 			BackMsgLst = context.GX_msglist;
 			context.GX_msglist = LclMsgLst;
+			context.GX_msglist.removeAllItems();
 			// With forceLoad 0 only the key, old values and null flags come from the object; the
 			// audit columns keep their present values.
 			RowToVars82( bcUserMemRole, 0) ;

@@ -881,15 +881,15 @@ namespace GAM.API
       }
 
       /// <summary>
-      /// Same as LoadKey, but the key is taken from the bound SDT. Messages are cleared before the
-      /// list is swapped, so they are cleared in the context's own list and not the private one.
+      /// Same as LoadKey, but the key is taken from the bound SDT. Messages are cleared after the
+      /// list is swapped, so they are cleared in the private list and not the context's own one.
       /// </summary>
       public void Load( )
       {
          AnyError = 0;
-         context.GX_msglist.removeAllItems();
          BackMsgLst = context.GX_msglist;
          context.GX_msglist = LclMsgLst;
+         context.GX_msglist.removeAllItems();
          RowToVars91( bcApplicationRole, 0) ;
          ScanKeyStart1291( ) ;
          if ( RcdFound91 == 0 )

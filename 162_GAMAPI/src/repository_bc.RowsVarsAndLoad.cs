@@ -701,11 +701,9 @@ namespace GAM.API
 			public void Load( )
 			{
 				AnyError = 0;
-				// The list is cleared before the swap, so here it is the caller's message list
-				// that is emptied, not the local one as in LoadKey.
-				context.GX_msglist.removeAllItems();
 				BackMsgLst = context.GX_msglist;
 				context.GX_msglist = LclMsgLst;
+				context.GX_msglist.removeAllItems();
 				RowToVars30( bcRepository, 0) ;
 				ScanKeyStart0J30( ) ;
 				if ( RcdFound30 == 0 )

@@ -1091,12 +1091,10 @@ namespace Jalnora.Security.API
 
 		public void Load()
 		{
-			// Clears the caller's message list before the swap, unlike LoadKey. This ordering also
-			// empties the list that is restored later.
 			AnyError = 0;
-			context.GX_msglist.removeAllItems();
 			BackMsgLst = context.GX_msglist;
 			context.GX_msglist = LclMsgLst;
+			context.GX_msglist.removeAllItems();
 			// forceLoad 0 takes only the name, description, GUID, repository and snapshot from the
 			// object. The audit fields and AppTypeId keep their current values here.
 			RowToVars121( bcAppType, 0) ;
