@@ -66,6 +66,7 @@ namespace Elderen.MsBuild.Daemon
 					generatorDaemon.MutexName = mutexName;
 					generatorDaemon.SegmentName = segmentName;
 					generatorDaemon.GXProcessId = GXProcessId;
+					generatorDaemon.GenId = genId;
 					generatorDaemon.EventsSuspended = true;
 					deamonStarter = generatorDaemon; 
 					break;
