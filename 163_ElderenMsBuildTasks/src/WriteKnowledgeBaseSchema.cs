@@ -167,13 +167,12 @@ namespace Elderen.MsBuild.Tasks
 					writer.WriteEndElement();
 
 					writer.WriteStartElement("Indexes");
-					BaseCollection<TableIndex> tableIndexes = table.TableIndexes.Indexes;
+					IEnumerable<TableIndex> tableIndexes = table.TableIndexes.Indexes;
 					if (SortByName)
 					{
-						// This sorts the table's own index collection in place, not a copy, so
-						// ordinals shift before GetIndexType computes them. Index 0 then becomes
-						// the first by name rather than the primary key.
-						tableIndexes.Sort((x, y) => x.Index.Name.CompareTo(y.Index.Name));
+						// Only the written order changes: the table's own index collection keeps
+						// its order, so GetIndexType still finds the primary key at position 0.
+						tableIndexes = tableIndexes.OrderBy(x => x.Index.Name);
 					}
 					foreach (TableIndex tableIndex in tableIndexes)
 					{
