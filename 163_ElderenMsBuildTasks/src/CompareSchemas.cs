@@ -252,7 +252,7 @@ namespace Elderen.MsBuild.Tasks
 			while (parentIter.MoveNext())
 			{
 				string tableKey = parentIter.Current.GetAttribute("KeyName", string.Empty);
-				CommonServices.Output.AddErrorLine(string.Format(Messages.TableExistsInKBButNotInDB, tableKey));
+				CommonServices.Output.AddErrorLine(string.Format(Messages.TableExistsInKBButNotInDB, tableKey, m_CurrentDBMS));
 			}
 
 			return result;

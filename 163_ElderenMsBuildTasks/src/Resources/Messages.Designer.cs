@@ -252,15 +252,15 @@ namespace Elderen.MsBuild.Tasks.Resources {
         /// <summary>
         ///   Looks up a localized string similar to Table {0} exists in the knowledge base but does not in the DB {1}.\nDatabase sctructure will be changed..
         /// </summary>
-        public static string FormatTableExistsInKBButNotInDB(object arg0) {
-            return FormatTableExistsInKBButNotInDB(Culture, arg0);
+        public static string FormatTableExistsInKBButNotInDB(object arg0, object arg1) {
+            return FormatTableExistsInKBButNotInDB(Culture, arg0, arg1);
         }
         
         /// <summary>
         ///   Looks up a localized string similar to Table {0} exists in the knowledge base but does not in the DB {1}.\nDatabase sctructure will be changed..
         /// </summary>
-        public static string FormatTableExistsInKBButNotInDB(System.IFormatProvider provider, object arg0) {
-            return string.Format(provider, TableExistsInKBButNotInDB, arg0);
+        public static string FormatTableExistsInKBButNotInDB(System.IFormatProvider provider, object arg0, object arg1) {
+            return string.Format(provider, TableExistsInKBButNotInDB, arg0, arg1);
         }
         
         /// <summary>
