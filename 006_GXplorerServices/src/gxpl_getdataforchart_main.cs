@@ -210,7 +210,7 @@ namespace GXplorer.Services
       }
 
       /// <summary>
-      /// Entry point for the pool thread. An exception is written to the event log and then thrown
+      /// Entry point for the pool thread. An exception is written to the event log, not thrown
       /// again.
       /// </summary>
       void executePrivateCatch( object stateInfo )
@@ -222,7 +222,6 @@ namespace GXplorer.Services
          catch ( Exception e )
          {
             GXUtil.SaveToEventLog( "GeneXus X Evolution 3 U15 - Tr", e);
-            throw e ;
          }
       }
 

@@ -69,10 +69,9 @@ namespace GXplorer.Services {
 			}
 			catch ( Exception e )
 			   {
-				// A failure on the pool thread is written to the event log and then rethrown. An
-				// exception left unhandled on a pool thread ends the process.
+				// A failure on the pool thread is written to the event log and not rethrown: an
+				// exception left unhandled on a pool thread would end the process.
 				GXUtil.SaveToEventLog("GeneXus X Evolution 3 U15 - Tr", e);
-				throw(e);
 			}
 		}
 
@@ -186,7 +185,6 @@ namespace GXplorer.Services {
 			catch ( Exception e )
 			   {
 				GXUtil.SaveToEventLog("GeneXus X Evolution 3 U15 - Tr", e);
-				throw(e);
 			}
 		}
 
@@ -300,7 +298,6 @@ namespace GXplorer.Services {
 			catch ( Exception e )
 			   {
 				GXUtil.SaveToEventLog("GeneXus X Evolution 3 U15 - Tr", e);
-				throw(e);
 			}
 		}
 
@@ -399,7 +396,6 @@ namespace GXplorer.Services {
 			catch ( Exception e )
 			   {
 				GXUtil.SaveToEventLog("GeneXus X Evolution 3 U15 - Tr", e);
-				throw(e);
 			}
 		}
 
@@ -535,7 +531,6 @@ namespace GXplorer.Services {
 			catch ( Exception e )
 			   {
 				GXUtil.SaveToEventLog("GeneXus X Evolution 3 U15 - Tr", e);
-				throw(e);
 			}
 		}
 
@@ -619,7 +614,6 @@ namespace GXplorer.Services {
 			catch ( Exception e )
 			   {
 				GXUtil.SaveToEventLog("GeneXus X Evolution 3 U15 - Tr", e);
-				throw(e);
 			}
 		}
 
@@ -725,7 +719,6 @@ namespace GXplorer.Services {
 			catch ( Exception e )
 			   {
 				GXUtil.SaveToEventLog("GeneXus X Evolution 3 U15 - Tr", e);
-				throw(e);
 			}
 		}
 
@@ -883,7 +876,6 @@ namespace GXplorer.Services {
 			catch ( Exception e )
 			   {
 				GXUtil.SaveToEventLog("GeneXus X Evolution 3 U15 - Tr", e);
-				throw(e);
 			}
 		}
 
@@ -1028,7 +1020,6 @@ namespace GXplorer.Services {
 			catch ( Exception e )
 			   {
 				GXUtil.SaveToEventLog("GeneXus X Evolution 3 U15 - Tr", e);
-				throw(e);
 			}
 		}
 

@@ -88,9 +88,8 @@ namespace GXplorer.Services
          catch ( Exception e )
          {
             GXUtil.SaveToEventLog("GeneXus X Evolution 3 U15 - Tr", e);
-            // Rethrowing after logging lets the exception escape a thread-pool callback, which
-            // ends the process.
-            throw e;
+            // Logged and not rethrown: an exception escaping a thread-pool callback would end the
+            // process.
          }
       }
 

@@ -73,7 +73,6 @@ public class gxpl_columnheaderforrow : GXProcedure
 		catch ( Exception e )
 		{
 			GXUtil.SaveToEventLog("GeneXus X Evolution 3 U15 - Tr", e);
-			throw;
 		}
 	}
 

@@ -69,7 +69,6 @@ public class gxpl_flattengenericsdt : GXProcedure
 		catch ( Exception e )
 		{
 			GXUtil.SaveToEventLog("GeneXus X Evolution 3 U15 - Tr", e);
-			throw;
 		}
 	}
 

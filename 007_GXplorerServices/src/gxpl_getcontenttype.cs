@@ -66,7 +66,6 @@ public class gxpl_getcontenttype : GXProcedure
 		catch ( Exception e )
 		{
 			GXUtil.SaveToEventLog("GeneXus X Evolution 3 U15 - Tr", e);
-			throw;
 		}
 	}
 

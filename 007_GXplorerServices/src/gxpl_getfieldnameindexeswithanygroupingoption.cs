@@ -84,9 +84,7 @@ namespace GXplorer.Services
          catch ( Exception e )
          {
             GXUtil.SaveToEventLog("GeneXus X Evolution 3 U15 - Tr", e);
-            // Rethrowing on a pool thread comes after the error has already been written to the
-            // event log.
-            throw(e);
+            // The error is written to the event log and not rethrown on the pool thread.
          }
       }
 

@@ -110,7 +110,6 @@ public class gxpl_getlinesetheader : GXProcedure
 		catch ( Exception e )
 		{
 			GXUtil.SaveToEventLog("GeneXus X Evolution 3 U15 - Tr", e);
-			throw;
 		}
 	}
 

@@ -123,9 +123,7 @@ namespace GXplorer.Services
          catch ( Exception e )
          {
             GXUtil.SaveToEventLog("GeneXus X Evolution 3 U15 - Tr", e);
-            // Rethrowing with "throw e" resets the stack trace; the event log entry above keeps
-            // the original one.
-            throw e;
+            // The error is written to the event log and not rethrown on the pool thread.
          }
       }
 

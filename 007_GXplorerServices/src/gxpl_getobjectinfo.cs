@@ -113,9 +113,8 @@ namespace GXplorer.Services {
          catch ( Exception e )
          {
             // Errors on the pool thread have no caller to catch them, so they are written to the
-            // event log before being rethrown.
+            // event log and not rethrown.
             GXUtil.SaveToEventLog("GeneXus X Evolution 3 U15 - Tr", e);
-            throw e ;
          }
       }
 

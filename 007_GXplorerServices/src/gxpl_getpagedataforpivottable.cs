@@ -159,9 +159,8 @@ namespace GXplorer.Services
          }
          catch ( Exception e )
          {
-             // The failure is logged and then rethrown, so it still surfaces on the pool thread.
+             // The failure is logged and not rethrown on the pool thread.
              GXUtil.SaveToEventLog( "GeneXus X Evolution 3 U15 - Tr", e);
-            throw;
          }
       }
 
@@ -416,7 +415,6 @@ namespace GXplorer.Services
          catch ( Exception e )
          {
              GXUtil.SaveToEventLog( "GeneXus X Evolution 3 U15 - Tr", e);
-            throw;
          }
       }
 
@@ -533,7 +531,6 @@ namespace GXplorer.Services
          catch ( Exception e )
          {
              GXUtil.SaveToEventLog( "GeneXus X Evolution 3 U15 - Tr", e);
-            throw;
          }
       }
 
@@ -666,7 +663,6 @@ namespace GXplorer.Services
          catch ( Exception e )
          {
              GXUtil.SaveToEventLog( "GeneXus X Evolution 3 U15 - Tr", e);
-            throw;
          }
       }
 
@@ -790,7 +786,6 @@ namespace GXplorer.Services
          catch ( Exception e )
          {
              GXUtil.SaveToEventLog( "GeneXus X Evolution 3 U15 - Tr", e);
-            throw;
          }
       }
 

@@ -206,7 +206,7 @@ namespace GXplorer.Services {
       }
 
       /// <summary>
-      /// Entry point for the queued run. The error is logged to the event log and then rethrown.
+      /// Entry point for the queued run. The error is logged to the event log and not rethrown.
       /// </summary>
       private void executePrivateCatch( Object stateInfo )
       {
@@ -217,7 +217,6 @@ namespace GXplorer.Services {
          catch ( Exception e )
          {
             GXUtil.SaveToEventLog("GeneXus X Evolution 3 U15 - Tr", e);
-            throw;
          }
       }
 

@@ -131,7 +131,7 @@ namespace GXplorer.Services {
 		}
 
 		/// <summary>
-		/// A failure on the worker thread is written to the event log and then rethrown.
+		/// A failure on the worker thread is written to the event log and not rethrown.
 		/// </summary>
 		private void executePrivateCatch( object stateInfo )
 		{
@@ -142,7 +142,6 @@ namespace GXplorer.Services {
 			catch ( Exception e )
 			{
 				GXUtil.SaveToEventLog("GeneXus X Evolution 3 U15 - Tr", e);
-				throw e ;
 			}
 		}
 

@@ -123,9 +123,8 @@ namespace GXplorer.Services {
          }
          catch ( Exception e )
          {
-            // The exception is logged and then rethrown on the worker thread.
+            // The exception is logged and not rethrown on the worker thread.
             GXUtil.SaveToEventLog("GeneXus X Evolution 3 U15 - Tr", e);
-            throw;
          }
       }
 

@@ -77,7 +77,6 @@ namespace GXplorer.Services
 			catch ( System.Exception e )
 			{
 				GXUtil.SaveToEventLog("GeneXus X Evolution 3 U15 - Tr", e);
-				throw e;
 			}
 		}
 

@@ -131,10 +131,9 @@ namespace GXplorer.Services {
          }
          catch ( Exception e )
          {
-            // Logged before rethrowing, because on a pool thread there is no caller to receive the
+            // Logged and not rethrown, because on a pool thread there is no caller to receive the
             // exception.
             GXUtil.SaveToEventLog("GeneXus X Evolution 3 U15 - Tr", e);
-            throw e;
          }
       }
 

@@ -105,7 +105,7 @@ namespace GXplorer.Services {
       }
 
       /// <summary>
-      /// Logs a failure from the thread-pool run to the event log, then rethrows it.
+      /// Logs a failure from the thread-pool run to the event log; it is not rethrown.
       /// </summary>
       private void executePrivateCatch( object stateInfo )
       {
@@ -116,7 +116,6 @@ namespace GXplorer.Services {
          catch ( Exception e )
          {
             GXUtil.SaveToEventLog("GeneXus X Evolution 3 U15 - Tr", e);
-            throw ;
          }
       }
 

@@ -57,9 +57,8 @@ namespace GXplorer.Services
          catch ( Exception e )
          {
             GXUtil.SaveToEventLog("GeneXus X Evolution 3 U15 - Tr", e);
-            // Logged and rethrown on a pool thread, so a failure here ends the process instead of
+            // Logged and not rethrown: on a pool thread a rethrow would end the process instead of
             // reaching the caller.
-            throw e;
          }
       }
 

@@ -95,7 +95,6 @@ namespace GXplorer.Services
          catch ( Exception e )
          {
             GXUtil.SaveToEventLog("GeneXus X Evolution 3 U15 - Tr", e);
-            throw(e);
          }
       }
 
