@@ -77,9 +77,8 @@ namespace GeneXus.Security.API
          }
          catch ( Exception e )
          {
-            // Logs and rethrows; on a pool thread an unhandled exception ends the process.
+            // Logs and does not rethrow; on a pool thread an unhandled exception would end the process.
             GXUtil.SaveToEventLog("GeneXus 17 U6 - Trunk", e);
-            throw;
          }
       }
 

@@ -75,10 +75,9 @@ namespace GeneXus.Security.API {
          }
          catch ( Exception ex )
          {
-            // Logs the exception before rethrowing, so a failure on the pool thread leaves an
-            // event log entry.
+            // Logs the exception without rethrowing, so a failure on the pool thread leaves an
+            // event log entry and does not end the process.
             GXUtil.SaveToEventLog("GeneXus 17 U6 - Trunk", ex);
-            throw;
          }
       }
 

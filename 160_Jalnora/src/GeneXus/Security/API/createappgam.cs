@@ -98,10 +98,9 @@ namespace GeneXus.Security.API{
 			}
 			catch( Exception e )
 			{
-				// The exception is logged and then rethrown, so it still ends the thread-pool work
-				// item.
+				// The exception is logged and not rethrown, so a failed thread-pool work item does not
+				// end the process.
 				GXUtil.SaveToEventLog("GeneXus 17 U6 - Trunk", e);
-				throw;
 			}
 		}
 

@@ -180,8 +180,7 @@ dsDefault = context.GetDataStore("Default");
 			catch (Exception e)
 			{
 				GXUtil.SaveToEventLog("GeneXus 17 U6 - Trunk", e);
-				// Rethrown after logging, so the failure still ends the pool thread's work item.
-				throw;
+				// Logged and not rethrown, so a failure in the pool thread's work item does not end the process.
 			}
 		}
 

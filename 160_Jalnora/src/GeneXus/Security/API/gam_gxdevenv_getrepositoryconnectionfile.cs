@@ -95,9 +95,8 @@ namespace GeneXus.Security.API
 			catch ( Exception e )
 			{
 				GXUtil.SaveToEventLog("GeneXus 17 U6 - Trunk", e);
-				// The exception is logged and then rethrown. An unhandled exception on a pool
-				// thread ends the process.
-				throw ;
+				// The exception is logged and not rethrown. An unhandled exception on a pool
+				// thread would end the process.
 			}
 		}
 

@@ -82,9 +82,8 @@ namespace GeneXus.Security.API
 			catch ( Exception e )
 			{
 				GXUtil.SaveToEventLog("GeneXus 17 U6 - Trunk", e);
-				// The exception is logged and then rethrown on the pool thread. The submitting
+				// The exception is logged and not rethrown on the pool thread. The submitting
 				// caller never receives it.
-				throw;
 			}
 		}
 

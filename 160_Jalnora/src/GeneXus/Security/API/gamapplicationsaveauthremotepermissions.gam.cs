@@ -104,7 +104,7 @@ namespace GeneXus.Security.API {
       }
 
       /// <summary>
-      /// Logs the failure to the event log and rethrows it, so the exception is not swallowed.
+      /// Logs the failure to the event log; it is not rethrown on the pool thread.
       /// </summary>
       private void executePrivateCatch( Object stateInfo )
       {
@@ -115,7 +115,6 @@ namespace GeneXus.Security.API {
          catch ( Exception e )
          {
             GXUtil.SaveToEventLog("GeneXus 17 U6 - Trunk", e);
-            throw;
          }
       }
 

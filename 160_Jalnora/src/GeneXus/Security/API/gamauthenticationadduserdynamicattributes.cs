@@ -103,7 +103,6 @@ namespace GeneXus.Security.API
             catch ( Exception e )
             {
                 GXUtil.SaveToEventLog("GeneXus 17 U6 - Trunk", e);
-                throw;
             }
         }
 

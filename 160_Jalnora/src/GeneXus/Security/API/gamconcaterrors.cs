@@ -72,8 +72,7 @@ namespace GeneXus.Security.API
            catch (Exception e)
            {
               GXUtil.SaveToEventLog("GeneXus 17 U6 - Trunk", e);
-              // Rethrown after logging so the failure is not hidden on the worker thread.
-              throw;
+              // Logged and not rethrown, so a failure on the worker thread does not end the process.
            }
         }
 

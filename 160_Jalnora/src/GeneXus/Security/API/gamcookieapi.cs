@@ -84,9 +84,8 @@ namespace GeneXus.Security.API
             catch (Exception e)
             {
                 GXUtil.SaveToEventLog("GeneXus 17 U6 - Trunk", e);
-                // The exception is logged and rethrown, so an error on the pool thread is not
-                // swallowed.
-                throw;
+                // The exception is logged and not rethrown, so an error on the pool thread is
+                // recorded without ending the process.
             }
         }
 

@@ -73,7 +73,6 @@ public class gamdeleteapppermissioncache : GXProcedure
       catch ( Exception e )
       {
          GXUtil.SaveToEventLog("GeneXus 17 U6 - Trunk", e);
-         throw;
       }
    }
 

@@ -105,10 +105,9 @@ namespace GeneXus.Security.API
 			}
 			catch ( Exception e )
 			{
-				// The exception is written to the event log before it is rethrown, because on a
+				// The exception is written to the event log and not rethrown, because on a
 				// pool thread nothing else observes it.
 				GXUtil.SaveToEventLog("GeneXus 17 U6 - Trunk", e);
-				throw;
 			}
 		}
 

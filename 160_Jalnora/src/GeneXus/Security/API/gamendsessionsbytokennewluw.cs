@@ -68,7 +68,7 @@ namespace GeneXus.Security.API
 
       /// <summary>
       /// Runs on a pool thread with a new instance and returns at once; failures are written to the
-      /// event log and rethrown on that thread, not reported back to the caller.
+      /// event log, not rethrown on that thread nor reported back to the caller.
       /// </summary>
       public void executeSubmit( SdtCacheRepository aP0_CacheRepository ,
                                  int aP1_SessionRepId ,
@@ -103,7 +103,6 @@ namespace GeneXus.Security.API
          catch ( Exception e )
          {
             GXUtil.SaveToEventLog("GeneXus 17 U6 - Trunk", e);
-            throw;
          }
       }
 

@@ -90,9 +90,8 @@ public class gamexternalauthenticationgetdynatt : GXProcedure
       catch ( Exception e )
       {
          GXUtil.SaveToEventLog("GeneXus 17 U6 - Trunk", e);
-         // The exception is logged and rethrown; on a pool thread an unhandled rethrow ends the
-         // process.
-         throw;
+         // The exception is logged and not rethrown; on a pool thread an unhandled rethrow would end
+         // the process.
       }
    }
 

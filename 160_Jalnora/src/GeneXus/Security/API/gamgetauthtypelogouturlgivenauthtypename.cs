@@ -81,8 +81,7 @@ namespace GeneXus.Security.API {
          catch ( Exception e )
          {
             GXUtil.SaveToEventLog( "GeneXus 17 U6 - Trunk", e);
-            // The exception is rethrown after logging, so it still escapes on the pool thread.
-            throw ;
+            // The exception is logged and not rethrown, so it does not escape on the pool thread.
          }
       }
 

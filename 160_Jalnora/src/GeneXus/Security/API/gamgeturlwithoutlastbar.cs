@@ -65,10 +65,9 @@ namespace GeneXus.Security.API
 			}
 			catch ( Exception e )
 			{
-				// Logs and rethrows, so a failure on the pool thread is both recorded and
-				// propagated.
+				// Logs and does not rethrow, so a failure on the pool thread is recorded without
+				// ending the process.
 				GXUtil.SaveToEventLog("GeneXus 17 U6 - Trunk", e);
-				throw;
 			}
 		}
 

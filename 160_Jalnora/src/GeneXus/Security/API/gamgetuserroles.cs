@@ -71,8 +71,7 @@ namespace GeneXus.Security.API {
 			catch (Exception e)
 			{
 				GeneXus.Utils.GXUtil.SaveToEventLog("GeneXus 17 U6 - Trunk", e);
-				// The exception is logged and then rethrown on the pool thread.
-				throw;
+				// The exception is logged and not rethrown on the pool thread.
 			}
 		}
 

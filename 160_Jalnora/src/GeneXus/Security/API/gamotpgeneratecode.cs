@@ -129,7 +129,7 @@ namespace GeneXus.Security.API
 		}
 
 		/// <summary>
-		/// Exceptions from the background run are written to the event log and then rethrown.
+		/// Exceptions from the background run are written to the event log and not rethrown.
 		/// </summary>
 		void executePrivateCatch( object stateInfo )
 		{
@@ -140,7 +140,6 @@ namespace GeneXus.Security.API
 			catch ( Exception e )
 			{
 				GXUtil.SaveToEventLog("GeneXus 17 U6 - Trunk", e);
-				throw;
 			}
 		}
 		void executePrivate( )

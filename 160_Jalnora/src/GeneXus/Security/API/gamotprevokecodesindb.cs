@@ -57,7 +57,7 @@ namespace GeneXus.Security.API
 
       /// <summary>
       /// Runs a fresh instance on the thread pool with the arguments copied over. Exceptions are
-      /// logged to the event log and then rethrown on the worker thread.
+      /// logged to the event log and not rethrown on the worker thread.
       /// </summary>
       public void executeSubmit( SdtCacheRepository aP0_CacheRepository ,
                                  string aP1_AuthenticationTypeName ,
@@ -84,7 +84,6 @@ namespace GeneXus.Security.API
          catch ( Exception e )
          {
             GXUtil.SaveToEventLog("GeneXus 17 U6 - Trunk", e);
-            throw;
          }
       }
 
@@ -250,7 +249,6 @@ namespace GeneXus.Security.API
          catch ( Exception e )
          {
             GXUtil.SaveToEventLog("GeneXus 17 U6 - Trunk", e);
-            throw;
          }
       }
 

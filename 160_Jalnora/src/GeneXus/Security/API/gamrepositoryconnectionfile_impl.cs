@@ -149,10 +149,9 @@ namespace GeneXus.Security.API {
          }
          catch ( Exception e )
          {
-            // The exception is logged and then rethrown. On a thread-pool thread an unhandled
-            // exception ends the process.
+            // The exception is logged and not rethrown. On a thread-pool thread an unhandled
+            // exception would end the process.
             GXUtil.SaveToEventLog("GeneXus 17 U6 - Trunk", e);
-            throw ;
          }
       }
 

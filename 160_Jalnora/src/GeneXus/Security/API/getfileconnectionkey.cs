@@ -63,7 +63,6 @@ namespace GeneXus.Security.API {
 			catch (Exception e)
 			{
 				GeneXus.Utils.GXUtil.SaveToEventLog("GeneXus 17 U6 - Trunk", e);
-				throw;
 			}
 		}
 

@@ -73,9 +73,8 @@ namespace GeneXus.Security.API {
 			}
 			catch ( Exception e )
 			{
-				// The exception is logged and then rethrown, so it still ends the worker thread.
+				// The exception is logged and not rethrown, so the worker thread does not end the process.
 				GXUtil.SaveToEventLog("GeneXus 17 U6 - Trunk", e);
-				throw;
 			}
 		}
 
@@ -282,7 +281,6 @@ public class savesysconnectionconfig : GXProcedure
       catch ( Exception e )
       {
          GXUtil.SaveToEventLog("GeneXus 17 U6 - Trunk", e);
-         throw;
       }
    }
 
@@ -696,7 +694,6 @@ public class gamescapeurlcharacters : GXProcedure
       catch ( Exception e )
       {
          GXUtil.SaveToEventLog("GeneXus 17 U6 - Trunk", e);
-         throw;
       }
    }
 

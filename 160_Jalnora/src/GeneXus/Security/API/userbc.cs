@@ -85,10 +85,9 @@ namespace GeneXus.Security.API
 			}
 			catch ( Exception e )
 			{
-				// The error is written to the event log and then rethrown, so an exception still
-				// ends the pool thread.
+				// The error is written to the event log and not rethrown, so an exception on the
+				// pool thread does not end the process.
 				GXUtil.SaveToEventLog( "GeneXus 17 U6 - Trunk", e);
-				throw;
 			}
 		}
 

@@ -99,8 +99,8 @@ namespace GeneXus.Security.API {
       }
 
       /// <summary>
-      /// Logs the failure and rethrows, so a background run's exception still propagates after
-      /// being recorded.
+      /// Logs the failure and does not rethrow it, so a background run's exception does not end
+      /// the process.
       /// </summary>
       private void executePrivateCatch( object stateInfo )
       {
@@ -111,7 +111,6 @@ namespace GeneXus.Security.API {
          catch ( Exception e )
          {
             GXUtil.SaveToEventLog("GeneXus 17 U6 - Trunk", e);
-            throw;
          }
       }
 

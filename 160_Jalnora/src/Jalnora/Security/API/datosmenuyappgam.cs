@@ -90,9 +90,8 @@ namespace Jalnora.Security.API {
          catch ( Exception ex )
          {
             GXUtil.SaveToEventLog("GeneXus 15 U2 - Trunk", ex);
-            // The exception is logged and thrown again with throw ex, which resets the stack
-            // trace. On a thread-pool thread, an unhandled exception ends the process.
-            throw ex;
+            // The exception is logged and not thrown again: on a thread-pool thread, an unhandled
+            // exception would end the process.
          }
       }
 

@@ -97,8 +97,7 @@ namespace Jalnora.Security.API
          catch ( Exception e )
          {
             GXUtil.SaveToEventLog("GeneXus X Evolution 2 U2 HF", e);
-            // Rethrowing here ends the pool thread with the exception after it has been logged.
-            throw e;
+            // The exception is logged and not rethrown, which would end the process from the pool thread.
          }
       }
 

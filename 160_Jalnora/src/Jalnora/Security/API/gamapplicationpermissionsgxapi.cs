@@ -71,7 +71,7 @@ namespace Jalnora.Security.API
       }
 
       /// <summary>
-      /// Exceptions on the pool thread are written to the event log and then rethrown.
+      /// Exceptions on the pool thread are written to the event log and not rethrown.
       /// </summary>
       void executePrivateCatch( object stateInfo )
       {
@@ -82,7 +82,6 @@ namespace Jalnora.Security.API
          catch ( Exception e )
          {
             GXUtil.SaveToEventLog("GeneXus X Evolution 2 U2 HF", e);
-            throw;
          }
       }
 

@@ -94,7 +94,7 @@ namespace Jalnora.Security.API
 			objgamapplicationsdcreate.AV10Errors = new GxObjectCollection( context, "ErrorSDT", "jalnora.security", "SdtErrorSDT", "Jalnora.Security.API") ;
 			objgamapplicationsdcreate.context.SetSubmitInitialConfig(context);
 			objgamapplicationsdcreate.initialize();
-			// Exceptions on the worker are written to the event log and rethrown there, so the
+			// Exceptions on the worker are written to the event log and not rethrown there, so the
 			// caller never sees them.
 			ThreadPool.QueueUserWorkItem( new WaitCallback(executePrivateCatch), objgamapplicationsdcreate);
 			aP1_Application=this.AV25Application;
@@ -111,7 +111,6 @@ namespace Jalnora.Security.API
 			catch ( Exception e )
 			{
 				GXUtil.SaveToEventLog("GeneXus X Evolution 2 U2 HF",e);
-				throw e;
 			}
 		}
 

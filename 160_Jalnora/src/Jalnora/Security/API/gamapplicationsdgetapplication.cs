@@ -101,10 +101,9 @@ namespace Jalnora.Security.API
 			}
 			catch ( Exception e )
 			{
-				// The exception is logged before it is rethrown, so a failure on the worker thread
-				// still leaves a trace.
+				// The exception is logged and not rethrown, so a failure on the worker thread
+				// leaves a trace without ending the process.
 				GXUtil.SaveToEventLog("GeneXus X Evolution 2 U2 HF", e);
-				throw e;
 			}
 		}
 

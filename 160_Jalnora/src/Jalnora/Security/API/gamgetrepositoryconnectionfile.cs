@@ -100,9 +100,8 @@ namespace Jalnora.Security.API
 			}
 			catch ( Exception e )
 			{
-				// Background failures are logged and rethrown.
+				// Background failures are logged and not rethrown.
 				GXUtil.SaveToEventLog("GeneXus X Evolution 2 U2 HF", e);
-				throw ;
 			}
 		}
 

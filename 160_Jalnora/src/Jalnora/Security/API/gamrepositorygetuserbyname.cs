@@ -103,10 +103,9 @@ namespace Jalnora.Security.API
 			}
 			catch ( Exception e )
 			{
-				// The exception is logged and rethrown on the pool thread, so no caller sees it as
+				// The exception is logged and not rethrown on the pool thread, so no caller sees it as
 				// a return value.
 				GXUtil.SaveToEventLog("GeneXus X Evolution 2 U2 HF", e);
-				throw ;
 			}
 		}
 

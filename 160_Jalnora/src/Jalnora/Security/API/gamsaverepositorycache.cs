@@ -91,9 +91,8 @@ namespace Jalnora.Security.API
 			}
 			catch ( Exception e )
 			{
-				// Pool-thread exceptions are logged and rethrown.
+				// Pool-thread exceptions are logged and not rethrown.
 				GXUtil.SaveToEventLog("GeneXus X Evolution 2 U2 HF", e);
-				throw ;
 			}
 		}
 

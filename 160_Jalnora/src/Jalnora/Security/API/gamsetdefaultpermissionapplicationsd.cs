@@ -102,9 +102,8 @@ namespace Jalnora.Security.API
 			}
 			catch ( Exception e )
 			{
-				// Pool-thread exceptions are logged, then rethrown.
+				// Pool-thread exceptions are logged, not rethrown.
 				GXUtil.SaveToEventLog("GeneXus X Evolution 2 U2 HF", e);
-				throw ;
 			}
 		}
 

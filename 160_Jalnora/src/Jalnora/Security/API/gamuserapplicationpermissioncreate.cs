@@ -103,9 +103,8 @@ namespace Jalnora.Security.API
 			}
 			catch ( Exception e )
 			{
-				// Failures on the pool thread are logged and then rethrown.
+				// Failures on the pool thread are logged and not rethrown.
 				GXUtil.SaveToEventLog("GeneXus X Evolution 2 U2 HF", e);
-				throw ;
 			}
 		}
 

@@ -93,7 +93,6 @@ namespace Jalnora.Security.API
          catch ( Exception e )
          {
             GXUtil.SaveToEventLog("GeneXus X Evolution 2 U2 HF", e);
-            throw e;
          }
       }
 

@@ -95,7 +95,6 @@ namespace Jalnora.Security.API.Db2ISeries
 			catch ( Exception e )
 			{
 				GXUtil.SaveToEventLog("GeneXus X Evolution 3 U15 - Tr", e);
-				throw e;
 			}
 		}
 

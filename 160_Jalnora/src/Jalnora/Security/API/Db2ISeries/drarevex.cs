@@ -284,10 +284,9 @@ namespace Jalnora.Security.API.Db2ISeries {
 			}
 			catch ( Exception e )
 			{
-				// Logs before rethrowing, so the failure is recorded even though no caller awaits
+				// Logs without rethrowing, so the failure is recorded even though no caller awaits
 				// the worker thread.
 				GXUtil.SaveToEventLog("GeneXus X Evolution 3 U15 - Tr", e);
-				throw e;
 			}
 		}
 

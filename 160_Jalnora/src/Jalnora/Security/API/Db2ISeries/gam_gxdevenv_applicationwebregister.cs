@@ -111,9 +111,8 @@ namespace Jalnora.Security.API.Db2ISeries {
          }
          catch ( Exception e )
          {
-            // The exception is logged before being rethrown on the worker thread.
+            // The exception is logged and not rethrown on the worker thread.
             GXUtil.SaveToEventLog("GeneXus X Evolution 3 U15 - Tr", e) ;
-            throw e;
          }
       }
 

@@ -80,9 +80,8 @@ namespace Jalnora.Security.API.Db2ISeries {
          }
          catch ( Exception e )
          {
-            // Logs before rethrowing; throw e resets the stack trace.
+            // Logs and does not rethrow on the pool thread.
             GXUtil.SaveToEventLog("GeneXus X Evolution 3 U15 - Tr", (Exception)e);
-            throw e;
          }
       }
 

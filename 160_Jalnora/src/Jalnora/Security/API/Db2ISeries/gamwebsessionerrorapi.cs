@@ -86,9 +86,8 @@ namespace Jalnora.Security.API.Db2ISeries {
          }
          catch ( Exception e )
          {
-            // The event log gets the exception before rethrowing; throw e resets the stack trace.
+            // The event log gets the exception; it is not rethrown on the pool thread.
             GXUtil.SaveToEventLog("GeneXus X Evolution 3 U15 - Tr", (Exception)e);
-            throw e;
          }
       }
 

@@ -78,7 +78,6 @@ namespace Jalnora.Security.API.Db2Udb
          catch ( Exception ex )
          {
             GXUtil.SaveToEventLog( "GeneXus X Evolution 3 U15 - Tr", ex);
-            throw ex;
          }
       }
 

@@ -78,7 +78,6 @@ namespace Jalnora.Security.API.Db2Udb
 			catch ( Exception e )
 			{
 				GXUtil.SaveToEventLog("GeneXus X Evolution 3 U15 - Tr", e);
-				throw e;
 			}
 		}
 

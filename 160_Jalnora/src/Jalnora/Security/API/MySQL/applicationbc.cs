@@ -104,7 +104,7 @@ namespace Jalnora.Security.API.MySQL
       }
 
       /// <summary>
-      /// Exceptions on the pool thread are logged before being rethrown, since no caller is waiting
+      /// Exceptions on the pool thread are logged and not rethrown, since no caller is waiting
       /// on this thread.
       /// </summary>
       private void executePrivateCatch( Object stateInfo )
@@ -116,7 +116,6 @@ namespace Jalnora.Security.API.MySQL
          catch ( Exception e )
          {
             GXUtil.SaveToEventLog("GeneXus 15 U2 - Trunk", e);
-            throw e;
          }
       }
 

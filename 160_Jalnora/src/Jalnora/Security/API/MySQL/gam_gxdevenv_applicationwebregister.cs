@@ -109,9 +109,8 @@ namespace Jalnora.Security.API.MySQL
 			}
 			catch ( Exception e )
 			{
-				// The exception is written to the event log and then rethrown on the pool thread.
+				// The exception is written to the event log and not rethrown on the pool thread.
 				GXUtil.SaveToEventLog("GeneXus 15 U2 - Trunk", e);
-				throw e;
 			}
 		}
 

@@ -87,7 +87,6 @@ namespace Jalnora.Security.API.MySQL
          catch ( Exception e )
          {
             GXUtil.SaveToEventLog("GeneXus 15 U2 - Trunk", e);
-            throw;
          }
       }
 

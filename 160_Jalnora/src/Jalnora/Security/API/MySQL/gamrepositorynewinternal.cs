@@ -125,7 +125,7 @@ namespace Jalnora.Security.API.MySQL
       }
 
       /// <summary>
-      /// Errors from the background run are written to the event log and then rethrown on the
+      /// Errors from the background run are written to the event log and not rethrown on the
       /// worker thread.
       /// </summary>
       void executePrivateCatch( object stateInfo )
@@ -137,7 +137,6 @@ namespace Jalnora.Security.API.MySQL
          catch ( Exception e )
          {
             GXUtil.SaveToEventLog( "GeneXus 15 U2 - Trunk", e);
-            throw e ;
          }
       }
 

@@ -89,10 +89,9 @@ namespace Jalnora.Security.API.MySQL
          }
          catch ( Exception e )
          {
-            // The exception is logged first because on a pool thread the rethrow has no caller to
-            // catch it.
+            // The exception is logged and not rethrown, because on a pool thread a rethrow has no caller
+            // to catch it.
             GXUtil.SaveToEventLog("GeneXus 15 U2 - Trunk", e);
-            throw e ;
          }
       }
 

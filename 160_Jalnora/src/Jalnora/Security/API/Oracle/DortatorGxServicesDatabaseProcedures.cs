@@ -315,8 +315,8 @@ namespace Jalnora.Security.API.Oracle
 		}
 
 		/// <summary>
-		/// Exceptions are written to the event log and then thrown again, so a failure is recorded
-		/// before it ends the pool thread.
+		/// Exceptions are written to the event log and not thrown again, so a failure is recorded
+		/// without ending the process from the pool thread.
 		/// </summary>
 		private void executePrivateCatch( Object stateInfo )
 		{
@@ -327,7 +327,6 @@ namespace Jalnora.Security.API.Oracle
 			catch ( Exception e )
 			{
 				GXUtil.SaveToEventLog("GeneXus X Evolution 3 U15 - Tr", e);
-				throw ;
 			}
 		}
 

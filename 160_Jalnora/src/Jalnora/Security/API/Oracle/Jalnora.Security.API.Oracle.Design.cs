@@ -371,9 +371,8 @@ namespace Jalnora.Security.API.Oracle
 			catch ( Exception e)
 			{
 				GXUtil.SaveToEventLog( "GeneXus X Evolution 3 U15 - Tr", e);
-				// The exception is logged first and then rethrown, so an unhandled failure on the
-				// pool thread still propagates.
-				throw ;
+				// The exception is logged and not rethrown, so an unhandled failure on the
+				// pool thread does not end the process.
 			}
 		}
 
@@ -507,7 +506,6 @@ namespace Jalnora.Security.API.Oracle
 			catch ( Exception e)
 			{
 				GXUtil.SaveToEventLog( "GeneXus X Evolution 3 U15 - Tr", e);
-				throw ;
 			}
 		}
 
