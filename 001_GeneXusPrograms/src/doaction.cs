@@ -77,9 +77,8 @@ namespace GeneXus.Programs {
          }
          catch ( Exception e )
          {
-            // The failure is written to the event log before being rethrown on the pool thread.
+            // The failure is written to the event log and not rethrown on the pool thread.
             GXUtil.SaveToEventLog("GeneXus X Evolution 2", e);
-            throw e;
          }
       }
 

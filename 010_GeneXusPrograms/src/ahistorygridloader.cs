@@ -91,7 +91,7 @@ namespace GeneXus.Programs {
       }
 
       /// <summary>
-      /// This runs on a thread-pool thread. Exceptions are written to the event log before being
+      /// This runs on a thread-pool thread. Exceptions are written to the event log and not
       /// rethrown.
       /// </summary>
       private void executePrivateCatch( object stateInfo )
@@ -103,7 +103,6 @@ namespace GeneXus.Programs {
          catch ( Exception e )
          {
             GXUtil.SaveToEventLog( "GeneXus X Evolution 2", e);
-            throw e;
          }
       }
 

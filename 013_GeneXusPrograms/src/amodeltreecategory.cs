@@ -97,7 +97,7 @@ namespace GeneXus.Programs {
       }
 
       /// <summary>
-      /// Exceptions are written to the event log and then rethrown on the worker thread.
+      /// Exceptions are written to the event log and not rethrown on the worker thread.
       /// </summary>
       private void executePrivateCatch( object stateInfo )
       {
@@ -108,7 +108,6 @@ namespace GeneXus.Programs {
          catch ( Exception e )
          {
             GXUtil.SaveToEventLog("GeneXus X Evolution 2", e);
-            throw e;
          }
       }
 

@@ -142,7 +142,7 @@ namespace GeneXus.Programs
       }
 
       /// <summary>
-      /// Worker for executeSubmit. An exception is written to the event log and then rethrown.
+      /// Worker for executeSubmit. An exception is written to the event log and not rethrown.
       /// </summary>
       private void executePrivateCatch( Object stateInfo )
       {
@@ -153,7 +153,6 @@ namespace GeneXus.Programs
          catch ( Exception e )
          {
             GXUtil.SaveToEventLog("GeneXus X Evolution 2", e);
-            throw e;
          }
       }
 

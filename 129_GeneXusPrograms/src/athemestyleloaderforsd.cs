@@ -118,10 +118,9 @@ namespace GeneXus.Programs {
          }
          catch ( Exception e )
          {
-            // The exception is logged first, because once it is rethrown on a pool thread no
-            // caller can catch it.
+            // The exception is logged and not rethrown, because on a pool thread no caller can
+            // catch it.
             GXUtil.SaveToEventLog( "GeneXus X Evolution 2", e);
-            throw;
          }
       }
 

@@ -110,9 +110,8 @@ namespace GeneXus.Programs {
          catch ( Exception e )
          {
             GXUtil.SaveToEventLog("GeneXus X Evolution 2", e);
-            // The exception is rethrown after logging. An unhandled exception on a thread-pool
-            // thread ends the process.
-            throw ;
+            // The exception is logged and not rethrown. An unhandled exception on a thread-pool
+            // thread would end the process.
          }
       }
 

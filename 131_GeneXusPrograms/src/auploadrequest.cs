@@ -116,7 +116,6 @@ namespace GeneXus.Programs
          catch ( Exception e )
          {
             GXUtil.SaveToEventLog("GeneXus X Evolution 2", e);
-            throw;
          }
       }
 

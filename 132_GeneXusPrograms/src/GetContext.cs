@@ -66,7 +66,6 @@ namespace GeneXus.Programs
          catch ( Exception e )
          {
             GXUtil.SaveToEventLog( "GeneXus X Evolution 2", e);
-            throw e;
          }
       }
 
@@ -177,9 +176,7 @@ namespace GeneXus.Programs
          catch ( Exception e )
          {
             GXUtil.SaveToEventLog( "GeneXus X Evolution 2", e);
-            // The exception is logged before it is rethrown; rethrowing the variable resets its
-            // stack trace.
-            throw e;
+            // The exception is logged and not rethrown on the pool thread.
          }
       }
 

@@ -57,7 +57,6 @@ namespace GeneXus.Programs
 			catch ( Exception e )
 			{
 				GXUtil.SaveToEventLog("GeneXus X Evolution 2", e);
-				throw e;
 			}
 		}
 

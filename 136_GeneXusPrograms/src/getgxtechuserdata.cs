@@ -76,7 +76,7 @@ namespace GeneXus.Programs
 			objgetgxtechuserdata.context.SetSubmitInitialConfig(context);
 			objgetgxtechuserdata.initialize();
 			// The copy runs on a thread pool thread; a failure there is written to the event log
-			// and rethrown on that thread.
+			// and not rethrown.
 			System.Threading.ThreadPool.QueueUserWorkItem(GXProcedure.PropagateCulture(executePrivateCatch), objgetgxtechuserdata);
 			aP1_userId=this.AV25userId;
 			aP2_userName=this.AV26userName;
@@ -91,7 +91,6 @@ namespace GeneXus.Programs
 			catch ( Exception e )
 			{
 				GXUtil.SaveToEventLog("GeneXus X Evolution 3 U15 - Tr", e);
-				throw e;
 			}
 		}
 

@@ -60,7 +60,6 @@ namespace GeneXus.Programs
 			catch ( Exception e )
 			{
 				GXUtil.SaveToEventLog("GeneXus X Evolution 3 U15 - Tr", e);
-				throw e;
 			}
 		}
 

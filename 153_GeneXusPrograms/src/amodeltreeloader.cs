@@ -118,10 +118,8 @@ namespace GeneXus.Programs
 			}
 			catch ( Exception e )
 			{				
-				// The exception is logged and then rethrown, so it still propagates out of the
-				// worker thread.
+				// The exception is logged and not rethrown: nothing catches it on the worker thread.
 				GXUtil.SaveToEventLog("GeneXus X Evolution 2", e);
-				throw;
 			}
 		}
 

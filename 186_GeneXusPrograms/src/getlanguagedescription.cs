@@ -76,10 +76,9 @@ namespace GeneXus.Programs {
          }
          catch ( Exception e )
          {
-            // Logged before rethrowing because a pool thread has no caller to receive the
+            // Logged and not rethrown because a pool thread has no caller to receive the
             // exception.
             GXUtil.SaveToEventLog("GeneXus X Evolution 3 U15 - Tr", e);
-            throw e ;
          }
       }
 
@@ -223,7 +222,6 @@ namespace GeneXus.Programs {
          catch ( Exception e )
          {
             GXUtil.SaveToEventLog("GeneXus X Evolution 3 U15 - Tr", e);
-            throw e ;
          }
       }
 

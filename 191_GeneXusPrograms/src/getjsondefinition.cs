@@ -53,7 +53,7 @@ namespace GeneXus.Programs {
       }
 
       /// <summary>
-      /// Logs the failure before rethrowing, because no caller waits on the pool thread.
+      /// Logs the failure without rethrowing, because no caller waits on the pool thread.
       /// </summary>
       private void executePrivateCatch( Object stateInfo )
       {
@@ -64,7 +64,6 @@ namespace GeneXus.Programs {
          catch ( Exception e )
          {
             GXUtil.SaveToEventLog("GeneXus X Evolution 3 U15 - Tr", e);
-            throw e;
          }
       }
 

@@ -83,10 +83,9 @@ namespace GeneXus.Programs {
 			}
 			catch ( Exception e )
 			{
-				// The failure is logged before rethrowing so it is recorded even though it
-				// surfaces on a pool thread.
+				// The failure is logged and not rethrown, so it is recorded without ending the
+				// process from a pool thread.
 				GXUtil.SaveToEventLog( "GeneXus X Evolution 3 U15 - Tr", e);
-				throw;
 			}
 		}
 

@@ -62,9 +62,8 @@ namespace GeneXus.Programs
 			}
 			catch ( Exception ex )
 			{
-				// Logs the failure before rethrowing it on the pool thread.
+				// Logs the failure; it is not rethrown on the pool thread.
 				GXUtil.SaveToEventLog( "GeneXus X Evolution 3 U15 - Tr", ex);
-				throw ex;
 			}
 		}
 

@@ -77,7 +77,7 @@ namespace GeneXus.Programs {
 		}
 
 		/// <summary>
-		/// Logs the failure before rethrowing it on the pool thread.
+		/// Logs the failure; it is not rethrown on the pool thread.
 		/// </summary>
 		private void executePrivateCatch( Object stateInfo )
 		{
@@ -88,7 +88,6 @@ namespace GeneXus.Programs {
 			catch ( Exception e )
 			{
 				GXUtil.SaveToEventLog("GeneXus X Evolution 3 U15 - Tr", e);
-				throw e;
 			}
 		}
 

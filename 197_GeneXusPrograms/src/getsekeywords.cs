@@ -77,8 +77,7 @@ namespace GeneXus.Programs
 			catch ( Exception e )
 			{
 				GXUtil.SaveToEventLog("GeneXus X Evolution 3 U15 - Tr", e);
-				// The failure is logged before being rethrown on the pool thread.
-				throw e;
+				// The failure is logged and not rethrown on the pool thread.
 			}
 		}
 
