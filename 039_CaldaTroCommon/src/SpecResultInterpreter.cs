@@ -114,11 +114,11 @@ namespace CaldaTro.Common
 						}
 					}
 
-					// The mutex is released only when the file was read; parsing, and the
+					// The mutex is released whether or not the file was read; parsing, and the
 					// recursion into child files, then run without holding it.
+					mutex.ReleaseMutex();
 					if (xmlDoc != null)
 					{
-						mutex.ReleaseMutex();
 						XPathDocument doc = new XPathDocument(new StringReader(xmlDoc));
 						XPathNavigator root = doc.CreateNavigator();
 						XPathNavigator objectSpecNode = root.SelectSingleNode("/Root/ObjectSpec");
@@ -144,6 +144,9 @@ namespace CaldaTro.Common
 							// Each child is loaded recursively from the path in its ObjNavig
 							// element.
 							SpecificationResult specChild = LoadSpecResult(XPathNavHelper.ReadStr(iterRefs.Current, "ObjNavig"));
+							// A child whose file is missing has no result and is left out.
+							if (specChild == null)
+								continue;
 							// A child's warning raises the parent from "genreq" to "genreqw", at
 							// most once.
 							if (!warnings && specChild.Status.EndsWith("w") && "genreq".Equals(specRes.Status))
