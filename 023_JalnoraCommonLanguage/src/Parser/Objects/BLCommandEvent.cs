@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Text;
 using CaldaTro.Common.Types;
 using Jalnora.Architecture.Language;
 using Jalnora.Architecture.Language.Helpers;
@@ -224,6 +225,31 @@ namespace Jalnora.Common.Language.Parser.Objects
 		
 		#region Tokenization methods
 		
+		/// <summary>
+		/// The header parts come between the name and the body, in the order they are tokenized.
+		/// </summary>
+		public override string SerializeToText(IParserData validationdata)
+		{
+			StringBuilder result = new StringBuilder();
+			if (this.Name != null)
+				result.Append(this.Name.SerializeToText(validationdata));
+			if (this.EventName != null)
+				result.Append(this.EventName.SerializeToText(validationdata));
+			if (this.OpenParametersParenthesis != null)
+				result.Append(this.OpenParametersParenthesis.SerializeToText(validationdata));
+			if (this.Parameters != null)
+				result.Append(this.Parameters.SerializeToText(validationdata));
+			if (this.CloseParametersParenthesis != null)
+				result.Append(this.CloseParametersParenthesis.SerializeToText(validationdata));
+			if (this.Key != null)
+				result.Append(this.Key.SerializeToText(validationdata));
+			if (this.Body != null)
+				result.Append(this.Body.SerializeToText(validationdata));
+			if (this.End != null)
+				result.Append(this.End.SerializeToText(validationdata));
+			return result.ToString();
+		}
+
 		/// <summary>
 		/// Name is tokenized without a null check, unlike the other parts.
 		/// </summary>
