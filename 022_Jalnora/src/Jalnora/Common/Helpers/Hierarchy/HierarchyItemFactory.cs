@@ -2,6 +2,7 @@ namespace Jalnora.Common.Helpers.Hierarchy
 {
     #region using
 
+    using System;
     using System.Collections.Generic;
 
     #endregion
@@ -40,7 +41,7 @@ namespace Jalnora.Common.Helpers.Hierarchy
                     defaultValue = new TypeItem();
                 }
 
-                // Only one item per kind is stored, and it holds a single data instance.
+                // Only one item per kind is stored; its data gives the type Create instantiates.
                 items.Add(typeof(TypeItem).Name, new HierarchyItem(defaultValue));
             }
         }
@@ -54,10 +55,11 @@ namespace Jalnora.Common.Helpers.Hierarchy
         /// </returns>
         public IHierarchyItem Create(string kind)
         {
-            // Create does not make a new instance. Every call returns the same stored item for a
-            // kind, or null when the kind is not registered.
+            // Every call returns a new item with new data of the stored item's type, or null when
+            // the kind is not registered.
             HierarchyItem ret;
-            items.TryGetValue(kind, out ret);
+            if (items.TryGetValue(kind, out ret))
+                ret = new HierarchyItem(Activator.CreateInstance(ret.Data.GetType()));
             return ret;
         }
     }
