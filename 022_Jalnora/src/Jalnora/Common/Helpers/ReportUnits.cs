@@ -266,16 +266,15 @@ namespace Jalnora.Common.Helpers
                 return rectangle;
             }
 
-            // Uses the same lt and rb as CenteredToInnerBorders:
-            // (8,8,104,54) with border 5 gives (10,10,100,50).
-            int lt = borderWidth / 2;
+            // Grows by the same rb as CenteredToInnerBorders shrinks, keeping the top-left corner:
+            // (10,10,100,50) with border 5 gives (10,10,104,54).
             int rb = borderWidth - 1;
 
             return new Rectangle(
-                rectangle.X + lt,
-                rectangle.Y + lt,
-                rectangle.Width - rb, // indeed, if width == 0, shape will fit height ...
-                rectangle.Height - rb);
+                rectangle.X,
+                rectangle.Y,
+                rectangle.Width + rb, // indeed, if width == 0, shape will fit height ...
+                rectangle.Height + rb);
         }
 
         /// <summary>
