@@ -322,7 +322,7 @@ namespace Jalnora.MsBuild.Common
                 if (CloseXmlOutputOnCompletion)
                 {
                     Architecture.Common.Services.CommonServices.Output.RemoveListener(m_multiXmlOutput);
-                    IDisposable disposableOutput = m_multiXmlOutput.GetOutput(string.Empty) as System.IDisposable;
+                    IDisposable disposableOutput = m_multiXmlOutput?.GetOutput(string.Empty) as System.IDisposable;
                     if (disposableOutput != null)
                         disposableOutput.Dispose();
                     m_multiXmlOutput = null;
