@@ -34,6 +34,11 @@ namespace Jalnora.Architecture.Common.Comparer
             m_Info = info.ToList();
         }
 
+        public IEnumerable<KeyValuePair<string, string>> Pairs
+        {
+            get { return m_Info; }
+        }
+
         protected override string InfoString()
         {
             StringBuilder sb = new StringBuilder();

@@ -99,7 +99,7 @@ namespace Jalnora.Packages.Comparer.UI.StructDiffHelpers
 						new[] { level.Name, level.Type, level.Description },
 						this.GetImage(TrnImages.Level));
 					SetExtendedInfo(node, level.Properties);
-					node.ExtendedInfo = new Jalnora.Architecture.Common.Comparer.KeyPairInfo(GetLevelInfo(level));
+					node.ExtendedInfo = new Jalnora.Architecture.Common.Comparer.KeyPairInfo(GetLevelInfo(level).Concat(((Jalnora.Architecture.Common.Comparer.KeyPairInfo)node.ExtendedInfo).Pairs));
 					node.Nodes.AddNodes(this.GetNodes(level));
 					yield return node;
 				}
