@@ -489,8 +489,8 @@ namespace Jalnora.FrameworkDE
 
 			MenuCollection groupMenu;
 			// When a group with the same package and id (or refid) already exists, its items are
-			// merged. With clone set, the new MenuCollection shares the existing Items collection,
-			// so the Add calls below also extend the stored group.
+			// merged. With clone set, the new MenuCollection takes a copy of the existing items, so
+			// the Add calls below leave the stored group as it is; without it they extend it.
 			if (!cmdKey.Equals(CommandKey.Empty) && (groupMenu = hashGroup.Get(cmdKey)) != null)
 			{
 				if (clone)
