@@ -45,7 +45,7 @@ namespace Aldanix.BL.Tests
 		/// version model) and a .NET environment model, as a KB template gives it (KnowledgeBase.AddModel with the
 		/// template's model: its type and generator).
 		/// </summary>
-		static KBModel AddNetEnvironment(KnowledgeBase kb)
+		internal static KBModel AddNetEnvironment(KnowledgeBase kb)
 		{
 			ModelTemplate model = new ModelTemplate
 			{

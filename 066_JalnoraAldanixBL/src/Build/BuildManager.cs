@@ -402,13 +402,13 @@ namespace Jalnora.Aldanix.BL.Build
 				{
 					CompositeCommand composite = new CompositeCommand(false);
 
-					// With EXPORT_THEN_IMPORT_BACKGROUND the import is added before the export, so
+					// With EXPORT_THEN_IMPORT_BACKGROUND the export is added before the import, so
 					// the composite runs them in that order.
-					if (syncType == AldanixGamSynchronizationType.Foreground || syncType == AldanixGamSynchronizationType.EXPORT_THEN_IMPORT_BACKGROUND)
-						composite.AddCommand(new ImportRolesFromGamCommand(targetModel, descriptor));
-
 					if (syncType == AldanixGamSynchronizationType.Background || syncType == AldanixGamSynchronizationType.EXPORT_THEN_IMPORT_BACKGROUND)
 						composite.AddCommand(new ExportRolesToGamCommand(targetModel, descriptor));
+
+					if (syncType == AldanixGamSynchronizationType.Foreground || syncType == AldanixGamSynchronizationType.EXPORT_THEN_IMPORT_BACKGROUND)
+						composite.AddCommand(new ImportRolesFromGamCommand(targetModel, descriptor));
 
 					m_CurrentCommand = composite;
 				}
