@@ -80,13 +80,8 @@ namespace Jalnora.Aldanix.UI.BPMNEditor
 				newProps.BorderStyle = activityProps.IsPropertyDefault("BorderStyle") ?
 					System.Drawing.Drawing2D.DashStyle.Solid : activityProps.BorderStyle;
 				newProps.BorderWidth = activityProps.IsPropertyDefault("BorderWidth") ? 1 : activityProps.BorderWidth;
-				// The border colour is set only when it is default, so a custom colour is never
-				// copied into the new properties.
-				if (activityProps.IsPropertyDefault("BorderColor"))
-				{
-					newProps.BorderColor = activityProps.IsPropertyDefault("BorderColor") ?
-						Color.FromArgb(255, 200, 45, 17) : activityProps.BorderColor;
-				}
+				newProps.BorderColor = activityProps.IsPropertyDefault("BorderColor") ?
+					Color.FromArgb(255, 200, 45, 17) : activityProps.BorderColor;
 
 				Pen = PaintHelper.CreatePen(newProps);
 
