@@ -76,11 +76,10 @@ namespace Jalnora.GXplorer.Common.Parts
                     {
                         QueryLanguageParser queryLanguage = new QueryLanguageParser(m_structure, ParserType.Condition, false, true);
                         // For DATETIME only the part before the first space is kept, so the time
-                        // is dropped. Text with no space makes IndexOf return -1, and Substring
-                        // then throws.
+                        // is dropped. Text with no space is kept whole.
                         if (my_parent.Attribute.Type == CaldaTro.Common.eDBType.DATETIME)
                         {
-                            objects = queryLanguage.Parse("#" + value.ToString().Replace("/", "-").Substring(0, value.IndexOf(" ")).Trim() + "#", my_parent.Attribute);
+                            objects = queryLanguage.Parse("#" + value.ToString().Replace("/", "-").Split(' ')[0].Trim() + "#", my_parent.Attribute);
                         }
                         else
                         {
