@@ -717,7 +717,7 @@ namespace Jalnora.KbConversion.BL
 				{
 					parseException = true;
 				}
-				validGuid = parseException || (newGuid != Guid.Empty);
+				validGuid = !parseException && (newGuid != Guid.Empty);
 				// The GUID column takes the source string when validGuid is true, and a freshly
 				// generated GUID otherwise. A warning line names the entity id when a new one is
 				// given.
