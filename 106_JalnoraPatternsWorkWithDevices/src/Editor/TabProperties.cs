@@ -32,24 +32,23 @@ namespace Jalnora.Patterns.WorkWithDevices.Editor
 
 
         /// <summary>
-        /// Order matters: the parent comes before the tab itself, then the grandparent. GetOwner
+        /// Order matters: the tab itself comes before its parent, then the grandparent. GetOwner
         /// and GetPropertiesExtender take the first match, so a property defined on both parent and
-        /// tab resolves to the parent.
+        /// tab resolves to the tab.
         /// </summary>
         public IEnumerable<ICustomTypeDescriptor> GetPropertiesExtenders()
         {
+            yield return m_Element.Attributes;
+
             if (m_Element.Parent != null)
                 yield return m_Element.Parent.Attributes;
-
-            yield return m_Element.Attributes;
 
             if (m_Element.Parent != null && m_Element.Parent.Parent != null)
                 yield return m_Element.Parent.Parent.Attributes;
         }
 
         /// <summary>
-        /// Returns the first extender in that order, which is the parent's attributes when a parent
-        /// exists, not the tab's own; null only if there are no extenders.
+        /// Returns the first extender in that order, which is the tab's own attributes.
         /// </summary>
         public ICustomTypeDescriptor GetPropertiesExtender()
         {
