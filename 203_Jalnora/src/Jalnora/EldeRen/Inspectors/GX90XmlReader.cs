@@ -510,7 +510,7 @@ namespace Jalnora.EldeRen.Inspectors
 				{
 					// Any parameter whose namespace is empty or differs from the request namespace
 					// makes the method Rpc/Encoded.
-					foreach (IExternalMethodParameter parm in this.Parameters)
+					foreach (IExternalMethodParameter parm in _parameters ?? new GeneXusClasses_CParamDefinition[0])
 					{
 						if (parm.QualifiedName.Namespace == "" || parm.QualifiedName.Namespace != this.RequestNamespace)
 						{
@@ -568,10 +568,10 @@ namespace Jalnora.EldeRen.Inspectors
 			{
 				if (_parameters != null)
 				{
-					// This reads the _style field directly and does not call setStyle. While the
-					// style is still unresolved, the field is null, so every parameter's namespace
-					// is overwritten with the request namespace.
-					if (_style != "Rpc")
+					// The style is resolved first (from the parameters' own namespaces), so only a
+					// non-Rpc method has every parameter's namespace overwritten with the request
+					// namespace.
+					if (this.Style != "Rpc")
 					{
 						foreach (GeneXusClasses_CParamDefinition param in _parameters)
 						{
