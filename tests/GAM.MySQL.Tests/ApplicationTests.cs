@@ -19,7 +19,8 @@ namespace GAM.MySQL.Tests
 		{
 			Reset("");
 			int repId = 3;
-			new Jalnora.Security.API.datosmenuyappgam().execute(ref repId);
+			new Jalnora.Security.API.datosmenuyappgam().execute(ref repId, out var errors);
+			Assert.Empty(errors);
 
 			long appId = Convert.ToInt64(Run("SELECT appid FROM application WHERE repid = 3"));
 			var context = new GxContext();
@@ -64,6 +65,17 @@ namespace GAM.MySQL.Tests
 			{
 				context.CloseConnections();
 			}
+		}
+
+		[Fact]
+		public void TheGamApplicationThatCannotBeSavedIsReportedToTheCaller()
+		{
+			// The repository's first application id is taken already, so the application's insert fails.
+			Reset("INSERT INTO application (repid, appid, appname) VALUES (3, 1, 'Orders');");
+			int repId = 3;
+			new Jalnora.Security.API.datosmenuyappgam().execute(ref repId, out var errors);
+			Assert.Equal(42L, Assert.Single(errors).gxTpr_Code);
+			Assert.Equal(0L, Convert.ToInt64(Run("SELECT COUNT(*) FROM appmenu WHERE repid = 3")));
 		}
 
 		[Fact]

@@ -45,14 +45,16 @@ namespace Jalnora.Security.API {
 
       /// <summary>
       /// The repository id is passed by ref and copied back unchanged; this procedure never changes
-      /// it.
+      /// it. The errors hold the failure of the application's save, when it fails.
       /// </summary>
-      public void execute( ref int aP0_RepId )
+      public void execute( ref int aP0_RepId ,
+                           out GXBaseCollection<SdtErrorSDT> aP1_Errors )
       {
          this.AV8RepId = aP0_RepId;
          initialize();
          executePrivate();
          aP0_RepId=this.AV8RepId;
+         aP1_Errors=this.AV19Errors;
       }
 
       public int executeUdp( )
@@ -128,8 +130,8 @@ namespace Jalnora.Security.API {
          {
             AV11Error = new SdtErrorSDT(context);
             AV11Error.gxTpr_Code = 42;
-            // Only the first message of the failed save is reported. The error is added to a local
-            // collection that is never returned, so the caller does not see it.
+            // Only the first message of the failed save is reported, in the errors that execute
+            // returns to the caller.
             AV11Error.gxTpr_Message = "ApplicationBC: " + ((SdtMessages_Message)AV9ApplicationBC.GetMessages().Item(1)).gxTpr_Description;
             AV19Errors.Add(AV11Error, 0);
             cleanup();

@@ -127,7 +127,7 @@ namespace Jalnora.Security.API.MySQL
             AV24RepId = ((int)AV35RepIds.GetNumeric(AV39GXV1));
             // Refreshes menu and application data for one repository. It is called once per id
             // collected above, in the order the cursor returned them.
-            new datosmenuyappgam(context ).execute( ref  AV24RepId) ;
+            new datosmenuyappgam(context ).execute( ref  AV24RepId, out  AV44Errors) ;
             AV39GXV1 = (int)(AV39GXV1+1);
          }
          // Today's date with the time cleared. It is taken once, so every row written in this run
@@ -584,6 +584,7 @@ namespace Jalnora.Security.API.MySQL
       private String A625AppEnvUpdUser ;
       private String A623AppEnvCreUser ;
       private GxSimpleCollection<int> AV35RepIds ;
+      private GXBaseCollection<SdtErrorSDT> AV44Errors ;
       private IGxDataStore dsGAM ;
       private IGxDataStore dsDefault ;
       private SdtRepositoryCreateSDT aP0_RepositoryCreate ;

@@ -721,9 +721,10 @@ namespace Jalnora.Security.API.MySQL
                                        // return leaves that work uncommitted.
                                        pr_gam.commit( "GAMRepositoryNewInternal");
                                        pr_default.commit( "GAMRepositoryNewInternal");
-                                       // The menu and application data call runs after the commit
-                                       // and receives the repository id by reference.
-                                       new datosmenuyappgam(context ).execute( ref  AV29RepId) ;
+                                       // The menu and application data call runs after the commit,
+                                       // receives the repository id by reference and returns its
+                                       // errors in AV20Errors.
+                                       new datosmenuyappgam(context ).execute( ref  AV29RepId, out  AV20Errors) ;
                                        // An application is added only when the error list is still
                                        // empty and the request's application differs from a new
                                        // empty one and has a GUID.
